@@ -1,0 +1,20 @@
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
+{
+	#region Using directives
+
+
+	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+	using SD.LLBLGen.Pro.ORMSupportClasses;
+	using EvraTo.DataServices.Shared.Interfaces;	
+
+	#endregion
+
+	public partial class DefectAttributeLookupEntity
+	{
+		#region Delegates
+
+
+		#endregion
+	}
+}

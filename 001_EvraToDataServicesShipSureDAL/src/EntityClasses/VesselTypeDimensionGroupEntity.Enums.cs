@@ -1,0 +1,3 @@
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
+{
+}

@@ -1,0 +1,59 @@
+namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
+{
+    /// <summary>Field Creation Class for entity GetCrewWagesAssumptionDataPagedResult</summary>
+    public class GetCrewWagesAssumptionDataPagedResultFields
+    {
+        /// <summary>Creates a new EntityField2 instance which maps onto the field BccId. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 BccId { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.BccId))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field RnkId. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 RnkId { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.RnkId))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field RnkDescription. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 RnkDescription { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.RnkDescription))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field RnkSequenceNumber. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 RnkSequenceNumber { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.RnkSequenceNumber))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field NatId. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 NatId { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.NatId))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field NatDescription. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 NatDescription { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.NatDescription))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field BccContractLength. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 BccContractLength { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.BccContractLength))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field PsyId. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 PsyId { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.PsyId))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field PsyYear. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 PsyYear { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.PsyYear))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field AccountCode. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 AccountCode { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.AccountCode))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field CtsId. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtsId { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.CtsId))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field CtdDescription. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtdDescription { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.CtdDescription))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field CtsDescription. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtsDescription { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.CtsDescription))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field CcoId. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CcoId { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.CcoId))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field CcoCost. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CcoCost { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.CcoCost))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field CtdSeq. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtdSeq { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.CtdSeq))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field CtsSequenceNo. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtsSequenceNo { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.CtsSequenceNo))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field IsOfficer. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsOfficer { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.IsOfficer))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field IsCateringCrew. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsCateringCrew { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.IsCateringCrew))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field IsTemplateIncluded. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsTemplateIncluded { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.IsTemplateIncluded))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field IsNationalityApplicable. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsNationalityApplicable { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.IsNationalityApplicable))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field IsSplitUpApplicableForCba. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsSplitUpApplicableForCba { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.IsSplitUpApplicableForCba))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field IsAlreadyExsistsInDatabase. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsAlreadyExsistsInDatabase { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.IsAlreadyExsistsInDatabase))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field CtsExcludeInAdditionalBonusCalculation. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtsExcludeInAdditionalBonusCalculation { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.CtsExcludeInAdditionalBonusCalculation))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field CtsCode. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtsCode { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.CtsCode))); } }
+        /// <summary>Creates a new EntityField2 instance which maps onto the field CtsIsAfterOverlapPercentage. </summary>
+        public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtsIsAfterOverlapPercentage { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GetCrewWagesAssumptionDataPagedResultFieldIndex.CtsIsAfterOverlapPercentage))); } }
+    }
+}

@@ -1,0 +1,21 @@
+namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
+{
+	/// <summary>Field Creation Class for entity TemplateEntity</summary>
+	public class TemplateFields
+	{
+		#region Class Member Declarations
+		/// <summary>Gets a TemplateEntity.Name field instance</summary>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Name { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(HelperClasses.TemplateFieldIndex.Name); }}
+		/// <summary>Gets a TemplateEntity.Rowguid field instance</summary>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Rowguid { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(HelperClasses.TemplateFieldIndex.Rowguid); }}
+		/// <summary>Gets a TemplateEntity.TemplateId field instance</summary>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TemplateId { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(HelperClasses.TemplateFieldIndex.TemplateId); }}
+
+		#endregion
+
+		#region Custom Code
+
+		#endregion
+
+	}
+}

@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+
+namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
+{
+	/// <summary>Implements the relations factory for the entity: ApsUserAudit. </summary>
+	public class ApsUserAuditRelations
+	{
+		/// <summary>Returns all defined relations in this factory.</summary>
+		public virtual List<IEntityRelation> GetAllRelations()
+		{
+			// User audits have no relations; this returns a new empty list on each call and never
+			// null.
+			List<IEntityRelation> toReturn = new List<IEntityRelation>();
+			return toReturn;
+		}
+
+		/// <summary>Returns the relation to the given subtype entity; this entity has none.</summary>
+		public virtual IEntityRelation GetSubTypeRelation(string subTypeEntityName)
+		{
+			return null;
+		}
+
+		/// <summary>Returns the relation to the supertype entity; this entity has none.</summary>
+		public virtual IEntityRelation GetSuperTypeRelation()
+		{
+			return null;
+		}
+	}
+	
+	/// <summary>Static class which is used for providing relationship instances which are re-used internally for syncing</summary>
+	internal static class StaticApsUserAuditRelations
+	{
+	}
+}

@@ -1,0 +1,83 @@
+using SD.LLBLGen.Pro.ORMSupportClasses;
+using EvraTo.DataServices.ShipSure.DAL;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
+
+namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
+{
+	/// <summary>Implements the relations factory for the entity: CatalogueSupplier. </summary>
+	public class CatalogueSupplierRelations
+	{
+#if !CF
+		/// <summary>CTor</summary>
+		public CatalogueSupplierRelations()
+		{
+		}
+#endif
+		/// <summary>Gets all relations of the CatalogueSupplierEntity as a list of IEntityRelation objects.</summary>
+		/// <returns>a list of IEntityRelation objects</returns>
+		public virtual System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation> GetAllRelations()
+		{
+			System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation> toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation>();
+			toReturn.Add(this.CatalogueHeaderEntityUsingCatId);
+			toReturn.Add(this.CompanyEntityUsingCmpId);
+
+			return toReturn;
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between CatalogueSupplierEntity and CatalogueHeaderEntity over the n:1 relation they have, using the relation between the fields: CatalogueSupplier.CatId - CatalogueHeader.CatId</summary>
+		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation CatalogueHeaderEntityUsingCatId
+		{
+			get
+			{
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "CatalogueHeader", false);
+				relation.AddEntityFieldPair(CatalogueHeaderFields.CatId, CatalogueSupplierFields.CatId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CatalogueHeaderEntity", false);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CatalogueSupplierEntity", true);
+				return relation;
+			}
+		}
+		
+		/// <summary>Returns a new IEntityRelation object, between CatalogueSupplierEntity and CompanyEntity over the n:1 relation they have, using the relation between the fields: CatalogueSupplier.CmpId - Company.CmpId</summary>
+		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation CompanyEntityUsingCmpId
+		{
+			get
+			{
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "Company", false);
+				relation.AddEntityFieldPair(CompanyFields.CmpId, CatalogueSupplierFields.CmpId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CompanyEntity", false);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CatalogueSupplierEntity", true);
+				return relation;
+			}
+		}
+	
+		/// <summary>Returns the relation object belonging to the passed in subTypeEntityName. Will return null for unknown subTypeEntityName values or subTypeEntityName values which identify an entity which isn't a subtype of this entity.</summary>
+		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation GetSubTypeRelation(string subTypeEntityName)
+		{
+			switch(subTypeEntityName)
+			{
+				default:
+					return null;
+			}
+		}
+		
+		/// <summary>Returns the super type relation if that relation has a super type relation like that. If not, it will return null.</summary>
+		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation GetSuperTypeRelation()
+		{
+			return null;
+		}
+	}
+
+	/// <summary>Static class which is used for providing relationship instances which are re-used internally for syncing</summary>
+	internal static class StaticCatalogueSupplierRelations
+	{
+		internal static readonly SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation CatalogueHeaderEntityUsingCatIdStatic = new CatalogueSupplierRelations().CatalogueHeaderEntityUsingCatId;
+		internal static readonly SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation CompanyEntityUsingCmpIdStatic = new CatalogueSupplierRelations().CompanyEntityUsingCmpId;
+
+		/// <summary>CTor</summary>
+		static StaticCatalogueSupplierRelations()
+		{
+		}
+	}
+}

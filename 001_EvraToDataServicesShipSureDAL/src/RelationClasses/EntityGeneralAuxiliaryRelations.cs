@@ -1,0 +1,45 @@
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+
+namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
+{
+	/// <summary>Implements the relations factory for the entity: EntityGeneralAuxiliary. </summary>
+	public class EntityGeneralAuxiliaryRelations
+	{
+		/// <summary>CTor</summary>
+		public EntityGeneralAuxiliaryRelations()
+		{
+		}
+
+		/// <summary>Gets all relations of the EntityGeneralAuxiliaryEntity as a list of IEntityRelation objects.</summary>
+		public virtual System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation> GetAllRelations()
+		{
+			// No relations exist for this entity, so an empty list is returned rather than null.
+			return new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation>();
+		}
+		/// <summary>the subtype relation if elementName is the name of the subtype entity. If null is returned, the relation isn't a subtype relation.</summary>
+		/// <param name="subTypeEntityName">Name of the sub type entity.</param>
+		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation GetSubTypeRelation(string subTypeEntityName)
+		{
+			// Always null since this entity has no subtypes in any hierarchy.
+			return null;
+		}
+		/// <summary>The super type relation IEntityRelation or null if this isn't a sub type</summary>
+		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation GetSuperTypeRelation() 
+		{
+			return null;
+		}
+	}
+	
+	/// <summary>Static class which is used for providing relationship instances which are re-used internally for syncing</summary>
+	internal static class StaticEntityGeneralAuxiliaryRelations
+	{
+
+
+		/// <summary>CTor</summary>
+		static StaticEntityGeneralAuxiliaryRelations()
+		{
+		}
+	}
+}

@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+using EvraTo.DataServices.ShipSure.DAL;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
+
+namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
+{
+	/// <summary>Implements the relations factory for the entity: FnInterVesselVoucherMapping. </summary>
+	public class FnInterVesselVoucherMappingRelations
+	{
+		/// <summary>CTor</summary>
+		public FnInterVesselVoucherMappingRelations()
+		{
+		}
+
+		/// <summary>Gets all relations of the FnInterVesselVoucherMappingEntity as a list of IEntityRelation objects.</summary>
+		/// <returns>a list of IEntityRelation objects</returns>
+		public virtual List<IEntityRelation> GetAllRelations()
+		{
+			// This mapping entity has no relations, so callers always get an empty list.
+			List<IEntityRelation> toReturn = new List<IEntityRelation>();
+			return toReturn;
+		}
+
+		#region Class Property Declarations
+	
+		/// <summary>Returns the relation object belonging to the type with name subTypeEntityName which sits on the opposite side of the relation this type (targetType)
+		/// has with that type. This type has no subtype relations, so null is returned.</summary>
+		/// <param name="subTypeEntityName">Name of the sub type entity name.</param>
+		/// <returns>null</returns>
+		public virtual IEntityRelation GetSubTypeRelation(string subTypeEntityName)
+		{
+			// Null is always returned, because there is no inheritance hierarchy.
+			return null;
+		}
+
+		/// <summary>Returns the IEntityRelation object for a relation which sits one level up the inheritance hierarchy.
+		/// This type has no super type, so null is returned.</summary>
+		/// <returns>null</returns>
+		public virtual IEntityRelation GetSuperTypeRelation()
+		{
+			// Null is always returned, because there is no supertype.
+			return null;
+		}
+		#endregion
+	}
+	
+	/// <summary>Static class which is used for providing relationship instances which are re-used internally for syncing</summary>
+	internal static class StaticFnInterVesselVoucherMappingRelations
+	{
+
+		/// <summary>CTor</summary>
+		static StaticFnInterVesselVoucherMappingRelations()
+		{
+		}
+	}
+}

@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL;
+
+namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
+{
+	/// <summary>Implements the relations factory for the entity: PpmWorkOrderType. </summary>
+	public class PpmWorkOrderTypeRelations
+	{
+		/// <summary>CTor</summary>
+		public PpmWorkOrderTypeRelations()
+		{
+		}
+
+		/// <summary>Gets all relations of the PpmWorkOrderTypeEntity as a list of IEntityRelation objects.</summary>
+		public virtual List<IEntityRelation> GetAllRelations()
+		{
+			// PpmWorkOrderType has no relations, so callers always get a new empty list, never
+			// null.
+			List<IEntityRelation> toReturn = new List<IEntityRelation>();
+			return toReturn;
+		}
+
+		#region Class Property Declarations
+
+		/// <summary>Returns the IEntityRelation object for a subtype relation</summary>
+		/// <param name="subTypeEntityName">Name of sub type entity.</param>
+		public virtual IEntityRelation GetSubTypeRelation(string subTypeEntityName)
+		{
+			// No subtypes exist, so null comes back for any name, null included.
+			return null;
+		}
+		
+		/// <summary>Returns the IEntityRelation object for the supertype of this type.</summary>
+		public virtual IEntityRelation GetSuperTypeRelation()
+		{
+			// No supertype exists, so this always returns null.
+			return null;
+		}
+		
+		#endregion
+	}
+	
+	/// <summary>Static class which is used for providing relationship instances which are re-used internally for syncing</summary>
+	internal static class StaticPpmWorkOrderTypeRelations
+	{
+
+		/// <summary>CTor</summary>
+		static StaticPpmWorkOrderTypeRelations()
+		{
+		}
+	}
+}

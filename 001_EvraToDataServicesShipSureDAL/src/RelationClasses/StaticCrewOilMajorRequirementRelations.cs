@@ -1,0 +1,17 @@
+namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
+{
+	/// <summary>Used to get a strongly typed static reference to an entityrelation. It's meant to be used in a partial class named 'EntityRelations' which is present in every namespace in the generated code.</summary>
+	/// <remarks>this class is here for backwards compatibility reasons. (pre LLBLGen Pro v1.0). </remarks>
+	internal static class StaticCrewOilMajorRequirementRelations
+	{
+		/// <summary>
+		/// This shared instance is created once and reused, so callers must not change it.
+		/// </summary>
+		internal static readonly SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation CrewOilMajorMinimumRequirementEntityUsingOmrIdStatic = new CrewOilMajorRequirementRelations().CrewOilMajorMinimumRequirementEntityUsingOmrId;
+
+		/// <summary>CTor</summary>
+		static StaticCrewOilMajorRequirementRelations()
+		{
+		}
+	}
+}

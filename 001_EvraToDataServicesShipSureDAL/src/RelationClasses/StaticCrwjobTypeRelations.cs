@@ -1,0 +1,12 @@
+namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
+{
+	/// <summary>Static class which is used for providing relationship instances which are re-used internally for syncing</summary>
+	internal static class StaticCrwjobTypeRelations
+	{
+
+		/// <summary>CLR Explicit static constructor for static relations class</summary>
+		static StaticCrwjobTypeRelations()
+		{
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
+{
+	/// <summary>Static class which is used for providing relationship instances which are re-used internally for syncing</summary>
+	internal static class StaticDaughterCraftMovementDetailRelations
+	{
+		/// <summary>CTor</summary>
+		static StaticDaughterCraftMovementDetailRelations()
+		{
+		}
+	}
+}

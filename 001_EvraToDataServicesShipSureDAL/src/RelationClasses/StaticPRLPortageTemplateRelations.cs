@@ -1,0 +1,16 @@
+using EvraTo.DataServices.ShipSure.DAL;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
+{
+	/// <summary>Static class which is used for providing relationship instances which are re-used internally for syncing</summary>
+	internal static class StaticPRLPortageTemplateRelations
+	{
+
+		/// <summary>CTor</summary>
+		static StaticPRLPortageTemplateRelations()
+		{
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
+{
+	/// <summary>Static class which is used for providing relationship instances which are re-used internally for syncing</summary>
+	internal static class StaticPpmTaskCategoryRelations
+	{
+
+
+		/// <summary> CTor</summary>
+		static StaticPpmTaskCategoryRelations()
+		{
+		}
+	}
+}

@@ -1,0 +1,23 @@
+using SD.LLBLGen.Pro.ORMSupportClasses;
+using EvraTo.DataServices.ShipSure.DAL;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
+
+namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
+{
+	/// <summary>Static class which is used for providing relationship instances which are re-used internally for syncing</summary>
+	internal static class StaticVesVisitAuditEventTypeRelations
+	{
+		/// <summary>
+		/// This is built once from a new VesVisitAuditEventTypeRelations. Sharing it is fine only
+		/// as long as nobody mutates the returned relation.
+		/// </summary>
+		internal static readonly IEntityRelation VesVisitAuditLogEntityUsingVaeIdStatic = new VesVisitAuditEventTypeRelations().VesVisitAuditLogEntityUsingVaeId;
+
+		/// <summary>CTor</summary>
+		static StaticVesVisitAuditEventTypeRelations()
+		{
+		}
+	}
+}

@@ -1,0 +1,45 @@
+namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
+{
+	/// <summary>Implements the relations factory for the entity: TimeTransferRawAudit. </summary>
+	public class TimeTransferRawAuditRelations
+	{
+		/// <summary>CTor</summary>
+		public TimeTransferRawAuditRelations()
+		{
+		}
+
+		/// <summary>Gets all relations of the TimeTransferRawAuditEntity as a list of IEntityRelation objects.</summary>
+		public virtual System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation> GetAllRelations()
+		{
+			// There are no relations to list, so the result is always empty but not null.
+			System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation> toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation>();
+			return toReturn;
+		}
+
+		/// <summary>Returns the relation to the subtype with the name specified. This entity has no subtypes, so null is returned.</summary>
+		/// <param name="subTypeEntityName">Name of the subtype entity.</param>
+		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation GetSubTypeRelation(string subTypeEntityName)
+		{
+			// Always null; the argument is ignored because there are no subtypes.
+			return null;
+		}
+
+		/// <summary>Returns the relation to the supertype. This entity has no supertype, so null is returned.</summary>
+		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation GetSuperTypeRelation()
+		{
+			return null;
+		}
+
+
+	}
+	
+	
+	/// <summary>Static class which is used for providing relationship instances which are re-used internally for syncing</summary>
+	internal static class StaticTimeTransferRawAuditRelations
+	{
+		/// <summary>CTor</summary>
+		static StaticTimeTransferRawAuditRelations()
+		{
+		}
+	}
+}

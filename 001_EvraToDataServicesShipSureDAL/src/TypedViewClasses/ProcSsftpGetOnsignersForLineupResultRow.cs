@@ -1,0 +1,323 @@
+using System;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+
+namespace EvraTo.DataServices.ShipSure.DAL.TypedViewClasses
+{
+	/// <summary>
+	/// TypedView class for the view 'ProcSsftpGetOnsignersForLineup'.<br /><br/>
+	/// </summary>
+[Serializable()]
+	public class ProcSsftpGetOnsignersForLineupResultRow 
+	{
+		/// <summary> CTor</summary>
+		public ProcSsftpGetOnsignersForLineupResultRow()
+		{
+		}
+
+		/// <summary>Gets or sets field AgreedPolicyCount. </summary>
+        public System.Nullable<System.Int32> AgreedPolicyCount { get; set; }
+
+		/// <summary>Gets or sets field BerthId. </summary>
+        public System.String BerthId { get; set; }
+
+		/// <summary>Gets or sets field ChecklistId. </summary>
+        public System.String ChecklistId { get; set; }
+
+		/// <summary>Gets or sets field ChecklistStatusColorCode. </summary>
+        public System.String ChecklistStatusColorCode { get; set; }
+
+		/// <summary>Gets or sets field ChecklistStatusDescription. </summary>
+        public System.String ChecklistStatusDescription { get; set; }
+
+		/// <summary>Gets or sets field ChecklistStatusId. </summary>
+        public System.String ChecklistStatusId { get; set; }
+
+		/// <summary>Gets or sets field ChecklistStatusShortCode. </summary>
+        public System.String ChecklistStatusShortCode { get; set; }
+
+		/// <summary>Gets or sets field CompletedTaskCount. </summary>
+        public System.Nullable<System.Int32> CompletedTaskCount { get; set; }
+
+		/// <summary>Gets or sets field ContractDays. </summary>
+        public System.Nullable<System.Int32> ContractDays { get; set; }
+
+		/// <summary>Gets or sets field Contract_Length_Unit. </summary>
+        public System.String ContractLengthUnit { get; set; }
+
+		/// <summary>Gets or sets field Covid_Vaccine_Date. </summary>
+        public System.Nullable<System.DateTime> CovidVaccineDate { get; set; }
+
+		/// <summary>Gets or sets field Covid_Vaccine_Document_Count. </summary>
+        public System.Nullable<System.Int32> CovidVaccineDocumentCount { get; set; }
+
+		/// <summary>Gets or sets field CrewContractDetailId. </summary>
+        public System.String CrewContractDetailId { get; set; }
+
+		/// <summary>Gets or sets field CrewContractStatusId. </summary>
+        public System.String CrewContractStatusId { get; set; }
+
+		/// <summary>Gets or sets field CrewCoordinatorName. </summary>
+        public System.String CrewCoordinatorName { get; set; }
+
+		/// <summary>Gets or sets field CrewCurrentStatusId. </summary>
+        public System.String CrewCurrentStatusId { get; set; }
+
+		/// <summary>Gets or sets field CrewCurrentStatusShortCode. </summary>
+        public System.String CrewCurrentStatusShortCode { get; set; }
+
+		/// <summary>Gets or sets field CrewDigitalDescription. </summary>
+        public System.Nullable<System.DateTime> CrewDigitalDescription { get; set; }
+
+		/// <summary>Gets or sets field CrewDigitalIdentifier. </summary>
+        public System.String CrewDigitalIdentifier { get; set; }
+
+		/// <summary>Gets or sets field CrewDigitalLongDescription. </summary>
+        public System.Nullable<System.DateTime> CrewDigitalLongDescription { get; set; }
+
+		/// <summary>Gets or sets field CrewDueRelief. </summary>
+        public System.Nullable<System.DateTime> CrewDueRelief { get; set; }
+
+		/// <summary>Gets or sets field CrewForename. </summary>
+        public System.String CrewForename { get; set; }
+
+		/// <summary>Gets or sets field CrewID. </summary>
+        public System.String CrewId { get; set; }
+
+		/// <summary>Gets or sets field CrewMiddleName. </summary>
+        public System.String CrewMiddleName { get; set; }
+
+		/// <summary>Gets or sets field CrewOwnerPoolId. </summary>
+        public System.String CrewOwnerPoolId { get; set; }
+
+		/// <summary>Gets or sets field CrewPcn. </summary>
+        public System.String CrewPcn { get; set; }
+
+		/// <summary>Gets or sets field CrewSignOn. </summary>
+        public System.Nullable<System.DateTime> CrewSignOn { get; set; }
+
+		/// <summary>Gets or sets field CrewSurname. </summary>
+        public System.String CrewSurname { get; set; }
+
+		/// <summary>Gets or sets field CrewTravelId. </summary>
+        public System.String CrewTravelId { get; set; }
+
+		/// <summary>Gets or sets field CrewWagesContractId. </summary>
+        public System.String CrewWagesContractId { get; set; }
+
+		/// <summary>Gets or sets field EstReadinessDate. </summary>
+        public System.Nullable<System.DateTime> EstReadinessDate { get; set; }
+
+		/// <summary>Gets or sets field FlightDetailsCount. </summary>
+        public System.Nullable<System.Int32> FlightDetailsCount { get; set; }
+
+		/// <summary>Gets or sets field Gender. </summary>
+        public System.String Gender { get; set; }
+
+		/// <summary>Gets or sets field HotelDetailsCount. </summary>
+        public System.Nullable<System.Int32> HotelDetailsCount { get; set; }
+
+		/// <summary>Gets or sets field IsCrewDigitalPresent. </summary>
+        public System.Nullable<System.Boolean> IsCrewDigitalPresent { get; set; }
+
+		/// <summary>Gets or sets field IsCrewEmploymentTypeTPA. </summary>
+        public System.Nullable<System.Boolean> IsCrewEmploymentTypeTpa { get; set; }
+
+		/// <summary>Gets or sets field IsOfficer. </summary>
+        public System.Nullable<System.Boolean> IsOfficer { get; set; }
+
+		/// <summary>Gets or sets field IsOnboardCrewTPA. </summary>
+        public System.Nullable<System.Boolean> IsOnboardCrewTpa { get; set; }
+
+		/// <summary>Gets or sets field IsOnBoardPermanentContract. </summary>
+        public System.Nullable<System.Boolean> IsOnBoardPermanentContract { get; set; }
+
+		/// <summary>Gets or sets field IsRelieverCrewHasFlightDetail. </summary>
+        public System.Nullable<System.Boolean> IsRelieverCrewHasFlightDetail { get; set; }
+
+		/// <summary>Gets or sets field IsRelieverTPA. </summary>
+        public System.Nullable<System.Boolean> IsRelieverTpa { get; set; }
+
+		/// <summary>Gets or sets field IsUserAccessToPlan. </summary>
+        public System.Nullable<System.Boolean> IsUserAccessToPlan { get; set; }
+
+		/// <summary>Gets or sets field IsUserTPA. </summary>
+        public System.Nullable<System.Boolean> IsUserTpa { get; set; }
+
+		/// <summary>Gets or sets field JobDetailId. </summary>
+        public System.String JobDetailId { get; set; }
+
+		/// <summary>Gets or sets field JobDetailName. </summary>
+        public System.String JobDetailName { get; set; }
+
+		/// <summary>Gets or sets field LineupAttachmentCount. </summary>
+        public System.Nullable<System.Int32> LineupAttachmentCount { get; set; }
+
+		/// <summary>Gets or sets field LineupId. </summary>
+        public System.String LineupId { get; set; }
+
+		/// <summary>Gets or sets field LineupName. </summary>
+        public System.String LineupName { get; set; }
+
+		/// <summary>Gets or sets field MedicalCertificateCount. </summary>
+        public System.Nullable<System.Int32> MedicalCertificateCount { get; set; }
+
+		/// <summary>Gets or sets field MobilisationCellDesc. </summary>
+        public System.String MobilisationCellDesc { get; set; }
+
+		/// <summary>Gets or sets field MobilisationCellId. </summary>
+        public System.String MobilisationCellId { get; set; }
+
+		/// <summary>Gets or sets field Nationality. </summary>
+        public System.String Nationality { get; set; }
+
+		/// <summary>Gets or sets field TORVALIXStatusColorCode. </summary>
+        public System.String OsastatusColorCode { get; set; }
+
+		/// <summary>Gets or sets field TORVALIXStatusDescription. </summary>
+        public System.String OsastatusDescription { get; set; }
+
+		/// <summary>Gets or sets field TORVALIXStatusId. </summary>
+        public System.String OsastatusId { get; set; }
+
+		/// <summary>Gets or sets field TORVALIXStatusShortCode. </summary>
+        public System.String OsastatusShortCode { get; set; }
+
+		/// <summary>Gets or sets field PassportCount. </summary>
+        public System.Nullable<System.Int32> PassportCount { get; set; }
+
+		/// <summary>Gets or sets field PlanningStatusId. </summary>
+        public System.String PlanningStatusId { get; set; }
+
+		/// <summary>Gets or sets field PMOSDate. </summary>
+        public System.Nullable<System.DateTime> Pmosdate { get; set; }
+
+		/// <summary>Gets or sets field PMOSENDDate. </summary>
+        public System.Nullable<System.DateTime> PmosendDate { get; set; }
+
+		/// <summary>Gets or sets field RankCategoryId. </summary>
+        public System.String RankCategoryId { get; set; }
+
+		/// <summary>Gets or sets field RankCategoryName. </summary>
+        public System.String RankCategoryName { get; set; }
+
+		/// <summary>Gets or sets field RankDepartmentType. </summary>
+        public System.String RankDepartmentType { get; set; }
+
+		/// <summary>Gets or sets field RankId. </summary>
+        public System.String RankId { get; set; }
+
+		/// <summary>Gets or sets field RankSequenceNumber. </summary>
+        public System.Nullable<System.Int64> RankSequenceNumber { get; set; }
+
+		/// <summary>Gets or sets field RankShortCode. </summary>
+        public System.String RankShortCode { get; set; }
+
+		/// <summary>Gets or sets field RelieverCrewId. </summary>
+        public System.String RelieverCrewId { get; set; }
+
+		/// <summary>Gets or sets field RelieverFirstName. </summary>
+        public System.String RelieverFirstName { get; set; }
+
+		/// <summary>Gets or sets field RelieverId. </summary>
+        public System.String RelieverId { get; set; }
+
+		/// <summary>Gets or sets field RelieverMiddleName. </summary>
+        public System.String RelieverMiddleName { get; set; }
+
+		/// <summary>Gets or sets field RelieverOwnerPoolId. </summary>
+        public System.String RelieverOwnerPoolId { get; set; }
+
+		/// <summary>Gets or sets field RelieverPcn. </summary>
+        public System.String RelieverPcn { get; set; }
+
+		/// <summary>Gets or sets field RelieverSurname. </summary>
+        public System.String RelieverSurname { get; set; }
+
+		/// <summary>Gets or sets field RelieverTravelBookingRefNo. </summary>
+        public System.String RelieverTravelBookingRefNo { get; set; }
+
+		/// <summary>Gets or sets field RelieverTravelId. </summary>
+        public System.String RelieverTravelId { get; set; }
+
+		/// <summary>Gets or sets field RelieverTravelProvider. </summary>
+        public System.Nullable<System.Int32> RelieverTravelProvider { get; set; }
+
+		/// <summary>Gets or sets field RelieverTravelProviderColorCode. </summary>
+        public System.String RelieverTravelProviderColorCode { get; set; }
+
+		/// <summary>Gets or sets field RelieverTravelProviderDesc. </summary>
+        public System.String RelieverTravelProviderDesc { get; set; }
+
+		/// <summary>Gets or sets field RelieverTravelProviderShortCode. </summary>
+        public System.String RelieverTravelProviderShortCode { get; set; }
+
+		/// <summary>Gets or sets field RelieverTravelStatusBgColorCode. </summary>
+        public System.String RelieverTravelStatusBgColorCode { get; set; }
+
+		/// <summary>Gets or sets field RelieverTravelStatusDesc. </summary>
+        public System.String RelieverTravelStatusDesc { get; set; }
+
+		/// <summary>Gets or sets field RelieverTravelStatusId. </summary>
+        public System.Nullable<System.Int32> RelieverTravelStatusId { get; set; }
+
+		/// <summary>Gets or sets field RelieverTravelStatusShortCode. </summary>
+        public System.String RelieverTravelStatusShortCode { get; set; }
+
+		/// <summary>Gets or sets field SchengenVisaCount. </summary>
+        public System.Nullable<System.Int32> SchengenVisaCount { get; set; }
+
+		/// <summary>Gets or sets field SeamanBookCount. </summary>
+        public System.Nullable<System.Int32> SeamanBookCount { get; set; }
+
+		/// <summary>Gets or sets field ServiceId. </summary>
+        public System.String ServiceId { get; set; }
+
+		/// <summary>Gets or sets field ServiceNotes. </summary>
+        public System.String ServiceNotes { get; set; }
+
+		/// <summary>Gets or sets field SFCOffice. </summary>
+        public System.String SfcOffice { get; set; }
+
+		/// <summary>Gets or sets field SFCOfficeID. </summary>
+        public System.String SfcOfficeId { get; set; }
+
+		/// <summary>Gets or sets field TotalPolicyCount. </summary>
+        public System.Nullable<System.Int32> TotalPolicyCount { get; set; }
+
+		/// <summary>Gets or sets field TotalTaskCount. </summary>
+        public System.Nullable<System.Int32> TotalTaskCount { get; set; }
+
+		/// <summary>Gets or sets field TPAOffice. </summary>
+        public System.String Tpaoffice { get; set; }
+
+		/// <summary>Gets or sets field TPAOfficeID. </summary>
+        public System.String TpaofficeId { get; set; }
+
+		/// <summary>Gets or sets field TransferDetailsCount. </summary>
+        public System.Nullable<System.Int32> TransferDetailsCount { get; set; }
+
+		/// <summary>Gets or sets field TravelBookingRef. </summary>
+        public System.String TravelBookingRef { get; set; }
+
+		/// <summary>Gets or sets field TriArrivalDate. </summary>
+        public System.Nullable<System.DateTime> TriArrivalDate { get; set; }
+
+		/// <summary>Gets or sets field TriDepartureDate. </summary>
+        public System.Nullable<System.DateTime> TriDepartureDate { get; set; }
+
+		/// <summary>Gets or sets field TriFrom. </summary>
+        public System.String TriFrom { get; set; }
+
+		/// <summary>Gets or sets field TriTo. </summary>
+        public System.String TriTo { get; set; }
+
+		/// <summary>Gets or sets field UsavisaCount. </summary>
+        public System.Nullable<System.Int32> UsavisaCount { get; set; }
+
+		/// <summary>Gets or sets field VesselId. </summary>
+        public System.String VesselId { get; set; }
+
+		/// <summary>Gets or sets field VesselName. </summary>
+        public System.String VesselName { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+
+namespace EvraTo.DataServices.ShipSure.DAL.TypedViewClasses
+{
+	/// <summary>Row of view 'SyncInspectionDataFromMobileProjection'</summary>
+	[Serializable]
+	public class SyncInspectionDataFromMobileProjectionRow
+	{
+		/// <summary>Initializes a new instance of the <see cref="SyncInspectionDataFromMobileProjectionRow"/> class.</summary>
+		public SyncInspectionDataFromMobileProjectionRow()
+		{
+		}
+		/// <summary>Gets / sets value of TypedView field SyncDataForId</summary>
+		public string SyncDataForId { get; set;}
+
+		/// <summary>Gets / sets value of TypedView field SyncErrorMessage</summary>
+		public string SyncErrorMessage { get; set;}
+
+		/// <summary>Gets / sets value of TypedView field SyncMessage</summary>
+		public string SyncMessage { get; set;}
+
+		/// <summary>Gets / sets value of TypedView field SyncSuccess</summary>
+		public System.Nullable<System.Boolean> SyncSuccess { get; set;}
+
+	}
+}

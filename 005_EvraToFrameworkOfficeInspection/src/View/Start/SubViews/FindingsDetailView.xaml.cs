@@ -1,0 +1,18 @@
+using System.Windows.Controls;
+using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.OfficeInspection.ViewModel.Start.SubViews;
+
+namespace EvraTo.Framework.OfficeInspection.View.Start.SubViews
+{
+    /// <summary>
+    /// Interaction logic for FindingsDetailView.xaml
+    /// </summary>
+    public partial class FindingsDetailView : UserControl
+    {
+        public FindingsDetailView()
+        {
+            // Only loads the XAML; any filtering is driven by bindings, not code here.
+            InitializeComponent();
+        }
+    }
+}

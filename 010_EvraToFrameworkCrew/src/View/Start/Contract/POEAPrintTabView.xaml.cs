@@ -1,0 +1,31 @@
+using System.Windows.Controls;
+using EvraTo.Framework.Resource.Event.Crew;
+using EvraTo.Framework.Common;
+using EvraTo.Framework.Resource.DataServiceHost.Common;
+using EvraTo.Framework.Resource.Controls;
+using EvraTo.Framework.Resource.DataServiceHost.ClientEntities;
+using EvraTo.Framework.Crew.ViewModel.Start.Document;
+using EvraTo.Framework.Crew.ViewModel.Start.Crew;
+using EvraTo.Framework.Crew.Common;
+using EvraTo.Framework.Crew.ViewModel.Start.Vessel;
+
+namespace EvraTo.Framework.Crew.View.Start.Contract
+{
+    /// <summary>
+    /// Interaction logic for POEAPrintTabView.xaml
+    /// </summary>
+    public partial class POEAPrintTabView : UserControl
+    {
+        #region Constructor 
+        /// <summary>
+        /// Wage scale, rank, pay element and contribution panels each sit under their own busy
+        /// indicator, so each can show loading separately.
+        /// </summary>
+        public POEAPrintTabView()
+        {
+            // Must run first; every named panel and grid is null before it.
+            InitializeComponent();
+        }
+        #endregion
+    }
+}

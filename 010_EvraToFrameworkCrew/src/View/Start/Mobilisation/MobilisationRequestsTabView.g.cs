@@ -1,0 +1,56 @@
+#pragma warning disable 1591
+
+namespace EvraTo.Framework.Crew.View.Start.Mobilisation {
+    
+    
+    /// <summary>
+    /// MobilisationRequestsTabView
+    /// </summary>
+    public partial class MobilisationRequestsTabView : global::System.Windows.Controls.UserControl, global::System.Windows.Markup.IComponentConnector {
+        
+        
+        #line 1 "..\..\..\..\VShips.Framework.Crew.View.Start.Mobilisation\MobilisationRequestsTabView.xaml"
+        internal global::System.Windows.Controls.ContentPresenter ContentPresenterNextVessel;
+        
+        #line default
+        #line hidden
+        private bool _contentLoaded;
+        
+        /// <summary>
+        /// InitializeComponent
+        /// </summary>
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        public void InitializeComponent() {
+            if (_contentLoaded) {
+                return;
+            }
+            _contentLoaded = true;
+            global::System.Uri resourceLocater = new global::System.Uri("/EvraTo.Framework.Crew;component/view/start/mobilisation/mobilisationrequestst" +
+                    "abview.xaml", System.UriKind.Relative);
+            
+            #line 1 "..\..\..\..\VShips.Framework.Crew.View.Start.Mobilisation\MobilisationRequestsTabView.xaml"
+            global::System.Windows.Application.LoadComponent(this, resourceLocater);
+            
+            #line default
+            #line hidden
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+        void global::System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
+            #pragma warning disable 168
+            #pragma warning restore 168
+            switch (connectionId)
+            {
+            case 1:
+            this.ContentPresenterNextVessel = ((global::System.Windows.Controls.ContentPresenter)(target));
+            return;
+            }
+            this._contentLoaded = true;
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,20 @@
+namespace EvraTo.Framework.Crew.ViewModel.Data
+{
+    /// <summary>
+    /// Each KeyValue names a source table and shortens some words, as "CRWSrvDetail" does for
+    /// service details. Keep the key spelling as it is when renaming a member.
+    /// </summary>
+    public enum CrewSourceTable
+    {
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Crew Personal Details",KeyValue = "CRWPersonalDetails")]
+        CrewPersonalDetails,
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Crew Service Details", KeyValue = "CRWSrvDetail")]
+        CrewServiceDetails,
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Crew Next Of Kin", KeyValue = "CRWNextOfKin")]
+        CrewNextOfKin,
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Crew Addresses", KeyValue = "CRWAddresses")]
+        CrewAddresses,
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Crew Contact Details", KeyValue = "CRWContactDetails")]
+        CrewContactDetails
+    }
+}

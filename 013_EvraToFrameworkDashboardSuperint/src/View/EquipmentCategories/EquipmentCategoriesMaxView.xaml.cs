@@ -1,0 +1,22 @@
+using System.Windows;
+using System.Windows.Controls;
+using EvraTo.Framework.Common.UI;
+using EvraTo.Framework.Resource.Controls;
+using EvraTo.Framework.Resource.Common.ViewModel.Interfaces;
+
+namespace EvraTo.Framework.Dashboard.Superintendent.View.EquipmentCategories
+{
+    /// <summary>
+    /// Interaction logic for EquipmentCategoriesMaxView.xaml
+    /// </summary>
+    public partial class EquipmentCategoriesMaxView : UserControl
+    {
+        /// <summary>
+        /// Columns and the tab row are declared in the XAML; this view adds no code of its own.
+        /// </summary>
+        public EquipmentCategoriesMaxView()
+        {
+            InitializeComponent();
+        }
+    }
+}

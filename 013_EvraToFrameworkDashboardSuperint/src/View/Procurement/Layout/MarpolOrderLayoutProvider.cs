@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using Infragistics.Windows.DataPresenter;
+using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement.Model;
+using EvraTo.Framework.Resource.Common.Behaviors;
+
+namespace EvraTo.Framework.Dashboard.Superintendent.View.Procurement.Layout
+{
+    /// <summary>
+    /// Supplies the grid column layout for MarpolOrder rows, ending with the authorisation date
+    /// rather than an originated or entered date.
+    /// </summary>
+    internal class MarpolOrderLayoutProvider : IXamDataGridLayoutProvider
+    {
+        public List<FieldLayout> CreateLayouts()
+        {
+            var layoutCollection = new List<FieldLayout>();
+            // Same columns and widths as the enquiry layout except the last, so a change to the
+            // shared columns should be made in every provider to keep the grids consistent.
+            var layout = new FieldLayout
+            {
+                Fields =
+                                 {
+                                    new Field("VesselName", "VESSEL") { Width = new FieldLength(30, FieldLengthUnitType.Percentage) },
+                                    new Field("TechFleetName", "TECHNICAL FLEET") { Width = new FieldLength(30, FieldLengthUnitType.Percentage) },
+                                    new Field("CoyId", "COY ID") { Width = new FieldLength(12, FieldLengthUnitType.Percentage) },
+                                    new Field("OrderNo", "ORDER NO.") { Width = new FieldLength(15, FieldLengthUnitType.Percentage) },
+                                    new Field("OrderStatus", "ORDER\nSTATUS") { Width = new FieldLength(18, FieldLengthUnitType.Percentage) },
+                                    new Field("OrderName", "ORDER NAME") { Width = new FieldLength(40, FieldLengthUnitType.Percentage) },
+                                    new Field("Status", "PRIORITY") { Width = new FieldLength(15, FieldLengthUnitType.Percentage) },
+                                    new Field("OrderType", "TYPE") { Width = new FieldLength(15, FieldLengthUnitType.Percentage) },
+                                    new Field("DateAuthorised", "DATE\nAUTHORISED") { Width = new FieldLength(17, FieldLengthUnitType.Percentage) },
+                },
+                SortedFields =
+                                 {
+                                     new FieldSortDescription("VesselName", ListSortDirection.Ascending),
+                                 }
+            };
+            layoutCollection.Add(layout);
+            return layoutCollection;
+        }
+
+        /// <summary>
+        /// Exact type comparison, so derived types of MarpolOrder are not handled here.
+        /// </summary>
+        public bool HandlesType(Type type)
+        {
+            return type == typeof(MarpolOrder);
+        }
+    }
+}

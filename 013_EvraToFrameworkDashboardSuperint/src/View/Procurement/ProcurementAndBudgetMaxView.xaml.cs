@@ -1,0 +1,22 @@
+using System.Windows;
+using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement;
+using Microsoft.Practices.Prism.Regions;
+
+namespace EvraTo.Framework.Dashboard.Superintendent.View.Procurement
+{
+    /// <summary>
+    ///     Interaction logic for ProcurementAndBudgetMaxView.xaml
+    /// </summary>
+    public partial class ProcurementAndBudgetMaxView
+    {
+        /// <summary>
+        /// Injected region manager for the regions declared in the maximised view's XAML.
+        /// </summary>
+        public ProcurementAndBudgetMaxView(IRegionManager regionManager)
+        {
+            // Attached before InitializeComponent so the XAML regions register with this manager.
+            RegionManager.SetRegionManager(this, regionManager);
+            InitializeComponent();
+        }
+    }
+}

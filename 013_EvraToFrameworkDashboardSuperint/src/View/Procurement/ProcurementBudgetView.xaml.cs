@@ -1,0 +1,18 @@
+using System.Windows.Controls;
+
+namespace EvraTo.Framework.Dashboard.Superintendent.View.Procurement
+{
+    /// <summary>
+    /// Interaction logic for ProcurementBudgetView.xaml
+    /// </summary>
+    public partial class ProcurementBudgetView : System.Windows.Controls.UserControl
+    {
+        /// <summary>
+        /// Layout only; the view holds no code of its own.
+        /// </summary>
+        public ProcurementBudgetView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using EvraTo.DataServices.Shared.Contracts.Administration.RoleManagement;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Contracts.Shipdesk.Inventory;
+using EvraTo.DataServices.Shared.Enumerations.Shipdesk;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.CustomObject;
+using EvraTo.DataServices.Shared.CustomObject.Inventory;
+using EvraTo.DataServices.Shared.Enumerations.Administration.RoleManagement;
+using EvraTo.DataServices.Shared.Contracts.Expenses;
+using Sdcontracts.DtoClasses;
+
+namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Invoice.Model
+{
+    /// <summary>
+    /// Adds no members of its own, so it carries exactly the shape of PurchaseOrderStatusDetails
+    /// and can stand in wherever that type is expected.
+    /// </summary>
+    public class NonPOInvoiceActivity : PurchaseOrderStatusDetails
+    {
+
+    }
+}

@@ -1,0 +1,12 @@
+using Sdcontracts.DtoClasses;
+
+namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement.Model
+{
+		/// <summary>
+		/// MarpolOrder
+		/// </summary>
+		internal class MarpolOrder : PurchaseOrderStatusDetails
+		{
+
+		}
+}

@@ -1,0 +1,5 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+
+namespace EvraTo.Common.Model.Marine.Enumerations.ChainCheck
+{
+}

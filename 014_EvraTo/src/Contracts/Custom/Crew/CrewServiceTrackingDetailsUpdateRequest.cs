@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using EvraTo.DataContracts.Crew;
+
+namespace EvraTo.Contracts.Custom.Crew
+{
+    /// <summary>
+    /// Applies one note to every tracking row id in the list.
+    /// </summary>
+    public class CrewServiceTrackingDetailsUpdateRequest
+    {
+        public List<string> CrewServiceTrackingDetailIds { get; set; }
+        public string Notes { get; set; }
+    }
+}

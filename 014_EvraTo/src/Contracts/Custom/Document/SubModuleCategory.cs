@@ -1,0 +1,16 @@
+namespace EvraTo.Contracts.Custom.Document
+{
+	/// <summary>
+	/// Flat row pairing a sub-module with a document category and search tag.
+	/// </summary>
+	public class SubModuleCategory
+	{
+		public string SsmId { get; set; }
+		public string SubModuleName { get; set; }
+		public string DctId { get; set; }
+		public string Category { get; set; }
+		public string ModuleIdentifier { get; set; }
+		public string SearchTag { get; set; }
+
+	}
+}

@@ -1,0 +1,7 @@
+namespace EvraTo.Contracts.Custom.EngineLogbook
+{
+    public class EngineLogbookLogDateResponse
+    {
+        public string EngineLogbookId { get; set; }
+    }
+}

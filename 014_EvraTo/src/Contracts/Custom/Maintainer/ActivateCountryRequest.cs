@@ -1,0 +1,8 @@
+namespace EvraTo.Contracts.Custom.Maintainer
+{
+    public class ActivateCountryRequest
+    {
+        public string CountryId { get; set; }
+        public bool RefetchAfterSave { get; set; }
+    }
+}

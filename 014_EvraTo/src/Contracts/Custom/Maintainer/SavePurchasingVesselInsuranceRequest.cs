@@ -1,0 +1,13 @@
+using EvraTo.Contracts.DtoClasses;
+
+namespace EvraTo.Contracts.Custom.Maintainer
+{
+    /// <summary>
+    /// Wraps the record with RefetchAfterSave, which defaults to false when unset.
+    /// </summary>
+    public class SavePurchasingVesselInsuranceRequest
+    {
+        public PurchasingVesselInsurance Request { get; set; }
+        public bool RefetchAfterSave { get; set; }
+    }
+}

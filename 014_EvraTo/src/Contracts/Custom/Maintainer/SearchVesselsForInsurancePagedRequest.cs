@@ -1,0 +1,13 @@
+using EvraTo.DataServices.Shared.Contracts;
+
+namespace EvraTo.Contracts.Custom.Maintainer
+{
+    /// <summary>
+    /// A filter and a paging block. Either reference may arrive null.
+    /// </summary>
+    public class SearchVesselsForInsurancePagedRequest
+    {
+        public VesselDetailsRequest Request { get; set; }
+        public PagedRequest PageRequest { get; set; }
+    }
+}

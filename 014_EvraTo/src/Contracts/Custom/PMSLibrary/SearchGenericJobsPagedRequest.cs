@@ -1,0 +1,22 @@
+using EvraTo.DataServices.Shared.Contracts;
+
+namespace EvraTo.Contracts.Custom.PMSLibrary
+{
+    /// <summary>
+    /// Generic search job paged request model.
+    /// </summary>
+    public class SearchGenericJobsPagedRequest
+    {
+        /// <summary>
+        /// Gets or sets the request.
+        /// </summary>
+        /// <value>The request.</value>
+        public GenericSearchJobRequest Request { get; set; }
+
+        /// <summary>
+        /// Gets or sets the page request.
+        /// </summary>
+        /// <value>The page request.</value>
+        public PagedRequest PageRequest { get; set; }
+    }
+}

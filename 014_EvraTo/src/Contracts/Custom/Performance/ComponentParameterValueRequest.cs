@@ -1,0 +1,34 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
+
+namespace EvraTo.Contracts.Custom.Performance
+{
+    /// <summary>
+    /// Detail of Component Parameter Value Request
+    /// </summary>
+    public class ComponentParameterValueRequest
+    {
+        /// <summary>
+        /// Gets or sets VesselId
+        /// </summary>
+        public string VesselId { get; set; }
+
+        /// <summary>
+        /// Gets or sets ComponentId
+        /// </summary>
+        public string ComponentId { get; set; }
+
+        /// <summary>
+        /// Gets or sets ComponentParameters
+        /// </summary>
+        public List<string> ComponentParameter { get; set; }
+
+        /// <summary>
+        /// Gets or sets System Area Id 
+        /// </summary>
+        [JsonConverter(typeof(StringEnumConverter))]
+        public VesselComponentKeys SystemAreaId { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace EvraTo.Contracts.Custom.Request
+{
+    /// <summary>
+    /// Identifies one crew member currently onboard a vessel.
+    /// </summary>
+    public class GetCurrentlyOnboardCrewDetailRequest
+    {
+        public string VesselId { get; set; }
+        public string CrwIdTp { get; set; }
+    }
+}

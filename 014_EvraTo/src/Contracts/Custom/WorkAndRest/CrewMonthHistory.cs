@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using EvraTo.Contracts.Base;
+
+namespace EvraTo.Contracts.Custom.WorkAndRest
+{
+  /// <summary>
+  /// Pairs the daily rows for a period with the errors found across them.
+  /// </summary>
+  public class CrewMonthHistory
+    {
+        public List<CrewMonthHistoryResponse> CrewMonthHistoryDetail { get; set; }
+        public List<CrewErrors> ErrorDescription { get; set; }
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using EvraTo.Contracts.Custom.Crew;
+
+namespace EvraTo.Contracts.DtoClasses
+{
+    /// <summary>
+    /// Crew contract with wage, kin and allotment details.
+    /// </summary>
+    public class CrewContractDetailMain
+    {
+        public List<ContractWageDetail> ContractWageDetail { get; set; }
+        /// <summary>
+        /// A single wage record held apart from the ContractWageDetail list.
+        /// </summary>
+        public ContractWageDetail POEADetail { get; set; }
+        public List<CrewNextOfKinPreview> NextOfKinDetails { get; set; }
+
+        public List<CrewAllotmentDetails> AllotmentDetails { get; set; }
+        public bool IsVesselExistInPayroll { get; set; }
+
+        public bool IsCrewOwnerTypeSupply { get; set; }
+
+        /// <summary>
+        /// NextSeniority and NextSeniorityDate are two separate fields; keep both.
+        /// </summary>
+        public DateTime? NextSeniority { get; set; }
+        public int? SeniorityYear { get; set; }
+
+        public DateTime? NextSeniorityDate { get; set; }
+
+        public int? NextSeniorityYear { get; set; }
+
+        public int? SeniorityPayType { get; set; }
+
+        public DateTime? ContractEndDate { get; set; }
+        public string PayBasisContractTypeId { get; set; }
+
+        public bool IsCurrentSeniorityUpdated { get; set; }
+        /// <summary>
+        /// Null means undecided, as distinct from false.
+        /// </summary>
+        public bool? IsNextSeniorityIncrement { get; set; }
+        public DateTime? CompanySeniority { get; set; }
+        public decimal? NextSeniorityAllowance { get; set; }
+        public bool IsContractChangedAfterSigned { get; set; }
+        public bool IsContractNewOrRevised { get; set; }
+
+        public DateTime? ConfirmedOn { get; set; }
+        public bool IsSeniorityRatesApplied { get; set; }
+        public bool ExcludeSignOnOffDays { get; set; }
+        /// <summary>
+        /// Each length is a number plus a unit string.
+        /// </summary>
+        public int? ContractLOC { get; set; }
+        public string ContractLOCUnit { get; set; }
+        public int? ContractLeavePeriod { get; set; }
+        public string ContractLeavePeriodUnit { get; set; }
+
+        // Basic Details
+        public string AgendId { get; set; }
+        public decimal? BasicPay { get; set; }
+        public string CenId { get; set; }
+        public string ContractDetailId { get; set; }
+        public int? ContractLength { get; set; }
+        public string ContractLengthUnit { get; set; }
+        public string ContractStatusId { get; set; }
+        public string ContractTemplateDescription { get; set; }
+        public string ContractTemplateId { get; set; }
+        public int? ContractVariationDuration { get; set; }
+        public string ContractVariationDurationUnits { get; set; }
+        public string CrewId { get; set; }
+        public string CurrencyId { get; set; }
+        public string EmployerCompanyId { get; set; }
+        public string EngagementPlace { get; set; }
+        public bool? IsActive { get; set; }
+        /// <summary>
+        /// An int, not a bool; a default instance reads as 0.
+        /// </summary>
+        public int IsCancelled { get; set; }
+        public DateTime? JoiningDate { get; set; }
+        public DateTime? LastSeniority { get; set; }
+        public string LineupId { get; set; }
+        public string MLCCompanyId { get; set; }
+        public string Notes { get; set; }
+        public string OwningCompanyId { get; set; }
+        public string PayrollContractId { get; set; }
+        public string PayscaleItemId { get; set; }
+        public string PortId { get; set; }
+        public string PrincipalCompanyId { get; set; }
+        public string RankId { get; set; }
+        public string RegisteredOwnerId { get; set; }
+        public string RevisedContract { get; set; }
+        public string ServiceContractTypeId { get; set; }
+        public string ServiceId { get; set; }
+        public string SigningCompanyId { get; set; }
+        public string SigningManagerId { get; set; }
+        public DateTime? StartDate { get; set; }
+        /// <summary>
+        /// The property name is spelled this way; renaming it breaks binding.
+        /// </summary>
+        public decimal? TotaContractedlPay { get; set; }
+        public string TppIdTravelPay { get; set; }
+        public int? Version { get; set; }
+        public DateTime? WageStart { get; set; }
+    }
+}

@@ -1,0 +1,110 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+
+namespace EvraTo.DataServices.Shared.Enumerations.Common;
+/// <summary>
+/// Name and KeyValue are the same string on each member and are matched as the literal table name,
+/// so their casing has to be kept exactly. Members have no explicit numbers, so their integer
+/// values follow list order, and new tables belong at the end.
+/// </summary>
+public enum VesselModuleAssociationTable
+{
+    [EnumValueData(Name = "VESCERTIFICATE", KeyValue = "VESCERTIFICATE")]
+    VESCERTIFICATE,
+    [EnumValueData(Name = "PURCHORDER", KeyValue = "PURCHORDER")]
+    PURCHORDER,
+    [EnumValueData(Name = "DefectWorkOrder", KeyValue = "DefectWorkOrder")]
+    DefectWorkOrder,
+    [EnumValueData(Name = "IncMan_Reports", KeyValue = "IncMan_Reports")]
+    IncMan_Reports,
+    [EnumValueData(Name = "RISKMANDEFIC", KeyValue = "RISKMANDEFIC")]
+    RISKMANDEFIC,
+    [EnumValueData(Name = "VESCERTIFICATELOG", KeyValue = "VESCERTIFICATELOG")]
+    VESCERTIFICATELOG,
+    [EnumValueData(Name = "VL_InsuranceClaims", KeyValue = "VL_InsuranceClaims")]
+    VL_InsuranceClaims,
+    [EnumValueData(Name = "PPMWorkOrder", KeyValue = "PPMWorkOrder")]
+    PPMWorkOrder,
+    [EnumValueData(Name = "JSA_JobDetail", KeyValue = "JSA_JobDetail")]
+    JSA_JobDetail,
+    [EnumValueData(Name = "VESMOC_TaskBreakDown", KeyValue = "VESMOC_TaskBreakDown")]
+    VESMOC_TaskBreakDown,
+    [EnumValueData(Name = "VESMOC_EscalateDetail", KeyValue = "VESMOC_EscalateDetail")]
+    VESMOC_EscalateDetail,
+    [EnumValueData(Name = "ENVMAN_OILHEADER", KeyValue = "ENVMAN_OILHEADER")]
+    ENVMAN_OILHEADER,
+    [EnumValueData(Name = "POSPortPlanningActivity", KeyValue = "POSPortPlanningActivity")]
+    POSPortPlanningActivity,
+    [EnumValueData(Name = "VESVISIT", KeyValue = "VESVISIT")]
+    VESVISIT,
+    [EnumValueData(Name = "VESVISITTYPE", KeyValue = "VESVISITTYPE")]
+    VESVISITTYPE,
+    [EnumValueData(Name = "ENVMAN_OZONRECORDS", KeyValue = "ENVMAN_OZONRECORDS")]
+    ENVMAN_OZONRECORDS,
+    [EnumValueData(Name = "PPMLandingFormItem", KeyValue = "PPMLandingFormItem")]
+    PPMLandingFormItem,
+    [EnumValueData(Name = "ELBLogBook", KeyValue = "ELBLogBook")]
+    ELBLogBook,
+    [EnumValueData(Name = "VESDrillCampaignHistory", KeyValue = "VESDrillCampaignHistory")]
+    VESDrillCampaignHistory,
+    [EnumValueData(Name = "HotelDefectWorkOrder", KeyValue = "HotelDefectWorkOrder")]
+    HotelDefectWorkOrder,
+    [EnumValueData(Name = "PPMWorkOrderHistory", KeyValue = "PPMWorkOrderHistory")]
+    PPMWorkOrderHistory,
+    [EnumValueData(Name = "CRWTrainingNeed", KeyValue = "CRWTrainingNeed")]
+    CRWTrainingNeed,
+    [EnumValueData(Name = "CRWOBAppraisalItem", KeyValue = "CRWOBAppraisalItem")]
+    CRWOBAppraisalItem,
+    [EnumValueData(Name = "VESRESPSERVICE", KeyValue = "VESRESPSERVICE")]
+    VESRESPSERVICE,
+    [EnumValueData(Name = "PRLAttributeLookup", KeyValue = "PRLAttributeLookup")]
+    PRLAttributeLookup,
+    [EnumValueData(Name = "PosSeaBreak", KeyValue = "PosSeaBreak")]
+    PosSeaBreak,
+    [EnumValueData(Name = "MarineCorrectiveActionDetail", KeyValue = "MarineCorrectiveActionDetail")]
+    MarineCorrectiveActionDetail,
+    [EnumValueData(Name = "DocManCloudFile", KeyValue = "DocManCloudFile")]
+    DocManCloudFile,
+    [EnumValueData(Name = "VESPARTICULAR", KeyValue = "VESPARTICULAR")]
+    VESPARTICULAR,
+    [EnumValueData(Name = "VesInventory", KeyValue = "VesInventory")]
+    VesInventory,
+    [EnumValueData(Name = "EFMEFormHistory", KeyValue = "EFMEFormHistory")]
+    EFMEFormHistory,
+    [EnumValueData(Name = "VESEPermitDetails", KeyValue = "VESEPermitDetails")]
+    VESEPermitDetails,
+    [EnumValueData(Name = "PPMWorkPlanningHeader", KeyValue = "PPMWorkPlanningHeader")]
+    PPMWorkPlanningHeader,
+    [EnumValueData(Name = "VESDrillCampaignDetail", KeyValue = "VESDrillCampaignDetail")]
+    VESDrillCampaignDetail,
+    [EnumValueData(Name = "VESMOC_Detail", KeyValue = "VESMOC_Detail")]
+    VESMOC_Detail,
+    [EnumValueData(Name = "IncMan_Evaluation", KeyValue = "IncMan_Evaluation")]
+    IncMan_Evaluation,
+    /// <summary>
+    /// Poslist uses mixed casing in its key, the same as the member name. Case-sensitive matching
+    /// needs this exact spelling.
+    /// </summary>
+    [EnumValueData(Name = "Poslist", KeyValue = "Poslist")]
+    Poslist,
+    [EnumValueData(Name = "VESDryDockIWSDetails", KeyValue = "VESDryDockIWSDetails")]
+    VESDryDockIWSDetails,
+    [EnumValueData(Name = "POSPORTEVENT", KeyValue = "POSPORTEVENT")]
+    POSPORTEVENT,
+    [EnumValueData(Name = "PPMWorkOrderRescheduled", KeyValue = "PPMWorkOrderRescheduled")]
+    PPMWorkOrderRescheduled,
+    /// <summary>
+    /// The member is spelled PosPortBreak while its Name and KeyValue are POSPORTBREAK. Code that
+    /// builds the table name from the member's identifier instead of its KeyValue gets a string
+    /// with different casing.
+    /// </summary>
+    [EnumValueData(Name = "POSPORTBREAK", KeyValue = "POSPORTBREAK")]
+    PosPortBreak,
+    [EnumValueData(Name = "OILGRADETYPE", KeyValue = "OILGRADETYPE")]
+    OILGRADETYPE,
+    [EnumValueData(Name = "UnitOfMeasure", KeyValue = "UnitOfMeasure")]
+    UnitOfMeasure,
+    [EnumValueData(Name = "OrderLine", KeyValue = "OrderLine")]
+    OrderLine,
+    [EnumValueData(Name = "PPMLubeOilROBDetail", KeyValue = "PPMLubeOilROBDetail")]
+    PPMLubeOilROBDetail
+}

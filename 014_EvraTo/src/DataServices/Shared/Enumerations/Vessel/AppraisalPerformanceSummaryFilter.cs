@@ -1,0 +1,29 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+
+namespace EvraTo.DataServices.Shared.Enumerations.Vessel
+{
+    /// <summary>
+    /// Ordinals are explicit, so reordering the members does not change their numeric values. Each
+    /// key equals its member name.
+    /// </summary>
+    public enum AppraisalPerformanceSummaryFilter
+    {
+        [EnumValueData(Name = "All", KeyValue = "All")]
+        All = 0,
+
+        [EnumValueData(Name = "Due", KeyValue = "Due")]
+        Due = 1,
+
+        [EnumValueData(Name = "Overdue", KeyValue = "Overdue")]
+        Overdue = 2,
+
+        [EnumValueData(Name = "DueIn30Days", KeyValue = "DueIn30Days")]
+        DueIn30Days = 3,
+
+        [EnumValueData(Name = "AwaitingApproval", KeyValue = "AwaitingApproval")]
+        AwaitingApproval = 4,
+       
+        [EnumValueData(Name = "AwaitingSignOff", KeyValue = "AwaitingSignOff")]
+        AwaitingSignOff = 5,
+    }
+}

@@ -1,0 +1,16 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+
+namespace EvraTo.DataServices.Shared.Enumerations.Vessel
+{
+    /// <summary>
+    /// /GLAS00000231
+    /// </summary>
+    public enum CrewAppraisalQuestionAnswerSource
+    {
+        /// <summary>
+        /// This is the only source, keyed by GLAS00000231.
+        /// </summary>
+        [EnumValueData(Name = "Performance Appraisal", KeyValue ="GLAS00000231")]
+        PerformanceAppraisal
+    }
+}

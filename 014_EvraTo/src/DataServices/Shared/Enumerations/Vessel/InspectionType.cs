@@ -1,0 +1,41 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+
+namespace EvraTo.DataServices.Shared.Enumerations.Vessel
+{
+    /// <summary>
+    /// These key values are short numeric strings rather than prefixed codes, so they follow a
+    /// different numbering scheme from the other enums here.
+    /// </summary>
+    public enum InspectionType
+    {
+        [EnumValueData(KeyValue = "17", Name = "Oil Major Vetting")]
+        OilMajorVetting=0,
+
+        [EnumValueData(KeyValue = "10", Name = "Port State Control")]
+        PortStateControl,
+
+        [EnumValueData(KeyValue = "13", Name = "Shipboard ISM Audit")]
+        ShipboardISMAudit,
+
+        /// <summary>
+        /// The display name has no spaces, unlike its neighbours, so a lookup by Name has to use
+        /// this exact text.
+        /// </summary>
+        [EnumValueData(KeyValue = "16", Name = "ExternalISMAudit")]
+        ExternalISMAudit,
+
+        [EnumValueData(KeyValue = "62", Name = "TMSA Office Audit")]
+        TMSAOfficeAudit,
+
+        /// <summary>
+        /// This member shares its display name with TMSAOfficeAudit above, so a lookup by Name
+        /// cannot tell the two apart; only the key value separates them.
+        /// </summary>
+        [EnumValueData(KeyValue = "18", Name = "TMSA Office Audit")]
+        ConditionsOfClass,
+
+        [EnumValueData(KeyValue = "43", Name = "Vessel Inspection Report")]
+        VesselInspectionReport
+
+    }
+}

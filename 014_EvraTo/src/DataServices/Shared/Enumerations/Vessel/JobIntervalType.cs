@@ -1,0 +1,29 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+
+namespace EvraTo.DataServices.Shared.Enumerations.Vessel
+{
+    /// <summary>
+    /// Member names differ from display names for the last three, so code using the Name text must
+    /// use Hours, Revolution and Event(s).
+    /// </summary>
+    public enum JobIntervalType
+    {
+        [EnumValueData(KeyValue = "SYST00000001", Name = "Month")]
+        Month=0,
+
+        [EnumValueData(KeyValue = "SYST00000002", Name = "Week")]
+        Week,
+
+        [EnumValueData(KeyValue = "SYST00000003", Name = "Year")]
+        Year,
+
+        [EnumValueData(KeyValue = "SYST00000004", Name = "Hours")]
+        RunningHours,
+
+        [EnumValueData(KeyValue = "SYST00000005", Name = "Revolution")]
+        Revolutions,
+
+        [EnumValueData(KeyValue = "SYST00000006", Name = "Event(s)")]
+        Events
+    }
+}

@@ -1,0 +1,15 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+
+namespace EvraTo.DataServices.Shared.Enumerations.Vessel
+{
+    /// <summary>
+    /// Key values equal the display names, so stored values are the plain words.
+    /// </summary>
+    public enum LinkedAccountTypes
+    {
+        [EnumValueData(KeyValue = "Cash", Name = "Cash")]
+        Cash = 0,
+        [EnumValueData(KeyValue = "Portage", Name = "Portage")]
+        Portage = 1
+    }
+}

@@ -1,0 +1,70 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+namespace EvraTo.DataServices.Shared.Enumerations.Vessel
+{
+    /// <summary>
+    /// Summary measure identifiers. The keys are plain identifiers rather than lookup codes, so
+    /// renaming a key breaks anything that matches on it.
+    /// </summary>
+    public enum RiskAssessment
+    {
+        [EnumValueData(Name = "Total", KeyValue = "Total")]
+        Total,
+        [EnumValueData(Name = "MediumOrHigher", KeyValue = "MediumOrHigher")]
+        MediumOrHigher,
+        [EnumValueData(Name = "MediumOrHigherNoControl", KeyValue = "MediumOrHigherNoControl")]
+        MediumOrHigherNoControl,
+        [EnumValueData(Name = "Average", KeyValue = "Average")]
+        Average,
+        [EnumValueData(Name = "Overdue", KeyValue = "Overdue")]
+        Overdue,
+        [EnumValueData(Name = "Void", KeyValue = "Void")]
+        Void,
+        [EnumValueData(Name = "UpdatedInLast30Days", KeyValue = "UpdatedInLast30Days")]
+        UpdatedInLast30Days,
+        /// <summary>
+        /// Only this entry's Name differs from its key, adding a space.
+        /// </summary>
+        [EnumValueData(Name = "Reduced Risk", KeyValue = "ReducedRisk")]
+        ReducedRisk
+    }
+    /// <summary>
+    /// Single-letter area codes, P and O.
+    /// </summary>
+    public enum RiskAssessmentArea
+    {
+        [EnumValueData(Name = "PAX", KeyValue = "P")]
+        PAX,
+        [EnumValueData(Name = "OMV", KeyValue = "O")]
+        OMV
+    }
+    /// <summary>
+    /// Change markers for office review, stored as I, U or D.
+    /// </summary>
+    public enum RiskAssessmentOfficeReviewStatus
+    {
+        [EnumValueData(Name = "Insert", KeyValue = "I")]
+        Insert,
+        [EnumValueData(Name = "Update", KeyValue = "U")]
+        Update,
+        [EnumValueData(Name = "Delete", KeyValue = "D")]
+        Delete
+    }
+    /// <summary>
+    /// Screens that can open a risk assessment.
+    /// </summary>
+    public enum RiskAssessmentSource
+    { 
+        [EnumValueData(Name = "Reschedule Work Order", KeyValue = "SYST00000143")]
+        RescheduleWorkOrder,
+        [EnumValueData(Name = "Work Order", KeyValue = "SYST00000438")]
+        WorkOrder,
+        [EnumValueData(Name = "Work Order History", KeyValue = "SYST00000439")]
+        WorkOrderHistory,
+        [EnumValueData(Name = "Work Planning Adhoc Job", KeyValue = "SYST00000443")]
+        WorkPlanningAdhocJob,
+        [EnumValueData(Name = "Defect Work Order", KeyValue = "SYST00000449")]
+        DefectWorkOrder,
+        [EnumValueData(Name = "Round Job", KeyValue = "SYST00000494")]
+        RoundJob,
+    }
+}

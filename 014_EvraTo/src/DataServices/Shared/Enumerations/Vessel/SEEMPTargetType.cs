@@ -1,0 +1,12 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+namespace EvraTo.DataServices.Shared.Enumerations.Vessel
+{
+    /// <summary>
+    /// Only a numeric target type is defined.
+    /// </summary>
+    public enum SEEMPTargetType
+    {
+        [EnumValueData(Name = "Target in Numeric", KeyValue = "GLAS00000002")]
+        TargetInNumeric
+    }
+}

@@ -1,0 +1,33 @@
+using System.ComponentModel.DataAnnotations;
+using EvraTo.DataServices.Shared.DataAttributes;
+
+namespace EvraTo.DataServices.Shared.Enumerations.Vessel
+{
+    /// <summary>
+    /// IMPORTANT :  
+    /// Keep the below fields in all EnumValueDataAttribute in sync with LookupCode_Value table.
+    /// --> The KeyValue need to be the same as LookupCodeValueID in the LookupCode_Value table
+    /// --> The name you can change as per your naming convension. Changing the names will NOT have an impact in the database
+    /// --> If you are adding your value extensively please use the above to ensure that the values are in sync. 
+    /// </summary>
+    public enum SystemAreaFunctionalType
+    {
+        /// <summary>
+        /// LookupCode_Value LookupCodeValueID
+        /// </summary>
+        [EnumValueDataAttribute(Name = "Generic System Areas", KeyValue = "1")]
+        GenericSystemAreas,
+
+        /// <summary>
+        /// LookupCode_Value LookupCodeValueID  
+        /// </summary>
+        [EnumValueDataAttribute(Name = "Consumables", KeyValue = "2")]
+        Consumables,
+
+        /// <summary>
+        /// LookupCode_Value LookupCodeValueID  
+        /// </summary>
+        [EnumValueDataAttribute(Name = "Hotel Defect Manager", KeyValue = "4")]
+        HotelDefectManager,
+    }
+}

@@ -1,0 +1,33 @@
+using System.ComponentModel.DataAnnotations;
+using EvraTo.DataServices.Shared.DataAttributes;
+
+namespace EvraTo.DataServices.Shared.Enumerations.Vessel
+{
+    /// <summary>
+    /// IMPORTANT :  
+    /// Keep the below fields in all EnumValueDataAttribute in sync with LookupCode_Value table.
+    /// --> The KeyValue need to be the same as LookupCodeValueID in the LookupCode_Value table
+    /// --> The name you can change as per your naming convension. Changing the names will NOT have an impact in the database
+    /// --> If you are adding your value extensively please use the above to ensure that the values are in sync. 
+    /// </summary>
+    public enum TransactionPayrollStatus
+    {
+        /// <summary>
+        /// LookupCode_Value LookupCodeValueID 
+        /// </summary>
+        [EnumValueDataAttribute(Name = "Open", KeyValue = "GLAS00000104")]
+        Open,
+
+        /// <summary>
+        /// LookupCode_Value LookupCodeValueID 
+        /// </summary>
+        [EnumValueDataAttribute(Name = "Submitted", KeyValue = "GLAS00000105")]
+        Submitted,
+
+        /// <summary>
+        /// LookupCode_Value LookupCodeValueID 
+        /// </summary>
+        [EnumValueDataAttribute(Name = "Synced", KeyValue = "GLAS00000106")]
+        Synced,
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using EvraTo.DataServices.Shared.DataAttributes;
+
+namespace EvraTo.DataServices.Shared.Enumerations.Vessel
+{
+    /// <summary>
+    /// IMPORTANT :  
+    /// Keep the below fields in all EnumValueDataAttribute in sync with LookupCode_Value table.
+    /// --> The KeyValue need to be the same as LookupCodeValueID in the LookupCode_Value table
+    /// --> The name you can change as per your naming convension. Changing the names will NOT have an impact in the database
+    /// --> If you are adding your value extensively please use the above to ensure that the values are in sync. 
+    /// </summary>
+    public enum VESDatabaseTypeEnum
+    {
+        /// <summary>
+        /// LookupCode_Value LookupCodeValueID
+        /// </summary>
+        [EnumValueDataAttribute(Name = "Vessel Database", KeyValue = "SYST00000004")]
+        VesselDatabase,
+
+        /// <summary>
+        /// LookupCode_Value LookupCodeValueID
+        /// </summary>
+        [EnumValueDataAttribute(Name = "Recreate db of Current Vessel SS Version", KeyValue = "SYST00000005")]
+        RecreateDatabase,
+        
+        /// <summary>
+        /// LookupCode_Value LookupCodeValueID
+        /// </summary>
+        [EnumValueDataAttribute(Name = "Database for PPM Builder", KeyValue = "SYST00000006")]
+        DatabasePPMBuilder
+    }
+}

@@ -1,0 +1,22 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+
+namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
+{
+    /// <summary>
+    /// Types of Ballast.
+    /// </summary>
+    public enum BallastType
+    {
+        /// <summary>
+        /// Clean ballast.
+        /// </summary>
+        [EnumValueData(Name = "Clean", KeyValue = "GLAS00000043")]
+        Clean=1,
+
+        /// <summary>
+        /// Dirty ballast.
+        /// </summary>
+        [EnumValueData(Name = "Dirty", KeyValue = "GLAS00000044")]
+        Dirty = 2
+    }
+}

@@ -1,0 +1,22 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+
+namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
+{
+    /// <summary>
+    /// Type of Bunkering event.
+    /// </summary>
+    public enum BunkeringType
+    {
+        /// <summary>
+        /// Bunkering.
+        /// </summary>
+        [EnumValueData(Name = "Bunkering", KeyValue = "GLAS00000052")]
+        Bunkering,
+
+        /// <summary>
+        /// Debunkering.
+        /// </summary>
+        [EnumValueData(Name = "Debunkering", KeyValue = "GLAS00000053")]
+        Debunkering
+    };
+}

@@ -1,0 +1,44 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
+{
+    /// <summary>
+    /// Names the logged table for each log entry. Members keep the table's own casing, so the label
+    /// doubles as the table name shown.
+    /// </summary>
+    public enum PosLogTableName
+    {
+        [EnumValueData(Name = "CHARTER", KeyValue = "GLAS00000058")]
+        CHARTER = 0,
+
+        [EnumValueData(Name = "POSLIST", KeyValue = "GLAS00000059")]
+        POSLIST = 1,
+
+        [EnumValueData(Name = "VOYAGE", KeyValue = "GLAS00000060")]
+        VOYAGE = 2,
+
+        [EnumValueData(Name = "POSSEAPASSAGE", KeyValue = "GLAS00000061")]
+        POSSEAPASSAGE = 3,
+
+        [EnumValueData(Name = "POSPORTEVENT", KeyValue = "GLAS00000062")]
+        POSPORTEVENT = 4,
+
+        [EnumValueData(Name = "PORTALERT", KeyValue = "GLAS00000106")]
+        PORTALERT=5,
+
+        [EnumValueData(Name = "POSBUNKER", KeyValue = "GLAS00000257")]
+        POSBUNKER = 6,
+
+        /// <summary>
+        /// Later entries use mixed-case table names; keep names as written since they are shown as
+        /// is.
+        /// </summary>
+        [EnumValueData(Name = "POSEventFuelCorrectionAttribute", KeyValue = "GLAS00000435")]
+        POSEventFuelCorrectionAttribute = 7,
+
+        [EnumValueData(Name = "PosSeaPassageEvent", KeyValue = "GLAS00000460")]
+        PosSeaPassageEvent = 8,
+
+        [EnumValueData(Name = "PosPortCallEvent", KeyValue = "GLAS00000461")]
+        PosPortCallEvent = 9
+    }
+}

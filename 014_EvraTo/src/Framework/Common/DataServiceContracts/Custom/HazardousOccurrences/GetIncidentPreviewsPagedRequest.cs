@@ -1,0 +1,11 @@
+using EvraTo.Contracts.Custom.HazardousOccurrences;
+using EvraTo.DataServices.Shared.Contracts;
+
+namespace EvraTo.Framework.Common.DataServiceContracts.Custom.HazardousOccurrences
+{
+    public class GetIncidentPreviewsPagedRequest
+    {
+        public PagedRequest PageRequest { get; set; }
+        public IncidentFilter Filter { get; set; }
+    }
+}

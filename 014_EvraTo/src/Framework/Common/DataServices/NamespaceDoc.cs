@@ -1,0 +1,9 @@
+namespace EvraTo.Framework.Common.DataServices
+{
+    /// <summary>
+    /// Empty type holding no code.
+    /// </summary>
+    class NamespaceDoc
+    {
+    }
+}

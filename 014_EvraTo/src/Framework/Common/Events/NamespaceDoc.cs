@@ -1,0 +1,6 @@
+namespace EvraTo.Framework.Common.Events
+{
+    class NamespaceDoc
+    {
+    }
+}

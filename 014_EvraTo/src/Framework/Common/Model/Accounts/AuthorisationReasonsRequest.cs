@@ -1,0 +1,22 @@
+namespace EvraTo.Framework.Common.Model.Accounts
+{
+    using System.Collections.Generic;
+
+    using EvraTo.Contracts.Accounts;
+
+    /// <summary>
+    /// AuthorisationReasonsRequest class.
+    /// </summary>
+    public class AuthorisationReasonsRequest
+    {
+        /// <summary>
+        /// Gets or sets CompanyIdentifier.
+        /// </summary>
+        public string CoyId { get; set; }
+
+        /// <summary>
+        /// Gets or sets VoucherNo.
+        /// </summary>
+        public List<string> VoucherNo { get; set; }
+    }
+}

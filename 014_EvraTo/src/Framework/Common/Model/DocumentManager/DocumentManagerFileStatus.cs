@@ -1,0 +1,20 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+
+namespace EvraTo.Framework.Common.Model.DocumentManager
+{
+    /// <summary>
+    /// Declaration order does not follow key order: SendForReview has a later key than Published.
+    /// </summary>
+    [EnumValueDataAttribute()]
+    public enum DocumentManagerFileStatus
+    {
+        [EnumValueDataAttribute(Name = "Draft", KeyValue = "GLAS00000511")]
+        Draft,
+
+        [EnumValueDataAttribute(Name = "Send For Review", KeyValue = "GLAS00000573")]
+        SendForReview,
+
+        [EnumValueDataAttribute(Name = "Published", KeyValue = "GLAS00000512")]
+        Published,
+    }
+}

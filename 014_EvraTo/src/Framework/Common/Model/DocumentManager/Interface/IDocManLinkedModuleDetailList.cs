@@ -1,0 +1,16 @@
+using System.Threading.Tasks;
+using EvraTo.Framework.Common.Crud;
+
+namespace EvraTo.Framework.Common.Model.DocumentManager.Interface
+{
+    /// <summary>
+    /// IsInitialized lets callers skip a repeat LoadListing; Cleanup releases the list.
+    /// </summary>
+    public interface IDocManLinkedModuleDetailList
+    {
+        bool IsInitialized { get; set; }
+        Task LoadListing();
+
+        void Cleanup();
+    }
+}

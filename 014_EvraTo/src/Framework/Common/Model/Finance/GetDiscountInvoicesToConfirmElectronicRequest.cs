@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Model.Finance
+{
+    /// <summary>
+    /// Lists discount invoices to confirm electronically for the given companies.
+    /// </summary>
+    public class GetDiscountInvoicesToConfirmElectronicRequest
+    {
+        public List<string> AccountingCompanyIds { get; set; }
+        public bool IsGrouped { get; set; }
+    }
+}

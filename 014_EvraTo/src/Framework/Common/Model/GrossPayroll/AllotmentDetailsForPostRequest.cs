@@ -1,0 +1,16 @@
+using EvraTo.DataServices.Shared.Contracts;
+using EvraTo.DataServices.Shared.Enumerations.GrossPayroll;
+using EvraTo.DataServices.Shared.Extension;
+
+namespace EvraTo.Framework.Common.Model.GrossPayroll
+{
+    /// <summary>
+    /// Paged request for the allotment details to post for one pay period.
+    /// </summary>
+    public class AllotmentDetailsForPostRequest
+    {
+        public PagedRequest PagedRequest { get; set; }
+
+        public string PayId { get; set; }
+    }
+}

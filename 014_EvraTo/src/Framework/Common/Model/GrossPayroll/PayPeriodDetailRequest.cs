@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Model.GrossPayroll
+{
+    public class PayPeriodDetailRequest
+    {
+        /// <summary>
+        /// This is null when omitted, and an empty list is a distinct input.
+        /// </summary>
+        public List<string> ServiceIds { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+namespace EvraTo.Framework.Common.Model.Marine.InspectionManager
+{
+    /// <summary>
+    /// Class ClearInspectionFindingRequest.
+    /// </summary>
+    public class ClearInspectionFindingRequest
+    {
+        /// <summary>
+        /// Gets or sets the vessel identifier.
+        /// </summary>
+        /// <value>The vessel identifier.</value>
+        public string VesselId { get; set; }
+        /// <summary>
+        /// Gets or sets the inspection identifier.
+        /// </summary>
+        /// <value>The inspection identifier.</value>
+        public string InspectionId { get; set; }
+        /// <summary>
+        /// Gets or sets the finding identifier.
+        /// </summary>
+        /// <value>The finding identifier.</value>
+        public string FindingId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Model.Marine.ProjectList
+{
+    public class ProjectLinkedOrdersCountReq
+    {
+        /// <summary>
+        /// Several projects per call; results carry the id as prjId.
+        /// </summary>
+        public List<string> projectIds { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+
+namespace EvraTo.Framework.Common.Model
+{
+    /// <summary>
+    /// Keys here are separate from MarineVesselMapping and must not be reused there.
+    /// </summary>
+    [EnumValueDataAttribute()]
+    public enum MarineVesselMappingCategory
+    {
+        /// <summary>
+        /// For office, vessel mapping
+        /// </summary>
+        [EnumValueDataAttribute(Name = "Office", KeyValue = "GLAS00000290")]
+        Office,
+
+        /// <summary>
+        /// All office for mapping
+        /// </summary>
+        [EnumValueDataAttribute(Name = "All Office", KeyValue = "GLAS00000313")]
+        AllOffice
+    }
+}

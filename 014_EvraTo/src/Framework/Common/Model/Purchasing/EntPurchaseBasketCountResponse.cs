@@ -1,0 +1,10 @@
+namespace EvraTo.Framework.Common.Model.Purchasing
+{
+    /// <summary>
+    /// Number of entries in the purchase basket.
+    /// </summary>
+    public class EntPurchaseBasketCountResponse
+    {
+        public int PurchaseBasketCount { get; set; }
+    }
+}

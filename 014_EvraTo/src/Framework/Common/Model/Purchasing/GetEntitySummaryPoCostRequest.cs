@@ -1,0 +1,8 @@
+namespace EvraTo.Framework.Common.Model.Purchasing
+{
+	public partial class GetEntitySummaryPoCostRequest
+	{
+		public string CoyId { get; set; }
+		public string OrderNo { get; set; }
+	}
+}

@@ -1,0 +1,23 @@
+using System.ComponentModel.DataAnnotations;
+using System.IO.Compression;
+
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Contracts.Purchasing;
+using EvraTo.Framework.Common.Extensions;
+
+namespace EvraTo.Framework.Common.Model.Purchasing
+{
+    /// <summary>
+    /// Names the order whose invoice delivery detail is read.
+    /// </summary>
+    public class GetOrderInvoiceDeliveryDetailRequest
+    {
+
+        #region Properties
+
+        public string AccountingCompanyId { get; set; }
+        public string OrderNumber { get; set; }
+
+        #endregion
+    }
+}

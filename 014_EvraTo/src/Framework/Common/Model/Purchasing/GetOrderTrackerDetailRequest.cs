@@ -1,0 +1,10 @@
+namespace EvraTo.Framework.Common.Model.Purchasing
+{
+	public partial class GetOrderTrackerDetailRequest
+	{
+		public string CoyId { get; set; }
+		public string OrderNumber { get; set; }
+
+
+	}
+}

@@ -1,0 +1,8 @@
+namespace EvraTo.Framework.Common.Model.Purchasing
+{
+	public partial class GetVesselAndOfficeLimitRequest
+	{
+		public string AccountingCompanyId { get; set; }
+		public string OrderNumber { get; set; }
+	}
+}

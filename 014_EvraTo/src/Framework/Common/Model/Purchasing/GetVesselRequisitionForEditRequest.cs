@@ -1,0 +1,8 @@
+namespace EvraTo.Framework.Common.Model.Purchasing
+{
+	public partial class GetVesselRequisitionForEditRequest
+	{
+		public string CoyId { get; set; }
+		public string OrderNumber { get; set; }
+	}
+}

@@ -1,0 +1,15 @@
+namespace EvraTo.Framework.Common.Model.Purchasing
+{
+    /// <summary>
+    /// Wraps one supplier quote detail, typed from the shared data services contracts.
+    /// </summary>
+    public class SaveEntitySupplierQuoteDetailRequest
+    {
+        public DataServices.Shared.Contracts.Purchasing.EntitySupplierOrderQuoteDetail SupplierOrderQuoteDetail { get; set; }
+
+        /// <summary>
+        /// Defaults to false when the caller does not set it.
+        /// </summary>
+        public bool RefetchAfterSave { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using EvraTo.DataServices.Shared.Contracts;
+using EvraTo.DataServices.Shared.Contracts.Common;
+
+namespace EvraTo.Framework.Common.Model.SharedAPI
+{
+    /// <summary>
+    /// Same shape as GetUserDetailsPagedRequest: search criteria plus paging.
+    /// </summary>
+    public class SearchUsersPagedRequest
+    {
+        public UserSearchRequest UserSearchRequest { get; set; }
+        public PagedRequest PageRequest { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+
+namespace EvraTo.Framework.Common.Model
+{
+    /// <summary>
+    /// Each KeyValue equals the member name, so the string is what tree filter nodes are matched
+    /// on.
+    /// </summary>
+    [EnumValueDataAttribute()]
+    public enum TreeFilterNodeType
+    {
+        [EnumValueDataAttribute(Name = "Department", KeyValue = "Department")]
+        Department,
+        [EnumValueDataAttribute(Name = "Responsibility", KeyValue = "Responsibility")]
+        Responsibility,
+        [EnumValueDataAttribute(Name = "OrderStage", KeyValue = "OrderStage")]
+        OrderStage,
+        [EnumValueDataAttribute(Name = "OrderStatus", KeyValue = "OrderStatus")]
+        OrderStatus,
+        [EnumValueDataAttribute(Name = "Group", KeyValue = "Group")]
+        Group
+
+    }
+}

@@ -1,0 +1,17 @@
+namespace EvraTo.Framework.Common.Model
+{
+    /// <summary>
+    /// Describes the different upload states
+    /// </summary>
+    public enum UploadStates
+    {
+        /// <summary>
+        /// Ordinal order is implicit, so new states go at the end.
+        /// </summary>
+        Valid,
+        Invalid,
+        Uploading,
+        Uploaded,
+        Error
+    }
+}

@@ -1,0 +1,12 @@
+namespace EvraTo.Framework.Common.Model
+{
+    /// <summary>
+    /// Selects which VAT report to generate.
+    /// </summary>
+    public enum VATReportType
+    {
+        SalesInvoice,
+        PurchaseInvoice,
+        GeneralLedger
+    }
+}

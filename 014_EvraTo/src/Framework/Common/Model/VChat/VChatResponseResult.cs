@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+using EvraTo.Framework.Common.Model.VChatModel.ComponentResponse;
+
+namespace EvraTo.Framework.Common.Model.VChat
+{
+    /// <summary>
+    /// Wrapper for the chat count reply; a null Result is read as a count of 0.
+    /// </summary>
+    public class VChatResponseResult
+    {
+        public ChannelCountResponse Result { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace EvraTo.Framework.Common.Model.VesselHDM
+{
+    /// <summary>
+    /// Vessel id plus HjbId.
+    /// </summary>
+    public class GetHotelDefectJobPreviewRequest
+    {
+        public string VesselId { get; set; }
+        public string HjbId { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace EvraTo.Framework.Common.Model.VesselPMS
+{
+    /// <summary>
+    /// Identifies the form to load for editing.
+    /// </summary>
+    public class GetFormDetailsForEditRequest
+    {
+        public string FormId { get; set; }
+    }
+}

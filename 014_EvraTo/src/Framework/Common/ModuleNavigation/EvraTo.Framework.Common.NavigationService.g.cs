@@ -1,0 +1,9 @@
+namespace EvraTo.Framework.Common.ModuleNavigation {
+    
+    
+    /// <summary>
+    /// NamespaceDoc
+    /// </summary>
+    class NamespaceDoc {
+    }
+}

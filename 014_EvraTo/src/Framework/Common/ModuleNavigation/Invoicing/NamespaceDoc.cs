@@ -1,0 +1,11 @@
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.ModuleNavigation.Invoicing
+{
+    /// <summary>
+    /// Empty class that only gives this namespace a place for its documentation.
+    /// </summary>
+    internal class NamespaceDoc
+    {
+    }
+}

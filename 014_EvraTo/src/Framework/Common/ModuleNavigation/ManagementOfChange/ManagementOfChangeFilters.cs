@@ -1,0 +1,9 @@
+namespace EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    public class ManagementOfChangeFilters
+    {       
+    }
+}

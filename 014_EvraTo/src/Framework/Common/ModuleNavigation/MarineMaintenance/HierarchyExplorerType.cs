@@ -1,0 +1,13 @@
+namespace EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance
+{
+    /// <summary>
+    /// Selects which hierarchy the maintainer explorer shows. Values are explicit, so stored or
+    /// compared integers stay stable if members are reordered.
+    /// </summary>
+    public enum HierarchyExplorerType
+    {
+        ComponentMaintainer = 0,
+        SpareMaintainer = 1,
+        ChangeSystemArea = 2
+    }
+}

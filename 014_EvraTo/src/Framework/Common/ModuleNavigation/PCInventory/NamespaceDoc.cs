@@ -1,0 +1,9 @@
+namespace EvraTo.Framework.Common.ModuleNavigation.PCInventory
+{
+    /// <summary>
+    /// Empty class that exists only to carry namespace-level documentation; it has no members.
+    /// </summary>
+    internal class NamespaceDoc
+    {
+    }
+}

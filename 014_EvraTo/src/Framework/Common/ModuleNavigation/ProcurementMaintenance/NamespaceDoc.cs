@@ -1,0 +1,7 @@
+namespace EvraTo.Framework.Common.ModuleNavigation.ProcurementMaintenance {
+    /// <summary>
+    /// Empty class that exists only to carry namespace-level documentation; it has no members.
+    /// </summary>
+    internal class NamespaceDoc {
+    }
+}

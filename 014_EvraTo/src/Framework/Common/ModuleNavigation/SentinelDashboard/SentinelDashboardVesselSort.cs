@@ -1,0 +1,16 @@
+namespace EvraTo.Framework.Common.ModuleNavigation.SentinelDashboard
+{
+    /// <summary>
+    /// Vessel-level sort orders. Vessels also allow an alphabetical sort that fleets do not have.
+    /// </summary>
+    public enum SentinelDashboardVesselSort
+    {
+        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Vessel Name (A-Z)", KeyValue = "AlphabeticalAscending")]
+        AlphabeticalAscending,
+        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Lowest Score", KeyValue = "LowestScore")]
+        LowestScore,
+        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Highest Score", KeyValue = "HighestScore")]
+        HighestScore,
+
+    }
+}

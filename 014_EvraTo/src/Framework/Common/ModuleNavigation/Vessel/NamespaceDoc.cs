@@ -1,0 +1,7 @@
+namespace EvraTo.Framework.Common.ModuleNavigation.Vessel
+{
+    /// <summary>
+    /// NamespaceDoc
+    /// </summary>
+    internal class NamespaceDoc { }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.Framework.Common.Services
+{
+    /// <summary>
+    /// Namespace documentation class for EvraTo.Framework.Common.Services
+    /// </summary>
+    class NamespaceDoc
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace EvraTo.Framework.Common.ViewModel.Menu
+{
+    /// <summary>
+    /// Group heading that uses the name as both label and tooltip.
+    /// </summary>
+    public class MenuItemGroup : MenuItem
+    {
+        public MenuItemGroup(string groupName) : base(groupName, groupName, null, null)
+        {
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System.Windows;
+using System.Windows.Controls;
+using Telerik.Windows.Controls;
+using EvraTo.DataServices.Shared.Core.CommonUtility;
+using EvraTo.DataServices.Shared.DAL.Core;
+using EvraTo.Framework.Common.Utility;
+
+namespace EvraTo.Framework.AccountsReceivable.View.Start.AccountsReceivable.Unpaid
+{
+    /// <summary>
+    /// Interaction logic for EntityOutstandingInvoicesTabView.xaml
+    /// </summary>
+    public partial class EntityOutstandingInvoicesTabView : UserControl
+    {
+        /// <summary>
+        /// Only the XAML is loaded here; this container holds no state of its own, so tab contents
+        /// and their data come from bindings.
+        /// </summary>
+        public EntityOutstandingInvoicesTabView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.Windows;
+using System.Windows.Controls;
+using Telerik.Windows.Controls;
+using EvraTo.DataServices.Shared.Core.DAL;
+using EvraTo.Framework.AccountsReceivable.UIController.UnpaidInvoices;
+using EvraTo.Framework.AccountsReceivable.UIModel.Start.AccountsReceivable.Unpaid;
+using EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable.Unpaid;
+using EvraTo.Framework.Common.Utility;
+using EvraTo.Framework.Resource;
+using System.Windows.Media.Animation;
+using EvraTo.DataServices.Shared.AppExitCheckA;
+using EvraTo.DataServices.Shared.Core.CommonUtility;
+using EvraTo.Framework.AccountsReceivable.UIController.AccountsReceivable;
+
+namespace EvraTo.Framework.AccountsReceivable.View.Start.AccountsReceivable.Unpaid
+{
+    /// <summary>
+    /// Interaction logic for UnpaidTabVesselView.xaml
+    /// </summary>
+    public partial class UnpaidTabVesselView : UserControl
+    {
+
+        /// <summary>
+        /// The constructor does nothing beyond loading the XAML, so any screen logic added here
+        /// runs before a DataContext is assigned; state for this view belongs in the bound view
+        /// model instead.
+        /// </summary>
+        public UnpaidTabVesselView()
+        {
+            // InitializeComponent must run first, because named elements from the XAML are null
+            // until it has built the tree.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+using EvraTo.Framework.MarineMaintenance.Common;
+
+namespace EvraTo.Framework.MarineMaintenance.View.Start.EformsTemplateMaintainer
+{
+    /// <summary>
+    /// Interaction logic for MaintainEformsView.xaml
+    /// </summary>
+    public partial class MaintainEformsView : UserControl
+    {
+        public MaintainEformsView()
+        {
+            // Builds the ribbon, toolbar and template grid from the XAML; the named fields stay
+            // null until this runs.
+            InitializeComponent();
+        }
+    } 
+}

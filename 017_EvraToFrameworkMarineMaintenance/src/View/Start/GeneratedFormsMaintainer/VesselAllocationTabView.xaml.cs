@@ -1,0 +1,22 @@
+using System.Windows.Controls;
+
+namespace EvraTo.Framework.MarineMaintenance.View.Start.GeneratedFormsMaintainer
+{
+    /// <summary>
+    /// Interaction logic for VesselAllocationTabView.xaml
+    /// </summary>
+    public partial class VesselAllocationTabView : UserControl
+    {
+        #region << Constructors >>
+        /// <summary>
+        /// Default Constructor
+        /// </summary>
+        public VesselAllocationTabView()
+        {
+            // Loads the toolbar, action buttons and grid from the XAML; the named fields stay null
+            // before this call, so it must come first.
+            InitializeComponent();
+        }
+        #endregion
+    }
+}

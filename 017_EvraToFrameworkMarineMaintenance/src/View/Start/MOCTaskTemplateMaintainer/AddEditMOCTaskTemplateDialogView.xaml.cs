@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Windows.Controls;
+using Telerik.Windows.Controls;
+using EvraTo.Common.Utility;
+using EvraTo.DataServices.Utility;
+
+namespace EvraTo.Framework.MarineMaintenance.View.Start.MOCTaskTemplateMaintainer
+{
+    public partial class AddEditMOCTaskTemplateDialogView : UserControl
+    {
+        /// <summary>
+        /// Add/edit task template dialog; its tabs and the Save and Close buttons are declared in
+        /// the XAML and stay empty until InitializeComponent runs.
+        /// </summary>
+        public AddEditMOCTaskTemplateDialogView()
+        {
+            InitializeComponent();
+        }
+    }
+}

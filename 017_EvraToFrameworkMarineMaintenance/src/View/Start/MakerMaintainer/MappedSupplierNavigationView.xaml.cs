@@ -1,0 +1,30 @@
+using System.Windows;
+using System.Windows.Controls;
+using EvraTo.Framework.Common.Messages;
+using EvraTo.Framework.MarineMaintenance.Common;
+using EvraTo.Framework.MarineMaintenance.Properties;
+using EvraTo.Framework.Resource.Cache;
+using EvraTo.Framework.Resource.Console_Handler;
+using EvraTo.Framework.Resource.Helpers;
+using EvraTo.Framework.Resource.Helpers.Message;
+
+namespace EvraTo.Framework.MarineMaintenance.View.Start.MakerMaintainer
+{
+    /// <summary>
+    /// Interaction logic for MappedSupplierNavigationView.xaml
+    /// </summary>
+    public partial class MappedSupplierNavigationView : UserControl
+    {
+        /// <summary>
+        /// This view holds only the generated UI. The supplier grid and detail text blocks are
+        /// created by InitializeComponent.
+        /// </summary>
+        public MappedSupplierNavigationView()
+        {
+            // Code that touches TextBlockNationality, ImageNationality or the grid columns must
+            // run after this line.
+            InitializeComponent();
+        }
+
+    }
+}

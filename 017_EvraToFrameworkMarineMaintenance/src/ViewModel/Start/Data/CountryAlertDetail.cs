@@ -1,0 +1,19 @@
+using System;
+
+namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
+{
+    /// <summary>
+    /// Plain data row for a country alert; RowIdentifier is a Guid row key alongside the string
+    /// ids.
+    /// </summary>
+    public class CountryAlertDetail
+    {
+        public string CatId { get; set; }
+        public string CrtId { get; set; }
+        public string Title { get; set; }
+        public string Description { get; set; }
+        public bool IsActive { get; set; }
+        public bool IsDeleted { get; set; }
+        public Guid RowIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using GalaSoft.MvvmLight;
+using EvraTo.Contracts.Custom.PlannedMaintenance;
+using EvraTo.Contracts.Custom.PlannedMaintenance.UpSertJob;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.Framework.Common;
+using EvraTo.Framework.Common.Module.ViewModel.Attachments;
+using EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
+{
+    /// <summary>
+    /// Holds the shared copy-to-vessel settings; a new last completion date is pushed to every
+    /// selected vessel.
+    /// </summary>
+    public class DummyJobCopyToVesselViewModel :BaseViewModel
+    {
+        #region Declarations
+        private string _scheduleBasedOn;
+        private DateTime? _lastCompletionDate;
+        private List<SystemAreaHierarchyResponse> _systemAreaHierarchyList;
+        private string _intervalType;
+        private string _counter;
+        private SpecialisedObservableCollection<CopyToVesselRequestViewModel> _selectedVessels;
+        private CopyToVesselRequestViewModel _selectedVessel;
+        private GenericJobDetailViewModel _sharedObject;
+        #endregion
+
+        #region Properties
+        public string ScheduleBasedOn
+        {
+            get { return _scheduleBasedOn; }
+            set { Set(() => ScheduleBasedOn, ref _scheduleBasedOn, value); }
+        }
+        public DateTime? LastCompletionDate
+        {
+            get { return _lastCompletionDate; }
+            set
+            {
+                // Propagation runs only when the date actually changes, so assigning the same date
+                // leaves per-vessel dates untouched.
+                if (Set(() => LastCompletionDate, ref _lastCompletionDate, value))
+                { 
+                    OnLastCompletionDateChanged();
+                }
+            }
+             
+             }
+        public List<SystemAreaHierarchyResponse> SystemAreaHierarchyList
+        {
+            get { return _systemAreaHierarchyList; }
+            set { Set(() => SystemAreaHierarchyList, ref _systemAreaHierarchyList, value); }
+        }
+        public string IntervalType
+        {
+            get { return _intervalType; }
+            set { Set(() => IntervalType, ref _intervalType, value); }
+        }
+        public string Counter
+        {
+            get { return _counter; }
+            set { Set(() => Counter, ref _counter, value); }
+        }
+        public SpecialisedObservableCollection<CopyToVesselRequestViewModel> SelectedVessels
+        {
+            get { return _selectedVessels; }
+            set
+            {
+                Set(() => SelectedVessels, ref _selectedVessels, value);
+            }
+        }
+        public CopyToVesselRequestViewModel SelectedVessel
+        {
+            get { return _selectedVessel; }
+            set
+            {
+                if (Set(() => SelectedVessel, ref _selectedVessel, value))
+                {
+                   
+                    OnSelectedVesselChanged();
+                }
+            }
+        }
+
+        public GenericJobDetailViewModel SharedObject
+        {
+            get { return _sharedObject; }
+            set
+            {
+                Set(() => SharedObject, ref _sharedObject, value);
+            }
+        }
+        #endregion
+
+        #region COnstructors
+        public DummyJobCopyToVesselViewModel(INavigationContext context) : base(context)
+        {
+        }
+        /// <summary>
+        /// Parameterless constructor uses the design-time navigation context so views can create it
+        /// without a real context.
+        /// </summary>
+        public DummyJobCopyToVesselViewModel():base(Framework.Common.Services.Default.NavigationContext.DesignContext())
+        {
+            
+
+        }
+        #endregion
+
+        #region Methods
+        private void OnSelectedVesselChanged()
+        {
+        }
+
+        private void OnLastCompletionDateChanged()
+        {
+            // A null or empty vessel list is skipped; setting a null date clears every vessel's
+            // Lastdate.
+            if (_selectedVessels != null && _selectedVessels.Any())
+            {
+                // ToList copies the collection first, so updating a vessel while looping does not
+                // enumerate the live collection.
+                _selectedVessels.ToList().ForEach(vessel => vessel.Lastdate = _lastCompletionDate);
+            }
+        }
+
+
+        /// <summary>
+        /// Cleans up the selected vessel and then the collection; both fields are null afterwards,
+        /// so later date changes propagate nowhere.
+        /// </summary>
+        public override void Cleanup()
+        {
+            if (_selectedVessel != null)
+            {
+                _selectedVessel.Cleanup();
+                _selectedVessel = null;
+            }
+
+            if (_selectedVessels != null)
+            {
+                _selectedVessels.Cleanup();
+                _selectedVessels = null;
+            }
+
+            base.Cleanup();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,10 @@
+namespace EvraTo.Framework.SentinelDashboard
+{
+    /// <summary>
+    /// Text shown to the user.
+    /// </summary>
+    public class Messages
+    {
+        public const string ReportDetailsNotFound = "Report details not found.";
+    }
+}

@@ -1,0 +1,19 @@
+namespace EvraTo.Framework.SentinelDashboard.View.Office
+{
+    using EvraTo.Framework.Common.Interfaces;
+
+    public partial class ActiveOverrideDetailsView : System.Windows.Controls.UserControl
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Loads the override list and close button.
+        /// </summary>
+        public ActiveOverrideDetailsView()
+        {
+            this.InitializeComponent();
+        }
+
+        #endregion Constructors
+    }
+}

@@ -1,0 +1,26 @@
+using EvraTo.Framework.Common.Module.Workarea;
+using System.Windows;
+using System.Windows.Controls;
+using EvraTo.Framework.Common.Workarea;
+using EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.PostFixtureInvoices;
+using EvraTo.Framework.Resource.Controls;
+using EvraTo.Framework.Resource.Languages;
+
+namespace EvraTo.Framework.AccountsPayable.View.Start.PostFixtureAccounts.PostFixtureInvoices
+{
+    /// <summary>
+    /// Interaction logic for PostFixtureInvItemView.xaml
+    /// </summary>
+    public partial class PostFixtureInvItemView : UserControl
+    {
+        /// <summary>
+        /// Item view carries no code-behind logic, so everything it shows comes through bindings
+        /// declared in its XAML.
+        /// </summary>
+        public PostFixtureInvItemView()
+        {
+            // Loads the XAML; anything touching named controls has to follow this call.
+            InitializeComponent();
+        }        
+    }
+}

@@ -1,0 +1,33 @@
+using System.Windows;
+using System.Windows.Controls;
+using EvraTo.DataServices.ShipSure.DAL.TypedListClasses;
+using EvraTo.Framework.ManagementOfChange.ViewModel;
+using EvraTo.Framework.Resource.Classes;
+using EvraTo.Framework.Common.Classes;
+using System.Windows.Controls.Primitives;
+using Telerik.Windows.Controls.GridView;
+using Telerik.Windows.Data;
+using TableStyleColumn = EvraTo.Framework.Resource.Classes.TableStyleColumn;
+using EvraTo.Framework.ManagementOfChange.ViewModel.Start.MOCStartTab;
+using System.Runtime.CompilerServices;
+using Telerik.Windows.Controls;
+using EvraTo.Framework.ManagementOfChange.Classes;
+
+namespace EvraTo.Framework.ManagementOfChange.View.Start
+{
+    /// <summary>
+    /// Interaction logic for StakeholderTabView.xaml
+    /// </summary>
+    public partial class StakeholderTabView : UserControl
+    {
+        /// <summary>
+        /// Stakeholder tab. The constructor only loads the markup, so columns, grid setup and
+        /// actions come from its XAML and bindings.
+        /// </summary>
+        public StakeholderTabView()
+        {
+            // Named grid elements and bindings exist only after this call.
+            InitializeComponent();
+        }
+    }
+}

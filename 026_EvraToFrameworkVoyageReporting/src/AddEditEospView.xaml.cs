@@ -1,0 +1,1 @@
+using System.Windows.Controls; namespace EvraTo.Framework.VoyageReporting.View.Port.FaopEosp { public partial class AddEditEospView : UserControl { public AddEditEospView() { InitializeComponent(); } } }

@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using EvraTo.DataServices.Shared.DAL;
+
+namespace EvraTo.Framework.VoyageReporting.View.Start.DigitalVerification
+{
+    public partial class OfficeDigitalVerificationWithReportDialogView : UserControl
+    {
+        /// <summary>
+        /// Must run first, since the verification and synopsis item lists are created only by
+        /// InitializeComponent.
+        /// </summary>
+        public OfficeDigitalVerificationWithReportDialogView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using EvraTo.DataServices.Shared.DAL;
+
+namespace EvraTo.Framework.VoyageReporting.View.Start.DigitalVerification
+{
+    public partial class OfficeDigitalVerificationWithoutReportDialogView : UserControl
+    {
+        /// <summary>
+        /// Constructor builds the XAML tree; remarks boxes and fuel grid stay null until
+        /// InitializeComponent returns.
+        /// </summary>
+        public OfficeDigitalVerificationWithoutReportDialogView()
+        {
+            InitializeComponent();
+        }
+    }
+}

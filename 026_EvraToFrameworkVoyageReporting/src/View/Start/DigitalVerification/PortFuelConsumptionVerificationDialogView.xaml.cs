@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using EvraTo.DataServices.Shared.DAL;
+
+namespace EvraTo.Framework.VoyageReporting.View.Start.DigitalVerification
+{
+    public partial class PortFuelConsumptionVerificationDialogView : UserControl
+    {
+        /// <summary>
+        /// Shows the selected view through ContentPresenterSelectedView, which is null before
+        /// InitializeComponent runs.
+        /// </summary>
+        public PortFuelConsumptionVerificationDialogView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using EvraTo.DataServices.Shared.DAL;
+
+namespace EvraTo.Framework.VoyageReporting.View.Start.DigitalVerification
+{
+    public partial class PortFuelConsumptionVerificationHistoryDialogView : UserControl
+    {
+        /// <summary>
+        /// History view offers only Cancel, so nothing here confirms or verifies; layout comes from
+        /// InitializeComponent.
+        /// </summary>
+        public PortFuelConsumptionVerificationHistoryDialogView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using EvraTo.DataServices.Shared.DAL;
+
+namespace EvraTo.Framework.VoyageReporting.View.Start.DigitalVerification
+{
+    public partial class PortFuelConsumptionVerificationOfficeDialogView : UserControl
+    {
+        /// <summary>
+        /// InitializeComponent creates ButtonVerify and both remarks boxes; touching them earlier
+        /// throws.
+        /// </summary>
+        public PortFuelConsumptionVerificationOfficeDialogView()
+        {
+            InitializeComponent();
+        }
+    }
+}

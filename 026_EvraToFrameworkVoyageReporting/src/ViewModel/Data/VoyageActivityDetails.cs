@@ -1,0 +1,54 @@
+using System.ComponentModel;
+using GalaSoft.MvvmLight;
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
+{
+    /// <summary>
+    /// Holds the activity rows and their header row.
+    /// </summary>
+    public class VoyageActivityDetails : ObservableObject, INotifyPropertyChanged
+    {
+        private SpecialisedObservableCollection<VoyageActivityReport> _activities;
+
+        public SpecialisedObservableCollection<VoyageActivityReport> Activities
+        {
+            get { return _activities; }
+            set { Set(() => Activities, ref _activities, value); }
+        }
+
+        private VoyageActivityReport _activityHeader;
+
+        public VoyageActivityReport ActivityHeader
+        {
+            get { return _activityHeader; }
+            set { Set(() => ActivityHeader, ref _activityHeader, value); }
+        }
+
+        /// <summary>
+        /// This event is raised only through OnPropertyChanged. The Set calls above notify through
+        /// ObservableObject's own mechanism.
+        /// </summary>
+        public event PropertyChangedEventHandler PropertyChanged;
+       
+       public VoyageActivityDetails()
+       {
+            
+       }
+
+        protected virtual void OnPropertyChanged(PropertyChangedEventArgs args)
+        {
+            var handler = PropertyChanged;
+            if (handler != null)
+            {
+                handler(this, args);
+            }
+        }
+
+        private void OnPropertyChanged(string propertyName)
+        {
+            OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
+        }
+   }
+}

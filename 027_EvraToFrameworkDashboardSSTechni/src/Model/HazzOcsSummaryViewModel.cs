@@ -1,0 +1,9 @@
+namespace EvraTo.Framework.Dashboard.SSTechnicalManager.Model
+{
+    /// <summary>
+    /// Adds nothing to BaseSummaryViewModel.
+    /// </summary>
+    internal class HazzOcsSummaryViewModel : BaseSummaryViewModel
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using System.Windows.Controls;
+using Telerik.Windows.Controls;
+using EvraTo.Framework.Common.Module.Utility;
+using EvraTo.Framework.Common.View;
+using EvraTo.Framework.Common.ViewModel.Service;
+using EvraTo.Framework.OfficeManagementOfChange.ViewModel;
+
+namespace EvraTo.Framework.OfficeManagementOfChange.View.Start.AddMOC
+{
+    public partial class OfficeTaskBreakDownAddEditPermitView : UserControl
+    {
+        /// <summary>
+        /// Code-behind only builds the named controls; behaviour comes from whatever is bound to
+        /// this view.
+        /// </summary>
+        public OfficeTaskBreakDownAddEditPermitView()
+        {
+            InitializeComponent();
+        }        
+    }
+}

@@ -1,0 +1,48 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using Telerik.Windows.Controls;
+using Telerik.Windows.Controls.GridView;
+using Telerik.Windows.Controls.Input;
+using Telerik.Windows.Controls.Navigation;
+using Telerik.Windows.Data;
+
+using EvraTo.Framework.Resource.Controls;
+using EvraTo.Framework.Resource.View;
+using EvraTo.Framework.Purchasing.ViewModel.Invoice;
+using EvraTo.Framework.Resource.Contracts;
+using EvraTo.Framework.Purchasing.View.Email;
+using EvraTo.Framework.Purchasing.ViewModel.VRSCorporate;
+using EvraTo.Framework.Purchasing.View.Email.Entity;
+using EvraTo.Framework.Purchasing.View.Attachments.Entity;
+
+using Microsoft.Practices.Unity;
+
+using Microsoft.Win32;
+using EvraTo.Framework.Common.MessageBoxBase;
+using EvraTo.Framework.Common.Constants;
+using EvraTo.Framework.Purchasing.ViewModel.EntityPO;
+using EvraTo.DataServices.ShipSure.DataServices.ErrorLog;
+using EvraTo.Framework.Purchasing.View.EntityPO.Shared;
+
+namespace EvraTo.Framework.Purchasing.View.EntityPO.Invoice
+{
+    /// <summary>
+    /// Interaction logic for EntityOrderInvoiceView.xaml
+    /// </summary>
+    public partial class EntityOrderInvoiceView : UserControl
+    {
+        /// <summary>
+        /// Code-behind for the invoice screen. It holds the cost summary grid, the matched invoice
+        /// grid and the comparator listing, all declared in the XAML. The constructor does nothing
+        /// beyond building them.
+        /// </summary>
+        public EntityOrderInvoiceView()
+        {
+            // Creates both VGridView instances with their named columns, and the
+            // ContextMenuInvoiceDetails menu. None of these can be reached before this call
+            // returns.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace EvraTo.Framework.ProcurementMaintenance.View.Start.EntityCatalogueMaintainer
+{
+    using System.Windows;
+    using System.Windows.Controls;
+    using EvraTo.Framework.Resource.Controls;
+    using EvraTo.Framework.Resource.Interface;
+    using EvraTo.Framework.Resource.Resources.Helpers;
+
+    /// <summary>
+    /// Interaction logic for EntityCatalogueStartView.xaml.
+    /// </summary>
+    public partial class EntityCatalogueStartView : UserControl
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="EntityCatalogueStartView"/> class.
+        /// </summary>
+        public EntityCatalogueStartView()
+        {
+            // Loads the ribbon groups and the two child views. InitializeComponent must run before
+            // the child views can be reached through StartItemsView and StartItemView.
+            this.InitializeComponent();
+        }
+    }
+}

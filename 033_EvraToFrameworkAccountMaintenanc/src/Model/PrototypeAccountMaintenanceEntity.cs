@@ -1,0 +1,9 @@
+namespace EvraTo.Framework.AccountMaintenance.Model
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    public class PrototypeAccountMaintenanceEntity
+    {
+    }
+}

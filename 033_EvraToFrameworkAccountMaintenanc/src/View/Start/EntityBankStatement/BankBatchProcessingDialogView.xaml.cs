@@ -1,0 +1,26 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Interactivity;
+using EvraTo.Framework.Common.Module.Common;
+using EvraTo.Framework.Common.Module.Message;
+using Microsoft.Practices.Unity;
+using EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityBankStatement;
+using Telerik.Windows.Controls;
+
+namespace EvraTo.Framework.AccountMaintenance.View.Start.EntityBankStatement
+{
+    /// <summary>
+    /// Interaction logic for BankBatchProcessDialogView.xaml
+    /// </summary>
+    public partial class BankBatchProcessingDialogView
+    {
+        /// <summary>
+        /// The class name differs from the one in the summary; the XAML x:Class must name
+        /// BankBatchProcessingDialogView or the build fails.
+        /// </summary>
+        public BankBatchProcessingDialogView()
+        {
+            InitializeComponent();
+        }
+    }
+}

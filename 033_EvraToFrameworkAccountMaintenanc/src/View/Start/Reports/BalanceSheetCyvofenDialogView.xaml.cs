@@ -1,0 +1,30 @@
+using System.Windows;
+using System.Windows.Controls;
+using EvraTo.DataServices.Shared;
+using EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports;
+using EvraTo.Framework.Common.Helper;
+using EvraTo.Framework.Common.Module.View;
+using EvraTo.Framework.Common.View;
+
+namespace EvraTo.Framework.AccountMaintenance.View.Start.Reports
+{
+    /// <summary>
+    /// Interaction logic for BalanceSheetCyvofenDialogView.xaml
+    /// </summary>
+    public partial class BalanceSheetCyvofenDialogView : UserControl
+    {
+        #region Constructor
+
+        /// <summary>
+        /// The XAML holds both the vessel lookup and SubViewFleetControl; nothing here switches
+        /// between them when the Vessel or Fleet option is picked.
+        /// </summary>
+        public BalanceSheetCyvofenDialogView()
+        {
+            // Must run first, because it also creates the nested FleetVesselsListControlView.
+            InitializeComponent();
+        }
+
+        #endregion
+    }
+}

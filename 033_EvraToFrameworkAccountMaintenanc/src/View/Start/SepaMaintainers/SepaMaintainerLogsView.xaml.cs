@@ -1,0 +1,27 @@
+using System.Windows;
+using System.Windows.Controls;
+using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
+using EvraTo.Framework.Common.Module.Analytics;
+using EvraTo.Framework.Ledger.Presentation.Model;
+using Telerik.Windows.Controls.GridView;
+using Telerik.Windows.Controls.Docking;
+namespace EvraTo.Framework.AccountMaintenance.View.Start.SepaMaintainers
+{
+    /// <summary>
+    /// Interaction logic for SepaMaintainerLogsView.xaml
+    /// </summary>
+    public partial class SepaMaintainerLogsView : UserControl
+    {
+
+        #region constructors
+
+        public SepaMaintainerLogsView()
+        {
+            // InitializeComponent loads the markup, which holds only an empty Grid. This view
+            // therefore shows nothing of its own until content is added to it.
+            this.InitializeComponent();
+        }
+
+        #endregion
+    }
+}

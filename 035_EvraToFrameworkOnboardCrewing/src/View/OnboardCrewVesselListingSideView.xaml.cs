@@ -1,0 +1,27 @@
+using EvraTo.Framework.OnboardCrewing.Helpers;
+using System.Windows.Controls;
+using System.Windows;
+using Telerik.Windows.Controls;
+using EvraTo.Framework.Common.Helpers;
+using EvraTo.Framework.Common.Module.Themes;
+using EvraTo.Framework.Module.View.Responses;
+using EvraTo.Framework.OnboardCrewing.ViewModel;
+using EvraTo.Framework.Module.View.Requests;
+
+namespace EvraTo.Framework.OnboardCrewing.View
+{
+    /// <summary>
+    /// Interaction logic for <see cref="OnboardCrewVesselListingSideView"/> xaml
+    /// </summary>
+    public partial class OnboardCrewVesselListingSideView : UserControl
+    {
+        /// <summary>
+        /// Builds the vessel lookup with its four columns and the filter tree below it; no other
+        /// setup happens here, so any bindings come from the data context.
+        /// </summary>
+        public OnboardCrewVesselListingSideView()
+        {
+            this.InitializeComponent();
+        }
+    }
+}

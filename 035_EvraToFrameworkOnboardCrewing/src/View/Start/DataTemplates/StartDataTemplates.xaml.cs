@@ -1,0 +1,13 @@
+using System.Windows;
+using System.Windows.Controls;
+using EvraTo.Framework.Module.View.Requests;
+
+namespace EvraTo.Framework.OnboardCrewing.View.Start.DataTemplates
+{
+    /// <summary>
+    /// Interaction logic for StartDataTemplates.xaml
+    /// </summary>
+    public partial class StartDataTemplates : ResourceDictionary
+    {
+    }
+}

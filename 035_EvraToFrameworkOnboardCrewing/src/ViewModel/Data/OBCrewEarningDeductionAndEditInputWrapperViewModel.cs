@@ -1,0 +1,44 @@
+using GalaSoft.MvvmLight.Command;
+using EvraTo.Framework.Common.Model.Marine.OnboardCrewing;
+using EvraTo.Framework.Common.Module.ViewModel.OnboardCrewing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.ViewModel.Menu;
+
+namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
+{
+    /// <summary>
+    /// Earning or deduction row with leaver and exclusion flags and its own amount columns.
+    /// </summary>
+    public class OBCrewEarningDeductionAndEditInputWrapperViewModel : OBCrewEarningDeductionDetailsResponseViewModel
+    {
+        private SpecialisedObservableCollection<AmountGenericColumn> _columns;
+        private bool ? _isLeaver;
+        private bool ? _isExcluded;
+        
+        public SpecialisedObservableCollection<AmountGenericColumn> Columns { get => _columns; set => Set(() => Columns, ref _columns, value); }
+        public bool? IsLeaver { get => _isLeaver; set => Set(() => IsLeaver, ref _isLeaver, value); }
+        public bool? IsExcluded { get => _isExcluded; set => Set(() => IsExcluded, ref _isExcluded, value); }
+        /// <summary>
+        /// Dirty marking starts by default unless the caller passes false.
+        /// </summary>
+        public OBCrewEarningDeductionAndEditInputWrapperViewModel(OBCrewEarningDeductionDetailsResponse entity, INavigationContext context, bool isStartMarkingDirty = true) : base(entity, context, isStartMarkingDirty) { }
+        /// <summary>
+        /// Parameterless constructor builds a row with no entity or context.
+        /// </summary>
+        public OBCrewEarningDeductionAndEditInputWrapperViewModel()
+        {
+
+        }
+        public override void Cleanup()
+        {
+            // The columns are cleaned up and released before the base cleanup runs.
+            if (_columns!=null)
+            {
+                _columns.Cleanup();
+                _columns = null;
+            }
+            base.Cleanup();
+        }
+    }
+}
