@@ -53,6 +53,10 @@ namespace Microsoft.Practices.Prism.Regions
             }
         }
 
+        /// <summary>
+        /// The view shown before is told it is left (OnNavigatedFrom), also when the same view is
+        /// shown again; then the view shown is told it is navigated to (OnNavigatedTo).
+        /// </summary>
         public void RequestNavigate(string source, NavigationParameters navigationParameters)
         {
             var context = new NavigationContext(navigationParameters);
