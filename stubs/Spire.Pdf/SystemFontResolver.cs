@@ -1,4 +1,4 @@
-// Part of the Spire stand-ins (Spire.Pdf, and linked into Spire.Doc): lets the served PDFsharp
+// Part of the Spire stand-ins (Spire.Pdf, also used by Spire.Doc): lets the served PDFsharp
 // package find fonts. Any family resolves to a TrueType file from the machine's font folders: the
 // family's own file where one is found by name, else a common sans-serif font.
 using System;
