@@ -1,6 +1,4 @@
 using EvraTo.DataServices.Shared.DataAttributes;
-using EvraTo.DataServices.Shared.DataClasses;
-using EvraTo.DataServices.Shared.Extensions;
 
 namespace EvraTo.DataServices.Shared.Enumerations.Common
 {

@@ -1,7 +1,4 @@
 using EvraTo.DataServices.Shared.DataAttributes;
-using EvraTo.DataServices.Shared.DataClasses;
-using EvraTo.DataServices.Shared.Extensions;
-using EvraTo.DataServices.Shared.Utils;
 using System;
 
 namespace EvraTo.DataServices.Shared.Enumerations.Common

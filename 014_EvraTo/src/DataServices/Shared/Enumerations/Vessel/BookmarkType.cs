@@ -1,6 +1,5 @@
 using EvraTo.DataServices.Shared.DataAttributes;
 using EvraTo.DataServices.Shared.Helpers;
-using EvraTo.DataServices.Shared.LexiconFiles;
 
 namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 {

@@ -1,0 +1,19 @@
+namespace EvraTo.DataServices.Shared.Contracts.Purchasing
+{
+    /// <summary>
+    /// The company an order is delivered to, with its address and contacts.
+    /// </summary>
+    public class OrderDeliveryDetails
+    {
+        public string CompanyName { get; set; }
+        public string CompanyType { get; set; }
+        public string Address { get; set; }
+        public string Town { get; set; }
+        public string State { get; set; }
+        public string PostalCode { get; set; }
+        public string Country { get; set; }
+        public string Telephone { get; set; }
+        public string Fax { get; set; }
+        public string Email { get; set; }
+    }
+}
