@@ -5,7 +5,6 @@ namespace EvraTo.Contracts.DtoClasses
     using System.Runtime.Serialization;
     using System.ComponentModel.DataAnnotations;
     using DataServices.Shared.Enumerations;
-    using EvraTo.DataServices.Shared.ObjectModel;
 
     /// <summary>
     /// Vessel management bid request exchanged over WCF. DataContractSerializer writes members by

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
-using EvraTo.DataServices.Shared.ObjectModel;
 
 namespace EvraTo.Contracts.DtoClasses
 {

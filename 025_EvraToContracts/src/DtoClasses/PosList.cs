@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
-using EvraTo.Contracts.DtoClasses.PosListTypes;
 
 namespace EvraTo.Contracts.DtoClasses
 {

@@ -1,9 +1,5 @@
 using System.Linq;
-using EvraTo.DataServices.Shared.Contracts.Admin;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Offices;
-using EvraTo.DataServices.Shared.Contracts.OfficeVessels;
-using EvraTo.DataServices.Shared.Contracts.WageScales;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using Lookup = EvraTo.DataServices.Shared.Contracts.Common.Lookup;
 using System.Runtime.Serialization;

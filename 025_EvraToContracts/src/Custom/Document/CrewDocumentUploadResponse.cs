@@ -1,7 +1,5 @@
 using System.ServiceModel;
-using EvraTo.Contracts.Custom.General;
 using EvraTo.Contracts.Custom.Interfaces;
-using EvraTo.DataServices.Shared.Contracts.Exceptions;
 
 namespace EvraTo.Contracts.Custom.Document
 {

@@ -1,7 +1,6 @@
 using System.IO;
 using System.ServiceModel;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Exceptions;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 
 namespace EvraTo.Contracts.Custom.Document

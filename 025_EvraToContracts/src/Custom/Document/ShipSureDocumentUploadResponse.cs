@@ -1,8 +1,5 @@
 using System.ServiceModel;
-using EvraTo.Contracts.Custom.General;
 using EvraTo.Contracts.Custom.Interfaces;
-using EvraTo.Contracts.Custom.Message;
-using EvraTo.DataServices.Shared.Contracts.Exceptions;
 
 namespace EvraTo.Contracts.Custom.Document
 {

@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using EvraTo.DataServices.Shared.Contracts.Exceptions;
 
 namespace EvraTo.Contracts.Custom.Interfaces
 {

@@ -8,9 +8,7 @@ namespace EvraTo.Contracts.DtoClasses.MaintenanceJobTypes
     using Newtonsoft.Json;
     using System.Runtime.Serialization;
     using System.Web.Script.Serialization;
-using EvraTo.Contracts.DtoClasses.Maintenance_ScheduleTypes;
 using EvraTo.Contracts.DtoClasses.MaintenanceJobTypes.ScheduleTaskTypes;
-using EvraTo.Contracts.DtoClasses.MaintenanceRegisterTypes;
 #endregion
     
     /// <summary>

@@ -7,7 +7,6 @@ namespace EvraTo.Contracts.DtoClasses.NoonReportNavigationTypes
     using Newtonsoft.Json;
     using System.Runtime.Serialization;
     using System.Web.Script.Serialization;
-using EvraTo.Contracts.DtoClasses.NoonReportNavigationTypes.PoslistTypes;
 #endregion
     
     [Serializable]

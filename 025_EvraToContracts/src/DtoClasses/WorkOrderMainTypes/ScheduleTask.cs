@@ -8,11 +8,7 @@ namespace EvraTo.Contracts.DtoClasses.WorkOrderMainTypes
     using Newtonsoft.Json;
     using System.Runtime.Serialization;
     using System.Web.Script.Serialization;
-using EvraTo.Contracts.DtoClasses.EnumerationTypes;
-using EvraTo.Contracts.DtoClasses.Maintenance_ScheduleTypes;
 using EvraTo.Contracts.DtoClasses.MaintenanceJobTypes;
-using EvraTo.Contracts.DtoClasses.MaintenanceRegisterTypes;
-using EvraTo.Contracts.DtoClasses.WorkOrderMainTypes.ScheduleTaskTypes;
 #endregion
     
     /// <summary>

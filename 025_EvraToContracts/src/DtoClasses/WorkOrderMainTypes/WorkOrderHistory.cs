@@ -8,10 +8,7 @@ namespace EvraTo.Contracts.DtoClasses.WorkOrderMainTypes
     using Newtonsoft.Json;
     using System.Runtime.Serialization;
     using System.Web.Script.Serialization;
-using EvraTo.Contracts.DtoClasses.PdataTransactionTypes;
-using EvraTo.Contracts.DtoClasses.SystemTypes;
 using EvraTo.Contracts.DtoClasses.WorkOrderMainTypes.WorkOrderHistoryTypes;
-using EvraTo.Contracts.DtoClasses.WorkOrderSignReasonTypes;
 #endregion
     
     /// <summary>

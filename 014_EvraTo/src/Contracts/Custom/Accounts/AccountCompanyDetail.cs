@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Model.Accounts;
 
 namespace EvraTo.Contracts.Custom.Accounts
 {

@@ -1,5 +1,4 @@
 using System;
-using EvraTo.DataServices.Shared.Contracts.CommonIdentifiers;
 
 namespace EvraTo.Contracts.Custom.Budget
 {

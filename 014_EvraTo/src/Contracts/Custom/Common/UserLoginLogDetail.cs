@@ -1,6 +1,5 @@
 using System;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.Utilities;
 
 namespace EvraTo.Contracts.Custom.Common
 {

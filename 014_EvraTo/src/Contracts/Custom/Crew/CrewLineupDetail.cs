@@ -1,3 +1,4 @@
+using System;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 
 namespace EvraTo.Contracts.Custom.Crew

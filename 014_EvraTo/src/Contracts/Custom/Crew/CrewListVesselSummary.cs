@@ -1,3 +1,4 @@
+using System;
 namespace EvraTo.Contracts.Custom.Crew
 {
     /// <summary>

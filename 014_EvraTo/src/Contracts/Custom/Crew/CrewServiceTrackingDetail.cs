@@ -1,5 +1,4 @@
 using System;
-using EvraTo.DataContracts.Crew;
 
 namespace EvraTo.Contracts.Custom.Crew
 {

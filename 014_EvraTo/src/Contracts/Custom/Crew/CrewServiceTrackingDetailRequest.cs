@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using EvraTo.DataContracts.Crew;
 
 namespace EvraTo.Contracts.Custom.Crew
 {

@@ -1,5 +1,4 @@
 using System;
-using EvraTo.Contracts.Common;
 
 namespace EvraTo.Contracts.Custom.CrewOnBoard
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using EvraTo.Contracts.Interface.StandardContracts;
 
 namespace EvraTo.Contracts.Custom.EnvironmentalManagement
 {

@@ -1,4 +1,3 @@
-using EvraTo.Contracts.StandardInterfaces.StandardContracts;
 
 namespace EvraTo.Contracts.Custom.EnvironmentalManagement
 {

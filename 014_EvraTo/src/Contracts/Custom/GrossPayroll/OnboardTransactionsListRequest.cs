@@ -1,3 +1,4 @@
+using System;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using EvraTo.Contracts.Custom.Appraisal;
 using EvraTo.Contracts.Custom.Inspections;
 
 namespace EvraTo.Contracts.Custom.Maintainer

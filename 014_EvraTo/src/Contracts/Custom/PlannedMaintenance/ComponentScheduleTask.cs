@@ -2,12 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using EvraTo.Contracts.Custom.Inspections;
-using EvraTo.Framework.Common.Model.Marine.ConditionBasedMaintenance;
-using EvraTo.Framework.Common.Model.Marine.PlannedMaintenance;
-using EvraTo.Framework.Common.Model.Marine.ToolsAndJigs;
-using EvraTo.Framework.Common.Model.Marine.WorkOrderPermits;
-using EvraTo.Framework.Common.Model.Marine.CertificationAndTraining.CMS;
-using EvraTo.Framework.Common.Model.Marine.SparePartConsumable;
 
 namespace EvraTo.Contracts.Custom.PlannedMaintenance
 {

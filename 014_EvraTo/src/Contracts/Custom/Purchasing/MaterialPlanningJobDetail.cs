@@ -1,5 +1,4 @@
 using System;
-using EvraTo.DataServices.Shared.Contracts.PlannedMaintenance;
 
 namespace EvraTo.Contracts.Custom.Purchasing
 {

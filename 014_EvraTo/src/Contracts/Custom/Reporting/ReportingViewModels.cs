@@ -1,4 +1,3 @@
-using EvraTo.Framework.Common.DataServiceContracts.Custom.Reporting;
 using System;
 using EvraTo.DataServices.Shared.Enumerations;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EvraTo.Contracts.Common;
 
 namespace EvraTo.Contracts.Custom.Vessel
 {

@@ -1,5 +1,4 @@
 using System;
-using EvraTo.Contracts.Base;
 
 namespace EvraTo.Contracts.Custom.WorkAndRest
 {

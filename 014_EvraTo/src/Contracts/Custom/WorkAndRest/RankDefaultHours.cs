@@ -1,4 +1,3 @@
-using EvraTo.Contracts.Base;
 
 namespace EvraTo.Contracts.Custom.WorkAndRest
 {

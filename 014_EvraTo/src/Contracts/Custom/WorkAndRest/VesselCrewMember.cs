@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EvraTo.Contracts.Base;
 
 namespace EvraTo.Contracts.Custom.WorkAndRest
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using EvraTo.Contracts.DtoClasses.FormAssignmentTypes.FormTypes;
-using EvraTo.DataServices.Shared.Exceptions;
 
 
 namespace EvraTo.Contracts.DtoClasses.FormAssignmentTypes

@@ -7,10 +7,6 @@ namespace EvraTo.Contracts.DtoClasses.MaintenanceJobTypes.ScheduleTaskTypes
     using Newtonsoft.Json;
     using System.Runtime.Serialization;
     using System.Web.Script.Serialization;
-using EvraTo.Contracts.DtoClasses.EnumerationTypes;
-using EvraTo.Contracts.DtoClasses.EnumerationTypes.Utilities_GetColumnValues;
-using EvraTo.Contracts.DtoClasses.Maintenance_ScheduleTypes;
-using EvraTo.Contracts.DtoClasses.MaintenanceRegisterTypes;
 #endregion
     
     /// <summary>

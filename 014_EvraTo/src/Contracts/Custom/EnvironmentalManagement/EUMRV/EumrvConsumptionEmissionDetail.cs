@@ -1,4 +1,3 @@
-using EvraTo.Contracts.Interface.ShipsureInterface.EnvironmentalManagement.EUMRV;
 
 namespace EvraTo.Contracts.Custom.EnvironmentalManagement.EUMRV
 {

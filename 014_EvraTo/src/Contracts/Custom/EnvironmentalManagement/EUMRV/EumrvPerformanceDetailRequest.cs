@@ -1,4 +1,3 @@
-using EvraTo.Contracts.Enumeration.Environment.EUMRV;
 using EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Contracts.Custom.EnvironmentalManagement.EUMRV

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using EvraTo.Contracts.Interface.ShipsureInterface.EnvironmentalManagement.EUMRV;
 
 namespace EvraTo.Contracts.Custom.EnvironmentalManagement.EUMRV
 {

@@ -1,4 +1,3 @@
-using EvraTo.Contracts.Custom.ContactPersonDetail;
 
 namespace EvraTo.Contracts.Custom.EnvironmentalManagement.EUMRV
 {
