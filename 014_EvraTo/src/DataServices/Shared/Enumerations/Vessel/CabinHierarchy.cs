@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using EvraTo.AccountsDataServices.ShipSure.Entity;
-using EvraTo.Contracts.Constants;
 using EvraTo.DataServices.Shared.DataAttributes;
 
 namespace EvraTo.DataServices.Shared.Enumerations.Vessel

@@ -1,4 +1,3 @@
-using EvraTo.Contracts.Constants;
 using EvraTo.DataServices.Shared.DataAttributes;
 
 namespace EvraTo.DataServices.Shared.Enumerations.Vessel

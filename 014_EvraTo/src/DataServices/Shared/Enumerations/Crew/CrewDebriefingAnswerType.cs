@@ -1,0 +1,19 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+
+namespace EvraTo.DataServices.Shared.Enumerations.Crew
+{
+    /// <summary>
+    /// The Crew Debriefing Answer Type.
+    /// </summary>
+    public enum CrewDebriefingAnswerType
+    {
+        [EnumValueData(Name = "Yes No", KeyValue = "YesNo")]
+        YesNo,
+
+        [EnumValueData(Name = "Date", KeyValue = "Date")]
+        Date,
+
+        [EnumValueData(Name = "String", KeyValue = "String")]
+        String
+    }
+}
