@@ -8,12 +8,15 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
     public enum CompanyTypeEnum
     {
         [EnumValueData(Name = "MANAGER", KeyValue = "MANAGER")]
+        [RechargeRecoveryType(TypeCode = "M")]
         MANAGER,
 
         [EnumValueData(Name = "FOREIGN OWNER", KeyValue = "FOREIGN_OWNER")]
+        [RechargeRecoveryType(TypeCode = "F")]
         FOREIGN_OWNER,
 
         [EnumValueData(Name = "SHIP MANAGER", KeyValue = "SHIP_MANAGER")]
+        [RechargeRecoveryType(TypeCode = "S")]
         SHIP_MANAGER,
 
         [EnumValueData(Name = "Customer", KeyValue = "Customer")]

@@ -46,7 +46,7 @@ namespace EvraTo.DataServices.Shared.Enumerations.Exceptions
         [EnumValueData(Name = "BE Unable To Merge Supplier Information", KeyValue = "BEUnableToMergeSupplierInformation")]
         BEUnableToMergeSupplierInformation,
 
-        [EnumValueData(Name = "BE Unable To Merge PO Stage Status Not Alllowed", KeyValue = "BEUnableToMergePOStageStatusNotAlllowed")]
+        [EnumValueData(Name = "The order cannot be merged while its status is {0}.", KeyValue = "BEUnableToMergePOStageStatusNotAlllowed")]
         BEUnableToMergePOStageStatusNotAlllowed,
 
         [EnumValueData(Name = "File Decompression Failed", KeyValue = "FileDecompressionFailed")]

@@ -11,6 +11,7 @@ namespace EvraTo.DataServices.Shared.Enumerations.Purchasing
         ReceivedInFull,
 
         [EnumValueData(Name = "Requisition", KeyValue = "Requisition")]
+        [PurchaseStatus(PurchaseOrderStatus.DraftOfRequisition, PurchaseOrderStatus.Requisition, PurchaseOrderStatus.Rejected)]
         Requisition,
 
         [EnumValueData(Name = "Goods Received", KeyValue = "GoodsReceived")]
@@ -50,15 +51,19 @@ namespace EvraTo.DataServices.Shared.Enumerations.Purchasing
         Rfq,
 
         [EnumValueData(Name = "Enquiry", KeyValue = "Enquiry")]
+        [PurchaseStatus(PurchaseOrderStatus.EnquiryOutstanding, PurchaseOrderStatus.EnquiryInProgress, PurchaseOrderStatus.TenderIssued, PurchaseOrderStatus.TenderAwaitingTechnicalInformation, PurchaseOrderStatus.TenderAwaitingReview, PurchaseOrderStatus.UnableToQuote)]
         Enquiry,
 
-        [EnumValueData(Name = "Authorised Enquiry", KeyValue = "AuthorisedEnquiry")]
+        [EnumValueData(Name = "Authorised Enquiry", KeyValue = "Authorised Enquiry")]
+        [PurchaseStatus(PurchaseOrderStatus.TenderAwaitingAuthorisation, PurchaseOrderStatus.TenderReadyForOrder)]
         AuthorisedEnquiry,
 
-        [EnumValueData(Name = "Purchase Order", KeyValue = "PurchaseOrder")]
+        [EnumValueData(Name = "Purchase Order", KeyValue = "Purchase Order")]
+        [PurchaseStatus(PurchaseOrderStatus.OrderIssued, PurchaseOrderStatus.ProFormaInvoiceReceived, PurchaseOrderStatus.OrderReadyEx_Works, PurchaseOrderStatus.DeliveryToAgent, PurchaseOrderStatus.DeliveryToVessel, PurchaseOrderStatus.DeliveryToWarehouse, PurchaseOrderStatus.ReceivedByAgent, PurchaseOrderStatus.ReceivedInTransit, PurchaseOrderStatus.StoredAtWarehouse, PurchaseOrderStatus.PartOrderReceivedByVessel, PurchaseOrderStatus.ReceivedByVessel, PurchaseOrderStatus.NotReceived, PurchaseOrderStatus.OnHold, PurchaseOrderStatus.Cancelled)]
         PurchaseOrder,
 
-        [EnumValueData(Name = "Freight Order", KeyValue = "FreightOrder")]
+        [EnumValueData(Name = "Freight Order", KeyValue = "Freight Order")]
+        [PurchaseStatus(PurchaseOrderStatus.FreightOrder)]
         FreightOrder,
 
         [EnumValueData(Name = "Authorised Order", KeyValue = "AuthorisedOrder")]
@@ -68,6 +73,7 @@ namespace EvraTo.DataServices.Shared.Enumerations.Purchasing
         FrieghtOrder,
 
         [EnumValueData(Name = "Processing", KeyValue = "Processing")]
+        [PurchaseStatus(PurchaseOrderStatus.OrderIssued, PurchaseOrderStatus.ProFormaInvoiceReceived, PurchaseOrderStatus.OrderReadyEx_Works, PurchaseOrderStatus.DeliveryToAgent, PurchaseOrderStatus.DeliveryToVessel, PurchaseOrderStatus.DeliveryToWarehouse, PurchaseOrderStatus.ReceivedByAgent, PurchaseOrderStatus.ReceivedInTransit, PurchaseOrderStatus.StoredAtWarehouse, PurchaseOrderStatus.PartOrderReceivedByVessel, PurchaseOrderStatus.NotReceived, PurchaseOrderStatus.OnHold, PurchaseOrderStatus.Cancelled)]
         Processing,
 
         [EnumValueData(Name = "None", KeyValue = "None")]
