@@ -1,0 +1,209 @@
+// Stand-in for Telerik UI for WPF's data grid (GridViewDataControl, RadGridView, RadTreeListView):
+// a WPF ListView that holds its items, shows them through its Columns (one display column per
+// visible column, bound through DataMemberBinding or the column's CellTemplate), and filters,
+// sorts and groups its items view from its descriptors.
+
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Media;
+using Telerik.Windows.Controls.GridView;
+using Telerik.Windows.Data;
+
+namespace Telerik.Windows.Controls
+{
+    public class GridViewColumnCollection : ObservableCollection<GridViewColumn>
+    {
+        public GridViewColumn this[string uniqueName]
+        {
+            get { return this.FirstOrDefault(c => c.UniqueName == uniqueName); }
+        }
+    }
+
+    public class GridViewDataControl : ListView
+    {
+        private readonly Telerik.Windows.Data.FilterDescriptorCollection _filterDescriptors = new Telerik.Windows.Data.FilterDescriptorCollection();
+        private readonly Telerik.Windows.Data.SortDescriptorCollection _sortDescriptors = new Telerik.Windows.Data.SortDescriptorCollection();
+        private readonly GroupDescriptorCollection _groupDescriptors = new GroupDescriptorCollection();
+        private bool _viewQueued;
+
+        public GridViewDataControl()
+        {
+            Columns = new GridViewColumnCollection();
+            Columns.CollectionChanged += (s, e) =>
+            {
+                if (e.NewItems != null)
+                    foreach (GridViewColumn c in e.NewItems)
+                    {
+                        c.Owner = this;
+                        AddLogicalChild(c);
+                    }
+                QueueView();
+            };
+            ColumnGroups = new ObservableCollection<GridViewColumnGroup>();
+            _filterDescriptors.CollectionChanged += (s, e) => ApplyDescriptors();
+            _sortDescriptors.CollectionChanged += (s, e) => ApplyDescriptors();
+            _groupDescriptors.CollectionChanged += (s, e) => ApplyDescriptors();
+            Loaded += (s, e) => RebuildView();
+        }
+
+        public GridViewColumnCollection Columns { get; private set; }
+        public ObservableCollection<GridViewColumnGroup> ColumnGroups { get; private set; }
+        public Telerik.Windows.Data.FilterDescriptorCollection FilterDescriptors { get { return _filterDescriptors; } }
+        public Telerik.Windows.Data.SortDescriptorCollection SortDescriptors { get { return _sortDescriptors; } }
+        public GroupDescriptorCollection GroupDescriptors { get { return _groupDescriptors; } }
+
+        public static readonly DependencyProperty AutoGenerateColumnsProperty = DependencyProperty.Register("AutoGenerateColumns", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(true));
+        public bool AutoGenerateColumns { get { return (bool)GetValue(AutoGenerateColumnsProperty); } set { SetValue(AutoGenerateColumnsProperty, value); } }
+        public static readonly DependencyProperty IsReadOnlyProperty = DependencyProperty.Register("IsReadOnly", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(false));
+        public bool IsReadOnly { get { return (bool)GetValue(IsReadOnlyProperty); } set { SetValue(IsReadOnlyProperty, value); } }
+        public static readonly DependencyProperty IsBusyProperty = DependencyProperty.Register("IsBusy", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(false));
+        public bool IsBusy { get { return (bool)GetValue(IsBusyProperty); } set { SetValue(IsBusyProperty, value); } }
+        public static readonly DependencyProperty ShowGroupPanelProperty = DependencyProperty.Register("ShowGroupPanel", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(true));
+        public bool ShowGroupPanel { get { return (bool)GetValue(ShowGroupPanelProperty); } set { SetValue(ShowGroupPanelProperty, value); } }
+        public static readonly DependencyProperty ShowColumnFootersProperty = DependencyProperty.Register("ShowColumnFooters", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(false));
+        public bool ShowColumnFooters { get { return (bool)GetValue(ShowColumnFootersProperty); } set { SetValue(ShowColumnFootersProperty, value); } }
+        public static readonly DependencyProperty ShowColumnHeadersProperty = DependencyProperty.Register("ShowColumnHeaders", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(true, (d, e) => ((GridViewDataControl)d).QueueView()));
+        public bool ShowColumnHeaders { get { return (bool)GetValue(ShowColumnHeadersProperty); } set { SetValue(ShowColumnHeadersProperty, value); } }
+        public static readonly DependencyProperty CanUserFreezeColumnsProperty = DependencyProperty.Register("CanUserFreezeColumns", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(true));
+        public bool CanUserFreezeColumns { get { return (bool)GetValue(CanUserFreezeColumnsProperty); } set { SetValue(CanUserFreezeColumnsProperty, value); } }
+        public static readonly DependencyProperty CanUserReorderColumnsProperty = DependencyProperty.Register("CanUserReorderColumns", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(true));
+        public bool CanUserReorderColumns { get { return (bool)GetValue(CanUserReorderColumnsProperty); } set { SetValue(CanUserReorderColumnsProperty, value); } }
+        public static readonly DependencyProperty CanUserResizeColumnsProperty = DependencyProperty.Register("CanUserResizeColumns", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(true));
+        public bool CanUserResizeColumns { get { return (bool)GetValue(CanUserResizeColumnsProperty); } set { SetValue(CanUserResizeColumnsProperty, value); } }
+        public static readonly DependencyProperty CanUserResizeRowsProperty = DependencyProperty.Register("CanUserResizeRows", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(false));
+        public bool CanUserResizeRows { get { return (bool)GetValue(CanUserResizeRowsProperty); } set { SetValue(CanUserResizeRowsProperty, value); } }
+        public static readonly DependencyProperty CanUserSortColumnsProperty = DependencyProperty.Register("CanUserSortColumns", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(true));
+        public bool CanUserSortColumns { get { return (bool)GetValue(CanUserSortColumnsProperty); } set { SetValue(CanUserSortColumnsProperty, value); } }
+        public static readonly DependencyProperty CanUserGroupColumnsProperty = DependencyProperty.Register("CanUserGroupColumns", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(true));
+        public bool CanUserGroupColumns { get { return (bool)GetValue(CanUserGroupColumnsProperty); } set { SetValue(CanUserGroupColumnsProperty, value); } }
+        public static readonly DependencyProperty IsFilteringAllowedProperty = DependencyProperty.Register("IsFilteringAllowed", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(true));
+        public bool IsFilteringAllowed { get { return (bool)GetValue(IsFilteringAllowedProperty); } set { SetValue(IsFilteringAllowedProperty, value); } }
+        public static readonly DependencyProperty AutoExpandGroupsProperty = DependencyProperty.Register("AutoExpandGroups", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(false));
+        public bool AutoExpandGroups { get { return (bool)GetValue(AutoExpandGroupsProperty); } set { SetValue(AutoExpandGroupsProperty, value); } }
+        public static readonly DependencyProperty FrozenColumnCountProperty = DependencyProperty.Register("FrozenColumnCount", typeof(int), typeof(GridViewDataControl), new FrameworkPropertyMetadata(0));
+        public int FrozenColumnCount { get { return (int)GetValue(FrozenColumnCountProperty); } set { SetValue(FrozenColumnCountProperty, value); } }
+        public static readonly DependencyProperty RowIndicatorVisibilityProperty = DependencyProperty.Register("RowIndicatorVisibility", typeof(Visibility), typeof(GridViewDataControl), new FrameworkPropertyMetadata(Visibility.Visible));
+        public Visibility RowIndicatorVisibility { get { return (Visibility)GetValue(RowIndicatorVisibilityProperty); } set { SetValue(RowIndicatorVisibilityProperty, value); } }
+        public static readonly DependencyProperty GridLinesVisibilityProperty = DependencyProperty.Register("GridLinesVisibility", typeof(GridLinesVisibility), typeof(GridViewDataControl), new FrameworkPropertyMetadata(GridLinesVisibility.Horizontal));
+        public GridLinesVisibility GridLinesVisibility { get { return (GridLinesVisibility)GetValue(GridLinesVisibilityProperty); } set { SetValue(GridLinesVisibilityProperty, value); } }
+        public static readonly DependencyProperty ColumnWidthProperty = DependencyProperty.Register("ColumnWidth", typeof(GridViewLength), typeof(GridViewDataControl), new FrameworkPropertyMetadata(GridViewLength.Auto));
+        public GridViewLength ColumnWidth { get { return (GridViewLength)GetValue(ColumnWidthProperty); } set { SetValue(ColumnWidthProperty, value); } }
+        public static readonly DependencyProperty RowHeightProperty = DependencyProperty.Register("RowHeight", typeof(double), typeof(GridViewDataControl), new FrameworkPropertyMetadata(double.NaN));
+        public double RowHeight { get { return (double)GetValue(RowHeightProperty); } set { SetValue(RowHeightProperty, value); } }
+        public static readonly DependencyProperty RowHeaderWidthProperty = DependencyProperty.Register("RowHeaderWidth", typeof(double), typeof(GridViewDataControl), new FrameworkPropertyMetadata(double.NaN));
+        public double RowHeaderWidth { get { return (double)GetValue(RowHeaderWidthProperty); } set { SetValue(RowHeaderWidthProperty, value); } }
+        public static readonly DependencyProperty RowStyleProperty = DependencyProperty.Register("RowStyle", typeof(Style), typeof(GridViewDataControl), new FrameworkPropertyMetadata(null, (d, e) => ((GridViewDataControl)d).ItemContainerStyle = (Style)e.NewValue));
+        public Style RowStyle { get { return (Style)GetValue(RowStyleProperty); } set { SetValue(RowStyleProperty, value); } }
+        public static readonly DependencyProperty AlternateRowStyleProperty = DependencyProperty.Register("AlternateRowStyle", typeof(Style), typeof(GridViewDataControl));
+        public Style AlternateRowStyle { get { return (Style)GetValue(AlternateRowStyleProperty); } set { SetValue(AlternateRowStyleProperty, value); } }
+        public static readonly DependencyProperty RowBackgroundProperty = DependencyProperty.Register("RowBackground", typeof(Brush), typeof(GridViewDataControl));
+        public Brush RowBackground { get { return (Brush)GetValue(RowBackgroundProperty); } set { SetValue(RowBackgroundProperty, value); } }
+        public static readonly DependencyProperty AlternateRowBackgroundProperty = DependencyProperty.Register("AlternateRowBackground", typeof(Brush), typeof(GridViewDataControl));
+        public Brush AlternateRowBackground { get { return (Brush)GetValue(AlternateRowBackgroundProperty); } set { SetValue(AlternateRowBackgroundProperty, value); } }
+        public static readonly DependencyProperty GroupRowStyleProperty = DependencyProperty.Register("GroupRowStyle", typeof(Style), typeof(GridViewDataControl));
+        public Style GroupRowStyle { get { return (Style)GetValue(GroupRowStyleProperty); } set { SetValue(GroupRowStyleProperty, value); } }
+        public static readonly DependencyProperty GroupHeaderTemplateProperty = DependencyProperty.Register("GroupHeaderTemplate", typeof(DataTemplate), typeof(GridViewDataControl));
+        public DataTemplate GroupHeaderTemplate { get { return (DataTemplate)GetValue(GroupHeaderTemplateProperty); } set { SetValue(GroupHeaderTemplateProperty, value); } }
+        public static readonly DependencyProperty GroupRenderModeProperty = DependencyProperty.Register("GroupRenderMode", typeof(GroupRenderMode), typeof(GridViewDataControl));
+        public GroupRenderMode GroupRenderMode { get { return (GroupRenderMode)GetValue(GroupRenderModeProperty); } set { SetValue(GroupRenderModeProperty, value); } }
+        public static readonly DependencyProperty SelectionUnitProperty = DependencyProperty.Register("SelectionUnit", typeof(GridViewSelectionUnit), typeof(GridViewDataControl));
+        public GridViewSelectionUnit SelectionUnit { get { return (GridViewSelectionUnit)GetValue(SelectionUnitProperty); } set { SetValue(SelectionUnitProperty, value); } }
+        public static readonly DependencyProperty ClipboardPasteModeProperty = DependencyProperty.Register("ClipboardPasteMode", typeof(GridViewClipboardPasteMode), typeof(GridViewDataControl));
+        public GridViewClipboardPasteMode ClipboardPasteMode { get { return (GridViewClipboardPasteMode)GetValue(ClipboardPasteModeProperty); } set { SetValue(ClipboardPasteModeProperty, value); } }
+        public static readonly DependencyProperty EnableColumnVirtualizationProperty = DependencyProperty.Register("EnableColumnVirtualization", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(true));
+        public bool EnableColumnVirtualization { get { return (bool)GetValue(EnableColumnVirtualizationProperty); } set { SetValue(EnableColumnVirtualizationProperty, value); } }
+        public static readonly DependencyProperty EnableRowVirtualizationProperty = DependencyProperty.Register("EnableRowVirtualization", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(true));
+        public bool EnableRowVirtualization { get { return (bool)GetValue(EnableRowVirtualizationProperty); } set { SetValue(EnableRowVirtualizationProperty, value); } }
+
+        /// <summary>The item of the current row.</summary>
+        public object CurrentItem { get { return Items.CurrentItem; } }
+
+        protected override DependencyObject GetContainerForItemOverride() { return new GridViewRow(); }
+
+        protected override bool IsItemItsOwnContainerOverride(object item) { return item is GridViewRow; }
+
+        internal void QueueView()
+        {
+            if (_viewQueued || !IsLoaded)
+                return;
+            _viewQueued = true;
+            Dispatcher.BeginInvoke(new Action(RebuildView));
+        }
+
+        /// <summary>Shows the visible columns as display columns of the list view.</summary>
+        internal void RebuildView()
+        {
+            _viewQueued = false;
+            var view = new System.Windows.Controls.GridView();
+            if (!ShowColumnHeaders)
+                view.ColumnHeaderContainerStyle = HiddenHeaderStyle;
+            foreach (var column in Columns.Where(c => c.IsVisible).OrderBy(c => c.DisplayIndex < 0 ? int.MaxValue : c.DisplayIndex))
+                view.Columns.Add(column.CreateDisplayColumn());
+            View = view;
+        }
+
+        private static readonly Style HiddenHeaderStyle = CreateHiddenHeaderStyle();
+
+        private static Style CreateHiddenHeaderStyle()
+        {
+            var style = new Style(typeof(GridViewColumnHeader));
+            style.Setters.Add(new Setter(VisibilityProperty, Visibility.Collapsed));
+            return style;
+        }
+
+        /// <summary>Hands the filter, sort and group descriptors on to the items view.</summary>
+        internal void ApplyDescriptors()
+        {
+            var items = Items;
+            if (_filterDescriptors.Count == 0)
+                items.Filter = null;
+            else
+                items.Filter = item => _filterDescriptors.All(f => f.SatisfiesFilter(item));
+            using (items.DeferRefresh())
+            {
+                items.SortDescriptions.Clear();
+                foreach (var sort in _sortDescriptors)
+                {
+                    var member = sort.SortMember;
+                    if (!string.IsNullOrEmpty(member))
+                        items.SortDescriptions.Add(new SortDescription(member, sort.SortDirection == ListSortDirection.Descending ? ListSortDirection.Descending : ListSortDirection.Ascending));
+                }
+                items.GroupDescriptions.Clear();
+                foreach (var group in _groupDescriptors)
+                {
+                    var member = group.GroupMember;
+                    if (!string.IsNullOrEmpty(member))
+                        items.GroupDescriptions.Add(new PropertyGroupDescription(member));
+                }
+            }
+        }
+    }
+
+    public class RadGridView : GridViewDataControl
+    {
+    }
+
+    public class RadTreeListView : GridViewDataControl
+    {
+        public ObservableCollection<TreeListViewTableDefinition> ChildTableDefinitions { get; } = new ObservableCollection<TreeListViewTableDefinition>();
+
+        public static readonly DependencyProperty HierarchyChildPropertyNameProperty = DependencyProperty.Register("HierarchyChildPropertyName", typeof(string), typeof(RadTreeListView));
+        public string HierarchyChildPropertyName { get { return (string)GetValue(HierarchyChildPropertyNameProperty); } set { SetValue(HierarchyChildPropertyNameProperty, value); } }
+        public static readonly DependencyProperty ShowSelectionCheckBoxesProperty = DependencyProperty.Register("ShowSelectionCheckBoxes", typeof(bool), typeof(RadTreeListView));
+        public bool ShowSelectionCheckBoxes { get { return (bool)GetValue(ShowSelectionCheckBoxesProperty); } set { SetValue(ShowSelectionCheckBoxesProperty, value); } }
+        public static readonly DependencyProperty IsColumnReorderingEnabledProperty = DependencyProperty.Register("IsColumnReorderingEnabled", typeof(bool), typeof(RadTreeListView), new FrameworkPropertyMetadata(true));
+        public bool IsColumnReorderingEnabled { get { return (bool)GetValue(IsColumnReorderingEnabledProperty); } set { SetValue(IsColumnReorderingEnabledProperty, value); } }
+    }
+
+    public class TreeListViewTableDefinition : TableDefinition
+    {
+    }
+}

@@ -1,0 +1,130 @@
+// Stand-in for Telerik UI for WPF container controls (busy indicator, expander, tab control,
+// menus, list box, tree view, tool bar, tile view, progress bar, slider, rating): WPF
+// containers that show their content and items.
+
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Globalization;
+
+namespace Telerik.Windows.Controls
+{
+    public class RadBusyIndicator : ContentControl
+    {
+        public static readonly DependencyProperty IsBusyProperty = DependencyProperty.Register("IsBusy", typeof(bool), typeof(RadBusyIndicator), new FrameworkPropertyMetadata(default(bool)));
+        public bool IsBusy { get { return (bool)GetValue(IsBusyProperty); } set { SetValue(IsBusyProperty, value); } }
+        public static readonly DependencyProperty BusyContentProperty = DependencyProperty.Register("BusyContent", typeof(object), typeof(RadBusyIndicator), new FrameworkPropertyMetadata(default(object)));
+        public object BusyContent { get { return (object)GetValue(BusyContentProperty); } set { SetValue(BusyContentProperty, value); } }
+        public static readonly DependencyProperty IsIndeterminateProperty = DependencyProperty.Register("IsIndeterminate", typeof(bool), typeof(RadBusyIndicator), new FrameworkPropertyMetadata(true));
+        public bool IsIndeterminate { get { return (bool)GetValue(IsIndeterminateProperty); } set { SetValue(IsIndeterminateProperty, value); } }
+        public static readonly DependencyProperty DisplayAfterProperty = DependencyProperty.Register("DisplayAfter", typeof(TimeSpan), typeof(RadBusyIndicator), new FrameworkPropertyMetadata(default(TimeSpan)));
+        public TimeSpan DisplayAfter { get { return (TimeSpan)GetValue(DisplayAfterProperty); } set { SetValue(DisplayAfterProperty, value); } }
+        public static readonly DependencyProperty AnimationStyleProperty = DependencyProperty.Register("AnimationStyle", typeof(string), typeof(RadBusyIndicator), new FrameworkPropertyMetadata(default(string)));
+        public string AnimationStyle { get { return (string)GetValue(AnimationStyleProperty); } set { SetValue(AnimationStyleProperty, value); } }
+        public static readonly DependencyProperty ProgressValueProperty = DependencyProperty.Register("ProgressValue", typeof(int), typeof(RadBusyIndicator), new FrameworkPropertyMetadata(default(int)));
+        public int ProgressValue { get { return (int)GetValue(ProgressValueProperty); } set { SetValue(ProgressValueProperty, value); } }
+    }
+    public class RadExpander : Expander
+    {
+    }
+    public class RadTabControl : TabControl
+    {
+        public static readonly DependencyProperty AdditionalContentProperty = DependencyProperty.Register("AdditionalContent", typeof(object), typeof(RadTabControl), new FrameworkPropertyMetadata(default(object)));
+        public object AdditionalContent { get { return (object)GetValue(AdditionalContentProperty); } set { SetValue(AdditionalContentProperty, value); } }
+    }
+    public class RadTabItem : TabItem
+    {
+    }
+    public class RadMenu : Menu
+    {
+        public static readonly DependencyProperty OrientationProperty = DependencyProperty.Register("Orientation", typeof(Orientation), typeof(RadMenu), new FrameworkPropertyMetadata(Orientation.Horizontal));
+        public Orientation Orientation { get { return (Orientation)GetValue(OrientationProperty); } set { SetValue(OrientationProperty, value); } }
+    }
+    public class RadMenuItem : MenuItem
+    {
+        public static readonly DependencyProperty IsSeparatorProperty = DependencyProperty.Register("IsSeparator", typeof(bool), typeof(RadMenuItem), new FrameworkPropertyMetadata(default(bool)));
+        public bool IsSeparator { get { return (bool)GetValue(IsSeparatorProperty); } set { SetValue(IsSeparatorProperty, value); } }
+    }
+    public class RadContextMenu : ContextMenu
+    {
+        public static readonly DependencyProperty ContextMenuProperty = DependencyProperty.RegisterAttached("ContextMenu", typeof(RadContextMenu), typeof(RadContextMenu), new FrameworkPropertyMetadata(null, OnContextMenuChanged));
+        public static RadContextMenu GetContextMenu(DependencyObject element) { return (RadContextMenu)element.GetValue(ContextMenuProperty); }
+        public static void SetContextMenu(DependencyObject element, RadContextMenu value) { element.SetValue(ContextMenuProperty, value); }
+        // The menu opens on right click of the element it is attached to.
+        private static void OnContextMenuChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            if (d is FrameworkElement element)
+                element.ContextMenu = (ContextMenu)e.NewValue;
+        }
+    }
+    public class RadListBox : ListBox
+    {
+    }
+    public class RadListBoxItem : ListBoxItem
+    {
+    }
+    public class RadTreeView : TreeView
+    {
+        public static readonly DependencyProperty SelectionModeProperty = DependencyProperty.Register("SelectionMode", typeof(SelectionMode), typeof(RadTreeView), new FrameworkPropertyMetadata(default(SelectionMode)));
+        public SelectionMode SelectionMode { get { return (SelectionMode)GetValue(SelectionModeProperty); } set { SetValue(SelectionModeProperty, value); } }
+        public static readonly DependencyProperty IsLoadOnDemandEnabledProperty = DependencyProperty.Register("IsLoadOnDemandEnabled", typeof(bool), typeof(RadTreeView), new FrameworkPropertyMetadata(default(bool)));
+        public bool IsLoadOnDemandEnabled { get { return (bool)GetValue(IsLoadOnDemandEnabledProperty); } set { SetValue(IsLoadOnDemandEnabledProperty, value); } }
+        public static readonly RoutedEvent SelectionChangedEvent = EventManager.RegisterRoutedEvent("SelectionChanged", RoutingStrategy.Bubble, typeof(SelectionChangedEventHandler), typeof(RadTreeView));
+        public event SelectionChangedEventHandler SelectionChanged { add { AddHandler(SelectionChangedEvent, value); } remove { RemoveHandler(SelectionChangedEvent, value); } }
+        public static readonly RoutedEvent ItemPreparedEvent = EventManager.RegisterRoutedEvent("ItemPrepared", RoutingStrategy.Bubble, typeof(EventHandler<RadTreeViewItemPreparedEventArgs>), typeof(RadTreeView));
+        public event EventHandler<RadTreeViewItemPreparedEventArgs> ItemPrepared { add { AddHandler(ItemPreparedEvent, value); } remove { RemoveHandler(ItemPreparedEvent, value); } }
+        public static readonly RoutedEvent LoadOnDemandEvent = EventManager.RegisterRoutedEvent("LoadOnDemand", RoutingStrategy.Bubble, typeof(EventHandler<Telerik.Windows.RadRoutedEventArgs>), typeof(RadTreeView));
+        public event EventHandler<Telerik.Windows.RadRoutedEventArgs> LoadOnDemand { add { AddHandler(LoadOnDemandEvent, value); } remove { RemoveHandler(LoadOnDemandEvent, value); } }
+    }
+    public class RadTreeViewItem : TreeViewItem
+    {
+    }
+    public class RadTreeViewItemPreparedEventArgs : Telerik.Windows.RadRoutedEventArgs
+    {
+        public RadTreeViewItem PreparedItem { get; set; }
+    }
+    public class RadToolBar : ToolBar
+    {
+    }
+    public class RadTileView : ItemsControl
+    {
+        public static readonly DependencyProperty ContentTemplateProperty = DependencyProperty.Register("ContentTemplate", typeof(DataTemplate), typeof(RadTileView), new FrameworkPropertyMetadata(default(DataTemplate)));
+        public DataTemplate ContentTemplate { get { return (DataTemplate)GetValue(ContentTemplateProperty); } set { SetValue(ContentTemplateProperty, value); } }
+    }
+    public class RadTileViewItem : HeaderedContentControl
+    {
+    }
+    public enum TileViewItemState
+    {
+        Restored,
+        Maximized,
+        Minimized
+    }
+    public class TileViewItemStateToIsExpandedConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture) { return value is TileViewItemState state && state == TileViewItemState.Maximized; }
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) { return value is bool expanded && expanded ? TileViewItemState.Maximized : TileViewItemState.Minimized; }
+    }
+    public class RadProgressBar : ProgressBar
+    {
+    }
+    public class RadSlider : Slider
+    {
+    }
+    public class RadRating : ItemsControl
+    {
+        public static readonly DependencyProperty ValueProperty = DependencyProperty.Register("Value", typeof(double), typeof(RadRating), new FrameworkPropertyMetadata(default(double)));
+        public double Value { get { return (double)GetValue(ValueProperty); } set { SetValue(ValueProperty, value); } }
+    }
+    public class Label : System.Windows.Controls.Label
+    {
+    }
+}
