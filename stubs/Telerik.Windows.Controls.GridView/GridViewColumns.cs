@@ -99,6 +99,31 @@ namespace Telerik.Windows.Controls
         public SortingState SortingState { get { return (SortingState)GetValue(SortingStateProperty); } set { SetValue(SortingStateProperty, value); } }
         public static readonly DependencyProperty InitialSortingStateProperty = DependencyProperty.Register("InitialSortingState", typeof(SortingState), typeof(GridViewColumn), new FrameworkPropertyMetadata(default(SortingState)));
         public SortingState InitialSortingState { get { return (SortingState)GetValue(InitialSortingStateProperty); } set { SetValue(InitialSortingStateProperty, value); } }
+        public static readonly DependencyProperty SortMemberPathProperty = DependencyProperty.Register("SortMemberPath", typeof(string), typeof(GridViewColumn), new FrameworkPropertyMetadata(default(string)));
+        public string SortMemberPath { get { return (string)GetValue(SortMemberPathProperty); } set { SetValue(SortMemberPathProperty, value); } }
+        public static readonly DependencyProperty TextTrimmingProperty = DependencyProperty.Register("TextTrimming", typeof(TextTrimming), typeof(GridViewColumn), new FrameworkPropertyMetadata(default(TextTrimming)));
+        public TextTrimming TextTrimming { get { return (TextTrimming)GetValue(TextTrimmingProperty); } set { SetValue(TextTrimmingProperty, value); } }
+        private ColumnFilterDescriptor _columnFilter;
+        /// <summary>This column's filter; taking it joins it to the grid's filters.</summary>
+        public IColumnFilterDescriptor ColumnFilterDescriptor
+        {
+            get
+            {
+                if (_columnFilter == null)
+                    _columnFilter = new ColumnFilterDescriptor(this);
+                if (Owner != null && !Owner.FilterDescriptors.Contains(_columnFilter))
+                    Owner.FilterDescriptors.Add(_columnFilter);
+                return _columnFilter;
+            }
+        }
+        /// <summary>Removes this column's filter from its grid.</summary>
+        public void ClearFilters()
+        {
+            if (_columnFilter != null && Owner != null)
+                Owner.FilterDescriptors.Remove(_columnFilter);
+            _columnFilter = null;
+        }
+        public double ActualWidth { get { return Width.IsAbsolute ? Width.Value : double.NaN; } }
         public AggregateFunctionCollection AggregateFunctions { get; } = new AggregateFunctionCollection();
         public GridViewDataControl DataControl { get { return Owner; } }
         internal GridViewDataControl Owner { get; set; }
@@ -125,14 +150,32 @@ namespace Telerik.Windows.Controls
             return display;
         }
     }
-    public abstract class GridViewBoundColumnBase : GridViewColumn
+    public class GridViewBoundColumnBase : GridViewColumn
     {
         private BindingBase _dataMemberBinding;
         public BindingBase DataMemberBinding { get { return _dataMemberBinding; } set { _dataMemberBinding = value; Owner?.QueueView(); } }
         public static readonly DependencyProperty DataFormatStringProperty = DependencyProperty.Register("DataFormatString", typeof(string), typeof(GridViewBoundColumnBase), new FrameworkPropertyMetadata(default(string)));
         public string DataFormatString { get { return (string)GetValue(DataFormatStringProperty); } set { SetValue(DataFormatStringProperty, value); } }
-        public static readonly DependencyProperty SortMemberPathProperty = DependencyProperty.Register("SortMemberPath", typeof(string), typeof(GridViewBoundColumnBase), new FrameworkPropertyMetadata(default(string)));
-        public string SortMemberPath { get { return (string)GetValue(SortMemberPathProperty); } set { SetValue(SortMemberPathProperty, value); } }
+        public static readonly DependencyProperty DataTypeProperty = DependencyProperty.Register("DataType", typeof(Type), typeof(GridViewBoundColumnBase), new FrameworkPropertyMetadata(default(Type)));
+        public Type DataType { get { return (Type)GetValue(DataTypeProperty); } set { SetValue(DataTypeProperty, value); } }
+        /// <summary>The value that DataMemberBinding reads from an item.</summary>
+        public object GetValueForItem(object item)
+        {
+            var path = (_dataMemberBinding as Binding)?.Path?.Path ?? DataMemberPath;
+            if (item == null || string.IsNullOrEmpty(path))
+                return item;
+            object current = item;
+            foreach (var part in path.Split('.'))
+            {
+                if (current == null)
+                    return null;
+                var property = TypeDescriptor.GetProperties(current)[part];
+                if (property == null)
+                    return null;
+                current = property.GetValue(current);
+            }
+            return current;
+        }
         public static readonly DependencyProperty GroupMemberPathProperty = DependencyProperty.Register("GroupMemberPath", typeof(string), typeof(GridViewBoundColumnBase), new FrameworkPropertyMetadata(default(string)));
         public string GroupMemberPath { get { return (string)GetValue(GroupMemberPathProperty); } set { SetValue(GroupMemberPathProperty, value); } }
         public static readonly DependencyProperty FilterMemberPathProperty = DependencyProperty.Register("FilterMemberPath", typeof(string), typeof(GridViewBoundColumnBase), new FrameworkPropertyMetadata(default(string)));
@@ -298,16 +341,27 @@ namespace Telerik.Windows.Controls.GridView
         public GridViewColumn Column { get { return (GridViewColumn)GetValue(ColumnProperty); } set { SetValue(ColumnProperty, value); } }
         public override string GroupMember { get { return Column is GridViewBoundColumnBase bound ? bound.GroupMemberPath ?? (bound.DataMemberBinding as Binding)?.Path?.Path : null; } }
     }
-    public class GridViewRow : ListViewItem
+    public class GridViewRowItem : RadRowItem
     {
     }
-    public class GridViewCell : ContentControl
+    public class GridViewRow : GridViewRowItem
+    {
+        public static readonly DependencyProperty IsExpandedProperty = DependencyProperty.Register("IsExpanded", typeof(bool), typeof(GridViewRow), new FrameworkPropertyMetadata(default(bool)));
+        public bool IsExpanded { get { return (bool)GetValue(IsExpandedProperty); } set { SetValue(IsExpandedProperty, value); } }
+    }
+    public class GridViewCellBase : ContentControl
+    {
+        public GridViewColumn Column { get; internal set; }
+    }
+    public class GridViewCell : GridViewCellBase
+    {
+        public static readonly DependencyProperty IsCurrentProperty = DependencyProperty.Register("IsCurrent", typeof(bool), typeof(GridViewCell), new FrameworkPropertyMetadata(default(bool)));
+        public bool IsCurrent { get { return (bool)GetValue(IsCurrentProperty); } set { SetValue(IsCurrentProperty, value); } }
+    }
+    public class GridViewHeaderCell : GridViewCellBase
     {
     }
-    public class GridViewHeaderCell : ContentControl
-    {
-    }
-    public class GridViewGroupRow : ContentControl
+    public class GridViewGroupRow : GridViewRowItem
     {
     }
     public class GridViewScrollViewer : ScrollViewer

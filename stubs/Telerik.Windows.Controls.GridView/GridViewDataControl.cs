@@ -123,8 +123,75 @@ namespace Telerik.Windows.Controls
         public static readonly DependencyProperty EnableRowVirtualizationProperty = DependencyProperty.Register("EnableRowVirtualization", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(true));
         public bool EnableRowVirtualization { get { return (bool)GetValue(EnableRowVirtualizationProperty); } set { SetValue(EnableRowVirtualizationProperty, value); } }
 
+        /// <summary>The aggregate functions of the columns, computed over the shown items.</summary>
+        public IEnumerable<AggregateResult> AggregateResults
+        {
+            get
+            {
+                var shown = Items.Cast<object>().ToList();
+                return Columns.SelectMany(c => c.AggregateFunctions).Select(f => new AggregateResult(f.Compute(shown), f)).ToList();
+            }
+        }
+
         /// <summary>The item of the current row.</summary>
-        public object CurrentItem { get { return Items.CurrentItem; } }
+        public object CurrentItem { get { return Items.CurrentItem; } set { Items.MoveCurrentTo(value); } }
+
+        /// <summary>The current cell: the current item in the first shown column.</summary>
+        public GridViewCellInfo CurrentCellInfo
+        {
+            get { return CurrentItem == null ? null : new GridViewCellInfo(CurrentItem, Columns.FirstOrDefault(c => c.IsShown)); }
+        }
+
+        /// <summary>The cells of the selected rows, one per shown column.</summary>
+        public IList<GridViewCellInfo> SelectedCells
+        {
+            get { return SelectedItems.Cast<object>().SelectMany(item => Columns.Where(c => c.IsShown).Select(c => new GridViewCellInfo(item, c))).ToList(); }
+        }
+
+        public static readonly DependencyProperty CanUserInsertRowsProperty = DependencyProperty.Register("CanUserInsertRows", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(false));
+        public bool CanUserInsertRows { get { return (bool)GetValue(CanUserInsertRowsProperty); } set { SetValue(CanUserInsertRowsProperty, value); } }
+        public static readonly DependencyProperty CanUserSelectProperty = DependencyProperty.Register("CanUserSelect", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(true, (d, e) => ((GridViewDataControl)d).IsHitTestVisible = (bool)e.NewValue));
+        public bool CanUserSelect { get { return (bool)GetValue(CanUserSelectProperty); } set { SetValue(CanUserSelectProperty, value); } }
+        public static readonly DependencyProperty NewRowPositionProperty = DependencyProperty.Register("NewRowPosition", typeof(GridViewNewRowPosition), typeof(GridViewDataControl), new FrameworkPropertyMetadata(GridViewNewRowPosition.None));
+        public GridViewNewRowPosition NewRowPosition { get { return (GridViewNewRowPosition)GetValue(NewRowPositionProperty); } set { SetValue(NewRowPositionProperty, value); } }
+        public static readonly DependencyProperty IsLocalizationLanguageRespectedProperty = DependencyProperty.Register("IsLocalizationLanguageRespected", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(true));
+        public bool IsLocalizationLanguageRespected { get { return (bool)GetValue(IsLocalizationLanguageRespectedProperty); } set { SetValue(IsLocalizationLanguageRespectedProperty, value); } }
+
+        public event EventHandler<GridViewGroupingEventArgs> Grouping;
+        public event EventHandler<CellEventArgs> CellLoaded;
+        public event EventHandler<GridViewElementExportingEventArgs> ElementExporting;
+        public event EventHandler<FilterOperatorsLoadingEventArgs> FilterOperatorsLoading;
+        public event EventHandler<GridViewDistinctValuesLoadingEventArgs> DistinctValuesLoading;
+
+        /// <summary>Starts editing the current row; true when there is one to edit.</summary>
+        public bool BeginEdit()
+        {
+            return !IsReadOnly && CurrentItem != null;
+        }
+
+        /// <summary>Adds a new item to an editable items source and makes it current.</summary>
+        public void BeginInsert()
+        {
+            if (IsReadOnly || !(Items.SourceCollection is IList list) || list.IsFixedSize || list.IsReadOnly)
+                return;
+            var itemType = list.GetType().GetInterfaces().Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>)).Select(i => i.GetGenericArguments()[0]).FirstOrDefault();
+            if (itemType == null || itemType.IsAbstract || itemType.GetConstructor(Type.EmptyTypes) == null)
+                return;
+            var item = Activator.CreateInstance(itemType);
+            if (NewRowPosition == GridViewNewRowPosition.Top)
+                list.Insert(0, item);
+            else
+                list.Add(item);
+            CurrentItem = item;
+        }
+
+        protected override void PrepareContainerForItemOverride(DependencyObject element, object item)
+        {
+            base.PrepareContainerForItemOverride(element, item);
+            if (element is GridViewRow row && CellLoaded != null)
+                foreach (var column in Columns.Where(c => c.IsShown))
+                    CellLoaded(this, new CellEventArgs(new GridViewCell { Column = column, Content = item }));
+        }
 
         protected override DependencyObject GetContainerForItemOverride() { return new GridViewRow(); }
 
@@ -177,7 +244,7 @@ namespace Telerik.Windows.Controls
                         items.SortDescriptions.Add(new SortDescription(member, sort.SortDirection == ListSortDirection.Descending ? ListSortDirection.Descending : ListSortDirection.Ascending));
                 }
                 items.GroupDescriptions.Clear();
-                foreach (var group in _groupDescriptors)
+                foreach (var group in _groupDescriptors.OfType<GroupDescriptorBase>())
                 {
                     var member = group.GroupMember;
                     if (!string.IsNullOrEmpty(member))
@@ -193,6 +260,12 @@ namespace Telerik.Windows.Controls
 
     public class RadTreeListView : GridViewDataControl
     {
+        public event EventHandler<RowEventArgs> RowIsExpandedChanged;
+
+        protected override DependencyObject GetContainerForItemOverride() { return new Telerik.Windows.Controls.TreeListView.TreeListViewRow(); }
+
+        internal void RaiseRowIsExpandedChanged(GridViewRowItem row) { RowIsExpandedChanged?.Invoke(this, new RowEventArgs(row)); }
+
         public ObservableCollection<TreeListViewTableDefinition> ChildTableDefinitions { get; } = new ObservableCollection<TreeListViewTableDefinition>();
 
         public static readonly DependencyProperty HierarchyChildPropertyNameProperty = DependencyProperty.Register("HierarchyChildPropertyName", typeof(string), typeof(RadTreeListView));

@@ -71,10 +71,24 @@ namespace Telerik.Windows.Controls
     public class RadListBoxItem : ListBoxItem
     {
     }
-    public class RadTreeView : TreeView
+    public class RadTreeView : System.Windows.Controls.TreeView
     {
         public static readonly DependencyProperty SelectionModeProperty = DependencyProperty.Register("SelectionMode", typeof(SelectionMode), typeof(RadTreeView), new FrameworkPropertyMetadata(default(SelectionMode)));
         public SelectionMode SelectionMode { get { return (SelectionMode)GetValue(SelectionModeProperty); } set { SetValue(SelectionModeProperty, value); } }
+        /// <summary>The selected item (this stand-in selects one item at a time).</summary>
+        public IList SelectedItems { get { return SelectedItem == null ? new List<object>() : new List<object> { SelectedItem }; } }
+        /// <summary>The container of an item at any depth; null where the item is not shown.</summary>
+        public RadTreeViewItem ContainerFromItemRecursive(object item) { return FindContainer(this, item); }
+        private static RadTreeViewItem FindContainer(ItemsControl parent, object item)
+        {
+            if (parent.ItemContainerGenerator.ContainerFromItem(item) is RadTreeViewItem direct)
+                return direct;
+            foreach (var child in parent.Items)
+                if (parent.ItemContainerGenerator.ContainerFromItem(child) is ItemsControl container && FindContainer(container, item) is RadTreeViewItem found)
+                    return found;
+            return null;
+        }
+        protected override DependencyObject GetContainerForItemOverride() { return new RadTreeViewItem(); }
         public static readonly DependencyProperty IsLoadOnDemandEnabledProperty = DependencyProperty.Register("IsLoadOnDemandEnabled", typeof(bool), typeof(RadTreeView), new FrameworkPropertyMetadata(default(bool)));
         public bool IsLoadOnDemandEnabled { get { return (bool)GetValue(IsLoadOnDemandEnabledProperty); } set { SetValue(IsLoadOnDemandEnabledProperty, value); } }
         public static readonly RoutedEvent SelectionChangedEvent = EventManager.RegisterRoutedEvent("SelectionChanged", RoutingStrategy.Bubble, typeof(SelectionChangedEventHandler), typeof(RadTreeView));
@@ -86,6 +100,7 @@ namespace Telerik.Windows.Controls
     }
     public class RadTreeViewItem : TreeViewItem
     {
+        protected override DependencyObject GetContainerForItemOverride() { return new RadTreeViewItem(); }
     }
     public class RadTreeViewItemPreparedEventArgs : Telerik.Windows.RadRoutedEventArgs
     {

@@ -142,7 +142,36 @@ namespace Telerik.Windows.Data
         }
     }
 
-    public class FilterDescriptorCollection : ObservableCollection<IFilterDescriptor>
+    /// <summary>An observable collection whose change notices can be held back during bulk changes.</summary>
+    public class RadObservableCollection<T> : ObservableCollection<T>
+    {
+        private int _suspended;
+        private bool _changedWhileSuspended;
+
+        public void SuspendNotifications()
+        {
+            _suspended++;
+        }
+
+        public void ResumeNotifications()
+        {
+            if (_suspended > 0 && --_suspended == 0 && _changedWhileSuspended)
+            {
+                _changedWhileSuspended = false;
+                base.OnCollectionChanged(new System.Collections.Specialized.NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Reset));
+            }
+        }
+
+        protected override void OnCollectionChanged(System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        {
+            if (_suspended > 0)
+                _changedWhileSuspended = true;
+            else
+                base.OnCollectionChanged(e);
+        }
+    }
+
+    public class FilterDescriptorCollection : RadObservableCollection<IFilterDescriptor>
     {
     }
 
@@ -181,7 +210,18 @@ namespace Telerik.Windows.Data
     {
     }
 
-    public abstract class GroupDescriptorBase : DependencyObject
+    public interface IGroupDescriptor
+    {
+        ListSortDirection? SortDirection { get; set; }
+    }
+
+    public interface IGroup
+    {
+        object Key { get; }
+        IEnumerable Items { get; }
+    }
+
+    public abstract class GroupDescriptorBase : DependencyObject, IGroupDescriptor
     {
         public static readonly DependencyProperty DisplayContentProperty = DependencyProperty.Register("DisplayContent", typeof(object), typeof(GroupDescriptorBase));
         public object DisplayContent { get { return GetValue(DisplayContentProperty); } set { SetValue(DisplayContentProperty, value); } }
@@ -201,13 +241,14 @@ namespace Telerik.Windows.Data
         public override string GroupMember { get { return Member; } }
     }
 
-    public class GroupDescriptorCollection : ObservableCollection<GroupDescriptorBase>
+    public class GroupDescriptorCollection : ObservableCollection<IGroupDescriptor>
     {
     }
 
     public abstract class AggregateFunction
     {
         public string Caption { get; set; }
+        public string FunctionName { get; set; }
         public string ResultFormatString { get; set; }
         public string SourceField { get; set; }
 
@@ -236,6 +277,23 @@ namespace Telerik.Windows.Data
         {
             return items.Cast<object>().Count();
         }
+    }
+
+    /// <summary>The computed value of one aggregate function.</summary>
+    public class AggregateResult
+    {
+        public AggregateResult(object value, AggregateFunction function)
+        {
+            Value = value;
+            FunctionName = function.FunctionName;
+            Caption = function.Caption;
+            FormattedValue = string.IsNullOrEmpty(function.ResultFormatString) ? value : string.Format(CultureInfo.CurrentCulture, function.ResultFormatString, value);
+        }
+
+        public object Value { get; }
+        public object FormattedValue { get; }
+        public string FunctionName { get; }
+        public string Caption { get; }
     }
 
     public class AggregateFunctionCollection : ObservableCollection<AggregateFunction>

@@ -14,7 +14,19 @@ using System.Windows.Media;
 using System.Globalization;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
+using Telerik.Windows.Controls.Calendar;
 
+namespace Telerik.Windows.Controls.Calendar
+{
+    public enum DateSelectionMode
+    {
+        Day,
+        Month,
+        Year,
+        Single,
+        Multiple
+    }
+}
 namespace Telerik.Windows.Controls
 {
     public enum TextSearchMode
@@ -42,12 +54,6 @@ namespace Telerik.Windows.Controls
         public double ItemHeight { get { return (double)GetValue(ItemHeightProperty); } set { SetValue(ItemHeightProperty, value); } }
         public static readonly DependencyProperty FilteringBehaviorProperty = DependencyProperty.Register("FilteringBehavior", typeof(string), typeof(RadComboBox), new FrameworkPropertyMetadata(default(string)));
         public string FilteringBehavior { get { return (string)GetValue(FilteringBehaviorProperty); } set { SetValue(FilteringBehaviorProperty, value); } }
-    }
-    public enum DateSelectionMode
-    {
-        Day,
-        Month,
-        Year
     }
     public enum DateTimePickerFormat
     {
