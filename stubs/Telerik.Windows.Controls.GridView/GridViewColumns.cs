@@ -274,30 +274,13 @@ namespace Telerik.Windows.Controls
         public T NewValue { get; }
     }
 }
-namespace Telerik.Windows.Controls.GridView
+namespace Telerik.Windows.Controls
 {
     public enum SortingState
     {
         None,
         Ascending,
         Descending
-    }
-    public enum GroupRenderMode
-    {
-        Nested,
-        Flat
-    }
-    public enum GridViewSelectionUnit
-    {
-        FullRow,
-        Cell,
-        Mixed
-    }
-    public enum GridViewClipboardPasteMode
-    {
-        None,
-        Disabled,
-        Default
     }
     [TypeConverter(typeof(GridViewLengthConverter))]
     public struct GridViewLength
@@ -328,6 +311,26 @@ namespace Telerik.Windows.Controls.GridView
         private static readonly DataGridLengthConverter Inner = new DataGridLengthConverter();
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) { return Inner.CanConvertFrom(context, sourceType); }
         public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value) { return GridViewLength.From((DataGridLength)Inner.ConvertFrom(context, culture, value)); }
+    }
+}
+namespace Telerik.Windows.Controls.GridView
+{
+    public enum GroupRenderMode
+    {
+        Nested,
+        Flat
+    }
+    public enum GridViewSelectionUnit
+    {
+        FullRow,
+        Cell,
+        Mixed
+    }
+    public enum GridViewClipboardPasteMode
+    {
+        None,
+        Disabled,
+        Default
     }
     public class ColumnSortDescriptor : SortDescriptorBase
     {

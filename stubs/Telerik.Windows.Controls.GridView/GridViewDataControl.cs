@@ -27,7 +27,7 @@ namespace Telerik.Windows.Controls
         }
     }
 
-    public class GridViewDataControl : ListView
+    public class GridViewDataControl : DataControl
     {
         private readonly Telerik.Windows.Data.FilterDescriptorCollection _filterDescriptors = new Telerik.Windows.Data.FilterDescriptorCollection();
         private readonly Telerik.Windows.Data.SortDescriptorCollection _sortDescriptors = new Telerik.Windows.Data.SortDescriptorCollection();
@@ -248,7 +248,7 @@ namespace Telerik.Windows.Controls
                 {
                     var member = group.GroupMember;
                     if (!string.IsNullOrEmpty(member))
-                        items.GroupDescriptions.Add(new PropertyGroupDescription(member));
+                        items.GroupDescriptions.Add(new System.Windows.Data.PropertyGroupDescription(member));
                 }
             }
         }

@@ -204,18 +204,6 @@ namespace Telerik.Windows.Diagrams.Core
     {
     }
 }
-namespace Telerik.Windows.DragDrop
-{
-    internal static class NamespaceMarker
-    {
-    }
-}
-namespace Telerik.Windows.DragDrop.Behaviors
-{
-    internal static class NamespaceMarker
-    {
-    }
-}
 namespace Telerik.Windows.Extensions
 {
     internal static class NamespaceMarker
@@ -223,24 +211,6 @@ namespace Telerik.Windows.Extensions
     }
 }
 namespace Telerik.Windows.Imaging.Tools
-{
-    internal static class NamespaceMarker
-    {
-    }
-}
-namespace Telerik.Windows.Media.Imaging
-{
-    internal static class NamespaceMarker
-    {
-    }
-}
-namespace Telerik.Windows.Media.Imaging.FormatProviders
-{
-    internal static class NamespaceMarker
-    {
-    }
-}
-namespace Telerik.Windows.Media.Imaging.Tools
 {
     internal static class NamespaceMarker
     {
