@@ -69,6 +69,10 @@ namespace EvraTo.Framework.Resource.Controls
     {
         public static readonly DependencyProperty EvraToTabTitleProperty = DependencyProperty.Register("EvraToTabTitle", typeof(string), typeof(VTabControl), new PropertyMetadata(null));
         public static readonly DependencyProperty EvraToContressionlessNavigationProperty = DependencyProperty.Register("EvraToContressionlessNavigation", typeof(bool), typeof(VTabControl), new PropertyMetadata(false));
+        public static readonly DependencyProperty HeaderProperty = DependencyProperty.Register("Header", typeof(object), typeof(VTabControl), new PropertyMetadata(null));
+
+        /// <summary>The content shown above the tabs (e.g. the status and title of the record).</summary>
+        public object Header { get { return GetValue(HeaderProperty); } set { SetValue(HeaderProperty, value); } }
 
         /// <summary>The title of the tab set.</summary>
         public string EvraToTabTitle { get { return (string)GetValue(EvraToTabTitleProperty); } set { SetValue(EvraToTabTitleProperty, value); } }
