@@ -1,6 +1,7 @@
 using System.ServiceModel;
 using EvraTo.Contracts.Custom.Interfaces;
 
+using EvraTo.DataServices.Shared.Contracts.Exceptions;
 namespace EvraTo.Contracts.Custom.Document
 {
     /// <summary>

@@ -1,5 +1,6 @@
 using System.ServiceModel;
 using EvraTo.Contracts.Custom.Interfaces;
+using EvraTo.DataServices.Shared.Contracts.Exceptions;
 
 namespace EvraTo.Contracts.Custom.Document
 {

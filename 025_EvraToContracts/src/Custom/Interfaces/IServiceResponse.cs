@@ -1,4 +1,5 @@
 using System.ServiceModel;
+using EvraTo.DataServices.Shared.Contracts.Exceptions;
 
 namespace EvraTo.Contracts.Custom.Interfaces
 {

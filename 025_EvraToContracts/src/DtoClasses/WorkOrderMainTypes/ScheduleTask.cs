@@ -9,6 +9,7 @@ namespace EvraTo.Contracts.DtoClasses.WorkOrderMainTypes
     using System.Runtime.Serialization;
     using System.Web.Script.Serialization;
 using EvraTo.Contracts.DtoClasses.MaintenanceJobTypes;
+using EvraTo.Contracts.DtoClasses.WorkOrderMainTypes.ScheduleTaskTypes;
 #endregion
     
     /// <summary>

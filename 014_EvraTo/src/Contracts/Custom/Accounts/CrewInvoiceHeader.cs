@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.Framework.Common.Model.Finance;
 
 namespace EvraTo.Contracts.Custom.Accounts
 {

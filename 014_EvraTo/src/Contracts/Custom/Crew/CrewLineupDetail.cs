@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 

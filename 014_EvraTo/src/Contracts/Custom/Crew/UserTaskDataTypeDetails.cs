@@ -25,7 +25,7 @@ namespace EvraTo.Contracts.Custom.Crew
         /// <summary>
         /// Gets or Sets Document
         /// </summary>
-        public Document Document { get; set; }
+        public UserTask.DataTypes.Document Document { get; set; }
 
         /// <summary>
         /// Gets or Sets SignContract

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 namespace EvraTo.Contracts.Custom.GrossPayroll
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 
 namespace EvraTo.Contracts.Custom.Maintainer
 {

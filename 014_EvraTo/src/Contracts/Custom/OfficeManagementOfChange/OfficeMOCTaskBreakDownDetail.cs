@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using EvraTo.Contracts.Custom.Common;
+using EvraTo.Framework.Common.Model.Marine.OfficeMoc;
 
 namespace EvraTo.Contracts.Custom.OfficeManagementOfChange
 {

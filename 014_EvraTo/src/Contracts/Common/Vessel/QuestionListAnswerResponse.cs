@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Common.Vessel
+{
+    public class QuestionListAnswerResponse
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.Belvito
+{
+    public class MarketPlaceMerchantDetail
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace EvraTo.Contracts.Custom.Common
+{
+    public class HierarchyExplorerMappingDetail
+    {
+        public string PtrId { get; set; }
+        public string ComponentName { get; set; }
+        public string Position { get; set; }
+        public string Maker { get; set; }
+        public string Model { get; set; }
+        public string ClassCode { get; set; }
+        public string PgrId { get; set; }
+    }
+}

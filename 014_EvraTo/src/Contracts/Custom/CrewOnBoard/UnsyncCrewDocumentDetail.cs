@@ -1,0 +1,17 @@
+namespace EvraTo.Contracts.Custom.CrewOnBoard
+{
+    public class UnsyncCrewDocumentDetail
+    {
+        public string CrwId { get; set; }
+        public string CrwIdTp { get; set; }
+        public string VesId { get; set; }
+        public string OblIdDocumentType { get; set; }
+        public string IsSycnCrewDocument { get; set; }
+        public string DocumentId { get; set; }
+        public string Wher { get; set; }
+        public string Remov { get; set; }
+        public string Clea { get; set; }
+        public string Ad { get; set; }
+        public string FirstOrDefaul { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace EvraTo.Contracts.Custom.DefectManager
+{
+    public class DefectWorkBasketResponse
+    {
+        public string DwoId { get; set; }
+        public string Priority { get; set; }
+        public string AccountCode { get; set; }
+        public string DefectName { get; set; }
+        public string DefectNumber { get; set; }
+        public int? RequisitionCount { get; set; }
+    }
+}

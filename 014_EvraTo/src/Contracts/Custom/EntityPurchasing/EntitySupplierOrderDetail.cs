@@ -1,0 +1,7 @@
+namespace EvraTo.Contracts.Custom.EntityPurchasing
+{
+    public class EntitySupplierOrderDetail
+    {
+        public string SupplierOrderId { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace EvraTo.Contracts.Custom.JSALibrary
+{
+    public class JSALibraryAttributeDetail
+    {
+        public string AttributeName { get; set; }
+        public string Other { get; set; }
+        public string JslId { get; set; }
+        public string AttributeType { get; set; }
+    }
+}

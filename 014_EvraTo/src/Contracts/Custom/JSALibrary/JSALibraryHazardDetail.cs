@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.JSALibrary
+{
+    public class JSALibraryHazardDetail
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.JobSafetyAnalysis
+{
+    public class JSAAttributeDetail
+    {
+    }
+}

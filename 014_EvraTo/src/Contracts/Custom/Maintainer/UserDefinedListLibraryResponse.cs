@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.Maintainer
+{
+    public class UserDefinedListLibraryResponse
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.MakerMaintainer
+{
+    public class MakerInformation
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace EvraTo.Contracts.Custom.ManagementOfChange
+{
+    public class MOCTaskBreakDownCommentHistory
+    {
+        public string Comment { get; set; }
+    }
+}

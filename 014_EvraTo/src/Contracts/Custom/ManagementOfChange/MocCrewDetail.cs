@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.ManagementOfChange
+{
+    public class MocCrewDetail
+    {
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+
+namespace EvraTo.Contracts.Custom.OfficeManagementOfChange
+{
+    public class OfficeMOCHazardDetail
+    {
+        public string Consequences { get; set; }
+        public string ControlMeasures { get; set; }
+        public string Description { get; set; }
+        public string RghId { get; set; }
+        public int HazardNumber { get; set; }
+        public string HazardActive { get; set; }
+        public string LikelihoodDescription { get; set; }
+        public string InitialLikelihoodDescription { get; set; }
+        public string SeverityDescription { get; set; }
+        public string InitialSeverityDescription { get; set; }
+        public string RiskFactorDescription { get; set; }
+        public int RiskCount { get; set; }
+        public int InitialRiskCount { get; set; }
+        public string InitialRiskFactorDescription { get; set; }
+        public string LikelihoodId { get; set; }
+        public string InitialLikelihoodId { get; set; }
+        public string SeverityId { get; set; }
+        public string InitialSeverityId { get; set; }
+        public DateTime? ReportedDate { get; set; }
+        public string MohId { get; set; }
+        public string ModId { get; set; }
+        public string MrkId { get; set; }
+        public string StatusId { get; set; }
+        public string IsAdditionalHazard { get; set; }
+        public string RagId { get; set; }
+        public string RahId { get; set; }
+        public string FurtherControlMeasure { get; set; }
+    }
+}

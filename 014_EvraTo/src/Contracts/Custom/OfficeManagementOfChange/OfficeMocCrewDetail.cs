@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.OfficeManagementOfChange
+{
+    public class OfficeMocCrewDetail
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.OfficeSafetyAnalysis
+{
+    public class TorvalixHazardDetail
+    {
+    }
+}

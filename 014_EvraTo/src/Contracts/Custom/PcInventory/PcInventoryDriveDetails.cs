@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.PcInventory
+{
+    public class PcInventoryDriveDetails
+    {
+    }
+}

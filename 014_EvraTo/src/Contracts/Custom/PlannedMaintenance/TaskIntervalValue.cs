@@ -1,0 +1,17 @@
+namespace EvraTo.Contracts.Custom.PlannedMaintenance
+{
+    public class TaskIntervalValue
+    {
+        public bool IsCalenderBased { get; set; }
+        public string PstId { get; set; }
+        public string PjiId { get; set; }
+        public string IntervalType { get; set; }
+        public int? IntervalValue { get; set; }
+        public string EventDescription { get; set; }
+        public string Ad { get; set; }
+        public string FirstOrDefaul { get; set; }
+        public string Wher { get; set; }
+        public string ToLis { get; set; }
+        public string Remov { get; set; }
+    }
+}

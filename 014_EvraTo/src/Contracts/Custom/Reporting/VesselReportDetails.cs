@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.Reporting
+{
+    public class VesselReportDetails
+    {
+    }
+}

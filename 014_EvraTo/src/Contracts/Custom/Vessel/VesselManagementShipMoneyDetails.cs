@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.Vessel
+{
+    public class VesselManagementShipMoneyDetails
+    {
+    }
+}

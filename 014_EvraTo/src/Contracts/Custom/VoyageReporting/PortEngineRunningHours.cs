@@ -1,0 +1,24 @@
+using System;
+
+namespace EvraTo.Contracts.Custom.VoyageReporting
+{
+    public class PortEngineRunningHours
+    {
+        public string PartName { get; set; }
+        public int Total { get; set; }
+        public string RobTypeId { get; set; }
+        public int PreviousHours { get; set; }
+        public int Daily { get; set; }
+        public string PrhId { get; set; }
+        public string PowerOutput { get; set; }
+        public string PsfId { get; set; }
+        public string VesselId { get; set; }
+        public string PosId { get; set; }
+        public int SortIndex { get; set; }
+        public DateTime? Date { get; set; }
+        public bool IsReadOnly { get; set; }
+        public string LookupCode { get; set; }
+        public string ForEac { get; set; }
+        public string Wher { get; set; }
+    }
+}

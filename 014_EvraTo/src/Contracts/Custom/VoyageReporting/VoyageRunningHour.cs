@@ -1,0 +1,23 @@
+namespace EvraTo.Contracts.Custom.VoyageReporting
+{
+    public class VoyageRunningHour
+    {
+        public string PartName { get; set; }
+        public int Previous { get; set; }
+        public int Total { get; set; }
+        public string PosId { get; set; }
+        public string VesId { get; set; }
+        public string FieldName { get; set; }
+        public string PartCode { get; set; }
+        public string Daily { get; set; }
+        public string VrhId { get; set; }
+        public string PowerOutput { get; set; }
+        public string SpaId { get; set; }
+        public string EvpId { get; set; }
+        public int SortIndex { get; set; }
+        public string ForEac { get; set; }
+        public string Selec { get; set; }
+        public string FirstOrDefaul { get; set; }
+        public string Wher { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class CompanySearchResponse
+    {
+        public string CompanyId { get; set; }
+        public string CompanyName { get; set; }
+        public string CustomerCoyId { get; set; }
+        public string SupplierType { get; set; }
+        public int NoOfInvoices { get; set; }
+        public string Country { get; set; }
+        public string CountryId { get; set; }
+        public string Address { get; set; }
+        public string Telephone { get; set; }
+        public string AccountingCompanyId { get; set; }
+        public string Currency { get; set; }
+        public string Cleanu { get; set; }
+        public string OfficeId { get; set; }
+        public string OfficeName { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.DtoClasses.NoonReportNavigationTypes.PoslistTypes
+{
+    public class Charter
+    {
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+
+namespace EvraTo.Contracts.DtoClasses
+{
+    public class SeaPassageBreak
+    {
+        public Guid BreakGuid { get; set; }
+        public string VesId { get; set; }
+        public string SpbId { get; set; }
+        public string ActiveLink { get; set; }
+        public string ActivityTypeName { get; set; }
+        public string ActivityTypeNameId { get; set; }
+        public string ActivityTypeNameType { get; set; }
+        public DateTime BreakTime { get; set; }
+        public string Comments { get; set; }
+        public decimal? Do { get; set; }
+        public decimal? Fo { get; set; }
+        public DateTime From { get; set; }
+        public decimal? Go { get; set; }
+        public int IsOutOfService { get; set; }
+        public decimal? Lsfo { get; set; }
+        public float? OutDistance { get; set; }
+        public string PlaId { get; set; }
+        public string PosId { get; set; }
+        public string SpaId { get; set; }
+        public string SpbOutServ { get; set; }
+        public DateTime To { get; set; }
+        public string PlkIdBreakInPassageType { get; set; }
+        public decimal? Lng { get; set; }
+        public string SpbLngcargo { get; set; }
+        public string PlkIdOffHireType { get; set; }
+        public bool IsDeleted { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.DtoClasses.WorkOrderMainTypes.ScheduleTaskTypes
+{
+    public class ScheduleTaskHserisks
+    {
+    }
+}
