@@ -13,6 +13,5 @@ namespace EvraTo.Contracts.Custom.Common
         public int ValueInt { get; set; }
         public DateTime? ValueDate { get; set; }
         public List<EvraTo.Contracts.Custom.Inspections.InspectionAttributeDetails> AttributeDetail { get; set; }
-        public string Wher { get; set; }
     }
 }

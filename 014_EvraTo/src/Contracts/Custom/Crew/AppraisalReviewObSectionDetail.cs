@@ -2,7 +2,6 @@ namespace EvraTo.Contracts.Custom.Crew
 {
     public class AppraisalReviewObSectionDetail
     {
-        public string Ad { get; set; }
         public string Common { get; set; }
     }
 }

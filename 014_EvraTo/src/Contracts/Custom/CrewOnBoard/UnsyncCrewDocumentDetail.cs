@@ -8,10 +8,5 @@ namespace EvraTo.Contracts.Custom.CrewOnBoard
         public string OblIdDocumentType { get; set; }
         public string IsSycnCrewDocument { get; set; }
         public string DocumentId { get; set; }
-        public string Wher { get; set; }
-        public string Remov { get; set; }
-        public string Clea { get; set; }
-        public string Ad { get; set; }
-        public string FirstOrDefaul { get; set; }
     }
 }

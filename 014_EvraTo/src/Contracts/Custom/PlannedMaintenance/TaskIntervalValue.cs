@@ -8,10 +8,5 @@ namespace EvraTo.Contracts.Custom.PlannedMaintenance
         public string IntervalType { get; set; }
         public int? IntervalValue { get; set; }
         public string EventDescription { get; set; }
-        public string Ad { get; set; }
-        public string FirstOrDefaul { get; set; }
-        public string Wher { get; set; }
-        public string ToLis { get; set; }
-        public string Remov { get; set; }
     }
 }

@@ -18,7 +18,5 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public DateTime? Date { get; set; }
         public bool IsReadOnly { get; set; }
         public string LookupCode { get; set; }
-        public string ForEac { get; set; }
-        public string Wher { get; set; }
     }
 }

@@ -22,7 +22,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public bool IsReadOnly { get; set; }
         public bool IsViewOnly { get; set; }
         public int SortIndex { get; set; }
-        public string GetClon { get; set; }
         public bool IsNew { get; set; }
         public string PpfId { get; set; }
         public string PartName { get; set; }
@@ -34,10 +33,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string DoRob { get; set; }
         public string GoRob { get; set; }
         public string LngRob { get; set; }
-        public string Wher { get; set; }
-        public string FirstOrDefaul { get; set; }
-        public string ForEac { get; set; }
-        public string OrderByDescendin { get; set; }
         public string RobType { get; set; }
         public string FoSulphur { get; set; }
         public string FoMainEngine { get; set; }
@@ -97,9 +92,5 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string LngMainEngineBreak { get; set; }
         public string SpaLngDeball { get; set; }
         public string SpaLngTnkClean { get; set; }
-        public string GetKeyValu { get; set; }
-        public string ToLis { get; set; }
-        public string Ad { get; set; }
-        public string OrderB { get; set; }
     }
 }

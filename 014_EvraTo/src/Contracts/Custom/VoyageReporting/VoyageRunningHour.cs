@@ -15,9 +15,5 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string SpaId { get; set; }
         public string EvpId { get; set; }
         public int SortIndex { get; set; }
-        public string ForEac { get; set; }
-        public string Selec { get; set; }
-        public string FirstOrDefaul { get; set; }
-        public string Wher { get; set; }
     }
 }

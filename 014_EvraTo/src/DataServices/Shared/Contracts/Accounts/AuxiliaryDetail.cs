@@ -42,6 +42,13 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string Aux9Name { get; set; }
         public string Hfmc1Name { get; set; }
         public string Hfmc3Name { get; set; }
-        public string Clon { get; set; }
+
+        /// <summary>
+        /// A copy of these auxiliaries (all values are text, so a member-wise copy shares nothing).
+        /// </summary>
+        public AuxiliaryDetail Clone()
+        {
+            return (AuxiliaryDetail)MemberwiseClone();
+        }
     }
 }

@@ -1,7 +1,16 @@
 namespace EvraTo.DataServices.Shared.Contracts.Accounts
 {
+    /// <summary>
+    /// How a general ledger transaction is split.
+    /// </summary>
     public class GeneralLedgerTransactionSplitDetails
     {
-        public string Clon { get; set; }
+        /// <summary>
+        /// A copy that the caller can change without changing this one.
+        /// </summary>
+        public GeneralLedgerTransactionSplitDetails Clone()
+        {
+            return (GeneralLedgerTransactionSplitDetails)MemberwiseClone();
+        }
     }
 }

@@ -13,7 +13,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string Telephone { get; set; }
         public string AccountingCompanyId { get; set; }
         public string Currency { get; set; }
-        public string Cleanu { get; set; }
         public string OfficeId { get; set; }
         public string OfficeName { get; set; }
     }

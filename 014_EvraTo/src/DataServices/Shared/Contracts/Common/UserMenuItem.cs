@@ -17,5 +17,11 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public Dictionary<string, object> OtherIdentifiers { get; set; }
         public bool IsVesForwardPlanningApplicable { get; set; }
         public bool IsVesselWithPostFixture { get; set; }
+
+        /// <summary>
+        /// A fresh item of type DrillAndCampaign: sent where only the vessels of drills and
+        /// campaigns are to be counted.
+        /// </summary>
+        public static UserMenuItem DrillAndCampaign => new UserMenuItem { UserMenuItemType = UserMenuItemType.DrillAndCampaign };
     }
 }

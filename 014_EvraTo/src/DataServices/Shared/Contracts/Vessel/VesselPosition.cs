@@ -16,7 +16,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Vessel
         public string FromPortId { get; set; }
         public string PosId { get; set; }
         public string ToPortId { get; set; }
-        public string Cleanu { get; set; }
         public int NumberOfAgents { get; set; }
     }
 }
