@@ -19,9 +19,9 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public bool IsVesselWithPostFixture { get; set; }
 
         /// <summary>
-        /// A fresh item of type DrillAndCampaign: sent where only the vessels of drills and
-        /// campaigns are to be counted.
+        /// A fresh item that names the drills and campaigns: sent where only the vessels of drills
+        /// and campaigns are to be counted.
         /// </summary>
-        public static UserMenuItem DrillAndCampaign => new UserMenuItem { UserMenuItemType = UserMenuItemType.DrillAndCampaign };
+        public static UserMenuItem DrillAndCampaign => new UserMenuItem { Identifier = "DrillAndCampaign", DisplayText = "Drill And Campaign" };
     }
 }
