@@ -17,5 +17,16 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public bool CompanyPortMapped { get; set; }
         public bool PortAgentMapped { get; set; }
         public bool PortServiceMapped { get; set; }
+
+        /// <summary>
+        /// The port's name followed by its country code, as lookups show it: "Rotterdam (NL)".
+        /// </summary>
+        public string DisplayPortNameWithCountryCode
+        {
+            get
+            {
+                return string.IsNullOrWhiteSpace(CountryCode) ? PortName : $"{PortName} ({CountryCode})";
+            }
+        }
     }
 }

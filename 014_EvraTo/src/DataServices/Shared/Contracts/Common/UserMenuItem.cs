@@ -17,6 +17,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public Dictionary<string, object> OtherIdentifiers { get; set; }
         public bool IsVesForwardPlanningApplicable { get; set; }
         public bool IsVesselWithPostFixture { get; set; }
+        public bool IsOptimiserEnabled { get; set; }
 
         /// <summary>
         /// A fresh item that names the drills and campaigns: sent where only the vessels of drills
