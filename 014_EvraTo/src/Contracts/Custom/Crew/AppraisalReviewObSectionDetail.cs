@@ -2,6 +2,5 @@ namespace EvraTo.Contracts.Custom.Crew
 {
     public class AppraisalReviewObSectionDetail
     {
-        public string Common { get; set; }
     }
 }
