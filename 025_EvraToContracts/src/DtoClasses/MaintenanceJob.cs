@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using System.ComponentModel.DataAnnotations;
-using EvraTo.DataServices.Shared.Enumerations.General;
 using System.Collections.Generic;
 using EvraTo.Contracts.DtoClasses.MaintenanceJobTypes;
 

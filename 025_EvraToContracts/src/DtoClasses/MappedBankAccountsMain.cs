@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using System.ComponentModel.DataAnnotations;
-using EvraTo.DataServices.Shared.Enumerations.General;
 
 namespace EvraTo.Contracts.DtoClasses
 {

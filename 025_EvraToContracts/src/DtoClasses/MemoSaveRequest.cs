@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
-using EvraTo.DataServices.Shared.Enumerations.General;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 
 namespace EvraTo.Contracts.DtoClasses

@@ -1,6 +1,5 @@
 using System;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.DataServices.Shared.Enumerations.MobilisationOffice;
 
 namespace EvraTo.Contracts.Custom.Crew
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Text.Json;
-using EvraTo.DataServices.Shared.Enumerations.Payments;
 
 namespace EvraTo.Contracts.Custom.DefectManager
 {

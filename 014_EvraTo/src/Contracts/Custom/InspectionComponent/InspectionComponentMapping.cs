@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using EvraTo.DataServices.Shared.Enumerations.Inspections;
 
 namespace EvraTo.Contracts.Custom.InspectionComponent
 {

@@ -1,4 +1,3 @@
-using EvraTo.DataServices.Shared.Enumerations.PlannedMaintenance;
 
 namespace EvraTo.Contracts.Custom.PlannedMaintenance
 {

@@ -1,5 +1,4 @@
 using System;
-using EvraTo.DataServices.Shared.Enumerations.PlannedMaintenance;
 
 namespace EvraTo.Contracts.Custom.PlannedMaintenance
 {

@@ -1,7 +1,6 @@
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using EvraTo.DataServices.Shared.Enumerations.PlannedMaintenance;
 
 namespace EvraTo.Contracts.Custom.PlannedMaintenance
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using EvraTo.Contracts.Custom.HotelDefectManager;
-using EvraTo.DataServices.Shared.Enumerations.PlannedMaintenance;
 
 namespace EvraTo.Contracts.Custom.PlannedMaintenance
 {

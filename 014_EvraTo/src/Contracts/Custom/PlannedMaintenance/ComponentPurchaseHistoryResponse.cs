@@ -2,7 +2,6 @@ using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System;
-using EvraTo.DataServices.Shared.Enumerations.PlannedMaintenance;
 
 namespace EvraTo.Contracts.Custom.PlannedMaintenance
 {

@@ -1,5 +1,4 @@
 using System;
-using EvraTo.DataServices.Shared.Enumerations.Reporting;
 
 namespace EvraTo.Contracts.Custom.Reporting
 {
