@@ -12,8 +12,11 @@ namespace EvraTo.DataServices.Shared.Contracts
         [DataMember]
         public bool OperationSuccess { get; set; }
 
+        /// <summary>
+        /// Null when the service did not count the records.
+        /// </summary>
         [DataMember]
-        public int RecordsAffected { get; set; }
+        public int? RecordsAffected { get; set; }
 
         [DataMember]
         public T Result { get; set; }
