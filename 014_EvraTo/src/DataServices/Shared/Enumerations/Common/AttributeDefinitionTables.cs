@@ -7,6 +7,7 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         /// <summary>
         /// KeyValue is the table name as stored.
         /// </summary>
-        [EnumValueData(Name = "CrwDocMarlins", KeyValue = "CrwDocMarlins")] CrewDocumentMarlins
+        [EnumValueData(Name = "CrwDocMarlins", KeyValue = "CrwDocMarlins")] CrewDocumentMarlins,
+        [EnumValueData(Name = "Marlins Tests", KeyValue = "MarlinsTests")] MarlinsTests
     }
 }

@@ -44,5 +44,41 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         CrewCostElementMaintainer,
         [EnumValueData(Name = "Crew Projection Cost Maintainer", KeyValue = "GLAS00000016")]
         CrewProjectionCostMaintainer,
+        [EnumValueData(Name = "Budget Audit Logs Crews", KeyValue = "BudgetAuditLogs_Crews")]
+        BudgetAuditLogs_Crews,
+        [EnumValueData(Name = "Account", KeyValue = "Account")]
+        Account,
+        [EnumValueData(Name = "BUDGET", KeyValue = "BUDGET")]
+        BUDGET,
+        [EnumValueData(Name = "Rc Assumption Wage Scale", KeyValue = "RcAssumptionWageScale")]
+        RcAssumptionWageScale,
+        [EnumValueData(Name = "Cba Wage Scale Header", KeyValue = "CbaWageScaleHeader")]
+        CbaWageScaleHeader,
+        [EnumValueData(Name = "Master Contract Length", KeyValue = "MasterContractLength")]
+        MasterContractLength,
+        [EnumValueData(Name = "Crew Cost Element", KeyValue = "CrewCostElement")]
+        CrewCostElement,
+        [EnumValueData(Name = "Crew Projection Maintenance", KeyValue = "CrewProjectionMaintenance")]
+        CrewProjectionMaintenance,
+        [EnumValueData(Name = "Fixed Invoice Master Assumption", KeyValue = "FixedInvoiceMasterAssumption")]
+        FixedInvoiceMasterAssumption,
+        [EnumValueData(Name = "GLOBALASSUMPTIONDETAILS", KeyValue = "GLOBALASSUMPTIONDETAILS")]
+        GLOBALASSUMPTIONDETAILS,
+        [EnumValueData(Name = "Safe Manning Per Vessel Type", KeyValue = "SafeManningPerVesselType")]
+        SafeManningPerVesselType,
+        [EnumValueData(Name = "Crew", KeyValue = "Crew")]
+        Crew,
+        [EnumValueData(Name = "Travel Port Agecy Maintainer", KeyValue = "TravelPortAgecyMaintainer")]
+        TravelPortAgecyMaintainer,
+        [EnumValueData(Name = "Budget Port Agency Maintainer", KeyValue = "Budget_PortAgencyMaintainer")]
+        Budget_PortAgencyMaintainer,
+        [EnumValueData(Name = "BUDGET Maintainer CBA Additional Roster QC", KeyValue = "BUDGET_Maintainer_CBA_Additional_Roster_QC")]
+        BUDGET_Maintainer_CBA_Additional_Roster_QC,
+        [EnumValueData(Name = "TRAVELAIRFAREASSUMPTION", KeyValue = "TRAVELAIRFAREASSUMPTION")]
+        TRAVELAIRFAREASSUMPTION,
+        [EnumValueData(Name = "TRAVELAIRFAREASSUMPTIONINSTANT", KeyValue = "TRAVELAIRFAREASSUMPTIONINSTANT")]
+        TRAVELAIRFAREASSUMPTIONINSTANT,
+        [EnumValueData(Name = "Victualing Reports", KeyValue = "VictualingReports")]
+        VictualingReports
     }
 }

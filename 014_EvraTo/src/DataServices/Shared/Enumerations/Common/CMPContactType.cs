@@ -12,6 +12,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
 		[EnumValueData(Name = "Account", KeyValue = "VSHP00000001")] Account,
 		[EnumValueData(Name = "Crew", KeyValue = "VSHP00000002")] Crew,
 		[EnumValueData(Name = "Other", KeyValue = "VSHP00000003")] Other,
-		[EnumValueData(Name = "Procurement", KeyValue = "VSHP00000004")] Procurement
+		[EnumValueData(Name = "Procurement", KeyValue = "VSHP00000004")] Procurement,
+		[EnumValueData(Name = "Generic Contact", KeyValue = "GenericContact")] GenericContact,
+		[EnumValueData(Name = "Supplier", KeyValue = "Supplier")] Supplier
 	}
 }

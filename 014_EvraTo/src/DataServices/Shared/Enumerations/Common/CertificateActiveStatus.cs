@@ -19,6 +19,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         [EnumValueData(Name = "Valid", KeyValue = "Valid")]
         Valid,
         [EnumValueData(Name = "Certificate Not Read", KeyValue = "CertificateNotRead")]
-        CertificateNotRead
+        CertificateNotRead,
+        [EnumValueData(Name = "Greater Than60", KeyValue = "GreaterThan60")]
+        GreaterThan60,
+        [EnumValueData(Name = "Less Than30", KeyValue = "LessThan30")]
+        LessThan30,
+        [EnumValueData(Name = "Less Than60", KeyValue = "LessThan60")]
+        LessThan60
     }
 }

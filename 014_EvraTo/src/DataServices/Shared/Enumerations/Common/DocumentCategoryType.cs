@@ -185,5 +185,183 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         /// </summary>
         [EnumValueData(Name = "Order Confirmation", KeyValue = "GLAS00000142")]
         OrderConfirmation,
+        [EnumValueData(Name = "PLANNED MAINTENANCE AND DRILLS AND CAMPAIGNS", KeyValue = "PLANNED_MAINTENANCE_AND_DRILLS_AND_CAMPAIGNS")]
+        PLANNED_MAINTENANCE_AND_DRILLS_AND_CAMPAIGNS,
+        [EnumValueData(Name = "Superintendent Dash Board Guidance Document", KeyValue = "SuperintendentDashBoardGuidanceDocument")]
+        SuperintendentDashBoardGuidanceDocument,
+        [EnumValueData(Name = "Alert Maintainer", KeyValue = "AlertMaintainer")]
+        AlertMaintainer,
+        [EnumValueData(Name = "Component Library", KeyValue = "ComponentLibrary")]
+        ComponentLibrary,
+        [EnumValueData(Name = "Machinery", KeyValue = "Machinery")]
+        Machinery,
+        [EnumValueData(Name = "Port Alert", KeyValue = "PortAlert")]
+        PortAlert,
+        [EnumValueData(Name = "Country Alert", KeyValue = "CountryAlert")]
+        CountryAlert,
+        [EnumValueData(Name = "Attachment", KeyValue = "Attachment")]
+        Attachment,
+        [EnumValueData(Name = "Vessel", KeyValue = "Vessel")]
+        Vessel,
+        [EnumValueData(Name = "Form", KeyValue = "Form")]
+        Form,
+        [EnumValueData(Name = "Document", KeyValue = "Document")]
+        Document,
+        [EnumValueData(Name = "Crew", KeyValue = "Crew")]
+        Crew,
+        [EnumValueData(Name = "Guidance", KeyValue = "Guidance")]
+        Guidance,
+        [EnumValueData(Name = "Standard", KeyValue = "Standard")]
+        Standard,
+        [EnumValueData(Name = "Links", KeyValue = "Links")]
+        Links,
+        [EnumValueData(Name = "Drill", KeyValue = "Drill")]
+        Drill,
+        [EnumValueData(Name = "Single File", KeyValue = "SingleFile")]
+        SingleFile,
+        [EnumValueData(Name = "Sentinel", KeyValue = "Sentinel")]
+        Sentinel,
+        [EnumValueData(Name = "Company File Details", KeyValue = "CompanyFileDetails")]
+        CompanyFileDetails,
+        [EnumValueData(Name = "Document Manager", KeyValue = "DocumentManager")]
+        DocumentManager,
+        [EnumValueData(Name = "Controlled", KeyValue = "Controlled")]
+        Controlled,
+        [EnumValueData(Name = "Main", KeyValue = "Main")]
+        Main,
+        [EnumValueData(Name = "File Path Attachments", KeyValue = "FilePath_Attachments")]
+        FilePath_Attachments,
+        [EnumValueData(Name = "Management Of Change", KeyValue = "ManagementOfChange")]
+        ManagementOfChange,
+        [EnumValueData(Name = "Permit To Work", KeyValue = "PermitToWork")]
+        PermitToWork,
+        [EnumValueData(Name = "ATTACHMENT", KeyValue = "ATTACHMENT")]
+        ATTACHMENT,
+        [EnumValueData(Name = "MOC", KeyValue = "MOC")]
+        MOC,
+        [EnumValueData(Name = "MOC Manual", KeyValue = "MOCManual")]
+        MOCManual,
+        [EnumValueData(Name = "Training", KeyValue = "Training")]
+        Training,
+        [EnumValueData(Name = "Manuals Drawings", KeyValue = "ManualsDrawings")]
+        ManualsDrawings,
+        [EnumValueData(Name = "Others", KeyValue = "Others")]
+        Others,
+        [EnumValueData(Name = "Manuals And Drawings", KeyValue = "ManualsAndDrawings")]
+        ManualsAndDrawings,
+        [EnumValueData(Name = "Endorsement ISM Official Other", KeyValue = "Endorsement_ISMOfficial_Other")]
+        Endorsement_ISMOfficial_Other,
+        [EnumValueData(Name = "Management Of Change Drawings And Manuals", KeyValue = "ManagementOfChangeDrawingsAndManuals")]
+        ManagementOfChangeDrawingsAndManuals,
+        [EnumValueData(Name = "Management Of Change Training", KeyValue = "ManagementOfChangeTraining")]
+        ManagementOfChangeTraining,
+        [EnumValueData(Name = "Manual Drawing", KeyValue = "ManualDrawing")]
+        ManualDrawing,
+        [EnumValueData(Name = "Training Material", KeyValue = "TrainingMaterial")]
+        TrainingMaterial,
+        [EnumValueData(Name = "Evidence Document", KeyValue = "EvidenceDocument")]
+        EvidenceDocument,
+        [EnumValueData(Name = "DOC CAT DAATT", KeyValue = "DOC_CAT_DAATT")]
+        DOC_CAT_DAATT,
+        [EnumValueData(Name = "Port Logsheettrack", KeyValue = "PortLogsheettrack")]
+        PortLogsheettrack,
+        [EnumValueData(Name = "Port Flow Meter Readings", KeyValue = "PortFlowMeterReadings")]
+        PortFlowMeterReadings,
+        [EnumValueData(Name = "Port Evidence", KeyValue = "PortEvidence")]
+        PortEvidence,
+        [EnumValueData(Name = "ME Distance Travelled Doc", KeyValue = "ME_DistanceTravelledDoc")]
+        ME_DistanceTravelledDoc,
+        [EnumValueData(Name = "ME Evidence Of ME Consumption Doc", KeyValue = "ME_EvidenceOfMEConsumptionDoc")]
+        ME_EvidenceOfMEConsumptionDoc,
+        [EnumValueData(Name = "ME Other Doc", KeyValue = "ME_OtherDoc")]
+        ME_OtherDoc,
+        [EnumValueData(Name = "Distance Travelled Document", KeyValue = "DistanceTravelledDocument")]
+        DistanceTravelledDocument,
+        [EnumValueData(Name = "Fuel Flow Document", KeyValue = "FuelFlowDocument")]
+        FuelFlowDocument,
+        [EnumValueData(Name = "Supporting Document", KeyValue = "SupportingDocument")]
+        SupportingDocument,
+        [EnumValueData(Name = "Crg Tnk Distance Travel Document", KeyValue = "CrgTnkDistanceTravelDocument")]
+        CrgTnkDistanceTravelDocument,
+        [EnumValueData(Name = "Crg Tnk Consumption Document", KeyValue = "CrgTnkConsumptionDocument")]
+        CrgTnkConsumptionDocument,
+        [EnumValueData(Name = "Crg Tnk Other Evidence Document", KeyValue = "CrgTnkOtherEvidenceDocument")]
+        CrgTnkOtherEvidenceDocument,
+        [EnumValueData(Name = "Port Call", KeyValue = "Port_Call")]
+        Port_Call,
+        [EnumValueData(Name = "Voyage Documentation", KeyValue = "VoyageDocumentation")]
+        VoyageDocumentation,
+        [EnumValueData(Name = "Module Category", KeyValue = "ModuleCategory")]
+        ModuleCategory,
+        [EnumValueData(Name = "Office Moc", KeyValue = "OfficeMoc")]
+        OfficeMoc,
+        [EnumValueData(Name = "MOC Task Permit Linked Synergy Doc", KeyValue = "MOCTaskPermitLinkedSynergyDoc")]
+        MOCTaskPermitLinkedSynergyDoc,
+        [EnumValueData(Name = "Internal", KeyValue = "Internal")]
+        Internal,
+        [EnumValueData(Name = "Office Task Permit", KeyValue = "OfficeTaskPermit")]
+        OfficeTaskPermit,
+        [EnumValueData(Name = "Office MOC", KeyValue = "OfficeMOC")]
+        OfficeMOC,
+        [EnumValueData(Name = "MOC Manual Drawings", KeyValue = "MOCManualDrawings")]
+        MOCManualDrawings,
+        [EnumValueData(Name = "MOC Training Requirement Details", KeyValue = "MOCTrainingRequirementDetails")]
+        MOCTrainingRequirementDetails,
+        [EnumValueData(Name = "MOC Other", KeyValue = "MOCOther")]
+        MOCOther,
+        [EnumValueData(Name = "OP MOC MANUAL GENRAL COMPONENT DRAWING CATALOGUE", KeyValue = "OP_MOC_MANUAL_GENRAL_COMPONENT_DRAWING_CATALOGUE")]
+        OP_MOC_MANUAL_GENRAL_COMPONENT_DRAWING_CATALOGUE,
+        [EnumValueData(Name = "OP MOC TRAINING MANUAL", KeyValue = "OP_MOC_TRAINING_MANUAL")]
+        OP_MOC_TRAINING_MANUAL,
+        [EnumValueData(Name = "Office Manuals Drawings", KeyValue = "OfficeManualsDrawings")]
+        OfficeManualsDrawings,
+        [EnumValueData(Name = "Office Trainings", KeyValue = "OfficeTrainings")]
+        OfficeTrainings,
+        [EnumValueData(Name = "MOC REFERENCE DOCUMENTS", KeyValue = "MOC_REFERENCE_DOCUMENTS")]
+        MOC_REFERENCE_DOCUMENTS,
+        [EnumValueData(Name = "MOC TRAINING DOCUMENTS", KeyValue = "MOC_TRAINING_DOCUMENTS")]
+        MOC_TRAINING_DOCUMENTS,
+        [EnumValueData(Name = "Certificate Certificate", KeyValue = "CertificateCertificate")]
+        CertificateCertificate,
+        [EnumValueData(Name = "MANUAL DOCUMENT", KeyValue = "MANUAL_DOCUMENT")]
+        MANUAL_DOCUMENT,
+        [EnumValueData(Name = "TRAINING DOCUMENT", KeyValue = "TRAINING_DOCUMENT")]
+        TRAINING_DOCUMENT,
+        [EnumValueData(Name = "Ship To Shore Purchase Request Files", KeyValue = "ShipToShorePurchaseRequestFiles")]
+        ShipToShorePurchaseRequestFiles,
+        [EnumValueData(Name = "General Documents", KeyValue = "GeneralDocuments")]
+        GeneralDocuments,
+        [EnumValueData(Name = "Purchasing Specifications", KeyValue = "PurchasingSpecifications")]
+        PurchasingSpecifications,
+        [EnumValueData(Name = "Purchase Exceeding Budget", KeyValue = "PurchaseExceedingBudget")]
+        PurchaseExceedingBudget,
+        [EnumValueData(Name = "Guarantee", KeyValue = "Guarantee")]
+        Guarantee,
+        [EnumValueData(Name = "Purchasing", KeyValue = "Purchasing")]
+        Purchasing,
+        [EnumValueData(Name = "Job Order Document", KeyValue = "JobOrderDocument")]
+        JobOrderDocument,
+        [EnumValueData(Name = "Purchase Order Document", KeyValue = "PurchaseOrderDocument")]
+        PurchaseOrderDocument,
+        [EnumValueData(Name = "DG Guidance Document", KeyValue = "DGGuidanceDocument")]
+        DGGuidanceDocument,
+        [EnumValueData(Name = "S Doc", KeyValue = "SDoc")]
+        SDoc,
+        [EnumValueData(Name = "Sdoc", KeyValue = "Sdoc")]
+        Sdoc,
+        [EnumValueData(Name = "MD", KeyValue = "MD")]
+        MD,
+        [EnumValueData(Name = "Supplier DG Guidance", KeyValue = "SupplierDGGuidance")]
+        SupplierDGGuidance,
+        [EnumValueData(Name = "DG Notes", KeyValue = "DGNotes")]
+        DGNotes,
+        [EnumValueData(Name = "Inco Term Hint", KeyValue = "IncoTermHint")]
+        IncoTermHint,
+        [EnumValueData(Name = "PURCHASEORDER APPROXIMATEWEIGHT", KeyValue = "PURCHASEORDER_APPROXIMATEWEIGHT")]
+        PURCHASEORDER_APPROXIMATEWEIGHT,
+        [EnumValueData(Name = "PURCHASEORDER DANGEROUSGOODS", KeyValue = "PURCHASEORDER_DANGEROUSGOODS")]
+        PURCHASEORDER_DANGEROUSGOODS,
+        [EnumValueData(Name = "OB Crew Document", KeyValue = "OBCrewDocument")]
+        OBCrewDocument
     }
 }

@@ -13,6 +13,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         WebAddress,
         [EnumValueData(Name = "Document Manager", KeyValue = "3")]
         DocumentManager,
+        [EnumValueData(Name = "Web Link", KeyValue = "3")]
+        WebLink,
+        [EnumValueData(Name = "Link", KeyValue = "4")]
+        Link,
+        [EnumValueData(Name = "Regular", KeyValue = "5")]
+        Regular
     }
     /// <summary>
     /// Each key is wrapped in commas so a substring match against a comma-separated tag list hits

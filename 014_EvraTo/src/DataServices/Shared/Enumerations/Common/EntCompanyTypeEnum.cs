@@ -13,6 +13,14 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         [EnumValueData(Name = "Group Company", KeyValue = "EGROUP")]
         GroupCompany,
         [EnumValueData(Name = "Non Group Company", KeyValue = "NONEGROUP")]
-        NonGroupCompany
+        NonGroupCompany,
+        [EnumValueData(Name = "Vendor", KeyValue = "Vendor")]
+        Vendor,
+        [EnumValueData(Name = "Both", KeyValue = "Both")]
+        Both,
+        [EnumValueData(Name = "Customer", KeyValue = "Customer")]
+        Customer,
+        [EnumValueData(Name = "Supplier", KeyValue = "Supplier")]
+        Supplier
     }
 }

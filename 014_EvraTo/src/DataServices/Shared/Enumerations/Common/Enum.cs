@@ -14,6 +14,30 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         TravelDays = 1,
         [EnumValueData(Name = "Overtime Hours", KeyValue = "<OTHOURS>")]
         OvertimeHours = 2,
+        [EnumValueData(Name = "STAND BY", KeyValue = "STAND_BY")]
+        STAND_BY = 3,
+        [EnumValueData(Name = "TRAVEL EXPENSE", KeyValue = "TRAVEL_EXPENSE")]
+        TRAVEL_EXPENSE = 4,
+        [EnumValueData(Name = "STAND BY OVERTIME", KeyValue = "STAND_BY_OVERTIME")]
+        STAND_BY_OVERTIME = 5,
+        [EnumValueData(Name = "Overtime Hrs", KeyValue = "OvertimeHrs")]
+        OvertimeHrs = 6,
+        [EnumValueData(Name = "ONBOARD", KeyValue = "ONBOARD")]
+        ONBOARD = 7,
+        [EnumValueData(Name = "TRAVEL", KeyValue = "TRAVEL")]
+        TRAVEL = 8,
+        [EnumValueData(Name = "OVERTIME", KeyValue = "OVERTIME")]
+        OVERTIME = 9,
+        [EnumValueData(Name = "Travelling Days", KeyValue = "TravellingDays")]
+        TravellingDays = 10,
+        [EnumValueData(Name = "Total OB Days", KeyValue = "TotalOBDays")]
+        TotalOBDays = 11,
+        [EnumValueData(Name = "Total OT", KeyValue = "TotalOT")]
+        TotalOT = 12,
+        [EnumValueData(Name = "Total TR", KeyValue = "TotalTR")]
+        TotalTR = 13,
+        [EnumValueData(Name = "Over Time Hrs", KeyValue = "OverTimeHrs")]
+        OverTimeHrs = 14
     }
 
     /// <summary>
@@ -67,6 +91,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         PensionFund = 0,
         [EnumValueData(Name = "Pension Fund - Contribution", KeyValue = "<PENSIONC>")]
         PensionFundContribution = 1,
+        [EnumValueData(Name = "Employees Pension Fund", KeyValue = "EmployeesPensionFund")]
+        EmployeesPensionFund = 2,
+        [EnumValueData(Name = "Contribution", KeyValue = "Contribution")]
+        Contribution = 3
     }
 
 
@@ -94,6 +122,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         MocReopened = 7,
         [EnumValueData(Name = "MOC Escalated", KeyValue = "GLAS00000009")]
         MocEscalated = 8,
+        [EnumValueData(Name = "Reopen", KeyValue = "Reopen")]
+        Reopen = 9,
+        [EnumValueData(Name = "External Approval", KeyValue = "ExternalApproval")]
+        ExternalApproval = 10,
+        [EnumValueData(Name = "STAKEHOLDER COMMENTED", KeyValue = "STAKEHOLDER_COMMENTED")]
+        STAKEHOLDER_COMMENTED = 11
 
     }
 
@@ -167,6 +201,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         RequireWarehouse = 7,
         [EnumValueData(Name = "Require Vessel", KeyValue = "256")]
         RequireVessel = 8,
+        [EnumValueData(Name = "Manual Stock Adjustment", KeyValue = "9")]
+        ManualStockAdjustment = 9,
+        [EnumValueData(Name = "Is Sub Account", KeyValue = "10")]
+        IsSubAccount = 10
     }
     /// <summary>
     /// No explicit numbers are given, so the members are numbered 0 to 3 in declaration order.
@@ -184,7 +222,13 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         [EnumValueData(Name = "Rejection", KeyValue = "R")]
         Rejection,
         [EnumValueData(Name = "ExcludeBudget", KeyValue = "E")]
-        ExcludeBudget
+        ExcludeBudget,
+        [EnumValueData(Name = "Budget Justification Reasons", KeyValue = "BudgetJustificationReasons")]
+        BudgetJustificationReasons,
+        [EnumValueData(Name = "Rejection Reasons Purchasing Financial", KeyValue = "RejectionReasonsPurchasingFinancial")]
+        RejectionReasonsPurchasingFinancial,
+        [EnumValueData(Name = "Supplier Reject Reason", KeyValue = "SupplierRejectReason")]
+        SupplierRejectReason
     }
     /// <summary>
     /// The numbers 0 to 3 map to keys GLAS00000001 to GLAS00000004 in order.
@@ -199,6 +243,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         HazardAdded = 2,
         [EnumValueData(Name = "Hazard Updated", KeyValue = "GLAS00000004")]
         HazardUpdated = 3,
+        [EnumValueData(Name = "RAWAR", KeyValue = "RAWAR")]
+        RAWAR = 4
     }
     /// <summary>
     /// This log type and InsuranceClaimAuditLogType use separate GLAS keys. Together they cover
@@ -241,7 +287,65 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         [EnumValueData(Name = "Fetch NRS Fleet", KeyValue = "FetchNRSFleet")]
         FetchNRSFleet = 0,
         [EnumValueData(Name = "Fetch Account Fleet With Accountt Department", KeyValue = "FetchAccountFleetwithAcctDept")]
-        FetchAccountFleetWithAcctDept = 1
+        FetchAccountFleetWithAcctDept = 1,
+        [EnumValueData(Name = "Fleet", KeyValue = "Fleet")]
+        Fleet = 2,
+        [EnumValueData(Name = "Fleet Users", KeyValue = "FleetUsers")]
+        FleetUsers = 3,
+        [EnumValueData(Name = "Account Fleet", KeyValue = "AccountFleet")]
+        AccountFleet = 4,
+        [EnumValueData(Name = "Get Fleets", KeyValue = "GetFleets")]
+        GetFleets = 5,
+        [EnumValueData(Name = "Fleet Vessels", KeyValue = "FleetVessels")]
+        FleetVessels = 6,
+        [EnumValueData(Name = "With Vessels", KeyValue = "WithVessels")]
+        WithVessels = 7,
+        [EnumValueData(Name = "Acc Payroll Operations", KeyValue = "AccPayrollOperations")]
+        AccPayrollOperations = 8,
+        [EnumValueData(Name = "Both", KeyValue = "Both")]
+        Both = 9,
+        [EnumValueData(Name = "Get Only Company", KeyValue = "GetOnlyCompany")]
+        GetOnlyCompany = 10,
+        [EnumValueData(Name = "Bunker", KeyValue = "Bunker")]
+        Bunker = 11,
+        [EnumValueData(Name = "Owned By", KeyValue = "OwnedBy")]
+        OwnedBy = 12,
+        [EnumValueData(Name = "ALL", KeyValue = "ALL")]
+        ALL = 13,
+        [EnumValueData(Name = "Get All Fleets For Management Company", KeyValue = "GetAllFleetsForManagementCompany")]
+        GetAllFleetsForManagementCompany = 14,
+        [EnumValueData(Name = "Vessel", KeyValue = "Vessel")]
+        Vessel = 15,
+        [EnumValueData(Name = "With Fleet Types", KeyValue = "WithFleetTypes")]
+        WithFleetTypes = 16,
+        [EnumValueData(Name = "Name Code", KeyValue = "NameCode")]
+        NameCode = 17,
+        [EnumValueData(Name = "All Fleets", KeyValue = "AllFleets")]
+        AllFleets = 18,
+        [EnumValueData(Name = "Medallia Filter", KeyValue = "MedalliaFilter")]
+        MedalliaFilter = 19,
+        [EnumValueData(Name = "Company", KeyValue = "Company")]
+        Company = 20,
+        [EnumValueData(Name = "Short", KeyValue = "Short")]
+        Short = 21,
+        [EnumValueData(Name = "All Fleet Wise", KeyValue = "AllFleetWise")]
+        AllFleetWise = 22,
+        [EnumValueData(Name = "Running Cost Fleet Report", KeyValue = "Running_Cost_Fleet_Report")]
+        Running_Cost_Fleet_Report = 23,
+        [EnumValueData(Name = "All", KeyValue = "All")]
+        All = 24,
+        [EnumValueData(Name = "Excel Files Fleet", KeyValue = "Excel_Files_Fleet")]
+        Excel_Files_Fleet = 25,
+        [EnumValueData(Name = "Management Tools", KeyValue = "ManagementTools")]
+        ManagementTools = 26,
+        [EnumValueData(Name = "Get Vessel Group", KeyValue = "GetVesselGroup")]
+        GetVesselGroup = 27,
+        [EnumValueData(Name = "Chart", KeyValue = "Chart")]
+        Chart = 28,
+        [EnumValueData(Name = "User Fleets", KeyValue = "UserFleets")]
+        UserFleets = 29,
+        [EnumValueData(Name = "Acc Closing Fleets", KeyValue = "AccClosingFleets")]
+        AccClosingFleets = 30
     }
 
     /// <summary>
@@ -253,6 +357,18 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         ThirdPartyAgent = 0,
         [EnumValueData(Name = "Vessel", KeyValue = "VESSEL")]
         Vessel = 1,
+        [EnumValueData(Name = "TPA", KeyValue = "TPA")]
+        TPA = 2,
+        [EnumValueData(Name = "IPMS", KeyValue = "IPMS")]
+        IPMS = 3,
+        [EnumValueData(Name = "THIRD PARTY AGENCY", KeyValue = "THIRD_PARTY_AGENCY")]
+        THIRD_PARTY_AGENCY = 4,
+        [EnumValueData(Name = "Global", KeyValue = "Global")]
+        Global = 5,
+        [EnumValueData(Name = "Reliever Pool", KeyValue = "RelieverPool")]
+        RelieverPool = 6,
+        [EnumValueData(Name = "Client", KeyValue = "Client")]
+        Client = 7
     }
 
     /// <summary>
@@ -278,7 +394,11 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         [EnumValueData(Name = "Bandings", KeyValue = "4")]
         Bandings = 4,
         [EnumValueData(Name = "ContractBased", KeyValue = "8")]
-        ContractBased = 8
+        ContractBased = 8,
+        [EnumValueData(Name = "Contract Banding", KeyValue = "9")]
+        ContractBanding = 9,
+        [EnumValueData(Name = "Banding", KeyValue = "10")]
+        Banding = 10
     }
     /// <summary>
     /// Each key value is the enum number plus one. For example, GeneralLedger is 1 and is stored as
@@ -297,7 +417,29 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         [EnumValueData(Name = "PoOrdersAndInvoiceAccruals", KeyValue = "5")]
         PoOrdersAndInvoiceAccruals =4,
         [EnumValueData(Name = "OtherInvoiceAccruals", KeyValue = "6")]
-        OtherInvoiceAccruals =5
+        OtherInvoiceAccruals =5,
+        [EnumValueData(Name = "General Ledger", KeyValue = "6")]
+        General_Ledger = 6,
+        [EnumValueData(Name = "Sales Invoice", KeyValue = "7")]
+        Sales_Invoice = 7,
+        [EnumValueData(Name = "Purchase Ledger", KeyValue = "8")]
+        Purchase_Ledger = 8,
+        [EnumValueData(Name = "Accounts Receivable", KeyValue = "9")]
+        Accounts_Receivable = 9,
+        [EnumValueData(Name = "Invoice", KeyValue = "10")]
+        Invoice = 10,
+        [EnumValueData(Name = "Saved Po Order And Invoice Accrual", KeyValue = "11")]
+        SavedPoOrderAndInvoiceAccrual = 11,
+        [EnumValueData(Name = "Saved Other Invoice Accrual", KeyValue = "12")]
+        SavedOtherInvoiceAccrual = 12,
+        [EnumValueData(Name = "General Ledger Journal", KeyValue = "13")]
+        GeneralLedgerJournal = 13,
+        [EnumValueData(Name = "Saved Sales Invoices", KeyValue = "14")]
+        SavedSalesInvoices = 14,
+        [EnumValueData(Name = "Accounts Payable GRN Posted Invoice", KeyValue = "15")]
+        AccountsPayableGRN_PostedInvoice = 15,
+        [EnumValueData(Name = "Accounts Receivable Receipt", KeyValue = "16")]
+        AccountsReceivableReceipt = 16
     }
 
 }

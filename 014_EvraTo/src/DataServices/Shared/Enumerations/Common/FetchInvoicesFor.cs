@@ -10,5 +10,7 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
     {
         [EnumValueData(Name = "UnpaidEntAR", KeyValue = "UnpaidEntAR")]
         UnpaidEntAR,
+        [EnumValueData(Name = "Entity Outstanding Invoices", KeyValue = "EntityOutstandingInvoices")]
+        EntityOutstandingInvoices
     }
 }

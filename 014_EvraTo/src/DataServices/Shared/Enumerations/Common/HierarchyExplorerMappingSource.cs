@@ -26,5 +26,15 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         ELBReportedTest,
         [EnumValueData(Name = "HDM PMS Component", KeyValue = "GLAS00000259")]
         HDMPMSComponent,
+        [EnumValueData(Name = "Vessel Drill Campaign Mapping", KeyValue = "VesselDrillCampaignMapping")]
+        VesselDrillCampaignMapping,
+        [EnumValueData(Name = "Track Instance Id", KeyValue = "TrackInstanceId")]
+        TrackInstanceId,
+        [EnumValueData(Name = "Drill And Campaign", KeyValue = "DrillAndCampaign")]
+        DrillAndCampaign,
+        [EnumValueData(Name = "MOC Management Of Change", KeyValue = "MOCManagementOfChange")]
+        MOCManagementOfChange,
+        [EnumValueData(Name = "Other Details", KeyValue = "OtherDetails")]
+        OtherDetails
     }
 }

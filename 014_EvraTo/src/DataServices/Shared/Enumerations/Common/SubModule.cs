@@ -709,6 +709,288 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         /// </summary>
         [EnumValueData(Name = "EnvironmentWaterBallastBook", KeyValue = "MRSS00000005")]
         EnvironmentWaterBallastBook = 120,
+        [EnumValueData(Name = "Drills", KeyValue = "Drills")]
+        Drills = 121,
+        [EnumValueData(Name = "Campaigns", KeyValue = "Campaigns")]
+        Campaigns = 122,
+        [EnumValueData(Name = "Campaign Drill Detail", KeyValue = "CampaignDrillDetail")]
+        CampaignDrillDetail = 123,
+        [EnumValueData(Name = "Campaign Drill", KeyValue = "CampaignDrill")]
+        CampaignDrill = 124,
+        [EnumValueData(Name = "Drills And Campaigns Detail Attachments", KeyValue = "DrillsAndCampaignsDetailAttachments")]
+        DrillsAndCampaignsDetailAttachments = 125,
+        [EnumValueData(Name = "Drills And Campaigns Vessel Attachments", KeyValue = "DrillsAndCampaignsVesselAttachments")]
+        DrillsAndCampaignsVesselAttachments = 126,
+        [EnumValueData(Name = "DC Drill Campaign", KeyValue = "DC_DrillCampaign")]
+        DC_DrillCampaign = 127,
+        [EnumValueData(Name = "DRILL AND CAMPAIGN", KeyValue = "DRILL_AND_CAMPAIGN")]
+        DRILL_AND_CAMPAIGN = 128,
+        [EnumValueData(Name = "Drill And Campaign Vessel History", KeyValue = "DrillAndCampaignVesselHistory")]
+        DrillAndCampaignVesselHistory = 129,
+        [EnumValueData(Name = "Dash Board", KeyValue = "DashBoard")]
+        DashBoard = 130,
+        [EnumValueData(Name = "Certificates", KeyValue = "Certificates")]
+        Certificates = 131,
+        [EnumValueData(Name = "All", KeyValue = "All")]
+        All = 132,
+        [EnumValueData(Name = "None", KeyValue = "None")]
+        None = 133,
+        [EnumValueData(Name = "HSEQ RA", KeyValue = "HSEQ_RA")]
+        HSEQ_RA = 134,
+        [EnumValueData(Name = "Courses And Certificates", KeyValue = "CoursesAndCertificates")]
+        CoursesAndCertificates = 135,
+        [EnumValueData(Name = "Marine Component Category", KeyValue = "MarineComponentCategory")]
+        MarineComponentCategory = 136,
+        [EnumValueData(Name = "Marine Maintenance", KeyValue = "MarineMaintenance")]
+        MarineMaintenance = 137,
+        [EnumValueData(Name = "Country Maintainer", KeyValue = "CountryMaintainer")]
+        CountryMaintainer = 138,
+        [EnumValueData(Name = "Vessel Country Alert", KeyValue = "VesselCountryAlert")]
+        VesselCountryAlert = 139,
+        [EnumValueData(Name = "Country Alert", KeyValue = "CountryAlert")]
+        CountryAlert = 140,
+        [EnumValueData(Name = "Jem", KeyValue = "Jem")]
+        Jem = 141,
+        [EnumValueData(Name = "Condition Based Monitoring", KeyValue = "ConditionBasedMonitoring")]
+        ConditionBasedMonitoring = 142,
+        [EnumValueData(Name = "Procedure", KeyValue = "Procedure")]
+        Procedure = 143,
+        [EnumValueData(Name = "Marine Guidance Doc Maintainer", KeyValue = "MarineGuidanceDocMaintainer")]
+        MarineGuidanceDocMaintainer = 144,
+        [EnumValueData(Name = "Manage Drills And Campaigns", KeyValue = "ManageDrillsAndCampaigns")]
+        ManageDrillsAndCampaigns = 145,
+        [EnumValueData(Name = "Drill And Campaign Maintainer", KeyValue = "DrillAndCampaignMaintainer")]
+        DrillAndCampaignMaintainer = 146,
+        [EnumValueData(Name = "Planning Campaign Files", KeyValue = "PlanningCampaignFiles")]
+        PlanningCampaignFiles = 147,
+        [EnumValueData(Name = "Drill Campaign", KeyValue = "DrillCampaign")]
+        DrillCampaign = 148,
+        [EnumValueData(Name = "Synch COW", KeyValue = "SynchCOW")]
+        SynchCOW = 149,
+        [EnumValueData(Name = "INSPECTION MAINTAINER", KeyValue = "INSPECTION_MAINTAINER")]
+        INSPECTION_MAINTAINER = 150,
+        [EnumValueData(Name = "PMS Job Maintainer", KeyValue = "PMSJobMaintainer")]
+        PMSJobMaintainer = 151,
+        [EnumValueData(Name = "Port Alerts", KeyValue = "PortAlerts")]
+        PortAlerts = 152,
+        [EnumValueData(Name = "Port Maintainer Yard Information", KeyValue = "PortMaintainerYardInformation")]
+        PortMaintainerYardInformation = 153,
+        [EnumValueData(Name = "Project", KeyValue = "Project")]
+        Project = 154,
+        [EnumValueData(Name = "Completion Project", KeyValue = "CompletionProject")]
+        CompletionProject = 155,
+        [EnumValueData(Name = "Project Overview Attachment", KeyValue = "ProjectOverviewAttachment")]
+        ProjectOverviewAttachment = 156,
+        [EnumValueData(Name = "Marine Projects", KeyValue = "MarineProjects")]
+        MarineProjects = 157,
+        [EnumValueData(Name = "FMEA General", KeyValue = "FMEAGeneral")]
+        FMEAGeneral = 158,
+        [EnumValueData(Name = "Document Manager", KeyValue = "DocumentManager")]
+        DocumentManager = 159,
+        [EnumValueData(Name = "Notes", KeyValue = "Notes")]
+        Notes = 160,
+        [EnumValueData(Name = "DMF", KeyValue = "DMF")]
+        DMF = 161,
+        [EnumValueData(Name = "DOCUMENT MANAGER", KeyValue = "DOCUMENT_MANAGER")]
+        DOCUMENT_MANAGER = 162,
+        [EnumValueData(Name = "Vessel ISM MOC Task Permit Documents", KeyValue = "Vessel_ISM_MOC_Task_Permit_Documents")]
+        Vessel_ISM_MOC_Task_Permit_Documents = 163,
+        [EnumValueData(Name = "Vessel ISM MOC Task Detail", KeyValue = "Vessel_ISM_MOC_Task_Detail")]
+        Vessel_ISM_MOC_Task_Detail = 164,
+        [EnumValueData(Name = "MOC", KeyValue = "MOC")]
+        MOC = 165,
+        [EnumValueData(Name = "MANAGEMENT OF CHANGE", KeyValue = "MANAGEMENT_OF_CHANGE")]
+        MANAGEMENT_OF_CHANGE = 166,
+        [EnumValueData(Name = "Moc", KeyValue = "Moc")]
+        Moc = 167,
+        [EnumValueData(Name = "Vessel Management Change", KeyValue = "VesselManagementChange")]
+        VesselManagementChange = 168,
+        [EnumValueData(Name = "Close Management Of Change", KeyValue = "CloseManagementOfChange")]
+        CloseManagementOfChange = 169,
+        [EnumValueData(Name = "MOC Task Breakdown Management", KeyValue = "MOCTaskBreakdownManagement")]
+        MOCTaskBreakdownManagement = 170,
+        [EnumValueData(Name = "Change Management", KeyValue = "ChangeManagement")]
+        ChangeManagement = 171,
+        [EnumValueData(Name = "VESSEL SETTING USERS", KeyValue = "VESSEL_SETTING_USERS")]
+        VESSEL_SETTING_USERS = 172,
+        [EnumValueData(Name = "Impact List", KeyValue = "ImpactList")]
+        ImpactList = 173,
+        [EnumValueData(Name = "Module", KeyValue = "Module")]
+        Module = 174,
+        [EnumValueData(Name = "Ship", KeyValue = "Ship")]
+        Ship = 175,
+        [EnumValueData(Name = "Shore Power", KeyValue = "ShorePower")]
+        ShorePower = 176,
+        [EnumValueData(Name = "Port Call", KeyValue = "PortCall")]
+        PortCall = 177,
+        [EnumValueData(Name = "Voyage Correction", KeyValue = "VoyageCorrection")]
+        VoyageCorrection = 178,
+        [EnumValueData(Name = "DOCUMENTDETAILS", KeyValue = "DOCUMENTDETAILS")]
+        DOCUMENTDETAILS = 179,
+        [EnumValueData(Name = "Forms", KeyValue = "Forms")]
+        Forms = 180,
+        [EnumValueData(Name = "Voyage", KeyValue = "Voyage")]
+        Voyage = 181,
+        [EnumValueData(Name = "Voyage Reporting", KeyValue = "VoyageReporting")]
+        VoyageReporting = 182,
+        [EnumValueData(Name = "Voyage Recording And Reporting", KeyValue = "VoyageRecordingAndReporting")]
+        VoyageRecordingAndReporting = 183,
+        [EnumValueData(Name = "Vessel Documents", KeyValue = "VesselDocuments")]
+        VesselDocuments = 184,
+        [EnumValueData(Name = "Vessel Events", KeyValue = "VesselEvents")]
+        VesselEvents = 185,
+        [EnumValueData(Name = "Port Calls", KeyValue = "PortCalls")]
+        PortCalls = 186,
+        [EnumValueData(Name = "Vessel Reporting", KeyValue = "VesselReporting")]
+        VesselReporting = 187,
+        [EnumValueData(Name = "Port Detail Activity", KeyValue = "PortDetailActivity")]
+        PortDetailActivity = 188,
+        [EnumValueData(Name = "Bunkering Detail", KeyValue = "BunkeringDetail")]
+        BunkeringDetail = 189,
+        [EnumValueData(Name = "Dynamic Lookup Attachements", KeyValue = "DynamicLookupAttachements")]
+        DynamicLookupAttachements = 190,
+        [EnumValueData(Name = "Emission Corrections", KeyValue = "EmissionCorrections")]
+        EmissionCorrections = 191,
+        [EnumValueData(Name = "CII", KeyValue = "CII")]
+        CII = 192,
+        [EnumValueData(Name = "Voyage Reporting Fuel Correction", KeyValue = "VoyageReportingFuelCorrection")]
+        VoyageReportingFuelCorrection = 193,
+        [EnumValueData(Name = "Statement And Proof", KeyValue = "StatementAndProof")]
+        StatementAndProof = 194,
+        [EnumValueData(Name = "Voyage Fuel Consumption Details", KeyValue = "VoyageFuelConsumptionDetails")]
+        VoyageFuelConsumptionDetails = 195,
+        [EnumValueData(Name = "Voyage Fuel Consumption Reason", KeyValue = "VoyageFuelConsumptionReason")]
+        VoyageFuelConsumptionReason = 196,
+        [EnumValueData(Name = "Ports", KeyValue = "Ports")]
+        Ports = 197,
+        [EnumValueData(Name = "Voyages", KeyValue = "Voyages")]
+        Voyages = 198,
+        [EnumValueData(Name = "Port Stay Fuel Change Over", KeyValue = "PortStayFuelChangeOver")]
+        PortStayFuelChangeOver = 199,
+        [EnumValueData(Name = "Pos List Activity", KeyValue = "PosListActivity")]
+        PosListActivity = 200,
+        [EnumValueData(Name = "Noon Report Fuel Consumption", KeyValue = "NoonReport_FuelConsumption")]
+        NoonReport_FuelConsumption = 201,
+        [EnumValueData(Name = "Cii Fuel Correction Administration", KeyValue = "CiiFuelCorrectionAdministration")]
+        CiiFuelCorrectionAdministration = 202,
+        [EnumValueData(Name = "CII Attribute Adjustment Administration", KeyValue = "CIIAttributeAdjustmentAdministration")]
+        CIIAttributeAdjustmentAdministration = 203,
+        [EnumValueData(Name = "CII Correction Remove", KeyValue = "CIICorrectionRemove")]
+        CIICorrectionRemove = 204,
+        [EnumValueData(Name = "Voyage Reporting Guide", KeyValue = "VoyageReportingGuide")]
+        VoyageReportingGuide = 205,
+        [EnumValueData(Name = "SSM", KeyValue = "SSM")]
+        SSM = 206,
+        [EnumValueData(Name = "Office Moc Task Permit", KeyValue = "OfficeMocTaskPermit")]
+        OfficeMocTaskPermit = 207,
+        [EnumValueData(Name = "Office Moc Task Breakdown", KeyValue = "OfficeMocTaskBreakdown")]
+        OfficeMocTaskBreakdown = 208,
+        [EnumValueData(Name = "Add Moc", KeyValue = "AddMoc")]
+        AddMoc = 209,
+        [EnumValueData(Name = "Master Check List OMOC General", KeyValue = "MasterCheckListOMOCGeneral")]
+        MasterCheckListOMOCGeneral = 210,
+        [EnumValueData(Name = "Office Management Of Change Permit Detail", KeyValue = "OfficeManagementOfChangePermitDetail")]
+        OfficeManagementOfChangePermitDetail = 211,
+        [EnumValueData(Name = "Office MOC", KeyValue = "OfficeMOC")]
+        OfficeMOC = 212,
+        [EnumValueData(Name = "Office Task Permit", KeyValue = "OfficeTaskPermit")]
+        OfficeTaskPermit = 213,
+        [EnumValueData(Name = "MOC Summary", KeyValue = "MOCSummary")]
+        MOCSummary = 214,
+        [EnumValueData(Name = "OP MOC", KeyValue = "OP_MOC")]
+        OP_MOC = 215,
+        [EnumValueData(Name = "Office Tasks", KeyValue = "OfficeTasks")]
+        OfficeTasks = 216,
+        [EnumValueData(Name = "Office MOC Tracking Settings", KeyValue = "OfficeMOCTrackingSettings")]
+        OfficeMOCTrackingSettings = 217,
+        [EnumValueData(Name = "Office Management Of Change MOC", KeyValue = "OfficeManagementOfChangeMOC")]
+        OfficeManagementOfChangeMOC = 218,
+        [EnumValueData(Name = "MOC IMPLEMENTATION ATTACHMENTS", KeyValue = "MOC_IMPLEMENTATION_ATTACHMENTS")]
+        MOC_IMPLEMENTATION_ATTACHMENTS = 219,
+        [EnumValueData(Name = "Planned Maintenance Job Reference Documents", KeyValue = "PlannedMaintenance_JobReferenceDocuments")]
+        PlannedMaintenance_JobReferenceDocuments = 220,
+        [EnumValueData(Name = "Employee Profile", KeyValue = "EmployeeProfile")]
+        EmployeeProfile = 221,
+        [EnumValueData(Name = "Entity Purchase Order Line", KeyValue = "EntityPurchaseOrderLine")]
+        EntityPurchaseOrderLine = 222,
+        [EnumValueData(Name = "Incoterms", KeyValue = "Incoterms")]
+        Incoterms = 223,
+        [EnumValueData(Name = "PURCHASING", KeyValue = "PURCHASING")]
+        PURCHASING = 224,
+        [EnumValueData(Name = "Close Order", KeyValue = "CloseOrder")]
+        CloseOrder = 225,
+        [EnumValueData(Name = "Tech Docs Attachments", KeyValue = "TechDocsAttachments")]
+        TechDocsAttachments = 226,
+        [EnumValueData(Name = "Requisition Order Line", KeyValue = "RequisitionOrderLine")]
+        RequisitionOrderLine = 227,
+        [EnumValueData(Name = "Supplier Quote", KeyValue = "SupplierQuote")]
+        SupplierQuote = 228,
+        [EnumValueData(Name = "Suppliers", KeyValue = "Suppliers")]
+        Suppliers = 229,
+        [EnumValueData(Name = "Receive Orders", KeyValue = "ReceiveOrders")]
+        ReceiveOrders = 230,
+        [EnumValueData(Name = "Purchasing Order Line Attachment", KeyValue = "PurchasingOrderLineAttachment")]
+        PurchasingOrderLineAttachment = 231,
+        [EnumValueData(Name = "Shore To Ship", KeyValue = "ShoreToShip")]
+        ShoreToShip = 232,
+        [EnumValueData(Name = "Supplier Portal Maintenance", KeyValue = "SupplierPortalMaintenance")]
+        SupplierPortalMaintenance = 233,
+        [EnumValueData(Name = "Purchase Order Master Order Lines", KeyValue = "PurchaseOrderMasterOrderLines")]
+        PurchaseOrderMasterOrderLines = 234,
+        [EnumValueData(Name = "Purchasing", KeyValue = "Purchasing")]
+        Purchasing = 235,
+        [EnumValueData(Name = "Purchase Order", KeyValue = "PurchaseOrder")]
+        PurchaseOrder = 236,
+        [EnumValueData(Name = "Supporting Document", KeyValue = "Supporting_Document")]
+        Supporting_Document = 237,
+        [EnumValueData(Name = "Supplier Order", KeyValue = "SupplierOrder")]
+        SupplierOrder = 238,
+        [EnumValueData(Name = "Catalogue", KeyValue = "Catalogue")]
+        Catalogue = 239,
+        [EnumValueData(Name = "Procurement Posting", KeyValue = "ProcurementPosting")]
+        ProcurementPosting = 240,
+        [EnumValueData(Name = "Company Maintainer", KeyValue = "CompanyMaintainer")]
+        CompanyMaintainer = 241,
+        [EnumValueData(Name = "Entity Catalogue Part", KeyValue = "EntityCataloguePart")]
+        EntityCataloguePart = 242,
+        [EnumValueData(Name = "Purchase Catalog Sub Section", KeyValue = "PurchaseCatalogSubSection")]
+        PurchaseCatalogSubSection = 243,
+        [EnumValueData(Name = "Catalogue Item Section List", KeyValue = "CatalogueItemSectionList")]
+        CatalogueItemSectionList = 244,
+        [EnumValueData(Name = "ENTITY PROJECT MAINTAINER", KeyValue = "ENTITY_PROJECT_MAINTAINER")]
+        ENTITY_PROJECT_MAINTAINER = 245,
+        [EnumValueData(Name = "Crew Expense", KeyValue = "CrewExpense")]
+        CrewExpense = 246,
+        [EnumValueData(Name = "Cloud Crewing Counselling", KeyValue = "CloudCrewingCounselling")]
+        CloudCrewingCounselling = 247,
+        [EnumValueData(Name = "VESSELACCOUNTONBOARD", KeyValue = "VESSELACCOUNTONBOARD")]
+        VESSELACCOUNTONBOARD = 248,
+        [EnumValueData(Name = "Account Information", KeyValue = "AccountInformation")]
+        AccountInformation = 249,
+        [EnumValueData(Name = "Onboard Crew Transaction", KeyValue = "OnboardCrewTransaction")]
+        OnboardCrewTransaction = 250,
+        [EnumValueData(Name = "Crew Monthly Wages", KeyValue = "CrewMonthlyWages")]
+        CrewMonthlyWages = 251,
+        [EnumValueData(Name = "Crew On Board", KeyValue = "CrewOnBoard")]
+        CrewOnBoard = 252,
+        [EnumValueData(Name = "Petty Cash Account", KeyValue = "PettyCashAccount")]
+        PettyCashAccount = 253,
+        [EnumValueData(Name = "Cash Account", KeyValue = "CashAccount")]
+        CashAccount = 254,
+        [EnumValueData(Name = "Onboard Payment Cash Currency", KeyValue = "OnboardPaymentCashCurrency")]
+        OnboardPaymentCashCurrency = 255,
+        [EnumValueData(Name = "Onboard Payment Cash", KeyValue = "OnboardPaymentCash")]
+        OnboardPaymentCash = 256,
+        [EnumValueData(Name = "Crew", KeyValue = "Crew")]
+        Crew = 257,
+        [EnumValueData(Name = "Payslips", KeyValue = "Payslips")]
+        Payslips = 258,
+        [EnumValueData(Name = "Crew Onboard", KeyValue = "CrewOnboard")]
+        CrewOnboard = 259,
+        [EnumValueData(Name = "Appraisal", KeyValue = "Appraisal")]
+        Appraisal = 260,
+        [EnumValueData(Name = "Vsl OB Crew Profile Certificate Edit", KeyValue = "VslOBCrewProfileCertificateEdit")]
+        VslOBCrewProfileCertificateEdit = 261
 
         
 

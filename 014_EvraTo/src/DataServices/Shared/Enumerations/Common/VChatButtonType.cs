@@ -18,5 +18,7 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         /// </summary>
         [EnumValueData(Name = "View All Chats", KeyValue = "View All Chats")]
         ViewAllChats,
+        [EnumValueData(Name = "New Chat", KeyValue = "NewChat")]
+        NewChat
     }
 }

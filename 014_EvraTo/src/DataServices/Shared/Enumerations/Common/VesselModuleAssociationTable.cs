@@ -106,5 +106,89 @@ public enum VesselModuleAssociationTable
     [EnumValueData(Name = "OrderLine", KeyValue = "OrderLine")]
     OrderLine,
     [EnumValueData(Name = "PPMLubeOilROBDetail", KeyValue = "PPMLubeOilROBDetail")]
-    PPMLubeOilROBDetail
+    PPMLubeOilROBDetail,
+    [EnumValueData(Name = "Certificate", KeyValue = "Certificate")]
+    Certificate,
+    [EnumValueData(Name = "Requisition", KeyValue = "Requisition")]
+    Requisition,
+    [EnumValueData(Name = "Vessel Certificate", KeyValue = "VesselCertificate")]
+    VesselCertificate,
+    [EnumValueData(Name = "Order", KeyValue = "Order")]
+    Order,
+    [EnumValueData(Name = "Management Of Change JSA Id", KeyValue = "ManagementOfChangeJSAId")]
+    ManagementOfChangeJSAId,
+    [EnumValueData(Name = "Management Of Change Task Breakdown Id", KeyValue = "ManagementOfChangeTaskBreakdownId")]
+    ManagementOfChangeTaskBreakdownId,
+    [EnumValueData(Name = "Defect Manager Defect Id", KeyValue = "DefectManagerDefectId")]
+    DefectManagerDefectId,
+    [EnumValueData(Name = "Order Id", KeyValue = "OrderId")]
+    OrderId,
+    [EnumValueData(Name = "Work Basket Work Order Id", KeyValue = "WorkBasketWorkOrderId")]
+    WorkBasketWorkOrderId,
+    [EnumValueData(Name = "E Permit Details Header", KeyValue = "EPermitDetailsHeader")]
+    EPermitDetailsHeader,
+    [EnumValueData(Name = "Ves Job Safety Analysis", KeyValue = "VesJobSafetyAnalysis")]
+    VesJobSafetyAnalysis,
+    [EnumValueData(Name = "Ves Module Associations", KeyValue = "VesModuleAssociations")]
+    VesModuleAssociations,
+    [EnumValueData(Name = "Ves Defect Work Order", KeyValue = "VesDefectWorkOrder")]
+    VesDefectWorkOrder,
+    [EnumValueData(Name = "Prc Order Header", KeyValue = "PrcOrderHeader")]
+    PrcOrderHeader,
+    [EnumValueData(Name = "Pms Defined Work Order", KeyValue = "PmsDefinedWorkOrder")]
+    PmsDefinedWorkOrder,
+    [EnumValueData(Name = "Ves E Permit Header", KeyValue = "VesEPermitHeader")]
+    VesEPermitHeader,
+    [EnumValueData(Name = "Vessel Job Jsa", KeyValue = "VesselJobJsa")]
+    VesselJobJsa,
+    [EnumValueData(Name = "Moc Task", KeyValue = "MocTask")]
+    MocTask,
+    [EnumValueData(Name = "Vessel Job", KeyValue = "VesselJob")]
+    VesselJob,
+    [EnumValueData(Name = "Vessel PM", KeyValue = "VesselPM")]
+    VesselPM,
+    [EnumValueData(Name = "Dwo", KeyValue = "Dwo")]
+    Dwo,
+    [EnumValueData(Name = "Ves Eform Permit Log", KeyValue = "VesEformPermitLog")]
+    VesEformPermitLog,
+    [EnumValueData(Name = "Work Orders", KeyValue = "WorkOrders")]
+    WorkOrders,
+    [EnumValueData(Name = "Management Of Change", KeyValue = "ManagementOfChange")]
+    ManagementOfChange,
+    [EnumValueData(Name = "JSA", KeyValue = "JSA")]
+    JSA,
+    [EnumValueData(Name = "Order Requisitions", KeyValue = "OrderRequisitions")]
+    OrderRequisitions,
+    [EnumValueData(Name = "ptjb", KeyValue = "ptjb")]
+    ptjb,
+    [EnumValueData(Name = "moc", KeyValue = "moc")]
+    moc,
+    [EnumValueData(Name = "VES SPA", KeyValue = "VES_SPA")]
+    VES_SPA,
+    [EnumValueData(Name = "Voyage Dtl Pre Break In Passage", KeyValue = "VoyageDtlPreBreakInPassage")]
+    VoyageDtlPreBreakInPassage,
+    [EnumValueData(Name = "Voyage Pre Break In Passage", KeyValue = "VoyagePreBreakInPassage")]
+    VoyagePreBreakInPassage,
+    [EnumValueData(Name = "Vessel Dry Dock IWS Detail", KeyValue = "VesselDryDockIWSDetail")]
+    VesselDryDockIWSDetail,
+    [EnumValueData(Name = "Vessel Operational Detail", KeyValue = "VesselOperationalDetail")]
+    VesselOperationalDetail,
+    [EnumValueData(Name = "Performance Management Activity", KeyValue = "PerformanceManagementActivity")]
+    PerformanceManagementActivity,
+    [EnumValueData(Name = "Work Job Safety Analysis", KeyValue = "WorkJobSafetyAnalysis")]
+    WorkJobSafetyAnalysis,
+    [EnumValueData(Name = "Of MOC Task Detail", KeyValue = "OfMOCTaskDetail")]
+    OfMOCTaskDetail,
+    [EnumValueData(Name = "Document Master Task List Jsa Relation", KeyValue = "DocumentMasterTaskListJsaRelation")]
+    DocumentMasterTaskListJsaRelation,
+    [EnumValueData(Name = "Document Master Task", KeyValue = "DocumentMasterTask")]
+    DocumentMasterTask,
+    [EnumValueData(Name = "Office MOC Task", KeyValue = "OfficeMOCTask")]
+    OfficeMOCTask,
+    [EnumValueData(Name = "SPPORDER", KeyValue = "SPPORDER")]
+    SPPORDER,
+    [EnumValueData(Name = "Order Headers", KeyValue = "OrderHeaders")]
+    OrderHeaders,
+    [EnumValueData(Name = "Defect Link", KeyValue = "DefectLink")]
+    DefectLink
 }

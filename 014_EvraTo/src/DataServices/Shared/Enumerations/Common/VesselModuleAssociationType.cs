@@ -186,4 +186,74 @@ public enum VesselModuleAssociationType
     /// </summary>
     [EnumValueData(Name = "RequisitionWorkOrderHistory", KeyValue = "MRAA00000207")]
     RequisitionWorkOrderHistory,
+    [EnumValueData(Name = "Document", KeyValue = "Document")]
+    Document,
+    [EnumValueData(Name = "Hard", KeyValue = "Hard")]
+    Hard,
+    [EnumValueData(Name = "Office Haz Occ Association Link", KeyValue = "OfficeHazOccAssociationLink")]
+    OfficeHazOccAssociationLink,
+    [EnumValueData(Name = "Management Of Change JSA", KeyValue = "ManagementOfChangeJSA")]
+    ManagementOfChangeJSA,
+    [EnumValueData(Name = "Management Of Change Defect", KeyValue = "ManagementOfChangeDefect")]
+    ManagementOfChangeDefect,
+    [EnumValueData(Name = "Management Of Change Order", KeyValue = "ManagementOfChangeOrder")]
+    ManagementOfChangeOrder,
+    [EnumValueData(Name = "Management Of Change Work Order", KeyValue = "ManagementOfChangeWorkOrder")]
+    ManagementOfChangeWorkOrder,
+    [EnumValueData(Name = "MOC Task", KeyValue = "MOCTask")]
+    MOCTask,
+    [EnumValueData(Name = "MOCTASKJSA", KeyValue = "MOCTASKJSA")]
+    MOCTASKJSA,
+    [EnumValueData(Name = "MOCTASKDEFECTWORKORDER", KeyValue = "MOCTASKDEFECTWORKORDER")]
+    MOCTASKDEFECTWORKORDER,
+    [EnumValueData(Name = "MOCTASKPURCHASEORDERREQUISITION", KeyValue = "MOCTASKPURCHASEORDERREQUISITION")]
+    MOCTASKPURCHASEORDERREQUISITION,
+    [EnumValueData(Name = "MOCTASKDWORKORDER", KeyValue = "MOCTASKDWORKORDER")]
+    MOCTASKDWORKORDER,
+    [EnumValueData(Name = "MOCTASKEPERMIT", KeyValue = "MOCTASKEPERMIT")]
+    MOCTASKEPERMIT,
+    [EnumValueData(Name = "JSA", KeyValue = "JSA")]
+    JSA,
+    [EnumValueData(Name = "PM Requisition", KeyValue = "PMRequisition")]
+    PMRequisition,
+    [EnumValueData(Name = "Work Order", KeyValue = "WorkOrder")]
+    WorkOrder,
+    [EnumValueData(Name = "Defect Manager", KeyValue = "DefectManager")]
+    DefectManager,
+    [EnumValueData(Name = "E Permit", KeyValue = "EPermit")]
+    EPermit,
+    [EnumValueData(Name = "Module In Module", KeyValue = "ModuleInModule")]
+    ModuleInModule,
+    [EnumValueData(Name = "JSA In Module", KeyValue = "JSAInModule")]
+    JSAInModule,
+    [EnumValueData(Name = "Requisition In Module", KeyValue = "RequisitionInModule")]
+    RequisitionInModule,
+    [EnumValueData(Name = "Dependent On", KeyValue = "DependentOn")]
+    DependentOn,
+    [EnumValueData(Name = "Hazocc Activity", KeyValue = "HazoccActivity")]
+    HazoccActivity,
+    [EnumValueData(Name = "Vessel Hazocc Ass Voyage Dtl Pre Break In Passage", KeyValue = "VesselHazoccAssVoyageDtlPreBreakInPassage")]
+    VesselHazoccAssVoyageDtlPreBreakInPassage,
+    [EnumValueData(Name = "Drydock To Port", KeyValue = "DrydockToPort")]
+    DrydockToPort,
+    [EnumValueData(Name = "Off Hire With Defect", KeyValue = "OffHireWithDefect")]
+    OffHireWithDefect,
+    [EnumValueData(Name = "Performance Management", KeyValue = "PerformanceManagement")]
+    PerformanceManagement,
+    [EnumValueData(Name = "MOCJSA Association", KeyValue = "MOCJSAAssociation")]
+    MOCJSAAssociation,
+    [EnumValueData(Name = "Office Task Related JSA", KeyValue = "OfficeTaskRelatedJSA")]
+    OfficeTaskRelatedJSA,
+    [EnumValueData(Name = "Job Safety Analysis", KeyValue = "JobSafetyAnalysis")]
+    JobSafetyAnalysis,
+    [EnumValueData(Name = "Purchasing", KeyValue = "Purchasing")]
+    Purchasing,
+    [EnumValueData(Name = "MOC", KeyValue = "MOC")]
+    MOC,
+    [EnumValueData(Name = "Findings", KeyValue = "Findings")]
+    Findings,
+    [EnumValueData(Name = "MA Case HDM", KeyValue = "MACaseHDM")]
+    MACaseHDM,
+    [EnumValueData(Name = "ORDERS", KeyValue = "ORDERS")]
+    ORDERS
 }

@@ -9,6 +9,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Maintainer
     public enum EFormAttributeEnum
     {
         [EnumValueData(Name = "EFormGroup", KeyValue = "GLAS00000245")]
-        EFormGroup
+        EFormGroup,
+        [EnumValueData(Name = "Eform Form Group", KeyValue = "EformFormGroup")]
+        EformFormGroup,
+        [EnumValueData(Name = "Master Filter", KeyValue = "MasterFilter")]
+        MasterFilter,
+        [EnumValueData(Name = "Form Group", KeyValue = "Form_Group")]
+        Form_Group
     }
 }

@@ -27,6 +27,32 @@ namespace EvraTo.DataServices.Shared.Enumerations.Maintainer
         PurchaseOrders,
 
         [EnumValueData(Name = "Purchase Comparator", KeyValue = "PurchaseComparator")]
-        PurchaseComparator
+        PurchaseComparator,
+        [EnumValueData(Name = "Non Po", KeyValue = "NonPo")]
+        NonPo,
+        [EnumValueData(Name = "Po Order Header", KeyValue = "PoOrderHeader")]
+        PoOrderHeader,
+        [EnumValueData(Name = "Sales Quote", KeyValue = "SalesQuote")]
+        SalesQuote,
+        [EnumValueData(Name = "Sales Invoice", KeyValue = "SalesInvoice")]
+        SalesInvoice,
+        [EnumValueData(Name = "Purch Comparator", KeyValue = "PurchComparator")]
+        PurchComparator,
+        [EnumValueData(Name = "Purch Order Header", KeyValue = "PurchOrderHeader")]
+        PurchOrderHeader,
+        [EnumValueData(Name = "Entity Project Sales Quote", KeyValue = "EntityProjectSalesQuote")]
+        EntityProjectSalesQuote,
+        [EnumValueData(Name = "Entity Project Sales Order", KeyValue = "EntityProjectSalesOrder")]
+        EntityProjectSalesOrder,
+        [EnumValueData(Name = "Entity Project Sales Invoice", KeyValue = "EntityProjectSalesInvoice")]
+        EntityProjectSalesInvoice,
+        [EnumValueData(Name = "Entity Project Purch Order", KeyValue = "EntityProjectPurchOrder")]
+        EntityProjectPurchOrder,
+        [EnumValueData(Name = "Entity Project Purch Inv Comparator", KeyValue = "EntityProjectPurchInvComparator")]
+        EntityProjectPurchInvComparator,
+        [EnumValueData(Name = "Entity Project Purch Inv Header", KeyValue = "EntityProjectPurchInvHeader")]
+        EntityProjectPurchInvHeader,
+        [EnumValueData(Name = "Entity Project Non Po Invoice", KeyValue = "EntityProjectNonPoInvoice")]
+        EntityProjectNonPoInvoice
     }
 }

@@ -13,5 +13,7 @@ namespace EvraTo.DataServices.Shared.Enumerations.Maintainer
 
         [EnumValueData(Name = "Week(s)", KeyValue = "GLAS00000080")]
         Week,
+        [EnumValueData(Name = "No Interval", KeyValue = "No_Interval")]
+        No_Interval
     }
 }

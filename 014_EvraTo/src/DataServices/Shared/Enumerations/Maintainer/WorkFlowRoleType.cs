@@ -11,6 +11,14 @@ namespace EvraTo.DataServices.Shared.Enumerations.Maintainer
         AnyRole,
 
         [EnumValueData(Name = "Not Applicable", KeyValue = "NA")]
-        NotApplicable
+        NotApplicable,
+        [EnumValueData(Name = "Ship Sure", KeyValue = "ShipSure")]
+        ShipSure,
+        [EnumValueData(Name = "Workflow Starter", KeyValue = "WorkflowStarter")]
+        WorkflowStarter,
+        [EnumValueData(Name = "Committee Role", KeyValue = "CommitteeRole")]
+        CommitteeRole,
+        [EnumValueData(Name = "Any", KeyValue = "Any")]
+        Any
     }
 }

@@ -53,5 +53,27 @@ namespace EvraTo.DataServices.Shared.Enumerations.Maintainer
         /// </summary>
         [EnumValueData(Name = "Office HazOcc", KeyValue = "SYST00000086")]
         OfficeHazOcc,
+        [EnumValueData(Name = "JSA", KeyValue = "JSA")]
+        JSA,
+        [EnumValueData(Name = "Haz Occ", KeyValue = "HazOcc")]
+        HazOcc,
+        [EnumValueData(Name = "MOC", KeyValue = "MOC")]
+        MOC,
+        [EnumValueData(Name = "Office MOC", KeyValue = "OfficeMOC")]
+        OfficeMOC,
+        [EnumValueData(Name = "Environment Management", KeyValue = "EnvironmentManagement")]
+        EnvironmentManagement,
+        [EnumValueData(Name = "Enviromental", KeyValue = "Enviromental")]
+        Enviromental,
+        [EnumValueData(Name = "Marine Maintenance", KeyValue = "MarineMaintenance")]
+        MarineMaintenance,
+        [EnumValueData(Name = "Office Haz Occ Report", KeyValue = "OfficeHazOccReport")]
+        OfficeHazOccReport,
+        [EnumValueData(Name = "Office Moc", KeyValue = "OfficeMoc")]
+        OfficeMoc,
+        [EnumValueData(Name = "Workflow Attribute", KeyValue = "WorkflowAttribute")]
+        WorkflowAttribute,
+        [EnumValueData(Name = "Marine JSA", KeyValue = "MarineJSA")]
+        MarineJSA
     }
 }

@@ -30,7 +30,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Replication
         PackageTransferred,
 
         [EnumValueData(Name = "Package Confirmed", KeyValue = "6")]        
-        PackageConfirmed
+        PackageConfirmed,
+        [EnumValueData(Name = "Out Of Replication", KeyValue = "7")]
+        OutOfReplication
 
 
     }

@@ -15,5 +15,11 @@ namespace EvraTo.DataServices.Shared.Enumerations.Replication
 
         [EnumValueData(Name = "Document", KeyValue = "3")]
         DocumentPackage,
+        [EnumValueData(Name = "Create", KeyValue = "3")]
+        Create,
+        [EnumValueData(Name = "Append", KeyValue = "4")]
+        Append,
+        [EnumValueData(Name = "Dispose", KeyValue = "5")]
+        Dispose
     }
 }

@@ -11,6 +11,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Replication
         PackageIn,
 
         [EnumValueData(Name = "Out", KeyValue = "2")]
-        PackageOut
+        PackageOut,
+        [EnumValueData(Name = "Report", KeyValue = "2")]
+        Report,
+        [EnumValueData(Name = "Master", KeyValue = "3")]
+        Master
     }
 }

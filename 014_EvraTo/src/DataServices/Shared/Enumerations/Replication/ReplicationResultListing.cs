@@ -117,6 +117,118 @@ namespace EvraTo.DataServices.Shared.Enumerations.Replication
         /// relying on its position.
         /// </summary>
         [EnumValueData(Name = "Vessels having which never send the first package", KeyValue = "40")]
-        VesselNeverSendFirstPackage
+        VesselNeverSendFirstPackage,
+        [EnumValueData(Name = "Prepared Files Count", KeyValue = "37")]
+        PreparedFilesCount,
+        [EnumValueData(Name = "Skipped Files Count", KeyValue = "38")]
+        SkippedFilesCount,
+        [EnumValueData(Name = "Rooms Out Of Replication For More Than1 Day", KeyValue = "39")]
+        RoomsOutOfReplicationForMoreThan1Day,
+        [EnumValueData(Name = "Today Downloaded Files Count", KeyValue = "40")]
+        TodayDownloadedFilesCount,
+        [EnumValueData(Name = "Today Installed Files Count", KeyValue = "41")]
+        TodayInstalledFilesCount,
+        [EnumValueData(Name = "Vessel Not Installed3rd Party", KeyValue = "42")]
+        VesselNotInstalled3rdParty,
+        [EnumValueData(Name = "Live Vessels", KeyValue = "43")]
+        LiveVessels,
+        [EnumValueData(Name = "Outdated Version Vessels", KeyValue = "44")]
+        OutdatedVersionVessels,
+        [EnumValueData(Name = "Outdated Auto Vessels", KeyValue = "45")]
+        OutdatedAutoVessels,
+        [EnumValueData(Name = "Outdated Manual Vessels", KeyValue = "46")]
+        OutdatedManualVessels,
+        [EnumValueData(Name = "Vessel For Auto Vessels", KeyValue = "47")]
+        VesselForAutoVessels,
+        [EnumValueData(Name = "Vessel For Manual Vessels", KeyValue = "48")]
+        VesselForManualVessels,
+        [EnumValueData(Name = "Missing Data Pkg Vessels", KeyValue = "49")]
+        MissingDataPkgVessels,
+        [EnumValueData(Name = "Missing Status Pkg Vessels", KeyValue = "50")]
+        MissingStatusPkgVessels,
+        [EnumValueData(Name = "Missing Document Pkg Vessels", KeyValue = "51")]
+        MissingDocumentPkgVessels,
+        [EnumValueData(Name = "Data Pkg Not Recieved Vessels Auto Count", KeyValue = "52")]
+        DataPkgNotRecievedVesselsAutoCount,
+        [EnumValueData(Name = "Data Pkg Not Recieved Vessels Manual Count", KeyValue = "53")]
+        DataPkgNotRecievedVesselsManualCount,
+        [EnumValueData(Name = "Status Pkg Not Recieved Vessels Auto Count", KeyValue = "54")]
+        StatusPkgNotRecievedVesselsAutoCount,
+        [EnumValueData(Name = "Status Pkg Not Recieved Vessels Manual Count", KeyValue = "55")]
+        StatusPkgNotRecievedVesselsManualCount,
+        [EnumValueData(Name = "Document Pkg Not Recieved Vessels Auto Count", KeyValue = "56")]
+        DocumentPkgNotRecievedVesselsAutoCount,
+        [EnumValueData(Name = "Document Pkg Not Recieved Vessels Manual Count", KeyValue = "57")]
+        DocumentPkgNotRecievedVesselsManualCount,
+        [EnumValueData(Name = "Vessels Never Send First Package", KeyValue = "58")]
+        VesselsNeverSendFirstPackage,
+        [EnumValueData(Name = "DB Size Limit Exceeded", KeyValue = "59")]
+        DBSizeLimitExceeded,
+        [EnumValueData(Name = "Event Logs Not Process Vessels", KeyValue = "60")]
+        EventLogsNotProcessVessels,
+        [EnumValueData(Name = "Data Conflict Not Processed Vessels", KeyValue = "61")]
+        DataConflictNotProcessedVessels,
+        [EnumValueData(Name = "Download Mgr Installed Ves Count", KeyValue = "62")]
+        DownloadMgrInstalledVesCount,
+        [EnumValueData(Name = "Download Mgr Installed Auto Ves Count", KeyValue = "63")]
+        DownloadMgrInstalledAutoVesCount,
+        [EnumValueData(Name = "Download Mgr Installed Manual Ves Count", KeyValue = "64")]
+        DownloadMgrInstalledManualVesCount,
+        [EnumValueData(Name = "Event Logs Not Process HUB", KeyValue = "65")]
+        EventLogsNotProcessHUB,
+        [EnumValueData(Name = "Shipsure Version In Vessels", KeyValue = "66")]
+        ShipsureVersionInVessels,
+        [EnumValueData(Name = "Vessel Count", KeyValue = "67")]
+        VesselCount,
+        [EnumValueData(Name = "Internet Transfer Profile", KeyValue = "68")]
+        InternetTransferProfile,
+        [EnumValueData(Name = "Database Size", KeyValue = "69")]
+        DatabaseSize,
+        [EnumValueData(Name = "Free Disk Space", KeyValue = "70")]
+        FreeDiskSpace,
+        [EnumValueData(Name = "Critical Db Table", KeyValue = "71")]
+        CriticalDbTable,
+        [EnumValueData(Name = "Cape DB Upgrade", KeyValue = "72")]
+        CapeDBUpgrade,
+        [EnumValueData(Name = "Last Action", KeyValue = "73")]
+        LastAction,
+        [EnumValueData(Name = "Database Growth", KeyValue = "74")]
+        DatabaseGrowth,
+        [EnumValueData(Name = "Auto Live Vessels", KeyValue = "75")]
+        AutoLiveVessels,
+        [EnumValueData(Name = "Manual Live Vessels", KeyValue = "76")]
+        ManualLiveVessels,
+        [EnumValueData(Name = "Data Pkg Not Received", KeyValue = "77")]
+        DataPkgNotReceived,
+        [EnumValueData(Name = "Status Pkg Not Received", KeyValue = "78")]
+        StatusPkgNotReceived,
+        [EnumValueData(Name = "Missing Data Pkg", KeyValue = "79")]
+        MissingDataPkg,
+        [EnumValueData(Name = "Missing Status Pkg", KeyValue = "80")]
+        MissingStatusPkg,
+        [EnumValueData(Name = "Event Logs Not Processed", KeyValue = "81")]
+        EventLogsNotProcessed,
+        [EnumValueData(Name = "Data Conflict Not Processed", KeyValue = "82")]
+        DataConflictNotProcessed,
+        [EnumValueData(Name = "Data Pkg Pending Confirmation", KeyValue = "83")]
+        DataPkgPendingConfirmation,
+        [EnumValueData(Name = "Current Data Package Receiving Number", KeyValue = "84")]
+        CurrentDataPackageReceivingNumber,
+        [EnumValueData(Name = "Current Status Package Receiving Number", KeyValue = "85")]
+        CurrentStatusPackageReceivingNumber,
+        [EnumValueData(Name = "Current Data Package Number Not Delivered", KeyValue = "86")]
+        CurrentDataPackageNumberNotDelivered,
+        [EnumValueData(Name = "Data Pkg Not Sent", KeyValue = "87")]
+        DataPkgNotSent,
+        [EnumValueData(Name = "Data Pkg Outdated Version Vessels", KeyValue = "88")]
+        DataPkgOutdatedVersionVessels,
+        [EnumValueData(Name = "Status Pkg Not Sent", KeyValue = "89")]
+        StatusPkgNotSent,
+        [EnumValueData(Name = "Component Version", KeyValue = "90")]
+        ComponentVersion,
+        [EnumValueData(Name = "Data Conflict", KeyValue = "91")]
+        DataConflict,
+        [EnumValueData(Name = "Status Pkg Received Not Delivered", KeyValue = "92")]
+        StatusPkgReceivedNotDelivered
     }
 }

@@ -9,5 +9,7 @@ namespace EvraTo.DataServices.Shared.Enumerations.Replication
     {
         [EnumValueData(Name = "Package Not In Sync", KeyValue = "1")]
         PackageNotInSync,
+        [EnumValueData(Name = "Vessel Side", KeyValue = "1")]
+        VesselSide
     }
 }

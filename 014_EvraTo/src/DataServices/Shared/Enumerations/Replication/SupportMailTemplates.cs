@@ -22,5 +22,15 @@ namespace EvraTo.DataServices.Shared.Enumerations.Replication
 
         [EnumValueData(Name = "Vessel Disk Space Issue", KeyValue = "5")]
         VesselWithDiskSpaceIssue,
+        [EnumValueData(Name = "Sat Com Reminder", KeyValue = "2")]
+        SatComReminder = 2,
+        [EnumValueData(Name = "Taking Long Time", KeyValue = "3")]
+        TakingLongTime = 3,
+        [EnumValueData(Name = "Reminder", KeyValue = "4")]
+        Reminder = 4,
+        [EnumValueData(Name = "Follow Up", KeyValue = "5")]
+        FollowUp = 5,
+        [EnumValueData(Name = "General", KeyValue = "6")]
+        General = 6
     }
 }

@@ -11,6 +11,20 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         Superintendent,
 
         [EnumValueData(Name = "Vessel", KeyValue = "2")]
-        Vessel
+        Vessel,
+        [EnumValueData(Name = "Ship Board", KeyValue = "2")]
+        ShipBoard,
+        [EnumValueData(Name = "Port", KeyValue = "3")]
+        Port,
+        [EnumValueData(Name = "From Vessel", KeyValue = "4")]
+        FromVessel,
+        [EnumValueData(Name = "Manual", KeyValue = "5")]
+        Manual,
+        [EnumValueData(Name = "On Board", KeyValue = "6")]
+        OnBoard,
+        [EnumValueData(Name = "Responsibility", KeyValue = "7")]
+        Responsibility,
+        [EnumValueData(Name = "Office", KeyValue = "8")]
+        Office
     }
 }

@@ -45,6 +45,26 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         ApparisalType,
 
         [EnumValueData(Name = "Appraisal Confirmation Type", KeyValue = "AppraisalConfirmationType")]
-        AppraisalConfirmationType
+        AppraisalConfirmationType,
+        [EnumValueData(Name = "Vessel Performance Objective Status", KeyValue = "VesselPerformanceObjectiveStatus")]
+        VesselPerformanceObjectiveStatus,
+        [EnumValueData(Name = "Appraisal Confirmation Types", KeyValue = "AppraisalConfirmationTypes")]
+        AppraisalConfirmationTypes,
+        [EnumValueData(Name = "OBJECTIVESTATUSFLAG", KeyValue = "OBJECTIVESTATUSFLAG")]
+        OBJECTIVESTATUSFLAG,
+        [EnumValueData(Name = "OBJECTIVEREVIEWBY", KeyValue = "OBJECTIVEREVIEWBY")]
+        OBJECTIVEREVIEWBY,
+        [EnumValueData(Name = "APPRAISALTYPE", KeyValue = "APPRAISALTYPE")]
+        APPRAISALTYPE,
+        [EnumValueData(Name = "Appraisal Effeciveness Status", KeyValue = "AppraisalEffecivenessStatus")]
+        AppraisalEffecivenessStatus,
+        [EnumValueData(Name = "Appraisal Type", KeyValue = "AppraisalType")]
+        AppraisalType,
+        [EnumValueData(Name = "Rank Not Applicable", KeyValue = "RankNotApplicable")]
+        RankNotApplicable,
+        [EnumValueData(Name = "Appraisable Ranks", KeyValue = "AppraisableRanks")]
+        AppraisableRanks,
+        [EnumValueData(Name = "Review Status", KeyValue = "ReviewStatus")]
+        ReviewStatus
     }
 }

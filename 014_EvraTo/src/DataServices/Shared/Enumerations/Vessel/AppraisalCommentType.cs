@@ -13,6 +13,14 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         Textbox,
 
         [EnumValueData(Name = "List Items", KeyValue = "GLAS00000021")]
-        ListItems
+        ListItems,
+        [EnumValueData(Name = "OBJECTIONS", KeyValue = "OBJECTIONS")]
+        OBJECTIONS,
+        [EnumValueData(Name = "OVERALLRECOMMENDATION", KeyValue = "OVERALLRECOMMENDATION")]
+        OVERALLRECOMMENDATION,
+        [EnumValueData(Name = "Previous Appraisal", KeyValue = "PreviousAppraisal")]
+        PreviousAppraisal,
+        [EnumValueData(Name = "Overall Comment", KeyValue = "OverallComment")]
+        OverallComment
     }
 }

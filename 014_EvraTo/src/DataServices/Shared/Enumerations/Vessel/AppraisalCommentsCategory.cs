@@ -17,6 +17,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         MasterComments,
 
         [EnumValueData(Name = "General", KeyValue = "GLAS00000008")]
-        General
+        General,
+        [EnumValueData(Name = "NONE", KeyValue = "NONE")]
+        NONE,
+        [EnumValueData(Name = "None", KeyValue = "None")]
+        None
     }
 }

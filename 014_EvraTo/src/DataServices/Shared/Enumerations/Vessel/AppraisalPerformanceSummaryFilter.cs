@@ -25,5 +25,11 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
        
         [EnumValueData(Name = "AwaitingSignOff", KeyValue = "AwaitingSignOff")]
         AwaitingSignOff = 5,
+        [EnumValueData(Name = "due", KeyValue = "due")]
+        due = 6,
+        [EnumValueData(Name = "Queued", KeyValue = "Queued")]
+        Queued = 7,
+        [EnumValueData(Name = "Over Due", KeyValue = "Over_Due")]
+        Over_Due = 8
     }
 }

@@ -26,6 +26,14 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         Excellent,
 
         [EnumValueData(Name = "Outstanding", KeyValue = "VGRP00000006")]
-        Outstanding
+        Outstanding,
+        [EnumValueData(Name = "Not Reached", KeyValue = "NotReached")]
+        NotReached,
+        [EnumValueData(Name = "Below Requirements", KeyValue = "BelowRequirements")]
+        BelowRequirements,
+        [EnumValueData(Name = "Satisfactory", KeyValue = "Satisfactory")]
+        Satisfactory,
+        [EnumValueData(Name = "Sufficient", KeyValue = "Sufficient")]
+        Sufficient
     }
 }

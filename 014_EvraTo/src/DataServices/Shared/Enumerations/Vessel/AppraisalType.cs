@@ -13,6 +13,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         MidTermAppraisal,
 
         [EnumValueData(Name = "Final Appraisal", KeyValue = "GLAS00000040")]
-        FinalAppraisal
+        FinalAppraisal,
+        [EnumValueData(Name = "Regular", KeyValue = "Regular")]
+        Regular,
+        [EnumValueData(Name = "Offshore", KeyValue = "Offshore")]
+        Offshore
     }
 }

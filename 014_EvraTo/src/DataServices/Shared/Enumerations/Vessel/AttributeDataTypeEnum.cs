@@ -21,6 +21,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         Boolean,
 
         [EnumValueData(Name = "Date", KeyValue = "GLAS00000221")]
-        Date
+        Date,
+        [EnumValueData(Name = "Cad", KeyValue = "Cad")]
+        Cad
     }
 }

@@ -17,6 +17,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         OperationalManual,
 
         [EnumValueData(Name = "Safety Guards", KeyValue = "SG")]
-        SafetyGuards
+        SafetyGuards,
+        [EnumValueData(Name = "Safety Cards", KeyValue = "SafetyCards")]
+        SafetyCards
     }
 }

@@ -48,5 +48,31 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 
         [EnumValueData(Name = "Ammonia", KeyValue = "GLAS00000435")]
         Ammonia,
+        [EnumValueData(Name = "ATMOSPHERIC DIFFUSER", KeyValue = "ATMOSPHERIC_DIFFUSER")]
+        ATMOSPHERIC_DIFFUSER,
+        [EnumValueData(Name = "AVIATION FUEL", KeyValue = "AVIATION_FUEL")]
+        AVIATION_FUEL,
+        [EnumValueData(Name = "BIO GAS METHANE", KeyValue = "BIO_GAS_METHANE")]
+        BIO_GAS_METHANE,
+        [EnumValueData(Name = "BIODIESEL", KeyValue = "BIODIESEL")]
+        BIODIESEL,
+        [EnumValueData(Name = "BIOETHANOL", KeyValue = "BIOETHANOL")]
+        BIOETHANOL,
+        [EnumValueData(Name = "COAL TAR DERIVED METHANOL", KeyValue = "COAL_TAR_DERIVED_METHANOL")]
+        COAL_TAR_DERIVED_METHANOL,
+        [EnumValueData(Name = "ETHANOL FERMENTATION", KeyValue = "ETHANOL_FERMENTATION")]
+        ETHANOL_FERMENTATION,
+        [EnumValueData(Name = "ETHANOL GASIFICATION", KeyValue = "ETHANOL_GASIFICATION")]
+        ETHANOL_GASIFICATION,
+        [EnumValueData(Name = "ETHANOL HYDROTHERMAL", KeyValue = "ETHANOL_HYDROTHERMAL")]
+        ETHANOL_HYDROTHERMAL,
+        [EnumValueData(Name = "GAS TO LIQUID DIESEL", KeyValue = "GAS_TO_LIQUID_DIESEL")]
+        GAS_TO_LIQUID_DIESEL,
+        [EnumValueData(Name = "ETHANOL", KeyValue = "ETHANOL")]
+        ETHANOL,
+        [EnumValueData(Name = "FW Ballast", KeyValue = "FWBallast")]
+        FWBallast,
+        [EnumValueData(Name = "Water", KeyValue = "Water")]
+        Water
     }
 }

@@ -9,5 +9,7 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
     {
         [EnumValueData(Name = "Belvito", KeyValue = "GLAS00000321")]
         Belvito,
+        [EnumValueData(Name = "Market Place", KeyValue = "MarketPlace")]
+        MarketPlace
     }
 }

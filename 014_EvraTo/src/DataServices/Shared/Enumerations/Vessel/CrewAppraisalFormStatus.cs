@@ -52,7 +52,101 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         AwaitingSignOff,
 
         [EnumValueData(Name = "Sign Off In Progress", KeyValue = "GLAS00000044")]
-        SignOffInProgress
+        SignOffInProgress,
+        [EnumValueData(Name = "Pending Manager Review", KeyValue = "PendingManagerReview")]
+        PendingManagerReview,
+        [EnumValueData(Name = "Submitted", KeyValue = "Submitted")]
+        Submitted,
+        [EnumValueData(Name = "Acknowledged", KeyValue = "Acknowledged")]
+        Acknowledged,
+        [EnumValueData(Name = "Air Mailing", KeyValue = "AirMailing")]
+        AirMailing,
+        [EnumValueData(Name = "Submit", KeyValue = "Submit")]
+        Submit,
+        [EnumValueData(Name = "Approved", KeyValue = "Approved")]
+        Approved,
+        [EnumValueData(Name = "Save As Draft", KeyValue = "SaveAsDraft")]
+        SaveAsDraft,
+        [EnumValueData(Name = "FINALISED", KeyValue = "FINALISED")]
+        FINALISED,
+        [EnumValueData(Name = "Closed", KeyValue = "Closed")]
+        Closed,
+        [EnumValueData(Name = "None", KeyValue = "None")]
+        None,
+        [EnumValueData(Name = "Awaiting Exception", KeyValue = "AwaitingException")]
+        AwaitingException,
+        [EnumValueData(Name = "Marked As Completed", KeyValue = "MarkedAsCompleted")]
+        MarkedAsCompleted,
+        [EnumValueData(Name = "Awaiting Crew Sign", KeyValue = "AwaitingCrewSign")]
+        AwaitingCrewSign,
+        [EnumValueData(Name = "Pending For Appraisee", KeyValue = "PendingForAppraisee")]
+        PendingForAppraisee,
+        [EnumValueData(Name = "Cancel", KeyValue = "Cancel")]
+        Cancel,
+        [EnumValueData(Name = "Requested", KeyValue = "Requested")]
+        Requested,
+        [EnumValueData(Name = "Delete", KeyValue = "Delete")]
+        Delete,
+        [EnumValueData(Name = "In Progress", KeyValue = "InProgress")]
+        InProgress,
+        [EnumValueData(Name = "Offline Proposed", KeyValue = "OfflineProposed")]
+        OfflineProposed,
+        [EnumValueData(Name = "Reopened", KeyValue = "Reopened")]
+        Reopened,
+        [EnumValueData(Name = "Signedoff", KeyValue = "Signedoff")]
+        Signedoff,
+        [EnumValueData(Name = "Signoff In Draft", KeyValue = "SignoffInDraft")]
+        SignoffInDraft,
+        [EnumValueData(Name = "Appraised In Draft", KeyValue = "AppraisedInDraft")]
+        AppraisedInDraft,
+        [EnumValueData(Name = "Approved In Draft", KeyValue = "ApprovedInDraft")]
+        ApprovedInDraft,
+        [EnumValueData(Name = "Approve", KeyValue = "Approve")]
+        Approve,
+        [EnumValueData(Name = "Saved", KeyValue = "Saved")]
+        Saved,
+        [EnumValueData(Name = "Appraise", KeyValue = "Appraise")]
+        Appraise,
+        [EnumValueData(Name = "Submitted For Initiation", KeyValue = "SubmittedForInitiation")]
+        SubmittedForInitiation,
+        [EnumValueData(Name = "Signed By Appraiser", KeyValue = "SignedByAppraiser")]
+        SignedByAppraiser,
+        [EnumValueData(Name = "Pending Crew Confirmation", KeyValue = "PendingCrewConfirmation")]
+        PendingCrewConfirmation,
+        [EnumValueData(Name = "Crew Signed Accepted", KeyValue = "CrewSignedAccepted")]
+        CrewSignedAccepted,
+        [EnumValueData(Name = "Crew Signed Not Accepted", KeyValue = "CrewSignedNotAccepted")]
+        CrewSignedNotAccepted,
+        [EnumValueData(Name = "Crew Confirmed", KeyValue = "CrewConfirmed")]
+        CrewConfirmed,
+        [EnumValueData(Name = "Returned With Comments", KeyValue = "ReturnedWithComments")]
+        ReturnedWithComments,
+        [EnumValueData(Name = "Open", KeyValue = "Open")]
+        Open,
+        [EnumValueData(Name = "Pending Sign Off", KeyValue = "PendingSignOff")]
+        PendingSignOff,
+        [EnumValueData(Name = "Crew Sign Later", KeyValue = "CrewSignLater")]
+        CrewSignLater,
+        [EnumValueData(Name = "Crew Rejected", KeyValue = "CrewRejected")]
+        CrewRejected,
+        [EnumValueData(Name = "Withdrawn", KeyValue = "Withdrawn")]
+        Withdrawn,
+        [EnumValueData(Name = "Data Migration", KeyValue = "DataMigration")]
+        DataMigration,
+        [EnumValueData(Name = "Pending Approval", KeyValue = "PendingApproval")]
+        PendingApproval,
+        [EnumValueData(Name = "Sign Off Rejected", KeyValue = "SignOffRejected")]
+        SignOffRejected,
+        [EnumValueData(Name = "Queued", KeyValue = "Queued")]
+        Queued,
+        [EnumValueData(Name = "Complete", KeyValue = "Complete")]
+        Complete,
+        [EnumValueData(Name = "Pending Final Approval", KeyValue = "PendingFinalApproval")]
+        PendingFinalApproval,
+        [EnumValueData(Name = "Overdue", KeyValue = "Overdue")]
+        Overdue,
+        [EnumValueData(Name = "Not Available", KeyValue = "NotAvailable")]
+        NotAvailable
 
     }
 }

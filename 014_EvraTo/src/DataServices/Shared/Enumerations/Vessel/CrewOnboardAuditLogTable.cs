@@ -17,6 +17,16 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         Performance,
 
         [EnumValueData(Name = "CrewTeamStructure", KeyValue = "GLAS00000097")]
-        CrewTeamStructure
+        CrewTeamStructure,
+        [EnumValueData(Name = "OB Accounting Header", KeyValue = "OBAccountingHeader")]
+        OBAccountingHeader,
+        [EnumValueData(Name = "Crew On Board Account Header", KeyValue = "CrewOnBoardAccountHeader")]
+        CrewOnBoardAccountHeader,
+        [EnumValueData(Name = "Crew Team Detail", KeyValue = "CrewTeamDetail")]
+        CrewTeamDetail,
+        [EnumValueData(Name = "App Raisal", KeyValue = "AppRaisal")]
+        AppRaisal,
+        [EnumValueData(Name = "VESSEL CREW ONBOARD AUDIT LOG", KeyValue = "VESSEL_CREW_ONBOARD_AUDIT_LOG")]
+        VESSEL_CREW_ONBOARD_AUDIT_LOG
     }
 }

@@ -18,5 +18,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 
         [EnumValueData(Name = "Seaman Registration ID", KeyValue = "GLAS00000093")]
         SeamanRegistrationId,
+        [EnumValueData(Name = "SIN", KeyValue = "SIN")]
+        SIN,
+        [EnumValueData(Name = "Other Doc1", KeyValue = "OtherDoc1")]
+        OtherDoc1
     }
 }

@@ -14,6 +14,14 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         Approved,
         
         [EnumValueData(Name = "Not Required", KeyValue = "GLAS00000062")]
-        NotRequired
+        NotRequired,
+        [EnumValueData(Name = "Accepted", KeyValue = "Accepted")]
+        Accepted,
+        [EnumValueData(Name = "Co C Raised", KeyValue = "CoCRaised")]
+        CoCRaised,
+        [EnumValueData(Name = "AWAITING RM", KeyValue = "AWAITING_RM")]
+        AWAITING_RM,
+        [EnumValueData(Name = "Pending Approval", KeyValue = "PendingApproval")]
+        PendingApproval
     }
 }

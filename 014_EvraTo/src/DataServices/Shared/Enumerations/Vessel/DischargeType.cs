@@ -153,5 +153,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         BallastWaterInternalCirculationForTreatmentOrIntankTreatment,
         [EnumValueData(Name = "Service And Inoperabilities Of The Ballast Water Management System", KeyValue = "54")]
         ServiceAndInoperabilitiesOfTheBallastWaterManagementSystem,
+        [EnumValueData(Name = "Bunkering", KeyValue = "53")]
+        Bunkering,
+        [EnumValueData(Name = "De Bunkering", KeyValue = "54")]
+        DeBunkering
     }
 }

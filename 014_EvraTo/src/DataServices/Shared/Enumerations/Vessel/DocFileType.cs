@@ -10,5 +10,7 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// </summary>
         [EnumValueData(Name = "message/rfc822", KeyValue = ".eml")]
         Eml,
+        [EnumValueData(Name = "Dwg", KeyValue = "Dwg")]
+        Dwg
     }
 }

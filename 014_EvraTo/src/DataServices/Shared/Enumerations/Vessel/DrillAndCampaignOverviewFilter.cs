@@ -8,6 +8,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// The only member, so its value is 0 by default.
         /// </summary>
         [EnumValueData(Name = "Drill And Campaign Due In Days Filter", KeyValue = "GLAS00000147")]
-        DrillAndCampaignDueInDays
+        DrillAndCampaignDueInDays,
+        [EnumValueData(Name = "None", KeyValue = "None")]
+        None
     }
 }

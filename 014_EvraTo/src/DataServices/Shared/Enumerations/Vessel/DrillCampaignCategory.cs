@@ -21,7 +21,23 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         Tests = 2,
 
         [EnumValueData(Name = "Training", KeyValue = "GLAS00000032")]
-        Training = 3
+        Training = 3,
+        [EnumValueData(Name = "Activities", KeyValue = "Activities")]
+        Activities = 4,
+        [EnumValueData(Name = "DRILLS", KeyValue = "DRILLS")]
+        DRILLS = 5,
+        [EnumValueData(Name = "TEST", KeyValue = "TEST")]
+        TEST = 6,
+        [EnumValueData(Name = "Test", KeyValue = "Test")]
+        Test = 7,
+        [EnumValueData(Name = "Practical Drill", KeyValue = "PracticalDrill")]
+        PracticalDrill = 8,
+        [EnumValueData(Name = "Emergency", KeyValue = "Emergency")]
+        Emergency = 9,
+        [EnumValueData(Name = "Vessel Campaign", KeyValue = "VesselCampaign")]
+        VesselCampaign = 10,
+        [EnumValueData(Name = "Campaigns", KeyValue = "Campaigns")]
+        Campaigns = 11
 
     }
 }

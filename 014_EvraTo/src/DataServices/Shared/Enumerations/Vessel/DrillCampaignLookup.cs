@@ -28,6 +28,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         TestResult = 5,
 
         [EnumValueData(Name = "ScheduleBasedOn", KeyValue = "ScheduleBasedOn")]
-        ScheduleBasedOn = 6
+        ScheduleBasedOn = 6,
+        [EnumValueData(Name = "LCK016", KeyValue = "LCK016")]
+        LCK016 = 7,
+        [EnumValueData(Name = "Unit", KeyValue = "Unit")]
+        Unit = 8
     }
 }

@@ -19,6 +19,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 
         [EnumValueData(Name = "Reject", KeyValue = "GLAS00000007")]
         Reject = 2,
+        [EnumValueData(Name = "No Status", KeyValue = "NoStatus")]
+        NoStatus = 3
 
 
     }

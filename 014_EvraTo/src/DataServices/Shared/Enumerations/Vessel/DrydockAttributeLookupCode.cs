@@ -8,6 +8,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// Name and KeyValue are both the lookup code itself.
         /// </summary>
         [EnumValueData(Name = "VarianceAssignedTo", KeyValue = "VarianceAssignedTo")]
-        VarianceAssignedTo = 0
+        VarianceAssignedTo = 0,
+        [EnumValueData(Name = "Assigned To", KeyValue = "AssignedTo")]
+        AssignedTo = 1
     }
 }

@@ -33,7 +33,43 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         MailAndComms,
 
         [EnumValueData(Name = "Slopchest Commission", KeyValue = "VGRP00000027")]
-        SlopchestCommission
+        SlopchestCommission,
+        [EnumValueData(Name = "Advance Added", KeyValue = "AdvanceAdded")]
+        AdvanceAdded,
+        [EnumValueData(Name = "Sales To Crew Added", KeyValue = "SalesToCrewAdded")]
+        SalesToCrewAdded,
+        [EnumValueData(Name = "Earnings Advance Cash", KeyValue = "Earnings_AdvanceCash")]
+        Earnings_AdvanceCash,
+        [EnumValueData(Name = "Deduction Advance Cash", KeyValue = "Deduction_AdvanceCash")]
+        Deduction_AdvanceCash,
+        [EnumValueData(Name = "Slopchest", KeyValue = "Slopchest")]
+        Slopchest,
+        [EnumValueData(Name = "Slopchest Sold To Crew", KeyValue = "SlopchestSoldToCrew")]
+        SlopchestSoldToCrew,
+        [EnumValueData(Name = "CRW FXDALLOTMENT", KeyValue = "CRW_FXDALLOTMENT")]
+        CRW_FXDALLOTMENT,
+        [EnumValueData(Name = "CRW EXTRAALLOTMENT", KeyValue = "CRW_EXTRAALLOTMENT")]
+        CRW_EXTRAALLOTMENT,
+        [EnumValueData(Name = "CRW ADVPAYINRES", KeyValue = "CRW_ADVPAYINRES")]
+        CRW_ADVPAYINRES,
+        [EnumValueData(Name = "CRW ADVPAYOUTRES", KeyValue = "CRW_ADVPAYOUTRES")]
+        CRW_ADVPAYOUTRES,
+        [EnumValueData(Name = "Earning", KeyValue = "Earning")]
+        Earning,
+        [EnumValueData(Name = "Earnings", KeyValue = "Earnings")]
+        Earnings,
+        [EnumValueData(Name = "Deductions", KeyValue = "Deductions")]
+        Deductions,
+        [EnumValueData(Name = "Other Transfer", KeyValue = "OtherTransfer")]
+        OtherTransfer,
+        [EnumValueData(Name = "Transfer Welfare", KeyValue = "TransferWelfare")]
+        TransferWelfare,
+        [EnumValueData(Name = "Prepaid", KeyValue = "Prepaid")]
+        Prepaid,
+        [EnumValueData(Name = "Accrued", KeyValue = "Accrued")]
+        Accrued,
+        [EnumValueData(Name = "Income Tax", KeyValue = "IncomeTax")]
+        IncomeTax
     }
 
     /// <summary>

@@ -85,7 +85,37 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 		[EnumValueData(Name = "Office", KeyValue = "GLAS00000186")]
 		Office,
 		[EnumValueData(Name = "ThirdParty", KeyValue = "GLAS00000204")]
-		ThirdParty
+		ThirdParty,
+		[EnumValueData(Name = "Moc Manager", KeyValue = "MocManager")]
+		MocManager,
+		[EnumValueData(Name = "Internal Stakeholder", KeyValue = "InternalStakeholder")]
+		InternalStakeholder,
+		[EnumValueData(Name = "External Stakeholder", KeyValue = "ExternalStakeholder")]
+		ExternalStakeholder,
+		[EnumValueData(Name = "Stakeholder", KeyValue = "Stakeholder")]
+		Stakeholder,
+		[EnumValueData(Name = "Additional Approver", KeyValue = "AdditionalApprover")]
+		AdditionalApprover,
+		[EnumValueData(Name = "INTERNAL", KeyValue = "INTERNAL")]
+		INTERNAL,
+		[EnumValueData(Name = "EXTERNAL", KeyValue = "EXTERNAL")]
+		EXTERNAL,
+		[EnumValueData(Name = "Office Approval", KeyValue = "OfficeApproval")]
+		OfficeApproval,
+		[EnumValueData(Name = "Vessel Approval", KeyValue = "VesselApproval")]
+		VesselApproval,
+		[EnumValueData(Name = "Final Approval", KeyValue = "FinalApproval")]
+		FinalApproval,
+		[EnumValueData(Name = "External", KeyValue = "External")]
+		External,
+		[EnumValueData(Name = "Internal", KeyValue = "Internal")]
+		Internal,
+		[EnumValueData(Name = "STAKEHOLDER", KeyValue = "STAKEHOLDER")]
+		STAKEHOLDER,
+		[EnumValueData(Name = "APPROVER", KeyValue = "APPROVER")]
+		APPROVER,
+		[EnumValueData(Name = "MOC Office Stakeholder", KeyValue = "MOCOfficeStakeholder")]
+		MOCOfficeStakeholder
 	}
 
 	public enum MOCAttribute
@@ -95,7 +125,23 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 		[EnumValueData(Name = "Task Breakdown Comment", KeyValue = "GLAS00000062")]
 		TaskBreakdownComment,
 		[EnumValueData(Name = "Approval Required", KeyValue = "GLAS00000090")]
-		ApprovalRequired
+		ApprovalRequired,
+		[EnumValueData(Name = "MOC Affected Areas", KeyValue = "MOC_AffectedAreas")]
+		MOC_AffectedAreas,
+		[EnumValueData(Name = "MOC Approved Required", KeyValue = "MOC_ApprovedRequired")]
+		MOC_ApprovedRequired,
+		[EnumValueData(Name = "Affected Areas", KeyValue = "AffectedAreas")]
+		AffectedAreas,
+		[EnumValueData(Name = "Third Party High Risk", KeyValue = "ThirdPartyHighRisk")]
+		ThirdPartyHighRisk,
+		[EnumValueData(Name = "AFFECTED AREA", KeyValue = "AFFECTED_AREA")]
+		AFFECTED_AREA,
+		[EnumValueData(Name = "APPROVAL REQUIRED", KeyValue = "APPROVAL_REQUIRED")]
+		APPROVAL_REQUIRED,
+		[EnumValueData(Name = "MOC AFFECTED AREAS", KeyValue = "MOC_AFFECTED_AREAS")]
+		MOC_AFFECTED_AREAS,
+		[EnumValueData(Name = "MOC CHANGE REQUIREMENTS", KeyValue = "MOC_CHANGE_REQUIREMENTS")]
+		MOC_CHANGE_REQUIREMENTS
 	}
 
 	/// <summary>
@@ -149,7 +195,111 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 		[EnumValueData(Name = "EscalationUserDepartment", KeyValue = "EscalationUserDepartment")]
 		EscalationUserDepartment,
 		[EnumValueData(Name = "ApproverType", KeyValue = "ApproverType")]
-		ApproverType
+		ApproverType,
+		[EnumValueData(Name = "Task Template Rank Types", KeyValue = "TaskTemplateRankTypes")]
+		TaskTemplateRankTypes,
+		[EnumValueData(Name = "Task Template Permit Types", KeyValue = "TaskTemplatePermitTypes")]
+		TaskTemplatePermitTypes,
+		[EnumValueData(Name = "Approval Group", KeyValue = "ApprovalGroup")]
+		ApprovalGroup,
+		[EnumValueData(Name = "MOC Affected Areas", KeyValue = "MOC_AffectedAreas")]
+		MOC_AffectedAreas,
+		[EnumValueData(Name = "MOC Temporary Permanent", KeyValue = "MOC_Temporary_Permanent")]
+		MOC_Temporary_Permanent,
+		[EnumValueData(Name = "MOC Approved Required", KeyValue = "MOC_ApprovedRequired")]
+		MOC_ApprovedRequired,
+		[EnumValueData(Name = "Permit Type List", KeyValue = "PermitTypeList")]
+		PermitTypeList,
+		[EnumValueData(Name = "Impact", KeyValue = "Impact")]
+		Impact,
+		[EnumValueData(Name = "Site Type", KeyValue = "SiteType")]
+		SiteType,
+		[EnumValueData(Name = "Priority", KeyValue = "Priority")]
+		Priority,
+		[EnumValueData(Name = "Management Of Change Staff Type", KeyValue = "ManagementOfChangeStaffType")]
+		ManagementOfChangeStaffType,
+		[EnumValueData(Name = "Document Type", KeyValue = "DocumentType")]
+		DocumentType,
+		[EnumValueData(Name = "Affected Areas", KeyValue = "AffectedAreas")]
+		AffectedAreas,
+		[EnumValueData(Name = "Type", KeyValue = "Type")]
+		Type,
+		[EnumValueData(Name = "Off Hire Period Type", KeyValue = "OffHirePeriodType")]
+		OffHirePeriodType,
+		[EnumValueData(Name = "Impact Type", KeyValue = "ImpactType")]
+		ImpactType,
+		[EnumValueData(Name = "Priority Type", KeyValue = "PriorityType")]
+		PriorityType,
+		[EnumValueData(Name = "Permit Needed No Type", KeyValue = "PermitNeededNoType")]
+		PermitNeededNoType,
+		[EnumValueData(Name = "MOC AFFECTED AREAS", KeyValue = "MOC_AFFECTED_AREAS")]
+		MOC_AFFECTED_AREAS,
+		[EnumValueData(Name = "MOC TYPE", KeyValue = "MOC_TYPE")]
+		MOC_TYPE,
+		[EnumValueData(Name = "RISK LEVEL", KeyValue = "RISK_LEVEL")]
+		RISK_LEVEL,
+		[EnumValueData(Name = "REASON FOR CHANGE", KeyValue = "REASON_FOR_CHANGE")]
+		REASON_FOR_CHANGE,
+		[EnumValueData(Name = "IMPACT OPERATION", KeyValue = "IMPACT_OPERATION")]
+		IMPACT_OPERATION,
+		[EnumValueData(Name = "IMPACT MAINTENANCE", KeyValue = "IMPACT_MAINTENANCE")]
+		IMPACT_MAINTENANCE,
+		[EnumValueData(Name = "IMPACT ENVIRONMENT", KeyValue = "IMPACT_ENVIRONMENT")]
+		IMPACT_ENVIRONMENT,
+		[EnumValueData(Name = "AFFECTED AREA", KeyValue = "AFFECTED_AREA")]
+		AFFECTED_AREA,
+		[EnumValueData(Name = "APPROVAL REQUIRED", KeyValue = "APPROVAL_REQUIRED")]
+		APPROVAL_REQUIRED,
+		[EnumValueData(Name = "Close", KeyValue = "Close")]
+		Close,
+		[EnumValueData(Name = "Change", KeyValue = "Change")]
+		Change,
+		[EnumValueData(Name = "Close Check List", KeyValue = "CloseCheckList")]
+		CloseCheckList,
+		[EnumValueData(Name = "Completed By", KeyValue = "CompletedBy")]
+		CompletedBy,
+		[EnumValueData(Name = "MOC Task Checklist Types", KeyValue = "MOCTaskChecklistTypes")]
+		MOCTaskChecklistTypes,
+		[EnumValueData(Name = "Department", KeyValue = "Department")]
+		Department,
+		[EnumValueData(Name = "Implementation Check List", KeyValue = "ImplementationCheckList")]
+		ImplementationCheckList,
+		[EnumValueData(Name = "Office Moc Type", KeyValue = "OfficeMocType")]
+		OfficeMocType,
+		[EnumValueData(Name = "Office Moc Approval Required", KeyValue = "OfficeMocApprovalRequired")]
+		OfficeMocApprovalRequired,
+		[EnumValueData(Name = "Office Moc Checklist", KeyValue = "OfficeMocChecklist")]
+		OfficeMocChecklist,
+		[EnumValueData(Name = "MOC AREAS", KeyValue = "MOC_AREAS")]
+		MOC_AREAS,
+		[EnumValueData(Name = "MOC MANAGEMENT TYPE", KeyValue = "MOC_MANAGEMENT_TYPE")]
+		MOC_MANAGEMENT_TYPE,
+		[EnumValueData(Name = "MOC REQUIREMENTS", KeyValue = "MOC_REQUIREMENTS")]
+		MOC_REQUIREMENTS,
+		[EnumValueData(Name = "MO OFF HIRE PERIOD", KeyValue = "MO_OFF_HIRE_PERIOD")]
+		MO_OFF_HIRE_PERIOD,
+		[EnumValueData(Name = "MO IMPACT", KeyValue = "MO_IMPACT")]
+		MO_IMPACT,
+		[EnumValueData(Name = "MO SITE TYPE", KeyValue = "MO_SITE_TYPE")]
+		MO_SITE_TYPE,
+		[EnumValueData(Name = "MO PRIORITY", KeyValue = "MO_PRIORITY")]
+		MO_PRIORITY,
+		[EnumValueData(Name = "Office Moc Ra Permit", KeyValue = "OfficeMocRaPermit")]
+		OfficeMocRaPermit,
+		[EnumValueData(Name = "COM", KeyValue = "COM")]
+		COM,
+		[EnumValueData(Name = "OTY", KeyValue = "OTY")]
+		OTY,
+		[EnumValueData(Name = "CTY", KeyValue = "CTY")]
+		CTY,
+		[EnumValueData(Name = "Office Task Status", KeyValue = "OfficeTaskStatus")]
+		OfficeTaskStatus,
+		[EnumValueData(Name = "Escalation Department", KeyValue = "EscalationDepartment")]
+		EscalationDepartment,
+		[EnumValueData(Name = "MOC CHECK LIST APPROVAL", KeyValue = "MOC_CHECK_LIST_APPROVAL")]
+		MOC_CHECK_LIST_APPROVAL,
+		[EnumValueData(Name = "Office Moc Level2 Items", KeyValue = "OfficeMocLevel2Items")]
+		OfficeMocLevel2Items
 	}
 
 	public enum MOCAuditEventType
@@ -175,7 +325,21 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 		[EnumValueData(Name = "Office", KeyValue = "GLAS00000057")]
 		Office,
 		[EnumValueData(Name = "Third Party", KeyValue = "GLAS00000058")]
-		ThirdParty
+		ThirdParty,
+		[EnumValueData(Name = "Shipstaff", KeyValue = "Shipstaff")]
+		Shipstaff,
+		[EnumValueData(Name = "Internal", KeyValue = "Internal")]
+		Internal,
+		[EnumValueData(Name = "Crew", KeyValue = "Crew")]
+		Crew,
+		[EnumValueData(Name = "Internal Staff", KeyValue = "InternalStaff")]
+		InternalStaff,
+		[EnumValueData(Name = "Onboard Crew", KeyValue = "OnboardCrew")]
+		OnboardCrew,
+		[EnumValueData(Name = "Office Staff", KeyValue = "OfficeStaff")]
+		OfficeStaff,
+		[EnumValueData(Name = "Office Resource", KeyValue = "OfficeResource")]
+		OfficeResource
 	}
 
 	/// <summary>
@@ -214,6 +378,18 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 		[EnumValueData(Name = "Cancelled", KeyValue = "Cancelled")]
 		[MOCStatus(MOCStatus.NotApprovedMOCCancelled)]
 		Cancelled,
+		[EnumValueData(Name = "OPEN", KeyValue = "OPEN")]
+		OPEN,
+		[EnumValueData(Name = "CLOSED", KeyValue = "CLOSED")]
+		CLOSED,
+		[EnumValueData(Name = "REJECTED", KeyValue = "REJECTED")]
+		REJECTED,
+		[EnumValueData(Name = "CLOSE", KeyValue = "CLOSE")]
+		CLOSE,
+		[EnumValueData(Name = "REJECT", KeyValue = "REJECT")]
+		REJECT,
+		[EnumValueData(Name = "Ongoing", KeyValue = "Ongoing")]
+		Ongoing
 	}
 
 	public enum MOCType
@@ -221,13 +397,21 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 		[EnumValueData(Name = "Permanent", KeyValue = "GLAS00000059")]
 		Permanent,
 		[EnumValueData(Name = "Temporary", KeyValue = "GLAS00000060")]
-		Temporary
+		Temporary,
+		[EnumValueData(Name = "PMS", KeyValue = "PMS")]
+		PMS,
+		[EnumValueData(Name = "PERIODIC", KeyValue = "PERIODIC")]
+		PERIODIC,
+		[EnumValueData(Name = "TEMPORARY", KeyValue = "TEMPORARY")]
+		TEMPORARY
 	}
 
 	public enum MaintainerRiskAssessmentSource
 	{
 		[EnumValueData(Name = "JSA Library", KeyValue = "GLAS00000579")]
-		JSALibrary
+		JSALibrary,
+		[EnumValueData(Name = "Group", KeyValue = "Group")]
+		Group
 	}
 
 	public enum MaintenanceIntervalType
@@ -247,7 +431,13 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 		[EnumValueData(Name = "Ships Work Order", KeyValue = "ShipsWorkOrder")]
 		ShipsWorkOrder,
 		[EnumValueData(Name = "Hotel Maintenance Manager", KeyValue = "HotelMaintenanceManager")]
-		HotelMaintenanceManager
+		HotelMaintenanceManager,
+		[EnumValueData(Name = "None", KeyValue = "None")]
+		None,
+		[EnumValueData(Name = "Planned", KeyValue = "Planned")]
+		Planned,
+		[EnumValueData(Name = "Planned Maintenance", KeyValue = "PlannedMaintenance")]
+		PlannedMaintenance
 	}
 
 	public enum MakerRelationType
@@ -259,7 +449,17 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 		[EnumValueData(Name = "Maker Model Link", KeyValue = "SYST00000165")]
 		Model,
 		[EnumValueData(Name = "Maker Designer Link", KeyValue = "SYST00000166")]
-		Designer
+		Designer,
+		[EnumValueData(Name = "Maker Model To Designer", KeyValue = "MakerModelToDesigner")]
+		MakerModelToDesigner,
+		[EnumValueData(Name = "Primary", KeyValue = "Primary")]
+		Primary,
+		[EnumValueData(Name = "Maker Model", KeyValue = "MakerModel")]
+		MakerModel,
+		[EnumValueData(Name = "Maker Designer", KeyValue = "MakerDesigner")]
+		MakerDesigner,
+		[EnumValueData(Name = "PMS", KeyValue = "PMS")]
+		PMS
 	}
 
 	public enum ManagementInvoiceType
@@ -344,7 +544,17 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         [EnumValueData(Name = "Inspection Template", KeyValue = "MRAA00000196")]
         InspectionTemplate,
         [EnumValueData(Name = "Port and Country Alert Maintainer", KeyValue = "MRAA00000202")]
-        PortAndCountryAlertMaintainer
+        PortAndCountryAlertMaintainer,
+        [EnumValueData(Name = "Alert Details", KeyValue = "AlertDetails")]
+        AlertDetails,
+        [EnumValueData(Name = "INSPECTION", KeyValue = "INSPECTION")]
+        INSPECTION,
+        [EnumValueData(Name = "Marine Inspection Types", KeyValue = "MarineInspectionTypes")]
+        MarineInspectionTypes,
+        [EnumValueData(Name = "YRD", KeyValue = "YRD")]
+        YRD,
+        [EnumValueData(Name = "Workflow", KeyValue = "Workflow")]
+        Workflow
     }
 
 	public enum MarineQuestionAnswerSource
@@ -360,7 +570,15 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 		[EnumValueData(Name = "JSALibraryVesselTypeMapping", KeyValue = "GLAS00000576")]
 		JSALibraryVesselTypeMapping,
 		[EnumValueData(Name = "ChecklistMaintainerVesselTypeMapping", KeyValue = "MRAA00000098")]
-		ChecklistMaintainerVesselTypeMapping
+		ChecklistMaintainerVesselTypeMapping,
+		[EnumValueData(Name = "Question", KeyValue = "Question")]
+		Question,
+		[EnumValueData(Name = "EP Maintainer", KeyValue = "EPMaintainer")]
+		EPMaintainer,
+		[EnumValueData(Name = "Is Associated", KeyValue = "IsAssociated")]
+		IsAssociated,
+		[EnumValueData(Name = "Job Library", KeyValue = "JobLibrary")]
+		JobLibrary
 	}
 
 	public enum MarketPlaceTextEnum
@@ -393,7 +611,21 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 		[EnumValueData(Name = "MarketPlacePortSelectionMandatoryMessage", KeyValue = "GLAS00000523")]
 		MarketPlacePortSelectionMandatoryMessage,
 		[EnumValueData(Name = "MarketPlaceSupplierAvailableOnSelectedPortText", KeyValue = "GLAS00000574")]
-		MarketPlaceSupplierAvailableOnSelectedPortText
+		MarketPlaceSupplierAvailableOnSelectedPortText,
+		[EnumValueData(Name = "Catalogue From Belvito Tag", KeyValue = "CatalogueFromBelvitoTag")]
+		CatalogueFromBelvitoTag,
+		[EnumValueData(Name = "Catalogue From Belvito Note", KeyValue = "CatalogueFromBelvitoNote")]
+		CatalogueFromBelvitoNote,
+		[EnumValueData(Name = "Enable", KeyValue = "Enable")]
+		Enable,
+		[EnumValueData(Name = "Activated", KeyValue = "Activated")]
+		Activated,
+		[EnumValueData(Name = "Mapped Text", KeyValue = "MappedText")]
+		MappedText,
+		[EnumValueData(Name = "PURCHASING MODULE COMPONENT SELECT AVLBLE MARKET PLACE", KeyValue = "PURCHASING_MODULE_COMPONENT_SELECT_AVLBLE_MARKET_PLACE")]
+		PURCHASING_MODULE_COMPONENT_SELECT_AVLBLE_MARKET_PLACE,
+		[EnumValueData(Name = "PURCHASING MODULE COMPONENT SELECT ACTIVATED MARKET PLACE", KeyValue = "PURCHASING_MODULE_COMPONENT_SELECT_ACTIVATED_MARKET_PLACE")]
+		PURCHASING_MODULE_COMPONENT_SELECT_ACTIVATED_MARKET_PLACE
 	}
 
 	public enum MeasurementUnitType
@@ -457,7 +689,19 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 		[EnumValueData(Name = "Approved", KeyValue = "GLAS00000112")]
 		Approved,
 		[EnumValueData(Name = "Rejected", KeyValue = "GLAS00000113")]
-		Rejected
+		Rejected,
+		[EnumValueData(Name = "Concluding", KeyValue = "Concluding")]
+		Concluding,
+		[EnumValueData(Name = "Open", KeyValue = "Open")]
+		Open,
+		[EnumValueData(Name = "Escalation Rejected", KeyValue = "EscalationRejected")]
+		EscalationRejected,
+		[EnumValueData(Name = "Escalation Approved", KeyValue = "EscalationApproved")]
+		EscalationApproved,
+		[EnumValueData(Name = "Pending Review", KeyValue = "PendingReview")]
+		PendingReview,
+		[EnumValueData(Name = "Closed", KeyValue = "Closed")]
+		Closed
 	}
 
 	public enum MocEscalationTaskStatus
@@ -467,7 +711,11 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 		[EnumValueData(Name = "Approved", KeyValue = "GLAS00000118")]
 		Approved,
 		[EnumValueData(Name = "Rejected", KeyValue = "GLAS00000119")]
-		Rejected
+		Rejected,
+		[EnumValueData(Name = "Rework", KeyValue = "Rework")]
+		Rework,
+		[EnumValueData(Name = "Closed", KeyValue = "Closed")]
+		Closed
 	}
 
 	public enum MocTaskAttribute
@@ -508,7 +756,59 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 		[EnumValueData(Name = "Closed", KeyValue = "GLAS00000035")]
 		Closed,
 		[EnumValueData(Name = "Submitted to Office", KeyValue = "GLAS00000055")]
-		SubmittedtoOffice
+		SubmittedtoOffice,
+		[EnumValueData(Name = "Pending Final Approval", KeyValue = "PendingFinalApproval")]
+		PendingFinalApproval,
+		[EnumValueData(Name = "Pending", KeyValue = "Pending")]
+		Pending,
+		[EnumValueData(Name = "Under Review", KeyValue = "UnderReview")]
+		UnderReview,
+		[EnumValueData(Name = "Returned", KeyValue = "Returned")]
+		Returned,
+		[EnumValueData(Name = "Generated", KeyValue = "Generated")]
+		Generated,
+		[EnumValueData(Name = "In Progress", KeyValue = "InProgress")]
+		InProgress,
+		[EnumValueData(Name = "Not Allotment", KeyValue = "NotAllotment")]
+		NotAllotment,
+		[EnumValueData(Name = "On Hold", KeyValue = "OnHold")]
+		OnHold,
+		[EnumValueData(Name = "Submitted", KeyValue = "Submitted")]
+		Submitted,
+		[EnumValueData(Name = "Account Opening Balance", KeyValue = "AccountOpeningBalance")]
+		AccountOpeningBalance,
+		[EnumValueData(Name = "Account Closed", KeyValue = "AccountClosed")]
+		AccountClosed,
+		[EnumValueData(Name = "Current", KeyValue = "Current")]
+		Current,
+		[EnumValueData(Name = "Draft", KeyValue = "Draft")]
+		Draft,
+		[EnumValueData(Name = "Locked", KeyValue = "Locked")]
+		Locked,
+		[EnumValueData(Name = "Not Applicable", KeyValue = "NotApplicable")]
+		NotApplicable,
+		[EnumValueData(Name = "None", KeyValue = "None")]
+		None,
+		[EnumValueData(Name = "ACCOUNT SETUP COMPLETED", KeyValue = "ACCOUNT_SETUP_COMPLETED")]
+		ACCOUNT_SETUP_COMPLETED,
+		[EnumValueData(Name = "ACCOUNT SETUP NOT DONE", KeyValue = "ACCOUNT_SETUP_NOT_DONE")]
+		ACCOUNT_SETUP_NOT_DONE,
+		[EnumValueData(Name = "Paid", KeyValue = "Paid")]
+		Paid,
+		[EnumValueData(Name = "Active", KeyValue = "Active")]
+		Active,
+		[EnumValueData(Name = "Transferred", KeyValue = "Transferred")]
+		Transferred,
+		[EnumValueData(Name = "History", KeyValue = "History")]
+		History,
+		[EnumValueData(Name = "Historic", KeyValue = "Historic")]
+		Historic,
+		[EnumValueData(Name = "Error", KeyValue = "Error")]
+		Error,
+		[EnumValueData(Name = "BLANK", KeyValue = "BLANK")]
+		BLANK,
+		[EnumValueData(Name = "Not Signed", KeyValue = "NotSigned")]
+		NotSigned
 	}
     /// <summary>
     /// Several codes here repeat keys from other enums. 001 is also MOCAuditEventType.StatusUpdate,
@@ -537,6 +837,138 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 		[EnumValueData(Name = "Payment Card Account", KeyValue = "GLAS00000107")]
 		PaymentCardAccount,
 		[EnumValueData(Name = "Communications Account", KeyValue = "GLAS00000112")]
-		CommunicationsAccount
+		CommunicationsAccount,
+		[EnumValueData(Name = "Cash", KeyValue = "Cash")]
+		Cash,
+		[EnumValueData(Name = "Budget", KeyValue = "Budget")]
+		Budget,
+		[EnumValueData(Name = "Sales To Crew", KeyValue = "SalesToCrew")]
+		SalesToCrew,
+		[EnumValueData(Name = "Crew Cash Advance", KeyValue = "CrewCashAdvance")]
+		CrewCashAdvance,
+		[EnumValueData(Name = "Sales Transaction", KeyValue = "SalesTransaction")]
+		SalesTransaction,
+		[EnumValueData(Name = "Cash Advance", KeyValue = "CashAdvance")]
+		CashAdvance,
+		[EnumValueData(Name = "OB Earning", KeyValue = "OB_Earning")]
+		OB_Earning,
+		[EnumValueData(Name = "OB Deduction", KeyValue = "OB_Deduction")]
+		OB_Deduction,
+		[EnumValueData(Name = "OB Cash Account", KeyValue = "OB_CashAccount")]
+		OB_CashAccount,
+		[EnumValueData(Name = "Own Account", KeyValue = "OwnAccount")]
+		OwnAccount,
+		[EnumValueData(Name = "Allotment", KeyValue = "Allotment")]
+		Allotment,
+		[EnumValueData(Name = "Expense", KeyValue = "Expense")]
+		Expense,
+		[EnumValueData(Name = "POC", KeyValue = "POC")]
+		POC,
+		[EnumValueData(Name = "Welfare", KeyValue = "Welfare")]
+		Welfare,
+		[EnumValueData(Name = "Earning Deduction", KeyValue = "Earning_Deduction")]
+		Earning_Deduction,
+		[EnumValueData(Name = "CA Detailed Summary", KeyValue = "CA_Detailed_Summary")]
+		CA_Detailed_Summary,
+		[EnumValueData(Name = "Credit Card", KeyValue = "CreditCard")]
+		CreditCard,
+		[EnumValueData(Name = "Transaction Cash Advances", KeyValue = "TransactionCashAdvances")]
+		TransactionCashAdvances,
+		[EnumValueData(Name = "Opening Balance Cash", KeyValue = "OpeningBalanceCash")]
+		OpeningBalanceCash,
+		[EnumValueData(Name = "Task Pay", KeyValue = "TaskPay")]
+		TaskPay,
+		[EnumValueData(Name = "Vessel Expenses", KeyValue = "VesselExpenses")]
+		VesselExpenses,
+		[EnumValueData(Name = "Vessel", KeyValue = "Vessel")]
+		Vessel,
+		[EnumValueData(Name = "Crews", KeyValue = "Crews")]
+		Crews,
+		[EnumValueData(Name = "Crew", KeyValue = "Crew")]
+		Crew,
+		[EnumValueData(Name = "PETTYCASH", KeyValue = "PETTYCASH")]
+		PETTYCASH,
+		[EnumValueData(Name = "COMMUNICATION", KeyValue = "COMMUNICATION")]
+		COMMUNICATION,
+		[EnumValueData(Name = "MESS", KeyValue = "MESS")]
+		MESS,
+		[EnumValueData(Name = "WELFARE", KeyValue = "WELFARE")]
+		WELFARE,
+		[EnumValueData(Name = "SLOPCHEST", KeyValue = "SLOPCHEST")]
+		SLOPCHEST,
+		[EnumValueData(Name = "Slop Chest", KeyValue = "SlopChest")]
+		SlopChest,
+		[EnumValueData(Name = "Hospital Funds", KeyValue = "HospitalFunds")]
+		HospitalFunds,
+		[EnumValueData(Name = "Business Funds", KeyValue = "BusinessFunds")]
+		BusinessFunds,
+		[EnumValueData(Name = "Slopchest", KeyValue = "Slopchest")]
+		Slopchest,
+		[EnumValueData(Name = "Earning Deductions", KeyValue = "EarningDeductions")]
+		EarningDeductions,
+		[EnumValueData(Name = "Portage Bill", KeyValue = "PortageBill")]
+		PortageBill,
+		[EnumValueData(Name = "Cash Eur", KeyValue = "CashEur")]
+		CashEur,
+		[EnumValueData(Name = "Under And Over Payment", KeyValue = "UnderAndOverPayment")]
+		UnderAndOverPayment,
+		[EnumValueData(Name = "Earnings Deductions Account", KeyValue = "EarningsDeductionsAccount")]
+		EarningsDeductionsAccount,
+		[EnumValueData(Name = "None", KeyValue = "None")]
+		None,
+		[EnumValueData(Name = "Ti Wages", KeyValue = "TiWages")]
+		TiWages,
+		[EnumValueData(Name = "Ti Time Off Benefits", KeyValue = "TiTimeOffBenefits")]
+		TiTimeOffBenefits,
+		[EnumValueData(Name = "Ti Earnings And Deductions", KeyValue = "TiEarningsAndDeductions")]
+		TiEarningsAndDeductions,
+		[EnumValueData(Name = "Deduction", KeyValue = "Deduction")]
+		Deduction,
+		[EnumValueData(Name = "Ship Money", KeyValue = "ShipMoney")]
+		ShipMoney,
+		[EnumValueData(Name = "Not Applicable", KeyValue = "NotApplicable")]
+		NotApplicable,
+		[EnumValueData(Name = "Earning Deductions Account", KeyValue = "EarningDeductionsAccount")]
+		EarningDeductionsAccount,
+		[EnumValueData(Name = "Kind Cash", KeyValue = "KindCash")]
+		KindCash,
+		[EnumValueData(Name = "Local Currency", KeyValue = "LocalCurrency")]
+		LocalCurrency,
+		[EnumValueData(Name = "Account Payable", KeyValue = "AccountPayable")]
+		AccountPayable,
+		[EnumValueData(Name = "Shipmoney", KeyValue = "Shipmoney")]
+		Shipmoney,
+		[EnumValueData(Name = "Communications", KeyValue = "Communications")]
+		Communications,
+		[EnumValueData(Name = "WELFARE ACCOUNT", KeyValue = "WELFARE_ACCOUNT")]
+		WELFARE_ACCOUNT,
+		[EnumValueData(Name = "Crew Account", KeyValue = "CrewAccount")]
+		CrewAccount,
+		[EnumValueData(Name = "transaction", KeyValue = "transaction")]
+		transaction,
+		[EnumValueData(Name = "Payroll", KeyValue = "Payroll")]
+		Payroll,
+		[EnumValueData(Name = "Crew Earning Deduction", KeyValue = "CrewEarningDeduction")]
+		CrewEarningDeduction,
+		[EnumValueData(Name = "Hotel Oral Agreement And Onboard Expenses Account", KeyValue = "HotelOralAgreementAndOnboardExpensesAccount")]
+		HotelOralAgreementAndOnboardExpensesAccount,
+		[EnumValueData(Name = "OB", KeyValue = "OB")]
+		OB,
+		[EnumValueData(Name = "Recovery", KeyValue = "Recovery")]
+		Recovery,
+		[EnumValueData(Name = "Earnings Payable", KeyValue = "EarningsPayable")]
+		EarningsPayable,
+		[EnumValueData(Name = "Deductions Recievable", KeyValue = "DeductionsRecievable")]
+		DeductionsRecievable,
+		[EnumValueData(Name = "EXPENSES", KeyValue = "EXPENSES")]
+		EXPENSES,
+		[EnumValueData(Name = "Total Amount Pafor Advance Listing", KeyValue = "TotalAmountPaforAdvanceListing")]
+		TotalAmountPaforAdvanceListing,
+		[EnumValueData(Name = "Earning Deduction", KeyValue = "EarningDeduction")]
+		EarningDeduction,
+		[EnumValueData(Name = "Earning Deduction Earning", KeyValue = "EarningDeduction_Earning")]
+		EarningDeduction_Earning,
+		[EnumValueData(Name = "Earning Deduction Deduction", KeyValue = "EarningDeduction_Deduction")]
+		EarningDeduction_Deduction
 	}
 }

@@ -116,6 +116,16 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// unchanged.
         /// </summary>
         [EnumValueData(Name = "Nature Of Failure", KeyValue = "NatureOfFailure")]
-        NatureOfFailure
+        NatureOfFailure,
+        [EnumValueData(Name = "LOGBOOK STATUS COLOR", KeyValue = "LOGBOOK_STATUS_COLOR")]
+        LOGBOOK_STATUS_COLOR,
+        [EnumValueData(Name = "LOGBOOK TYPE", KeyValue = "LOGBOOK_TYPE")]
+        LOGBOOK_TYPE,
+        [EnumValueData(Name = "Answer Type", KeyValue = "AnswerType")]
+        AnswerType,
+        [EnumValueData(Name = "TYPE OF IMO OIL RECORD BOOK", KeyValue = "TYPE_OF_IMO_OIL_RECORD_BOOK")]
+        TYPE_OF_IMO_OIL_RECORD_BOOK,
+        [EnumValueData(Name = "TYPE OF DISCHARGE EVENT", KeyValue = "TYPE_OF_DISCHARGE_EVENT")]
+        TYPE_OF_DISCHARGE_EVENT
     }
 }

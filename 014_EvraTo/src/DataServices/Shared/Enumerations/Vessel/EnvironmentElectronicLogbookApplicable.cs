@@ -9,5 +9,7 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
     {
         [EnumValueData(Name = "Electronic Logbook Applicable", KeyValue = "GLAS00000235")]
         ElectronicLogbookApplicable =0,
+        [EnumValueData(Name = "YES", KeyValue = "YES")]
+        YES = 1
     }
 }

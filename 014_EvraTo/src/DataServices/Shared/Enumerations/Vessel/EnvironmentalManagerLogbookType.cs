@@ -24,5 +24,25 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 
         [EnumValueData(Name = "Water Ballast Logbook", KeyValue = "GLAS00000259")]
         WaterBallastLogbook =5,
+        [EnumValueData(Name = "ORB Part I", KeyValue = "ORBPartI")]
+        ORBPartI = 6,
+        [EnumValueData(Name = "ORB Part II", KeyValue = "ORBPartII")]
+        ORBPartII = 7,
+        [EnumValueData(Name = "Garbage", KeyValue = "Garbage")]
+        Garbage = 8,
+        [EnumValueData(Name = "Sewage", KeyValue = "Sewage")]
+        Sewage = 9,
+        [EnumValueData(Name = "ODS", KeyValue = "ODS")]
+        ODS = 10,
+        [EnumValueData(Name = "Water Ballast", KeyValue = "WaterBallast")]
+        WaterBallast = 11,
+        [EnumValueData(Name = "Oil Record Book", KeyValue = "OilRecordBook")]
+        OilRecordBook = 12,
+        [EnumValueData(Name = "SHIP", KeyValue = "SHIP")]
+        SHIP = 13,
+        [EnumValueData(Name = "Bunkering", KeyValue = "Bunkering")]
+        Bunkering = 14,
+        [EnumValueData(Name = "Elec Logbook", KeyValue = "ElecLogbook")]
+        ElecLogbook = 15
     }
 }

@@ -17,5 +17,15 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 
         [EnumValueData(Name = "Additional Hazard", KeyValue = "GLAS00000194")]
         AdditionalHazard=2,
+        [EnumValueData(Name = "Task", KeyValue = "Task")]
+        Task = 3,
+        [EnumValueData(Name = "MOC", KeyValue = "MOC")]
+        MOC = 4,
+        [EnumValueData(Name = "None", KeyValue = "None")]
+        None = 5,
+        [EnumValueData(Name = "To Do List", KeyValue = "ToDoList")]
+        ToDoList = 6,
+        [EnumValueData(Name = "RA", KeyValue = "RA")]
+        RA = 7
     }
 }

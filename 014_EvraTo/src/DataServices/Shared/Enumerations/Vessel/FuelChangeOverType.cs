@@ -15,6 +15,18 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// </summary>
         [EnumValueData(Name = "Sea Passage",KeyValue = "SeaPassage")]
         SeaPassage=1,
+        [EnumValueData(Name = "NONE", KeyValue = "NONE")]
+        NONE = 2,
+        [EnumValueData(Name = "Un Selected", KeyValue = "UnSelected")]
+        UnSelected = 3,
+        [EnumValueData(Name = "Fuel Change Over Details", KeyValue = "FuelChangeOverDetails")]
+        FuelChangeOverDetails = 4,
+        [EnumValueData(Name = "Change in Operations", KeyValue = "Change_in_Operations")]
+        Change_in_Operations = 5,
+        [EnumValueData(Name = "Normal Fuel Change Over", KeyValue = "NormalFuelChangeOver")]
+        NormalFuelChangeOver = 6,
+        [EnumValueData(Name = "None", KeyValue = "None")]
+        None = 7
 
     }
 }

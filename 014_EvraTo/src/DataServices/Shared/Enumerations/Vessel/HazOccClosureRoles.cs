@@ -19,5 +19,15 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 
         [EnumValueData(Name = "HSEQ Manager", KeyValue = "GLAS00000095")]
         HSEQManager = 3,
+        [EnumValueData(Name = "Fleet Manager", KeyValue = "FleetManager")]
+        FleetManager = 4,
+        [EnumValueData(Name = "MS Early", KeyValue = "MSEarly")]
+        MSEarly = 5,
+        [EnumValueData(Name = "MS Final", KeyValue = "MSFinal")]
+        MSFinal = 6,
+        [EnumValueData(Name = "Vessel", KeyValue = "Vessel")]
+        Vessel = 7,
+        [EnumValueData(Name = "Office", KeyValue = "Office")]
+        Office = 8
     }
 }

@@ -25,5 +25,7 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 
         [EnumValueData(Name = "PRV", KeyValue = "INCMAN003735")]
         PR = 6,
+        [EnumValueData(Name = "Send For Review", KeyValue = "SendForReview")]
+        SendForReview = 7
     }
 }

@@ -346,6 +346,16 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// enum member <c>Hazzoc Approval</c> attribute <c>HAZAPR</c>.
         /// </summary>
         [EnumValueData(Name = "Hazzoc Approval", KeyValue = "HAZAPR")]
-        HAZAPR = 56
+        HAZAPR = 56,
+        [EnumValueData(Name = "Accident Duty", KeyValue = "AccidentDuty")]
+        AccidentDuty = 57,
+        [EnumValueData(Name = "Injury", KeyValue = "Injury")]
+        Injury = 58,
+        [EnumValueData(Name = "Accident Type", KeyValue = "AccidentType")]
+        AccidentType = 59,
+        [EnumValueData(Name = "Body Area", KeyValue = "BodyArea")]
+        BodyArea = 60,
+        [EnumValueData(Name = "Number Of Required Approvals", KeyValue = "NumberOfRequiredApprovals")]
+        NumberOfRequiredApprovals = 61
     }
 }

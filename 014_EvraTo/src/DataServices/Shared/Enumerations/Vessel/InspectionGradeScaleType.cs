@@ -14,6 +14,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         PerformanceIndex = 1,
 
         [EnumValueData(Name = "Risk Rating", KeyValue = "GLAS00000076")]
-        RiskRating = 2
+        RiskRating = 2,
+        [EnumValueData(Name = "Scale", KeyValue = "Scale")]
+        Scale = 3,
+        [EnumValueData(Name = "Performance Index", KeyValue = "Performance_Index")]
+        Performance_Index = 4,
+        [EnumValueData(Name = "Risk Rating", KeyValue = "Risk_Rating")]
+        Risk_Rating = 5
     }
 }

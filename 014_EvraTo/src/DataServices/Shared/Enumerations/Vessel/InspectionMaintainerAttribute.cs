@@ -79,6 +79,34 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         ScreeningReasons,
 
         [EnumValueData(Name = "CorrectiveActionType", KeyValue = "CorrectiveActionType")]
-        CorrectiveActionType
+        CorrectiveActionType,
+        [EnumValueData(Name = "Inspection Cargo Types", KeyValue = "InspectionCargoTypes")]
+        InspectionCargoTypes,
+        [EnumValueData(Name = "Vessel Type", KeyValue = "VesselType")]
+        VesselType,
+        [EnumValueData(Name = "Scale", KeyValue = "Scale")]
+        Scale,
+        [EnumValueData(Name = "Profile List", KeyValue = "ProfileList")]
+        ProfileList,
+        [EnumValueData(Name = "Inspection Rating", KeyValue = "InspectionRating")]
+        InspectionRating,
+        [EnumValueData(Name = "Profile Type", KeyValue = "ProfileType")]
+        ProfileType,
+        [EnumValueData(Name = "Applicable For", KeyValue = "ApplicableFor")]
+        ApplicableFor,
+        [EnumValueData(Name = "Inspection Category", KeyValue = "InspectionCategory")]
+        InspectionCategory,
+        [EnumValueData(Name = "Inspection Type", KeyValue = "InspectionType")]
+        InspectionType,
+        [EnumValueData(Name = "Restriction", KeyValue = "Restriction")]
+        Restriction,
+        [EnumValueData(Name = "Restriction Mathematical Operator", KeyValue = "RestrictionMathematicalOperator")]
+        RestrictionMathematicalOperator,
+        [EnumValueData(Name = "INSPECTIONATTRIBUTEAPPLICABLEFOR", KeyValue = "INSPECTIONATTRIBUTEAPPLICABLEFOR")]
+        INSPECTIONATTRIBUTEAPPLICABLEFOR,
+        [EnumValueData(Name = "INSPECTIONATTRIBUTECATEGORY", KeyValue = "INSPECTIONATTRIBUTECATEGORY")]
+        INSPECTIONATTRIBUTECATEGORY,
+        [EnumValueData(Name = "INSPECTIONATTRIBUTETYPE", KeyValue = "INSPECTIONATTRIBUTETYPE")]
+        INSPECTIONATTRIBUTETYPE
     }
 }

@@ -19,5 +19,7 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// </summary>
         [EnumValueData(Name = "PSCDetention", KeyValue = "INCMAN000357")]
         PSCDetention,
+        [EnumValueData(Name = "Approved", KeyValue = "Approved")]
+        Approved
     }
 }

@@ -29,7 +29,19 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         CanBeExcludedByVessel,
 
         [EnumValueData(KeyValue = "GLAS00000075", Name = "Risk Rating Applicable")]
-        RiskRatingApplicable
+        RiskRatingApplicable,
+        [EnumValueData(Name = "Performance Indicator", KeyValue = "PerformanceIndicator")]
+        PerformanceIndicator = 1,
+        [EnumValueData(Name = "Risk Rating", KeyValue = "RiskRating")]
+        RiskRating = 2,
+        [EnumValueData(Name = "Performance Index", KeyValue = "PerformanceIndex")]
+        PerformanceIndex = 3,
+        [EnumValueData(Name = "KPI", KeyValue = "KPI")]
+        KPI = 4,
+        [EnumValueData(Name = "PI", KeyValue = "PI")]
+        PI = 5,
+        [EnumValueData(Name = "Hide Grading Scale", KeyValue = "HideGradingScale")]
+        HideGradingScale = 6
 
 
     }

@@ -35,7 +35,19 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         ConditionsOfClass,
 
         [EnumValueData(KeyValue = "43", Name = "Vessel Inspection Report")]
-        VesselInspectionReport
+        VesselInspectionReport,
+        [EnumValueData(Name = "Inspectiontype Id", KeyValue = "1")]
+        InspectiontypeId = 1,
+        [EnumValueData(Name = "Is Internal Type", KeyValue = "2")]
+        IsInternalType = 2,
+        [EnumValueData(Name = "Default Interval", KeyValue = "3")]
+        DefaultInterval = 3,
+        [EnumValueData(Name = "VRP Abbr", KeyValue = "4")]
+        VRP_Abbr = 4,
+        [EnumValueData(Name = "Has Mapped Questions", KeyValue = "5")]
+        HasMappedQuestions = 5,
+        [EnumValueData(Name = "TMSA", KeyValue = "6")]
+        TMSA = 6
 
     }
 }

@@ -21,6 +21,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         SmallerThanOrEqualTo,
 
         [EnumValueData(KeyValue = "GLAS00000072", Name = "=")]
-        EqualTo
+        EqualTo,
+        [EnumValueData(Name = "Equal", KeyValue = "Equal")]
+        Equal = 1
     }
 }

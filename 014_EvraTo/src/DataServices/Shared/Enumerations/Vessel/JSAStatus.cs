@@ -37,7 +37,51 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         Reopened = 7,
 
         [EnumValueData(Name = "Deleted", KeyValue = "GLAS00000028")]
-        Deleted = 8
+        Deleted = 8,
+        [EnumValueData(Name = "Re Opened", KeyValue = "ReOpened")]
+        ReOpened = 9,
+        [EnumValueData(Name = "In Preparation", KeyValue = "InPreparation")]
+        InPreparation = 10,
+        [EnumValueData(Name = "Submitted", KeyValue = "Submitted")]
+        Submitted = 11,
+        [EnumValueData(Name = "Frozen", KeyValue = "Frozen")]
+        Frozen = 12,
+        [EnumValueData(Name = "Closed", KeyValue = "Closed")]
+        Closed = 13,
+        [EnumValueData(Name = "Amended", KeyValue = "Amended")]
+        Amended = 14,
+        [EnumValueData(Name = "Rejected Pending Review", KeyValue = "RejectedPendingReview")]
+        RejectedPendingReview = 15,
+        [EnumValueData(Name = "Reviewed For Company", KeyValue = "ReviewedForCompany")]
+        ReviewedForCompany = 16,
+        [EnumValueData(Name = "Reviewed For Vessel", KeyValue = "ReviewedForVessel")]
+        ReviewedForVessel = 17,
+        [EnumValueData(Name = "Defunct", KeyValue = "Defunct")]
+        Defunct = 18,
+        [EnumValueData(Name = "Draft", KeyValue = "Draft")]
+        Draft = 19,
+        [EnumValueData(Name = "Pending", KeyValue = "Pending")]
+        Pending = 20,
+        [EnumValueData(Name = "Authorised", KeyValue = "Authorised")]
+        Authorised = 21,
+        [EnumValueData(Name = "Postponed", KeyValue = "Postponed")]
+        Postponed = 22,
+        [EnumValueData(Name = "Reviewed", KeyValue = "Reviewed")]
+        Reviewed = 23,
+        [EnumValueData(Name = "To Be Authorised", KeyValue = "ToBeAuthorised")]
+        ToBeAuthorised = 24,
+        [EnumValueData(Name = "To Be Reviewed", KeyValue = "ToBeReviewed")]
+        ToBeReviewed = 25,
+        [EnumValueData(Name = "On Hold", KeyValue = "OnHold")]
+        OnHold = 26,
+        [EnumValueData(Name = "ON", KeyValue = "ON")]
+        ON = 27,
+        [EnumValueData(Name = "OFF", KeyValue = "OFF")]
+        OFF = 28,
+        [EnumValueData(Name = "In Progress", KeyValue = "InProgress")]
+        InProgress = 29,
+        [EnumValueData(Name = "Expired", KeyValue = "Expired")]
+        Expired = 30
 
     }
 }

@@ -21,7 +21,29 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         StaffType = 3,
 
         [EnumValueData(KeyValue = "RepairWorkOrderCategory", Name = "RepairWorkOrderCategory")]
-        RepairWorkOrderCategory = 4
+        RepairWorkOrderCategory = 4,
+        [EnumValueData(Name = "Schedule Type", KeyValue = "ScheduleType")]
+        ScheduleType = 5,
+        [EnumValueData(Name = "Standard Description", KeyValue = "StandardDescription")]
+        StandardDescription = 6,
+        [EnumValueData(Name = "HST Guideline Template", KeyValue = "HSTGuidelineTemplate")]
+        HSTGuidelineTemplate = 7,
+        [EnumValueData(Name = "Ied Data", KeyValue = "IedData")]
+        IedData = 8,
+        [EnumValueData(Name = "Job Detail Interval Type", KeyValue = "JobDetailIntervalType")]
+        JobDetailIntervalType = 9,
+        [EnumValueData(Name = "Interval Parameter", KeyValue = "IntervalParameter")]
+        IntervalParameter = 10,
+        [EnumValueData(Name = "Job Category", KeyValue = "JobCategory")]
+        JobCategory = 11,
+        [EnumValueData(Name = "Job Interval Code", KeyValue = "JobIntervalCode")]
+        JobIntervalCode = 12,
+        [EnumValueData(Name = "JOB INTERVAL TYPE", KeyValue = "JOB_INTERVAL_TYPE")]
+        JOB_INTERVAL_TYPE = 13,
+        [EnumValueData(Name = "Schedule Interval", KeyValue = "ScheduleInterval")]
+        ScheduleInterval = 14,
+        [EnumValueData(Name = "Schedule Job Interval", KeyValue = "ScheduleJobInterval")]
+        ScheduleJobInterval = 15
 
 
     }

@@ -24,6 +24,14 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         Revolutions,
 
         [EnumValueData(KeyValue = "SYST00000006", Name = "Event(s)")]
-        Events
+        Events,
+        [EnumValueData(Name = "Months", KeyValue = "Months")]
+        Months = 1,
+        [EnumValueData(Name = "Weeks", KeyValue = "Weeks")]
+        Weeks = 2,
+        [EnumValueData(Name = "Monthly", KeyValue = "Monthly")]
+        Monthly = 3,
+        [EnumValueData(Name = "Yearly", KeyValue = "Yearly")]
+        Yearly = 4
     }
 }

@@ -86,6 +86,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// unchanged.
         /// </summary>
         [EnumValueData(KeyValue = "SYST00000040", Name = "Certificate")]
-        Certificate
+        Certificate,
+        [EnumValueData(Name = "Certificate Type Job", KeyValue = "CertificateTypeJob")]
+        CertificateTypeJob = 1
     }
 }

@@ -10,6 +10,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         [EnumValueData(KeyValue = "Cash", Name = "Cash")]
         Cash = 0,
         [EnumValueData(KeyValue = "Portage", Name = "Portage")]
-        Portage = 1
+        Portage = 1,
+        [EnumValueData(Name = "Crew", KeyValue = "Crew")]
+        Crew = 2,
+        [EnumValueData(Name = "Slopchest", KeyValue = "Slopchest")]
+        Slopchest = 3
     }
 }

@@ -27,7 +27,45 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         [EnumValueData(Name = "Paid Onboard", KeyValue = "GLAS00000086")]
         PaidOnboard,
         [EnumValueData(Name = "Paid At Office", KeyValue = "GLAS00000087")]
-        PaidAtOffice
+        PaidAtOffice,
+        [EnumValueData(Name = "Pending", KeyValue = "Pending")]
+        Pending,
+        [EnumValueData(Name = "Submit To Vessel", KeyValue = "SubmitToVessel")]
+        SubmitToVessel,
+        [EnumValueData(Name = "Submitted", KeyValue = "Submitted")]
+        Submitted,
+        [EnumValueData(Name = "Submitted For Approval", KeyValue = "SubmittedForApproval")]
+        SubmittedForApproval,
+        [EnumValueData(Name = "Confirmed", KeyValue = "Confirmed")]
+        Confirmed,
+        [EnumValueData(Name = "Closed Without Attachment", KeyValue = "ClosedWithoutAttachment")]
+        ClosedWithoutAttachment,
+        [EnumValueData(Name = "Closed With Attachment", KeyValue = "ClosedWithAttachment")]
+        ClosedWithAttachment,
+        [EnumValueData(Name = "Onboard", KeyValue = "Onboard")]
+        Onboard,
+        [EnumValueData(Name = "Ready For Approval", KeyValue = "ReadyForApproval")]
+        ReadyForApproval,
+        [EnumValueData(Name = "Transferred", KeyValue = "Transferred")]
+        Transferred,
+        [EnumValueData(Name = "Deleted", KeyValue = "Deleted")]
+        Deleted,
+        [EnumValueData(Name = "Added", KeyValue = "Added")]
+        Added,
+        [EnumValueData(Name = "None", KeyValue = "None")]
+        None,
+        [EnumValueData(Name = "Invalid", KeyValue = "Invalid")]
+        Invalid,
+        [EnumValueData(Name = "Approval Pending", KeyValue = "ApprovalPending")]
+        ApprovalPending,
+        [EnumValueData(Name = "Paid In Cash", KeyValue = "PaidInCash")]
+        PaidInCash,
+        [EnumValueData(Name = "Saved", KeyValue = "Saved")]
+        Saved,
+        [EnumValueData(Name = "Open", KeyValue = "Open")]
+        Open,
+        [EnumValueData(Name = "Errors", KeyValue = "Errors")]
+        Errors
     }
 
 }

@@ -124,6 +124,154 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         PaymentCardAccountBalanceCarriedForward,
         [EnumValueData(Name = "Communications Account - Balance Carried Forward", KeyValue = "GLAS00000116")]
         CommunicationsAccountBalanceCarriedForward,
+        [EnumValueData(Name = "Cash Advance To Crew", KeyValue = "CashAdvanceToCrew")]
+        CashAdvanceToCrew,
+        [EnumValueData(Name = "Welfare Cash Advance", KeyValue = "WelfareCashAdvance")]
+        WelfareCashAdvance,
+        [EnumValueData(Name = "Communication Cash Access", KeyValue = "CommunicationCashAccess")]
+        CommunicationCashAccess,
+        [EnumValueData(Name = "Cash Advance Item", KeyValue = "CashAdvanceItem")]
+        CashAdvanceItem,
+        [EnumValueData(Name = "Payroll Cash Change", KeyValue = "PayrollCashChange")]
+        PayrollCashChange,
+        [EnumValueData(Name = "Cash On Hand", KeyValue = "CashOnHand")]
+        CashOnHand,
+        [EnumValueData(Name = "Crew", KeyValue = "Crew")]
+        Crew,
+        [EnumValueData(Name = "Commission", KeyValue = "Commission")]
+        Commission,
+        [EnumValueData(Name = "Receipts From Crew", KeyValue = "ReceiptsFromCrew")]
+        ReceiptsFromCrew,
+        [EnumValueData(Name = "Reimbursement Of Expenses", KeyValue = "ReimbursementOfExpenses")]
+        ReimbursementOfExpenses,
+        [EnumValueData(Name = "Salesto Dry And Other Crew Charges", KeyValue = "SalestoDryAndOtherCrewCharges")]
+        SalestoDryAndOtherCrewCharges,
+        [EnumValueData(Name = "Dry Stores Consumed", KeyValue = "DryStoresConsumed")]
+        DryStoresConsumed,
+        [EnumValueData(Name = "Dry Stores Deducted", KeyValue = "DryStoresDeducted")]
+        DryStoresDeducted,
+        [EnumValueData(Name = "Sales", KeyValue = "Sales")]
+        Sales,
+        [EnumValueData(Name = "Balance B F", KeyValue = "BalanceB_F")]
+        BalanceB_F,
+        [EnumValueData(Name = "Slopchest Sale To Charterers", KeyValue = "SlopchestSaleToCharterers")]
+        SlopchestSaleToCharterers,
+        [EnumValueData(Name = "Slopchest Sale To Owners", KeyValue = "SlopchestSaleToOwners")]
+        SlopchestSaleToOwners,
+        [EnumValueData(Name = "Welfare Repayment", KeyValue = "WelfareRepayment")]
+        WelfareRepayment,
+        [EnumValueData(Name = "Payment", KeyValue = "Payment")]
+        Payment,
+        [EnumValueData(Name = "Credit", KeyValue = "Credit")]
+        Credit,
+        [EnumValueData(Name = "Receipt Opening Balance", KeyValue = "ReceiptOpeningBalance")]
+        ReceiptOpeningBalance,
+        [EnumValueData(Name = "Sales To Others", KeyValue = "SalesToOthers")]
+        SalesToOthers,
+        [EnumValueData(Name = "Owners", KeyValue = "Owners")]
+        Owners,
+        [EnumValueData(Name = "Charterers", KeyValue = "Charterers")]
+        Charterers,
+        [EnumValueData(Name = "Slopchest To Other Department Vessels", KeyValue = "SlopchestToOtherDepartmentVessels")]
+        SlopchestToOtherDepartmentVessels,
+        [EnumValueData(Name = "Adjustments", KeyValue = "Adjustments")]
+        Adjustments,
+        [EnumValueData(Name = "Slopchest Sold To Crew", KeyValue = "SlopchestSoldToCrew")]
+        SlopchestSoldToCrew,
+        [EnumValueData(Name = "Opening Balances", KeyValue = "OpeningBalances")]
+        OpeningBalances,
+        [EnumValueData(Name = "RESIDUAL BALANCE", KeyValue = "RESIDUAL_BALANCE")]
+        RESIDUAL_BALANCE,
+        [EnumValueData(Name = "Opening Balance Transaction Type", KeyValue = "OpeningBalanceTransactionType")]
+        OpeningBalanceTransactionType,
+        [EnumValueData(Name = "Cash Balance Carried Forward", KeyValue = "CashBalanceCarriedForward")]
+        CashBalanceCarriedForward,
+        [EnumValueData(Name = "Cash Balance Brought Forward", KeyValue = "CashBalanceBroughtForward")]
+        CashBalanceBroughtForward,
+        [EnumValueData(Name = "Opening Stock Balance", KeyValue = "OpeningStockBalance")]
+        OpeningStockBalance,
+        [EnumValueData(Name = "Between Stock In Hand", KeyValue = "BetweenStockInHand")]
+        BetweenStockInHand,
+        [EnumValueData(Name = "Galley Purchases Paid By Cash", KeyValue = "GalleyPurchasesPaidByCash")]
+        GalleyPurchasesPaidByCash,
+        [EnumValueData(Name = "Galley Purchases Paid By Owners", KeyValue = "GalleyPurchasesPaidByOwners")]
+        GalleyPurchasesPaidByOwners,
+        [EnumValueData(Name = "Commission Earned On Sale Of Slopchest", KeyValue = "CommissionEarnedOnSaleOfSlopchest")]
+        CommissionEarnedOnSaleOfSlopchest,
+        [EnumValueData(Name = "Sales Slopchest Transferred To Galley", KeyValue = "SalesSlopchestTransferredToGalley")]
+        SalesSlopchestTransferredToGalley,
+        [EnumValueData(Name = "Dash Board Crew Count", KeyValue = "DashBoardCrewCount")]
+        DashBoardCrewCount,
+        [EnumValueData(Name = "Dash Board Earning Balance", KeyValue = "DashBoardEarningBalance")]
+        DashBoardEarningBalance,
+        [EnumValueData(Name = "Dash Board Deduction Balance", KeyValue = "DashBoardDeductionBalance")]
+        DashBoardDeductionBalance,
+        [EnumValueData(Name = "Dash Board Water Store Balance", KeyValue = "DashBoardWaterStoreBalance")]
+        DashBoardWaterStoreBalance,
+        [EnumValueData(Name = "Dash Board FM Tax Count", KeyValue = "DashBoardFMTaxCount")]
+        DashBoardFMTaxCount,
+        [EnumValueData(Name = "Dash Board FM Earning Balance", KeyValue = "DashBoardFMEarningBalance")]
+        DashBoardFMEarningBalance,
+        [EnumValueData(Name = "Dash Board FM Deduction Balance", KeyValue = "DashBoardFMDeductionBalance")]
+        DashBoardFMDeductionBalance,
+        [EnumValueData(Name = "Dash Board FM Water Store Balance", KeyValue = "DashBoardFMWaterStoreBalance")]
+        DashBoardFMWaterStoreBalance,
+        [EnumValueData(Name = "Dash Board Laundry Balance", KeyValue = "DashBoardLaundryBalance")]
+        DashBoardLaundryBalance,
+        [EnumValueData(Name = "Dash Board Bond Liquor Balance", KeyValue = "DashBoardBondLiquorBalance")]
+        DashBoardBondLiquorBalance,
+        [EnumValueData(Name = "Dash Board Store Claim Balance", KeyValue = "DashBoardStoreClaimBalance")]
+        DashBoardStoreClaimBalance,
+        [EnumValueData(Name = "Dash Board Payroll Status Balance", KeyValue = "DashBoardPayrollStatusBalance")]
+        DashBoardPayrollStatusBalance,
+        [EnumValueData(Name = "Opening Balance In Currency", KeyValue = "OpeningBalanceInCurrency")]
+        OpeningBalanceInCurrency,
+        [EnumValueData(Name = "Brought Forward In Currency", KeyValue = "BroughtForwardInCurrency")]
+        BroughtForwardInCurrency,
+        [EnumValueData(Name = "Salary Credited To Account Per Contract In Currency", KeyValue = "SalaryCreditedToAccountPerContractInCurrency")]
+        SalaryCreditedToAccountPerContractInCurrency,
+        [EnumValueData(Name = "Prepaid", KeyValue = "Prepaid")]
+        Prepaid,
+        [EnumValueData(Name = "Accrued", KeyValue = "Accrued")]
+        Accrued,
+        [EnumValueData(Name = "Income Tax", KeyValue = "IncomeTax")]
+        IncomeTax,
+        [EnumValueData(Name = "Deduction", KeyValue = "Deduction")]
+        Deduction,
+        [EnumValueData(Name = "Allotment Contribution", KeyValue = "AllotmentContribution")]
+        AllotmentContribution,
+        [EnumValueData(Name = "Transfer To Welfare", KeyValue = "TransferToWelfare")]
+        TransferToWelfare,
+        [EnumValueData(Name = "Consumable Provision", KeyValue = "ConsumableProvision")]
+        ConsumableProvision,
+        [EnumValueData(Name = "S Advance", KeyValue = "SAdvance")]
+        SAdvance,
+        [EnumValueData(Name = "Welfare Purchase", KeyValue = "WelfarePurchase")]
+        WelfarePurchase,
+        [EnumValueData(Name = "Others", KeyValue = "Others")]
+        Others,
+        [EnumValueData(Name = "Cash Purchase", KeyValue = "CashPurchase")]
+        CashPurchase,
+        [EnumValueData(Name = "Cash Received From Crew", KeyValue = "CashReceivedFromCrew")]
+        CashReceivedFromCrew,
+        [EnumValueData(Name = "Cash Received From Charterer On Slopchest Sale", KeyValue = "CashReceivedFromChartererOnSlopchestSale")]
+        CashReceivedFromChartererOnSlopchestSale,
+        [EnumValueData(Name = "Cash Received From Owner On Slopchest Sale", KeyValue = "CashReceivedFromOwnerOnSlopchestSale")]
+        CashReceivedFromOwnerOnSlopchestSale,
+        [EnumValueData(Name = "Transfer Slopchestsalesto Galley", KeyValue = "TransferSlopchestsalestoGalley")]
+        TransferSlopchestsalestoGalley,
+        [EnumValueData(Name = "Cash Returned To Specify Party", KeyValue = "CashReturnedToSpecifyParty")]
+        CashReturnedToSpecifyParty,
+        [EnumValueData(Name = "Commission On Slopchest Sales", KeyValue = "CommissionOnSlopchestSales")]
+        CommissionOnSlopchestSales,
+        [EnumValueData(Name = "Cash Advance Payto Crew", KeyValue = "CashAdvancePaytoCrew")]
+        CashAdvancePaytoCrew,
+        [EnumValueData(Name = "Cash Amount Received From Fore Closed Crew", KeyValue = "CashAmountReceivedFromForeClosedCrew")]
+        CashAmountReceivedFromForeClosedCrew,
+        [EnumValueData(Name = "Slopchest Purchases", KeyValue = "SlopchestPurchases")]
+        SlopchestPurchases,
+        [EnumValueData(Name = "Other Charges", KeyValue = "OtherCharges")]
+        OtherCharges
     }
 
 }

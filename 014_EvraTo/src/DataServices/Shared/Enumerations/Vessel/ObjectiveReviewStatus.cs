@@ -20,6 +20,26 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 
         [EnumValueData(Name = "Cancelled", KeyValue = "GLAS00000019")]
         Cancelled,
+        [EnumValueData(Name = "Pending Crew Acknowledgment", KeyValue = "PendingCrewAcknowledgment")]
+        PendingCrewAcknowledgment,
+        [EnumValueData(Name = "Not Set", KeyValue = "NotSet")]
+        NotSet,
+        [EnumValueData(Name = "Draft", KeyValue = "Draft")]
+        Draft,
+        [EnumValueData(Name = "New", KeyValue = "New")]
+        New,
+        [EnumValueData(Name = "Tbd", KeyValue = "Tbd")]
+        Tbd,
+        [EnumValueData(Name = "Not Started", KeyValue = "NotStarted")]
+        NotStarted,
+        [EnumValueData(Name = "Pending", KeyValue = "Pending")]
+        Pending,
+        [EnumValueData(Name = "Not Reviewed", KeyValue = "NotReviewed")]
+        NotReviewed,
+        [EnumValueData(Name = "I", KeyValue = "_I")]
+        _I,
+        [EnumValueData(Name = "In Progress", KeyValue = "InProgress")]
+        InProgress
     }
 
 }

@@ -37,6 +37,14 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 
         [EnumValueData(Name = "Vessel Coordinator", KeyValue = "GLAS00000054")]
         VesselCoordinator,
+        [EnumValueData(Name = "Company Officer", KeyValue = "CompanyOfficer")]
+        CompanyOfficer,
+        [EnumValueData(Name = "Vessel Manager", KeyValue = "VesselManager")]
+        VesselManager,
+        [EnumValueData(Name = "Fleet Manager", KeyValue = "FleetManager")]
+        FleetManager,
+        [EnumValueData(Name = "CEO", KeyValue = "CEO")]
+        CEO
     }
 
 }

@@ -18,7 +18,11 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         Permanent,
 
         [EnumValueData(Name = "Temporary", KeyValue = "GLAS00000153")]
-        Temporary
+        Temporary,
+        [EnumValueData(Name = "Change To Operational Procedure", KeyValue = "ChangeToOperationalProcedure")]
+        ChangeToOperationalProcedure,
+        [EnumValueData(Name = "Closure", KeyValue = "Closure")]
+        Closure
     }
 
 }

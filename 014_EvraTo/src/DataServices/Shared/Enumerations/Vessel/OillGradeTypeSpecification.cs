@@ -24,7 +24,13 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// L versus O, so searching by Name returns two members.
         /// </summary>
         [EnumValueData(Name = "Lube Oil", KeyValue = "O")]
-        LubeOil
+        LubeOil,
+        [EnumValueData(Name = "CPL203", KeyValue = "CPL203")]
+        CPL203,
+        [EnumValueData(Name = "CPL225", KeyValue = "CPL225")]
+        CPL225,
+        [EnumValueData(Name = "Compact Engine", KeyValue = "CompactEngine")]
+        CompactEngine
                 
     }
 

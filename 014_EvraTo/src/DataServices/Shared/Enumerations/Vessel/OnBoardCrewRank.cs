@@ -24,6 +24,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         FourthEngineer,
         [EnumValueData(Name = "Staff Captain", KeyValue = "VSHP00000004")]
         StaffCaptain,
+        [EnumValueData(Name = "CHIEF OFFICER", KeyValue = "CHIEF_OFFICER")]
+        CHIEF_OFFICER,
+        [EnumValueData(Name = "SECOND ENGINEER", KeyValue = "SECOND_ENGINEER")]
+        SECOND_ENGINEER
     }
 
 

@@ -15,6 +15,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         AwaitingApproval,
         [EnumValueData(Name = "Approved", KeyValue = "GLAS00000100")]
         Approved,
+        [EnumValueData(Name = "Not Approved", KeyValue = "NotApproved")]
+        NotApproved
 
     }
 

@@ -89,6 +89,28 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// doubles as the lookup type code.
         /// </summary>
         [EnumValueData(Name = "TransactionPayrollStatus", KeyValue = "TransactionPayrollStatus")]
-        TransactionPayrollStatus
+        TransactionPayrollStatus,
+        [EnumValueData(Name = "Gross Account Type", KeyValue = "GrossAccountType")]
+        GrossAccountType,
+        [EnumValueData(Name = "Document Type", KeyValue = "Document_Type")]
+        Document_Type,
+        [EnumValueData(Name = "Supplier", KeyValue = "Supplier")]
+        Supplier,
+        [EnumValueData(Name = "Crew Supplier", KeyValue = "CrewSupplier")]
+        CrewSupplier,
+        [EnumValueData(Name = "Crew Document Type", KeyValue = "CrewDocumentType")]
+        CrewDocumentType,
+        [EnumValueData(Name = "Supplier Type", KeyValue = "SupplierType")]
+        SupplierType,
+        [EnumValueData(Name = "Update Supply Type Options", KeyValue = "Update_Supply_Type_Options")]
+        Update_Supply_Type_Options,
+        [EnumValueData(Name = "Update Document Type Options", KeyValue = "Update_Document_Type_Options")]
+        Update_Document_Type_Options,
+        [EnumValueData(Name = "Onboard Crewing Onboarding Document Type", KeyValue = "OnboardCrewingOnboardingDocumentType")]
+        OnboardCrewingOnboardingDocumentType,
+        [EnumValueData(Name = "Onboard Signoff Reason Lookup Code", KeyValue = "OnboardSignoffReasonLookupCode")]
+        OnboardSignoffReasonLookupCode,
+        [EnumValueData(Name = "Rank Ids Not Applicable For Promotion", KeyValue = "RankIdsNotApplicableForPromotion")]
+        RankIdsNotApplicableForPromotion
     }
 }

@@ -15,7 +15,21 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         CrewNonAttendees,
 
         [EnumValueData(Name = "Crew Other Attendees", KeyValue = "GLAS00000107")]
-        CrewOtherAttendees
+        CrewOtherAttendees,
+        [EnumValueData(Name = "Crew", KeyValue = "Crew")]
+        Crew,
+        [EnumValueData(Name = "Shore", KeyValue = "Shore")]
+        Shore,
+        [EnumValueData(Name = "Other", KeyValue = "Other")]
+        Other,
+        [EnumValueData(Name = "Participant", KeyValue = "Participant")]
+        Participant,
+        [EnumValueData(Name = "Observer", KeyValue = "Observer")]
+        Observer,
+        [EnumValueData(Name = "None", KeyValue = "None")]
+        None,
+        [EnumValueData(Name = "Client", KeyValue = "Client")]
+        Client
 
     }
 }

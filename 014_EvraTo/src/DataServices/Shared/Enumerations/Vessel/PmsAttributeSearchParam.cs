@@ -28,6 +28,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
     public enum PmsLibraryAttributeSource
     {
         [EnumValueData(Name = "Job", KeyValue = "SYST00000526")]
-        Job
+        Job,
+        [EnumValueData(Name = "None", KeyValue = "None")]
+        None
     }
 }

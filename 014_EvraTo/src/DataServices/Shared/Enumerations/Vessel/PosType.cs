@@ -11,7 +11,21 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         Loaded,
 
         [EnumValueData(Name = "Ballast", KeyValue = "B")]
-        Ballast
+        Ballast,
+        [EnumValueData(Name = "Actual Departure From Delivery Port", KeyValue = "ActualDepartureFromDeliveryPort")]
+        ActualDepartureFromDeliveryPort,
+        [EnumValueData(Name = "Actual Arrival At Redelivery Port", KeyValue = "ActualArrivalAtRedeliveryPort")]
+        ActualArrivalAtRedeliveryPort,
+        [EnumValueData(Name = "Noon", KeyValue = "Noon")]
+        Noon,
+        [EnumValueData(Name = "Departure", KeyValue = "Departure")]
+        Departure,
+        [EnumValueData(Name = "REV", KeyValue = "REV")]
+        REV,
+        [EnumValueData(Name = "Position", KeyValue = "Position")]
+        Position,
+        [EnumValueData(Name = "Lat Lon", KeyValue = "Lat_Lon")]
+        Lat_Lon
     }
     /// <summary>
     /// Member names are the stored codes; Name holds the longer display text.
@@ -21,6 +35,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         [EnumValueData(Name = "SEA PASSAGE", KeyValue = "SP")]
         SP,
         [EnumValueData(Name = "F.A.O.P.", KeyValue = "FAP")]
-        FAP
+        FAP,
+        [EnumValueData(Name = "Passage", KeyValue = "Passage")]
+        Passage
     }
 }

@@ -28,5 +28,7 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         WorkOrderHistory,
         [EnumValueData(Name = "Defect Work Order History", KeyValue = "SYST00000272")]
         DefectWorkOrderHistory,
+        [EnumValueData(Name = "Request Upload", KeyValue = "RequestUpload")]
+        RequestUpload
     }
 }

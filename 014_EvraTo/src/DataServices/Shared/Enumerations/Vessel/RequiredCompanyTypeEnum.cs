@@ -9,6 +9,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         [EnumValueData(Name = "Landing Form Landed With", KeyValue = "SYST00000242")]
         LandingFormLandedWith,
         [EnumValueData(Name = "Landing Form Forwarded To", KeyValue = "SYST00000243")]
-        LandingFormForwardedTo
+        LandingFormForwardedTo,
+        [EnumValueData(Name = "Landed With", KeyValue = "LandedWith")]
+        LandedWith,
+        [EnumValueData(Name = "Forwarding To", KeyValue = "ForwardingTo")]
+        ForwardingTo
     }
 }

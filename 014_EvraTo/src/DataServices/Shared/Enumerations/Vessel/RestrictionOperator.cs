@@ -15,6 +15,14 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         [EnumValueData(Name = ">", KeyValue = "GreaterThan")]
         GreaterThan,
         [EnumValueData(Name = ">=", KeyValue = "GreaterThanEqual")]
-        GreaterThanEqual
+        GreaterThanEqual,
+        [EnumValueData(Name = "Greater", KeyValue = "Greater")]
+        Greater,
+        [EnumValueData(Name = "Greateror Equal", KeyValue = "GreaterorEqual")]
+        GreaterorEqual,
+        [EnumValueData(Name = "Lesser", KeyValue = "Lesser")]
+        Lesser,
+        [EnumValueData(Name = "Lesseror Equal", KeyValue = "LesserorEqual")]
+        LesserorEqual
     }
 }

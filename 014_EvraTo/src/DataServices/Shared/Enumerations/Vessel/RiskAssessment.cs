@@ -25,7 +25,31 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// Only this entry's Name differs from its key, adding a space.
         /// </summary>
         [EnumValueData(Name = "Reduced Risk", KeyValue = "ReducedRisk")]
-        ReducedRisk
+        ReducedRisk,
+        [EnumValueData(Name = "All", KeyValue = "All")]
+        All,
+        [EnumValueData(Name = "Medium High", KeyValue = "MediumHigh")]
+        MediumHigh,
+        [EnumValueData(Name = "No Control", KeyValue = "NoControl")]
+        NoControl,
+        [EnumValueData(Name = "Inactive", KeyValue = "Inactive")]
+        Inactive,
+        [EnumValueData(Name = "New", KeyValue = "New")]
+        New,
+        [EnumValueData(Name = "Active", KeyValue = "Active")]
+        Active,
+        [EnumValueData(Name = "Low", KeyValue = "Low")]
+        Low,
+        [EnumValueData(Name = "Additional Control", KeyValue = "AdditionalControl")]
+        AdditionalControl,
+        [EnumValueData(Name = "Work Activity List", KeyValue = "WorkActivityList")]
+        WorkActivityList,
+        [EnumValueData(Name = "External Changes", KeyValue = "ExternalChanges")]
+        ExternalChanges,
+        [EnumValueData(Name = "Is View Mode", KeyValue = "IsViewMode")]
+        IsViewMode,
+        [EnumValueData(Name = "Work Activity", KeyValue = "WorkActivity")]
+        WorkActivity
     }
     /// <summary>
     /// Single-letter area codes, P and O.

@@ -50,6 +50,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         [EnumValueData(Name = "RiskRatingMatrix", KeyValue = "RiskRatingMatrix")]
         RiskRatingMatrix,
         [EnumValueData(Name = "RiskRating", KeyValue = "RiskRating")]
-        RiskRating
+        RiskRating,
+        [EnumValueData(Name = "Actual", KeyValue = "Actual")]
+        Actual,
+        [EnumValueData(Name = "VETTING", KeyValue = "VETTING")]
+        VETTING,
+        [EnumValueData(Name = "REMARK", KeyValue = "REMARK")]
+        REMARK
     }
 }

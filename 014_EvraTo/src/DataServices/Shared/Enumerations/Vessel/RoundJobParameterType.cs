@@ -9,6 +9,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         [EnumValueData(Name = "Text", KeyValue = "SYST00000155")]
         Text,
         [EnumValueData(Name = "Numeric", KeyValue = "SYST00000156")]
-        Numeric
+        Numeric,
+        [EnumValueData(Name = "String", KeyValue = "String")]
+        String
     }
 }

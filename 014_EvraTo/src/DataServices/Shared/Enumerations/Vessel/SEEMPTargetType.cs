@@ -7,6 +7,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
     public enum SEEMPTargetType
     {
         [EnumValueData(Name = "Target in Numeric", KeyValue = "GLAS00000002")]
-        TargetInNumeric
+        TargetInNumeric,
+        [EnumValueData(Name = "DESIGNED VALUE", KeyValue = "DESIGNED_VALUE")]
+        DESIGNED_VALUE
     }
 }

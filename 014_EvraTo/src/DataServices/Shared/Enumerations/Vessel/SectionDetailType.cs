@@ -29,5 +29,7 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// </summary>
         [EnumValueDataAttribute(Name = "SystemArea", KeyValue = "GLAS00000008")]
         SystemArea,
+        [EnumValueDataAttribute(Name = "Root", KeyValue = "Root")]
+        Root
     }
 }

@@ -107,6 +107,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// </summary>
         [EnumValueDataAttribute(Name = "Vessel Detail", KeyValue = "VesselDetail")]
         VesselDetail,
+        [EnumValueDataAttribute(Name = "TARGET TYPE", KeyValue = "TARGET_TYPE")]
+        TARGET_TYPE
 
     }
 }

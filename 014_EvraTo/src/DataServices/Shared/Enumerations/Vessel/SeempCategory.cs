@@ -107,6 +107,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// </summary>
         [EnumValueDataAttribute(Name = "Human Resources", KeyValue = "GLAS00000046")]
         HumanResources,
+        [EnumValueDataAttribute(Name = "Energy Saving Devices", KeyValue = "EnergySavingDevices")]
+        EnergySavingDevices,
+        [EnumValueDataAttribute(Name = "IEEC POWER UTILISATION EFFICIENCY", KeyValue = "IEEC_POWER_UTILISATION_EFFICIENCY")]
+        IEEC_POWER_UTILISATION_EFFICIENCY
 
     }
 }

@@ -35,6 +35,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// </summary>
         [EnumValueDataAttribute(Name = "SSVersion", KeyValue = "SSVersion")]
         SSVersion,
+        [EnumValueDataAttribute(Name = "VES Database Type", KeyValue = "VESDatabaseType")]
+        VESDatabaseType,
+        [EnumValueDataAttribute(Name = "VES Database Status", KeyValue = "VESDatabaseStatus")]
+        VESDatabaseStatus
 
     }
 }

@@ -29,6 +29,22 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// LookupCode_Value LookupCodeValueID
         /// </summary>
         [EnumValueDataAttribute(Name = "Database for PPM Builder", KeyValue = "SYST00000006")]
-        DatabasePPMBuilder
+        DatabasePPMBuilder,
+        [EnumValueDataAttribute(Name = "Marine No Portal", KeyValue = "MarineNoPortal")]
+        MarineNoPortal,
+        [EnumValueDataAttribute(Name = "PMS Builder", KeyValue = "PMSBuilder")]
+        PMSBuilder,
+        [EnumValueDataAttribute(Name = "Ppm PMS Library", KeyValue = "PpmPMSLibrary")]
+        PpmPMSLibrary,
+        [EnumValueDataAttribute(Name = "PMS Library", KeyValue = "PMSLibrary")]
+        PMSLibrary,
+        [EnumValueDataAttribute(Name = "Fleet DB", KeyValue = "FleetDB")]
+        FleetDB,
+        [EnumValueDataAttribute(Name = "Actual", KeyValue = "Actual")]
+        Actual,
+        [EnumValueDataAttribute(Name = "Database For PPM Builder", KeyValue = "DatabaseForPPMBuilder")]
+        DatabaseForPPMBuilder,
+        [EnumValueDataAttribute(Name = "Marine Pms Database", KeyValue = "MarinePmsDatabase")]
+        MarinePmsDatabase
     }
 }

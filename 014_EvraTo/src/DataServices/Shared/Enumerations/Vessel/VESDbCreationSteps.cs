@@ -76,6 +76,28 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// LookupCode_Value LookupCodeValueID
         /// </summary>
         [EnumValueDataAttribute(Name = "Database backup completed", KeyValue = "Step11")]
-        Step11
+        Step11,
+        [EnumValueDataAttribute(Name = "Started", KeyValue = "Started")]
+        Started,
+        [EnumValueDataAttribute(Name = "Global Data Inserted", KeyValue = "GlobalDataInserted")]
+        GlobalDataInserted,
+        [EnumValueDataAttribute(Name = "Common Data Inserted", KeyValue = "CommonDataInserted")]
+        CommonDataInserted,
+        [EnumValueDataAttribute(Name = "This Vessel Data Inserted", KeyValue = "ThisVesselDataInserted")]
+        ThisVesselDataInserted,
+        [EnumValueDataAttribute(Name = "Vessel Specific Data Inserted", KeyValue = "VesselSpecificDataInserted")]
+        VesselSpecificDataInserted,
+        [EnumValueDataAttribute(Name = "User Data Inserted", KeyValue = "UserDataInserted")]
+        UserDataInserted,
+        [EnumValueDataAttribute(Name = "Counter Updated", KeyValue = "CounterUpdated")]
+        CounterUpdated,
+        [EnumValueDataAttribute(Name = "Reference Vessel Data Started", KeyValue = "ReferenceVesselDataStarted")]
+        ReferenceVesselDataStarted,
+        [EnumValueDataAttribute(Name = "Reference Vessel Data Inserted", KeyValue = "ReferenceVesselDataInserted")]
+        ReferenceVesselDataInserted,
+        [EnumValueDataAttribute(Name = "Reference Vessel All Data Inserted", KeyValue = "ReferenceVesselAllDataInserted")]
+        ReferenceVesselAllDataInserted,
+        [EnumValueDataAttribute(Name = "Finished", KeyValue = "Finished")]
+        Finished
     }
 }

@@ -23,6 +23,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// LookupCode_Value LookupCodeValueID
         /// </summary>
         [EnumValueDataAttribute(Name = "Completed", KeyValue = "SYST00000008")]
-        Completed
+        Completed,
+        [EnumValueDataAttribute(Name = "P", KeyValue = "P")]
+        P
     }
 }

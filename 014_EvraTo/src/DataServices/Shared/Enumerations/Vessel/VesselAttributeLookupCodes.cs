@@ -181,6 +181,20 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// This is the last entry and has no trailing comma. A new entry after it must add one.
         /// </summary>
         [EnumValueDataAttribute(Name ="VChatVLinkURL", KeyValue = "VChatVLinkURL")]
-        VChatVLinkURL = 56
+        VChatVLinkURL = 56,
+        [EnumValueDataAttribute(Name = "SHIP TYPE INCLUDED INSPECTION MAINTAINER", KeyValue = "SHIP_TYPE_INCLUDED_INSPECTION_MAINTAINER")]
+        SHIP_TYPE_INCLUDED_INSPECTION_MAINTAINER = 57,
+        [EnumValueDataAttribute(Name = "VESSELINSPECTIONMAPPINGENABLED", KeyValue = "VESSELINSPECTIONMAPPINGENABLED")]
+        VESSELINSPECTIONMAPPINGENABLED = 58,
+        [EnumValueDataAttribute(Name = "Vessel Criticality", KeyValue = "VesselCriticality")]
+        VesselCriticality = 59,
+        [EnumValueDataAttribute(Name = "Document Vessel Status", KeyValue = "DocumentVesselStatus")]
+        DocumentVesselStatus = 60,
+        [EnumValueDataAttribute(Name = "Upload Restricted Files", KeyValue = "UploadRestrictedFiles")]
+        UploadRestrictedFiles = 61,
+        [EnumValueDataAttribute(Name = "Supported File Formats", KeyValue = "SupportedFileFormats")]
+        SupportedFileFormats = 62,
+        [EnumValueDataAttribute(Name = "Excluded Dm File Formats", KeyValue = "ExcludedDmFileFormats")]
+        ExcludedDmFileFormats = 63
     }
 }

@@ -53,6 +53,58 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// must be looked up rather than guessed.
         /// </summary>
         [EnumValueDataAttribute(Name = "Liquefied Petroleum Gas", KeyValue = "P")]
-        LiquefiedPetroleumGas = 12
+        LiquefiedPetroleumGas = 12,
+        [EnumValueDataAttribute(Name = "NA", KeyValue = "NA")]
+        NA = 13,
+        [EnumValueDataAttribute(Name = "CO", KeyValue = "CO")]
+        CO = 14,
+        [EnumValueDataAttribute(Name = "IFO", KeyValue = "IFO")]
+        IFO = 15,
+        [EnumValueDataAttribute(Name = "BWTS", KeyValue = "BWTS")]
+        BWTS = 16,
+        [EnumValueDataAttribute(Name = "ART", KeyValue = "ART")]
+        ART = 17,
+        [EnumValueDataAttribute(Name = "FW Rete", KeyValue = "FWRete")]
+        FWRete = 18,
+        [EnumValueDataAttribute(Name = "FE", KeyValue = "FE")]
+        FE = 19,
+        [EnumValueDataAttribute(Name = "MLO", KeyValue = "MLO")]
+        MLO = 20,
+        [EnumValueDataAttribute(Name = "NONE", KeyValue = "NONE")]
+        NONE = 21,
+        [EnumValueDataAttribute(Name = "DO", KeyValue = "DO")]
+        DO = 22,
+        [EnumValueDataAttribute(Name = "HFO", KeyValue = "HFO")]
+        HFO = 23,
+        [EnumValueDataAttribute(Name = "ULSFO", KeyValue = "ULSFO")]
+        ULSFO = 24,
+        [EnumValueDataAttribute(Name = "MDO", KeyValue = "MDO")]
+        MDO = 25,
+        [EnumValueDataAttribute(Name = "MM", KeyValue = "MM")]
+        MM = 26,
+        [EnumValueDataAttribute(Name = "LSFO", KeyValue = "LSFO")]
+        LSFO = 27,
+        [EnumValueDataAttribute(Name = "Low Sulphur", KeyValue = "LowSulphur")]
+        LowSulphur = 28,
+        [EnumValueDataAttribute(Name = "Fuel Oil HFO", KeyValue = "FuelOilHFO")]
+        FuelOilHFO = 29,
+        [EnumValueDataAttribute(Name = "Fuel Oil DMA", KeyValue = "FuelOilDMA")]
+        FuelOilDMA = 30,
+        [EnumValueDataAttribute(Name = "Fuel Oil VLSFO", KeyValue = "FuelOilVLSFO")]
+        FuelOilVLSFO = 31,
+        [EnumValueDataAttribute(Name = "Fuel Oil ULSFO", KeyValue = "FuelOilULSFO")]
+        FuelOilULSFO = 32,
+        [EnumValueDataAttribute(Name = "Lube", KeyValue = "Lube")]
+        Lube = 33,
+        [EnumValueDataAttribute(Name = "Bilge", KeyValue = "Bilge")]
+        Bilge = 34,
+        [EnumValueDataAttribute(Name = "Sludge Typ", KeyValue = "SludgeTyp")]
+        SludgeTyp = 35,
+        [EnumValueDataAttribute(Name = "Sewage", KeyValue = "Sewage")]
+        Sewage = 36,
+        [EnumValueDataAttribute(Name = "Ballast", KeyValue = "Ballast")]
+        Ballast = 37,
+        [EnumValueDataAttribute(Name = "Grey Water", KeyValue = "GreyWater")]
+        GreyWater = 38
     }
 }

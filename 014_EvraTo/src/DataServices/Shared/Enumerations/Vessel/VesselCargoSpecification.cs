@@ -34,6 +34,18 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// not derived from the member position.
         /// </summary>
         [EnumValueDataAttribute(Name = "Car Deck Load & Deck Area", KeyValue = "GLAS00000249")]
-        CarDeckLoadAndDeckArea = 7
+        CarDeckLoadAndDeckArea = 7,
+        [EnumValueDataAttribute(Name = "Gas Carrier", KeyValue = "GasCarrier")]
+        GasCarrier = 8,
+        [EnumValueDataAttribute(Name = "Container Carrier", KeyValue = "ContainerCarrier")]
+        ContainerCarrier = 9,
+        [EnumValueDataAttribute(Name = "Bulk", KeyValue = "Bulk")]
+        Bulk = 10,
+        [EnumValueDataAttribute(Name = "Container", KeyValue = "Container")]
+        Container = 11,
+        [EnumValueDataAttribute(Name = "Tank", KeyValue = "Tank")]
+        Tank = 12,
+        [EnumValueDataAttribute(Name = "Deck", KeyValue = "Deck")]
+        Deck = 13
     }
 }

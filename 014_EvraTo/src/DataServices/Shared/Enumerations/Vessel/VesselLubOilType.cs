@@ -17,6 +17,14 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         LubOilTypeCrankCase = 2,
 
         [EnumValueDataAttribute(Name = "LubOilTypeGeneral", KeyValue = "GLAS00000019")]
-        LubOilTypeGeneral = 3
+        LubOilTypeGeneral = 3,
+        [EnumValueDataAttribute(Name = "Cylinder", KeyValue = "Cylinder")]
+        Cylinder = 4,
+        [EnumValueDataAttribute(Name = "System", KeyValue = "System")]
+        System = 5,
+        [EnumValueDataAttribute(Name = "Crosshead", KeyValue = "Crosshead")]
+        Crosshead = 6,
+        [EnumValueDataAttribute(Name = "Turbo", KeyValue = "Turbo")]
+        Turbo = 7
     }
 }

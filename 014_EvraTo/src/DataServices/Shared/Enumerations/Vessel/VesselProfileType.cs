@@ -42,6 +42,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// </summary>
         [EnumValueData(Name = "Passenger Ship", KeyValue = "PS")]
         PassengerShip,
+        [EnumValueData(Name = "Bulk Carrier", KeyValue = "BulkCarrier")]
+        BulkCarrier,
+        [EnumValueData(Name = "Drill Ship", KeyValue = "DrillShip")]
+        DrillShip
     }
 
 }

@@ -27,6 +27,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// Key Code: F
         /// </summary>
         [EnumValueData(Name = "Fixed", KeyValue = "F")]
-        Fixed
+        Fixed,
+        [EnumValueData(Name = "CPP", KeyValue = "CPP")]
+        CPP,
+        [EnumValueData(Name = "FPP", KeyValue = "FPP")]
+        FPP,
+        [EnumValueData(Name = "Unknown", KeyValue = "Unknown")]
+        Unknown
     }
 }

@@ -20,6 +20,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// KeyCode: PAX
         /// </summary>
         [EnumValueData(Name = "Leisure Vessels", KeyValue = "PAX")]
-        LeisureVessels
+        LeisureVessels,
+        [EnumValueData(Name = "Passenger Vessels", KeyValue = "PassengerVessels")]
+        PassengerVessels
     }
 }

@@ -26,6 +26,24 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// Attribute Value of workflow status
         /// </summary>
         [EnumValueData(Name = "WorkflowStatus", KeyValue = "WorkflowStatus")]
-        WorkflowStatus
+        WorkflowStatus,
+        [EnumValueData(Name = "Work Flow Form", KeyValue = "WorkFlowForm")]
+        WorkFlowForm,
+        [EnumValueData(Name = "severity", KeyValue = "severity")]
+        severity,
+        [EnumValueData(Name = "report Type", KeyValue = "reportType")]
+        reportType,
+        [EnumValueData(Name = "Work Flow Template", KeyValue = "WorkFlow_Template")]
+        WorkFlow_Template,
+        [EnumValueData(Name = "Haz Occ Parameter2", KeyValue = "HazOccParameter2")]
+        HazOccParameter2,
+        [EnumValueData(Name = "Haz Occ Parameter1", KeyValue = "HazOccParameter1")]
+        HazOccParameter1,
+        [EnumValueData(Name = "Template", KeyValue = "Template")]
+        Template,
+        [EnumValueData(Name = "Catalog Attributes", KeyValue = "CatalogAttributes")]
+        CatalogAttributes,
+        [EnumValueData(Name = "MODULE", KeyValue = "MODULE")]
+        MODULE
     }
 }

@@ -36,6 +36,28 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// Fluid Analysis
         /// </summary>
         [EnumValueData(Name = "Fluid Analysis Work Order", KeyValue = "SYST00000322")]
-        FluidAnalysis
+        FluidAnalysis,
+        [EnumValueData(Name = "Rounds", KeyValue = "Rounds")]
+        Rounds,
+        [EnumValueData(Name = "Planned", KeyValue = "Planned")]
+        Planned,
+        [EnumValueData(Name = "Suggested", KeyValue = "Suggested")]
+        Suggested,
+        [EnumValueData(Name = "Relative", KeyValue = "Relative")]
+        Relative,
+        [EnumValueData(Name = "Work Order Issued", KeyValue = "WorkOrderIssued")]
+        WorkOrderIssued,
+        [EnumValueData(Name = "CERT", KeyValue = "CERT")]
+        CERT,
+        [EnumValueData(Name = "ORU", KeyValue = "ORU")]
+        ORU,
+        [EnumValueData(Name = "Certificates", KeyValue = "Certificates")]
+        Certificates,
+        [EnumValueData(Name = "Documents", KeyValue = "Documents")]
+        Documents,
+        [EnumValueData(Name = "Standing", KeyValue = "Standing")]
+        Standing,
+        [EnumValueData(Name = "Manual", KeyValue = "Manual")]
+        Manual
     }
 }

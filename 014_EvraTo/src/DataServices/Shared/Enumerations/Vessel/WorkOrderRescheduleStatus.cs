@@ -41,6 +41,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         /// Represents the Status of Cancelled reschedule.
         /// </summary>
         [EnumValueData(Name = "Cancelled", KeyValue = "SYST00000162")]
-        Cancelled
+        Cancelled,
+        [EnumValueData(Name = "PENDING", KeyValue = "PENDING")]
+        PENDING
     }
 }

@@ -17,6 +17,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         /// Dirty ballast.
         /// </summary>
         [EnumValueData(Name = "Dirty", KeyValue = "GLAS00000044")]
-        Dirty = 2
+        Dirty = 2,
+        [EnumValueData(Name = "SEAWATER", KeyValue = "SEAWATER")]
+        SEAWATER = 3,
+        [EnumValueData(Name = "FRESHWATER", KeyValue = "FRESHWATER")]
+        FRESHWATER = 4
     }
 }

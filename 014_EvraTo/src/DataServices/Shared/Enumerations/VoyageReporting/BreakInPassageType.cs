@@ -23,6 +23,20 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         /// Deviation Delay attribute.
         /// </summary>
         [EnumValueData(Name = "Deviation Delay", KeyValue = "GLAS00000024")]
-        DelayDeviation
+        DelayDeviation,
+        [EnumValueData(Name = "Stoppage", KeyValue = "Stoppage")]
+        Stoppage,
+        [EnumValueData(Name = "In Passage", KeyValue = "InPassage")]
+        InPassage,
+        [EnumValueData(Name = "Out Of Service", KeyValue = "OutOfService")]
+        OutOfService,
+        [EnumValueData(Name = "Engine Break Down", KeyValue = "EngineBreakDown")]
+        EngineBreakDown,
+        [EnumValueData(Name = "Start", KeyValue = "Start")]
+        Start,
+        [EnumValueData(Name = "Other", KeyValue = "Other")]
+        Other,
+        [EnumValueData(Name = "Stoppages", KeyValue = "Stoppages")]
+        Stoppages
     }
 }

@@ -17,6 +17,14 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         /// Debunkering.
         /// </summary>
         [EnumValueData(Name = "Debunkering", KeyValue = "GLAS00000053")]
-        Debunkering
+        Debunkering,
+        [EnumValueData(Name = "Loading", KeyValue = "Loading")]
+        Loading,
+        [EnumValueData(Name = "Receipts", KeyValue = "Receipts")]
+        Receipts,
+        [EnumValueData(Name = "BUNKERING", KeyValue = "BUNKERING")]
+        BUNKERING,
+        [EnumValueData(Name = "DEBUNKERING", KeyValue = "DEBUNKERING")]
+        DEBUNKERING
     };
 }

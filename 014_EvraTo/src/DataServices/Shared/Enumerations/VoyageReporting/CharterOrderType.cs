@@ -17,6 +17,16 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         /// Loaded attribute.
         /// </summary>
         [EnumValueData(Name = "Loaded", KeyValue = "GLAS00000065")]
-        Loaded
+        Loaded,
+        [EnumValueData(Name = "Laden Leg", KeyValue = "LadenLeg")]
+        LadenLeg,
+        [EnumValueData(Name = "Ballast Leg", KeyValue = "BallastLeg")]
+        BallastLeg,
+        [EnumValueData(Name = "Per Year", KeyValue = "Per_Year")]
+        Per_Year,
+        [EnumValueData(Name = "Per Month", KeyValue = "Per_Month")]
+        Per_Month,
+        [EnumValueData(Name = "Laden", KeyValue = "Laden")]
+        Laden
     }
 }

@@ -17,6 +17,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         /// VoyageOrder attribute.
         /// </summary>
         [EnumValueData(Name = "Voyage Order", KeyValue = "GLAS00000285")]
-        VoyageOrder
+        VoyageOrder,
+        [EnumValueData(Name = "OTHER", KeyValue = "OTHER")]
+        OTHER,
+        [EnumValueData(Name = "Sea Passage Bunker Order", KeyValue = "SeaPassageBunkerOrder")]
+        SeaPassageBunkerOrder
     }
 }

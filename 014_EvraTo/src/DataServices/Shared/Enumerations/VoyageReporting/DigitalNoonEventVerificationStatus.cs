@@ -54,5 +54,51 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         /// </summary>
         [EnumValueData(Name = "Record Submitted Successfully To External verifier", KeyValue = "GLAS00000393")]
         SubmissionSuccessfulToExternalVerifier,
+        [EnumValueData(Name = "Match Found", KeyValue = "MatchFound")]
+        MatchFound,
+        [EnumValueData(Name = "Needs Verification", KeyValue = "NeedsVerification")]
+        NeedsVerification,
+        [EnumValueData(Name = "Statutory Ok", KeyValue = "StatutoryOk")]
+        StatutoryOk,
+        [EnumValueData(Name = "Failed", KeyValue = "Failed")]
+        Failed,
+        [EnumValueData(Name = "EXIST VERIFIED", KeyValue = "EXIST_VERIFIED")]
+        EXIST_VERIFIED,
+        [EnumValueData(Name = "EXIST MISSMATCHED", KeyValue = "EXIST_MISSMATCHED")]
+        EXIST_MISSMATCHED,
+        [EnumValueData(Name = "Approved", KeyValue = "Approved")]
+        Approved,
+        [EnumValueData(Name = "Rejected", KeyValue = "Rejected")]
+        Rejected,
+        [EnumValueData(Name = "Technical Verification Ready FOP", KeyValue = "TechnicalVerificationReadyFOP")]
+        TechnicalVerificationReadyFOP,
+        [EnumValueData(Name = "Technical Verification Completed FOP", KeyValue = "TechnicalVerificationCompletedFOP")]
+        TechnicalVerificationCompletedFOP,
+        [EnumValueData(Name = "Technical Verification Pending", KeyValue = "TechnicalVerificationPending")]
+        TechnicalVerificationPending,
+        [EnumValueData(Name = "None", KeyValue = "None")]
+        None,
+        [EnumValueData(Name = "Submitted", KeyValue = "Submitted")]
+        Submitted,
+        [EnumValueData(Name = "Not Applicable", KeyValue = "NotApplicable")]
+        NotApplicable,
+        [EnumValueData(Name = "Auto Approved Validation", KeyValue = "AutoApprovedValidation")]
+        AutoApprovedValidation,
+        [EnumValueData(Name = "Verification Pending", KeyValue = "VerificationPending")]
+        VerificationPending,
+        [EnumValueData(Name = "Matched", KeyValue = "Matched")]
+        Matched,
+        [EnumValueData(Name = "Not Completed", KeyValue = "NotCompleted")]
+        NotCompleted,
+        [EnumValueData(Name = "Yes", KeyValue = "Yes")]
+        Yes,
+        [EnumValueData(Name = "Submitted For Verification", KeyValue = "Submitted_For_Verification")]
+        Submitted_For_Verification,
+        [EnumValueData(Name = "Data Submitted To Verifier", KeyValue = "DataSubmittedToVerifier")]
+        DataSubmittedToVerifier,
+        [EnumValueData(Name = "Claims Submitted To Verifier", KeyValue = "ClaimsSubmittedToVerifier")]
+        ClaimsSubmittedToVerifier,
+        [EnumValueData(Name = "To Be Verify", KeyValue = "ToBeVerify")]
+        ToBeVerify
     }
 }

@@ -47,6 +47,18 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         /// Current ROB attribute.
         /// </summary>
         [EnumValueData(Name = "ROB", KeyValue = "GLAS00000039")]
-        CurrentRob = 7
+        CurrentRob = 7,
+        [EnumValueData(Name = "Consumed During Event", KeyValue = "ConsumedDuringEvent")]
+        ConsumedDuringEvent = 8,
+        [EnumValueData(Name = "Consumed", KeyValue = "Consumed")]
+        Consumed = 9,
+        [EnumValueData(Name = "Cumulative Consumption", KeyValue = "CumulativeConsumption")]
+        CumulativeConsumption = 10,
+        [EnumValueData(Name = "Total ROB", KeyValue = "TotalROB")]
+        TotalROB = 11,
+        [EnumValueData(Name = "Closing ROB", KeyValue = "ClosingROB")]
+        ClosingROB = 12,
+        [EnumValueData(Name = "Fresh Water", KeyValue = "FreshWater")]
+        FreshWater = 13
     }
 }

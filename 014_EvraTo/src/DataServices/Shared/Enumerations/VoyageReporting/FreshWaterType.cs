@@ -17,6 +17,22 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         /// Technical water type attribute.
         /// </summary>
         [EnumValueData(Name = "Technical (m3)", KeyValue = "GLAS00000026")]
-        Technical
+        Technical,
+        [EnumValueData(Name = "Fresh", KeyValue = "Fresh")]
+        Fresh,
+        [EnumValueData(Name = "Boiler", KeyValue = "Boiler")]
+        Boiler,
+        [EnumValueData(Name = "Boiler Feed", KeyValue = "BoilerFeed")]
+        BoilerFeed,
+        [EnumValueData(Name = "DOMESTIC", KeyValue = "DOMESTIC")]
+        DOMESTIC,
+        [EnumValueData(Name = "TECHNICAL", KeyValue = "TECHNICAL")]
+        TECHNICAL,
+        [EnumValueData(Name = "Rob Domestic", KeyValue = "RobDomestic")]
+        RobDomestic,
+        [EnumValueData(Name = "Rob Technical", KeyValue = "RobTechnical")]
+        RobTechnical,
+        [EnumValueData(Name = "FRESHWATER", KeyValue = "FRESHWATER")]
+        FRESHWATER
     }
 }

@@ -60,7 +60,39 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         /// </summary>
         [PortEvent()]
         [EnumValueData(Name = "Port Event Break Fuel Consumption", KeyValue = "GLAS00000472")]
-        PortEventBreakConsumption
+        PortEventBreakConsumption,
+        [EnumValueData(Name = "Actual Consumption", KeyValue = "ActualConsumption")]
+        ActualConsumption,
+        [EnumValueData(Name = "Port", KeyValue = "Port")]
+        Port,
+        [EnumValueData(Name = "Port Consumption", KeyValue = "PortConsumption")]
+        PortConsumption,
+        [EnumValueData(Name = "Enter To Leaving", KeyValue = "EnterToLeaving")]
+        EnterToLeaving,
+        [EnumValueData(Name = "ARRIVALS", KeyValue = "ARRIVALS")]
+        ARRIVALS,
+        [EnumValueData(Name = "PORTSTAY", KeyValue = "PORTSTAY")]
+        PORTSTAY,
+        [EnumValueData(Name = "FAOP", KeyValue = "FAOP")]
+        FAOP,
+        [EnumValueData(Name = "Arrival", KeyValue = "Arrival")]
+        Arrival,
+        [EnumValueData(Name = "Noon", KeyValue = "Noon")]
+        Noon,
+        [EnumValueData(Name = "Entalte Fen", KeyValue = "EntalteFen")]
+        EntalteFen,
+        [EnumValueData(Name = "EOSP", KeyValue = "EOSP")]
+        EOSP,
+        [EnumValueData(Name = "Out My Port", KeyValue = "OutMyPort")]
+        OutMyPort,
+        [EnumValueData(Name = "So Far", KeyValue = "SoFar")]
+        SoFar,
+        [EnumValueData(Name = "Sea Passage Activity", KeyValue = "SeaPassageActivity")]
+        SeaPassageActivity,
+        [EnumValueData(Name = "Stay Anchor", KeyValue = "StayAnchor")]
+        StayAnchor,
+        [EnumValueData(Name = "Fuel Bunkering", KeyValue = "FuelBunkering")]
+        FuelBunkering
 
     }
 }

@@ -26,6 +26,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         /// attribute : ENDREADING
         /// </summary>
         [EnumValueData(Name = "END READING", KeyValue = "GLAS00000313")]
-        ENDREADING = 3
+        ENDREADING = 3,
+        [EnumValueData(Name = "Tankers Cargo Pumping", KeyValue = "TankersCargoPumping")]
+        TankersCargoPumping = 4,
+        [EnumValueData(Name = "CONTAINERS", KeyValue = "CONTAINERS")]
+        CONTAINERS = 5
     }
 }

@@ -30,6 +30,40 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         ConsumptionQty = 6,
 
         [EnumValueData(Name = "ROB", KeyValue = "GLAS00000042")]
-        CurrentRob = 7
+        CurrentRob = 7,
+        [EnumValueData(Name = "Base Quantity", KeyValue = "BaseQuantity")]
+        BaseQuantity = 8,
+        [EnumValueData(Name = "Pumping", KeyValue = "Pumping")]
+        Pumping = 9,
+        [EnumValueData(Name = "Lost", KeyValue = "Lost")]
+        Lost = 10,
+        [EnumValueData(Name = "Start ROB", KeyValue = "StartROB")]
+        StartROB = 11,
+        [EnumValueData(Name = "Loading", KeyValue = "Loading")]
+        Loading = 12,
+        [EnumValueData(Name = "Total ROB", KeyValue = "TotalROB")]
+        TotalROB = 13,
+        [EnumValueData(Name = "Total Consumption", KeyValue = "TotalConsumption")]
+        TotalConsumption = 14,
+        [EnumValueData(Name = "Consumed During Event", KeyValue = "ConsumedDuringEvent")]
+        ConsumedDuringEvent = 15,
+        [EnumValueData(Name = "Consumed", KeyValue = "Consumed")]
+        Consumed = 16,
+        [EnumValueData(Name = "Cumulative Consumption", KeyValue = "CumulativeConsumption")]
+        CumulativeConsumption = 17,
+        [EnumValueData(Name = "Opening Rob", KeyValue = "OpeningRob")]
+        OpeningRob = 18,
+        [EnumValueData(Name = "Bunkering Rob", KeyValue = "BunkeringRob")]
+        BunkeringRob = 19,
+        [EnumValueData(Name = "Receipted Port Rob", KeyValue = "ReceiptedPortRob")]
+        ReceiptedPortRob = 20,
+        [EnumValueData(Name = "Consumption", KeyValue = "Consumption")]
+        Consumption = 21,
+        [EnumValueData(Name = "Closing ROB", KeyValue = "ClosingROB")]
+        ClosingROB = 22,
+        [EnumValueData(Name = "Lub Oil", KeyValue = "LubOil")]
+        LubOil = 23,
+        [EnumValueData(Name = "OB In CCUF On Arrival", KeyValue = "OBInCCUFOnArrival")]
+        OBInCCUFOnArrival = 24
     }
 }

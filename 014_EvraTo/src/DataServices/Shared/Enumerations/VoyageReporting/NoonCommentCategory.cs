@@ -14,6 +14,18 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         SludgeProductionMoreThanNormal = 1,
 
         [EnumValueData(Name = "Others", KeyValue = "GLAS00000057")]
-        Others = 2
+        Others = 2,
+        [EnumValueData(Name = "Propulsion", KeyValue = "Propulsion")]
+        Propulsion = 3,
+        [EnumValueData(Name = "Fuel And Waste Fuels", KeyValue = "FuelAndWasteFuels")]
+        FuelAndWasteFuels = 4,
+        [EnumValueData(Name = "Noon Report Running Hour", KeyValue = "NoonReportRunningHour")]
+        NoonReportRunningHour = 5,
+        [EnumValueData(Name = "Noon Report Fuel Rob", KeyValue = "NoonReportFuelRob")]
+        NoonReportFuelRob = 6,
+        [EnumValueData(Name = "Machinery", KeyValue = "Machinery")]
+        Machinery = 7,
+        [EnumValueData(Name = "More Than Day", KeyValue = "MoreThanDay")]
+        MoreThanDay = 8
     }
 }

@@ -28,6 +28,20 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         SeaM = 5,
 
         [EnumValueData(Name = "Type", KeyValue = "Type")]
-        Type = 6
+        Type = 6,
+        [EnumValueData(Name = "Port Types", KeyValue = "PortTypes")]
+        PortTypes = 7,
+        [EnumValueData(Name = "Vessel Activity Types", KeyValue = "VesselActivityTypes")]
+        VesselActivityTypes = 8,
+        [EnumValueData(Name = "Pos Type", KeyValue = "PosType")]
+        PosType = 9,
+        [EnumValueData(Name = "Activity Type", KeyValue = "ActivityType")]
+        ActivityType = 10,
+        [EnumValueData(Name = "POD", KeyValue = "POD")]
+        POD = 11,
+        [EnumValueData(Name = "SPBB", KeyValue = "SPBB")]
+        SPBB = 12,
+        [EnumValueData(Name = "POS SEAPASSAGE BREAKREASON", KeyValue = "POS_SEAPASSAGE_BREAKREASON")]
+        POS_SEAPASSAGE_BREAKREASON = 13
     }
 }

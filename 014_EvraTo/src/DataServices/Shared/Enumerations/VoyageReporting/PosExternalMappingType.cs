@@ -14,6 +14,18 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         PortEvent = 1,
 
         [EnumValueData(Name = "BreakInPassage", KeyValue = "BreakInPassage")]
-        BreakInPassage = 2
+        BreakInPassage = 2,
+        [EnumValueData(Name = "External Event Type", KeyValue = "ExternalEventType")]
+        ExternalEventType = 3,
+        [EnumValueData(Name = "Sea State Code", KeyValue = "SeaStateCode")]
+        SeaStateCode = 4,
+        [EnumValueData(Name = "PSF EXERR", KeyValue = "PSF_EXERR")]
+        PSF_EXERR = 5,
+        [EnumValueData(Name = "PPF", KeyValue = "PPF")]
+        PPF = 6,
+        [EnumValueData(Name = "Event Data", KeyValue = "EventData")]
+        EventData = 7,
+        [EnumValueData(Name = "Xml Category", KeyValue = "XmlCategory")]
+        XmlCategory = 8
     }
 }

@@ -51,7 +51,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         ChiefEngineerComment = 12,
 
         [EnumValueData(Name = "Vessel Master Comment", KeyValue = "GLAS00000029")]
-        VesselMasterComment = 13
+        VesselMasterComment = 13,
+        [EnumValueData(Name = "Chief Engineer Comments", KeyValue = "ChiefEngineerComments")]
+        ChiefEngineerComments = 14
 
     }
 

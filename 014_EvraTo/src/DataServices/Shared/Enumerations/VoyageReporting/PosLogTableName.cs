@@ -39,6 +39,24 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         PosSeaPassageEvent = 8,
 
         [EnumValueData(Name = "PosPortCallEvent", KeyValue = "GLAS00000461")]
-        PosPortCallEvent = 9
+        PosPortCallEvent = 9,
+        [EnumValueData(Name = "Port Events", KeyValue = "PortEvents")]
+        PortEvents = 10,
+        [EnumValueData(Name = "Port Call Eosp Pos", KeyValue = "PortCallEospPos")]
+        PortCallEospPos = 11,
+        [EnumValueData(Name = "Pos Spa Event", KeyValue = "PosSpaEvent")]
+        PosSpaEvent = 12,
+        [EnumValueData(Name = "BUNKERING LOG DETAIL", KeyValue = "BUNKERING_LOG_DETAIL")]
+        BUNKERING_LOG_DETAIL = 13,
+        [EnumValueData(Name = "SEA PASSAGE NOON REPORT", KeyValue = "SEA_PASSAGE_NOON_REPORT")]
+        SEA_PASSAGE_NOON_REPORT = 14,
+        [EnumValueData(Name = "CE Veri Vessel Comments", KeyValue = "CEVeriVesselComments")]
+        CEVeriVesselComments = 15,
+        [EnumValueData(Name = "Pos Audit Log", KeyValue = "PosAuditLog")]
+        PosAuditLog = 16,
+        [EnumValueData(Name = "Pos Event Audit Log", KeyValue = "PosEventAuditLog")]
+        PosEventAuditLog = 17,
+        [EnumValueData(Name = "Pos Header Audit Log", KeyValue = "PosHeaderAuditLog")]
+        PosHeaderAuditLog = 18
     }
 }

@@ -11,6 +11,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         ACT = 0,
 
         [EnumValueData(Name = "EST", KeyValue = "EST")]
-        EST = 1
+        EST = 1,
+        [EnumValueData(Name = "Update", KeyValue = "Update")]
+        Update = 2
     }
 }

@@ -15,6 +15,20 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         AddBunkeringQuantity = 1,
 
         [EnumValueData(Name = "Add Bunker Tank(s) Quantity Survey Event", KeyValue = "GLAS00000276")]
-        AddBunkerSurveyEvent = 2
+        AddBunkerSurveyEvent = 2,
+        [EnumValueData(Name = "Other", KeyValue = "Other")]
+        Other = 3,
+        [EnumValueData(Name = "None", KeyValue = "None")]
+        None = 4,
+        [EnumValueData(Name = "Changed Cons Based On Daily Bunker Survey", KeyValue = "ChangedConsBasedOnDailyBunkerSurvey")]
+        ChangedConsBasedOnDailyBunkerSurvey = 5,
+        [EnumValueData(Name = "Change ROB As Per Survey", KeyValue = "ChangeROBAsPerSurvey")]
+        ChangeROBAsPerSurvey = 6,
+        [EnumValueData(Name = "MEASUREMENTERROR", KeyValue = "MEASUREMENTERROR")]
+        MEASUREMENTERROR = 7,
+        [EnumValueData(Name = "Bunker", KeyValue = "Bunker")]
+        Bunker = 8,
+        [EnumValueData(Name = "Intended", KeyValue = "Intended")]
+        Intended = 9
     }
 }

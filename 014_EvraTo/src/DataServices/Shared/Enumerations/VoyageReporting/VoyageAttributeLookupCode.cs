@@ -9,6 +9,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
     public enum VoyageAttributeLookupCode
     {
         [EnumValueData(Name = "NoonCommentCategory", KeyValue = "NoonCommentCategory")]
-        NoonCommentCategory = 0  
+        NoonCommentCategory = 0,  
+        [EnumValueData(Name = "Comments Category", KeyValue = "CommentsCategory")]
+        CommentsCategory = 1,
+        [EnumValueData(Name = "Noon Report Comment Category Items", KeyValue = "NoonReportCommentCategoryItems")]
+        NoonReportCommentCategoryItems = 2,
+        [EnumValueData(Name = "Noon Report Comment Category", KeyValue = "NoonReportCommentCategory")]
+        NoonReportCommentCategory = 3
     }
 }

@@ -30,6 +30,18 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         Layup = 5,
 
         [EnumValueData(Name = "Project", KeyValue = "PR")]
-        Project = 6      
+        Project = 6,      
+        [EnumValueData(Name = "Voyage Charter", KeyValue = "VoyageCharter")]
+        VoyageCharter = 7,
+        [EnumValueData(Name = "Operator Charter", KeyValue = "OperatorCharter")]
+        OperatorCharter = 8,
+        [EnumValueData(Name = "Time Charter Out", KeyValue = "TimeCharterOut")]
+        TimeCharterOut = 9,
+        [EnumValueData(Name = "Time Charter In", KeyValue = "TimeCharterIn")]
+        TimeCharterIn = 10,
+        [EnumValueData(Name = "Bareboat", KeyValue = "Bareboat")]
+        Bareboat = 11,
+        [EnumValueData(Name = "None", KeyValue = "None")]
+        None = 12
     }
 }

@@ -24,6 +24,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         /// The Name has a trailing space. Exact string matches against it must include that space.
         /// </summary>
         [EnumValueData(Name = "Reason For ROB Difference ", KeyValue = "GLAS00000271")]
-        ReasonForROBDifference = 4
+        ReasonForROBDifference = 4,
+        [EnumValueData(Name = "Bunkering", KeyValue = "Bunkering")]
+        Bunkering = 5,
+        [EnumValueData(Name = "Bunkering LCV", KeyValue = "BunkeringLCV")]
+        BunkeringLCV = 6
     }
 }

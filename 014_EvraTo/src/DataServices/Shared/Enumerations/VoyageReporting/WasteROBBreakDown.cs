@@ -30,6 +30,36 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         DischargeQuantity = 6,
 
         [EnumValueData(Name = "ROB", KeyValue = "GLAS00000036")]
-        CurrentRob = 7
+        CurrentRob = 7,
+        [EnumValueData(Name = "Capacity", KeyValue = "Capacity")]
+        Capacity = 8,
+        [EnumValueData(Name = "Free Capacity", KeyValue = "FreeCapacity")]
+        FreeCapacity = 9,
+        [EnumValueData(Name = "Opening ROB", KeyValue = "OpeningROB")]
+        OpeningROB = 10,
+        [EnumValueData(Name = "Receipt", KeyValue = "Receipt")]
+        Receipt = 11,
+        [EnumValueData(Name = "Discharge", KeyValue = "Discharge")]
+        Discharge = 12,
+        [EnumValueData(Name = "Consumption", KeyValue = "Consumption")]
+        Consumption = 13,
+        [EnumValueData(Name = "Production", KeyValue = "Production")]
+        Production = 14,
+        [EnumValueData(Name = "Consumed During Event", KeyValue = "ConsumedDuringEvent")]
+        ConsumedDuringEvent = 15,
+        [EnumValueData(Name = "Consumed", KeyValue = "Consumed")]
+        Consumed = 16,
+        [EnumValueData(Name = "Cumulative Consumption", KeyValue = "CumulativeConsumption")]
+        CumulativeConsumption = 17,
+        [EnumValueData(Name = "Total ROB", KeyValue = "TotalROB")]
+        TotalROB = 18,
+        [EnumValueData(Name = "Closing ROB", KeyValue = "ClosingROB")]
+        ClosingROB = 19,
+        [EnumValueData(Name = "Ballast Cargo Hold Received", KeyValue = "BallastCargoHoldReceived")]
+        BallastCargoHoldReceived = 20,
+        [EnumValueData(Name = "Generated", KeyValue = "Generated")]
+        Generated = 21,
+        [EnumValueData(Name = "On Board", KeyValue = "OnBoard")]
+        OnBoard = 22
     }
 }

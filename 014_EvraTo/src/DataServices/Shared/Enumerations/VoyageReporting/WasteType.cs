@@ -24,6 +24,34 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         /// Values 0 to 3 keep their positions.
         /// </summary>
         [EnumValueData(Name = "Sewage Grey Water (m3)", KeyValue = "GLAS00000462")]
-        SewageGreyWater = 4
+        SewageGreyWater = 4,
+        [EnumValueData(Name = "Production", KeyValue = "Production")]
+        Production = 5,
+        [EnumValueData(Name = "Slops", KeyValue = "Slops")]
+        Slops = 6,
+        [EnumValueData(Name = "Bilge Watertank", KeyValue = "BilgeWatertank")]
+        BilgeWatertank = 7,
+        [EnumValueData(Name = "Black Water", KeyValue = "BlackWater")]
+        BlackWater = 8,
+        [EnumValueData(Name = "Dirty Oil", KeyValue = "DirtyOil")]
+        DirtyOil = 9,
+        [EnumValueData(Name = "SLUDGE", KeyValue = "SLUDGE")]
+        SLUDGE = 10,
+        [EnumValueData(Name = "BILGE", KeyValue = "BILGE")]
+        BILGE = 11,
+        [EnumValueData(Name = "SLOPS", KeyValue = "SLOPS")]
+        SLOPS = 12,
+        [EnumValueData(Name = "SEWAGE", KeyValue = "SEWAGE")]
+        SEWAGE = 13,
+        [EnumValueData(Name = "sewage", KeyValue = "sewage")]
+        sewage = 14,
+        [EnumValueData(Name = "Sewage Black Water", KeyValue = "SewageBlackWater")]
+        SewageBlackWater = 15,
+        [EnumValueData(Name = "WASTEWATER", KeyValue = "WASTEWATER")]
+        WASTEWATER = 16,
+        [EnumValueData(Name = "SLOPETANK", KeyValue = "SLOPETANK")]
+        SLOPETANK = 17,
+        [EnumValueData(Name = "LOCALSTORAGE", KeyValue = "LOCALSTORAGE")]
+        LOCALSTORAGE = 18
     }
 }
