@@ -12,12 +12,6 @@ namespace Telerik.Windows.Controls.Chart
     {
     }
 }
-namespace Telerik.Windows.Controls.ChartView
-{
-    internal static class NamespaceMarker
-    {
-    }
-}
 namespace Telerik.Windows.Controls.Charting
 {
     internal static class NamespaceMarker
@@ -43,18 +37,6 @@ namespace Telerik.Windows.Controls.DataVisualization
     }
 }
 namespace Telerik.Windows.Controls.DataVisualization.Charting
-{
-    internal static class NamespaceMarker
-    {
-    }
-}
-namespace Telerik.Windows.Controls.Map
-{
-    internal static class NamespaceMarker
-    {
-    }
-}
-namespace Telerik.Windows.Controls.Timeline
 {
     internal static class NamespaceMarker
     {

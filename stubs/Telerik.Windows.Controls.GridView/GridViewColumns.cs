@@ -136,8 +136,10 @@ namespace Telerik.Windows.Controls
             if (e.Property == IsVisibleProperty || e.Property == VisibilityProperty || e.Property == HeaderProperty || e.Property == WidthProperty || e.Property == CellTemplateProperty)
                 Owner?.QueueView();
         }
+        internal BindingBase _dataMemberBinding;
+        public BindingBase DataMemberBinding { get { return _dataMemberBinding; } set { _dataMemberBinding = value; Owner?.QueueView(); } }
         /// <summary>The binding that shows an item's value where no cell template is set.</summary>
-        protected virtual BindingBase DisplayBinding { get { return null; } }
+        protected virtual BindingBase DisplayBinding { get { return _dataMemberBinding; } }
         internal bool IsShown { get { return IsVisible && Visibility == Visibility.Visible; } }
         /// <summary>The display column that the grid's list view shows for this column.</summary>
         internal virtual System.Windows.Controls.GridViewColumn CreateDisplayColumn()
@@ -152,8 +154,6 @@ namespace Telerik.Windows.Controls
     }
     public class GridViewBoundColumnBase : GridViewColumn
     {
-        private BindingBase _dataMemberBinding;
-        public BindingBase DataMemberBinding { get { return _dataMemberBinding; } set { _dataMemberBinding = value; Owner?.QueueView(); } }
         public static readonly DependencyProperty DataFormatStringProperty = DependencyProperty.Register("DataFormatString", typeof(string), typeof(GridViewBoundColumnBase), new FrameworkPropertyMetadata(default(string)));
         public string DataFormatString { get { return (string)GetValue(DataFormatStringProperty); } set { SetValue(DataFormatStringProperty, value); } }
         public static readonly DependencyProperty DataTypeProperty = DependencyProperty.Register("DataType", typeof(Type), typeof(GridViewBoundColumnBase), new FrameworkPropertyMetadata(default(Type)));

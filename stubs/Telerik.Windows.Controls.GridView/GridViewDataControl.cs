@@ -268,6 +268,9 @@ namespace Telerik.Windows.Controls
 
         public ObservableCollection<TreeListViewTableDefinition> ChildTableDefinitions { get; } = new ObservableCollection<TreeListViewTableDefinition>();
 
+        /// <summary>Column group descriptors group the items together with GroupDescriptors.</summary>
+        public GroupDescriptorCollection ColumnGroupDescriptors { get { return GroupDescriptors; } }
+
         public static readonly DependencyProperty HierarchyChildPropertyNameProperty = DependencyProperty.Register("HierarchyChildPropertyName", typeof(string), typeof(RadTreeListView));
         public string HierarchyChildPropertyName { get { return (string)GetValue(HierarchyChildPropertyNameProperty); } set { SetValue(HierarchyChildPropertyNameProperty, value); } }
         public static readonly DependencyProperty ShowSelectionCheckBoxesProperty = DependencyProperty.Register("ShowSelectionCheckBoxes", typeof(bool), typeof(RadTreeListView));

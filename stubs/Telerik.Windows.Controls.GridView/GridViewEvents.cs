@@ -89,6 +89,22 @@ namespace Telerik.Windows.Controls.GridView
     {
         IsTabstop
     }
+    public class MergedCellInfo
+    {
+        public MergedCellInfo(object value, int rowStart, int columnStart, int rowSpan, int columnSpan) { Value = value; RowStart = rowStart; ColumnStart = columnStart; RowSpan = rowSpan; ColumnSpan = columnSpan; }
+        public object Value { get; set; }
+        public int RowStart { get; set; }
+        public int ColumnStart { get; set; }
+        public int RowSpan { get; set; }
+        public int ColumnSpan { get; set; }
+    }
+    public class GroupHeaderRow : GridViewRowItem
+    {
+        public static readonly DependencyProperty IsExpandedProperty = DependencyProperty.Register("IsExpanded", typeof(bool), typeof(GroupHeaderRow), new FrameworkPropertyMetadata(default(bool)));
+        public bool IsExpanded { get { return (bool)GetValue(IsExpandedProperty); } set { SetValue(IsExpandedProperty, value); } }
+        public static readonly DependencyProperty LevelProperty = DependencyProperty.Register("Level", typeof(int), typeof(GroupHeaderRow), new FrameworkPropertyMetadata(default(int)));
+        public int Level { get { return (int)GetValue(LevelProperty); } set { SetValue(LevelProperty, value); } }
+    }
     public class FilterOperatorsLoadingEventArgs : EventArgs
     {
         public GridViewColumn Column { get; set; }

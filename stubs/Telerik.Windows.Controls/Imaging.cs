@@ -23,6 +23,12 @@ namespace Telerik.Windows.Media.Imaging
         public BitmapSource Bitmap { get; set; }
         public int Width { get { return Bitmap == null ? 0 : Bitmap.PixelWidth; } }
         public int Height { get { return Bitmap == null ? 0 : Bitmap.PixelHeight; } }
+        /// <summary>A copy scaled to the given pixel size.</summary>
+        public RadBitmap Resize(int width, int height)
+        {
+            var scaled = new TransformedBitmap(Bitmap, new ScaleTransform((double)width / Bitmap.PixelWidth, (double)height / Bitmap.PixelHeight));
+            return new RadBitmap(scaled);
+        }
     }
 }
 namespace Telerik.Windows.Media.Imaging.FormatProviders

@@ -25,6 +25,11 @@ namespace Telerik.Windows.Controls
             foreach (var item in items)
                 collection.Add(item);
         }
+        public static void RemoveAll<T>(ICollection<T> collection, Func<T, bool> predicate)
+        {
+            foreach (var item in collection.Where(predicate).ToList())
+                collection.Remove(item);
+        }
     }
     public static class MessageBox
     {
