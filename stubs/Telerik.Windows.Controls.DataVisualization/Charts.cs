@@ -56,6 +56,7 @@ namespace Telerik.Windows.Controls.ChartView
 }
 namespace Telerik.Windows.Controls
 {
+    [System.Windows.Markup.ContentProperty("Series")]
     public abstract class RadChartBase : Control
     {
         public ObservableCollection<ChartSeries> Series { get; } = new ObservableCollection<ChartSeries>();

@@ -29,7 +29,7 @@ namespace Telerik.Windows.Controls
         Vertical,
         Both
     }
-    public abstract class GridViewColumn : FrameworkContentElement
+    public class GridViewColumn : FrameworkContentElement
     {
         public static readonly DependencyProperty HeaderProperty = DependencyProperty.Register("Header", typeof(object), typeof(GridViewColumn), new FrameworkPropertyMetadata(default(object)));
         public object Header { get { return (object)GetValue(HeaderProperty); } set { SetValue(HeaderProperty, value); } }
