@@ -157,6 +157,8 @@ namespace Telerik.Windows.Controls
         public static readonly DependencyProperty IsLocalizationLanguageRespectedProperty = DependencyProperty.Register("IsLocalizationLanguageRespected", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(true));
         public bool IsLocalizationLanguageRespected { get { return (bool)GetValue(IsLocalizationLanguageRespectedProperty); } set { SetValue(IsLocalizationLanguageRespectedProperty, value); } }
 
+        /// <summary>Raised after the selected items change.</summary>
+        public new event EventHandler<SelectionChangeEventArgs> SelectionChanged;
         public event EventHandler<GridViewGroupingEventArgs> Grouping;
         public event EventHandler<CellEventArgs> CellLoaded;
         public event EventHandler<GridViewElementExportingEventArgs> ElementExporting;
@@ -183,6 +185,12 @@ namespace Telerik.Windows.Controls
             else
                 list.Add(item);
             CurrentItem = item;
+        }
+
+        protected override void OnSelectionChanged(SelectionChangedEventArgs e)
+        {
+            base.OnSelectionChanged(e);
+            SelectionChanged?.Invoke(this, new SelectionChangeEventArgs(e.AddedItems, e.RemovedItems));
         }
 
         protected override void PrepareContainerForItemOverride(DependencyObject element, object item)

@@ -72,6 +72,12 @@ namespace Telerik.Windows.Controls
         public GridViewColumn Column { get; set; }
         public IEnumerable ItemsSource { get; set; }
     }
+    public class SelectionChangeEventArgs : EventArgs
+    {
+        public SelectionChangeEventArgs(IList addedItems, IList removedItems) { AddedItems = addedItems; RemovedItems = removedItems; }
+        public IList AddedItems { get; set; }
+        public IList RemovedItems { get; set; }
+    }
     public class GridViewCellInfo
     {
         public GridViewCellInfo(object item, GridViewColumn column) { Item = item; Column = column; }

@@ -19,9 +19,26 @@ namespace Telerik.Windows.Controls
 {
     public class RadBusyIndicator : ContentControl
     {
+        // Shows its content, covered by BusyContent on a shaded layer while IsBusy is true.
+        static RadBusyIndicator()
+        {
+            var root = new FrameworkElementFactory(typeof(Grid));
+            var content = new FrameworkElementFactory(typeof(ContentPresenter));
+            root.AppendChild(content);
+            var layer = new FrameworkElementFactory(typeof(Border));
+            layer.SetValue(Border.BackgroundProperty, new SolidColorBrush(Color.FromArgb(0x60, 0xFF, 0xFF, 0xFF)));
+            layer.SetBinding(VisibilityProperty, new Binding("IsBusy") { RelativeSource = RelativeSource.TemplatedParent, Converter = new BooleanToVisibilityConverter() });
+            var message = new FrameworkElementFactory(typeof(ContentPresenter));
+            message.SetValue(HorizontalAlignmentProperty, HorizontalAlignment.Center);
+            message.SetValue(VerticalAlignmentProperty, VerticalAlignment.Center);
+            message.SetBinding(ContentPresenter.ContentProperty, new Binding("BusyContent") { RelativeSource = RelativeSource.TemplatedParent });
+            layer.AppendChild(message);
+            root.AppendChild(layer);
+            TemplateProperty.OverrideMetadata(typeof(RadBusyIndicator), new FrameworkPropertyMetadata(new ControlTemplate(typeof(RadBusyIndicator)) { VisualTree = root }));
+        }
         public static readonly DependencyProperty IsBusyProperty = DependencyProperty.Register("IsBusy", typeof(bool), typeof(RadBusyIndicator), new FrameworkPropertyMetadata(default(bool)));
         public bool IsBusy { get { return (bool)GetValue(IsBusyProperty); } set { SetValue(IsBusyProperty, value); } }
-        public static readonly DependencyProperty BusyContentProperty = DependencyProperty.Register("BusyContent", typeof(object), typeof(RadBusyIndicator), new FrameworkPropertyMetadata(default(object)));
+        public static readonly DependencyProperty BusyContentProperty = DependencyProperty.Register("BusyContent", typeof(object), typeof(RadBusyIndicator), new FrameworkPropertyMetadata("Loading..."));
         public object BusyContent { get { return (object)GetValue(BusyContentProperty); } set { SetValue(BusyContentProperty, value); } }
         public static readonly DependencyProperty IsIndeterminateProperty = DependencyProperty.Register("IsIndeterminate", typeof(bool), typeof(RadBusyIndicator), new FrameworkPropertyMetadata(true));
         public bool IsIndeterminate { get { return (bool)GetValue(IsIndeterminateProperty); } set { SetValue(IsIndeterminateProperty, value); } }

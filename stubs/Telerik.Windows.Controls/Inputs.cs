@@ -68,8 +68,28 @@ namespace Telerik.Windows.Controls
     }
     public class RadDateTimePicker : Control
     {
-        public static readonly DependencyProperty SelectedValueProperty = DependencyProperty.Register("SelectedValue", typeof(DateTime?), typeof(RadDateTimePicker), new FrameworkPropertyMetadata(default(DateTime?)));
+        // Shows a WPF date picker bound two-way to SelectedValue.
+        static RadDateTimePicker()
+        {
+            var picker = new FrameworkElementFactory(typeof(DatePicker));
+            picker.SetBinding(DatePicker.SelectedDateProperty, new Binding("SelectedValue") { RelativeSource = RelativeSource.TemplatedParent, Mode = BindingMode.TwoWay });
+            picker.SetBinding(IsEnabledProperty, new Binding("IsReadOnly") { RelativeSource = RelativeSource.TemplatedParent, Converter = new InvertConverter() });
+            TemplateProperty.OverrideMetadata(typeof(RadDateTimePicker), new FrameworkPropertyMetadata(new ControlTemplate(typeof(RadDateTimePicker)) { VisualTree = picker }));
+        }
+        private sealed class InvertConverter : IValueConverter
+        {
+            public object Convert(object value, Type targetType, object parameter, CultureInfo culture) { return !(value is bool b && b); }
+            public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) { return !(value is bool b && b); }
+        }
+        public static readonly DependencyProperty SelectedValueProperty = DependencyProperty.Register("SelectedValue", typeof(DateTime?), typeof(RadDateTimePicker), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnSelectedValueChanged));
         public DateTime? SelectedValue { get { return (DateTime?)GetValue(SelectedValueProperty); } set { SetValue(SelectedValueProperty, value); } }
+        private static void OnSelectedValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var picker = (RadDateTimePicker)d;
+            var removed = e.OldValue == null ? new object[0] : new[] { e.OldValue };
+            var added = e.NewValue == null ? new object[0] : new[] { e.NewValue };
+            picker.RaiseEvent(new SelectionChangedEventArgs(SelectionChangedEvent, removed, added));
+        }
         public static readonly DependencyProperty InputModeProperty = DependencyProperty.Register("InputMode", typeof(InputMode), typeof(RadDateTimePicker), new FrameworkPropertyMetadata(InputMode.DateTimePicker));
         public InputMode InputMode { get { return (InputMode)GetValue(InputModeProperty); } set { SetValue(InputModeProperty, value); } }
         public static readonly DependencyProperty DateSelectionModeProperty = DependencyProperty.Register("DateSelectionMode", typeof(DateSelectionMode), typeof(RadDateTimePicker), new FrameworkPropertyMetadata(default(DateSelectionMode)));
@@ -95,6 +115,17 @@ namespace Telerik.Windows.Controls
     }
     public class RadNumericUpDown : RangeBase
     {
+        // Shows a text box bound two-way to Value.
+        static RadNumericUpDown()
+        {
+            var box = new FrameworkElementFactory(typeof(TextBox));
+            box.SetBinding(TextBox.TextProperty, new Binding("Value") { RelativeSource = RelativeSource.TemplatedParent, Mode = BindingMode.TwoWay, UpdateSourceTrigger = UpdateSourceTrigger.LostFocus });
+            box.SetBinding(TextBox.IsReadOnlyProperty, new Binding("IsReadOnly") { RelativeSource = RelativeSource.TemplatedParent });
+            box.SetBinding(TextBox.TextAlignmentProperty, new Binding("TextAlignment") { RelativeSource = RelativeSource.TemplatedParent });
+            TemplateProperty.OverrideMetadata(typeof(RadNumericUpDown), new FrameworkPropertyMetadata(new ControlTemplate(typeof(RadNumericUpDown)) { VisualTree = box }));
+            MaximumProperty.OverrideMetadata(typeof(RadNumericUpDown), new FrameworkPropertyMetadata(double.MaxValue));
+            MinimumProperty.OverrideMetadata(typeof(RadNumericUpDown), new FrameworkPropertyMetadata(double.MinValue));
+        }
         public static readonly DependencyProperty IsIntegerProperty = DependencyProperty.Register("IsInteger", typeof(bool), typeof(RadNumericUpDown), new FrameworkPropertyMetadata(default(bool)));
         public bool IsInteger { get { return (bool)GetValue(IsIntegerProperty); } set { SetValue(IsIntegerProperty, value); } }
         public static readonly DependencyProperty NumberDecimalDigitsProperty = DependencyProperty.Register("NumberDecimalDigits", typeof(int), typeof(RadNumericUpDown), new FrameworkPropertyMetadata(-1));
@@ -143,6 +174,13 @@ namespace Telerik.Windows.Controls
     }
     public class RadMaskedDateTimeInput : Control
     {
+        // Shows a WPF date picker bound two-way to Value.
+        static RadMaskedDateTimeInput()
+        {
+            var picker = new FrameworkElementFactory(typeof(DatePicker));
+            picker.SetBinding(DatePicker.SelectedDateProperty, new Binding("Value") { RelativeSource = RelativeSource.TemplatedParent, Mode = BindingMode.TwoWay });
+            TemplateProperty.OverrideMetadata(typeof(RadMaskedDateTimeInput), new FrameworkPropertyMetadata(new ControlTemplate(typeof(RadMaskedDateTimeInput)) { VisualTree = picker }));
+        }
         public static readonly DependencyProperty ValueProperty = DependencyProperty.Register("Value", typeof(DateTime?), typeof(RadMaskedDateTimeInput), new FrameworkPropertyMetadata(default(DateTime?)));
         public DateTime? Value { get { return (DateTime?)GetValue(ValueProperty); } set { SetValue(ValueProperty, value); } }
         public static readonly DependencyProperty MaskProperty = DependencyProperty.Register("Mask", typeof(string), typeof(RadMaskedDateTimeInput), new FrameworkPropertyMetadata(default(string)));
