@@ -157,6 +157,8 @@ namespace Telerik.Windows.Controls
         public static readonly DependencyProperty IsLocalizationLanguageRespectedProperty = DependencyProperty.Register("IsLocalizationLanguageRespected", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(true));
         public bool IsLocalizationLanguageRespected { get { return (bool)GetValue(IsLocalizationLanguageRespectedProperty); } set { SetValue(IsLocalizationLanguageRespectedProperty, value); } }
 
+        /// <summary>Raised after the selected items change.</summary>
+        public new event EventHandler<SelectionChangeEventArgs> SelectionChanged;
         public event EventHandler<GridViewGroupingEventArgs> Grouping;
         public event EventHandler<CellEventArgs> CellLoaded;
         public event EventHandler<GridViewElementExportingEventArgs> ElementExporting;
@@ -183,6 +185,12 @@ namespace Telerik.Windows.Controls
             else
                 list.Add(item);
             CurrentItem = item;
+        }
+
+        protected override void OnSelectionChanged(SelectionChangedEventArgs e)
+        {
+            base.OnSelectionChanged(e);
+            SelectionChanged?.Invoke(this, new SelectionChangeEventArgs(e.AddedItems, e.RemovedItems));
         }
 
         protected override void PrepareContainerForItemOverride(DependencyObject element, object item)
@@ -267,6 +275,9 @@ namespace Telerik.Windows.Controls
         internal void RaiseRowIsExpandedChanged(GridViewRowItem row) { RowIsExpandedChanged?.Invoke(this, new RowEventArgs(row)); }
 
         public ObservableCollection<TreeListViewTableDefinition> ChildTableDefinitions { get; } = new ObservableCollection<TreeListViewTableDefinition>();
+
+        /// <summary>Column group descriptors group the items together with GroupDescriptors.</summary>
+        public GroupDescriptorCollection ColumnGroupDescriptors { get { return GroupDescriptors; } }
 
         public static readonly DependencyProperty HierarchyChildPropertyNameProperty = DependencyProperty.Register("HierarchyChildPropertyName", typeof(string), typeof(RadTreeListView));
         public string HierarchyChildPropertyName { get { return (string)GetValue(HierarchyChildPropertyNameProperty); } set { SetValue(HierarchyChildPropertyNameProperty, value); } }

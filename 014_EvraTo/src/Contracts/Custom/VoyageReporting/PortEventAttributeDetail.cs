@@ -1,0 +1,96 @@
+using System;
+
+namespace EvraTo.Contracts.Custom.VoyageReporting
+{
+    public class PortEventAttributeDetail
+    {
+        public string RobTypeId { get; set; }
+        public string TankId { get; set; }
+        public string GrdId { get; set; }
+        public string AttributeId { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Reason { get; set; }
+        public string PpeId { get; set; }
+        public string SpaId { get; set; }
+        public string PsfId { get; set; }
+        public string TankName { get; set; }
+        public decimal? TankCapacity { get; set; }
+        public string GradeName { get; set; }
+        public string AttributeName { get; set; }
+        public string FuelTypeName { get; set; }
+        public DateTime? EventDate { get; set; }
+        public bool IsReadOnly { get; set; }
+        public bool IsViewOnly { get; set; }
+        public int SortIndex { get; set; }
+        public bool IsNew { get; set; }
+        public string PpfId { get; set; }
+        public string PartName { get; set; }
+        public decimal? Total { get; set; }
+        public string LookupCode { get; set; }
+        public string PlkIdAttribute { get; set; }
+        public string FoRob { get; set; }
+        public string LsfoRob { get; set; }
+        public string DoRob { get; set; }
+        public string GoRob { get; set; }
+        public string LngRob { get; set; }
+        public string RobType { get; set; }
+        public string FoSulphur { get; set; }
+        public string FoMainEngine { get; set; }
+        public string FoConsumption { get; set; }
+        public string FoBoiler { get; set; }
+        public string SpaFoInert { get; set; }
+        public string FoCargoHeat { get; set; }
+        public string FoOther { get; set; }
+        public string FoMainEngineBreak { get; set; }
+        public string SpaFoDeball { get; set; }
+        public string SpaFoTnkClean { get; set; }
+        public string LsfoSulphur { get; set; }
+        public string LsfoMainEngine { get; set; }
+        public string LsfoConsumption { get; set; }
+        public string LsfoBoiler { get; set; }
+        public string SpaLsfoInert { get; set; }
+        public string LsfoCargoHeat { get; set; }
+        public float? LsfoOther { get; set; }
+        public string LsfoMainEngineBreak { get; set; }
+        public string SpaLsfoDeball { get; set; }
+        public string SpaLsfoTnkClean { get; set; }
+        public string DoSulphur { get; set; }
+        public string DoMainEngine { get; set; }
+        public string DoConsumption { get; set; }
+        public string DoBoiler { get; set; }
+        public string SpaDoInert { get; set; }
+        public string DoCargoHeat { get; set; }
+        public string DoOther { get; set; }
+        public string DoMainEngineBreak { get; set; }
+        public string SpaDoDeball { get; set; }
+        public string SpaDoTnkClean { get; set; }
+        public string GoSulphur { get; set; }
+        public string GoMainEngine { get; set; }
+        public string GoConsumption { get; set; }
+        public string GoBoiler { get; set; }
+        public string SpaGoInert { get; set; }
+        public string GoCargoHeat { get; set; }
+        public string GoOther { get; set; }
+        public string GoMainEngineBreak { get; set; }
+        public string SpaGoDeball { get; set; }
+        public string SpaGoTnkClean { get; set; }
+        public string LngCargoMainEngine { get; set; }
+        public string LngCargoConsumption { get; set; }
+        public string LngCargoBoiler { get; set; }
+        public string SpaLngCargoInert { get; set; }
+        public string LngcargoCargoHeat { get; set; }
+        public string LngCargoOther { get; set; }
+        public string LngCargoMainEngineBreak { get; set; }
+        public string SpaLngCargoDeball { get; set; }
+        public string SpaLngCargoTnkClean { get; set; }
+        public string LngMainEngine { get; set; }
+        public string LngConsumption { get; set; }
+        public string LngBoiler { get; set; }
+        public string SpaLngInert { get; set; }
+        public string LngCargoHeat { get; set; }
+        public string LngOther { get; set; }
+        public string LngMainEngineBreak { get; set; }
+        public string SpaLngDeball { get; set; }
+        public string SpaLngTnkClean { get; set; }
+    }
+}
