@@ -4,9 +4,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Telerik.Windows.Documents.Spreadsheet.PropertySystem;
+using Telerik.Windows.Documents.Spreadsheet.Model;
 
-namespace Telerik.Windows.Documents.Spreadsheet.Model
+namespace Telerik.Windows.Documents.Spreadsheet.PropertySystem
 {
     public class CellStyle
     {
@@ -130,6 +130,12 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
         {
         }
     }
+
+}
+
+namespace Telerik.Windows.Documents.Spreadsheet.Model
+{
+    using Telerik.Windows.Documents.Spreadsheet.PropertySystem;
 
     public class CellStyleCollection : IEnumerable<CellStyle>
     {

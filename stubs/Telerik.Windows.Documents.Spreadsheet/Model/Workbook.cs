@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Telerik.Windows.Documents.Spreadsheet.Model.DataValidation;
+using Telerik.Windows.Documents.Spreadsheet.PropertySystem;
 using Telerik.Windows.Documents.Spreadsheet.Model.Protection;
 
 namespace Telerik.Windows.Documents.Spreadsheet.Model
