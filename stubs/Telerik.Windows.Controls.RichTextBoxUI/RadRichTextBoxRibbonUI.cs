@@ -30,7 +30,7 @@ namespace Telerik.Windows.Controls.RichTextBoxUI
             this.ContextualGroups = new ObservableCollection<object>();
         }
 
-        public ObservableCollection<object> ContextualGroups { get; private set; }
+        public ObservableCollection<object> ContextualGroups { get; set; }
 
         public static ICommand GetRichTextCommand(DependencyObject element)
         {

@@ -125,8 +125,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx
 
         public static string Argb(ThemableColor color)
         {
-            System.Windows.Media.Color c = color.LocalValue;
-            return c.A.ToString("X2") + c.R.ToString("X2") + c.G.ToString("X2") + c.B.ToString("X2");
+            return color.A.ToString("X2") + color.R.ToString("X2") + color.G.ToString("X2") + color.B.ToString("X2");
         }
     }
 

@@ -305,14 +305,29 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
         public string InfosText { get; private set; }
     }
 
+    /// <summary>A colour; kept as ARGB bytes so that the model runs without WPF loaded where no colour is used.</summary>
     public class ThemableColor
     {
         public ThemableColor(Color color)
         {
-            this.LocalValue = color;
+            this.A = color.A;
+            this.R = color.R;
+            this.G = color.G;
+            this.B = color.B;
         }
 
-        public Color LocalValue { get; private set; }
+        internal byte A { get; private set; }
+
+        internal byte R { get; private set; }
+
+        internal byte G { get; private set; }
+
+        internal byte B { get; private set; }
+
+        public Color LocalValue
+        {
+            get { return Color.FromArgb(this.A, this.R, this.G, this.B); }
+        }
 
         public bool IsFromTheme
         {
@@ -327,33 +342,34 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
         public override bool Equals(object obj)
         {
             ThemableColor other = obj as ThemableColor;
-            return other != null && other.LocalValue == this.LocalValue;
+            return other != null && other.A == this.A && other.R == this.R && other.G == this.G && other.B == this.B;
         }
 
         public override int GetHashCode()
         {
-            return this.LocalValue.GetHashCode();
+            return (this.A << 24) | (this.R << 16) | (this.G << 8) | this.B;
         }
     }
 
+    /// <summary>A font family; kept by name so that the model runs without WPF loaded where no font is used.</summary>
     public class ThemableFontFamily
     {
         public ThemableFontFamily(FontFamily fontFamily)
         {
-            this.LocalValue = fontFamily;
+            this.Name = fontFamily != null ? fontFamily.Source : "Calibri";
         }
 
         public ThemableFontFamily(string familyName)
-            : this(new FontFamily(familyName))
         {
+            this.Name = familyName;
         }
 
-        public FontFamily LocalValue { get; private set; }
-
-        internal string Name
+        public FontFamily LocalValue
         {
-            get { return this.LocalValue != null ? this.LocalValue.Source : "Calibri"; }
+            get { return new FontFamily(this.Name); }
         }
+
+        internal string Name { get; private set; }
     }
 
     public enum PatternType
@@ -434,8 +450,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
 
     public class CellBorder
     {
-        public static readonly CellBorder Default = new CellBorder(CellBorderStyle.None, new ThemableColor(Colors.Black));
-
         public CellBorder(CellBorderStyle style, ThemableColor color)
         {
             this.Style = style;
