@@ -58,7 +58,7 @@ namespace Telerik.Windows.Controls
             set { this.SetValue(ScaleFactorProperty, value); }
         }
 
-        public int CurrentPageNumber { get; private set; }
+        internal int CurrentPageNumber { get; private set; }
 
         public FixedDocumentViewerCommandDescriptors CommandDescriptors { get; private set; }
 

@@ -249,11 +249,11 @@ namespace Telerik.Windows.Documents.Fixed.Search
             this.WholeWordsOnly = wholeWordsOnly;
         }
 
-        public bool CaseSensitive { get; private set; }
+        internal bool CaseSensitive { get; private set; }
 
-        public bool UseRegularExpression { get; private set; }
+        internal bool UseRegularExpression { get; private set; }
 
-        public bool WholeWordsOnly { get; private set; }
+        internal bool WholeWordsOnly { get; private set; }
     }
 
     public class SearchResult
@@ -347,9 +347,9 @@ namespace Telerik.Windows.Documents.Fixed
             this.NewDocument = newDocument;
         }
 
-        public RadFixedDocument OldDocument { get; private set; }
+        internal RadFixedDocument OldDocument { get; private set; }
 
-        public RadFixedDocument NewDocument { get; private set; }
+        internal RadFixedDocument NewDocument { get; private set; }
     }
 
     /// <summary>A source a PDF viewer loads its document from; Loaded is raised once the document is read.</summary>

@@ -14,8 +14,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders
     {
         string Name { get; }
 
-        string FilesDescription { get; }
-
         IEnumerable<string> SupportedExtensions { get; }
 
         bool CanImport { get; }
@@ -30,8 +28,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders
     public abstract class WorkbookFormatProviderBase : IWorkbookFormatProvider
     {
         public abstract string Name { get; }
-
-        public abstract string FilesDescription { get; }
 
         public abstract IEnumerable<string> SupportedExtensions { get; }
 
@@ -101,11 +97,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders.TextBased.Csv
         public override string Name
         {
             get { return "Csv"; }
-        }
-
-        public override string FilesDescription
-        {
-            get { return "CSV (Comma delimited)"; }
         }
 
         public override IEnumerable<string> SupportedExtensions

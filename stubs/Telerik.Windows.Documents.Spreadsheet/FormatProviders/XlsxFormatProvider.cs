@@ -25,11 +25,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx
             get { return "Xlsx"; }
         }
 
-        public override string FilesDescription
-        {
-            get { return "Excel Workbook"; }
-        }
-
         public override IEnumerable<string> SupportedExtensions
         {
             get { return new[] { ".xlsx" }; }
@@ -632,7 +627,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx
 
             if (underline != UnderlineType.None)
             {
-                font.Append(new Underline { Val = underline == UnderlineType.Double ? UnderlineValues.Double : UnderlineValues.Single });
+                font.Append(new Underline { Val = UnderlineValues.Single });
             }
 
             font.Append(new FontSize { Val = Math.Round(size, 2) });

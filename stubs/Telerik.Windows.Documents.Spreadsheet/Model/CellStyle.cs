@@ -24,7 +24,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.PropertySystem
 
         public CellStyleCategory Category { get; private set; }
 
-        public bool IsRemovable { get; private set; }
+        internal bool IsRemovable { get; private set; }
 
         public bool IsBold
         {
@@ -32,11 +32,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.PropertySystem
             set { this.Properties.IsBold = value; }
         }
 
-        public bool IsItalic
-        {
-            get { return this.Properties.IsItalic ?? false; }
-            set { this.Properties.IsItalic = value; }
-        }
 
         public double FontSize
         {
@@ -195,7 +190,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
         }
     }
 
-    public static class SpreadsheetDefaultValues
+    internal static class SpreadsheetDefaultValues
     {
         /// <summary>Default font size, in device-independent pixels (11pt).</summary>
         public const double DefaultFontSize = 11d * 96d / 72d;

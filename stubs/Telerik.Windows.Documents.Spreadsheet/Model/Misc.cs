@@ -61,15 +61,15 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model.DataValidation
 
         public CellIndex CellIndex { get; private set; }
 
-        public bool IgnoreBlank { get; set; }
+        internal bool IgnoreBlank { get; set; }
 
-        public bool ShowInputMessage { get; set; }
+        internal bool ShowInputMessage { get; set; }
 
         public string InputMessageTitle { get; set; }
 
         public string InputMessageContent { get; set; }
 
-        public bool ShowErrorMessage { get; set; }
+        internal bool ShowErrorMessage { get; set; }
 
         public ErrorStyle ErrorStyle { get; set; }
 
@@ -80,8 +80,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model.DataValidation
         public ComparisonOperator ComparisonOperator { get; set; }
 
         public string Argument1 { get; set; }
-
-        public string Argument2 { get; set; }
     }
 
     public abstract class NumberDataValidationRuleBase : IDataValidationRule

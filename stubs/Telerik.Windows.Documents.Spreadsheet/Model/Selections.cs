@@ -44,11 +44,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
             this.Apply(p => p.IsBold = value);
         }
 
-        public void SetIsItalic(bool value)
-        {
-            this.Apply(p => p.IsItalic = value);
-        }
-
         public void SetFontSize(double value)
         {
             this.Apply(p => p.FontSize = value);
@@ -89,11 +84,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
             this.Apply(p => p.IsWrapped = value);
         }
 
-        public void SetIndent(int value)
-        {
-            this.Apply(p => p.Indent = value);
-        }
-
         public void SetIsLocked(bool value)
         {
             this.Apply(p => p.IsLocked = value);
@@ -127,20 +117,11 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
             });
         }
 
-        public RangePropertyValue<bool> GetIsBold()
-        {
-            return this.Read(p => p.IsBold ?? false);
-        }
-
         public RangePropertyValue<CellValueFormat> GetFormat()
         {
             return this.Read(p => p.Format ?? CellValueFormat.GeneralFormat);
         }
 
-        public RangePropertyValue<string> GetStyleName()
-        {
-            return this.Read(p => p.StyleName ?? "Normal");
-        }
     }
 
     public class CellSelection : SelectionBase
@@ -211,11 +192,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
             this.Apply(p => p.Value = new TextCellValue(value));
         }
 
-        public void SetValueAsFormula(string value)
-        {
-            this.Apply(p => p.Value = new FormulaCellValue(value, null));
-        }
-
         /// <summary>Outer borders go on the range's edges, inside borders between its cells.</summary>
         internal override void ApplyBorders(CellBorders value)
         {
@@ -263,41 +239,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
                 for (int row = range.FromIndex.RowIndex; row <= range.ToIndex.RowIndex; row++)
                 {
                     new CellSelection(this.Worksheet, new[] { new CellRange(row, range.FromIndex.ColumnIndex, row, range.ToIndex.ColumnIndex) }).Merge();
-                }
-            }
-        }
-
-        public void Unmerge()
-        {
-            foreach (CellRange range in this.CellRanges)
-            {
-                this.Worksheet.MergedRanges.RemoveAll(r => r.Intersects(range));
-            }
-        }
-
-        public void Clear(ClearType type)
-        {
-            foreach (CellIndex index in this.Indexes())
-            {
-                CellProperties cell = this.Worksheet.GetCell(index.RowIndex, index.ColumnIndex, false);
-                if (cell == null)
-                {
-                    continue;
-                }
-
-                if (type == ClearType.All)
-                {
-                    this.Worksheet.CellStore.Remove(Worksheet.Key(index.RowIndex, index.ColumnIndex));
-                }
-                else if (type == ClearType.Contents)
-                {
-                    cell.Value = null;
-                }
-                else if (type == ClearType.Formats)
-                {
-                    CellProperties cleared = new CellProperties();
-                    cleared.Value = cell.Value;
-                    this.Worksheet.CellStore[Worksheet.Key(index.RowIndex, index.ColumnIndex)] = cleared;
                 }
             }
         }
@@ -454,11 +395,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
             return true;
         }
 
-        public RangePropertyValue<RowHeight> GetHeight()
-        {
-            RowHeight height;
-            return new RangePropertyValue<RowHeight>(false, this.Worksheet.RowHeights.TryGetValue(this.FromIndex, out height) ? height : this.Worksheet.DefaultRowHeight);
-        }
     }
 
     public class ColumnSelection : RowColumnSelectionBase
@@ -474,12 +410,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
             {
                 this.Worksheet.ColumnWidths[i] = value;
             }
-        }
-
-        public RangePropertyValue<ColumnWidth> GetWidth()
-        {
-            ColumnWidth width;
-            return new RangePropertyValue<ColumnWidth>(false, this.Worksheet.ColumnWidths.TryGetValue(this.FromIndex, out width) ? width : this.Worksheet.DefaultColumnWidth);
         }
 
         /// <summary>Sets each column as wide as its longest text, estimated from the character count and font size.</summary>
@@ -605,10 +535,4 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
         }
     }
 
-    public enum ClearType
-    {
-        All,
-        Formats,
-        Contents
-    }
 }

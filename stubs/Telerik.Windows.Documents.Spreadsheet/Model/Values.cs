@@ -49,9 +49,9 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
         {
         }
 
-        public CellIndex FromIndex { get; private set; }
+        internal CellIndex FromIndex { get; private set; }
 
-        public CellIndex ToIndex { get; private set; }
+        internal CellIndex ToIndex { get; private set; }
 
         public int RowCount
         {
@@ -81,9 +81,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
         Boolean,
         Number,
         Formula,
-        Text,
-        Error,
-        RichText
+        Text
     }
 
     public interface ICellValue
@@ -124,7 +122,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
 
     public sealed class EmptyCellValue : CellValueBase<string>
     {
-        public static readonly EmptyCellValue EmptyValue = new EmptyCellValue();
+        internal static readonly EmptyCellValue EmptyValue = new EmptyCellValue();
 
         private EmptyCellValue()
             : base(string.Empty)
@@ -324,16 +322,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
 
         internal byte B { get; private set; }
 
-        public Color LocalValue
-        {
-            get { return Color.FromArgb(this.A, this.R, this.G, this.B); }
-        }
-
-        public bool IsFromTheme
-        {
-            get { return false; }
-        }
-
         public static implicit operator ThemableColor(Color color)
         {
             return new ThemableColor(color);
@@ -364,35 +352,13 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
             this.Name = familyName;
         }
 
-        public FontFamily LocalValue
-        {
-            get { return new FontFamily(this.Name); }
-        }
-
         internal string Name { get; private set; }
     }
 
     public enum PatternType
     {
         None,
-        Solid,
-        Gray50Percent,
-        Gray75Percent,
-        Gray25Percent,
-        HorizontalStripe,
-        VerticalStripe,
-        ReverseDiagonalStripe,
-        DiagonalStripe,
-        DiagonalCrosshatch,
-        ThickDiagonalCrosshatch,
-        ThinHorizontalStripe,
-        ThinVerticalStripe,
-        ThinReverseDiagonalStripe,
-        ThinDiagonalStripe,
-        HorizontalCrosshatch,
-        ThinDiagonalCrosshatch,
-        Gray12Percent,
-        Gray6Percent
+        Solid
     }
 
     public interface IFill
@@ -413,39 +379,19 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
         {
         }
 
-        public PatternType PatternType { get; private set; }
+        internal PatternType PatternType { get; private set; }
 
-        public ThemableColor PatternColor { get; private set; }
+        internal ThemableColor PatternColor { get; private set; }
 
-        public ThemableColor BackgroundColor { get; private set; }
+        internal ThemableColor BackgroundColor { get; private set; }
 
-        public static PatternFill CreateSolidFill(Color color)
-        {
-            return new PatternFill(PatternType.Solid, color, color);
-        }
-
-        public static PatternFill CreateSolidFill(ThemableColor color)
-        {
-            return new PatternFill(PatternType.Solid, color, color);
-        }
     }
 
     public enum CellBorderStyle
     {
         None,
-        Hair,
         Dotted,
-        DashDotDot,
-        DashDot,
-        Dashed,
-        Thin,
-        MediumDashDotDot,
-        SlantDashDot,
-        MediumDashDot,
-        MediumDashed,
-        Medium,
-        Thick,
-        Double
+        Thin
     }
 
     public class CellBorder
@@ -492,13 +438,13 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
 
         public CellBorder Bottom { get; set; }
 
-        public CellBorder InsideHorizontal { get; set; }
+        internal CellBorder InsideHorizontal { get; set; }
 
-        public CellBorder InsideVertical { get; set; }
+        internal CellBorder InsideVertical { get; set; }
 
-        public CellBorder DiagonalUp { get; set; }
+        internal CellBorder DiagonalUp { get; set; }
 
-        public CellBorder DiagonalDown { get; set; }
+        internal CellBorder DiagonalDown { get; set; }
 
         public static CellBorders CreateOutline(CellBorder left, CellBorder top, CellBorder right, CellBorder bottom)
         {
@@ -513,25 +459,20 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
         Center,
         Right,
         Fill,
-        Justify,
-        CenterContinuous,
-        Distributed
+        Justify
     }
 
     public enum RadVerticalAlignment
     {
         Top,
         Center,
-        Bottom,
-        Justify,
-        Distributed
+        Bottom
     }
 
     public enum UnderlineType
     {
         None,
-        Single,
-        Double
+        Single
     }
 
     public class ColumnWidth
@@ -544,7 +485,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
 
         public double Value { get; private set; }
 
-        public bool IsCustom { get; private set; }
+        internal bool IsCustom { get; private set; }
     }
 
     public class RowHeight
@@ -557,7 +498,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
 
         public double Value { get; private set; }
 
-        public bool IsCustom { get; private set; }
+        internal bool IsCustom { get; private set; }
     }
 
     public class RangePropertyValue<T>

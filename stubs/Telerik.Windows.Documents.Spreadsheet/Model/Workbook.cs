@@ -207,7 +207,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
 
         public RowHeight DefaultRowHeight { get; set; }
 
-        public bool IsProtected { get; private set; }
+        internal bool IsProtected { get; private set; }
 
         internal string ProtectionPassword { get; private set; }
 
@@ -248,17 +248,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
             this.ProtectionOptions = options ?? WorksheetProtectionOptions.Default;
         }
 
-        public bool Unprotect(string password)
-        {
-            if (!this.IsProtected || string.IsNullOrEmpty(this.ProtectionPassword) || this.ProtectionPassword == password)
-            {
-                this.IsProtected = false;
-                this.ProtectionPassword = null;
-                return true;
-            }
-
-            return false;
-        }
 
         internal static long Key(int row, int column)
         {
@@ -329,11 +318,11 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
 
     public class WorksheetViewState
     {
-        public CellIndex FrozenPanesTopLeft { get; private set; }
+        internal CellIndex FrozenPanesTopLeft { get; private set; }
 
-        public int FrozenRowsCount { get; private set; }
+        internal int FrozenRowsCount { get; private set; }
 
-        public int FrozenColumnsCount { get; private set; }
+        internal int FrozenColumnsCount { get; private set; }
 
         public void FreezePanes(int frozenRowsCount, int frozenColumnsCount)
         {

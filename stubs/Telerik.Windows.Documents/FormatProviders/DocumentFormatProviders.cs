@@ -85,11 +85,6 @@ namespace Telerik.Windows.Documents.FormatProviders
 
         public static bool AutomaticallyLoadFormatProviders { get; set; } = true;
 
-        public static IEnumerable<IDocumentFormatProvider> FormatProviders
-        {
-            get { return Providers.ToList(); }
-        }
-
         public static void RegisterFormatProvider(IDocumentFormatProvider provider)
         {
             if (provider != null && !Providers.Any(p => p.GetType() == provider.GetType()))
@@ -98,10 +93,6 @@ namespace Telerik.Windows.Documents.FormatProviders
             }
         }
 
-        public static IDocumentFormatProvider GetProviderByExtension(string extension)
-        {
-            return Providers.FirstOrDefault(p => p.SupportedExtensions.Any(e => string.Equals(e, extension, StringComparison.OrdinalIgnoreCase)));
-        }
     }
 
     /// <summary>

@@ -61,10 +61,6 @@ namespace Telerik.Windows.Documents.Model
 
         public Size DesiredSize { get; private set; }
 
-        public bool IsMeasured { get; private set; }
-
-        public bool IsArranged { get; private set; }
-
         /// <summary>Raised whenever the content is replaced or edited through the rich text box.</summary>
         public event EventHandler DocumentContentChanged;
 
@@ -100,12 +96,10 @@ namespace Telerik.Windows.Documents.Model
             double marginWidth = this.SectionDefaultPageMargin.Left + this.SectionDefaultPageMargin.Right;
             double marginHeight = this.SectionDefaultPageMargin.Top + this.SectionDefaultPageMargin.Bottom;
             this.DesiredSize = new Size(Math.Min(width + marginWidth, availableSize.Width), Math.Min(height + marginHeight, availableSize.Height));
-            this.IsMeasured = true;
         }
 
         public void Arrange(RectangleF finalRectangle)
         {
-            this.IsArranged = true;
         }
 
         internal IEnumerable<Paragraph> EnumerateParagraphs()
@@ -234,13 +228,13 @@ namespace Telerik.Windows.Documents.Model
 
         public string Text { get; set; }
 
-        public double FontSize { get; set; }
+        internal double FontSize { get; set; }
 
-        public bool IsBold { get; set; }
+        internal bool IsBold { get; set; }
 
-        public bool IsItalic { get; set; }
+        internal bool IsItalic { get; set; }
 
-        public bool IsUnderlined { get; set; }
+        internal bool IsUnderlined { get; set; }
     }
 
     public class ImageInline : Inline
