@@ -151,14 +151,14 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
             get { return this.GetByName(styleName); }
         }
 
-        public CellStyle Add(string styleName, CellStyleCategory category = CellStyleCategory.Custom, bool isRemovable = true)
+        public CellStyle Add(string styleName, CellStyleCategory category = CellStyleCategory.Custom, bool isCustom = true)
         {
             if (this.Contains(styleName))
             {
                 throw new InvalidOperationException("A style named " + styleName + " already exists.");
             }
 
-            CellStyle style = new CellStyle(styleName, category, isRemovable);
+            CellStyle style = new CellStyle(styleName, category, isCustom);
             this.styles.Add(style);
             return style;
         }

@@ -490,15 +490,15 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
 
     public class RowHeight
     {
-        public RowHeight(double value, bool isCustom)
+        public RowHeight(double value, bool allowAutoFit)
         {
             this.Value = value;
-            this.IsCustom = isCustom;
+            this.AllowAutoFit = allowAutoFit;
         }
 
         public double Value { get; private set; }
 
-        internal bool IsCustom { get; private set; }
+        internal bool AllowAutoFit { get; private set; }
     }
 
     public class RangePropertyValue<T>

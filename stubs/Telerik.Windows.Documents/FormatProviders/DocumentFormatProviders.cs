@@ -135,7 +135,8 @@ namespace Telerik.Windows.Documents.FormatProviders
             try
             {
                 string source = this.GetSource();
-                this.RichTextBox.Document = string.IsNullOrEmpty(source) ? new RadDocument() : this.FormatProvider.Import(source);
+                // SetCurrentValue keeps a binding on the box's Document in place.
+                this.RichTextBox.SetCurrentValue(RadRichTextBox.DocumentProperty, string.IsNullOrEmpty(source) ? new RadDocument() : this.FormatProvider.Import(source));
             }
             finally
             {
