@@ -167,7 +167,10 @@ namespace Telerik.Windows.Controls.FixedDocumentViewers
 
         public CommandDescriptor ShowFindDialogCommandDescriptor { get; private set; }
     }
+}
 
+namespace Telerik.Windows.Controls.FixedDocumentViewersUI
+{
     /// <summary>A page's entry in a thumbnails list.</summary>
     public class Thumbnail
     {
@@ -178,10 +181,7 @@ namespace Telerik.Windows.Controls.FixedDocumentViewers
 
         public RadFixedPage Page { get; private set; }
     }
-}
 
-namespace Telerik.Windows.Controls.FixedDocumentViewersUI
-{
     /// <summary>Lists the bookmarks of the nearest PDF viewer's document (or of the viewer set on it).</summary>
     public class RadPdfViewerNavigationPane : ContentControl
     {
