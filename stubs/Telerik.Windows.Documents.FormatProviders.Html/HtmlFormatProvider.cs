@@ -1,9 +1,11 @@
 // Stand-in for the Telerik HTML format provider and HTML data provider
 // (Telerik.Windows.Documents.FormatProviders.Html): HTML in and out of the rich-text document model
-// (paragraphs, line breaks, list items, bold, italic, underline, entities), and a data provider that
+// (paragraphs, line breaks, list items, bold, italic, underline and alignment from tags, style
+// attributes and style-block classes, entities), and a data provider that
 // keeps an Html string property and a rich text box in step.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -38,17 +40,17 @@ namespace Telerik.Windows.Documents.FormatProviders.Html
 
         public override RadDocument Import(string input)
         {
+            input = input ?? string.Empty;
+            Dictionary<string, string> classStyles = ReadClassStyles(input);
             RadDocument document = new RadDocument();
             Section section = new Section();
             document.Sections.Add(section);
             Paragraph paragraph = null;
-            int bold = 0;
-            int italic = 0;
-            int underline = 0;
+            List<OpenElement> open = new List<OpenElement>();
             int skipped = 0;
             bool preformatted = false;
 
-            foreach (Match match in Token.Matches(input ?? string.Empty))
+            foreach (Match match in Token.Matches(input))
             {
                 if (match.Value.StartsWith("<!--", StringComparison.Ordinal))
                 {
@@ -75,52 +77,55 @@ namespace Telerik.Windows.Documents.FormatProviders.Html
                     text = WebUtility.HtmlDecode(text);
                     if (paragraph == null)
                     {
-                        paragraph = new Paragraph();
-                        section.Blocks.Add(paragraph);
+                        paragraph = NewParagraph(section, open);
                         text = text.TrimStart();
                     }
 
-                    paragraph.Inlines.Add(new Span(text) { IsBold = bold > 0, IsItalic = italic > 0, IsUnderlined = underline > 0 });
+                    paragraph.Inlines.Add(new Span(text)
+                    {
+                        IsBold = open.Any(e => e.Bold),
+                        IsItalic = open.Any(e => e.Italic),
+                        IsUnderlined = open.Any(e => e.Underline),
+                    });
                     continue;
                 }
 
                 bool closing = match.Groups[1].Value == "/";
                 string tag = match.Groups[2].Value.ToLowerInvariant();
-                int step = closing ? -1 : (match.Groups[3].Value == "/" ? 0 : 1);
+                bool selfClosing = match.Groups[3].Value == "/" || VoidTags.Contains(tag);
                 if (SkippedTags.Contains(tag))
                 {
-                    skipped = Math.Max(0, skipped + step);
+                    skipped = Math.Max(0, skipped + (closing ? -1 : selfClosing ? 0 : 1));
                     continue;
                 }
 
-                switch (tag)
+                if (tag == "br")
                 {
-                    case "b":
-                    case "strong":
-                        bold = Math.Max(0, bold + step);
-                        break;
-                    case "i":
-                    case "em":
-                        italic = Math.Max(0, italic + step);
-                        break;
-                    case "u":
-                        underline = Math.Max(0, underline + step);
-                        break;
-                    case "br":
-                        paragraph = new Paragraph();
-                        section.Blocks.Add(paragraph);
-                        break;
-                    case "pre":
-                        preformatted = !closing;
-                        paragraph = null;
-                        break;
-                    default:
-                        if (BlockTags.Contains(tag))
-                        {
-                            paragraph = null;
-                        }
+                    paragraph = NewParagraph(section, open);
+                    continue;
+                }
 
-                        break;
+                if (closing)
+                {
+                    int index = open.FindLastIndex(e => e.Tag == tag);
+                    if (index >= 0)
+                    {
+                        open.RemoveRange(index, open.Count - index);
+                    }
+                }
+                else if (!selfClosing)
+                {
+                    open.Add(new OpenElement(tag, Style(match.Value, classStyles)));
+                }
+
+                if (tag == "pre")
+                {
+                    preformatted = !closing;
+                }
+
+                if (BlockTags.Contains(tag))
+                {
+                    paragraph = null;
                 }
             }
 
@@ -130,6 +135,101 @@ namespace Telerik.Windows.Documents.FormatProviders.Html
             }
 
             return document;
+        }
+
+        private static readonly HashSet<string> VoidTags = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "br", "img", "hr", "meta", "link", "input", "col", "area", "base", "param", "source", "wbr",
+        };
+
+        private static Paragraph NewParagraph(Section section, List<OpenElement> open)
+        {
+            Paragraph paragraph = new Paragraph();
+            OpenElement aligned = open.LastOrDefault(e => e.Alignment.HasValue);
+            if (aligned != null)
+            {
+                paragraph.TextAlignment = aligned.Alignment.Value;
+            }
+
+            section.Blocks.Add(paragraph);
+            return paragraph;
+        }
+
+        /// <summary>The CSS declarations of an element: those of its classes (from the document's style block), then its own style attribute.</summary>
+        private static string Style(string tagText, Dictionary<string, string> classStyles)
+        {
+            StringBuilder style = new StringBuilder();
+            Match classes = Regex.Match(tagText, @"\bclass\s*=\s*[""']([^""']*)[""']", RegexOptions.IgnoreCase);
+            if (classes.Success)
+            {
+                foreach (string name in classes.Groups[1].Value.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string declarations;
+                    if (classStyles.TryGetValue(name, out declarations))
+                    {
+                        style.Append(declarations).Append(';');
+                    }
+                }
+            }
+
+            Match inline = Regex.Match(tagText, @"\bstyle\s*=\s*(""[^""]*""|'[^']*')", RegexOptions.IgnoreCase);
+            if (inline.Success)
+            {
+                style.Append(WebUtility.HtmlDecode(inline.Groups[1].Value.Trim('"', '\''))).Append(';');
+            }
+
+            return style.ToString().ToLowerInvariant();
+        }
+
+        private static Dictionary<string, string> ReadClassStyles(string html)
+        {
+            Dictionary<string, string> styles = new Dictionary<string, string>(StringComparer.Ordinal);
+            foreach (Match block in Regex.Matches(html, @"<style[^>]*>(.*?)</style>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+            {
+                foreach (Match rule in Regex.Matches(block.Groups[1].Value, @"([^{}]+)\{([^}]*)\}"))
+                {
+                    foreach (string selector in rule.Groups[1].Value.Split(','))
+                    {
+                        Match name = Regex.Match(selector.Trim(), @"^[a-zA-Z0-9]*\.([\w-]+)$");
+                        if (name.Success)
+                        {
+                            string existing;
+                            styles.TryGetValue(name.Groups[1].Value, out existing);
+                            styles[name.Groups[1].Value] = existing + ";" + rule.Groups[2].Value;
+                        }
+                    }
+                }
+            }
+
+            return styles;
+        }
+
+        private sealed class OpenElement
+        {
+            public OpenElement(string tag, string style)
+            {
+                this.Tag = tag;
+                this.Bold = tag == "b" || tag == "strong" || Regex.IsMatch(style, @"font-weight\s*:\s*(bold|[6-9]00)");
+                this.Italic = tag == "i" || tag == "em" || Regex.IsMatch(style, @"font-style\s*:\s*italic");
+                this.Underline = tag == "u" || Regex.IsMatch(style, @"text-decoration[\w-]*\s*:[^;]*underline");
+                Match align = Regex.Match(style, @"text-align\s*:\s*(center|right|justify|left)");
+                if (align.Success)
+                {
+                    this.Alignment = align.Groups[1].Value == "center" ? RadTextAlignment.Center
+                        : align.Groups[1].Value == "right" ? RadTextAlignment.Right
+                        : align.Groups[1].Value == "justify" ? RadTextAlignment.Justify : RadTextAlignment.Left;
+                }
+            }
+
+            public string Tag { get; private set; }
+
+            public bool Bold { get; private set; }
+
+            public bool Italic { get; private set; }
+
+            public bool Underline { get; private set; }
+
+            public RadTextAlignment? Alignment { get; private set; }
         }
 
         public override string Export(RadDocument document)
