@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 
 namespace EvraTo.Contracts.Custom.Crew

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;

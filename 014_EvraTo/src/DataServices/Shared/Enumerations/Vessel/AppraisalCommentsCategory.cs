@@ -1,6 +1,5 @@
 using EvraTo.DataServices.Shared.DataAttributes;
 using EvraTo.DataServices.Shared.Helpers;
-using EvraTo.DataServices.Shared.LexiconFiles;
 
 namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 {
@@ -17,6 +16,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         MasterComments,
 
         [EnumValueData(Name = "General", KeyValue = "GLAS00000008")]
-        General
+        General,
+        [EnumValueData(Name = "NONE", KeyValue = "NONE")]
+        NONE,
+        [EnumValueData(Name = "None", KeyValue = "None")]
+        None
     }
 }

@@ -1,6 +1,5 @@
 using EvraTo.DataServices.Shared.DataAttributes;
 using EvraTo.DataServices.Shared.Helpers;
-using EvraTo.DataServices.Shared.LexiconFiles;
 
 namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 {
@@ -26,6 +25,14 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         Excellent,
 
         [EnumValueData(Name = "Outstanding", KeyValue = "VGRP00000006")]
-        Outstanding
+        Outstanding,
+        [EnumValueData(Name = "Not Reached", KeyValue = "NotReached")]
+        NotReached,
+        [EnumValueData(Name = "Below Requirements", KeyValue = "BelowRequirements")]
+        BelowRequirements,
+        [EnumValueData(Name = "Satisfactory", KeyValue = "Satisfactory")]
+        Satisfactory,
+        [EnumValueData(Name = "Sufficient", KeyValue = "Sufficient")]
+        Sufficient
     }
 }

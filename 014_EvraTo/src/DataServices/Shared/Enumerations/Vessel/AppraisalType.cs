@@ -1,6 +1,5 @@
 using EvraTo.DataServices.Shared.DataAttributes;
 using EvraTo.DataServices.Shared.Helpers;
-using EvraTo.DataServices.Shared.LexiconFiles;
 
 namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 {
@@ -13,6 +12,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         MidTermAppraisal,
 
         [EnumValueData(Name = "Final Appraisal", KeyValue = "GLAS00000040")]
-        FinalAppraisal
+        FinalAppraisal,
+        [EnumValueData(Name = "Regular", KeyValue = "Regular")]
+        Regular,
+        [EnumValueData(Name = "Offshore", KeyValue = "Offshore")]
+        Offshore
     }
 }

@@ -1,6 +1,5 @@
 using EvraTo.DataServices.Shared.DataAttributes;
 using EvraTo.DataServices.Shared.Helpers;
-using EvraTo.DataServices.Shared.LexiconFiles;
 
 namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 {
@@ -21,6 +20,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         Boolean,
 
         [EnumValueData(Name = "Date", KeyValue = "GLAS00000221")]
-        Date
+        Date,
+        [EnumValueData(Name = "Cad", KeyValue = "Cad")]
+        Cad
     }
 }

@@ -1,6 +1,5 @@
 using EvraTo.DataServices.Shared.DataAttributes;
 using EvraTo.DataServices.Shared.Helpers;
-using EvraTo.DataServices.Shared.LexiconFiles;
 
 namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 {
@@ -17,6 +16,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         OperationalManual,
 
         [EnumValueData(Name = "Safety Guards", KeyValue = "SG")]
-        SafetyGuards
+        SafetyGuards,
+        [EnumValueData(Name = "Safety Cards", KeyValue = "SafetyCards")]
+        SafetyCards
     }
 }

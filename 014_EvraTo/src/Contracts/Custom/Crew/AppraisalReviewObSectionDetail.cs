@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.Crew
+{
+    public class AppraisalReviewObSectionDetail
+    {
+    }
+}
