@@ -386,7 +386,17 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx
                     cellElement.CellValue = new CellValue(((BooleanCellValue)value).Value ? "1" : "0");
                     break;
                 case CellValueType.Formula:
-                    cellElement.CellFormula = new CellFormula(((FormulaCellValue)value).Value.Substring(1));
+                    FormulaCellValue formula = (FormulaCellValue)value;
+                    cellElement.CellFormula = new CellFormula(formula.Value.Substring(1));
+                    if (formula.CachedResult != null && formula.CachedResult.ValueType != CellValueType.Empty)
+                    {
+                        // The last result read from the file is written back with the formula.
+                        cellElement.DataType = formula.CachedResult.ValueType == CellValueType.Number ? null
+                            : formula.CachedResult.ValueType == CellValueType.Boolean ? CellValues.Boolean : CellValues.String;
+                        cellElement.CellValue = new CellValue(formula.CachedResult.ValueType == CellValueType.Boolean
+                            ? (((BooleanCellValue)formula.CachedResult).Value ? "1" : "0") : formula.CachedResult.RawValue);
+                    }
+
                     break;
                 default:
                     cellElement.DataType = CellValues.SharedString;
@@ -500,6 +510,12 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx
 
         private int SharedStringIndex(string text)
         {
+            // Characters XML cannot hold (control characters from pasted text) are dropped.
+            if (text.Any(c => !System.Xml.XmlConvert.IsXmlChar(c) && !char.IsSurrogate(c)))
+            {
+                text = new string(text.Where(c => System.Xml.XmlConvert.IsXmlChar(c) || char.IsSurrogate(c)).ToArray());
+            }
+
             int index;
             if (!this.sharedStrings.TryGetValue(text, out index))
             {

@@ -150,7 +150,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
             return this.Indexes().Select(i => this.Worksheet.GetCell(i.RowIndex, i.ColumnIndex, true)).ToList();
         }
 
-        /// <summary>Stores the value as a number, a formula (leading '=') or text, as Excel reads typed input; a text-formatted cell keeps text.</summary>
+        /// <summary>Stores the value as a number, TRUE/FALSE or text, as Excel reads typed input; a text-formatted cell keeps text.</summary>
         public void SetValue(string value)
         {
             foreach (CellIndex index in this.Indexes().ToList())
@@ -263,13 +263,9 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
                 return new TextCellValue(value);
             }
 
-            if (value.Length > 1 && value[0] == '=')
-            {
-                return new FormulaCellValue(value, null);
-            }
-
             double number;
-            if (value.Trim().Length > 0 && double.TryParse(value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out number))
+            if (value.Trim().Length > 0 && double.TryParse(value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out number)
+                && !double.IsNaN(number) && !double.IsInfinity(number))
             {
                 return new NumberCellValue(number);
             }

@@ -216,7 +216,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
     /// <summary>A formula; its result is not computed here: the last result read from a file is kept.</summary>
     public sealed class FormulaCellValue : CellValueBase<string>
     {
-        public FormulaCellValue(string formula, ICellValue cachedResult)
+        internal FormulaCellValue(string formula, ICellValue cachedResult)
             : base(formula.StartsWith("=", StringComparison.Ordinal) ? formula : "=" + formula)
         {
             this.CachedResult = cachedResult;
