@@ -213,7 +213,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
 
         internal WorksheetProtectionOptions ProtectionOptions { get; private set; }
 
-        /// <summary>The range from A1 to the last cell that holds a value or formatting.</summary>
+        /// <summary>The range from A1 to the last cell that holds a value (formatting alone does not count).</summary>
         public CellRange UsedCellRange
         {
             get
@@ -222,19 +222,13 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
                 int maxColumn = 0;
                 foreach (KeyValuePair<long, CellProperties> cell in this.CellStore)
                 {
-                    if (cell.Value.Value == null && !cell.Value.HasFormatting)
+                    if (cell.Value.Value == null || cell.Value.Value.ValueType == CellValueType.Empty)
                     {
                         continue;
                     }
 
                     maxRow = Math.Max(maxRow, RowOf(cell.Key));
                     maxColumn = Math.Max(maxColumn, ColumnOf(cell.Key));
-                }
-
-                foreach (CellRange range in this.MergedRanges)
-                {
-                    maxRow = Math.Max(maxRow, range.ToIndex.RowIndex);
-                    maxColumn = Math.Max(maxColumn, range.ToIndex.ColumnIndex);
                 }
 
                 return new CellRange(0, 0, maxRow, maxColumn);
