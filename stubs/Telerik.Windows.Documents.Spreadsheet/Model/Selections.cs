@@ -24,6 +24,12 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
         /// <summary>The property stores that a Set... call writes to.</summary>
         internal abstract IEnumerable<CellProperties> Targets();
 
+        /// <summary>The property stores a Get... call reads, without adding any (an empty store stands for a cell never set).</summary>
+        internal virtual IEnumerable<CellProperties> ReadTargets()
+        {
+            return this.Targets();
+        }
+
         /// <summary>Calls <paramref name="apply"/> on each store, and for rows and columns also on the cells already in them.</summary>
         internal virtual void Apply(Action<CellProperties> apply)
         {
@@ -35,7 +41,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
 
         internal RangePropertyValue<T> Read<T>(Func<CellProperties, T> read)
         {
-            List<T> values = this.Targets().Select(read).Distinct().Take(2).ToList();
+            List<T> values = this.ReadTargets().Select(read).Distinct().Take(2).ToList();
             return values.Count == 1 ? new RangePropertyValue<T>(false, values[0]) : new RangePropertyValue<T>(values.Count > 1, values.Count > 0 ? values[0] : default(T));
         }
 
@@ -148,6 +154,11 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
         internal override IEnumerable<CellProperties> Targets()
         {
             return this.Indexes().Select(i => this.Worksheet.GetCell(i.RowIndex, i.ColumnIndex, true)).ToList();
+        }
+
+        internal override IEnumerable<CellProperties> ReadTargets()
+        {
+            return this.Indexes().Select(i => this.Worksheet.GetCell(i.RowIndex, i.ColumnIndex, false) ?? new CellProperties());
         }
 
         /// <summary>Stores the value as a number, TRUE/FALSE or text, as Excel reads typed input; a text-formatted cell keeps text.</summary>
