@@ -37,7 +37,7 @@ namespace EvraTo.Framework.Resource.Controls.Behavior
             base.OnDetaching();
         }
 
-        private void OnGridSelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void OnGridSelectionChanged(object sender, System.EventArgs e)
         {
             BoundSelectedItem = AssociatedObject.SelectedItem;
         }
