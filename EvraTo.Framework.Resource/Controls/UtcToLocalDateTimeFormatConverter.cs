@@ -19,34 +19,12 @@ namespace EvraTo.Framework.Resource.Controls
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return Format(value, parameter as string, TimeZoneInfo.Local, culture ?? CultureInfo.CurrentCulture);
+            return DisplayFormat.UtcDateInZone(value, parameter as string, TimeZoneInfo.Local, culture);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             throw new NotSupportedException();
-        }
-
-        /// <summary>
-        /// The date (taken as UTC unless it is marked local) in the given zone and format; an
-        /// empty text for no date.
-        /// </summary>
-        internal static string Format(object value, string format, TimeZoneInfo zone, CultureInfo culture)
-        {
-            DateTime? date = value as DateTime?;
-            if (value is DateTimeOffset)
-            {
-                date = ((DateTimeOffset)value).UtcDateTime;
-            }
-
-            if (date == null)
-            {
-                return string.Empty;
-            }
-
-            DateTime utc = date.Value.Kind == DateTimeKind.Local ? date.Value.ToUniversalTime() : DateTime.SpecifyKind(date.Value, DateTimeKind.Utc);
-            DateTime local = TimeZoneInfo.ConvertTimeFromUtc(utc, zone);
-            return local.ToString(string.IsNullOrEmpty(format) ? Constants.ApplicationLongDateTimeFormat : format, culture);
         }
     }
 }

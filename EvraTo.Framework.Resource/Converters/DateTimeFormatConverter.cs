@@ -13,19 +13,7 @@ namespace EvraTo.Framework.Resource.Converters
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            DateTime? date = value as DateTime?;
-            if (value is DateTimeOffset)
-            {
-                date = ((DateTimeOffset)value).DateTime;
-            }
-
-            if (date == null)
-            {
-                return string.Empty;
-            }
-
-            string format = parameter as string;
-            return date.Value.ToString(string.IsNullOrEmpty(format) ? Constants.ApplicationLongDateTimeFormat : format, culture ?? CultureInfo.CurrentCulture);
+            return DisplayFormat.Date(value, parameter as string, culture);
         }
 
         /// <summary>Reads a shown date back; an empty or unreadable text gives null.</summary>
