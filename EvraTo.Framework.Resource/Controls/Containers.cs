@@ -112,8 +112,22 @@ namespace EvraTo.Framework.Resource.Controls
         public VTileViewState State { get { return (VTileViewState)GetValue(StateProperty); } set { SetValue(StateProperty, value); } }
     }
 
-    /// <summary>The list box of the views.</summary>
+    /// <summary>The list box of the views; its items are VListBoxItems.</summary>
     public class VListBox : RadListBox
+    {
+        protected override DependencyObject GetContainerForItemOverride()
+        {
+            return new VListBoxItem();
+        }
+
+        protected override bool IsItemItsOwnContainerOverride(object item)
+        {
+            return item is VListBoxItem;
+        }
+    }
+
+    /// <summary>An item of a VListBox.</summary>
+    public class VListBoxItem : RadListBoxItem
     {
     }
 

@@ -14,7 +14,7 @@ namespace EvraTo.Framework.Resource.Helpers
         /// element itself. The walk stops at <paramref name="stopAt"/> (not searched itself) or at
         /// the root; null when none is found.
         /// </summary>
-        public static T FindVisualParent<T>(DependencyObject child, DependencyObject stopAt = null) where T : DependencyObject
+        public static T FindVisualParent<T>(this DependencyObject child, DependencyObject stopAt = null) where T : DependencyObject
         {
             DependencyObject current = child;
             while (current != null && current != stopAt)
@@ -26,6 +26,20 @@ namespace EvraTo.Framework.Resource.Helpers
                 }
 
                 current = GetParent(current);
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Finds the first visual descendant of type <typeparamref name="T"/>, depth first; null
+        /// when there is none.
+        /// </summary>
+        public static T FindVisualChild<T>(this DependencyObject parent) where T : DependencyObject
+        {
+            foreach (T child in FindVisualChildren<T>(parent))
+            {
+                return child;
             }
 
             return null;
