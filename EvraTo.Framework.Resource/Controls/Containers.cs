@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -290,13 +291,12 @@ namespace EvraTo.Framework.Resource.Controls
     /// <summary>The frame of a start view: ribbon groups, side list, title and detail area.</summary>
     public class StartViewControl : ContentControl
     {
-        public static readonly DependencyProperty RibbonGroupsProperty = DependencyProperty.Register("RibbonGroups", typeof(object), typeof(StartViewControl), new PropertyMetadata(null));
         public static readonly DependencyProperty TitleAndPropertiesProperty = DependencyProperty.Register("TitleAndProperties", typeof(object), typeof(StartViewControl), new PropertyMetadata(null));
         public static readonly DependencyProperty DetailViewModeProperty = DependencyProperty.Register("DetailViewMode", typeof(object), typeof(StartViewControl), new PropertyMetadata(null));
         public static readonly DependencyProperty SideListControlModeProperty = DependencyProperty.Register("SideListControlMode", typeof(object), typeof(StartViewControl), new PropertyMetadata(null));
 
         /// <summary>The ribbon groups.</summary>
-        public object RibbonGroups { get { return GetValue(RibbonGroupsProperty); } set { SetValue(RibbonGroupsProperty, value); } }
+        public ObservableCollection<object> RibbonGroups { get; } = new ObservableCollection<object>();
 
         /// <summary>The title and its properties.</summary>
         public object TitleAndProperties { get { return GetValue(TitleAndPropertiesProperty); } set { SetValue(TitleAndPropertiesProperty, value); } }

@@ -29,7 +29,6 @@ namespace EvraTo.Framework.Resource.Controls
         public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register("SelectedItem", typeof(object), typeof(LookupControl), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnSelectedItemChanged));
         public static readonly DependencyProperty AutoGenerateColumnsProperty = DependencyProperty.Register("AutoGenerateColumns", typeof(bool), typeof(LookupControl), new PropertyMetadata(false, (d, e) => ((LookupControl)d)._grid.AutoGenerateColumns = (bool)e.NewValue));
         public static readonly DependencyProperty ChildContentProperty = DependencyProperty.Register("ChildContent", typeof(object), typeof(LookupControl), new PropertyMetadata(null));
-        public static readonly DependencyProperty ColumnDefinitionsProperty = DependencyProperty.Register("ColumnDefinitions", typeof(object), typeof(LookupControl), new PropertyMetadata(null));
         public static readonly DependencyProperty CustomValidationMethodProperty = DependencyProperty.Register("CustomValidationMethod", typeof(string), typeof(LookupControl), new PropertyMetadata(null));
         public static readonly DependencyProperty DataProviderProperty = DependencyProperty.Register("DataProvider", typeof(object), typeof(LookupControl), new PropertyMetadata(null));
         public static readonly DependencyProperty DropDownContentHeightProperty = DependencyProperty.Register("DropDownContentHeight", typeof(double), typeof(LookupControl), new PropertyMetadata(200d, (d, e) => ((LookupControl)d)._grid.Height = (double)e.NewValue));
@@ -97,8 +96,8 @@ namespace EvraTo.Framework.Resource.Controls
         /// <summary>Content shown with the drop-down grid.</summary>
         public object ChildContent { get { return GetValue(ChildContentProperty); } set { SetValue(ChildContentProperty, value); } }
 
-        /// <summary>The column definitions given by the view model.</summary>
-        public object ColumnDefinitions { get { return GetValue(ColumnDefinitionsProperty); } set { SetValue(ColumnDefinitionsProperty, value); } }
+        /// <summary>The grid columns of the drop-down (the same collection as Columns).</summary>
+        public GridViewColumnCollection ColumnDefinitions { get { return _grid.Columns; } }
 
         /// <summary>The name of the view model's method that validates the pick.</summary>
         public string CustomValidationMethod { get { return (string)GetValue(CustomValidationMethodProperty); } set { SetValue(CustomValidationMethodProperty, value); } }
