@@ -56,6 +56,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         [EnumValueData(Name = "ComponentAttachment", KeyValue = ",ComponentAttachment,")]
         ComponentAttachment,
         #endregion
+        [EnumValueData(Name = "VarianceOrders", KeyValue = ",VarianceOrders,")]
+        VarianceOrders,
+        [EnumValueData(Name = "ComponentParameter", KeyValue = ",ComponentParameter,")]
+        ComponentParameter,
+        [EnumValueData(Name = "SPECIAL", KeyValue = ",SPECIAL,")]
+        SPECIAL
     }
     /// <summary>
     /// The 48 members SC1 to SC48 fit half-hour slots across 24 hours; each key equals its member
