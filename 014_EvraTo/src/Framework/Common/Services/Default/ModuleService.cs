@@ -230,6 +230,33 @@ namespace EvraTo.Framework.Common.Services.Default
             return null;
         }
 
+        private readonly SemaphoreSlim _loadModuleSemaphore = new SemaphoreSlim(1, 1);
+
+        /// <summary>
+        /// Loads one module at a time through the module manager, on the UI thread where there is one,
+        /// so two views asking for the same module do not initialise it twice.
+        /// </summary>
+        private async Task LoadModuleSynchronized(string moduleName)
+        {
+            await _loadModuleSemaphore.WaitAsync();
+            try
+            {
+                var dispatcher = Application.Current != null ? Application.Current.Dispatcher : null;
+                if (dispatcher == null || dispatcher.CheckAccess())
+                {
+                    _moduleManager.LoadModule(moduleName);
+                }
+                else
+                {
+                    await dispatcher.InvokeAsync(() => _moduleManager.LoadModule(moduleName));
+                }
+            }
+            finally
+            {
+                _loadModuleSemaphore.Release();
+            }
+        }
+
         /// <summary>
         /// Attempts to add the module if it was not in the module catalogue at startup.
         /// This can occur if the login takes longer than usual.

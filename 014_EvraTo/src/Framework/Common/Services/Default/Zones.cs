@@ -1,4 +1,3 @@
-using EvraTo.Framework.Common.Services.Attributes;
 
 namespace EvraTo.Framework.Common.Services.Default
 {

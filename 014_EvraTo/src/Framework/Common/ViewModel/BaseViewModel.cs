@@ -1,0 +1,255 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Threading;
+using GalaSoft.MvvmLight;
+using Microsoft.Practices.ServiceLocation;
+using EvraTo.Framework.Common.DataServices;
+using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.Services;
+
+namespace EvraTo.Framework.Common.ViewModel
+{
+    /// <summary>
+    /// Base of every view model: the services, the busy and dirty state it shares with its
+    /// navigation context, the current cancellation token and property validation rules.
+    /// </summary>
+    public class BaseViewModel : ViewModelBase, IDataErrorInfo
+    {
+        #region Fields
+
+        /// <summary>
+        /// Identifies this view model when it adds or removes busy and dirty marks on its context,
+        /// so it only ever removes its own marks.
+        /// </summary>
+        private readonly string _id = Guid.NewGuid().ToString();
+
+        private IViewModelService _vmService;
+        private INavigationContext _navigationContext;
+        private int _isBusyCount;
+        private CancellationTokenSource _currentCancellationTokenSource;
+        private readonly Dictionary<string, Func<string>> _propertyValidations = new Dictionary<string, Func<string>>();
+        private readonly Dictionary<string, string> _propertyErrors = new Dictionary<string, string>();
+
+        #endregion
+
+        #region Constructors
+
+        public BaseViewModel()
+        {
+        }
+
+        public BaseViewModel(INavigationContext navigationContext)
+        {
+            HookContext(navigationContext);
+        }
+
+        #endregion
+
+        #region Properties
+
+        public IViewModelService VMService => _vmService ?? (_vmService = ServiceLocator.Current.GetInstance<IViewModelService>());
+
+        public INavigationContext NavigationContext => _navigationContext;
+
+        /// <summary>
+        /// True when the program runs on board, as set by the IsVesselApplication setting.
+        /// </summary>
+        public bool IsVesselView => Convert.ToBoolean(EndPoints.GetAppSetting("IsVesselApplication"));
+
+        /// <summary>
+        /// True while at least one AddIsBusy has not been matched by a RemoveIsBusy.
+        /// </summary>
+        public bool IsBusy => _isBusyCount > 0;
+
+        #endregion
+
+        #region Navigation context
+
+        /// <summary>
+        /// Attaches the context; busy and dirty marks made from now on are passed on to it.
+        /// </summary>
+        protected void HookContext(INavigationContext navigationContext)
+        {
+            _navigationContext = navigationContext;
+        }
+
+        /// <summary>
+        /// Keeps the page address of the current view on the context.
+        /// </summary>
+        protected void SetURL(PageSourceParameters parameters)
+        {
+            if (NavigationContext != null)
+            {
+                NavigationContext.PageSourceDetails = parameters;
+            }
+        }
+
+        #endregion
+
+        #region Busy and dirty
+
+        public void AddIsBusy()
+        {
+            _isBusyCount++;
+            NavigationContext?.AddIsBusy(_id);
+
+            if (_isBusyCount == 1)
+            {
+                RaiseIsBusyChanged();
+            }
+        }
+
+        /// <summary>
+        /// An unmatched call does nothing, so the count never drops below zero.
+        /// </summary>
+        public void RemoveIsBusy()
+        {
+            if (_isBusyCount == 0)
+            {
+                return;
+            }
+
+            _isBusyCount--;
+
+            if (_isBusyCount == 0)
+            {
+                NavigationContext?.RemoveIsBusy(_id);
+                RaiseIsBusyChanged();
+            }
+        }
+
+        public void ClearIsBusy()
+        {
+            if (_isBusyCount == 0)
+            {
+                return;
+            }
+
+            _isBusyCount = 0;
+            NavigationContext?.RemoveIsBusy(_id);
+            RaiseIsBusyChanged();
+        }
+
+        private void RaiseIsBusyChanged()
+        {
+            RaisePropertyChanged(() => IsBusy);
+            OnIsBusyChanged();
+        }
+
+        protected virtual void OnIsBusyChanged()
+        {
+        }
+
+        public void AddIsDirty()
+        {
+            NavigationContext?.AddIsDirty(_id);
+        }
+
+        public void ClearIsDirty()
+        {
+            NavigationContext?.RemoveIsDirty(_id);
+        }
+
+        #endregion
+
+        #region Cancellation
+
+        /// <summary>
+        /// Starts a new token for the work about to run; ReleaseCurrentCancelationToken cancels it.
+        /// </summary>
+        public CancellationToken CreateCurrentCancelationToken()
+        {
+            _currentCancellationTokenSource = new CancellationTokenSource();
+            return _currentCancellationTokenSource.Token;
+        }
+
+        /// <summary>
+        /// The current token, created when none is running yet.
+        /// </summary>
+        public CancellationToken GetCurrentCancellationToken()
+        {
+            return _currentCancellationTokenSource != null ? _currentCancellationTokenSource.Token : CreateCurrentCancelationToken();
+        }
+
+        /// <summary>
+        /// Cancels the work that runs under the current token, so an earlier request does not
+        /// overwrite the result of a later one.
+        /// </summary>
+        public void ReleaseCurrentCancelationToken()
+        {
+            var source = _currentCancellationTokenSource;
+            _currentCancellationTokenSource = null;
+
+            if (source != null)
+            {
+                source.Cancel();
+                source.Dispose();
+            }
+        }
+
+        #endregion
+
+        #region Validation
+
+        /// <summary>
+        /// A rule returns the error text for the property, or an empty string when it is valid.
+        /// </summary>
+        protected void AddPropertyValidation<T>(Expression<Func<T>> propertyExpression, Func<string> rule)
+        {
+            var memberExpression = propertyExpression.Body as MemberExpression;
+            if (memberExpression == null || rule == null)
+            {
+                return;
+            }
+
+            _propertyValidations[memberExpression.Member.Name] = rule;
+        }
+
+        /// <summary>
+        /// Runs every rule, so the view shows all errors at once; true when none failed.
+        /// </summary>
+        public virtual bool Validate()
+        {
+            _propertyErrors.Clear();
+
+            foreach (var validation in _propertyValidations)
+            {
+                var error = validation.Value();
+                if (!string.IsNullOrWhiteSpace(error))
+                {
+                    _propertyErrors[validation.Key] = error;
+                }
+
+                RaisePropertyChanged(validation.Key);
+            }
+
+            return !_propertyErrors.Any();
+        }
+
+        public string Error => string.Join(Environment.NewLine, _propertyErrors.Values);
+
+        public string this[string columnName]
+        {
+            get
+            {
+                string error;
+                return columnName != null && _propertyErrors.TryGetValue(columnName, out error) ? error : string.Empty;
+            }
+        }
+
+        #endregion
+
+        public override void Cleanup()
+        {
+            ReleaseCurrentCancelationToken();
+            ClearIsBusy();
+            _propertyValidations.Clear();
+            _propertyErrors.Clear();
+
+            base.Cleanup();
+        }
+    }
+}
