@@ -1,0 +1,7 @@
+namespace EvraTo.Framework.Common.ModuleNavigation.Configuration
+{
+    public interface IConfigurationNavigation
+    {
+        void ConfigurationNavigateStart();
+    }
+}

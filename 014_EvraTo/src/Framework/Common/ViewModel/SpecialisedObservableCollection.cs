@@ -1,0 +1,417 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Threading;
+using GalaSoft.MvvmLight;
+using Microsoft.Practices.ServiceLocation;
+using EvraTo.Framework.Common.Services;
+
+namespace EvraTo.Framework.Common.ViewModel
+{
+    /// <summary>
+    /// An observable collection that is also a view model: it adds, removes and resets whole
+    /// ranges with one notification, keeps the selected item and items, and shares busy and dirty
+    /// state, the services and the current cancellation token the way BaseViewModel does.
+    /// </summary>
+    public class SpecialisedObservableCollection<T> : ObservableCollection<T>, INotifyCollectionRangeChanged<T>, ICleanup
+    {
+        #region Fields
+
+        /// <summary>
+        /// Identifies this collection when it marks its context busy or dirty.
+        /// </summary>
+        private readonly string _id = Guid.NewGuid().ToString();
+
+        private readonly INavigationContext _navigationContext;
+        private IViewModelService _vmService;
+        private int _isBusyCount;
+        private CancellationTokenSource _currentCancellationTokenSource;
+        private bool _suppressNotification;
+        private T _selectedItem;
+        private ObservableCollection<T> _selectedItems;
+
+        #endregion
+
+        #region Events
+
+        public event EventHandler<NotifyCollectionRangeChangedEventArgs<T>> CollectionRangeChanged;
+
+        /// <summary>
+        /// Called with the new item whenever SelectedItem changes.
+        /// </summary>
+        public Action<T> OnSelectedItemChanged { get; set; }
+
+        /// <summary>
+        /// Called whenever the selected items change.
+        /// </summary>
+        public Action OnSelectedItemsChanged { get; set; }
+
+        #endregion
+
+        #region Constructors
+
+        public SpecialisedObservableCollection()
+        {
+        }
+
+        public SpecialisedObservableCollection(INavigationContext navigationContext)
+        {
+            _navigationContext = navigationContext;
+        }
+
+        public SpecialisedObservableCollection(IEnumerable<T> items)
+            : this(null, items)
+        {
+        }
+
+        public SpecialisedObservableCollection(INavigationContext navigationContext, IEnumerable<T> items)
+            : base(items ?? Enumerable.Empty<T>())
+        {
+            _navigationContext = navigationContext;
+        }
+
+        #endregion
+
+        #region Properties
+
+        public IViewModelService VMService => _vmService ?? (_vmService = ServiceLocator.Current.GetInstance<IViewModelService>());
+
+        public INavigationContext NavigationContext => _navigationContext;
+
+        public bool IsInDesignMode => ViewModelBase.IsInDesignModeStatic;
+
+        public bool IsBusy => _isBusyCount > 0;
+
+        public T SelectedItem
+        {
+            get { return _selectedItem; }
+            set
+            {
+                if (Set(() => SelectedItem, ref _selectedItem, value))
+                {
+                    OnSelectedItemChanged?.Invoke(value);
+                }
+            }
+        }
+
+        public ObservableCollection<T> SelectedItems => _selectedItems;
+
+        #endregion
+
+        #region Property change
+
+        /// <summary>
+        /// Sets the field and raises the change when the value differs; true when it changed.
+        /// </summary>
+        protected bool Set<TProperty>(Expression<Func<TProperty>> propertyExpression, ref TProperty field, TProperty newValue)
+        {
+            if (EqualityComparer<TProperty>.Default.Equals(field, newValue))
+            {
+                return false;
+            }
+
+            field = newValue;
+            RaisePropertyChanged(propertyExpression);
+            return true;
+        }
+
+        protected void RaisePropertyChanged<TProperty>(Expression<Func<TProperty>> propertyExpression)
+        {
+            var memberExpression = propertyExpression.Body as MemberExpression;
+            if (memberExpression != null)
+            {
+                RaisePropertyChanged(memberExpression.Member.Name);
+            }
+        }
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
+        }
+
+        #endregion
+
+        #region Ranges
+
+        /// <summary>
+        /// Adds every item and raises one reset notification for the lot.
+        /// </summary>
+        public virtual void AddRange(IEnumerable<T> list)
+        {
+            if (list == null)
+            {
+                return;
+            }
+
+            var items = list.ToList();
+            if (!items.Any())
+            {
+                return;
+            }
+
+            _suppressNotification = true;
+            try
+            {
+                foreach (var item in items)
+                {
+                    Add(item);
+                }
+            }
+            finally
+            {
+                _suppressNotification = false;
+            }
+
+            RaiseReset();
+            OnCollectionRangeChanged(NotifyCollectionChangedAction.Add, items);
+        }
+
+        /// <summary>
+        /// Removes every item of the list that the collection holds, with one notification.
+        /// </summary>
+        public virtual void RemoveRange(IEnumerable<T> list)
+        {
+            if (list == null)
+            {
+                return;
+            }
+
+            var items = list.ToList();
+            var removed = new List<T>();
+
+            _suppressNotification = true;
+            try
+            {
+                foreach (var item in items)
+                {
+                    if (Remove(item))
+                    {
+                        removed.Add(item);
+                    }
+                }
+            }
+            finally
+            {
+                _suppressNotification = false;
+            }
+
+            if (removed.Any())
+            {
+                RaiseReset();
+                OnCollectionRangeChanged(NotifyCollectionChangedAction.Remove, removed);
+            }
+        }
+
+        /// <summary>
+        /// Removes the items that match; returns how many were removed.
+        /// </summary>
+        public int RemoveAll(Predicate<T> match)
+        {
+            var items = this.Where(x => match(x)).ToList();
+            RemoveRange(items);
+            return items.Count;
+        }
+
+        /// <summary>
+        /// Empties the collection with one notification.
+        /// </summary>
+        public virtual void Reset()
+        {
+            var items = this.ToList();
+
+            _suppressNotification = true;
+            try
+            {
+                Clear();
+            }
+            finally
+            {
+                _suppressNotification = false;
+            }
+
+            RaiseReset();
+            OnCollectionRangeChanged(NotifyCollectionChangedAction.Reset, items);
+        }
+
+        protected virtual void OnCollectionRangeChanged(NotifyCollectionChangedAction action, List<T> items)
+        {
+            var handler = CollectionRangeChanged;
+            if (handler != null)
+            {
+                handler(this, action == NotifyCollectionChangedAction.Add
+                    ? new NotifyCollectionRangeChangedEventArgs<T>(action, items, null)
+                    : new NotifyCollectionRangeChangedEventArgs<T>(action, null, items));
+            }
+        }
+
+        private void RaiseReset()
+        {
+            OnPropertyChanged(new PropertyChangedEventArgs("Count"));
+            OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
+            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
+        }
+
+        protected override void OnCollectionChanged(NotifyCollectionChangedEventArgs e)
+        {
+            if (!_suppressNotification)
+            {
+                base.OnCollectionChanged(e);
+            }
+        }
+
+        protected override void OnPropertyChanged(PropertyChangedEventArgs e)
+        {
+            if (!_suppressNotification)
+            {
+                base.OnPropertyChanged(e);
+            }
+        }
+
+        #endregion
+
+        #region Selection and refresh
+
+        /// <summary>
+        /// Called by the view when the user's selection changes.
+        /// </summary>
+        public virtual void SelectedItemsChanged(ObservableCollection<T> selectedItems)
+        {
+            _selectedItems = selectedItems;
+            RaisePropertyChanged(() => SelectedItems);
+            OnSelectedItemsChanged?.Invoke();
+        }
+
+        /// <summary>
+        /// Reloads the items; a plain collection has nothing to load.
+        /// </summary>
+        public virtual void Refresh()
+        {
+        }
+
+        #endregion
+
+        #region Busy and dirty
+
+        public void AddIsBusy()
+        {
+            _isBusyCount++;
+            NavigationContext?.AddIsBusy(_id);
+
+            if (_isBusyCount == 1)
+            {
+                RaiseIsBusyChanged();
+            }
+        }
+
+        /// <summary>
+        /// An unmatched call does nothing, so the count never drops below zero.
+        /// </summary>
+        public void RemoveIsBusy()
+        {
+            if (_isBusyCount == 0)
+            {
+                return;
+            }
+
+            _isBusyCount--;
+
+            if (_isBusyCount == 0)
+            {
+                NavigationContext?.RemoveIsBusy(_id);
+                RaiseIsBusyChanged();
+            }
+        }
+
+        public void ClearIsBusy()
+        {
+            if (_isBusyCount == 0)
+            {
+                return;
+            }
+
+            _isBusyCount = 0;
+            NavigationContext?.RemoveIsBusy(_id);
+            RaiseIsBusyChanged();
+        }
+
+        private void RaiseIsBusyChanged()
+        {
+            RaisePropertyChanged(() => IsBusy);
+            OnIsBusyChanged();
+        }
+
+        protected virtual void OnIsBusyChanged()
+        {
+        }
+
+        public void AddIsDirty()
+        {
+            NavigationContext?.AddIsDirty(_id);
+        }
+
+        public void ClearIsDirty()
+        {
+            NavigationContext?.RemoveIsDirty(_id);
+        }
+
+        #endregion
+
+        #region Cancellation
+
+        public CancellationToken CreateCurrentCancelationToken()
+        {
+            _currentCancellationTokenSource = new CancellationTokenSource();
+            return _currentCancellationTokenSource.Token;
+        }
+
+        public CancellationToken GetCurrentCancellationToken()
+        {
+            return _currentCancellationTokenSource != null ? _currentCancellationTokenSource.Token : CreateCurrentCancelationToken();
+        }
+
+        /// <summary>
+        /// Cancels the work running under the current token.
+        /// </summary>
+        public void ReleaseCurrentCancelationToken()
+        {
+            var source = _currentCancellationTokenSource;
+            _currentCancellationTokenSource = null;
+
+            if (source != null)
+            {
+                source.Cancel();
+                source.Dispose();
+            }
+        }
+
+        #endregion
+
+        #region Cleanup
+
+        /// <summary>
+        /// Cleans up every item that can be cleaned up.
+        /// </summary>
+        public virtual void CleanupItems()
+        {
+            foreach (var item in this.OfType<ICleanup>().ToList())
+            {
+                item.Cleanup();
+            }
+        }
+
+        public virtual void Cleanup()
+        {
+            ReleaseCurrentCancelationToken();
+            ClearIsBusy();
+            OnSelectedItemChanged = null;
+            OnSelectedItemsChanged = null;
+            CollectionRangeChanged = null;
+        }
+
+        #endregion
+    }
+}
