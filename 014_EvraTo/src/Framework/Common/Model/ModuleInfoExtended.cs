@@ -83,15 +83,18 @@ namespace EvraTo.Framework.Common.Model
         #region Loading
 
         /// <summary>
-        /// Loads the module through the given loader (the module service's), which initialises the
-        /// module; the module then registers itself through Loaded.
+        /// Loads the module through the given loader (the module service's), on the caller's
+        /// thread, since initialising a module registers its views; the module then registers
+        /// itself through Loaded.
         /// </summary>
-        public async Task Load(Func<string, Task> loadModule)
+        public Task Load(Action<string> loadModule)
         {
             if (!IsLoaded && loadModule != null)
             {
-                await loadModule(ModuleName);
+                loadModule(ModuleName);
             }
+
+            return Task.CompletedTask;
         }
 
         /// <summary>

@@ -7,7 +7,6 @@ using System.Net.Http;
 using EvraTo.Framework.Common.Infrastructure;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.DataServices.Message;
 using Newtonsoft.Json;
 using EvraTo.DataServices.Shared.Contracts.Common;

@@ -9,7 +9,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using EvraTo.Framework.Common.DataServices;
-using EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Chat;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
@@ -228,33 +227,6 @@ namespace EvraTo.Framework.Common.Services.Default
                 return reg.GetView(viewName);
             }
             return null;
-        }
-
-        private readonly SemaphoreSlim _loadModuleSemaphore = new SemaphoreSlim(1, 1);
-
-        /// <summary>
-        /// Loads one module at a time through the module manager, on the UI thread where there is one,
-        /// so two views asking for the same module do not initialise it twice.
-        /// </summary>
-        private async Task LoadModuleSynchronized(string moduleName)
-        {
-            await _loadModuleSemaphore.WaitAsync();
-            try
-            {
-                var dispatcher = Application.Current != null ? Application.Current.Dispatcher : null;
-                if (dispatcher == null || dispatcher.CheckAccess())
-                {
-                    _moduleManager.LoadModule(moduleName);
-                }
-                else
-                {
-                    await dispatcher.InvokeAsync(() => _moduleManager.LoadModule(moduleName));
-                }
-            }
-            finally
-            {
-                _loadModuleSemaphore.Release();
-            }
         }
 
         /// <summary>
