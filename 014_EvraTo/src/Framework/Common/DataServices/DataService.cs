@@ -1,5 +1,5 @@
 using GalaSoft.MvvmLight;
-using Sdcontracts;
+using EvraTo.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.HubDocumentManagement.Document;
 using EvraTo.DataServices.Shared.Contracts.Shared.SharedTicketing;

@@ -1,4 +1,4 @@
-using Contracts.Enums;
+using EvraTo.Contracts.Enums;
 using System;
 using EvraTo.Framework.Common.ViewModel.Data;
 

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Sdcontracts;
+using EvraTo.Contracts;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

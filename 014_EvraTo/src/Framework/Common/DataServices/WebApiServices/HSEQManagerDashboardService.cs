@@ -6,7 +6,7 @@ using Microsoft.AspNetCore.Http.Connections.Client;
 using EvraTo.Framework.Common.Common;
 using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
 using EvraTo.Framework.Common.Services;
-using Contracts.Custom;
+using EvraTo.Contracts.Custom;
 using Contracts.v3;
 using System.Configuration;
 using System.Net.NetworkInformation;

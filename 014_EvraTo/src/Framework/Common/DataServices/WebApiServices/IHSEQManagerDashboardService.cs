@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
-using Contracts.Custom;
+using EvraTo.Contracts.Custom;
 using CommonContracts;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices

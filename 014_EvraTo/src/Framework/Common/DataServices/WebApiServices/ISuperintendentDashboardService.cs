@@ -1,4 +1,4 @@
-using Contracts.Custom;
+using EvraTo.Contracts.Custom;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading;

@@ -1,7 +1,7 @@
-using Sdcontracts.Custom;
-using Sdcontracts.Custom.Activities;
-using Sdcontracts.DtoClasses;
-using Sdcontracts.Enums.Common;
+using EvraTo.Contracts.Custom;
+using EvraTo.Contracts.Custom.Activities;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Contracts.Enums.Common;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -1,6 +1,6 @@
-using Contracts.Custom;
-using Sdcontracts.Custom.Activities;
-using Sdcontracts.DtoClasses;
+using EvraTo.Contracts.Custom;
+using EvraTo.Contracts.Custom.Activities;
+using EvraTo.Contracts.DtoClasses;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.JobSafetyAnalysis;

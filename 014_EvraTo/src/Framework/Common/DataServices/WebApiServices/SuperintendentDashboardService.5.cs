@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Sdcontracts.Custom.Activities;
-using Sdcontracts.Custom.OfficeSafetyAnalysis;
-using Sdcontracts.Enums;
-using Sdcontracts.Enums.HseqManager;
+using EvraTo.Contracts.Custom.Activities;
+using EvraTo.Contracts.Custom.OfficeSafetyAnalysis;
+using EvraTo.Contracts.Enums;
+using EvraTo.Contracts.Enums.HseqManager;
 using EvraTo.Contracts.Custom.JobSafetyAnalysis;
 using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
-using Contracts.Enums;
+using EvraTo.Contracts.Enums;
 using System.Threading;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices

@@ -1,8 +1,8 @@
-using Contracts.Enums;
+using EvraTo.Contracts.Enums;
 
-using Sdcontracts.Custom.Activities;
-using Sdcontracts.DtoClasses;
-using Sdcontracts.Enums.HseqManager;
+using EvraTo.Contracts.Custom.Activities;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Contracts.Enums.HseqManager;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

@@ -1,13 +1,13 @@
-using Contracts.Custom;
+using EvraTo.Contracts.Custom;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Contracts.Enums;
-using Sdcontracts.DtoClasses;
-using Sdcontracts.Custom.Activities;
-using Sdcontracts.Enums;
-using Sdcontracts.Enums.HseqManager;
-using Sdcontracts.Custom.OfficeSafetyAnalysis;
+using EvraTo.Contracts.Enums;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Contracts.Custom.Activities;
+using EvraTo.Contracts.Enums;
+using EvraTo.Contracts.Enums.HseqManager;
+using EvraTo.Contracts.Custom.OfficeSafetyAnalysis;
 using EvraTo.Contracts.Custom.JobSafetyAnalysis;
 using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
 

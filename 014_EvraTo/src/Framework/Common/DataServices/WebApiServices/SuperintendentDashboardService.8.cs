@@ -1,11 +1,11 @@
 using Automation.CDP.DataServices;
-using Contracts;
-using Contracts.Enums;
+using EvraTo.Contracts;
+using EvraTo.Contracts.Enums;
 using MarineDesktop.ViewModels.Utility;
-using Sdcontracts.Custom;
-using Sdcontracts.Custom.Activities;
-using Sdcontracts.DtoClasses;
-using Sdcontracts.Enums.HseqManager;
+using EvraTo.Contracts.Custom;
+using EvraTo.Contracts.Custom.Activities;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Contracts.Enums.HseqManager;
 using System;
 using System.Collections.Generic;
 using System.Threading;

@@ -2,16 +2,16 @@ using System;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.Services;
 using System.Threading.Tasks;
-using Contracts.Enums;
-using Sdcontracts.Entities;
-using Sdcontracts.Entities.HseqManager;
-using Sdcontracts.Enums;
-using Sdcontracts.Enums.HseqManager;
+using EvraTo.Contracts.Enums;
+using EvraTo.Contracts.Entities;
+using EvraTo.Contracts.Entities.HseqManager;
+using EvraTo.Contracts.Enums;
+using EvraTo.Contracts.Enums.HseqManager;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
-using Sdcontracts.Custom.Activities;
-using Sdcontracts.Enums.Crm;
+using EvraTo.Contracts.Custom.Activities;
+using EvraTo.Contracts.Enums.Crm;
 using System.Threading;
-using Sdcontracts.Custom.Activities.Contracts;
+using EvraTo.Contracts.Custom.Activities.Contracts;
 
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices

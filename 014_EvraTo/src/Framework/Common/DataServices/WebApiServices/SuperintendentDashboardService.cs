@@ -1,7 +1,7 @@
-using Contracts.Custom;
+using EvraTo.Contracts.Custom;
 using Newtonsoft.Json;
-using Sdcontracts.DtoClasses;
-using Sdcontracts.Enums.Common;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Contracts.Enums.Common;
 using System;
 using System.Collections.Generic;
 using System.Configuration;

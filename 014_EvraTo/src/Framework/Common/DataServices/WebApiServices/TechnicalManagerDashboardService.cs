@@ -4,7 +4,7 @@ using EvraTo.Framework.Common.Services;
 using System.Threading.Tasks;
     using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using EvraTo.Framework.Common.Model.Dashboards.TechnicalManager;
-using Sdcontracts.Enums.HseqManager;
+using EvraTo.Contracts.Enums.HseqManager;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System.IdentityModel.Tokens.Jwt;
@@ -12,9 +12,9 @@ using System.Threading;
 using System.Security.Cryptography;
 using System.Web;
 using EvraTo.Framework.Common.Model;
-using Sdcontracts.Enums.Crm;
-using Sdcontracts.Enums.Vessel;
-using Sdcontracts.Enums.MaintenanceManager;
+using EvraTo.Contracts.Enums.Crm;
+using EvraTo.Contracts.Enums.Vessel;
+using EvraTo.Contracts.Enums.MaintenanceManager;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

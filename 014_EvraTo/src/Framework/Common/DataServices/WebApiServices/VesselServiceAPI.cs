@@ -16,7 +16,7 @@ using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using Contracts.Enums;
+using EvraTo.Contracts.Enums;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Contracts.Extensions;
+using EvraTo.Contracts.Extensions;
 using GalaSoft.MvvmLight.Command;
 
 namespace EvraTo.Framework.Common.ViewModel.Menu
