@@ -5,7 +5,6 @@ using System.IdentityModel.Tokens;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Commands;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Helpers;

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Log;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.Framework.Common.Model;
 using System.Collections.ObjectModel;
-using EvraTo.Framework.Common.Util;
 using EvraTo.Framework.Common.Model.SharedAPI;
 
 namespace EvraTo.Framework.Common.DataServices

@@ -6,7 +6,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel.Chat;
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ViewModel.ModuleAccess;
 
 namespace EvraTo.Framework.Common.ViewModel

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Shared;
 using Telerik.Windows.Controls.Map;
 
 namespace EvraTo.Framework.Common.WeatherForecast

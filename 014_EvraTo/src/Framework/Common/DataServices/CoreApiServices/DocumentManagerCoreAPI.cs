@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
-using EvraTo.Framework.Common.Interfaces.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Document;
 using EvraTo.Framework.Common.Model.DocumentManager;

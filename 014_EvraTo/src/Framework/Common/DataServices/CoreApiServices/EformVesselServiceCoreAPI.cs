@@ -7,8 +7,6 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Eform;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
-using EvraTo.Framework.Common.Model.Marine.Eform;
-using EvraTo.Framework.Common.Security;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

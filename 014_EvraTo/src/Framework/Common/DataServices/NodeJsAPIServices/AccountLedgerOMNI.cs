@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Threading;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Auth;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Contracts.Custom.Common;
-using EvraTo.Framework.Common.DataServices.InitializeService;
 using EvraTo.Contracts.Custom.Security;
 using EvraTo.Framework.Common.Model;
 

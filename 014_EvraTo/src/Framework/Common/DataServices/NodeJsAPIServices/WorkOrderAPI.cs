@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Marine.ProjectList;
-using EvraTo.Framework.Common.Security;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices

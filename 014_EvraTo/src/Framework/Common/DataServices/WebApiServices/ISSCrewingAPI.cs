@@ -8,7 +8,7 @@ using Newtonsoft.Json.Linq;
 using System.Net.Http.Headers;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Contracts.Custom.Crew;

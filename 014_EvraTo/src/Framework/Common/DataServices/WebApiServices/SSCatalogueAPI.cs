@@ -8,7 +8,6 @@ using EvraTo.Contracts;
 using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Catalogue;
-using EvraTo.Framework.Common.Model.SSMarineModel;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices

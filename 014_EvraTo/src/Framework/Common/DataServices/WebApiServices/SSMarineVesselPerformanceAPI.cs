@@ -7,12 +7,8 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Model.Inspection;
-using EvraTo.Framework.Common.Model.Marine.Homepage;
 using EvraTo.Framework.Common.Model.Marine.VesselComponentPerformance;
-using EvraTo.Framework.Common.Model.Settings;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Implementation;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

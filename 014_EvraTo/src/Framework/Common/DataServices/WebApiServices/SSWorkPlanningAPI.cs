@@ -8,7 +8,6 @@ using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model.Marine.WorkPlanning;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.ShipSure;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -1,4 +1,3 @@
-using EvraTo.Framework.Common.Model.Policy;
 
 namespace EvraTo.Framework.Common.Model.Crew
 {

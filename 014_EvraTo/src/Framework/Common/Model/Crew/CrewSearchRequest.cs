@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.Model.BaseContracts;
 using EvraTo.DataServices.Shared.Enumerations.CrewSearch;
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 
 namespace EvraTo.Framework.Common.Model.Crew

@@ -1,9 +1,7 @@
 using System;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Model.ApplicationConfiguration;
 using EvraTo.Framework.Common.Model.BaseContracts;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Model.Vessel;
 
 namespace EvraTo.Framework.Common.Model.Crew
 { 

@@ -1,5 +1,4 @@
 using System;
-using EvraTo.Framework.Common.Model.Enums;
 
 namespace EvraTo.Framework.Common.Model.CrewHOB
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.Framework.Common.Interface.BaseContracts;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Common.Model.Finance

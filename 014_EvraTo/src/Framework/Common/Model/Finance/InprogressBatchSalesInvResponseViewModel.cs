@@ -8,7 +8,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using System.Threading.Tasks;
 using HSSE.WPF.Framework.Data.Enumerations;
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.Common.Model.Finance
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using EvraTo.Framework.Common.Enums.Accounts;
 
 namespace EvraTo.Framework.Common.Model.Finance
 {

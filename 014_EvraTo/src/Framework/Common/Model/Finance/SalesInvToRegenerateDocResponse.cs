@@ -6,7 +6,6 @@ using System.Threading;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Common.Constants;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 

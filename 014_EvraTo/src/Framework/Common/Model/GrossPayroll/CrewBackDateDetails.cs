@@ -1,4 +1,4 @@
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.Common.Model.GrossPayroll
 {

@@ -1,7 +1,7 @@
 using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.Common.Model.GrossPayroll
 {

@@ -15,8 +15,6 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using Newtonsoft.Json;
 using EvraTo.Framework.Common.ViewModel.Data;
-using EvraTo.Framework.Common.Model.VChatModel.ComponentRequest;
-using EvraTo.Framework.Common.Model.VChatModel.ComponentResponse;
 
 namespace EvraTo.Framework.Common.Model.VChat
 {

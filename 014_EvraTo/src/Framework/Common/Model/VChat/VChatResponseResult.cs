@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using EvraTo.Framework.Common.Model.VChatModel.ComponentResponse;
 
 namespace EvraTo.Framework.Common.Model.VChat
 {

@@ -1,6 +1,5 @@
 using Microsoft.Practices.ServiceLocation;
 using System.Configuration;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;

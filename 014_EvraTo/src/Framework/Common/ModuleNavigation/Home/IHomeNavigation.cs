@@ -1,4 +1,3 @@
-using EvraTo.Framework.Common.Models;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.Home

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using EvraTo.Contracts.Custom.PMSLibrary;
-using EvraTo.Framework.Common.MenuConfiguration;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance

@@ -1,5 +1,4 @@
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.Framework.Common.Controllers;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.Purchasing

@@ -1,4 +1,3 @@
-using EvraTo.Framework.Common.Controllers;
 using EvraTo.Framework.Common.Model.Marine.CertificatesOnVessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.DataServices.Shared.Enumerations.Replication;

@@ -7,7 +7,6 @@ using System.Windows;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.Framework.Common.Model.Marine.VesselComponentPerformance;
 using EvraTo.Contracts.Custom.WorkAndRest;
-using EvraTo.Framework.Common.ViewModel.Vessel.OdsSetup;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.Vessel
 {

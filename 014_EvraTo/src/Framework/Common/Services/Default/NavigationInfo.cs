@@ -1,4 +1,3 @@
-using EvraTo.Framework.Common.Navigation;
 
 namespace EvraTo.Framework.Common.Services.Default
 {

@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.Model.VChat;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel.Data;
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ViewModel.Menu;
 
 namespace EvraTo.Framework.Common.ViewModel.Chat

@@ -13,7 +13,7 @@ using EvraTo.Framework.Common.Model.Chat;
 using EvraTo.Framework.Common.Model.Ticketing;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ViewModel.Data;
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using System.Configuration;
 using System.Text;
 using EvraTo.DataServices.Shared.Enumerations;

@@ -1,5 +1,4 @@
 using System;
-using EvraTo.Framework.Common.Model.Marine.JsaLibrary;
 
 namespace EvraTo.Framework.Common.DataServiceContracts.Custom.JSALibrary
 {

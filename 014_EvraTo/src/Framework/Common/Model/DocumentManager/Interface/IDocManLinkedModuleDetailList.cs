@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Crud;
 
 namespace EvraTo.Framework.Common.Model.DocumentManager.Interface
 {

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using EvraTo.Framework.Common.Model.Marine.VesselDetails;
-using EvraTo.Framework.Common.ViewModels.Common;
-using EvraTo.Framework.Common.ViewModels.Marine;
-using EvraTo.Framework.Common.ViewModels.Marine.Vessels;
 
 namespace EvraTo.Framework.Common.Model.Marine.Common
 {

@@ -1,5 +1,4 @@
 using System;
-using EvraTo.Framework.Common.Factory.Enumerations;
 
 namespace EvraTo.Framework.Common.Model.Marine.Common
 {

@@ -1,6 +1,5 @@
 using System.Data.Common;
 using System.ComponentModel.DataAnnotations;
-using EvraTo.Framework.Common.Model.Response;
 namespace EvraTo.Framework.Common.Model.Marine.DefectManager
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using EvraTo.Framework.Common.Model.Model.BaseResponse;
 
 namespace EvraTo.Framework.Common.Model.Marine.DefectManager
 {

@@ -1,4 +1,3 @@
-using EvraTo.Framework.Common.Base;
 namespace EvraTo.Framework.Common.Model.Marine.VoyageReporting
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using EvraTo.Framework.Common.Base;
 
 namespace EvraTo.Framework.Common.Model.Marine.VoyageReporting
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EvraTo.Framework.Common.Base;
 
 namespace EvraTo.Framework.Common.Model.Marine.VoyageReporting
 {
