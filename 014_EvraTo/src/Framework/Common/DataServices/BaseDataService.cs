@@ -17,7 +17,6 @@ using System.ServiceModel.Description;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Exceptions;
 using EvraTo.DataServices.Shared.Exceptions;
-using EvraTo.Framework.Common.Utilities;
 using System.ServiceModel.Channels;
 using System.Net.Security;
 using EvraTo.Framework.Common.Services;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using EvraTo.AccountsDataServices.ShipSure.Interface;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;

@@ -12,25 +12,6 @@ using EvraTo.Framework.Common.DataServices;
 using Newtonsoft.Json;
 using EvraTo.DataServices.ShipSure.BO;
 using EvraTo.DataServices.ShipSure.BO.Vessels;
-using EvraTo.Framework.Common.Model.Account;
-using EvraTo.Framework.Common.Model.Account.Maintenance;
-using EvraTo.Framework.Common.Model.Administration;
-using EvraTo.Framework.Common.Model.Administration.Module;
-using EvraTo.Framework.Common.Model.Administration.Package;
-using EvraTo.Framework.Common.Model.Administration.Security;
-using EvraTo.Framework.Common.Model.Customers;
-using EvraTo.Framework.Common.Model.Departments;
-using EvraTo.Framework.Common.Model.GeneralData;
-using EvraTo.Framework.Common.Model.Invoice;
-using EvraTo.Framework.Common.Model.Invoice.Rates;
-using EvraTo.Framework.Common.Model.MarketPlace;
-using EvraTo.Framework.Common.Model.MarketPlace.JobBoard;
-using EvraTo.Framework.Common.Model.MarketPlace.POCenter;
-using EvraTo.Framework.Common.Model.MasterData;
-using EvraTo.Framework.Common.Model.Proprietary;
-using EvraTo.Framework.Common.Model.SharedAPI.Reports;
-using EvraTo.Framework.Common.Model.Ukho;
-using EvraTo.Framework.Common.Model.ZipCode;
 
 namespace EvraTo.Framework.Common.DataServices
 {

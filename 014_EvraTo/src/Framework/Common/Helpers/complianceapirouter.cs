@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.DMS;
 using EvraTo.Framework.Common.DataServices;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Helpers;
@@ -17,7 +16,6 @@ using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Contracts;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Framework.Common.Model.DMS;
 
 namespace EvraTo.Framework.Common.Helpers
 {

@@ -2,7 +2,6 @@ using EvraTo.Contracts.Enums;
 using System;
 using System.ComponentModel;
 using System.Linq;
-using EvraTo.Framework.Common.Enum;
 using System.Windows.Ink;
 using System.Xml.Serialization;
 using System.Windows;

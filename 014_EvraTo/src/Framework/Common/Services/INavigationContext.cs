@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.View;
 
 
 namespace EvraTo.Framework.Common.Services

@@ -7,7 +7,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel.Chat;
 using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.ViewModel.ModuleAccess;
 
 namespace EvraTo.Framework.Common.ViewModel
 {

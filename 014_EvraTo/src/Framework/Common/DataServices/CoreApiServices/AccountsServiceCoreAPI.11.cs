@@ -11,12 +11,10 @@ using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.Common.Common;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.Common.ViewInterface;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

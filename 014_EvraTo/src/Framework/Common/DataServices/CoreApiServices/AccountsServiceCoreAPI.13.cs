@@ -13,15 +13,7 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Budget;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.Common.Model.HelpMe.GeneralModels;
-using EvraTo.Framework.Common.Model.MIS;
 using EvraTo.Contracts.Custom.Trackers;
-using EvraTo.Framework.Common.Model.Exceptions;
-using EvraTo.Framework.Common.Model.HelpMe;
-using EvraTo.Framework.Common.Model.Logistics;
-using EvraTo.Framework.Common.Model.Operations;
-using EvraTo.Framework.Common.Model.Technical;
-using EvraTo.Framework.Common.Model.Weather;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

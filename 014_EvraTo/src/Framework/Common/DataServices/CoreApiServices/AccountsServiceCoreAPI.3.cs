@@ -8,7 +8,6 @@ using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.WebApiServices;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.Common;
@@ -16,9 +15,7 @@ using EvraTo.Framework.Common.Model.Finance;
 using Lookup = EvraTo.DataServices.Shared.Contracts.Common.Lookup;
 using System.Threading;
 using EvraTo.Contracts.Custom.Accounts;
-using EvraTo.Security.AccessControl;
 using EvraTo.Contracts.Custom.Common;
-using EvraTo.Framework.Common.Utils;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

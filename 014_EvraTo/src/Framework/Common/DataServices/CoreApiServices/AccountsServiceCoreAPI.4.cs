@@ -2,7 +2,6 @@ using Microsoft.SqlServer.Server;
 using Newtonsoft.Json.Linq;
 using NLog;
 using NLog.LayoutRenderers;
-using Spire.Pdf.Exporting.XPS.Schema;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

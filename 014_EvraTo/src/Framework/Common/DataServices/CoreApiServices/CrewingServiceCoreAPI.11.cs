@@ -22,13 +22,11 @@ using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.DataServices.Shared.Models.Common;
-using EvraTo.Framework.Common.Caching;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Model.Crewing.Lookup;
 using EvraTo.Framework.Common.Model.Document;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

@@ -19,11 +19,6 @@ using EvraTo.Contracts.QueryFilters;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Model.Dashboards.Fleet;
-using EvraTo.Framework.Common.Model.Dashboards.TechnicalManager;
-using EvraTo.Framework.Common.Model.Dashboards.VesselCrewing;
-using EvraTo.Framework.Common.Model.Dashboards.VesselNew;
-using EvraTo.Framework.Common.Model.Reports.Crew;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

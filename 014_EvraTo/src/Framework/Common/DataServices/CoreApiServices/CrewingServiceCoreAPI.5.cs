@@ -20,13 +20,9 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
-using EvraTo.Framework.Common.DataServices.WebApiServices.Interfaces;
-using EvraTo.Framework.Common.DataServices.WebApiServices.Interfaces.CoreApiServices;
-using EvraTo.Framework.Common.DataServices.WebApiServices.OnPremise;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.VesselSystemService.Contracts.VesselSystemManager.Crewing;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -17,7 +17,6 @@ using EvraTo.Contracts.Custom.Crew.Planning;
 using EvraTo.Contracts.Custom.Crew.TrainingMatrix;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
-using EvraTo.Framework.Common.Model.Crew.OptVariables;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 

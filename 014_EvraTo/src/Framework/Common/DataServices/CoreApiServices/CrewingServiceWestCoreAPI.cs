@@ -8,10 +8,6 @@ using System.Net.Http;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using Telerik.Windows.Controls.Grid;
-using EvraTo.Framework.Common.DataServices.DataServiceContracts;
-using EvraTo.Framework.Common.Enums;
-using EvraTo.Framework.Common.Model.AppLock;
-using EvraTo.Framework.Common.Shared;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.Accounts;
@@ -20,11 +16,8 @@ using EvraTo.Contracts.Custom.Administration;
 using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Contracts.Custom.Port;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.Port;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts;
-using EvraTo.Framework.Common.Model.Marine.NodeJsApiModel;
 using EvraTo.Contracts.Custom.Fly2c;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.Fly2c;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

@@ -10,7 +10,6 @@ using EvraTo.DataServices.Shared.Enumerations.GrossPayroll;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Authentication;
 using EvraTo.Contracts;
 using RestSharp.Authenticators;
 using EvraTo.Framework.Common.Model.GrossPayroll;

@@ -1014,7 +1014,6 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using Newtonsoft.Json.Linq;
     using NLog;
     using NLog.LayoutRenderers;
-    using Spire.Pdf.Exporting.XPS.Schema;
     using System;
     using System.Collections.Generic;
     using System.Net.Http;

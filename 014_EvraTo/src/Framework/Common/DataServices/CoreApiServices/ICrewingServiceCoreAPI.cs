@@ -21,7 +21,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
-using EvraTo.Framework.Common.AppServices.Common;
 using EvraTo.Contracts.Custom.OfficeSafetyAnalysis;
 using EvraTo.Contracts.Custom.AppraisalManagement;
 using System.Net.Http;
@@ -34,11 +33,9 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Contracts.Custom.GrossPayroll;
 using EvraTo.Contracts.Custom.Reporting;
-using EvraTo.Framework.Common.Model.Dashboards.TechnicalManager;
 using EvraTo.Contracts.Custom.WorkAndRest;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Document;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
-using EvraTo.Framework.Common.DataServiceContracts.Responses;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

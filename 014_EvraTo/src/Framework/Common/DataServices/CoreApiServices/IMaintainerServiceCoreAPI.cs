@@ -19,18 +19,14 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Common.EFormMaintainer;
 using EvraTo.DataServices.Shared.Enumerations.Maintainer;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.MakerMaintainer;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.MarineDocumentMaintainer;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Maintainer;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.Port;
-using EvraTo.Framework.Common.DataServices.CommonServices;
 using EvraTo.Framework.Common.Model.AlertMaintainer;
 using EvraTo.Framework.Common.Model.Marine;
 using EvraTo.Framework.Common.Model.Marine.EPermitMaintainer;
 using EvraTo.Framework.Common.Model.Marine.Maintainer.PortOrLocationMaintainer;
 using EvraTo.Framework.Common.Model.OfficeStakeholdersSetup;
 using EvraTo.Framework.Common.Model.Port;
-using EvraTo.Framework.Common.Model.Quality;
  
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

@@ -14,8 +14,6 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.DataServices.Shared.Contracts.Document;
     using System.Security.Cryptography.X509Certificates;
     using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
-    using EvraTo.Framework.Common.Model.Operation;
-    using EvraTo.Framework.Common.Model.VRMOperation;
     using EvraTo.DataServices.Shared.Contracts.CrewManagement;
     using Contracts.PlannedMaintenance;
     using Contracts.EntityPurchasing;

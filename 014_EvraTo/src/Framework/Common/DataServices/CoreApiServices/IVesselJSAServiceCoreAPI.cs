@@ -14,15 +14,12 @@ using EvraTo.DataServices.Shared.Contracts;
 using RestSharp;
 using EvraTo.Contracts.Custom.JobSafetyAnalysis;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.JobSafetyAnalysis;
-using EvraTo.Framework.Common.Model.Marine.JSALibrary;
 using EvraTo.Contracts.Custom.JSALibrary;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.JSALibrary;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Vessel;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.Common.Model.PlannedMaintenance;
 using EvraTo.Framework.Common.Model.Marine.VesselEPermit;
 using EvraTo.Framework.Common.Model.Marine.EPermitMaintainer;
-using EvraTo.Framework.Common.Model.General.JSARiskLibrary;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.Common;
 

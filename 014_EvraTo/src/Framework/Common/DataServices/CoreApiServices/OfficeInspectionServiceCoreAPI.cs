@@ -15,7 +15,6 @@ using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Contracts.Vessel.MotoMocoReport;
 using EvraTo.DataServices.Shared.Enumerations.ShipSure;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.OfficeInspection;
-using EvraTo.Framework.Common.DataServiceContracts.Vessel;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Common;

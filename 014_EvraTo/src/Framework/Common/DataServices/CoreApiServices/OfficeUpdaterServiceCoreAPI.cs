@@ -5,9 +5,7 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.ShipsureUpdater;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Service;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Infrastructure.Logging;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

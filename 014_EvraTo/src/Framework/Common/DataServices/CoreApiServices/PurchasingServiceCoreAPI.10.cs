@@ -5,9 +5,7 @@ using System.Threading.Tasks;
 using RestSharp;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using EvraTo.Framework.Common.DataServices.DelegateHandlers;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Contracts.BaseModels;
 using EvraTo.Contracts.Common.Inventory;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
@@ -26,7 +24,6 @@ using EvraTo.Contracts.TroubleShooting;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
-using EvraTo.ServiceClient.PlannedMaintenance.Model;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.Technical;
 using EvraTo.Contracts.Custom.ShipSure;
@@ -36,17 +33,11 @@ using EvraTo.Contracts.Lut;
 using EvraTo.Contracts.OrganizationTree;
 using EvraTo.Contracts.Custom.Accountant;
 using EvraTo.Contracts.Email;
-using EvraTo.Framework.Common.DataServiceContracts.Purchasing;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Contracts.Custom.SafetyManagementSystem;
-using EvraTo.Framework.Common.Model.Hse;
-using EvraTo.Framework.Common.Model.MdvReports;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Model.Settings;
-using EvraTo.Framework.Common.Model.Technical;
-using EvraTo.Framework.Common.Search.Model;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -8,9 +8,7 @@ using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Service;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Infrastructure.Logging;
 
 
 

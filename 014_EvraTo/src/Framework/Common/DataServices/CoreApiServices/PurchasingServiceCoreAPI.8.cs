@@ -22,7 +22,6 @@ using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.EntityPurchasing;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.Common.Model.DataServices;
 using EvraTo.Framework.Common.Model.Purchasing;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

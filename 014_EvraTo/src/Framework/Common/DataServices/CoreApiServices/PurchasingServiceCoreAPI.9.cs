@@ -10,7 +10,6 @@ using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.DataServices.Common;
 using EvraTo.Framework.Common.DataServices;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Contracts.Custom.EntityCatalogue;

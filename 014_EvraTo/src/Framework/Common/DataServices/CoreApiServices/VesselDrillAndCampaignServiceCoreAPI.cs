@@ -6,10 +6,8 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.ShipSure.BAL.DataServices.CoreAPIService;
 using EvraTo.Contracts.Marine.Common;
-using EvraTo.Framework.Common.DataServices.IApiServices;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.DataServiceContracts;
 using System.Threading;
 using EvraTo.DataServices.Shared;
 using EvraTo.Contracts.Custom.DrillCampaign;
@@ -20,7 +18,6 @@ using EvraTo.DataServices.ShipSure.BAL.DataServices.Interfaces.Marine.Passage;
 using DataServiceContracts.Custom;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.Common;
-using EvraTo.Framework.Common.Model.Marine.PlannedMaintenance;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

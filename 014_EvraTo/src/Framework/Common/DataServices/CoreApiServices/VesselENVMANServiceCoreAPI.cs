@@ -18,14 +18,9 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.DataServices.WebApiServices;
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Document;
     using EvraTo.Framework.Common.DataServiceContracts.EnvironmentalManagement;
-    using EvraTo.Framework.Common.DataServiceContracts.ShipSure;
-    using EvraTo.Framework.Common.DomainModel;
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Model.DocumentAPI;
-    using EvraTo.Framework.Common.Model.ExceptionHandling;
-    using EvraTo.Framework.Common.Model.ReportService;
     using EvraTo.Framework.Common.Model.VesselENVMAN;
-    using EvraTo.Framework.Common.Model.VesselSecure;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Contracts.Custom.Common;
     using EvraTo.Contracts.Custom.Document;

@@ -12,7 +12,6 @@ using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
-using EvraTo.Framework.Common.DataServiceContracts.ApiRequestResponse;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VesselEUMRV;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.VesselEUMRV;

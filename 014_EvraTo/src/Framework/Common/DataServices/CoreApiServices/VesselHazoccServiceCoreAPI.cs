@@ -14,18 +14,14 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.HazardousOccurrences;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Dashboards.TechnicalManager;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.HazardousOccurrences;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.DataServices;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Contracts.Custom.HazardousObservationVessels;
-using EvraTo.Framework.Common.Model.Dashboards.VesselDashboard;
-using EvraTo.Framework.Common.Services.Properties;
 using EvraTo.Framework.Common.Model.Marine.HazOcc;
 using EvraTo.Framework.Common.Model.Marine.OfficeHazOcc;
 using EvraTo.Framework.Common.Model.Marine.VesselDashboard;
-using EvraTo.Framework.Common.Model.Marine.HazardousOccurrences;
 using EvraTo.Framework.Common.Model.Marine.HazOcc;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

@@ -14,7 +14,6 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.JobSafetyAnalysis;
 using EvraTo.Framework.Common.Model.Marine.VesselEPermit;
-using EvraTo.Framework.Common.Model.Marine.PurchaseRequisition.API;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.JSALibrary;
 using EvraTo.Framework.Common.Model.Marine.EPermitMaintainer;
 using EvraTo.Framework.Common.Model.Common;
@@ -30,7 +29,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Purchase;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Common.Model.Marine.Ticker;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

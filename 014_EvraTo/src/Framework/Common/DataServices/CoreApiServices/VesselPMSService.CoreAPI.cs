@@ -8,7 +8,6 @@ using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.ReturnBasket;
 using EvraTo.Contracts.Custom.Belvito;
 using EvraTo.Contracts.Custom.Catalogue;
-using EvraTo.Framework.Common.Model.Dashboards.TechnicalManager;
 using EvraTo.Framework.Common.Model.VesselPMS;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Belvito;

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Common.Cache;
-using EvraTo.Framework.Common.DataServiceContracts.Custom;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
-using EvraTo.Framework.Common.DataServiceContracts.Common;
 
 using EvraTo.Framework.Common.Model.Marine.PMSInventory;
-using EvraTo.Framework.Common.Model.Marine.PMSSpareReport;
 using EvraTo.Contracts.Common;
 using Newtonsoft.Json;
 using EvraTo.Contracts.Common.PlannedMaintenance;
@@ -20,11 +16,8 @@ using EvraTo.Contracts.Custom.QuickOverview;
 using System.Threading;
 using EvraTo.Framework.Common.Model.Marine.PMSWorkBasket;
 using EvraTo.Contracts.Custom;
-using EvraTo.Framework.Common.Model.Marine.PMSSMTP;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Model.Marine.PMSDocuments;
-using EvraTo.Framework.Common.Model.Main;
 using EvraTo.Contracts.Common.Inspection;
 
 using EvraTo.Framework.Common.DataServiceContracts.Custom.PlannedMaintenance;

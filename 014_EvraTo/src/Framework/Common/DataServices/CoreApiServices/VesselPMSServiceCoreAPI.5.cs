@@ -13,7 +13,6 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.Administration.Procurement;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.Common.DataServices.DataServices;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

@@ -10,7 +10,6 @@ using EvraTo.DataServices.Shared.Providers;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.PlannedMaintenance;
-using EvraTo.Framework.Common.DataServiceContracts;
 using EvraTo.Contracts.Custom.Job;
 using EvraTo.Framework.Common.Model.Marine.PMSInventory;
 using EvraTo.Framework.Common.Model.Marine.PMSSpares;

@@ -7,9 +7,7 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.Contracts.Custom.Reporting;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Reporting;
-using EvraTo.Framework.Common.DataServiceContracts.VesselReport;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
-using EvraTo.Framework.Common.GenericClasses;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.Services;
 

@@ -9,7 +9,6 @@ using EvraTo.DataServices.Shared;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.PostRequestResponseModels;
 using EvraTo.Framework.Common.Model.VesselDetails;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Contracts.Custom.EnvironmentalManagement;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Contracts.Custom.EnvironmentalManagement.RENTEVIA;

@@ -6,8 +6,6 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Reports;
-using EvraTo.Framework.Common.Enum.AuditLogging;
-using EvraTo.Framework.Common.Model.Dashboard;
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Custom.Inspections;

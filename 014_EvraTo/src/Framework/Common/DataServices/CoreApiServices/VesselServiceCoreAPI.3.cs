@@ -14,18 +14,14 @@ using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Contracts.Custom.WorkAndRest;
 using EvraTo.Contracts.Custom.Compliance;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
-using EvraTo.DataServices;
 using EvraTo.DataServices.Shared.Model.VesselInventory;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
-using EvraTo.Framework.Common.DataServices.HelperApiService;
-using EvraTo.Framework.Common.DataServices.Services.Interfaces;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using System.Threading;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Contracts.Custom.Risk_Assessment;
 using EvraTo.Contracts.Custom.NearMiss;
-using EvraTo.Base.Methods;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
@@ -34,7 +30,6 @@ using EvraTo.DataServices.Shared.Contracts.Enumerations.General;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Risk_Assessment;
 using EvraTo.Contracts.Custom.BRM.BridgeNavigationalWatchAlarmSystemBNWAS;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.BRM.BridgeNavigationalWatchAlarmSystemBNWAS;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using EvraTo.Contracts.Custom.Vessel;
-using EvraTo.Framework.Common.Model.VesselDetail;
 using System.Threading.Tasks;
 using System.Threading;
 using System.Net.Http;

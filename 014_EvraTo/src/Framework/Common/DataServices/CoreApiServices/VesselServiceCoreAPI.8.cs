@@ -17,12 +17,9 @@ using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.FleetMaintenance;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.Common.Common;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Contracts.Custom.Documents;
 using EvraTo.Framework.Common.Model.VesselSharedService;
-using EvraTo.Framework.Common.Model.ShipSureManager;
-using EvraTo.Framework.Common.Model.SecurityManager;
 
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

@@ -10,7 +10,6 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.DefectManager;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Model.VesselSharedService;
-using EvraTo.Framework.Common.Utilities;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Threading;

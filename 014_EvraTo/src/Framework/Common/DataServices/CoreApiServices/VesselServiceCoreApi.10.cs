@@ -34,19 +34,11 @@ using EvraTo.DataServices.Shared.Contracts.Admin;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Document;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
-using EvraTo.DataServices.VSPack.Contracts.Finance;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
-using EvraTo.Framework.Common.Helper;
-using EvraTo.Framework.Common.Model.Annotations;
-using EvraTo.Framework.Common.Model.ApplicationSpecific;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.Common.Model.MaritimeCompetency;
 using EvraTo.Framework.Common.Model.Marine;
 using EvraTo.Framework.Common.Model.Marine.DefectManager;
-using EvraTo.Framework.Common.Model.Trebek;
 using EvraTo.Framework.Common.Model.VesselDetails;
-using EvraTo.Framework.Common.Model.VSLive;
-using EvraTo.Framework.Interface.DataServices.CoreApiServices;
 using static EvraTo.Framework.Common.Model.Marine.VesselPositionDetail;
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -11,10 +11,8 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Marine;
-using EvraTo.Framework.Common.Model.Marine.PlannedMaintenance;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Model.Port;
-using EvraTo.Framework.Common.Security;
 using EvraTo.Framework.Common.Services;
 using System.Net.Http;
 

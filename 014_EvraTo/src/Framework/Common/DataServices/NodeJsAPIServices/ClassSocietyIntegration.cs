@@ -4,17 +4,13 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Extensions;
 using System.Configuration;
-using EvraTo.Framework.Common.Model.BKGMent;
 using EvraTo.Framework.Common.Model.Marine;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.Model.Marine.NodeJs.VoyageReporting;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Model.Marine.NodeJs.VoyageReporting.VesselPerformanceModel;
-using EvraTo.Framework.Common.Model.CommonModuleResponse;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.DataServices.Shared.Model;
-using EvraTo.Framework.Common.Constants;
 
 namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
 {

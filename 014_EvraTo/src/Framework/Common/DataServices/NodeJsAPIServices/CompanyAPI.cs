@@ -7,7 +7,6 @@ using EvraTo.Framework.Common.Model.Company;
 using EvraTo.Framework.Common.Extensions;
 using System.Configuration;
 using EvraTo.Framework.Common.Model.Company.NodeJs;
-using EvraTo.Framework.Common.Model.ShipsureInformationSettings;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Services;
 

@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Model.Marine.ProjectList;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Model.Port;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Model.Tank;
 
 namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices;
 

@@ -8,10 +8,7 @@ using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Services;
 using System.Threading;
 using Microsoft.AspNetCore.SignalR.Client.RemoteInvocation;
-using EvraTo.Framework.Common.Helper;
-using EvraTo.Framework.Common.DataServices.ShipSureServices;
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.Common.Model.Marine.ManageVessel;
 using System.Windows;
 using System.Web;
 

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Web;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.Common.Model.UIModel;
 using EvraTo.Framework.Common.Services;
 namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
 {

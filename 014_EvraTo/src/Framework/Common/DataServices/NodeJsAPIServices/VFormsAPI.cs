@@ -6,7 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using Telerik.Windows.Controls;
-using EvraTo.AccountsDataServices.Shared.ServiceContracts.Mapper;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.VForms;
 using EvraTo.Framework.Common.Services;

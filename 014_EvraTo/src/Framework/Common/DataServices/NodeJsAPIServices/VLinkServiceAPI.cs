@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using Newtonsoft.Json.Linq;
 using Telerik.Windows.Controls;
-using EvraTo.AccountsDataServices.Shared.ServiceContracts.Mapper;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.VLink;
 using EvraTo.Framework.Common.Services;

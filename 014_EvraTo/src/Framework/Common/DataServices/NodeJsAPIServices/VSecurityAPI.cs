@@ -5,8 +5,6 @@ using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.Framework.Common.Model.Security;
 using System.Threading;
 using System.Configuration;
-using EvraTo.Framework.Common.Model.Voyage;
-using EvraTo.Framework.Common.Model.VoyLib;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices

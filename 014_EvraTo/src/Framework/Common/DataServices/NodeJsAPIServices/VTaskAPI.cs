@@ -10,7 +10,6 @@ using EvraTo.DataServices.Shared.DataAttributes;
 using Newtonsoft.Json;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Common.DataServices.InitializeService;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model;

@@ -10,7 +10,6 @@ using EvraTo.Framework.Common.Model.Marine.Maintainer.Project;
 using EvraTo.Framework.Common.Model.Marine.ProjectList;
 using EvraTo.Framework.Common.Model.Marine.PMSSpares;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
-using EvraTo.Framework.Common.Model.TCMS;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Services;
 

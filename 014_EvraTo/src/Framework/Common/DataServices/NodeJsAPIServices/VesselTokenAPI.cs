@@ -1,7 +1,6 @@
 using System.Configuration;
 using System.Threading;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Auth;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Services;

@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Exceptions;
-using EvraTo.Framework.Common.ExceptionServices;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -6,7 +6,6 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
     using System.Collections.Generic;
     using Common.Services;
     using Common.Model.Dashboards.FinanceDashboard;
-    using EvraTo.Framework.Common.Model.Dashboards.EntitySeniorManagement;
 
     public class FinanceDashboardService : CustomerAwareWebAPIService, IFinanceDashboardService
     {

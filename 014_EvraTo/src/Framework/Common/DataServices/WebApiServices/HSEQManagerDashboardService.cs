@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Http.Connections.Client;
-using EvraTo.Framework.Common.Common;
 using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Contracts.Custom;

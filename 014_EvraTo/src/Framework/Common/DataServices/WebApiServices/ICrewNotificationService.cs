@@ -1,10 +1,7 @@
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Model.Appointment;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.CrewCMS;
 using EvraTo.Framework.Common.Model.CrewNotifications;
-using EvraTo.Framework.Common.Model.MobileApp;
-using EvraTo.Framework.Common.Model.Ship360;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
 using System.Threading;

@@ -1,5 +1,4 @@
 using EvraTo.DataServices.Shared;
-using EvraTo.Framework.Common.Model.Dashboards.EntitySeniorManagement;
 using EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard;
 using System.Collections.Generic;
 using System.Threading;

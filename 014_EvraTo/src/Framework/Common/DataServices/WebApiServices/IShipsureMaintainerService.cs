@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
-using EvraTo.Framework.Common.Model.ShipsureMaintainer.VesselVersionMaintainer;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.VesselVersionMaintainer.Request;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices

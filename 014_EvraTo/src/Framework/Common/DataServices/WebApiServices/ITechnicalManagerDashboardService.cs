@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Model.Dashboards.TechnicalManager;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

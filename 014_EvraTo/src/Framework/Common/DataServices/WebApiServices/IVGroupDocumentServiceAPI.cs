@@ -5,7 +5,6 @@ using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.DataServices.Shared.Models.CrewList;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Document;
-using EvraTo.Framework.Common.DataServices.DefaultCustom;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.DocumentAPI;

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.VesselRoutingInfo;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.Librarian;
 
 using EvraTo.DataServices.Shared;
 

@@ -1,10 +1,8 @@
-using EvraTo.Framework.Common.Factories;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.CrewCompliance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel.Data;
-using EvraTo.Framework.Common.ViewModel.Data.Common;
 using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.DataServices.Shared.Authentication;
 using EvraTo.DataServices.Shared.Contracts;

@@ -8,9 +8,7 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model;
 using FundConfigResetExclBudgetContract = EvraTo.Framework.Common.Model.Finance.FundConfigResetExclBudgetContract;
-using EvraTo.DataServices.DataContracts.ApiResultModel;
 using EvraTo.DataServices.Shared.Contracts.Reports;
-using EvraTo.Framework.Common.Contracts.UserIdentification;
 using System;
 // -------------------------
 //  WEB API SERVICE METHOD DEFINITION

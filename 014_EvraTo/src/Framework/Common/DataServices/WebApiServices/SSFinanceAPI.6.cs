@@ -4,7 +4,6 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
     using System.Linq;
     using System.Threading.Tasks;
     using System.Threading;
-    using EvraTo.Framework.Common.API.Finance;
     using EvraTo.DataServices.Shared.Contracts.Accounts;
     using EvraTo.DataServices.Shared.Contracts;
     using EvraTo.Contracts.Custom.Accounts;
@@ -12,7 +11,6 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
     using EvraTo.Framework.Common.Model;
     using System.IdentityModel.Tokens.Jwt;
     using EvraTo.DataServices.Shared;
-    using EvraTo.Framework.Common.ClientServices.Accounts;
 
 
 

@@ -12,7 +12,6 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
     using EvraTo.Framework.Common.Model.Marine.DaughterCraft;
     using EvraTo.Framework.Common.Model.Marine.HDM;
     using EvraTo.DataServices.Shared;
-    using EvraTo.Framework.Common.Model.Marine.FileOpen;
 
     #endregion
 

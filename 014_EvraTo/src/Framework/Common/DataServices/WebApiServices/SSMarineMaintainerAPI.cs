@@ -5,13 +5,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Common.Model.Inspection;
-using EvraTo.Framework.Common.Model.Marine.Homepage;
 using EvraTo.Framework.Common.Model.Marine.Maintainer.CIIMaintainer;
 using EvraTo.Framework.Common.Model.Marine.Maintainer.InspectionTypeMaintainer;
 using EvraTo.Framework.Common.Model.Marine.Maintainer.PortOrLocationMaintainer;
 using EvraTo.Framework.Common.Model.Marine.Shared;
-using EvraTo.Framework.Common.Model.Settings;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Model.Marine.EPermitMaintainer;
 

@@ -9,7 +9,6 @@ using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
-using EvraTo.Framework.Common.Common.Enums;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Reports;
 using EvraTo.Framework.Common.Model.Security;

@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.DocumentAPI;
-using EvraTo.Framework.Common.Model.ShipsureMaintainer.VesselVersionMaintainer;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.VesselVersionMaintainer.Request;
 using EvraTo.Framework.Common.Services;
 

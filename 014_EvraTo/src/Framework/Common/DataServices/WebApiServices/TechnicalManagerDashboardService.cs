@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using EvraTo.Framework.Common.Services;
 using System.Threading.Tasks;
     using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
-using EvraTo.Framework.Common.Model.Dashboards.TechnicalManager;
 using EvraTo.Contracts.Enums.HseqManager;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;

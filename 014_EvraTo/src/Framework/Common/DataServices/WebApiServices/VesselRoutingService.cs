@@ -7,9 +7,7 @@ using System;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.Framework.Common.Services;
 using System.Globalization;
-using EvraTo.Framework.Common.Model.VesselInsight;
 using EvraTo.Framework.Common.Model.VesselRoutingInfo;
-using EvraTo.Framework.Common.Model.ShipInspect;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -1,5 +1,4 @@
 using EvraTo.DataServices.Shared.Enumerations.GlobalConfiguration;
-using EvraTo.Framework.Common.ViewModel.Data.VesselLineup;
 using System;
 using EvraTo.DataServices.ShipSure.Common.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;

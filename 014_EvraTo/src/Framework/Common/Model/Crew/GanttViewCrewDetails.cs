@@ -1,6 +1,4 @@
 using System;
-using EvraTo.Framework.Common.Model.CodeName;
-using EvraTo.Framework.Common.Model.Vessel;
 using EvraTo.Framework.Common.Model.BaseContracts;
 using EvraTo.DataServices.Shared.Errors;
 

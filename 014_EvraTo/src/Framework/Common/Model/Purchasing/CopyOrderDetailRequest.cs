@@ -6,7 +6,7 @@ namespace EvraTo.Framework.Common.Model.Purchasing
     public class CopyOrderDetailRequest
     {
 
-        public DataServices.Shared.Contracts.Purchasing.CopyOrderRequest OrderRequest { get; set; }
+        public EvraTo.DataServices.Shared.Contracts.Purchasing.CopyOrderRequest OrderRequest { get; set; }
 
         /// <summary>
         /// Defaults to false when not set.

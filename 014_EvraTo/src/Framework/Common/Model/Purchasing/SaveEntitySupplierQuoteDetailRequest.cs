@@ -5,7 +5,7 @@ namespace EvraTo.Framework.Common.Model.Purchasing
     /// </summary>
     public class SaveEntitySupplierQuoteDetailRequest
     {
-        public DataServices.Shared.Contracts.Purchasing.EntitySupplierOrderQuoteDetail SupplierOrderQuoteDetail { get; set; }
+        public EvraTo.DataServices.Shared.Contracts.Purchasing.EntitySupplierOrderQuoteDetail SupplierOrderQuoteDetail { get; set; }
 
         /// <summary>
         /// Defaults to false when the caller does not set it.

@@ -5,7 +5,7 @@ namespace EvraTo.Framework.Common.Model.Purchasing
     /// </summary>
     public class SaveTechnicalDocumentDetailsRequest
     {
-        public DataServices.Shared.Contracts.Purchasing.TechnicalDocument Item { get; set; }
+        public EvraTo.DataServices.Shared.Contracts.Purchasing.TechnicalDocument Item { get; set; }
 
         /// <summary>
         /// Defaults to false when not set.

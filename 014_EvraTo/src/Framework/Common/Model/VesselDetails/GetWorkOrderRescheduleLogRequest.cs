@@ -1,5 +1,4 @@
 using EvraTo.DataServices.Shared.Contracts.Custom.Common;
-using EvraTo.Framework.Common.Enums;
 
 namespace EvraTo.Framework.Common.Model.VesselDetails
 {

@@ -15,7 +15,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
         public string PayrollClosedTillDate { get; set; }
         public bool HideColumns { get; set; }
         public BackDateDetailsResponse BackDateDetails { get; set; }
-        public Func<Task<DataServices.Shared.Contracts.UpdateResponse<List<PrimaryKeyGuidMapper>>>> SaveExecuted { get; set;}
+        public Func<Task<EvraTo.DataServices.Shared.Contracts.UpdateResponse<List<PrimaryKeyGuidMapper>>>> SaveExecuted { get; set;}
         public Action OncloseExecuted { get; set; }
         public List<SaveBackDateDetailsRequest> ServiceDetails { get; set; }
         public void Cleanup()

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Contracts.Custom.Inspections;
-using EvraTo.Framework.Common.Enumerations.Inspection;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 

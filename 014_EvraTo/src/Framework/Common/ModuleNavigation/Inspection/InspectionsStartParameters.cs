@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Common.Enumerations.Inspection;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.Inspection

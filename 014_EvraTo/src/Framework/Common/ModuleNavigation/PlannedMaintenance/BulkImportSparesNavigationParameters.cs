@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
-using EvraTo.Framework.Common.Model.PMSJobPlan;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.PlannedMaintenance
 {

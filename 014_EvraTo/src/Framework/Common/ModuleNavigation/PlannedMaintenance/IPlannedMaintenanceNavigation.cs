@@ -378,7 +378,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.PlannedMaintenance
         /// caller opts into the order-line-closing or edit-spares variants. orderLineNumbers is a
         /// list of shared Lookup values.
         /// </summary>
-        void NavigateValidateSparesView(INavigationContext navigationContext, ValidateCatalogueRequest parameter, List<ValidateCatalogueResponse> partList, bool _isFromSpare, bool isComsumable, List<DataServices.Shared.Contracts.Common.Lookup> orderLineNumbers, bool isOrderLineViewClosing = false, bool isFromEditSpares = false, bool isEditSparesPopup = false);
+        void NavigateValidateSparesView(INavigationContext navigationContext, ValidateCatalogueRequest parameter, List<ValidateCatalogueResponse> partList, bool _isFromSpare, bool isComsumable, List<EvraTo.DataServices.Shared.Contracts.Common.Lookup> orderLineNumbers, bool isOrderLineViewClosing = false, bool isFromEditSpares = false, bool isEditSparesPopup = false);
 
         void NavigateCopySparesDialog(INavigationContext navigationContext, PMSNavigationParameter parameters);
 

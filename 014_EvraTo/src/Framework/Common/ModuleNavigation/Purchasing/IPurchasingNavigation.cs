@@ -179,13 +179,13 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Purchasing
         /// Selected components come back through onAddComponent; showMarketPlaceIcon sets whether
         /// the marketplace icon is shown.
         /// </summary>
-        void NavigateAddComponentCreateRequisitionService(Services.INavigationContext navigationContext, DataServices.Shared.Contracts.Common.Lookup vessel, string vesselInventoryId
+        void NavigateAddComponentCreateRequisitionService(Services.INavigationContext navigationContext, EvraTo.DataServices.Shared.Contracts.Common.Lookup vessel, string vesselInventoryId
             , Action<List<EvraTo.Contracts.Custom.PlannedMaintenance.SearchJobMapComponentResponse>> onAddComponent,string moduleId, bool showMarketPlaceIcon);
         void NavigateProcurementAddNewServiceView(INavigationContext navigationContext, object parameter);
         /// <summary>
         /// Carries file names and an optional selected document for both add and edit.
         /// </summary>
-        void NaviagteSupportingDocumentsAddEditView(INavigationContext navigationContext, IEnumerable<string> fileNames, string parentId, string docId,string accountingCompanyId, string orderNumber, Model.Purchasing.TechnicalDocumentEntityDetail selectedDoc,DataServices.Shared.Enumerations.Common.SubModule subModule,string dctId);
+        void NaviagteSupportingDocumentsAddEditView(INavigationContext navigationContext, IEnumerable<string> fileNames, string parentId, string docId,string accountingCompanyId, string orderNumber, Model.Purchasing.TechnicalDocumentEntityDetail selectedDoc,EvraTo.DataServices.Shared.Enumerations.Common.SubModule subModule,string dctId);
         void NavigateMovementHistory(INavigationContext context, string coyId, string spareId);
         void NavigateSplitOrderAddOrderLinesView(INavigationContext navigationContext, object parameter);
         void NavigateSplitOrderMoveOrderLinesView(INavigationContext navigationContext, object parameter);
@@ -202,7 +202,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Purchasing
         /// </summary>
         void NavigateViewPendingOrders(EvraTo.Framework.Common.Services.INavigationContext navigationContext,
                                        System.Collections.Generic.Dictionary<string, object> parameter);
-        void NavigateVesselOwnerPartLocationView(EvraTo.Framework.Common.Services.INavigationContext navigationContext, List<DataServices.Shared.Contracts.Purchasing.PurchaseOrderSearchResponse> outstandingPurchaseOrders);
+        void NavigateVesselOwnerPartLocationView(EvraTo.Framework.Common.Services.INavigationContext navigationContext, List<EvraTo.DataServices.Shared.Contracts.Purchasing.PurchaseOrderSearchResponse> outstandingPurchaseOrders);
         void NavigateSparePartComponentView(Services.INavigationContext navigationContext, System.Collections.Generic.Dictionary<string, object> parameter);
         void PurchasingNavigateViewSupplierQuote(string selectedSupplier, EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStatus orderStatus, string vesselId, EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderType? orderType);
         void PurchasingNavigateViewEntitySupplierQuote(string selectedSupplier, string orderStatus, string orderStatusName);
@@ -318,8 +318,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Purchasing
         /// </summary>
         void NaviagteReceiptOfOrdSupportingDocumentsAddEditView(INavigationContext navigationContext, IEnumerable<string> fileNames,
           string parentId, string docId, string accountingCompanyId, string orderNumber, Model.Purchasing.TechnicalDocumentEntityDetail selectedDoc,
-          DataServices.Shared.Enumerations.Common.SubModule subModule,
-          string dctId, DataServices.Shared.Enumerations.Common.DocumentTypeSearchTag? searchTag,string vesselId);
+          EvraTo.DataServices.Shared.Enumerations.Common.SubModule subModule,
+          string dctId, EvraTo.DataServices.Shared.Enumerations.Common.DocumentTypeSearchTag? searchTag,string vesselId);
         void NavigateCreatePurchBasketRequisition(object parameter);
         /// <summary>
         /// isFromRequistion tells the view whether it was opened from a requisition.
@@ -329,14 +329,14 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Purchasing
         void NavigateClosePDOrderWizardViewDialog(EvraTo.Framework.Common.Services.INavigationContext navigationContext, object parameters);
         void NaviagtePurchCloseOrdSupportingDocumentsAddEditView(INavigationContext navigationContext, IEnumerable<string> fileNames,
           string parentId, string docId, string accountingCompanyId, string orderNumber, Model.Purchasing.TechnicalDocumentEntityDetail selectedDoc,
-          DataServices.Shared.Enumerations.Common.SubModule subModule,
-          string dctId, DataServices.Shared.Enumerations.Common.DocumentTypeSearchTag? searchTag,string vesselId);
+          EvraTo.DataServices.Shared.Enumerations.Common.SubModule subModule,
+          string dctId, EvraTo.DataServices.Shared.Enumerations.Common.DocumentTypeSearchTag? searchTag,string vesselId);
         void NavigateToAllocateToVesselDialogView(EvraTo.Framework.Common.Services.INavigationContext navigationContext, object parameter);
         void NavigateCreateWHFreightOrder(Services.INavigationContext navigationContext, object parameter);
         void NavigateInventoryValueReport(EvraTo.Framework.Common.Services.INavigationContext context, Dictionary<string, object> parameters);
-        void NavigateHazardousGoodsReport(INavigationContext navigationContext, DataServices.Shared.Contracts.Common.UserMenuItem selectedVessel);
+        void NavigateHazardousGoodsReport(INavigationContext navigationContext, EvraTo.DataServices.Shared.Contracts.Common.UserMenuItem selectedVessel);
         void NavigateToReconcileConsumptionDialogView(Services.INavigationContext navigationContext, Dictionary<string, object> parameters);
-        void NavigateSpareListingReport(INavigationContext navigationContext, DataServices.Shared.Contracts.Common.UserMenuItem selectedVessel);
+        void NavigateSpareListingReport(INavigationContext navigationContext, EvraTo.DataServices.Shared.Contracts.Common.UserMenuItem selectedVessel);
         void NavigateEntMergePurchaseBasketItemView(EvraTo.Framework.Common.Services.INavigationContext context, System.Collections.Generic.Dictionary<string, object> parameters);
         void NavigateToMergePurchaseBasketItemView(Services.INavigationContext navigationContext, object parameter);
         void NavigateSearchWHDialogView(EvraTo.Framework.Common.Services.INavigationContext navigationContext, object parameter);

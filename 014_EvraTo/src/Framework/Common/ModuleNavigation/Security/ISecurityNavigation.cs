@@ -87,11 +87,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Security
         /// The payroll, PF and fund-request variants differ only in name and all take a FleetType.
         /// The caller must supply the fleet type that matches the view.
         /// </summary>
-        void SecurityNavigateAddEditPayrollFleet(INavigationContext navigationContext, string selectedFleetId, DataServices.Shared.Enumerations.Common.FleetType fleetType, Action refreshParent);
+        void SecurityNavigateAddEditPayrollFleet(INavigationContext navigationContext, string selectedFleetId, EvraTo.DataServices.Shared.Enumerations.Common.FleetType fleetType, Action refreshParent);
 
-        void SecurityNavigateAddEditPFFleet(INavigationContext navigationContext, string selectedFleetId, DataServices.Shared.Enumerations.Common.FleetType fleetType, Action refreshParent);
+        void SecurityNavigateAddEditPFFleet(INavigationContext navigationContext, string selectedFleetId, EvraTo.DataServices.Shared.Enumerations.Common.FleetType fleetType, Action refreshParent);
 
-        void SecurityNavigateAddEditFundRequestFleet(INavigationContext navigationContext, string selectedFleetId, DataServices.Shared.Enumerations.Common.FleetType fleetType, Action refreshParent);
+        void SecurityNavigateAddEditFundRequestFleet(INavigationContext navigationContext, string selectedFleetId, EvraTo.DataServices.Shared.Enumerations.Common.FleetType fleetType, Action refreshParent);
 
         void NavigateAddEditUserNavigationView(INavigationContext navigationContext, string selectedUserId, Action RefreshParentAfterSave);
 
@@ -109,7 +109,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Security
         /// selectedFleetDetails is typed as object, so the receiving view must cast it.
         /// fleetNameList supplies the lookup entries for the fleet picker.
         /// </summary>
-        void NavigateAddEditUserMapFleetUserFleetNavigationView(INavigationContext navigationContext, string userName, object selectedFleetDetails, bool isInEditMode, string newUserFleetId, System.Collections.Generic.List<DataServices.Shared.Contracts.Common.Lookup> fleetNameList);
+        void NavigateAddEditUserMapFleetUserFleetNavigationView(INavigationContext navigationContext, string userName, object selectedFleetDetails, bool isInEditMode, string newUserFleetId, System.Collections.Generic.List<EvraTo.DataServices.Shared.Contracts.Common.Lookup> fleetNameList);
 
         /// <summary>
         /// fleetDetails is untyped, so its shape is agreed only between caller and implementation.

@@ -6,11 +6,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.SentinelDashboard
     /// </summary>
     public enum SentinelDashboardColor
     {        
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Red", KeyValue = "Red")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Red", KeyValue = "Red")]
         Red,
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Amber", KeyValue = "Amber")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Amber", KeyValue = "Amber")]
         Amber,
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Green", KeyValue = "Green")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Green", KeyValue = "Green")]
         Green,
     }
 }

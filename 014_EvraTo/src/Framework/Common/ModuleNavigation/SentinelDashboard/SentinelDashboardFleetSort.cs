@@ -5,9 +5,9 @@ namespace EvraTo.Framework.Common.ModuleNavigation.SentinelDashboard
     /// </summary>
     public enum SentinelDashboardFleetSort
     {
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Lowest Score", KeyValue = "LowestScore")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Lowest Score", KeyValue = "LowestScore")]
         LowestScore,
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Highest Score", KeyValue = "HighestScore")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Highest Score", KeyValue = "HighestScore")]
         HighestScore,
     }
 }

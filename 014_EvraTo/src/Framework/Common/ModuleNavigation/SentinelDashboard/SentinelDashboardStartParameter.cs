@@ -49,7 +49,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.SentinelDashboard
                 _menuItem = new UserMenuItem()
                 {   
                     Identifier = VMService.ModuleService.VesselDetails.VesselId,
-                    UserMenuItemType = DataServices.Shared.Enumerations.Common.UserMenuItemType.Vessel
+                    UserMenuItemType = EvraTo.DataServices.Shared.Enumerations.Common.UserMenuItemType.Vessel
                 };
             }
         }

@@ -5,11 +5,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.SentinelDashboard
     /// </summary>
     public enum SentinelDashboardVesselSort
     {
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Vessel Name (A-Z)", KeyValue = "AlphabeticalAscending")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Vessel Name (A-Z)", KeyValue = "AlphabeticalAscending")]
         AlphabeticalAscending,
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Lowest Score", KeyValue = "LowestScore")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Lowest Score", KeyValue = "LowestScore")]
         LowestScore,
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Highest Score", KeyValue = "HighestScore")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Highest Score", KeyValue = "HighestScore")]
         HighestScore,
 
     }

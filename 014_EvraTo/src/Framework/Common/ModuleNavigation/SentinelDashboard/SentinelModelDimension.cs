@@ -10,32 +10,32 @@ namespace EvraTo.Framework.Common.ModuleNavigation.SentinelDashboard
         /// Overall has the base code 10000000; the others follow as 1 to 10. Codes 6 and 11 onward
         /// have no member here.
         /// </summary>
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Overall", KeyValue = "SNTL10000000")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Overall", KeyValue = "SNTL10000000")]
         Overall,
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Certificates", KeyValue = "SNTL10000004")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Certificates", KeyValue = "SNTL10000004")]
         Certificates,
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Crew Strength", KeyValue = "SNTL10000003")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Crew Strength", KeyValue = "SNTL10000003")]
         CrewStrength,
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Environmental", KeyValue = "SNTL10000009")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Environmental", KeyValue = "SNTL10000009")]
         Environmental,
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "HazOcc", KeyValue = "SNTL10000001")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "HazOcc", KeyValue = "SNTL10000001")]
         HazOcc,
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Inspections", KeyValue = "SNTL10000002")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Inspections", KeyValue = "SNTL10000002")]
         Inspections,
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Management", KeyValue = "SNTL10000005")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Management", KeyValue = "SNTL10000005")]
         Management,
         /// <summary>
         /// The display name uses an ampersand, while the member name spells out And.
         /// </summary>
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "OPEX & Procurement", KeyValue = "SNTL10000010")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "OPEX & Procurement", KeyValue = "SNTL10000010")]
         OPEXAndProcurement,
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "Safety Culture", KeyValue = "SNTL10000007")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Safety Culture", KeyValue = "SNTL10000007")]
         SafetyCulture,
         /// <summary>
         /// Shares the display name ShipSure Usage with SentinelSubModuleEnum, but the codes differ:
         /// SNTL10000008 here and SNTL00000400 there.
         /// </summary>
-        [DataServices.Shared.DataAttributes.EnumValueData(Name = "ShipSure Usage", KeyValue = "SNTL10000008")]
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "ShipSure Usage", KeyValue = "SNTL10000008")]
         ShipSureUsage,
     }
 }

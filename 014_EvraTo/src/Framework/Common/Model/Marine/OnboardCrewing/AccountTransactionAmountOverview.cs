@@ -16,7 +16,7 @@ namespace EvraTo.Framework.Common.Model.Marine.OnboardCrewing
         /// <summary>
         /// Transaction Type
         /// </summary>
-        public DataServices.Shared.Enumerations.Vessel.OBTransactionType TransactionType { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.Vessel.OBTransactionType TransactionType { get; set; }
 
         /// <summary>
         /// Transaction Type

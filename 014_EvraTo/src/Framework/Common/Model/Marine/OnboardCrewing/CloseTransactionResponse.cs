@@ -5,7 +5,7 @@ namespace EvraTo.Framework.Common.Model.Marine.OnboardCrewing
     /// </summary>
     public class CloseTransactionResponse
     {
-        public DataServices.Shared.Enumerations.Vessel.OBAccountType AccountType { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.Vessel.OBAccountType AccountType { get; set; }
         public decimal Amount { get; set; }
         public string Currency { get; set; }
     }

@@ -61,7 +61,7 @@ namespace EvraTo.Framework.Common.Model.Marine.PMSInventory
         /// <summary>
         /// Namespace-qualified because this file has no using for that namespace.
         /// </summary>
-        public DataServices.Shared.Contracts.Common.UserMenuItem Item { get; set; }
+        public EvraTo.DataServices.Shared.Contracts.Common.UserMenuItem Item { get; set; }
         public string MenuType { get; set; }
         
         public string FleetId { get; set; }

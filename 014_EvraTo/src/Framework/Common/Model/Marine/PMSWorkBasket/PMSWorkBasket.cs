@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EvraTo.Framework.Common.Model.Marine.Moc;
-using EvraTo.Framework.Common.Model.Marine.PlannedMaintenance;
 
 namespace EvraTo.Framework.Common.Model.Marine.PMSWorkBasket
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EvraTo.Framework.Common.Base;
 using static EvraTo.Framework.Common.Enumerations;
 
 namespace EvraTo.Framework.Common.Model.Marine.VoyageReporting

@@ -13,6 +13,6 @@ namespace EvraTo.Framework.Common.Model.Marine.Maintainer.CIIMaintainer
         public string VesselId { get; set; }
         public string VesselName { get; set; }
         public List<String> VesselType { get; set; }
-        public DataServices.Shared.Contracts.PagedRequest PageRequest { get; set; }
+        public EvraTo.DataServices.Shared.Contracts.PagedRequest PageRequest { get; set; }
     }
 }

@@ -61,7 +61,7 @@ namespace EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Req
     public class SaveCompanyServicesV2Request
     {
         public string CompanyId { get; set; }
-        public List<DataServices.Shared.Contracts.Common.CompanyServiceRequest> CompanyServices { get; set; }
+        public List<EvraTo.DataServices.Shared.Contracts.Common.CompanyServiceRequest> CompanyServices { get; set; }
     }
 
     public class MapCategoriesToUserRequest
@@ -71,12 +71,12 @@ namespace EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Req
     }
     public class SearchCompaniesPagedRequest
     {
-        public DataServices.Shared.Contracts.Common.CompanySearchRequest SearchRequest { get; set; }
+        public EvraTo.DataServices.Shared.Contracts.Common.CompanySearchRequest SearchRequest { get; set; }
         public PagedRequest PageRequest { get; set; }
     }
     public class SearchCompanyMasterV2Request
     {
-        public DataServices.Shared.Contracts.Common.SearchCompanyMasterRequest SearchRequest { get; set; }
+        public EvraTo.DataServices.Shared.Contracts.Common.SearchCompanyMasterRequest SearchRequest { get; set; }
         public PagedRequest PageRequest { get; set; }
     }
     public class SaveOcrAssignedCustomerRequest
