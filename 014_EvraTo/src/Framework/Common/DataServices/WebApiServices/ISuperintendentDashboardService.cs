@@ -31,9 +31,9 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// </summary>
         Task<IncidentDashboardSummary> GetHazOcsSummaryForMinViewNew(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<IncidentDashboardSummary> GetHazOcsSummaryForMinView(Sdcontracts.Enums.Common.QueryParameterType paramType, string id);
+        Task<IncidentDashboardSummary> GetHazOcsSummaryForMinView(EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id);
 
-        Task<List<IncidentDashboardSummary>> GetHazOcsSummaryForMaxView(Sdcontracts.Enums.Common.QueryParameterType paramType, string id);
+        Task<List<IncidentDashboardSummary>> GetHazOcsSummaryForMaxView(EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id);
 
         /// <summary>
         /// Same name as the member above but with the menu-scope parameters. C# resolves between
@@ -41,13 +41,13 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// </summary>
         Task<List<IncidentDashboardSummary>> GetHazOcsSummaryForMaxView(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<List<Sdcontracts.DtoClasses.HazOcsReport>> GetHazOcsReportsForMaxView(Sdcontracts.Enums.Common.QueryParameterType paramType, string id);
+        Task<List<EvraTo.Contracts.DtoClasses.HazOcsReport>> GetHazOcsReportsForMaxView(EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id);
 
-        Task<List<Sdcontracts.DtoClasses.HazOcsReport>> GetHazOcsReportsForMaxView(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<List<EvraTo.Contracts.DtoClasses.HazOcsReport>> GetHazOcsReportsForMaxView(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
         Task<IncidentDashboardSummary> GetHazOcsSummaryForMinView(string vesselId);
 
-        Task<List<Sdcontracts.DtoClasses.HazOcsReport>> GetHazOcsReportsForMaxView(string id);
+        Task<List<EvraTo.Contracts.DtoClasses.HazOcsReport>> GetHazOcsReportsForMaxView(string id);
 
         Task<KpiSummary> GetKpiSummaryForVessel(string vesselId);
 
@@ -97,7 +97,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
 
         Task<IEnumerable<object>> GetEngineeringAuditInspectionActivities(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<Sdcontracts.Custom.ActivitiesSummary> GetActivitiesOverview(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<EvraTo.Contracts.Custom.ActivitiesSummary> GetActivitiesOverview(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
         Task<ActivitiesMaintenancePMSCertSummary> GetActivitesOverviewMaintenancePMSCert(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
@@ -109,21 +109,21 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
 
         Task<int> GetJSAActivityOverviewCount(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<Sdcontracts.Custom.ActivitiesSummary> GetOverviewActivitesCount(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<EvraTo.Contracts.Custom.ActivitiesSummary> GetOverviewActivitesCount(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<Sdcontracts.Custom.ActivitiesSummary> GetOverdueActivitesOverview(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<EvraTo.Contracts.Custom.ActivitiesSummary> GetOverdueActivitesOverview(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<Sdcontracts.Custom.ActivitiesSummary> GetRescheduledActivitesOverview(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<EvraTo.Contracts.Custom.ActivitiesSummary> GetRescheduledActivitesOverview(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<Sdcontracts.Custom.ActivitiesSummary> GetApprovalActivitesOverview(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<EvraTo.Contracts.Custom.ActivitiesSummary> GetApprovalActivitesOverview(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<List<Sdcontracts.DtoClasses.CrewDetails>> GetActivitiesOverviewCrew(Sdcontracts.Enums.Common.QueryParameterType paramType, string id);
+        Task<List<EvraTo.Contracts.DtoClasses.CrewDetails>> GetActivitiesOverviewCrew(EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id);
 
-        Task<List<Sdcontracts.DtoClasses.CrewDetails>> GetActivitiesOverviewCrew(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<List<EvraTo.Contracts.DtoClasses.CrewDetails>> GetActivitiesOverviewCrew(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
         Task<int> GetActivitiesOverviewCountCrew(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<Sdcontracts.Custom.Activities.CrewOverview> GetActivitiesOverviewCrewChange(Sdcontracts.Enums.Common.QueryParameterType paramType, string id);
+        Task<EvraTo.Contracts.Custom.Activities.CrewOverview> GetActivitiesOverviewCrewChange(EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id);
 
         /// <summary>
         /// GetDashboardVessel returns plain id strings, while GetDashboardVesselDetail with the
@@ -131,11 +131,11 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// </summary>
         Task<List<string>> GetDashboardVessel(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<List<Sdcontracts.Custom.Activities.Lookup>> GetDashboardVesselDetail(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<List<EvraTo.Contracts.Custom.Activities.Lookup>> GetDashboardVesselDetail(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<List<Sdcontracts.DtoClasses.ReplicationSummary>> GetMissingReplicationCountData(Sdcontracts.Enums.Common.QueryParameterType paramType, string id);
+        Task<List<EvraTo.Contracts.DtoClasses.ReplicationSummary>> GetMissingReplicationCountData(EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id);
 
-        Task<List<Sdcontracts.DtoClasses.ReplicationSummary>> GetMissingReplicationCountData(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<List<EvraTo.Contracts.DtoClasses.ReplicationSummary>> GetMissingReplicationCountData(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
         Task<IEnumerable<object>> GetOverDueMaintenanceActivities(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
@@ -194,17 +194,17 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// from the menu-scope GetDueMaintenanceActivities because its parameter types differ. The
         /// dates come first here, but after vesselId in the single-vessel overload.
         /// </summary>
-        Task<List<Sdcontracts.Custom.Activities.ActivitySummary>> GetDueMaintenanceActivities(System.DateTime fromDate, System.DateTime toDate, Sdcontracts.Enums.Common.QueryParameterType paramType, string id);
+        Task<List<EvraTo.Contracts.Custom.Activities.ActivitySummary>> GetDueMaintenanceActivities(System.DateTime fromDate, System.DateTime toDate, EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id);
 
-        Task<List<Sdcontracts.Custom.Activities.ActivitySummary>> GetDueCriticalMaintenanceActivities(System.DateTime fromDate, System.DateTime toDate, Sdcontracts.Enums.Common.QueryParameterType paramType, string id);
+        Task<List<EvraTo.Contracts.Custom.Activities.ActivitySummary>> GetDueCriticalMaintenanceActivities(System.DateTime fromDate, System.DateTime toDate, EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id);
 
-        Task<List<Sdcontracts.Custom.Activities.ActivitySummary>> GetDueInspectionActivities(System.DateTime fromDate, System.DateTime toDate, Sdcontracts.Enums.Common.QueryParameterType paramType, string id);
+        Task<List<EvraTo.Contracts.Custom.Activities.ActivitySummary>> GetDueInspectionActivities(System.DateTime fromDate, System.DateTime toDate, EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id);
 
-        Task<List<Sdcontracts.Custom.Activities.ActivitySummary>> GetDueFindingActivities(System.DateTime fromDate, System.DateTime toDate, Sdcontracts.Enums.Common.QueryParameterType paramType, string id);
+        Task<List<EvraTo.Contracts.Custom.Activities.ActivitySummary>> GetDueFindingActivities(System.DateTime fromDate, System.DateTime toDate, EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id);
 
-        Task<List<Sdcontracts.Custom.Activities.ActivitySummary>> GetDueDefectActivities(System.DateTime fromDate, System.DateTime toDate, Sdcontracts.Enums.Common.QueryParameterType paramType, string id);
+        Task<List<EvraTo.Contracts.Custom.Activities.ActivitySummary>> GetDueDefectActivities(System.DateTime fromDate, System.DateTime toDate, EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id);
 
-        Task<List<Sdcontracts.Custom.Activities.ActivitySummary>> GetDueCertificateActivities(System.DateTime fromDate, System.DateTime toDate, Sdcontracts.Enums.Common.QueryParameterType paramType, string id);
+        Task<List<EvraTo.Contracts.Custom.Activities.ActivitySummary>> GetDueCertificateActivities(System.DateTime fromDate, System.DateTime toDate, EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id);
 
         Task<IEnumerable<object>> GetOverdueCyberScurityInspections(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
@@ -218,21 +218,21 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
 
         Task<IEnumerable<object>> GetNeverDoneLiveEngineeringAuditInspections(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<Sdcontracts.Custom.ActivitiesSummary> GetActivitiesOverview(string vesselId);
+        Task<EvraTo.Contracts.Custom.ActivitiesSummary> GetActivitiesOverview(string vesselId);
 
-        Task<List<Sdcontracts.DtoClasses.CrewDetails>> GetActivitiesOverviewCrew(string vesselId);
+        Task<List<EvraTo.Contracts.DtoClasses.CrewDetails>> GetActivitiesOverviewCrew(string vesselId);
 
-        Task<Sdcontracts.Custom.Activities.CrewOverview> GetActivitiesOverviewCrewChange(string vesselId);
+        Task<EvraTo.Contracts.Custom.Activities.CrewOverview> GetActivitiesOverviewCrewChange(string vesselId);
 
         Task<int> GetActivitiesOverviewCountCrew(string vesselId);
 
-        Task<List<Sdcontracts.DtoClasses.ReplicationSummary>> GetMissingReplicationCountData(string vesselId);
+        Task<List<EvraTo.Contracts.DtoClasses.ReplicationSummary>> GetMissingReplicationCountData(string vesselId);
 
-        Task<Sdcontracts.Custom.ActivitiesSummary> GetOverdueActivitesOverview(string vesselId);
+        Task<EvraTo.Contracts.Custom.ActivitiesSummary> GetOverdueActivitesOverview(string vesselId);
 
-        Task<Sdcontracts.Custom.ActivitiesSummary> GetRescheduledActivitesOverview(string vesselId);
+        Task<EvraTo.Contracts.Custom.ActivitiesSummary> GetRescheduledActivitesOverview(string vesselId);
 
-        Task<Sdcontracts.Custom.ActivitiesSummary> GetApprovalActivitesOverview(string vesselId);
+        Task<EvraTo.Contracts.Custom.ActivitiesSummary> GetApprovalActivitesOverview(string vesselId);
 
         Task<IEnumerable<object>> GetOverDueCertificateActivities(string vesselId);
 
@@ -264,36 +264,36 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// The order here is vesselId, fromDate, toDate, while the paramType overloads take the
         /// dates first. Argument order must follow whichever overload is being called.
         /// </summary>
-        Task<List<Sdcontracts.Custom.Activities.ActivitySummary>> GetDueMaintenanceActivities(string vesselId, System.DateTime fromDate, System.DateTime toDate);
+        Task<List<EvraTo.Contracts.Custom.Activities.ActivitySummary>> GetDueMaintenanceActivities(string vesselId, System.DateTime fromDate, System.DateTime toDate);
 
-        Task<List<Sdcontracts.Custom.Activities.ActivitySummary>> GetDueCriticalMaintenanceActivities(string vesselId, System.DateTime fromDate, System.DateTime toDate);
+        Task<List<EvraTo.Contracts.Custom.Activities.ActivitySummary>> GetDueCriticalMaintenanceActivities(string vesselId, System.DateTime fromDate, System.DateTime toDate);
 
-        Task<List<Sdcontracts.Custom.Activities.ActivitySummary>> GetDueInspectionActivities(string vesselId, System.DateTime fromDate, System.DateTime toDate);
+        Task<List<EvraTo.Contracts.Custom.Activities.ActivitySummary>> GetDueInspectionActivities(string vesselId, System.DateTime fromDate, System.DateTime toDate);
 
-        Task<List<Sdcontracts.Custom.Activities.ActivitySummary>> GetDueFindingActivities(string vesselId, System.DateTime fromDate, System.DateTime toDate);
+        Task<List<EvraTo.Contracts.Custom.Activities.ActivitySummary>> GetDueFindingActivities(string vesselId, System.DateTime fromDate, System.DateTime toDate);
 
-        Task<List<Sdcontracts.Custom.Activities.ActivitySummary>> GetDueDefectActivities(string vesselId, System.DateTime fromDate, System.DateTime toDate);
+        Task<List<EvraTo.Contracts.Custom.Activities.ActivitySummary>> GetDueDefectActivities(string vesselId, System.DateTime fromDate, System.DateTime toDate);
 
-        Task<List<Sdcontracts.Custom.Activities.ActivitySummary>> GetDueCertificateActivities(string vesselId, System.DateTime fromDate, System.DateTime toDate);
+        Task<List<EvraTo.Contracts.Custom.Activities.ActivitySummary>> GetDueCertificateActivities(string vesselId, System.DateTime fromDate, System.DateTime toDate);
 
         Task<IEnumerable<object>> GetPlannedForMaintenanceDetails(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
         Task<IEnumerable<object>> GetPlannedForCriticalMaintenanceDetails(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<List<string>> GetVesselIds(Sdcontracts.Enums.Common.QueryParameterType paramType, string id);
+        Task<List<string>> GetVesselIds(EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id);
 
         Task<List<string>> GetVesselIds(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<List<Sdcontracts.DtoClasses.VesselManagementDetails>> GetVesselDetails(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<List<EvraTo.Contracts.DtoClasses.VesselManagementDetails>> GetVesselDetails(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<List<Sdcontracts.DtoClasses.VesselResponsibilityService>> GetVesselsForUser();
+        Task<List<EvraTo.Contracts.DtoClasses.VesselResponsibilityService>> GetVesselsForUser();
 
         /// <summary>
         /// This is the explicit-user counterpart of GetVesselsForUser, which takes no parameters.
         /// </summary>
-        Task<List<Sdcontracts.DtoClasses.VesselResponsibilityService>> GetVesselsForUserId(string UserId);
+        Task<List<EvraTo.Contracts.DtoClasses.VesselResponsibilityService>> GetVesselsForUserId(string UserId);
 
-        Task<List<Sdcontracts.DtoClasses.VesselResponsibilityService>> GetVesselResponisbilitiesByFleetId(string FleetId);
+        Task<List<EvraTo.Contracts.DtoClasses.VesselResponsibilityService>> GetVesselResponisbilitiesByFleetId(string FleetId);
 
         Task<string> GetFleetIdBySiteId(string SiteId);
 
@@ -306,7 +306,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// <summary>
         /// identifier defaults to null, so callers may pass only the parameter type.
         /// </summary>
-        Task<int> GetLTIDaysValueByParameterType(Sdcontracts.Enums.Common.QueryParameterType parameterType, string identifier = null);
+        Task<int> GetLTIDaysValueByParameterType(EvraTo.Contracts.Enums.Common.QueryParameterType parameterType, string identifier = null);
 
         Task<int> GetLTIDaysValueByMenuType(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
@@ -317,7 +317,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// flag, and it has its own name. isSeniorAuth and isAccrualAdjusted are both bool?, so
         /// swapping them compiles silently.
         /// </summary>
-        Task<List<Sdcontracts.DtoClasses.PurchaseOrderStatusDetails>> GetProcurementPurchaseOrderDetails(string status, string priority, bool? isSeniorAuth, bool? isAccrualAdjusted, int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<List<EvraTo.Contracts.DtoClasses.PurchaseOrderStatusDetails>> GetProcurementPurchaseOrderDetails(string status, string priority, bool? isSeniorAuth, bool? isAccrualAdjusted, int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
         Task<List<CrewAppraisalDetailResponse>> GetCrewAppraisalDetailsResponseSummary(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier, string coyId);
 
@@ -331,55 +331,55 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// This overload and the one taking no isSeniorAuth differ in arity, so passing null for
         /// isSeniorAuth still binds here unambiguously.
         /// </summary>
-        Task<List<Sdcontracts.DtoClasses.PurchaseOrderStatusDetails>> GetPurchaseOrderDetails(string status, string priority, bool? isSeniorAuth, int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<List<EvraTo.Contracts.DtoClasses.PurchaseOrderStatusDetails>> GetPurchaseOrderDetails(string status, string priority, bool? isSeniorAuth, int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
         Task<ProcurementOrderStatusDashboardSummary> GetPurchaseOrderDashboardSummaryByMenuItem(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<Sdcontracts.Custom.ProcurementAndBudget.ProcurementOrderDashboardSummary> GetPurchaseOrderDashboardSummaryAllVessels(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<EvraTo.Contracts.Custom.ProcurementAndBudget.ProcurementOrderDashboardSummary> GetPurchaseOrderDashboardSummaryAllVessels(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<ObservableCollection<Sdcontracts.Custom.ProcurementAndBudget.OperatingCosts>> GetProcurementAndBudgetSummary(System.DateTime toDate, int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<ObservableCollection<EvraTo.Contracts.Custom.ProcurementAndBudget.OperatingCosts>> GetProcurementAndBudgetSummary(System.DateTime toDate, int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
         /// <summary>
         /// priority comes first here, but second in the (vesselId, priority) overload. Both are
         /// strings, so a swapped call compiles and sends the wrong values.
         /// </summary>
-        Task<Sdcontracts.Custom.ProcurementAndBudget.ProcurementOrderFilters> GetOrderStatusFilterCounts(string priority, int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<EvraTo.Contracts.Custom.ProcurementAndBudget.ProcurementOrderFilters> GetOrderStatusFilterCounts(string priority, int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<List<Sdcontracts.DtoClasses.PurchaseOrderStatusDetails>> GetPurchaseOrderDetails(string status, string priority, int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<List<EvraTo.Contracts.DtoClasses.PurchaseOrderStatusDetails>> GetPurchaseOrderDetails(string status, string priority, int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<Sdcontracts.Custom.ProcurementAndBudget.ProcurementOrderFilters> GetOrderStatusFilterCounts(string vesselId, string priority);
+        Task<EvraTo.Contracts.Custom.ProcurementAndBudget.ProcurementOrderFilters> GetOrderStatusFilterCounts(string vesselId, string priority);
 
-        Task<Sdcontracts.Custom.ProcurementAndBudget.ProcurementOrderDashboardSummary> GetPurchaseOrderDashboardSummaryAllVessels(string vesselId);
+        Task<EvraTo.Contracts.Custom.ProcurementAndBudget.ProcurementOrderDashboardSummary> GetPurchaseOrderDashboardSummaryAllVessels(string vesselId);
 
-        Task<List<Sdcontracts.DtoClasses.PurchaseOrderStatusDetails>> GetPurchaseOrderDetailsAllVessels(string status, string priority);
+        Task<List<EvraTo.Contracts.DtoClasses.PurchaseOrderStatusDetails>> GetPurchaseOrderDetailsAllVessels(string status, string priority);
 
         /// <summary>
         /// userLogin and the vessel-scope overloads share the same name. This one is distinguished
         /// from the DateTime-only overload by its leading string.
         /// </summary>
-        Task<ObservableCollection<Sdcontracts.Custom.ProcurementAndBudget.OperatingCosts>> GetProcurementAndBudgetSummary(string userLogin, System.DateTime toDate);
+        Task<ObservableCollection<EvraTo.Contracts.Custom.ProcurementAndBudget.OperatingCosts>> GetProcurementAndBudgetSummary(string userLogin, System.DateTime toDate);
 
-        Task<ObservableCollection<Sdcontracts.Custom.ProcurementAndBudget.OperatingCosts>> GetProcurementAndBudgetSummary(System.DateTime toDate);
+        Task<ObservableCollection<EvraTo.Contracts.Custom.ProcurementAndBudget.OperatingCosts>> GetProcurementAndBudgetSummary(System.DateTime toDate);
 
-        Task<ObservableCollection<Sdcontracts.Custom.ProcurementAndBudget.OperatingCostBarChart>> GetProcurementAndBudgetDetails(string coyId, System.DateTime toDate);
+        Task<ObservableCollection<EvraTo.Contracts.Custom.ProcurementAndBudget.OperatingCostBarChart>> GetProcurementAndBudgetDetails(string coyId, System.DateTime toDate);
 
         /// <summary>
         /// Levels 1 to 3 share one signature; coyId and accId are both strings, so their order is
         /// not checked by the compiler.
         /// </summary>
-        Task<ObservableCollection<Sdcontracts.Custom.ProcurementAndBudget.OperatingCostBarChart>> GetProcurementAndBudgetDetailsLevel1(string coyId, string accId, System.DateTime toDate);
+        Task<ObservableCollection<EvraTo.Contracts.Custom.ProcurementAndBudget.OperatingCostBarChart>> GetProcurementAndBudgetDetailsLevel1(string coyId, string accId, System.DateTime toDate);
 
-        Task<ObservableCollection<Sdcontracts.Custom.ProcurementAndBudget.OperatingCostBarChart>> GetProcurementAndBudgetDetailsLevel2(string coyId, string accId, System.DateTime toDate);
+        Task<ObservableCollection<EvraTo.Contracts.Custom.ProcurementAndBudget.OperatingCostBarChart>> GetProcurementAndBudgetDetailsLevel2(string coyId, string accId, System.DateTime toDate);
 
-        Task<ObservableCollection<Sdcontracts.Custom.ProcurementAndBudget.OperatingCostBarChart>> GetProcurementAndBudgetDetailsLevel3(string coyId, string accId, System.DateTime toDate);
+        Task<ObservableCollection<EvraTo.Contracts.Custom.ProcurementAndBudget.OperatingCostBarChart>> GetProcurementAndBudgetDetailsLevel3(string coyId, string accId, System.DateTime toDate);
 
-        Task<Sdcontracts.Custom.ProcurementAndBudget.OperatingCostPerVessel> GetProcurementAndBudgetInfo(string coyId, System.DateTime toDate);
+        Task<EvraTo.Contracts.Custom.ProcurementAndBudget.OperatingCostPerVessel> GetProcurementAndBudgetInfo(string coyId, System.DateTime toDate);
 
         /// <summary>
         /// companyId precedes accountId, and fromDate precedes toDate. Each pair shares a type, so
         /// a swap within a pair compiles unchecked.
         /// </summary>
-        Task<List<Sdcontracts.Custom.ProcurementAndBudget.VesselCostAnalysisTransactionResponse>> GetOpCostTranscations(string companyId, string accountId, System.DateTime fromDate, System.DateTime toDate);
+        Task<List<EvraTo.Contracts.Custom.ProcurementAndBudget.VesselCostAnalysisTransactionResponse>> GetOpCostTranscations(string companyId, string accountId, System.DateTime fromDate, System.DateTime toDate);
 
         Task<ProcurementEquipmentCategorySummary> GetEquipmentCategoryCount(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
@@ -389,17 +389,17 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// </summary>
         Task<List<ProcurementEquipmentCategoryDetails>> GetEquipmentCategoryDetails(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string equipcategoryid, string identifier);
 
-        Task<List<Sdcontracts.Custom.VesselStatus.PortPlanningDetails>> GetPortPlanningDetails(Sdcontracts.Enums.Common.QueryParameterType paramType, string id);
+        Task<List<EvraTo.Contracts.Custom.VesselStatus.PortPlanningDetails>> GetPortPlanningDetails(EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id);
 
-        Task<List<Sdcontracts.Custom.VesselStatus.PortPlanningDetails>> GetPortPlanningDetails(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<List<EvraTo.Contracts.Custom.VesselStatus.PortPlanningDetails>> GetPortPlanningDetails(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<List<EvraTo.Contracts.Custom.VoyageReporting.VoyageLandingPageDetails>> GetVoyageDetails(System.DateTime voyageDate, Sdcontracts.Enums.Common.QueryParameterType paramType, string id);
+        Task<List<EvraTo.Contracts.Custom.VoyageReporting.VoyageLandingPageDetails>> GetVoyageDetails(System.DateTime voyageDate, EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id);
 
-        Task<List<Sdcontracts.Custom.VesselStatus.PortPlanningDetails>> GetPortPlanningDetailsV2(string id);
+        Task<List<EvraTo.Contracts.Custom.VesselStatus.PortPlanningDetails>> GetPortPlanningDetailsV2(string id);
 
-        Task<Sdcontracts.DtoClasses.PosListDetails> GetVesselStatusDetails(string vesselId);
+        Task<EvraTo.Contracts.DtoClasses.PosListDetails> GetVesselStatusDetails(string vesselId);
 
-        Task<List<Sdcontracts.Custom.VesselStatus.PortPlanningDetails>> GetPortPlanningDetails(string vesselId);
+        Task<List<EvraTo.Contracts.Custom.VesselStatus.PortPlanningDetails>> GetPortPlanningDetails(string vesselId);
 
         Task<List<EvraTo.Contracts.Custom.VoyageReporting.VoyageLandingPageDetails>> GetVoyageDetails(string vesselId, System.DateTime voyageDate);
 
@@ -585,13 +585,13 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
 
         Task<List<EvraTo.Contracts.Custom.JobSafetyAnalysis.JobSafetyAnalysisDashboard>> GetJobSafetyDashboardCountHSEQManager(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<List<Sdcontracts.Custom.OfficeSafetyAnalysis.TORVALIXDetailCount>> GetOfficeSafetyDashboardCountHSEQ(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<List<EvraTo.Contracts.Custom.OfficeSafetyAnalysis.TORVALIXDetailCount>> GetOfficeSafetyDashboardCountHSEQ(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
         Task<List<CertificatesOverview>> GetCertificatesDashboardHSEQManager(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<Sdcontracts.Custom.Activities.CrewOverview> GetCrewOverviewDashboardHSEQManager(string fleetId);
+        Task<EvraTo.Contracts.Custom.Activities.CrewOverview> GetCrewOverviewDashboardHSEQManager(string fleetId);
 
-        Task<Sdcontracts.Custom.Activities.CrewOverview> GetCrewOverviewCountHSEQMgrDashboard(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<EvraTo.Contracts.Custom.Activities.CrewOverview> GetCrewOverviewCountHSEQMgrDashboard(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
         Task<List<ReplicationInfo>> GetVesselReplicationDashboardHSEQManager(string fleetId);
 
@@ -730,7 +730,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// isNew, isOpen and isClosed are non-nullable, so every call must give all three
         /// explicitly.
         /// </summary>
-        Task<List<Sdcontracts.DtoClasses.HazOcsReport>> GetHseqManagerHazOcsReports(string fleetId, bool isNew, bool isOpen, bool isClosed);
+        Task<List<EvraTo.Contracts.DtoClasses.HazOcsReport>> GetHseqManagerHazOcsReports(string fleetId, bool isNew, bool isOpen, bool isClosed);
 
         /// <summary>
         /// As in the V2 overview, riskType follows typeId, and both are int.
@@ -741,13 +741,13 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// The three non-nullable selection flags come before the nullable management flags. All
         /// six are bool-based and adjacent, so named arguments guard against misordering.
         /// </summary>
-        Task<List<Sdcontracts.Custom.OfficeSafetyAnalysis.TORVALIXDetailSummary>> GetOfficeSafetyDashboardDetails(int typeId, bool isHighRiskTorvalixRequired, bool isApprovalPendingTorvalixRequired, bool isAllTorvalixRequired, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<List<EvraTo.Contracts.Custom.OfficeSafetyAnalysis.TORVALIXDetailSummary>> GetOfficeSafetyDashboardDetails(int typeId, bool isHighRiskTorvalixRequired, bool isApprovalPendingTorvalixRequired, bool isAllTorvalixRequired, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<List<Sdcontracts.Custom.CertificateLite>> GetCertificatesDetailsHSEQManager(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<List<EvraTo.Contracts.Custom.CertificateLite>> GetCertificatesDetailsHSEQManager(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<List<Sdcontracts.Custom.CrewContractLite>> GetCrewOverviewDetailsHSEQManager(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<List<EvraTo.Contracts.Custom.CrewContractLite>> GetCrewOverviewDetailsHSEQManager(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<List<Sdcontracts.DtoClasses.ReplicationSummary>> GetVesselReplicationDetailsHSEQManager(string fleetId);
+        Task<List<EvraTo.Contracts.DtoClasses.ReplicationSummary>> GetVesselReplicationDetailsHSEQManager(string fleetId);
 
         Task<int> GetInvoiceForApprovalCountOverview(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier, string coyId);
 
@@ -860,6 +860,6 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// The two PMS certificate filters are bool? values placed after the management flags, and
         /// the token is the last parameter.
         /// </summary>
-        Task<List<Sdcontracts.Custom.Activities.WorkBasketDueDetail>> GetPMSCertificatesDetailsDashboard(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, bool? isPmsCertificateOverdue, bool? isPmsCertificateDue, string identifier, CancellationToken token);
+        Task<List<EvraTo.Contracts.Custom.Activities.WorkBasketDueDetail>> GetPMSCertificatesDetailsDashboard(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, bool? isPmsCertificateOverdue, bool? isPmsCertificateDue, string identifier, CancellationToken token);
     }
 }

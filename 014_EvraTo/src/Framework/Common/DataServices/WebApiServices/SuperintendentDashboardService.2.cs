@@ -26,14 +26,14 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             return await Get<int>("/api/v2/crewactivitiesoverviewcount/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
 
-        public async Task<CrewOverview> GetActivitiesOverviewCrewChange(Sdcontracts.Enums.Common.QueryParameterType paramType, string id)
+        public async Task<CrewOverview> GetActivitiesOverviewCrewChange(EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id)
         {
             // paramType goes into the path before id. How the enum is written into the path is
             // decided by Get.
             return await Get<CrewOverview>("/api/v2/crewactivitiesoverviewchange/{0}/{1}", paramType, id);
         }
 
-        public async Task<List<ReplicationSummary>> GetMissingReplicationCountData(Sdcontracts.Enums.Common.QueryParameterType paramType, string id)
+        public async Task<List<ReplicationSummary>> GetMissingReplicationCountData(EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id)
         {
             return await Get<List<ReplicationSummary>>("/api/v2/replicationactivitiesoverviewsummary/{0}/{1}", paramType, id);
         }

@@ -400,18 +400,18 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// The QueryParameterType value is formatted into the path as-is, so the route depends on
         /// how the enum converts to text.
         /// </summary>
-        public async Task<List<Sdcontracts.Custom.VesselStatus.PortPlanningDetails>> GetPortPlanningDetails(QueryParameterType paramType,string id)
+        public async Task<List<EvraTo.Contracts.Custom.VesselStatus.PortPlanningDetails>> GetPortPlanningDetails(QueryParameterType paramType,string id)
         {
-            return await Get<List<Sdcontracts.Custom.VesselStatus.PortPlanningDetails>>("/api/v2/vesselstatus/portplanning/{0}/{1}",paramType, id);
+            return await Get<List<EvraTo.Contracts.Custom.VesselStatus.PortPlanningDetails>>("/api/v2/vesselstatus/portplanning/{0}/{1}",paramType, id);
         }
 
         /// <summary>
         /// Shares its route stem with the QueryParameterType overload and is told apart only by
         /// segment count (five versus two).
         /// </summary>
-        public async Task<List<Sdcontracts.Custom.VesselStatus.PortPlanningDetails>> GetPortPlanningDetails(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
+        public async Task<List<EvraTo.Contracts.Custom.VesselStatus.PortPlanningDetails>> GetPortPlanningDetails(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
-            return await Get<List<Sdcontracts.Custom.VesselStatus.PortPlanningDetails>>("/api/v2/vesselstatus/portplanning/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<List<EvraTo.Contracts.Custom.VesselStatus.PortPlanningDetails>>("/api/v2/vesselstatus/portplanning/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
 
         /// <summary>
@@ -427,9 +427,9 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// A single-segment v2 port-planning route. It is named V2 to avoid clashing with the v1
         /// overload that also takes one string.
         /// </summary>
-        public async Task<List<Sdcontracts.Custom.VesselStatus.PortPlanningDetails>> GetPortPlanningDetailsV2(string id)
+        public async Task<List<EvraTo.Contracts.Custom.VesselStatus.PortPlanningDetails>> GetPortPlanningDetailsV2(string id)
         {
-            return await Get<List<Sdcontracts.Custom.VesselStatus.PortPlanningDetails>>("/api/v2/vesselstatus/portplanning/{0}", id);
+            return await Get<List<EvraTo.Contracts.Custom.VesselStatus.PortPlanningDetails>>("/api/v2/vesselstatus/portplanning/{0}", id);
         }
 
         public async Task<PosListDetails> GetVesselStatusDetails(string vesselId)
@@ -437,9 +437,9 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             return await Get<PosListDetails>("/api/v1/vesselstatus/routeinfo/{0}", vesselId);
         }
 
-        public async Task<List<Sdcontracts.Custom.VesselStatus.PortPlanningDetails>> GetPortPlanningDetails(string vesselId)
+        public async Task<List<EvraTo.Contracts.Custom.VesselStatus.PortPlanningDetails>> GetPortPlanningDetails(string vesselId)
         {
-            return await Get<List<Sdcontracts.Custom.VesselStatus.PortPlanningDetails>>("/api/v1/vesselstatus/portplanning/{0}", vesselId);
+            return await Get<List<EvraTo.Contracts.Custom.VesselStatus.PortPlanningDetails>>("/api/v1/vesselstatus/portplanning/{0}", vesselId);
         }
 
         public async Task<List<VoyageLandingPageDetails>> GetVoyageDetails(string vesselId, DateTime voyageDate)

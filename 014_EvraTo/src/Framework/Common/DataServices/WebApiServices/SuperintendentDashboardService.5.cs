@@ -253,11 +253,11 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// The crew overview keyed by fleet only. Its companion below returns the same type through
         /// the filtered dashboardCount route.
         /// </summary>
-        public async Task<Sdcontracts.Custom.Activities.CrewOverview> GetCrewOverviewDashboardHSEQManager(string fleetId)
+        public async Task<EvraTo.Contracts.Custom.Activities.CrewOverview> GetCrewOverviewDashboardHSEQManager(string fleetId)
         {
             try
             {
-                return await Get<Sdcontracts.Custom.Activities.CrewOverview>(
+                return await Get<EvraTo.Contracts.Custom.Activities.CrewOverview>(
                     "/api/v1/hseqmanager/crew/dashboard/{0}",
                     fleetId);
             }
@@ -273,12 +273,12 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// Same CrewOverview type as the fleet-only call, but the server is filtered by typeId, the
         /// management flags and identifier.
         /// </summary>
-        public async Task<Sdcontracts.Custom.Activities.CrewOverview> GetCrewOverviewCountHSEQMgrDashboard(int typeId,
+        public async Task<EvraTo.Contracts.Custom.Activities.CrewOverview> GetCrewOverviewCountHSEQMgrDashboard(int typeId,
             bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             try
             {
-                return await Get<Sdcontracts.Custom.Activities.CrewOverview>(
+                return await Get<EvraTo.Contracts.Custom.Activities.CrewOverview>(
                     "/api/v1/hseqmanager/crew/dashboardCount/{0}/{1}/{2}/{3}/{4}",
                     typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
             }
@@ -359,7 +359,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.DueInspection));
             // The type is fully qualified because more than one InspectionType enum may be visible
             // through the imported namespaces.
-            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(Sdcontracts.Enums.HseqManager.InspectionType.CargoAudit));
+            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(EvraTo.Contracts.Enums.HseqManager.InspectionType.CargoAudit));
             // This method has no try/catch, unlike the overview methods, so a failed request
             // reaches the caller as an exception. The list is typed as InspectionDueDetail but
             // returned as IEnumerable<object>, so callers must cast each item to read its fields.
@@ -376,7 +376,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.DueInspection));
-            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(Sdcontracts.Enums.HseqManager.InspectionType.CyberSecurityAudit));
+            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(EvraTo.Contracts.Enums.HseqManager.InspectionType.CyberSecurityAudit));
             return await Get<List<InspectionDueDetail>>(
                 "/api/v2/inspections/hseq/dueInspectionDetail/{0}/{1}/{2}/{3}/{4}/{5}/{6}",
                 typeId, detailType, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
@@ -390,7 +390,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.DueInspection));
-            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(Sdcontracts.Enums.HseqManager.InspectionType.Other));
+            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(EvraTo.Contracts.Enums.HseqManager.InspectionType.Other));
             return await Get<List<InspectionDueDetail>>(
                 "/api/v2/inspections/hseq/dueInspectionDetail/{0}/{1}/{2}/{3}/{4}/{5}/{6}",
                 typeId, detailType, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
@@ -403,7 +403,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.DueInspection));
-            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(Sdcontracts.Enums.HseqManager.InspectionType.InternalAudit));
+            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(EvraTo.Contracts.Enums.HseqManager.InspectionType.InternalAudit));
             return await Get<List<InspectionDueDetail>>(
                 "/api/v2/inspections/hseq/dueInspectionDetail/{0}/{1}/{2}/{3}/{4}/{5}/{6}",
                 typeId, detailType, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
@@ -416,7 +416,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.DueInspection));
-            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(Sdcontracts.Enums.HseqManager.InspectionType.ExternalAudit));
+            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(EvraTo.Contracts.Enums.HseqManager.InspectionType.ExternalAudit));
             return await Get<List<InspectionDueDetail>>(
                 "/api/v2/inspections/hseq/dueInspectionDetail/{0}/{1}/{2}/{3}/{4}/{5}/{6}",
                 typeId, detailType, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
@@ -429,7 +429,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.DueInspection));
-            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(Sdcontracts.Enums.HseqManager.InspectionType.Flag));
+            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(EvraTo.Contracts.Enums.HseqManager.InspectionType.Flag));
             return await Get<List<InspectionDueDetail>>(
                 "/api/v2/inspections/hseq/dueInspectionDetail/{0}/{1}/{2}/{3}/{4}/{5}/{6}",
                 typeId, detailType, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
@@ -442,7 +442,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.DueInspection));
-            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(Sdcontracts.Enums.HseqManager.InspectionType.EnvironmentalComplianceInspection));
+            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(EvraTo.Contracts.Enums.HseqManager.InspectionType.EnvironmentalComplianceInspection));
             return await Get<List<InspectionDueDetail>>(
                 "/api/v2/inspections/hseq/dueInspectionDetail/{0}/{1}/{2}/{3}/{4}/{5}/{6}",
                 typeId, detailType, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
@@ -455,7 +455,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.DueInspection));
-            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(Sdcontracts.Enums.HseqManager.InspectionType.NavigationCompliance));
+            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(EvraTo.Contracts.Enums.HseqManager.InspectionType.NavigationCompliance));
             return await Get<List<InspectionDueDetail>>(
                 "/api/v2/inspections/hseq/dueInspectionDetail/{0}/{1}/{2}/{3}/{4}/{5}/{6}",
                 typeId, detailType, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
@@ -468,7 +468,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.DueInspection));
-            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(Sdcontracts.Enums.HseqManager.InspectionType.PSC));
+            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(EvraTo.Contracts.Enums.HseqManager.InspectionType.PSC));
             return await Get<List<InspectionDueDetail>>(
                 "/api/v2/inspections/hseq/dueInspectionDetail/{0}/{1}/{2}/{3}/{4}/{5}/{6}",
                 typeId, detailType, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
@@ -481,7 +481,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.DueInspection));
-            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(Sdcontracts.Enums.HseqManager.InspectionType.OMV));
+            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(EvraTo.Contracts.Enums.HseqManager.InspectionType.OMV));
             return await Get<List<InspectionDueDetail>>(
                 "/api/v2/inspections/hseq/dueInspectionDetail/{0}/{1}/{2}/{3}/{4}/{5}/{6}",
                 typeId, detailType, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
@@ -494,7 +494,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.DueInspection));
-            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(Sdcontracts.Enums.HseqManager.InspectionType.CDI));
+            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(EvraTo.Contracts.Enums.HseqManager.InspectionType.CDI));
             return await Get<List<InspectionDueDetail>>(
                 "/api/v2/inspections/hseq/dueInspectionDetail/{0}/{1}/{2}/{3}/{4}/{5}/{6}",
                 typeId, detailType, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
@@ -507,7 +507,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.DueInspection));
-            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(Sdcontracts.Enums.HseqManager.InspectionType.ConditionOfClass));
+            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(EvraTo.Contracts.Enums.HseqManager.InspectionType.ConditionOfClass));
             return await Get<List<InspectionDueDetail>>(
                 "/api/v2/inspections/hseq/dueInspectionDetail/{0}/{1}/{2}/{3}/{4}/{5}/{6}",
                 typeId, detailType, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
@@ -521,7 +521,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.DueInspection));
-            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(Sdcontracts.Enums.HseqManager.InspectionType.All));
+            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(EvraTo.Contracts.Enums.HseqManager.InspectionType.All));
             return await Get<List<InspectionDueDetail>>(
                 "/api/v2/inspections/hseq/dueInspectionDetail/{0}/{1}/{2}/{3}/{4}/{5}/{6}",
                 typeId, detailType, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
@@ -552,7 +552,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             // Uses the OpenInspection detail key with inspection type All, so the open list is not
             // narrowed to one inspection kind.
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.OpenInspection));
-            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(Sdcontracts.Enums.HseqManager.InspectionType.All));
+            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(EvraTo.Contracts.Enums.HseqManager.InspectionType.All));
             // The items are deserialized as InspectionsSummary, not InspectionDueDetail as in the
             // due-detail methods, even though the route takes the same seven segments. Failures
             // propagate because there is no try/catch.

@@ -92,7 +92,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
 
             // Same route as the other never-done methods, with the All inspection type asking for
             // every category at once.
-            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(Sdcontracts.Enums.HseqManager.InspectionType.All));
+            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(EvraTo.Contracts.Enums.HseqManager.InspectionType.All));
 
 
             return await Get<List<InspectionsNeverDoneSummary>>("/api/v2/inspections/hseq/neverDoneDetail/{0}/{1}/{2}/{3}/{4}/{5}/{6}", typeId, detailType, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);

@@ -152,10 +152,10 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// Gets Urgent issues
         /// </summary>
         /// <returns>List of UrgentIssue object</returns>
-        public async Task<List<Sdcontracts.Custom.UrgentIssue>> GetUrgentIssues()
+        public async Task<List<EvraTo.Contracts.Custom.UrgentIssue>> GetUrgentIssues()
         {
             string userLogin = "";
-            return await Get<List<Sdcontracts.Custom.UrgentIssue>>("/api/v1/ugentissues/{0}", userLogin);
+            return await Get<List<EvraTo.Contracts.Custom.UrgentIssue>>("/api/v1/ugentissues/{0}", userLogin);
         }
 
         /// <summary>
@@ -273,9 +273,9 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// The overview, overdue, count, rescheduled and approval summaries all share
         /// ActivitiesSummary and the same five-segment layout. They differ only in the route name.
         /// </summary>
-        public async Task<Sdcontracts.Custom.ActivitiesSummary> GetActivitiesOverview(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
+        public async Task<EvraTo.Contracts.Custom.ActivitiesSummary> GetActivitiesOverview(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
-            return await Get<Sdcontracts.Custom.ActivitiesSummary>("/api/v2/activitiesoverview/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<EvraTo.Contracts.Custom.ActivitiesSummary>("/api/v2/activitiesoverview/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
 
         public async Task<Model.Dashboards.Superintendent.ActivitiesMaintenancePMSCertSummary> GetActivitesOverviewMaintenancePMSCert(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
@@ -298,14 +298,14 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             return await Get<Model.Dashboards.Superintendent.ActivitiesInsVirCySecLivEngCertSummary>("/api/v2/activitiesoverviewinsvircyseclivengcert/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
 
-        public async Task<Sdcontracts.Custom.ActivitiesSummary> GetOverdueActivitesOverview(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
+        public async Task<EvraTo.Contracts.Custom.ActivitiesSummary> GetOverdueActivitesOverview(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
-            return await Get<Sdcontracts.Custom.ActivitiesSummary>("/api/v2/overdueactivitiesoverview/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<EvraTo.Contracts.Custom.ActivitiesSummary>("/api/v2/overdueactivitiesoverview/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
 
-        public async Task<Sdcontracts.Custom.ActivitiesSummary> GetOverviewActivitesCount(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
+        public async Task<EvraTo.Contracts.Custom.ActivitiesSummary> GetOverviewActivitesCount(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
-            return await Get<Sdcontracts.Custom.ActivitiesSummary>("/api/v2/overviewActivitesCount/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<EvraTo.Contracts.Custom.ActivitiesSummary>("/api/v2/overviewActivitesCount/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
 
         public async Task<IEnumerable<object>> GetPlannedForMaintenanceDetails(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
@@ -317,17 +317,17 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             bool isCritical = false, isPmsCertificateDue = false, isPmsCertificateOverdue = false, isPlannedFor = true;
             // Returning IEnumerable<WorkBasketDueDetail> as IEnumerable<object> relies on
             // interface covariance. Callers must cast back to the element type to read fields.
-            return await Get<IEnumerable<Sdcontracts.Custom.Activities.WorkBasketDueDetail>>("/api/v2/dueMaintenance/{0}/{1}/{2}/{3}/{4}/{5}/{6}/{7}/{8}", typeId, isPlannedFor, isCritical, isPmsCertificateDue, isPmsCertificateOverdue, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<IEnumerable<EvraTo.Contracts.Custom.Activities.WorkBasketDueDetail>>("/api/v2/dueMaintenance/{0}/{1}/{2}/{3}/{4}/{5}/{6}/{7}/{8}", typeId, isPlannedFor, isCritical, isPmsCertificateDue, isPmsCertificateOverdue, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
         public async Task<IEnumerable<object>> GetPlannedForCriticalMaintenanceDetails(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             bool isCritical = false, isPmsCertificateDue = false, isPmsCertificateOverdue = false, isPlannedFor = false;
-            return await Get<IEnumerable<Sdcontracts.Custom.Activities.WorkBasketDueDetail>>("/api/v2/dueMaintenance/{0}/{1}/{2}/{3}/{4}/{5}/{6}/{7}/{8}", typeId, isPlannedFor, isCritical, isPmsCertificateDue, isPmsCertificateOverdue, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<IEnumerable<EvraTo.Contracts.Custom.Activities.WorkBasketDueDetail>>("/api/v2/dueMaintenance/{0}/{1}/{2}/{3}/{4}/{5}/{6}/{7}/{8}", typeId, isPlannedFor, isCritical, isPmsCertificateDue, isPmsCertificateOverdue, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
         public async Task<IEnumerable<object>> GetDueMaintenanceActivities(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             bool isCritical = false, isPmsCertificateDue = false, isPmsCertificateOverdue = false, isPlannedFor = false;
-            return await Get<IEnumerable<Sdcontracts.Custom.Activities.WorkBasketDueDetail>>("/api/v2/dueMaintenance/{0}/{1}/{2}/{3}/{4}/{5}/{6}/{7}/{8}", typeId, isPlannedFor, isCritical, isPmsCertificateDue, isPmsCertificateOverdue, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<IEnumerable<EvraTo.Contracts.Custom.Activities.WorkBasketDueDetail>>("/api/v2/dueMaintenance/{0}/{1}/{2}/{3}/{4}/{5}/{6}/{7}/{8}", typeId, isPlannedFor, isCritical, isPmsCertificateDue, isPmsCertificateOverdue, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
 
         public async Task<IEnumerable<object>> GetDueCriticalMaintenanceActivities(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
@@ -335,7 +335,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             // Only isCritical differs from the plain due-maintenance call. It goes out as the
             // third path segment, right after isPlannedFor.
             bool isCritical = true, isPmsCertificateDue = false, isPmsCertificateOverdue = false, isPlannedFor = false;
-            return await Get<IEnumerable<Sdcontracts.Custom.Activities.WorkBasketDueDetail>>("/api/v2/dueMaintenance/{0}/{1}/{2}/{3}/{4}/{5}/{6}/{7}/{8}", typeId, isPlannedFor, isCritical, isPmsCertificateDue, isPmsCertificateOverdue, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<IEnumerable<EvraTo.Contracts.Custom.Activities.WorkBasketDueDetail>>("/api/v2/dueMaintenance/{0}/{1}/{2}/{3}/{4}/{5}/{6}/{7}/{8}", typeId, isPlannedFor, isCritical, isPmsCertificateDue, isPmsCertificateOverdue, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
 
         public async Task<IEnumerable<object>> GetDueInspectionFindingActivities(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
@@ -372,18 +372,18 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             // second segment: 1, 2, 7, 3, 4 and 5 in this file. Adding a kind means adding a code
             // here, not a new route.
             int inspectionType = 1;
-            return await Get<IEnumerable<Sdcontracts.Custom.Activities.InspectionDueDetail>>("/api/v2/dueInspection/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<IEnumerable<EvraTo.Contracts.Custom.Activities.InspectionDueDetail>>("/api/v2/dueInspection/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
 
         public async Task<IEnumerable<object>> GetDueVirInspectionActivities(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             int inspectionType = 2;
-            return await Get<IEnumerable<Sdcontracts.Custom.Activities.InspectionDueDetail>>("/api/v2/dueInspection/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<IEnumerable<EvraTo.Contracts.Custom.Activities.InspectionDueDetail>>("/api/v2/dueInspection/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
         public async Task<IEnumerable<object>> GetDueCocInspectionActivities(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             int inspectionType = 7;
-            return await Get<IEnumerable<Sdcontracts.Custom.Activities.InspectionDueDetail>>("/api/v2/dueInspection/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier); 
+            return await Get<IEnumerable<EvraTo.Contracts.Custom.Activities.InspectionDueDetail>>("/api/v2/dueInspection/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier); 
         }
 
         public async Task<IEnumerable<object>> GetOverDueCocInspectionActivities(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
@@ -391,43 +391,43 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             int inspectionType = 6;
             // These lists deserialize into different element types per route, yet all are returned
             // as IEnumerable<object>. Callers decide the type by which method they called.
-            return await Get<List<Sdcontracts.Custom.Activities.InspectionsDueSummary>>("/api/v2/inspections/overdue/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<List<EvraTo.Contracts.Custom.Activities.InspectionsDueSummary>>("/api/v2/inspections/overdue/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
         public async Task<IEnumerable<object>> GetForApprovalCocInspectionActivities(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             int inspectionType = 6;
-            return await Get<List<Sdcontracts.DtoClasses.InspectionSummary>>("/api/v2/inspections/forapproval/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<List<EvraTo.Contracts.DtoClasses.InspectionSummary>>("/api/v2/inspections/forapproval/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
         public async Task<IEnumerable<object>> GetNeverDoneCocInspectionActivities(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             int inspectionType = 6;
-            return await Get<List<Sdcontracts.Custom.Activities.InspectionsNeverDoneSummary>>("/api/v2/inspections/neverdone/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<List<EvraTo.Contracts.Custom.Activities.InspectionsNeverDoneSummary>>("/api/v2/inspections/neverdone/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
 
         public async Task<IEnumerable<object>> GetDueAnnualInspectionActivities(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             int inspectionType = 3;
-            return await Get<IEnumerable<Sdcontracts.Custom.Activities.InspectionDueDetail>>("/api/v2/dueInspection/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<IEnumerable<EvraTo.Contracts.Custom.Activities.InspectionDueDetail>>("/api/v2/dueInspection/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
 
         public async Task<IEnumerable<object>> GetDueCyberSecurityInspectionActivities(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             int inspectionType = 4;
-            return await Get<IEnumerable<Sdcontracts.Custom.Activities.InspectionDueDetail>>("/api/v2/dueInspection/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<IEnumerable<EvraTo.Contracts.Custom.Activities.InspectionDueDetail>>("/api/v2/dueInspection/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
 
         public async Task<IEnumerable<object>> GetEngineeringAuditInspectionActivities(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             int inspectionType = 5;
-            return await Get<IEnumerable<Sdcontracts.Custom.Activities.InspectionDueDetail>>("/api/v2/dueInspection/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<IEnumerable<EvraTo.Contracts.Custom.Activities.InspectionDueDetail>>("/api/v2/dueInspection/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
-        public async Task<Sdcontracts.Custom.ActivitiesSummary> GetRescheduledActivitesOverview(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
+        public async Task<EvraTo.Contracts.Custom.ActivitiesSummary> GetRescheduledActivitesOverview(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
-            return await Get<Sdcontracts.Custom.ActivitiesSummary>("/api/v2/rescheduledactivitiesoverview/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<EvraTo.Contracts.Custom.ActivitiesSummary>("/api/v2/rescheduledactivitiesoverview/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
-        public async Task<Sdcontracts.Custom.ActivitiesSummary> GetApprovalActivitesOverview(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
+        public async Task<EvraTo.Contracts.Custom.ActivitiesSummary> GetApprovalActivitesOverview(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
-            return await Get<Sdcontracts.Custom.ActivitiesSummary>("/api/v2/approvalactivitiesoverview/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<EvraTo.Contracts.Custom.ActivitiesSummary>("/api/v2/approvalactivitiesoverview/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
 
         public async Task<List<CrewDetails>> GetActivitiesOverviewCrew(QueryParameterType paramType, string id)

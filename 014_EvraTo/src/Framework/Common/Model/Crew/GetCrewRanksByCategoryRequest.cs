@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace EvraTo.Framework.Common.Model.Crew
 {
     /// <summary>

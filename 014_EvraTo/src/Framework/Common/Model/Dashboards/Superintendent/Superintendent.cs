@@ -44,13 +44,13 @@ namespace EvraTo.Framework.Common.Model.Dashboards.Superintendent
 
     public class StackParentV2
     {
-        public Sdcontracts.Custom.ProcurementAndBudget.StackChild Crewing { get; set; }
-        public Sdcontracts.Custom.ProcurementAndBudget.StackChild Technical { get; set; }
-        public Sdcontracts.Custom.ProcurementAndBudget.StackChild Insurance { get; set; }
-        public Sdcontracts.Custom.ProcurementAndBudget.StackChild UnBudgeted { get; set; }
-        public Sdcontracts.Custom.ProcurementAndBudget.StackChild Management { get; set; }
-        public Sdcontracts.Custom.ProcurementAndBudget.StackChild Maintenance { get; set; }
-        public Sdcontracts.Custom.ProcurementAndBudget.StackChild OperatingCosts { get; set; }
+        public EvraTo.Contracts.Custom.ProcurementAndBudget.StackChild Crewing { get; set; }
+        public EvraTo.Contracts.Custom.ProcurementAndBudget.StackChild Technical { get; set; }
+        public EvraTo.Contracts.Custom.ProcurementAndBudget.StackChild Insurance { get; set; }
+        public EvraTo.Contracts.Custom.ProcurementAndBudget.StackChild UnBudgeted { get; set; }
+        public EvraTo.Contracts.Custom.ProcurementAndBudget.StackChild Management { get; set; }
+        public EvraTo.Contracts.Custom.ProcurementAndBudget.StackChild Maintenance { get; set; }
+        public EvraTo.Contracts.Custom.ProcurementAndBudget.StackChild OperatingCosts { get; set; }
     }
 
 
@@ -185,7 +185,7 @@ namespace EvraTo.Framework.Common.Model.Dashboards.Superintendent
         /// May be null when never set. TotalFindings is a separate int, so it is not tied to the
         /// number of entries in this list.
         /// </summary>
-        public List<Sdcontracts.DtoClasses.InspectionSummaryTypes.Finding> Findings { get; set; }
+        public List<EvraTo.Contracts.DtoClasses.InspectionSummaryTypes.Finding> Findings { get; set; }
         public string InspectionType { get; set; }
         public string VesId { get; set; }
         public string VesselName { get; set; }

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.Marine.OnboardCrewing;
 

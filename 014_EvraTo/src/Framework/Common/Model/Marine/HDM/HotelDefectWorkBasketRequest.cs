@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using EvraTo.Framework.Common.Model.BaseContracts;
 
 namespace EvraTo.Framework.Common.Model.Marine.HDM

@@ -1,3 +1,4 @@
+using System;
 namespace EvraTo.Framework.Common.Model.Marine.OnboardCrewing
 {
     /// <summary>

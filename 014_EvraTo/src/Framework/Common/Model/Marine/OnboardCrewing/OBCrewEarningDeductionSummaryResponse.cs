@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 namespace EvraTo.Framework.Common.Model.Marine.OnboardCrewing
 {
     /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 
 namespace EvraTo.Framework.Common.Model.Marine.OnboardCrewing

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using EvraTo.Contracts.Custom.Common;
 
 namespace EvraTo.Framework.Common.Model.Marine.OnboardCrewing
