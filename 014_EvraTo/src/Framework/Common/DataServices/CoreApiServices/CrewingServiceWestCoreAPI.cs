@@ -7,7 +7,6 @@ using System.Configuration;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using Telerik.Windows.Controls.Grid;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.Accounts;

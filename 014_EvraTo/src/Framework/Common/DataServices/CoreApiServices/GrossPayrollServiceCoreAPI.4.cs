@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.Model.GrossPayroll;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.DataServices.Shared.Contracts.Response;
-using CefSharp.DevTools.CacheStorage;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -13,7 +13,6 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.DataServices.Shared.Contracts.Purchasing;
     using EvraTo.DataServices.Shared.Contracts.Document;
     using System.Security.Cryptography.X509Certificates;
-    using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
     using EvraTo.DataServices.Shared.Contracts.CrewManagement;
     using Contracts.PlannedMaintenance;
     using Contracts.EntityPurchasing;

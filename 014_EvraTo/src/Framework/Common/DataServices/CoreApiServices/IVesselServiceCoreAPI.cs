@@ -410,7 +410,6 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {
-    using RestSharp.Serialization.Json;
     using System;
     using System.Collections.Generic;
     using System.Net.Http;

@@ -1,4 +1,3 @@
-using RestSharp.Serialization.Json;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

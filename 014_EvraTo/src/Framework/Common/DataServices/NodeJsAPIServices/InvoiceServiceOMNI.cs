@@ -7,7 +7,6 @@ using System.Configuration;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Services;
 using System.Threading;
-using Microsoft.AspNetCore.SignalR.Client.RemoteInvocation;
 using EvraTo.Framework.Common.Model.Finance;
 using System.Windows;
 using System.Web;
