@@ -13,6 +13,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         WebAddress,
         [EnumValueData(Name = "Document Manager", KeyValue = "3")]
         DocumentManager,
+        [EnumValueData(Name = "Web Link", KeyValue = "3")]
+        WebLink,
+        [EnumValueData(Name = "Link", KeyValue = "4")]
+        Link,
+        [EnumValueData(Name = "Regular", KeyValue = "5")]
+        Regular
     }
     /// <summary>
     /// Each key is wrapped in commas so a substring match against a comma-separated tag list hits
@@ -50,6 +56,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         [EnumValueData(Name = "ComponentAttachment", KeyValue = ",ComponentAttachment,")]
         ComponentAttachment,
         #endregion
+        [EnumValueData(Name = "VarianceOrders", KeyValue = ",VarianceOrders,")]
+        VarianceOrders,
+        [EnumValueData(Name = "ComponentParameter", KeyValue = ",ComponentParameter,")]
+        ComponentParameter,
+        [EnumValueData(Name = "SPECIAL", KeyValue = ",SPECIAL,")]
+        SPECIAL
     }
     /// <summary>
     /// The 48 members SC1 to SC48 fit half-hour slots across 24 hours; each key equals its member
