@@ -19,7 +19,6 @@ using Newtonsoft.Json;
 using EvraTo.Contracts;
 using System.Linq;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
-using static EvraTo.Framework.Common.Enums.Utilities;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -1,5 +1,5 @@
 using EvraTo.Framework.Common.Model.BaseContracts;
-using static EvraTo.Framework.Common.Enumerations;
+using static EvraTo.Framework.Common.Model.Marine.Enumerations;
 
 namespace EvraTo.Framework.Common.Model.Marine.PMSOrders
 {

@@ -1,7 +1,7 @@
 using System.Data.Common;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
-using static EvraTo.Framework.Common.Classes.Enumerations;
+using static EvraTo.Framework.Common.Model.Marine.Enumerations;
 
 namespace EvraTo.Framework.Common.Model.Marine.VesselOperationalIndex
 {

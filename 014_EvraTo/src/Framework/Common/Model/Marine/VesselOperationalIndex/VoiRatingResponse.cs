@@ -1,4 +1,4 @@
-using static EvraTo.Framework.Common.Classes.Enumerations;
+using static EvraTo.Framework.Common.Model.Marine.Enumerations;
 
 namespace EvraTo.Framework.Common.Model.Marine.VesselOperationalIndex
 {

@@ -1,4 +1,4 @@
-using static EvraTo.Framework.Common.Enumerations;
+using static EvraTo.Framework.Common.Model.Marine.Enumerations;
 
 namespace EvraTo.Framework.Common.Model.Marine.VoyageReporting
 {

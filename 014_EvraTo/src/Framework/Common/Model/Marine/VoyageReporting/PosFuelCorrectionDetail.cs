@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using static EvraTo.Framework.Common.Enumerations;
+using static EvraTo.Framework.Common.Model.Marine.Enumerations;
 
 namespace EvraTo.Framework.Common.Model.Marine.VoyageReporting
 {
