@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using static EvraTo.Framework.Common.Model.Marine.Common.CertMappingDetails;
 
 namespace EvraTo.Framework.Common.Model.Marine.CertificateManager
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using static EvraTo.Framework.Common.Model.Marine.Common.CertMappingDetails;
 
 
 namespace EvraTo.Framework.Common.Model.Marine.CertificateManager

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using static EvraTo.Framework.Common.Model.Marine.Common.CertMappingDetails;
 
 
 namespace EvraTo.Framework.Common.Model.Marine.CertificateManager
