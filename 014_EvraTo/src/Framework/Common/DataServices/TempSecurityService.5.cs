@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.SharedAPI;
+using Module = EvraTo.Framework.Common.Model.SharedAPI.Module;
 using Microsoft.Practices.ServiceLocation;
 
 namespace EvraTo.Framework.Common.DataServices

@@ -4,6 +4,7 @@ using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.SharedAPI;
+using Module = EvraTo.Framework.Common.Model.SharedAPI.Module;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Chat;
 using System;
