@@ -27,7 +27,6 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Windows;
 using System.Windows.Threading;
-using EntityChangedMessage = EvraTo.Framework.Common.Messaging.EntityChangedMessage;
 
 namespace EvraTo.Framework.Common.Services.Default
 {
