@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using CommonContracts = EvraTo.DataServices.ShipSure.DAL.Common.Contracts;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.VoyageReporting;

@@ -452,12 +452,12 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         #region Inspections
 
         /// <summary>
-        /// The global:: prefix picks Contracts.Custom.InspectionsDashboardSummary explicitly, in
+        /// The global:: prefix picks EvraTo.Contracts.Custom.InspectionsDashboardSummary explicitly, in
         /// case the name is ambiguous among the imported namespaces.
         /// </summary>
-        public async Task<global::Contracts.Custom.InspectionsDashboardSummary> GetAllOverviewHseqInspections(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
+        public async Task<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary> GetAllOverviewHseqInspections(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
-            return await Get<global::Contracts.Custom.InspectionsDashboardSummary>("/api/v2/inspections/hseq/overview/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary>("/api/v2/inspections/hseq/overview/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
 
 

@@ -41,7 +41,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// InspectionDetailType key in the second segment. Keep that order when adding a variant:
         /// typeId, detailType, then the three management flags, then identifier.
         /// </summary>
-        public async Task<global::Contracts.Custom.InspectionsDashboardSummary> GetHseqManagerDueInspectionOverview(
+        public async Task<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary> GetHseqManagerDueInspectionOverview(
             int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             // The enum is turned into its key value and then into an int, because the route
@@ -49,7 +49,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.DueInspection));
             try
             {
-                return await Get<global::Contracts.Custom.InspectionsDashboardSummary>(
+                return await Get<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary>(
                     "/api/v2/inspections/hseq/inspectionCount/{0}/{1}/{2}/{3}/{4}/{5}",
                     typeId, detailType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
             }
@@ -59,13 +59,13 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             }
         }
 
-        public async Task<global::Contracts.Custom.InspectionsDashboardSummary> GetHseqManagerNeverDoneOverview(
+        public async Task<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary> GetHseqManagerNeverDoneOverview(
             int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.NeverDone));
             try
             {
-                return await Get<global::Contracts.Custom.InspectionsDashboardSummary>(
+                return await Get<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary>(
                     "/api/v2/inspections/hseq/inspectionCount/{0}/{1}/{2}/{3}/{4}/{5}",
                     typeId, detailType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
             }
@@ -75,13 +75,13 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             }
         }
 
-        public async Task<global::Contracts.Custom.InspectionsDashboardSummary> GetHseqManagerOverdueFindingOverview(
+        public async Task<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary> GetHseqManagerOverdueFindingOverview(
             int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.OverdueFinding));
             try
             {
-                return await Get<global::Contracts.Custom.InspectionsDashboardSummary>(
+                return await Get<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary>(
                     "/api/v2/inspections/hseq/inspectionCount/{0}/{1}/{2}/{3}/{4}/{5}",
                     typeId, detailType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
             }
@@ -91,13 +91,13 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             }
         }
 
-        public async Task<global::Contracts.Custom.InspectionsDashboardSummary> GetHseqManagerOpenFindingOverview(int typeId,
+        public async Task<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary> GetHseqManagerOpenFindingOverview(int typeId,
             bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.OpenFinding));
             try
             {
-                return await Get<global::Contracts.Custom.InspectionsDashboardSummary>(
+                return await Get<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary>(
                     "/api/v2/inspections/hseq/inspectionCount/{0}/{1}/{2}/{3}/{4}/{5}",
                     typeId, detailType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
             }
@@ -106,13 +106,13 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
                 return null;
             }
         }
-        public async Task<global::Contracts.Custom.InspectionsDashboardSummary> GetHseqManagerOverdueInspectionOverview(
+        public async Task<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary> GetHseqManagerOverdueInspectionOverview(
             int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.OverdueInspection));
             try
             {
-                return await Get<global::Contracts.Custom.InspectionsDashboardSummary>(
+                return await Get<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary>(
                     "/api/v2/inspections/hseq/inspectionCount/{0}/{1}/{2}/{3}/{4}/{5}",
                     typeId, detailType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
             }
@@ -122,13 +122,13 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             }
         }
 
-        public async Task<global::Contracts.Custom.InspectionsDashboardSummary> GetHseqManagerOpenInspectionOverview(
+        public async Task<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary> GetHseqManagerOpenInspectionOverview(
             int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.OpenInspection));
             try
             {
-                return await Get<global::Contracts.Custom.InspectionsDashboardSummary>(
+                return await Get<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary>(
                     "/api/v2/inspections/hseq/inspectionCount/{0}/{1}/{2}/{3}/{4}/{5}",
                     typeId, detailType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
             }
@@ -141,13 +141,13 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// <summary>
         /// Detail type All asks for counts across every detail category in one call.
         /// </summary>
-        public async Task<global::Contracts.Custom.InspectionsDashboardSummary> GetHseqManagerInspectionOverview(int typeId,
+        public async Task<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary> GetHseqManagerInspectionOverview(int typeId,
             bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             var detailType = Convert.ToInt32(EnumsHelper.GetKeyValue(InspectionDetailType.All));
             try
             {
-                return await Get<global::Contracts.Custom.InspectionsDashboardSummary>(
+                return await Get<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary>(
                     "/api/v2/inspections/hseq/inspectionCount/{0}/{1}/{2}/{3}/{4}/{5}",
                     typeId, detailType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
             }
@@ -161,13 +161,13 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// This is the v1 dashboard route with five segments and no detail type, so the server
         /// chooses which categories to summarise.
         /// </summary>
-        public async Task<global::Contracts.Custom.InspectionsDashboardSummary> GetAllOverviewHseqManagerInspections(int typeId,
+        public async Task<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary> GetAllOverviewHseqManagerInspections(int typeId,
             bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt,
             string identifier)
         {
             try
             {
-                return await Get<global::Contracts.Custom.InspectionsDashboardSummary>(
+                return await Get<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary>(
                     "/api/v1/hseqmanager/inspections/dashboard/{0}/{1}/{2}/{3}/{4}",
                     typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
             }
@@ -180,12 +180,12 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// <summary>
         /// Hazard and occurrence summary for one fleet. Returns null on any failure.
         /// </summary>
-        public async Task<global::Contracts.Custom.IncidentDashboardSummary> GetAllOverviewHseqManagerHazocs(
+        public async Task<global::EvraTo.Contracts.Custom.IncidentDashboardSummary> GetAllOverviewHseqManagerHazocs(
             string fleetId)
         {
             try
             {
-                return await Get<global::Contracts.Custom.IncidentDashboardSummary>(
+                return await Get<global::EvraTo.Contracts.Custom.IncidentDashboardSummary>(
                     "/api/v1/hseqmanager/hazocs/dashboard/{0}",
                     fleetId);
             }
@@ -531,12 +531,12 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// This calls the same v1 dashboard base path as GetAllOverviewHseqManagerInspections, but
         /// with only a fleet id segment, and returns the same summary type.
         /// </summary>
-        public async Task<global::Contracts.Custom.InspectionsDashboardSummary> GetOverdueHseqManagerInspections(
+        public async Task<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary> GetOverdueHseqManagerInspections(
             string fleetId)
         {
             try
             {
-                return await Get<global::Contracts.Custom.InspectionsDashboardSummary>(
+                return await Get<global::EvraTo.Contracts.Custom.InspectionsDashboardSummary>(
                     "/api/v1/hseqmanager/inspections/dashboard/{0}",
                     fleetId);
             }
