@@ -1,6 +1,6 @@
 namespace EvraTo.Framework.Common.Model.Crew
 {
-    using global::EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+    using static global::EvraTo.Framework.Common.ViewModel.Data.Enumerations;
     using System; 
 
     /// <summary>
