@@ -1,10 +1,14 @@
+using EvraTo.Framework.Common.Services;
+
 namespace EvraTo.Framework.Common.ModuleNavigation.Drydock
 {
     /// <summary>
-    /// Opens the drydock screens. Its entry points are added from the calls of the modules that
-    /// use them as those modules join the build.
+    /// Opens the drydock screens: managing one drydock, and adding or editing its variance orders.
     /// </summary>
     public interface IDrydockNavigation
     {
+        void NavigateToManageDrydock(DrydockNavigationParameter parameter);
+
+        void NavigateToAddEditDrydockVariance(INavigationContext navigationContext, DrydockNavigationParameter parameter);
     }
 }
