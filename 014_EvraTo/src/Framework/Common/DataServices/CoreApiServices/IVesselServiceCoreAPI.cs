@@ -666,7 +666,6 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using System.Collections.Generic;
     using System.Threading;
     using System.Threading.Tasks;
-    using CommonContracts = EvraTo.DataServices.ShipSure.DAL.Common.Contracts;
     using EvraTo.DataServices.Shared.Contracts;
     using EvraTo.Contracts.Custom.Common;
     using EvraTo.Contracts.Custom.VoyageReporting;
