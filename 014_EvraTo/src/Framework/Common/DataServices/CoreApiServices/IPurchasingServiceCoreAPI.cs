@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using System.Security.Policy;
     using EvraTo.Framework.Common.Model.Accounts;
     using EvraTo.Contracts.Custom.Common;
+    using OrderLineDetail = EvraTo.Contracts.Custom.PlannedMaintenance.OrderLineDetail;
 
     /// <summary>
     /// Every member is asynchronous and takes a CancellationToken as its last parameter, so each

@@ -41,6 +41,7 @@ using EvraTo.Framework.Common.Model.Marine.VesselOperationalIndex;
 using Microsoft.WindowsAPICodePack.Shell;
 using RestSharp;
 using EvraTo.Framework.Common.Model.Marine.Eforms;
+using LinkedModuleDetailRequest = EvraTo.Framework.Common.Model.Marine.PMSOrders.LinkedModuleDetailRequest;
 #endregion
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {
