@@ -14,7 +14,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using Application = System.Windows.Application;
-using EvraTo.Contracts.Custom.SecuritySystem;
 using EvraTo.Framework.Common.Helpers;
 
 namespace EvraTo.Framework.Common.Chromium

@@ -10,7 +10,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Contracts.Custom.SecuritySystem;
 using EvraTo.Framework.Common.Helpers;
 
 namespace EvraTo.Framework.Common.Chromium

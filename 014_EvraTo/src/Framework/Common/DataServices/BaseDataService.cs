@@ -16,7 +16,6 @@ using System.IdentityModel.Tokens;
 using System.ServiceModel.Description;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Exceptions;
-using EvraTo.DataServices.Shared.Exceptions;
 using System.ServiceModel.Channels;
 using System.Net.Security;
 using EvraTo.Framework.Common.Services;

@@ -10,8 +10,6 @@ using Microsoft.Practices.ServiceLocation;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.DataServices;
 using Newtonsoft.Json;
-using EvraTo.DataServices.ShipSure.BO;
-using EvraTo.DataServices.ShipSure.BO.Vessels;
 
 namespace EvraTo.Framework.Common.DataServices
 {

@@ -1,4 +1,3 @@
-using EvraTo.Contracts.Enums;
 using System;
 using EvraTo.Framework.Common.ViewModel.Data;
 

@@ -3,7 +3,6 @@ using System;
 using System.Configuration;
 using System.Threading;
 using System.Threading.Tasks;
-using EvraTo.Contracts.Custom.VoyageInformation;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Contracts.Custom.WeeklyMinutes;

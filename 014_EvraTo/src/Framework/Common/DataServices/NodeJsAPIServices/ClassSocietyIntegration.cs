@@ -10,7 +10,6 @@ using EvraTo.Framework.Common.Model.Marine.NodeJs.VoyageReporting;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Helpers;
-using EvraTo.DataServices.Shared.Model;
 
 namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
 {

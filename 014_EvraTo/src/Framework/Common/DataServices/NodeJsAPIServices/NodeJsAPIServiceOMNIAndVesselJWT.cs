@@ -10,7 +10,6 @@ using System.Net.Http.Headers;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Linq;
-using EvraTo.Contracts.Model;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
 using System.Reflection;

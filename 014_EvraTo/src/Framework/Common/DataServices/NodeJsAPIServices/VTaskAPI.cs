@@ -5,7 +5,6 @@ using System.Net.Http.Headers;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
-using EvraTo.Contracts.Enums;
 using EvraTo.DataServices.Shared.DataAttributes;
 using Newtonsoft.Json;
 using EvraTo.DataServices.ShipSure.DAL;

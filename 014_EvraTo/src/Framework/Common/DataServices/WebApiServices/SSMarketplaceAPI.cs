@@ -10,7 +10,6 @@ using EvraTo.Framework.Common.Model.Marine.New_Requisition;
 using EvraTo.Framework.Common.Services;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Contracts.Enums;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -1,8 +1,5 @@
-using EvraTo.Contracts.Enums;
 
-using EvraTo.Contracts.Custom.Activities;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.Contracts.Enums.HseqManager;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

@@ -3,7 +3,6 @@ namespace EvraTo.Framework.Common.Model.Accounts
     using System;
     using System.Collections.Generic;
 
-    using EvraTo.Contracts.Accounts;
 
     /// <summary>
     /// APInvoicePostingRequest class.

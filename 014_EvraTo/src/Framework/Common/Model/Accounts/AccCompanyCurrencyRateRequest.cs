@@ -2,7 +2,6 @@ namespace EvraTo.Framework.Common.Model.Accounts
 {
     using System.Collections.Generic;
 
-    using EvraTo.Contracts.Accounts;
 
     /// <summary>
     /// AccCompanyCurrencyRateRequest class.

@@ -1,6 +1,5 @@
 namespace EvraTo.Framework.Common.Model.Accounts
 {
-    using EvraTo.Contracts.Accounts;
 
     /// <summary>
     /// OrderPrePaymentInvoiceRequest class.

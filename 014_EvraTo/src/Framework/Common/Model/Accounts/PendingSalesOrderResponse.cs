@@ -2,7 +2,6 @@ namespace EvraTo.Framework.Common.Model.Accounts
 {
     using System;
 
-    using EvraTo.Contracts.Accounts;
 
     /// <summary>
     /// PendingSalesOrderResponse class.

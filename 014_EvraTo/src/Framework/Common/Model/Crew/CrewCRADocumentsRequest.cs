@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using EvraTo.DataServices.ShipSure.Model.Crew;
 using EvraTo.Framework.Common.Model.BaseContracts;
 
 namespace EvraTo.Framework.Common.Model.Crew

@@ -1,5 +1,4 @@
 using System;
-using EvraTo.DataServices.ShipSure.Model.System;
 
 namespace EvraTo.Framework.Common.Model.Crew
 {

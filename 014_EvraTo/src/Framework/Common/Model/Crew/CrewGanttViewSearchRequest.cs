@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EvraTo.DataServices.ShipSure.Model.Crew;
 using EvraTo.Framework.Common.Model.BaseContracts;
 
 namespace EvraTo.Framework.Common.Model.Crew

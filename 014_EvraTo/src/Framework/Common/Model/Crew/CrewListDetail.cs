@@ -1,6 +1,4 @@
-using EvraTo.DataServices.Shared.Enumerations.GlobalConfiguration;
 using System;
-using EvraTo.DataServices.ShipSure.Common.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 
 namespace EvraTo.Framework.Common.Model.Crew

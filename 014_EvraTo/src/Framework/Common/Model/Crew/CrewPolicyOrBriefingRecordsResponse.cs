@@ -1,4 +1,3 @@
-using EvraTo.DataServices.ShipSure.Model.BaseContracts;
 
 namespace EvraTo.Framework.Common.Model.Crew
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.Model.BaseContracts;
-using EvraTo.DataServices.Shared.Enumerations.CrewSearch;
 using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 

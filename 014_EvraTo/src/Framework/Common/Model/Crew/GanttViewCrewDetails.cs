@@ -1,6 +1,5 @@
 using System;
 using EvraTo.Framework.Common.Model.BaseContracts;
-using EvraTo.DataServices.Shared.Errors;
 
 namespace EvraTo.Framework.Common.Model.Crew
 {

@@ -1,4 +1,3 @@
-using EvraTo.DataServices.ShipSure.Model.Crew.Training;
  
 namespace EvraTo.Framework.Common.Model.Crew
 {

@@ -1,5 +1,4 @@
 using System;
-using EvraTo.DataServices.Shared.Constants;
 using EvraTo.DataServices.Shared.Contracts;
 
 namespace EvraTo.Framework.Common.Model.Finance

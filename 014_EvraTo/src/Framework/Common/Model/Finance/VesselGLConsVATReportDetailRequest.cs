@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EvraTo.DataServices.Shared.Constants;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 

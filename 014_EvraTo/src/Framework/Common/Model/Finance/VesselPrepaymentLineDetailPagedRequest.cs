@@ -1,4 +1,3 @@
-using EvraTo.DataServices.Shared.Constants;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 

@@ -1,6 +1,5 @@
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations.GrossPayroll;
-using EvraTo.DataServices.Shared.Extension;
 
 namespace EvraTo.Framework.Common.Model.GrossPayroll
 {

@@ -1,5 +1,4 @@
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.DataServices.Shared.Criteria;
 
 namespace EvraTo.Framework.Common.Model.OfficeStakeholdersSetup
 {

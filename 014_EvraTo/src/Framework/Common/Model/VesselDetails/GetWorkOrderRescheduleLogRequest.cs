@@ -1,4 +1,3 @@
-using EvraTo.DataServices.Shared.Contracts.Custom.Common;
 
 namespace EvraTo.Framework.Common.Model.VesselDetails
 {

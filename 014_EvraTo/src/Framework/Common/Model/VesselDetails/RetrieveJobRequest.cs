@@ -1,4 +1,3 @@
-using EvraTo.DataServices.Shared.Contracts.Job;
 
 namespace EvraTo.Framework.Common.Model.VesselDetails
 {

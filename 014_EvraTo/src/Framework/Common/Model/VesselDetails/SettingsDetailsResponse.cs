@@ -1,6 +1,5 @@
 using System;
 
-using EvraTo.DataServices.Shared.Contracts.UserSettings;
 
 namespace EvraTo.Framework.Common.Model.VesselDetails
 {

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using EvraTo.DataServices.Shared.Enumerations.Menu;
 
 namespace EvraTo.Framework.Common.Model.VesselDetails
 {

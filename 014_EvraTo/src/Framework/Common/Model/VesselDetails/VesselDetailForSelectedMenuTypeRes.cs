@@ -1,5 +1,4 @@
 using System;
-using EvraTo.DataServices.Shared.Enumerations.Menu;
 
 namespace EvraTo.Framework.Common.Model.VesselDetails
 {

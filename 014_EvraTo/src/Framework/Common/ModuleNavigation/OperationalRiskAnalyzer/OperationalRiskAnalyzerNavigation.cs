@@ -1,4 +1,3 @@
-using EvraTo.Framework.Common.ModuleNavigation.Hsse;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.OperationalRiskAnalyzer

@@ -19,7 +19,6 @@ using Newtonsoft.Json;
 using System.Security.Cryptography;
 using System.IO;
 using EvraTo.Framework.Common.Helpers;
-using EvraTo.DataServices.Shared.DTOs.Telemetry;
 
 namespace EvraTo.Framework.Common.ViewModel.Chat
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using EvraTo.Contracts.Extensions;
 using GalaSoft.MvvmLight.Command;
 
 namespace EvraTo.Framework.Common.ViewModel.Menu

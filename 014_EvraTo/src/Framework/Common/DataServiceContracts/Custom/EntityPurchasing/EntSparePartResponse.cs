@@ -1,5 +1,4 @@
 using EvraTo.DataServices.Shared.Contracts.Accounts;
-using EvraTo.DataServices.Shared.Contracts.Entity;
 
 namespace EvraTo.Framework.Common.DataServiceContracts.Custom.EntityPurchasing
 {

@@ -1,4 +1,3 @@
-using EvraTo.DataServices.Shared.Contracts.Entity;
 
 namespace EvraTo.Framework.Common.DataServiceContracts.Custom.EntityPurchasing
 {

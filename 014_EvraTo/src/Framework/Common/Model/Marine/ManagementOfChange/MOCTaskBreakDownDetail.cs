@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using EvraTo.DataServices.Shared.Enumerations.Permit;
 
 namespace EvraTo.Framework.Common.Model.Marine.ManagementOfChange
 {

@@ -1,4 +1,3 @@
-using EvraTo.DataServices.Shared.Enumerations.Crew.OnboardCrewing;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 
 namespace EvraTo.Framework.Common.Model.Marine.OnboardCrewing

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using EvraTo.DataServices.Shared.Enumerations.Crew.OnboardCrewing;
 
 namespace EvraTo.Framework.Common.Model.Marine.OnboardCrewing
 {
