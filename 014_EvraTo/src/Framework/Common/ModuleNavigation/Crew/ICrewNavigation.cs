@@ -10,6 +10,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
+using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.Crew
 {
