@@ -18,6 +18,7 @@ using EvraTo.Contracts.Custom;
 using EvraTo.DataServices.Shared;
 using System.Windows.Interop;
 using GalaSoft.MvvmLight.Command;
+using InvoiceSearchRequest = EvraTo.Framework.Common.Model.Finance.InvoiceSearchRequest;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

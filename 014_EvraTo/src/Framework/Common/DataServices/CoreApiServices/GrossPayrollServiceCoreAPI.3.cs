@@ -12,6 +12,7 @@ using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Contracts.Custom.ZENNOZA;
 using EvraTo.Framework.Common.Model.GrossPayroll;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
+using VesselSearchItem = EvraTo.Framework.Common.DataServiceContracts.Custom.Crew.VesselSearchItem;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -14,6 +14,7 @@ using EvraTo.DataServices.ShipSure.DAL.TypedViewClasses;
 using EvraTo.Contracts.Custom.GrossPayroll;
 using EvraTo.Framework.Common.Model.GrossPayroll;
 using EvraTo.Framework.Common.Model.Common;
+using VesselSearchItem = EvraTo.Framework.Common.DataServiceContracts.Custom.Crew.VesselSearchItem;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

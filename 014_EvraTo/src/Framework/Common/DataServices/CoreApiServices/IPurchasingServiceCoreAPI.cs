@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Accounts;
     using EvraTo.Contracts.Custom.Common;
     using OrderLineDetail = EvraTo.Contracts.Custom.PlannedMaintenance.OrderLineDetail;
+    using UserDetails = EvraTo.Framework.Common.Model.Crew.UserDetails;
 
     /// <summary>
     /// Every member is asynchronous and takes a CancellationToken as its last parameter, so each

@@ -19,6 +19,8 @@ using EvraTo.Framework.Common.Model.Marine.ManagementOfChange;
 using Lookup = EvraTo.DataServices.Shared.Contracts.Common.Lookup;
 using MarineLookup = EvraTo.Framework.Common.Model.MarineLookup;
 using EvraTo.Framework.Common.Model.Marine;
+using OfficeMOCTaskBreakDownCommentHistory = EvraTo.Framework.Common.Model.Marine.OfficeMoc.OfficeMOCTaskBreakDownCommentHistory;
+using OfficeManagementOfChangeDashboardRequest = EvraTo.Framework.Common.Model.Marine.OfficeMoc.OfficeManagementOfChangeDashboardRequest;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -19,6 +19,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Catalogue;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Purchasing;
+using UserDetails = EvraTo.Framework.Common.Model.Crew.UserDetails;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

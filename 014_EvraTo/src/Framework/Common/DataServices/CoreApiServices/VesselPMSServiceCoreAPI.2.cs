@@ -13,6 +13,7 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
 using EvraTo.Contracts.Custom.SpareForecast;
 using EvraTo.Contracts.Custom.EnvironmentalManagement;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
+using LandingFormOverviewRequest = EvraTo.Framework.Common.Model.Marine.PMSInventory.LandingFormOverviewRequest;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

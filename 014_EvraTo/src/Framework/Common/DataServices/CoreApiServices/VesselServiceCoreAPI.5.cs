@@ -16,6 +16,7 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Contracts.Custom.WorkAndRest;
 using EvraTo.Contracts.Custom.Performance;
+using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

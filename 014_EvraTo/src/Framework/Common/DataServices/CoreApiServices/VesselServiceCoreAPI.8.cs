@@ -20,6 +20,7 @@ using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Contracts.Custom.Documents;
 using EvraTo.Framework.Common.Model.VesselSharedService;
+using UserDetails = EvraTo.Framework.Common.Model.Crew.UserDetails;
 
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

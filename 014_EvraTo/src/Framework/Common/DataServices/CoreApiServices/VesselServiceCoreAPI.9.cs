@@ -17,6 +17,7 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Custom.DefectManager;
+using VesselSpecificAttribute = EvraTo.Contracts.Custom.Common.VesselSpecificAttribute;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -5,6 +5,7 @@ using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model.Marine.DefectManager;
+using DefectWorkBasketResponse = EvraTo.Contracts.Custom.DefectManager.DefectWorkBasketResponse;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -5,6 +5,7 @@ using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model.Marine.DrillCampaignMaintainer;
 using EvraTo.Framework.Common.Model.Marine.VesselDashboard;
+using DrillCampaignStatisticsRequest = EvraTo.Contracts.Custom.DrillCampaign.DrillCampaignStatisticsRequest;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

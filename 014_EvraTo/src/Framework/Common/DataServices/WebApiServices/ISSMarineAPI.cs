@@ -42,6 +42,11 @@ using Microsoft.WindowsAPICodePack.Shell;
 using RestSharp;
 using EvraTo.Framework.Common.Model.Marine.Eforms;
 using LinkedModuleDetailRequest = EvraTo.Framework.Common.Model.Marine.PMSOrders.LinkedModuleDetailRequest;
+using DrillCampaignStatisticsRequest = EvraTo.Contracts.Custom.DrillCampaign.DrillCampaignStatisticsRequest;
+using HazoccDashboardRequest = EvraTo.Contracts.Custom.HazardousOccurrences.HazoccDashboardRequest;
+using InventoryManager = EvraTo.Contracts.Custom.VesselDashboard.InventoryManager;
+using VesselDischargeRequest = EvraTo.Contracts.Custom.EnvironmentalManagement.VesselDischargeRequest;
+using PortCallWithPortAlertRequest = EvraTo.Contracts.Custom.Maintainer.PortCallWithPortAlertRequest;
 #endregion
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

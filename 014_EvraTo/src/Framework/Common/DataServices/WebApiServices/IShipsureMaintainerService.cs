@@ -9,6 +9,7 @@ using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.VesselVersionMaintainer.Request;
+using CompanyEntityDetails = EvraTo.Framework.Common.Model.VesselDetails.CompanyEntityDetails;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

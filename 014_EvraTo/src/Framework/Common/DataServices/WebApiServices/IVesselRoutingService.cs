@@ -5,6 +5,7 @@ using EvraTo.Framework.Common.Model.VesselRoutingInfo;
 using EvraTo.Framework.Common.Services.Default;
 
 using EvraTo.DataServices.Shared;
+using Coordinate = EvraTo.Framework.Common.Model.PolstarVesselInfo.Coordinate;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

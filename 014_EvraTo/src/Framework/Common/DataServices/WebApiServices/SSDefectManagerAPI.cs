@@ -9,6 +9,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Contracts.Custom.Common;
+using DefectWorkBasketResponse = EvraTo.Contracts.Custom.DefectManager.DefectWorkBasketResponse;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

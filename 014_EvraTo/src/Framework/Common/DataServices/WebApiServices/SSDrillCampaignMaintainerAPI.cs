@@ -10,6 +10,7 @@ using EvraTo.Contracts.Custom.Common;
 using EvraTo.Framework.Common.Model.Marine.DrillCampaignMaintainer;
 using EvraTo.Framework.Common.Model.Marine.VesselDashboard;
 using EvraTo.Framework.Common.Services;
+using DrillCampaignStatisticsRequest = EvraTo.Contracts.Custom.DrillCampaign.DrillCampaignStatisticsRequest;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -38,6 +38,11 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Services;
 using WaitExtensions = EvraTo.Framework.Common.Model.WaitExtensions;
+using DrillCampaignStatisticsRequest = EvraTo.Contracts.Custom.DrillCampaign.DrillCampaignStatisticsRequest;
+using HazoccDashboardRequest = EvraTo.Contracts.Custom.HazardousOccurrences.HazoccDashboardRequest;
+using InventoryManager = EvraTo.Contracts.Custom.VesselDashboard.InventoryManager;
+using VesselDischargeRequest = EvraTo.Contracts.Custom.EnvironmentalManagement.VesselDischargeRequest;
+using PortCallWithPortAlertRequest = EvraTo.Contracts.Custom.Maintainer.PortCallWithPortAlertRequest;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

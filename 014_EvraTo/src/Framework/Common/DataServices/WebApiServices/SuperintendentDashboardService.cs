@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Services;
+using VesselManagementDetails = EvraTo.Contracts.Custom.Vessel.VesselManagementDetails;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -8,6 +8,7 @@ using Microsoft.Practices.ServiceLocation;
 using EvraTo.Framework.Common.Services;
 using System.Globalization;
 using EvraTo.Framework.Common.Model.VesselRoutingInfo;
+using Coordinate = EvraTo.Framework.Common.Model.PolstarVesselInfo.Coordinate;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

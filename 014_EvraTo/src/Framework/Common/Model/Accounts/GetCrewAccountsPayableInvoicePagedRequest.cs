@@ -1,6 +1,7 @@
 namespace EvraTo.Framework.Common.Model.Accounts
 {
     using EvraTo.DataServices.Shared.Contracts.Accounts;
+    using InvoiceSearchRequest = EvraTo.Framework.Common.Model.Finance.InvoiceSearchRequest;
 
     public class GetCrewAccountsPayableInvoicePagedRequest
     {

@@ -2,6 +2,7 @@ using System;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager;
+using CompanyEntityDetails = EvraTo.Framework.Common.Model.VesselDetails.CompanyEntityDetails;
 
 namespace EvraTo.Framework.Common.Model.Purchasing
 {

@@ -13,6 +13,7 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
+using ManifestConfiguration = EvraTo.Framework.Common.Services.Default.ManifestConfiguration;
 
 namespace EvraTo.Framework.Common.Services.Design
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using SEEMPDetailResponse = EvraTo.Contracts.Custom.EnvironmentalManagement.SEEMP.SEEMPDetailResponse;
 
 namespace EvraTo.Framework.Common.Model.Marine.EnvironmentManager
 {

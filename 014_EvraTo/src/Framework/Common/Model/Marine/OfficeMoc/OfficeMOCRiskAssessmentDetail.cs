@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using OfficeMOCHazardDetail = EvraTo.Contracts.Custom.OfficeManagementOfChange.OfficeMOCHazardDetail;
 
 namespace EvraTo.Framework.Common.Model.Marine.OfficeMoc
 {

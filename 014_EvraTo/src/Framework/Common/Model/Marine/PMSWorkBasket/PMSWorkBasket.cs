@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using TaskIntervalValue = EvraTo.Contracts.Custom.PlannedMaintenance.TaskIntervalValue;
 
 namespace EvraTo.Framework.Common.Model.Marine.PMSWorkBasket
 {
