@@ -1035,6 +1035,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Accounts;
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Model.Finance;
+    using VesselSearchItem = EvraTo.Framework.Common.DataServiceContracts.Custom.Crew.VesselSearchItem;
 
     // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.4.cs.
     public partial interface IAccountsServiceCoreAPI
@@ -1478,6 +1479,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.DataServices.Shared;
     using System.Windows.Interop;
     using GalaSoft.MvvmLight.Command;
+    using InvoiceSearchRequest = EvraTo.Framework.Common.Model.Finance.InvoiceSearchRequest;
 
     // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.cs.
     public partial interface IAccountsServiceCoreAPI

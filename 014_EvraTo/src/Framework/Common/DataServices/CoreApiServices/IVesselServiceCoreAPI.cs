@@ -767,6 +767,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.DataServices.Shared.Enumerations.Vessel;
     using EvraTo.Framework.Common.DataServiceContracts.Custom.PlannedMaintenance;
     using EvraTo.Framework.Common.Model.Common;
+    using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.2.cs.
     public partial interface IVesselServiceCoreAPI
@@ -1029,6 +1030,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.PlannedMaintenance;
     using EvraTo.Contracts.Custom.Risk_Assessment;
     using EvraTo.Contracts.Custom.WorkAndRest;
+    using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.4.cs.
     public partial interface IVesselServiceCoreAPI
@@ -1120,6 +1122,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.VoyageReporting;
     using EvraTo.Contracts.Custom.WorkAndRest;
     using EvraTo.Contracts.Custom.Performance;
+    using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.5.cs.
     public partial interface IVesselServiceCoreAPI
@@ -1370,6 +1373,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.DataServices.WebApiServices;
     using EvraTo.Framework.Common.Model.VesselSharedService;
+    using UserDetails = EvraTo.Framework.Common.Model.Crew.UserDetails;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.8.cs.
     public partial interface IVesselServiceCoreAPI
@@ -1457,6 +1461,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.PlannedMaintenance;
     using EvraTo.Contracts.DtoClasses;
     using EvraTo.Contracts.Custom.DefectManager;
+    using VesselSpecificAttribute = EvraTo.Contracts.Custom.Common.VesselSpecificAttribute;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.9.cs.
     public partial interface IVesselServiceCoreAPI
@@ -1614,6 +1619,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.DtoClasses;
     using EvraTo.Contracts.Custom.EnvironmentalManagement;
     using EvraTo.Contracts.Custom.EnvironmentalManagement.RENTEVIA;
+    using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.cs.cs.
     public partial interface IVesselServiceCoreAPI
