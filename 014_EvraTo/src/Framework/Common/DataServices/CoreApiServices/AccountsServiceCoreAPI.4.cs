@@ -2,7 +2,6 @@ using Microsoft.SqlServer.Server;
 using Newtonsoft.Json.Linq;
 using NLog;
 using NLog.LayoutRenderers;
-using Spire.Pdf.Exporting.XPS.Schema;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -24,6 +23,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Finance;
+using VesselSearchItem = EvraTo.Framework.Common.DataServiceContracts.Custom.Crew.VesselSearchItem;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -8,18 +8,17 @@ using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.Common.DataServiceContracts.Accounts;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.Common.Model.Shipping;
 using EvraTo.Framework.Common.Services;
 using System.Net.Http;
 using EvraTo.Contracts.Custom;
 using EvraTo.DataServices.Shared;
 using System.Windows.Interop;
 using GalaSoft.MvvmLight.Command;
+using InvoiceSearchRequest = EvraTo.Framework.Common.Model.Finance.InvoiceSearchRequest;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -13,9 +13,6 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.DataServices.Shared.Contracts.Purchasing;
     using EvraTo.DataServices.Shared.Contracts.Document;
     using System.Security.Cryptography.X509Certificates;
-    using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
-    using EvraTo.Framework.Common.Model.Operation;
-    using EvraTo.Framework.Common.Model.VRMOperation;
     using EvraTo.DataServices.Shared.Contracts.CrewManagement;
     using Contracts.PlannedMaintenance;
     using Contracts.EntityPurchasing;
@@ -40,6 +37,8 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using System.Security.Policy;
     using EvraTo.Framework.Common.Model.Accounts;
     using EvraTo.Contracts.Custom.Common;
+    using OrderLineDetail = EvraTo.Contracts.Custom.PlannedMaintenance.OrderLineDetail;
+    using UserDetails = EvraTo.Framework.Common.Model.Crew.UserDetails;
 
     /// <summary>
     /// Every member is asynchronous and takes a CancellationToken as its last parameter, so each

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using CommonContracts = EvraTo.DataServices.ShipSure.DAL.Common.Contracts;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.VoyageReporting;
@@ -11,10 +10,8 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.Vessel;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Model.Marine.VesselDetails;
-using EvraTo.Framework.Common.Model.Dashboards.TechnicalManager;
 using EvraTo.Framework.Common.Model.Marine.Common;
 using EvraTo.Framework.Common.Model.Marine.OfficeCertificate;
-using EvraTo.Framework.Common.Model.OfficeCertificate;
 using EvraTo.Framework.Common.Model.Marine.Eforms;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Inspections;
 using EvraTo.Framework.Common.Model.Purchasing;

@@ -10,15 +10,12 @@ using Newtonsoft.Json;
 using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
-using EvraTo.Framework.Helpers;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Contracts;
 using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Vessel;
 using Microsoft.Practices.ServiceLocation;
-using EvraTo.Framework.Services.ExceptionServices;
-using EvraTo.Framework.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Model.VesselDetails;
@@ -28,7 +25,6 @@ using EvraTo.Contracts.Custom.RCM;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Contracts.Custom.Voyage;
 using EvraTo.Contracts.Custom.Performance;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.Inventory;
 using EvraTo.Contracts.Custom.Inventory;
 using EvraTo.DataServices.Shared.Enumerations.Inventory;
 using EvraTo.Contracts.Custom.PMS;
@@ -36,10 +32,9 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.Budget;
 using EvraTo.Contracts.Custom.VoyageReporting.TRES;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.Risk_Assessment;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.WatchKeeping;
 using EvraTo.Contracts.Custom.WorkAndRest;
-using EvraTo.Framework.Common.DataServiceContracts.Structures.Offhire;
 using EvraTo.DataServices.Shared.Contracts.Configuration;
+using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

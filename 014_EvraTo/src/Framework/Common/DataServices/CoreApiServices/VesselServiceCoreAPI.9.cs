@@ -10,7 +10,6 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.DefectManager;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Model.VesselSharedService;
-using EvraTo.Framework.Common.Utilities;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Threading;
@@ -18,6 +17,7 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Custom.DefectManager;
+using VesselSpecificAttribute = EvraTo.Contracts.Custom.Common.VesselSpecificAttribute;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -3,9 +3,9 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.VesselRoutingInfo;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.Librarian;
 
 using EvraTo.DataServices.Shared;
+using Coordinate = EvraTo.Framework.Common.Model.PolstarVesselInfo.Coordinate;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

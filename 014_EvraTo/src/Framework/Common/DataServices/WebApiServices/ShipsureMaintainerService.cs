@@ -6,6 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.CompanyMaintainer;
 using EvraTo.DataServices.Shared;
+using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
@@ -14,9 +15,9 @@ using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.DocumentAPI;
-using EvraTo.Framework.Common.Model.ShipsureMaintainer.VesselVersionMaintainer;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.VesselVersionMaintainer.Request;
 using EvraTo.Framework.Common.Services;
+using CompanyEntityDetails = EvraTo.Framework.Common.Model.VesselDetails.CompanyEntityDetails;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

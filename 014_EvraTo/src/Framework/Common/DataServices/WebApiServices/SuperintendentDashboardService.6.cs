@@ -1,8 +1,5 @@
-using Contracts.Enums;
 
-using Sdcontracts.Custom.Activities;
-using Sdcontracts.DtoClasses;
-using Sdcontracts.Enums.HseqManager;
+using EvraTo.Contracts.DtoClasses;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

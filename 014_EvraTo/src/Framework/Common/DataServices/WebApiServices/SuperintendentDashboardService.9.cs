@@ -2,16 +2,16 @@ using System;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.Services;
 using System.Threading.Tasks;
-using Contracts.Enums;
-using Sdcontracts.Entities;
-using Sdcontracts.Entities.HseqManager;
-using Sdcontracts.Enums;
-using Sdcontracts.Enums.HseqManager;
+using EvraTo.Contracts.Enums;
+using EvraTo.Contracts.Entities;
+using EvraTo.Contracts.Entities.HseqManager;
+using EvraTo.Contracts.Enums;
+using EvraTo.Contracts.Enums.HseqManager;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
-using Sdcontracts.Custom.Activities;
-using Sdcontracts.Enums.Crm;
+using EvraTo.Contracts.Custom.Activities;
+using EvraTo.Contracts.Enums.Crm;
 using System.Threading;
-using Sdcontracts.Custom.Activities.Contracts;
+using EvraTo.Contracts.Custom.Activities.Contracts;
 
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
@@ -92,7 +92,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
 
             // Same route as the other never-done methods, with the All inspection type asking for
             // every category at once.
-            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(Sdcontracts.Enums.HseqManager.InspectionType.All));
+            var inspectionType = Convert.ToInt32(EnumsHelper.GetKeyValue(EvraTo.Contracts.Enums.HseqManager.InspectionType.All));
 
 
             return await Get<List<InspectionsNeverDoneSummary>>("/api/v2/inspections/hseq/neverDoneDetail/{0}/{1}/{2}/{3}/{4}/{5}/{6}", typeId, detailType, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);

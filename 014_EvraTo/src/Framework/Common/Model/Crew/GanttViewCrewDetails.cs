@@ -1,8 +1,5 @@
 using System;
-using EvraTo.Framework.Common.Model.CodeName;
-using EvraTo.Framework.Common.Model.Vessel;
 using EvraTo.Framework.Common.Model.BaseContracts;
-using EvraTo.DataServices.Shared.Errors;
 
 namespace EvraTo.Framework.Common.Model.Crew
 {

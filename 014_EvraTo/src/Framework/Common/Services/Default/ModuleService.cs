@@ -9,7 +9,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using EvraTo.Framework.Common.DataServices;
-using EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Chat;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;

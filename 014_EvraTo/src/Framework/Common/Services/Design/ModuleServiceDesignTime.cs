@@ -4,6 +4,7 @@ using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.SharedAPI;
+using Module = EvraTo.Framework.Common.Model.SharedAPI.Module;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Chat;
 using System;
@@ -12,6 +13,7 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
+using ManifestConfiguration = EvraTo.Framework.Common.Services.Default.ManifestConfiguration;
 
 namespace EvraTo.Framework.Common.Services.Design
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using EvraTo.Framework.Common.Model.Marine.Moc;
-using EvraTo.Framework.Common.Model.Marine.PlannedMaintenance;
+using TaskIntervalValue = EvraTo.Contracts.Custom.PlannedMaintenance.TaskIntervalValue;
 
 namespace EvraTo.Framework.Common.Model.Marine.PMSWorkBasket
 {
