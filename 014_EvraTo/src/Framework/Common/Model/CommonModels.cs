@@ -1,8 +1,7 @@
-using Contracts.Enums;
+using EvraTo.Contracts.Enums;
 using System;
 using System.ComponentModel;
 using System.Linq;
-using EvraTo.Framework.Common.Enum;
 using System.Windows.Ink;
 using System.Xml.Serialization;
 using System.Windows;

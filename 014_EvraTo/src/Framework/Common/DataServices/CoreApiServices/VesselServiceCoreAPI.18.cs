@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Sdcontracts;
+using EvraTo.Contracts;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -15,21 +15,13 @@ using EvraTo.Contracts.Custom.Common.Response;
 using EvraTo.Contracts.Custom.Notes;
 using EvraTo.Contracts.Custom.Response;
 using EvraTo.Contracts.Custom.Risk_Assessment;
-using EvraTo.Framework.Common.DataServiceContracts.Custom;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Common;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.VesselServices;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
-using EvraTo.Framework.Common.DataServices.PowerBIDataServices.Interface;
-using EvraTo.Framework.Common.DataServices.Services.CommonServices.Interface;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
-using EvraTo.Framework.Common.Infrastructure.Logging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.EngineLogBook;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
-using EvraTo.Framework.Common.Services.Encryption;
-using EvraTo.Framework.Common.Util.Constants;
-using EvraTo.Framework.Common.Util.Util;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
@@ -44,7 +36,6 @@ using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Custom.DrillCampaign;
 using EvraTo.Contracts.Custom.Vessel.Bike.Requests;
 using EventVerificationTrackerDataResponse = EvraTo.Framework.Common.Model.Marine.VoyageReporting.EventVerificationTrackerDataResponse;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.PreArrival;
 using EvraTo.Framework.Common.Model.Marine.EngineLogBook;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

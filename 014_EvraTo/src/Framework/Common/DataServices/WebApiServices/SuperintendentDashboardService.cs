@@ -1,12 +1,11 @@
-using Contracts.Custom;
+using EvraTo.Contracts.Custom;
 using Newtonsoft.Json;
-using Sdcontracts.DtoClasses;
-using Sdcontracts.Enums.Common;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Contracts.Enums.Common;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Security;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
