@@ -13,7 +13,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.AuthenticationAPIDataAccess;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.DataServices;
 using EvraTo.Framework.Common.Model;
