@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.CommonControl;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using System.Windows.Threading;
 using EvraTo.Framework.Common.DataServices;
