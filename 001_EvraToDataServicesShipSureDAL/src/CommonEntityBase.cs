@@ -3,9 +3,7 @@
 using System;
 using System.Linq.Expressions;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.FetchLimit.Interfaces;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses; 
-using SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpressions;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses; 
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses; 
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses; 
@@ -21,7 +19,7 @@ namespace EvraTo.DataServices.ShipSure.DAL
 	///		<para>General base class for the generated key-less entity classes which are a subtype.</para>
 	/// </summary>
 	[Serializable()]
-	public abstract partial class CommonEntityBase : EntityBase
+	public abstract partial class CommonEntityBase : EntityBase2
 	{
 		// __LLBLGENPRO_USER_CODE_REGION_START CodeInCommonEntityBase
 		// __LLBLGENPRO_USER_CODE_REGION_END

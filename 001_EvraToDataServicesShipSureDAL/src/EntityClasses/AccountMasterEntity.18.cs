@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using EvraTo.DataServices.ShipSure.DAL;
-using EvraTo.DataServices.ShipSure.DAL.ValidatorClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 

@@ -4,18 +4,13 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Linq;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.FieldValueLookup;
-using SD.LLBLGen.Pro.ORMSupportClasses.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-using EvraTo.DataServices.ShipSure.DAL.HelperRelations;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 using PredicateExpression = SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression;
 using EvraTo.DataServices.Shared.Interfaces;
 using EvraTo.DataServices.Shared.Extensions;
 using Microsoft.Practices.ServiceLocation;
-using SD.LLBLGen.Pro.ORMSupportClasses.DynamicLists;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'AccountMaster'.<br/><br/></summary>

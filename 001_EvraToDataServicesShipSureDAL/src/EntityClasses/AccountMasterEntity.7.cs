@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using System.Runtime.Serialization;
 using EvraTo.DataServices.ShipSure.DAL;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 

@@ -14,8 +14,6 @@ using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-using EvraTo.DataServices.ShipSure.DAL.InheritanceInfoProviders;
-using EvraTo.DataServices.ShipSure.DAL.MappingInfo;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {

@@ -7,7 +7,6 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Microsoft.Practices.ServiceLocation;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.Collections;
 using EvraTo.DataServices.Shared.Interfaces;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;

@@ -11,8 +11,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 	using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-	using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
-	using SD.LLBLGen.Pro.ORMSupportClasses.Validation;
 	using Microsoft.Practices.ServiceLocation;
 	using EvraTo.DataServices.Shared.Interfaces;
 	

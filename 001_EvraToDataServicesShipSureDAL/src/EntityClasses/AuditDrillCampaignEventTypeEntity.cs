@@ -8,7 +8,6 @@ using System.Text;
 using EvraTo.DataServices.Shared.Interfaces;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.DataServices.ShipSure.DAL;
-using EvraTo.DataServices.ShipSure.DAL.DaoClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;

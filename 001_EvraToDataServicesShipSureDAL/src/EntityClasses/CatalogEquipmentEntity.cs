@@ -11,7 +11,6 @@ using System.Linq.Expressions;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.ShipSure.DAL.ValidatorClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

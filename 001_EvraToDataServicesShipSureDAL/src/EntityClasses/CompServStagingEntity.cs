@@ -18,12 +18,10 @@ using Microsoft.Practices.ServiceLocation;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.Shared.Interfaces;
 using EvraTo.DataServices.ShipSure.DAL;
-using EvraTo.DataServices.ShipSure.DAL.ElementCollections;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 
 
 

@@ -10,7 +10,6 @@ using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
-using EvraTo.DataServices.ShipSure.DAL.ValidationClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using System.Linq.Expressions;
 using EvraTo.DataServices.Shared.Interfaces;

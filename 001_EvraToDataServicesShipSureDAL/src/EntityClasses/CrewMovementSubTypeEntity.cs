@@ -17,7 +17,6 @@ using System.Xml.Serialization;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.ShipSure.DAL.ValidatorClasses;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {

@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using System.Linq.Expressions;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.ShipSure.DAL;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;

@@ -5,7 +5,6 @@ using EvraTo.DataServices.Shared.DatabaseSpecific;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 
 
 using EvraTo.Contracts;

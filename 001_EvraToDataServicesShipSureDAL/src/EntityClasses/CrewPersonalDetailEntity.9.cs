@@ -5,7 +5,6 @@ using System.Data.Common;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

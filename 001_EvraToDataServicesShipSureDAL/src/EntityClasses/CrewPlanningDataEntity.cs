@@ -9,7 +9,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
     using System.Text;
 
     using EvraTo.DataServices.ShipSure.DAL;
-    using EvraTo.DataServices.ShipSure.DAL.ConstantsEnums;
     using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
     using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
     using SD.LLBLGen.Pro.ORMSupportClasses;

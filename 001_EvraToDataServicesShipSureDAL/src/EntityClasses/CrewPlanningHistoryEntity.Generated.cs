@@ -3,8 +3,6 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.Exceptions;
-using SD.LLBLGen.Pro.ORMSupportClasses.FactoryBase;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.Exceptions;
-using SD.LLBLGen.Pro.ORMSupportClasses.FactoryBase;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;

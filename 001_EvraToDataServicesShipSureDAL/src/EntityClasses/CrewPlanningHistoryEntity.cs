@@ -6,8 +6,6 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.Exceptions;
-using SD.LLBLGen.Pro.ORMSupportClasses.FactoryBase;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;

@@ -7,7 +7,6 @@ using System.Text;
 using System.Xml.Serialization;
 using Microsoft.Practices.ServiceLocation;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;

@@ -8,9 +8,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
     using System.Diagnostics.CodeAnalysis;
     using System.Runtime.Serialization;
     using SD.LLBLGen.Pro.ORMSupportClasses;
-    using SD.LLBLGen.Pro.ORMSupportClasses.Collections;
-    using SD.LLBLGen.Pro.ORMSupportClasses.FactoryClasses;
-    using SD.LLBLGen.Pro.ORMSupportClasses.HelperClasses;
     using EvraTo.DataServices.ShipSure.DAL;
     using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
     using EvraTo.DataServices.ShipSure.DAL.RelationClasses;

@@ -7,8 +7,6 @@ using System.Data;
 using System.Text;
 using System.Xml.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.InheritanceInfoProviders;
-using SD.LLBLGen.Pro.ORMSupportClasses.Validation;
 
 using EvraTo.DataServices.Shared.Interfaces;
 

@@ -9,7 +9,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
     using Microsoft.Practices.ServiceLocation;
 
-    using EvraTo.DataServices.ShipSure.DAL.DataAccessLayer;
     using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
     using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
     using EvraTo.DataServices.ShipSure.DAL.HelperClasses;

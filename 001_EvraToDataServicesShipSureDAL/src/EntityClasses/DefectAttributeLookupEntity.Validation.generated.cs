@@ -5,7 +5,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
     using System;
     using System.Xml.Serialization;
 
-    using EvraTo.DataServices.ShipSure.DAL.DataAccessLayer;
     using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
     using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
     using EvraTo.DataServices.ShipSure.DAL.HelperClasses;

@@ -8,7 +8,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	using System.Text;
 	using System.Xml.Serialization;
 	using EvraTo.DataServices.ShipSure.DAL;
-	using EvraTo.DataServices.ShipSure.DAL.DaoClasses;
 	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 	using EvraTo.DataServices.ShipSure.DAL.RelationClasses;

@@ -6,7 +6,6 @@
  using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
  using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
  using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
- using EvraTo.DataServices.ShipSure.DAL.MappingClasses;
  using SD.LLBLGen.Pro.ORMSupportClasses;
  using EvraTo.DataServices.Shared.Interfaces;
  using Microsoft.Practices.ServiceLocation;

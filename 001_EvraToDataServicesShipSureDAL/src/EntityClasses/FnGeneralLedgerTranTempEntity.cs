@@ -10,7 +10,6 @@ using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.DataServices.Shared.Interfaces;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

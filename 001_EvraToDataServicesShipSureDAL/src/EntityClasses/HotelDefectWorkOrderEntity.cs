@@ -11,8 +11,6 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
-using EvraTo.DataServices.ShipSure.DAL.DaoClasses;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {

@@ -7,7 +7,6 @@ using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.Validation;
 
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

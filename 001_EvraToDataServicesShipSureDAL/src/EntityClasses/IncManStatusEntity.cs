@@ -11,11 +11,9 @@ using System.Linq;
 using System.Data;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.ShipSure.DAL;
-using EvraTo.DataServices.ShipSure.DAL.ValidatorClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using System.Data.SqlTypes;
 

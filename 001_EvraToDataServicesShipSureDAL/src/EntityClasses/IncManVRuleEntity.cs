@@ -9,7 +9,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	using Microsoft.Practices.ServiceLocation;
 	using EvraTo.DataServices.ShipSure.DAL;
 	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-	using EvraTo.DataServices.ShipSure.DAL.ValidationClasses;
 	using EvraTo.DataServices.Shared.Interfaces;
 	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 	using EvraTo.DataServices.ShipSure.DAL.RelationClasses;

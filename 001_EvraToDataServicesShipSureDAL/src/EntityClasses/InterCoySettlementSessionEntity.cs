@@ -8,7 +8,6 @@ using System.Text;
 using System.Linq;
 using EvraTo.DataServices.Shared.Interfaces;
 
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;

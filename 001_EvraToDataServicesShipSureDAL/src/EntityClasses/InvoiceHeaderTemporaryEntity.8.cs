@@ -6,7 +6,6 @@ using System.Linq.Expressions;
 
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;

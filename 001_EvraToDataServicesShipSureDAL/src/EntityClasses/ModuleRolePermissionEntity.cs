@@ -14,8 +14,6 @@ using System.Xml.Serialization;
 using EvraTo.DataServices.Shared.Interfaces;
 using Microsoft.Practices.ServiceLocation;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.HelperClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.FactoryClasses;
 using Domain = SD.LLBLGen.Pro.ORMSupportClasses;
 
 using EvraTo.DataServices.ShipSure.DAL;

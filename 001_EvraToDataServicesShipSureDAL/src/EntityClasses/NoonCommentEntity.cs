@@ -10,11 +10,9 @@
 //-------------------
 #if CompactFramework
 using System.Runtime.Serialization;
-using SD.LLBLGen.Pro.ORMSupportClasses.ce;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.ce.Interfaces;
 #else
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using System;
-using Microsoft.Practices.Unity;
 using Microsoft.Practices.ServiceLocation;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 

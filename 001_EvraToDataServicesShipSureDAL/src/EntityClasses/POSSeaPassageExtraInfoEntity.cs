@@ -11,7 +11,6 @@ using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.Validation;
 using System.Linq;
 using System.Text;
 

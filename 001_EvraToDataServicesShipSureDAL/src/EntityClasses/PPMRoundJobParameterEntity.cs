@@ -10,14 +10,11 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.Internal;
 using EvraTo.DataServices.Shared.Interfaces;
 using Microsoft.Practices.ServiceLocation;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using System;
 
-using EvraTo.Contracts.DifferentialAudit;
 using System.Collections.Concurrent;
 using System.Text;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

@@ -8,7 +8,6 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.QueryableSupport;
 
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;

@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 	using EvraTo.DataServices.ShipSure.DAL;
-	using EvraTo.DataServices.ShipSure.DAL.DaoClasses;
 	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 	using EvraTo.DataServices.ShipSure.DAL.RelationClasses;

@@ -16,7 +16,6 @@ using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
 
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {

@@ -5,7 +5,6 @@ using EvraTo.DataServices.Shared.Context;
 using EvraTo.DataServices.Shared.DALBase;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {

@@ -12,7 +12,6 @@ using EvraTo.DataServices.Shared.Converters;
 using Microsoft.Practices.ServiceLocation;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.Collections;
 
 
 using EvraTo.DataServices.ShipSure.DAL;
@@ -20,7 +19,6 @@ using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 
-using EvraTo.DataServices.ShipSure.DAL.ElementCollections;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 
 

@@ -17,7 +17,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	using EvraTo.DataServices.Shared.Interfaces;
 	using Microsoft.Practices.ServiceLocation;
 	using EvraTo.DataServices.Shared.Contracts;
-    using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
     
 
 	/// <summary>

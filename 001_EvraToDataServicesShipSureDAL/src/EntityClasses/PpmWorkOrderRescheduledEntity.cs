@@ -13,7 +13,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
-	using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 	using EvraTo.DataServices.Shared.Interfaces;
 	// __LLBLGENPRO_USER_CODE_REGION_END
 	/// <summary>

@@ -19,7 +19,6 @@ using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.CustomValidationInterfaces;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {

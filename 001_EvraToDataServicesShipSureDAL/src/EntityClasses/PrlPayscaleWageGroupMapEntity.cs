@@ -13,7 +13,6 @@ using EvraTo.DataServices.Shared.Interfaces;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using Microsoft.Practices.ServiceLocation;
-using EvraTo.DataServices.ShipSure.DAL.Interfaces;
 
 #endregion
 

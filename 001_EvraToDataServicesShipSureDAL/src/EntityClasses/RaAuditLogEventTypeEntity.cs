@@ -8,7 +8,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
     using System.Xml.Serialization;
     using SD.LLBLGen.Pro.ORMSupportClasses;
     using EvraTo.DataServices.ShipSure.DAL;
-    using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
     using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
     using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
     using EvraTo.DataServices.ShipSure.DAL.RelationClasses;

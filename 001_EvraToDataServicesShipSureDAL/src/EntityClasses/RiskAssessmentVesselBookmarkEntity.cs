@@ -8,8 +8,6 @@ using System.Xml.Serialization;
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Interfaces;
 using Microsoft.Practices.ServiceLocation;
-using EvraTo.Contracts.Interfaces.Risk;
-using EvraTo.Contracts.DataContracts.Risk;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;

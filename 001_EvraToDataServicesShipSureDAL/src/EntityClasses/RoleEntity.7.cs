@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using EvraTo.DataServices.ShipSure.DAL;
-using EvraTo.Contracts.Mapping;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;

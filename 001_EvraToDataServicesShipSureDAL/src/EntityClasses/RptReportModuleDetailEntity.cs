@@ -7,7 +7,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using System.Collections;
 using EvraTo.DataServices.Shared.EntityClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL;

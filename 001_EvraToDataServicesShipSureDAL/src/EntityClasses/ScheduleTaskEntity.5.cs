@@ -7,11 +7,8 @@ using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-using EvraTo.DataServices.ShipSure.DAL.InheritanceInfoProviders;
 
 
-using EvraTo.DataServices.Contracts;
-using EvraTo.DataServices.Contracts.MessageContracts;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {

@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using System.Text;
 using System.Xml.Serialization;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.ShipSure.DAL.DaoClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;

@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.FactoryClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.HelperClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.Validators;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
@@ -18,7 +15,6 @@ using EvraTo.DataServices.Shared.Exceptions;
 using EvraTo.DataServices.Shared.Configuration;
 using EvraTo.DataServices.Shared.Interfaces;
 
-using EvraTo.Contracts.UserPreference;
 using System.Collections.Generic;
 using System.Text;
 

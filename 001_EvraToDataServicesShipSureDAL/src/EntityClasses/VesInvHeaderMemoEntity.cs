@@ -16,7 +16,6 @@ using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.UIBindingSupport;
 
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;

@@ -15,9 +15,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
     using Microsoft.Practices.ServiceLocation;
     using EvraTo.DataServices.Shared.Extensions;
     using EvraTo.DataServices.Shared.Interfaces;
-    using EvraTo.Contracts.Interface;
-    using EvraTo.Contracts.Constants;
-    using EvraTo.Contracts.Entity;
     using System.ComponentModel;
 		// __LLBLGENPRO_USER_CODE_REGION_END
 	/// <summary>Entity class which represents the entity 'VesInventoryValueHistory'.<br/><br/></summary>

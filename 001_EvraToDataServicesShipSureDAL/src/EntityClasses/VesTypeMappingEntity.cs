@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.Interceptors;
 
 using EvraTo.DataServices.Shared.Interfaces;
 using Microsoft.Practices.ServiceLocation;

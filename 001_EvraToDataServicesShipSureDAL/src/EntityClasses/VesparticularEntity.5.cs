@@ -2,8 +2,6 @@ using System.Security.Permissions;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-using EvraTo.Contracts.DataContracts;
-using EvraTo.Contracts.ServiceContracts;
 
 
 

@@ -11,7 +11,6 @@ using System.Diagnostics.CodeAnalysis;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
 using EvraTo.DataServices.ShipSure.DAL;
-using EvraTo.DataServices.ShipSure.DAL.ExtensionsGeneric;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;

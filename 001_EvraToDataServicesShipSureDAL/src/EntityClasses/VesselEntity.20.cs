@@ -15,7 +15,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using System.Linq.Expressions;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.ShipSure.DAL.DaoClasses;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {

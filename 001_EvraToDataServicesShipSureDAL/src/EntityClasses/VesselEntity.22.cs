@@ -4,13 +4,11 @@ using System.Xml.XPath;
 using System.Xml.Serialization;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.DBHelper;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using SD.LLBLGen.Pro.QuerySpec;
 using SD.LLBLGen.Pro.QuerySpec.Adapter;
-using EvraTo.DataServices.DBHelper.Extensions;
 
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

@@ -8,9 +8,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	using EvraTo.DataServices.ShipSure.DAL;
 	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 	using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-	using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-	using EvraTo.DataServices.ShipSure.DAL.InterfaceClasses;
 	// __LLBLGENPRO_USER_CODE_REGION_END	
 
 	// __LLBLGENPRO_USER_CODE_REGION_START DaoClassAttributes

@@ -4,12 +4,9 @@ using System.Xml.XPath;
 using System.Xml.Serialization;
 
 using EvraTo.DataServices.ShipSure.DAL;
-using EvraTo.DataServices.ShipSure.DAL.DaoClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
-using EvraTo.DataServices.ShipSure.DAL.LinqMetaData;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {

@@ -11,7 +11,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.ChangeTracking;
 using System.Xml.Serialization;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

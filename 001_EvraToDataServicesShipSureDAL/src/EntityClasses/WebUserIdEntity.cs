@@ -1,7 +1,6 @@
 using System;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.ShipSure.DAL.ValidatorClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -3,9 +3,7 @@ using System.Data;
 using System.Linq;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SD.LLBLGen.Pro.LinqSupportClasses;
-using SD.LLBLGen.Pro.QuerySpec.SelfServicing.Mapping;
 using SD.LLBLGen.Pro.QuerySpec;
-using SD.LLBLGen.Pro.QuerySpec.SelfServicing;
 
 namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 {

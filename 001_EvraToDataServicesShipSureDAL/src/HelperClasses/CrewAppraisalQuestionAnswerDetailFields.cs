@@ -5,8 +5,6 @@ using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-using EvraTo.DataServices.ShipSure.DAL.MappingHelpers;
-using EvraTo.DataServices.ShipSure.DAL.DatabaseSpecific;
 using System.Linq.Expressions;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 

@@ -10,8 +10,6 @@ using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.FieldBasedProjection;
-using SD.LLBLGen.Pro.ORMSupportClasses.Interfaces;
 
 
 namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses

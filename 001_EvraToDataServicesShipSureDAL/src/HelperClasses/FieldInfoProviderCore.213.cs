@@ -13,9 +13,7 @@ using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 using EvraTo.DataServices.ShipSure.DAL.TypedViewClasses;
-using EvraTo.DataServices.ShipSure.DAL.ElementFactories;
 
 namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 {

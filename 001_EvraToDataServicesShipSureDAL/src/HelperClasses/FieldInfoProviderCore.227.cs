@@ -4,7 +4,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses {
 	using EvraTo.DataServices.ShipSure.DAL;
 	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
-	using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 	using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 
 	// __LLBLGENPRO_USER_CODE_REGION_START AdditionalNamespaces

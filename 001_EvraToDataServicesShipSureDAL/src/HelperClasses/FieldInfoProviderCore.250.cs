@@ -2,7 +2,6 @@ using System;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.FieldInfoProviders;
 
 
 namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses

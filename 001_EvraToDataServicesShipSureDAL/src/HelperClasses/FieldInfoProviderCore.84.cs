@@ -2,8 +2,6 @@ using System;
 
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-using EvraTo.DataServices.ShipSure.DAL.ValidatorClasses;
-using EvraTo.DataServices.ShipSure.DAL.DaoClasses;
 
 
 using SD.LLBLGen.Pro.ORMSupportClasses;

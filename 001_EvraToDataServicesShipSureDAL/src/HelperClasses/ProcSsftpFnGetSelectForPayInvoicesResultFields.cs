@@ -1,7 +1,6 @@
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
-using EvraTo.DataServices.ShipSure.DAL.FieldInfoProviders;
 
 namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 {

@@ -3,7 +3,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 	using SD.LLBLGen.Pro.ORMSupportClasses;
 	using EvraTo.DataServices.ShipSure.DAL;
 	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
-	using EvraTo.DataServices.ShipSure.DAL.LinqSupportClasses;
 		
 	/// <summary>Field Creation Class for entity RENTEVIA_ChangeOverHourEntity</summary>
 	public class RenteviaChangeOverHourFields

@@ -5,7 +5,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 	using EvraTo.DataServices.ShipSure.DAL;
 	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-	using EvraTo.DataServices.ShipSure.DAL.HelperClasses.CollectionClasses;
 	
 	// __LLBLGENPRO_USER_CODE_REGION_START AdditionalNamespaces
 	// __LLBLGENPRO_USER_CODE_REGION_END

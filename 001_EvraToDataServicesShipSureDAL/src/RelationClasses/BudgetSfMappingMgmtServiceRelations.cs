@@ -4,8 +4,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 	using SD.LLBLGen.Pro.ORMSupportClasses;
 	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-	using EvraTo.DataServices.ShipSure.DAL.ValidatorClasses;
-	using EvraTo.DataServices.ShipSure.DAL.ElementaryTypes;
 
 	// __LLBLGENPRO_USER_CODE_REGION_START AdditionalNamespaces
 	// __LLBLGENPRO_USER_CODE_REGION_END

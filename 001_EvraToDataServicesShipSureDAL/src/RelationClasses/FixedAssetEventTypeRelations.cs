@@ -5,7 +5,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 	using EvraTo.DataServices.ShipSure.DAL;
 	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-	using EvraTo.DataServices.ShipSure.DAL.DaoClasses;
 	using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 
 	/// <summary>Implements the relations factory for the entity: FixedAssetEventType. </summary>

@@ -5,7 +5,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses {
 	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 	using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 	using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
-	using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 	using System.Collections.Generic;
 
 		// __LLBLGENPRO_USER_CODE_REGION_START AdditionalNamespaces

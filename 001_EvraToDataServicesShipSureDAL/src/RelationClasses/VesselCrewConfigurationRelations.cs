@@ -3,7 +3,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses {
     using EvraTo.DataServices.ShipSure.DAL;
     using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
     using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
-    using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 
     
     /// <summary>Implements the relations factory for the entity: VesselCrewConfiguration.</summary>

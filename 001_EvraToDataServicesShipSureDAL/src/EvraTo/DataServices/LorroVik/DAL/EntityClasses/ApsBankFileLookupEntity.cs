@@ -5,11 +5,11 @@ using System.Runtime.Serialization;
 using System.Text;
 using System.Xml.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'ApsBankFileLookup'.<br/><br/></summary>
 	[Serializable]
@@ -252,7 +252,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <returns>A list of all relations this entity has, or an empty list in case this entity does not have any relations.</returns>
 		protected override List<IEntityRelation> GetAllRelations()
 		{
-			return new EvraTo.DataServices.LorroVik.DAL.RelationClasses.ApsBankFileLookupRelations().GetAllRelations();
+			return new EvraTo.DataServices.ShipSure.DAL.RelationClasses.ApsBankFileLookupRelations().GetAllRelations();
 		}
 
 		/// <summary>Gets the set of related entities which are depending on this entity (so have referential dependency on this entity)</summary>
@@ -395,7 +395,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			// This unhooks the property-change handler, optionally tells the related entity to
 			// drop this one from its ApsBankFileLookups side, and optionally resets AfmId. The
 			// field is cleared afterwards in every case.
-			base.PerformDesetupSyncRelatedEntity( _apsExportFileMapping, new PropertyChangedEventHandler( OnApsExportFileMappingPropertyChanged ), "ApsExportFileMapping", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticApsBankFileLookupRelations.ApsExportFileMappingEntityUsingAfmIdStatic, true, signalRelatedEntity, "ApsBankFileLookups", resetFKFields, new int[] { (int)ApsBankFileLookupFieldIndex.AfmId } );
+			base.PerformDesetupSyncRelatedEntity( _apsExportFileMapping, new PropertyChangedEventHandler( OnApsExportFileMappingPropertyChanged ), "ApsExportFileMapping", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticApsBankFileLookupRelations.ApsExportFileMappingEntityUsingAfmIdStatic, true, signalRelatedEntity, "ApsBankFileLookups", resetFKFields, new int[] { (int)ApsBankFileLookupFieldIndex.AfmId } );
 			_apsExportFileMapping = null;
 		}
 
@@ -410,7 +410,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			{		
 				DesetupSyncApsExportFileMapping(true, true);
 				_apsExportFileMapping = (ApsExportFileMappingEntity)relatedEntity;
-				base.PerformSetupSyncRelatedEntity( _apsExportFileMapping, new PropertyChangedEventHandler( OnApsExportFileMappingPropertyChanged ), "ApsExportFileMapping", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticApsBankFileLookupRelations.ApsExportFileMappingEntityUsingAfmIdStatic, true, new string[] { } );
+				base.PerformSetupSyncRelatedEntity( _apsExportFileMapping, new PropertyChangedEventHandler( OnApsExportFileMappingPropertyChanged ), "ApsExportFileMapping", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticApsBankFileLookupRelations.ApsExportFileMappingEntityUsingAfmIdStatic, true, new string[] { } );
 			}
 		}
 		
@@ -471,7 +471,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <summary>Creates a new PrefetchPath element which contains all the relations between the Entity represented by this element and all the related Entities. 
 		/// The related entities are collected on recursively by adding those elements to the sub PrefetchPathElements collection property of the returned PrefetchPathElement</summary>
 		/// <returns>A new PrefetchPath element, which will contain all the PrefetchPath elements from this Entity.</returns>
-		public static IPrefetchPathElement2 PrefetchPathApsExportFileMapping { get { return new PrefetchPathElement2((IEntityCollection2)new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.ApsExportFileMappingEntityFactory))),(IEntityRelation)GetRelationsForField("ApsExportFileMapping")[0], 345, 359, 0, null, null, null, null, "ApsExportFileMapping", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+		public static IPrefetchPathElement2 PrefetchPathApsExportFileMapping { get { return new PrefetchPathElement2((IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.ApsExportFileMappingEntityFactory))),(IEntityRelation)GetRelationsForField("ApsExportFileMapping")[0], 345, 359, 0, null, null, null, null, "ApsExportFileMapping", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 		/// <summary>Gets the custom properties for this entity type.</summary>
 		/// <remarks>The data returned from this property should be considered read-only: it is not thread safe to alter this data at runtime.</remarks>

@@ -5,13 +5,13 @@ using System.Data;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
 using System.Xml.Serialization;
-using EvraTo.DataServices.LorroVik.DAL;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+using EvraTo.DataServices.ShipSure.DAL;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'BudgetCrwAssumpComplementDet'.<br/><br/></summary>
 	[Serializable]
@@ -452,7 +452,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncBudgetCrwAssumpComplementHdr(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity( _budgetCrwAssumpComplementHdr, new PropertyChangedEventHandler( OnBudgetCrwAssumpComplementHdrPropertyChanged ), "BudgetCrwAssumpComplementHdr", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticBudgetCrwAssumpComplementDetRelations.BudgetCrwAssumpComplementHdrEntityUsingCohIdStatic, true, signalRelatedEntity, "BudgetCrwAssumpComplementDets", resetFKFields, new int[] { (int)BudgetCrwAssumpComplementDetFieldIndex.CohId } );
+			base.PerformDesetupSyncRelatedEntity( _budgetCrwAssumpComplementHdr, new PropertyChangedEventHandler( OnBudgetCrwAssumpComplementHdrPropertyChanged ), "BudgetCrwAssumpComplementHdr", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticBudgetCrwAssumpComplementDetRelations.BudgetCrwAssumpComplementHdrEntityUsingCohIdStatic, true, signalRelatedEntity, "BudgetCrwAssumpComplementDets", resetFKFields, new int[] { (int)BudgetCrwAssumpComplementDetFieldIndex.CohId } );
 			_budgetCrwAssumpComplementHdr = null;
 		}
 
@@ -466,7 +466,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			{		
 				DesetupSyncBudgetCrwAssumpComplementHdr(true, true);
 				_budgetCrwAssumpComplementHdr = (BudgetCrwAssumpComplementHdrEntity)relatedEntity;
-				base.PerformSetupSyncRelatedEntity( _budgetCrwAssumpComplementHdr, new PropertyChangedEventHandler( OnBudgetCrwAssumpComplementHdrPropertyChanged ), "BudgetCrwAssumpComplementHdr", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticBudgetCrwAssumpComplementDetRelations.BudgetCrwAssumpComplementHdrEntityUsingCohIdStatic, true, new string[] {  } );
+				base.PerformSetupSyncRelatedEntity( _budgetCrwAssumpComplementHdr, new PropertyChangedEventHandler( OnBudgetCrwAssumpComplementHdrPropertyChanged ), "BudgetCrwAssumpComplementHdr", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticBudgetCrwAssumpComplementDetRelations.BudgetCrwAssumpComplementHdrEntityUsingCohIdStatic, true, new string[] {  } );
 			}
 		}
 		
@@ -489,7 +489,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncCrewRank(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity( _crewRank, new PropertyChangedEventHandler( OnCrewRankPropertyChanged ), "CrewRank", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticBudgetCrwAssumpComplementDetRelations.CrewRankEntityUsingRnkIdStatic, true, signalRelatedEntity, "BudgetCrwAssumpComplementDets", resetFKFields, new int[] { (int)BudgetCrwAssumpComplementDetFieldIndex.RnkId } );
+			base.PerformDesetupSyncRelatedEntity( _crewRank, new PropertyChangedEventHandler( OnCrewRankPropertyChanged ), "CrewRank", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticBudgetCrwAssumpComplementDetRelations.CrewRankEntityUsingRnkIdStatic, true, signalRelatedEntity, "BudgetCrwAssumpComplementDets", resetFKFields, new int[] { (int)BudgetCrwAssumpComplementDetFieldIndex.RnkId } );
 			_crewRank = null;
 		}
 
@@ -503,7 +503,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			{		
 				DesetupSyncCrewRank(true, true);
 				_crewRank = (CrewRankEntity)relatedEntity;
-				base.PerformSetupSyncRelatedEntity( _crewRank, new PropertyChangedEventHandler( OnCrewRankPropertyChanged ), "CrewRank", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticBudgetCrwAssumpComplementDetRelations.CrewRankEntityUsingRnkIdStatic, true, new string[] {  } );
+				base.PerformSetupSyncRelatedEntity( _crewRank, new PropertyChangedEventHandler( OnCrewRankPropertyChanged ), "CrewRank", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticBudgetCrwAssumpComplementDetRelations.CrewRankEntityUsingRnkIdStatic, true, new string[] {  } );
 			}
 		}
 		
@@ -525,7 +525,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
         /// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
         private void DesetupSyncVestype(bool signalRelatedEntity, bool resetFKFields)
         {
-            base.PerformDesetupSyncRelatedEntity(_vestype, new PropertyChangedEventHandler(OnVestypePropertyChanged), "Vestype", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticBudgetCrwAssumpComplementDetRelations.VestypeEntityUsingVtyIdStatic, true, signalRelatedEntity, "BudgetCrwAssumpComplementDets", resetFKFields, new int[] { (int)BudgetCrwAssumpComplementDetFieldIndex.VtyId });
+            base.PerformDesetupSyncRelatedEntity(_vestype, new PropertyChangedEventHandler(OnVestypePropertyChanged), "Vestype", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticBudgetCrwAssumpComplementDetRelations.VestypeEntityUsingVtyIdStatic, true, signalRelatedEntity, "BudgetCrwAssumpComplementDets", resetFKFields, new int[] { (int)BudgetCrwAssumpComplementDetFieldIndex.VtyId });
             _vestype = null;
         }
 
@@ -539,7 +539,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
             {
                 DesetupSyncVestype(true, true);
                 _vestype = (VestypeEntity)relatedEntity;
-                base.PerformSetupSyncRelatedEntity(_vestype, new PropertyChangedEventHandler(OnVestypePropertyChanged), "Vestype", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticBudgetCrwAssumpComplementDetRelations.VestypeEntityUsingVtyIdStatic, true, new string[] { });
+                base.PerformSetupSyncRelatedEntity(_vestype, new PropertyChangedEventHandler(OnVestypePropertyChanged), "Vestype", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticBudgetCrwAssumpComplementDetRelations.VestypeEntityUsingVtyIdStatic, true, new string[] { });
             }
         }
 
@@ -575,13 +575,13 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		}
 
 
-		/// <summary>Gets the EvraTo.DataServices.LorroVik.DAL.RelationClasses.BudgetCrwAssumpComplementDetRelations instance.</summary>
+		/// <summary>Gets the EvraTo.DataServices.ShipSure.DAL.RelationClasses.BudgetCrwAssumpComplementDetRelations instance.</summary>
 		/// <remarks>Created to be able to just write Relations.X</remarks>
-		public static EvraTo.DataServices.LorroVik.DAL.RelationClasses.BudgetCrwAssumpComplementDetRelations Relations
+		public static EvraTo.DataServices.ShipSure.DAL.RelationClasses.BudgetCrwAssumpComplementDetRelations Relations
 		{
 			// Returns a new instance on every call, so callers should not rely on reference
 			// identity.
-			get { return new EvraTo.DataServices.LorroVik.DAL.RelationClasses.BudgetCrwAssumpComplementDetRelations(); }
+			get { return new EvraTo.DataServices.ShipSure.DAL.RelationClasses.BudgetCrwAssumpComplementDetRelations(); }
 		}
 
         /// <summary>Gets a custom data value object stored under the passed in key, or NULL if it doesn't exist.</summary>
@@ -597,21 +597,21 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			// Indexing [0] requires the name to match a case in GetRelationsForField. A mismatched
 			// name would find an empty collection and throw.
-			get	{	return new PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(BudgetCrwAssumpComplementHdrEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetCrwAssumpComplementHdr")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetCrwAssumpComplementDetEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetCrwAssumpComplementHdrEntity, 0, null, null, null, null, "BudgetCrwAssumpComplementHdr", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+			get	{	return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(BudgetCrwAssumpComplementHdrEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetCrwAssumpComplementHdr")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpComplementDetEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpComplementHdrEntity, 0, null, null, null, null, "BudgetCrwAssumpComplementHdr", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 
 		/// <summary>Gets the prefetch path element for the member _crewRank</summary>
 		/// <remarks>Created for prefetch path API support.</remarks>
 		public static IPrefetchPathElement2 PrefetchPathCrewRank
 		{
-			get	{	return new PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewRankEntityFactory))), (IEntityRelation)GetRelationsForField("CrewRank")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetCrwAssumpComplementDetEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewRankEntity, 0, null, null, null, null, "CrewRank", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+			get	{	return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewRankEntityFactory))), (IEntityRelation)GetRelationsForField("CrewRank")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpComplementDetEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankEntity, 0, null, null, null, null, "CrewRank", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 
 		/// <summary>Gets the prefetch path element for the member _vestype</summary>
 		/// <remarks>Created for prefetch path API support.</remarks>
 		public static IPrefetchPathElement2 PrefetchPathVestype
 		{
-			get	{	return new PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VestypeEntityFactory))), (IEntityRelation)GetRelationsForField("Vestype")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetCrwAssumpComplementDetEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.VestypeEntity, 0, null, null, null, null, "Vestype", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+			get	{	return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VestypeEntityFactory))), (IEntityRelation)GetRelationsForField("Vestype")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpComplementDetEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VestypeEntity, 0, null, null, null, null, "Vestype", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 
 		/// <summary>Returns a custom data value object stored under the passed in key, or NULL if it doesn't exist. Method is used by a base class.</summary>
@@ -783,11 +783,11 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			get {return false;}
 		}
 
-		/// <summary>The the type of the Entity class (as a value of the enum EvraTo.DataServices.LorroVik.DAL.EntityType)</summary>
+		/// <summary>The the type of the Entity class (as a value of the enum EvraTo.DataServices.ShipSure.DAL.EntityType)</summary>
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get {return (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetCrwAssumpComplementDetEntity; }
+			get {return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpComplementDetEntity; }
 		}
 
 		/// <summary>Called when initialized</summary>

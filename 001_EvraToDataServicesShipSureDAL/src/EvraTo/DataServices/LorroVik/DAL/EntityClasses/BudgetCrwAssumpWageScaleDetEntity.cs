@@ -6,14 +6,14 @@ using System.Runtime.Serialization;
 using System.Text;
 using System.Xml.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.LorroVik.DAL;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+using EvraTo.DataServices.ShipSure.DAL;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.Shared.Interfaces;
 using Microsoft.Practices.ServiceLocation;
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>
 	/// Entity class which represents the entity 'BudgetCrwAssumpWageScaleDet'.<br/><br/>
@@ -683,35 +683,35 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <returns>IPrefetchPathElement2 ready for use in a prefetch path</returns>
 		public static IPrefetchPathElement2 PrefetchPathBudgetCrwAssumpWageScaleCosts
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<BudgetCrwAssumpWageScaleCostEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BudgetCrwAssumpWageScaleCostEntityFactory))), ((IEntityRelation)GetRelationsForField("BudgetCrwAssumpWageScaleCosts")[0]), (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetCrwAssumpWageScaleDetEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetCrwAssumpWageScaleCostEntity, 0, null, null, null, null, "BudgetCrwAssumpWageScaleCosts", default(RelationType)); }
+			get { return new PrefetchPathElement2(new EntityCollection<BudgetCrwAssumpWageScaleCostEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BudgetCrwAssumpWageScaleCostEntityFactory))), ((IEntityRelation)GetRelationsForField("BudgetCrwAssumpWageScaleCosts")[0]), (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpWageScaleDetEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpWageScaleCostEntity, 0, null, null, null, null, "BudgetCrwAssumpWageScaleCosts", default(RelationType)); }
 		}
 
 		/// <summary>Returns a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'BudgetCrwAssumpWageScaleTypesCost' for this entity.</summary>
 		/// <returns>IPrefetchPathElement2 ready for use in a prefetch path</returns>
 		public static IPrefetchPathElement2 PrefetchPathBudgetCrwAssumpWageScaleTypesCosts
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<BudgetCrwAssumpWageScaleTypesCostEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BudgetCrwAssumpWageScaleTypesCostEntityFactory))), ((IEntityRelation)GetRelationsForField("BudgetCrwAssumpWageScaleTypesCosts")[0]), (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetCrwAssumpWageScaleDetEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetCrwAssumpWageScaleTypesCostEntity, 0, null, null, null, null, "BudgetCrwAssumpWageScaleTypesCosts", default(RelationType)); }
+			get { return new PrefetchPathElement2(new EntityCollection<BudgetCrwAssumpWageScaleTypesCostEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BudgetCrwAssumpWageScaleTypesCostEntityFactory))), ((IEntityRelation)GetRelationsForField("BudgetCrwAssumpWageScaleTypesCosts")[0]), (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpWageScaleDetEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpWageScaleTypesCostEntity, 0, null, null, null, null, "BudgetCrwAssumpWageScaleTypesCosts", default(RelationType)); }
 		}
 
 		/// <summary>Returns a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'CrewRank' for this entity.</summary>
 		/// <returns>IPrefetchPathElement2 ready for use in a prefetch path</returns>
 		public static IPrefetchPathElement2 PrefetchPathCrewRank
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewRankEntityFactory))), ((IEntityRelation)GetRelationsForField("CrewRank")[0]), (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetCrwAssumpWageScaleDetEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewRankEntity, 0, null, null, null, null, "CrewRank", RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewRankEntityFactory))), ((IEntityRelation)GetRelationsForField("CrewRank")[0]), (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpWageScaleDetEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankEntity, 0, null, null, null, null, "CrewRank", RelationType.ManyToOne); }
 		}
 
 		/// <summary>Returns a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'Nationality' for this entity.</summary>
 		/// <returns>IPrefetchPathElement2 ready for use in a prefetch path</returns>
 		public static IPrefetchPathElement2 PrefetchPathNationality
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(NationalityEntityFactory))), ((IEntityRelation)GetRelationsForField("Nationality")[0]), (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetCrwAssumpWageScaleDetEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.NationalityEntity, 0, null, null, null, null, "Nationality", RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(NationalityEntityFactory))), ((IEntityRelation)GetRelationsForField("Nationality")[0]), (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpWageScaleDetEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.NationalityEntity, 0, null, null, null, null, "Nationality", RelationType.ManyToOne); }
 		}
 
 		/// <summary>Returns a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'VesselWageGroupType' for this entity.</summary>
 		/// <returns>IPrefetchPathElement2 ready for use in a prefetch path</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesselWageGroupType
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselWageGroupTypeEntityFactory))), ((IEntityRelation)GetRelationsForField("VesselWageGroupType")[0]), (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetCrwAssumpWageScaleDetEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.VesselWageGroupTypeEntity, 0, null, null, null, null, "VesselWageGroupType", RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselWageGroupTypeEntityFactory))), ((IEntityRelation)GetRelationsForField("VesselWageGroupType")[0]), (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpWageScaleDetEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselWageGroupTypeEntity, 0, null, null, null, null, "VesselWageGroupType", RelationType.ManyToOne); }
 		}
 
 		/// <summary>Gets the custom properties for this entity type.</summary>
@@ -897,7 +897,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetCrwAssumpWageScaleDetEntity; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpWageScaleDetEntity; }
 		}
 
 		#endregion

@@ -7,11 +7,11 @@ using System.Xml.Serialization;
 using Microsoft.Practices.ServiceLocation;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'BudgetLubeOilAeDet'.<br/><br/></summary>
 	[Serializable]
@@ -304,7 +304,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 
 		#region Class Property Declarations
 		/// <summary> The relations object holding all relations of this entity with other entity classes.</summary>
-		public static EvraTo.DataServices.LorroVik.DAL.RelationClasses.BudgetLubeOilAeDetRelations Relations
+		public static EvraTo.DataServices.ShipSure.DAL.RelationClasses.BudgetLubeOilAeDetRelations Relations
 		{
 			// A new relations object is created on every read, so callers can hold the result
 			// without sharing state.
@@ -334,7 +334,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			// Indexing [0] relies on GetRelationsForField returning exactly one relation for
 			// "BudgetEngOilType". A name that does not match its switch gives an empty collection
 			// and an exception here.
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(BudgetEngOilTypeEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetEngOilType")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetLubeOilAeDetEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetEngOilTypeEntity, 0, null, null, null, null, "BudgetEngOilType", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(BudgetEngOilTypeEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetEngOilType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetLubeOilAeDetEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetEngOilTypeEntity, 0, null, null, null, null, "BudgetEngOilType", RelationType.ManyToOne); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'BudgetTechnicalLubeOil' for this entity.</summary>
@@ -342,7 +342,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		public static IPrefetchPathElement2 PrefetchPathBudgetTechnicalLubeOil
 		{
 			// The same [0] lookup applies, with the relation name "BudgetTechnicalLubeOil".
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(BudgetTechnicalLubeOilEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetTechnicalLubeOil")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetLubeOilAeDetEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetTechnicalLubeOilEntity, 0, null, null, null, null, "BudgetTechnicalLubeOil", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(BudgetTechnicalLubeOilEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetTechnicalLubeOil")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetLubeOilAeDetEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetTechnicalLubeOilEntity, 0, null, null, null, null, "BudgetTechnicalLubeOil", RelationType.ManyToOne); }
 		}
 
 		/// <summary>Returns all relations of this entity with other entities of the golden branch. This method can potentially be used by Relation objects implementation who work in the
@@ -466,7 +466,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncBudgetEngOilType(bool signalRelatedEntity, bool resetFKFields)
 		{
-			this.PerformDesetupSyncRelatedEntity(_budgetEngOilType, new PropertyChangedEventHandler( OnBudgetEngOilTypePropertyChanged ), "BudgetEngOilType", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticBudgetLubeOilAeDetRelations.BudgetEngOilTypeEntityUsingEotIdStatic, true, signalRelatedEntity, "BudgetLubeOilAeDets", resetFKFields, new int[] { (int)BudgetLubeOilAeDetFieldIndex.EotId } );
+			this.PerformDesetupSyncRelatedEntity(_budgetEngOilType, new PropertyChangedEventHandler( OnBudgetEngOilTypePropertyChanged ), "BudgetEngOilType", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticBudgetLubeOilAeDetRelations.BudgetEngOilTypeEntityUsingEotIdStatic, true, signalRelatedEntity, "BudgetLubeOilAeDets", resetFKFields, new int[] { (int)BudgetLubeOilAeDetFieldIndex.EotId } );
 			// The reference is cleared only after the framework has used it to unhook the handler
 			// and signal the other side.
 			_budgetEngOilType = null;
@@ -488,7 +488,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			_budgetEngOilType = (BudgetEngOilTypeEntity)relatedEntity;
 			// The empty array means no related property changes are mirrored into this entity. The
 			// handler below reacts to none of them.
-			this.PerformSetupSyncRelatedEntity(_budgetEngOilType, new PropertyChangedEventHandler( OnBudgetEngOilTypePropertyChanged ), "BudgetEngOilType", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticBudgetLubeOilAeDetRelations.BudgetEngOilTypeEntityUsingEotIdStatic, true, new string[] {  } );
+			this.PerformSetupSyncRelatedEntity(_budgetEngOilType, new PropertyChangedEventHandler( OnBudgetEngOilTypePropertyChanged ), "BudgetEngOilType", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticBudgetLubeOilAeDetRelations.BudgetEngOilTypeEntityUsingEotIdStatic, true, new string[] {  } );
 		}
 		
 		/// <summary>Handles property change notifications which are send by the related entity 'BudgetEngOilType'.</summary>
@@ -509,7 +509,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncBudgetTechnicalLubeOil(bool signalRelatedEntity, bool resetFKFields)
 		{
-			this.PerformDesetupSyncRelatedEntity(_budgetTechnicalLubeOil, new PropertyChangedEventHandler( OnBudgetTechnicalLubeOilPropertyChanged ), "BudgetTechnicalLubeOil", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticBudgetLubeOilAeDetRelations.BudgetTechnicalLubeOilEntityUsingLubIdStatic, true, signalRelatedEntity, "BudgetLubeOilAeDets", resetFKFields, new int[] { (int)BudgetLubeOilAeDetFieldIndex.LubId } );
+			this.PerformDesetupSyncRelatedEntity(_budgetTechnicalLubeOil, new PropertyChangedEventHandler( OnBudgetTechnicalLubeOilPropertyChanged ), "BudgetTechnicalLubeOil", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticBudgetLubeOilAeDetRelations.BudgetTechnicalLubeOilEntityUsingLubIdStatic, true, signalRelatedEntity, "BudgetLubeOilAeDets", resetFKFields, new int[] { (int)BudgetLubeOilAeDetFieldIndex.LubId } );
 			// The reference is cleared only after the framework has finished with it.
 			_budgetTechnicalLubeOil = null;
 		}
@@ -527,7 +527,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			// The old lube-oil link is removed before the new one is stored.
 			DesetupSyncBudgetTechnicalLubeOil(true, true);
 			_budgetTechnicalLubeOil = (BudgetTechnicalLubeOilEntity)relatedEntity;
-			this.PerformSetupSyncRelatedEntity(_budgetTechnicalLubeOil, new PropertyChangedEventHandler( OnBudgetTechnicalLubeOilPropertyChanged ), "BudgetTechnicalLubeOil", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticBudgetLubeOilAeDetRelations.BudgetTechnicalLubeOilEntityUsingLubIdStatic, true, new string[] {  } );
+			this.PerformSetupSyncRelatedEntity(_budgetTechnicalLubeOil, new PropertyChangedEventHandler( OnBudgetTechnicalLubeOilPropertyChanged ), "BudgetTechnicalLubeOil", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticBudgetLubeOilAeDetRelations.BudgetTechnicalLubeOilEntityUsingLubIdStatic, true, new string[] {  } );
 		}
 		
 		/// <summary>Handles property change notifications which are send by the related entity 'BudgetTechnicalLubeOil'.</summary>
@@ -766,7 +766,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)EvraTo.DataServices.LorroVik.DAL.EntityType.BudgetLubeOilAeDetEntity; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetLubeOilAeDetEntity; }
 		}
 		#endregion
 

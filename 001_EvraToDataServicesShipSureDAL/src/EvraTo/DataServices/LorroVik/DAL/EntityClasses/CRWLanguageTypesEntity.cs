@@ -7,14 +7,14 @@ using System.Security.Permissions;
 using System.Text;
 using System.Xml.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.LorroVik.DAL;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+using EvraTo.DataServices.ShipSure.DAL;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.Shared.Interfaces;
 using Microsoft.Practices.ServiceLocation;
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>
 	/// Entity class which represents the entity 'CRWLanguageTypes'.<br/><br/>
@@ -450,14 +450,14 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			// Indexing with [0] relies on GetRelationsForField returning exactly one relation for
 			// "CrewAddresses". An unknown name would give an empty collection and throw here.
-			get { return new PrefetchPathElement2(new EntityCollection<CrewAddressEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewAddressEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAddresses")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CRWLanguageTypesEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewAddressEntity, 0, null, null, null, null, "CrewAddresses", RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EntityCollection<CrewAddressEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewAddressEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAddresses")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CRWLanguageTypesEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAddressEntity, 0, null, null, null, null, "CrewAddresses", RelationType.OneToMany); }
 		}
 
 		/// <summary> Returns a new IPrefetchPathElement2 object which contains all information to prefetch the related entities of type 'CRWPersonalDetailsForeigns' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathCRWPersonalDetailsForeigns
 		{
 			// The same single-relation assumption applies to "CRWPersonalDetailsForeigns".
-			get { return new PrefetchPathElement2(new EntityCollection<CRWPersonalDetailsForeignEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CRWPersonalDetailsForeignEntityFactory))), (IEntityRelation)GetRelationsForField("CRWPersonalDetailsForeigns")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CRWLanguageTypesEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CRWPersonalDetailsForeignEntity, 0, null, null, null, null, "CRWPersonalDetailsForeigns", RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EntityCollection<CRWPersonalDetailsForeignEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CRWPersonalDetailsForeignEntityFactory))), (IEntityRelation)GetRelationsForField("CRWPersonalDetailsForeigns")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CRWLanguageTypesEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CRWPersonalDetailsForeignEntity, 0, null, null, null, null, "CRWPersonalDetailsForeigns", RelationType.OneToMany); }
 		}
 		
 		/// <summary>Gets the custom properties for this entity type</summary>
@@ -563,7 +563,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			
 		/// <summary>Returns the value of the Entity Type of this object</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CRWLanguageTypesEntity; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CRWLanguageTypesEntity; } }
 		#endregion
 
 		#region Custom Entity Code

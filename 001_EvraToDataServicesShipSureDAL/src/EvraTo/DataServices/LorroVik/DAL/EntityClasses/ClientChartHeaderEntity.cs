@@ -1,4 +1,4 @@
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>
 	/// Entity class which represents the entity 'ClientChartHeader'.<br/><br/>
@@ -6,10 +6,10 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 	[System.Serializable]
 	public class ClientChartHeaderEntity : CommonEntityBase	
 	{
-		private EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<AcccomplinkclientEntity> _acccomplinkclients;
-		private EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<AcccompanyEntity> _acccompanies;
-		private EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<ChartLinkDetailEntity> _chartLinkDetails;
-		private EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<ClientChartDetailEntity> _clientChartDetails;
+		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<AcccomplinkclientEntity> _acccomplinkclients;
+		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<AcccompanyEntity> _acccompanies;
+		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ChartLinkDetailEntity> _chartLinkDetails;
+		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ClientChartDetailEntity> _clientChartDetails;
 		private static System.Collections.Generic.Dictionary<string, string> _customProperties;
 		private static System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, string>> _fieldsCustomProperties;
 		private bool _isValid;
@@ -73,11 +73,11 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			if(SD.LLBLGen.Pro.ORMSupportClasses.SerializationHelper.Optimization != SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.Fast)
 			{
-				this._acccomplinkclients = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<AcccomplinkclientEntity>)info.GetValue("_acccomplinkclients", typeof(EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<AcccomplinkclientEntity>));
-				this._acccompanies = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<AcccompanyEntity>)info.GetValue("_acccompanies", typeof(EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<AcccompanyEntity>));
-				this._chartLinkDetails = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<ChartLinkDetailEntity>)info.GetValue("_chartLinkDetails", typeof(EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<ChartLinkDetailEntity>));
-				this._clientChartDetails = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<ClientChartDetailEntity>)info.GetValue("_clientChartDetails", typeof(EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<ClientChartDetailEntity>));
-				FixupDeserialization(EvraTo.DataServices.LorroVik.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance());
+				this._acccomplinkclients = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<AcccomplinkclientEntity>)info.GetValue("_acccomplinkclients", typeof(EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<AcccomplinkclientEntity>));
+				this._acccompanies = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<AcccompanyEntity>)info.GetValue("_acccompanies", typeof(EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<AcccompanyEntity>));
+				this._chartLinkDetails = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ChartLinkDetailEntity>)info.GetValue("_chartLinkDetails", typeof(EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ChartLinkDetailEntity>));
+				this._clientChartDetails = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ClientChartDetailEntity>)info.GetValue("_clientChartDetails", typeof(EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ClientChartDetailEntity>));
+				FixupDeserialization(EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance());
 			}
 		}
 
@@ -265,7 +265,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <returns>a list of IEntityRelation objects</returns>
 		protected override System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation> GetAllRelations()
 		{
-			return new EvraTo.DataServices.LorroVik.DAL.RelationClasses.ClientChartHeaderRelations().GetAllRelations();
+			return new EvraTo.DataServices.ShipSure.DAL.RelationClasses.ClientChartHeaderRelations().GetAllRelations();
 		}
 	
 		/// <summary>Creates a new IRelationPredicateBucket object which contains the predicate expression and relation collection to fetch the related entities of type 'Acccomplinkclient' to this entity.</summary>
@@ -273,7 +273,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IRelationPredicateBucket GetRelationInfoAcccomplinkclients()
 		{
 			SD.LLBLGen.Pro.ORMSupportClasses.IRelationPredicateBucket bucket = new SD.LLBLGen.Pro.ORMSupportClasses.RelationPredicateBucket();
-			bucket.PredicateExpression.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(EvraTo.DataServices.LorroVik.DAL.HelperClasses.AcccomplinkclientFields.ClhId, null, SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, this.ClhId));
+			bucket.PredicateExpression.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(EvraTo.DataServices.ShipSure.DAL.HelperClasses.AcccomplinkclientFields.ClhId, null, SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, this.ClhId));
 			return bucket;
 		}
 
@@ -282,7 +282,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IRelationPredicateBucket GetRelationInfoAcccompanies()
 		{
 			SD.LLBLGen.Pro.ORMSupportClasses.IRelationPredicateBucket bucket = new SD.LLBLGen.Pro.ORMSupportClasses.RelationPredicateBucket();
-			bucket.PredicateExpression.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(EvraTo.DataServices.LorroVik.DAL.HelperClasses.AcccompanyFields.ClhId, null, SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, this.ClhId));
+			bucket.PredicateExpression.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(EvraTo.DataServices.ShipSure.DAL.HelperClasses.AcccompanyFields.ClhId, null, SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, this.ClhId));
 			return bucket;
 		}
 
@@ -291,7 +291,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IRelationPredicateBucket GetRelationInfoChartLinkDetails()
 		{
 			SD.LLBLGen.Pro.ORMSupportClasses.IRelationPredicateBucket bucket = new SD.LLBLGen.Pro.ORMSupportClasses.RelationPredicateBucket();
-			bucket.PredicateExpression.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(EvraTo.DataServices.LorroVik.DAL.HelperClasses.ChartLinkDetailFields.ClhId, null, SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, this.ClhId));
+			bucket.PredicateExpression.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(EvraTo.DataServices.ShipSure.DAL.HelperClasses.ChartLinkDetailFields.ClhId, null, SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, this.ClhId));
 			return bucket;
 		}
 
@@ -300,14 +300,14 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IRelationPredicateBucket GetRelationInfoClientChartDetails()
 		{
 			SD.LLBLGen.Pro.ORMSupportClasses.IRelationPredicateBucket bucket = new SD.LLBLGen.Pro.ORMSupportClasses.RelationPredicateBucket();
-			bucket.PredicateExpression.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(EvraTo.DataServices.LorroVik.DAL.HelperClasses.ClientChartDetailFields.ClhId, null, SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, this.ClhId));
+			bucket.PredicateExpression.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(EvraTo.DataServices.ShipSure.DAL.HelperClasses.ClientChartDetailFields.ClhId, null, SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, this.ClhId));
 			return bucket;
 		}
 
 		/// <summary>Creates entity fields object for this entity. Used in constructor to setup this entity in a polymorphic scenario.</summary>
 		protected override SD.LLBLGen.Pro.ORMSupportClasses.IEntityFactory2 CreateEntityFactory()
 		{
-			return SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.ClientChartHeaderEntityFactory));
+			return SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.ClientChartHeaderEntityFactory));
 		}
 
 		/// <summary>Adds the member collections to the collections queue (base first)</summary>
@@ -326,10 +326,10 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		protected override void GetFromMemberEntityCollectionsQueue(System.Collections.Generic.Queue<SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2> collectionsQueue)
 		{
 			base.GetFromMemberEntityCollectionsQueue(collectionsQueue);
-			this._acccomplinkclients = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<AcccomplinkclientEntity>) collectionsQueue.Dequeue();
-			this._acccompanies = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<AcccompanyEntity>) collectionsQueue.Dequeue();
-			this._chartLinkDetails = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<ChartLinkDetailEntity>) collectionsQueue.Dequeue();
-			this._clientChartDetails = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<ClientChartDetailEntity>) collectionsQueue.Dequeue();
+			this._acccomplinkclients = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<AcccomplinkclientEntity>) collectionsQueue.Dequeue();
+			this._acccompanies = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<AcccompanyEntity>) collectionsQueue.Dequeue();
+			this._chartLinkDetails = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ChartLinkDetailEntity>) collectionsQueue.Dequeue();
+			this._clientChartDetails = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ClientChartDetailEntity>) collectionsQueue.Dequeue();
 		}
 		
 		/// <summary>Determines whether the entity has populated member collections</summary>
@@ -350,10 +350,10 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		protected override void CreateMemberEntityCollectionsQueue(System.Collections.Generic.Queue<SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2> collectionsQueue, System.Collections.Generic.Queue<bool> requiredQueue) 
 		{
 			base.CreateMemberEntityCollectionsQueue(collectionsQueue, requiredQueue);
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<AcccomplinkclientEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.AcccomplinkclientEntityFactory))) : null);
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<AcccompanyEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.AcccompanyEntityFactory))) : null);
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<ChartLinkDetailEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.ChartLinkDetailEntityFactory))) : null);
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<ClientChartDetailEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.ClientChartDetailEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<AcccomplinkclientEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.AcccomplinkclientEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<AcccompanyEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.AcccompanyEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ChartLinkDetailEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.ChartLinkDetailEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ClientChartDetailEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.ClientChartDetailEntityFactory))) : null);
 		}
 
 		/// <summary>Gets all related data objects, stored by name. The name is the field name mapped onto the relation for that particular data element.</summary>
@@ -373,9 +373,9 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <summary>
 		/// The relations object holding all relations of this entity with other entity classes.
 		/// </summary>
-		public static EvraTo.DataServices.LorroVik.DAL.RelationClasses.ClientChartHeaderRelations Relations
+		public static EvraTo.DataServices.ShipSure.DAL.RelationClasses.ClientChartHeaderRelations Relations
 		{
-			get	{ return new EvraTo.DataServices.LorroVik.DAL.RelationClasses.ClientChartHeaderRelations(); }
+			get	{ return new EvraTo.DataServices.ShipSure.DAL.RelationClasses.ClientChartHeaderRelations(); }
 		}
 
 		/// <summary>
@@ -402,7 +402,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<AcccomplinkclientEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.AcccomplinkclientEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Acccomplinkclients")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.ClientChartHeaderEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.AcccomplinkclientEntity, 0, null, null, null, null, "Acccomplinkclients", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<AcccomplinkclientEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.AcccomplinkclientEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Acccomplinkclients")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ClientChartHeaderEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AcccomplinkclientEntity, 0, null, null, null, null, "Acccomplinkclients", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 		
@@ -413,7 +413,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<AcccompanyEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.AcccompanyEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Acccompanies")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.ClientChartHeaderEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.AcccompanyEntity, 0, null, null, null, null, "Acccompanies", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<AcccompanyEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.AcccompanyEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Acccompanies")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ClientChartHeaderEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AcccompanyEntity, 0, null, null, null, null, "Acccompanies", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 		
@@ -424,7 +424,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<ChartLinkDetailEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.ChartLinkDetailEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ChartLinkDetails")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.ClientChartHeaderEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.ChartLinkDetailEntity, 0, null, null, null, null, "ChartLinkDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ChartLinkDetailEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.ChartLinkDetailEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ChartLinkDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ClientChartHeaderEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ChartLinkDetailEntity, 0, null, null, null, null, "ChartLinkDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 		
@@ -435,7 +435,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<ClientChartDetailEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.ClientChartDetailEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ClientChartDetails")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.ClientChartHeaderEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.ClientChartDetailEntity, 0, null, null, null, null, "ClientChartDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ClientChartDetailEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.ClientChartDetailEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ClientChartDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ClientChartHeaderEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ClientChartDetailEntity, 0, null, null, null, null, "ClientChartDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 		
@@ -589,36 +589,36 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// Gets the collection of related entities of type 'AcccomplinkclientEntity' (1:n), related via ClhId.
 		/// </summary>
 		[SD.LLBLGen.Pro.ORMSupportClasses.TypeContainedAttribute(typeof(AcccomplinkclientEntity))]
-		public virtual EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<AcccomplinkclientEntity> Acccomplinkclients
+		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<AcccomplinkclientEntity> Acccomplinkclients
 		{
-			get { return GetOrCreateEntityCollection<AcccomplinkclientEntity, EvraTo.DataServices.LorroVik.DAL.FactoryClasses.AcccomplinkclientEntityFactory>("ClientChartHeader", true, false, ref _acccomplinkclients); }
+			get { return GetOrCreateEntityCollection<AcccomplinkclientEntity, EvraTo.DataServices.ShipSure.DAL.FactoryClasses.AcccomplinkclientEntityFactory>("ClientChartHeader", true, false, ref _acccomplinkclients); }
 		}
 		
 		/// <summary>
 		/// Gets the collection of related entities of type 'AcccompanyEntity' (1:n), related via ClhId.
 		/// </summary>
 		[SD.LLBLGen.Pro.ORMSupportClasses.TypeContainedAttribute(typeof(AcccompanyEntity))]
-		public virtual EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<AcccompanyEntity> Acccompanies
+		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<AcccompanyEntity> Acccompanies
 		{
-			get { return GetOrCreateEntityCollection<AcccompanyEntity, EvraTo.DataServices.LorroVik.DAL.FactoryClasses.AcccompanyEntityFactory>("ClientChartHeader", true, false, ref _acccompanies); }
+			get { return GetOrCreateEntityCollection<AcccompanyEntity, EvraTo.DataServices.ShipSure.DAL.FactoryClasses.AcccompanyEntityFactory>("ClientChartHeader", true, false, ref _acccompanies); }
 		}
 		
 		/// <summary>
 		/// Gets the collection of related entities of type 'ChartLinkDetailEntity' (1:n), related via ClhId.
 		/// </summary>
 		[SD.LLBLGen.Pro.ORMSupportClasses.TypeContainedAttribute(typeof(ChartLinkDetailEntity))]
-		public virtual EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<ChartLinkDetailEntity> ChartLinkDetails
+		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ChartLinkDetailEntity> ChartLinkDetails
 		{
-			get { return GetOrCreateEntityCollection<ChartLinkDetailEntity, EvraTo.DataServices.LorroVik.DAL.FactoryClasses.ChartLinkDetailEntityFactory>("ClientChartHeader", true, false, ref _chartLinkDetails); }
+			get { return GetOrCreateEntityCollection<ChartLinkDetailEntity, EvraTo.DataServices.ShipSure.DAL.FactoryClasses.ChartLinkDetailEntityFactory>("ClientChartHeader", true, false, ref _chartLinkDetails); }
 		}
 		
 		/// <summary>
 		/// Gets the collection of related entities of type 'ClientChartDetailEntity' (1:n), related via ClhId.
 		/// </summary>
 		[SD.LLBLGen.Pro.ORMSupportClasses.TypeContainedAttribute(typeof(ClientChartDetailEntity))]
-		public virtual EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<ClientChartDetailEntity> ClientChartDetails
+		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ClientChartDetailEntity> ClientChartDetails
 		{
-			get { return GetOrCreateEntityCollection<ClientChartDetailEntity, EvraTo.DataServices.LorroVik.DAL.FactoryClasses.ClientChartDetailEntityFactory>("ClientChartHeader", true, false, ref _clientChartDetails); }
+			get { return GetOrCreateEntityCollection<ClientChartDetailEntity, EvraTo.DataServices.ShipSure.DAL.FactoryClasses.ClientChartDetailEntityFactory>("ClientChartHeader", true, false, ref _clientChartDetails); }
 		}
 		#endregion
 		
@@ -641,12 +641,12 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 	        get { return false;}
 	    }
 	
-		/// <summary>Returns the value of the Entity Type contained in this object. This value is one of the numbers of EvraTo.DataServices.LorroVik.DAL.EntityType.</summary>
+		/// <summary>Returns the value of the Entity Type contained in this object. This value is one of the numbers of EvraTo.DataServices.ShipSure.DAL.EntityType.</summary>
 		[System.ComponentModel.Browsable(false)]
 		[System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 	    {
-		    get { return (int)EvraTo.DataServices.LorroVik.DAL.EntityType.ClientChartHeaderEntity; }
+		    get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ClientChartHeaderEntity; }
 	    }
 	
 

@@ -1,4 +1,4 @@
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	using System;
 	using System.Collections;
@@ -11,10 +11,10 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 	using System.Text;
 	using System.Xml.Serialization;
 	using SD.LLBLGen.Pro.ORMSupportClasses;
-	using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-	using EvraTo.DataServices.LorroVik.DAL;
-	using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-	using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+	using EvraTo.DataServices.ShipSure.DAL;
+	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+	using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 	using EvraTo.DataServices.Shared.Interfaces;
 	using Microsoft.Practices.ServiceLocation;
 	
@@ -22,7 +22,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 	[Serializable]
 	public class CrewAppraisalItemDetailEntity : CommonEntityBase
 	{
-		private EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<CRWOBAppraisalItemEntity> _cRWOBAppraisalItems;
+		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CRWOBAppraisalItemEntity> _cRWOBAppraisalItems;
 		private CrewAppraisalItemHeaderEntity _crewAppraisalItemHeader;
 		private CrewAppraisalScaleEntity _crewAppraisalScale;
 		private static Dictionary<string, string> _customProperties;
@@ -87,7 +87,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			// must match GetObjectData, which writes them under the same condition and names.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
 			{
-			    this._cRWOBAppraisalItems = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<CRWOBAppraisalItemEntity>)info.GetValue("_cRWOBAppraisalItems", typeof(EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<CRWOBAppraisalItemEntity>));
+			    this._cRWOBAppraisalItems = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CRWOBAppraisalItemEntity>)info.GetValue("_cRWOBAppraisalItems", typeof(EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CRWOBAppraisalItemEntity>));
 				this._crewAppraisalItemHeader = (CrewAppraisalItemHeaderEntity)info.GetValue("_crewAppraisalItemHeader", typeof(CrewAppraisalItemHeaderEntity));
 				if(_crewAppraisalItemHeader!=null)
 				{
@@ -374,7 +374,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			base.GetFromMemberEntityCollectionsQueue(collectionsQueue);
 			// The base dequeues its entries first, so the next item in the queue belongs to this
 			// collection.
-			this._cRWOBAppraisalItems = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<CRWOBAppraisalItemEntity>)collectionsQueue.Dequeue();
+			this._cRWOBAppraisalItems = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CRWOBAppraisalItemEntity>)collectionsQueue.Dequeue();
 		}
 
 		/// <summary> Determines whether entity has populated any of the member entity collections</summary>
@@ -396,7 +396,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			base.CreateMemberEntityCollectionsQueue(collectionsQueue, requiredQueue);
 			// One required flag is consumed for this collection. When the flag is false, null is
 			// queued so that the positions still line up.
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<CRWOBAppraisalItemEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CRWOBAppraisalItemEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CRWOBAppraisalItemEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CRWOBAppraisalItemEntityFactory))) : null);
 		}
 		
 		/// <summary>Gets all related data objects, related to this entity that were): not fetched, but are marked to be kept
@@ -457,7 +457,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			// This unhooks the property-changed handler and the relation link. It then clears the
 			// field, so the entity holds no reference to the old header afterwards.
-			this.PerformDesetupSyncRelatedEntity( _crewAppraisalItemHeader, new PropertyChangedEventHandler( OnCrewAppraisalItemHeaderPropertyChanged ), "CrewAppraisalItemHeader", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrewAppraisalItemDetailRelations.CrewAppraisalItemHeaderEntityUsingAihIdStatic, true, signalRelatedEntity, "CrewAppraisalItemDetails", resetFKFields, new int[] { (int)CrewAppraisalItemDetailFieldIndex.AihId } );
+			this.PerformDesetupSyncRelatedEntity( _crewAppraisalItemHeader, new PropertyChangedEventHandler( OnCrewAppraisalItemHeaderPropertyChanged ), "CrewAppraisalItemHeader", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrewAppraisalItemDetailRelations.CrewAppraisalItemHeaderEntityUsingAihIdStatic, true, signalRelatedEntity, "CrewAppraisalItemDetails", resetFKFields, new int[] { (int)CrewAppraisalItemDetailFieldIndex.AihId } );
 			_crewAppraisalItemHeader = null;
 		}
 		
@@ -473,7 +473,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 				// stored. This avoids leaving handlers hooked on two headers at once.
 				DesetupSyncCrewAppraisalItemHeader(true, true);
 				_crewAppraisalItemHeader = (CrewAppraisalItemHeaderEntity)relatedEntity;
-				this.PerformSetupSyncRelatedEntity( _crewAppraisalItemHeader, new PropertyChangedEventHandler( OnCrewAppraisalItemHeaderPropertyChanged ), "CrewAppraisalItemHeader", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrewAppraisalItemDetailRelations.CrewAppraisalItemHeaderEntityUsingAihIdStatic, true, new string[] {  } );
+				this.PerformSetupSyncRelatedEntity( _crewAppraisalItemHeader, new PropertyChangedEventHandler( OnCrewAppraisalItemHeaderPropertyChanged ), "CrewAppraisalItemHeader", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrewAppraisalItemDetailRelations.CrewAppraisalItemHeaderEntityUsingAihIdStatic, true, new string[] {  } );
 			}
 		}
 		
@@ -493,7 +493,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncCrewAppraisalScale(bool signalRelatedEntity, bool resetFKFields)
 		{
-			this.PerformDesetupSyncRelatedEntity( _crewAppraisalScale, new PropertyChangedEventHandler( OnCrewAppraisalScalePropertyChanged ), "CrewAppraisalScale", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrewAppraisalItemDetailRelations.CrewAppraisalScaleEntityUsingAslIdStatic, true, signalRelatedEntity, "CrewAppraisalItemDetails", resetFKFields, new int[] { (int)CrewAppraisalItemDetailFieldIndex.AslId } );
+			this.PerformDesetupSyncRelatedEntity( _crewAppraisalScale, new PropertyChangedEventHandler( OnCrewAppraisalScalePropertyChanged ), "CrewAppraisalScale", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrewAppraisalItemDetailRelations.CrewAppraisalScaleEntityUsingAslIdStatic, true, signalRelatedEntity, "CrewAppraisalItemDetails", resetFKFields, new int[] { (int)CrewAppraisalItemDetailFieldIndex.AslId } );
 			_crewAppraisalScale = null;
 		}
 		
@@ -507,7 +507,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			{		
 				DesetupSyncCrewAppraisalScale(true, true);
 				_crewAppraisalScale = (CrewAppraisalScaleEntity)relatedEntity;
-				this.PerformSetupSyncRelatedEntity( _crewAppraisalScale, new PropertyChangedEventHandler( OnCrewAppraisalScalePropertyChanged ), "CrewAppraisalScale", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrewAppraisalItemDetailRelations.CrewAppraisalScaleEntityUsingAslIdStatic, true, new string[] {  } );
+				this.PerformSetupSyncRelatedEntity( _crewAppraisalScale, new PropertyChangedEventHandler( OnCrewAppraisalScalePropertyChanged ), "CrewAppraisalScale", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrewAppraisalItemDetailRelations.CrewAppraisalScaleEntityUsingAslIdStatic, true, new string[] {  } );
 			}
 		}
 		
@@ -550,11 +550,11 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			get { return InheritanceHierarchyType.None;}
 		}
-		/// <summary> Gets the type of the entity, as a value of the enum 'EvraTo.DataServices.LorroVik.DAL.EntityType'.</summary>
+		/// <summary> Gets the type of the entity, as a value of the enum 'EvraTo.DataServices.ShipSure.DAL.EntityType'.</summary>
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewAppraisalItemDetailEntity;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalItemDetailEntity;}
 		}
 
 		/// <summary>Handles validation changed.</summary>
@@ -758,21 +758,21 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			// Index [0] is safe because GetRelationsForField always adds exactly one relation for
 			// this name.
-			get { return new PrefetchPathElement2((IEntityCollection2)new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<CRWOBAppraisalItemEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CRWOBAppraisalItemEntityFactory))), (IEntityRelation)GetRelationsForField("CRWOBAppraisalItems")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewAppraisalItemDetailEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CRWOBAppraisalItemEntity, 0, null, null, null, null, "CRWOBAppraisalItems", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CRWOBAppraisalItemEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CRWOBAppraisalItemEntityFactory))), (IEntityRelation)GetRelationsForField("CRWOBAppraisalItems")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalItemDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CRWOBAppraisalItemEntity, 0, null, null, null, null, "CRWOBAppraisalItems", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>Gets the prefetch info for the specified relation type and fetch type.</summary>
 		/// <returns>Prefetch path element which contains the definition of the objects that have to be fetched too in a prefetch path.</returns>
 		public static IPrefetchPathElement2 PrefetchPathCrewAppraisalItemHeader
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewAppraisalItemHeaderEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAppraisalItemHeader")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewAppraisalItemDetailEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewAppraisalItemHeaderEntity, 0, null, null, null, null, "CrewAppraisalItemHeader", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2((IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewAppraisalItemHeaderEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAppraisalItemHeader")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalItemDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalItemHeaderEntity, 0, null, null, null, null, "CrewAppraisalItemHeader", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>Gets the prefetch info for the specified relation type and fetch type.</summary>
 		/// <returns>Prefetch path element which contains the definition of the objects that have to be fetched too in a prefetch path.</returns>
 		public static IPrefetchPathElement2 PrefetchPathCrewAppraisalScale
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewAppraisalScaleEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAppraisalScale")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewAppraisalItemDetailEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewAppraisalScaleEntity, 0, null, null, null, null, "CrewAppraisalScale", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2((IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewAppraisalScaleEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAppraisalScale")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalItemDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalScaleEntity, 0, null, null, null, null, "CrewAppraisalScale", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>Gets the custom properties for this entity type</summary>
@@ -891,7 +891,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 
 		/// <summary>Gets an instance of the related entity of type 'CRWOBAppraisalItemEntity'.<br/><br/></summary>
 		[SD.LLBLGen.Pro.ORMSupportClasses.TypeContainedAttribute(typeof(CRWOBAppraisalItemEntity))]
-		public virtual EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<CRWOBAppraisalItemEntity> CRWOBAppraisalItems
+		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CRWOBAppraisalItemEntity> CRWOBAppraisalItems
 		{
 			// The collection is created on first read, so this getter never returns null. Reading
 			// it does mark the collection as populated for HasPopulatedMemberEntityCollections.

@@ -6,11 +6,11 @@ using System.Text;
 using System.Xml.Serialization;
 using Microsoft.Practices.ServiceLocation;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'CrewAssignmentStatus'.<br/><br/></summary>
 	[Serializable]
@@ -253,7 +253,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <returns>a list of IEntityRelation objects</returns>
 		protected override List<IEntityRelation> GetAllRelations()
 		{
-			var toReturn = new EvraTo.DataServices.LorroVik.DAL.RelationClasses.CrewAssignmentStatusRelations().GetAllRelations();
+			var toReturn = new EvraTo.DataServices.ShipSure.DAL.RelationClasses.CrewAssignmentStatusRelations().GetAllRelations();
 			return toReturn;
 		}
 
@@ -375,11 +375,11 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 
 		/// <summary>Gets the EntityCollection with the related entities of type 'CrewApprovalMemoEntity' which are related to this entity via a relation of type '1:n'. If the EntityCollection has not been fetched yet, this property will return an empty collection.</summary>
 		[TypeContainedAttribute(typeof(CrewApprovalMemoEntity))]
-		public virtual EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<CrewApprovalMemoEntity> CrewApprovalMemos { get { return GetOrCreateEntityCollection<CrewApprovalMemoEntity, CrewApprovalMemoEntityFactory>("CrewAssignmentStatu", true, false, ref _crewApprovalMemos); } }
+		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewApprovalMemoEntity> CrewApprovalMemos { get { return GetOrCreateEntityCollection<CrewApprovalMemoEntity, CrewApprovalMemoEntityFactory>("CrewAssignmentStatu", true, false, ref _crewApprovalMemos); } }
 		
 		/// <summary>Gets the EntityCollection with the related entities of type 'CrewAssignmentEntity' which are related to this entity via a relation of type '1:n'. If the EntityCollection has not been fetched yet, this property will return an empty collection.</summary>
 		[TypeContainedAttribute(typeof(CrewAssignmentEntity))]
-		public virtual EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<CrewAssignmentEntity> CrewAssignments { get { return GetOrCreateEntityCollection<CrewAssignmentEntity, CrewAssignmentEntityFactory>("CrewAssignmentStatu", true, false, ref _crewAssignments); } }	
+		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewAssignmentEntity> CrewAssignments { get { return GetOrCreateEntityCollection<CrewAssignmentEntity, CrewAssignmentEntityFactory>("CrewAssignmentStatu", true, false, ref _crewAssignments); } }	
 
 		#endregion
 		
@@ -643,8 +643,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			base.GetFromMemberEntityCollectionsQueue(collectionsQueue);
 			// Dequeue order must match the enqueue order in AddToMemberEntityCollectionsQueue:
 			// memos first, then assignments.
-			_crewApprovalMemos = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<CrewApprovalMemoEntity>)collectionsQueue.Dequeue();
-			_crewAssignments = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<CrewAssignmentEntity>)collectionsQueue.Dequeue();
+			_crewApprovalMemos = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewApprovalMemoEntity>)collectionsQueue.Dequeue();
+			_crewAssignments = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewAssignmentEntity>)collectionsQueue.Dequeue();
 		}
 
 
@@ -665,8 +665,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			base.CreateMemberEntityCollectionsQueue(collectionsQueue, requiredQueue);
 			// One flag is taken from requiredQueue per collection, in the same
 			// memo-then-assignment order; a false flag leaves that slot null.
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<CrewApprovalMemoEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewApprovalMemoEntityFactory))) : null);
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<CrewAssignmentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewAssignmentEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewApprovalMemoEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewApprovalMemoEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewAssignmentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewAssignmentEntityFactory))) : null);
 		}
 
 		/// <summary>Gets a dictionary containing references to already fetched related entities. </summary>

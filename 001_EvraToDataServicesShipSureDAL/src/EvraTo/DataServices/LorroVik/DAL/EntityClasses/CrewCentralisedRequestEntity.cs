@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses {
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
     /// <summary>Entity class which represents the entity 'CrewCentralisedRequest'.<br /><br /></summary>
     [Serializable()]
     public class CrewCentralisedRequestEntity : CommonEntityBase {
-        private EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<CrewCentralisedRequestMemoEntity> _crewCentralisedRequestMemos;
+        private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewCentralisedRequestMemoEntity> _crewCentralisedRequestMemos;
         private CrewCentralisedRequestRequirementEntity _crewCentralisedRequestRequirement;
         private CrewDocumentTypeEntity _crewDocumentType;
         private CrewPersonalDetailEntity _crewPersonalDetail;
@@ -82,7 +82,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses {
 			// only the slow path reads them back and rewires their events.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
 			{
-				_crewCentralisedRequestMemos = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.LorroVik.DAL.EntityClasses.CrewCentralisedRequestMemoEntity>)info.GetValue("_crewCentralisedRequestMemos", typeof(EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.LorroVik.DAL.EntityClasses.CrewCentralisedRequestMemoEntity>));
+				_crewCentralisedRequestMemos = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.CrewCentralisedRequestMemoEntity>)info.GetValue("_crewCentralisedRequestMemos", typeof(EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.CrewCentralisedRequestMemoEntity>));
 				_crewCentralisedRequestRequirement = (CrewCentralisedRequestRequirementEntity)info.GetValue("_crewCentralisedRequestRequirement", typeof(CrewCentralisedRequestRequirementEntity));
 				// The AfterSave hook is re-attached because event subscriptions are not
 				// serialized, and without it the FK sync after saving a related entity would be
@@ -382,7 +382,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses {
 		/// <returns>List with all relations of this entity</returns>
 		protected override List<IEntityRelation> GetAllRelations()
 		{
-			return new EvraTo.DataServices.LorroVik.DAL.RelationClasses.CrewCentralisedRequestRelations().GetAllRelations();
+			return new EvraTo.DataServices.ShipSure.DAL.RelationClasses.CrewCentralisedRequestRelations().GetAllRelations();
 		}
 	
 		/// <summary>Gets all related data objects, NOT related to this entity, but to the entity passed by parameter</summary>
@@ -466,7 +466,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses {
 		/// </summary>
 		protected override IEntityFactory2 CreateEntityFactory()
 		{
-			return EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.CrewCentralisedRequestEntityFactory));
+			return EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewCentralisedRequestEntityFactory));
 		}
 		
 		/// <summary>
@@ -489,7 +489,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses {
 		{
 			base.GetFromMemberEntityCollectionsQueue(collectionsQueue);
 			// Dequeued in the same position AddToMemberEntityCollectionsQueue enqueued it.
-			_crewCentralisedRequestMemos = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.LorroVik.DAL.EntityClasses.CrewCentralisedRequestMemoEntity>) collectionsQueue.Dequeue();
+			_crewCentralisedRequestMemos = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.CrewCentralisedRequestMemoEntity>) collectionsQueue.Dequeue();
 		}
 		
 		/// <summary>
@@ -512,7 +512,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses {
 			base.CreateMemberEntityCollectionsQueue(collectionsQueue, requiredQueue);
 			// Each required flag is consumed in the same order as the enqueue. When the flag is
 			// false no collection is created and a null is queued in its place.
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.LorroVik.DAL.EntityClasses.CrewCentralisedRequestMemoEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.CrewCentralisedRequestMemoEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.CrewCentralisedRequestMemoEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewCentralisedRequestMemoEntityFactory))) : null);
 		}
 		
 		/// <summary>
@@ -584,7 +584,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses {
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncCrewCentralisedRequestRequirement(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity( _crewCentralisedRequestRequirement, new PropertyChangedEventHandler( OnCrewCentralisedRequestRequirementPropertyChanged ), "CrewCentralisedRequestRequirement", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewCentralisedRequestRequirementEntityUsingRqrIdStatic, true, signalRelatedEntity, "CrewCentralisedRequests", resetFKFields, new int[] { (int)CrewCentralisedRequestFieldIndex.RqrId } );
+			base.PerformDesetupSyncRelatedEntity( _crewCentralisedRequestRequirement, new PropertyChangedEventHandler( OnCrewCentralisedRequestRequirementPropertyChanged ), "CrewCentralisedRequestRequirement", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewCentralisedRequestRequirementEntityUsingRqrIdStatic, true, signalRelatedEntity, "CrewCentralisedRequests", resetFKFields, new int[] { (int)CrewCentralisedRequestFieldIndex.RqrId } );
 			_crewCentralisedRequestRequirement = null;
 		}
 		
@@ -598,7 +598,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses {
 			{
 				DesetupSyncCrewCentralisedRequestRequirement(true, true);
 				_crewCentralisedRequestRequirement = (CrewCentralisedRequestRequirementEntity)relatedEntity;
-				base.PerformSetupSyncRelatedEntity( _crewCentralisedRequestRequirement, new PropertyChangedEventHandler( OnCrewCentralisedRequestRequirementPropertyChanged ), "CrewCentralisedRequestRequirement", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewCentralisedRequestRequirementEntityUsingRqrIdStatic, true, new string[] { } );
+				base.PerformSetupSyncRelatedEntity( _crewCentralisedRequestRequirement, new PropertyChangedEventHandler( OnCrewCentralisedRequestRequirementPropertyChanged ), "CrewCentralisedRequestRequirement", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewCentralisedRequestRequirementEntityUsingRqrIdStatic, true, new string[] { } );
 			}
 		}
 		
@@ -620,7 +620,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses {
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncCrewDocumentType(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity( _crewDocumentType, new PropertyChangedEventHandler( OnCrewDocumentTypePropertyChanged ), "CrewDocumentType", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewDocumentTypeEntityUsingDocIdStatic, true, signalRelatedEntity, "CrewCentralisedRequests", resetFKFields, new int[] { (int)CrewCentralisedRequestFieldIndex.DocId } );
+			base.PerformDesetupSyncRelatedEntity( _crewDocumentType, new PropertyChangedEventHandler( OnCrewDocumentTypePropertyChanged ), "CrewDocumentType", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewDocumentTypeEntityUsingDocIdStatic, true, signalRelatedEntity, "CrewCentralisedRequests", resetFKFields, new int[] { (int)CrewCentralisedRequestFieldIndex.DocId } );
 			_crewDocumentType = null;
 		}
 		
@@ -632,7 +632,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses {
 			{
 				DesetupSyncCrewDocumentType(true, true);
 				_crewDocumentType = (CrewDocumentTypeEntity)relatedEntity;
-				base.PerformSetupSyncRelatedEntity( _crewDocumentType, new PropertyChangedEventHandler( OnCrewDocumentTypePropertyChanged ), "CrewDocumentType", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewDocumentTypeEntityUsingDocIdStatic, true, new string[] { } );
+				base.PerformSetupSyncRelatedEntity( _crewDocumentType, new PropertyChangedEventHandler( OnCrewDocumentTypePropertyChanged ), "CrewDocumentType", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewDocumentTypeEntityUsingDocIdStatic, true, new string[] { } );
 			}
 		}
 		
@@ -654,7 +654,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses {
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncCrewPersonalDetail(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity( _crewPersonalDetail, new PropertyChangedEventHandler( OnCrewPersonalDetailPropertyChanged ), "CrewPersonalDetail", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewPersonalDetailEntityUsingCrwIdStatic, true, signalRelatedEntity, "CrewCentralisedRequests", resetFKFields, new int[] { (int)CrewCentralisedRequestFieldIndex.CrwId } );
+			base.PerformDesetupSyncRelatedEntity( _crewPersonalDetail, new PropertyChangedEventHandler( OnCrewPersonalDetailPropertyChanged ), "CrewPersonalDetail", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewPersonalDetailEntityUsingCrwIdStatic, true, signalRelatedEntity, "CrewCentralisedRequests", resetFKFields, new int[] { (int)CrewCentralisedRequestFieldIndex.CrwId } );
 			_crewPersonalDetail = null;
 		}
 		
@@ -666,7 +666,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses {
 			{
 				DesetupSyncCrewPersonalDetail(true, true);
 				_crewPersonalDetail = (CrewPersonalDetailEntity)relatedEntity;
-				base.PerformSetupSyncRelatedEntity( _crewPersonalDetail, new PropertyChangedEventHandler( OnCrewPersonalDetailPropertyChanged ), "CrewPersonalDetail", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewPersonalDetailEntityUsingCrwIdStatic, true, new string[] { } );
+				base.PerformSetupSyncRelatedEntity( _crewPersonalDetail, new PropertyChangedEventHandler( OnCrewPersonalDetailPropertyChanged ), "CrewPersonalDetail", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewPersonalDetailEntityUsingCrwIdStatic, true, new string[] { } );
 			}
 		}
 		
@@ -688,7 +688,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses {
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncCrewPool(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity( _crewPool, new PropertyChangedEventHandler( OnCrewPoolPropertyChanged ), "CrewPool", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewPoolEntityUsingCplIdStatic, true, signalRelatedEntity, "CrewCentralisedRequests", resetFKFields, new int[] { (int)CrewCentralisedRequestFieldIndex.CplId } );
+			base.PerformDesetupSyncRelatedEntity( _crewPool, new PropertyChangedEventHandler( OnCrewPoolPropertyChanged ), "CrewPool", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewPoolEntityUsingCplIdStatic, true, signalRelatedEntity, "CrewCentralisedRequests", resetFKFields, new int[] { (int)CrewCentralisedRequestFieldIndex.CplId } );
 			_crewPool = null;
 		}
 		
@@ -700,7 +700,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses {
 			{
 				DesetupSyncCrewPool(true, true);
 				_crewPool = (CrewPoolEntity)relatedEntity;
-				base.PerformSetupSyncRelatedEntity( _crewPool, new PropertyChangedEventHandler( OnCrewPoolPropertyChanged ), "CrewPool", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewPoolEntityUsingCplIdStatic, true, new string[] { } );
+				base.PerformSetupSyncRelatedEntity( _crewPool, new PropertyChangedEventHandler( OnCrewPoolPropertyChanged ), "CrewPool", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewPoolEntityUsingCplIdStatic, true, new string[] { } );
 			}
 		}
 		
@@ -722,7 +722,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses {
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncCrewServiceDetail(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity( _crewServiceDetail, new PropertyChangedEventHandler( OnCrewServiceDetailPropertyChanged ), "CrewServiceDetail", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewServiceDetailEntityUsingSetIdStatic, true, signalRelatedEntity, "CrewCentralisedRequests", resetFKFields, new int[] { (int)CrewCentralisedRequestFieldIndex.SetId } );
+			base.PerformDesetupSyncRelatedEntity( _crewServiceDetail, new PropertyChangedEventHandler( OnCrewServiceDetailPropertyChanged ), "CrewServiceDetail", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewServiceDetailEntityUsingSetIdStatic, true, signalRelatedEntity, "CrewCentralisedRequests", resetFKFields, new int[] { (int)CrewCentralisedRequestFieldIndex.SetId } );
 			_crewServiceDetail = null;
 		}
 		
@@ -734,7 +734,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses {
 			{
 				DesetupSyncCrewServiceDetail(true, true);
 				_crewServiceDetail = (CrewServiceDetailEntity)relatedEntity;
-				base.PerformSetupSyncRelatedEntity( _crewServiceDetail, new PropertyChangedEventHandler( OnCrewServiceDetailPropertyChanged ), "CrewServiceDetail", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewServiceDetailEntityUsingSetIdStatic, true, new string[] { } );
+				base.PerformSetupSyncRelatedEntity( _crewServiceDetail, new PropertyChangedEventHandler( OnCrewServiceDetailPropertyChanged ), "CrewServiceDetail", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrewCentralisedRequestRelations.CrewServiceDetailEntityUsingSetIdStatic, true, new string[] { } );
 			}
 		}
 		
@@ -767,11 +767,11 @@ OnInitializing();
 		}
 
 		/// <summary>Gets the relations object of this entity.</summary>
-		public static EvraTo.DataServices.LorroVik.DAL.RelationClasses.CrewCentralisedRequestRelations Relations
+		public static EvraTo.DataServices.ShipSure.DAL.RelationClasses.CrewCentralisedRequestRelations Relations
 		{
 			// A new relations object is created on every access, so callers should not compare
 			// instances.
-			get	{ return new EvraTo.DataServices.LorroVik.DAL.RelationClasses.CrewCentralisedRequestRelations(); }
+			get	{ return new EvraTo.DataServices.ShipSure.DAL.RelationClasses.CrewCentralisedRequestRelations(); }
 		}
 		
 		/// <summary>Gets the custom properties hashtable for this type. </summary>
@@ -787,7 +787,7 @@ OnInitializing();
 			{
 				// GetRelationsForField returns exactly one relation for these names, so index 0 is
 				// always present.
-				return new PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.LorroVik.DAL.EntityClasses.CrewCentralisedRequestMemoEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.CrewCentralisedRequestMemoEntityFactory))), (IEntityRelation)GetRelationsForField("CrewCentralisedRequestMemos")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewCentralisedRequestEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewCentralisedRequestMemoEntity, 0, null, null, null, null, "CrewCentralisedRequestMemos", RelationType.OneToMany);
+				return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.CrewCentralisedRequestMemoEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewCentralisedRequestMemoEntityFactory))), (IEntityRelation)GetRelationsForField("CrewCentralisedRequestMemos")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewCentralisedRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewCentralisedRequestMemoEntity, 0, null, null, null, null, "CrewCentralisedRequestMemos", RelationType.OneToMany);
 			}
 		}
 		
@@ -796,7 +796,7 @@ OnInitializing();
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.CrewCentralisedRequestRequirementEntityFactory))), (IEntityRelation)GetRelationsForField("CrewCentralisedRequestRequirement")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewCentralisedRequestEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewCentralisedRequestRequirementEntity, 0, null, null, null, null, "CrewCentralisedRequestRequirement", RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewCentralisedRequestRequirementEntityFactory))), (IEntityRelation)GetRelationsForField("CrewCentralisedRequestRequirement")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewCentralisedRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewCentralisedRequestRequirementEntity, 0, null, null, null, null, "CrewCentralisedRequestRequirement", RelationType.ManyToOne);
 			}
 		}
 		
@@ -805,7 +805,7 @@ OnInitializing();
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.CrewDocumentTypeEntityFactory))), (IEntityRelation)GetRelationsForField("CrewDocumentType")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewCentralisedRequestEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewDocumentTypeEntity, 0, null, null, null, null, "CrewDocumentType", RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewDocumentTypeEntityFactory))), (IEntityRelation)GetRelationsForField("CrewDocumentType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewCentralisedRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewDocumentTypeEntity, 0, null, null, null, null, "CrewDocumentType", RelationType.ManyToOne);
 			}
 		}
 		
@@ -814,7 +814,7 @@ OnInitializing();
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.CrewPersonalDetailEntityFactory))), (IEntityRelation)GetRelationsForField("CrewPersonalDetail")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewCentralisedRequestEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewPersonalDetailEntity, 0, null, null, null, null, "CrewPersonalDetail", RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewPersonalDetailEntityFactory))), (IEntityRelation)GetRelationsForField("CrewPersonalDetail")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewCentralisedRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, 0, null, null, null, null, "CrewPersonalDetail", RelationType.ManyToOne);
 			}
 		}
 		
@@ -823,7 +823,7 @@ OnInitializing();
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.CrewPoolEntityFactory))), (IEntityRelation)GetRelationsForField("CrewPool")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewCentralisedRequestEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewPoolEntity, 0, null, null, null, null, "CrewPool", RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewPoolEntityFactory))), (IEntityRelation)GetRelationsForField("CrewPool")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewCentralisedRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPoolEntity, 0, null, null, null, null, "CrewPool", RelationType.ManyToOne);
 			}
 		}
 		
@@ -832,7 +832,7 @@ OnInitializing();
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.CrewServiceDetailEntityFactory))), (IEntityRelation)GetRelationsForField("CrewServiceDetail")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewCentralisedRequestEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewServiceDetailEntity, 0, null, null, null, null, "CrewServiceDetail", RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewServiceDetailEntityFactory))), (IEntityRelation)GetRelationsForField("CrewServiceDetail")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewCentralisedRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewServiceDetailEntity, 0, null, null, null, null, "CrewServiceDetail", RelationType.ManyToOne);
 			}
 		}
 
@@ -1068,15 +1068,15 @@ OnInitializing();
 		}
 
 		/// <summary>Gets the collection of related entities of type 'CrewCentralisedRequestMemoEntity' which point to this entity via 'CrqId'.<br/><br/></summary>
-		[global::SD.LLBLGen.Pro.ORMSupportClasses.TypeContainedAttribute(typeof(EvraTo.DataServices.LorroVik.DAL.EntityClasses.CrewCentralisedRequestMemoEntity))]
-		public virtual EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.LorroVik.DAL.EntityClasses.CrewCentralisedRequestMemoEntity> CrewCentralisedRequestMemos
+		[global::SD.LLBLGen.Pro.ORMSupportClasses.TypeContainedAttribute(typeof(EvraTo.DataServices.ShipSure.DAL.EntityClasses.CrewCentralisedRequestMemoEntity))]
+		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.CrewCentralisedRequestMemoEntity> CrewCentralisedRequestMemos
 		{
 			get
 			{
 				// The collection is created lazily on first access, so
 				// HasPopulatedMemberEntityCollections stays false until something reads this
 				// property.
-				return GetOrCreateEntityCollection<CrewCentralisedRequestMemoEntity, EvraTo.DataServices.LorroVik.DAL.FactoryClasses.CrewCentralisedRequestMemoEntityFactory>("CrewCentralisedRequest", true, false, ref _crewCentralisedRequestMemos);
+				return GetOrCreateEntityCollection<CrewCentralisedRequestMemoEntity, EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewCentralisedRequestMemoEntityFactory>("CrewCentralisedRequest", true, false, ref _crewCentralisedRequestMemos);
 			}
 		}
 		
@@ -1207,7 +1207,7 @@ OnInitializing();
 		[global::System.ComponentModel.Browsable(false), global::System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewCentralisedRequestEntity; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewCentralisedRequestEntity; }
 		}
 		
 

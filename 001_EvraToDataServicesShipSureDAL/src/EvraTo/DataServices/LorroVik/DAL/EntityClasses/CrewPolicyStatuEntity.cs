@@ -13,14 +13,14 @@ using System.Text;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.LorroVik.DAL;
-using EvraTo.DataServices.LorroVik.DAL.EntityClasses;
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+using EvraTo.DataServices.ShipSure.DAL;
+using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using Microsoft.Practices.ServiceLocation;
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>
 	/// Entity class which represents the entity 'CrewPolicyStatu'.<br/><br/>
@@ -387,7 +387,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			// The [0] index relies on GetRelationsForField returning exactly one relation for
 			// "CrewPolicyAssignments". Any other name returns an empty collection and would fail
 			// here.
-			get { return new PrefetchPathElement2(new EntityCollection<CrewPolicyAssignmentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewPolicyAssignmentEntityFactory))), (IEntityRelation)GetRelationsForField("CrewPolicyAssignments")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewPolicyStatuEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewPolicyAssignmentEntity, 0, null, null, null, null, "CrewPolicyAssignments", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EntityCollection<CrewPolicyAssignmentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewPolicyAssignmentEntityFactory))), (IEntityRelation)GetRelationsForField("CrewPolicyAssignments")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPolicyStatuEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPolicyAssignmentEntity, 0, null, null, null, null, "CrewPolicyAssignments", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>Returns the relation object used to create relations in queries</summary>
@@ -485,7 +485,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get	{ return (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewPolicyStatuEntity; }
+			get	{ return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPolicyStatuEntity; }
 		}
 		#region Custom Entity Code
 

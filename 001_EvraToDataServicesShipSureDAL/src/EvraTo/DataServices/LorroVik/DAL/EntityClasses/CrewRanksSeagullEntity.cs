@@ -1,4 +1,4 @@
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
     using System;
     using System.Collections.Generic;
@@ -8,10 +8,10 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
     using System.Text;
     using System.Xml.Serialization;
     using SD.LLBLGen.Pro.ORMSupportClasses;
-    using EvraTo.DataServices.LorroVik.DAL;
-    using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-    using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-    using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+    using EvraTo.DataServices.ShipSure.DAL;
+    using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+    using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+    using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
     using EvraTo.DataServices.Shared.Interfaces;
     using Microsoft.Practices.ServiceLocation;
 
@@ -382,7 +382,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			// Index 0 is valid only because GetRelationsForField returns exactly one relation for
 			// "CrewRanks". Adding a relation for that field would shift what this picks.
 			get { return new PrefetchPathElement2(new EntityCollection<CrewRankEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewRankEntityFactory))) ,
-					(IEntityRelation)GetRelationsForField("CrewRanks")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewRanksSeagullEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewRankEntity, 0, null, null, null, null, "CrewRanks", RelationType.OneToMany ); }
+					(IEntityRelation)GetRelationsForField("CrewRanks")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRanksSeagullEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankEntity, 0, null, null, null, null, "CrewRanks", RelationType.OneToMany ); }
 		}
 		#region Custom Property Hashtable Setup
 	    /// <summary> The custom properties for this entity type.</summary>
@@ -563,7 +563,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		protected override bool LLBLGenProIsSubType { get { return false; } }
 		/// <summary> Returns the value of the EntityType property of this object.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewRanksSeagullEntity; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRanksSeagullEntity; } }
 
         /// <summary>Method that is called when the entity has been initialized. Put custom code here.</summary>
         protected override void OnInitialized()

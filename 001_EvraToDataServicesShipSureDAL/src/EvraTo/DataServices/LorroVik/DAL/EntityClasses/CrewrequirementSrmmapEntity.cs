@@ -6,13 +6,13 @@ using System.Text;
 using System.Xml.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using System.Runtime.Serialization;
-using EvraTo.DataServices.LorroVik.DAL;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'CrewrequirementSrmmap'.<br/><br/></summary>
 	[Serializable]
@@ -429,7 +429,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 				// Index 0 assumes GetRelationsForField returns exactly the one relation for
 				// "CrewRequirement"; a rename there would break this prefetch path.
 				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewRequirementEntityFactory))), (IEntityRelation)GetRelationsForField("CrewRequirement")[0],
-					(int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewrequirementSrmmapEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewRequirementEntity, 0, null, null, null, null, "CrewRequirement", RelationType.ManyToOne);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewrequirementSrmmapEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRequirementEntity, 0, null, null, null, null, "CrewRequirement", RelationType.ManyToOne);
 			}
 		}
 
@@ -541,12 +541,12 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			get { return false;}
 		}
 
-		/// <summary>Gets the type of this entity, as a value of the enum EvraTo.DataServices.LorroVik.DAL.EntityType.</summary>
+		/// <summary>Gets the type of this entity, as a value of the enum EvraTo.DataServices.ShipSure.DAL.EntityType.</summary>
 		[Browsable(false)]
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
- 			get { return (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewrequirementSrmmapEntity; }
+ 			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewrequirementSrmmapEntity; }
 		}
 
 

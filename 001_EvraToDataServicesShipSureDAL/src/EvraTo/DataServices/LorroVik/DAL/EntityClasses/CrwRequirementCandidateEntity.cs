@@ -4,15 +4,15 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.Shared.Interfaces;
 using Microsoft.Practices.ServiceLocation;
 using System.Linq;
 using System.Text;
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'CrwRequirementCandidate'.<br/><br/></summary>
 	[Serializable]
@@ -538,7 +538,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncCrewPersonalDetail(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity(_crewPersonalDetail, new PropertyChangedEventHandler( OnCrewPersonalDetailPropertyChanged ), "CrewPersonalDetail", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrewPersonalDetailEntityUsingCrwIdStatic, true, signalRelatedEntity, "CrwRequirementCandidates", resetFKFields, new int[] { (int)CrwRequirementCandidateFieldIndex.CrwId } );		
+			base.PerformDesetupSyncRelatedEntity(_crewPersonalDetail, new PropertyChangedEventHandler( OnCrewPersonalDetailPropertyChanged ), "CrewPersonalDetail", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrewPersonalDetailEntityUsingCrwIdStatic, true, signalRelatedEntity, "CrwRequirementCandidates", resetFKFields, new int[] { (int)CrwRequirementCandidateFieldIndex.CrwId } );		
 			_crewPersonalDetail = null;
 		}
 		
@@ -557,7 +557,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			// into the FK field.
 			DesetupSyncCrewPersonalDetail(true, true);
 			_crewPersonalDetail = (CrewPersonalDetailEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _crewPersonalDetail, new PropertyChangedEventHandler( OnCrewPersonalDetailPropertyChanged ), "CrewPersonalDetail", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrewPersonalDetailEntityUsingCrwIdStatic, true, new string[] {  } );
+			base.PerformSetupSyncRelatedEntity( _crewPersonalDetail, new PropertyChangedEventHandler( OnCrewPersonalDetailPropertyChanged ), "CrewPersonalDetail", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrewPersonalDetailEntityUsingCrwIdStatic, true, new string[] {  } );
 		}
 		
 		/// <summary>Event handler for property change events of member _crewPersonalDetail</summary>
@@ -576,7 +576,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncCrewRequirement(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity(_crewRequirement, new PropertyChangedEventHandler( OnCrewRequirementPropertyChanged ), "CrewRequirement", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrewRequirementEntityUsingReqIdStatic, true, signalRelatedEntity, "CrwRequirementCandidates", resetFKFields, new int[] { (int)CrwRequirementCandidateFieldIndex.ReqId } );		
+			base.PerformDesetupSyncRelatedEntity(_crewRequirement, new PropertyChangedEventHandler( OnCrewRequirementPropertyChanged ), "CrewRequirement", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrewRequirementEntityUsingReqIdStatic, true, signalRelatedEntity, "CrwRequirementCandidates", resetFKFields, new int[] { (int)CrwRequirementCandidateFieldIndex.ReqId } );		
 			_crewRequirement = null;
 		}
 		
@@ -590,7 +590,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			}		
 			DesetupSyncCrewRequirement(true, true);
 			_crewRequirement = (CrewRequirementEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _crewRequirement, new PropertyChangedEventHandler( OnCrewRequirementPropertyChanged ), "CrewRequirement", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrewRequirementEntityUsingReqIdStatic, true, new string[] {  } );
+			base.PerformSetupSyncRelatedEntity( _crewRequirement, new PropertyChangedEventHandler( OnCrewRequirementPropertyChanged ), "CrewRequirement", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrewRequirementEntityUsingReqIdStatic, true, new string[] {  } );
 		}
 		
 		/// <summary>Event handler for property change events of member _crewRequirement</summary>
@@ -609,7 +609,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncCrewServiceDetail(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity(_crewServiceDetail, new PropertyChangedEventHandler( OnCrewServiceDetailPropertyChanged ), "CrewServiceDetail", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrewServiceDetailEntityUsingSetIdStatic, true, signalRelatedEntity, "CrwRequirementCandidates", resetFKFields, new int[] { (int)CrwRequirementCandidateFieldIndex.SetId } );		
+			base.PerformDesetupSyncRelatedEntity(_crewServiceDetail, new PropertyChangedEventHandler( OnCrewServiceDetailPropertyChanged ), "CrewServiceDetail", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrewServiceDetailEntityUsingSetIdStatic, true, signalRelatedEntity, "CrwRequirementCandidates", resetFKFields, new int[] { (int)CrwRequirementCandidateFieldIndex.SetId } );		
 			_crewServiceDetail = null;
 		}
 		
@@ -623,7 +623,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			}		
 			DesetupSyncCrewServiceDetail(true, true);
 			_crewServiceDetail = (CrewServiceDetailEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _crewServiceDetail, new PropertyChangedEventHandler( OnCrewServiceDetailPropertyChanged ), "CrewServiceDetail", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrewServiceDetailEntityUsingSetIdStatic, true, new string[] {  } );
+			base.PerformSetupSyncRelatedEntity( _crewServiceDetail, new PropertyChangedEventHandler( OnCrewServiceDetailPropertyChanged ), "CrewServiceDetail", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrewServiceDetailEntityUsingSetIdStatic, true, new string[] {  } );
 		}
 		
 		/// <summary>Event handler for property change events of member _crewServiceDetail</summary>
@@ -642,7 +642,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncCrewVesselList(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity(_crewVesselList, new PropertyChangedEventHandler( OnCrewVesselListPropertyChanged ), "CrewVesselList", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrewVesselListEntityUsingSvlIdStatic, true, signalRelatedEntity, "CrwRequirementCandidates", resetFKFields, new int[] { (int)CrwRequirementCandidateFieldIndex.SvlId } );		
+			base.PerformDesetupSyncRelatedEntity(_crewVesselList, new PropertyChangedEventHandler( OnCrewVesselListPropertyChanged ), "CrewVesselList", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrewVesselListEntityUsingSvlIdStatic, true, signalRelatedEntity, "CrwRequirementCandidates", resetFKFields, new int[] { (int)CrwRequirementCandidateFieldIndex.SvlId } );		
 			_crewVesselList = null;
 		}
 		
@@ -656,7 +656,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			}		
 			DesetupSyncCrewVesselList(true, true);
 			_crewVesselList = (CrewVesselListEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _crewVesselList, new PropertyChangedEventHandler( OnCrewVesselListPropertyChanged ), "CrewVesselList", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrewVesselListEntityUsingSvlIdStatic, true, new string[] {  } );
+			base.PerformSetupSyncRelatedEntity( _crewVesselList, new PropertyChangedEventHandler( OnCrewVesselListPropertyChanged ), "CrewVesselList", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrewVesselListEntityUsingSvlIdStatic, true, new string[] {  } );
 		}
 		
 		/// <summary>Event handler for property change events of member _crewVesselList</summary>
@@ -675,7 +675,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncCrwRequirementStatu(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity(_crwRequirementStatu, new PropertyChangedEventHandler( OnCrwRequirementStatuPropertyChanged ), "CrwRequirementStatu", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrwRequirementStatusEntityUsingRrjIdStatic, true, signalRelatedEntity, "CrwRequirementCandidates", resetFKFields, new int[] { (int)CrwRequirementCandidateFieldIndex.RrjId } );		
+			base.PerformDesetupSyncRelatedEntity(_crwRequirementStatu, new PropertyChangedEventHandler( OnCrwRequirementStatuPropertyChanged ), "CrwRequirementStatu", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrwRequirementStatusEntityUsingRrjIdStatic, true, signalRelatedEntity, "CrwRequirementCandidates", resetFKFields, new int[] { (int)CrwRequirementCandidateFieldIndex.RrjId } );		
 			_crwRequirementStatu = null;
 		}
 		
@@ -689,7 +689,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			}		
 			DesetupSyncCrwRequirementStatu(true, true);
 			_crwRequirementStatu = (CrwRequirementStatusEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _crwRequirementStatu, new PropertyChangedEventHandler( OnCrwRequirementStatuPropertyChanged ), "CrwRequirementStatu", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrwRequirementStatusEntityUsingRrjIdStatic, true, new string[] {  } );
+			base.PerformSetupSyncRelatedEntity( _crwRequirementStatu, new PropertyChangedEventHandler( OnCrwRequirementStatuPropertyChanged ), "CrwRequirementStatu", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrwRequirementCandidateRelations.CrwRequirementStatusEntityUsingRrjIdStatic, true, new string[] {  } );
 		}
 		
 		/// <summary>Event handler for property change events of member _crwRequirementStatu</summary>
@@ -746,31 +746,31 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			// The [0] index requires GetRelationsForField to return exactly one relation for this
 			// name. An empty collection would throw here.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewPersonalDetailEntityFactory))), (IEntityRelation)GetRelationsForField("CrewPersonalDetail")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrwRequirementCandidateEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewPersonalDetailEntity, 0, null, null, null, null, "CrewPersonalDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewPersonalDetailEntityFactory))), (IEntityRelation)GetRelationsForField("CrewPersonalDetail")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwRequirementCandidateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, 0, null, null, null, null, "CrewPersonalDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'CrewRequirement' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathCrewRequirement
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewRequirementEntityFactory))), (IEntityRelation)GetRelationsForField("CrewRequirement")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrwRequirementCandidateEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewRequirementEntity, 0, null, null, null, null, "CrewRequirement", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewRequirementEntityFactory))), (IEntityRelation)GetRelationsForField("CrewRequirement")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwRequirementCandidateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRequirementEntity, 0, null, null, null, null, "CrewRequirement", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'CrewServiceDetail' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathCrewServiceDetail
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewServiceDetailEntityFactory))), (IEntityRelation)GetRelationsForField("CrewServiceDetail")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrwRequirementCandidateEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewServiceDetailEntity, 0, null, null, null, null, "CrewServiceDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewServiceDetailEntityFactory))), (IEntityRelation)GetRelationsForField("CrewServiceDetail")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwRequirementCandidateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewServiceDetailEntity, 0, null, null, null, null, "CrewServiceDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'CrewVesselList' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathCrewVesselList
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewVesselListEntityFactory))), (IEntityRelation)GetRelationsForField("CrewVesselList")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrwRequirementCandidateEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrewVesselListEntity, 0, null, null, null, null, "CrewVesselList", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewVesselListEntityFactory))), (IEntityRelation)GetRelationsForField("CrewVesselList")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwRequirementCandidateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewVesselListEntity, 0, null, null, null, null, "CrewVesselList", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'CrwRequirementStatu' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathCrwRequirementStatu
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrwRequirementStatusEntityFactory))), (IEntityRelation)GetRelationsForField("CrwRequirementStatu")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrwRequirementCandidateEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrwRequirementStatusEntity, 0, null, null, null, null, "CrwRequirementStatu", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrwRequirementStatusEntityFactory))), (IEntityRelation)GetRelationsForField("CrwRequirementStatu")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwRequirementCandidateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwRequirementStatusEntity, 0, null, null, null, null, "CrwRequirementStatu", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
 		}
 
 
@@ -1040,7 +1040,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 
 		/// <summary> Gets the type of the hierarchy this entity is in. </summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.LorroVik.DAL.EntityType.CrwRequirementCandidateEntity; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwRequirementCandidateEntity; } }
 		
 		#endregion
 		

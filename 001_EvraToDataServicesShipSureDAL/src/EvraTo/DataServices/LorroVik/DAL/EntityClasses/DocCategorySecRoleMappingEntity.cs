@@ -1,13 +1,13 @@
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	using System;
 	using System.ComponentModel;
 	using System.Collections.Generic;
 	using System.Runtime.Serialization;
 	using System.Xml.Serialization;
-	using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-	using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-	using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+	using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 	using Microsoft.Practices.ServiceLocation;
 	using SD.LLBLGen.Pro.ORMSupportClasses;
 
@@ -303,7 +303,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		public virtual IRelationPredicateBucket GetRelationInfoDocCategorySecSubModuleMapping()
 		{			
 			IRelationPredicateBucket bucket = new RelationPredicateBucket();
-			bucket.PredicateExpression.Add(new FieldCompareValuePredicate((IEntityFieldCore)EvraTo.DataServices.LorroVik.DAL.HelperClasses.DocCategorySecSubModuleMappingFields.DsmId, null, ComparisonOperator.Equal, this.DsmId));
+			bucket.PredicateExpression.Add(new FieldCompareValuePredicate((IEntityFieldCore)EvraTo.DataServices.ShipSure.DAL.HelperClasses.DocCategorySecSubModuleMappingFields.DsmId, null, ComparisonOperator.Equal, this.DsmId));
 			return bucket;
 		}
 
@@ -315,7 +315,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		public virtual IRelationPredicateBucket GetRelationInfoSecSubModule()
 		{			
 			IRelationPredicateBucket bucket = new RelationPredicateBucket();
-			bucket.PredicateExpression.Add(new FieldCompareValuePredicate((IEntityFieldCore)EvraTo.DataServices.LorroVik.DAL.HelperClasses.SecSubModuleFields.SsmId, null, ComparisonOperator.Equal, this.SsmId));
+			bucket.PredicateExpression.Add(new FieldCompareValuePredicate((IEntityFieldCore)EvraTo.DataServices.ShipSure.DAL.HelperClasses.SecSubModuleFields.SsmId, null, ComparisonOperator.Equal, this.SsmId));
 			return bucket;
 		}
 
@@ -413,7 +413,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <param name="resetFKFields">if true it will reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncDocCategorySecSubModuleMapping(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity( _docCategorySecSubModuleMapping, new PropertyChangedEventHandler(OnDocCategorySecSubModuleMappingPropertyChanged), "DocCategorySecSubModuleMapping", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticDocCategorySecRoleMappingRelations.DocCategorySecSubModuleMappingEntityUsingDsmIdStatic, true, signalRelatedEntity, "DocCategorySecRoleMappings", resetFKFields, new int[] { (int)DocCategorySecRoleMappingFieldIndex.DsmId } );		
+			base.PerformDesetupSyncRelatedEntity( _docCategorySecSubModuleMapping, new PropertyChangedEventHandler(OnDocCategorySecSubModuleMappingPropertyChanged), "DocCategorySecSubModuleMapping", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticDocCategorySecRoleMappingRelations.DocCategorySecSubModuleMappingEntityUsingDsmIdStatic, true, signalRelatedEntity, "DocCategorySecRoleMappings", resetFKFields, new int[] { (int)DocCategorySecRoleMappingFieldIndex.DsmId } );		
 			// The reference is cleared after the base call, because that call still needs the old
 			// entity to unhook its events.
 			_docCategorySecSubModuleMapping = null;
@@ -429,7 +429,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			{		
 				DesetupSyncDocCategorySecSubModuleMapping(true, true);
 				_docCategorySecSubModuleMapping = (DocCategorySecSubModuleMappingEntity)relatedEntity;
-				base.PerformSetupSyncRelatedEntity( _docCategorySecSubModuleMapping, new PropertyChangedEventHandler( OnDocCategorySecSubModuleMappingPropertyChanged ), "DocCategorySecSubModuleMapping", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticDocCategorySecRoleMappingRelations.DocCategorySecSubModuleMappingEntityUsingDsmIdStatic, true, new string[] {  } );
+				base.PerformSetupSyncRelatedEntity( _docCategorySecSubModuleMapping, new PropertyChangedEventHandler( OnDocCategorySecSubModuleMappingPropertyChanged ), "DocCategorySecSubModuleMapping", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticDocCategorySecRoleMappingRelations.DocCategorySecSubModuleMappingEntityUsingDsmIdStatic, true, new string[] {  } );
 			}
 		}
 		
@@ -451,7 +451,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <param name="resetFKFields">if true it will reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncSecSubModule(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity( _secSubModule, new PropertyChangedEventHandler(OnSecSubModulePropertyChanged), "SecSubModule", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticDocCategorySecRoleMappingRelations.SecSubModuleEntityUsingSsmIdStatic, true, signalRelatedEntity, "DocCategorySecRoleMappings", resetFKFields, new int[] { (int)DocCategorySecRoleMappingFieldIndex.SsmId } );		
+			base.PerformDesetupSyncRelatedEntity( _secSubModule, new PropertyChangedEventHandler(OnSecSubModulePropertyChanged), "SecSubModule", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticDocCategorySecRoleMappingRelations.SecSubModuleEntityUsingSsmIdStatic, true, signalRelatedEntity, "DocCategorySecRoleMappings", resetFKFields, new int[] { (int)DocCategorySecRoleMappingFieldIndex.SsmId } );		
 			_secSubModule = null;
 		}
 		
@@ -465,7 +465,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			{		
 				DesetupSyncSecSubModule(true, true);
 				_secSubModule = (SecSubModuleEntity)relatedEntity;
-				base.PerformSetupSyncRelatedEntity( _secSubModule, new PropertyChangedEventHandler( OnSecSubModulePropertyChanged ), "SecSubModule", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticDocCategorySecRoleMappingRelations.SecSubModuleEntityUsingSsmIdStatic, true, new string[] {  } );
+				base.PerformSetupSyncRelatedEntity( _secSubModule, new PropertyChangedEventHandler( OnSecSubModulePropertyChanged ), "SecSubModule", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticDocCategorySecRoleMappingRelations.SecSubModuleEntityUsingSsmIdStatic, true, new string[] {  } );
 			}
 		}
 		
@@ -518,7 +518,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			// Indexing the first relation is valid because GetRelationsForField always adds
 			// exactly one relation for this name.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(DocCategorySecSubModuleMappingEntityFactory))), (IEntityRelation)GetRelationsForField("DocCategorySecSubModuleMapping")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.DocCategorySecRoleMappingEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.DocCategorySecSubModuleMappingEntity, 0, null, null, null, null, "DocCategorySecSubModuleMapping", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(DocCategorySecSubModuleMappingEntityFactory))), (IEntityRelation)GetRelationsForField("DocCategorySecSubModuleMapping")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DocCategorySecRoleMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DocCategorySecSubModuleMappingEntity, 0, null, null, null, null, "DocCategorySecSubModuleMapping", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>Gets a prefetch path element, containing an EntityCollection object of the target entity type for that what this prefetch path element stands for.</summary>
@@ -527,7 +527,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			// Indexing the first relation is valid because GetRelationsForField always adds
 			// exactly one relation for this name.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SecSubModuleEntityFactory))), (IEntityRelation)GetRelationsForField("SecSubModule")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.DocCategorySecRoleMappingEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.SecSubModuleEntity, 0, null, null, null, null, "SecSubModule", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SecSubModuleEntityFactory))), (IEntityRelation)GetRelationsForField("SecSubModule")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DocCategorySecRoleMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SecSubModuleEntity, 0, null, null, null, null, "SecSubModule", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>The custom properties for this entity type.</summary>
@@ -683,13 +683,13 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			get { return false;}
 		}
 
-		/// <summary>Returns the type of the entity as a value out of the enum EvraTo.DataServices.LorroVik.DAL.EntityType. Only useful in entity inheritance scenarios. </summary>
+		/// <summary>Returns the type of the entity as a value out of the enum EvraTo.DataServices.ShipSure.DAL.EntityType. Only useful in entity inheritance scenarios. </summary>
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
 			get
 			{
-				return (int)EvraTo.DataServices.LorroVik.DAL.EntityType.DocCategorySecRoleMappingEntity;
+				return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DocCategorySecRoleMappingEntity;
 			}
 		}
 		/// <summary>Called when Initialize action is so far completed.</summary>

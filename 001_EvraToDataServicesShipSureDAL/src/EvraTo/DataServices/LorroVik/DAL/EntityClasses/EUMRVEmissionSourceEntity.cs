@@ -4,18 +4,18 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.LorroVik.DAL;
+using EvraTo.DataServices.ShipSure.DAL;
 
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.DataServices.Shared.Interfaces;
 
 
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'EUMRVEmissionSource'.<br/><br/></summary>
 	[Serializable]
@@ -1070,35 +1070,35 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			// The first relation for the name is indexed directly. This depends on
 			// GetRelationsForField returning exactly one relation for this name; a name missing
 			// from that switch returns an empty collection, and indexing it throws.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EUMRVAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("EUMRVAttributeLookup")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.EUMRVEmissionSourceEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.EUMRVAttributeLookupEntity, 0, null, null, null, null, "EUMRVAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EUMRVAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("EUMRVAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EUMRVEmissionSourceEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EUMRVAttributeLookupEntity, 0, null, null, null, null, "EUMRVAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>Returns a prefetch path element to fetch the related EumrvattributeLookup_ entity.</summary>
 		/// <returns>Prefetch path element</returns>
 		public static IPrefetchPathElement2 PrefetchPathEumrvattributeLookup_
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EUMRVAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("EumrvattributeLookup_")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.EUMRVEmissionSourceEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.EUMRVAttributeLookupEntity, 0, null, null, null, null, "EumrvattributeLookup_", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EUMRVAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("EumrvattributeLookup_")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EUMRVEmissionSourceEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EUMRVAttributeLookupEntity, 0, null, null, null, null, "EumrvattributeLookup_", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>Returns a prefetch path element to fetch the related EumrvattributeLookup__ entity.</summary>
 		/// <returns>Prefetch path element</returns>
 		public static IPrefetchPathElement2 PrefetchPathEumrvattributeLookup__
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EUMRVAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("EumrvattributeLookup__")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.EUMRVEmissionSourceEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.EUMRVAttributeLookupEntity, 0, null, null, null, null, "EumrvattributeLookup__", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EUMRVAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("EumrvattributeLookup__")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EUMRVEmissionSourceEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EUMRVAttributeLookupEntity, 0, null, null, null, null, "EumrvattributeLookup__", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>Returns a prefetch path element to fetch the related EumrvattributeLookup1 entity.</summary>
 		/// <returns>Prefetch path element</returns>
 		public static IPrefetchPathElement2 PrefetchPathEumrvattributeLookup1
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EUMRVAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("EumrvattributeLookup1")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.EUMRVEmissionSourceEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.EUMRVAttributeLookupEntity, 0, null, null, null, null, "EumrvattributeLookup1", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EUMRVAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("EumrvattributeLookup1")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EUMRVEmissionSourceEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EUMRVAttributeLookupEntity, 0, null, null, null, null, "EumrvattributeLookup1", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>Returns a prefetch path element to fetch the related Vessel entity.</summary>
 		/// <returns>Prefetch path element</returns>
 		public static IPrefetchPathElement2 PrefetchPathVessel
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselEntityFactory))), (IEntityRelation)GetRelationsForField("Vessel")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.EUMRVEmissionSourceEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.VesselEntity, 0, null, null, null, null, "Vessel", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselEntityFactory))), (IEntityRelation)GetRelationsForField("Vessel")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EUMRVEmissionSourceEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, 0, null, null, null, null, "Vessel", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 		
 		/// <summary>Gets a custom property of this instance. Is always empty </summary>
@@ -1289,7 +1289,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <summary>Returns the entity type for this entity</summary>
 		[Browsable(false)]
 		[XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.LorroVik.DAL.EntityType.EUMRVEmissionSourceEntity; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EUMRVEmissionSourceEntity; } }
 		
 		#region Custom LLBLGen Pro code
 		protected override void OnInitialized()

@@ -9,16 +9,16 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 
 using System.Text;
 using EvraTo.DataServices.Shared.Interfaces;
 using Microsoft.Practices.ServiceLocation;
 using SD.LLBLGen.Pro.QuerySpec;
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>
 	/// Entity class which represents the entity 'JsalibraryTaskBreakDown'.<br/><br/>
@@ -504,7 +504,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get	{ return (int)EvraTo.DataServices.LorroVik.DAL.EntityType.JsalibraryTaskBreakDownEntity; }
+			get	{ return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsalibraryTaskBreakDownEntity; }
 		}
 		#endregion
 		

@@ -7,11 +7,11 @@ using System.Xml.Serialization;
 using Microsoft.Practices.ServiceLocation;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>
 	/// Entity class which represents the entity 'PMSLibraryPartsConsumablesAttributeDetail'.<br/><br/>
@@ -422,7 +422,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <summary> Removes the sync logic for member _ppmAttributeLookup</summary>
 		private void DesetupSyncPpmAttributeLookup(bool signalRelatedEntity, bool resetFKFields)
 		{
-			this.PerformDesetupSyncRelatedEntity( _ppmAttributeLookup, new PropertyChangedEventHandler( OnPpmAttributeLookupPropertyChanged ), "PpmAttributeLookup", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticPMSLibraryPartsConsumablesAttributeDetailRelations.PpmAttributeLookupEntityUsingMlaIdAttributeStatic, true, signalRelatedEntity, "PMSLibraryPartsConsumablesAttributeDetails", resetFKFields, new int[] { (int)PMSLibraryPartsConsumablesAttributeDetailFieldIndex.MlaIdAttribute } );
+			this.PerformDesetupSyncRelatedEntity( _ppmAttributeLookup, new PropertyChangedEventHandler( OnPpmAttributeLookupPropertyChanged ), "PpmAttributeLookup", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticPMSLibraryPartsConsumablesAttributeDetailRelations.PpmAttributeLookupEntityUsingMlaIdAttributeStatic, true, signalRelatedEntity, "PMSLibraryPartsConsumablesAttributeDetails", resetFKFields, new int[] { (int)PMSLibraryPartsConsumablesAttributeDetailFieldIndex.MlaIdAttribute } );
 			_ppmAttributeLookup = null;
 		}
 
@@ -437,7 +437,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			{
 				DesetupSyncPpmAttributeLookup(true, true);
 				_ppmAttributeLookup = (PpmAttributeLookupEntity)relatedEntity;
-				this.PerformSetupSyncRelatedEntity( _ppmAttributeLookup, new PropertyChangedEventHandler( OnPpmAttributeLookupPropertyChanged ), "PpmAttributeLookup", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticPMSLibraryPartsConsumablesAttributeDetailRelations.PpmAttributeLookupEntityUsingMlaIdAttributeStatic, true, new string[] {  } );
+				this.PerformSetupSyncRelatedEntity( _ppmAttributeLookup, new PropertyChangedEventHandler( OnPpmAttributeLookupPropertyChanged ), "PpmAttributeLookup", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticPMSLibraryPartsConsumablesAttributeDetailRelations.PpmAttributeLookupEntityUsingMlaIdAttributeStatic, true, new string[] {  } );
 			}
 		}
 
@@ -455,7 +455,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <summary> Removes the sync logic for member _pmslibraryPartsConsumable</summary>
 		private void DesetupSyncPmslibraryPartsConsumable(bool signalRelatedEntity, bool resetFKFields)
 		{
-			this.PerformDesetupSyncRelatedEntity( _pmslibraryPartsConsumable, new PropertyChangedEventHandler( OnPmslibraryPartsConsumablePropertyChanged ), "PmslibraryPartsConsumable", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticPMSLibraryPartsConsumablesAttributeDetailRelations.PmslibraryPartsConsumableEntityUsingVivIdStatic, true, signalRelatedEntity, "PMSLibraryPartsConsumablesAttributeDetails", resetFKFields, new int[] { (int)PMSLibraryPartsConsumablesAttributeDetailFieldIndex.VivId } );
+			this.PerformDesetupSyncRelatedEntity( _pmslibraryPartsConsumable, new PropertyChangedEventHandler( OnPmslibraryPartsConsumablePropertyChanged ), "PmslibraryPartsConsumable", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticPMSLibraryPartsConsumablesAttributeDetailRelations.PmslibraryPartsConsumableEntityUsingVivIdStatic, true, signalRelatedEntity, "PMSLibraryPartsConsumablesAttributeDetails", resetFKFields, new int[] { (int)PMSLibraryPartsConsumablesAttributeDetailFieldIndex.VivId } );
 			_pmslibraryPartsConsumable = null;
 		}
 
@@ -469,7 +469,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			{
 				DesetupSyncPmslibraryPartsConsumable(true, true);
 				_pmslibraryPartsConsumable = (PmslibraryPartsConsumableEntity)relatedEntity;
-				this.PerformSetupSyncRelatedEntity( _pmslibraryPartsConsumable, new PropertyChangedEventHandler( OnPmslibraryPartsConsumablePropertyChanged ), "PmslibraryPartsConsumable", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticPMSLibraryPartsConsumablesAttributeDetailRelations.PmslibraryPartsConsumableEntityUsingVivIdStatic, true, new string[] {  } );
+				this.PerformSetupSyncRelatedEntity( _pmslibraryPartsConsumable, new PropertyChangedEventHandler( OnPmslibraryPartsConsumablePropertyChanged ), "PmslibraryPartsConsumable", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticPMSLibraryPartsConsumablesAttributeDetailRelations.PmslibraryPartsConsumableEntityUsingVivIdStatic, true, new string[] {  } );
 			}
 		}
 
@@ -706,7 +706,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 
         /// <summary> Returns the value of the this entity's type, as an int, which is equal to the PredicateExpressionPropertyProvider(s) ObjectTypeField for this entity..</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get {return (int)EvraTo.DataServices.LorroVik.DAL.EntityType.PMSLibraryPartsConsumablesAttributeDetailEntity;}}
+		protected override int LLBLGenProEntityTypeValue { get {return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PMSLibraryPartsConsumablesAttributeDetailEntity;}}
 
 		/// <summary> The relations object holding all relations of this entity with other entity classes.</summary>
 		public static PMSLibraryPartsConsumablesAttributeDetailRelations Relations
@@ -865,9 +865,9 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		}
 
 		/// <summary> Gets the SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 object which contains the prefetch path information to prefetch the contents of an any object related to this object, via property related type 'PpmAttributeLookup'.</summary>
-		public static IPrefetchPathElement2 PrefetchPathPpmAttributeLookup { get { return new PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.PpmAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("PpmAttributeLookup")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.PMSLibraryPartsConsumablesAttributeDetailEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.PpmAttributeLookupEntity, 0, null, null, null, null, "PpmAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}}
+		public static IPrefetchPathElement2 PrefetchPathPpmAttributeLookup { get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PpmAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("PpmAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PMSLibraryPartsConsumablesAttributeDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmAttributeLookupEntity, 0, null, null, null, null, "PpmAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}}
 		/// <summary> Gets the SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 object which contains the prefetch path information to prefetch the contents of an any object related to this object, via property related type 'PmslibraryPartsConsumable'.</summary>
-		public static IPrefetchPathElement2 PrefetchPathPmslibraryPartsConsumable { get { return new PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.PmslibraryPartsConsumableEntityFactory))), (IEntityRelation)GetRelationsForField("PmslibraryPartsConsumable")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.PMSLibraryPartsConsumablesAttributeDetailEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.PmslibraryPartsConsumableEntity, 0, null, null, null, null, "PmslibraryPartsConsumable", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}}
+		public static IPrefetchPathElement2 PrefetchPathPmslibraryPartsConsumable { get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PmslibraryPartsConsumableEntityFactory))), (IEntityRelation)GetRelationsForField("PmslibraryPartsConsumable")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PMSLibraryPartsConsumablesAttributeDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PmslibraryPartsConsumableEntity, 0, null, null, null, null, "PmslibraryPartsConsumable", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}}
 
         /// <summary>Names of the navigator members of this entity.</summary>
 		public static class MemberNames {

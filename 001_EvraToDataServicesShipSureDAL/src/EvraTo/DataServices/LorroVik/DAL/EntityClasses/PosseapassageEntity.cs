@@ -1,11 +1,11 @@
 using System.Collections.Generic;
-using EvraTo.DataServices.LorroVik.DAL;
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using System.Linq.Expressions;
 using System.Dynamic;
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Posseapassage'.<br/><br/></summary>
 	public partial class PosseapassageEntity : CommonEntityBase
@@ -160,7 +160,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			// The factory comes from the shared cache keyed by factory type, so repeated calls
 			// reuse one instance rather than creating a new one.
-			return EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.LorroVik.DAL.FactoryClasses.PosseapassageEntityFactory));
+			return EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PosseapassageEntityFactory));
 		}
 
 		/// <summary>Adds the member entity collections to the collections queue.</summary>
@@ -188,9 +188,9 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			// Each cast assumes the entry at this position has the matching collection type. If
 			// the three-step order changes on one side only, this throws InvalidCastException or
 			// assigns the wrong collection.
-			_noonComments = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<NoonCommentEntity>)collectionsQueue.Dequeue();
-			_posSeaBreaks = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<PosSeaBreakEntity>)collectionsQueue.Dequeue();
-			_posSeaPassageRunningHours = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<PosSeaPassageRunningHourEntity>)collectionsQueue.Dequeue();
+			_noonComments = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<NoonCommentEntity>)collectionsQueue.Dequeue();
+			_posSeaBreaks = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosSeaBreakEntity>)collectionsQueue.Dequeue();
+			_posSeaPassageRunningHours = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosSeaPassageRunningHourEntity>)collectionsQueue.Dequeue();
 		}
 
 		/// <summary>Determines whether the entity has populated member entity collections.</summary>
@@ -220,9 +220,9 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			base.CreateMemberEntityCollectionsQueue(collectionsQueue, requiredQueue);
 			// Every collection gets the factory for its element type, so entities created inside
 			// it have that concrete type.
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<NoonCommentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(NoonCommentEntityFactory))) : null);
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<PosSeaBreakEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PosSeaBreakEntityFactory))) : null);
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<PosSeaPassageRunningHourEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PosSeaPassageRunningHourEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<NoonCommentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(NoonCommentEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosSeaBreakEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PosSeaBreakEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosSeaPassageRunningHourEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PosSeaPassageRunningHourEntityFactory))) : null);
 		}
 
 		/// <summary>Gets all related data objects, stored in member variables. Used for saving related entities as well.</summary>

@@ -4,11 +4,11 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	// __LLBLGENPRO_USER_CODE_REGION_START AdditionalNamespaces
 	// __LLBLGENPRO_USER_CODE_REGION_END
@@ -360,7 +360,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncVesselPartDesignType(bool signalRelatedEntity, bool resetFKFields)
 		{
-			this.PerformDesetupSyncRelatedEntity( _vesselPartDesignType, new PropertyChangedEventHandler( OnVesselPartDesignTypePropertyChanged ), "VesselPartDesignType", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticPpmDesignerRelations.VesselPartDesignTypeEntityUsingEdtIdStatic, true, signalRelatedEntity, "PpmDesigners", resetFKFields, new int[] { (int)PpmDesignerFieldIndex.EdtId } );
+			this.PerformDesetupSyncRelatedEntity( _vesselPartDesignType, new PropertyChangedEventHandler( OnVesselPartDesignTypePropertyChanged ), "VesselPartDesignType", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticPpmDesignerRelations.VesselPartDesignTypeEntityUsingEdtIdStatic, true, signalRelatedEntity, "PpmDesigners", resetFKFields, new int[] { (int)PpmDesignerFieldIndex.EdtId } );
 			_vesselPartDesignType = null;
 		}
 		/// <summary>setups the sync logic for member _vesselPartDesignType</summary>
@@ -377,7 +377,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			// change handlers from the previous instance never stay subscribed.
 			DesetupSyncVesselPartDesignType(true, true);
 			_vesselPartDesignType = (VesselPartDesignTypeEntity)relatedEntity;
-			this.PerformSetupSyncRelatedEntity( _vesselPartDesignType, new PropertyChangedEventHandler( OnVesselPartDesignTypePropertyChanged ), "VesselPartDesignType", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticPpmDesignerRelations.VesselPartDesignTypeEntityUsingEdtIdStatic, true, new string[] { } );
+			this.PerformSetupSyncRelatedEntity( _vesselPartDesignType, new PropertyChangedEventHandler( OnVesselPartDesignTypePropertyChanged ), "VesselPartDesignType", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticPpmDesignerRelations.VesselPartDesignTypeEntityUsingEdtIdStatic, true, new string[] { } );
 		}
 		
 		/// <summary>Handles property change notifications which were relayed by _vesselPartDesignType instance through the global change event store</summary>
@@ -442,7 +442,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			// Index 0 relies on GetRelationsForField returning exactly one relation for
 			// "VesselPartDesignType"; renaming that case would make this throw.
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselPartDesignTypeEntityFactory))),	(IEntityRelation)GetRelationsForField("VesselPartDesignType")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.PpmDesignerEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.VesselPartDesignTypeEntity, 0, null, null, null, null, "VesselPartDesignType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselPartDesignTypeEntityFactory))),	(IEntityRelation)GetRelationsForField("VesselPartDesignType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmDesignerEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPartDesignTypeEntity, 0, null, null, null, null, "VesselPartDesignType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary> The custom properties for the type of this entity instance.</summary>
@@ -542,11 +542,11 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			get { return false;}
 		}
 
-		/// <summary>Returns the EvraTo.DataServices.LorroVik.DAL.EntityType enum value for this entity.</summary>
+		/// <summary>Returns the EvraTo.DataServices.ShipSure.DAL.EntityType enum value for this entity.</summary>
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)EvraTo.DataServices.LorroVik.DAL.EntityType.PpmDesignerEntity; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmDesignerEntity; }
 		}
 		#endregion
 

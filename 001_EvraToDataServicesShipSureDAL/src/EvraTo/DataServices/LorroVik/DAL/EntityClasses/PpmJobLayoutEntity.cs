@@ -1,14 +1,14 @@
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	using System;
 	using System.ComponentModel;
 	using System.Collections.Generic;
 	using System.Runtime.Serialization;
 	using System.Xml.Serialization;
-	using EvraTo.DataServices.LorroVik.DAL;
-	using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-	using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-	using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+	using EvraTo.DataServices.ShipSure.DAL;
+	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+	using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 	using SD.LLBLGen.Pro.ORMSupportClasses;
 
 	// __LLBLGENPRO_USER_CODE_REGION_START AdditionalUsings
@@ -26,12 +26,12 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// Holds defect report work orders whose PjlId points at this layout; created lazily by the
 		/// DefectReportWorkOrders getter, so it stays null until first read or deserialization.
 		/// </summary>
-		private EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<DefectReportWorkOrderEntity> _defectReportWorkOrders;
+		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<DefectReportWorkOrderEntity> _defectReportWorkOrders;
 		/// <summary>
 		/// Holds defect work orders whose PjlId points at this layout; null until the
 		/// DefectWorkOrders getter creates it or deserialization restores it.
 		/// </summary>
-		private EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<DefectWorkOrderEntity> _defectWorkOrders;
+		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<DefectWorkOrderEntity> _defectWorkOrders;
 		/// <summary>
 		/// The related form for FormId; assign it only through Form or SetupSyncForm so the
 		/// change-tracking handlers stay attached.
@@ -143,8 +143,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			// would fail; the base class restores the graph instead.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
 			{
-				_defectReportWorkOrders = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<DefectReportWorkOrderEntity>)info.GetValue("_defectReportWorkOrders", typeof(EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<DefectReportWorkOrderEntity>));
-				_defectWorkOrders = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<DefectWorkOrderEntity>)info.GetValue("_defectWorkOrders", typeof(EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<DefectWorkOrderEntity>));
+				_defectReportWorkOrders = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<DefectReportWorkOrderEntity>)info.GetValue("_defectReportWorkOrders", typeof(EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<DefectReportWorkOrderEntity>));
+				_defectWorkOrders = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<DefectWorkOrderEntity>)info.GetValue("_defectWorkOrders", typeof(EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<DefectWorkOrderEntity>));
 				_form = (FormEntity)info.GetValue("_form", typeof(FormEntity));
 				// A form serialized as null, for example when the entity was marked for deletion,
 				// gets no handler attached.
@@ -434,8 +434,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			base.GetFromMemberEntityCollectionsQueue(collectionsQueue);
 			// Dequeues in the same order as AddToMemberEntityCollectionsQueue: report work orders
 			// first, then work orders.
-			_defectReportWorkOrders = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<DefectReportWorkOrderEntity>)collectionsQueue.Dequeue();
-			_defectWorkOrders = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<DefectWorkOrderEntity>)collectionsQueue.Dequeue();
+			_defectReportWorkOrders = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<DefectReportWorkOrderEntity>)collectionsQueue.Dequeue();
+			_defectWorkOrders = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<DefectWorkOrderEntity>)collectionsQueue.Dequeue();
 		}
 
 		/// <summary>Determines whether there are populated member collections</summary>
@@ -457,8 +457,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			base.CreateMemberEntityCollectionsQueue(collectionsQueue, requiredQueue);
 			// Each required flag is read in the same order as the collections, so a false flag
 			// leaves a null slot in that position.
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<DefectReportWorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DefectReportWorkOrderEntityFactory))) : null);
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<DefectWorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DefectWorkOrderEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<DefectReportWorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DefectReportWorkOrderEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<DefectWorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DefectWorkOrderEntityFactory))) : null);
 		}
 
 		/// <summary>Gets a dictionary with the related entities. The key of the Dictionary is the field name of the member variable holding the related entity or entity collection.</summary>
@@ -602,14 +602,14 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			// GetRelationsForField("DefectReportWorkOrders") always holds exactly one relation, so
 			// index 0 is valid. Renaming that case would make this throw.
-			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<DefectReportWorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DefectReportWorkOrderEntityFactory))), (IEntityRelation)GetRelationsForField("DefectReportWorkOrders")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.PpmJobLayoutEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.DefectReportWorkOrderEntity, 0, null, null, null, null, "DefectReportWorkOrders", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<DefectReportWorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DefectReportWorkOrderEntityFactory))), (IEntityRelation)GetRelationsForField("DefectReportWorkOrders")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobLayoutEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DefectReportWorkOrderEntity, 0, null, null, null, null, "DefectReportWorkOrders", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'DefectWorkOrder' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathDefectWorkOrders
 		{
-			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<DefectWorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DefectWorkOrderEntityFactory))), (IEntityRelation)GetRelationsForField("DefectWorkOrders")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.PpmJobLayoutEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.DefectWorkOrderEntity, 0, null, null, null, null, "DefectWorkOrders", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<DefectWorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DefectWorkOrderEntityFactory))), (IEntityRelation)GetRelationsForField("DefectWorkOrders")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobLayoutEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DefectWorkOrderEntity, 0, null, null, null, null, "DefectWorkOrders", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'Form' for this entity.</summary>
@@ -618,7 +618,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			// Many-to-one: the form is loaded through a plain collection and then assigned to
 			// Form.
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FormEntityFactory))), (IEntityRelation)GetRelationsForField("Form")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.PpmJobLayoutEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.FormEntity, 0, null, null, null, null, "Form", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FormEntityFactory))), (IEntityRelation)GetRelationsForField("Form")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobLayoutEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormEntity, 0, null, null, null, null, "Form", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary> The custom properties for the type of this entity instance.</summary>
@@ -741,7 +741,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 
 		/// <summary> Gets the EntityCollection with the related entities of type 'DefectReportWorkOrderEntity' which are related to this entity via a relation of type '1:n'. If the EntityCollection hasn't been fetched yet, the collection returned will be empty.</summary>
 		[TypeContainedAttribute(typeof(DefectReportWorkOrderEntity))]
-		public virtual EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<DefectReportWorkOrderEntity> DefectReportWorkOrders
+		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<DefectReportWorkOrderEntity> DefectReportWorkOrders
 		{
 			// Created on first read and never null afterwards; the "PpmJobLayout" argument is the
 			// name of the property on the work order side.
@@ -750,7 +750,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 
 		/// <summary> Gets the EntityCollection with the related entities of type 'DefectWorkOrderEntity' which are related to this entity via a relation of type '1:n'. If the EntityCollection hasn't been fetched yet, the collection returned will be empty.</summary>
 		[TypeContainedAttribute(typeof(DefectWorkOrderEntity))]
-		public virtual EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<DefectWorkOrderEntity> DefectWorkOrders
+		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<DefectWorkOrderEntity> DefectWorkOrders
 		{
 			get { return GetOrCreateEntityCollection<DefectWorkOrderEntity, DefectWorkOrderEntityFactory>("PpmJobLayout", true, false, ref _defectWorkOrders);	}
 		}
@@ -789,11 +789,11 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			get { return false;}
 		}
 
-		/// <summary>Returns the EvraTo.DataServices.LorroVik.DAL.EntityType enum value for this entity.</summary>
+		/// <summary>Returns the EvraTo.DataServices.ShipSure.DAL.EntityType enum value for this entity.</summary>
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)EvraTo.DataServices.LorroVik.DAL.EntityType.PpmJobLayoutEntity; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobLayoutEntity; }
 		}
 
 		#endregion

@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	// __LLBLGENPRO_USER_CODE_REGION_START AdditionalUsings
 	// __LLBLGENPRO_USER_CODE_REGION_END
@@ -11,7 +11,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		// __LLBLGENPRO_USER_CODE_REGION_START AdditionalInterfaces
 		// __LLBLGENPRO_USER_CODE_REGION_END
 	{
-		private global::EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<RPTReportParameterTypeEntity> _rPTReportParameterTypes;
+		private global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<RPTReportParameterTypeEntity> _rPTReportParameterTypes;
 		private static System.Collections.Generic.Dictionary<string, string> _customProperties;
 		private static System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, string>> _fieldsCustomProperties;
 		private bool _isValid;
@@ -78,10 +78,10 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			if(SD.LLBLGen.Pro.ORMSupportClasses.SerializationHelper.Optimization != SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.Fast)
 			{
-				_rPTReportParameterTypes = (global::EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<RPTReportParameterTypeEntity>)info.GetValue("_rPTReportParameterTypes", typeof(global::EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<RPTReportParameterTypeEntity>));
+				_rPTReportParameterTypes = (global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<RPTReportParameterTypeEntity>)info.GetValue("_rPTReportParameterTypes", typeof(global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<RPTReportParameterTypeEntity>));
 				// __LLBLGENPRO_USER_CODE_REGION_START DeserializationConstructor
 				// __LLBLGENPRO_USER_CODE_REGION_END
-				base.FixupDeserialization(global::EvraTo.DataServices.LorroVik.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance());
+				base.FixupDeserialization(global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance());
 			}
 
 			// __LLBLGENPRO_USER_CODE_REGION_START DeserializationConstructor3
@@ -231,7 +231,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <returns>a list of all relations for this entity as IEntityRelation objects.</returns>
 		protected override System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation> GetAllRelations()
 		{
-			return new global::EvraTo.DataServices.LorroVik.DAL.RelationClasses.RptreportParameterBaseTypeRelations().GetAllRelations();
+			return new global::EvraTo.DataServices.ShipSure.DAL.RelationClasses.RptreportParameterBaseTypeRelations().GetAllRelations();
 		}
 		
 		/// <summary>Returns a new predicate bucket to fetch the related 'RPTReportParameterTypeEntity' entities of this entity.</summary>
@@ -239,7 +239,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IRelationPredicateBucket GetRelationInfoRPTReportParameterTypes()
 		{
 			SD.LLBLGen.Pro.ORMSupportClasses.IRelationPredicateBucket bucket = new SD.LLBLGen.Pro.ORMSupportClasses.RelationPredicateBucket();
-			bucket.PredicateExpression.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(global::EvraTo.DataServices.LorroVik.DAL.HelperClasses.RPTReportParameterTypeFields.RpbId, null, SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, this.RpbId));
+			bucket.PredicateExpression.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.RPTReportParameterTypeFields.RpbId, null, SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, this.RpbId));
 			return bucket;
 		}
 
@@ -247,7 +247,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <summary>Creates a new instance of the factory related to this entity</summary>
 		protected override SD.LLBLGen.Pro.ORMSupportClasses.IEntityFactory2 CreateEntityFactory()
 		{
-			return SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(global::EvraTo.DataServices.LorroVik.DAL.FactoryClasses.RptreportParameterBaseTypeEntityFactory));
+			return SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(global::EvraTo.DataServices.ShipSure.DAL.FactoryClasses.RptreportParameterBaseTypeEntityFactory));
 		}
 
 		/// <summary>Adds the member collections to the collection queue. Used for deep cloning.</summary>
@@ -263,7 +263,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		protected override void GetFromMemberEntityCollectionsQueue(System.Collections.Generic.Queue<SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2> collectionsQueue)
 		{
 			base.GetFromMemberEntityCollectionsQueue(collectionsQueue);
-			_rPTReportParameterTypes = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<RPTReportParameterTypeEntity>)collectionsQueue.Dequeue();
+			_rPTReportParameterTypes = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<RPTReportParameterTypeEntity>)collectionsQueue.Dequeue();
 		}
 
 		/// <summary>Determines whether there are any populated member collections. Used for deep cloning.</summary>
@@ -281,7 +281,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		protected override void CreateMemberEntityCollectionsQueue(System.Collections.Generic.Queue<SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2> collectionsQueue, System.Collections.Generic.Queue<bool> requiredQueue)
 		{
 			base.CreateMemberEntityCollectionsQueue(collectionsQueue, requiredQueue);
-			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new global::EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<RPTReportParameterTypeEntity>(global::SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(global::EvraTo.DataServices.LorroVik.DAL.FactoryClasses.RPTReportParameterTypeEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<RPTReportParameterTypeEntity>(global::SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(global::EvraTo.DataServices.ShipSure.DAL.FactoryClasses.RPTReportParameterTypeEntityFactory))) : null);
 		}
 
 		/// <summary>Gets all related data objects, stored by name. The name is the field name mapped onto the relation for that particular data element.</summary>
@@ -451,9 +451,9 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 
 
 		/// <summary>Represents the navigator which is mapped onto the association relation defined between this entity and a related entity. The navigator is used to fetch related entities.</summary>
-		public static global::EvraTo.DataServices.LorroVik.DAL.RelationClasses.RptreportParameterBaseTypeRelations Relations
+		public static global::EvraTo.DataServices.ShipSure.DAL.RelationClasses.RptreportParameterBaseTypeRelations Relations
 		{
-			get	{ return new global::EvraTo.DataServices.LorroVik.DAL.RelationClasses.RptreportParameterBaseTypeRelations(); }
+			get	{ return new global::EvraTo.DataServices.ShipSure.DAL.RelationClasses.RptreportParameterBaseTypeRelations(); }
 		}
 
 		/// <summary>The custom properties for this entity type.</summary>
@@ -466,7 +466,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <summary>Represents the prefetch path element which defines the traversal of relations the DQE should follow when fetching an entity graph.</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 PrefetchPathRPTReportParameterTypes
 		{
-			get { return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new global::EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<RPTReportParameterTypeEntity>(global::SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(global::EvraTo.DataServices.LorroVik.DAL.FactoryClasses.RPTReportParameterTypeEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("RPTReportParameterTypes")[0], (int)global::EvraTo.DataServices.LorroVik.DAL.EntityType.RptreportParameterBaseTypeEntity, (int)global::EvraTo.DataServices.LorroVik.DAL.EntityType.RPTReportParameterTypeEntity, 0, null, null, null, null, "RPTReportParameterTypes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<RPTReportParameterTypeEntity>(global::SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(global::EvraTo.DataServices.ShipSure.DAL.FactoryClasses.RPTReportParameterTypeEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("RPTReportParameterTypes")[0], (int)global::EvraTo.DataServices.ShipSure.DAL.EntityType.RptreportParameterBaseTypeEntity, (int)global::EvraTo.DataServices.ShipSure.DAL.EntityType.RPTReportParameterTypeEntity, 0, null, null, null, null, "RPTReportParameterTypes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 
@@ -554,9 +554,9 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <summary>Retrieves all related entities of type 'RPTReportParameterTypeEntity'<br/><br/></summary>
 		/// <returns>a reference to the existing collection if the collection was already retrieved or the forcefetch flag is not set, otherwise a new collection. It will not return null.</returns>
 		[global::SD.LLBLGen.Pro.ORMSupportClasses.TypeContainedAttribute(typeof(RPTReportParameterTypeEntity))]
-		public virtual global::EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<RPTReportParameterTypeEntity> RPTReportParameterTypes
+		public virtual global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<RPTReportParameterTypeEntity> RPTReportParameterTypes
 		{
-			get { return GetOrCreateEntityCollection<RPTReportParameterTypeEntity, global::EvraTo.DataServices.LorroVik.DAL.FactoryClasses.RPTReportParameterTypeEntityFactory>("RptreportParameterBaseType", true, false, ref _rPTReportParameterTypes);}
+			get { return GetOrCreateEntityCollection<RPTReportParameterTypeEntity, global::EvraTo.DataServices.ShipSure.DAL.FactoryClasses.RPTReportParameterTypeEntityFactory>("RptreportParameterBaseType", true, false, ref _rPTReportParameterTypes);}
 		}
 
 		#region Custom Entity properties
@@ -577,7 +577,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		[System.ComponentModel.Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{
-			get { return (int)global::EvraTo.DataServices.LorroVik.DAL.EntityType.RptreportParameterBaseTypeEntity; }
+			get { return (int)global::EvraTo.DataServices.ShipSure.DAL.EntityType.RptreportParameterBaseTypeEntity; }
 		}
 		#endregion
 

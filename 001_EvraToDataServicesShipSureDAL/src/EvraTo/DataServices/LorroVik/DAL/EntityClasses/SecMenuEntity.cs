@@ -5,11 +5,11 @@ using System.Text;
 using System.Xml.Serialization;
 using Microsoft.Practices.ServiceLocation;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>
 	/// Entity class which represents the entity 'SecMenu'.<br/><br/>
@@ -18,7 +18,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 	[Serializable]
 	public class SecMenuEntity : CommonEntityBase
 	{
-		private EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<SecMenuRoleRightEntity> _secMenuRoleRights;
+		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<SecMenuRoleRightEntity> _secMenuRoleRights;
 		private ModuleEntity _module;
 		private SecMenuNavigationTypeEntity _secMenuNavigationType;
 
@@ -82,7 +82,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			// same condition.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
 			{
-				_secMenuRoleRights = ( EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<SecMenuRoleRightEntity>)info.GetValue("_secMenuRoleRights", typeof(EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<SecMenuRoleRightEntity>));
+				_secMenuRoleRights = ( EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<SecMenuRoleRightEntity>)info.GetValue("_secMenuRoleRights", typeof(EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<SecMenuRoleRightEntity>));
 				_module = (ModuleEntity)info.GetValue("_module", typeof(ModuleEntity));
 				if(_module!=null)
 				{
@@ -365,7 +365,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		protected override void GetFromMemberEntityCollectionsQueue(Queue<IEntityCollection2> collectionsQueue)
 		{
 			base.GetFromMemberEntityCollectionsQueue(collectionsQueue);
-			this._secMenuRoleRights = (EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<SecMenuRoleRightEntity>)collectionsQueue.Dequeue();
+			this._secMenuRoleRights = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<SecMenuRoleRightEntity>)collectionsQueue.Dequeue();
 		}
 		/// <summary>Determines whether the entity has any member entity collections with items</summary>
 		/// <returns></returns>
@@ -386,7 +386,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 
 			// One flag is consumed from requiredQueue for each collection. It has to stay in step
 			// with the enqueue and dequeue order above.
-			collectionsQueue.Enqueue((requiredQueue.Dequeue() ? new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<SecMenuRoleRightEntity>(EntityFactoryCache2.GetEntityFactory(typeof(SecMenuRoleRightEntityFactory))) : null));
+			collectionsQueue.Enqueue((requiredQueue.Dequeue() ? new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<SecMenuRoleRightEntity>(EntityFactoryCache2.GetEntityFactory(typeof(SecMenuRoleRightEntityFactory))) : null));
 		}
 		
 		/// <summary>Creates a dictionary on which related data, which has to be deleted (related via Inheritance) will be stored.</summary>
@@ -421,17 +421,17 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			// Index 0 is valid because GetRelationsForField returns exactly one relation for each
 			// known name. An unknown name would return an empty collection, and the indexer would
 			// throw.
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<SecMenuRoleRightEntity>(EntityFactoryCache2.GetEntityFactory(typeof(SecMenuRoleRightEntityFactory))), (IEntityRelation)GetRelationsForField("SecMenuRoleRights")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.SecMenuEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.SecMenuRoleRightEntity, 0, null, null, null, null, "SecMenuRoleRights", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<SecMenuRoleRightEntity>(EntityFactoryCache2.GetEntityFactory(typeof(SecMenuRoleRightEntityFactory))), (IEntityRelation)GetRelationsForField("SecMenuRoleRights")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SecMenuEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SecMenuRoleRightEntity, 0, null, null, null, null, "SecMenuRoleRights", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
 
 		/// <summary> Returns a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'Module' which are related to this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathModule
 		{
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ModuleEntityFactory))), (IEntityRelation)GetRelationsForField("Module")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.SecMenuEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.ModuleEntity, 0, null, null, null, null, "Module", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ModuleEntityFactory))), (IEntityRelation)GetRelationsForField("Module")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SecMenuEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ModuleEntity, 0, null, null, null, null, "Module", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 		/// <summary> Returns a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'SecMenuNavigationType' which are related to this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathSecMenuNavigationType
 		{
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SecMenuNavigationTypeEntityFactory))), (IEntityRelation)GetRelationsForField("SecMenuNavigationType")[0], (int)EvraTo.DataServices.LorroVik.DAL.EntityType.SecMenuEntity, (int)EvraTo.DataServices.LorroVik.DAL.EntityType.SecMenuNavigationTypeEntity, 0, null, null, null, null, "SecMenuNavigationType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SecMenuNavigationTypeEntityFactory))), (IEntityRelation)GetRelationsForField("SecMenuNavigationType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SecMenuEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SecMenuNavigationTypeEntity, 0, null, null, null, null, "SecMenuNavigationType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 		/// <summary>Gets the custom properties hashtable per field.</summary>
 		/// <returns>Property value hashtable of the property</returns>
@@ -646,7 +646,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <summary> Gets / sets related entity of type 'SecMenuRoleRightEntity' which has to be added to the internal collection of related entities of the type 'SecMenuRoleRightEntity', using a relation of type '1:n'. If set to null, all entities in the current related entity collection are removed.</summary>
 		/// <remarks>Setting this property will create a reference between this instance and the instance passed in value.</remarks>
 		[TypeContainedAttribute( typeof(SecMenuRoleRightEntity) )]
-		public virtual EvraTo.DataServices.LorroVik.DAL.HelperClasses.EntityCollection<SecMenuRoleRightEntity> SecMenuRoleRights
+		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<SecMenuRoleRightEntity> SecMenuRoleRights
 		{
 			// The collection is created lazily on first access. For that reason, code in this
 			// class that reads _secMenuRoleRights directly must allow for null.
@@ -693,7 +693,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return (int) EvraTo.DataServices.LorroVik.DAL.EntityType.SecMenuEntity; } 
+			get { return (int) EvraTo.DataServices.ShipSure.DAL.EntityType.SecMenuEntity; } 
 		}
 		
 		/// <summary>
@@ -784,7 +784,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		{
 			// Detaching unhooks the property-changed handler and, when asked, resets
 			// ModuleIdentifier. After that the member is cleared in every case.
-			base.PerformDesetupSyncRelatedEntity(_module, new PropertyChangedEventHandler( OnModulePropertyChanged ), "Module", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticSecMenuRelations.ModuleEntityUsingModuleIdentifierStatic, true, signalRelatedEntity, "SecMenus", resetFKFields, new int[] { (int)SecMenuFieldIndex.ModuleIdentifier } );
+			base.PerformDesetupSyncRelatedEntity(_module, new PropertyChangedEventHandler( OnModulePropertyChanged ), "Module", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticSecMenuRelations.ModuleEntityUsingModuleIdentifierStatic, true, signalRelatedEntity, "SecMenus", resetFKFields, new int[] { (int)SecMenuFieldIndex.ModuleIdentifier } );
 			_module = null;
 		}
 		
@@ -800,7 +800,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 				// are never in sync with this one at once.
 				DesetupSyncModule(true, true);
 				_module = (ModuleEntity)relatedEntity;
-				base.PerformSetupSyncRelatedEntity(_module, new PropertyChangedEventHandler( OnModulePropertyChanged ), "Module", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticSecMenuRelations.ModuleEntityUsingModuleIdentifierStatic, true, new string[] {  } );
+				base.PerformSetupSyncRelatedEntity(_module, new PropertyChangedEventHandler( OnModulePropertyChanged ), "Module", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticSecMenuRelations.ModuleEntityUsingModuleIdentifierStatic, true, new string[] {  } );
 			}
 		}
 
@@ -821,7 +821,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncSecMenuNavigationType(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity(_secMenuNavigationType, new PropertyChangedEventHandler( OnSecMenuNavigationTypePropertyChanged ), "SecMenuNavigationType", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticSecMenuRelations.SecMenuNavigationTypeEntityUsingMntIdStatic, true, signalRelatedEntity, "SecMenus", resetFKFields, new int[] { (int)SecMenuFieldIndex.MntId } );
+			base.PerformDesetupSyncRelatedEntity(_secMenuNavigationType, new PropertyChangedEventHandler( OnSecMenuNavigationTypePropertyChanged ), "SecMenuNavigationType", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticSecMenuRelations.SecMenuNavigationTypeEntityUsingMntIdStatic, true, signalRelatedEntity, "SecMenus", resetFKFields, new int[] { (int)SecMenuFieldIndex.MntId } );
 			_secMenuNavigationType = null;
 		}
 		
@@ -834,7 +834,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			{		
 				DesetupSyncSecMenuNavigationType(true, true);
 				_secMenuNavigationType = (SecMenuNavigationTypeEntity)relatedEntity;
-				base.PerformSetupSyncRelatedEntity(_secMenuNavigationType, new PropertyChangedEventHandler( OnSecMenuNavigationTypePropertyChanged ), "SecMenuNavigationType", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticSecMenuRelations.SecMenuNavigationTypeEntityUsingMntIdStatic, true, new string[] {  } );
+				base.PerformSetupSyncRelatedEntity(_secMenuNavigationType, new PropertyChangedEventHandler( OnSecMenuNavigationTypePropertyChanged ), "SecMenuNavigationType", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticSecMenuRelations.SecMenuNavigationTypeEntityUsingMntIdStatic, true, new string[] {  } );
 			}
 		}
 

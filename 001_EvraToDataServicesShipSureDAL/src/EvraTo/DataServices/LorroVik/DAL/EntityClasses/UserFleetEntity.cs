@@ -5,14 +5,14 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
-using EvraTo.DataServices.LorroVik.DAL.RelationClasses;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using Microsoft.Practices.ServiceLocation;
 using System.Text;
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'UserFleet'.<br/><br/></summary>
 	[Serializable]
@@ -353,7 +353,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncUserDetail(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity(_userDetail, new PropertyChangedEventHandler( OnUserDetailPropertyChanged ), "UserDetail", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticUserFleetRelations.UserDetailEntityUsingUsrIdStatic, true, signalRelatedEntity, "UserFleets", resetFKFields, new int[] { (int)UserFleetFieldIndex.UsrId } );
+			base.PerformDesetupSyncRelatedEntity(_userDetail, new PropertyChangedEventHandler( OnUserDetailPropertyChanged ), "UserDetail", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticUserFleetRelations.UserDetailEntityUsingUsrIdStatic, true, signalRelatedEntity, "UserFleets", resetFKFields, new int[] { (int)UserFleetFieldIndex.UsrId } );
 			_userDetail = null;
 		}
 		
@@ -367,7 +367,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			}
 			DesetupSyncUserDetail(true, true);
 			_userDetail = (UserDetailEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _userDetail, new PropertyChangedEventHandler( OnUserDetailPropertyChanged ), "UserDetail", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticUserFleetRelations.UserDetailEntityUsingUsrIdStatic, true, new string[] {  } );
+			base.PerformSetupSyncRelatedEntity( _userDetail, new PropertyChangedEventHandler( OnUserDetailPropertyChanged ), "UserDetail", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticUserFleetRelations.UserDetailEntityUsingUsrIdStatic, true, new string[] {  } );
 		}
 
 		/// <summary>Event Handler for the member entity notifying us the entity was changed and the change should be propagated.</summary>
@@ -386,7 +386,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncFleet(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity(_fleet, new PropertyChangedEventHandler( OnFleetPropertyChanged ), "Fleet", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticUserFleetRelations.FleetEntityUsingFltIdStatic, true, signalRelatedEntity, "UserFleets", resetFKFields, new int[] { (int)UserFleetFieldIndex.FltId } );
+			base.PerformDesetupSyncRelatedEntity(_fleet, new PropertyChangedEventHandler( OnFleetPropertyChanged ), "Fleet", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticUserFleetRelations.FleetEntityUsingFltIdStatic, true, signalRelatedEntity, "UserFleets", resetFKFields, new int[] { (int)UserFleetFieldIndex.FltId } );
 			_fleet = null;
 		}
 		
@@ -400,7 +400,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 			}
 			DesetupSyncFleet(true, true);
 			_fleet = (FleetEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _fleet, new PropertyChangedEventHandler( OnFleetPropertyChanged ), "Fleet", EvraTo.DataServices.LorroVik.DAL.RelationClasses.StaticUserFleetRelations.FleetEntityUsingFltIdStatic, true, new string[] {  } );
+			base.PerformSetupSyncRelatedEntity( _fleet, new PropertyChangedEventHandler( OnFleetPropertyChanged ), "Fleet", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticUserFleetRelations.FleetEntityUsingFltIdStatic, true, new string[] {  } );
 		}
 
 		/// <summary>Event Handler for the member entity notifying us the entity was changed and the change should be propagated.</summary>
@@ -444,14 +444,14 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		/// <returns>valid prefetch path element to pass in the the EntityCollection prefetch Path.</returns>
 		public static IPrefetchPathElement2 PrefetchPathUserDetail
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(UserDetailEntityFactory))), (IEntityRelation)GetRelationsForField("UserDetail")[0], (int)LorroVik.DAL.EntityType.UserFleetEntity, (int)LorroVik.DAL.EntityType.UserDetailEntity, 0, null, null, null, null, "UserDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(UserDetailEntityFactory))), (IEntityRelation)GetRelationsForField("UserDetail")[0], (int)ShipSure.DAL.EntityType.UserFleetEntity, (int)ShipSure.DAL.EntityType.UserDetailEntity, 0, null, null, null, null, "UserDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary> Returns a prefetch path element object which will prefetch the Fleet navigator property. Not for public usage, use with care.</summary>
 		/// <returns>valid prefetch path element to pass in the the EntityCollection prefetch Path.</returns>
 		public static IPrefetchPathElement2 PrefetchPathFleet
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FleetEntityFactory))), (IEntityRelation)GetRelationsForField("Fleet")[0], (int)LorroVik.DAL.EntityType.UserFleetEntity, (int)LorroVik.DAL.EntityType.FleetEntity, 0, null, null, null, null, "Fleet", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FleetEntityFactory))), (IEntityRelation)GetRelationsForField("Fleet")[0], (int)ShipSure.DAL.EntityType.UserFleetEntity, (int)ShipSure.DAL.EntityType.FleetEntity, 0, null, null, null, null, "Fleet", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>The custom properties for this entity type.</summary>
@@ -575,7 +575,7 @@ namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)LorroVik.DAL.EntityType.UserFleetEntity; }
+			get { return (int)ShipSure.DAL.EntityType.UserFleetEntity; }
 		}
 
 		/// <summary> A method called when initialization of the entity has been finished. Used for additional intialization code.</summary>

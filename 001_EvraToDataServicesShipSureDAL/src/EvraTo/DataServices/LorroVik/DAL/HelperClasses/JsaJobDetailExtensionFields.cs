@@ -8,9 +8,9 @@
 ///////////////////////////////////////////////////////////////
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SD.LLBLGen.Pro.QuerySpec.Adapter;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 
-namespace EvraTo.DataServices.LorroVik.DAL.HelperClasses
+namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 {
 	/// <summary>Field Creation Class for entity JsaJobDetailExtensionEntity</summary>
 	public class JsaJobDetailExtensionFields

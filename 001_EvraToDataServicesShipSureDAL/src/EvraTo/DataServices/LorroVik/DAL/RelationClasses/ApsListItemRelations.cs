@@ -1,4 +1,4 @@
-namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
+namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 {
 	/// <summary>
 	/// Implements the relations factory for the entity: ApsListItem. 
@@ -82,8 +82,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// the registered entity name exactly or the lookup finds nothing. The PK side
 				// passes true and the FK side passes false, and every relation below keeps that
 				// same pairing.
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionEntity", false); 
 				return relation;
 			}
 		}
@@ -98,8 +98,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsContributionItems8" in the order they appear in this file.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsContributionItems", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsContributionItemFields.AliIdContributionBy);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
 				return relation;
 			}
 		}
@@ -116,8 +116,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// own.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsContributionItems1", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsContributionItemFields.AliIdContributionApplicableForPensioner);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
 				return relation;
 			}
 		}
@@ -132,8 +132,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// and silently return other rows.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsContributionItems2", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsContributionItemFields.AliIdApsContributionCategory);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
 				return relation;
 			}
 		}
@@ -147,8 +147,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// field pair below must change together.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsContributionItems3", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsContributionItemFields.AliIdContributionDataType);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
 				return relation;
 			}
 		}
@@ -161,8 +161,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsContributionItems4" joins on AliIdApsContributionGroup.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsContributionItems4", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsContributionItemFields.AliIdApsContributionGroup);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
 				return relation;
 			}
 		}
@@ -175,8 +175,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsContributionItems5" joins on AliIdContributionName.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsContributionItems5", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsContributionItemFields.AliIdContributionName);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
 				return relation;
 			}
 		}
@@ -189,8 +189,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsContributionItems6" joins on AliIdLookupParameter.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsContributionItems6", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsContributionItemFields.AliIdLookupParameter);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
 				return relation;
 			}
 		}
@@ -203,8 +203,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsContributionItems7" joins on AliIdLookupTable.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsContributionItems7", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsContributionItemFields.AliIdLookupTable);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
 				return relation;
 			}
 		}
@@ -218,8 +218,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// links to ApsContributionItemEntity.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsContributionItems8", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsContributionItemFields.AliIdContributionType);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionItemEntity", false); 
 				return relation;
 			}
 		}
@@ -234,8 +234,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// links apart.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsContributionLookups", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsContributionLookupFields.AliIdContributionBy);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionLookupEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionLookupEntity", false); 
 				return relation;
 			}
 		}
@@ -248,8 +248,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsContributionLookups1" joins on AliIdApsContributionCategory.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsContributionLookups1", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsContributionLookupFields.AliIdApsContributionCategory);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionLookupEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionLookupEntity", false); 
 				return relation;
 			}
 		}
@@ -262,8 +262,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsContributionLookups2" joins on AliIdApsContributionGroup.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsContributionLookups2", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsContributionLookupFields.AliIdApsContributionGroup);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionLookupEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionLookupEntity", false); 
 				return relation;
 			}
 		}
@@ -276,8 +276,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsContributionLookups3" joins on AliIdContributionName.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsContributionLookups3", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsContributionLookupFields.AliIdContributionName);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionLookupEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsContributionLookupEntity", false); 
 				return relation;
 			}
 		}
@@ -292,8 +292,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// such as status and type, must alias the ApsListItem side twice.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsCrewAllotments", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsCrewAllotmentFields.AliIdAllotmentStatus);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsCrewAllotmentEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsCrewAllotmentEntity", false); 
 				return relation;
 			}
 		}
@@ -306,8 +306,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsCrewAllotments1" joins on AliIdAllotmentType.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsCrewAllotments1", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsCrewAllotmentFields.AliIdAllotmentType);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsCrewAllotmentEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsCrewAllotmentEntity", false); 
 				return relation;
 			}
 		}
@@ -320,8 +320,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsCrewAllotments2" joins on AliIdBeneficiaryBank.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsCrewAllotments2", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsCrewAllotmentFields.AliIdBeneficiaryBank);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsCrewAllotmentEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsCrewAllotmentEntity", false); 
 				return relation;
 			}
 		}
@@ -334,8 +334,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsCrewAllotments3" joins on AliIdCrewPeriod.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsCrewAllotments3", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsCrewAllotmentFields.AliIdCrewPeriod);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsCrewAllotmentEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsCrewAllotmentEntity", false); 
 				return relation;
 			}
 		}
@@ -348,8 +348,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsCrewAllotments4" joins on AliIdReviewStatus.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsCrewAllotments4", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsCrewAllotmentFields.AliIdReviewStatus);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsCrewAllotmentEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsCrewAllotmentEntity", false); 
 				return relation;
 			}
 		}
@@ -363,8 +363,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// ApsCrewAllotmentEntity.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsCrewAllotments5", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsCrewAllotmentFields.AliIdUploadedToCloud);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsCrewAllotmentEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsCrewAllotmentEntity", false); 
 				return relation;
 			}
 		}
@@ -378,8 +378,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// name takes no suffix.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsCrewArMappedAllotments", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsCrewArMappedAllotmentFields.AliIdMappedAllotmentStatus);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsCrewArMappedAllotmentEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsCrewArMappedAllotmentEntity", false); 
 				return relation;
 			}
 		}
@@ -393,8 +393,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// name takes no suffix.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsEmailTemplates", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsEmailTemplateFields.AliIdEmailTemplate);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsEmailTemplateEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsEmailTemplateEntity", false); 
 				return relation;
 			}
 		}
@@ -408,8 +408,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// names that follow keep the data type, format type and data column links apart.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsExportFileMappings", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsExportFileMappingFields.AliIdFileColumnDataType);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsExportFileMappingEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsExportFileMappingEntity", false); 
 				return relation;
 			}
 		}
@@ -422,8 +422,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsExportFileMappings1" joins on AliIdFileColumnFormatType.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsExportFileMappings1", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsExportFileMappingFields.AliIdFileColumnFormatType);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsExportFileMappingEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsExportFileMappingEntity", false); 
 				return relation;
 			}
 		}
@@ -436,8 +436,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsExportFileMappings2" joins on AliIdExportDataColumn.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsExportFileMappings2", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsExportFileMappingFields.AliIdExportDataColumn);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsExportFileMappingEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsExportFileMappingEntity", false); 
 				return relation;
 			}
 		}
@@ -451,8 +451,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// on AliIdBatchNumberFormat.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsExportFileTemplates", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsExportFileTemplateFields.AliIdBatchNumberFormat);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsExportFileTemplateEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsExportFileTemplateEntity", false); 
 				return relation;
 			}
 		}
@@ -465,8 +465,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsExportFileTemplates1" joins on AliIdDateFormat.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsExportFileTemplates1", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsExportFileTemplateFields.AliIdDateFormat);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsExportFileTemplateEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsExportFileTemplateEntity", false); 
 				return relation;
 			}
 		}
@@ -479,8 +479,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsExportFileTemplates2" joins on AliIdExportFileDestination.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsExportFileTemplates2", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsExportFileTemplateFields.AliIdExportFileDestination);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsExportFileTemplateEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsExportFileTemplateEntity", false); 
 				return relation;
 			}
 		}
@@ -493,8 +493,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsExportFileTemplates3" joins on AliIdFileType.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsExportFileTemplates3", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsExportFileTemplateFields.AliIdFileType);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsExportFileTemplateEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsExportFileTemplateEntity", false); 
 				return relation;
 			}
 		}
@@ -507,8 +507,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// ApsFundRequestVesselEntity has a single link, through AliIdFundRequestStatus.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsFundRequestVessels", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsFundRequestVesselFields.AliIdFundRequestStatus);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsFundRequestVesselEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsFundRequestVesselEntity", false); 
 				return relation;
 			}
 		}
@@ -524,8 +524,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// list-to-item relation on the other side goes round a loop between the two tables
 				// and needs aliases to tell the two copies apart.
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsListFields.AliIdListType);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListEntity", false); 
 				return relation;
 			}
 		}
@@ -540,8 +540,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// needs both must alias the list item side.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsPayslipActivityLogs", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsPayslipActivityLogFields.AliIdPayslipActivity);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsPayslipActivityLogEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsPayslipActivityLogEntity", false); 
 				return relation;
 			}
 		}
@@ -554,8 +554,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsPayslipActivityLogs1" joins on AliIdPayslipActivityStatus.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsPayslipActivityLogs1", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsPayslipActivityLogFields.AliIdPayslipActivityStatus);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsPayslipActivityLogEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsPayslipActivityLogEntity", false); 
 				return relation;
 			}
 		}
@@ -568,8 +568,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// ApsPayslipBatchEntity has a single link, through AliIdBatchStatus.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsPayslipBatches", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsPayslipBatchFields.AliIdBatchStatus);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsPayslipBatchEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsPayslipBatchEntity", false); 
 				return relation;
 			}
 		}
@@ -582,8 +582,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// ApsReportAttributeEntity has a single link, through AliIdReportAttribute.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsReportAttributes", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsReportAttributeFields.AliIdReportAttribute);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsReportAttributeEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsReportAttributeEntity", false); 
 				return relation;
 			}
 		}
@@ -597,8 +597,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// AliIdReportDataSource.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsReportDataSources", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsReportDataSourceFields.AliIdReportDataSource);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsReportDataSourceEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsReportDataSourceEntity", false); 
 				return relation;
 			}
 		}
@@ -611,8 +611,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// "ApsReportDataSources1" joins on AliIdReportDataSourceType.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsReportDataSources1", true);
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsReportDataSourceFields.AliIdReportDataSourceType);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsReportDataSourceEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsReportDataSourceEntity", false); 
 				return relation;
 			}
 		}
@@ -627,8 +627,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// is the one relation here whose foreign key name does not echo ApsListItem. The
 				// join is still made against ApsListItem.AliId.
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsVesselBankFileFields.AbtId);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsVesselBankFileEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsVesselBankFileEntity", false); 
 				return relation;
 			}
 		}
@@ -641,8 +641,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ApsVesselPeriods", true);
 				// ApsVesselPeriodEntity has a single link, through AliIdVesselStatus.
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.ApsVesselPeriodFields.AliIdVesselStatus);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsVesselPeriodEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsVesselPeriodEntity", false); 
 				return relation;
 			}
 		}
@@ -657,8 +657,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// field and the second is the CrewRankCategory field, so the pair must not be
 				// swapped even though the names read the same.
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.CrewRankCategoryFields.AliId);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CrewRankCategoryEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CrewRankCategoryEntity", false); 
 				return relation;
 			}
 		}
@@ -673,8 +673,8 @@ namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
 				// entity name string below has to keep the same letter case as the registered
 				// name.
 				relation.AddEntityFieldPair<SD.LLBLGen.Pro.ORMSupportClasses.EntityField2>(HelperClasses.ApsListItemFields.AliId, HelperClasses.CRWOBAccountDetailFields.AliIdAllotmentReason);
-				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
-				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.LorroVik.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CRWOBAccountDetailEntity", false); 
+				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ApsListItemEntity", true); 
+				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CRWOBAccountDetailEntity", false); 
 				return relation;
 			}
 		}

@@ -1,6 +1,6 @@
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
-namespace EvraTo.DataServices.LorroVik.DAL.RelationClasses
+namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 {
 	///<summary>
 	///Static class to expose the relations objects often used by the WorkOrderEntity. To be used with the PredicateExpression system (so it can't be used
