@@ -9,7 +9,6 @@ namespace EvraTo.DataServices.ShipSure.DAL
 	namespace EntityClasses
 	{
 		/// <summary>Entity class which represents the entity 'Port'.<br/><br/></summary>
-		[Serializable]
 		public partial class PortEntity : CommonEntityBase
 		{
 			#region Class Property Declarations

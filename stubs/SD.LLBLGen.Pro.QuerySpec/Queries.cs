@@ -146,3 +146,19 @@ namespace SD.LLBLGen.Pro.QuerySpec
 		public TableValuedFunctionCall Call { get; private set; }
 	}
 }
+
+namespace SD.LLBLGen.Pro.QuerySpec
+{
+	/// <summary>Base of the generated query factory.</summary>
+	public abstract class QueryFactoryBase
+	{
+	}
+}
+
+namespace SD.LLBLGen.Pro.QuerySpec.Adapter
+{
+	/// <summary>The namespace of the adapter query fetch methods. The generated code imports it; this program calls none of its methods.</summary>
+	public static class QuerySpecAdapterNamespace
+	{
+	}
+}

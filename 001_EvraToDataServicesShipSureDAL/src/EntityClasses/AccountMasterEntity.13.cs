@@ -10,7 +10,6 @@ using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
-	[Serializable]
 	public partial class AccountMasterEntity : CommonEntityBase
 	{
 

@@ -1,519 +1,108 @@
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'AccountMaster'.<br/><br/></summary>
-	[global::System.Serializable]
 	public partial class AccountMasterEntity : CommonEntityBase
 	{
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<AccountingBankEntity> AccountingBanks { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetCrwGenericNodeCostEntity> BudgetCrwGenericNodeCosts { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ChartDetailEntity> ChartDetails { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ChartLinkDetailEntity> ChartLinkDetails { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<FnOcrRecoveryEntity> FnOcrRecoveries { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<GeneralLedgerTransactionEntity> GeneralLedgerTransactions { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<GeneralLedgerTransactionDetailRecoveryEntity> GeneralLedgerTransactionDetailRecoveries { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InvoiceBasicServiceItemEntity> InvoiceBasicServiceItems { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InvoiceDetailEntity> InvoiceDetails { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InvoiceDetailRechargeEntity> InvoiceDetailRecharges { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InvoiceDetailTemporaryEntity> InvoiceDetailTemporaries { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InvSRDetailEntity> InvSRDetails { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InvSRDetailEntity> InvSrdetails1 { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InvSRDetailEntity> InvSrdetails2 { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselInvBasicServiceItemEntity> VesselInvBasicServiceItems { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselProductAccountEntity> VesselProductAccounts { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VessInvoiceDetailTemporaryEntity> VessInvoiceDetailTemporaries { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetChartMasterChartMappingEntity> BudgetChartMasterChartMappings { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetChartTemplateDetEntity> BudgetChartTemplateDets { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetChartTmplCostSplitUpMappingEntity> BudgetChartTmplCostSplitUpMappings { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetCompletionStatusEntity> BudgetCompletionStatuses { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetCrewCostEntity> BudgetCrewCosts { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetCrewOtherCrewCostEntity> BudgetCrewOtherCrewCosts { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetCrewProjectedBudgetEntity> BudgetCrewProjectedBudgetEntities { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetCrewProjectedBudgetEntity> BudgetCrewProjectedBudgetEntities1 { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetCrewProjectionPercentageEntity> BudgetCrewProjectionPercentageEntities { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetCrewTrainingCostsEntity> BudgetCrewTrainingCosts { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetDistributionDetailEntity> BudgetDistributionDetails { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetMasterVsOperationalCostDiffEntity> BudgetMasterVsOperationalCostDiffs { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetSummaryOperationalTotalEntity> BudgetSummaryOperationalTotals { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetSummaryOperationalTotalEntity> BudgetSummaryOperationalTotals_ { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetSummaryTotalEntity> BudgetSummaryTotals { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetTechnicalCostEntity> BudgetTechnicalCosts { get; }
 
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetTechnicalProjectedBudgetEntity> BudgetTechnicalProjectedBudgets { get; }
-
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetVictualingCostEntity> BudgetVictualingCosts { get; }
-
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CmpGroupAssociateEntity> CmpGroupAssociate { get; }
-
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<DefectWorkOrderEntity> DefectWorkOrders { get; }
-
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EntInvCompRecoveryDetailEntity> EntInvCompRecoveryDetails { get; }
-
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ENTOrderLineEntity> ENTOrderLines { get; }
-
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ENTPurchOrderEntity> ENTPurchOrders { get; }
-
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ENTPURCHPARTICULAREntity> ENTPURCHPARTICULARs { get; }
-
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ENTPURCHPARTICULAREntity> Entpurchparticulars1 { get; }
-
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InventoryHistoryReasonEntity> InventoryHistoryReasons { get; }
-
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InventoryHistoryReasonEntity> InventoryHistoryReasons1 { get; }
-
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<OrderLineEntity> OrderLines { get; }
-
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PurchorderEntity> Purchorders { get; }
-
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselGroupAccountEntity> VesselGroupAccounts { get; }
-
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesparticularEntity> Vesparticulars { get; }
-
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesparticularEntity> Vesparticulars_ { get; }
-
-		/// <summary> Gets a collection of related entities referenced by this entity with a PK - * relationship, using the referenced entity's PK field as the referenced field</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselContractSupplierEntity> VesselContractSuppliers { get; }
-
-		/// <summary>Gets / sets related entity of type 'CurrencyEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual CurrencyEntity Currency
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader0
-		{
-			// One of many ChartHeaderEntity references on this account. Only the property name
-			// tells them apart, and it has to match the case label in SetRelatedEntity.
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader1
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader2
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader3
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader4
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader5
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader6
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader7
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader8
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader9
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader10
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader11
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader12
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader15
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader13
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader14
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader16
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader17
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader18
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader19
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader20
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader21
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader22
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader23
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader24
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader44
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader25
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader26
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeaderNonApprovedPurchase
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeaderNonApprovedSales
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader27
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeaderEarlyDiscount
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader43
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader28
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader29
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader41
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader30
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader31
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader32
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader
-		{
-			// This unsuffixed reference is separate from ChartHeader0 and is set through the
-			// "ChartHeader" case.
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader45
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader33
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader34
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader35
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader42
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader36
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader37
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader38
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader39
-		{
-			get; set;
-		}
-
-		/// <summary>Gets / sets related entity of type 'ChartHeaderEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
-		[global::System.ComponentModel.Browsable(false)]
-		public virtual ChartHeaderEntity ChartHeader40
-		{
-			get; set;
-		}
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
 
 		/// <summary> Sets the related entity property to the entity specified. If the property is a collection, it will add the entity to that collection.</summary>
 		/// <param name="relatedEntity">Entity to set as a related entity</param>

@@ -12,7 +12,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// <summary>
 	/// Entity class which represents the entity 'AccountMaster'.<br/><br/>
 	/// </summary>
-	[Serializable]
 	public partial class AccountMasterEntity : CommonEntityBase
 	{
 		private EntityCollection<AccountingBankEntity>	_accountingBanks;
@@ -146,16 +145,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		private bool _isValid;
 
-		/// <summary> The Id property of the Entity AccountMaster<br/><br/></summary>
-		public virtual string AccId
-		{
-			// The cast yields null while the field has not been set or was loaded as a database
-			// null, so callers must allow for a null AccId.
-			get { return (string) GetValue((int)AccountMasterFieldIndex.AccId, true); }
-			// Goes through SetValue rather than a backing field, so the change is recorded in the
-			// entity's field set like every other field write.
-			set	{ SetValue((int)AccountMasterFieldIndex.AccId, value); }
-		}
 
 
 		/// <summary> Static CTor for setting up custom property hashtables. Is executed before the first instance of this entity class is constructed. </summary>

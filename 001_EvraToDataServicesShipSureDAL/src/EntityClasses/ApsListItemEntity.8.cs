@@ -5,7 +5,6 @@ using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'ApsListItem'.</summary>
-	[Serializable]
 	public partial class ApsListItemEntity : CommonEntityBase
 	{
 		#region Class Property Declarations

@@ -16,7 +16,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// <summary>
 	/// No description available for table 'ApsListItem'.<br/><br/>
 	/// </summary>
-	[Serializable]
 	public partial class ApsListItemEntity : CommonEntityBase
 	{
 		#region Private Members

@@ -16,7 +16,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 /// Entity class which represents the entity 'BudgetCrwAssumpSeniorityDet'.<br/><br/>
 /// </summary>
 [Serializable()]
-public class BudgetCrwAssumpSeniorityDetEntity : EvraTo.DataServices.ShipSure.DAL.EntityClasses.CommonEntityBase
+public class BudgetCrwAssumpSeniorityDetEntity : EvraTo.DataServices.ShipSure.DAL.CommonEntityBase
 {
 #region Class Member Declarations
 private EvraTo.DataServices.ShipSure.DAL.EntityClasses.BudgetCrwAssumpSeniorityHdrEntity _budgetCrwAssumpSeniorityHdr;

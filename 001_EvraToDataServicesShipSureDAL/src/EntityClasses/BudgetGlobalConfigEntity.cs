@@ -16,7 +16,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// Entity class which represents the entity 'BudgetGlobalConfig'.<br/><br/>
 	/// 
 	/// </summary>
-	[Serializable]
 	public partial class BudgetGlobalConfigEntity : CommonEntityBase
 	{
 		/// <summary>

@@ -6,7 +6,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'ChartHeader'.<br/><br/></summary>
-	[System.Serializable]
 	public partial class ChartHeaderEntity : CommonEntityBase
 	{
 		/// <summary>
@@ -88,14 +87,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private static System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, string>> _fieldsCustomProperties;
 	    private bool _isValid;
 
-		/// <summary>
-		/// Primary key of the header, and left out of CopyToNewEntity, so a copy starts without
-		/// one.
-		/// </summary>
-		public virtual string ChhId { get; set; }
 
-	/// <summary>Uniqueidentifier for this row</summary>
-		public virtual System.Guid Rowguid { get; set; }
 		/// <summary>copies the current entity into a new entity of the project's type.</summary>
 		public override ChartHeaderEntity CopyToNewEntity<ChartHeaderEntity>()
 		{

@@ -3,7 +3,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Company'.<br/><br/></summary>
-	[global::System.Serializable]
 	public partial class CompanyEntity : CommonEntityBase
 	{
 		/// <summary>Gets all related data objects of this entity, stored by their property names.</summary>

@@ -18,7 +18,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// Entity class which represents the entity 'Company'.<br/><br/>
 	/// 
 	/// </summary>
-	[Serializable]
 	public partial class CompanyEntity : CommonEntityBase
 	{
 		/// <summary>CTor</summary>

@@ -14,7 +14,6 @@ using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Company'.<br/><br/></summary>
-	[Serializable]
 	public partial class CompanyEntity : CommonEntityBase
 	{
 		#region Prefetch Path Methods

@@ -23,7 +23,6 @@ using Microsoft.Practices.ServiceLocation;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Company'.<br/><br/></summary>
-	[Serializable]
 	public partial class CompanyEntity : CommonEntityBase
 	{
 		/// <summary>

@@ -5,7 +5,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Company'.<br/><br/></summary>
-	[Serializable]
 	public partial class CompanyEntity : CommonEntityBase
 	{
 		/// <summary>Performs the desync setup for a foreign key field.</summary>

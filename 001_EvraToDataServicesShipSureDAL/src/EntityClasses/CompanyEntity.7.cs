@@ -8,7 +8,6 @@ using EvraTo.DataServices.ShipSure.DAL;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Company'.<br/><br/></summary>
-	[Serializable]
 	public partial class CompanyEntity : CommonEntityBase
 	{
 		/// <summary>Unsets the related entity or entities mapped on the field with the name specified. A single related entity is unset on both sides; a related entity in a collection is removed from that collection.</summary>

@@ -3,7 +3,6 @@ using System.Linq;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 	/// <summary>Entity class which represents the entity 'Company'.<br/><br/></summary>
-	[global::System.Serializable]
 	public partial class CompanyEntity : CommonEntityBase
 	{
 		private string _procurementType;
@@ -137,97 +136,17 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesparticularEntity> _vesparticulars;
 		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesparticularEntity> _vesparticulars_;
 		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesPaymentCardManagementEntity> _vesPaymentCardManagements;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselEntity> _vesselsResponsibleFor;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselEntity> _classSocietyVessels;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselEntity> _vesselSecondClassSociety;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselEntity> _insuredVessels;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselEntity> _vesselsInOwnership;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselEntity> _registeredOwnedVessels;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselEntity> _vesselsBuilt;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselCommunicationEntity> _vesselCommunication;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselContractSupplierEntity> _vesselContractSupplier;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselExtraInfoEntity> _vesselFDDClub;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselExtraInfoEntity> _vesselHullMachineryLead;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselExtraInfoEntity> _vesselInsuranceBroker;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselManagementDetailEntity> _vesselManagementDetails;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselManagementDetailEntity> _vesselManagementDetailsContractCompany;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselManagementDetailEntity> _vesselManagementDetailsGroupEffectiveClient;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselManagementDetailEntity> _vesselManagementDetailBeneficiaryOwner;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselManagementDetailEntity> _vesselManagementDetailVesselOwner;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselManagementDetailEntity> _vesselManagementDetailVesselRegisteredOwner;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselOfficeServiceEntity> _vesselOfficeServices;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselUserEntity> _vesselUsers;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSVesselPrimaryCharterDetailEntity> _pOSVesselPrimaryCharterDetails;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSVesselPrimaryCharterDetailEntity> _posvesselPrimaryCharterDetails1;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSVesselPrimaryCharterDetailEntity> _posvesselPrimaryCharterDetails2;
-		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewPersonalDetailsTempEntity> _crewPersonalDetailsTemps;
-		/// <summary>
-		/// Single related entities on the other side of many-to-one or one-to-one relations. These
-		/// are separate from the collections above.
-		/// </summary>
-		private CountryEntity _country;
-		private AcccompanyEntity _acccompany;
-		private VessaccompEntity _vessaccomp;
-		private ContractSupplierEntity _contractSupplier;
-		private PurchSupplierCategoryMappingEntity _purchSupplierCategoryMappings;
-		private SupplierAssessmentEntity _supplierAssessment;
-		private SupplierCommodityEntity _supplierCommodity;
-		private InspectionOMVScreeningEntity _inspectionOMVScreening;
 		/// <summary>
 		/// Static, so it is shared by every instance and filled once by the static constructor.
 		/// </summary>
 		private static System.Collections.Generic.Dictionary<string, string> _customProperties;
 		private static System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, string>> _fieldsCustomProperties;
-		private bool _isValid;
 
-		/// <summary> Gets or sets the Cmp_Auxiliary_Code field. Stores an alpha-numeric value used as an auxiliary code for exchanging data between ShipSure and applicationsexternal to ShipSure.<br/><br/>This value does not have to be unique.<br/><br/></summary>
-		/// <remarks>Mapped on  table field: "Company.Cmp_Auxiliary_Code"<br/>Table field type characteristics (type, precision, scale, length): Char, 0, 0, 20.<br/>Table field behavior characteristics (is nullable, is PK, is identity): true, false, false</remarks>
-		public virtual string CmpAuxiliaryCode
-		{
-			get { return (string)GetValue((int)CompanyFieldIndex.CmpAuxiliaryCode, true); }
-			set { SetValue((int)CompanyFieldIndex.CmpAuxiliaryCode, value); }
-		}
 
-		/// <summary> Gets or sets the Cmp_Coy_Id field. Stores the ID of a record of type 'AccountingCompany'.<br/><br/></summary>
-		/// <remarks>Mapped on  table field: "Company.Cmp_Coy_Id"<br/>Table field type characteristics (type, precision, scale, length): Char, 0, 0, 20.<br/>Table field behavior characteristics (is nullable, is PK, is identity): false, false, false</remarks>
-		public virtual string CmpCoyId
-		{
-			// Holds the accounting company's ID, which is set by SetNewAccountingCompany from
-			// CoyId.
-			get { return (string)GetValue((int)CompanyFieldIndex.CmpCoyId, true); }
-			set	{ SetValue((int)CompanyFieldIndex.CmpCoyId, value); }
-		}
 
-		/// <summary> Gets or sets the Cmp_Id field. Stores the unique ID of the record.<br/><br/></summary>
-		/// <remarks>Mapped on  table field: "Company.Cmp_Id"<br/>Table field type characteristics (type, precision, scale, length): Char, 0, 0, 20.<br/>Table field behavior characteristics (is nullable, is PK, is identity): false, true, false</remarks>
-		public virtual string CmpId
-		{
-			get { return (string)GetValue((int)CompanyFieldIndex.CmpId, true); }
-			set	{ SetValue((int)CompanyFieldIndex.CmpId, value); }
-		}
 
-		/// <summary> Gets or sets the Cmp_Logo field. Stores the logo image used when reporting for this company. This is displayed in headers, footers etc.<br/><br/></summary>
-		/// <remarks>Mapped on  table field: "Company.Cmp_Logo"<br/>Table field type characteristics (type, precision, scale, length): Image, 0, 0, 2147483647.<br/>Table field behavior characteristics (is nullable, is PK, is identity): true, false, false</remarks>
-		public virtual byte[] CmpLogo
-		{
-			get { return (byte[])GetValue((int)CompanyFieldIndex.CmpLogo, true); }
-			set	{ SetValue((int)CompanyFieldIndex.CmpLogo, value); }
-		}
 
-		/// <summary> Gets or sets the Cmp_Suptype field. Stores the ID of a group in which the record belongs to.<br/><br/>Possible values are: 'Impa', 'Owner' and 'Supplier'.<br/></summary>
-		/// <remarks>Mapped on  table field: "Company.Cmp_Suptype"<br/>Table field type characteristics (type, precision, scale, length): Char, 0, 0, 20.<br/>Table field behavior characteristics (is nullable, is PK, is identity): false, false, false</remarks>
-		public virtual string CmpSuptype
-		{
-			// A non-nullable column. New companies get it from SetNewAccountingCompany's
-			// defaultCompanySupType argument.
-			get { return (string)GetValue((int)CompanyFieldIndex.CmpSuptype, true); }
-			set	{ SetValue((int)CompanyFieldIndex.CmpSuptype, value); }
-		}
-		/// <summary> Gets the collection of related entities, through the 1:1 PK/FK relation with the related entity. When this collection is empty, no related entity is associated with this entity.</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CmpcurrEntity> Cmpcurrs {  get { return GetOrCreateRelatedEntityCollection<CmpcurrEntity, EvraTo.DataServices.ShipSure.DAL.CollectionClasses.CmpcurrCollection>("Company", RelatedEntities, null); } }
 
-		/// <summary> Gets the collection of related entities, through the 1:1 PK/FK relation with the related entity. When this collection is empty, no related entity is associated with this entity.</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CompservEntity> Compservs {  get { return GetOrCreateRelatedEntityCollection<CompservEntity, EvraTo.DataServices.ShipSure.DAL.CollectionClasses.CompservCollection>("Company", RelatedEntities, null); } }
 
 		/// <summary>
 		/// The getter always recomputes from Compservs, so a value assigned here is overwritten by
@@ -538,11 +457,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 
 		#endregion
 
-		/// <summary>
-		/// A per-instance map from a rule name to a function returning a message string. It starts
-		/// empty for every new entity.
-		/// </summary>
-		private readonly System.Collections.Generic.Dictionary<string, System.Func<string>> _validationRules = new System.Collections.Generic.Dictionary<string, System.Func<string>>();
 
 		/// <summary> CTor</summary>
 		public CompanyEntity() : base("CompanyEntity")

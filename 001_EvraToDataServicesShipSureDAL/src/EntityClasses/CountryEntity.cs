@@ -4,7 +4,6 @@ using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Country'.</summary>
-	[Serializable]
 	public partial class CountryEntity : CommonEntityBase
 	{
 		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BankDetailEntity> _bankDetails;

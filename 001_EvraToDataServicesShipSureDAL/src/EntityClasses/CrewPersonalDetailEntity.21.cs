@@ -3,7 +3,6 @@ using System;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'CrewPersonalDetail'.<br/><br/></summary>
-	[Serializable]
 	public partial class CrewPersonalDetailEntity : CommonEntityBase
 	{
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'CrewMedicalHistory' for this entity.</summary>

@@ -12,7 +12,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// <summary>
 	/// Entity class which represents the entity 'CrewPersonalDetail'.<br /><br />
 	/// </summary>
-	[Serializable]
 	public partial class CrewPersonalDetailEntity : CommonEntityBase
 	{
 		/// <summary>Creates a new CrewPersonalDetailEntity.PrefetchPathVessel prefetch path element which can be used for fetching related entities with a query using prefetch paths.</summary>

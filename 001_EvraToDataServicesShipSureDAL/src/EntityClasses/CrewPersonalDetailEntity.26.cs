@@ -4,8 +4,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// Entity class which represents the entity 'CrewPersonalDetail'.<br />
 	/// 
 	/// </summary>
-	[global::System.Serializable]
-	public partial class CrewPersonalDetailEntity : global::EvraTo.DataServices.ShipSure.DAL.EntityClasses.CommonEntityBase
+	public partial class CrewPersonalDetailEntity : global::EvraTo.DataServices.ShipSure.DAL.CommonEntityBase
 	{
 		/// <summary> Gets the CrewApprovalMemoEntity collection stored in this entity, with the contained entity initialized with the specified startup settings and whether to fetch the collection if it is empty.</summary>
 		[global::SD.LLBLGen.Pro.ORMSupportClasses.TypeContainedAttribute(typeof(global::EvraTo.DataServices.ShipSure.DAL.EntityClasses.CrewApprovalMemoEntity))]

@@ -6,7 +6,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// <summary>
 	/// Entity class which represents the entity 'CrewPersonalDetail'.
 	/// </summary>
-	[Serializable]
 	public partial class CrewPersonalDetailEntity : CommonEntityBase
 	{
 		#region Class Member Declarations
@@ -205,10 +204,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private bool _isValid;
 		#endregion
 
-		/// <summary>
-		/// Gets or sets the CrwId field. 
-		/// </summary>
-		public virtual string CrwId { get; set; }
 
 		/// <summary>
 		/// Gets or sets whether the crew member is removed from the pool.

@@ -14,137 +14,47 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// </summary>
 	public partial class CrewPersonalDetailsTempEntity : CommonEntityBase
 	{
-		/// <summary>Static entity relation collection. Only use for filtering purposes</summary>		
-		public new static CrewPersonalDetailsTempRelations Relations
-		{
-			// This returns a new CrewPersonalDetailsTempRelations on every read, even though the
-			// property is static, so callers get a fresh object each time. Read it once into a
-			// local when building a large filter rather than re-reading it per relation.
-			get	{ return new CrewPersonalDetailsTempRelations(); }
-		}
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'CrewTempDocEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<CrewTempDocEntity> CrewTempDocs { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'CRWOBAppraisalEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<CRWOBAppraisalEntity> CRWOBAppraisals { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'CRWOBAppraisalEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<CRWOBAppraisalEntity> Crwobappraisals_ { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'CRWOBAppraisalCommentsDetailEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<CRWOBAppraisalCommentsDetailEntity> CRWOBAppraisalCommentsDetails { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'CRWOBTeamCrewDetailEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<CRWOBTeamCrewDetailEntity> CRWOBTeamCrewDetails { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'VesDrillCampaignCrewListEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<VesDrillCampaignCrewListEntity> VesDrillCampaignCrewLists { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'EnvmanAdvnotificationheaderEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<EnvmanAdvnotificationheaderEntity> EnvmanAdvnotificationheaders { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'EnvmanGarbrecordEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<EnvmanGarbrecordEntity> EnvmanGarbrecords { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'EnvmanInadportheaderEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<EnvmanInadportheaderEntity> EnvmanInadportheaders { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'EnvmanOilheaderEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<EnvmanOilheaderEntity> EnvmanOilheaders { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'EnvmanOzonrecordEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<EnvmanOzonrecordEntity> EnvmanOzonrecords { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'EnvmanSewagerecordEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<EnvmanSewagerecordEntity> EnvmanSewagerecords { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'IncManDetAccReportEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<IncManDetAccReportEntity> IncManDetAccReports { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'IncManDetAccReportEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<IncManDetAccReportEntity> IncManDetAccReportsPlanningAuthBy { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'IncManDetIncReportWitnessEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<IncManDetIncReportWitnessEntity> IncManDetIncReportWitnesses { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'IncManDetPassAccReportEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<IncManDetPassAccReportEntity> IncManDetPassAccReports { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'IncManReportEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<IncManReportEntity> IncManReports { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'IncManReportEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<IncManReportEntity> IncManReportsAreaSupervisor { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'IncManReportEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<IncManReportEntity> IncManReportsObsraisedBy { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'IncManReportEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<IncManReportEntity> IncManReportsReportedTo { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'MedManReportEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<MedManReportEntity> MedManReports { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'HotelDefectCrewListEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<HotelDefectCrewListEntity> HotelDefectCrewLists { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'HotelDefectEquipmentServiceLogEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<HotelDefectEquipmentServiceLogEntity> HotelDefectEquipmentServiceLogs { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'HotelDefectTaskBreakDownEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<HotelDefectTaskBreakDownEntity> HotelDefectTaskBreakDowns { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'HotelDefectWorkOrderEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<HotelDefectWorkOrderEntity> HotelDefectWorkOrders { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'JsaCrewListEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<JsaCrewListEntity> JsaCrewLists { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'JsaJobDetailEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<JsaJobDetailEntity> JsaJobDetails { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'JsaJobDetailEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<JsaJobDetailEntity> JsaJobDetailsWorkAuthority { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'JsaTaskBreakDownEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<JsaTaskBreakDownEntity> JsaTaskBreakDowns { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'MocTaskBreakDownEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<MocTaskBreakDownEntity> MocTaskBreakDowns { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'PPMLandingFormDetailEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<PPMLandingFormDetailEntity> PPMLandingFormDetails { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'InspectionEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<InspectionEntity> Inspections { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'POSPortPlanningActivityEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<POSPortPlanningActivityEntity> POSPortPlanningActivities { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'POSDigitalNoonVerificationResponseEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<POSDigitalNoonVerificationResponseEntity> POSDigitalNoonVerificationResponses { get; }
 
-		/// <summary>Gets the EntityCollection with all related entities of type 'WorkAndRestMasterListEntity'.</summary>
-		public virtual HelperClasses.EntityCollection<WorkAndRestMasterListEntity> WorkAndRestMasterLists { get; }
 
-		/// <summary>Gets or sets the CompanyEntity object this entity has a many-to-one relation with.</summary>
-		public virtual CompanyEntity Company { get; set; }
 
-		/// <summary>Gets or sets the CountryEntity object this entity has a many-to-one relation with.</summary>
-		public virtual CountryEntity Country { get; set; }
 
-		/// <summary>Gets or sets the CRWOBAttributeLookupEntity object this entity has a many-to-one relation with.</summary>
-		public virtual CRWOBAttributeLookupEntity CRWOBAttributeLookup { get; set; }
 
-		/// <summary>Gets or sets the CRWOBAttributeLookupEntity object this entity has a many-to-one relation with.</summary>
-		public virtual CRWOBAttributeLookupEntity CrwobattributeLookup_ { get; set; }
 
-		/// <summary>Gets or sets the PortEntity object this entity has a many-to-one relation with.</summary>
-		public virtual PortEntity PortSignOffPort { get; set; }
 
-		/// <summary>Gets or sets the PortEntity object this entity has a many-to-one relation with.</summary>
-		public virtual PortEntity PortSignOnPort { get; set; }
 
 		/// <summary>Sets the related entity property to the entity specified by entity, using the relation specified by propertyName.</summary>
 		/// <param name="propertyName">Name of the property.</param>

@@ -7,7 +7,6 @@ using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 	/// <summary>Entity class which represents the entity 'CrewPersonalDetailsTemp'.<br/><br/></summary>
-	[Serializable]
 	public partial class CrewPersonalDetailsTempEntity : CommonEntityBase
 	{
 		private EntityCollection<CrewTempDocEntity> _crewTempDocs;

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SECURITY = SD.LLBLGen.Pro.ORMSupportClasses;
-using SelfServicingRuntime = SD.LLBLGen.Pro.ORMSupportClasses.SelfServicing;
-using DynamicQueryEngine = SD.LLBLGen.Pro.ORMSupportClasses.DynamicQuery;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;

@@ -1,5 +1,4 @@
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
-    [global::System.Serializable()]
     public partial class CrewRankEntity : CommonEntityBase {
         /// <summary>Gets / Initialized the "HotelDefectReportWorkOrderRanks" collection
         /// related to the parent Entity.</summary>

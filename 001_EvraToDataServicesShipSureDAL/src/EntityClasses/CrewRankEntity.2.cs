@@ -17,7 +17,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'CrewRank'.<br/><br/></summary>
-	[Serializable]
 	// __LLBLGENPRO_USER_CODE_REGION_START AdditionalInterfaces
 	// __LLBLGENPRO_USER_CODE_REGION_END
 	public partial class CrewRankEntity : CommonEntityBase

@@ -10,7 +10,6 @@ using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'CrewRank'.<br /><br /></summary>
-	[Serializable]
 	public partial class CrewRankEntity : CommonEntityBase
 		
 	{

@@ -11,7 +11,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 	/// Entity class which represents the entity 'CrewRank'.<br/><br/>
 	/// 
 	/// </summary>
-	[Serializable]
 	public partial class CrewRankEntity : CommonEntityBase
 	{
 		/// <summary>Desyncs the related entity which is referenced through the FK field which has changed.</summary>

@@ -7,7 +7,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
     /// Entity class which represents the entity 'CrewRank'.<br/><br/>
     /// 
     /// </summary>
-    [Serializable]
     public partial class CrewRankEntity : CommonEntityBase
     {
         /// <summary>

@@ -9,7 +9,6 @@ using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
     /// <summary>Entity class which represents the entity 'CrewRank'.<br/><br/></summary>
-    [Serializable]
     public partial class CrewRankEntity : CommonEntityBase
     {
         /// <summary>Un-sets the related entity reference, or removes the related entity from the related collection, for the field specified.</summary>

@@ -10,7 +10,6 @@ using System.Xml.Serialization;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'CrewRank'.<br/><br/></summary>
-	[Serializable]
 	public partial class CrewRankEntity : CommonEntityBase
 		
 	{
@@ -171,8 +170,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		private bool _isValid;
 
-		/// <summary>Gets or sets the RnkId field. </summary>
-		public virtual string RnkId { get; set; }
 
 		/// <summary>Static CTor for setting up custom property hashtables. Is executed before the first instance of this entity class or derived classes is constructed.</summary>
 		static CrewRankEntity()

@@ -12,7 +12,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'CrewRequirement'.<br/><br/></summary>
 	[Serializable]
-	public class CrewRequirementEntity : EvraTo.DataServices.ShipSure.DAL.EntityClasses.CommonEntityBase
+	public class CrewRequirementEntity : EvraTo.DataServices.ShipSure.DAL.CommonEntityBase
 	{
 		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.CrewrequirementNatMapEntity> _crewrequirementNatMaps;
 		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.CrewrequirementSrmmapEntity> _crewrequirementSrmmaps;

@@ -7,7 +7,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
     /// Entity class which represents the entity 'CrewServiceDetail'.<br/><br/>
     /// 
     /// </summary>
-    [Serializable]
     public partial class CrewServiceDetailEntity : CommonEntityBase
     {
         /// <summary>Returns all member entity collections as a list, so they can be called in 1 action, if possible</summary>

@@ -20,7 +20,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// <summary>
 	/// Entity class which represents the entity 'CrewServiceDetail'.<br/><br/>
 	/// </summary>
-	[Serializable]
 	public partial class CrewServiceDetailEntity : CommonEntityBase
 	{
 		private EntityCollection<FnOcrRecoveryEntity>		_fnOcrRecoveries;

@@ -15,7 +15,6 @@ using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Currency'.<br/><br/></summary>
-	[Serializable]
 	public partial class CurrencyEntity : CommonEntityBase
 	{
 		private EntityCollection<AcccompanyEntity> _acccompanies;

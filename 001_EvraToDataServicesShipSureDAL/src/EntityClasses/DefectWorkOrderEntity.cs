@@ -8,7 +8,6 @@ using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'DefectWorkOrder'.<br /><br /></summary>
-	[Serializable]
 	public partial class DefectWorkOrderEntity : CommonEntityBase
 	{
 		private EntityCollection<DefectActionTakenEntity> _defectActionTakens;

@@ -5,7 +5,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Department'.<br/><br/></summary>
-	[Serializable]
 	public partial class DepartmentEntity : CommonEntityBase
 	{
 		/// <summary>Creates the member entity collections queue.</summary>

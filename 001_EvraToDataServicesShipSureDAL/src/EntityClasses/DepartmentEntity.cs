@@ -8,7 +8,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 	/// <summary>
 	/// Entity class which represents the entity 'Department'.
 	/// </summary>
-	[Serializable]
 	public partial class DepartmentEntity : CommonEntityBase
 	{
 		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<FNHOBMasterInvTemplateEntity> _fNHOBMasterInvTemplates;

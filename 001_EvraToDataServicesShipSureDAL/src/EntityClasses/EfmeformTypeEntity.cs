@@ -12,7 +12,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// Entity class which represents the entity 'EfmeformType'.<br/><br/>
 	/// </summary>
 	[global::System.Serializable]
-	public class EfmeformTypeEntity : EvraTo.DataServices.ShipSure.DAL.EntityClasses.CommonEntityBase
+	public class EfmeformTypeEntity : EvraTo.DataServices.ShipSure.DAL.CommonEntityBase
 	{
 		// __LLBLGENPRO_USER_CODE_REGION_START PrivateMembers
 		private static global::System.Collections.Generic.Dictionary<string, string> _customProperties;

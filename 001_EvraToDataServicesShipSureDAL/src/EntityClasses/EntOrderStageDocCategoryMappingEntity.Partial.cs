@@ -16,7 +16,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// Entity class which represents the entity 'EntOrderStageDocCategoryMapping'.
 	/// <br /><br />
 	/// </summary>
-	[Serializable]
 	public partial class EntOrderStageDocCategoryMappingEntity
     {
         #region "Properties"

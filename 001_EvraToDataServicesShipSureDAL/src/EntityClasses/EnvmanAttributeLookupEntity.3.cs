@@ -85,135 +85,31 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false)]		
 		public virtual EntityCollection<EnvmanInternalWasteDischargeEntity> EnvmanInternalWasteDischargesSourceType { get {return GetOrCreateEntityCollection<EnvmanInternalWasteDischargeEntity, EnvmanInternalWasteDischargeEntityFactory>("EnvmanAttributeLookup", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'EnvmanInternalWasteDischargeEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<EnvmanInternalWasteDischargeEntity> EnvmanInternalWasteDischargesToTankType { get {return GetOrCreateEntityCollection<EnvmanInternalWasteDischargeEntity, EnvmanInternalWasteDischargeEntityFactory>("EnvmanAttributeLookup", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'EnvmanlogbookDistanceRuleEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<EnvmanlogbookDistanceRuleEntity> EnvmanlogbookDistanceRules { get {return GetOrCreateEntityCollection<EnvmanlogbookDistanceRuleEntity, EnvmanlogbookDistanceRuleEntityFactory>("EnvmanAttributeLookup", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'EnvmanlogbookDistanceRuleEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<EnvmanlogbookDistanceRuleEntity> EnvmanlogbookDistanceRules1 { get {return GetOrCreateEntityCollection<EnvmanlogbookDistanceRuleEntity, EnvmanlogbookDistanceRuleEntityFactory>("EnvmanAttributeLookup1", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'ENVMANLogbookSignOffDetailEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<ENVMANLogbookSignOffDetailEntity> ENVMANLogbookSignOffDetails { get {return GetOrCreateEntityCollection<ENVMANLogbookSignOffDetailEntity, ENVMANLogbookSignOffDetailEntityFactory>("EnvmanAttributeLookup", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'ENVMANLogbookSignOffDetailEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<ENVMANLogbookSignOffDetailEntity> EnvmanlogbookSignOffDetailsAnnexure { get {return GetOrCreateEntityCollection<ENVMANLogbookSignOffDetailEntity, ENVMANLogbookSignOffDetailEntityFactory>("EnvmanAttributeLookupByAnnexure", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'ENVMANLogbookSignOffDetailEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<ENVMANLogbookSignOffDetailEntity> EnvmanlogbookSignOffDetailsStatus { get {return GetOrCreateEntityCollection<ENVMANLogbookSignOffDetailEntity, ENVMANLogbookSignOffDetailEntityFactory>("EnvmanAttributeLookupByStatus", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'ENVMANLogbookSignOffStatusDetailEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<ENVMANLogbookSignOffStatusDetailEntity> EnvmanlogbookSignOffStatusDetailsAnnexure { get {return GetOrCreateEntityCollection<ENVMANLogbookSignOffStatusDetailEntity, ENVMANLogbookSignOffStatusDetailEntityFactory>("EnvmanAttributeLookupByAnnexure", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'ENVMANLogbookSignOffStatusDetailEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<ENVMANLogbookSignOffStatusDetailEntity> EnvmanlogbookSignOffStatusDetailsLogbookType { get {return GetOrCreateEntityCollection<ENVMANLogbookSignOffStatusDetailEntity, ENVMANLogbookSignOffStatusDetailEntityFactory>("EnvmanAttributeLookupByLogbookType", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'ENVMANLogbookSignOffStatusDetailEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<ENVMANLogbookSignOffStatusDetailEntity> EnvmanlogbookSignOffStatusDetailsStatus { get {return GetOrCreateEntityCollection<ENVMANLogbookSignOffStatusDetailEntity, ENVMANLogbookSignOffStatusDetailEntityFactory>("EnvmanAttributeLookupByStatus", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'EnvmanOilheaderEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<EnvmanOilheaderEntity> EnvmanOilheaders { get {return GetOrCreateEntityCollection<EnvmanOilheaderEntity, EnvmanOilheaderEntityFactory>("EnvmanAttributeLookup", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'EnvmanOilitmEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<EnvmanOilitmEntity> EnvmanOilitms { get {return GetOrCreateEntityCollection<EnvmanOilitmEntity, EnvmanOilitmEntityFactory>("EnvmanAttributeLookup", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'EnvmanOzonrecordEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<EnvmanOzonrecordEntity> EnvmanOzonrecords { get {return GetOrCreateEntityCollection<EnvmanOzonrecordEntity, EnvmanOzonrecordEntityFactory>("EnvmanAttributeLookup", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'EnvmanOzonrecordEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<EnvmanOzonrecordEntity> EnvmanOzonrecords_ { get {return GetOrCreateEntityCollection<EnvmanOzonrecordEntity, EnvmanOzonrecordEntityFactory>("EnvmanAttributeLookup1", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'EnvmanOzonrecordEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<EnvmanOzonrecordEntity> EnvmanOzonrecords__ { get {return GetOrCreateEntityCollection<EnvmanOzonrecordEntity, EnvmanOzonrecordEntityFactory>("EnvmanAttributeLookup2", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'EnvmanRectypeEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<EnvmanRectypeEntity> EnvmanRectypes { get {return GetOrCreateEntityCollection<EnvmanRectypeEntity, EnvmanRectypeEntityFactory>("EnvmanAttributeLookup", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'EnvmanRectypeEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<EnvmanRectypeEntity> EnvmanRectypesAnnexure { get {return GetOrCreateEntityCollection<EnvmanRectypeEntity, EnvmanRectypeEntityFactory>("EnvmanAttributeLookupByAnnexure", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'EnvmanSewagerecordEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<EnvmanSewagerecordEntity> EnvmanSewagerecords { get {return GetOrCreateEntityCollection<EnvmanSewagerecordEntity, EnvmanSewagerecordEntityFactory>("EnvmanAttributeLookup", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'EnvmanSewagerecordEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<EnvmanSewagerecordEntity> EnvmanSewagerecords_ { get {return GetOrCreateEntityCollection<EnvmanSewagerecordEntity, EnvmanSewagerecordEntityFactory>("EnvmanAttributeLookup1", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'EnvmanSewagerecordEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<EnvmanSewagerecordEntity> EnvmanSewagerecords__ { get {return GetOrCreateEntityCollection<EnvmanSewagerecordEntity, EnvmanSewagerecordEntityFactory>("EnvmanAttributeLookup2", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'SeaRuleRegionEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<SeaRuleRegionEntity> SeaRuleRegions { get {return GetOrCreateEntityCollection<SeaRuleRegionEntity, SeaRuleRegionEntityFactory>("EnvmanAttributeLookup", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'SeaRuleRegionEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<SeaRuleRegionEntity> SeaRuleRegions_ { get {return GetOrCreateEntityCollection<SeaRuleRegionEntity, SeaRuleRegionEntityFactory>("EnvmanAttributeLookup1", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'SeaRuleRegionWasteDischargeDistanceEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<SeaRuleRegionWasteDischargeDistanceEntity> SeaRuleRegionWasteDischargeDistances { get {return GetOrCreateEntityCollection<SeaRuleRegionWasteDischargeDistanceEntity, SeaRuleRegionWasteDischargeDistanceEntityFactory>("EnvmanAttributeLookup", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'SeaRuleRegionWasteDischargeMappingEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<SeaRuleRegionWasteDischargeMappingEntity> SeaRuleRegionWasteDischargeMappings { get {return GetOrCreateEntityCollection<SeaRuleRegionWasteDischargeMappingEntity, SeaRuleRegionWasteDischargeMappingEntityFactory>("EnvmanAttributeLookup", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'SeaWasteCategoryRegionEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<SeaWasteCategoryRegionEntity> SeaWasteCategoryRegions { get {return GetOrCreateEntityCollection<SeaWasteCategoryRegionEntity, SeaWasteCategoryRegionEntityFactory>("EnvmanAttributeLookup", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'SeaWasteDischargeTypeEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<SeaWasteDischargeTypeEntity> SeaWasteDischargeTypes { get {return GetOrCreateEntityCollection<SeaWasteDischargeTypeEntity, SeaWasteDischargeTypeEntityFactory>("EnvmanAttributeLookup", true, false);} }
 
-		/// <summary> Gets the EntityCollection with the related entities of type 'PosBunkerEntity' which are related to this entity.</summary>
-		[XmlIgnore]
-		[Browsable(false)]		
-		public virtual EntityCollection<PosBunkerEntity> PosBunkers { get {return GetOrCreateEntityCollection<PosBunkerEntity, PosBunkerEntityFactory>("EnvmanAttributeLookup", true, false);} }
 
 		/// <summary>Removes the related entity from the collection of entities it is related to.</summary>
 		/// <remarks>Actual type is determined on the passed type, narrowed down to the entity type in the hierarchy designated by the fieldName.</remarks>

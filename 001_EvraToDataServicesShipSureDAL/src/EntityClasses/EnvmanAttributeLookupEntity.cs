@@ -8,7 +8,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
     using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 
     /// <summary>Entity class which represents the entity 'EnvmanAttributeLookup'.<br/><br/></summary>
-    [global::System.Serializable()]
     public partial class EnvmanAttributeLookupEntity : CommonEntityBase
     {
         /// <summary>
@@ -83,8 +82,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
         #region Class Property Declarations
 
-        /// <summary>Gets or sets the EalId field. </summary>
-        public virtual string EalId { get; set; }
 
         #endregion
         #region Static Constructor

@@ -481,7 +481,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Adds the member entity collections to the collections queue.</summary>
 		/// <param name="collectionsQueue">The collections queue.</param>
-		/// <seealso cref="M:EvraTo.DataServices.ShipSure.DAL.EntityClasses.CommonEntityBase.AddToMemberEntityCollectionsQueue(System.Collections.Generic.Queue`1)"/>
+		/// <seealso cref="M:EvraTo.DataServices.ShipSure.DAL.CommonEntityBase.AddToMemberEntityCollectionsQueue(System.Collections.Generic.Queue`1)"/>
 		protected override void AddToMemberEntityCollectionsQueue(Queue<IEntityCollection2> collectionsQueue)
 		{
 			base.AddToMemberEntityCollectionsQueue(collectionsQueue);
@@ -498,7 +498,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary> Determines whether this entity has member entity collection which are populated</summary>
 		/// <returns>true if the entity has populated member collection, false otherwise.</returns>
-		/// <seealso cref="M:EvraTo.DataServices.ShipSure.DAL.EntityClasses.CommonEntityBase.HasPopulatedMemberEntityCollections()"/>
+		/// <seealso cref="M:EvraTo.DataServices.ShipSure.DAL.CommonEntityBase.HasPopulatedMemberEntityCollections()"/>
 		protected override bool HasPopulatedMemberEntityCollections()
 		{
 			bool toReturn = false;

@@ -16,7 +16,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 
 	/// <summary>Entity class which represents the entity 'FNARMatchedInvoice'.<br/><br/></summary>
 	[Serializable]
-	public class FNARMatchedInvoiceEntity : EvraTo.DataServices.ShipSure.DAL.EntityClasses.CommonEntityBase // __LLBLGENPRO_USER_CODE_REGION_START AdditionalInterfaces
+	public class FNARMatchedInvoiceEntity : EvraTo.DataServices.ShipSure.DAL.CommonEntityBase // __LLBLGENPRO_USER_CODE_REGION_START AdditionalInterfaces
 		// __LLBLGENPRO_USER_CODE_REGION_END	
 	{
 		private static System.Collections.Generic.Dictionary<string, string> _customProperties;

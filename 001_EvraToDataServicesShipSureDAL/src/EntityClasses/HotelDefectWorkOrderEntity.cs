@@ -384,59 +384,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		#region Class Property Declarations
 
-        public virtual string CrwIdTp { get; set; }
-        public virtual string DepIdResponsibleDepartment { get; set; }
-        public virtual string DwoId { get; set; }
-        public virtual string HdaIdAssignedToType { get; set; }
-        public virtual string HdaIdPlannedFor { get; set; }
-        public virtual string HdaIdPriorityType { get; set; }
-        public virtual string HdaIdStatus { get; set; }
-        public virtual string HdaIdType { get; set; }
-        public virtual string HdwAssignedTo { get; set; }
-        public virtual string HdwDescription { get; set; }
-        public virtual string HdwDnddescription { get; set; }
-        public virtual Nullable<bool> HdwDoNotDisturb { get; set; }
-        public virtual Nullable<System.DateTime> HdwFixAfter { get; set; }
-        public virtual string HdwId { get; set; }
-        public virtual string HdwIdReference { get; set; }
-        public virtual Nullable<bool> HdwIsCritical { get; set; }
-        public virtual Nullable<bool> HdwIsSelfAssigned { get; set; }
-        public virtual string HdwNotes { get; set; }
-        public virtual string HdwPassengerName { get; set; }
-        public virtual Nullable<System.DateTime> HdwReportedDate { get; set; }
-        public virtual Nullable<bool> HdwRequiredHodapproval { get; set; }
-        /// <summary>
-        /// This is null on rows that have never been rescheduled.
-        /// SetCounterJobWorkOrderRescheduledCount treats that null as zero.
-        /// </summary>
-        public virtual Nullable<int> HdwRescheduleCount { get; set; }
-        public virtual string HdwShipContact { get; set; }
-        public virtual string HjbId { get; set; }
-        /// <summary>
-        /// The property name is spelled with Hwd and Techical. It is used under that name in
-        /// DuplicateWorkOrder.
-        /// </summary>
-        public virtual Nullable<bool> HwdTechicalDefect { get; set; }
-        public virtual string JalIdJobIntervalType { get; set; }
-        public virtual string JalIdScheduleBasedOn { get; set; }
-        public virtual string MlaIdIndicationType { get; set; }
-        public virtual string PgrId { get; set; }
-        public virtual string PjcId { get; set; }
-        public virtual string PjdId { get; set; }
-        public virtual string PjiIdDueDateIntervalType { get; set; }
-        public virtual string PmsPtrId { get; set; }
-        public virtual string PtrId { get; set; }
-        public virtual string PtrIdParent { get; set; }
-        public virtual string RnkId { get; set; }
-        public virtual string RnkIdApprover { get; set; }
-        public virtual string RnkIdResponsibleRank { get; set; }
-        public virtual string VesId { get; set; }
 
-        /// <summary>
-        /// This auto-property is separate from the _vessel field that is restored during
-        /// deserialization and released when VesId changes. Assigning it does not change VesId.
-        /// </summary>
-        public virtual VesselEntity Vessel { get; set; }
 				
 		#endregion
 

@@ -19,7 +19,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
     /// 
     /// </summary>
     [Serializable]
-    public class IncManDetIncReportWitnessEntity : EvraTo.DataServices.ShipSure.DAL.EntityClasses.CommonEntityBase
+    public class IncManDetIncReportWitnessEntity : EvraTo.DataServices.ShipSure.DAL.CommonEntityBase
     {
         /// <summary>
         /// Defines constants for member names, to be used instead of hardcoded strings

@@ -20,7 +20,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private EntityCollection<IncManReportRuleEntity> _incManReportRules;
 		private EntityCollection<IncManReportVisitEntity> _incManReportVisits;
 		private EntityCollection<MedManReportEntity> _medManReports;
-		private IncManSeverityEntity _incManSeverity;
 		private CharterEntity _charter;
 		private VesselEntity _vessel;
 		private VoyageLeisureEntity _voyageLeisure;

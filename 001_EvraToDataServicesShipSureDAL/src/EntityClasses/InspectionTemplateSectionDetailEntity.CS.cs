@@ -9,7 +9,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// <li>SecUpdatedOn</li>
 	/// </ul>/// </summary>
 	[System.Serializable]
-	public class InspectionTemplateSectionDetailEntity : EvraTo.DataServices.ShipSure.DAL.EntityClasses.CommonEntityBase
+	public class InspectionTemplateSectionDetailEntity : EvraTo.DataServices.ShipSure.DAL.CommonEntityBase
 		
 		
 	{

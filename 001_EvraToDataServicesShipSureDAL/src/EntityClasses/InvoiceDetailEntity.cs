@@ -17,7 +17,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'InvoiceDetail'.<br/><br/></summary>
     [Serializable]
-	public class InvoiceDetailEntity : EvraTo.DataServices.ShipSure.DAL.EntityClasses.CommonEntityBase
+	public class InvoiceDetailEntity : EvraTo.DataServices.ShipSure.DAL.CommonEntityBase
 	{
 		private EntityCollection<InvoiceDetailRechargeEntity> _invoiceDetailRecharges;
 		private AccountMasterEntity _accountMaster;

@@ -12,27 +12,12 @@ using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'InvoiceHeaderTemporary'.<br/><br/></summary>
-	[Serializable]
 	public partial class InvoiceHeaderTemporaryEntity : CommonEntityBase
 	{
 		private readonly Dictionary<string, Func<string>> _validationRules = new Dictionary<string, Func<string>>();
 
 		
-		public virtual int Attribute { get; set; }
 		
-				public virtual string CurId { get; set; }
-				public virtual string DstCoyId { get; set; }
-				public virtual string IndId { get; set; }
-				public virtual DateTime? InhInvoiceDate { get; set; }
-				public virtual string InhInvoiceNum { get; set; }
-				public virtual DateTime? InhIssueDate { get; set; }
-				public virtual string InhPonum { get; set; }
-				public virtual decimal? InhTotal { get; set; }
-				public virtual string InhUpdatedBy { get; set; }
-				public virtual DateTime? InhUpdatedOn { get; set; }
-				public virtual string InhVoucher { get; set; }
-				public virtual string InvId { get; set; }
-				public virtual string SrcCmpId { get; set; }
 		
 		public virtual EntityCollection<InvoiceDetailTemporaryEntity> InvoiceDetailTemporaries  { get; }
 		public virtual EntityCollection<InvoicePreCodeGroupMemberEntity> InvoicePreCodeGroupMembers  { get; }
@@ -40,7 +25,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		public virtual CompanyEntity CompanySourceCompany { get; set; }
 		public virtual CurrencyEntity Currency { get; set; }
 
-		public bool ByPassAutoAuditing { get; set; }
 		public InvoiceComparatorEntity CreateAPComparatorOnIssue(IList<TableAttribute> attributeDefinitionsForInvoiceDetail, bool isCreditInvoice)
 		{
 			// Multiplier used to flip the sign of every amount on a credit invoice.

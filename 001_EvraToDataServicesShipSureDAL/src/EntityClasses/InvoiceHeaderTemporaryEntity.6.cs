@@ -6,7 +6,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'InvoiceHeaderTemporary'.<br/><br/></summary>
-	[Serializable]
 	public partial class InvoiceHeaderTemporaryEntity : CommonEntityBase
 	{
 		/// <summary>Returns the related entity of type 'InvoiceDocumentEntity' which has to be filtered on the PK side, using a relation of type '1:1'</summary>

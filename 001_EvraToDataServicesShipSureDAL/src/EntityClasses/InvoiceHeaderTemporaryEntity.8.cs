@@ -13,7 +13,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'InvoiceHeaderTemporary'.<br/><br/></summary>
-	[Serializable()]
 	public partial class InvoiceHeaderTemporaryEntity : CommonEntityBase
 	{
 		#region Private Methods

@@ -448,12 +448,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get { return GetOrCreateEntityCollection<InvoiceCurrencyOverrideEntity, EvraTo.DataServices.ShipSure.DAL.FactoryClasses.InvoiceCurrencyOverrideEntityFactory>("InvoiceHeaderTemporary", true, false, ref _invoiceCurrencyOverrides); }
 		}
 
-		/// <summary>Gets the EntityCollection with the related entities of type 'InvoiceDetailTemporaryEntity' which are related to this entity.<br/></summary>
-		[TypeContainedAttribute(typeof(InvoiceDetailTemporaryEntity))]
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InvoiceDetailTemporaryEntity> InvoiceDetailTemporaries
-		{
-			get { return GetOrCreateEntityCollection<InvoiceDetailTemporaryEntity, EvraTo.DataServices.ShipSure.DAL.FactoryClasses.InvoiceDetailTemporaryEntityFactory>("InvoiceHeaderTemporary", true, false, ref _invoiceDetailTemporaries); }
-		}
 
 		/// <summary>Gets the EntityCollection with the related entities of type 'InvoiceHeaderTemporaryAuditLogEntity' which are related to this entity.<br/></summary>
 		[TypeContainedAttribute(typeof(InvoiceHeaderTemporaryAuditLogEntity))]
@@ -481,12 +475,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get { return GetOrCreateEntityCollection<InvoiceMappingEntity, EvraTo.DataServices.ShipSure.DAL.FactoryClasses.InvoiceMappingEntityFactory>("InvoiceHeaderTemporary1", true, false, ref _invoiceMappings1); }
 		}
 
-		/// <summary>Gets the EntityCollection with the related entities of type 'InvoicePreCodeGroupMemberEntity' which are related to this entity.<br/></summary>
-		[TypeContainedAttribute(typeof(InvoicePreCodeGroupMemberEntity))]
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InvoicePreCodeGroupMemberEntity> InvoicePreCodeGroupMembers
-		{
-			get { return GetOrCreateEntityCollection<InvoicePreCodeGroupMemberEntity, EvraTo.DataServices.ShipSure.DAL.FactoryClasses.InvoicePreCodeGroupMemberEntityFactory>("InvoiceHeaderTemporary", true, false, ref _invoicePreCodeGroupMembers); }
-		}
 
 		/// <summary>Gets the EntityCollection with the related entities of type 'InvoiceSupportingDocumentEntity' which are related to this entity.<br/></summary>
 		[TypeContainedAttribute(typeof(InvoiceSupportingDocumentEntity))]
@@ -662,65 +650,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			}
 		}
 
-		/// <summary>Gets / sets related entity of type 'CompanyEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned.<br/></summary>
-		[System.ComponentModel.Browsable(false)]
-		public virtual CompanyEntity CompanyDestinationCompany
-		{
-			get { return _companyDestinationCompany; }
-			set
-			{
-				if(base.IsDeserializing)
-				{
-					SetupSyncCompanyDestinationCompany(value);
-				}
-				else
-				{
-					// CompanyEntity is related three times: the plain Company, the destination
-					// company and the source company. Each relation has a distinct reverse
-					// collection name, and this one must stay
-					// "InvoiceHeaderTemporariesDestinationCompany".
-					SetSingleRelatedEntityNavigator(value, "InvoiceHeaderTemporariesDestinationCompany", "CompanyDestinationCompany", _companyDestinationCompany, true);
-				}
-			}
-		}
 
-		/// <summary>Gets / sets related entity of type 'CompanyEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned.<br/></summary>
-		[System.ComponentModel.Browsable(false)]
-		public virtual CompanyEntity CompanySourceCompany
-		{
-			get { return _companySourceCompany; }
-			set
-			{
-				if(base.IsDeserializing)
-				{
-					SetupSyncCompanySourceCompany(value);
-				}
-				else
-				{
-					// This is the source-company relation to CompanyEntity. The reverse name must
-					// differ from those of Company and CompanyDestinationCompany.
-					SetSingleRelatedEntityNavigator(value, "InvoiceHeaderTemporariesSourceCompany", "CompanySourceCompany", _companySourceCompany, true);
-				}
-			}
-		}
 
-		/// <summary>Gets / sets related entity of type 'CurrencyEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned.<br/></summary>
-		[System.ComponentModel.Browsable(false)]
-		public virtual CurrencyEntity Currency
-		{
-			get { return _currency; }
-			set
-			{
-				if(base.IsDeserializing)
-				{
-					SetupSyncCurrency(value);
-				}
-				else
-				{
-					SetSingleRelatedEntityNavigator(value, "InvoiceHeaderTemporaries", "Currency", _currency, true);
-				}
-			}
-		}
 
 		/// <summary>Gets / sets related entity of type 'DepartmentEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned.<br/></summary>
 		[System.ComponentModel.Browsable(false)]

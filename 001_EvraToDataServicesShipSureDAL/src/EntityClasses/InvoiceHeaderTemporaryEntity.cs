@@ -8,7 +8,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// <summary>
 	/// Entity class which represents the entity 'InvoiceHeaderTemporary'.
 	/// </summary>
-	[Serializable]
 	public partial class InvoiceHeaderTemporaryEntity : CommonEntityBase
 	{
 		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<FNRechargeRecoverySupportingDocEntity> _fNRechargeRecoverySupportingDocs;

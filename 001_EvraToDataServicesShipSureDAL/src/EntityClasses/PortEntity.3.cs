@@ -10,7 +10,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// Entity class which represents the entity 'Port'.<br/><br/>
 	/// 
 	/// </summary>
-	[Serializable]
 	public partial class PortEntity : CommonEntityBase
 	{
 		/// <summary>Sets the related entity property to the entity specified. If the property is a collection, it will add the entity specified to that collection.</summary>

@@ -14,7 +14,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// <summary>
 	/// Entity class which represents the entity 'Port'.<br/><br/>
 	/// </summary>
-	[Serializable]
 	public partial class PortEntity : CommonEntityBase
 	{
 		/// <summary>Gets all collections which are currently marked as used by this entity. These are also the collections which will be saved to disc during a save of this entity.</summary>

@@ -15,7 +15,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// Entity Port which represents the entity type 'Port'. <br/><br/>
 	/// 
 	/// </summary>
-	[Serializable]
 	public partial class PortEntity : CommonEntityBase
 	{
 

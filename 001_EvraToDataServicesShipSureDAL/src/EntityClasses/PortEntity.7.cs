@@ -4,7 +4,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Port'.<br/><br/></summary>
-	[System.Serializable]
 	public partial class PortEntity : CommonEntityBase
 	{
 		/// <summary>Creates the collections for the collections it will contain.</summary>

@@ -12,7 +12,6 @@ using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Port'.<br/><br/></summary>
-	[Serializable]
 	public partial class PortEntity : CommonEntityBase
 {
 		#region Class Member Declarations

@@ -21,143 +21,51 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             get { return new PosAttributeLookupRelations(); }
         }
 
-        /// <summary>Retrieves all related entities of type 'DefectReportWorkOrderEntity' using the relation 'DefectReportWorkOrder.OffHireType->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<DefectReportWorkOrderEntity> DefectReportWorkOrders { get { return GetMultiDefectReportWorkOrders(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'DefectWorkOrderEntity' using the relation 'DefectWorkOrder.OffHireType->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<DefectWorkOrderEntity> DefectWorkOrders { get { return GetMultiDefectWorkOrders(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'OilGradeTypeEntity' using the relation 'OilGradeType.RobType->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<OilGradeTypeEntity> OilGradeTypes { get { return GetMultiOilGradeTypes(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'NoonCommentEntity' using the relation 'NoonComment.ComentCategory->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<NoonCommentEntity> NoonComments { get { return GetMultiNoonComments(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'NoonCommentCategoryReasonsEntity' using the relation 'NoonCommentCategoryReasons.NoonCommentCategory->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<NoonCommentCategoryReasonsEntity> NoonCommentCategoryReasons { get { return GetMultiNoonCommentCategoryReasons(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'PosAuditLogEntity' using the relation 'POSAuditLog.Id->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosAuditLogEntity> PosauditLogs { get { return GetMultiPosauditLogs(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'PosBunkerEntity' using the relation 'POSBunker.BunkerActivtyType->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosBunkerEntity> PosBunkers { get { return GetMultiPosBunkers(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'PosCharterHistoryEntity' using the relation 'POSCharterHistory.Id->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosCharterHistoryEntity> PosCharterHistories { get { return GetMultiPosCharterHistories(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'PoslistEntity' using the relation 'POSLists.VerificationStatus->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PoslistEntity> Poslists { get { return GetMultiPoslists(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'PoslistEntity' using the relation 'POSLists.Source->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PoslistEntity> PoslistsSource { get { return GetMultiPoslistsSource(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'PosporteventEntity' using the relation 'POSPortevent.Security->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosporteventEntity> Posportevents { get { return GetMultiPosportevents(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'PosporteventEntity' using the relation 'POSPortevent.OffHireType->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosporteventEntity> Posportevents_ { get { return GetMultiPosportevents_(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'PosporteventEntity' using the relation 'POSPortevent.EventVerificationStatus->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosporteventEntity> PosporteventsEventVerificationStatus { get { return GetMultiPosporteventsEventVerificationStatus(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'PosPortEventAttributeDataEntity' using the relation 'POSPortEventAttributeData.Attribute->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosPortEventAttributeDataEntity> PosPortEventAttributeDatas { get { return GetMultiPosPortEventAttributeDatas(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'PosPortEventAttributeDataEntity' using the relation 'POSPortEventAttributeData.Robtype->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosPortEventAttributeDataEntity> PosPortEventAttributeDatas1 { get { return GetMultiPosPortEventAttributeDatas1(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'PosPortEventAttributeMappingEntity' using the relation 'POSPortEventAttributeMapping.Attributes->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosPortEventAttributeMappingEntity> PosPortEventAttributeMappings { get { return GetMultiPosPortEventAttributeMappings(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'PosPortEventAttributeMappingEntity' using the relation 'POSPortEventAttributeMapping.Eventtype->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosPortEventAttributeMappingEntity> PosPortEventAttributeMappings1 { get { return GetMultiPosPortEventAttributeMappings1(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSPortPlanningActivityEntity' using the relation 'POSPortPlanningActivity.Category->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSPortPlanningActivityEntity> PosportPlanningActivitiesCategory { get { return GetMultiPosportPlanningActivitiesCategory(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSPortPlanningActivityEntity' using the relation 'POSPortPlanningActivity.Status->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSPortPlanningActivityEntity> PosportPlanningActivitiesStatus { get { return GetMultiPosportPlanningActivitiesStatus(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'PosSeaBreakEntity' using the relation 'POSSeaBreak.BreakInPassageType->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosSeaBreakEntity> PosSeaBreaks { get { return GetMultiPosSeaBreaks(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'PosSeaBreakEntity' using the relation 'POSSeaBreak.OffHireType->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosSeaBreakEntity> PosSeaBreaks_ { get { return GetMultiPosSeaBreaks_(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'PosseapassageEntity' using the relation 'POSSeapassage.Security->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosseapassageEntity> Posseapassages { get { return GetMultiPosseapassages(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'PosseapassageEntity' using the relation 'POSSeapassage.RouteChangeReason->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosseapassageEntity> PosseapassagesRouteChangeReason { get { return GetMultiPosseapassagesRouteChangeReason(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'SeaPassageNoonSynopsisEntity' using the relation 'SeaPassageNoonSynopsis.Type->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<SeaPassageNoonSynopsisEntity> SeaPassageNoonSynopses { get { return GetMultiSeaPassageNoonSynopses(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'SeaPassageNoonSynopsisEntity' using the relation 'SeaPassageNoonSynopsis.SignificantCurrent->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<SeaPassageNoonSynopsisEntity> SeaPassageNoonSynopses_ { get { return GetMultiSeaPassageNoonSynopses_(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'VesselPerformanceTrialEntity' using the relation 'VesselPerformanceTrial.FOFuelId->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselPerformanceTrialEntity> VesselPerformanceTrials_ { get { return GetMultiVesselPerformanceTrials_(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSCargoDischargeLoadDetailEntity' using the relation 'POSCargoDischargeLoadDetail.Type->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSCargoDischargeLoadDetailEntity> POSCargoDischargeLoadDetails { get { return GetMultiPOSCargoDischargeLoadDetails(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSCharterConsumptionHistoryEntity' using the relation 'POSCharterConsumptionHistory.FuelType->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSCharterConsumptionHistoryEntity> POSCharterConsumptionHistories { get { return GetMultiPOSCharterConsumptionHistories(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSCorrectionCargoDischargeSetupEntity' using the relation 'POSCorrectionCargoDischargeSetup.Category->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSCorrectionCargoDischargeSetupEntity> PoscorrectionCargoDischargeSetupCategory { get { return GetMultiPoscorrectionCargoDischargeSetupCategory(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSCorrectionCargoDischargeSetupEntity' using the relation 'POSCorrectionCargoDischargeSetup.Type->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSCorrectionCargoDischargeSetupEntity> PoscorrectionCargoDischargeSetupType { get { return GetMultiPoscorrectionCargoDischargeSetupType(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSCorrectionCargoDischargeSetupAttributeEntity' using the relation 'POSCorrectionCargoDischargeSetupAttribute.Unit->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSCorrectionCargoDischargeSetupAttributeEntity> POSCorrectionCargoDischargeSetupAttributes { get { return GetMultiPOSCorrectionCargoDischargeSetupAttributes(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSDigitalNoonVerificationResponseEntity' using the relation 'POSDigitalNoonVerificationResponse.EventVerificationStatus->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSDigitalNoonVerificationResponseEntity> POSDigitalNoonVerificationResponses { get { return GetMultiPOSDigitalNoonVerificationResponses(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSEventFuelCorrectionAttributeEntity' using the relation 'POSEventFuelCorrectionAttribute.Category->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSEventFuelCorrectionAttributeEntity> PoseventFuelCorrectionAttributeCategory { get { return GetMultiPoseventFuelCorrectionAttributeCategory(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSEventFuelCorrectionAttributeEntity' using the relation 'POSEventFuelCorrectionAttribute.ContainerConsumptionType->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSEventFuelCorrectionAttributeEntity> PoseventFuelCorrectionAttributesContainerConsumptionType { get { return GetMultiPoseventFuelCorrectionAttributesContainerConsumptionType(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSEventFuelCorrectionAttributeEntity' using the relation 'POSEventFuelCorrectionAttribute.FuelCorrectionTypeAttribute->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSEventFuelCorrectionAttributeEntity> PoseventFuelCorrectionAttributesCorrectionType { get { return GetMultiPoseventFuelCorrectionAttributesCorrectionType(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSEventFuelCorrectionAttributeEntity' using the relation 'POSEventFuelCorrectionAttribute.FuelType->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSEventFuelCorrectionAttributeEntity> PoseventFuelCorrectionAttributesFuelType { get { return GetMultiPoseventFuelCorrectionAttributesFuelType(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSEventFuelCorrectionAttributeEntity' using the relation 'POSEventFuelCorrectionAttribute.Unit->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSEventFuelCorrectionAttributeEntity> PoseventFuelCorrectionAttributeUnit { get { return GetMultiPoseventFuelCorrectionAttributeUnit(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSEventFuelCorrectionDataEntity' using the relation 'POSEventFuelCorrectionData.FuelCorrectionType->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSEventFuelCorrectionDataEntity> PoseventFuelCorrectionDataCorrectionType { get { return GetMultiPoseventFuelCorrectionDataCorrectionType(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSEventFuelCorrectionDataEntity' using the relation 'POSEventFuelCorrectionData.FuelType->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSEventFuelCorrectionDataEntity> PoseventFuelCorrectionDataFuelType { get { return GetMultiPoseventFuelCorrectionDataFuelType(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSEventFuelCorrectionDataEntity' using the relation 'POSEventFuelCorrectionData.Reason->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSEventFuelCorrectionDataEntity> PoseventFuelCorrectionDataReason { get { return GetMultiPoseventFuelCorrectionDataReason(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSEventFuelCorrectionDataEntity' using the relation 'POSEventFuelCorrectionData.Unit->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSEventFuelCorrectionDataEntity> PoseventFuelCorrectionDataUnit { get { return GetMultiPoseventFuelCorrectionDataUnit(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSSeaBreakAttributeDataEntity' using the relation 'POSSeaBreakAttributeData.FuelType->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSSeaBreakAttributeDataEntity> POSSeaBreakAttributeDatas { get { return GetMultiPOSSeaBreakAttributeDatas(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSSeaPassageExtraInfoEntity' using the relation 'POSSeaPassageExtraInfo.VerificationResponseStatus->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSSeaPassageExtraInfoEntity> POSSeaPassageExtraInfos { get { return GetMultiPOSSeaPassageExtraInfos(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSVesselFuelCorrectionTypeMappingEntity' using the relation 'POSVesselFuelCorrectionTypeMapping.CorrectionCategory->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSVesselFuelCorrectionTypeMappingEntity> POSVesselFuelCorrectionTypeMappings { get { return GetMultiPOSVesselFuelCorrectionTypeMappings(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSVesselPrimaryCharterDetailEntity' using the relation 'POSVesselPrimaryCharterDetail.Tcterm->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSVesselPrimaryCharterDetailEntity> POSVesselPrimaryCharterDetails { get { return GetMultiPOSVesselPrimaryCharterDetails(false); } } 
 
-        /// <summary>Retrieves all related entities of type 'POSVoyageOrderConsumptionEntity' using the relation 'POSVoyageOrderConsumption.FuelType->POSAttributeLookup'</summary>
-        public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSVoyageOrderConsumptionEntity> POSVoyageOrderConsumptions { get { return GetMultiPOSVoyageOrderConsumptions(false); } } 
 
         /// <summary>Sets the related entity property to the entity specified. If the property is a collection, it will add the entity to that collection.</summary>
         /// <param name="propertyName">Name of the property which contains the related entity.</param>

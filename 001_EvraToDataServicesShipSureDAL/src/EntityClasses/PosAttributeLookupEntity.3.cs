@@ -8,7 +8,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// Entity class which represents the entity 'PosAttributeLookup'.<br/><br/>
 	/// 
 	/// </summary>
-	[Serializable]
 	public partial class PosAttributeLookupEntity : CommonEntityBase
 	{
 		/// <summary> Sets the related entity property to the entity specified. If the property is a collection, it will add the entity specified to that collection.</summary>

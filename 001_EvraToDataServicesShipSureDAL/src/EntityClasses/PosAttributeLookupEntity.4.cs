@@ -11,7 +11,6 @@ using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'POSAttributeLookup'. </summary>
-	[Serializable]
 	public partial class PosAttributeLookupEntity : CommonEntityBase
 	{
 		/// <summary> Gets the list of entity collections that are stored as member variables in this entity. Mainly for framework internal use</summary>

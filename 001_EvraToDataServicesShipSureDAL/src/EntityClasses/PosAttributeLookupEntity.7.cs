@@ -20,7 +20,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'POSAttributeLookup'.<br/><br/></summary>
-	[Serializable]
 	public partial class PosAttributeLookupEntity : CommonEntityBase
 	{
 		#region Class Member Declarations

@@ -39,8 +39,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		}
 
 
-		/// <summary>The relations object holding all relations of this entity with other entity classes.</summary>
-		public static EvraTo.DataServices.ShipSure.DAL.RelationClasses.PosAttributeLookupRelations Relations { get { return new EvraTo.DataServices.ShipSure.DAL.RelationClasses.PosAttributeLookupRelations();}	}
 
 
 

@@ -5,7 +5,6 @@ using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
-	[Serializable]
 	public partial class PosAttributeLookupEntity : CommonEntityBase 		{
 		/// <summary>
 		/// Each collection holds the related records that point at this lookup value through one

@@ -16,7 +16,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// <summary>
 	/// Entity class which represents the entity 'Posseapassage' and its instances.
 	/// </summary>
-	[Serializable]
 	public partial class PosseapassageEntity : CommonEntityBase
 	{
 		private EntityCollection<NoonCommentEntity> _noonComments;

@@ -14,7 +14,6 @@ using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'PpmAttributeLookup'.<br/><br/></summary>
-	[Serializable]
 	public partial class PpmAttributeLookupEntity : CommonEntityBase
 	{
 		/// <summary>Gets a dictionary of related data elements for this entity, eg. related entities..</summary>

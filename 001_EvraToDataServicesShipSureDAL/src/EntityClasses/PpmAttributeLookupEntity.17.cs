@@ -1,7 +1,6 @@
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'PpmAttributeLookup'.<br /><br /></summary>
-	[global::System.Serializable]
 	public partial class PpmAttributeLookupEntity : CommonEntityBase
 	{
 		/// <summary>Returns a new IPrefetchPathElement2 object which contains all information to prefetch the related entities of type 'PPMSpareSerialNumberHistory' for this entity.</summary>

@@ -3,7 +3,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// <summary>
 	/// Entity class which represents the entity 'PPMAttributeLookup'.<br/><br/><seealso cref="PpmAttributeLookupEntity"/>
 	/// </summary>
-	[System.Serializable]
 	public partial class PpmAttributeLookupEntity : CommonEntityBase
 	{
 				/// <summary>CTor</summary>

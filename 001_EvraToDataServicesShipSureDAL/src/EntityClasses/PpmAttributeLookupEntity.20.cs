@@ -4,7 +4,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'PpmAttributeLookup'.<br/><br/></summary>
-	[Serializable]
 	public partial class PpmAttributeLookupEntity : CommonEntityBase
 	{
 		/// <summary>Gets the EntityCollection with the related entities of type 'PPMSpareSerialNumberHistoryEntity' which are related to this entity via a relation of type '1:n' using one relation instance with 'PpmspareSerialNumberHistoriesSource'.</summary>

@@ -9,7 +9,6 @@ using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'PpmAttributeLookup'.<br/><br/></summary>
-	[Serializable]
 	public partial class PpmAttributeLookupEntity : CommonEntityBase
 	{
 		/// <summary>Adds the passed in relatedEntity to the collection mapped on the passed in fieldName</summary>

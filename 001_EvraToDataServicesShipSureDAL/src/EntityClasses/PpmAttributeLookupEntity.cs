@@ -5,7 +5,6 @@ using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 	/// <summary>Entity class which represents the entity 'PpmAttributeLookup'.<br/><br/></summary>
-	[Serializable]
 	public partial class PpmAttributeLookupEntity : CommonEntityBase {
 
 		private EntityCollection<CatalogItemEntity> _catalogItems;

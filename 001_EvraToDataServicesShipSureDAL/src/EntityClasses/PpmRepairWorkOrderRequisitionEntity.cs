@@ -18,7 +18,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// Entity class which represents the entity 'PpmRepairWorkOrderRequisition'.<br/><br/>
 	/// </summary>
 	[Serializable]
-	public class PpmRepairWorkOrderRequisitionEntity : EvraTo.DataServices.ShipSure.DAL.EntityClasses.CommonEntityBase
+	public class PpmRepairWorkOrderRequisitionEntity : EvraTo.DataServices.ShipSure.DAL.CommonEntityBase
 	{
 		#region Class Member Declarations
 		/// <summary>

@@ -14,7 +14,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// Entity class which represents the entity 'Purchorder'.<br /><br />
 	/// 
 	/// </summary>
-	[Serializable]
 	public partial class PurchorderEntity : CommonEntityBase
 		// __LLBLGENPRO_USER_CODE_REGION_START AdditionalInterfaces
 		// __LLBLGENPRO_USER_CODE_REGION_END	

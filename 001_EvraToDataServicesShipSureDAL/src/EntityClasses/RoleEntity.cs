@@ -8,7 +8,6 @@ using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Role'.<br/><br/></summary>
-	[Serializable]
 	public partial class RoleEntity : CommonEntityBase
 	{
 		/// <summary>

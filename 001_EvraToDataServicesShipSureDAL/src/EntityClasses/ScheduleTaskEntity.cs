@@ -10,7 +10,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'ScheduleTask'.<br/><br/></summary>
-	[Serializable]
 	public partial class ScheduleTaskEntity : CommonEntityBase
 	{
 		private EntityCollection<PpmcbmconditionalTriggerJobEntity> _ppmcbmconditionalTriggerJobs;

@@ -4,7 +4,6 @@ using EvraTo.DataServices.Shared.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 
 	/// <summary>Entity class which represents the entity 'UserDetail'.<br/><br/></summary>
-	[Serializable]
 	public partial class UserDetailEntity : CommonEntityBase
 	{
 		#region Class Property Declarations

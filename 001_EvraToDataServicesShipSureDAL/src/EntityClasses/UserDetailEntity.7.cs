@@ -35,474 +35,83 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		// __LLBLGENPRO_USER_CODE_REGION_START PrivateMembers
 		// __LLBLGENPRO_USER_CODE_REGION_END
 		
-		/// <summary> Gets the EntityCollection with the related entities of type 'GeneralLedgerAuditLogEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<GeneralLedgerAuditLogEntity> GeneralLedgerAuditLogs {
-			get { return GetOrCreateEntityCollection<GeneralLedgerAuditLogEntity, GeneralLedgerAuditLogEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'GeneralLedgerMemoEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<GeneralLedgerMemoEntity> GeneralLedgerMemosReceiver {
-			get { return GetOrCreateEntityCollection<GeneralLedgerMemoEntity, GeneralLedgerMemoEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'GeneralLedgerMemoEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<GeneralLedgerMemoEntity> GeneralLedgerMemosSender {
-			get { return GetOrCreateEntityCollection<GeneralLedgerMemoEntity, GeneralLedgerMemoEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'GeneralLedgerNotesEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<GeneralLedgerNotesEntity> GeneralLedgerNotes {
-			get { return GetOrCreateEntityCollection<GeneralLedgerNotesEntity, GeneralLedgerNotesEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'GeneralLedgerNotesEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<GeneralLedgerNotesEntity> GeneralLedgerNotes1 {
-			get { return GetOrCreateEntityCollection<GeneralLedgerNotesEntity, GeneralLedgerNotesEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'GeneralLedgerTransactionEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<GeneralLedgerTransactionEntity> GeneralLedgerTransactionUpdatedBy {
-			get { return GetOrCreateEntityCollection<GeneralLedgerTransactionEntity, GeneralLedgerTransactionEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'GeneralLedgerTransactionEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<GeneralLedgerTransactionEntity> GeneralLedgerTransactionsCreatedBy {
-			get { return GetOrCreateEntityCollection<GeneralLedgerTransactionEntity, GeneralLedgerTransactionEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'InvoiceBasicServiceItemEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<InvoiceBasicServiceItemEntity> InvoiceBasicServiceItemUpdatedBy {
-			get { return GetOrCreateEntityCollection<InvoiceBasicServiceItemEntity, InvoiceBasicServiceItemEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'InvoiceDocumentEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<InvoiceDocumentEntity> InvoiceDocuments {
-			get { return GetOrCreateEntityCollection<InvoiceDocumentEntity, InvoiceDocumentEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'InvoiceHeaderEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<InvoiceHeaderEntity> InvoiceHeader {
-			get { return GetOrCreateEntityCollection<InvoiceHeaderEntity, InvoiceHeaderEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'InvoiceMemoEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<InvoiceMemoEntity> InvoiceMemosFromUser {
-			get { return GetOrCreateEntityCollection<InvoiceMemoEntity, InvoiceMemoEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'InvoiceMemoEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<InvoiceMemoEntity> InvoiceMemosToUser {
-			get { return GetOrCreateEntityCollection<InvoiceMemoEntity, InvoiceMemoEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'InvoiceTemporaryMemoEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<InvoiceTemporaryMemoEntity> InvoiceTemporaryMemos {
-			get { return GetOrCreateEntityCollection<InvoiceTemporaryMemoEntity, InvoiceTemporaryMemoEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'InvoiceTemporaryMemoEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<InvoiceTemporaryMemoEntity> InvoiceTemporaryMemos1 {
-			get { return GetOrCreateEntityCollection<InvoiceTemporaryMemoEntity, InvoiceTemporaryMemoEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'InvoiceTemporaryMemoEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<InvoiceTemporaryMemoEntity> InvoiceTemporaryMemos2 {
-			get { return GetOrCreateEntityCollection<InvoiceTemporaryMemoEntity, InvoiceTemporaryMemoEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'VesInvHeaderMemoEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<VesInvHeaderMemoEntity> VesInvHeaderMemos {
-			get { return GetOrCreateEntityCollection<VesInvHeaderMemoEntity, VesInvHeaderMemoEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'VesInvHeaderMemoEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<VesInvHeaderMemoEntity> VesInvHeaderMemos1 {
-			get { return GetOrCreateEntityCollection<VesInvHeaderMemoEntity, VesInvHeaderMemoEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'ApsUserEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<ApsUserEntity> ApsUsers {
-			get { return GetOrCreateEntityCollection<ApsUserEntity, ApsUserEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'BudgetAuditLogEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<BudgetAuditLogEntity> BudgetAuditLogs {
-			get { return GetOrCreateEntityCollection<BudgetAuditLogEntity, BudgetAuditLogEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CloudDocumentEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CloudDocumentEntity> CloudDocument {
-			get { return GetOrCreateEntityCollection<CloudDocumentEntity, CloudDocumentEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CmpAuditLogEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CmpAuditLogEntity> CmpAuditLog {
-			get { return GetOrCreateEntityCollection<CmpAuditLogEntity, CmpAuditLogEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'UserVettingCategoryEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<UserVettingCategoryEntity> UserVettingCategories {
-			get { return GetOrCreateEntityCollection<UserVettingCategoryEntity, UserVettingCategoryEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'VettingTemplateEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<VettingTemplateEntity> VettingTemplates {
-			get { return GetOrCreateEntityCollection<VettingTemplateEntity, VettingTemplateEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CmoUserVesselFleetEntityEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CmoUserVesselFleetEntityEntity> CmoUserVesselFleetEntities {
-			get { return GetOrCreateEntityCollection<CmoUserVesselFleetEntityEntity, CmoUserVesselFleetEntityEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrewAppraisalEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrewAppraisalEntity> CrewAppraisals {
-			get { return GetOrCreateEntityCollection<CrewAppraisalEntity, CrewAppraisalEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrewArchiveDocumentEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrewArchiveDocumentEntity> CrewArchiveDocument {
-			get { return GetOrCreateEntityCollection<CrewArchiveDocumentEntity, CrewArchiveDocumentEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrewAvailabilityNotificationEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrewAvailabilityNotificationEntity> CrewAvailabilityNotification {
-			get { return GetOrCreateEntityCollection<CrewAvailabilityNotificationEntity, CrewAvailabilityNotificationEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrewClientUserMapEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrewClientUserMapEntity> CrewClientUserMaps {
-			get { return GetOrCreateEntityCollection<CrewClientUserMapEntity, CrewClientUserMapEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrewContactHistoryEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrewContactHistoryEntity> CrewContactHistory {
-			get { return GetOrCreateEntityCollection<CrewContactHistoryEntity, CrewContactHistoryEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrewContactHistoryEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrewContactHistoryEntity> CrewContactHistoryUpdatedBy {
-			get { return GetOrCreateEntityCollection<CrewContactHistoryEntity, CrewContactHistoryEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrewContactsScheduledEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrewContactsScheduledEntity> CrewContactsScheduleds {
-			get { return GetOrCreateEntityCollection<CrewContactsScheduledEntity, CrewContactsScheduledEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrewContactsScheduledEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrewContactsScheduledEntity> CrewContactsScheduledsAssignedUser {
-			get { return GetOrCreateEntityCollection<CrewContactsScheduledEntity, CrewContactsScheduledEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrewContractSigningManagerEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrewContractSigningManagerEntity> CrewContractSigningManagers {
-			get { return GetOrCreateEntityCollection<CrewContractSigningManagerEntity, CrewContractSigningManagerEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrewIncompatibleOfficeEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrewIncompatibleOfficeEntity> CrewIncompatibleOffices {
-			get { return GetOrCreateEntityCollection<CrewIncompatibleOfficeEntity, CrewIncompatibleOfficeEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrewLineupEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrewLineupEntity> CrewLineup {
-			get { return GetOrCreateEntityCollection<CrewLineupEntity, CrewLineupEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrewLineupEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrewLineupEntity> CrewLineupOwner {
-			get { return GetOrCreateEntityCollection<CrewLineupEntity, CrewLineupEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrewOptimiserRequestEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrewOptimiserRequestEntity> CrewOptimiserRequests {
-			get { return GetOrCreateEntityCollection<CrewOptimiserRequestEntity, CrewOptimiserRequestEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrewPersonalNoteEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrewPersonalNoteEntity> CrewPersonalNoteUpdatedBy {
-			get { return GetOrCreateEntityCollection<CrewPersonalNoteEntity, CrewPersonalNoteEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrewPlanningHistoryEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrewPlanningHistoryEntity> CrewPlanningHistory {
-			get { return GetOrCreateEntityCollection<CrewPlanningHistoryEntity, CrewPlanningHistoryEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrewServiceEventEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrewServiceEventEntity> CrewServiceEventCreatedBy {
-			get { return GetOrCreateEntityCollection<CrewServiceEventEntity, CrewServiceEventEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrewWorkingListEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrewWorkingListEntity> CrewWorkingLists {
-			get { return GetOrCreateEntityCollection<CrewWorkingListEntity, CrewWorkingListEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CrwHobReportEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CrwHobReportEntity> CrwHobReports {
-			get { return GetOrCreateEntityCollection<CrwHobReportEntity, CrwHobReportEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'UserCrewTrackerEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<UserCrewTrackerEntity> UserCrewTrackers {
-			get { return GetOrCreateEntityCollection<UserCrewTrackerEntity, UserCrewTrackerEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CRWOBCrewObjectivesHistoryEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CRWOBCrewObjectivesHistoryEntity> CRWOBCrewObjectivesHistories {
-			get { return GetOrCreateEntityCollection<CRWOBCrewObjectivesHistoryEntity, CRWOBCrewObjectivesHistoryEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CRWOBJoiningBriefEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CRWOBJoiningBriefEntity> CRWOBJoiningBriefs {
-			get { return GetOrCreateEntityCollection<CRWOBJoiningBriefEntity, CRWOBJoiningBriefEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CurrencyHistoryEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CurrencyHistoryEntity> CurrencyHistory {
-			get { return GetOrCreateEntityCollection<CurrencyHistoryEntity, CurrencyHistoryEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CurrencyHistoryEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CurrencyHistoryEntity> CurrencyHistoryCreatedBy {
-			get { return GetOrCreateEntityCollection<CurrencyHistoryEntity, CurrencyHistoryEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CurrencyHistoryEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CurrencyHistoryEntity> CurrencyHistories {
-			get { return GetOrCreateEntityCollection<CurrencyHistoryEntity, CurrencyHistoryEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'CloudEntityScannedDownloadLogEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<CloudEntityScannedDownloadLogEntity> CloudEntityScannedDownloadLogs {
-			get { return GetOrCreateEntityCollection<CloudEntityScannedDownloadLogEntity, CloudEntityScannedDownloadLogEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'DocManCloudFileCommentEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<DocManCloudFileCommentEntity> DocManCloudFileComments {
-			get { return GetOrCreateEntityCollection<DocManCloudFileCommentEntity, DocManCloudFileCommentEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'DocManCloudFileCommentEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<DocManCloudFileCommentEntity> DocManCloudFileComments1 {
-			get { return GetOrCreateEntityCollection<DocManCloudFileCommentEntity, DocManCloudFileCommentEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'DocManCloudFileRequestLogEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<DocManCloudFileRequestLogEntity> DocManCloudFileRequestLogs {
-			get { return GetOrCreateEntityCollection<DocManCloudFileRequestLogEntity, DocManCloudFileRequestLogEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'DocManCloudFileViewLogEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<DocManCloudFileViewLogEntity> DocManCloudFileViewLogs {
-			get { return GetOrCreateEntityCollection<DocManCloudFileViewLogEntity, DocManCloudFileViewLogEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'DocManDetailsSubscriptionLogEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<DocManDetailsSubscriptionLogEntity> DocManDetailsSubscriptionLogs {
-			get { return GetOrCreateEntityCollection<DocManDetailsSubscriptionLogEntity, DocManDetailsSubscriptionLogEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'VesDrillCampaignMaintainerEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<VesDrillCampaignMaintainerEntity> VesDrillCampaignMaintainersUpdatedBy {
-			get { return GetOrCreateEntityCollection<VesDrillCampaignMaintainerEntity, VesDrillCampaignMaintainerEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'ElbLogBookRemarkEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<ElbLogBookRemarkEntity> ElbLogBookRemarks {
-			get { return GetOrCreateEntityCollection<ElbLogBookRemarkEntity, ElbLogBookRemarkEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'RenteviaDetailEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<RenteviaDetailEntity> RenteviaDetails {
-			get { return GetOrCreateEntityCollection<RenteviaDetailEntity, RenteviaDetailEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'VesInspectionOfficeReviewerEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<VesInspectionOfficeReviewerEntity> VesInspectionOfficeReviewers {
-			get { return GetOrCreateEntityCollection<VesInspectionOfficeReviewerEntity, VesInspectionOfficeReviewerEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'MocTaskBreakDownEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<MocTaskBreakDownEntity> MocTaskBreakDowns {
-			get { return GetOrCreateEntityCollection<MocTaskBreakDownEntity, MocTaskBreakDownEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'PrlCrewArEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<PrlCrewArEntity> PrlCrewArs {
-			get { return GetOrCreateEntityCollection<PrlCrewArEntity, PrlCrewArEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'PrlPayscaleTemplateEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<PrlPayscaleTemplateEntity> PrlPayscaleTemplates {
-			get { return GetOrCreateEntityCollection<PrlPayscaleTemplateEntity, PrlPayscaleTemplateEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'PPMLandingFormDetailEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<PPMLandingFormDetailEntity> PPMLandingFormDetails {
-			get { return GetOrCreateEntityCollection<PPMLandingFormDetailEntity, PPMLandingFormDetailEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'PTOMRoleUserEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<PTOMRoleUserEntity> PTOMRoleUsers {
-			get { return GetOrCreateEntityCollection<PTOMRoleUserEntity, PTOMRoleUserEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'OrderAuditLogEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<OrderAuditLogEntity> OrderAuditLogs {
-			get { return GetOrCreateEntityCollection<OrderAuditLogEntity, OrderAuditLogEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'OrderAuthorisationEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<OrderAuthorisationEntity> OrderAuthorisations {
-			get { return GetOrCreateEntityCollection<OrderAuthorisationEntity, OrderAuthorisationEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'OrderNoteEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<OrderNoteEntity> OrderNotes {
-			get { return GetOrCreateEntityCollection<OrderNoteEntity, OrderNoteEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'OrderNoteEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<OrderNoteEntity> OrderNotes_ {
-			get { return GetOrCreateEntityCollection<OrderNoteEntity, OrderNoteEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'SecuredUserRoleEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<SecuredUserRoleEntity> SecuredUserRoles {
-			get { return GetOrCreateEntityCollection<SecuredUserRoleEntity, SecuredUserRoleEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'UserAuditEventLogEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<UserAuditEventLogEntity> UserAuditEventLogs {
-			get { return GetOrCreateEntityCollection<UserAuditEventLogEntity, UserAuditEventLogEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'UserIdExtEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<UserIdExtEntity> UserIdExts {
-			get { return GetOrCreateEntityCollection<UserIdExtEntity, UserIdExtEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'UserTaskRecipientEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<UserTaskRecipientEntity> UserTaskRecipients {
-			get { return GetOrCreateEntityCollection<UserTaskRecipientEntity, UserTaskRecipientEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'FleetEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<FleetEntity> Fleets {
-			get { return GetOrCreateEntityCollection<FleetEntity, FleetEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'InspectionEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<InspectionEntity> InspectionInspector {
-			get { return GetOrCreateEntityCollection<InspectionEntity, InspectionEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'PosCharterHistoryEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<PosCharterHistoryEntity> PosCharterHistories {
-			get { return GetOrCreateEntityCollection<PosCharterHistoryEntity, PosCharterHistoryEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'UserFleetEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<UserFleetEntity> UserFleets {
-			get { return GetOrCreateEntityCollection<UserFleetEntity, UserFleetEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'VesselEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<VesselEntity> ContactForVesselPurchasing {
-			get { return GetOrCreateEntityCollection<VesselEntity, VesselEntityFactory>(false); }
-		}
-
-		/// <summary> Gets the EntityCollection with the related entities of type 'VesselResponsibilityServiceEntity' which are related to this entity via a relation of type '1:n'. <br/><br/></summary>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1721:PropertyNamesShouldNotMatchGetMethods", Justification="Entity Auditing framework")]
-		public virtual EntityCollection<VesselResponsibilityServiceEntity> VesselResponsibilityServices {
-			get { return GetOrCreateEntityCollection<VesselResponsibilityServiceEntity, VesselResponsibilityServiceEntityFactory>(false); }
-		}
-
-        /// <summary> Gets the EntityCollection with the related entities of type 'POSDigitalNoonVerificationResponseEntity'
-        /// which are related to this entity via a relation of type '1:n' </summary>
-        public virtual EntityCollection<POSDigitalNoonVerificationResponseEntity> POSDigitalNoonVerificationResponses
-        {
-            get { return GetOrCreateEntityCollection<POSDigitalNoonVerificationResponseEntity, POSDigitalNoonVerificationResponseEntityFactory>(false); }
-        }
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
 
 		/// <summary>
 		/// Gets the list of member EntityCollections (systems navigators) which are connected to this entity, creates the collection if they were not created previously. 

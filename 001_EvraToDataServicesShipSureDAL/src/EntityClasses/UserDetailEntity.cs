@@ -11,7 +11,6 @@ using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'UserDetail'.<br/><br/></summary>
-	[Serializable]
 	public partial class UserDetailEntity : CommonEntityBase
 	{
 		private EntityCollection<GeneralLedgerAuditLogEntity> _generalLedgerAuditLogs;
@@ -151,9 +150,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// throws.
 		/// </summary>
 		private readonly System.Collections.Generic.Dictionary<string, Func<string>> _validationRules = new Dictionary<string, Func<string>>();
-		/// <summary> Gets or sets the UsrId field. </summary>
-		/// <remarks>Mapped on  table field: "UserDetail"."UsrId".<br/>Table field type characteristics (type, precision, scale, length): IdCharType, 0, 0, 10.<br/>Table field behavior characteristics (is nullable, is PK, is identity): false, true, false</remarks>
-		public virtual string UsrId { get; set; }
 		
 		/// <summary>Retrieves the value of the virtual field 'UserOfficeDetail'.<br/>
 		/// </summary>

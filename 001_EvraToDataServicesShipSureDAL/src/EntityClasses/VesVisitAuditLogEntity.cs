@@ -17,7 +17,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// 
 	/// </summary>
 	[Serializable]
-	public class VesVisitAuditLogEntity : EvraTo.DataServices.ShipSure.DAL.EntityClasses.CommonEntityBase
+	public class VesVisitAuditLogEntity : EvraTo.DataServices.ShipSure.DAL.CommonEntityBase
 		{
 		private VesVisitAuditEventTypeEntity _vesVisitAuditEventType;
 		private UserDetailEntity _userDetail;

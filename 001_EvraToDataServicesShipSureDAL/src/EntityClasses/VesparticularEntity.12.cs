@@ -27,7 +27,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	// __LLBLGENPRO_USER_CODE_REGION_START AdditionalNamespaces
 	// __LLBLGENPRO_USER_CODE_REGION_END
 	/// <summary>Entity class which represents the entity 'Vesparticular'.<br/><br/></summary>
-	[Serializable]
 	public partial class VesparticularEntity : CommonEntityBase
 	{
 		// __LLBLGENPRO_USER_CODE_REGION_START PrivateMembers

@@ -14,7 +14,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// Entity class which represents the entity 'Vesparticular'.<br/><br/>
 	/// 
 	/// </summary>
-	[Serializable]
 	public partial class VesparticularEntity : CommonEntityBase
 	{
 		/// <summary>

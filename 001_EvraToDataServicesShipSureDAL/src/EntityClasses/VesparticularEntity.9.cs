@@ -7,7 +7,6 @@ using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Vesparticular'.</summary>
-	[global::System.SerializableAttribute()]
 	public partial class VesparticularEntity : CommonEntityBase
 	{
 		/// <summary> Will desetup the sync logic for member _vesParticularExtraInfo</summary>
@@ -120,12 +119,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		}
 
 
-		/// <summary>The relations object holding all relations of this entity with other entity classes.</summary>
-		public static VesparticularRelations Relations
-		{
-			// Every get returns a new instance, so cache the result if it is used in a loop.
-			get	{ return new VesparticularRelations(); }
-		}
 
 		/// <summary>The custom properties for this entity type.</summary>
 		public new static Dictionary<string, string> CustomProperties

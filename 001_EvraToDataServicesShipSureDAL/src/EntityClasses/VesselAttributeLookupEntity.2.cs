@@ -19,7 +19,6 @@ using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'VESSelAttributeLookUp'.<br/><br/></summary>
-	[Serializable]
 	public partial class VesselAttributeLookupEntity : CommonEntityBase
 	{
 		/// <summary>Returns a new instance of the relations class which holds the relations of this entity with other entities.</summary>
@@ -31,152 +30,54 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get	{ return new VesselAttributeLookupRelations(); }
 		}
 
-		/// <summary>Gets the collection of CrewAppraisalQuestionAnswerDetailEntity objects using relation 'FK__VSL_DETAI__IdSou__2A78ABBF'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewAppraisalQuestionAnswerDetailEntity> CrewAppraisalQuestionAnswerDetails { get { return GetOrCreateEntityCollection<CrewAppraisalQuestionAnswerDetailEntity, CrewAppraisalQuestionAnswerDetailEntityFactory>("VesselAttributeLookup", true, false, ref _crewAppraisalQuestionAnswerDetails); } }
 
-		/// <summary>Gets the collection of CrewAppraisalQuestionAnswerListLibraryEntity objects using relation 'FK_VSL_QUES__IdColo_1FCDBCEB'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewAppraisalQuestionAnswerListLibraryEntity> CrewAppraisalQuestionAnswerListLibraries { get { return GetOrCreateEntityCollection<CrewAppraisalQuestionAnswerListLibraryEntity, CrewAppraisalQuestionAnswerListLibraryEntityFactory>("VesselAttributeLookupColor", true, false, ref _crewAppraisalQuestionAnswerListLibraries); } }
 
-		/// <summary>Gets the collection of EFormTemplateAttributeDetailEntity objects using relation 'FK__VSL_EFORM___IdAtt__56E8E7AB'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EFormTemplateAttributeDetailEntity> EFormTemplateAttributeDetails { get { return GetOrCreateEntityCollection<EFormTemplateAttributeDetailEntity, EFormTemplateAttributeDetailEntityFactory>("VesselAttributeLookupAttribute", true, false, ref _eFormTemplateAttributeDetails); } }
 
-		/// <summary>Gets the collection of EFormTemplateAttributeDetailEntity objects using relation 'FK__VSL_EFORM___IdAtt__53164100'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EFormTemplateAttributeDetailEntity> EformTemplateAttributeDetails1 { get { return GetOrCreateEntityCollection<EFormTemplateAttributeDetailEntity, EFormTemplateAttributeDetailEntityFactory>("VesselAttributeLookupAttributeType1", true, false, ref _eformTemplateAttributeDetails1); } }
 
-		/// <summary>Gets the collection of ElbComponentTestDetailEntity objects using relation 'FK__VSL_ELB_C__IdRes__1983C8D6'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ElbComponentTestDetailEntity> ElbComponentTestDetails { get { return GetOrCreateEntityCollection<ElbComponentTestDetailEntity, ElbComponentTestDetailEntityFactory>("VesselAttributeLookup", true, false, ref _elbComponentTestDetails); } }
 
-		/// <summary>Gets the collection of InspectionTemplateScaleEntity objects using relation 'FK__VSL_INSPE___IdCol__51B7BE36'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InspectionTemplateScaleEntity> InspectionTemplateScales { get { return GetOrCreateEntityCollection<InspectionTemplateScaleEntity, InspectionTemplateScaleEntityFactory>("VesselAttributeLookup", true, false, ref _inspectionTemplateScales); } }
 
-		/// <summary>Gets the collection of QuestionAnswerListLibraryEntity objects using relation 'FK_VSL_QUESTIONN__IdColor__4C7C8445'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<QuestionAnswerListLibraryEntity> QuestionAnswerListLibraries { get { return GetOrCreateEntityCollection<QuestionAnswerListLibraryEntity, QuestionAnswerListLibraryEntityFactory>("VesselAttributeLookupColor", true, false, ref _questionAnswerListLibraries); } }
 
-		/// <summary>Gets the collection of MarineQuestionAnswerDetailEntity objects using relation 'FK__PLN_MAR_QS__IdSou__3D31F155'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<MarineQuestionAnswerDetailEntity> MarineQuestionAnswerDetails { get { return GetOrCreateEntityCollection<MarineQuestionAnswerDetailEntity, MarineQuestionAnswerDetailEntityFactory>("VesselAttributeLookup", true, false, ref _marineQuestionAnswerDetails); } }
 
-		/// <summary>Gets the collection of MarineMaintainerAssociationEntity objects using relation 'FK__PLN_MAR_MA__IdAss__7617E1E2'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<MarineMaintainerAssociationEntity> MarineMaintainerAssociations { get { return GetOrCreateEntityCollection<MarineMaintainerAssociationEntity, MarineMaintainerAssociationEntityFactory>("VesselAttributeLookup", true, false, ref _marineMaintainerAssociations); } }
 
-		/// <summary>Gets the collection of OilGradeTypeEntity objects using relation 'CDenormOilGrade_IdLubOilType'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<OilGradeTypeEntity> OilGradeTypes { get { return GetOrCreateEntityCollection<OilGradeTypeEntity, OilGradeTypeEntityFactory>("VesselAttributeLookup1", true, false, ref _oilGradeTypes); } }
 
-		/// <summary>Gets the collection of HierarchyExplorerMappingEntity objects using relation 'FK_VSL_HIERAR__IdSour__0D50FB3E'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<HierarchyExplorerMappingEntity> HierarchyExplorerMappings { get { return GetOrCreateEntityCollection<HierarchyExplorerMappingEntity, HierarchyExplorerMappingEntityFactory>("VesselAttributeLookup", true, false, ref _hierarchyExplorerMappings); } }
 
-		/// <summary>Gets the collection of PpmHseVesTaskRiskEntity objects using relation 'FK__VSL_PPM_HS__IdSou__238CB805'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PpmHseVesTaskRiskEntity> PpmHseVesTaskRisks { get { return GetOrCreateEntityCollection<PpmHseVesTaskRiskEntity, PpmHseVesTaskRiskEntityFactory>("VesselAttributeLookupSource", true, false, ref _ppmHseVesTaskRisks); } }
 
-		/// <summary>Gets the collection of VesInventoryExtraInfoEntity objects using relation 'FK__VSL_INVENT__IdCat__38BB8B02'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesInventoryExtraInfoEntity> VesInventoryExtraInfos { get { return GetOrCreateEntityCollection<VesInventoryExtraInfoEntity, VesInventoryExtraInfoEntityFactory>("VesselAttributeLookupCatalogSource", true, false, ref _vesInventoryExtraInfos); } }
 
-		/// <summary>Gets the collection of VesParticularAttributeDetailEntity objects using relation 'FK__VSL_PARTIC__IdDat__314D4EA8'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesParticularAttributeDetailEntity> VesParticularAttributeDetails { get { return GetOrCreateEntityCollection<VesParticularAttributeDetailEntity, VesParticularAttributeDetailEntityFactory>("VesselAttributeLookup", true, false, ref _vesParticularAttributeDetails); } }
 
-		/// <summary>Gets the collection of VesParticularCatalogueMappingEntity objects using relation 'FK__VSL_PARTIC__IdAtt__342A29CC'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesParticularCatalogueMappingEntity> VesParticularCatalogueMappings { get { return GetOrCreateEntityCollection<VesParticularCatalogueMappingEntity, VesParticularCatalogueMappingEntityFactory>("VesselAttributeLookup", true, false, ref _vesParticularCatalogueMappings); } }
 
-		/// <summary>Gets the collection of PurchorderEntity objects using relation 'FK_VSL_POR__IdCat__30F848ED'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PurchorderEntity> Purchorders { get { return GetOrCreateEntityCollection<PurchorderEntity, PurchorderEntityFactory>("VesselAttributeLookupCatalogSource", true, false, ref _purchorders); } }
 
-		/// <summary>Gets the collection of QuestionnaireLibraryEntity objects using relation 'FK__VSL_QUEST___IdSou__4F47C5E3'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<QuestionnaireLibraryEntity> QuestionnaireLibraries { get { return GetOrCreateEntityCollection<QuestionnaireLibraryEntity, QuestionnaireLibraryEntityFactory>("VesselAttributeLookupSource", true, false, ref _questionnaireLibraries); } }
 
-		/// <summary>Gets the collection of MarineTreeNodeMappingEntity objects using relation 'FK__PLN_MAR_TR__IdCat__4BAC3F29'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<MarineTreeNodeMappingEntity> MarineTreeNodeMappings { get { return GetOrCreateEntityCollection<MarineTreeNodeMappingEntity, MarineTreeNodeMappingEntityFactory>("VesselAttributeLookupCategoy", true, false, ref _marineTreeNodeMappings); } }
 
-		/// <summary>Gets the collection of MarineTreeNodeMappingEntity objects using relation 'FK__PLN_MAR_TR__IdSou__4AB81AF0'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<MarineTreeNodeMappingEntity> MarineTreeNodeMappings1 { get { return GetOrCreateEntityCollection<MarineTreeNodeMappingEntity, MarineTreeNodeMappingEntityFactory>("VesselAttributeLookupSourceType", true, false, ref _marineTreeNodeMappings1); } }
 
-		/// <summary>Gets the collection of MarineVesselMappingEntity objects using relation 'FK__PLN_MAR_VE__IdSou__7E93A131'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<MarineVesselMappingEntity> MarineVesselMappings { get { return GetOrCreateEntityCollection<MarineVesselMappingEntity, MarineVesselMappingEntityFactory>("VesselAttributeLookupSourceType", true, false, ref _marineVesselMappings); } }
 
-		/// <summary>Gets the collection of POSPortPlanningActivityEntity objects using relation 'FK__POS_PORT_P__IdMod__5F9202F7'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSPortPlanningActivityEntity> PosportPlanningActivitiesModule { get { return GetOrCreateEntityCollection<POSPortPlanningActivityEntity, POSPortPlanningActivityEntityFactory>("VesselAttributeLookupModule", true, false, ref _posportPlanningActivitiesModule); } }
 
-		/// <summary>Gets the collection of POSPortPlanningActivityEntity objects using relation 'FK__POS_PORT_P__IdSta__5E9DDEBE'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<POSPortPlanningActivityEntity> PosportPlanningActivitiesStaffType { get { return GetOrCreateEntityCollection<POSPortPlanningActivityEntity, POSPortPlanningActivityEntityFactory>("VesselAttributeLookupStaffType", true, false, ref _posportPlanningActivitiesStaffType); } }
 
-		/// <summary>Gets the collection of PosSeaBreakEntity objects using relation 'FK__POS_SEA_BR__IdBre__0880433F'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosSeaBreakEntity> PosSeaBreaks { get { return GetOrCreateEntityCollection<PosSeaBreakEntity, PosSeaBreakEntityFactory>("VesselAttributeLookup", true, false, ref _posSeaBreaks); } }
 
-		/// <summary>Gets the collection of TradeTypeEntity objects using relation 'CDenormTradePassageCIQ_IdCargoSpecification'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<TradeTypeEntity> TradeTypes { get { return GetOrCreateEntityCollection<TradeTypeEntity, TradeTypeEntityFactory>("VesselAttributeLookup", true, false, ref _tradeTypes); } }
 
-		/// <summary>Gets the collection of VesContractPOValueEntity objects using relation 'FK__VSL_CONT_SP_V__2AD55B43'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesContractPOValueEntity> VesContractPOValues { get { return GetOrCreateEntityCollection<VesContractPOValueEntity, VesContractPOValueEntityFactory>("VesselAttributeLookup", true, false, ref _vesContractPOValues); } }
 
-		/// <summary>Gets the collection of VesContractSuppliersExtraInfoEntity objects using relation 'FK__VSL_CONT_SU__28ED12D1'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesContractSuppliersExtraInfoEntity> VesContractSuppliersExtraInfos { get { return GetOrCreateEntityCollection<VesContractSuppliersExtraInfoEntity, VesContractSuppliersExtraInfoEntityFactory>("VesselAttributeLookup", true, false, ref _vesContractSuppliersExtraInfos); } }
 
-		/// <summary>Gets the collection of VesCrewProfileEntity objects using relation 'FK__VSL_CREW___59C55456'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesCrewProfileEntity> VesCrewProfiles { get { return GetOrCreateEntityCollection<VesCrewProfileEntity, VesCrewProfileEntityFactory>("VesselAttributeLookup", true, false, ref _vesCrewProfiles); } }
 
-		/// <summary>Gets the collection of VesDryDockIwsdetailEntity objects using relation 'FK__VSL_DRY_DO__511A654E'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesDryDockIwsdetailEntity> VesDryDockIwsdetails { get { return GetOrCreateEntityCollection<VesDryDockIwsdetailEntity, VesDryDockIwsdetailEntityFactory>("VesselAttributeLookup", true, false, ref _vesDryDockIwsdetails); } }
 
-		/// <summary>Gets the collection of VeshierarchyStructureModuleMappingEntity objects using relation 'FK__VSL_VESHIE__IdMod__76634EF6'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VeshierarchyStructureModuleMappingEntity> VeshierarchyStructureModuleMappings { get { return GetOrCreateEntityCollection<VeshierarchyStructureModuleMappingEntity, VeshierarchyStructureModuleMappingEntityFactory>("VesselAttributeLookup", true, false, ref _veshierarchyStructureModuleMappings); } }
 
-		/// <summary>Gets the collection of VESMaintainerAuditEventLogEntity objects using relation 'FK__VSL_MAINTA__ModAt__471AC9B9'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VESMaintainerAuditEventLogEntity> VESMaintainerAuditEventLogs { get { return GetOrCreateEntityCollection<VESMaintainerAuditEventLogEntity, VESMaintainerAuditEventLogEntityFactory>("VesselAttributeLookup", true, false, ref _vESMaintainerAuditEventLogs); } }
 
-		/// <summary>Gets the collection of VESModuleAssociationEntity objects using relation 'FK__VSL_MODUL__IdAss__1ED00B71'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VESModuleAssociationEntity> VESModuleAssociations { get { return GetOrCreateEntityCollection<VESModuleAssociationEntity, VESModuleAssociationEntityFactory>("VesselAttributeLookup", true, false, ref _vESModuleAssociations); } }
 
-		/// <summary>Gets the collection of VESModuleTreeNodeMappingEntity objects using relation 'FK__VSL_MODUL__IdCat__7A51A664'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VESModuleTreeNodeMappingEntity> VesmoduleTreeNodeMappingsCategory { get { return GetOrCreateEntityCollection<VESModuleTreeNodeMappingEntity, VESModuleTreeNodeMappingEntityFactory>("VesselAttributeLookupCategory", true, false, ref _vesmoduleTreeNodeMappingsCategory); } }
 
-		/// <summary>Gets the collection of VESModuleTreeNodeMappingEntity objects using relation 'FK__VSL_MODUL__IdMap__79597D2B'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VESModuleTreeNodeMappingEntity> VesmoduleTreeNodeMappingsMappingSource { get { return GetOrCreateEntityCollection<VESModuleTreeNodeMappingEntity, VESModuleTreeNodeMappingEntityFactory>("VesselAttributeLookupMappingSource", true, false, ref _vesmoduleTreeNodeMappingsMappingSource); } }
 
-		/// <summary>Gets the collection of VesPcInventoryEntity objects using relation 'FK__VSL_PC_INV__IdDev__1B435CC5'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesPcInventoryEntity> VesPcInventories { get { return GetOrCreateEntityCollection<VesPcInventoryEntity, VesPcInventoryEntityFactory>("VesselAttributeLookupDeviceType", true, false, ref _vesPcInventories); } }
 
-		/// <summary>Gets the collection of VESRespOfficeServiceHistoryEntity objects using relation 'vslrespoffshisttypemaster_34'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VESRespOfficeServiceHistoryEntity> VESRespOfficeServiceHistories { get { return GetOrCreateEntityCollection<VESRespOfficeServiceHistoryEntity, VESRespOfficeServiceHistoryEntityFactory>("VesselAttributeLookup", true, false, ref _vESRespOfficeServiceHistories); } }
 
-		/// <summary>Gets the collection of VESRespOfficeServiceHistoryEntity objects using relation 'vslrespoffshistoryeventtypemaster_p3'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VESRespOfficeServiceHistoryEntity> VesrespOfficeServiceHistoriesEventType { get { return GetOrCreateEntityCollection<VESRespOfficeServiceHistoryEntity, VESRespOfficeServiceHistoryEntityFactory>("VesselAttributeLookupEventType", true, false, ref _vesrespOfficeServiceHistoriesEventType); } }
 
-		/// <summary>Gets the collection of VesselBunkerEntity objects using relation 'FK__VSL_BUNKE__IdFre__22AA2996'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselBunkerEntity> VesselBunkers { get { return GetOrCreateEntityCollection<VesselBunkerEntity, VesselBunkerEntityFactory>("VesselAttributeLookupFreshWaterType", true, false, ref _vesselBunkers); } }
 
-		/// <summary>Gets the collection of VesselDocumentEntity objects using relation 'FK__VSL_DOCUM__IdCat__24927208'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselDocumentEntity> VesselDocuments { get { return GetOrCreateEntityCollection<VesselDocumentEntity, VesselDocumentEntityFactory>("VesselAttributeLookup", true, false, ref _vesselDocuments); } }
 
-		/// <summary>Gets the collection of VesselEventAuditLogEntity objects using relation 'FK__VSL_EVENT___IdLog__5BCD9859'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselEventAuditLogEntity> VesselEventAuditLogs { get { return GetOrCreateEntityCollection<VesselEventAuditLogEntity, VesselEventAuditLogEntityFactory>("VesselAttributeLookupLogSource", true, false, ref _vesselEventAuditLogs); } }
 
-		/// <summary>Gets the collection of VesselExtraInfoEntity objects using relation 'FK__VSL_DESCRI__IdHol__4000A59B'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselExtraInfoEntity> VesselExtraInfos { get { return GetOrCreateEntityCollection<VesselExtraInfoEntity, VesselExtraInfoEntityFactory>("VesselAttributeLookupHoldVentilation", true, false, ref _vesselExtraInfos); } }
 
-		/// <summary>Gets the collection of VesselExtraInfoEntity objects using relation 'FK__VSL_DESCRI__IdIce__3F0C812A'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselExtraInfoEntity> VesselExtraInfos_ { get { return GetOrCreateEntityCollection<VesselExtraInfoEntity, VesselExtraInfoEntityFactory>("VesselAttributeLookupIceclassType", true, false, ref _vesselExtraInfos_); } }
 
-		/// <summary>Gets the collection of VesselGenTypeCargoMappingEntity objects using relation 'FK__VSL_VESSEL__IdSpe__6F61E144'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselGenTypeCargoMappingEntity> VesselGenTypeCargoMappings { get { return GetOrCreateEntityCollection<VesselGenTypeCargoMappingEntity, VesselGenTypeCargoMappingEntityFactory>("VesselAttributeLookupSpecification", true, false, ref _vesselGenTypeCargoMappings); } }
 
-		/// <summary>Gets the collection of VesselManagementDetailEntity objects using relation 'FK__VSL_VESSEL__IdInv__4635A52D'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselManagementDetailEntity> VesselManagementDetails { get { return GetOrCreateEntityCollection<VesselManagementDetailEntity, VesselManagementDetailEntityFactory>("VesselAttributeLookupInvoiceType", true, false, ref _vesselManagementDetails); } }
 
-		/// <summary>Gets the collection of VesselTankLubeOilEntity objects using relation 'FK__VSL_VESSEL__IdLub__50E01359'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselTankLubeOilEntity> VesselTankLubeOils { get { return GetOrCreateEntityCollection<VesselTankLubeOilEntity, VesselTankLubeOilEntityFactory>("VesselAttributeLookupLubOiltype", true, false, ref _vesselTankLubeOils); } }
 
-		/// <summary>Gets the collection of VesSewageHoldingTankEntity objects using relation 'FK__VSL_SEWAGE__IdTan__090B7B72'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesSewageHoldingTankEntity> VesSewageHoldingTanks { get { return GetOrCreateEntityCollection<VesSewageHoldingTankEntity, VesSewageHoldingTankEntityFactory>("VesselAttributeLookupTankType", true, false, ref _vesSewageHoldingTanks); } }
 
-		/// <summary>Gets the collection of VESSpecificAttributeEntity objects using relation 'FK__VSL_VESSP__IdLoo__1CF80FFE'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VESSpecificAttributeEntity> VESSpecificAttributes { get { return GetOrCreateEntityCollection<VESSpecificAttributeEntity, VESSpecificAttributeEntityFactory>("VesselAttributeLookupLookupCode", true, false, ref _vESSpecificAttributes); } }
 
-		/// <summary>Gets the collection of MarineVesselTypeMappingEntity objects using relation 'FK_VSL_VESSE__Type___395F36FD'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<MarineVesselTypeMappingEntity> MarineVesselTypeMappings { get { return GetOrCreateEntityCollection<MarineVesselTypeMappingEntity, MarineVesselTypeMappingEntityFactory>("VesselAttributeLookupAssociationType", true, false, ref _marineVesselTypeMappings); } }
 
-		/// <summary>Gets the collection of WeeklyMinuteEntity objects using relation 'FK_VSL_WEEKLY__Status_27B64529'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<WeeklyMinuteEntity> WeeklyMinutes { get { return GetOrCreateEntityCollection<WeeklyMinuteEntity, WeeklyMinuteEntityFactory>("VesselAttributeLookupStatus", true, false, ref _weeklyMinutes); } }
 
-		/// <summary>Gets the collection of WorkAndRestTransactionsCommentEntity objects using relation 'FK__VSL_WORK___Sourc__26E87C64'</summary>
-		public virtual EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<WorkAndRestTransactionsCommentEntity> WorkAndRestTransactionsComments { get { return GetOrCreateEntityCollection<WorkAndRestTransactionsCommentEntity, WorkAndRestTransactionsCommentEntityFactory>("VesselAttributeLookup", true, false, ref _workAndRestTransactionsComments); } }
 
 		/// <summary> Sets the related entity property to the entity specified. If the property is a collection, it will add the entity specified to that collection.</summary>
 		/// <param name="propertyName">Name of the property.</param>

@@ -7,7 +7,6 @@ using System;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'VesselAttributeLookup'.</summary>
-	[Serializable]
 	public partial class VesselAttributeLookupEntity : CommonEntityBase
 		
 	{

@@ -4,7 +4,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'VesselAttributeLookup'.<br/><br/></summary>
-	[global::System.Serializable]
 	public partial class VesselAttributeLookupEntity : CommonEntityBase	
 	{
 

@@ -9,7 +9,6 @@ using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'VesselAttributeLookup'.<br/><br/></summary>
-	[Serializable]
 	public partial class VesselAttributeLookupEntity : CommonEntityBase
 	{
 #region Class Property Declarations
@@ -97,8 +96,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		}
 		#endregion
 
-		/// <summary> The relations object holding all relations of this entity with other entity classes.</summary>
-		public static VesselAttributeLookupRelations Relations { get { return new VesselAttributeLookupRelations(); } }
 
 		/// <summary>The custom properties for this entity type.</summary>
 		public static Dictionary<string, string> CustomProperties { get { return _customProperties; } }

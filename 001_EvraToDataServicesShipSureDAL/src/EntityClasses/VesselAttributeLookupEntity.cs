@@ -3,7 +3,6 @@
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'VesselAttributeLookup'.<br/><br/></summary>
-	[System.Serializable]
 	public partial class VesselAttributeLookupEntity : CommonEntityBase
 	{
 		/// <summary>
@@ -77,8 +76,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private static System.Collections.Generic.Dictionary<string, string> _customProperties;
 		private static System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, string>> _fieldsCustomProperties;
 
-		/// <summary>Gets / sets value of the field 'VlkId'.<br/>Entity field 'VlkId'.<br/></summary>
-		public virtual string VlkId { get; set; }
 
 		/// <summary>Static ctor</summary>
 		static VesselAttributeLookupEntity()

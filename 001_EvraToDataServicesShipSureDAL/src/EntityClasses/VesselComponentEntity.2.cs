@@ -3,7 +3,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// <summary>
 	/// Entity class which represents the entity 'VesselComponent'.<br/><br/>
 	/// </summary>
-	[global::System.Serializable]
 	public partial class VesselComponentEntity : CommonEntityBase
 	{
 		#region Class Member Methods

@@ -14,7 +14,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// <summary>
 	/// Entity class which represents the entity 'VesselComponent'.<br/><br/>
 	/// </summary>
-	[Serializable]
 	public partial class VesselComponentEntity : CommonEntityBase
 	{
 		private EntityCollection<CatalogueSystemAreaEntity> _catalogueSystemAreas;

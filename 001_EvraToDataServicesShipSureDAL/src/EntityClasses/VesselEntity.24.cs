@@ -14,7 +14,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	// __LLBLGENPRO_USER_CODE_REGION_START DaoClassAttributes
 	// __LLBLGENPRO_USER_CODE_REGION_END	
 	/// <summary>Entity class which represents the entity 'Vessel'.<br/><br/></summary>
-	[Serializable]
 	public partial class VesselEntity : CommonEntityBase
 		// __LLBLGENPRO_USER_CODE_REGION_START DaoClassInheritanceModifier
 		// __LLBLGENPRO_USER_CODE_REGION_END	

@@ -11,7 +11,6 @@ using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Vessel'.<br/><br/></summary>
-	[Serializable]
 	public partial class VesselEntity : CommonEntityBase
 	{
 		/// <summary>Creates the member entity collections queue.</summary>

@@ -9,7 +9,6 @@ using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Vessel'.<br /><br /></summary>
-	[Serializable]
 	public partial class VesselEntity : CommonEntityBase
 	{
 		#region Class Constructors

@@ -7,7 +7,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Vessel'.<br/><br/></summary>
-	[Serializable]
 	public partial class VesselEntity : CommonEntityBase
 	{
 		/// <summary>CPrefetchPath for prefetching this entity's direct and specificly defined related entities in a single query.</summary>

@@ -3,7 +3,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 
-[Serializable]
 public partial class VesselEntity : CommonEntityBase
 {
 	/// <summary>

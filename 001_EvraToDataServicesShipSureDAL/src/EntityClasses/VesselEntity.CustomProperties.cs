@@ -10,7 +10,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// <summary>
 	/// Entity class which represents the entity 'Vessel'.<br/><br/>
 	/// </summary>
-	[Serializable]
 	public partial class VesselEntity : CommonEntityBase
 	{
 		#region Class Property Declarations

@@ -11,7 +11,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Vessel'.<br/><br/></summary>
-	[Serializable]
 	public partial class VesselEntity : CommonEntityBase
 	{
 		/// <summary>

@@ -14,7 +14,6 @@ using Microsoft.Practices.ServiceLocation;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'VesselUser'.<br/><br/></summary>
-	[Serializable]
 	public partial class VesselUserEntity : CommonEntityBase
 	{
 		private EntityCollection<VesInvHeaderMemoEntity> _vesInvHeaderMemos;

@@ -3,7 +3,6 @@
 namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses {
 	
 	// Name space alias declarations
-	using FieldType = SD.LLBLGen.Pro.ORMSupportClasses.EntityFieldType;
 	using FactoryClasses = EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 	
 	

@@ -32,26 +32,5 @@ namespace EvraTo.DataServices.ShipSure.DAL.Linq
 			_adapterToUse = adapterToUse;
 			_customFunctionMappings = customFunctionMappings;
 		}
-
-		/// <summary>Gets / sets the IDataAccessAdapter to use for the queries created with this meta data object.</summary>
-		public IDataAccessAdapter AdapterToUse
-		{
-			get { return _adapterToUse; }
-			set { _adapterToUse = value; }
-		}
-
-		/// <summary>Gets or sets the custom function mappings to use.</summary>
-		public FunctionMappingStore CustomFunctionMappings
-		{
-			get { return _customFunctionMappings; }
-			set { _customFunctionMappings = value; }
-		}
-
-		/// <summary>Gets or sets the Context instance to use for entity fetches.</summary>
-		public Context ContextToUse
-		{
-			get { return _contextToUse; }
-			set { _contextToUse = value; }
-		}
 	}
 }

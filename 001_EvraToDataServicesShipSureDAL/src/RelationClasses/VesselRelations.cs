@@ -11,10 +11,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 	/// <summary>Implements the relations factory for the entity: Vessel. </summary>
 	public partial class VesselRelations
 	{
-		/// <summary>CTor</summary>
-		public VesselRelations()
-		{
-		}
 
 		/// <summary>Gets all relations of the VesselEntity as a list of IEntityRelation objects.</summary>
 		/// <returns>A list of all relations for this entity.</returns>
