@@ -68,6 +68,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		/// <summary>Writes the fields and the state of this entity.</summary>
 		protected virtual void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
+			GetObjectDataPreProcess(info, context);
 			info.AddValue("_entityName", _entityName);
 			info.AddValue("_fields", _fields, typeof(IEntityFields2));
 			info.AddValue("_isNew", _isNew);
@@ -75,6 +76,17 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			info.AddValue("_markedForDeletion", _markedForDeletion);
 			info.AddValue("_errorsPerField", _errorsPerField, typeof(Dictionary<string, string>));
 			info.AddValue("_entityError", _entityError);
+			GetObjectDataPostProcess(info, context);
+		}
+
+		/// <summary>Called before the entity's own data is written.</summary>
+		protected virtual void GetObjectDataPreProcess(SerializationInfo info, StreamingContext context)
+		{
+		}
+
+		/// <summary>Called after the entity's own data is written.</summary>
+		protected virtual void GetObjectDataPostProcess(SerializationInfo info, StreamingContext context)
+		{
 		}
 
 		/// <summary>Ends the deserialization of this entity.</summary>
@@ -277,14 +289,14 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 
 		/// <summary>Sets the field with the given name to the value.</summary>
-		public virtual bool SetNewFieldValue(string fieldName, object value)
+		public virtual void SetNewFieldValue(string fieldName, object value)
 		{
 			int index = IndexOfField(fieldName);
 			if(index < 0)
 			{
-				return false;
+				throw new ArgumentException("The entity has no field named '" + fieldName + "'.", "fieldName");
 			}
-			return SetValue(index, value, true);
+			SetValue(index, value, true);
 		}
 
 		/// <summary>Sets the field with the given index to the value.</summary>
@@ -521,6 +533,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			get { return new Dictionary<string, Dictionary<string, string>>(); }
 		}
 
+		/// <summary>The custom properties per field of the entity type.</summary>
+		protected virtual Dictionary<string, Dictionary<string, string>> GetFieldsCustomProperties()
+		{
+			return FieldsCustomPropertiesOfType;
+		}
+
 		/// <summary>The custom properties of the entity type.</summary>
 		public static Dictionary<string, string> CustomProperties
 		{
@@ -627,6 +645,39 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		/// <summary>Creates the member collections in the queue.</summary>
 		protected virtual void CreateMemberEntityCollectionsQueue(Queue<IEntityCollection2> collectionsQueue, Queue<bool> requiredQueue)
 		{
+		}
+
+		/// <summary>The filters that fetch the member collections.</summary>
+		protected virtual List<IRelationPredicateBucket> GetRelatedDataForMemberCollections()
+		{
+			return new List<IRelationPredicateBucket>();
+		}
+
+		/// <summary>The relations of the inheritance hierarchy of this entity.</summary>
+		protected virtual RelationCollection GetInheritanceRelationGraph()
+		{
+			return new RelationCollection();
+		}
+
+		/// <summary>Creates an entity of the type of the related property with the given name, or null.</summary>
+		protected virtual IEntityCore CreateRelatedEntityOfType(string propertyName)
+		{
+			return null;
+		}
+
+		/// <summary>Creates a new entity of type T holding copies of this entity's current field values.</summary>
+		public virtual T CopyToNewEntity<T>() where T : EntityBase2, new()
+		{
+			T toReturn = new T();
+			foreach(IEntityFieldCore field in this.Fields)
+			{
+				IEntityField2 target = toReturn.Fields[field.Name];
+				if(target != null)
+				{
+					target.CurrentValue = field.CurrentValue;
+				}
+			}
+			return toReturn;
 		}
 
 		/// <summary>Checks the one-way relations.</summary>

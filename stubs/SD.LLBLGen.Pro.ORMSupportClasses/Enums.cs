@@ -7,7 +7,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		OneToOne,
 		OneToMany,
 		ManyToOne,
-		ManyToMany
+		ManyToMany,
+		OneToN = OneToMany
 	}
 
 	/// <summary>Operator of a field/value compare.</summary>
@@ -33,7 +34,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public enum SerializationOptimization
 	{
 		None,
-		Fast
+		Fast,
+		Slim
 	}
 
 	/// <summary>Join kind of a relation used in a query.</summary>

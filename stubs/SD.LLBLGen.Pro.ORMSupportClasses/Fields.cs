@@ -183,6 +183,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return (EntityField2)MemberwiseClone();
 		}
 
+		/// <summary>A predicate comparing this field with the value for equality.</summary>
+		public FieldCompareValuePredicate Equal(object value)
+		{
+			return new FieldCompareValuePredicate(this, null, ComparisonOperator.Equal, value);
+		}
+
 		public static FieldCompareValuePredicate operator ==(EntityField2 field, object value)
 		{
 			return new FieldCompareValuePredicate(field, null, ComparisonOperator.Equal, value);
@@ -296,6 +302,71 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 			return _fields[index];
 		}
+
+		public IFieldInfo GetFieldInfo(int index)
+		{
+			return _fields[index] == null ? null : _fields[index].FieldInfo;
+		}
+
+		public object GetCurrentValue(int index)
+		{
+			return _fields[index] == null ? null : _fields[index].CurrentValue;
+		}
+
+		#region IList<IEntityFieldCore>
+		IEntityFieldCore IList<IEntityFieldCore>.this[int index]
+		{
+			get { return _fields[index]; }
+			set { this[index] = (IEntityField2)value; }
+		}
+
+		int IList<IEntityFieldCore>.IndexOf(IEntityFieldCore item)
+		{
+			return Array.IndexOf(_fields, item);
+		}
+
+		void IList<IEntityFieldCore>.Insert(int index, IEntityFieldCore item)
+		{
+			throw new NotSupportedException("A field set has a fixed size.");
+		}
+
+		void IList<IEntityFieldCore>.RemoveAt(int index)
+		{
+			throw new NotSupportedException("A field set has a fixed size.");
+		}
+
+		void ICollection<IEntityFieldCore>.Add(IEntityFieldCore item)
+		{
+			throw new NotSupportedException("A field set has a fixed size.");
+		}
+
+		void ICollection<IEntityFieldCore>.Clear()
+		{
+			throw new NotSupportedException("A field set has a fixed size.");
+		}
+
+		bool ICollection<IEntityFieldCore>.Contains(IEntityFieldCore item)
+		{
+			return Array.IndexOf(_fields, item) >= 0;
+		}
+
+		void ICollection<IEntityFieldCore>.CopyTo(IEntityFieldCore[] array, int arrayIndex)
+		{
+			Array.Copy(_fields, 0, array, arrayIndex, _fields.Length);
+		}
+
+		bool ICollection<IEntityFieldCore>.Remove(IEntityFieldCore item)
+		{
+			throw new NotSupportedException("A field set has a fixed size.");
+		}
+
+		bool ICollection<IEntityFieldCore>.IsReadOnly { get { return true; } }
+
+		IEnumerator<IEntityFieldCore> IEnumerable<IEntityFieldCore>.GetEnumerator()
+		{
+			return ((IEnumerable<IEntityFieldCore>)_fields).GetEnumerator();
+		}
+		#endregion
 
 		public List<IEntityField2> PrimaryKeyFields
 		{

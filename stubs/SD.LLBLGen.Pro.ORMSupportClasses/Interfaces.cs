@@ -20,13 +20,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		void SetRelatedEntity(IEntityCore relatedEntity, string fieldName);
 		object GetCurrentFieldValue(int fieldIndex);
 		IEntityFieldsCore FieldsCore { get; }
+		List<IEntityField2> PrimaryKeyFields { get; }
 	}
 
 	/// <summary>An adapter entity.</summary>
 	public interface IEntity2 : IEntityCore
 	{
 		IEntityFields2 Fields { get; set; }
-		List<IEntityField2> PrimaryKeyFields { get; }
 	}
 
 	/// <summary>A field of an entity.</summary>
@@ -61,7 +61,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	}
 
 	/// <summary>The field set of an entity.</summary>
-	public interface IEntityFieldsCore : IEnumerable
+	public interface IEntityFieldsCore : IList<IEntityFieldCore>
 	{
 		int Count { get; }
 		IEntityFieldCore GetFieldCore(int index);
@@ -77,6 +77,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IEntityField2 this[string name] { get; }
 		List<IEntityField2> PrimaryKeyFields { get; }
 		IEntityFields2 Clone();
+		IFieldInfo GetFieldInfo(int index);
+		object GetCurrentValue(int index);
 	}
 
 	/// <summary>Persisted state of a field set.</summary>
@@ -149,6 +151,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		string MappedFieldName { get; set; }
 		bool StartEntityIsPkSide { get; set; }
 		void AddEntityFieldPair(IEntityFieldCore primaryKeyField, IEntityFieldCore foreignKeyField);
+		void AddEntityFieldPair<TField>(TField primaryKeyField, TField foreignKeyField) where TField : IEntityFieldCore;
 		List<IEntityFieldCore> GetAllPKEntityFieldCoreObjects();
 		List<IEntityFieldCore> GetAllFKEntityFieldCoreObjects();
 		IEntityFieldCore GetPKEntityFieldCore(int index);
@@ -256,6 +259,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public interface IInheritanceInfoProvider
 	{
 		IInheritanceInfo GetInheritanceInfo(string entityName, bool forPkSide);
+		IInheritanceInfo GetInheritanceInfo(string entityName);
 		IRelationCollection GetHierarchyRelations(string entityName, string objectAlias);
 		IEntityFactory2 GetEntityFactory(string entityName, object[] fieldValues, Dictionary<string, int> entityFieldStartIndexesPerEntity);
 		IPredicateExpression GetEntityTypeFilter(string entityName, string objectAlias, bool negate);
@@ -272,5 +276,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public interface ITypedView2
 	{
 		IEntityFields2 GetFieldsInfo();
+		int Count { get; }
 	}
 }

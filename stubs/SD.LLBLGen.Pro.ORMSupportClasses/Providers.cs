@@ -28,9 +28,17 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return toReturn;
 		}
 
-		public abstract IEntity2 Create(IEntityFields2 fields);
+		/// <summary>Creates an entity holding the given fields; the generated factories say which entity.</summary>
+		public virtual IEntity2 Create(IEntityFields2 fields)
+		{
+			throw new ORMGeneralOperationException("The factory for '" + _entityName + "' does not create entities from a field set.");
+		}
 
-		public abstract IEntityFields2 CreateFields();
+		/// <summary>Creates the field set of the entity; the generated factories say which fields.</summary>
+		public virtual IEntityFields2 CreateFields()
+		{
+			throw new ORMGeneralOperationException("The factory for '" + _entityName + "' does not create field sets.");
+		}
 
 		public virtual IEntityCollection2 CreateEntityCollection()
 		{
@@ -107,7 +115,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 
 		/// <summary>Registers the description of a field.</summary>
-		protected void AddElementFieldInfo(string elementName, string fieldName, Type dataType, bool isPrimaryKey, bool isForeignKey, bool isReadOnly, bool isNullable, int fieldIndex, int maxLength, byte scale, byte precision)
+		protected void AddElementFieldInfo(string elementName, string fieldName, Type dataType, bool isPrimaryKey, bool isForeignKey, bool isReadOnly, bool isNullable, int fieldIndex, int maxLength = 0, byte scale = 0, byte precision = 0)
 		{
 			SortedDictionary<int, IFieldInfo> infos;
 			if(!_fieldInfos.TryGetValue(elementName, out infos))
@@ -194,6 +202,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 			InheritanceHierarchyType hierarchyType;
 			return _hierarchies.TryGetValue(entityName, out hierarchyType) ? new InheritanceInfo(entityName, hierarchyType) : null;
+		}
+
+		public IInheritanceInfo GetInheritanceInfo(string entityName)
+		{
+			return GetInheritanceInfo(entityName, false);
 		}
 
 		public virtual IRelationCollection GetHierarchyRelations(string entityName, string objectAlias)

@@ -52,6 +52,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			_fkFields.Add(foreignKeyField);
 		}
 
+		public void AddEntityFieldPair<TField>(TField primaryKeyField, TField foreignKeyField) where TField : IEntityFieldCore
+		{
+			AddEntityFieldPair((IEntityFieldCore)primaryKeyField, (IEntityFieldCore)foreignKeyField);
+		}
+
 		public int AmountFields { get { return _pkFields.Count; } }
 
 		public List<IEntityFieldCore> GetAllPKEntityFieldCoreObjects()

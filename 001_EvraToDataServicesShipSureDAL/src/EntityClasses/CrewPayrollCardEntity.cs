@@ -33,7 +33,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// </summary>
 	[Serializable]
 	// -- Injection for Adapter/Poco: Entity Templates\Entity Standard Code.cs.nvelocity ----- START -----
-	public class CrewPayrollCardEntity : EvraTo.DataServices.ShipSure.DAL.HelperClasses.CommonEntityBase
+	public class CrewPayrollCardEntity : EvraTo.DataServices.ShipSure.DAL.CommonEntityBase
 	// -- Injection for Adapter/Poco: Entity Templates\Entity Standard Code.cs.nvelocity ----- END -----
 	{
 		#region Custom event changing/change

@@ -18,7 +18,7 @@ using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 {
 	/// <summary>Factory class for the creation of new entity objects of type BudgetCrwGenericNodeCostEntity</summary>
-	public partial class BudgetCrwGenericNodeCostEntityFactory : EntityFactoryBase2
+	public partial class BudgetCrwGenericNodeCostEntityFactory : EntityFactoryBase2<BudgetCrwGenericNodeCostEntity>
 	{
 		/// <summary>CTor</summary>
 		public BudgetCrwGenericNodeCostEntityFactory() : base("BudgetCrwGenericNodeCostEntity", EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwGenericNodeCostEntity, false)
@@ -26,7 +26,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		}
 
 		/// <summary>CreateFields implementation for this factory. Creates the fields collection with all the necessary IEntityField2 objects for a BudgetCrwGenericNodeCostEntity</summary> 
-		protected override IEntityFields2 CreateFields()
+		public override IEntityFields2 CreateFields()
 		{
 			// The field set comes from the shared factory keyed by entity type, so the field order
 			// matches the field index enum used by the entity's properties.

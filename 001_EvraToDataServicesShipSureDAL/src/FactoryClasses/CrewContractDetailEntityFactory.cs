@@ -12,10 +12,10 @@ using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 {
 	/// <summary>Factory class for the creation of new entity objects of type CrewContractDetailEntity</summary>
-	public partial class CrewContractDetailEntityFactory : EntityFactoryBase2
+	public partial class CrewContractDetailEntityFactory : EntityFactoryBase2<CrewContractDetailEntity>
 	{
 		/// <summary>CTor. Will initialize the factory with the proper factory map to be able</summary>
-		public CrewContractDetailEntityFactory() : base("CrewContractDetailEntity", (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewContractDetailEntity) { }
+		public CrewContractDetailEntityFactory() : base("CrewContractDetailEntity", EvraTo.DataServices.ShipSure.DAL.EntityType.CrewContractDetailEntity, false) { }
 
 		/// <summary>Factory method to create a new IEntity2 object</summary>
 		/// <returns></returns>

@@ -14,7 +14,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
             // The field index enum must be registered for the element name before any of its
             // fields are added. Each field call below casts a member of this same enum to int, so
             // the enum's member order is what the framework reads as column positions.
-            base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.HelperClasses.ProcSsftpCrwgetNanmanagerDetailsResultFieldIndex), @"ProcSsftpCrwgetNanmanagerDetailsResultTypedView");
+            base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.ProcSsftpCrwgetNanmanagerDetailsResultFieldIndex), @"ProcSsftpCrwgetNanmanagerDetailsResultTypedView");
             // The four flags after the type are primary key, foreign key, nullable and read-only.
             // They stay false, false, true, false for every column in this method: no keys, and
             // every column may come back null. The last three numbers are maximum length, scale
@@ -89,7 +89,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
         {
             // The same ordering rule applies here: the enum goes in first under this element name,
             // and each field below uses a member of that enum as its index.
-            base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.HelperClasses.ProcSsftpCrwgetPayscaleItemValuesResultFieldIndex), @"ProcSsftpCrwgetPayscaleItemValuesResultTypedView");
+            base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.ProcSsftpCrwgetPayscaleItemValuesResultFieldIndex), @"ProcSsftpCrwgetPayscaleItemValuesResultTypedView");
             // The column number is held as a string of up to 10 characters, not as an integer.
             // Code that compares or sorts on it works on text.
             base.AddElementFieldInfo(@"ProcSsftpCrwgetPayscaleItemValuesResultTypedView", @"ColNo", typeof(System.String), false, false, true, false, (int)ProcSsftpCrwgetPayscaleItemValuesResultFieldIndex.ColNo, 10, 0, 0);
@@ -113,7 +113,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
             // The enum registration comes first under this element name. The name differs from the
             // other two elements, so fields with the same name in another result set, such as the
             // id column on the pay-scale element, stay apart.
-            base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.HelperClasses.ProcSsftpCrwgetPlanningDetailsForBerthResultFieldIndex), @"ProcSsftpCrwgetPlanningDetailsForBerthResultTypedView");
+            base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.ProcSsftpCrwgetPlanningDetailsForBerthResultFieldIndex), @"ProcSsftpCrwgetPlanningDetailsForBerthResultTypedView");
             base.AddElementFieldInfo(@"ProcSsftpCrwgetPlanningDetailsForBerthResultTypedView", @"SetId", typeof(System.String), false, false, true, false, (int)ProcSsftpCrwgetPlanningDetailsForBerthResultFieldIndex.SetId, 12, 0, 0);
             base.AddElementFieldInfo(@"ProcSsftpCrwgetPlanningDetailsForBerthResultTypedView", @"SvlId", typeof(System.String), false, false, true, false, (int)ProcSsftpCrwgetPlanningDetailsForBerthResultFieldIndex.SvlId, 12, 0, 0);
             base.AddElementFieldInfo(@"ProcSsftpCrwgetPlanningDetailsForBerthResultTypedView", @"CrwId", typeof(System.String), false, false, true, false, (int)ProcSsftpCrwgetPlanningDetailsForBerthResultFieldIndex.CrwId, 12, 0, 0);

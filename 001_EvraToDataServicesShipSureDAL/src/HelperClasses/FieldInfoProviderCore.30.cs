@@ -8,7 +8,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
         {
             // Registers the field-index enum under this element name before any field of the
             // element is added, so the fields below can be looked up by name or by index.
-            this.AddFieldIndexEnumForElementName(typeof(global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.InvoiceTemporaryVoidReasonFieldIndex), "InvoiceTemporaryVoidReasonEntity");
+            this.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.InvoiceTemporaryVoidReasonFieldIndex), "InvoiceTemporaryVoidReasonEntity");
             // The trailing arguments are: primary key, foreign key, read-only, nullable, field
             // index, maximum length, scale and precision. InvId is both the primary key and a
             // foreign key, so there is at most one void reason per key value and it must match an
@@ -25,7 +25,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
         /// <summary>Inits InvRateScheduleEntity's FieldInfo objects</summary>
         private void InitInvRateScheduleEntityInfos()
         {
-            this.AddFieldIndexEnumForElementName(typeof(global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.InvRateScheduleFieldIndex), "InvRateScheduleEntity");
+            this.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.InvRateScheduleFieldIndex), "InvRateScheduleEntity");
             // Precision 10 with scale 0 is the full digit range of a 32-bit integer.
             this.AddElementFieldInfo("InvRateScheduleEntity", "Attribute", typeof(global::System.Int32), false, false, false, false, (int)InvRateScheduleFieldIndex.Attribute, 0, 0, 10);
             this.AddElementFieldInfo("InvRateScheduleEntity", "BeginDate", typeof(global::System.DateTime), false, false, false, false, (int)InvRateScheduleFieldIndex.BeginDate, 0, 0, 0);
@@ -44,7 +44,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
         /// <summary>Inits InvSRDetailEntity's FieldInfo objects</summary>
         private void InitInvSRDetailEntityInfos()
         {
-            this.AddFieldIndexEnumForElementName(typeof(global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.InvSRDetailFieldIndex), "InvSRDetailEntity");
+            this.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.InvSRDetailFieldIndex), "InvSRDetailEntity");
             // Every field flagged nullable here maps to a column that accepts NULL; reference
             // types such as String stay String, while value types use Nullable<T>.
             this.AddElementFieldInfo("InvSRDetailEntity", "AdhocDesc", typeof(global::System.String), false, false, false, true, (int)InvSRDetailFieldIndex.AdhocDesc, 512, 0, 0);
@@ -92,7 +92,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
         /// <summary>Inits INVTaskBatchRequestEntity's FieldInfo objects</summary>
         private void InitINVTaskBatchRequestEntityInfos()
         {
-            this.AddFieldIndexEnumForElementName(typeof(global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.INVTaskBatchRequestFieldIndex), "INVTaskBatchRequestEntity");
+            this.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.INVTaskBatchRequestFieldIndex), "INVTaskBatchRequestEntity");
             // BsmId is a required foreign key; CoyId below is a foreign key that may be null.
             this.AddElementFieldInfo("INVTaskBatchRequestEntity", "BsmId", typeof(global::System.String), false, true, false, false, (int)INVTaskBatchRequestFieldIndex.BsmId, 12, 0, 0);
             this.AddElementFieldInfo("INVTaskBatchRequestEntity", "CoyId", typeof(global::System.String), false, true, false, true, (int)INVTaskBatchRequestFieldIndex.CoyId, 4, 0, 0);
@@ -116,7 +116,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
         /// <summary>Inits JournalApprovalQuestionEntity's FieldInfo objects</summary>
         private void InitJournalApprovalQuestionEntityInfos()
         {
-            this.AddFieldIndexEnumForElementName(typeof(global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.JournalApprovalQuestionFieldIndex), "JournalApprovalQuestionEntity");
+            this.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.JournalApprovalQuestionFieldIndex), "JournalApprovalQuestionEntity");
             // The created-by and updated-by names may be null, yet both timestamps below are
             // required.
             this.AddElementFieldInfo("JournalApprovalQuestionEntity", "JaqCreatedBy", typeof(global::System.String), false, false, false, true, (int)JournalApprovalQuestionFieldIndex.JaqCreatedBy, 20, 0, 0);
@@ -138,7 +138,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
         /// <summary>Inits JournalTypeEntity's FieldInfo objects</summary>
         private void InitJournalTypeEntityInfos()
         {
-            this.AddFieldIndexEnumForElementName(typeof(global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.JournalTypeFieldIndex), "JournalTypeEntity");
+            this.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.JournalTypeFieldIndex), "JournalTypeEntity");
             this.AddElementFieldInfo("JournalTypeEntity", "JrnCategory", typeof(global::System.String), false, false, false, true, (int)JournalTypeFieldIndex.JrnCategory, 30, 0, 0);
             // JrnCoyType and JrnEntry each hold a single character.
             this.AddElementFieldInfo("JournalTypeEntity", "JrnCoyType", typeof(global::System.String), false, false, false, true, (int)JournalTypeFieldIndex.JrnCoyType, 1, 0, 0);
@@ -161,7 +161,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
         /// <summary>Inits LedgerAutoCloseScheduleEntity's FieldInfo objects</summary>
         private void InitLedgerAutoCloseScheduleEntityInfos()
         {
-            this.AddFieldIndexEnumForElementName(typeof(global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.LedgerAutoCloseScheduleFieldIndex), "LedgerAutoCloseScheduleEntity");
+            this.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.LedgerAutoCloseScheduleFieldIndex), "LedgerAutoCloseScheduleEntity");
             // Each month has a pair of nullable dates, the plain one and the "Second" one; any of
             // the 24 may be left null.
             this.AddElementFieldInfo("LedgerAutoCloseScheduleEntity", "LcsApr", typeof(global::System.Nullable<System.DateTime>), false, false, false, true, (int)LedgerAutoCloseScheduleFieldIndex.LcsApr, 0, 0, 0);
@@ -208,7 +208,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
         /// <summary>Inits LedgerAutoCloseScheduleAuditEventTypeEntity's FieldInfo objects</summary>
         private void InitLedgerAutoCloseScheduleAuditEventTypeEntityInfos()
         {
-            this.AddFieldIndexEnumForElementName(typeof(global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.LedgerAutoCloseScheduleAuditEventTypeFieldIndex), "LedgerAutoCloseScheduleAuditEventTypeEntity");
+            this.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.LedgerAutoCloseScheduleAuditEventTypeFieldIndex), "LedgerAutoCloseScheduleAuditEventTypeEntity");
             this.AddElementFieldInfo("LedgerAutoCloseScheduleAuditEventTypeEntity", "LceCreatedBy", typeof(global::System.String), false, false, false, true, (int)LedgerAutoCloseScheduleAuditEventTypeFieldIndex.LceCreatedBy, 20, 0, 0);
             this.AddElementFieldInfo("LedgerAutoCloseScheduleAuditEventTypeEntity", "LceCreatedOn", typeof(global::System.Nullable<System.DateTime>), false, false, false, true, (int)LedgerAutoCloseScheduleAuditEventTypeFieldIndex.LceCreatedOn, 0, 0, 0);
             // LceId is the primary key that LedgerAutoCloseScheduleAuditLogEntity.LceId refers to.
@@ -224,7 +224,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
         /// <summary>Inits LedgerAutoCloseScheduleAuditLogEntity's FieldInfo objects</summary>
         private void InitLedgerAutoCloseScheduleAuditLogEntityInfos()
         {
-            this.AddFieldIndexEnumForElementName(typeof(global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.LedgerAutoCloseScheduleAuditLogFieldIndex), "LedgerAutoCloseScheduleAuditLogEntity");
+            this.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.LedgerAutoCloseScheduleAuditLogFieldIndex), "LedgerAutoCloseScheduleAuditLogEntity");
             // CoyId is stored here as a nullable string without a foreign key flag.
             this.AddElementFieldInfo("LedgerAutoCloseScheduleAuditLogEntity", "CoyId", typeof(global::System.String), false, false, false, true, (int)LedgerAutoCloseScheduleAuditLogFieldIndex.CoyId, 4, 0, 0);
             // The maximum length equals Int32.MaxValue, which marks an unbounded text column
@@ -250,7 +250,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
         /// <summary>Inits LinkedAgentInvoiceAdvanceEntity's FieldInfo objects</summary>
         private void InitLinkedAgentInvoiceAdvanceEntityInfos()
         {
-            this.AddFieldIndexEnumForElementName(typeof(global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.LinkedAgentInvoiceAdvanceFieldIndex), "LinkedAgentInvoiceAdvanceEntity");
+            this.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.LinkedAgentInvoiceAdvanceFieldIndex), "LinkedAgentInvoiceAdvanceEntity");
             // LaiaAdvIndId allows up to 500 characters, while LaiaInvoiceIndId allows only 12.
             this.AddElementFieldInfo("LinkedAgentInvoiceAdvanceEntity", "LaiaAdvIndId", typeof(global::System.String), false, false, false, false, (int)LinkedAgentInvoiceAdvanceFieldIndex.LaiaAdvIndId, 500, 0, 0);
             this.AddElementFieldInfo("LinkedAgentInvoiceAdvanceEntity", "LaiaAdvVoucherNo", typeof(global::System.String), false, false, false, false, (int)LinkedAgentInvoiceAdvanceFieldIndex.LaiaAdvVoucherNo, 12, 0, 0);
@@ -276,7 +276,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
         /// <summary>Inits LinkedInvoiceCreditNoteEntity's FieldInfo objects</summary>
         private void InitLinkedInvoiceCreditNoteEntityInfos()
         {
-            this.AddFieldIndexEnumForElementName(typeof(global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.LinkedInvoiceCreditNoteFieldIndex), "LinkedInvoiceCreditNoteEntity");
+            this.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.LinkedInvoiceCreditNoteFieldIndex), "LinkedInvoiceCreditNoteEntity");
             // Every column except LicnId and Rowguid is nullable, so a link row may be saved with
             // only its key and Rowguid.
             this.AddElementFieldInfo("LinkedInvoiceCreditNoteEntity", "LicnCoyId", typeof(global::System.String), false, false, false, true, (int)LinkedInvoiceCreditNoteFieldIndex.LicnCoyId, 4, 0, 0);
@@ -296,7 +296,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
         /// <summary>Inits MappedDmetagEntity's FieldInfo objects</summary>
         private void InitMappedDmetagEntityInfos()
         {
-            this.AddFieldIndexEnumForElementName(typeof(global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.MappedDmetagFieldIndex), "MappedDmetagEntity");
+            this.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.MappedDmetagFieldIndex), "MappedDmetagEntity");
             // BptId is the only foreign key on the tag and it is required.
             this.AddElementFieldInfo("MappedDmetagEntity", "BptId", typeof(global::System.String), false, true, false, false, (int)MappedDmetagFieldIndex.BptId, 12, 0, 0);
             this.AddElementFieldInfo("MappedDmetagEntity", "MdtActive", typeof(global::System.Nullable<System.Boolean>), false, false, false, true, (int)MappedDmetagFieldIndex.MdtActive, 0, 0, 0);

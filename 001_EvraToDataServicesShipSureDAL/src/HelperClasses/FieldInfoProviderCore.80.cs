@@ -10,7 +10,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 			// can be matched to a member of ScannedDocumentGroupFieldIndex. Every index passed to
 			// AddElementFieldInfo must equal that field's enum value, or lookups by index return
 			// the wrong field.
-			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.ScannedDocumentGroupFieldIndex), "ScannedDocumentGroupEntity");
+			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.ScannedDocumentGroupFieldIndex), "ScannedDocumentGroupEntity");
 			// The arguments after the type are, in order: primary key, foreign key, read-only,
 			// nullable, field index, max length, scale and precision. Here DsgCaption is a
 			// required string of at most 50 characters at index 0.
@@ -51,7 +51,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// The ServerTemplateFileUploadLogFieldIndex enum must list these fields in the same
 			// order as indexes 0 to 11 below.
-			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.ServerTemplateFileUploadLogFieldIndex), "ServerTemplateFileUploadLogEntity");
+			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.ServerTemplateFileUploadLogFieldIndex), "ServerTemplateFileUploadLogEntity");
 			this.AddElementFieldInfo("ServerTemplateFileUploadLogEntity", "Rowguid", typeof(System.Guid), false, false, false, false, 0, 0, 0, 0);
 			this.AddElementFieldInfo("ServerTemplateFileUploadLogEntity", "TulCreatedBy", typeof(System.String), false, false, false, false, 1, 20, 0, 0);
 			this.AddElementFieldInfo("ServerTemplateFileUploadLogEntity", "TulCreatedOn", typeof(System.DateTime), false, false, false, false, 2, 0, 0, 0);
@@ -76,7 +76,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// The ServerTemplatesFolderLocationFieldIndex enum is registered first so the indexes
 			// 0 to 9 below resolve against it.
-			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.ServerTemplatesFolderLocationFieldIndex), "ServerTemplatesFolderLocationEntity");
+			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.ServerTemplatesFolderLocationFieldIndex), "ServerTemplatesFolderLocationEntity");
 			this.AddElementFieldInfo("ServerTemplatesFolderLocationEntity", "Rowguid", typeof(System.Guid), false, false, false, false, 0, 0, 0, 0);
 			this.AddElementFieldInfo("ServerTemplatesFolderLocationEntity", "StlCreatedBy", typeof(System.String), false, false, false, false, 1, 20, 0, 0);
 			this.AddElementFieldInfo("ServerTemplatesFolderLocationEntity", "StlCreatedOn", typeof(System.DateTime), false, false, false, false, 2, 0, 0, 0);
@@ -96,7 +96,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// The UserCrewTrackerFieldIndex enum is registered first so the indexes 0 to 7 below
 			// resolve against it.
-			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.UserCrewTrackerFieldIndex), "UserCrewTrackerEntity");
+			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.UserCrewTrackerFieldIndex), "UserCrewTrackerEntity");
 			// CmpId is flagged as a foreign key and is also nullable, so a tracker row may exist
 			// without that relation. TkcId and UsrId are foreign keys that are not nullable.
 			this.AddElementFieldInfo("UserCrewTrackerEntity", "CmpId", typeof(System.String), false, true, false, true, 0, 12, 0, 0);
@@ -118,7 +118,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// The UserCrewTrackerTypeFieldIndex enum is registered first so the indexes 0 to 4
 			// below resolve against it.
-			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.UserCrewTrackerTypeFieldIndex), "UserCrewTrackerTypeEntity");
+			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.UserCrewTrackerTypeFieldIndex), "UserCrewTrackerTypeEntity");
 			this.AddElementFieldInfo("UserCrewTrackerTypeEntity", "Rowguid", typeof(System.Guid), false, false, false, false, 0, 0, 0, 0);
 			this.AddElementFieldInfo("UserCrewTrackerTypeEntity", "TkcDescription", typeof(System.String), false, false, false, false, 1, 30, 0, 0);
 			this.AddElementFieldInfo("UserCrewTrackerTypeEntity", "TkcId", typeof(System.String), true, false, false, false, 2, 12, 0, 0);
@@ -131,7 +131,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// The UserProfileTypeFieldIndex enum is registered first so the indexes 0 to 5 below
 			// resolve against it.
-			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.UserProfileTypeFieldIndex), "UserProfileTypeEntity");
+			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.UserProfileTypeFieldIndex), "UserProfileTypeEntity");
 			this.AddElementFieldInfo("UserProfileTypeEntity", "Rowguid", typeof(System.Guid), false, false, false, false, 0, 0, 0, 0);
 			// UprDeleted is nullable, so three states can be read: true, false and NULL.
 			this.AddElementFieldInfo("UserProfileTypeEntity", "UprDeleted", typeof(System.Nullable<System.Boolean>), false, false, false, true, 1, 0, 0, 0);
@@ -148,7 +148,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// The UserTaskDocumentTrackerFieldIndex enum is registered first so the indexes 0 to 6
 			// below resolve against it.
-			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.UserTaskDocumentTrackerFieldIndex), "UserTaskDocumentTrackerEntity");
+			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.UserTaskDocumentTrackerFieldIndex), "UserTaskDocumentTrackerEntity");
 			// CrdId and TskId are both required foreign keys. A row cannot be saved unless both
 			// are set.
 			this.AddElementFieldInfo("UserTaskDocumentTrackerEntity", "CrdId", typeof(System.String), false, true, false, false, 0, 12, 0, 0);
@@ -166,7 +166,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// The UserTaskHistoryFieldIndex enum is registered first so the indexes 0 to 6 below
 			// resolve against it.
-			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.UserTaskHistoryFieldIndex), "UserTaskHistoryEntity");
+			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.UserTaskHistoryFieldIndex), "UserTaskHistoryEntity");
 			this.AddElementFieldInfo("UserTaskHistoryEntity", "Rowguid", typeof(System.Guid), false, false, false, false, 0, 0, 0, 0);
 			// TskId is a nullable foreign key here, unlike in UserTaskDocumentTrackerEntity where
 			// it is required.
@@ -184,7 +184,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// The UserTaskTemplateFieldIndex enum is registered first so the indexes 0 to 6 below
 			// resolve against it.
-			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.UserTaskTemplateFieldIndex), "UserTaskTemplateEntity");
+			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.UserTaskTemplateFieldIndex), "UserTaskTemplateEntity");
 			this.AddElementFieldInfo("UserTaskTemplateEntity", "Rowguid", typeof(System.Guid), false, false, false, false, 0, 0, 0, 0);
 			// SitId is a nullable foreign key of 20 characters, longer than the 12-character Id
 			// fields elsewhere.
@@ -201,7 +201,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// The UserTaskTemplateMapFieldIndex enum is registered first so the indexes 0 to 6
 			// below resolve against it.
-			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.UserTaskTemplateMapFieldIndex), "UserTaskTemplateMapEntity");
+			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.UserTaskTemplateMapFieldIndex), "UserTaskTemplateMapEntity");
 			this.AddElementFieldInfo("UserTaskTemplateMapEntity", "Rowguid", typeof(System.Guid), false, false, false, false, 0, 0, 0, 0);
 			this.AddElementFieldInfo("UserTaskTemplateMapEntity", "UtmCancelled", typeof(System.Boolean), false, false, false, false, 1, 0, 0, 0);
 			this.AddElementFieldInfo("UserTaskTemplateMapEntity", "UtmId", typeof(System.String), true, false, false, false, 2, 12, 0, 0);
@@ -218,7 +218,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// The VesselCrewConfigurationFieldIndex enum is registered first. Its 55 members must
 			// match indexes 0 to 54 below in the same order.
-			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.VesselCrewConfigurationFieldIndex), "VesselCrewConfigurationEntity");
+			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.VesselCrewConfigurationFieldIndex), "VesselCrewConfigurationEntity");
 			// CetId, MteId and RrtId are nullable foreign keys, so a configuration row may be
 			// saved without any of these relations.
 			this.AddElementFieldInfo("VesselCrewConfigurationEntity", "CetId", typeof(System.String), false, true, false, true, 0, 12, 0, 0);
@@ -297,7 +297,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// The VesselOMTemplateMappingFieldIndex enum is registered first so the indexes 0 to 9
 			// below resolve against it.
-			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.VesselOMTemplateMappingFieldIndex), "VesselOMTemplateMappingEntity");
+			base.AddFieldIndexEnumForElementName(typeof(EvraTo.DataServices.ShipSure.DAL.VesselOMTemplateMappingFieldIndex), "VesselOMTemplateMappingEntity");
 			// OmtemplateId is a required Int32 that is not flagged as a foreign key, so no
 			// relation is built from it here.
 			this.AddElementFieldInfo("VesselOMTemplateMappingEntity", "OmtemplateId", typeof(System.Int32), false, false, false, false, 0, 0, 0, 10);

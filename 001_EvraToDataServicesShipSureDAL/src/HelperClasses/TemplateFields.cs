@@ -5,11 +5,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 	{
 		#region Class Member Declarations
 		/// <summary>Gets a TemplateEntity.Name field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Name { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(HelperClasses.TemplateFieldIndex.Name); }}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Name { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.TemplateFieldIndex.Name); }}
 		/// <summary>Gets a TemplateEntity.Rowguid field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Rowguid { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(HelperClasses.TemplateFieldIndex.Rowguid); }}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Rowguid { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.TemplateFieldIndex.Rowguid); }}
 		/// <summary>Gets a TemplateEntity.TemplateId field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TemplateId { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(HelperClasses.TemplateFieldIndex.TemplateId); }}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TemplateId { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.TemplateFieldIndex.TemplateId); }}
 
 		#endregion
 

@@ -5,21 +5,21 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 	{
 		#region Class Member Declarations
 		/// <summary>Gets a TitleEntity.CtiAbbrev field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtiAbbrev { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(HelperClasses.TitleFieldIndex.CtiAbbrev); }}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtiAbbrev { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.TitleFieldIndex.CtiAbbrev); }}
 
 		/// <summary>Gets a TitleEntity.CtiDescription field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtiDescription { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(HelperClasses.TitleFieldIndex.CtiDescription); }}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtiDescription { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.TitleFieldIndex.CtiDescription); }}
 		/// <summary>Gets a TitleEntity.CtiId field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtiId { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(HelperClasses.TitleFieldIndex.CtiId); }}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtiId { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.TitleFieldIndex.CtiId); }}
 
 		/// <summary>Gets a TitleEntity.CtiUpdatedBy field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtiUpdatedBy { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(HelperClasses.TitleFieldIndex.CtiUpdatedBy); }}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtiUpdatedBy { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.TitleFieldIndex.CtiUpdatedBy); }}
 
 		/// <summary>Gets a TitleEntity.CtiUpdatedOn field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtiUpdatedOn { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(HelperClasses.TitleFieldIndex.CtiUpdatedOn); }}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CtiUpdatedOn { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.TitleFieldIndex.CtiUpdatedOn); }}
 
 		/// <summary>Gets a TitleEntity.Rowguid field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Rowguid { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(HelperClasses.TitleFieldIndex.Rowguid); }}
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Rowguid { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.TitleFieldIndex.Rowguid); }}
 
 		#endregion
 

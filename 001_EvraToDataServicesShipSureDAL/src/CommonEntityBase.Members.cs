@@ -1,13 +1,27 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 
 namespace EvraTo.DataServices.ShipSure.DAL
 {
-	/// <summary>General base class for the generated entity classes: the member collections of the related entities.</summary>
+	/// <summary>General base class for the generated entity classes: construction and the member collections of the related entities.</summary>
 	public abstract partial class CommonEntityBase
 	{
+		/// <summary>CTor</summary>
+		/// <param name="name">The name of the entity</param>
+		protected CommonEntityBase(string name) : base(name)
+		{
+		}
+
+		/// <summary>Protected CTor for deserialization</summary>
+		/// <param name="info"></param>
+		/// <param name="context"></param>
+		protected CommonEntityBase(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
 		/// <summary>The member collections created by GetOrCreateEntityCollection without a backing field, per element type and navigator name.</summary>
 		private Dictionary<string, IEntityCollection2> _memberCollections;
 
