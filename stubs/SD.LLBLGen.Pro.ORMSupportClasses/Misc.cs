@@ -120,3 +120,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 	}
 }
+
+namespace SD.LLBLGen.Pro.ORMSupportClasses
+{
+	/// <summary>Gives the default value of a type, used for null values of typed view columns.</summary>
+	public interface ITypeDefaultValue
+	{
+		object DefaultValue(System.Type defaultValueType);
+	}
+}

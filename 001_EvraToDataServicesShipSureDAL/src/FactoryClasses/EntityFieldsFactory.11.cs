@@ -17,7 +17,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		{
 			// The slot count comes from the enum's AmountOfEntityFields member, while the loop
 			// below uses a literal. The two must agree: here both should be 15.
-			IEntityFields2 toReturn = new EntityFields2((int)EnvironmentOverviewOutstandingAttachmentDetailProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("EnvironmentOverviewOutstandingAttachmentDetailProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)EnvironmentOverviewOutstandingAttachmentDetailProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("EnvironmentOverviewOutstandingAttachmentDetailProjectionTypedView"));
 			// The literal 15 must equal AmountOfEntityFields. If the enum gains a member, the
 			// extra slot is never filled here. If it loses one, toReturn[i] goes past the
 			// allocated size.
@@ -37,7 +37,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateEnvironmentSewageLogbookDetailProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)EnvironmentSewageLogbookDetailProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("EnvironmentSewageLogbookDetailProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)EnvironmentSewageLogbookDetailProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("EnvironmentSewageLogbookDetailProjectionTypedView"));
 			for(int i=0;i<43;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((EnvironmentSewageLogbookDetailProjectionFieldIndex)i);
@@ -51,7 +51,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateLandedItemDetailForODSProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)LandedItemDetailForODSProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("LandedItemDetailForODSProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)LandedItemDetailForODSProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("LandedItemDetailForODSProjectionTypedView"));
 			for(int i=0;i<29;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((LandedItemDetailForODSProjectionFieldIndex)i);
@@ -65,7 +65,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateMapLandedItemDetailForODSProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)MapLandedItemDetailForODSProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("MapLandedItemDetailForODSProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)MapLandedItemDetailForODSProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("MapLandedItemDetailForODSProjectionTypedView"));
 			for(int i=0;i<20;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((MapLandedItemDetailForODSProjectionFieldIndex)i);
@@ -79,7 +79,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateMonitoringPlansXmlProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)MonitoringPlansXmlProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("MonitoringPlansXmlProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)MonitoringPlansXmlProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("MonitoringPlansXmlProjectionTypedView"));
 			for(int i=0;i<1;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((MonitoringPlansXmlProjectionFieldIndex)i);
@@ -93,7 +93,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateVesselVoyageDetailByDateProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)VesselVoyageDetailByDateProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("VesselVoyageDetailByDateProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)VesselVoyageDetailByDateProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("VesselVoyageDetailByDateProjectionTypedView"));
 			for(int i=0;i<56;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((VesselVoyageDetailByDateProjectionFieldIndex)i);
@@ -108,7 +108,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateHazOccLandingPageDetailNewClassificationProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)HazOccLandingPageDetailNewClassificationProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HazOccLandingPageDetailNewClassificationProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)HazOccLandingPageDetailNewClassificationProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HazOccLandingPageDetailNewClassificationProjectionTypedView"));
 			for(int i=0;i<3;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((HazOccLandingPageDetailNewClassificationProjectionFieldIndex)i);
@@ -118,7 +118,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateHazOccLandingPageDetailNewIllnessProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)HazOccLandingPageDetailNewIllnessProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HazOccLandingPageDetailNewIllnessProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)HazOccLandingPageDetailNewIllnessProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HazOccLandingPageDetailNewIllnessProjectionTypedView"));
 			for(int i=0;i<7;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((HazOccLandingPageDetailNewIllnessProjectionFieldIndex)i);
@@ -133,7 +133,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateHazOccLandingPageDetailNewOpenAccidentsProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)HazOccLandingPageDetailNewOpenAccidentsProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HazOccLandingPageDetailNewOpenAccidentsProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)HazOccLandingPageDetailNewOpenAccidentsProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HazOccLandingPageDetailNewOpenAccidentsProjectionTypedView"));
 			for(int i=0;i<6;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((HazOccLandingPageDetailNewOpenAccidentsProjectionFieldIndex)i);
@@ -143,7 +143,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateHazOccLandingPageDetailNewOpenIncidentsProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)HazOccLandingPageDetailNewOpenIncidentsProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HazOccLandingPageDetailNewOpenIncidentsProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)HazOccLandingPageDetailNewOpenIncidentsProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HazOccLandingPageDetailNewOpenIncidentsProjectionTypedView"));
 			for(int i=0;i<5;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((HazOccLandingPageDetailNewOpenIncidentsProjectionFieldIndex)i);
@@ -153,7 +153,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateHazOccLandingPageDetailNewOtherDataProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)HazOccLandingPageDetailNewOtherDataProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HazOccLandingPageDetailNewOtherDataProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)HazOccLandingPageDetailNewOtherDataProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HazOccLandingPageDetailNewOtherDataProjectionTypedView"));
 			for(int i=0;i<30;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((HazOccLandingPageDetailNewOtherDataProjectionFieldIndex)i);
@@ -163,7 +163,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateHazOccLandingPageDetailNewOverallSummaryProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)HazOccLandingPageDetailNewOverallSummaryProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HazOccLandingPageDetailNewOverallSummaryProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)HazOccLandingPageDetailNewOverallSummaryProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HazOccLandingPageDetailNewOverallSummaryProjectionTypedView"));
 			for(int i=0;i<40;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((HazOccLandingPageDetailNewOverallSummaryProjectionFieldIndex)i);
@@ -173,7 +173,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateHazOccLandingPageDetailNewPassengerAccidentsProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)HazOccLandingPageDetailNewPassengerAccidentsProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HazOccLandingPageDetailNewPassengerAccidentsProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)HazOccLandingPageDetailNewPassengerAccidentsProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HazOccLandingPageDetailNewPassengerAccidentsProjectionTypedView"));
 			for(int i=0;i<6;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((HazOccLandingPageDetailNewPassengerAccidentsProjectionFieldIndex)i);
@@ -183,7 +183,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateHazOccLandingPageDetailNewThirdPartyAccidentsProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)HazOccLandingPageDetailNewThirdPartyAccidentsProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HazOccLandingPageDetailNewThirdPartyAccidentsProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)HazOccLandingPageDetailNewThirdPartyAccidentsProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HazOccLandingPageDetailNewThirdPartyAccidentsProjectionTypedView"));
 			for(int i=0;i<6;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((HazOccLandingPageDetailNewThirdPartyAccidentsProjectionFieldIndex)i);
@@ -197,7 +197,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateIncManReportSummaryListTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)IncManReportSummaryListFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("IncManReportSummaryListTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)IncManReportSummaryListFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("IncManReportSummaryListTypedView"));
 			for(int i=0;i<9;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((IncManReportSummaryListFieldIndex)i);
@@ -211,7 +211,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateProcSsftpGetHazOccTypeListResultTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)ProcSsftpGetHazOccTypeListResultFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("ProcSsftpGetHazOccTypeListResultTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)ProcSsftpGetHazOccTypeListResultFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("ProcSsftpGetHazOccTypeListResultTypedView"));
 			for(int i=0;i<4;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((ProcSsftpGetHazOccTypeListResultFieldIndex)i);
@@ -221,7 +221,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateVesselMillionExpHrsProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)VesselMillionExpHrsProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("VesselMillionExpHrsProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)VesselMillionExpHrsProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("VesselMillionExpHrsProjectionTypedView"));
 			for(int i=0;i<5;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((VesselMillionExpHrsProjectionFieldIndex)i);
@@ -235,7 +235,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateDownloadHdmComponentDefectTypeListProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)DownloadHdmComponentDefectTypeListProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("DownloadHdmComponentDefectTypeListProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)DownloadHdmComponentDefectTypeListProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("DownloadHdmComponentDefectTypeListProjectionTypedView"));
 			for(int i=0;i<4;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((DownloadHdmComponentDefectTypeListProjectionFieldIndex)i);
@@ -245,7 +245,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateHDMComponentListDownloadPagedProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)HDMComponentListDownloadPagedProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HDMComponentListDownloadPagedProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)HDMComponentListDownloadPagedProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HDMComponentListDownloadPagedProjectionTypedView"));
 			for(int i=0;i<9;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((HDMComponentListDownloadPagedProjectionFieldIndex)i);
@@ -255,7 +255,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateHDMSearchComponentProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)HDMSearchComponentProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HDMSearchComponentProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)HDMSearchComponentProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HDMSearchComponentProjectionTypedView"));
 			for(int i=0;i<21;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((HDMSearchComponentProjectionFieldIndex)i);
@@ -269,7 +269,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateHotelDefectJobSearchProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)HotelDefectJobSearchProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HotelDefectJobSearchProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)HotelDefectJobSearchProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HotelDefectJobSearchProjectionTypedView"));
 			for(int i=0;i<19;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((HotelDefectJobSearchProjectionFieldIndex)i);
@@ -279,7 +279,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateHotelDefectMaintenanceHistorySearchProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)HotelDefectMaintenanceHistorySearchProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HotelDefectMaintenanceHistorySearchProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)HotelDefectMaintenanceHistorySearchProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HotelDefectMaintenanceHistorySearchProjectionTypedView"));
 			for(int i=0;i<39;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((HotelDefectMaintenanceHistorySearchProjectionFieldIndex)i);
@@ -293,7 +293,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateHotelDefectWOHODOverviewSearchProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)HotelDefectWOHODOverviewSearchProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HotelDefectWOHODOverviewSearchProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)HotelDefectWOHODOverviewSearchProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HotelDefectWOHODOverviewSearchProjectionTypedView"));
 			for(int i=0;i<63;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((HotelDefectWOHODOverviewSearchProjectionFieldIndex)i);
@@ -303,7 +303,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateHotelDefectWorkOrderSearchProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)HotelDefectWorkOrderSearchProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HotelDefectWorkOrderSearchProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)HotelDefectWorkOrderSearchProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("HotelDefectWorkOrderSearchProjectionTypedView"));
 			for(int i=0;i<62;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((HotelDefectWorkOrderSearchProjectionFieldIndex)i);
@@ -316,7 +316,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateProcSsftpGetInspectionTemplateListingProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)ProcSsftpGetInspectionTemplateListingProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("ProcSsftpGetInspectionTemplateListingProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)ProcSsftpGetInspectionTemplateListingProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("ProcSsftpGetInspectionTemplateListingProjectionTypedView"));
 			for(int i=0;i<16;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((ProcSsftpGetInspectionTemplateListingProjectionFieldIndex)i);
@@ -326,7 +326,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateProcSsftpVesselInspectionDetailListProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)ProcSsftpVesselInspectionDetailListProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("ProcSsftpVesselInspectionDetailListProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)ProcSsftpVesselInspectionDetailListProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("ProcSsftpVesselInspectionDetailListProjectionTypedView"));
 			for(int i=0;i<27;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((ProcSsftpVesselInspectionDetailListProjectionFieldIndex)i);
@@ -336,7 +336,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateComponentsForInspectionSectionProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)ComponentsForInspectionSectionProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("ComponentsForInspectionSectionProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)ComponentsForInspectionSectionProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("ComponentsForInspectionSectionProjectionTypedView"));
 			for(int i=0;i<16;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((ComponentsForInspectionSectionProjectionFieldIndex)i);
@@ -350,7 +350,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateInspectionManagerOverviewPendingClosureDetailProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)InspectionManagerOverviewPendingClosureDetailProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("InspectionManagerOverviewPendingClosureDetailProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)InspectionManagerOverviewPendingClosureDetailProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("InspectionManagerOverviewPendingClosureDetailProjectionTypedView"));
 			for(int i=0;i<12;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((InspectionManagerOverviewPendingClosureDetailProjectionFieldIndex)i);
@@ -360,7 +360,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateInspectionManagerOverviewPlanningDetailProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)InspectionManagerOverviewPlanningDetailProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("InspectionManagerOverviewPlanningDetailProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)InspectionManagerOverviewPlanningDetailProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("InspectionManagerOverviewPlanningDetailProjectionTypedView"));
 			for(int i=0;i<28;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((InspectionManagerOverviewPlanningDetailProjectionFieldIndex)i);
@@ -370,7 +370,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateInspectionManagerOverviewStatisticDetailProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)InspectionManagerOverviewStatisticDetailProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("InspectionManagerOverviewStatisticDetailProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)InspectionManagerOverviewStatisticDetailProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("InspectionManagerOverviewStatisticDetailProjectionTypedView"));
 			for(int i=0;i<26;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((InspectionManagerOverviewStatisticDetailProjectionFieldIndex)i);
@@ -384,7 +384,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateInspectionRatingDetailsProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)InspectionRatingDetailsProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("InspectionRatingDetailsProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)InspectionRatingDetailsProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("InspectionRatingDetailsProjectionTypedView"));
 			for(int i=0;i<59;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((InspectionRatingDetailsProjectionFieldIndex)i);
@@ -394,7 +394,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateInspectionTypeListProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)InspectionTypeListProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("InspectionTypeListProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)InspectionTypeListProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("InspectionTypeListProjectionTypedView"));
 			for(int i=0;i<24;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((InspectionTypeListProjectionFieldIndex)i);
@@ -404,7 +404,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateSectionHierarchyWithAttachmentProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)SectionHierarchyWithAttachmentProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("SectionHierarchyWithAttachmentProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)SectionHierarchyWithAttachmentProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("SectionHierarchyWithAttachmentProjectionTypedView"));
 			for(int i=0;i<11;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((SectionHierarchyWithAttachmentProjectionFieldIndex)i);
@@ -419,7 +419,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateSyncInspectionDataFromMobileProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)SyncInspectionDataFromMobileProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("SyncInspectionDataFromMobileProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)SyncInspectionDataFromMobileProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("SyncInspectionDataFromMobileProjectionTypedView"));
 			for(int i=0;i<4;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((SyncInspectionDataFromMobileProjectionFieldIndex)i);
@@ -429,7 +429,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateValidateVesselInspectionReportProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)ValidateVesselInspectionReportProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("ValidateVesselInspectionReportProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)ValidateVesselInspectionReportProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("ValidateVesselInspectionReportProjectionTypedView"));
 			for(int i=0;i<5;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((ValidateVesselInspectionReportProjectionFieldIndex)i);
@@ -443,7 +443,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateVesselInspectionRatingDetailProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)VesselInspectionRatingDetailProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("VesselInspectionRatingDetailProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)VesselInspectionRatingDetailProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("VesselInspectionRatingDetailProjectionTypedView"));
 			for(int i=0;i<18;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((VesselInspectionRatingDetailProjectionFieldIndex)i);
@@ -453,7 +453,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			
 		private static IEntityFields2 CreateVesselInspectionRatingOverviewProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)VesselInspectionRatingOverviewProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("VesselInspectionRatingOverviewProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)VesselInspectionRatingOverviewProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("VesselInspectionRatingOverviewProjectionTypedView"));
 			for(int i=0;i<14;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((VesselInspectionRatingOverviewProjectionFieldIndex)i);
@@ -467,7 +467,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 		/// </summary>
 		private static IEntityFields2 CreateVIRSectionRatingDocumentDetailProjectionTypedViewEntityFields()
 		{
-			IEntityFields2 toReturn = new EntityFields2((int)VIRSectionRatingDocumentDetailProjectionFieldIndex.AmountOfEntityFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("VIRSectionRatingDocumentDetailProjectionTypedView"));
+			IEntityFields2 toReturn = new EntityFields2((int)VIRSectionRatingDocumentDetailProjectionFieldIndex.AmountOfFields, null, EvraTo.DataServices.ShipSure.DAL.HelperClasses.FieldInfoProviderSingleton.GetInstance().GetFieldIndexes("VIRSectionRatingDocumentDetailProjectionTypedView"));
 			for(int i=0;i<30;i++)
 			{
 				toReturn[i] = EntityFieldFactory.Create((VIRSectionRatingDocumentDetailProjectionFieldIndex)i);

@@ -27,8 +27,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		/// <summary>Creates a new AccountMasterEntity.AccCoytypevessel field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 AccCoytypevessel { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.AccountMasterFieldIndex.AccCoytypevessel)));  } }
 		
-		/// <summary>Creates a new AccountMasterEntity.AccCoyTypeQuadenix field instance</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 AccCoyTypeQuadenix { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.AccountMasterFieldIndex.AccCoyTypeQuadenix)));  } }
+		/// <summary>Creates a new AccountMasterEntity.AccCoyTypeVship field instance</summary>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 AccCoyTypeVship { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.AccountMasterFieldIndex.AccCoyTypeVship)));  } }
 		
 		/// <summary>Creates a new AccountMasterEntity.AccCrewAcc field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 AccCrewAcc { get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(FactoryClasses.EntityFieldFactory.Create(EvraTo.DataServices.ShipSure.DAL.AccountMasterFieldIndex.AccCrewAcc)));  } }

@@ -55,10 +55,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 			// 4 characters, so a value moved from here to there can exceed that length.
 			base.AddElementFieldInfo("TimeAcccompanyEntity", "CoyId", typeof(System.String), false, false, false, false, (int)TimeAcccompanyFieldIndex.CoyId, 12, 0, 0);
 			base.AddElementFieldInfo("TimeAcccompanyEntity", "Enabled", typeof(System.Nullable<System.Int16>), false, false, false, true, (int)TimeAcccompanyFieldIndex.Enabled, 0, 0, 5);
-			// The field is registered under the name "Name", but its index comes from the enum
-			// member Name_. The element field name and the enum member name differ on purpose
-			// here, so renaming either one must keep this pairing intact.
-			base.AddElementFieldInfo("TimeAcccompanyEntity", "Name", typeof(System.String), false, false, false, true, (int)TimeAcccompanyFieldIndex.Name_, 50, 0, 0);
+			base.AddElementFieldInfo("TimeAcccompanyEntity", "Name", typeof(System.String), false, false, false, true, (int)TimeAcccompanyFieldIndex.Name, 50, 0, 0);
 			base.AddElementFieldInfo("TimeAcccompanyEntity", "UsrId", typeof(System.String), false, false, false, true, (int)TimeAcccompanyFieldIndex.UsrId, 20, 0, 0);
 		}
 

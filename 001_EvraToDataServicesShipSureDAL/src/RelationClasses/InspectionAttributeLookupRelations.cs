@@ -12,7 +12,7 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 {
 	/// <summary>Implements the relations factory for the entity: InspectionAttributeLookup. </summary>
-	public class InspectionAttributeLookupRelations: IEntityRelationsFactory
+	public class InspectionAttributeLookupRelations: IEntityRelationFactory
 	{
 		
 		/// <summary>Returns all IEntityRelation objects, for all relations defined in this factory for this entity. </summary>

@@ -316,7 +316,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "CrewPersonalDetail", true);
 				// The FK column on CrewPersonalDetail is CpdNationalityId, not NatId, even though
 				// the property name ends in UsingNatId.
-				relation.AddEntityFieldPair(NationalityFields.NatId, CrewPersonalDetailFields.CpdNationalityId);
+				relation.AddEntityFieldPair(NationalityFields.NatId, CrewPersonalDetailFields.NatId);
 
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("NationalityEntity", true);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CrewPersonalDetailEntity", false);
@@ -341,16 +341,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		}
 
 		/// <summary>Returns a new IEntityRelation object, between CrewRequirementEntity and NationalityEntity over the m:1 relation they have, using the relation between the fields:
-		/// CrewRequirement.NatIdOfficers - Nationality.NatId
+		/// CrewRequirement.NatId - Nationality.NatId
 		/// </summary>
 		public virtual IEntityRelation CrewRequirementEntityUsingNatId
 		{
 			get
 			{
 				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "CrewRequirement", true);
-				// Only NatIdOfficers is joined here, even though the property name says
-				// UsingNatId.
-				relation.AddEntityFieldPair(NationalityFields.NatId, CrewRequirementFields.NatIdOfficers);
+				relation.AddEntityFieldPair(NationalityFields.NatId, CrewRequirementFields.NatId);
 
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("NationalityEntity", true);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CrewRequirementEntity", false);

@@ -41,7 +41,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 				// The final false marks this 1:1 relation as not being from the foreign key side;
 				// OrderLine holds the primary key RodId and PPMLandingFormItem refers to it.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "PPMLandingFormItem", false);
-				relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.OrderLineFields.RodId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.PPMLandingFormItemFields.RodId);
+				relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.OrderLineFields.RodId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.PPMLandingFormItemFields.RodIdOrderLine);
 
 				// Create the inheritance information to find the right type to create in the resultset.
 				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("OrderLineEntity", false);
