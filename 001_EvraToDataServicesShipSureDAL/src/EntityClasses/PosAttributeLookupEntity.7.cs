@@ -12,7 +12,6 @@ using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 
 
 
@@ -21,7 +20,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'POSAttributeLookup'.<br/><br/></summary>
-	[Serializable]
 	public partial class PosAttributeLookupEntity : CommonEntityBase
 	{
 		#region Class Member Declarations
