@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts;
+using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.ViewModel.Menu;
+
+namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
+{
+    /// <summary>
+    /// Tells the list-detail page which item the side list selected.
+    /// </summary>
+    internal interface ISideList
+    {
+        event Action<object> SelectionChanged;
+    }
+
+    /// <summary>
+    /// The side list of a list-detail page: it loads its items page by page for the page's
+    /// parameter and reports the selected item, whose detail the page shows.
+    /// </summary>
+    public abstract class SideListViewModel<T> : BaseScrollCollection<T>, INavigationChildCollection, ISideList
+        where T : IScrollItem, new()
+    {
+        #region Fields
+
+        private string _title;
+        private object _parameter;
+        private MenuItem _actions;
+        private Action<object> _selectionChanged;
+
+        #endregion
+
+        #region Constructors
+
+        protected SideListViewModel(INavigationContext navigationContext, string title, bool enableFirstResultDefaultSelection = false)
+            : base(navigationContext, enableFirstResultDefaultSelection)
+        {
+            _title = title;
+        }
+
+        #endregion
+
+        #region Properties
+
+        public string Title
+        {
+            get { return _title; }
+            set { Set(() => Title, ref _title, value); }
+        }
+
+        /// <summary>
+        /// The parameter the list was last refreshed with; GetItems receives it.
+        /// </summary>
+        public object Parameter
+        {
+            get { return _parameter; }
+            protected set { _parameter = value; }
+        }
+
+        /// <summary>
+        /// The actions of the list (its menu), as CreateActions made them.
+        /// </summary>
+        public MenuItem Actions
+        {
+            get { return _actions; }
+            protected set { Set(() => Actions, ref _actions, value); }
+        }
+
+        #endregion
+
+        #region Items
+
+        /// <summary>
+        /// Loads one page of items for the parameter.
+        /// </summary>
+        protected abstract Task<ScrollResult<List<T>>> GetItems(PagedRequest request, object parameter, CancellationToken token);
+
+        protected sealed override Task<ScrollResult<List<T>>> GetItems(PagedRequest request, CancellationToken token)
+        {
+            return GetItems(request, _parameter, token);
+        }
+
+        /// <summary>
+        /// The actions of the list; none by default.
+        /// </summary>
+        protected virtual MenuItem CreateActions()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Called when the detail pane saved a new item of this list.
+        /// </summary>
+        protected virtual void EntityCreated(T item)
+        {
+            Refresh();
+        }
+
+        /// <summary>
+        /// Called when the detail pane saved a change to an item of this list.
+        /// </summary>
+        protected virtual void EntityUpdated(T item)
+        {
+        }
+
+        #endregion
+
+        #region Selection
+
+        event Action<object> ISideList.SelectionChanged
+        {
+            add { _selectionChanged += value; }
+            remove { _selectionChanged -= value; }
+        }
+
+        /// <summary>
+        /// Reports the new selection to the page, which refreshes its detail with it.
+        /// </summary>
+        protected override void OnSelectedItemChanged()
+        {
+            base.OnSelectedItemChanged();
+            _selectionChanged?.Invoke(SelectedItem);
+        }
+
+        #endregion
+
+        #region INavigationChild
+
+        public virtual void Initialise()
+        {
+            Actions = CreateActions();
+        }
+
+        /// <summary>
+        /// Keeps the parameter and reloads the list from its first page.
+        /// </summary>
+        public virtual void Refresh(object parameter)
+        {
+            _parameter = parameter;
+            Refresh();
+        }
+
+        void INavigationChildCollection.Add(object item)
+        {
+            Add((T)item);
+        }
+
+        #endregion
+
+        public override void Cleanup()
+        {
+            _selectionChanged = null;
+
+            if (_actions != null)
+            {
+                _actions.Cleanup();
+                _actions = null;
+            }
+
+            _parameter = null;
+            base.Cleanup();
+        }
+    }
+}

@@ -1,0 +1,283 @@
+using System.Threading.Tasks;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.Patterns.Tabs
+{
+    /// <summary>
+    /// One tab of a tab collection. A tab loads lazily: the parameter it is navigated with is kept,
+    /// and the tab refreshes with it at once when it is the selected tab, or else the first time it
+    /// is selected.
+    /// </summary>
+    public abstract class TabItemViewModel : BaseViewModel, INavigationChild
+    {
+        #region Fields
+
+        private string _header;
+        private bool _isSelected;
+        private bool _isVisible = true;
+        private bool _isEnabled = true;
+        private bool _isDirty;
+        private bool _isInitialised;
+        private bool _isRefreshPending;
+        private object _parameter;
+
+        #endregion
+
+        #region Constructors
+
+        protected TabItemViewModel()
+        {
+        }
+
+        /// <summary>
+        /// canChangeTabOnDirty lets the user leave the tab while it holds unsaved changes.
+        /// </summary>
+        protected TabItemViewModel(INavigationContext navigationContext, string header, bool isSelected = false, bool canChangeTabOnDirty = false)
+            : base(navigationContext)
+        {
+            _header = header;
+            _isSelected = isSelected;
+            CanChangeTabOnDirty = canChangeTabOnDirty;
+        }
+
+        #endregion
+
+        #region Properties
+
+        public string Header
+        {
+            get { return _header; }
+            set { Set(() => Header, ref _header, value); }
+        }
+
+        /// <summary>
+        /// Selecting the tab runs OnSelected (and with it any refresh that waited for the
+        /// selection); leaving it runs OnUnSelected.
+        /// </summary>
+        public bool IsSelected
+        {
+            get { return _isSelected; }
+            set
+            {
+                if (Set(() => IsSelected, ref _isSelected, value))
+                {
+                    if (value)
+                    {
+                        OnSelected();
+                    }
+                    else
+                    {
+                        OnUnSelected();
+                    }
+                }
+            }
+        }
+
+        public bool IsVisible
+        {
+            get { return _isVisible; }
+            set { Set(() => IsVisible, ref _isVisible, value); }
+        }
+
+        public bool IsEnabled
+        {
+            get { return _isEnabled; }
+            set { Set(() => IsEnabled, ref _isEnabled, value); }
+        }
+
+        /// <summary>
+        /// True while this tab holds unsaved changes (from AddIsDirty until ClearIsDirty).
+        /// </summary>
+        public bool IsDirty
+        {
+            get { return _isDirty; }
+            set { Set(() => IsDirty, ref _isDirty, value); }
+        }
+
+        public bool CanChangeTabOnDirty { get; set; }
+
+        public bool IsInitialised => _isInitialised;
+
+        /// <summary>
+        /// True when a refresh came while the tab was not selected and has not run yet.
+        /// </summary>
+        public bool IsRefreshPending => _isRefreshPending;
+
+        /// <summary>
+        /// The parameter the tab was last navigated or refreshed with.
+        /// </summary>
+        public object Parameter
+        {
+            get { return GetParameter(); }
+            set { SetParameter(value); }
+        }
+
+        #endregion
+
+        #region Parameter
+
+        protected virtual object GetParameter()
+        {
+            return _parameter;
+        }
+
+        protected virtual void SetParameter(object parameter)
+        {
+            _parameter = parameter;
+        }
+
+        #endregion
+
+        #region Dirty
+
+        /// <summary>
+        /// Marks the tab and its navigation context dirty.
+        /// </summary>
+        public new void AddIsDirty()
+        {
+            base.AddIsDirty();
+            IsDirty = true;
+        }
+
+        public new void ClearIsDirty()
+        {
+            base.ClearIsDirty();
+            IsDirty = false;
+        }
+
+        #endregion
+
+        #region Initialise and refresh
+
+        public virtual void Initialise()
+        {
+            _isInitialised = true;
+        }
+
+        public virtual Task InitialiseAsync()
+        {
+            return Task.FromResult(true);
+        }
+
+        /// <summary>
+        /// Loads the tab for the parameter.
+        /// </summary>
+        public virtual void Refresh(object parameter)
+        {
+            _isRefreshPending = false;
+            SetParameter(parameter);
+        }
+
+        /// <summary>
+        /// Keeps the parameter; the selected tab refreshes with it at once, any other tab when it
+        /// is next selected.
+        /// </summary>
+        public virtual void NavigateRefresh(object parameter)
+        {
+            SetParameter(parameter);
+
+            if (IsSelected)
+            {
+                Refresh(parameter);
+            }
+            else
+            {
+                _isRefreshPending = true;
+            }
+        }
+
+        /// <summary>
+        /// Runs the refresh that waited for this tab to be selected.
+        /// </summary>
+        protected virtual void OnSelected()
+        {
+            if (_isRefreshPending)
+            {
+                Refresh(GetParameter());
+            }
+        }
+
+        protected virtual void OnUnSelected()
+        {
+        }
+
+        #endregion
+
+        public override void Cleanup()
+        {
+            _parameter = null;
+            _isRefreshPending = false;
+            base.Cleanup();
+        }
+    }
+
+    /// <summary>
+    /// A tab whose parameter is of type T.
+    /// </summary>
+    public abstract class TabItemViewModel<T> : TabItemViewModel
+    {
+        private T _parameter;
+
+        protected TabItemViewModel()
+        {
+        }
+
+        protected TabItemViewModel(INavigationContext navigationContext, string header, bool isSelected = false, bool canChangeTabOnDirty = false)
+            : base(navigationContext, header, isSelected, canChangeTabOnDirty)
+        {
+        }
+
+        public new T Parameter
+        {
+            get { return _parameter; }
+            set { _parameter = value; }
+        }
+
+        protected override object GetParameter()
+        {
+            return _parameter;
+        }
+
+        /// <summary>
+        /// A parameter of another type leaves the current one in place.
+        /// </summary>
+        protected override void SetParameter(object parameter)
+        {
+            if (parameter is T)
+            {
+                _parameter = (T)parameter;
+            }
+            else if (parameter == null)
+            {
+                _parameter = default(T);
+            }
+        }
+
+        /// <summary>
+        /// Loads the tab for the parameter; derived tabs override this typed form.
+        /// </summary>
+        public virtual void Refresh(T parameter)
+        {
+            base.Refresh(parameter);
+        }
+
+        public override void Refresh(object parameter)
+        {
+            if (parameter is T || parameter == null)
+            {
+                Refresh(parameter == null ? default(T) : (T)parameter);
+            }
+            else
+            {
+                base.Refresh(parameter);
+            }
+        }
+
+        public override void Cleanup()
+        {
+            _parameter = default(T);
+            base.Cleanup();
+        }
+    }
+}

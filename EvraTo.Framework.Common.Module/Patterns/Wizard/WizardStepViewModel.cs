@@ -1,0 +1,237 @@
+using System;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.Patterns.Wizard
+{
+    /// <summary>
+    /// One step of a wizard. All steps of a wizard share one object (SharedData) that they fill in
+    /// turn; a step says whether the wizard may move on from it (CanGoNext, Validate) or back
+    /// (CanGoBack), and does its own work when the wizard leaves it (GoNext, GoBack).
+    /// </summary>
+    public abstract class WizardStepViewModel<T> : BaseViewModel
+    {
+        #region Fields
+
+        private readonly Action _raiseCommandChangesAction;
+        private string _title;
+        private int _index;
+        private bool _isSelected;
+        private bool _isVisible = true;
+        private bool _isDirty;
+        private T _sharedData;
+
+        #endregion
+
+        #region Constructors
+
+        protected WizardStepViewModel()
+        {
+        }
+
+        /// <summary>
+        /// raiseCommandChangesAction is the wizard's own command refresh, so a step can update the
+        /// wizard's Next, Back and Finish buttons; index is the number the step is shown with.
+        /// </summary>
+        protected WizardStepViewModel(INavigationContext context, string title, Action raiseCommandChangesAction, T sharedData, int index = 0)
+            : base(context)
+        {
+            _title = title;
+            _raiseCommandChangesAction = raiseCommandChangesAction;
+            _sharedData = sharedData;
+            _index = index;
+
+            if (context != null)
+            {
+                context.IsDirtyChanged += NavigationContextOnIsDirtyChanged;
+            }
+        }
+
+        #endregion
+
+        #region Properties
+
+        public string Title
+        {
+            get { return _title; }
+            set { Set(() => Title, ref _title, value); }
+        }
+
+        public int Index
+        {
+            get { return _index; }
+            set { Set(() => Index, ref _index, value); }
+        }
+
+        /// <summary>
+        /// The data all steps of the wizard share.
+        /// </summary>
+        public T SharedData
+        {
+            get { return _sharedData; }
+            set { Set(() => SharedData, ref _sharedData, value); }
+        }
+
+        /// <summary>
+        /// True while the step is the wizard's current step. Becoming current sets up the step's
+        /// validations and runs OnSelected.
+        /// </summary>
+        public bool IsSelected
+        {
+            get { return _isSelected; }
+            set
+            {
+                if (Set(() => IsSelected, ref _isSelected, value))
+                {
+                    if (value)
+                    {
+                        AddStepValidations();
+                        OnSelected();
+                    }
+                    else
+                    {
+                        OnUnSelected();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// A hidden step is skipped when the wizard moves forward or back.
+        /// </summary>
+        public bool IsVisible
+        {
+            get { return _isVisible; }
+            set
+            {
+                if (Set(() => IsVisible, ref _isVisible, value))
+                {
+                    RaiseCommandChanges();
+                }
+            }
+        }
+
+        /// <summary>
+        /// True from AddIsDirty until ClearStepIsDirty.
+        /// </summary>
+        public bool IsDirty
+        {
+            get { return _isDirty; }
+            private set
+            {
+                if (Set(() => IsDirty, ref _isDirty, value))
+                {
+                    OnIsDirtyChanged();
+                }
+            }
+        }
+
+        #endregion
+
+        #region Dirty
+
+        public new void AddIsDirty()
+        {
+            base.AddIsDirty();
+            IsDirty = true;
+        }
+
+        /// <summary>
+        /// Clears this step's unsaved-change mark, on the step and on its navigation context.
+        /// </summary>
+        public virtual void ClearStepIsDirty()
+        {
+            ClearIsDirty();
+            IsDirty = false;
+        }
+
+        protected virtual void OnIsDirtyChanged()
+        {
+        }
+
+        private void NavigationContextOnIsDirtyChanged(object sender, EventArgs e)
+        {
+            OnIsDirtyChanged();
+        }
+
+        #endregion
+
+        #region Step
+
+        /// <summary>
+        /// Asks the wizard to re-evaluate its Next, Back and Finish commands.
+        /// </summary>
+        public virtual void RaiseCommandChanges()
+        {
+            _raiseCommandChangesAction?.Invoke();
+        }
+
+        /// <summary>
+        /// Adds the property validations that Validate runs; called each time the step becomes
+        /// current, since they may depend on the shared data.
+        /// </summary>
+        public virtual void AddStepValidations()
+        {
+        }
+
+        public virtual bool CanGoNext()
+        {
+            return true;
+        }
+
+        public virtual bool CanGoBack()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Runs when the wizard moves on from this step, after Validate passed.
+        /// </summary>
+        public virtual void GoNext()
+        {
+        }
+
+        /// <summary>
+        /// Runs when the wizard moves back from this step.
+        /// </summary>
+        public virtual void GoBack()
+        {
+        }
+
+        protected virtual void OnSelected()
+        {
+        }
+
+        protected virtual void OnUnSelected()
+        {
+        }
+
+        #endregion
+
+        public override void Cleanup()
+        {
+            if (NavigationContext != null)
+            {
+                NavigationContext.IsDirtyChanged -= NavigationContextOnIsDirtyChanged;
+            }
+
+            _sharedData = default(T);
+            base.Cleanup();
+        }
+    }
+
+    /// <summary>
+    /// A wizard step whose shared data is untyped.
+    /// </summary>
+    public abstract class WizardStepViewModel : WizardStepViewModel<object>
+    {
+        protected WizardStepViewModel()
+        {
+        }
+
+        protected WizardStepViewModel(INavigationContext context, string title, Action raiseCommandChangesAction, object sharedData, int index = 0)
+            : base(context, title, raiseCommandChangesAction, sharedData, index)
+        {
+        }
+    }
+}
