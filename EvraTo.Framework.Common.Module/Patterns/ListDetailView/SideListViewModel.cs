@@ -2,8 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
+using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
@@ -40,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
             : base(navigationContext, enableFirstResultDefaultSelection)
         {
             _title = title;
+            Messenger.Default.Register<EntityChangedMessage<T>>(this, OnEntityChanged);
         }
 
         #endregion
@@ -90,6 +92,26 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
         protected virtual MenuItem CreateActions()
         {
             return null;
+        }
+
+        /// <summary>
+        /// An item of this list saved in the same navigation context: created or updated.
+        /// </summary>
+        private void OnEntityChanged(EntityChangedMessage<T> message)
+        {
+            if (message == null || (NavigationContext != null && message.ContextId != NavigationContext.ID))
+            {
+                return;
+            }
+
+            if (message.ChangeType == ChangeTypes.Created)
+            {
+                EntityCreated(message.Entity);
+            }
+            else if (message.ChangeType == ChangeTypes.Updated)
+            {
+                EntityUpdated(message.Entity);
+            }
         }
 
         /// <summary>
@@ -153,6 +175,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
 
         public override void Cleanup()
         {
+            Messenger.Default.Unregister<EntityChangedMessage<T>>(this, OnEntityChanged);
             _selectionChanged = null;
 
             if (_actions != null)
