@@ -7,7 +7,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     /// <summary>
     /// ViewModel for an entity sales invoicing detail line.
     /// </summary>
-    public class EntitySalesInvoiceDetailLineViewModel : ViewModel.BaseEntityWrapper<EntitySalesInvoiceDetailLine>
+    public class EntitySalesInvoiceDetailLineViewModel : Framework.Common.ViewModel.BaseEntityWrapper<EntitySalesInvoiceDetailLine>
     {
         #region IND_ID Property
 
