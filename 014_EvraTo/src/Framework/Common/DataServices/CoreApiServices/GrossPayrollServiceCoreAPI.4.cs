@@ -10,14 +10,12 @@ using EvraTo.DataServices.Shared.Enumerations.GrossPayroll;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Authentication;
 using EvraTo.Contracts;
 using RestSharp.Authenticators;
 using EvraTo.Framework.Common.Model.GrossPayroll;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.DataServices.Shared.Contracts.Response;
-using CefSharp.DevTools.CacheStorage;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -1,5 +1,3 @@
-using EvraTo.DataServices.Shared.Contracts.Custom.Common;
-using EvraTo.Framework.Common.Enums;
 
 namespace EvraTo.Framework.Common.Model.VesselDetails
 {

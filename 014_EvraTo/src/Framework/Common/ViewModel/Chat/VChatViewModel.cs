@@ -5,10 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
-using EvraTo.Framework.Common.Interface;
-using EvraTo.Framework.Common.Interface.VMService;
 using EvraTo.Framework.Common.Model.Chat;
 using EvraTo.Framework.Common.Model.Ticketing;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
@@ -22,7 +19,6 @@ using Newtonsoft.Json;
 using System.Security.Cryptography;
 using System.IO;
 using EvraTo.Framework.Common.Helpers;
-using EvraTo.DataServices.Shared.DTOs.Telemetry;
 
 namespace EvraTo.Framework.Common.ViewModel.Chat
 {

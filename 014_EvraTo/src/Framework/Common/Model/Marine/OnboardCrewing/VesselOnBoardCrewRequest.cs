@@ -1,4 +1,4 @@
-using EvraTo.DataServices.Shared.Enumerations.Crew.OnboardCrewing;
+using System.Collections.Generic;
 
 namespace EvraTo.Framework.Common.Model.Marine.OnboardCrewing
 {
