@@ -1,0 +1,10 @@
+namespace EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations
+{
+    /// <summary>
+    /// Create memo source.
+    /// </summary>
+    public enum CreateMemoSource
+    {
+        Accounts
+    }
+}

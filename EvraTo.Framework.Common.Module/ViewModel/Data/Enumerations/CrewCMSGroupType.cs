@@ -1,0 +1,12 @@
+namespace EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations
+{
+    /// <summary>
+    /// Crew cmsgroup type.
+    /// </summary>
+    public enum CrewCMSGroupType
+    {
+        SUMBYFLEET,
+        CMSTransfer,
+        Technical
+    }
+}

@@ -1,0 +1,12 @@
+namespace EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations
+{
+    /// <summary>
+    /// Mocapproval required status.
+    /// </summary>
+    public enum MOCApprovalRequiredStatus
+    {
+        Pending,
+        NotLinked,
+        Available
+    }
+}
