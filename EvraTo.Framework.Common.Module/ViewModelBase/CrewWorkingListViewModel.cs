@@ -1,0 +1,205 @@
+using EvraTo.DataServices.Shared.Contracts.Crew;
+using EvraTo.Framework.Common.Model.Crew;
+using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew member of a working list, and the bio-data tab and sub-tab to open for them.
+    /// </summary>
+    public class CrewWorkingListViewModel : BaseEntityWrapper<CrewWorkingList>
+    {
+        #region Fields
+
+        private readonly bool _forSeafarer;
+        private CrewBioDataTab? _tabToBeSelected;
+        private CrewBioDataSubTab? _subTabToBeSelected;
+        private string _selectedRecordId;
+        private SpecialisedObservableCollection<CrewTraingBookingDetails> _trainingBookingList;
+
+        #endregion
+
+        #region Constructors
+
+        public CrewWorkingListViewModel(CrewWorkingList entity, INavigationContext navigationContext, bool forSeafarer = false)
+            : base(entity ?? new CrewWorkingList(), navigationContext, false)
+        {
+            _forSeafarer = forSeafarer;
+        }
+
+        /// <summary>
+        /// A crew member not read from a list yet; the caller sets who it is.
+        /// </summary>
+        public CrewWorkingListViewModel(INavigationContext navigationContext, bool forSeafarer = false)
+            : this(null, navigationContext, forSeafarer)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewWorkingList.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWorkingList.CrewForeName"/>
+        /// </summary>
+        public string CrewForeName
+        {
+            get { return Entity?.CrewForeName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewForeName, value))
+                {
+                    Entity.CrewForeName = value;
+                    RaisePropertyChanged(() => CrewForeName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWorkingList.CrewSurName"/>
+        /// </summary>
+        public string CrewSurName
+        {
+            get { return Entity?.CrewSurName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewSurName, value))
+                {
+                    Entity.CrewSurName = value;
+                    RaisePropertyChanged(() => CrewSurName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWorkingList.CrewRankId"/>
+        /// </summary>
+        public string CrewRankId
+        {
+            get { return Entity?.CrewRankId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewRankId, value))
+                {
+                    Entity.CrewRankId = value;
+                    RaisePropertyChanged(() => CrewRankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWorkingList.IsPlanningApplicable"/>
+        /// </summary>
+        public bool? IsPlanningApplicable
+        {
+            get { return Entity?.IsPlanningApplicable; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPlanningApplicable, value))
+                {
+                    Entity.IsPlanningApplicable = value;
+                    RaisePropertyChanged(() => IsPlanningApplicable);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWorkingList.RecruitmentCellId"/>
+        /// </summary>
+        public string RecruitmentCellId
+        {
+            get { return Entity?.RecruitmentCellId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RecruitmentCellId, value))
+                {
+                    Entity.RecruitmentCellId = value;
+                    RaisePropertyChanged(() => RecruitmentCellId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWorkingList.NavigateSelectedTab"/>
+        /// </summary>
+        public string NavigateSelectedTab
+        {
+            get { return Entity?.NavigateSelectedTab; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NavigateSelectedTab, value))
+                {
+                    Entity.NavigateSelectedTab = value;
+                    RaisePropertyChanged(() => NavigateSelectedTab);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The bio-data tab to open; none opens the default tab.
+        /// </summary>
+        public CrewBioDataTab? TabToBeSelected
+        {
+            get { return _tabToBeSelected; }
+            set { Set(() => TabToBeSelected, ref _tabToBeSelected, value); }
+        }
+
+        /// <summary>
+        /// The sub-tab of TabToBeSelected to open.
+        /// </summary>
+        public CrewBioDataSubTab? SubTabToBeSelected
+        {
+            get { return _subTabToBeSelected; }
+            set { Set(() => SubTabToBeSelected, ref _subTabToBeSelected, value); }
+        }
+
+        /// <summary>
+        /// The record to select once the tab is open.
+        /// </summary>
+        public string SelectedRecordId
+        {
+            get { return _selectedRecordId; }
+            set { Set(() => SelectedRecordId, ref _selectedRecordId, value); }
+        }
+
+        /// <summary>
+        /// The crew member's training bookings in the period shown.
+        /// </summary>
+        public SpecialisedObservableCollection<CrewTraingBookingDetails> TrainingBookingList
+        {
+            get { return _trainingBookingList; }
+            set { Set(() => TrainingBookingList, ref _trainingBookingList, value); }
+        }
+
+        #endregion
+
+        public override void Cleanup()
+        {
+            if (_trainingBookingList != null)
+            {
+                _trainingBookingList.Cleanup();
+                _trainingBookingList = null;
+            }
+
+            base.Cleanup();
+        }
+    }
+}
