@@ -168,7 +168,9 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
                 item.NavigateRefresh(_parameter);
             }
 
-            if (item.IsSelected || base.SelectedItem == null)
+            // A tab opened as selected becomes the selected tab; otherwise the selection stays
+            // (the view selects a tab when none is).
+            if (item.IsSelected)
             {
                 Select(item);
             }
