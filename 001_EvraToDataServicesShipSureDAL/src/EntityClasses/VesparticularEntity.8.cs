@@ -6,7 +6,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
@@ -15,7 +14,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// Entity class which represents the entity 'Vesparticular'.<br/><br/>
 	/// 
 	/// </summary>
-	[Serializable]
 	public partial class VesparticularEntity : CommonEntityBase
 	{
 		/// <summary>

@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.LorroVik.DAL.FactoryClasses;
-using EvraTo.DataServices.LorroVik.DAL.HelperClasses;
+using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
+using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 
-namespace EvraTo.DataServices.LorroVik.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'CrewPersonalDetailsTemp'.<br/><br/></summary>
-	[Serializable]
 	public partial class CrewPersonalDetailsTempEntity : CommonEntityBase
 	{
 		/// <summary> The CrtGender property of the Entity CrewPersonalDetailsTemp</summary>
