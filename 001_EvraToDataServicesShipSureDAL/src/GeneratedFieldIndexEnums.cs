@@ -5085,8 +5085,6 @@ namespace EvraTo.DataServices.ShipSure.DAL
 	/// <summary>Index enum to fast-access EntityFields in the IEntityFields collection for the entity or typed view CrewSearchPagedResultTypedView.</summary>
 	public enum CrewSearchPagedResultFieldIndex
 	{
-		///<summary>AmountOfFieldsReturnedByDBMS. </summary>
-		AmountOfFieldsReturnedByDBMS,
 		///<summary>ChemicalExperience. </summary>
 		ChemicalExperience,
 		///<summary>ClientName. </summary>
@@ -10237,8 +10235,6 @@ namespace EvraTo.DataServices.ShipSure.DAL
 	/// <summary>Index enum to fast-access EntityFields in the IEntityFields collection for the entity or typed view HotelDefectWorkOrderSearchProjectionTypedView.</summary>
 	public enum HotelDefectWorkOrderSearchProjectionFieldIndex
 	{
-		///<summary>AmountOfEntityFields. </summary>
-		AmountOfEntityFields,
 		///<summary>CabinId. </summary>
 		CabinId,
 		///<summary>CabinName. </summary>
@@ -11646,8 +11642,6 @@ namespace EvraTo.DataServices.ShipSure.DAL
 	/// <summary>Index enum to fast-access EntityFields in the IEntityFields collection for the entity or typed view IncManReportSummaryListTypedView.</summary>
 	public enum IncManReportSummaryListFieldIndex
 	{
-		///<summary>AmountOfEntityFields. </summary>
-		AmountOfEntityFields,
 		///<summary>ImcId. </summary>
 		ImcId,
 		///<summary>ImdId. </summary>
@@ -13961,8 +13955,6 @@ namespace EvraTo.DataServices.ShipSure.DAL
 	/// <summary>Index enum to fast-access EntityFields in the IEntityFields collection for the entity or typed view LandedItemDetailForODSProjectionTypedView.</summary>
 	public enum LandedItemDetailForODSProjectionFieldIndex
 	{
-		///<summary>AmountOfEntityFields. </summary>
-		AmountOfEntityFields,
 		///<summary>ComponentId. </summary>
 		ComponentId,
 		///<summary>ComponentName. </summary>
@@ -19848,8 +19840,6 @@ namespace EvraTo.DataServices.ShipSure.DAL
 	{
 		///<summary>ActionCode. </summary>
 		ActionCode,
-		///<summary>AmountOfEntityFields. </summary>
-		AmountOfEntityFields,
 		///<summary>CompanyId. </summary>
 		CompanyId,
 		///<summary>CompanyName. </summary>

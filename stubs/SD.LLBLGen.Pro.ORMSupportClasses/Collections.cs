@@ -10,10 +10,18 @@ using System.Runtime.Serialization;
 
 namespace SD.LLBLGen.Pro.ORMSupportClasses
 {
+	/// <summary>Base of the typed entity collections.</summary>
+	[Serializable]
+	public abstract class CollectionCore<T>
+	{
+		/// <summary>Adds the item and returns its position.</summary>
+		public abstract int Add(T item);
+	}
+
 	/// <summary>Typed collection of adapter entities: holds and returns its entities, links an added entity to the
 	/// entity that owns the collection, and (de)serializes its contents.</summary>
 	[Serializable]
-	public abstract class EntityCollectionBase2<TEntity> : IList<TEntity>, IEntityCollection2, ISerializable, IDeserializationCallback, INotifyCollectionChanged, ITypedList
+	public abstract class EntityCollectionBase2<TEntity> : CollectionCore<TEntity>, IList<TEntity>, IEntityCollection2, ISerializable, IDeserializationCallback, INotifyCollectionChanged, ITypedList
 		where TEntity : EntityBase2, IEntity2
 	{
 		private List<TEntity> _items = new List<TEntity>();
@@ -156,7 +164,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 
 		/// <summary>Adds the entity unless it is already present; links it to the owning entity.</summary>
-		public virtual int Add(TEntity entity)
+		public override int Add(TEntity entity)
 		{
 			if(entity == null)
 			{

@@ -10,7 +10,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	/// <summary>Base class of an adapter entity: keeps the fields (current and original values, changed flags),
 	/// the links to related entities, field errors, and (de)serializes itself.</summary>
 	[Serializable]
-	public abstract class EntityBase2 : IEntity2, ISerializable, IDataErrorInfo
+	public abstract class EntityBase2 : EntityCore<IEntityFields2>, IEntity2, ISerializable, IDataErrorInfo
 	{
 		private IEntityFields2 _fields;
 		private string _entityName;
@@ -28,8 +28,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
-		[field: NonSerialized]
-		public event EventHandler AfterSave;
 		[field: NonSerialized]
 		public event EventHandler Initializing;
 		[field: NonSerialized]
@@ -122,7 +120,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		#region Fields and values
 		/// <summary>The fields of this entity.</summary>
 		[Browsable(false)]
-		public virtual IEntityFields2 Fields
+		public override IEntityFields2 Fields
 		{
 			get { return _fields; }
 			set { _fields = value; }
@@ -384,11 +382,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		/// <summary>Raises AfterSave.</summary>
 		protected virtual void OnAfterSave()
 		{
-			EventHandler handler = AfterSave;
-			if(handler != null)
-			{
-				handler(this, EventArgs.Empty);
-			}
+			RaiseAfterSave();
 		}
 
 		/// <summary>Called when a related entity was saved.</summary>
@@ -665,6 +659,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return null;
 		}
 
+		/// <summary>Called on a clone of an entity with the original it was made from.</summary>
+		protected virtual void OnCloneInitialize(IEntityCore original, CloneOptions cloneOptions)
+		{
+		}
+
 		/// <summary>Creates a new entity of type T holding copies of this entity's current field values.</summary>
 		public virtual T CopyToNewEntity<T>() where T : EntityBase2, new()
 		{
@@ -707,6 +706,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 		}
 
+		/// <summary>Links the given entity under the given name; called on a related entity by the entity on the other side.</summary>
+		public void SetRelatedEntity(IEntity2 relatedEntity, string fieldName)
+		{
+			SetRelatedEntity((IEntityCore)relatedEntity, fieldName);
+		}
+
 		/// <summary>Unlinks the related entity under the given name.</summary>
 		protected virtual void UnsetRelatedEntity(IEntityCore relatedEntity, string fieldName, bool signalRelatedEntityManyToOne)
 		{
@@ -733,12 +738,26 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			UnsetRelatedEntity(relatedEntity, fieldName, false);
 		}
 
+		/// <summary>Sets a single related entity through its navigator name alone.</summary>
+		protected bool SetSingleRelatedEntityNavigator(IEntityCore relatedEntity, string navigatorName)
+		{
+			if(relatedEntity == null)
+			{
+				UnsetRelatedEntity(null, navigatorName, true);
+			}
+			else
+			{
+				SetRelatedEntity(relatedEntity, navigatorName);
+			}
+			return true;
+		}
+
 		/// <summary>Sets a single related entity through its navigator: unlinks the old one from this entity and links the new one both ways.</summary>
-		protected void SetSingleRelatedEntityNavigator(IEntityCore relatedEntity, string navigatorNameOnRelatedEntity, string navigatorName, IEntityCore currentRelatedEntity, bool isManyToOne)
+		protected bool SetSingleRelatedEntityNavigator(IEntityCore relatedEntity, string navigatorNameOnRelatedEntity, string navigatorName, IEntityCore currentRelatedEntity, bool isManyToOne)
 		{
 			if(ReferenceEquals(relatedEntity, currentRelatedEntity))
 			{
-				return;
+				return false;
 			}
 			if(relatedEntity == null)
 			{
@@ -747,7 +766,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 					currentRelatedEntity.UnsetRelatedEntity(this, navigatorNameOnRelatedEntity);
 				}
 				UnsetRelatedEntity(currentRelatedEntity, navigatorName, true);
-				return;
+				return true;
 			}
 			if(currentRelatedEntity != null && !string.IsNullOrEmpty(navigatorNameOnRelatedEntity))
 			{
@@ -758,6 +777,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				relatedEntity.SetRelatedEntity(this, navigatorNameOnRelatedEntity);
 			}
+			return true;
 		}
 
 		/// <summary>Links a related entity: copies the primary key values of the PK side into the foreign key fields

@@ -35,7 +35,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		None,
 		Fast,
-		Slim
+		Slim,
+		Optimized,
+		NoFastReflectionHandlesNoGetFieldAndGetRelated
 	}
 
 	/// <summary>Join kind of a relation used in a query.</summary>

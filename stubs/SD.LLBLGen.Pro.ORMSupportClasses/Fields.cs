@@ -373,9 +373,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			get { return _fields.Where(f => f != null && f.IsPrimaryKey).ToList(); }
 		}
 
-		public List<string> GetFieldNames()
+		public string[] GetFieldNames()
 		{
-			return _fields.Where(f => f != null).Select(f => f.Name).ToList();
+			return _fields.Where(f => f != null).Select(f => f.Name).ToArray();
 		}
 
 		/// <summary>Whether any field was changed.</summary>

@@ -20,13 +20,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		void SetRelatedEntity(IEntityCore relatedEntity, string fieldName);
 		object GetCurrentFieldValue(int fieldIndex);
 		IEntityFieldsCore FieldsCore { get; }
+		IEntityFields2 Fields { get; set; }
 		List<IEntityField2> PrimaryKeyFields { get; }
 	}
 
 	/// <summary>An adapter entity.</summary>
 	public interface IEntity2 : IEntityCore
 	{
-		IEntityFields2 Fields { get; set; }
 	}
 
 	/// <summary>A field of an entity.</summary>
@@ -67,7 +67,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IEntityFieldCore GetFieldCore(int index);
 		bool IsDirty { get; set; }
 		State State { get; set; }
-		List<string> GetFieldNames();
+		string[] GetFieldNames();
 	}
 
 	/// <summary>The field set of an adapter entity.</summary>
@@ -258,7 +258,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	/// <summary>Gives inheritance information per entity.</summary>
 	public interface IInheritanceInfoProvider
 	{
-		IInheritanceInfo GetInheritanceInfo(string entityName, bool forPkSide);
+		IInheritanceInfo GetInheritanceInfo(string entityName, bool isFKSubtype);
 		IInheritanceInfo GetInheritanceInfo(string entityName);
 		IRelationCollection GetHierarchyRelations(string entityName, string objectAlias);
 		IEntityFactory2 GetEntityFactory(string entityName, object[] fieldValues, Dictionary<string, int> entityFieldStartIndexesPerEntity);

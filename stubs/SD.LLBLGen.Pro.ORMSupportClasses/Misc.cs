@@ -129,3 +129,45 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		object DefaultValue(System.Type defaultValueType);
 	}
 }
+
+namespace SD.LLBLGen.Pro.ORMSupportClasses
+{
+	/// <summary>Options of an entity clone.</summary>
+	[System.Serializable]
+	public class CloneOptions
+	{
+	}
+}
+
+namespace SD.LLBLGen.Pro.ORMSupportClasses
+{
+	/// <summary>Base of the entities, over the type of their field set.</summary>
+	[System.Serializable]
+	public abstract class EntityCore<TFields>
+		where TFields : IEntityFieldsCore
+	{
+		[field: System.NonSerialized]
+		public event System.EventHandler AfterSave;
+
+		/// <summary>Raises AfterSave.</summary>
+		protected void RaiseAfterSave()
+		{
+			System.EventHandler handler = AfterSave;
+			if(handler != null)
+			{
+				handler(this, System.EventArgs.Empty);
+			}
+		}
+
+		/// <summary>The fields of the entity.</summary>
+		public abstract TFields Fields { get; set; }
+	}
+}
+
+namespace SD.LLBLGen.Pro.ORMSupportClasses
+{
+	/// <summary>Persistence information of a field (table column); the generated code passes none.</summary>
+	public interface IFieldPersistenceInfo
+	{
+	}
+}

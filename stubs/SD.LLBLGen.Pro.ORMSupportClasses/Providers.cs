@@ -198,7 +198,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			_hierarchies[entityName] = hierarchyType;
 		}
 
-		public virtual IInheritanceInfo GetInheritanceInfo(string entityName, bool forPkSide)
+		public virtual IInheritanceInfo GetInheritanceInfo(string entityName, bool isFKSubtype)
 		{
 			InheritanceHierarchyType hierarchyType;
 			return _hierarchies.TryGetValue(entityName, out hierarchyType) ? new InheritanceInfo(entityName, hierarchyType) : null;
@@ -236,6 +236,25 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public static class SerializationHelper
 	{
 		public static SerializationOptimization Optimization { get; set; }
+
+		/// <summary>Reads the reference written under the name, or null when none was written.</summary>
+		public static object Optimization_SetManagedReference(SerializationInfo info, string name)
+		{
+			foreach(SerializationEntry entry in info)
+			{
+				if(entry.Name == name)
+				{
+					return entry.Value;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>Reads the collection written under the name, or keeps the current one when none was written.</summary>
+		public static object Optimization_SetManagedCollectionReference(SerializationInfo info, object currentCollection, string name)
+		{
+			return Optimization_SetManagedReference(info, name) ?? currentCollection;
+		}
 	}
 
 	/// <summary>Base of a validator: accepts every value unless a subclass says otherwise.</summary>

@@ -163,6 +163,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			SubPath = new PrefetchPath2(toFetchEntityType);
 		}
 
+		public PrefetchPathElement2(IEntityCollection2 retrievalStorage, IEntityRelation relation, int parentEntityType, int toFetchEntityType, int maxAmountOfItemsToReturn, ISortExpression sorter, IPredicateExpression filter, IRelationCollection filterRelations, IEntityFactory2 entityFactoryToUse, string propertyName, int typeOfRelation)
+			: this(retrievalStorage, relation, parentEntityType, toFetchEntityType, maxAmountOfItemsToReturn, sorter, filter, filterRelations, entityFactoryToUse, propertyName, (RelationType)typeOfRelation)
+		{
+		}
+
 		public IEntityCollection2 RetrievalStorage { get; set; }
 		public IEntityRelation Relation { get; private set; }
 		public int ParentEntityType { get; private set; }
@@ -266,6 +271,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class FieldCompareValuePredicate : Predicate
 	{
+		public FieldCompareValuePredicate(IEntityFieldCore field, ComparisonOperator comparisonOperator, object value) : this(field, null, comparisonOperator, value)
+		{
+		}
+
 		public FieldCompareValuePredicate(IEntityFieldCore field, object persistenceInfo, ComparisonOperator comparisonOperator, object value)
 		{
 			Field = field;

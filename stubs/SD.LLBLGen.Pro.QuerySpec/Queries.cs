@@ -87,6 +87,17 @@ namespace SD.LLBLGen.Pro.QuerySpec
 			Filters.Add(filter);
 			return this;
 		}
+
+		/// <summary>Selects the fields the static properties of TFieldsClass give, projected to T.</summary>
+		public DynamicQuery<T> Select<T, TFieldsClass>()
+		{
+			List<IEntityFieldCore> fields = typeof(TFieldsClass)
+				.GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+				.Where(p => typeof(IEntityFieldCore).IsAssignableFrom(p.PropertyType))
+				.Select(p => (IEntityFieldCore)p.GetValue(null, null))
+				.ToList();
+			return Select(ProjectionLambdaCreator.Create<T>(fields, true));
+		}
 	}
 
 	/// <summary>A query returning a projection to T.</summary>

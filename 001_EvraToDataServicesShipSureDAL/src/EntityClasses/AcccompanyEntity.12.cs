@@ -20,7 +20,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// takes the first relation mapped for the field name; if the "Currency" mapping is
 			// renamed or removed, this getter throws when it is read. ManyToOne means each company
 			// record loads at most one currency.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CurrencyEntityFactory))), (IEntityRelation)GetRelationsForField("Currency")[0], (int)ShipSureEntityType.AcccompanyEntity, (int)ShipSureEntityType.CurrencyEntity, 0, null, null, null, null, "Currency", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne ); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CurrencyEntityFactory))), (IEntityRelation)GetRelationsForField("Currency")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AcccompanyEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CurrencyEntity, 0, null, null, null, null, "Currency", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne ); }
 		}
 
 		/// <summary>Returns a prefetch path element which can be used by a fetch query to eager fetch the related entities.</summary>
@@ -28,7 +28,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// ManyToOne, like Currency. At most one office detail is attached per company, and the
 			// field name string must match the relation mapping exactly.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(UserOfficeDetailEntityFactory))), (IEntityRelation)GetRelationsForField("UserOfficeDetail")[0], (int)ShipSureEntityType.AcccompanyEntity, (int)ShipSureEntityType.UserOfficeDetailEntity, 0, null, null, null, null, "UserOfficeDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne ); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(UserOfficeDetailEntityFactory))), (IEntityRelation)GetRelationsForField("UserOfficeDetail")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AcccompanyEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserOfficeDetailEntity, 0, null, null, null, null, "UserOfficeDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne ); }
 		}
 
 		/// <summary>Returns a prefetch path element which can be used by a fetch query to eager fetch the related entities.</summary>
@@ -37,7 +37,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// OneToMany, so every matching child row is loaded into the collection. The 0 passed
 			// as the item limit means no cap on how many rows come back. On large tables,
 			// prefetching this path from many companies at once can load a lot of data.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceAccCompanyAPInhOriginEntityFactory))), (IEntityRelation)GetRelationsForField("InvoiceAccCompanyAPInhOrigin")[0], (int)ShipSureEntityType.AcccompanyEntity, (int)ShipSureEntityType.InvoiceAccCompanyAPInhOriginEntity, 0, null, null, null, null, "InvoiceAccCompanyAPInhOrigin", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany ); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceAccCompanyAPInhOriginEntityFactory))), (IEntityRelation)GetRelationsForField("InvoiceAccCompanyAPInhOrigin")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AcccompanyEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceAccCompanyAPInhOriginEntity, 0, null, null, null, null, "InvoiceAccCompanyAPInhOrigin", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany ); }
 		}
 
 		/// <summary>Returns a prefetch path element which can be used by a fetch query to eager fetch the related entities.</summary>
@@ -45,14 +45,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The field name "Invnumbers" differs from the InvoiceNumber entity type. Lookup uses
 			// this field-name string, not the entity name, so both must stay as written.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceNumberEntityFactory))), (IEntityRelation)GetRelationsForField("Invnumbers")[0], (int)ShipSureEntityType.AcccompanyEntity, (int)ShipSureEntityType.InvoiceNumberEntity, 0, null, null, null, null, "Invnumbers", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany ); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceNumberEntityFactory))), (IEntityRelation)GetRelationsForField("Invnumbers")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AcccompanyEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceNumberEntity, 0, null, null, null, null, "Invnumbers", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany ); }
 		}
 
 		/// <summary>Returns a prefetch path element which can be used by a fetch query to eager fetch the related entities.</summary>
 		public static IPrefetchPathElement2 PrefetchPathInvoiceTemplateString
 		{
 			// OneToMany, with no row limit, as with the other collection paths.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceTemplateStringEntityFactory))), (IEntityRelation)GetRelationsForField("InvoiceTemplateString")[0], (int)ShipSureEntityType.AcccompanyEntity, (int)ShipSureEntityType.InvoiceTemplateStringEntity, 0, null, null, null, null, "InvoiceTemplateString", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany ); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceTemplateStringEntityFactory))), (IEntityRelation)GetRelationsForField("InvoiceTemplateString")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AcccompanyEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceTemplateStringEntity, 0, null, null, null, null, "InvoiceTemplateString", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany ); }
 		}
 
 		/// <summary>Returns a prefetch path element which can be used by a fetch query to eager fetch the related entities.</summary>
@@ -60,7 +60,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// OneToMany. The name casing "VESINVNumber" must match the relation mapping character
 			// for character, because GetRelationsForField is keyed by string.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VESINVNumberEntityFactory))), (IEntityRelation)GetRelationsForField("VESINVNumber")[0], (int)ShipSureEntityType.AcccompanyEntity, (int)ShipSureEntityType.VESINVNumberEntity, 0, null, null, null, null, "VESINVNumber", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany ); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VESINVNumberEntityFactory))), (IEntityRelation)GetRelationsForField("VESINVNumber")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AcccompanyEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VESINVNumberEntity, 0, null, null, null, null, "VESINVNumber", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany ); }
 		}
 
 		/// <summary>Returns a prefetch path element which can be used by a fetch query to eager fetch the related entities.</summary>
@@ -68,7 +68,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// OneToMany to company records. The related entity type is declared as CompanyEntity,
 			// so results arrive as that type, not as another AcccompanyEntity.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Company")[0], (int)ShipSureEntityType.AcccompanyEntity, (int)ShipSureEntityType.CompanyEntity, 0, null, null, null, null, "Company", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany ); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Company")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AcccompanyEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "Company", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany ); }
 		}
 
 		/// <summary>Returns a prefetch path element which can be used by a fetch query to eager fetch the related entities.</summary>
@@ -76,7 +76,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// OneToMany. This path works separately from the CoyLogoFileName field, and
 			// prefetching it does not change that field.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyLogoEntityFactory))), (IEntityRelation)GetRelationsForField("CompanyLogo")[0], (int)ShipSureEntityType.AcccompanyEntity, (int)ShipSureEntityType.CompanyLogoEntity, 0, null, null, null, null, "CompanyLogo", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany ); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyLogoEntityFactory))), (IEntityRelation)GetRelationsForField("CompanyLogo")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AcccompanyEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyLogoEntity, 0, null, null, null, null, "CompanyLogo", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany ); }
 		}
 
 		/// <summary>Returns a prefetch path element which can be used by a fetch query to eager fetch the related entities.</summary>
@@ -84,7 +84,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// OneToMany with no row limit. The collection can hold every supplier order tied to
 			// this company, so narrow the fetch when loading many companies.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SupplierOrderEntityFactory))), (IEntityRelation)GetRelationsForField("SupplierOrder")[0], (int)ShipSureEntityType.AcccompanyEntity, (int)ShipSureEntityType.SupplierOrderEntity, 0, null, null, null, null, "SupplierOrder", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany ); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SupplierOrderEntityFactory))), (IEntityRelation)GetRelationsForField("SupplierOrder")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AcccompanyEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SupplierOrderEntity, 0, null, null, null, null, "SupplierOrder", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany ); }
 		}
 
 		/// <summary>The CustomProperties for this entity type</summary>

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Xml.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.Shared.Entity;
 using EvraTo.DataServices.Shared.Interfaces;
 using Microsoft.Practices.ServiceLocation;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

@@ -985,7 +985,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				{
 					// The error is recorded against the rule's key as a field name, and the change
 					// notice lets bound controls show it.
-					this.SetEntityFieldError(rule.Key, failureMessage, setAttributeError: false);
+					this.SetEntityFieldError(rule.Key, failureMessage, false);
 					OnPropertyChanged(rule.Key);	
 				}
 			}

@@ -9,7 +9,6 @@ using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using PredicateExpression = SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.Shared.Extensions;
 using Microsoft.Practices.ServiceLocation;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {

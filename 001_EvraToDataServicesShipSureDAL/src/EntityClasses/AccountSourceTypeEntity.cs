@@ -15,7 +15,6 @@ using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.Shared.Entity;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {

@@ -493,7 +493,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 				if (string.IsNullOrEmpty(fieldValidationResult)) continue;
 				// forceSetError is false, so how an existing error on the same field is handled is
 				// up to the base class.
-				this.SetEntityFieldError(kvp.Key, fieldValidationResult, forceSetError: false);
+				this.SetEntityFieldError(kvp.Key, fieldValidationResult, false);
 				OnPropertyChanged(kvp.Key);
 			}
 
@@ -609,7 +609,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		/// </summary>
 		public void SetRelatedEntityFieldError(string fieldname, string result)
 		{
-			this.SetEntityFieldError(fieldname, result, forceSetError: false);
+			this.SetEntityFieldError(fieldname, result, false);
 			OnPropertyChanged(fieldname);
 		}
 

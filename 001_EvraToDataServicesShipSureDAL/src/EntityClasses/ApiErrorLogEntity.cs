@@ -593,7 +593,7 @@ public class ApiErrorLogEntity : CommonEntityBase
             {
                 // Errors are only added here, never cleared, so an error recorded earlier stays
                 // until it is removed elsewhere.
-                SetEntityFieldError(fieldValidator.Key, result, suppress: false);
+                SetEntityFieldError(fieldValidator.Key, result, false);
                 OnPropertyChanged(fieldValidator.Key);
             }
         }
@@ -753,7 +753,7 @@ public class ApiErrorLogEntity : CommonEntityBase
     /// </summary>
     public void SetRelatedEntityFieldError(string fieldname, string result)
     {
-        this.SetEntityFieldError(fieldname, result, suppress: false);
+        this.SetEntityFieldError(fieldname, result, false);
         this.OnPropertyChanged(fieldname);
     }
 

@@ -15,7 +15,6 @@ using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.Model;
 using EvraTo.DataServices.Shared.Interfaces;
 using System.Collections.Generic;
 using Microsoft.Practices.ServiceLocation;

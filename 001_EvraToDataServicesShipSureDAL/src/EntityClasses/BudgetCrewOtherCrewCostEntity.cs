@@ -1360,7 +1360,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         /// <param name="result">The result.</param>
         public void SetRelatedEntityFieldError(string fieldname, string result)
         {
-            SetEntityFieldError(fieldname, result, errorIsCalculated: false);
+            SetEntityFieldError(fieldname, result, false);
             OnPropertyChanged(fieldname);
         }
         #endregion

@@ -114,7 +114,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
         if (!string.IsNullOrEmpty(result))
         {
-          this.SetEntityFieldError(rule.Key, result, noNotifications: false);
+          this.SetEntityFieldError(rule.Key, result, false);
           this.OnPropertyChanged(rule.Key);
         }
       }
@@ -252,7 +252,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This is the same error-and-notify pair ValidateThis uses, so these errors also count
 			// toward the valid state.
-			this.SetEntityFieldError(fieldname, result, noNotifications: false);
+			this.SetEntityFieldError(fieldname, result, false);
 			this.OnPropertyChanged(fieldname);
 		}
 		#endregion

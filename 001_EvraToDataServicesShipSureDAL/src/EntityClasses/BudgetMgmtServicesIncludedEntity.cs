@@ -609,7 +609,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Index 0 is valid because GetRelationsForField always adds exactly one relation for
 			// this name.
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(BudgetBudgetOptionEntityFactory))) , (IEntityRelation)GetRelationsForField("BudgetBudgetOption")[0], (int)EvraToEntityType.BudgetMgmtServicesIncludedEntity, (int)EvraToEntityType.BudgetBudgetOptionEntity, 0, null, null, null, null, "BudgetBudgetOption", RelationType.ManyToOne ); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(BudgetBudgetOptionEntityFactory))) , (IEntityRelation)GetRelationsForField("BudgetBudgetOption")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetMgmtServicesIncludedEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetBudgetOptionEntity, 0, null, null, null, null, "BudgetBudgetOption", RelationType.ManyToOne ); }
 		}
 
 		/// <summary> Represents the navigator which is mapped onto the association 'BudgetMgmtServicesIncluded.RalriRiaService - RalriRiaService.BudgetMgmtServicesIncluded (m:1)'</summary>
@@ -617,7 +617,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Index 0 is valid because GetRelationsForField always adds exactly one relation for
 			// this name.
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(RalriRiaServiceEntityFactory))) , (IEntityRelation)GetRelationsForField("RalriRiaService")[0], (int)EvraToEntityType.BudgetMgmtServicesIncludedEntity, (int)EvraToEntityType.RalriRiaServiceEntity, 0, null, null, null, null, "RalriRiaService", RelationType.ManyToOne ); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(RalriRiaServiceEntityFactory))) , (IEntityRelation)GetRelationsForField("RalriRiaService")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetMgmtServicesIncludedEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RalriRiaServiceEntity, 0, null, null, null, null, "RalriRiaService", RelationType.ManyToOne ); }
 		}
 
 		#endregion
@@ -739,7 +739,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         protected override bool LLBLGenProIsSubType => false;
 
         [Browsable(false), XmlIgnore]
-        protected override int LLBLGenProEntityTypeValue => (int)EvraToEntityType.BudgetMgmtServicesIncludedEntity;
+        protected override int LLBLGenProEntityTypeValue => (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetMgmtServicesIncludedEntity;
 
         protected override void OnInitialized()
         {

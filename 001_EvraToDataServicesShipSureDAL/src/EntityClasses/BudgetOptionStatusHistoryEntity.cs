@@ -10,8 +10,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using System.ComponentModel.DataAnnotations;
 using EvraTo.DataServices.Shared.Interfaces;
 using Microsoft.Practices.ServiceLocation;
-using EvraTo.DataServices.Shared.Domain;
-using EvraTo.DataServices.Shared.Utilities;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;

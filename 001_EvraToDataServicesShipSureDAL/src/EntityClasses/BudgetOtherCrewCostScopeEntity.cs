@@ -498,28 +498,28 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathBudgetCrwGenericNodeCosts
 		{
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.BudgetCrwGenericNodeCostEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BudgetCrwGenericNodeCostEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetCrwGenericNodeCosts")[0], (int)ShipSureEntityType.BudgetOtherCrewCostScopeEntity, (int)ShipSureEntityType.BudgetCrwGenericNodeCostEntity, 0, null, null, null, null, "BudgetCrwGenericNodeCosts", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.BudgetCrwGenericNodeCostEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BudgetCrwGenericNodeCostEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetCrwGenericNodeCosts")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetOtherCrewCostScopeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwGenericNodeCostEntity, 0, null, null, null, null, "BudgetCrwGenericNodeCosts", RelationType.OneToMany); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'BudgetCrewOtherCrewCost' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathBudgetCrewOtherCrewCosts
 		{
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.BudgetCrewOtherCrewCostEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BudgetCrewOtherCrewCostEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetCrewOtherCrewCosts")[0], (int)ShipSureEntityType.BudgetOtherCrewCostScopeEntity, (int)ShipSureEntityType.BudgetCrewOtherCrewCostEntity, 0, null, null, null, null, "BudgetCrewOtherCrewCosts", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.BudgetCrewOtherCrewCostEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BudgetCrewOtherCrewCostEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetCrewOtherCrewCosts")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetOtherCrewCostScopeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrewOtherCrewCostEntity, 0, null, null, null, null, "BudgetCrewOtherCrewCosts", RelationType.OneToMany); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'BudgetCrewTrainingCosts' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathBudgetCrewTrainingCosts
 		{
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.BudgetCrewTrainingCostsEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BudgetCrewTrainingCostsEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetCrewTrainingCosts")[0], (int)ShipSureEntityType.BudgetOtherCrewCostScopeEntity, (int)ShipSureEntityType.BudgetCrewTrainingCostsEntity, 0, null, null, null, null, "BudgetCrewTrainingCosts", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.BudgetCrewTrainingCostsEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BudgetCrewTrainingCostsEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetCrewTrainingCosts")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetOtherCrewCostScopeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrewTrainingCostsEntity, 0, null, null, null, null, "BudgetCrewTrainingCosts", RelationType.OneToMany); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'BudgetCrwOtherCrewCostDet' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathBudgetCrwOtherCrewCostDets
 		{
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.BudgetCrwOtherCrewCostDetEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BudgetCrwOtherCrewCostDetEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetCrwOtherCrewCostDets")[0], (int)ShipSureEntityType.BudgetOtherCrewCostScopeEntity, (int)ShipSureEntityType.BudgetCrwOtherCrewCostDetEntity, 0, null, null, null, null, "BudgetCrwOtherCrewCostDets", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.BudgetCrwOtherCrewCostDetEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BudgetCrwOtherCrewCostDetEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetCrwOtherCrewCostDets")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetOtherCrewCostScopeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwOtherCrewCostDetEntity, 0, null, null, null, null, "BudgetCrwOtherCrewCostDets", RelationType.OneToMany); }
 		}
 		
 		/// <summary>The custom properties for the type of this entity instance.</summary>
@@ -648,7 +648,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         [Browsable(false), XmlIgnore]
         protected override int LLBLGenProEntityTypeValue
         {
-            get { return (int)ShipSureEntityType.BudgetOtherCrewCostScopeEntity; }
+            get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetOtherCrewCostScopeEntity; }
         }
 		
 		#endregion

@@ -484,7 +484,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// Index 0 is safe here because GetRelationsForField always adds exactly one
 				// relation for "BudgetSfCompany".
 				return new PrefetchPathElement2((IEntityCollection2)(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.BudgetSfCompanyEntityFactory)))),
-					(IEntityRelation)GetRelationsForField("BudgetSfCompany")[0], (int)ShipSureEntityType.BudgetSfMappingCompanyEntity, (int)ShipSureEntityType.BudgetSfCompanyEntity, 0, null, null, null, null, "BudgetSfCompany", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+					(IEntityRelation)GetRelationsForField("BudgetSfCompany")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetSfMappingCompanyEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetSfCompanyEntity, 0, null, null, null, null, "BudgetSfCompany", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 
@@ -496,7 +496,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// Index 0 is safe because GetRelationsForField always adds exactly one relation
 				// for "Company".
 				return new PrefetchPathElement2((IEntityCollection2)(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CompanyEntityFactory)))),
-					(IEntityRelation)GetRelationsForField("Company")[0], (int)ShipSureEntityType.BudgetSfMappingCompanyEntity, (int)ShipSureEntityType.CompanyEntity, 0, null, null, null, null, "Company", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+					(IEntityRelation)GetRelationsForField("Company")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetSfMappingCompanyEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "Company", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 
@@ -636,7 +636,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)ShipSureEntityType.BudgetSfMappingCompanyEntity;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetSfMappingCompanyEntity;}
 		}
 
 		/// <summary>Will be called when the Entity has finished initialization. Can be used to further initialize an entity.</summary>

@@ -12,7 +12,6 @@ using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.Shared.Util.ValidationAttributes;
 
 
 

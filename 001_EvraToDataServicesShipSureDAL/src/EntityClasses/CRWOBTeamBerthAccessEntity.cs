@@ -551,13 +551,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		public static Dictionary<string, string> CustomProperties {get { return _customProperties;}}
 
 		/// <summary>Will prefetch related entities for the CrewVesselList property.</summary>
-		public static IPrefetchPathElement2 PrefetchPathCrewVesselList { get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewVesselListEntityFactory)))), (IEntityRelation)GetRelationsForField("CrewVesselList")[0], (int)ShipSure_ShipsureEntityType.CRWOBTeamBerthAccessEntity, (int) ShipSure_ShipsureEntityType.CrewVesselListEntity, 0, null, null, null, null, "CrewVesselList", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+		public static IPrefetchPathElement2 PrefetchPathCrewVesselList { get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewVesselListEntityFactory)))), (IEntityRelation)GetRelationsForField("CrewVesselList")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CRWOBTeamBerthAccessEntity, (int) EvraTo.DataServices.ShipSure.DAL.EntityType.CrewVesselListEntity, 0, null, null, null, null, "CrewVesselList", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 		/// <summary>Will prefetch related entities for the CRWOBTeamHierarchy property.</summary>
-		public static IPrefetchPathElement2 PrefetchPathCRWOBTeamHierarchy { get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CRWOBTeamHierarchyEntityFactory)))), (IEntityRelation)GetRelationsForField("CRWOBTeamHierarchy")[0], (int)ShipSure_ShipsureEntityType.CRWOBTeamBerthAccessEntity, (int) ShipSure_ShipsureEntityType.CRWOBTeamHierarchyEntity, 0, null, null, null, null, "CRWOBTeamHierarchy", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+		public static IPrefetchPathElement2 PrefetchPathCRWOBTeamHierarchy { get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CRWOBTeamHierarchyEntityFactory)))), (IEntityRelation)GetRelationsForField("CRWOBTeamHierarchy")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CRWOBTeamBerthAccessEntity, (int) EvraTo.DataServices.ShipSure.DAL.EntityType.CRWOBTeamHierarchyEntity, 0, null, null, null, null, "CRWOBTeamHierarchy", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 		/// <summary>Will prefetch related entities for the Vessel property.</summary>
-		public static IPrefetchPathElement2 PrefetchPathVessel { get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselEntityFactory)))), (IEntityRelation)GetRelationsForField("Vessel")[0], (int)ShipSure_ShipsureEntityType.CRWOBTeamBerthAccessEntity, (int) ShipSure_ShipsureEntityType.VesselEntity, 0, null, null, null, null, "Vessel", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+		public static IPrefetchPathElement2 PrefetchPathVessel { get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselEntityFactory)))), (IEntityRelation)GetRelationsForField("Vessel")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CRWOBTeamBerthAccessEntity, (int) EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, 0, null, null, null, null, "Vessel", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 		/// <summary>Gets the custom properties for this entity type</summary>
 		/// <returns>Dictionary with name-value pairs containing the custom properties (name is key, value is the value)</returns>
 		[Browsable(false), XmlIgnore]
@@ -719,7 +719,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Gets the ConcreteTypeValue for this entity, that is, which type it really is in the hierarchy.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return (int)ShipSure_ShipsureEntityType.CRWOBTeamBerthAccessEntity; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CRWOBTeamBerthAccessEntity; } }
 		
 		/// <summary>Invoked when [initialized].</summary>
 		protected override void OnInitialized()

@@ -403,7 +403,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Index 0 is safe because GetRelationsForField always returns exactly one relation for
 			// this name.
-			get { return new PrefetchPathElement2(new EntityCollection<CRWSeafarerNotificationEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CRWSeafarerNotificationEntityFactory))), (IEntityRelation)GetRelationsForField("CRWSeafarerNotifications")[0], (int)ShipSureEntityType.CRWSeafarerNotificationCategoryEntity, (int)ShipSureEntityType.CRWSeafarerNotificationEntity, 0, null, null, null, null, "CRWSeafarerNotifications", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
+			get { return new PrefetchPathElement2(new EntityCollection<CRWSeafarerNotificationEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CRWSeafarerNotificationEntityFactory))), (IEntityRelation)GetRelationsForField("CRWSeafarerNotifications")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CRWSeafarerNotificationCategoryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CRWSeafarerNotificationEntity, 0, null, null, null, null, "CRWSeafarerNotifications", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
 		}
 
 
@@ -493,7 +493,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)ShipSureEntityType.CRWSeafarerNotificationCategoryEntity; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CRWSeafarerNotificationCategoryEntity; }
 		}
 
 		/// <summary>Invoked when the class is initialized, allows setup of field custom behavior and validation settings, indirectly supported from a designer tool.</summary>

@@ -601,7 +601,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				{
 					// Passing addToExistingErrors false replaces the field's previous error text,
 					// so calling ValidateThis repeatedly does not pile up duplicate messages.
-					this.SetEntityFieldError(rule.Key, errorlines, addToExistingErrors: false);
+					this.SetEntityFieldError(rule.Key, errorlines, false);
 					// The property-changed event tells data-bound controls to re-read
 					// IDataErrorInfo for this field, so they can show the new error.
 					this.OnPropertyChanged(rule.Key);

@@ -13,8 +13,6 @@ using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.Shared.LoggingManagement;
-using EvraTo.DataServices.Shared.ErrorHandling;
 using Microsoft.Practices.ServiceLocation;
 
 #endregion

@@ -15,7 +15,6 @@ using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
-using EvraTo.DataServices.Shared.Entities;
 using EvraTo.DataServices.Shared.Interfaces;
 using System.Text;
 using Microsoft.Practices.ServiceLocation;

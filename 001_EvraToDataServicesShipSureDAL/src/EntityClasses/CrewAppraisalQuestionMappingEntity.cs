@@ -21,7 +21,6 @@ using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.Shared.Entities;
 
 using Microsoft.Practices.ServiceLocation;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.Shared.EntityDependencyInjection;
 using Microsoft.Practices.ServiceLocation;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

@@ -12,9 +12,7 @@ using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.DataServices.Shared.Interfaces;
 using System.Data;
-using EvraTo.DataServices.Shared.EntityExceptions;
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.Validation;
 using System.Text;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

@@ -1395,7 +1395,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 				if (!String.IsNullOrEmpty(result))
 				{
-					SetEntityFieldError(item.Key, result, suppressPropertyNotificationIfSame: false);
+					SetEntityFieldError(item.Key, result, false);
 					OnPropertyChanged(item.Key);
 				}
 			}
@@ -1506,7 +1506,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		public void SetRelatedEntityFieldError(string fieldname, string result)
 		{
-			SetEntityFieldError(fieldname, result, suppressPropertyNotificationIfSame: false);
+			SetEntityFieldError(fieldname, result, false);
 			OnPropertyChanged(fieldname);
 		}
 

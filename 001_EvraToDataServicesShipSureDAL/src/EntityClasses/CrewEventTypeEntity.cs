@@ -564,7 +564,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					// throwExceptions is false, so errors are recorded per field without
 					// interrupting the loop. The property change notice lets bound views show the
 					// error.
-					this.SetEntityFieldError(fieldRule.Key, result, throwExceptions: false);
+					this.SetEntityFieldError(fieldRule.Key, result, false);
 					OnPropertyChanged(fieldRule.Key);
 				}
 			}
@@ -693,7 +693,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Records the error without throwing, so it stays in the error map and makes the next
 			// ValidateThis report invalid.
-			SetEntityFieldError(fieldname, result, throwExceptions: false);
+			SetEntityFieldError(fieldname, result, false);
 			OnPropertyChanged(fieldname);
 		}
 		#endregion

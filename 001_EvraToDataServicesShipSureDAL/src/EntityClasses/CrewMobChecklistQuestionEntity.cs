@@ -105,8 +105,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			switch(propertyName)
 			{
-				case "CrewMobCheckListAnswerDetails": (((CollectionCore<CrewMobCheckListAnswerDetailEntity>)this.CrewMobCheckListAnswerDetails).Add((CrewMobCheckListAnswerDetailEntity)entity)); break;
-				case "CrewMobChecklistTemplateQuestions": (((CollectionCore<CrewMobChecklistTemplateQuestionEntity>)this.CrewMobChecklistTemplateQuestions).Add((CrewMobChecklistTemplateQuestionEntity)entity)); break;
+				case "CrewMobCheckListAnswerDetails": ((CollectionCore<CrewMobCheckListAnswerDetailEntity>)this.CrewMobCheckListAnswerDetails).Add((CrewMobCheckListAnswerDetailEntity)entity); break;
+				case "CrewMobChecklistTemplateQuestions": ((CollectionCore<CrewMobChecklistTemplateQuestionEntity>)this.CrewMobChecklistTemplateQuestions).Add((CrewMobChecklistTemplateQuestionEntity)entity); break;
 				default:
 	            {
 	                // Names other than the two collections go to the partial hook, which lets
@@ -169,8 +169,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			switch(fieldName)
 			{
-				case "CrewMobCheckListAnswerDetails": (((CollectionCore<CrewMobCheckListAnswerDetailEntity>)this.CrewMobCheckListAnswerDetails).Add((CrewMobCheckListAnswerDetailEntity)relatedEntity)); break;
-				case "CrewMobChecklistTemplateQuestions": (((CollectionCore<CrewMobChecklistTemplateQuestionEntity>)this.CrewMobChecklistTemplateQuestions).Add((CrewMobChecklistTemplateQuestionEntity)relatedEntity)); break;
+				case "CrewMobCheckListAnswerDetails": ((CollectionCore<CrewMobCheckListAnswerDetailEntity>)this.CrewMobCheckListAnswerDetails).Add((CrewMobCheckListAnswerDetailEntity)relatedEntity); break;
+				case "CrewMobChecklistTemplateQuestions": ((CollectionCore<CrewMobChecklistTemplateQuestionEntity>)this.CrewMobChecklistTemplateQuestions).Add((CrewMobChecklistTemplateQuestionEntity)relatedEntity); break;
 				default:
 					break;
 			}

@@ -20,13 +20,10 @@ using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
-using EvraTo.DataServices.Shared.Models;
-using EvraTo.DataServices.Shared.DI;
 using EvraTo.DataServices.Shared.Interfaces;
 using Microsoft.Practices.ServiceLocation;
 using System.Linq;
 using System.Linq.Expressions;
-using EvraTo.DataServices.Shared.ValidationService;
 
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

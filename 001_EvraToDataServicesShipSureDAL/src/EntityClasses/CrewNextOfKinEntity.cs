@@ -19,10 +19,7 @@ using System.Text.RegularExpressions;
 // __LLBLGENPRO_USER_CODE_REGION_START AdditionalNamespaces1
 
 using Microsoft.Practices.ServiceLocation;
-using EvraTo.DataServices.Shared.Metadata;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.Shared.Common;
-using EvraTo.DataServices.Shared.Validation;
 
 using ORM = EvraTo.DataServices.ShipSure.DAL;
 using System.Linq;

@@ -496,7 +496,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					continue; // Property is valid (no error)
 
 				// Add the error! and Notify the property value has changed
-				SetEntityFieldError(rule.Key, result, setPerPropertyErrorIndexedDictionary: false);
+				SetEntityFieldError(rule.Key, result, false);
 				OnPropertyChanged(rule.Key);
 			}
 
@@ -574,7 +574,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public void SetRelatedEntityFieldError(string fieldname, string result)
 		{
-			SetEntityFieldError(fieldname, result, setPerPropertyErrorIndexedDictionary: false);
+			SetEntityFieldError(fieldname, result, false);
 			OnPropertyChanged(fieldname);
 		}
 

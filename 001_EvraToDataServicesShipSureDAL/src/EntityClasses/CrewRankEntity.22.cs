@@ -1,13 +1,11 @@
 using System;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.Shared.Entity;
 using System.Data.Common;
 using System.Xml.Serialization;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.DataServices.Shared.Interfaces;
 using System.Text;
-using EvraTo.DataServices.Shared.Extension;
 using System.Xml.Schema;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

@@ -546,7 +546,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		        if (!string.IsNullOrEmpty(result))
 		        {
 		            // Not valid.
-		            this.SetEntityFieldError(rule.Key, result, setDataErrorInfo: false);
+		            this.SetEntityFieldError(rule.Key, result, false);
 		            this.OnPropertyChanged(rule.Key);
 		        }
 		    }
@@ -687,7 +687,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public void SetRelatedEntityFieldError(string fieldname, string result)
 		{
-			this.SetEntityFieldError(fieldname, result, setDataErrorInfo:false);
+			this.SetEntityFieldError(fieldname, result, false);
 			this.OnPropertyChanged(fieldname);
 		}
 	}

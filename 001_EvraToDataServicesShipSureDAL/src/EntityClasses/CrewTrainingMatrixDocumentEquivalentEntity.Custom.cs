@@ -50,7 +50,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 {
                     // Errors are recorded without throwing, so every rule is evaluated before the
                     // overall result is decided.
-                    this.SetEntityFieldError(validationRule.Key, result, raiseExceptionOnNotifications: false);
+                    this.SetEntityFieldError(validationRule.Key, result, false);
                     this.OnPropertyChanged(validationRule.Key);
                 }
             }
@@ -194,7 +194,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         {
             // Lets outside code record an error that ValidateThis will count on the next save; it
             // raises PropertyChanged so bound views refresh.
-            this.SetEntityFieldError(fieldname, result, raiseExceptionOnNotifications: false);
+            this.SetEntityFieldError(fieldname, result, false);
             this.OnPropertyChanged(fieldname);
         }
         #endregion

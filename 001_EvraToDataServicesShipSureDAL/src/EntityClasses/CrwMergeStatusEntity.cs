@@ -492,7 +492,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 var result = rule.Value();
                 if (!string.IsNullOrEmpty(result))
                 {
-                    SetEntityFieldError(rule.Key, result, autoSupressEntityEvents: false);                    
+                    SetEntityFieldError(rule.Key, result, false);                    
                     OnPropertyChanged(rule.Key);
                 }
             }
@@ -625,7 +625,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         /// </summary>
         public void SetRelatedEntityFieldError(string fieldname, string result)
         {
-            SetEntityFieldError(fieldname, result, autoSupressEntityEvents: false);
+            SetEntityFieldError(fieldname, result, false);
             OnPropertyChanged(fieldname);
         }
 

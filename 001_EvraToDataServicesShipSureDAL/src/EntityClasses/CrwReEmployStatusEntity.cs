@@ -18,7 +18,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 	using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 	using EvraTo.DataServices.Shared.Interfaces;
-	using EvraTo.DataServices.Shared.Entities;
 	using System.Linq;
     using Microsoft.Practices.ServiceLocation;
 	using System.Text;

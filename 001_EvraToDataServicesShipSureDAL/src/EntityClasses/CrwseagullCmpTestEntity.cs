@@ -12,7 +12,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 	using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-	using EvraTo.DataServices.Shared.Constants;	
 	using EvraTo.DataServices.Shared.Interfaces;
 	using EvraTo.DataServices.Shared.Enumerations.Crew;
 	// __LLBLGENPRO_USER_CODE_REGION_END

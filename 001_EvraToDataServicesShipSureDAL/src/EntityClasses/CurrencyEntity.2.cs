@@ -1,9 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.Shared.DAL;
-using EvraTo.DataServices.Shared.DAL.FactoryClasses;
-using EvraTo.DataServices.Shared.DAL.QuerySpecClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;

@@ -13,7 +13,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
     using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
     using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
     using SD.LLBLGen.Pro.ORMSupportClasses;
-    using EvraTo.DataServices.Shared.Exceptions;
     using EvraTo.DataServices.Shared.Interfaces;
 
     #endregion

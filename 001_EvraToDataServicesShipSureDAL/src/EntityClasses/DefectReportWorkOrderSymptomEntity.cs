@@ -13,7 +13,6 @@ using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.Shared.Exceptions;
 using EvraTo.DataServices.Shared.Interfaces;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

@@ -799,7 +799,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 string result = kvp.Value();
                 if (string.IsNullOrEmpty(result))
                     continue;
-                SetEntityFieldError(kvp.Key, result, invokeFromSync: false);
+                SetEntityFieldError(kvp.Key, result, false);
                 OnPropertyChanged(kvp.Key);                
             }
             IsValidEntity = DataErrorInfoErrorsPerField == null || DataErrorInfoErrorsPerField.Count == 0;
@@ -876,7 +876,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
         public void SetRelatedEntityFieldError(string fieldname, string result)
         {
-            SetEntityFieldError(fieldname, result, invokeFromSync: false);
+            SetEntityFieldError(fieldname, result, false);
             OnPropertyChanged(fieldname);
         }
         #endregion

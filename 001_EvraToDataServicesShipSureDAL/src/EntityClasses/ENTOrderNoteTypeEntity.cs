@@ -551,7 +551,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				if(!String.IsNullOrEmpty(result))
 				{
 					// Raising PropertyChanged lets bound UI pick up the new error for that field.
-					SetEntityFieldError(kvp.Key, result, preventValidationRecursion:false);
+					SetEntityFieldError(kvp.Key, result, false);
 					OnPropertyChanged(kvp.Key);
 				}
 			}
@@ -664,7 +664,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public void SetRelatedEntityFieldError(string fieldname, string result)
 		{
-			SetEntityFieldError(fieldname, result, preventValidationRecursion:false);
+			SetEntityFieldError(fieldname, result, false);
 			OnPropertyChanged(fieldname);
 		}
 		#endregion

@@ -16,7 +16,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
     using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
     using SD.LLBLGen.Pro.ORMSupportClasses;
     using EvraTo.DataServices.Shared.Interfaces;
-    using EvraTo.DataServices.Shared.Infrastructure;
     using EvraTo.Contracts.DTO;
     
 	/// <summary>

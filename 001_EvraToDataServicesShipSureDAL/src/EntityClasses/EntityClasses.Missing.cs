@@ -2050,6 +2050,69 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			OnInitialized();
 		}
 
+		/// <summary>Gets / sets the value of the CreatedBy field.</summary>
+		public virtual System.String CreatedBy
+		{
+			get { return (System.String)GetValue((int)VettingRequestCategoryFieldIndex.CreatedBy, true); }
+			set { SetValue((int)VettingRequestCategoryFieldIndex.CreatedBy, value); }
+		}
+
+		/// <summary>Gets / sets the value of the CreatedOn field.</summary>
+		public virtual System.Nullable<System.DateTime> CreatedOn
+		{
+			get { return (System.Nullable<System.DateTime>)GetValue((int)VettingRequestCategoryFieldIndex.CreatedOn, true); }
+			set { SetValue((int)VettingRequestCategoryFieldIndex.CreatedOn, value); }
+		}
+
+		/// <summary>Gets / sets the value of the IsDeleted field.</summary>
+		public virtual System.Boolean IsDeleted
+		{
+			get { return (System.Boolean)GetValue((int)VettingRequestCategoryFieldIndex.IsDeleted, true); }
+			set { SetValue((int)VettingRequestCategoryFieldIndex.IsDeleted, value); }
+		}
+
+		/// <summary>Gets / sets the value of the Rowguid field.</summary>
+		public virtual System.Guid Rowguid
+		{
+			get { return (System.Guid)GetValue((int)VettingRequestCategoryFieldIndex.Rowguid, true); }
+			set { SetValue((int)VettingRequestCategoryFieldIndex.Rowguid, value); }
+		}
+
+		/// <summary>Gets / sets the value of the UpdatedBy field.</summary>
+		public virtual System.String UpdatedBy
+		{
+			get { return (System.String)GetValue((int)VettingRequestCategoryFieldIndex.UpdatedBy, true); }
+			set { SetValue((int)VettingRequestCategoryFieldIndex.UpdatedBy, value); }
+		}
+
+		/// <summary>Gets / sets the value of the UpdatedOn field.</summary>
+		public virtual System.Nullable<System.DateTime> UpdatedOn
+		{
+			get { return (System.Nullable<System.DateTime>)GetValue((int)VettingRequestCategoryFieldIndex.UpdatedOn, true); }
+			set { SetValue((int)VettingRequestCategoryFieldIndex.UpdatedOn, value); }
+		}
+
+		/// <summary>Gets / sets the value of the VcId field.</summary>
+		public virtual System.String VcId
+		{
+			get { return (System.String)GetValue((int)VettingRequestCategoryFieldIndex.VcId, true); }
+			set { SetValue((int)VettingRequestCategoryFieldIndex.VcId, value); }
+		}
+
+		/// <summary>Gets / sets the value of the VrId field.</summary>
+		public virtual System.String VrId
+		{
+			get { return (System.String)GetValue((int)VettingRequestCategoryFieldIndex.VrId, true); }
+			set { SetValue((int)VettingRequestCategoryFieldIndex.VrId, value); }
+		}
+
+		/// <summary>Gets / sets the value of the VrcId field.</summary>
+		public virtual System.String VrcId
+		{
+			get { return (System.String)GetValue((int)VettingRequestCategoryFieldIndex.VrcId, true); }
+			set { SetValue((int)VettingRequestCategoryFieldIndex.VrcId, value); }
+		}
+
 	}
 
 	/// <summary>Entity class which represents the entity 'ApiLogon'.</summary>
@@ -3284,6 +3347,48 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			this.Fields = fields ?? CreateFields();
 			this.Validator = validator;
 			OnInitialized();
+		}
+
+		/// <summary>Gets / sets the value of the CmpId field.</summary>
+		public virtual System.String CmpId
+		{
+			get { return (System.String)GetValue((int)ContractSupplierFieldIndex.CmpId, true); }
+			set { SetValue((int)ContractSupplierFieldIndex.CmpId, value); }
+		}
+
+		/// <summary>Gets / sets the value of the CsId field.</summary>
+		public virtual System.String CsId
+		{
+			get { return (System.String)GetValue((int)ContractSupplierFieldIndex.CsId, true); }
+			set { SetValue((int)ContractSupplierFieldIndex.CsId, value); }
+		}
+
+		/// <summary>Gets / sets the value of the CsUpdatedby field.</summary>
+		public virtual System.String CsUpdatedby
+		{
+			get { return (System.String)GetValue((int)ContractSupplierFieldIndex.CsUpdatedby, true); }
+			set { SetValue((int)ContractSupplierFieldIndex.CsUpdatedby, value); }
+		}
+
+		/// <summary>Gets / sets the value of the CsUpdatedon field.</summary>
+		public virtual System.Nullable<System.DateTime> CsUpdatedon
+		{
+			get { return (System.Nullable<System.DateTime>)GetValue((int)ContractSupplierFieldIndex.CsUpdatedon, true); }
+			set { SetValue((int)ContractSupplierFieldIndex.CsUpdatedon, value); }
+		}
+
+		/// <summary>Gets / sets the value of the CstId field.</summary>
+		public virtual System.String CstId
+		{
+			get { return (System.String)GetValue((int)ContractSupplierFieldIndex.CstId, true); }
+			set { SetValue((int)ContractSupplierFieldIndex.CstId, value); }
+		}
+
+		/// <summary>Gets / sets the value of the Rowguid field.</summary>
+		public virtual System.Guid Rowguid
+		{
+			get { return (System.Guid)GetValue((int)ContractSupplierFieldIndex.Rowguid, true); }
+			set { SetValue((int)ContractSupplierFieldIndex.Rowguid, value); }
 		}
 
 	}
@@ -5239,6 +5344,83 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			OnInitialized();
 		}
 
+		/// <summary>Gets / sets the value of the CrtId field.</summary>
+		public virtual System.String CrtId
+		{
+			get { return (System.String)GetValue((int)VesselCertificateMasterTypeRelationFieldIndex.CrtId, true); }
+			set { SetValue((int)VesselCertificateMasterTypeRelationFieldIndex.CrtId, value); }
+		}
+
+		/// <summary>Gets / sets the value of the CrtIsPartial field.</summary>
+		public virtual System.Nullable<System.Boolean> CrtIsPartial
+		{
+			get { return (System.Nullable<System.Boolean>)GetValue((int)VesselCertificateMasterTypeRelationFieldIndex.CrtIsPartial, true); }
+			set { SetValue((int)VesselCertificateMasterTypeRelationFieldIndex.CrtIsPartial, value); }
+		}
+
+		/// <summary>Gets / sets the value of the CrtTypeCreatedBy field.</summary>
+		public virtual System.String CrtTypeCreatedBy
+		{
+			get { return (System.String)GetValue((int)VesselCertificateMasterTypeRelationFieldIndex.CrtTypeCreatedBy, true); }
+			set { SetValue((int)VesselCertificateMasterTypeRelationFieldIndex.CrtTypeCreatedBy, value); }
+		}
+
+		/// <summary>Gets / sets the value of the CrtTypeCreatedOn field.</summary>
+		public virtual System.Nullable<System.DateTime> CrtTypeCreatedOn
+		{
+			get { return (System.Nullable<System.DateTime>)GetValue((int)VesselCertificateMasterTypeRelationFieldIndex.CrtTypeCreatedOn, true); }
+			set { SetValue((int)VesselCertificateMasterTypeRelationFieldIndex.CrtTypeCreatedOn, value); }
+		}
+
+		/// <summary>Gets / sets the value of the CrtTypeDelete field.</summary>
+		public virtual System.Nullable<System.Boolean> CrtTypeDelete
+		{
+			get { return (System.Nullable<System.Boolean>)GetValue((int)VesselCertificateMasterTypeRelationFieldIndex.CrtTypeDelete, true); }
+			set { SetValue((int)VesselCertificateMasterTypeRelationFieldIndex.CrtTypeDelete, value); }
+		}
+
+		/// <summary>Gets / sets the value of the CrtTypeUpdatedBy field.</summary>
+		public virtual System.String CrtTypeUpdatedBy
+		{
+			get { return (System.String)GetValue((int)VesselCertificateMasterTypeRelationFieldIndex.CrtTypeUpdatedBy, true); }
+			set { SetValue((int)VesselCertificateMasterTypeRelationFieldIndex.CrtTypeUpdatedBy, value); }
+		}
+
+		/// <summary>Gets / sets the value of the CrtTypeUpdatedOn field.</summary>
+		public virtual System.Nullable<System.DateTime> CrtTypeUpdatedOn
+		{
+			get { return (System.Nullable<System.DateTime>)GetValue((int)VesselCertificateMasterTypeRelationFieldIndex.CrtTypeUpdatedOn, true); }
+			set { SetValue((int)VesselCertificateMasterTypeRelationFieldIndex.CrtTypeUpdatedOn, value); }
+		}
+
+		/// <summary>Gets / sets the value of the CrtTypeid field.</summary>
+		public virtual System.String CrtTypeid
+		{
+			get { return (System.String)GetValue((int)VesselCertificateMasterTypeRelationFieldIndex.CrtTypeid, true); }
+			set { SetValue((int)VesselCertificateMasterTypeRelationFieldIndex.CrtTypeid, value); }
+		}
+
+		/// <summary>Gets / sets the value of the Rowguid field.</summary>
+		public virtual System.Guid Rowguid
+		{
+			get { return (System.Guid)GetValue((int)VesselCertificateMasterTypeRelationFieldIndex.Rowguid, true); }
+			set { SetValue((int)VesselCertificateMasterTypeRelationFieldIndex.Rowguid, value); }
+		}
+
+		/// <summary>Gets / sets the value of the VgtId field.</summary>
+		public virtual System.String VgtId
+		{
+			get { return (System.String)GetValue((int)VesselCertificateMasterTypeRelationFieldIndex.VgtId, true); }
+			set { SetValue((int)VesselCertificateMasterTypeRelationFieldIndex.VgtId, value); }
+		}
+
+		/// <summary>Gets / sets the value of the VtyId field.</summary>
+		public virtual System.String VtyId
+		{
+			get { return (System.String)GetValue((int)VesselCertificateMasterTypeRelationFieldIndex.VtyId, true); }
+			set { SetValue((int)VesselCertificateMasterTypeRelationFieldIndex.VtyId, value); }
+		}
+
 	}
 
 	/// <summary>Entity class which represents the entity 'VesselCertificateRelation'.</summary>
@@ -5299,6 +5481,69 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			OnInitialized();
 		}
 
+		/// <summary>Gets / sets the value of the ChildCrtId field.</summary>
+		public virtual System.String ChildCrtId
+		{
+			get { return (System.String)GetValue((int)VesselCertificateRelationFieldIndex.ChildCrtId, true); }
+			set { SetValue((int)VesselCertificateRelationFieldIndex.ChildCrtId, value); }
+		}
+
+		/// <summary>Gets / sets the value of the ParentCrtId field.</summary>
+		public virtual System.String ParentCrtId
+		{
+			get { return (System.String)GetValue((int)VesselCertificateRelationFieldIndex.ParentCrtId, true); }
+			set { SetValue((int)VesselCertificateRelationFieldIndex.ParentCrtId, value); }
+		}
+
+		/// <summary>Gets / sets the value of the Rowguid field.</summary>
+		public virtual System.Guid Rowguid
+		{
+			get { return (System.Guid)GetValue((int)VesselCertificateRelationFieldIndex.Rowguid, true); }
+			set { SetValue((int)VesselCertificateRelationFieldIndex.Rowguid, value); }
+		}
+
+		/// <summary>Gets / sets the value of the VcrCreatedBy field.</summary>
+		public virtual System.String VcrCreatedBy
+		{
+			get { return (System.String)GetValue((int)VesselCertificateRelationFieldIndex.VcrCreatedBy, true); }
+			set { SetValue((int)VesselCertificateRelationFieldIndex.VcrCreatedBy, value); }
+		}
+
+		/// <summary>Gets / sets the value of the VcrCreatedOn field.</summary>
+		public virtual System.Nullable<System.DateTime> VcrCreatedOn
+		{
+			get { return (System.Nullable<System.DateTime>)GetValue((int)VesselCertificateRelationFieldIndex.VcrCreatedOn, true); }
+			set { SetValue((int)VesselCertificateRelationFieldIndex.VcrCreatedOn, value); }
+		}
+
+		/// <summary>Gets / sets the value of the VcrId field.</summary>
+		public virtual System.String VcrId
+		{
+			get { return (System.String)GetValue((int)VesselCertificateRelationFieldIndex.VcrId, true); }
+			set { SetValue((int)VesselCertificateRelationFieldIndex.VcrId, value); }
+		}
+
+		/// <summary>Gets / sets the value of the VcrUpdatedBy field.</summary>
+		public virtual System.String VcrUpdatedBy
+		{
+			get { return (System.String)GetValue((int)VesselCertificateRelationFieldIndex.VcrUpdatedBy, true); }
+			set { SetValue((int)VesselCertificateRelationFieldIndex.VcrUpdatedBy, value); }
+		}
+
+		/// <summary>Gets / sets the value of the VcrUpdatedOn field.</summary>
+		public virtual System.Nullable<System.DateTime> VcrUpdatedOn
+		{
+			get { return (System.Nullable<System.DateTime>)GetValue((int)VesselCertificateRelationFieldIndex.VcrUpdatedOn, true); }
+			set { SetValue((int)VesselCertificateRelationFieldIndex.VcrUpdatedOn, value); }
+		}
+
+		/// <summary>Gets / sets the value of the VcrUpdatedUtcdate field.</summary>
+		public virtual System.Nullable<System.DateTime> VcrUpdatedUtcdate
+		{
+			get { return (System.Nullable<System.DateTime>)GetValue((int)VesselCertificateRelationFieldIndex.VcrUpdatedUtcdate, true); }
+			set { SetValue((int)VesselCertificateRelationFieldIndex.VcrUpdatedUtcdate, value); }
+		}
+
 	}
 
 	/// <summary>Entity class which represents the entity 'WeeklyMinuteAuditEventType'.</summary>
@@ -5357,6 +5602,55 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			this.Fields = fields ?? CreateFields();
 			this.Validator = validator;
 			OnInitialized();
+		}
+
+		/// <summary>Gets / sets the value of the Rowguid field.</summary>
+		public virtual System.Guid Rowguid
+		{
+			get { return (System.Guid)GetValue((int)WeeklyMinuteAuditEventTypeFieldIndex.Rowguid, true); }
+			set { SetValue((int)WeeklyMinuteAuditEventTypeFieldIndex.Rowguid, value); }
+		}
+
+		/// <summary>Gets / sets the value of the WaeCreatedBy field.</summary>
+		public virtual System.String WaeCreatedBy
+		{
+			get { return (System.String)GetValue((int)WeeklyMinuteAuditEventTypeFieldIndex.WaeCreatedBy, true); }
+			set { SetValue((int)WeeklyMinuteAuditEventTypeFieldIndex.WaeCreatedBy, value); }
+		}
+
+		/// <summary>Gets / sets the value of the WaeCreatedOn field.</summary>
+		public virtual System.DateTime WaeCreatedOn
+		{
+			get { return (System.DateTime)GetValue((int)WeeklyMinuteAuditEventTypeFieldIndex.WaeCreatedOn, true); }
+			set { SetValue((int)WeeklyMinuteAuditEventTypeFieldIndex.WaeCreatedOn, value); }
+		}
+
+		/// <summary>Gets / sets the value of the WaeId field.</summary>
+		public virtual System.String WaeId
+		{
+			get { return (System.String)GetValue((int)WeeklyMinuteAuditEventTypeFieldIndex.WaeId, true); }
+			set { SetValue((int)WeeklyMinuteAuditEventTypeFieldIndex.WaeId, value); }
+		}
+
+		/// <summary>Gets / sets the value of the WaeName field.</summary>
+		public virtual System.String WaeName
+		{
+			get { return (System.String)GetValue((int)WeeklyMinuteAuditEventTypeFieldIndex.WaeName, true); }
+			set { SetValue((int)WeeklyMinuteAuditEventTypeFieldIndex.WaeName, value); }
+		}
+
+		/// <summary>Gets / sets the value of the WaeUpdatedBy field.</summary>
+		public virtual System.String WaeUpdatedBy
+		{
+			get { return (System.String)GetValue((int)WeeklyMinuteAuditEventTypeFieldIndex.WaeUpdatedBy, true); }
+			set { SetValue((int)WeeklyMinuteAuditEventTypeFieldIndex.WaeUpdatedBy, value); }
+		}
+
+		/// <summary>Gets / sets the value of the WaeUpdatedOn field.</summary>
+		public virtual System.DateTime WaeUpdatedOn
+		{
+			get { return (System.DateTime)GetValue((int)WeeklyMinuteAuditEventTypeFieldIndex.WaeUpdatedOn, true); }
+			set { SetValue((int)WeeklyMinuteAuditEventTypeFieldIndex.WaeUpdatedOn, value); }
 		}
 
 	}

@@ -439,7 +439,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				if (!String.IsNullOrEmpty(validationResult))
 				{
 					//validation failed, set the error message
-					this.SetEntityFieldError(rule.Key, validationResult, isDelayedError:false);
+					this.SetEntityFieldError(rule.Key, validationResult, false);
 					//raise OnPropertyChanged - entity edit screens will get the error messages
 					this.OnPropertyChanged(rule.Key);
 				}

@@ -22,7 +22,6 @@ using EvraTo.DataServices.ShipSure.DAL;
 using Microsoft.Practices.ServiceLocation;
 
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.Entities;
 using EvraTo.DataServices.Shared.Interfaces;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

@@ -27,12 +27,8 @@ using System.ComponentModel.DataAnnotations;
 
 
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.Shared.Exceptions;
-using EvraTo.DataServices.Shared.CustomAgents;
-using EvraTo.DataServices.Shared.UoW;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.Contracts;
-using EvraTo.DataServices.Shared.Transactions;
 
 
 

@@ -14,7 +14,6 @@ using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 using EvraTo.DataServices;
 using EvraTo.DataServices.Shared.Interfaces;
 using Microsoft.Practices.ServiceLocation;
-using EvraTo.DataServices.Shared.Interfaces.ServiceAttributes;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>

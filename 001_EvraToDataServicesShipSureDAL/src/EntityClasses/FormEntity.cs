@@ -11,7 +11,6 @@ using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.Shared.Interfaces;
 using Microsoft.Practices.ServiceLocation;
-using EvraTo.DataServices.Shared.HelperClasses;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {

@@ -778,7 +778,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				var result = validator.Value();
 				if (!string.IsNullOrEmpty(result))
 				{
-					SetEntityFieldError(validator.Key, result, preventEvent: false);
+					SetEntityFieldError(validator.Key, result, false);
 					OnPropertyChanged(validator.Key);
 				}
 			}
@@ -876,7 +876,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		public void SetRelatedEntityFieldError(string fieldname, string result)
 		{
-			SetEntityFieldError(fieldname, result, preventEvent: false);
+			SetEntityFieldError(fieldname, result, false);
 			OnPropertyChanged(fieldname);
 		}
 

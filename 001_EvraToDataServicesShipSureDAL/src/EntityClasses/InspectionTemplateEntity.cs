@@ -655,25 +655,25 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The prefetch paths index the first relation of the field, so each name used here
 			// must be one that GetRelationsForField handles or the index throws.
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InspectionTemplateScaleEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionTemplateScaleEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionTemplateScales")[0], (int)ShipSureEntityType.InspectionTemplateEntity, (int)ShipSureEntityType.InspectionTemplateScaleEntity, 0, null, null, null, null, "InspectionTemplateScales", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InspectionTemplateScaleEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionTemplateScaleEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionTemplateScales")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTemplateScaleEntity, 0, null, null, null, null, "InspectionTemplateScales", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 	
 		/// <summary> Gets a IPrefetchPathElement2 object which contains the meta-data to prefetch the InspectionTemplateSection entities related to this entity</summary>
 		public static IPrefetchPathElement2 PrefetchPathInspectionTemplateSections
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InspectionTemplateSectionEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionTemplateSectionEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionTemplateSections")[0], (int)ShipSureEntityType.InspectionTemplateEntity, (int)ShipSureEntityType.InspectionTemplateSectionEntity, 0, null, null, null, null, "InspectionTemplateSections", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InspectionTemplateSectionEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionTemplateSectionEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionTemplateSections")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTemplateSectionEntity, 0, null, null, null, null, "InspectionTemplateSections", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 	
 		/// <summary> Gets a IPrefetchPathElement2 object which contains the meta-data to prefetch the VesInspectionAgreedStandardScaleTemplate entities related to this entity</summary>
 		public static IPrefetchPathElement2 PrefetchPathVesInspectionAgreedStandardScaleTemplates
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesInspectionAgreedStandardScaleTemplateEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesInspectionAgreedStandardScaleTemplateEntityFactory))), (IEntityRelation)GetRelationsForField("VesInspectionAgreedStandardScaleTemplates")[0], (int)ShipSureEntityType.InspectionTemplateEntity, (int)ShipSureEntityType.VesInspectionAgreedStandardScaleTemplateEntity, 0, null, null, null, null, "VesInspectionAgreedStandardScaleTemplates", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesInspectionAgreedStandardScaleTemplateEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesInspectionAgreedStandardScaleTemplateEntityFactory))), (IEntityRelation)GetRelationsForField("VesInspectionAgreedStandardScaleTemplates")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesInspectionAgreedStandardScaleTemplateEntity, 0, null, null, null, null, "VesInspectionAgreedStandardScaleTemplates", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 	
 		/// <summary> Gets a IPrefetchPathElement2 object which contains the meta-data to prefetch the Inspection entities related to this entity</summary>
 		public static IPrefetchPathElement2 PrefetchPathInspections
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InspectionEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionEntityFactory))), (IEntityRelation)GetRelationsForField("Inspections")[0], (int)ShipSureEntityType.InspectionTemplateEntity, (int)ShipSureEntityType.InspectionEntity, 0, null, null, null, null, "Inspections", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InspectionEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionEntityFactory))), (IEntityRelation)GetRelationsForField("Inspections")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionEntity, 0, null, null, null, null, "Inspections", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 	
 		/// <summary> Gets a IPrefetchPathElement2 object which contains the meta-data to prefetch the InspectionAttributeLookup entity related to this entity</summary>
@@ -681,13 +681,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The many-to-one prefetch uses an untyped collection, because only one related entity
 			// is fetched per template.
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InspectionAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionAttributeLookup")[0], (int)ShipSureEntityType.InspectionTemplateEntity, (int)ShipSureEntityType.InspectionAttributeLookupEntity, 0, null, null, null, null, "InspectionAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InspectionAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionAttributeLookupEntity, 0, null, null, null, null, "InspectionAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary> Gets a IPrefetchPathElement2 object which contains the meta-data to prefetch the InspectionType entity related to this entity</summary>
 		public static IPrefetchPathElement2 PrefetchPathInspectionType
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InspectionTypeEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionType")[0], (int)ShipSureEntityType.InspectionTemplateEntity, (int)ShipSureEntityType.InspectionTypeEntity, 0, null, null, null, null, "InspectionType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InspectionTypeEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, 0, null, null, null, null, "InspectionType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>Gets the custom properties for this entity type.</summary>
@@ -958,7 +958,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{ 
-			get{ return (int)ShipSureEntityType.InspectionTemplateEntity; }
+			get{ return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTemplateEntity; }
 		}
 		
 		/// <summary>

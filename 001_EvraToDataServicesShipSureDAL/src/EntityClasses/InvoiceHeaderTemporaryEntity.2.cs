@@ -7,7 +7,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.Shared.Util;
 using SortOperator = EvraTo.DataServices.Shared.SortOperator;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Xml.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.Shared.DAL.HelperClasses;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {

@@ -578,7 +578,7 @@ using Microsoft.Practices.ServiceLocation;
 		{
 			// The element is built from the first relation returned for this field name. That name
 			// must stay in sync with the cases in GetRelationsForField.
-			get	{ return new PrefetchPathElement2(new EntityCollection<JsaAttributeDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(JsaAttributeDetailEntityFactory))), (IEntityRelation)GetRelationsForField("JsaAttributeDetails")[0], (int)ShipSureEntityType.JsaAttributeLookupEntity, (int)ShipSureEntityType.JsaAttributeDetailEntity, 0, null, null, null, null, "JsaAttributeDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<JsaAttributeDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(JsaAttributeDetailEntityFactory))), (IEntityRelation)GetRelationsForField("JsaAttributeDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaAttributeDetailEntity, 0, null, null, null, null, "JsaAttributeDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>Returns a new IPrefetchPathElement2 object which contains all information to prefetch the related entities or entity collections specified by the input.</summary>
@@ -586,7 +586,7 @@ using Microsoft.Practices.ServiceLocation;
         /// <returns>IPrefetchPathElement2 instance</returns>
 		public static IPrefetchPathElement2 PrefetchPathJSAJobApproverDetails
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<JSAJobApproverDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(JSAJobApproverDetailEntityFactory))), (IEntityRelation)GetRelationsForField("JSAJobApproverDetails")[0], (int)ShipSureEntityType.JsaAttributeLookupEntity, (int)ShipSureEntityType.JSAJobApproverDetailEntity, 0, null, null, null, null, "JSAJobApproverDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<JSAJobApproverDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(JSAJobApproverDetailEntityFactory))), (IEntityRelation)GetRelationsForField("JSAJobApproverDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JSAJobApproverDetailEntity, 0, null, null, null, null, "JSAJobApproverDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>Returns a new IPrefetchPathElement2 object which contains all information to prefetch the related entities or entity collections specified by the input.</summary>
@@ -594,7 +594,7 @@ using Microsoft.Practices.ServiceLocation;
         /// <returns>IPrefetchPathElement2 instance</returns>
 		public static IPrefetchPathElement2 PrefetchPathJsaJobDetails
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<JsaJobDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(JsaJobDetailEntityFactory))), (IEntityRelation)GetRelationsForField("JsaJobDetails")[0], (int)ShipSureEntityType.JsaAttributeLookupEntity, (int)ShipSureEntityType.JsaJobDetailEntity, 0, null, null, null, null, "JsaJobDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<JsaJobDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(JsaJobDetailEntityFactory))), (IEntityRelation)GetRelationsForField("JsaJobDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaJobDetailEntity, 0, null, null, null, null, "JsaJobDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>Returns a new IPrefetchPathElement2 object which contains all information to prefetch the related entities or entity collections specified by the input.</summary>
@@ -602,7 +602,7 @@ using Microsoft.Practices.ServiceLocation;
         /// <returns>IPrefetchPathElement2 instance</returns>
 		public static IPrefetchPathElement2 PrefetchPathPPMJobParameterMappings
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<PPMJobParameterMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PPMJobParameterMappingEntityFactory))), (IEntityRelation)GetRelationsForField("PPMJobParameterMappings")[0], (int)ShipSureEntityType.JsaAttributeLookupEntity, (int)ShipSureEntityType.PPMJobParameterMappingEntity, 0, null, null, null, null, "PPMJobParameterMappings", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<PPMJobParameterMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PPMJobParameterMappingEntityFactory))), (IEntityRelation)GetRelationsForField("PPMJobParameterMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMJobParameterMappingEntity, 0, null, null, null, null, "PPMJobParameterMappings", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>Returns a new IPrefetchPathElement2 object which contains all information to prefetch the related entities or entity collections specified by the input.</summary>
@@ -610,7 +610,7 @@ using Microsoft.Practices.ServiceLocation;
         /// <returns>IPrefetchPathElement2 instance</returns>
 		public static IPrefetchPathElement2 PrefetchPathPpmworkOrderHistoryParameterMappings
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<PpmworkOrderHistoryParameterMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PpmworkOrderHistoryParameterMappingEntityFactory))), (IEntityRelation)GetRelationsForField("PpmworkOrderHistoryParameterMappings")[0], (int)ShipSureEntityType.JsaAttributeLookupEntity, (int)ShipSureEntityType.PpmworkOrderHistoryParameterMappingEntity, 0, null, null, null, null, "PpmworkOrderHistoryParameterMappings", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<PpmworkOrderHistoryParameterMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PpmworkOrderHistoryParameterMappingEntityFactory))), (IEntityRelation)GetRelationsForField("PpmworkOrderHistoryParameterMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmworkOrderHistoryParameterMappingEntity, 0, null, null, null, null, "PpmworkOrderHistoryParameterMappings", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>Returns a new IPrefetchPathElement2 object which contains all information to prefetch the related entities or entity collections specified by the input.</summary>
@@ -618,7 +618,7 @@ using Microsoft.Practices.ServiceLocation;
         /// <returns>IPrefetchPathElement2 instance</returns>
 		public static IPrefetchPathElement2 PrefetchPathPPMWorkOrderParameterMappings
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<PPMWorkOrderParameterMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PPMWorkOrderParameterMappingEntityFactory))), (IEntityRelation)GetRelationsForField("PPMWorkOrderParameterMappings")[0], (int)ShipSureEntityType.JsaAttributeLookupEntity, (int)ShipSureEntityType.PPMWorkOrderParameterMappingEntity, 0, null, null, null, null, "PPMWorkOrderParameterMappings", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<PPMWorkOrderParameterMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PPMWorkOrderParameterMappingEntityFactory))), (IEntityRelation)GetRelationsForField("PPMWorkOrderParameterMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMWorkOrderParameterMappingEntity, 0, null, null, null, null, "PPMWorkOrderParameterMappings", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>Returns a new IPrefetchPathElement2 object which contains all information to prefetch the related entities or entity collections specified by the input.</summary>
@@ -626,7 +626,7 @@ using Microsoft.Practices.ServiceLocation;
         /// <returns>IPrefetchPathElement2 instance</returns>
 		public static IPrefetchPathElement2 PrefetchPathPMSLibraryJobParameters
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<PMSLibraryJobParameterEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PMSLibraryJobParameterEntityFactory))), (IEntityRelation)GetRelationsForField("PMSLibraryJobParameters")[0], (int)ShipSureEntityType.JsaAttributeLookupEntity, (int)ShipSureEntityType.PMSLibraryJobParameterEntity, 0, null, null, null, null, "PMSLibraryJobParameters", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<PMSLibraryJobParameterEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PMSLibraryJobParameterEntityFactory))), (IEntityRelation)GetRelationsForField("PMSLibraryJobParameters")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PMSLibraryJobParameterEntity, 0, null, null, null, null, "PMSLibraryJobParameters", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>Custom properties which are available in the Dataset but which are not mapped to a field in the entity.</summary>
@@ -838,7 +838,7 @@ using Microsoft.Practices.ServiceLocation;
         [System.ComponentModel.Browsable(false), System.Xml.Serialization.XmlIgnore]
         protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)ShipSureEntityType.JsaAttributeLookupEntity; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaAttributeLookupEntity; }
 		}
 		#endregion
 		#region Custom Entity code

@@ -380,7 +380,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 
 		/// <summary> Returns prefetch path which will prefetch the related entities of type 'MstMainEngineEntity' using a relation of type '1:n'</summary>
-		public static IPrefetchPathElement2 PrefetchPathMstMainEngines { get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<MstMainEngineEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.MstMainEngineEntityFactory))), (IEntityRelation)GetRelationsForField("MstMainEngines")[0], (int)SHIPSUREORMDALEntityType.MSTEngineCategoryEntity, (int)SHIPSUREORMDALEntityType.MstMainEngineEntity, 0, null, null, null, null, "MstMainEngines", RelationType.OneToMany);}}
+		public static IPrefetchPathElement2 PrefetchPathMstMainEngines { get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<MstMainEngineEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.MstMainEngineEntityFactory))), (IEntityRelation)GetRelationsForField("MstMainEngines")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MSTEngineCategoryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MstMainEngineEntity, 0, null, null, null, null, "MstMainEngines", RelationType.OneToMany);}}
 
 
 
@@ -482,7 +482,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)SHIPSUREORMDALEntityType.MSTEngineCategoryEntity; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MSTEngineCategoryEntity; }
 		}
 
 

@@ -78,7 +78,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				string result = rule.Value();
 				if(!string.IsNullOrEmpty(result))
 				{
-					SetEntityFieldError(rule.Key, result, enforceIsDirtyFieldSemantics: false);
+					SetEntityFieldError(rule.Key, result, false);
 					OnPropertyChanged(rule.Key);
 				}
 			}
@@ -568,7 +568,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public void SetRelatedEntityFieldError(string fieldname, string result)
 		{
-			SetEntityFieldError(fieldname, result, enforceIsDirtyFieldSemantics:false);
+			SetEntityFieldError(fieldname, result, false);
 			OnPropertyChanged(fieldname);
 		}
     }

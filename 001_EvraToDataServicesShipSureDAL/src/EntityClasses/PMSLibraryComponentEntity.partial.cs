@@ -7,7 +7,6 @@ using System.Linq.Expressions;
 using System.Text;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.Shared.Models;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses 
 {

@@ -791,7 +791,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				{
 					// ignoreDuplicates is false, so the same error found again on a later call is
 					// recorded once more instead of being skipped.
-					this.SetEntityFieldError(field.Key, errorMessage, ignoreDuplicates: false);
+					this.SetEntityFieldError(field.Key, errorMessage, false);
 					// A property change is raised for each failing field so that bound views pick
 					// up the new error text.
 					OnPropertyChanged(field.Key);

@@ -477,13 +477,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Indexing [0] relies on GetRelationsForField returning exactly one relation for this
 			// name, and a name that is not known would throw here.
-			get { return new PrefetchPathElement2(new EntityCollection<PURCHCompanyDiscountOfficeLinkEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PURCHCompanyDiscountOfficeLinkEntityFactory))), (IEntityRelation)GetRelationsForField("PURCHCompanyDiscountOfficeLinks")[0], (int)Vator1EntityType.PURCHCompanyCreditDaysDiscountEntity, (int)Vator1EntityType.PURCHCompanyDiscountOfficeLinkEntity, 0, null, null, null, null, "PURCHCompanyDiscountOfficeLinks", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EntityCollection<PURCHCompanyDiscountOfficeLinkEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PURCHCompanyDiscountOfficeLinkEntityFactory))), (IEntityRelation)GetRelationsForField("PURCHCompanyDiscountOfficeLinks")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PURCHCompanyCreditDaysDiscountEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PURCHCompanyDiscountOfficeLinkEntity, 0, null, null, null, null, "PURCHCompanyDiscountOfficeLinks", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 		
 		/// <summary>Returns a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'CompanyEntity' over the m:1 relation they're related to, which are related by a relation over the foreign key fields present in this (the referencing) entity</summary>
 		public static IPrefetchPathElement2 PrefetchPathCompany
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<CompanyEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Company")[0], (int)Vator1EntityType.PURCHCompanyCreditDaysDiscountEntity, (int)Vator1EntityType.CompanyEntity, 0, null, null, null, null, "Company", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection<CompanyEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Company")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PURCHCompanyCreditDaysDiscountEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "Company", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 		
 		/// <summary>The custom properties for this entity type.</summary>
@@ -623,7 +623,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Returns the value of the LLBLGenProEntityName property of the current instance. If the current instance is a subtype, it returns the value of the entityname of the root in the inheritance tree. The name is used to dermine
 		/// table to perform persistence actions (Fetch, Update, Delete, Insert) in. For the rest this property can be used as a convenient way to retrieve the name of the entity type. </summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return (int)Vator1EntityType.PURCHCompanyCreditDaysDiscountEntity;}}
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PURCHCompanyCreditDaysDiscountEntity;}}
 
 
 		/// <summary>Called when [initialized]. Override this method to hook up functionality after the Entity has been initialized.</summary>

@@ -515,7 +515,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				{
 					// assertDirty is false so recording an error does not itself mark the entity
 					// as changed.
-					SetEntityFieldError(rule.Key, result, assertDirty: false);
+					SetEntityFieldError(rule.Key, result, false);
 					OnPropertyChanged(rule.Key);
 				}
 			}
@@ -630,7 +630,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public void SetRelatedEntityFieldError(string fieldname, string result)
 		{
-			SetEntityFieldError(fieldname, result, assertDirty: false);
+			SetEntityFieldError(fieldname, result, false);
 			OnPropertyChanged(fieldname);
 		}
 

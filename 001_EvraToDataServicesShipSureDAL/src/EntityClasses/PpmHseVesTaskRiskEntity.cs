@@ -8,7 +8,6 @@ using System.Runtime.Serialization;
 using System.Text;
 using System.Xml.Serialization;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.Shared.Converters;
 using Microsoft.Practices.ServiceLocation;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;

@@ -955,7 +955,7 @@ InitClassMembers();
                 string result = rule.Value();
                 if (!string.IsNullOrEmpty(result))
                 {
-                    SetEntityFieldError(rule.Key, result, dontShowDuplicate: false);
+                    SetEntityFieldError(rule.Key, result, false);
                     OnPropertyChanged(rule.Key);
                 }
             }
@@ -1043,7 +1043,7 @@ InitClassMembers();
 
         public void SetRelatedEntityFieldError(string fieldname, string result)
         {
-            this.SetEntityFieldError(fieldname, result, dontShowDuplicate: false);
+            this.SetEntityFieldError(fieldname, result, false);
             OnPropertyChanged(fieldname);
         }
 		#endregion

@@ -506,7 +506,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The relation is taken as the first entry for the field; GetRelationsForField returns
 			// exactly one for this name, so index zero is always present.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PayrollContractEntityFactory))), (IEntityRelation)GetRelationsForField("PayrollContract")[0], (int)AuditoraEntityType.PrlContractLineEntity, (int)AuditoraEntityType.PayrollContractEntity, 0, null, null, null, null, "PayrollContract", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PayrollContractEntityFactory))), (IEntityRelation)GetRelationsForField("PayrollContract")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlContractLineEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PayrollContractEntity, 0, null, null, null, null, "PayrollContract", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'PrlContractItemName' for this entity.</summary>
@@ -514,7 +514,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		public static IPrefetchPathElement2 PrefetchPathPrlContractItemName
 		{
 			// Same single-relation lookup as the contract prefetch path.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PrlContractItemNameEntityFactory))), (IEntityRelation)GetRelationsForField("PrlContractItemName")[0], (int)AuditoraEntityType.PrlContractLineEntity, (int)AuditoraEntityType.PrlContractItemNameEntity, 0, null, null, null, null, "PrlContractItemName", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PrlContractItemNameEntityFactory))), (IEntityRelation)GetRelationsForField("PrlContractItemName")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlContractLineEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlContractItemNameEntity, 0, null, null, null, null, "PrlContractItemName", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 
@@ -696,7 +696,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)AuditoraEntityType.PrlContractLineEntity; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlContractLineEntity; }
 		}
 
 

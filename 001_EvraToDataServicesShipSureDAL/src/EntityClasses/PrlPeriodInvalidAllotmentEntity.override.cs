@@ -4,12 +4,9 @@ using System.ComponentModel;
 using Microsoft.Practices.ServiceLocation;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-using EvraTo.DataServices.Shared.Common.BusinessRule;
 using EvraTo.DataServices.Shared.Helpers;
 using EvraTo.DataServices.Shared.Interfaces;
 using System.Xml.Serialization;
-using EvraTo.DataServices.Shared.Common.ValidationResults;
-using EvraTo.DataServices.Shared.Extensions;
 using System.Text;
 using System.Linq;
 

@@ -567,7 +567,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				var result = rule.Value();
 				if (!string.IsNullOrEmpty(result))
 				{
-					SetEntityFieldError(rule.Key, result, forceIsDirtyChange: false);
+					SetEntityFieldError(rule.Key, result, false);
 					OnPropertyChanged(rule.Key);
 				}
 			}
@@ -659,7 +659,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		public void SetRelatedEntityFieldError(string fieldname, string result)
 		{
-			SetEntityFieldError(fieldname, result, forceIsDirtyChange: false);
+			SetEntityFieldError(fieldname, result, false);
 			OnPropertyChanged(fieldname);
 		}
 	}

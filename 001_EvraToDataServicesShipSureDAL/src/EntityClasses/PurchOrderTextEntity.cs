@@ -421,7 +421,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 			/// <summary>Gets an integer value which identifies the dynamically created type of the entity.</summary>
 			[Browsable(false), XmlIgnore]
-			protected override int LLBLGenProEntityTypeValue{ get { return (int)ShipSureEntityType.PurchOrderTextEntity; } }
+			protected override int LLBLGenProEntityTypeValue{ get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PurchOrderTextEntity; } }
 		#region Custom Entity code
         
 		#endregion

@@ -5,7 +5,6 @@ using System.Text;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.Shared.Interfaces;
 using Microsoft.Practices.ServiceLocation;
-using EvraTo.DataServices.Shared.Extensions;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {

@@ -7,10 +7,7 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
-using EvraTo.DataServices.Shared.FactoryClasses;
-using EvraTo.DataServices.Shared.HelperClasses;
 using Microsoft.Practices.ServiceLocation;
-using EvraTo.DataServices.Shared.EntityClasses;
 using EvraTo.DataServices.Shared.Interfaces;
 
 

@@ -11,10 +11,6 @@ using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.Shared.EntityClasses;
-using EvraTo.DataServices.Shared.FactoryClasses;
-using EvraTo.DataServices.Shared.HelperClasses;
-using EvraTo.DataServices.Shared.RelationClasses;
 
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

@@ -689,7 +689,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				string success=rule.Value();
 				if(!string.IsNullOrEmpty(success))
 				{
-					SetEntityFieldError(rule.Key,success,validateFormat:false);
+					SetEntityFieldError(rule.Key,success,false);
 					this.OnPropertyChanged(rule.Key);
 				}
 			}
@@ -826,7 +826,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// validateFormat is false, so the text is stored as given without format substitution,
 			// and the PropertyChanged that follows lets bound views show the error at once.
-			SetEntityFieldError(fieldname,result,validateFormat:false);
+			SetEntityFieldError(fieldname,result,false);
 			this.OnPropertyChanged(fieldname);
 		}
 	}

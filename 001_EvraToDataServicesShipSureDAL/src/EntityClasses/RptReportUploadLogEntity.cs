@@ -10,8 +10,6 @@ using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.Shared.Extensions;
-using EvraTo.DataServices.Shared.LLBLGenProExtensions.Events;
 using EvraTo.Contracts.Custom.Document;
 using System.Text;
 

@@ -576,21 +576,21 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Index 0 is valid only because GetRelationsForField returns exactly one relation for
 			// this name. An unknown name would throw here.
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SEEMPAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("SEEMPAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.ShipSureEntityType.SEEMPVesselParameterEntity, (int)EvraTo.DataServices.ShipSure.ShipSureEntityType.SEEMPAttributeLookupEntity, 0, null, null, null, null, "SEEMPAttributeLookup", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SEEMPAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("SEEMPAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SEEMPVesselParameterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SEEMPAttributeLookupEntity, 0, null, null, null, null, "SEEMPAttributeLookup", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'SEEMPAttributeLookup' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathSeempattributeLookup1
 		{
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SEEMPAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("SeempattributeLookup1")[0], (int)EvraTo.DataServices.ShipSure.ShipSureEntityType.SEEMPVesselParameterEntity, (int)EvraTo.DataServices.ShipSure.ShipSureEntityType.SEEMPAttributeLookupEntity, 0, null, null, null, null, "SeempattributeLookup1", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SEEMPAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("SeempattributeLookup1")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SEEMPVesselParameterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SEEMPAttributeLookupEntity, 0, null, null, null, null, "SeempattributeLookup1", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'Vessel' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathVessel
 		{
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselEntityFactory))), (IEntityRelation)GetRelationsForField("Vessel")[0], (int)EvraTo.DataServices.ShipSure.ShipSureEntityType.SEEMPVesselParameterEntity, (int)EvraTo.DataServices.ShipSure.ShipSureEntityType.VesselEntity, 0, null, null, null, null, "Vessel", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselEntityFactory))), (IEntityRelation)GetRelationsForField("Vessel")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SEEMPVesselParameterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, 0, null, null, null, null, "Vessel", RelationType.ManyToOne); }
 		}
 
 		/// <summary>Gets / sets the related entity of type 'SEEMPAttributeLookupEntity' which has to be set using a fetch action earlier. If not set, it will return null.<br/><br/>
@@ -786,7 +786,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.ComponentModel.Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)EvraTo.DataServices.ShipSure.ShipSureEntityType.SEEMPVesselParameterEntity; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SEEMPVesselParameterEntity; }
 		}
 		#endregion
 		

@@ -18,7 +18,6 @@ using System.Collections;
 using EvraTo.DataServices.Shared.Interfaces;
 using Microsoft.Practices.ServiceLocation;
 using System.Linq;
-using EvraTo.DataServices.Shared.DbModels;
 
 
 

@@ -481,7 +481,7 @@ private static Dictionary<string, Dictionary<string, string>> _fieldsCustomPrope
 				get
 				{
 					return new PrefetchPathElement2(new EntityCollection<PosporteventEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PosporteventEntityFactory))),
-						(IEntityRelation)GetRelationsForField("Posportevents")[0], (int)EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityType.SwellHeightEntity, (int)EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityType.PosporteventEntity, 0, null, null, null, null, "Posportevents", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+						(IEntityRelation)GetRelationsForField("Posportevents")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SwellHeightEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosporteventEntity, 0, null, null, null, null, "Posportevents", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 				}
 			}
 			
@@ -491,7 +491,7 @@ private static Dictionary<string, Dictionary<string, string>> _fieldsCustomPrope
 				get
 				{
 					return new PrefetchPathElement2(new EntityCollection<PosporteventEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PosporteventEntityFactory))),
-						(IEntityRelation)GetRelationsForField("Posportevents_")[0], (int)EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityType.SwellHeightEntity, (int)EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityType.PosporteventEntity, 0, null, null, null, null, "Posportevents_", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+						(IEntityRelation)GetRelationsForField("Posportevents_")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SwellHeightEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosporteventEntity, 0, null, null, null, null, "Posportevents_", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 				}
 			}
 			
@@ -501,7 +501,7 @@ private static Dictionary<string, Dictionary<string, string>> _fieldsCustomPrope
 				get
 				{
 					return new PrefetchPathElement2(new EntityCollection<PosseapassageEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PosseapassageEntityFactory))),
-						(IEntityRelation)GetRelationsForField("Posseapassages")[0], (int)EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityType.SwellHeightEntity, (int)EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityType.PosseapassageEntity, 0, null, null, null, null, "Posseapassages", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+						(IEntityRelation)GetRelationsForField("Posseapassages")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SwellHeightEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosseapassageEntity, 0, null, null, null, null, "Posseapassages", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 				}
 			}
 			
@@ -511,7 +511,7 @@ private static Dictionary<string, Dictionary<string, string>> _fieldsCustomPrope
 				get
 				{
 					return new PrefetchPathElement2(new EntityCollection<PosseapassageEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PosseapassageEntityFactory))),
-						(IEntityRelation)GetRelationsForField("Posseapassages_")[0], (int)EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityType.SwellHeightEntity, (int)EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityType.PosseapassageEntity, 0, null, null, null, null, "Posseapassages_", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+						(IEntityRelation)GetRelationsForField("Posseapassages_")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SwellHeightEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosseapassageEntity, 0, null, null, null, null, "Posseapassages_", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 				}
 			}
 			
@@ -521,7 +521,7 @@ private static Dictionary<string, Dictionary<string, string>> _fieldsCustomPrope
 				get
 				{
 					return new PrefetchPathElement2(new EntityCollection<VesPerformanceEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.VesPerformanceEntityFactory))),
-						(IEntityRelation)GetRelationsForField("VesPerformances")[0], (int)EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityType.SwellHeightEntity, (int)EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityType.VesPerformanceEntity, 0, null, null, null, null, "VesPerformances", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+						(IEntityRelation)GetRelationsForField("VesPerformances")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SwellHeightEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesPerformanceEntity, 0, null, null, null, null, "VesPerformances", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 				}
 			}
 			
@@ -646,7 +646,7 @@ private static Dictionary<string, Dictionary<string, string>> _fieldsCustomPrope
 		/// <summary>Returns the value of the EntityType field for this instance.</summary>
 		[Browsable(false)]
 		[XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityType.SwellHeightEntity; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SwellHeightEntity; } }
 
 
 		#region Custom SwellHeightEntity code

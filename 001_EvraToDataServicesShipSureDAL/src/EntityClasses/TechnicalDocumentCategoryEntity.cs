@@ -507,7 +507,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				string errorMessage = rule.Value();
 				if (!string.IsNullOrEmpty(errorMessage))
 				{
-					SetEntityFieldError(rule.Key, errorMessage, clearExistingErrorsFirst: false);
+					SetEntityFieldError(rule.Key, errorMessage, false);
 					OnPropertyChanged(rule.Key);
 				}
 			}
@@ -600,7 +600,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		public void SetRelatedEntityFieldError(string fieldname, string result)
 		{
-			SetEntityFieldError(fieldname, result, clearExistingErrorsFirst: false);
+			SetEntityFieldError(fieldname, result, false);
 			OnPropertyChanged(fieldname);
 		}
 		#endregion

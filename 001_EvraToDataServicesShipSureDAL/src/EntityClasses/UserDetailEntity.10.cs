@@ -1,7 +1,4 @@
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.Shared.DAL.HelperClasses;
-using EvraTo.DataServices.Shared.DAL.FactoryClasses;
-using EvraTo.DataServices.Shared.DAL.EntityClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;

@@ -1,6 +1,5 @@
 using System;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.Shared.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 
 	/// <summary>Entity class which represents the entity 'UserDetail'.<br/><br/></summary>

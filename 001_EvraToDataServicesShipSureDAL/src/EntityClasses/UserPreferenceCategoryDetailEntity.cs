@@ -9,10 +9,6 @@ using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using Microsoft.Practices.ServiceLocation;
-using EvraTo.DataServices.Shared.Services;
-using EvraTo.DataServices.Shared.Enums;
-using EvraTo.DataServices.Shared.Exceptions;
-using EvraTo.DataServices.Shared.Configuration;
 using EvraTo.DataServices.Shared.Interfaces;
 
 using System.Collections.Generic;

@@ -996,7 +996,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				{
 					// shouldCheckForValidation is false so that recording the error does not start
 					// validation again from inside this loop.
-					this.SetEntityFieldError(validationRule.Key,result, shouldCheckForValidation:false);
+					this.SetEntityFieldError(validationRule.Key,result, false);
 					// Raising PropertyChanged lets bound editors show the new error on that field.
 					OnPropertyChanged(validationRule.Key);
 				}
@@ -1139,7 +1139,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
             // Errors reported by a related entity are stored on this entity's field, so they also
             // block its save through ValidateThis.
-            this.SetEntityFieldError(fieldname, result, shouldCheckForValidation: false);
+            this.SetEntityFieldError(fieldname, result, false);
             OnPropertyChanged(fieldname);
 		}
 		/// <summary>Member names class, which enumerates all field-, FK-, relation and reverse relation names of this entity.</summary>

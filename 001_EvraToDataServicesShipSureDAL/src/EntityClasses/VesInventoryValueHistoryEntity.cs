@@ -13,7 +13,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
     using System.Text;
     using System.Linq;
     using Microsoft.Practices.ServiceLocation;
-    using EvraTo.DataServices.Shared.Extensions;
     using EvraTo.DataServices.Shared.Interfaces;
     using System.ComponentModel;
 		// __LLBLGENPRO_USER_CODE_REGION_END

@@ -664,9 +664,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 
 		/// <summary> The relations object holding all relations of this entity with other entity classes.</summary>
-		public static new RelationCollection Relations
+		public static VesparticularRelations Relations
 		{
-			get	{ return VesparticularRelations.Relations; }
+			get	{ return new VesparticularRelations(); }
 		}
 		/// <summary> Method which gets called after creation of a clone, which was made by the Clone() method.</summary>
 		/// <param name="original">Original object</param>

@@ -740,7 +740,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Index 0 is valid because GetRelationsForField returns exactly one relation for each
 			// navigator name used here.
-			get { return new PrefetchPathElement2(new EntityCollection<VesselTypeComponentMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselTypeComponentMappingEntityFactory))), (IEntityRelation)GetRelationsForField("VesselTypeComponentMappings")[0], (int)ShipsureDBEntityType.VesparticularTemplateEntity, (int)ShipsureDBEntityType.VesselTypeComponentMappingEntity, 0, null, null, null, null, "VesselTypeComponentMappings", RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EntityCollection<VesselTypeComponentMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselTypeComponentMappingEntityFactory))), (IEntityRelation)GetRelationsForField("VesselTypeComponentMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesparticularTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselTypeComponentMappingEntity, 0, null, null, null, null, "VesselTypeComponentMappings", RelationType.OneToMany); }
 		}
 		#endregion
 		
@@ -749,25 +749,25 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary> Gets / sets related entity of type 'DepartmentEntity' which has to be added to the internal collection Department</summary>
 		public static IPrefetchPathElement2 PrefetchPathDepartment
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<DepartmentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DepartmentEntityFactory))), (IEntityRelation)GetRelationsForField("Department")[0], (int)ShipsureDBEntityType.VesparticularTemplateEntity, (int)ShipsureDBEntityType.DepartmentEntity, 0, null, null, null, null, "Department", RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection<DepartmentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DepartmentEntityFactory))), (IEntityRelation)GetRelationsForField("Department")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesparticularTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DepartmentEntity, 0, null, null, null, null, "Department", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Gets / sets related entity of type 'ParticularTypeEntity' which has to be added to the internal collection ParticularType</summary>
 		public static IPrefetchPathElement2 PrefetchPathParticularType
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<ParticularTypeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ParticularTypeEntityFactory))), (IEntityRelation)GetRelationsForField("ParticularType")[0], (int)ShipsureDBEntityType.VesparticularTemplateEntity, (int)ShipsureDBEntityType.ParticularTypeEntity, 0, null, null, null, null, "ParticularType", RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection<ParticularTypeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ParticularTypeEntityFactory))), (IEntityRelation)GetRelationsForField("ParticularType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesparticularTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ParticularTypeEntity, 0, null, null, null, null, "ParticularType", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Gets / sets related entity of type 'PpmmakerEntity' which has to be added to the internal collection Ppmmaker</summary>
 		public static IPrefetchPathElement2 PrefetchPathPpmmaker
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<PpmmakerEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PpmmakerEntityFactory))), (IEntityRelation)GetRelationsForField("Ppmmaker")[0], (int)ShipsureDBEntityType.VesparticularTemplateEntity, (int)ShipsureDBEntityType.PpmmakerEntity, 0, null, null, null, null, "Ppmmaker", RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection<PpmmakerEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PpmmakerEntityFactory))), (IEntityRelation)GetRelationsForField("Ppmmaker")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesparticularTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmmakerEntity, 0, null, null, null, null, "Ppmmaker", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Gets / sets related entity of type 'VesselPartDesignTypeEntity' which has to be added to the internal collection VesselPartDesignType</summary>
 		public static IPrefetchPathElement2 PrefetchPathVesselPartDesignType
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<VesselPartDesignTypeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselPartDesignTypeEntityFactory))), (IEntityRelation)GetRelationsForField("VesselPartDesignType")[0], (int)ShipsureDBEntityType.VesparticularTemplateEntity, (int)ShipsureDBEntityType.VesselPartDesignTypeEntity, 0, null, null, null, null, "VesselPartDesignType", RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection<VesselPartDesignTypeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselPartDesignTypeEntityFactory))), (IEntityRelation)GetRelationsForField("VesselPartDesignType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesparticularTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPartDesignTypeEntity, 0, null, null, null, null, "VesselPartDesignType", RelationType.ManyToOne); }
 		}
 		#endregion
 		
@@ -1005,7 +1005,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)ShipsureDBEntityType.VesparticularTemplateEntity; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesparticularTemplateEntity; }
 		}
 		#region Custom Entity code
 

@@ -12,9 +12,7 @@ using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.Shared.EntExceptions;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.Shared.EntityFramework;
 using Microsoft.Practices.ServiceLocation;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

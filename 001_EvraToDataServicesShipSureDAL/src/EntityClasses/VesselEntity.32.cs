@@ -19,7 +19,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// The string passed to GetRelationsForField must match the name given last, because
 			// both identify the same field. If one is renamed without the other, the relation and
 			// the field that receives the fetched rows will no longer match.
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<HotelDefectAuditLogEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectAuditLogEntityFactory)))), (IEntityRelation)GetRelationsForField("HotelDefectAuditLogs")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.HotelDefectAuditLogEntity, 0, null, null, null, null, "HotelDefectAuditLogs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<HotelDefectAuditLogEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectAuditLogEntityFactory)))), (IEntityRelation)GetRelationsForField("HotelDefectAuditLogs")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.HotelDefectAuditLogEntity, 0, null, null, null, null, "HotelDefectAuditLogs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -28,7 +28,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathHotelDefectAutoAssignVessels
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<HotelDefectAutoAssignVesselEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectAutoAssignVesselEntityFactory)))), (IEntityRelation)GetRelationsForField("HotelDefectAutoAssignVessels")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.HotelDefectAutoAssignVesselEntity, 0, null, null, null, null, "HotelDefectAutoAssignVessels", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<HotelDefectAutoAssignVesselEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectAutoAssignVesselEntityFactory)))), (IEntityRelation)GetRelationsForField("HotelDefectAutoAssignVessels")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.HotelDefectAutoAssignVesselEntity, 0, null, null, null, null, "HotelDefectAutoAssignVessels", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -37,7 +37,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathHotelDefectComponentDefectTypes
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<HotelDefectComponentDefectTypeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectComponentDefectTypeEntityFactory)))), (IEntityRelation)GetRelationsForField("HotelDefectComponentDefectTypes")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.HotelDefectComponentDefectTypeEntity, 0, null, null, null, null, "HotelDefectComponentDefectTypes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<HotelDefectComponentDefectTypeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectComponentDefectTypeEntityFactory)))), (IEntityRelation)GetRelationsForField("HotelDefectComponentDefectTypes")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.HotelDefectComponentDefectTypeEntity, 0, null, null, null, null, "HotelDefectComponentDefectTypes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -45,7 +45,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathHotelDefectEquipmentServiceLogs
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<HotelDefectEquipmentServiceLogEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectEquipmentServiceLogEntityFactory)))), (IEntityRelation)GetRelationsForField("HotelDefectEquipmentServiceLogs")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.HotelDefectEquipmentServiceLogEntity, 0, null, null, null, null, "HotelDefectEquipmentServiceLogs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<HotelDefectEquipmentServiceLogEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectEquipmentServiceLogEntityFactory)))), (IEntityRelation)GetRelationsForField("HotelDefectEquipmentServiceLogs")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.HotelDefectEquipmentServiceLogEntity, 0, null, null, null, null, "HotelDefectEquipmentServiceLogs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -54,7 +54,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathHotelDefectReportWorkOrders
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<HotelDefectReportWorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectReportWorkOrderEntityFactory)))), (IEntityRelation)GetRelationsForField("HotelDefectReportWorkOrders")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.HotelDefectReportWorkOrderEntity, 0, null, null, null, null, "HotelDefectReportWorkOrders", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<HotelDefectReportWorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectReportWorkOrderEntityFactory)))), (IEntityRelation)GetRelationsForField("HotelDefectReportWorkOrders")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.HotelDefectReportWorkOrderEntity, 0, null, null, null, null, "HotelDefectReportWorkOrders", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -62,7 +62,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathHotelDefectWorkOrders
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<HotelDefectWorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectWorkOrderEntityFactory)))), (IEntityRelation)GetRelationsForField("HotelDefectWorkOrders")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.HotelDefectWorkOrderEntity, 0, null, null, null, null, "HotelDefectWorkOrders", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<HotelDefectWorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectWorkOrderEntityFactory)))), (IEntityRelation)GetRelationsForField("HotelDefectWorkOrders")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.HotelDefectWorkOrderEntity, 0, null, null, null, null, "HotelDefectWorkOrders", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -71,7 +71,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathMarineQuestionAnswerDetails
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<MarineQuestionAnswerDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MarineQuestionAnswerDetailEntityFactory)))), (IEntityRelation)GetRelationsForField("MarineQuestionAnswerDetails")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.MarineQuestionAnswerDetailEntity, 0, null, null, null, null, "MarineQuestionAnswerDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<MarineQuestionAnswerDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MarineQuestionAnswerDetailEntityFactory)))), (IEntityRelation)GetRelationsForField("MarineQuestionAnswerDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MarineQuestionAnswerDetailEntity, 0, null, null, null, null, "MarineQuestionAnswerDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -79,7 +79,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathVesInspectionAgreedStandardScaleTemplates
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<VesInspectionAgreedStandardScaleTemplateEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesInspectionAgreedStandardScaleTemplateEntityFactory)))), (IEntityRelation)GetRelationsForField("VesInspectionAgreedStandardScaleTemplates")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.VesInspectionAgreedStandardScaleTemplateEntity, 0, null, null, null, null, "VesInspectionAgreedStandardScaleTemplates", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<VesInspectionAgreedStandardScaleTemplateEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesInspectionAgreedStandardScaleTemplateEntityFactory)))), (IEntityRelation)GetRelationsForField("VesInspectionAgreedStandardScaleTemplates")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesInspectionAgreedStandardScaleTemplateEntity, 0, null, null, null, null, "VesInspectionAgreedStandardScaleTemplates", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -87,7 +87,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathJsaJobDetails
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<JsaJobDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(JsaJobDetailEntityFactory)))), (IEntityRelation)GetRelationsForField("JsaJobDetails")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.JsaJobDetailEntity, 0, null, null, null, null, "JsaJobDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<JsaJobDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(JsaJobDetailEntityFactory)))), (IEntityRelation)GetRelationsForField("JsaJobDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaJobDetailEntity, 0, null, null, null, null, "JsaJobDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -95,7 +95,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathVesselTorvalixJobApproverRoleMappings
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<VesselTorvalixJobApproverRoleMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselTorvalixJobApproverRoleMappingEntityFactory)))), (IEntityRelation)GetRelationsForField("VesselTorvalixJobApproverRoleMappings")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.VesselTorvalixJobApproverRoleMappingEntity, 0, null, null, null, null, "VesselTorvalixJobApproverRoleMappings", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<VesselTorvalixJobApproverRoleMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselTorvalixJobApproverRoleMappingEntityFactory)))), (IEntityRelation)GetRelationsForField("VesselTorvalixJobApproverRoleMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselTorvalixJobApproverRoleMappingEntity, 0, null, null, null, null, "VesselTorvalixJobApproverRoleMappings", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -104,7 +104,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathMocDetails
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<MocDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MocDetailEntityFactory)))), (IEntityRelation)GetRelationsForField("MocDetails")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.MocDetailEntity, 0, null, null, null, null, "MocDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<MocDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MocDetailEntityFactory)))), (IEntityRelation)GetRelationsForField("MocDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MocDetailEntity, 0, null, null, null, null, "MocDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -112,7 +112,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathMOCEscalateDetails
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<MOCEscalateDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MOCEscalateDetailEntityFactory)))), (IEntityRelation)GetRelationsForField("MOCEscalateDetails")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.MOCEscalateDetailEntity, 0, null, null, null, null, "MOCEscalateDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<MOCEscalateDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MOCEscalateDetailEntityFactory)))), (IEntityRelation)GetRelationsForField("MOCEscalateDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MOCEscalateDetailEntity, 0, null, null, null, null, "MOCEscalateDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -120,7 +120,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathMOCEscalationTaskDetails
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<MOCEscalationTaskDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MOCEscalationTaskDetailEntityFactory)))), (IEntityRelation)GetRelationsForField("MOCEscalationTaskDetails")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.MOCEscalationTaskDetailEntity, 0, null, null, null, null, "MOCEscalationTaskDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<MOCEscalationTaskDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MOCEscalationTaskDetailEntityFactory)))), (IEntityRelation)GetRelationsForField("MOCEscalationTaskDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MOCEscalationTaskDetailEntity, 0, null, null, null, null, "MOCEscalationTaskDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -128,7 +128,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathMocSpecificAttributes
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<MocSpecificAttributeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MocSpecificAttributeEntityFactory)))), (IEntityRelation)GetRelationsForField("MocSpecificAttributes")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.MocSpecificAttributeEntity, 0, null, null, null, null, "MocSpecificAttributes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<MocSpecificAttributeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MocSpecificAttributeEntityFactory)))), (IEntityRelation)GetRelationsForField("MocSpecificAttributes")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MocSpecificAttributeEntity, 0, null, null, null, null, "MocSpecificAttributes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -136,7 +136,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathMOCTaskActions
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<MOCTaskActionEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MOCTaskActionEntityFactory)))), (IEntityRelation)GetRelationsForField("MOCTaskActions")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.MOCTaskActionEntity, 0, null, null, null, null, "MOCTaskActions", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<MOCTaskActionEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MOCTaskActionEntityFactory)))), (IEntityRelation)GetRelationsForField("MOCTaskActions")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MOCTaskActionEntity, 0, null, null, null, null, "MOCTaskActions", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -145,7 +145,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathMOCTaskDocumentChecklists
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<MOCTaskDocumentChecklistEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MOCTaskDocumentChecklistEntityFactory)))), (IEntityRelation)GetRelationsForField("MOCTaskDocumentChecklists")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.MOCTaskDocumentChecklistEntity, 0, null, null, null, null, "MOCTaskDocumentChecklists", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<MOCTaskDocumentChecklistEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MOCTaskDocumentChecklistEntityFactory)))), (IEntityRelation)GetRelationsForField("MOCTaskDocumentChecklists")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MOCTaskDocumentChecklistEntity, 0, null, null, null, null, "MOCTaskDocumentChecklists", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -153,7 +153,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathMOCTaskPermits
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<MOCTaskPermitEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MOCTaskPermitEntityFactory)))), (IEntityRelation)GetRelationsForField("MOCTaskPermits")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.MOCTaskPermitEntity, 0, null, null, null, null, "MOCTaskPermits", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<MOCTaskPermitEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MOCTaskPermitEntityFactory)))), (IEntityRelation)GetRelationsForField("MOCTaskPermits")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MOCTaskPermitEntity, 0, null, null, null, null, "MOCTaskPermits", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -161,7 +161,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathCrwOBPeriodHeaders
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<CrwOBPeriodHeaderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrwOBPeriodHeaderEntityFactory)))), (IEntityRelation)GetRelationsForField("CrwOBPeriodHeaders")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.CrwOBPeriodHeaderEntity, 0, null, null, null, null, "CrwOBPeriodHeaders", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<CrwOBPeriodHeaderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrwOBPeriodHeaderEntityFactory)))), (IEntityRelation)GetRelationsForField("CrwOBPeriodHeaders")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwOBPeriodHeaderEntity, 0, null, null, null, null, "CrwOBPeriodHeaders", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -169,7 +169,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathPayAllowanceVessels
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<PayAllowanceVesselEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PayAllowanceVesselEntityFactory)))), (IEntityRelation)GetRelationsForField("PayAllowanceVessels")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.PayAllowanceVesselEntity, 0, null, null, null, null, "PayAllowanceVessels", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<PayAllowanceVesselEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PayAllowanceVesselEntityFactory)))), (IEntityRelation)GetRelationsForField("PayAllowanceVessels")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PayAllowanceVesselEntity, 0, null, null, null, null, "PayAllowanceVessels", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -177,7 +177,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathPRLClientVessels
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<PRLClientVesselEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PRLClientVesselEntityFactory)))), (IEntityRelation)GetRelationsForField("PRLClientVessels")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.PRLClientVesselEntity, 0, null, null, null, null, "PRLClientVessels", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<PRLClientVesselEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PRLClientVesselEntityFactory)))), (IEntityRelation)GetRelationsForField("PRLClientVessels")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLClientVesselEntity, 0, null, null, null, null, "PRLClientVessels", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -186,7 +186,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathPrlCrewArs
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<PrlCrewArEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PrlCrewArEntityFactory)))), (IEntityRelation)GetRelationsForField("PrlCrewArs")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.PrlCrewArEntity, 0, null, null, null, null, "PrlCrewArs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<PrlCrewArEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PrlCrewArEntityFactory)))), (IEntityRelation)GetRelationsForField("PrlCrewArs")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlCrewArEntity, 0, null, null, null, null, "PrlCrewArs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -197,7 +197,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This element builds its own collection, separate from the PrlCrewArs one. Adding
 			// both paths fills two separate collections on the vessel.
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<PrlCrewArEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PrlCrewArEntityFactory)))), (IEntityRelation)GetRelationsForField("PrlCrewArs1")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.PrlCrewArEntity, 0, null, null, null, null, "PrlCrewArs1", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<PrlCrewArEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PrlCrewArEntityFactory)))), (IEntityRelation)GetRelationsForField("PrlCrewArs1")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlCrewArEntity, 0, null, null, null, null, "PrlCrewArs1", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -205,7 +205,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathPrlExportTemplateTrackings
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<PrlExportTemplateTrackingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PrlExportTemplateTrackingEntityFactory)))), (IEntityRelation)GetRelationsForField("PrlExportTemplateTrackings")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.PrlExportTemplateTrackingEntity, 0, null, null, null, null, "PrlExportTemplateTrackings", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<PrlExportTemplateTrackingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PrlExportTemplateTrackingEntityFactory)))), (IEntityRelation)GetRelationsForField("PrlExportTemplateTrackings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlExportTemplateTrackingEntity, 0, null, null, null, null, "PrlExportTemplateTrackings", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>
@@ -213,7 +213,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public static IPrefetchPathElement2 PrefetchPathPRLLeaves
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<PRLLeavesEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PRLLeavesEntityFactory)))), (IEntityRelation)GetRelationsForField("PRLLeaves")[0], (int)ShipDBSureEntityType.VesselEntity, (int)ShipDBSureEntityType.PRLLeavesEntity, 0, null, null, null, null, "PRLLeaves", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection<PRLLeavesEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PRLLeavesEntityFactory)))), (IEntityRelation)GetRelationsForField("PRLLeaves")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLLeavesEntity, 0, null, null, null, null, "PRLLeaves", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 	}

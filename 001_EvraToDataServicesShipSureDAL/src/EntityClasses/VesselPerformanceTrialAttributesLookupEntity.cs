@@ -575,56 +575,56 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Depends on GetRelationsForField returning one relation for this name. A mismatched
 			// name throws when the path is built.
-			get { return new PrefetchPathElement2(new EntityCollection<VesPerformanceEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesPerformanceEntityFactory))), (IEntityRelation)GetRelationsForField("VesPerformances")[0], (int)CustomEntityTypes.VesselPerformanceTrialAttributesLookupEntity, (int)CustomEntityTypes.VesPerformanceEntity, 0, null, null, null, null, "VesPerformances", RelationType.OneToMany);	}
+			get { return new PrefetchPathElement2(new EntityCollection<VesPerformanceEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesPerformanceEntityFactory))), (IEntityRelation)GetRelationsForField("VesPerformances")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialAttributesLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesPerformanceEntity, 0, null, null, null, null, "VesPerformances", RelationType.OneToMany);	}
 		}
 		
 		/// <summary>Returns a prefetch path element which fetches all related entities of type 'VesPerformanceEntity' using a relation of type '1:n'</summary>
 		/// <returns>A new IPrefetchPathElement2 object</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesPerformances_
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<VesPerformanceEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesPerformanceEntityFactory))), (IEntityRelation)GetRelationsForField("VesPerformances_")[0], (int)CustomEntityTypes.VesselPerformanceTrialAttributesLookupEntity, (int)CustomEntityTypes.VesPerformanceEntity, 0, null, null, null, null, "VesPerformances_", RelationType.OneToMany);	}
+			get { return new PrefetchPathElement2(new EntityCollection<VesPerformanceEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesPerformanceEntityFactory))), (IEntityRelation)GetRelationsForField("VesPerformances_")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialAttributesLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesPerformanceEntity, 0, null, null, null, null, "VesPerformances_", RelationType.OneToMany);	}
 		}
 		
 		/// <summary>Returns a prefetch path element which fetches all related entities of type 'VesPerformanceEngineReadingEntity' using a relation of type '1:n'</summary>
 		/// <returns>A new IPrefetchPathElement2 object</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesPerformanceEngineReadings
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<VesPerformanceEngineReadingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesPerformanceEngineReadingEntityFactory))), (IEntityRelation)GetRelationsForField("VesPerformanceEngineReadings")[0], (int)CustomEntityTypes.VesselPerformanceTrialAttributesLookupEntity, (int)CustomEntityTypes.VesPerformanceEngineReadingEntity, 0, null, null, null, null, "VesPerformanceEngineReadings", RelationType.OneToMany);	}
+			get { return new PrefetchPathElement2(new EntityCollection<VesPerformanceEngineReadingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesPerformanceEngineReadingEntityFactory))), (IEntityRelation)GetRelationsForField("VesPerformanceEngineReadings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialAttributesLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesPerformanceEngineReadingEntity, 0, null, null, null, null, "VesPerformanceEngineReadings", RelationType.OneToMany);	}
 		}
 		
 		/// <summary>Returns a prefetch path element which fetches all related entities of type 'VesPerformanceEngineReadingEntity' using a relation of type '1:n'</summary>
 		/// <returns>A new IPrefetchPathElement2 object</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesPerformanceEngineReadings_
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<VesPerformanceEngineReadingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesPerformanceEngineReadingEntityFactory))), (IEntityRelation)GetRelationsForField("VesPerformanceEngineReadings_")[0], (int)CustomEntityTypes.VesselPerformanceTrialAttributesLookupEntity, (int)CustomEntityTypes.VesPerformanceEngineReadingEntity, 0, null, null, null, null, "VesPerformanceEngineReadings_", RelationType.OneToMany);	}
+			get { return new PrefetchPathElement2(new EntityCollection<VesPerformanceEngineReadingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesPerformanceEngineReadingEntityFactory))), (IEntityRelation)GetRelationsForField("VesPerformanceEngineReadings_")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialAttributesLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesPerformanceEngineReadingEntity, 0, null, null, null, null, "VesPerformanceEngineReadings_", RelationType.OneToMany);	}
 		}
 		
 		/// <summary>Returns a prefetch path element which fetches all related entities of type 'VesselPerformanceTrialEntity' using a relation of type '1:n'</summary>
 		/// <returns>A new IPrefetchPathElement2 object</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesselPerformanceTrials
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<VesselPerformanceTrialEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselPerformanceTrialEntityFactory))), (IEntityRelation)GetRelationsForField("VesselPerformanceTrials")[0], (int)CustomEntityTypes.VesselPerformanceTrialAttributesLookupEntity, (int)CustomEntityTypes.VesselPerformanceTrialEntity, 0, null, null, null, null, "VesselPerformanceTrials", RelationType.OneToMany);	}
+			get { return new PrefetchPathElement2(new EntityCollection<VesselPerformanceTrialEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselPerformanceTrialEntityFactory))), (IEntityRelation)GetRelationsForField("VesselPerformanceTrials")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialAttributesLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialEntity, 0, null, null, null, null, "VesselPerformanceTrials", RelationType.OneToMany);	}
 		}
 		
 		/// <summary>Returns a prefetch path element which fetches all related entities of type 'VesselPerformanceTrialEntity' using a relation of type '1:n'</summary>
 		/// <returns>A new IPrefetchPathElement2 object</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesselPerformanceTrials1
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<VesselPerformanceTrialEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselPerformanceTrialEntityFactory))), (IEntityRelation)GetRelationsForField("VesselPerformanceTrials1")[0], (int)CustomEntityTypes.VesselPerformanceTrialAttributesLookupEntity, (int)CustomEntityTypes.VesselPerformanceTrialEntity, 0, null, null, null, null, "VesselPerformanceTrials1", RelationType.OneToMany);	}
+			get { return new PrefetchPathElement2(new EntityCollection<VesselPerformanceTrialEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselPerformanceTrialEntityFactory))), (IEntityRelation)GetRelationsForField("VesselPerformanceTrials1")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialAttributesLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialEntity, 0, null, null, null, null, "VesselPerformanceTrials1", RelationType.OneToMany);	}
 		}
 		
 		/// <summary>Returns a prefetch path element which fetches all related entities of type 'VesselPerformanceTrialEngineParameterDetailEntity' using a relation of type '1:n'</summary>
 		/// <returns>A new IPrefetchPathElement2 object</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesselPerformanceTrialEngineParameterDetails
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<VesselPerformanceTrialEngineParameterDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselPerformanceTrialEngineParameterDetailEntityFactory))), (IEntityRelation)GetRelationsForField("VesselPerformanceTrialEngineParameterDetails")[0], (int)CustomEntityTypes.VesselPerformanceTrialAttributesLookupEntity, (int)CustomEntityTypes.VesselPerformanceTrialEngineParameterDetailEntity, 0, null, null, null, null, "VesselPerformanceTrialEngineParameterDetails", RelationType.OneToMany);	}
+			get { return new PrefetchPathElement2(new EntityCollection<VesselPerformanceTrialEngineParameterDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselPerformanceTrialEngineParameterDetailEntityFactory))), (IEntityRelation)GetRelationsForField("VesselPerformanceTrialEngineParameterDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialAttributesLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialEngineParameterDetailEntity, 0, null, null, null, null, "VesselPerformanceTrialEngineParameterDetails", RelationType.OneToMany);	}
 		}
 		
 		/// <summary>Returns a prefetch path element which fetches all related entities of type 'VesselPerformanceTrialSeaConditionDetailEntity' using a relation of type '1:n'</summary>
 		/// <returns>A new IPrefetchPathElement2 object</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesselPerformanceTrialSeaConditionDetails1
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<VesselPerformanceTrialSeaConditionDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselPerformanceTrialSeaConditionDetailEntityFactory))), (IEntityRelation)GetRelationsForField("VesselPerformanceTrialSeaConditionDetails1")[0], (int)CustomEntityTypes.VesselPerformanceTrialAttributesLookupEntity, (int)CustomEntityTypes.VesselPerformanceTrialSeaConditionDetailEntity, 0, null, null, null, null, "VesselPerformanceTrialSeaConditionDetails1", RelationType.OneToMany);	}
+			get { return new PrefetchPathElement2(new EntityCollection<VesselPerformanceTrialSeaConditionDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselPerformanceTrialSeaConditionDetailEntityFactory))), (IEntityRelation)GetRelationsForField("VesselPerformanceTrialSeaConditionDetails1")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialAttributesLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialSeaConditionDetailEntity, 0, null, null, null, null, "VesselPerformanceTrialSeaConditionDetails1", RelationType.OneToMany);	}
 		}
 
 		/// <summary>Returns custom properties defined for this type, which should be set onto an added field</summary>
@@ -788,7 +788,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{
-			get { return (int)CustomEntityTypes.VesselPerformanceTrialAttributesLookupEntity; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialAttributesLookupEntity; }
 		}
 
 

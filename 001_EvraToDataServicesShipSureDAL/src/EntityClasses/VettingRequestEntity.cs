@@ -11,10 +11,7 @@ using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.DbUtils;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.Shared.Specifications;
-using EvraTo.DataServices.Shared.Utils;
 
 using Microsoft.Practices.ServiceLocation;
 

@@ -413,7 +413,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		public static Dictionary<string, string> CustomProperties { get { return _customProperties;} }
 
 		/// <summary>Gets a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'IncManReport' for this entity.</summary>
-		public static IPrefetchPathElement2 PrefetchPathIncManReport { get { return new PrefetchPathElement2((IEntityCollection2) (new EntityCollection<IncManReportEntity>(EntityFactoryCache2.GetEntityFactory(typeof(IncManReportEntityFactory)))), (IEntityRelation)GetRelationsForField("IncManReport")[0], (int)Entity_Framework_DemoEntityType.VoyageLeisureEntity, (int)Entity_Framework_DemoEntityType.IncManReportEntity, 0, null, null, null, null, "IncManReport", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
+		public static IPrefetchPathElement2 PrefetchPathIncManReport { get { return new PrefetchPathElement2((IEntityCollection2) (new EntityCollection<IncManReportEntity>(EntityFactoryCache2.GetEntityFactory(typeof(IncManReportEntityFactory)))), (IEntityRelation)GetRelationsForField("IncManReport")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VoyageLeisureEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManReportEntity, 0, null, null, null, null, "IncManReport", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
 
 		/// <summary>The CustomProperties of the Entity VoyageLeisure</summary>
 		[System.ComponentModel.Browsable(false), XmlIgnore]
@@ -572,7 +572,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.ComponentModel.Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)Entity_Framework_DemoEntityType.VoyageLeisureEntity; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VoyageLeisureEntity; }
 		}
 
 

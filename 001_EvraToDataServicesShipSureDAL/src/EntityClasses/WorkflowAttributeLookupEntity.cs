@@ -748,7 +748,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				string result = validationRule.Value();
 				if (!string.IsNullOrEmpty(result))
 				{
-					this.SetEntityFieldError(validationRule.Key, result, setDirtyFlag: false);
+					this.SetEntityFieldError(validationRule.Key, result, false);
 					OnPropertyChanged(validationRule.Key);
 				}
 			}
@@ -876,7 +876,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The error is stored without setting a dirty flag and stays until it is cleared. It
 			// makes ValidateThis return false even when every rule passes.
-			this.SetEntityFieldError(fieldname, result, setDirtyFlag: false);
+			this.SetEntityFieldError(fieldname, result, false);
 			OnPropertyChanged(fieldname);
 		}
 		// __LLBLGENPRO_USER_CODE_REGION_END

@@ -1,9 +1,4 @@
 using System;
-using EvraTo.DataServices.Shared.DAL;
-using EvraTo.DataServices.Shared.DAL.ElementFactories;
-using EvraTo.DataServices.Shared.DAL.EntityClasses;
-using EvraTo.DataServices.Shared.DAL.HelperClasses;
-using EvraTo.DataServices.Shared.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;

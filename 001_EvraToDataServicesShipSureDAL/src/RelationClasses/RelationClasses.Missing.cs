@@ -299,6 +299,52 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		}
 	}
 
+	/// <summary>Implements the relations factory for the entity: CommunicationType. </summary>
+	public partial class CommunicationTypeRelations
+	{
+		/// <summary>CTor</summary>
+		public CommunicationTypeRelations()
+		{
+		}
+
+		/// <summary>Gets all relations of the CommunicationTypeEntity as a list of IEntityRelation objects.</summary>
+		public virtual List<IEntityRelation> GetAllRelations()
+		{
+			List<IEntityRelation> toReturn = new List<IEntityRelation>();
+			toReturn.Add(this.VesselCommunicationEntityUsingCtyId);
+			return toReturn;
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between CommunicationTypeEntity and the related entity, over the fields CommunicationType.CtyId - VesselCommunication.CtyId</summary>
+		public virtual IEntityRelation VesselCommunicationEntityUsingCtyId
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "VesselCommunication", true);
+				relation.AddEntityFieldPair(CommunicationTypeFields.CtyId, VesselCommunicationFields.CtyId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CommunicationTypeEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselCommunicationEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns the inheritance relation between a supertype and this entity; none exists.</summary>
+		public virtual IEntityRelation GetSubTypeRelation(string subTypeEntityName) { return null; }
+
+		/// <summary>Returns the inheritance relation with the supertype; none exists.</summary>
+		public virtual IEntityRelation GetSuperTypeRelation() { return null; }
+	}
+
+	/// <summary>Static class which is used for providing relationship instances which are re-used internally for syncing</summary>
+	internal static class StaticCommunicationTypeRelations
+	{
+
+		/// <summary>CTor</summary>
+		static StaticCommunicationTypeRelations()
+		{
+		}
+	}
+
 	/// <summary>Implements the relations factory for the entity: CompanyBankAuditLog. </summary>
 	public partial class CompanyBankAuditLogRelations
 	{
@@ -720,6 +766,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		{
 			List<IEntityRelation> toReturn = new List<IEntityRelation>();
 			toReturn.Add(this.DocCategoryEntityUsingDctId);
+			toReturn.Add(this.DocCategorySecRoleMappingEntityUsingDsmId);
 			toReturn.Add(this.SecSubModuleEntityUsingSsmId);
 			return toReturn;
 		}
@@ -732,6 +779,19 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "DocCategory", false);
 				relation.AddEntityFieldPair(DocCategoryFields.DctId, DocCategorySecSubModuleMappingFields.DctId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("DocCategoryEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("DocCategorySecSubModuleMappingEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between DocCategorySecSubModuleMappingEntity and the related entity, over the fields DocCategorySecRoleMapping.CrmId - DocCategorySecSubModuleMapping.DsmId</summary>
+		public virtual IEntityRelation DocCategorySecRoleMappingEntityUsingDsmId
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "DocCategorySecRoleMapping", false);
+				relation.AddEntityFieldPair(DocCategorySecRoleMappingFields.CrmId, DocCategorySecSubModuleMappingFields.DsmId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("DocCategorySecRoleMappingEntity", true);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("DocCategorySecSubModuleMappingEntity", false);
 				return relation;
 			}
@@ -1023,8 +1083,438 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		public virtual List<IEntityRelation> GetAllRelations()
 		{
 			List<IEntityRelation> toReturn = new List<IEntityRelation>();
+			toReturn.Add(this.AccCompanyAuditLogEntityUsingRoleIdentifier);
+			toReturn.Add(this.AccountingCompanyMemoEntityUsingRoleIdentifier);
+			toReturn.Add(this.BudgetAuditLogEntityUsingRoleIdentifier);
+			toReturn.Add(this.BudgetChartTemplateDetMappingSecurityRoleEntityUsingRoleIdentifier);
+			toReturn.Add(this.CatalogAuditLogEntityUsingCalRoleIdentifier);
+			toReturn.Add(this.CatalogueAuditLogEntityUsingCalRoleIdentifier);
+			toReturn.Add(this.ClientChartAuditLogEntityUsingRoleIdentifier);
+			toReturn.Add(this.CmpAuditLogEntityUsingRoleIdentifier);
+			toReturn.Add(this.CompanyBankAuditLogEntityUsingRoleIdentifier);
+			toReturn.Add(this.ControlRolePermissionEntityUsingRoleIdentifier);
+			toReturn.Add(this.ControllerAuditLogEntityUsingRoleIdentifier);
+			toReturn.Add(this.CrewDetailsChangeLogEntityUsingCloUserRoleIdentifier);
+			toReturn.Add(this.CrewTrainingMatrixComplianceDetailsChangeLogEntityUsingCdlUserRoleIdentifier);
+			toReturn.Add(this.CurrencyHistoryEntityUsingCrhAuthorisedByRoleIdentifier);
+			toReturn.Add(this.CurrencyHistoryEntityUsingCrhCreatedByRoleIdentifier);
+			toReturn.Add(this.CurrencyHistoryEntityUsingCrhUpdatedByRoleIdentifier);
+			toReturn.Add(this.DefectWorkOrderRescheduledEntityUsingDorApprovedByRoleIdentifier);
+			toReturn.Add(this.DefectWorkOrderRescheduledEntityUsingDorRequestedByRoleIdentifier);
+			toReturn.Add(this.EntCatalogAuditLogEntityUsingEclRoleIdentifier);
+			toReturn.Add(this.FNAuxFlagMaintainanceAuditLogEntityUsingRoleIdentifier);
+			toReturn.Add(this.FnfixedAssetAuditLogEntityUsingRoleIdentifier);
+			toReturn.Add(this.FnglreportDefinitionAuditLogEntityUsingRoleIdentifier);
+			toReturn.Add(this.GeneralLedgerAuditLogEntityUsingRoleIdentifier);
+			toReturn.Add(this.GeneralLedgerMemoEntityUsingRoleIdentifier);
+			toReturn.Add(this.GeneralLedgerNotesEntityUsingRoleIdentifier);
+			toReturn.Add(this.GeneralLedgerTransactionEntityUsingRoleIdentifier);
+			toReturn.Add(this.HotelDefectWorkOrderRescheduledEntityUsingHdrApprovedByRoleIdentifier);
+			toReturn.Add(this.HotelDefectWorkOrderRescheduledEntityUsingHdrRequestedByRoleIdentifier);
+			toReturn.Add(this.JSAJobApproverDetailEntityUsingRoleIdentifier);
 			toReturn.Add(this.ModuleEntityUsingStartupModuleIdentifier);
+			toReturn.Add(this.ModuleRolePermissionEntityUsingRoleIdentifier);
+			toReturn.Add(this.OperatingChartAuditLogEntityUsingRoleIdentifier);
+			toReturn.Add(this.OrderAuditLogEntityUsingRoleIdentifier);
+			toReturn.Add(this.OrderAuthorisationEntityUsingRoleidentifier);
+			toReturn.Add(this.OrderNoteEntityUsingRoleIdentifier);
+			toReturn.Add(this.POSDigitalNoonVerificationResponseEntityUsingRoleIdentifierApprovedBy);
+			toReturn.Add(this.PpmWorkOrderRescheduledEntityUsingPorApprovedByRoleIdentifier);
+			toReturn.Add(this.PpmWorkOrderRescheduledEntityUsingPorRequestedByRoleIdentifier);
+			toReturn.Add(this.ReportGroupPermissionEntityUsingRoleIdentifier);
+			toReturn.Add(this.RptAuditEventLogEntityUsingRoleIdentifier);
+			toReturn.Add(this.RptReportRolePermissionEntityUsingRoleIdentifier);
+			toReturn.Add(this.SecMenuRoleRightEntityUsingRoleIdentifier);
+			toReturn.Add(this.SecRoleCrwRankMappingEntityUsingRoleIdentifier);
+			toReturn.Add(this.SecuredUserRoleEntityUsingRoleIdentifier);
+			toReturn.Add(this.VesDrillCampaignRescheduledEntityUsingVdrApprovedByRoleIdentifier);
+			toReturn.Add(this.VesDrillCampaignRescheduledEntityUsingVdrRequestedByRoleIdentifier);
+			toReturn.Add(this.VesInspectionOfficeReviewerEntityUsingRoleIdentifier);
+			toReturn.Add(this.VesselCertLogEntityUsingRoleidentifier);
+			toReturn.Add(this.VesselCertificateAuditLogEntityUsingRoleidentifier);
+			toReturn.Add(this.VesselCertificateLogEntityUsingRoleidentifier);
+			toReturn.Add(this.VesselSalesInvoiceAuditLogEntityUsingRoleIdentifier);
+			toReturn.Add(this.VesselTorvalixJobApproverRoleMappingEntityUsingRoleIdentifier);
+			toReturn.Add(this.VettingRequestEntityUsingSignOffRoleId);
+			toReturn.Add(this.VettingTemplateEntityUsingSubmittedByRoleId);
 			return toReturn;
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - AccCompanyAuditLog.RoleIdentifier</summary>
+		public virtual IEntityRelation AccCompanyAuditLogEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "AccCompanyAuditLog", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, AccCompanyAuditLogFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("AccCompanyAuditLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - AccountingCompanyMemo.RoleIdentifier</summary>
+		public virtual IEntityRelation AccountingCompanyMemoEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "AccountingCompanyMemo", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, AccountingCompanyMemoFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("AccountingCompanyMemoEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - BudgetAuditLog.RoleIdentifier</summary>
+		public virtual IEntityRelation BudgetAuditLogEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToOne, "BudgetAuditLog", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, BudgetAuditLogFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("BudgetAuditLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - BudgetChartTemplateDetMappingSecurityRole.RoleIdentifier</summary>
+		public virtual IEntityRelation BudgetChartTemplateDetMappingSecurityRoleEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "BudgetChartTemplateDetMappingSecurityRole", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, BudgetChartTemplateDetMappingSecurityRoleFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("BudgetChartTemplateDetMappingSecurityRoleEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - CatalogAuditLog.CalRoleIdentifier</summary>
+		public virtual IEntityRelation CatalogAuditLogEntityUsingCalRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "CatalogAuditLog", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, CatalogAuditLogFields.CalRoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CatalogAuditLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - CatalogueAuditLog.CalRoleIdentifier</summary>
+		public virtual IEntityRelation CatalogueAuditLogEntityUsingCalRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "CatalogueAuditLogs", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, CatalogueAuditLogFields.CalRoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CatalogueAuditLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - ClientChartAuditLog.RoleIdentifier</summary>
+		public virtual IEntityRelation ClientChartAuditLogEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "ClientChartAuditLog", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, ClientChartAuditLogFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ClientChartAuditLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields CmpAuditLog.CalId - Role.RoleIdentifier</summary>
+		public virtual IEntityRelation CmpAuditLogEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "CmpAuditLog", false);
+				relation.AddEntityFieldPair(CmpAuditLogFields.CalId, RoleFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CmpAuditLogEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields CompanyBankAuditLog.CbaId - Role.RoleIdentifier</summary>
+		public virtual IEntityRelation CompanyBankAuditLogEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "CompanyBankAuditLog", false);
+				relation.AddEntityFieldPair(CompanyBankAuditLogFields.CbaId, RoleFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CompanyBankAuditLogEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields ControlRolePermission.ControlRolePermissionsIdentifier - Role.RoleIdentifier</summary>
+		public virtual IEntityRelation ControlRolePermissionEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "ControlRolePermission", false);
+				relation.AddEntityFieldPair(ControlRolePermissionFields.ControlRolePermissionsIdentifier, RoleFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ControlRolePermissionEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields ControllerAuditLog.CaId - Role.RoleIdentifier</summary>
+		public virtual IEntityRelation ControllerAuditLogEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "ControllerAuditLog", false);
+				relation.AddEntityFieldPair(ControllerAuditLogFields.CaId, RoleFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ControllerAuditLogEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - CrewDetailsChangeLog.CloUserRoleIdentifier</summary>
+		public virtual IEntityRelation CrewDetailsChangeLogEntityUsingCloUserRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "CrewDetailsChangeLogs", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, CrewDetailsChangeLogFields.CloUserRoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CrewDetailsChangeLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - CrewTrainingMatrixComplianceDetailsChangeLog.CdlUserRoleIdentifier</summary>
+		public virtual IEntityRelation CrewTrainingMatrixComplianceDetailsChangeLogEntityUsingCdlUserRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToOne, "CrewTrainingMatrixComplianceDetailsChangeLog", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, CrewTrainingMatrixComplianceDetailsChangeLogFields.CdlUserRoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CrewTrainingMatrixComplianceDetailsChangeLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - CurrencyHistory.CrhAuthorisedByRoleIdentifier</summary>
+		public virtual IEntityRelation CurrencyHistoryEntityUsingCrhAuthorisedByRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "CurrencyHistory", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, CurrencyHistoryFields.CrhAuthorisedByRoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CurrencyHistoryEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - CurrencyHistory.CrhAuthorisedByRoleIdentifier</summary>
+		public virtual IEntityRelation CurrencyHistoryEntityUsingCrhCreatedByRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "CurrencyHistory", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, CurrencyHistoryFields.CrhAuthorisedByRoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CurrencyHistoryEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - CurrencyHistory.CrhAuthorisedByRoleIdentifier</summary>
+		public virtual IEntityRelation CurrencyHistoryEntityUsingCrhUpdatedByRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "CurrencyHistory", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, CurrencyHistoryFields.CrhAuthorisedByRoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CurrencyHistoryEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - DefectWorkOrderRescheduled.DorApprovedByRoleIdentifier</summary>
+		public virtual IEntityRelation DefectWorkOrderRescheduledEntityUsingDorApprovedByRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "DefectWorkOrderRescheduled", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, DefectWorkOrderRescheduledFields.DorApprovedByRoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("DefectWorkOrderRescheduledEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - DefectWorkOrderRescheduled.DorApprovedByRoleIdentifier</summary>
+		public virtual IEntityRelation DefectWorkOrderRescheduledEntityUsingDorRequestedByRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "DefectWorkOrderRescheduled", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, DefectWorkOrderRescheduledFields.DorApprovedByRoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("DefectWorkOrderRescheduledEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - EntCatalogAuditLog.EclRoleIdentifier</summary>
+		public virtual IEntityRelation EntCatalogAuditLogEntityUsingEclRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "EntCatalogAuditLog", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, EntCatalogAuditLogFields.EclRoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("EntCatalogAuditLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - FNAuxFlagMaintainanceAuditLog.RoleIdentifier</summary>
+		public virtual IEntityRelation FNAuxFlagMaintainanceAuditLogEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "FNAuxFlagMaintainanceAuditLog", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, FNAuxFlagMaintainanceAuditLogFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("FNAuxFlagMaintainanceAuditLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - FnfixedAssetAuditLog.RoleIdentifier</summary>
+		public virtual IEntityRelation FnfixedAssetAuditLogEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "FnfixedAssetAuditLog", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, FnfixedAssetAuditLogFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("FnfixedAssetAuditLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - FnglreportDefinitionAuditLog.RoleIdentifier</summary>
+		public virtual IEntityRelation FnglreportDefinitionAuditLogEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "FnglreportDefinitionAuditLog", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, FnglreportDefinitionAuditLogFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("FnglreportDefinitionAuditLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - GeneralLedgerAuditLog.RoleIdentifier</summary>
+		public virtual IEntityRelation GeneralLedgerAuditLogEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "GeneralLedgerAuditLog", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, GeneralLedgerAuditLogFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("GeneralLedgerAuditLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - GeneralLedgerMemo.RoleIdentifier</summary>
+		public virtual IEntityRelation GeneralLedgerMemoEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "GeneralLedgerMemo", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, GeneralLedgerMemoFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("GeneralLedgerMemoEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - GeneralLedgerNotes.RoleIdentifier</summary>
+		public virtual IEntityRelation GeneralLedgerNotesEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "GeneralLedgerNotes", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, GeneralLedgerNotesFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("GeneralLedgerNotesEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - GeneralLedgerTransaction.RoleIdentifier</summary>
+		public virtual IEntityRelation GeneralLedgerTransactionEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "GeneralLedgerTransaction", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, GeneralLedgerTransactionFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("GeneralLedgerTransactionEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - HotelDefectWorkOrderRescheduled.HdrApprovedByRoleIdentifier</summary>
+		public virtual IEntityRelation HotelDefectWorkOrderRescheduledEntityUsingHdrApprovedByRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "HotelDefectWorkOrderRescheduled", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, HotelDefectWorkOrderRescheduledFields.HdrApprovedByRoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("HotelDefectWorkOrderRescheduledEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - HotelDefectWorkOrderRescheduled.HdrApprovedByRoleIdentifier</summary>
+		public virtual IEntityRelation HotelDefectWorkOrderRescheduledEntityUsingHdrRequestedByRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "HotelDefectWorkOrderRescheduled", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, HotelDefectWorkOrderRescheduledFields.HdrApprovedByRoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("HotelDefectWorkOrderRescheduledEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - JSAJobApproverDetail.RoleIdentifier</summary>
+		public virtual IEntityRelation JSAJobApproverDetailEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "JSAJobApproverDetail", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, JSAJobApproverDetailFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("JSAJobApproverDetailEntity", false);
+				return relation;
+			}
 		}
 
 		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Module.ModuleIdentifier - Role.StartupModuleIdentifier</summary>
@@ -1036,6 +1526,318 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 				relation.AddEntityFieldPair(ModuleFields.ModuleIdentifier, RoleFields.StartupModuleIdentifier);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ModuleEntity", true);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - ModuleRolePermission.RoleIdentifier</summary>
+		public virtual IEntityRelation ModuleRolePermissionEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "ModuleRolePermission", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, ModuleRolePermissionFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ModuleRolePermissionEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - OperatingChartAuditLog.RoleIdentifier</summary>
+		public virtual IEntityRelation OperatingChartAuditLogEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "OperatingChartAuditLog", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, OperatingChartAuditLogFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("OperatingChartAuditLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - OrderAuditLog.RoleIdentifier</summary>
+		public virtual IEntityRelation OrderAuditLogEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "OrderAuditLog", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, OrderAuditLogFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("OrderAuditLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - OrderAuthorisation.Roleidentifier</summary>
+		public virtual IEntityRelation OrderAuthorisationEntityUsingRoleidentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "OrderAuthorisation", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, OrderAuthorisationFields.Roleidentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("OrderAuthorisationEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - OrderNote.RoleIdentifier</summary>
+		public virtual IEntityRelation OrderNoteEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "OrderNote", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, OrderNoteFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("OrderNoteEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - POSDigitalNoonVerificationResponse.RoleIdentifierApprovedBy</summary>
+		public virtual IEntityRelation POSDigitalNoonVerificationResponseEntityUsingRoleIdentifierApprovedBy
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "POSDigitalNoonVerificationResponse", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, POSDigitalNoonVerificationResponseFields.RoleIdentifierApprovedBy);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("POSDigitalNoonVerificationResponseEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - PpmWorkOrderRescheduled.PorApprovedByRoleIdentifier</summary>
+		public virtual IEntityRelation PpmWorkOrderRescheduledEntityUsingPorApprovedByRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "PpmWorkOrderRescheduled", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, PpmWorkOrderRescheduledFields.PorApprovedByRoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("PpmWorkOrderRescheduledEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - PpmWorkOrderRescheduled.PorApprovedByRoleIdentifier</summary>
+		public virtual IEntityRelation PpmWorkOrderRescheduledEntityUsingPorRequestedByRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "PpmWorkOrderRescheduled", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, PpmWorkOrderRescheduledFields.PorApprovedByRoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("PpmWorkOrderRescheduledEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - ReportGroupPermission.RoleIdentifier</summary>
+		public virtual IEntityRelation ReportGroupPermissionEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "ReportGroupPermission", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, ReportGroupPermissionFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ReportGroupPermissionEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - RptAuditEventLog.RoleIdentifier</summary>
+		public virtual IEntityRelation RptAuditEventLogEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "RptAuditEventLog", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, RptAuditEventLogFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RptAuditEventLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - RptReportRolePermission.RoleIdentifier</summary>
+		public virtual IEntityRelation RptReportRolePermissionEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "RptReportRolePermission", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, RptReportRolePermissionFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RptReportRolePermissionEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - SecMenuRoleRight.RoleIdentifier</summary>
+		public virtual IEntityRelation SecMenuRoleRightEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "SecMenuRoleRight", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, SecMenuRoleRightFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("SecMenuRoleRightEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - SecRoleCrwRankMapping.RoleIdentifier</summary>
+		public virtual IEntityRelation SecRoleCrwRankMappingEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "SecRoleCrwRankMapping", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, SecRoleCrwRankMappingFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("SecRoleCrwRankMappingEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - SecuredUserRole.RoleIdentifier</summary>
+		public virtual IEntityRelation SecuredUserRoleEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "SecuredUserRole", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, SecuredUserRoleFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("SecuredUserRoleEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - VesDrillCampaignRescheduled.VdrApprovedByRoleIdentifier</summary>
+		public virtual IEntityRelation VesDrillCampaignRescheduledEntityUsingVdrApprovedByRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "VesDrillCampaignRescheduled", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, VesDrillCampaignRescheduledFields.VdrApprovedByRoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesDrillCampaignRescheduledEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - VesDrillCampaignRescheduled.VdrApprovedByRoleIdentifier</summary>
+		public virtual IEntityRelation VesDrillCampaignRescheduledEntityUsingVdrRequestedByRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "VesDrillCampaignRescheduled", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, VesDrillCampaignRescheduledFields.VdrApprovedByRoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesDrillCampaignRescheduledEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - VesInspectionOfficeReviewer.RoleIdentifier</summary>
+		public virtual IEntityRelation VesInspectionOfficeReviewerEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "VesInspectionOfficeReviewer", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, VesInspectionOfficeReviewerFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesInspectionOfficeReviewerEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - VesselCertLog.Roleidentifier</summary>
+		public virtual IEntityRelation VesselCertLogEntityUsingRoleidentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "VesselCertLog", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, VesselCertLogFields.Roleidentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselCertLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - VesselCertificateAuditLog.Roleidentifier</summary>
+		public virtual IEntityRelation VesselCertificateAuditLogEntityUsingRoleidentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "VesselCertificateAuditLogs", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, VesselCertificateAuditLogFields.Roleidentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselCertificateAuditLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - VesselCertificateLog.Roleidentifier</summary>
+		public virtual IEntityRelation VesselCertificateLogEntityUsingRoleidentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "VesselCertificateLogs", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, VesselCertificateLogFields.Roleidentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselCertificateLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - VesselSalesInvoiceAuditLog.RoleIdentifier</summary>
+		public virtual IEntityRelation VesselSalesInvoiceAuditLogEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "VesselSalesInvoiceAuditLog", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, VesselSalesInvoiceAuditLogFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselSalesInvoiceAuditLogEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields VesselTorvalixJobApproverRoleMapping.VjrId - Role.RoleIdentifier</summary>
+		public virtual IEntityRelation VesselTorvalixJobApproverRoleMappingEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "VesselTorvalixJobApproverRoleMapping", false);
+				relation.AddEntityFieldPair(VesselTorvalixJobApproverRoleMappingFields.VjrId, RoleFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselTorvalixJobApproverRoleMappingEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - VettingRequest.SignOffRoleId</summary>
+		public virtual IEntityRelation VettingRequestEntityUsingSignOffRoleId
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "VettingRequests", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, VettingRequestFields.SignOffRoleId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VettingRequestEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and the related entity, over the fields Role.RoleIdentifier - VettingTemplate.SubmittedByRoleId</summary>
+		public virtual IEntityRelation VettingTemplateEntityUsingSubmittedByRoleId
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "VettingTemplates", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, VettingTemplateFields.SubmittedByRoleId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VettingTemplateEntity", false);
 				return relation;
 			}
 		}
@@ -1107,6 +1909,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		{
 			List<IEntityRelation> toReturn = new List<IEntityRelation>();
 			toReturn.Add(this.CompanyEntityUsingCmpId);
+			toReturn.Add(this.RoleEntityUsingSignOffRoleId);
+			toReturn.Add(this.VettingTemplateEntityUsingVtId);
 			return toReturn;
 		}
 
@@ -1123,6 +1927,32 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 
+		/// <summary>Returns a new IEntityRelation object, between VettingRequestEntity and the related entity, over the fields Role.RoleIdentifier - VettingRequest.SignOffRoleId</summary>
+		public virtual IEntityRelation RoleEntityUsingSignOffRoleId
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "Role", false);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, VettingRequestFields.SignOffRoleId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VettingRequestEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between VettingRequestEntity and the related entity, over the fields VettingTemplate.VtId - VettingRequest.VtId</summary>
+		public virtual IEntityRelation VettingTemplateEntityUsingVtId
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "VettingTemplate", false);
+				relation.AddEntityFieldPair(VettingTemplateFields.VtId, VettingRequestFields.VtId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VettingTemplateEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VettingRequestEntity", false);
+				return relation;
+			}
+		}
+
 		/// <summary>Returns the inheritance relation between a supertype and this entity; none exists.</summary>
 		public virtual IEntityRelation GetSubTypeRelation(string subTypeEntityName) { return null; }
 
@@ -1134,6 +1964,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 	internal static class StaticVettingRequestRelations
 	{
 		internal static readonly IEntityRelation CompanyEntityUsingCmpIdStatic = new VettingRequestRelations().CompanyEntityUsingCmpId;
+		internal static readonly IEntityRelation RoleEntityUsingSignOffRoleIdStatic = new VettingRequestRelations().RoleEntityUsingSignOffRoleId;
+		internal static readonly IEntityRelation VettingTemplateEntityUsingVtIdStatic = new VettingRequestRelations().VettingTemplateEntityUsingVtId;
 
 		/// <summary>CTor</summary>
 		static StaticVettingRequestRelations()
@@ -1153,9 +1985,24 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		public virtual List<IEntityRelation> GetAllRelations()
 		{
 			List<IEntityRelation> toReturn = new List<IEntityRelation>();
+			toReturn.Add(this.RoleEntityUsingSubmittedByRoleId);
 			toReturn.Add(this.UserDetailEntityUsingSubmittedBy);
 			toReturn.Add(this.VesselUserEntityUsingSubmittedBy);
+			toReturn.Add(this.VettingRequestEntityUsingVtId);
 			return toReturn;
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between VettingTemplateEntity and the related entity, over the fields Role.RoleIdentifier - VettingTemplate.SubmittedByRoleId</summary>
+		public virtual IEntityRelation RoleEntityUsingSubmittedByRoleId
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "Role", false);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, VettingTemplateFields.SubmittedByRoleId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VettingTemplateEntity", false);
+				return relation;
+			}
 		}
 
 		/// <summary>Returns a new IEntityRelation object, between VettingTemplateEntity and the related entity, over the fields UserDetail.UsrId - VettingTemplate.SubmittedBy</summary>
@@ -1184,6 +2031,19 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 
+		/// <summary>Returns a new IEntityRelation object, between VettingTemplateEntity and the related entity, over the fields VettingRequest.VrId - VettingTemplate.VtId</summary>
+		public virtual IEntityRelation VettingRequestEntityUsingVtId
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "VettingRequests", false);
+				relation.AddEntityFieldPair(VettingRequestFields.VrId, VettingTemplateFields.VtId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VettingRequestEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VettingTemplateEntity", false);
+				return relation;
+			}
+		}
+
 		/// <summary>Returns the inheritance relation between a supertype and this entity; none exists.</summary>
 		public virtual IEntityRelation GetSubTypeRelation(string subTypeEntityName) { return null; }
 
@@ -1194,6 +2054,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 	/// <summary>Static class which is used for providing relationship instances which are re-used internally for syncing</summary>
 	internal static class StaticVettingTemplateRelations
 	{
+		internal static readonly IEntityRelation RoleEntityUsingSubmittedByRoleIdStatic = new VettingTemplateRelations().RoleEntityUsingSubmittedByRoleId;
 		internal static readonly IEntityRelation UserDetailEntityUsingSubmittedByStatic = new VettingTemplateRelations().UserDetailEntityUsingSubmittedBy;
 		internal static readonly IEntityRelation VesselUserEntityUsingSubmittedByStatic = new VettingTemplateRelations().VesselUserEntityUsingSubmittedBy;
 
@@ -1343,7 +2204,21 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		public virtual List<IEntityRelation> GetAllRelations()
 		{
 			List<IEntityRelation> toReturn = new List<IEntityRelation>();
+			toReturn.Add(this.IncManReportEntityUsingImrCrsId);
 			return toReturn;
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between VoyageLeisureEntity and the related entity, over the fields VoyageLeisure.CuiId - IncManReport.ImrCrsId</summary>
+		public virtual IEntityRelation IncManReportEntityUsingImrCrsId
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "IncManReports", true);
+				relation.AddEntityFieldPair(VoyageLeisureFields.CuiId, IncManReportFields.ImrCrsId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VoyageLeisureEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("IncManReportEntity", false);
+				return relation;
+			}
 		}
 
 		/// <summary>Returns the inheritance relation between a supertype and this entity; none exists.</summary>

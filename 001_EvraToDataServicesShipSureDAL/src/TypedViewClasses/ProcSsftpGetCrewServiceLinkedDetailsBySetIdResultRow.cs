@@ -3,7 +3,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SD.LLBLGen.Pro.QuerySpec;
-using EvraTo.DataServices.Shared.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL;
 // __LLBLGENPRO_USER_CODE_REGION_START AdditionalNamespaces
 		using EvraTo.DataServices.Shared;

@@ -195,6 +195,84 @@ namespace EvraTo.DataServices.ShipSure.DAL.TypedViewClasses
 
 	}
 
+	/// <summary>Class which represents a row in the typed view 'PROCFNCashExpenditureReportByFinYearResult'.</summary>
+	[Serializable]
+	public partial class PROCFNCashExpenditureReportByFinYearResultRow
+	{
+		/// <summary>Gets or sets the Account field.</summary>
+		public System.String Account { get; set; }
+
+		/// <summary>Gets or sets the BudgetForYear field.</summary>
+		public System.Nullable<System.Decimal> BudgetForYear { get; set; }
+
+		/// <summary>Gets or sets the CoyCurrency field.</summary>
+		public System.String CoyCurrency { get; set; }
+
+		/// <summary>Gets or sets the FinancialEndDate field.</summary>
+		public System.Nullable<System.DateTime> FinancialEndDate { get; set; }
+
+		/// <summary>Gets or sets the FinancialPeriod field.</summary>
+		public System.Nullable<System.Int32> FinancialPeriod { get; set; }
+
+		/// <summary>Gets or sets the FinancialStartDate field.</summary>
+		public System.Nullable<System.DateTime> FinancialStartDate { get; set; }
+
+		/// <summary>Gets or sets the Level field.</summary>
+		public System.Nullable<System.Int32> Level { get; set; }
+
+		/// <summary>Gets or sets the Month1 field.</summary>
+		public System.Nullable<System.Decimal> Month1 { get; set; }
+
+		/// <summary>Gets or sets the Month10 field.</summary>
+		public System.Nullable<System.Decimal> Month10 { get; set; }
+
+		/// <summary>Gets or sets the Month11 field.</summary>
+		public System.Nullable<System.Decimal> Month11 { get; set; }
+
+		/// <summary>Gets or sets the Month12 field.</summary>
+		public System.Nullable<System.Decimal> Month12 { get; set; }
+
+		/// <summary>Gets or sets the Month2 field.</summary>
+		public System.Nullable<System.Decimal> Month2 { get; set; }
+
+		/// <summary>Gets or sets the Month3 field.</summary>
+		public System.Nullable<System.Decimal> Month3 { get; set; }
+
+		/// <summary>Gets or sets the Month4 field.</summary>
+		public System.Nullable<System.Decimal> Month4 { get; set; }
+
+		/// <summary>Gets or sets the Month5 field.</summary>
+		public System.Nullable<System.Decimal> Month5 { get; set; }
+
+		/// <summary>Gets or sets the Month6 field.</summary>
+		public System.Nullable<System.Decimal> Month6 { get; set; }
+
+		/// <summary>Gets or sets the Month7 field.</summary>
+		public System.Nullable<System.Decimal> Month7 { get; set; }
+
+		/// <summary>Gets or sets the Month8 field.</summary>
+		public System.Nullable<System.Decimal> Month8 { get; set; }
+
+		/// <summary>Gets or sets the Month9 field.</summary>
+		public System.Nullable<System.Decimal> Month9 { get; set; }
+
+		/// <summary>Gets or sets the ReportAccDescription field.</summary>
+		public System.String ReportAccDescription { get; set; }
+
+		/// <summary>Gets or sets the ReportLine field.</summary>
+		public System.Nullable<System.Int32> ReportLine { get; set; }
+
+		/// <summary>Gets or sets the Total field.</summary>
+		public System.Nullable<System.Decimal> Total { get; set; }
+
+		/// <summary>Gets or sets the Variance field.</summary>
+		public System.Nullable<System.Decimal> Variance { get; set; }
+
+		/// <summary>Gets or sets the VesselName field.</summary>
+		public System.String VesselName { get; set; }
+
+	}
+
 	/// <summary>Class which represents a row in the typed view 'PROCFNGetARInvoiceAuditLogsPagedResult'.</summary>
 	[Serializable]
 	public partial class PROCFNGetARInvoiceAuditLogsPagedResultRow
@@ -822,6 +900,87 @@ namespace EvraTo.DataServices.ShipSure.DAL.TypedViewClasses
 
 	}
 
+	/// <summary>Class which represents a row in the typed view 'ProcENTPurchGetEntitySparePartPagedResult'.</summary>
+	[Serializable]
+	public partial class ProcENTPurchGetEntitySparePartPagedResultRow
+	{
+		/// <summary>Gets or sets the AllocatedQty field.</summary>
+		public System.Nullable<System.Int32> AllocatedQty { get; set; }
+
+		/// <summary>Gets or sets the AvgStockValue field.</summary>
+		public System.Nullable<System.Decimal> AvgStockValue { get; set; }
+
+		/// <summary>Gets or sets the ComponentName field.</summary>
+		public System.String ComponentName { get; set; }
+
+		/// <summary>Gets or sets the CoyId field.</summary>
+		public System.String CoyId { get; set; }
+
+		/// <summary>Gets or sets the DrawingPosition field.</summary>
+		public System.String DrawingPosition { get; set; }
+
+		/// <summary>Gets or sets the EpiId field.</summary>
+		public System.String EpiId { get; set; }
+
+		/// <summary>Gets or sets the EppId field.</summary>
+		public System.String EppId { get; set; }
+
+		/// <summary>Gets or sets the FifostockValue field.</summary>
+		public System.Nullable<System.Decimal> FifostockValue { get; set; }
+
+		/// <summary>Gets or sets the IsCertificateReq field.</summary>
+		public System.Nullable<System.Boolean> IsCertificateReq { get; set; }
+
+		/// <summary>Gets or sets the IsCritical field.</summary>
+		public System.Nullable<System.Boolean> IsCritical { get; set; }
+
+		/// <summary>Gets or sets the IsDangerousGoods field.</summary>
+		public System.Nullable<System.Boolean> IsDangerousGoods { get; set; }
+
+		/// <summary>Gets or sets the LastPurchaseCost field.</summary>
+		public System.Nullable<System.Decimal> LastPurchaseCost { get; set; }
+
+		/// <summary>Gets or sets the LastSalesCost field.</summary>
+		public System.Nullable<System.Decimal> LastSalesCost { get; set; }
+
+		/// <summary>Gets or sets the LastStockValue field.</summary>
+		public System.Nullable<System.Decimal> LastStockValue { get; set; }
+
+		/// <summary>Gets or sets the LastSupplier field.</summary>
+		public System.String LastSupplier { get; set; }
+
+		/// <summary>Gets or sets the MakerRefNo field.</summary>
+		public System.String MakerRefNo { get; set; }
+
+		/// <summary>Gets or sets the MappedComponentCount field.</summary>
+		public System.Nullable<System.Int32> MappedComponentCount { get; set; }
+
+		/// <summary>Gets or sets the MaximumLevel field.</summary>
+		public System.Nullable<System.Int32> MaximumLevel { get; set; }
+
+		/// <summary>Gets or sets the MinimumLevel field.</summary>
+		public System.Nullable<System.Int32> MinimumLevel { get; set; }
+
+		/// <summary>Gets or sets the PartName field.</summary>
+		public System.String PartName { get; set; }
+
+		/// <summary>Gets or sets the PendingOrderCount field.</summary>
+		public System.Nullable<System.Int32> PendingOrderCount { get; set; }
+
+		/// <summary>Gets or sets the ReorderLevel field.</summary>
+		public System.Nullable<System.Int32> ReorderLevel { get; set; }
+
+		/// <summary>Gets or sets the Rob field.</summary>
+		public System.Nullable<System.Int32> Rob { get; set; }
+
+		/// <summary>Gets or sets the TotalRecords field.</summary>
+		public System.Nullable<System.Int32> TotalRecords { get; set; }
+
+		/// <summary>Gets or sets the UnitId field.</summary>
+		public System.String UnitId { get; set; }
+
+	}
+
 	/// <summary>Class which represents a row in the typed view 'ProcEntPurchGetCategoryHierarchyResult'.</summary>
 	[Serializable]
 	public partial class ProcEntPurchGetCategoryHierarchyResultRow
@@ -837,6 +996,69 @@ namespace EvraTo.DataServices.ShipSure.DAL.TypedViewClasses
 
 		/// <summary>Gets or sets the ParentCategoryId field.</summary>
 		public System.String ParentCategoryId { get; set; }
+
+	}
+
+	/// <summary>Class which represents a row in the typed view 'ProcFNAccOpexForecastFinancialYearResult'.</summary>
+	[Serializable]
+	public partial class ProcFNAccOpexForecastFinancialYearResultRow
+	{
+		/// <summary>Gets or sets the Account field.</summary>
+		public System.String Account { get; set; }
+
+		/// <summary>Gets or sets the BudgetForYear field.</summary>
+		public System.Nullable<System.Decimal> BudgetForYear { get; set; }
+
+		/// <summary>Gets or sets the Month1 field.</summary>
+		public System.Nullable<System.Decimal> Month1 { get; set; }
+
+		/// <summary>Gets or sets the Month10 field.</summary>
+		public System.Nullable<System.Decimal> Month10 { get; set; }
+
+		/// <summary>Gets or sets the Month11 field.</summary>
+		public System.Nullable<System.Decimal> Month11 { get; set; }
+
+		/// <summary>Gets or sets the Month12 field.</summary>
+		public System.Nullable<System.Decimal> Month12 { get; set; }
+
+		/// <summary>Gets or sets the Month2 field.</summary>
+		public System.Nullable<System.Decimal> Month2 { get; set; }
+
+		/// <summary>Gets or sets the Month3 field.</summary>
+		public System.Nullable<System.Decimal> Month3 { get; set; }
+
+		/// <summary>Gets or sets the Month4 field.</summary>
+		public System.Nullable<System.Decimal> Month4 { get; set; }
+
+		/// <summary>Gets or sets the Month5 field.</summary>
+		public System.Nullable<System.Decimal> Month5 { get; set; }
+
+		/// <summary>Gets or sets the Month6 field.</summary>
+		public System.Nullable<System.Decimal> Month6 { get; set; }
+
+		/// <summary>Gets or sets the Month7 field.</summary>
+		public System.Nullable<System.Decimal> Month7 { get; set; }
+
+		/// <summary>Gets or sets the Month8 field.</summary>
+		public System.Nullable<System.Decimal> Month8 { get; set; }
+
+		/// <summary>Gets or sets the Month9 field.</summary>
+		public System.Nullable<System.Decimal> Month9 { get; set; }
+
+		/// <summary>Gets or sets the ReportAccDescription field.</summary>
+		public System.String ReportAccDescription { get; set; }
+
+		/// <summary>Gets or sets the ReportLevel field.</summary>
+		public System.Nullable<System.Int32> ReportLevel { get; set; }
+
+		/// <summary>Gets or sets the ReportLine field.</summary>
+		public System.Nullable<System.Int32> ReportLine { get; set; }
+
+		/// <summary>Gets or sets the Total field.</summary>
+		public System.Nullable<System.Decimal> Total { get; set; }
+
+		/// <summary>Gets or sets the Variance field.</summary>
+		public System.Nullable<System.Decimal> Variance { get; set; }
 
 	}
 

@@ -599,7 +599,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
                 if (!string.IsNullOrEmpty(result))
                 {
-                    this.SetEntityFieldError(kvp.Key, result, applyFormatOnMessage: false);
+                    this.SetEntityFieldError(kvp.Key, result, false);
                     // Raised so bound UI controls re-query the error for that field.
                     OnPropertyChanged(kvp.Key);
                 }
@@ -739,7 +739,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         /// </summary>
         public void SetRelatedEntityFieldError(string fieldname, string result)
         {
-            this.SetEntityFieldError(fieldname, result, applyFormatOnMessage: false);
+            this.SetEntityFieldError(fieldname, result, false);
             OnPropertyChanged(fieldname);
         }
 
