@@ -10,6 +10,11 @@ namespace EvraTo.DataServices.ShipSure.DAL
 	public abstract partial class CommonEntityBase
 	{
 		/// <summary>CTor</summary>
+		protected CommonEntityBase() : base()
+		{
+		}
+
+		/// <summary>CTor</summary>
 		/// <param name="name">The name of the entity</param>
 		protected CommonEntityBase(string name) : base(name)
 		{

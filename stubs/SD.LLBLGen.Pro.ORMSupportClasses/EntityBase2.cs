@@ -832,7 +832,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 
 		/// <summary>Removes a related entity from a member collection.</summary>
-		protected void PerformRelatedEntityRemoval(IEntityCollection2 collectionToRemoveFrom, IEntityCore entityToRemove, bool signalRelatedEntityManyToOne)
+		protected void PerformRelatedEntityRemoval(IEntityCollectionCore collectionToRemoveFrom, IEntityCore entityToRemove, bool signalRelatedEntityManyToOne)
 		{
 			if(collectionToRemoveFrom == null || entityToRemove == null)
 			{

@@ -37,7 +37,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		Fast,
 		Slim,
 		Optimized,
-		NoFastReflectionHandlesNoGetFieldAndGetRelated
+		NoFastReflectionHandlesNoGetFieldAndGetRelated,
+		DirtyFieldsOnly,
+		All
 	}
 
 	/// <summary>Join kind of a relation used in a query.</summary>

@@ -373,9 +373,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			get { return _fields.Where(f => f != null && f.IsPrimaryKey).ToList(); }
 		}
 
-		public string[] GetFieldNames()
+		public FieldNames GetFieldNames()
 		{
-			return _fields.Where(f => f != null).Select(f => f.Name).ToArray();
+			FieldNames toReturn = new FieldNames();
+			toReturn.AddRange(_fields.Where(f => f != null).Select(f => f.Name));
+			return toReturn;
 		}
 
 		/// <summary>Whether any field was changed.</summary>
@@ -449,6 +451,24 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 			DefineField(field, index, alias);
 			this[index].AggregateFunctionToApply = aggregateFunctionToApply;
+		}
+	}
+}
+
+namespace SD.LLBLGen.Pro.ORMSupportClasses
+{
+	/// <summary>The names of the fields of a field set, in field index order; callers read it as a list or as an array.</summary>
+	public class FieldNames : List<string>
+	{
+		/// <summary>Number of names.</summary>
+		public int Length
+		{
+			get { return Count; }
+		}
+
+		public static implicit operator string[](FieldNames names)
+		{
+			return names == null ? null : names.ToArray();
 		}
 	}
 }

@@ -22,6 +22,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IEntityFieldsCore FieldsCore { get; }
 		IEntityFields2 Fields { get; set; }
 		List<IEntityField2> PrimaryKeyFields { get; }
+		void SetEntityFieldError(string fieldName, string errorMessage, bool append);
 	}
 
 	/// <summary>An adapter entity.</summary>
@@ -67,7 +68,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IEntityFieldCore GetFieldCore(int index);
 		bool IsDirty { get; set; }
 		State State { get; set; }
-		string[] GetFieldNames();
+		FieldNames GetFieldNames();
 	}
 
 	/// <summary>The field set of an adapter entity.</summary>
@@ -114,8 +115,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		Dictionary<string, int> GetFieldIndexes(string elementName);
 	}
 
+	/// <summary>Collection of entities.</summary>
+	public interface IEntityCollectionCore : IList
+	{
+	}
+
 	/// <summary>Collection of adapter entities.</summary>
-	public interface IEntityCollection2 : IList
+	public interface IEntityCollection2 : IEntityCollectionCore
 	{
 		IEntityFactory2 EntityFactoryToUse { get; set; }
 		bool DoNotPerformAddIfPresent { get; set; }

@@ -557,7 +557,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 				// The relation comes from GetRelationsForField, so the name here must stay one
 				// that the method handles. An unknown name gives an empty collection, and indexing
 				// [0] would then throw.
-				IPrefetchPathElement2 toReturn = new PrefetchPathElement2(collection, (IEntityRelation)GetRelationsForField("InvbatchVesSalesIssueDetails")[0], (int)Common.EntityType.InvbatchVesSalesIssueRequestEntity, (int)Common.EntityType.InvbatchVesSalesIssueDetailEntity, 0, null, null, null, null, "InvbatchVesSalesIssueDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				IPrefetchPathElement2 toReturn = new PrefetchPathElement2(collection, (IEntityRelation)GetRelationsForField("InvbatchVesSalesIssueDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvbatchVesSalesIssueRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvbatchVesSalesIssueDetailEntity, 0, null, null, null, null, "InvbatchVesSalesIssueDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 				return toReturn;
 			}
 		}
@@ -569,7 +569,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		{
 			get {
 				IEntityCollection2 collection = new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(AcccompanyEntityFactory)));
-				IPrefetchPathElement2 toReturn = new PrefetchPathElement2(collection, (IEntityRelation)GetRelationsForField("Acccompany")[0], (int)Common.EntityType.InvbatchVesSalesIssueRequestEntity, (int)Common.EntityType.AcccompanyEntity, 0, null, null, null, null, "Acccompany", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				IPrefetchPathElement2 toReturn = new PrefetchPathElement2(collection, (IEntityRelation)GetRelationsForField("Acccompany")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvbatchVesSalesIssueRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AcccompanyEntity, 0, null, null, null, null, "Acccompany", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -581,7 +581,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		{
 			get {
 				IEntityCollection2 collection = new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceBatchStatusMasterEntityFactory)));
-				IPrefetchPathElement2 toReturn = new PrefetchPathElement2(collection, (IEntityRelation)GetRelationsForField("InvoiceBatchStatusMaster")[0], (int)Common.EntityType.InvbatchVesSalesIssueRequestEntity, (int)Common.EntityType.InvoiceBatchStatusMasterEntity, 0, null, null, null, null, "InvoiceBatchStatusMaster", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				IPrefetchPathElement2 toReturn = new PrefetchPathElement2(collection, (IEntityRelation)GetRelationsForField("InvoiceBatchStatusMaster")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvbatchVesSalesIssueRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, 0, null, null, null, null, "InvoiceBatchStatusMaster", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -722,7 +722,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		[global::System.ComponentModel.Browsable(false), global::System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)Common.EntityType.InvbatchVesSalesIssueRequestEntity;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvbatchVesSalesIssueRequestEntity;}
 		}
 
 		/// <summary>Called when the object has been fully initialized and constructed</summary>
