@@ -16,6 +16,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		/// <summary>Adds the item and returns its position.</summary>
 		public abstract int Add(T item);
+
+		/// <summary>Number of items.</summary>
+		public abstract int Count { get; }
 	}
 
 	/// <summary>Typed collection of adapter entities: holds and returns its entities, links an added entity to the
@@ -149,7 +152,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			get { return Items.Any(e => e.IsDirty || e.IsNew); }
 		}
 
-		public int Count { get { return Items.Count; } }
+		public override int Count { get { return Items.Count; } }
 
 		public TEntity this[int index]
 		{

@@ -27,7 +27,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		None,
 		TargetPerEntity,
-		TargetPerEntityHierarchy
+		TargetPerEntityHierarchy,
+		TargetHierarchyRoot,
+		TargetPerEntityDangling,
+		SubType,
+		LeafNode
 	}
 
 	/// <summary>How entity graphs are serialized.</summary>

@@ -11,7 +11,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 	/// specific entity objects. 
 	/// </summary>
 	[Serializable]
-	public class EntityFactoryBase2<TEntity> : EntityFactoryCore2
+	public partial class EntityFactoryBase2<TEntity> : EntityFactoryCore2
 		where TEntity : EntityBase2, IEntity2
 	{
 		/// <summary>
