@@ -410,6 +410,17 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			}
 		}
 
+		/// <summary>Called when the initialization of the entity is complete.</summary>
+		protected virtual void OnInitializeComplete()
+		{
+		}
+
+		/// <summary>Signals that the property with the given name changed; an empty name signals all properties.</summary>
+		protected void RaisePropertyChanged(string propertyName)
+		{
+			OnPropertyChanged(propertyName);
+		}
+
 		/// <summary>Called when the members of the entity were initialized.</summary>
 		protected virtual void OnInitClassMembersComplete()
 		{

@@ -88,6 +88,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 		}
 
+		/// <summary>Called when the view was initialized.</summary>
+		protected virtual void OnInitialized()
+		{
+		}
+
 		/// <summary>The row at the index.</summary>
 		public TRow this[int index]
 		{

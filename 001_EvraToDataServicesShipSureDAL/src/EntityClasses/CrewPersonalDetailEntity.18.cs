@@ -246,7 +246,7 @@ public partial class CrewPersonalDetailEntity : CommonEntityBase
 			// Training template link is keyed on RecruitmentTMTId. The back-reference name
 			// "CrewPersonalDetails" repeats across different target types; it only needs to be
 			// unique within each target entity.
-			base.PerformDesetupSyncRelatedEntity( _crewTrainingMatrixTemplate, new PropertyChangedEventHandler( OnCrewTrainingMatrixTemplatePropertyChanged ), "CrewTrainingMatrixTemplate", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrewPersonalDetailRelations.CrewTrainingMatrixTemplateEntityUsingRecruitmentTmtIdStatic, true, signalRelatedEntity, "CrewPersonalDetails", resetFKFields, new int[] { (int)CrewPersonalDetailFieldIndex.RecruitmentTMTId } );		
+			base.PerformDesetupSyncRelatedEntity( _crewTrainingMatrixTemplate, new PropertyChangedEventHandler( OnCrewTrainingMatrixTemplatePropertyChanged ), "CrewTrainingMatrixTemplate", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticCrewPersonalDetailRelations.CrewTrainingMatrixTemplateEntityUsingRecruitmentTmtIdStatic, true, signalRelatedEntity, "CrewPersonalDetails", resetFKFields, new int[] { (int)CrewPersonalDetailFieldIndex.RecruitmentTmtId } );		
 			_crewTrainingMatrixTemplate = null;
 		}
 		

@@ -323,7 +323,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Relation lookup is handed straight to GetRelationsForField. Prefetch logic therefore
 			// sees the same relations for a field name as any other caller of that method.
-			return this.GetRelationsForField(fieldName);
+			return GetRelationsForField(fieldName);
 		}
 	}
 }

@@ -363,7 +363,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		protected override SD.LLBLGen.Pro.ORMSupportClasses.RelationCollection GetRelationsForFieldOfType(string fieldName)
 		{
 			// This returns the relations for a field name through GetRelationsForField.
-			return this.GetRelationsForField(fieldName);
+			return GetRelationsForField(fieldName);
 		}
 	}
 }

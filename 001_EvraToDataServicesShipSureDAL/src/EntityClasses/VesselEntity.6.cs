@@ -18,7 +18,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		{
 			// Routes the base class's field-relation lookup to GetRelationsForField, so both calls
 			// return the same RelationCollection for a given field name.
-			return this.GetRelationsForField(fieldName);
+			return GetRelationsForField(fieldName);
 		}
 	}
 
