@@ -418,7 +418,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IHMVesselListing; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IHMVesselListingEntity; }
 		}
 
 		/// <summary>Called when initializing is completed</summary>

@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.BusinessTypes;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Enumerations.Company;
 using System;
 using System.Data;
 using System.Linq;

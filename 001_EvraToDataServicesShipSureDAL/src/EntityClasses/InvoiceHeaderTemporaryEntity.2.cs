@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;

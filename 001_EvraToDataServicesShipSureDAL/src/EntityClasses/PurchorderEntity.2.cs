@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Contracts.Belvito;
 using System;
 using System.Collections.Generic;
 using System.Linq;

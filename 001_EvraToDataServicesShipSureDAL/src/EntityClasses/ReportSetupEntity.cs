@@ -439,7 +439,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// Index 0 is taken without a check. This relies on GetRelationsForField returning
 				// exactly one relation for "Company".
-				return new PrefetchPathElement2(new HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Company")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ReportSetupEntityType, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntityType, 0, null, null, null, null, "Company", RelationType.ManyToOne);
+				return new PrefetchPathElement2(new HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Company")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ReportSetupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "Company", RelationType.ManyToOne);
 			}
 		}
 
@@ -573,7 +573,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ReportSetupEntityType; } 
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ReportSetupEntity; } 
 		}
 
 		#endregion

@@ -1,3 +1,5 @@
+using EvraTo.DataServices.Shared.Extensions;
+using EvraTo.DataServices.Shared.LLBLGenProExtensions.Events;
 using System;
 using System.Collections;
 using System.Collections.Generic;

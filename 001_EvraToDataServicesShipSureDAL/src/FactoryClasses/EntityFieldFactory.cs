@@ -2147,7 +2147,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.FactoryClasses
 			{ typeof(VesAppUpdateReleaseFieldIndex), "VesAppUpdateReleaseEntity" },
 			{ typeof(VesCertificateDocumentFieldIndex), "VesCertificateDocumentEntity" },
 			{ typeof(VesClientUpdateReleaseFieldIndex), "VesClientUpdateReleaseEntity" },
-			{ typeof(VesContractPODetailRollingFieldIndex), "VesContractPODetailRollingEntity" },
 			{ typeof(VesContractPOValueFieldIndex), "VesContractPOValueEntity" },
 			{ typeof(VesContractRollingPoFieldIndex), "VesContractRollingPoEntity" },
 			{ typeof(VesContractSuppliersExtraInfoFieldIndex), "VesContractSuppliersExtraInfoEntity" },
