@@ -33,33 +33,33 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// Copying a line and changing only the property name would silently point it at another
 		/// header slot.
 		/// </summary>
-		public virtual ChartHeaderEntity ChartHeader0 { get { return _chartheader0; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader0"); } }
-		public virtual ChartHeaderEntity ChartHeader1 { get { return _chartheader1; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader1"); } }
-		public virtual ChartHeaderEntity ChartHeader2 { get { return _chartheader2; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader2"); } }
-		public virtual ChartHeaderEntity ChartHeader3 { get { return _chartheader3; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader3"); } }
-		public virtual ChartHeaderEntity ChartHeader4 { get { return _chartheader4; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader4"); } }
-		public virtual ChartHeaderEntity ChartHeader5 { get { return _chartheader5; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader5"); } }
-		public virtual ChartHeaderEntity ChartHeader6 { get { return _chartheader6; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader6"); } }
-		public virtual ChartHeaderEntity ChartHeader7 { get { return _chartheader7; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader7"); } }
-		public virtual ChartHeaderEntity ChartHeader8 { get { return _chartheader8; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader8"); } }
-		public virtual ChartHeaderEntity ChartHeader9 { get { return _chartheader9; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader9"); } }
-		public virtual ChartHeaderEntity ChartHeader10 { get { return _chartheader10; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader10"); } }
-		public virtual ChartHeaderEntity ChartHeader11 { get { return _chartheader11; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader11"); } }
-		public virtual ChartHeaderEntity ChartHeader12 { get { return _chartheader12; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader12"); } }
+		public virtual ChartHeaderEntity ChartHeader0 { get { return _chartHeader0; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader0"); } }
+		public virtual ChartHeaderEntity ChartHeader1 { get { return _chartHeader1; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader1"); } }
+		public virtual ChartHeaderEntity ChartHeader2 { get { return _chartHeader2; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader2"); } }
+		public virtual ChartHeaderEntity ChartHeader3 { get { return _chartHeader3; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader3"); } }
+		public virtual ChartHeaderEntity ChartHeader4 { get { return _chartHeader4; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader4"); } }
+		public virtual ChartHeaderEntity ChartHeader5 { get { return _chartHeader5; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader5"); } }
+		public virtual ChartHeaderEntity ChartHeader6 { get { return _chartHeader6; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader6"); } }
+		public virtual ChartHeaderEntity ChartHeader7 { get { return _chartHeader7; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader7"); } }
+		public virtual ChartHeaderEntity ChartHeader8 { get { return _chartHeader8; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader8"); } }
+		public virtual ChartHeaderEntity ChartHeader9 { get { return _chartHeader9; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader9"); } }
+		public virtual ChartHeaderEntity ChartHeader10 { get { return _chartHeader10; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader10"); } }
+		public virtual ChartHeaderEntity ChartHeader11 { get { return _chartHeader11; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader11"); } }
+		public virtual ChartHeaderEntity ChartHeader12 { get { return _chartHeader12; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader12"); } }
 		/// <summary>
 		/// ChartHeader15 sits between 12 and 13 here and in the prefetch list. Each member is bound
 		/// by name, not by position, so this order has no effect on behaviour. Reordering is
 		/// harmless, but the name strings must stay as they are.
 		/// </summary>
-		public virtual ChartHeaderEntity ChartHeader15 { get { return _chartheader15; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader15"); } }
-		public virtual ChartHeaderEntity ChartHeader13 { get { return _chartheader13; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader13"); } }
-		public virtual ChartHeaderEntity ChartHeader14 { get { return _chartheader14; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader14"); } }
-		public virtual ChartHeaderEntity ChartHeader16 { get { return _chartheader16; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader16"); } }
-		public virtual ChartHeaderEntity ChartHeader17 { get { return _chartheader17; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader17"); } }
-		public virtual ChartHeaderEntity ChartHeader18 { get { return _chartheader18; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader18"); } }
-		public virtual ChartHeaderEntity ChartHeader19 { get { return _chartheader19; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader19"); } }
-		public virtual ChartHeaderEntity ChartHeader20 { get { return _chartheader20; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader20"); } }
-		public virtual ChartHeaderEntity ChartHeader21 { get { return _chartheader21; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader21"); } }
+		public virtual ChartHeaderEntity ChartHeader15 { get { return _chartHeader15; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader15"); } }
+		public virtual ChartHeaderEntity ChartHeader13 { get { return _chartHeader13; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader13"); } }
+		public virtual ChartHeaderEntity ChartHeader14 { get { return _chartHeader14; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader14"); } }
+		public virtual ChartHeaderEntity ChartHeader16 { get { return _chartHeader16; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader16"); } }
+		public virtual ChartHeaderEntity ChartHeader17 { get { return _chartHeader17; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader17"); } }
+		public virtual ChartHeaderEntity ChartHeader18 { get { return _chartHeader18; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader18"); } }
+		public virtual ChartHeaderEntity ChartHeader19 { get { return _chartHeader19; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader19"); } }
+		public virtual ChartHeaderEntity ChartHeader20 { get { return _chartHeader20; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader20"); } }
+		public virtual ChartHeaderEntity ChartHeader21 { get { return _chartHeader21; } set { SetSingleRelatedEntityNavigator(value, "ChartHeader21"); } }
 		/// <summary>
 		/// Each getter builds a new PrefetchPathElement2, so callers can change the returned
 		/// element (filters, sorters, sub-paths) without affecting other queries. Caching it in a
