@@ -924,6 +924,20 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return CustomPropertiesOfType != null && CustomPropertiesOfType.TryGetValue(propertyName, out toReturn) ? toReturn : null;
 		}
 
+		/// <summary>Value of a custom property of the entity type as T, or T's default when the property is not set.</summary>
+		public T GetCustomProperty<T>(string propertyName)
+		{
+			string value = GetCustomProperty(propertyName);
+			return value == null ? default(T) : (T)Convert.ChangeType(value, typeof(T));
+		}
+
+		/// <summary>Value of a custom property of a field as T, or T's default when the property is not set.</summary>
+		public T GetFieldCustomProperty<T>(string fieldName, string propertyName)
+		{
+			string value = GetFieldCustomProperty(fieldName, propertyName);
+			return value == null ? default(T) : (T)Convert.ChangeType(value, typeof(T));
+		}
+
 		/// <summary>Value of a custom property of a field, or null.</summary>
 		protected string GetFieldCustomProperty(string fieldName, string propertyName)
 		{

@@ -423,7 +423,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override bool LLBLGenProIsSubType { get { return false; }}
 		/// <summary>Gets the type of the hierarchy this entity is in.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return (int)Enums.ObjectTypeEnum.GlobalErrorLog; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.GlobalErrorLogEntity; } }
 
 
 

@@ -566,7 +566,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// A new prefetch element and collection are built on every access, so callers can
 			// change them without affecting one another.
 			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InvoiceAuditLogEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.InvoiceAuditLogEntityFactory))),
-					InvoiceAuditEventTypeEntity.Relations.InvoiceAuditLogEntityUsingIatId, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceAuditEventTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceAuditLogEntity, 0, null, null, null, null, "InvoiceAuditLogs", (int)EvraTo.DataServices.ShipSure.DAL.RelationType.OneToMany);
+					InvoiceAuditEventTypeEntity.Relations.InvoiceAuditLogEntityUsingIatId, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceAuditEventTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceAuditLogEntity, 0, null, null, null, null, "InvoiceAuditLogs", (int)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 				}
 		}
 
