@@ -20,13 +20,14 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		void SetRelatedEntity(IEntityCore relatedEntity, string fieldName);
 		object GetCurrentFieldValue(int fieldIndex);
 		IEntityFieldsCore FieldsCore { get; }
+		IEntityFields2 Fields { get; set; }
 		List<IEntityField2> PrimaryKeyFields { get; }
+		void SetEntityFieldError(string fieldName, string errorMessage, bool append);
 	}
 
 	/// <summary>An adapter entity.</summary>
 	public interface IEntity2 : IEntityCore
 	{
-		IEntityFields2 Fields { get; set; }
 	}
 
 	/// <summary>A field of an entity.</summary>
@@ -67,7 +68,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IEntityFieldCore GetFieldCore(int index);
 		bool IsDirty { get; set; }
 		State State { get; set; }
-		List<string> GetFieldNames();
+		FieldNames GetFieldNames();
 	}
 
 	/// <summary>The field set of an adapter entity.</summary>
@@ -114,8 +115,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		Dictionary<string, int> GetFieldIndexes(string elementName);
 	}
 
+	/// <summary>Collection of entities.</summary>
+	public interface IEntityCollectionCore : IList
+	{
+	}
+
 	/// <summary>Collection of adapter entities.</summary>
-	public interface IEntityCollection2 : IList
+	public interface IEntityCollection2 : IEntityCollectionCore
 	{
 		IEntityFactory2 EntityFactoryToUse { get; set; }
 		bool DoNotPerformAddIfPresent { get; set; }
@@ -258,7 +264,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	/// <summary>Gives inheritance information per entity.</summary>
 	public interface IInheritanceInfoProvider
 	{
-		IInheritanceInfo GetInheritanceInfo(string entityName, bool forPkSide);
+		IInheritanceInfo GetInheritanceInfo(string entityName, bool isFKSubtype);
 		IInheritanceInfo GetInheritanceInfo(string entityName);
 		IRelationCollection GetHierarchyRelations(string entityName, string objectAlias);
 		IEntityFactory2 GetEntityFactory(string entityName, object[] fieldValues, Dictionary<string, int> entityFieldStartIndexesPerEntity);

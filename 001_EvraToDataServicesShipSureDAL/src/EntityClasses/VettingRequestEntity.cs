@@ -1,3 +1,6 @@
+using EvraTo.DataServices.Shared.DbUtils;
+using EvraTo.DataServices.Shared.Specifications;
+using EvraTo.DataServices.Shared.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,10 +14,7 @@ using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.DbUtils;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.Shared.Specifications;
-using EvraTo.DataServices.Shared.Utils;
 
 using Microsoft.Practices.ServiceLocation;
 
