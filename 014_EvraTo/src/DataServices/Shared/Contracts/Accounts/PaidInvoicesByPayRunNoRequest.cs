@@ -1,0 +1,14 @@
+using System;
+
+namespace EvraTo.DataServices.Shared.Contracts.Accounts
+{
+    public class PaidInvoicesByPayRunNoRequest
+    {
+        public string MenuItem { get; set; }
+        public string AccountingCompanyId { get; set; }
+        public string PayRunNo { get; set; }
+        public DateTime? PaidDate { get; set; }
+        public bool IsFetchAccounts { get; set; }
+        public bool IsForEntity { get; set; }
+    }
+}

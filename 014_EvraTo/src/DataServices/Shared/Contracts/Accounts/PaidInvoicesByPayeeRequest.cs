@@ -1,0 +1,16 @@
+using System;
+
+namespace EvraTo.DataServices.Shared.Contracts.Accounts
+{
+    public class PaidInvoicesByPayeeRequest
+    {
+        public string MenuItem { get; set; }
+        public string AccountingCompanyId { get; set; }
+        public string PayeeId { get; set; }
+        public string CurrencyId { get; set; }
+        public DateTime? FromDate { get; set; }
+        public DateTime? ToDate { get; set; }
+        public bool IsFetchAccounts { get; set; }
+        public bool IsForEntity { get; set; }
+    }
+}

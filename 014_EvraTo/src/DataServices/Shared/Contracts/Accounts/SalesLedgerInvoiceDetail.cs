@@ -1,0 +1,34 @@
+using System;
+
+namespace EvraTo.DataServices.Shared.Contracts.Accounts
+{
+    public class SalesLedgerInvoiceDetail
+    {
+        public string Customer { get; set; }
+        public string CustomerId { get; set; }
+        public string CustomerType { get; set; }
+        public DateTime? InvoiceDate { get; set; }
+        public string InvoiceNumber { get; set; }
+        public string Owner { get; set; }
+        public string CustomerVoucherNumber { get; set; }
+        public int CustomerStatusCode { get; set; }
+        public string CurrencyID { get; set; }
+        public decimal InvoiceAmount { get; set; }
+        public decimal FunctionalAmount { get; set; }
+        public string ManagementOffice { get; set; }
+        public DateTime? PaidDate { get; set; }
+        public string PayRunNo { get; set; }
+        public string PayNoteNo { get; set; }
+        public string BankCurrency { get; set; }
+        public string VoucherNumber { get; set; }
+        public string Status { get; set; }
+        public int StatusCode { get; set; }
+        public string Description { get; set; }
+        public DateTime? DueDate { get; set; }
+        public string DocumentId { get; set; }
+        public string CustomerStatus { get; set; }
+        public string StatementGroup { get; set; }
+        public string DocumentEttId { get; set; }
+        public string AccountingCompanyId { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.DataServices.Shared.Contracts.Accounts
+{
+    public class VesManagementDetail
+    {
+        public string AccountingCompanyId { get; set; }
+        public string ManagementId { get; set; }
+        public string ManagementTypeDescription { get; set; }
+    }
+}

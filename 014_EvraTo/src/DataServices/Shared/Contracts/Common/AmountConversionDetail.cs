@@ -1,0 +1,13 @@
+using System;
+
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class AmountConversionDetail
+    {
+        public string FromCurrency { get; set; }
+        public DateTime? ConversionDate { get; set; }
+        public decimal? FromCurrencyAmount { get; set; }
+        public string ToCurrency { get; set; }
+        public decimal? ToCurrencyAmount { get; set; }
+    }
+}

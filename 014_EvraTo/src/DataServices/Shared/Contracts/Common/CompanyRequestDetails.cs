@@ -1,0 +1,7 @@
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class CompanyRequestDetails
+    {
+        public string CompanyName { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class OfficeCustomerFleetMatrix
+    {
+        public string OffSummaryMonthlyScore { get; set; }
+        public string OffSummaryTotalTwelveMonthScore { get; set; }
+        public string OfficeTarget { get; set; }
+        public int GroupTypeId { get; set; }
+        public bool IsSummaryAverageRecord { get; set; }
+        public bool IsKeyCustomer { get; set; }
+        public string OfficeId { get; set; }
+        public string FleetCellId { get; set; }
+        public string CustomerId { get; set; }
+        public string KeyAccountCustomerId { get; set; }
+        public string Vessel { get; set; }
+        public string VesselId { get; set; }
+        public DateTime? LastThreeMonthDate { get; set; }
+        public DateTime? LastSixMonthDate { get; set; }
+        public bool IsExpanded { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class VesselDashboardMappingDetail
+    {
+        public string VesId { get; set; }
+        public string AlkId_ExcludeFromDashboard { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class VesselListSearchRequest
+    {
+        public string RequestSource { get; set; }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class VettingApproverDetails
+    {
+        public string CreatedBy { get; set; }
+        public string VettingTitleId { get; set; }
+        public string DetName { get; set; }
+        public string VettingTitleDescription { get; set; }
+        public string VettingTitleStatusId { get; set; }
+        public string VettingTitleStatusDescription { get; set; }
+        public string FirstApproverResponsibility { get; set; }
+        public string FirstApproverUserName { get; set; }
+        public string SecondApproverResponsibility { get; set; }
+        public string FirstApproverUserId { get; set; }
+        public DateTime? VettingDueDate { get; set; }
+        public int Frequency { get; set; }
+        public int RenewalDays { get; set; }
+        public bool IsOneTimeCheckRequired { get; set; }
+        public bool IsTitleMarkedAsPass { get; set; }
+        public string Notes { get; set; }
+        public string SecondApproverUserName { get; set; }
+        public int PastApproverDocsCount { get; set; }
+        public string PastApproverNotes { get; set; }
+        public string SecondApproverUserId { get; set; }
+        public string Approver { get; set; }
+        public DateTime? ApproverDate { get; set; }
+    }
+}

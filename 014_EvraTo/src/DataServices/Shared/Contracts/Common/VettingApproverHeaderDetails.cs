@@ -1,0 +1,19 @@
+using System;
+
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class VettingApproverHeaderDetails
+    {
+        public string AssignedTo { get; set; }
+        public string ValidatedBy { get; set; }
+        public string CreatedBy { get; set; }
+        public string VettingRequestType { get; set; }
+        public string CategoryList { get; set; }
+        public string CompanyName { get; set; }
+        public string VcId { get; set; }
+        public string CategoryDescription { get; set; }
+        public string VettingRequestedBy { get; set; }
+        public DateTime? VettingRequestedDate { get; set; }
+        public string CmpId { get; set; }
+    }
+}

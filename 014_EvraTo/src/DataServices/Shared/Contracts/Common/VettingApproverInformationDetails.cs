@@ -1,0 +1,9 @@
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class VettingApproverInformationDetails
+    {
+        public string Author { get; set; }
+        public string VettingType { get; set; }
+        public string EvidenceType { get; set; }
+    }
+}

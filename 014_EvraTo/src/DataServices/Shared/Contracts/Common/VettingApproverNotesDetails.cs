@@ -1,0 +1,12 @@
+using System;
+
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class VettingApproverNotesDetails
+    {
+        public string NoteIdentifier { get; set; }
+        public string NoteDescription { get; set; }
+        public string UserDisplayName { get; set; }
+        public DateTime? NoteCreatedDate { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class VettingApproverSummary
+    {
+        public string CmpId { get; set; }
+    }
+}

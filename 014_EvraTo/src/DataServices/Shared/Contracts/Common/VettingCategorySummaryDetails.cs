@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class VettingCategorySummaryDetails
+    {
+        public int SerialNumber { get; set; }
+        public string CategoryDescription { get; set; }
+        public List<VettingTemplateDetails> TemplateList { get; set; }
+        public List<string> FinalSignOffBy { get; set; }
+        public List<Lookup> Services { get; set; }
+        public bool IsStatusActive { get; set; }
+        public string CategoryCreatedByUserName { get; set; }
+        public DateTime? CategoryCreatedDate { get; set; }
+    }
+}

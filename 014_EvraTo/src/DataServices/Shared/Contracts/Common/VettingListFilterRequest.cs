@@ -1,0 +1,22 @@
+using System;
+
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class VettingListFilterRequest
+    {
+        public string VettingRequestId { get; set; }
+        public string SearchedText { get; set; }
+        public string CategoryIds { get; set; }
+        public string CompanyTypeIds { get; set; }
+        public string VattingStatusIds { get; set; }
+        public bool IsShowVettigSignOffRequest { get; set; }
+        public bool IsCreditControl { get; set; }
+        public bool ShowFailedRequests { get; set; }
+        public int RenewalDays { get; set; }
+        public DateTime? RenewalEndDate { get; set; }
+        public DateTime? RenewalStartDate { get; set; }
+        public bool ShowOverdueRenewalRequest { get; set; }
+        public bool ShowLessThan5DaysRequests { get; set; }
+        public bool ShowGreaterThan5DaysRequests { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class VettingTemplateDetails
+    {
+        public string TemplateId { get; set; }
+        public string TemplateName { get; set; }
+        public decimal VersionNumber { get; set; }
+        public string VettingCategories { get; set; }
+        public bool IsDefault { get; set; }
+        public bool IsActive { get; set; }
+        public string Status { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedDate { get; set; }
+    }
+}

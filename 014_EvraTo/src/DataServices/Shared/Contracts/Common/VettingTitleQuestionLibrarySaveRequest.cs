@@ -1,0 +1,26 @@
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class VettingTitleQuestionLibrarySaveRequest
+    {
+        public string VTL_ID { get; set; }
+        public bool Description { get; set; }
+        public bool Title { get; set; }
+        public string VettingTye { get; set; }
+        public bool VettingId { get; set; }
+        public bool IsApplicableForAmendment { get; set; }
+        public bool IsOneTimeCheck { get; set; }
+        public bool Validity_Months { get; set; }
+        public bool Renewal_Days { get; set; }
+        public string FirstLevelApprovalRoleIdentifier { get; set; }
+        public string SecondLevelApprovalRoleIdentifier { get; set; }
+        public bool IsB2B { get; set; }
+        public bool IsBelvito { get; set; }
+        public bool IsCatering { get; set; }
+        public bool IsDocumentRequired { get; set; }
+        public bool IsNoteRequired { get; set; }
+        public bool IsSelfSupply { get; set; }
+        public string MappedTemplates { get; set; }
+        public string MappedDocuments { get; set; }
+        public string RequestSource { get; set; }
+    }
+}

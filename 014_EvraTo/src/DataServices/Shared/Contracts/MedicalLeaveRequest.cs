@@ -1,0 +1,6 @@
+namespace EvraTo.DataServices.Shared.Contracts
+{
+    public class MedicalLeaveRequest
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace EvraTo.DataServices.Shared.Contracts.Vessel
+{
+    public class VesselDetails
+    {
+        public string VesselId { get; set; }
+        public string VesselName { get; set; }
+        public string VesselType { get; set; }
+        public bool IsForwardPlanningApplicable { get; set; }
+        public string VesselTypeId { get; set; }
+        public string VesselDeadWeightTonnage { get; set; }
+        public string GrossTon { get; set; }
+        public DateTime? BuiltDate { get; set; }
+        public string CountryId { get; set; }
+        public string VesselEnginesSpecification { get; set; }
+        public string VlkIds { get; set; }
+        public string AccountingCompanyId { get; set; }
+    }
+}

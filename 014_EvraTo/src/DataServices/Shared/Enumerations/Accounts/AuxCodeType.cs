@@ -1,0 +1,6 @@
+namespace EvraTo.DataServices.Shared.Enumerations.Accounts
+{
+    public enum AuxCodeType
+    {
+    }
+}

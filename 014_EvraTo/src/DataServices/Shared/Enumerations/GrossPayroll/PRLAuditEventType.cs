@@ -1,0 +1,6 @@
+namespace EvraTo.DataServices.Shared.Enumerations.GrossPayroll
+{
+    public enum PRLAuditEventType
+    {
+    }
+}

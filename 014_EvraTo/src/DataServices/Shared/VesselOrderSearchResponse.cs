@@ -1,0 +1,19 @@
+using EvraTo.DataServices.Shared.Enumerations.Purchasing;
+using System;
+
+namespace EvraTo.DataServices.Shared
+{
+    public class VesselOrderSearchResponse
+    {
+        public string CoyId { get; set; }
+        public string OrderNumber { get; set; }
+        public PurchaseOrderPriority PurchaseOrderPriority { get; set; }
+        public PurchaseOrderStatus PurchaseOrderStatus { get; set; }
+        public string OrderName { get; set; }
+        public DateTime? RequestedDate { get; set; }
+        public DateTime? OrderDate { get; set; }
+        public string ExpectedDeliveryPort { get; set; }
+        public DateTime? ExpectDeliveryDate { get; set; }
+        public DateTime? OrderReceivedDate { get; set; }
+    }
+}
