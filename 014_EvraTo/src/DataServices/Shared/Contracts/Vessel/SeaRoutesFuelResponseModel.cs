@@ -1,6 +1,0 @@
-namespace EvraTo.DataServices.Shared.Contracts.Vessel
-{
-    public class SeaRoutesFuelResponseModel
-    {
-    }
-}
