@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.Accounts
+{
+    /// <summary>
+    /// The master chart preview returned by GetMasterChartOfAccounts.
+    /// </summary>
+    public class MasterChartPreview
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.Crew
+{
+    /// <summary>
+    /// The vessel engine specification returned by GetVesselEngineDetail.
+    /// </summary>
+    public class VesselEngineSpecification
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.HazardousOccurrences
+{
+    /// <summary>
+    /// The observation summary returned by GetObservationSummary.
+    /// </summary>
+    public class ObservationSummary
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.HazardousOccurrences
+{
+    /// <summary>
+    /// The office haz occ causation returned by GetSelectedOfficeHazOccCausation.
+    /// </summary>
+    public class OfficeHazOccCausation
+    {
+    }
+}

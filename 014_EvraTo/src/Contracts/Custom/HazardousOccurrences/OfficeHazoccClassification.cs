@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.HazardousOccurrences
+{
+    /// <summary>
+    /// The office hazocc classification returned by GetOfficeHazoccClassificationByTypeId.
+    /// </summary>
+    public class OfficeHazoccClassification
+    {
+    }
+}

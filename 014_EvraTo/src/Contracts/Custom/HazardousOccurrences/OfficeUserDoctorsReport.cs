@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.HazardousOccurrences
+{
+    /// <summary>
+    /// The office user doctors report returned by GetOfficeUserDoctorsReport.
+    /// </summary>
+    public class OfficeUserDoctorsReport
+    {
+    }
+}

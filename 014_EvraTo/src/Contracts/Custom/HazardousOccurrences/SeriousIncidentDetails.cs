@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.HazardousOccurrences
+{
+    /// <summary>
+    /// The serious incident details returned by GetTMDBSeriousIncidentAccidentDetails.
+    /// </summary>
+    public class SeriousIncidentDetails
+    {
+    }
+}

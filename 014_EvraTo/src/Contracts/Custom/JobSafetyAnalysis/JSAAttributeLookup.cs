@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.JobSafetyAnalysis
+{
+    /// <summary>
+    /// The jsa attribute lookup returned by GetJSAAttributeLookup.
+    /// </summary>
+    public class JSAAttributeLookup
+    {
+    }
+}

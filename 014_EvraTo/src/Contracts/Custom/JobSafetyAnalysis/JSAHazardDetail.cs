@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.JobSafetyAnalysis
+{
+    /// <summary>
+    /// The jsa hazard detail returned by GetJSAHazardAdditionalDetail.
+    /// </summary>
+    public class JSAHazardDetail
+    {
+    }
+}

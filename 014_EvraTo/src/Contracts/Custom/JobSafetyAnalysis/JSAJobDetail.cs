@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.JobSafetyAnalysis
+{
+    /// <summary>
+    /// The jsa job detail returned by SaveJSAJobDetail.
+    /// </summary>
+    public class JSAJobDetail
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.JobSafetyAnalysis
+{
+    /// <summary>
+    /// The jsa job detail response returned by GetJsaJobById.
+    /// </summary>
+    public class JsaJobDetailResponse
+    {
+    }
+}

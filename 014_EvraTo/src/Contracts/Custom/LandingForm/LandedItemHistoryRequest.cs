@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.LandingForm
+{
+    /// <summary>
+    /// The landed item history request sent with GetLandedItemsHistory.
+    /// </summary>
+    public class LandedItemHistoryRequest
+    {
+    }
+}

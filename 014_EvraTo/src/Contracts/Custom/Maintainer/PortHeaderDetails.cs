@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.Maintainer
+{
+    /// <summary>
+    /// The port header details returned by GetPortHeaderDetailsByPortId.
+    /// </summary>
+    public class PortHeaderDetails
+    {
+    }
+}

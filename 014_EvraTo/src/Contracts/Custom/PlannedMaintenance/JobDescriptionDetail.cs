@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.PlannedMaintenance
+{
+    /// <summary>
+    /// The job description detail returned by GetJobDescriptionByJobId.
+    /// </summary>
+    public class JobDescriptionDetail
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.PlannedMaintenance
+{
+    /// <summary>
+    /// The part detail returned by GetVesselPartDetail.
+    /// </summary>
+    public class PartDetail
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.Purchasing
+{
+    /// <summary>
+    /// The order details returned by GetOrderDetails.
+    /// </summary>
+    public class OrderDetails
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.Purchasing
+{
+    /// <summary>
+    /// The purchase order detail request sent with GetPurchaseOrderListPaged.
+    /// </summary>
+    public class PurchaseOrderDetailRequest
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.Purchasing
+{
+    /// <summary>
+    /// The vessel memo summary returned by GetVesselMemoSummary.
+    /// </summary>
+    public class VesselMemoSummary
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.Replication
+{
+    /// <summary>
+    /// The release version history detail returned by GetReleaseVersionHistoryList.
+    /// </summary>
+    public class ReleaseVersionHistoryDetail
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.Replication
+{
+    /// <summary>
+    /// The rep company detail returned by GetTechnicalOfficeListPaged.
+    /// </summary>
+    public class RepCompanyDetail
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.Reporting
+{
+    /// <summary>
+    /// The report setup detail returned by GetReportDetailByOffice.
+    /// </summary>
+    public class ReportSetupDetail
+    {
+    }
+}

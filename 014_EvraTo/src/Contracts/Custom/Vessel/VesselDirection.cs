@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.Vessel
+{
+    /// <summary>
+    /// The vessel direction returned by GetDirectionLookup.
+    /// </summary>
+    public class VesselDirection
+    {
+    }
+}

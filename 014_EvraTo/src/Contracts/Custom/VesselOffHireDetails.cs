@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom
+{
+    /// <summary>
+    /// The vessel off hire details returned by GetVesselOffHireDetails.
+    /// </summary>
+    public class VesselOffHireDetails
+    {
+    }
+}

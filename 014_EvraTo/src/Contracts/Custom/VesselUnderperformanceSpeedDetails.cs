@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom
+{
+    /// <summary>
+    /// The vessel underperformance speed details returned by GetUnderperformanceSpeedDetails.
+    /// </summary>
+    public class VesselUnderperformanceSpeedDetails
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.VoyageReporting
+{
+    /// <summary>
+    /// The port call header detail returned by GetPortCallHeaderDetail.
+    /// </summary>
+    public class PortCallHeaderDetail
+    {
+    }
+}

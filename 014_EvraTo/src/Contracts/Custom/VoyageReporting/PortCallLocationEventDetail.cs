@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.VoyageReporting
+{
+    /// <summary>
+    /// The port call location event detail returned by GetPortCallLocationEventList.
+    /// </summary>
+    public class PortCallLocationEventDetail
+    {
+    }
+}

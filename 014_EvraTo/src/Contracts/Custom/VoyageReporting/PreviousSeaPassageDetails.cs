@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.Custom.VoyageReporting
+{
+    /// <summary>
+    /// The previous sea passage details returned by GetPreviousNoonReportDetail.
+    /// </summary>
+    public class PreviousSeaPassageDetails
+    {
+    }
+}

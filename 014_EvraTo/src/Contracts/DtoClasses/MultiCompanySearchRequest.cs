@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.DtoClasses
+{
+    /// <summary>
+    /// The multi company search request.
+    /// </summary>
+    public class MultiCompanySearchRequest
+    {
+    }
+}

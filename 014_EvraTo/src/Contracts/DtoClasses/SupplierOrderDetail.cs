@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.DtoClasses
+{
+    /// <summary>
+    /// The supplier order detail returned by GetSupplierListByPurchaseOrder.
+    /// </summary>
+    public class SupplierOrderDetail
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.Contracts.DtoClasses
+{
+    /// <summary>
+    /// The supplier order details returned by DeclineSupplierQuote.
+    /// </summary>
+    public class SupplierOrderDetails
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.DataServices.Shared.Contracts.Purchasing
+{
+    /// <summary>
+    /// The technical document returned by GetTechnicalDocumentsByPurchOrder.
+    /// </summary>
+    public class TechnicalDocument
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.DataServices.Shared.Enumerations.GrossPayroll
+{
+    /// <summary>
+    /// The payrollob transaction status.
+    /// </summary>
+    public enum PayrollOBTransactionStatus
+    {
+    }
+}
