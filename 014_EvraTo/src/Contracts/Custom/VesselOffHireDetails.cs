@@ -5,5 +5,6 @@ namespace EvraTo.Contracts.Custom
     /// </summary>
     public class VesselOffHireDetails
     {
+        public string VesId { get; set; }
     }
 }

@@ -5,5 +5,7 @@ namespace EvraTo.Contracts.Custom
     /// </summary>
     public class VesselUnderperformanceSpeedDetails
     {
+        public string VesId { get; set; }
+        public string VesselName { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.DtoClasses
 {
     /// <summary>
@@ -5,5 +7,17 @@ namespace EvraTo.Contracts.DtoClasses
     /// </summary>
     public class NoonReport24Hweather
     {
+        public string PdrIdSwellDirection { get; set; }
+        public string PhwId { get; set; }
+        public string PhwIsDeleted { get; set; }
+        public DateTime? PhwRecordedAt { get; set; }
+        public string PhwRecordedFrom { get; set; }
+        public string PhwWindDir { get; set; }
+        public string PhwWindForce { get; set; }
+        public string PhwWindSpeed { get; set; }
+        public string PropertyChanged { get; set; }
+        public string SpaId { get; set; }
+        public string WavId { get; set; }
+        public string WindSpeedChanged { get; set; }
     }
 }

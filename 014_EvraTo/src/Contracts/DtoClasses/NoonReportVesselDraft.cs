@@ -5,5 +5,13 @@ namespace EvraTo.Contracts.DtoClasses
     /// </summary>
     public class NoonReportVesselDraft
     {
+        public string PlaId { get; set; }
+        public string PosId { get; set; }
+        public string SpaDraftMeanD { get; set; }
+        public string SpaDraftMidD { get; set; }
+        public float? SpaDrftAftD { get; set; }
+        public float? SpaDrftFwdD { get; set; }
+        public string SpaId { get; set; }
+        public string VesId { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace EvraTo.Contracts.DtoClasses
     /// </summary>
     public class SupplierOrderDetail
     {
+        public string ItsId { get; set; }
     }
 }

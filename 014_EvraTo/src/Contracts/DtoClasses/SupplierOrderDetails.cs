@@ -5,5 +5,8 @@ namespace EvraTo.Contracts.DtoClasses
     /// </summary>
     public class SupplierOrderDetails
     {
+        public string PortName { get; set; }
+        public string SupplierCompanyId { get; set; }
+        public string SupplierCompanyName { get; set; }
     }
 }

@@ -5,5 +5,8 @@ namespace EvraTo.Contracts.DtoClasses
     /// </summary>
     public class SupplierPurchaseOrderRequest
     {
+        public string AccountingCompanyId { get; set; }
+        public bool FetchSupplierOrderLineTotalCost { get; set; }
+        public string OrderNumber { get; set; }
     }
 }

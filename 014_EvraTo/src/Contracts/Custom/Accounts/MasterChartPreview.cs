@@ -5,5 +5,7 @@ namespace EvraTo.Contracts.Custom.Accounts
     /// </summary>
     public class MasterChartPreview
     {
+        public string ChartHeaderId { get; set; }
+        public string CoyType { get; set; }
     }
 }

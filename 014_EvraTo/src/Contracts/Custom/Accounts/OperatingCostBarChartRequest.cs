@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.Accounts
 {
     /// <summary>
@@ -5,5 +7,13 @@ namespace EvraTo.Contracts.Custom.Accounts
     /// </summary>
     public class OperatingCostBarChartRequest
     {
+        public string AccountId { get; set; }
+        public string AccountLevel { get; set; }
+        public string CoyId { get; set; }
+        public DateTime? FromDate { get; set; }
+        public string Parent2AccAndDesc { get; set; }
+        public string Parent3AccAndDesc { get; set; }
+        public string ReportDefinitionType { get; set; }
+        public DateTime? ToDate { get; set; }
     }
 }

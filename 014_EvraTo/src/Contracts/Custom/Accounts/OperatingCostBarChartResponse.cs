@@ -5,5 +5,6 @@ namespace EvraTo.Contracts.Custom.Accounts
     /// </summary>
     public class OperatingCostBarChartResponse
     {
+        public string AccountId { get; set; }
     }
 }

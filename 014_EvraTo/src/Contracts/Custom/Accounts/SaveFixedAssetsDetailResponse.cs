@@ -5,5 +5,8 @@ namespace EvraTo.Contracts.Custom.Accounts
     /// </summary>
     public class SaveFixedAssetsDetailResponse
     {
+        public string AssetStatus { get; set; }
+        public string GLImpairementVoucherNo { get; set; }
+        public string GLVoucherNo { get; set; }
     }
 }

@@ -5,5 +5,10 @@ namespace EvraTo.Contracts.Custom.Accounts
     /// </summary>
     public class VoucherDocumentCount
     {
+        public string AccountingCompanyId { get; set; }
+        public string InvoiceDocumentId { get; set; }
+        public bool IsCloud { get; set; }
+        public string UserDefinedFileName { get; set; }
+        public string VoucherNo { get; set; }
     }
 }

@@ -5,5 +5,7 @@ namespace EvraTo.Contracts.Custom.Common
     /// </summary>
     public class LinkedHazoccDetail
     {
+        public string AssociationRelatedId { get; set; }
+        public bool IsReadOnly { get; set; }
     }
 }

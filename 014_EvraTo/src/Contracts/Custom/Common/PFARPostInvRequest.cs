@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.Common
 {
     /// <summary>
@@ -5,5 +7,9 @@ namespace EvraTo.Contracts.Custom.Common
     /// </summary>
     public class PFARPostInvRequest
     {
+        public string CoyId { get; set; }
+        public string DatePost { get; set; }
+        public DateTime? DateStateChange { get; set; }
+        public string Voucher { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.Crew
 {
     /// <summary>
@@ -5,5 +7,8 @@ namespace EvraTo.Contracts.Custom.Crew
     /// </summary>
     public class PortCallIdsRequest
     {
+        public string FetchMissingFromTo { get; set; }
+        public DateTime? FromDate { get; set; }
+        public DateTime? ToDate { get; set; }
     }
 }

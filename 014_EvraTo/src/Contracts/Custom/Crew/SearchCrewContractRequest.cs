@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.Crew
 {
     /// <summary>
@@ -5,5 +7,10 @@ namespace EvraTo.Contracts.Custom.Crew
     /// </summary>
     public class SearchCrewContractRequest
     {
+        public string ContractId { get; set; }
+        public string CrewId { get; set; }
+        public DateTime? EndDate { get; set; }
+        public bool FetchCurrentActiveContract { get; set; }
+        public DateTime? StartDate { get; set; }
     }
 }

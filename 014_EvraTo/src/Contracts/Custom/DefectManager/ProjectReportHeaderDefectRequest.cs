@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.DefectManager
 {
     /// <summary>
@@ -5,5 +7,8 @@ namespace EvraTo.Contracts.Custom.DefectManager
     /// </summary>
     public class ProjectReportHeaderDefectRequest
     {
+        public DateTime? FromDate { get; set; }
+        public string PrjId { get; set; }
+        public DateTime? ToDate { get; set; }
     }
 }

@@ -5,5 +5,11 @@ namespace EvraTo.Contracts.Custom.Document
     /// </summary>
     public class ShipSureDocumentDownloadResponse
     {
+        public byte[] ByteStream { get; set; }
+        public string ExceptionMessage { get; set; }
+        public int? FileSize { get; set; }
+        public string Identifier { get; set; }
+        public string Mimetypestring { get; set; }
+        public bool OperationSuccess { get; set; }
     }
 }

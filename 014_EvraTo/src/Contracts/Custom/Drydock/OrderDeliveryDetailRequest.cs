@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.Drydock
 {
     /// <summary>
@@ -5,5 +7,8 @@ namespace EvraTo.Contracts.Custom.Drydock
     /// </summary>
     public class OrderDeliveryDetailRequest
     {
+        public DateTime? FromDate { get; set; }
+        public DateTime? ToDate { get; set; }
+        public string VesselId { get; set; }
     }
 }

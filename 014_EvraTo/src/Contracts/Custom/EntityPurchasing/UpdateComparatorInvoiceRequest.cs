@@ -5,5 +5,9 @@ namespace EvraTo.Contracts.Custom.EntityPurchasing
     /// </summary>
     public class UpdateComparatorInvoiceRequest
     {
+        public string DirId { get; set; }
+        public string MemoTitle { get; set; }
+        public string Reason { get; set; }
+        public int SciId { get; set; }
     }
 }

@@ -5,5 +5,9 @@ namespace EvraTo.Contracts.Custom.HazardousOccurrences
     /// </summary>
     public class OfficeHazOccAttributeLookupResponse
     {
+        public string Description { get; set; }
+        public string Identifier { get; set; }
+        public string LookupCode { get; set; }
+        public string RoleIdentifier { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace EvraTo.Contracts.Custom.HazardousOccurrences
     /// </summary>
     public class OfficeHazOccCausation
     {
+        public string LookupCode { get; set; }
     }
 }

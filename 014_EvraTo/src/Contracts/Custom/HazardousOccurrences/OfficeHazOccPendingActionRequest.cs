@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.HazardousOccurrences
 {
     /// <summary>
@@ -5,5 +7,10 @@ namespace EvraTo.Contracts.Custom.HazardousOccurrences
     /// </summary>
     public class OfficeHazOccPendingActionRequest
     {
+        public DateTime? FromDate { get; set; }
+        public string Identifier { get; set; }
+        public string MenuType { get; set; }
+        public DateTime? ToDate { get; set; }
+        public string VesselId { get; set; }
     }
 }

@@ -5,5 +5,10 @@ namespace EvraTo.Contracts.Custom.HazardousOccurrences
     /// </summary>
     public class OfficeHazOccWorkflowRequest
     {
+        public string ImrId { get; set; }
+        public string SeverityId { get; set; }
+        public string StatusId { get; set; }
+        public string TypeId { get; set; }
+        public string VesselId { get; set; }
     }
 }

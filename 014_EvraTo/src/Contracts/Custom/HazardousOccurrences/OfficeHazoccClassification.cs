@@ -5,5 +5,7 @@ namespace EvraTo.Contracts.Custom.HazardousOccurrences
     /// </summary>
     public class OfficeHazoccClassification
     {
+        public string Identifier { get; set; }
+        public string ImvId { get; set; }
     }
 }

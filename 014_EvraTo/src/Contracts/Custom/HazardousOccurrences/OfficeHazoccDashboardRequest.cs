@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.HazardousOccurrences
 {
     /// <summary>
@@ -5,5 +7,10 @@ namespace EvraTo.Contracts.Custom.HazardousOccurrences
     /// </summary>
     public class OfficeHazoccDashboardRequest
     {
+        public DateTime? EndDate { get; set; }
+        public string FleetId { get; set; }
+        public string MenuType { get; set; }
+        public DateTime? StartDate { get; set; }
+        public string VesselId { get; set; }
     }
 }

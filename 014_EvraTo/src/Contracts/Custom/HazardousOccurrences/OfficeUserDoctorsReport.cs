@@ -5,5 +5,6 @@ namespace EvraTo.Contracts.Custom.HazardousOccurrences
     /// </summary>
     public class OfficeUserDoctorsReport
     {
+        public string Visits { get; set; }
     }
 }

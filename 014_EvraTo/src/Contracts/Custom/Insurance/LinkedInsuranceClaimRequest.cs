@@ -5,5 +5,7 @@ namespace EvraTo.Contracts.Custom.Insurance
     /// </summary>
     public class LinkedInsuranceClaimRequest
     {
+        public string HazOccId { get; set; }
+        public string VesselId { get; set; }
     }
 }

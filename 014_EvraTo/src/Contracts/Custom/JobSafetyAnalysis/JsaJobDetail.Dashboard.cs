@@ -6,5 +6,12 @@ namespace EvraTo.Contracts.Custom.JobSafetyAnalysis
     /// </summary>
     public class JsaJobDetail
     {
+        public int PendingOfficeApprovalCount { get; set; }
+        public int ReducedRiskCount { get; set; }
+        public int ReopenedCount { get; set; }
+        public int ResidualRiskHighCount { get; set; }
+        public int ResidualRiskSignificantCount { get; set; }
+        public int ResidualRiskVeryHighCount { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.Maintainer
 {
     /// <summary>
@@ -5,5 +7,10 @@ namespace EvraTo.Contracts.Custom.Maintainer
     /// </summary>
     public class PortAlertRequest
     {
+        public DateTime? EndDate { get; set; }
+        public bool IsRequiredOtherDetails { get; set; }
+        public string PortId { get; set; }
+        public DateTime? StartDate { get; set; }
+        public DateTime? TransactionDate { get; set; }
     }
 }

@@ -5,5 +5,7 @@ namespace EvraTo.Contracts.Custom.Maintainer
     /// </summary>
     public class TechnicalVesselListDetail
     {
+        public string VesselId { get; set; }
+        public string VesselName { get; set; }
     }
 }

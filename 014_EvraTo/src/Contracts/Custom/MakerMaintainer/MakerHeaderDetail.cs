@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.MakerMaintainer
 {
     /// <summary>
@@ -5,5 +7,11 @@ namespace EvraTo.Contracts.Custom.MakerMaintainer
     /// </summary>
     public class MakerHeaderDetail
     {
+        public string CountryId { get; set; }
+        public string CountryName { get; set; }
+        public bool IsActive { get; set; }
+        public string MakerName { get; set; }
+        public string UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -5,5 +5,15 @@ namespace EvraTo.Contracts.Custom.MakerMaintainer
     /// </summary>
     public class MakerMaintainerDetail
     {
+        public string CountryName { get; set; }
+        public string Email { get; set; }
+        public bool IsActive { get; set; }
+        public string MakerName { get; set; }
+        public int MappedDesignerCount { get; set; }
+        public int MappedModelCount { get; set; }
+        public int MappedSupplierCount { get; set; }
+        public string Mobile { get; set; }
+        public string Telephone { get; set; }
+        public int UsageCount { get; set; }
     }
 }

@@ -5,5 +5,9 @@ namespace EvraTo.Contracts.Custom.OfficeInspection
     /// </summary>
     public class OfficeInspOverviewForVesselsRequest
     {
+        public string CompanyId { get; set; }
+        public string DepartmentMemberId { get; set; }
+        public string InspectiontypeId { get; set; }
+        public string PortId { get; set; }
     }
 }

@@ -5,5 +5,9 @@ namespace EvraTo.Contracts.Custom.OfficeInspection
     /// </summary>
     public class OfficeInspectionFindingsDefectDetail
     {
+        public string AccCode { get; set; }
+        public string DefectId { get; set; }
+        public string DefectTitle { get; set; }
+        public string Priority { get; set; }
     }
 }

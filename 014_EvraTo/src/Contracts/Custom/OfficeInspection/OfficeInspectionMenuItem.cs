@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.OfficeInspection
 {
     /// <summary>
@@ -5,5 +7,13 @@ namespace EvraTo.Contracts.Custom.OfficeInspection
     /// </summary>
     public class OfficeInspectionMenuItem
     {
+        public string CompanyName { get; set; }
+        public DateTime? InspectionDate { get; set; }
+        public string InspectionId { get; set; }
+        public string InspectionTypeName { get; set; }
+        public string Location { get; set; }
+        public string VesselAge { get; set; }
+        public string VesselName { get; set; }
+        public string VesselType { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace EvraTo.Contracts.Custom.OfficeInspection
     /// </summary>
     public class OfficeInspectionPosActivityType
     {
+        public string Id { get; set; }
     }
 }

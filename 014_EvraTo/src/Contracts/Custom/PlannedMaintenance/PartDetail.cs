@@ -5,5 +5,6 @@ namespace EvraTo.Contracts.Custom.PlannedMaintenance
     /// </summary>
     public class PartDetail
     {
+        public string VesselPartId { get; set; }
     }
 }

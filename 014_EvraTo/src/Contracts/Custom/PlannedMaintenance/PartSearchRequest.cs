@@ -5,5 +5,12 @@ namespace EvraTo.Contracts.Custom.PlannedMaintenance
     /// </summary>
     public class PartSearchRequest
     {
+        public string AccountingCompanyId { get; set; }
+        public string ComponentId { get; set; }
+        public string MakerReferenceNumber { get; set; }
+        public string OrderNumber { get; set; }
+        public string PartName { get; set; }
+        public bool? ShowMarketPlaceIcon { get; set; }
+        public string VesselId { get; set; }
     }
 }

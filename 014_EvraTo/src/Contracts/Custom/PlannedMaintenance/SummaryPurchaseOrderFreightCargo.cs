@@ -5,5 +5,7 @@ namespace EvraTo.Contracts.Custom.PlannedMaintenance
     /// </summary>
     public class SummaryPurchaseOrderFreightCargo
     {
+        public string FreightCoyId { get; set; }
+        public string FreightOrderNumber { get; set; }
     }
 }

@@ -5,5 +5,13 @@ namespace EvraTo.Contracts.Custom.Purchasing
     /// </summary>
     public class OrderDetails
     {
+        public string AccountCode { get; set; }
+        public string AccountingCompanyId { get; set; }
+        public string OrderNumber { get; set; }
+        public string OrderStage { get; set; }
+        public string OrderStatus { get; set; }
+        public string ProjectId { get; set; }
+        public string ProjectName { get; set; }
+        public string VesselId { get; set; }
     }
 }

@@ -5,5 +5,23 @@ namespace EvraTo.Contracts.Custom.Purchasing
     /// </summary>
     public class PartSearchResponse
     {
+        public bool? CertificateRequired { get; set; }
+        public string Comment { get; set; }
+        public EvraTo.Contracts.Custom.EntityPurchasing.EntityOrderLineEquipmentDetail Component { get; set; }
+        public string ComponentId { get; set; }
+        public string DangerousGoods { get; set; }
+        public string DrawingPosition { get; set; }
+        public decimal? EstimatedPrice { get; set; }
+        public string InternalRefNo { get; set; }
+        public int IsMarketPlaceComponent { get; set; }
+        public bool? IsMarketPlacePart { get; set; }
+        public string MakersReference { get; set; }
+        public string PartId { get; set; }
+        public string PartName { get; set; }
+        public int? PendingOrderCount { get; set; }
+        public int? RecommendedQuantity { get; set; }
+        public int? RemainingOnBoard { get; set; }
+        public string UnitOfMeasurement { get; set; }
+        public string VesselInventoryId { get; set; }
     }
 }

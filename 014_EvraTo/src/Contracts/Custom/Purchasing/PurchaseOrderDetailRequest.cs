@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.Purchasing
 {
     /// <summary>
@@ -5,5 +7,11 @@ namespace EvraTo.Contracts.Custom.Purchasing
     /// </summary>
     public class PurchaseOrderDetailRequest
     {
+        public string CompanyId { get; set; }
+        public string CoyID { get; set; }
+        public DateTime? FromDate { get; set; }
+        public bool IsHazard { get; set; }
+        public DateTime? ToDate { get; set; }
+        public string VesselId { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace EvraTo.Contracts.Custom.Purchasing
     /// </summary>
     public class PurchaseOrderSplitResponse
     {
+        public string SplitPurchaseOrderIdentifiers { get; set; }
     }
 }

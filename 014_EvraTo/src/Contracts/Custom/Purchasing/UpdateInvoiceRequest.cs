@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.Purchasing
 {
     /// <summary>
@@ -5,5 +7,22 @@ namespace EvraTo.Contracts.Custom.Purchasing
     /// </summary>
     public class UpdateInvoiceRequest
     {
+        public string AccountingCompanyId { get; set; }
+        public string Currency { get; set; }
+        public decimal? FreightAmount { get; set; }
+        public decimal? GoodsAmount { get; set; }
+        public DateTime? InvoiceDate { get; set; }
+        public string InvoiceSupplierId { get; set; }
+        public bool IsAccountingCompanyRateApplicable { get; set; }
+        public bool? IsProformaInv { get; set; }
+        public string OrderNumber { get; set; }
+        public decimal? PackagingAmount { get; set; }
+        public string ReferenceNumber { get; set; }
+        public decimal? Tax2Amount { get; set; }
+        public decimal? Tax3Amount { get; set; }
+        public decimal? Tax4Amount { get; set; }
+        public string TaxDescriptor { get; set; }
+        public string UpdatedInvoiceDocumentId { get; set; }
+        public string VoucherNumber { get; set; }
     }
 }

@@ -5,5 +5,8 @@ namespace EvraTo.Contracts.Custom.Purchasing
     /// </summary>
     public class VesselMemoSummary
     {
+        public string AccountingCompanyId { get; set; }
+        public int MemosCount { get; set; }
+        public string VesselId { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace EvraTo.Contracts.Custom.Replication
     /// </summary>
     public class RepCompanyDetail
     {
+        public string CompanyName { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace EvraTo.Contracts.Custom.Reporting
     /// </summary>
     public class ReportSetupDetail
     {
+        public string ReportFileName { get; set; }
     }
 }

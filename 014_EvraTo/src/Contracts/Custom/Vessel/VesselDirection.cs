@@ -5,5 +5,6 @@ namespace EvraTo.Contracts.Custom.Vessel
     /// </summary>
     public class VesselDirection
     {
+        public string Description { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.VoyageReporting
 {
     /// <summary>
@@ -5,5 +7,12 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     /// </summary>
     public class PortCallHeaderDetail
     {
+        public DateTime? EOSP { get; set; }
+        public DateTime? FaopDate { get; set; }
+        public bool IsNoonReportMandatory { get; set; }
+        public DateTime? LastUpdatedDate { get; set; }
+        public DateTime? LatestNoonReportDate { get; set; }
+        public string LatestNoonReportId { get; set; }
+        public DateTime? NextNoonReportDate { get; set; }
     }
 }

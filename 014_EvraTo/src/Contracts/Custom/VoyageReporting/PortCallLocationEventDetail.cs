@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+
 namespace EvraTo.Contracts.Custom.VoyageReporting
 {
     /// <summary>
@@ -5,5 +8,18 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     /// </summary>
     public class PortCallLocationEventDetail
     {
+        public string Comments { get; set; }
+        public float? Distance { get; set; }
+        public string EventId { get; set; }
+        public string EventName { get; set; }
+        public DateTime? FromDate { get; set; }
+        public List<EvraTo.Contracts.Custom.VoyageReporting.PosEventFuelCorrectionAttributeDetail> FuelConsumptions { get; set; }
+        public bool Lop { get; set; }
+        public bool OffHire { get; set; }
+        public string PpfId { get; set; }
+        public DateTime? SupplyStarted { get; set; }
+        public string TimeElapsed { get; set; }
+        public DateTime? ToDate { get; set; }
+        public decimal? TotalFo { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace EvraTo.Contracts.Custom.VoyageReporting
 {
     /// <summary>
@@ -5,5 +7,10 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     /// </summary>
     public class SeaPassageActivity
     {
+        public List<SeaPassageReportDetails> ActivityDetails { get; set; }
+        public float? TotalDistance { get; set; }
+        public decimal? TotalFo { get; set; }
+        public decimal? TotalGo { get; set; }
+        public string TotalTime { get; set; }
     }
 }

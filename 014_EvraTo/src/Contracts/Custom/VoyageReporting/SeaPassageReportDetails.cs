@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.VoyageReporting
 {
     /// <summary>
@@ -5,5 +7,11 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     /// </summary>
     public class SeaPassageReportDetails
     {
+        public string Activity { get; set; }
+        public DateTime? Date { get; set; }
+        public float? Distance { get; set; }
+        public string PositionListActivityType { get; set; }
+        public string SeaPostionActivityId { get; set; }
+        public string TimeSailed { get; set; }
     }
 }

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+
 namespace EvraTo.Contracts.Custom.VoyageReporting
 {
     /// <summary>
@@ -5,5 +8,14 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     /// </summary>
     public class SeaPassageSummary
     {
+        public string FromCountryCode { get; set; }
+        public DateTime? FromDate { get; set; }
+        public string FromPortName { get; set; }
+        public string ToCountryCode { get; set; }
+        public DateTime? ToDate { get; set; }
+        public string ToPortName { get; set; }
+        public float? TotalDistance { get; set; }
+        public string VesselProfileType { get; set; }
+        public List<EvraTo.Contracts.Custom.VoyageReporting.VoyageActivityBadWeatherDetail> WeatherDetail { get; set; }
     }
 }

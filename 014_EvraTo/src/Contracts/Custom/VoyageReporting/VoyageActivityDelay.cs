@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.VoyageReporting
 {
     /// <summary>
@@ -5,5 +7,11 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     /// </summary>
     public class VoyageActivityDelay
     {
+        public string ActivityDescription { get; set; }
+        public DateTime? DateFrom { get; set; }
+        public DateTime? DateTo { get; set; }
+        public decimal? DelayDuration { get; set; }
+        public string PosId { get; set; }
+        public string PsfDelayDuration { get; set; }
     }
 }

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+
 namespace EvraTo.Contracts.Custom.VoyageReporting
 {
     /// <summary>
@@ -5,5 +8,23 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     /// </summary>
     public class VoyageActivityReport
     {
+        public string ActivityDescription { get; set; }
+        public string ActivityId { get; set; }
+        public string ChtId { get; set; }
+        public string Date1 { get; set; }
+        public List<EvraTo.Contracts.Custom.VoyageReporting.PositionListPreviewEvent> Events { get; set; }
+        public string FromPortName { get; set; }
+        public bool IsVesselLoadedFlag { get; set; }
+        public DateTime? LastReportEventDate { get; set; }
+        public string PlaId { get; set; }
+        public DateTime? PortEventToDate { get; set; }
+        public string ShipVoyageNumber { get; set; }
+        public string SrvPpeValue { get; set; }
+        public string SrvPpfId { get; set; }
+        public string SrvROBTypeId { get; set; }
+        public string ToPortName { get; set; }
+        public string TradeType { get; set; }
+        public string VesselId { get; set; }
+        public string VoyId { get; set; }
     }
 }

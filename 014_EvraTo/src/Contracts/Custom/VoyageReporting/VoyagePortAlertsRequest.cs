@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.VoyageReporting
 {
     /// <summary>
@@ -5,5 +7,11 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     /// </summary>
     public class VoyagePortAlertsRequest
     {
+        public DateTime? EndDate { get; set; }
+        public string FromPortId { get; set; }
+        public bool IsSeaPassage { get; set; }
+        public string PosId { get; set; }
+        public DateTime? StartDate { get; set; }
+        public string ToPortId { get; set; }
     }
 }

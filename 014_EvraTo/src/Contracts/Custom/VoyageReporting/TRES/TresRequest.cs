@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.VoyageReporting.TRES
 {
     /// <summary>
@@ -5,5 +7,10 @@ namespace EvraTo.Contracts.Custom.VoyageReporting.TRES
     /// </summary>
     public class TresRequest
     {
+        public string ActivityId { get; set; }
+        public DateTime? EndDate { get; set; }
+        public DateTime? StartDate { get; set; }
+        public string VesselId { get; set; }
+        public string VesselReferenceId { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.DataServices.Shared.Contracts.Purchasing
 {
     /// <summary>
@@ -5,5 +7,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
     /// </summary>
     public class OrderWithSupplierInvoice
     {
+        public string EttId { get; set; }
+        public DateTime? InvoiceDate { get; set; }
+        public string InvoiceDocumentId { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
     /// </summary>
     public class SummaryPurchaseOrderInvoicing
     {
+        public string StatusCategory { get; set; }
     }
 }

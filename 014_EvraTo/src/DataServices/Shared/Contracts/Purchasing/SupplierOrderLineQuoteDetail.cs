@@ -5,5 +5,15 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
     /// </summary>
     public class SupplierOrderLineQuoteDetail
     {
+        public decimal? DiscountPercent { get; set; }
+        public int? ExWorkDays { get; set; }
+        public decimal? ItemNo { get; set; }
+        public string MakersReference { get; set; }
+        public string Notes { get; set; }
+        public string PartName { get; set; }
+        public int? QuantityEnquired { get; set; }
+        public decimal? UnitPrice { get; set; }
+        public decimal? Units { get; set; }
+        public string VesselPartId { get; set; }
     }
 }

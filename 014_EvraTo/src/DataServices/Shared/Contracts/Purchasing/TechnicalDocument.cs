@@ -5,5 +5,9 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
     /// </summary>
     public class TechnicalDocument
     {
+        public string AccountingCompanyIdentifier { get; set; }
+        public string EttId { get; set; }
+        public string OrderNumber { get; set; }
+        public string Title { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.DataServices.Shared.Contracts.Purchasing
 {
     /// <summary>
@@ -5,5 +7,11 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
     /// </summary>
     public class UpdateDeliveryDetailsRequest
     {
+        public string AccountingCompanyId { get; set; }
+        public string ConfirmationDate { get; set; }
+        public DateTime? ExpectedDeliveryDate { get; set; }
+        public string ExpectedDeliveryPortId { get; set; }
+        public string OrderNumber { get; set; }
+        public string PoSupConfirmationRef { get; set; }
     }
 }
