@@ -8,6 +8,7 @@ using System.Configuration;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Services;
 using VesselManagementDetails = EvraTo.Contracts.Custom.Vessel.VesselManagementDetails;
+using VesselResponsibilityService = EvraTo.Contracts.DtoClasses.VesselTypes.VesselManagementDetailTypes.VesselResponsibilityService;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {
