@@ -1,0 +1,10 @@
+namespace EvraTo.Contracts.Custom.PlannedMaintenance
+{
+    /// <summary>
+    /// The part detail returned by GetVesselPartDetail.
+    /// </summary>
+    public class PartDetail
+    {
+        public string VesselPartId { get; set; }
+    }
+}

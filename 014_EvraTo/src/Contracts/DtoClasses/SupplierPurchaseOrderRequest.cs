@@ -1,0 +1,12 @@
+namespace EvraTo.Contracts.DtoClasses
+{
+    /// <summary>
+    /// The supplier purchase order request sent with GetSupplierListByPurchaseOrder.
+    /// </summary>
+    public class SupplierPurchaseOrderRequest
+    {
+        public string AccountingCompanyId { get; set; }
+        public bool FetchSupplierOrderLineTotalCost { get; set; }
+        public string OrderNumber { get; set; }
+    }
+}
