@@ -235,6 +235,33 @@ namespace EvraTo.Framework.Resource.Controls
     /// <summary>An area whose content the user may edit.</summary>
     public class EditableContentControl : ContentControl
     {
+        /// <summary>
+        /// Empties the text boxes of the content, so that the area starts again from no text
+        /// (its view model has dropped the text they showed).
+        /// </summary>
+        public void ClearOriginalText()
+        {
+            ClearText(Content);
+        }
+
+        private static void ClearText(object element)
+        {
+            var textBox = element as TextBox;
+            if (textBox != null)
+            {
+                textBox.Clear();
+                return;
+            }
+
+            var dependencyObject = element as DependencyObject;
+            if (dependencyObject != null)
+            {
+                foreach (var child in LogicalTreeHelper.GetChildren(dependencyObject))
+                {
+                    ClearText(child);
+                }
+            }
+        }
     }
 
     /// <summary>The side area with the additional details of the selected record (Data).</summary>

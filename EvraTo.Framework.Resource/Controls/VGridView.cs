@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Markup;
@@ -28,6 +29,15 @@ namespace EvraTo.Framework.Resource.Controls
 
         /// <summary>The width of the grid's search button.</summary>
         public double SearchButtonWidth { get { return (double)GetValue(SearchButtonWidthProperty); } set { SetValue(SearchButtonWidthProperty, value); } }
+
+        /// <summary>
+        /// The view of the rows as the grid shows them, after its filters, sorting and grouping;
+        /// it raises CollectionChanged whenever that set of rows changes.
+        /// </summary>
+        public ICollectionView GetGridViewInternalView()
+        {
+            return Items;
+        }
     }
 
     /// <summary>

@@ -22,6 +22,10 @@ namespace EvraTo.Framework.Common.Model.Marine.VesselDashboard
         public string Status { get; set; }
         public string RegisteredOwner { get; set; }
         public DateTime? VesselBuiltDate{ get; set; }
+        /// <summary>
+        /// Age of the vessel in whole years; null when the server does not know it.
+        /// </summary>
+        public int? VesselAge { get; set; }
         public string VgtId{ get; set; }
         public string Flag { get; set; }
         public string  VtyId { get; set; }
