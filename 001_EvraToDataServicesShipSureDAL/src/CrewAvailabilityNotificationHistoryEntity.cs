@@ -9,7 +9,7 @@ using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 
-using EvraTo.DataServices.Shared.EntityDependencyInjection;namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
+namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'CrewAvailabilityNotificationHistory'.<br/><br/></summary>
 	[Serializable]

@@ -1,5 +1,3 @@
-using EvraTo.DataServices.Shared.EntityExceptions;
-using EvraTo.DataServices.Shared.Validation;
 using System;
 using System.Collections;
 using System.Collections.Generic;

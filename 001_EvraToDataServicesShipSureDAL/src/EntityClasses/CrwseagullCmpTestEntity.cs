@@ -1,7 +1,6 @@
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	// __LLBLGENPRO_USER_CODE_REGION_START AdditionalNamespaces
-	using EvraTo.DataServices.Shared.Constants;	
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel;

@@ -1,4 +1,3 @@
-using EvraTo.DataServices.Shared.BusinessTypes;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using EvraTo.DataServices.Shared.Enumerations.Company;
 using System;
 using System.Data;
 using System.Linq;

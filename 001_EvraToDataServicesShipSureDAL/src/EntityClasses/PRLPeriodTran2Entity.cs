@@ -11,8 +11,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 	using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 	using SD.LLBLGen.Pro.ORMSupportClasses;
-	using CommonValidationFunctions = EvraTo.DataServices.Shared.Entity.CommonValidationFunctions;
-	using IValidationRules = EvraTo.DataServices.Shared.Entity.IValidationRules;
 
 	/// <summary>Entity class which represents the entity 'PRLPeriodTran2'.<br/><br/></summary>
 	[Serializable]

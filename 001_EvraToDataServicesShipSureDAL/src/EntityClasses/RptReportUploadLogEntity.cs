@@ -1,5 +1,3 @@
-using EvraTo.DataServices.Shared.Extensions;
-using EvraTo.DataServices.Shared.LLBLGenProExtensions.Events;
 using System;
 using System.Collections;
 using System.Collections.Generic;

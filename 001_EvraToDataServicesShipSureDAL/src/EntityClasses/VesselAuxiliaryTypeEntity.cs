@@ -1,6 +1,4 @@
 using WD = System.ComponentModel;
-using EvraTo.DataServices.Shared.EntExceptions;
-using EvraTo.DataServices.Shared.EntityFramework;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

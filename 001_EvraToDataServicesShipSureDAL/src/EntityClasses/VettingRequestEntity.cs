@@ -1,6 +1,3 @@
-using EvraTo.DataServices.Shared.DbUtils;
-using EvraTo.DataServices.Shared.Specifications;
-using EvraTo.DataServices.Shared.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
