@@ -12,13 +12,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Removes the sync logic for member _company</summary>
 		private void DesetupSyncCompany(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// Detaches the handler, the Company relation and the tracking of the CmpCoyId field
+			// Detaches the handler, the Company relation and the tracking of the CoyId field
 			// from the current _company, and signals the related entity only when
 			// signalRelatedEntity is true. It reads _company, so it must run before the field is
 			// cleared or replaced. The delegate passed here is a new instance, but C# delegates
 			// compare equal by target and method, so it matches the one attached in
 			// SetupSyncCompany.
-			base.PerformDesetupSyncRelatedEntity( _company, new PropertyChangedEventHandler( OnCompanyPropertyChanged ), "Company", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticAcccompanyRelations.CompanyEntityUsingCmpCoyIdStatic, false, signalRelatedEntity, "Acccompany", false, new int[] { (int)AcccompanyFieldIndex.CmpCoyId } );		
+			base.PerformDesetupSyncRelatedEntity( _company, new PropertyChangedEventHandler( OnCompanyPropertyChanged ), "Company", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticAcccompanyRelations.CompanyEntityUsingCmpCoyIdStatic, false, signalRelatedEntity, "Acccompany", false, new int[] { (int)AcccompanyFieldIndex.CoyId } );		
 			// Cleared after the detach so that a later SetupSyncCompany compares against null
 			// rather than against an entity that is no longer wired up.
 			_company = null;
@@ -63,10 +63,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Removes the sync logic for member _companyLogo</summary>
 		private void DesetupSyncCompanyLogo(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// Same detach pattern as for the company, using the CompanyLogo relation. The CmpCoyId
+			// Same detach pattern as for the company, using the CompanyLogo relation. The CoyId
 			// field index is passed here as well, so all three relations name the same field of
 			// this entity. Keep this call ahead of the null assignment below.
-			base.PerformDesetupSyncRelatedEntity( _companyLogo, new PropertyChangedEventHandler( OnCompanyLogoPropertyChanged ), "CompanyLogo", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticAcccompanyRelations.CompanyLogoEntityUsingCoyIdStatic, false, signalRelatedEntity, "Acccompany", false, new int[] { (int)AcccompanyFieldIndex.CmpCoyId } );		
+			base.PerformDesetupSyncRelatedEntity( _companyLogo, new PropertyChangedEventHandler( OnCompanyLogoPropertyChanged ), "CompanyLogo", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticAcccompanyRelations.CompanyLogoEntityUsingCoyIdStatic, false, signalRelatedEntity, "Acccompany", false, new int[] { (int)AcccompanyFieldIndex.CoyId } );		
 			// Cleared only after the detach, so that SetupSyncCompanyLogo starts from a clean
 			// state.
 			_companyLogo = null;
@@ -105,9 +105,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Removes the sync logic for member _supplierOrder</summary>
 		private void DesetupSyncSupplierOrder(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// Same detach pattern using the SupplierOrder relation, again with the CmpCoyId field
+			// Same detach pattern using the SupplierOrder relation, again with the CoyId field
 			// index. It must run before _supplierOrder is set to null.
-			base.PerformDesetupSyncRelatedEntity( _supplierOrder, new PropertyChangedEventHandler( OnSupplierOrderPropertyChanged ), "SupplierOrder", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticAcccompanyRelations.SupplierOrderEntityUsingCoyIdStatic, false, signalRelatedEntity, "Acccompany", false, new int[] { (int)AcccompanyFieldIndex.CmpCoyId } );		
+			base.PerformDesetupSyncRelatedEntity( _supplierOrder, new PropertyChangedEventHandler( OnSupplierOrderPropertyChanged ), "SupplierOrder", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticAcccompanyRelations.SupplierOrderEntityUsingCoyIdStatic, false, signalRelatedEntity, "Acccompany", false, new int[] { (int)AcccompanyFieldIndex.CoyId } );		
 			// Cleared after the detach so that the guard in SetupSyncSupplierOrder compares
 			// against null.
 			_supplierOrder = null;

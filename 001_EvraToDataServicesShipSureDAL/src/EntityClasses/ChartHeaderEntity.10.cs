@@ -20,7 +20,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// A new handler instance is passed here for unsubscription. Delegates compare by
 			// target and method, so this removes the handler that setup attached.
-			base.PerformDesetupSyncRelatedEntity( _accInterCmpBnkAcc, new PropertyChangedEventHandler( OnAccInterCmpBnkAccPropertyChanged ), "AccInterCmpBnkAcc", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccInterCmpBnkAccStatic, true, signalRelatedEntity, "ChartHeader44", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.AccCmpBnkAcc } );		
+			base.PerformDesetupSyncRelatedEntity( _accInterCmpBnkAcc, new PropertyChangedEventHandler( OnAccInterCmpBnkAccPropertyChanged ), "AccInterCmpBnkAcc", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccInterCmpBnkAccStatic, true, signalRelatedEntity, "ChartHeader44", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccInterCmpBnkAcc } );		
 			// Clear the field only after the base call, because the base call needs the old
 			// instance to unhook its event and clear its back reference.
 			_accInterCmpBnkAcc = null;
@@ -67,7 +67,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// "ChartHeader25" names the back reference on the account side and must match that
 			// relation's mapped name.
-			base.PerformDesetupSyncRelatedEntity( _accInvAccr, new PropertyChangedEventHandler( OnAccInvAccrPropertyChanged ), "AccInvAccr", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccInvAccrStatic, true, signalRelatedEntity, "ChartHeader25", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.AccInvAccr } );		
+			base.PerformDesetupSyncRelatedEntity( _accInvAccr, new PropertyChangedEventHandler( OnAccInvAccrPropertyChanged ), "AccInvAccr", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccInvAccrStatic, true, signalRelatedEntity, "ChartHeader25", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccInvAccr } );		
 			// Cleared after the base call, which still needs the old reference.
 			_accInvAccr = null;
 		}
@@ -107,7 +107,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncAccluboilinventory(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// "ChartHeader26" is the back-reference name on AccountMasterEntity.
-			base.PerformDesetupSyncRelatedEntity( _accluboilinventory, new PropertyChangedEventHandler( OnAccluboilinventoryPropertyChanged ), "Accluboilinventory", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccluboilinventoryStatic, true, signalRelatedEntity, "ChartHeader26", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.AccLubInv } );		
+			base.PerformDesetupSyncRelatedEntity( _accluboilinventory, new PropertyChangedEventHandler( OnAccluboilinventoryPropertyChanged ), "Accluboilinventory", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccluboilinventoryStatic, true, signalRelatedEntity, "ChartHeader26", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccluboilinventory } );		
 			// Null the field after the base call, so the old instance can still be unhooked.
 			_accluboilinventory = null;
 		}
@@ -146,7 +146,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// "ChartHeaderNonApprovedPurchase" must match the back-reference name on the account
 			// side.
-			base.PerformDesetupSyncRelatedEntity( _accNonApprovedPurch, new PropertyChangedEventHandler( OnAccNonApprovedPurchPropertyChanged ), "AccNonApprovedPurch", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccnonApprPurchaseStatic, true, signalRelatedEntity, "ChartHeaderNonApprovedPurchase", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.AccNonApprovedPurchaseNo } );		
+			base.PerformDesetupSyncRelatedEntity( _accNonApprovedPurch, new PropertyChangedEventHandler( OnAccNonApprovedPurchPropertyChanged ), "AccNonApprovedPurch", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccnonApprPurchaseStatic, true, signalRelatedEntity, "ChartHeaderNonApprovedPurchase", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccnonApprPurchase } );		
 			// Set to null only after the framework has used the old reference.
 			_accNonApprovedPurch = null;
 		}
@@ -185,7 +185,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// "ChartHeaderNonApprovedSales" is the mapped back-reference name on
 			// AccountMasterEntity.
-			base.PerformDesetupSyncRelatedEntity( _accNonApprovedSales, new PropertyChangedEventHandler( OnAccNonApprovedSalesPropertyChanged ), "AccNonApprovedSales", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccnonApprSalesStatic, true, signalRelatedEntity, "ChartHeaderNonApprovedSales", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.AccNonApprovedSalesNo } );		
+			base.PerformDesetupSyncRelatedEntity( _accNonApprovedSales, new PropertyChangedEventHandler( OnAccNonApprovedSalesPropertyChanged ), "AccNonApprovedSales", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccnonApprSalesStatic, true, signalRelatedEntity, "ChartHeaderNonApprovedSales", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccnonApprSales } );		
 			// Cleared after the base call needs the old value.
 			_accNonApprovedSales = null;
 		}
@@ -222,7 +222,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncAccOrdAccr(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// "ChartHeader27" is the back-reference name used by the relation on the account side.
-			base.PerformDesetupSyncRelatedEntity( _accOrdAccr, new PropertyChangedEventHandler( OnAccOrdAccrPropertyChanged ), "AccOrdAccr", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccOrdAccrStatic, true, signalRelatedEntity, "ChartHeader27", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.AccOrdAccr } );		
+			base.PerformDesetupSyncRelatedEntity( _accOrdAccr, new PropertyChangedEventHandler( OnAccOrdAccrPropertyChanged ), "AccOrdAccr", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccOrdAccrStatic, true, signalRelatedEntity, "ChartHeader27", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccOrdAccr } );		
 			// Nulled after unhooking.
 			_accOrdAccr = null;
 		}
@@ -260,7 +260,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncAccountMasterEarlyDiscount(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// "ChartHeaderEarlyDiscount" must match the account-side back-reference name.
-			base.PerformDesetupSyncRelatedEntity( _accountMasterEarlyDiscount, new PropertyChangedEventHandler( OnAccountMasterEarlyDiscountPropertyChanged ), "AccountMasterEarlyDiscount", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccEarlyDiscountStatic, true, signalRelatedEntity, "ChartHeaderEarlyDiscount", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Accearlydiscount } );		
+			base.PerformDesetupSyncRelatedEntity( _accountMasterEarlyDiscount, new PropertyChangedEventHandler( OnAccountMasterEarlyDiscountPropertyChanged ), "AccountMasterEarlyDiscount", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccEarlyDiscountStatic, true, signalRelatedEntity, "ChartHeaderEarlyDiscount", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccEarlyDiscount } );		
 			// Cleared after the base call uses the old instance.
 			_accountMasterEarlyDiscount = null;
 		}
@@ -297,7 +297,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncAccPackaging(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// "ChartHeader43" is the back-reference name on AccountMasterEntity.
-			base.PerformDesetupSyncRelatedEntity( _accPackaging, new PropertyChangedEventHandler( OnAccPackagingPropertyChanged ), "AccPackaging", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccPackagingStatic, true, signalRelatedEntity, "ChartHeader43", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.AccPackaging } );		
+			base.PerformDesetupSyncRelatedEntity( _accPackaging, new PropertyChangedEventHandler( OnAccPackagingPropertyChanged ), "AccPackaging", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccPackagingStatic, true, signalRelatedEntity, "ChartHeader43", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccPackaging } );		
 			// Nulled only once the framework is done with the old reference.
 			_accPackaging = null;
 		}
@@ -335,7 +335,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncAccpaintinventory(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// "ChartHeader28" names the back reference on the account side.
-			base.PerformDesetupSyncRelatedEntity( _accpaintinventory, new PropertyChangedEventHandler( OnAccpaintinventoryPropertyChanged ), "Accpaintinventory", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccpaintinventoryStatic, true, signalRelatedEntity, "ChartHeader28", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.AccPntPrvImo } );		
+			base.PerformDesetupSyncRelatedEntity( _accpaintinventory, new PropertyChangedEventHandler( OnAccpaintinventoryPropertyChanged ), "Accpaintinventory", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccpaintinventoryStatic, true, signalRelatedEntity, "ChartHeader28", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccpaintinventory } );		
 			// Cleared after the base call.
 			_accpaintinventory = null;
 		}
@@ -372,7 +372,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncAccPfpayables(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// "ChartHeader29" must match the account-side back-reference name.
-			base.PerformDesetupSyncRelatedEntity( _accPfpayables, new PropertyChangedEventHandler( OnAccPfpayablesPropertyChanged ), "AccPfpayables", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccPfpayablesStatic, true, signalRelatedEntity, "ChartHeader29", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.AccPfpayables } );		
+			base.PerformDesetupSyncRelatedEntity( _accPfpayables, new PropertyChangedEventHandler( OnAccPfpayablesPropertyChanged ), "AccPfpayables", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccPfpayablesStatic, true, signalRelatedEntity, "ChartHeader29", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccPfpayables } );		
 			// Nulled after unhooking.
 			_accPfpayables = null;
 		}
@@ -410,7 +410,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncAccPurchasePriceVariance(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// "ChartHeader41" is the back-reference name on AccountMasterEntity.
-			base.PerformDesetupSyncRelatedEntity( _accPurchasePriceVariance, new PropertyChangedEventHandler( OnAccPurchasePriceVariancePropertyChanged ), "AccPurchasePriceVariance", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhPurchasePriceVarianceStatic, true, signalRelatedEntity, "ChartHeader41", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.AccPurchasePriceVariance } );		
+			base.PerformDesetupSyncRelatedEntity( _accPurchasePriceVariance, new PropertyChangedEventHandler( OnAccPurchasePriceVariancePropertyChanged ), "AccPurchasePriceVariance", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhPurchasePriceVarianceStatic, true, signalRelatedEntity, "ChartHeader41", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhPurchasePriceVariance } );		
 			// Cleared after the base call needs the old value.
 			_accPurchasePriceVariance = null;
 		}
@@ -447,7 +447,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncAccRetEarn(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// "ChartHeader30" must match the account-side back-reference name.
-			base.PerformDesetupSyncRelatedEntity( _accRetEarn, new PropertyChangedEventHandler( OnAccRetEarnPropertyChanged ), "AccRetEarn", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccRetEarnStatic, true, signalRelatedEntity, "ChartHeader30", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.AccRetEarnings } );		
+			base.PerformDesetupSyncRelatedEntity( _accRetEarn, new PropertyChangedEventHandler( OnAccRetEarnPropertyChanged ), "AccRetEarn", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccRetEarnStatic, true, signalRelatedEntity, "ChartHeader30", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccRetEarn } );		
 			// Nulled after the framework has unhooked the old instance.
 			_accRetEarn = null;
 		}
@@ -484,7 +484,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncAccsafetyservice(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// "ChartHeader31" is the back-reference name on the account side.
-			base.PerformDesetupSyncRelatedEntity( _accsafetyservice, new PropertyChangedEventHandler( OnAccsafetyservicePropertyChanged ), "Accsafetyservice", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccsafetyserviceStatic, true, signalRelatedEntity, "ChartHeader31", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.AccSafetyService } );		
+			base.PerformDesetupSyncRelatedEntity( _accsafetyservice, new PropertyChangedEventHandler( OnAccsafetyservicePropertyChanged ), "Accsafetyservice", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccsafetyserviceStatic, true, signalRelatedEntity, "ChartHeader31", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccsafetyservice } );		
 			// Cleared after the base call.
 			_accsafetyservice = null;
 		}
@@ -521,7 +521,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncAccsafetystores(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// "ChartHeader32" must match the back-reference name on AccountMasterEntity.
-			base.PerformDesetupSyncRelatedEntity( _accsafetystores, new PropertyChangedEventHandler( OnAccsafetystoresPropertyChanged ), "Accsafetystores", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccsafetystoresStatic, true, signalRelatedEntity, "ChartHeader32", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.AccSafetyStores } );		
+			base.PerformDesetupSyncRelatedEntity( _accsafetystores, new PropertyChangedEventHandler( OnAccsafetystoresPropertyChanged ), "Accsafetystores", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccsafetystoresStatic, true, signalRelatedEntity, "ChartHeader32", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccsafetystores } );		
 			// Nulled after unhooking.
 			_accsafetystores = null;
 		}
@@ -559,7 +559,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncAccsdryaccrual(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// The back-reference name must match the account-side mapping exactly.
-			base.PerformDesetupSyncRelatedEntity( _accsdryaccrual, new PropertyChangedEventHandler( OnAccsdryaccrualPropertyChanged ), "Accsdryaccrual", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccsdryaccrualStatic, true, signalRelatedEntity, "ChartHeader", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.AccSDryAccrual } );		
+			base.PerformDesetupSyncRelatedEntity( _accsdryaccrual, new PropertyChangedEventHandler( OnAccsdryaccrualPropertyChanged ), "Accsdryaccrual", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccsdryaccrualStatic, true, signalRelatedEntity, "ChartHeader", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccsdryaccrual } );		
 			// Cleared after the base call uses the old reference.
 			_accsdryaccrual = null;
 		}
@@ -597,7 +597,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncAccStock(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// "ChartHeader45" is the account-side back-reference name.
-			base.PerformDesetupSyncRelatedEntity( _accStock, new PropertyChangedEventHandler( OnAccStockPropertyChanged ), "AccStock", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhStockStatic, true, signalRelatedEntity, "ChartHeader45", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.AccStock } );		
+			base.PerformDesetupSyncRelatedEntity( _accStock, new PropertyChangedEventHandler( OnAccStockPropertyChanged ), "AccStock", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhStockStatic, true, signalRelatedEntity, "ChartHeader45", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhStock } );		
 			// Nulled only after the framework is done with it.
 			_accStock = null;
 		}
@@ -635,7 +635,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncAcctax1(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// "ChartHeader33" must match the back-reference name for the first tax account.
-			base.PerformDesetupSyncRelatedEntity( _acctax1, new PropertyChangedEventHandler( OnAcctax1PropertyChanged ), "Acctax1", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAcctax1Static, true, signalRelatedEntity, "ChartHeader33", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Acctax1 } );		
+			base.PerformDesetupSyncRelatedEntity( _acctax1, new PropertyChangedEventHandler( OnAcctax1PropertyChanged ), "Acctax1", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAcctax1Static, true, signalRelatedEntity, "ChartHeader33", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAcctax1 } );		
 			// Cleared after unhooking.
 			_acctax1 = null;
 		}
@@ -672,7 +672,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncAcctax2(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// "ChartHeader34" is the back-reference name for the second tax account.
-			base.PerformDesetupSyncRelatedEntity( _acctax2, new PropertyChangedEventHandler( OnAcctax2PropertyChanged ), "Acctax2", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAcctax2Static, true, signalRelatedEntity, "ChartHeader34", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Acctax2 } );		
+			base.PerformDesetupSyncRelatedEntity( _acctax2, new PropertyChangedEventHandler( OnAcctax2PropertyChanged ), "Acctax2", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAcctax2Static, true, signalRelatedEntity, "ChartHeader34", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAcctax2 } );		
 			// Nulled after the base call.
 			_acctax2 = null;
 		}
@@ -709,7 +709,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncAcctax3(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// "ChartHeader35" is the back-reference name for the third tax account.
-			base.PerformDesetupSyncRelatedEntity( _acctax3, new PropertyChangedEventHandler( OnAcctax3PropertyChanged ), "Acctax3", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAcctax3Static, true, signalRelatedEntity, "ChartHeader35", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Acctax3 } );		
+			base.PerformDesetupSyncRelatedEntity( _acctax3, new PropertyChangedEventHandler( OnAcctax3PropertyChanged ), "Acctax3", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAcctax3Static, true, signalRelatedEntity, "ChartHeader35", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAcctax3 } );		
 			// Cleared after the framework uses the old reference.
 			_acctax3 = null;
 		}

@@ -23,8 +23,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// A new handler delegate is built here rather than kept in a field. Delegates compare
 			// equal when they have the same target and method, so this one still matches the
 			// handler attached in SetupSyncAccBunkerInvent and can be detached. The int array
-			// names the foreign key field, Account6, that is cleared when resetFKFields is true.
-			base.PerformDesetupSyncRelatedEntity(_accBunkerInvent, new PropertyChangedEventHandler(OnAccBunkerInventPropertyChanged), "AccBunkerInvent", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccBunkerInventStatic, true, signalRelatedEntity, "ChartHeader6", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account6 } );		
+			// names the foreign key field, ChhAccBunkerInvent, that is cleared when resetFKFields is true.
+			base.PerformDesetupSyncRelatedEntity(_accBunkerInvent, new PropertyChangedEventHandler(OnAccBunkerInventPropertyChanged), "AccBunkerInvent", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccBunkerInventStatic, true, signalRelatedEntity, "ChartHeader6", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccBunkerInvent } );		
 			// The field is cleared only after the base call, because that call needs the old
 			// account instance to unhook its handler and back-reference. Clearing it first would
 			// leave the old account still subscribed.
@@ -70,9 +70,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncAccBunkerUsage(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// This follows the same pattern as AccBunkerInvent. The foreign key reset when
-			// resetFKFields is true is Account7, and the name passed for the back-reference is
+			// resetFKFields is true is ChhAccBunkerUsage, and the name passed for the back-reference is
 			// "ChartHeader7".
-			base.PerformDesetupSyncRelatedEntity(_accBunkerUsage, new PropertyChangedEventHandler(OnAccBunkerUsagePropertyChanged), "AccBunkerUsage", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccBunkerUsageStatic, true, signalRelatedEntity, "ChartHeader7", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account7 } );		
+			base.PerformDesetupSyncRelatedEntity(_accBunkerUsage, new PropertyChangedEventHandler(OnAccBunkerUsagePropertyChanged), "AccBunkerUsage", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccBunkerUsageStatic, true, signalRelatedEntity, "ChartHeader7", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccBunkerUsage } );		
 			_accBunkerUsage = null;
 		}
 		
@@ -105,9 +105,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		private void DesetupSyncAcccashaccrual(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// Here the foreign key reset is Account8 and the back-reference name is
+			// Here the foreign key reset is ChhAcccashaccrual and the back-reference name is
 			// "ChartHeader8".
-			base.PerformDesetupSyncRelatedEntity(_acccashaccrual, new PropertyChangedEventHandler(OnAcccashaccrualPropertyChanged), "Acccashaccrual", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAcccashaccrualStatic, true, signalRelatedEntity, "ChartHeader8", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account8 } );		
+			base.PerformDesetupSyncRelatedEntity(_acccashaccrual, new PropertyChangedEventHandler(OnAcccashaccrualPropertyChanged), "Acccashaccrual", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAcccashaccrualStatic, true, signalRelatedEntity, "ChartHeader8", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAcccashaccrual } );		
 			_acccashaccrual = null;
 		}
 		
@@ -137,9 +137,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		private void DesetupSyncAccCharges(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// Here the foreign key reset is Account9 and the back-reference name is
+			// Here the foreign key reset is ChhAccCharges and the back-reference name is
 			// "ChartHeader9".
-			base.PerformDesetupSyncRelatedEntity(_accCharges, new PropertyChangedEventHandler(OnAccChargesPropertyChanged), "AccCharges", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccChargesStatic, true, signalRelatedEntity, "ChartHeader9", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account9 } );		
+			base.PerformDesetupSyncRelatedEntity(_accCharges, new PropertyChangedEventHandler(OnAccChargesPropertyChanged), "AccCharges", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccChargesStatic, true, signalRelatedEntity, "ChartHeader9", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccCharges } );		
 			_accCharges = null;
 		}
 		
@@ -169,9 +169,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		private void DesetupSyncAccClearCob(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// Here the foreign key reset is Account10 and the back-reference name is
+			// Here the foreign key reset is ChhAccClearCob and the back-reference name is
 			// "ChartHeader10".
-			base.PerformDesetupSyncRelatedEntity(_accClearCob, new PropertyChangedEventHandler(OnAccClearCobPropertyChanged), "AccClearCob", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccClearCobStatic, true, signalRelatedEntity, "ChartHeader10", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account10 } );		
+			base.PerformDesetupSyncRelatedEntity(_accClearCob, new PropertyChangedEventHandler(OnAccClearCobPropertyChanged), "AccClearCob", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccClearCobStatic, true, signalRelatedEntity, "ChartHeader10", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccClearCob } );		
 			_accClearCob = null;
 		}
 		
@@ -201,9 +201,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		private void DesetupSyncAccClientRecharge(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// Here the foreign key reset is Account11 and the back-reference name is
+			// Here the foreign key reset is ChhAccClientRecharge and the back-reference name is
 			// "ChartHeader11".
-			base.PerformDesetupSyncRelatedEntity(_accClientRecharge, new PropertyChangedEventHandler(OnAccClientRechargePropertyChanged), "AccClientRecharge", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccClientRechargeStatic, true, signalRelatedEntity, "ChartHeader11", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account11 } );		
+			base.PerformDesetupSyncRelatedEntity(_accClientRecharge, new PropertyChangedEventHandler(OnAccClientRechargePropertyChanged), "AccClientRecharge", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccClientRechargeStatic, true, signalRelatedEntity, "ChartHeader11", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccClientRecharge } );		
 			_accClientRecharge = null;
 		}
 		
@@ -233,9 +233,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		private void DesetupSyncAccCreditors(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// Here the foreign key reset is Account12 and the back-reference name is
+			// Here the foreign key reset is ChhAccCreditors and the back-reference name is
 			// "ChartHeader12".
-			base.PerformDesetupSyncRelatedEntity(_accCreditors, new PropertyChangedEventHandler(OnAccCreditorsPropertyChanged), "AccCreditors", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccCreditorsStatic, true, signalRelatedEntity, "ChartHeader12", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account12 } );		
+			base.PerformDesetupSyncRelatedEntity(_accCreditors, new PropertyChangedEventHandler(OnAccCreditorsPropertyChanged), "AccCreditors", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccCreditorsStatic, true, signalRelatedEntity, "ChartHeader12", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccCreditors } );		
 			_accCreditors = null;
 		}
 		
@@ -265,9 +265,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		private void DesetupSyncAcccrwintermediary(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// The back-reference name "ChartHeader15" and the field index Account13 do not share a
+			// The back-reference name "ChartHeader15" and the field index ChhAcccrwintermediary do not share a
 			// number, so each must be read as written here rather than inferred from the other.
-			base.PerformDesetupSyncRelatedEntity(_acccrwintermediary, new PropertyChangedEventHandler(OnAcccrwintermediaryPropertyChanged), "Acccrwintermediary", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAcccrwintermediaryStatic, true, signalRelatedEntity, "ChartHeader15", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account13 } );		
+			base.PerformDesetupSyncRelatedEntity(_acccrwintermediary, new PropertyChangedEventHandler(OnAcccrwintermediaryPropertyChanged), "Acccrwintermediary", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAcccrwintermediaryStatic, true, signalRelatedEntity, "ChartHeader15", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAcccrwintermediary } );		
 			_acccrwintermediary = null;
 		}
 		
@@ -297,9 +297,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		private void DesetupSyncAcccrwtaccrual(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// The back-reference name is "ChartHeader13" and the foreign key reset is Account14.
+			// The back-reference name is "ChartHeader13" and the foreign key reset is ChhAcccrwtaccrual.
 			// These numbers are taken as written and are not derived from each other.
-			base.PerformDesetupSyncRelatedEntity(_acccrwtaccrual, new PropertyChangedEventHandler(OnAcccrwtaccrualPropertyChanged), "Acccrwtaccrual", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAcccrwtaccrualStatic, true, signalRelatedEntity, "ChartHeader13", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account14 } );		
+			base.PerformDesetupSyncRelatedEntity(_acccrwtaccrual, new PropertyChangedEventHandler(OnAcccrwtaccrualPropertyChanged), "Acccrwtaccrual", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAcccrwtaccrualStatic, true, signalRelatedEntity, "ChartHeader13", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAcccrwtaccrual } );		
 			_acccrwtaccrual = null;
 		}
 		
@@ -329,8 +329,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		private void DesetupSyncAcccrwwaccrual(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// The back-reference name is "ChartHeader14" and the foreign key reset is Account15.
-			base.PerformDesetupSyncRelatedEntity(_acccrwwaccrual, new PropertyChangedEventHandler(OnAcccrwwaccrualPropertyChanged), "Acccrwwaccrual", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAcccrwwaccrualStatic, true, signalRelatedEntity, "ChartHeader14", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account15 } );		
+			// The back-reference name is "ChartHeader14" and the foreign key reset is ChhAcccrwwaccrual.
+			base.PerformDesetupSyncRelatedEntity(_acccrwwaccrual, new PropertyChangedEventHandler(OnAcccrwwaccrualPropertyChanged), "Acccrwwaccrual", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAcccrwwaccrualStatic, true, signalRelatedEntity, "ChartHeader14", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAcccrwwaccrual } );		
 			_acccrwwaccrual = null;
 		}
 		
@@ -360,9 +360,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		private void DesetupSyncAccDebtorControl(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// Here the foreign key reset is Account16 and the back-reference name is
+			// Here the foreign key reset is ChhAccDebtorControl and the back-reference name is
 			// "ChartHeader16".
-			base.PerformDesetupSyncRelatedEntity(_accDebtorControl, new PropertyChangedEventHandler(OnAccDebtorControlPropertyChanged), "AccDebtorControl", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccDebtorControlStatic, true, signalRelatedEntity, "ChartHeader16", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account16 } );		
+			base.PerformDesetupSyncRelatedEntity(_accDebtorControl, new PropertyChangedEventHandler(OnAccDebtorControlPropertyChanged), "AccDebtorControl", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccDebtorControlStatic, true, signalRelatedEntity, "ChartHeader16", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccDebtorControl } );		
 			_accDebtorControl = null;
 		}
 		
@@ -392,9 +392,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		private void DesetupSyncAccDebtors(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// Here the foreign key reset is Account17 and the back-reference name is
+			// Here the foreign key reset is ChhAccDebtors and the back-reference name is
 			// "ChartHeader17".
-			base.PerformDesetupSyncRelatedEntity(_accDebtors, new PropertyChangedEventHandler(OnAccDebtorsPropertyChanged), "AccDebtors", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccDebtorsStatic, true, signalRelatedEntity, "ChartHeader17", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account17 } );		
+			base.PerformDesetupSyncRelatedEntity(_accDebtors, new PropertyChangedEventHandler(OnAccDebtorsPropertyChanged), "AccDebtors", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccDebtorsStatic, true, signalRelatedEntity, "ChartHeader17", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccDebtors } );		
 			_accDebtors = null;
 		}
 		
@@ -424,9 +424,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		private void DesetupSyncAccdisbaccrual(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// Here the foreign key reset is Account18 and the back-reference name is
+			// Here the foreign key reset is ChhAccdisbaccrual and the back-reference name is
 			// "ChartHeader18".
-			base.PerformDesetupSyncRelatedEntity(_accdisbaccrual, new PropertyChangedEventHandler(OnAccdisbaccrualPropertyChanged), "Accdisbaccrual", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccdisbaccrualStatic, true, signalRelatedEntity, "ChartHeader18", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account18 } );		
+			base.PerformDesetupSyncRelatedEntity(_accdisbaccrual, new PropertyChangedEventHandler(OnAccdisbaccrualPropertyChanged), "Accdisbaccrual", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccdisbaccrualStatic, true, signalRelatedEntity, "ChartHeader18", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccdisbaccrual } );		
 			_accdisbaccrual = null;
 		}
 		
@@ -456,9 +456,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		private void DesetupSyncAccEntitySuspense(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// The back-reference name is "ChartHeader19" while the foreign key reset is Account20.
+			// The back-reference name is "ChartHeader19" while the foreign key reset is ChhAccEntitySuspense.
 			// Each is used as written.
-			base.PerformDesetupSyncRelatedEntity(_accEntitySuspense, new PropertyChangedEventHandler(OnAccEntitySuspensePropertyChanged), "AccEntitySuspense", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccEntitySuspenseStatic, true, signalRelatedEntity, "ChartHeader19", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account20 } );		
+			base.PerformDesetupSyncRelatedEntity(_accEntitySuspense, new PropertyChangedEventHandler(OnAccEntitySuspensePropertyChanged), "AccEntitySuspense", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccEntitySuspenseStatic, true, signalRelatedEntity, "ChartHeader19", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccEntitySuspense } );		
 			_accEntitySuspense = null;
 		}
 		
@@ -488,8 +488,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		private void DesetupSyncAccExchDiff(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// The back-reference name is "ChartHeader20" and the foreign key reset is Account21.
-			base.PerformDesetupSyncRelatedEntity(_accExchDiff, new PropertyChangedEventHandler(OnAccExchDiffPropertyChanged), "AccExchDiff", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccExchDiffStatic, true, signalRelatedEntity, "ChartHeader20", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account21 } );		
+			// The back-reference name is "ChartHeader20" and the foreign key reset is ChhAccExchDiff.
+			base.PerformDesetupSyncRelatedEntity(_accExchDiff, new PropertyChangedEventHandler(OnAccExchDiffPropertyChanged), "AccExchDiff", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccExchDiffStatic, true, signalRelatedEntity, "ChartHeader20", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccExchDiff } );		
 			_accExchDiff = null;
 		}
 		
@@ -519,8 +519,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		private void DesetupSyncAccFreight(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// The back-reference name is "ChartHeader21" and the foreign key reset is Account22.
-			base.PerformDesetupSyncRelatedEntity(_accFreight, new PropertyChangedEventHandler(OnAccFreightPropertyChanged), "AccFreight", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccFreightStatic, true, signalRelatedEntity, "ChartHeader21", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account22 } );		
+			// The back-reference name is "ChartHeader21" and the foreign key reset is ChhAccFreight.
+			base.PerformDesetupSyncRelatedEntity(_accFreight, new PropertyChangedEventHandler(OnAccFreightPropertyChanged), "AccFreight", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccFreightStatic, true, signalRelatedEntity, "ChartHeader21", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccFreight } );		
 			_accFreight = null;
 		}
 		
@@ -550,8 +550,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		private void DesetupSyncAccGroupCrcontrol(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// The back-reference name is "ChartHeader22" and the foreign key reset is Account23.
-			base.PerformDesetupSyncRelatedEntity(_accGroupCrcontrol, new PropertyChangedEventHandler(OnAccGroupCrcontrolPropertyChanged), "AccGroupCrcontrol", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccGroupCrcontrolStatic, true, signalRelatedEntity, "ChartHeader22", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account23 } );		
+			// The back-reference name is "ChartHeader22" and the foreign key reset is ChhAccGroupCrcontrol.
+			base.PerformDesetupSyncRelatedEntity(_accGroupCrcontrol, new PropertyChangedEventHandler(OnAccGroupCrcontrolPropertyChanged), "AccGroupCrcontrol", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccGroupCrcontrolStatic, true, signalRelatedEntity, "ChartHeader22", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccGroupCrcontrol } );		
 			_accGroupCrcontrol = null;
 		}
 		
@@ -581,8 +581,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		private void DesetupSyncAccGroupDrcontrol(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// The back-reference name is "ChartHeader23" and the foreign key reset is Account24.
-			base.PerformDesetupSyncRelatedEntity(_accGroupDrcontrol, new PropertyChangedEventHandler(OnAccGroupDrcontrolPropertyChanged), "AccGroupDrcontrol", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccGroupDrcontrolStatic, true, signalRelatedEntity, "ChartHeader23", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account24 } );		
+			// The back-reference name is "ChartHeader23" and the foreign key reset is ChhAccGroupDrcontrol.
+			base.PerformDesetupSyncRelatedEntity(_accGroupDrcontrol, new PropertyChangedEventHandler(OnAccGroupDrcontrolPropertyChanged), "AccGroupDrcontrol", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccGroupDrcontrolStatic, true, signalRelatedEntity, "ChartHeader23", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccGroupDrcontrol } );		
 			_accGroupDrcontrol = null;
 		}
 		
@@ -612,8 +612,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		private void DesetupSyncAccGroupRecharge(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// The back-reference name is "ChartHeader24" and the foreign key reset is Account25.
-			base.PerformDesetupSyncRelatedEntity(_accGroupRecharge, new PropertyChangedEventHandler(OnAccGroupRechargePropertyChanged), "AccGroupRecharge", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccGroupRechargeStatic, true, signalRelatedEntity, "ChartHeader24", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.Account25 } );		
+			// The back-reference name is "ChartHeader24" and the foreign key reset is ChhAccGroupRecharge.
+			base.PerformDesetupSyncRelatedEntity(_accGroupRecharge, new PropertyChangedEventHandler(OnAccGroupRechargePropertyChanged), "AccGroupRecharge", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticChartHeaderRelations.AccountMasterEntityUsingChhAccGroupRechargeStatic, true, signalRelatedEntity, "ChartHeader24", resetFKFields, new int[] { (int)ChartHeaderFieldIndex.ChhAccGroupRecharge } );		
 			_accGroupRecharge = null;
 		}
 		

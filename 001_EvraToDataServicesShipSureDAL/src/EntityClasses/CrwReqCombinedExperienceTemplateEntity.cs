@@ -386,13 +386,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		{
 			// Index 0 is used because GetRelationsForField returns exactly one relation for this
 			// name. An unknown name returns an empty collection and would fail here.
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewRequiredCombinedExperienceEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewRequiredCombinedExperienceEntityFactory))),(IEntityRelation)GetRelationsForField("CrewRequiredCombinedExperiences")[0], (int)Shared.Data.EntityType.CrwReqCombinedExperienceTemplateEntity, (int)Shared.Data.EntityType.CrewRequiredCombinedExperienceEntity, 0, null, null, null, null, "CrewRequiredCombinedExperiences", RelationType.OneToMany);}
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewRequiredCombinedExperienceEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewRequiredCombinedExperienceEntityFactory))),(IEntityRelation)GetRelationsForField("CrewRequiredCombinedExperiences")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwReqCombinedExperienceTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRequiredCombinedExperienceEntity, 0, null, null, null, null, "CrewRequiredCombinedExperiences", RelationType.OneToMany);}
 		}
 
 		/// <summary>Gets the prefetch path for the Member collection with name: VesselCrewConfigurations</summary>
 		public static IPrefetchPathElement2 PrefetchPathVesselCrewConfigurations
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselCrewConfigurationEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselCrewConfigurationEntityFactory))),(IEntityRelation)GetRelationsForField("VesselCrewConfigurations")[0], (int)Shared.Data.EntityType.CrwReqCombinedExperienceTemplateEntity, (int)Shared.Data.EntityType.VesselCrewConfigurationEntity, 0, null, null, null, null, "VesselCrewConfigurations", RelationType.OneToMany);}
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselCrewConfigurationEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselCrewConfigurationEntityFactory))),(IEntityRelation)GetRelationsForField("VesselCrewConfigurations")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwReqCombinedExperienceTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselCrewConfigurationEntity, 0, null, null, null, null, "VesselCrewConfigurations", RelationType.OneToMany);}
 		}
 
 		/// <summary> The custom properties for this entity type.</summary>
@@ -518,7 +518,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 
 		/// <summary>Gets the type of this entity instance</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue	{ get { return (int)Shared.Data.EntityType.CrwReqCombinedExperienceTemplateEntity; } }
+		protected override int LLBLGenProEntityTypeValue	{ get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwReqCombinedExperienceTemplateEntity; } }
 
 
 

@@ -23,9 +23,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncENTPURCHPARTICULAR(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// The base call needs the current reference to unhook the handler and to locate this
-			// order on the "ENTPurchOrders" side. The int array limits the FK reset to EPOEppId,
+			// order on the "ENTPurchOrders" side. The int array limits the FK reset to EppId,
 			// and only when resetFKFields is true.
-			base.PerformDesetupSyncRelatedEntity( _eNTPURCHPARTICULAR, new PropertyChangedEventHandler( OnENTPURCHPARTICULARPropertyChanged ), "ENTPURCHPARTICULAR", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticENTPurchOrderRelations.ENTPURCHPARTICULAREntityUsingEppIdStatic, true, signalRelatedEntity, "ENTPurchOrders", resetFKFields, new int[] { (int)ENTPurchOrderFieldIndex.EPOEppId } );
+			base.PerformDesetupSyncRelatedEntity( _eNTPURCHPARTICULAR, new PropertyChangedEventHandler( OnENTPURCHPARTICULARPropertyChanged ), "ENTPURCHPARTICULAR", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticENTPurchOrderRelations.ENTPURCHPARTICULAREntityUsingEppIdStatic, true, signalRelatedEntity, "ENTPurchOrders", resetFKFields, new int[] { (int)ENTPurchOrderFieldIndex.EppId } );
 			// The field is cleared only after the base call, because that call still needs the old
 			// instance. A later setup with null then sees no link.
 			_eNTPURCHPARTICULAR = null;
@@ -37,12 +37,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The check is by reference, so passing the instance that is already held does
 			// nothing. Without it, re-assigning the same entity would unhook and re-hook it, and
-			// would reset EPOEppId on the way.
+			// would reset EppId on the way.
 			if(_eNTPURCHPARTICULAR!=relatedEntity)
 			{		
 				// Always tear down the previous link first, with both flags set to true. This
 				// tells the old ENTPURCHPARTICULAR to drop this order from its "ENTPurchOrders"
-				// side and clears EPOEppId before the new entity is attached. Reversing the order
+				// side and clears EppId before the new entity is attached. Reversing the order
 				// would leave this order listed under two particulars.
 				DesetupSyncENTPURCHPARTICULAR(true, true);
 				// The cast means the related entity must be an ENTPURCHPARTICULAREntity or null;
@@ -71,8 +71,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				/// <summary>Removes the sync logic for member _project</summary>
 		private void DesetupSyncProject(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// The FK reset touches only EPOProjectNo, and only when resetFKFields is true.
-			base.PerformDesetupSyncRelatedEntity( _project, new PropertyChangedEventHandler( OnProjectPropertyChanged ), "Project", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticENTPurchOrderRelations.ProjectEntityUsingEpoProjectNoStatic, true, signalRelatedEntity, "ENTPurchOrders", resetFKFields, new int[] { (int)ENTPurchOrderFieldIndex.EPOProjectNo } );
+			// The FK reset touches only EpoProjectNo, and only when resetFKFields is true.
+			base.PerformDesetupSyncRelatedEntity( _project, new PropertyChangedEventHandler( OnProjectPropertyChanged ), "Project", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticENTPurchOrderRelations.ProjectEntityUsingEpoProjectNoStatic, true, signalRelatedEntity, "ENTPurchOrders", resetFKFields, new int[] { (int)ENTPurchOrderFieldIndex.EpoProjectNo } );
 			_project = null;
 		}
 		
@@ -81,10 +81,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void SetupSyncProject(IEntityCore relatedEntity)
 		{
 			// The reference check skips re-linking the same Project, which also avoids a needless
-			// reset of EPOProjectNo.
+			// reset of EpoProjectNo.
 			if(_project!=relatedEntity)
 			{		
-				// Unlink the old Project from its "ENTPurchOrders" side and clear EPOProjectNo
+				// Unlink the old Project from its "ENTPurchOrders" side and clear EpoProjectNo
 				// before the new one is stored.
 				DesetupSyncProject(true, true);
 				_project = (ProjectEntity)relatedEntity;
@@ -109,10 +109,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				/// <summary>Removes the sync logic for member _purchAttributeLookup</summary>
 		private void DesetupSyncPurchAttributeLookup(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// This lookup uses the relation over EPOPatIdOrderPriority and the reverse name
+			// This lookup uses the relation over PatIdOrderPriority and the reverse name
 			// "ENTPurchOrders". Keep these apart from PurchAttributeLookup1, which targets the
 			// same entity type.
-			base.PerformDesetupSyncRelatedEntity( _purchAttributeLookup, new PropertyChangedEventHandler( OnPurchAttributeLookupPropertyChanged ), "PurchAttributeLookup", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticENTPurchOrderRelations.PurchAttributeLookupEntityUsingPatIdOrderPriorityStatic, true, signalRelatedEntity, "ENTPurchOrders", resetFKFields, new int[] { (int)ENTPurchOrderFieldIndex.EPOPatIdOrderPriority } );
+			base.PerformDesetupSyncRelatedEntity( _purchAttributeLookup, new PropertyChangedEventHandler( OnPurchAttributeLookupPropertyChanged ), "PurchAttributeLookup", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticENTPurchOrderRelations.PurchAttributeLookupEntityUsingPatIdOrderPriorityStatic, true, signalRelatedEntity, "ENTPurchOrders", resetFKFields, new int[] { (int)ENTPurchOrderFieldIndex.PatIdOrderPriority } );
 			_purchAttributeLookup = null;
 		}
 		
@@ -124,7 +124,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// rebuilt on a repeated assignment.
 			if(_purchAttributeLookup!=relatedEntity)
 			{		
-				// Tear down the previous order-priority lookup, and its EPOPatIdOrderPriority
+				// Tear down the previous order-priority lookup, and its PatIdOrderPriority
 				// value, before the new one is linked.
 				DesetupSyncPurchAttributeLookup(true, true);
 				_purchAttributeLookup = (PurchAttributeLookupEntity)relatedEntity;
@@ -149,10 +149,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncPurchAttributeLookup1(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// This is the second link to PurchAttributeLookupEntity. It goes through
-			// EPOPatIdOrderType and uses the reverse name "EntpurchOrders1", not "ENTPurchOrders".
+			// PatIdOrderType and uses the reverse name "EntpurchOrders1", not "ENTPurchOrders".
 			// Swapping either value would unhook the order from the wrong collection or clear the
 			// priority FK instead of the type FK.
-			base.PerformDesetupSyncRelatedEntity( _purchAttributeLookup1, new PropertyChangedEventHandler( OnPurchAttributeLookup1PropertyChanged ), "PurchAttributeLookup1", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticENTPurchOrderRelations.PurchAttributeLookupEntityUsingPatIdOrderTypeStatic, true, signalRelatedEntity, "EntpurchOrders1", resetFKFields, new int[] { (int)ENTPurchOrderFieldIndex.EPOPatIdOrderType } );
+			base.PerformDesetupSyncRelatedEntity( _purchAttributeLookup1, new PropertyChangedEventHandler( OnPurchAttributeLookup1PropertyChanged ), "PurchAttributeLookup1", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticENTPurchOrderRelations.PurchAttributeLookupEntityUsingPatIdOrderTypeStatic, true, signalRelatedEntity, "EntpurchOrders1", resetFKFields, new int[] { (int)ENTPurchOrderFieldIndex.PatIdOrderType } );
 			_purchAttributeLookup1 = null;
 		}
 		
@@ -165,7 +165,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// compared separately.
 			if(_purchAttributeLookup1!=relatedEntity)
 			{		
-				// Tear down the old order-type lookup, and EPOPatIdOrderType, before storing the
+				// Tear down the old order-type lookup, and PatIdOrderType, before storing the
 				// new one.
 				DesetupSyncPurchAttributeLookup1(true, true);
 				_purchAttributeLookup1 = (PurchAttributeLookupEntity)relatedEntity;

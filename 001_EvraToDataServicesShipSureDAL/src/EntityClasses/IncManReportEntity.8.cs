@@ -218,7 +218,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     if(value==null)
                     {
                         bool didEntityChange = (_crewMedicalHistories != null);
-                        DesetupSyncCrewMedicalHistories(revertToPK: true, cleanupNonExisting: true);
+                        DesetupSyncCrewMedicalHistories(true, true);
                         if(didEntityChange)
                         {
                             OnPropertyChanged("CrewMedicalHistories");
@@ -253,7 +253,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     if(value==null)
                     {
                         bool didEntityChange = (_incManClassification != null);
-                        DesetupSyncIncManClassification(revertToPK: true, cleanupNonExisting: true);
+                        DesetupSyncIncManClassification(true, true);
                         if(didEntityChange)
                         {
                             OnPropertyChanged("IncManClassification");
@@ -288,7 +288,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     if(value==null)
                     {
                         bool didEntityChange = (_incManDetAccReports != null);
-                        DesetupSyncIncManDetAccReports(revertToPK: true, cleanupNonExisting: true);
+                        DesetupSyncIncManDetAccReports(true, true);
                         if(didEntityChange)
                         {
                             OnPropertyChanged("IncManDetAccReports");
@@ -323,7 +323,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     if(value==null)
                     {
                         bool didEntityChange = (_incManDetIncReports != null);
-                        DesetupSyncIncManDetIncReports(revertToPK: true, cleanupNonExisting: true);
+                        DesetupSyncIncManDetIncReports(true, true);
                         if(didEntityChange)
                         {
                             OnPropertyChanged("IncManDetIncReports");
@@ -358,7 +358,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     if(value==null)
                     {
                         bool didEntityChange = (_incManDetPassAccReports != null);
-                        DesetupSyncIncManDetPassAccReports(revertToPK: true, cleanupNonExisting: true);
+                        DesetupSyncIncManDetPassAccReports(true, true);
                         if(didEntityChange)
                         {
                             OnPropertyChanged("IncManDetPassAccReports");
@@ -393,7 +393,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     if(value==null)
                     {
                         bool didEntityChange = (_incManReportType != null);
-                        DesetupSyncIncManReportType(revertToPK: true, cleanupNonExisting: true);
+                        DesetupSyncIncManReportType(true, true);
                         if(didEntityChange)
                         {
                             OnPropertyChanged("IncManReportType");
@@ -428,7 +428,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     if(value==null)
                     {
                         bool didEntityChange = (_incManStatus != null);
-                        DesetupSyncIncManStatus(revertToPK: true, cleanupNonExisting: true);
+                        DesetupSyncIncManStatus(true, true);
                         if(didEntityChange)
                         {
                             OnPropertyChanged("IncManStatus");
@@ -463,7 +463,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     if(value==null)
                     {
                         bool didEntityChange = (_userDetail != null);
-                        DesetupSyncUserDetail(revertToPK: true, cleanupNonExisting: true);
+                        DesetupSyncUserDetail(true, true);
                         if(didEntityChange)
                         {
                             OnPropertyChanged("UserDetail");
@@ -498,7 +498,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     if(value==null)
                     {
                         bool didEntityChange = (_userDetail1 != null);
-                        DesetupSyncUserDetail1(revertToPK: true, cleanupNonExisting: true);
+                        DesetupSyncUserDetail1(true, true);
                         if(didEntityChange)
                         {
                             OnPropertyChanged("UserDetail1");
@@ -533,7 +533,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     if(value==null)
                     {
                         bool didEntityChange = (_port != null);
-                        DesetupSyncPort(revertToPK: true, cleanupNonExisting: true);
+                        DesetupSyncPort(true, true);
                         if(didEntityChange)
                         {
                             OnPropertyChanged("Port");
@@ -568,7 +568,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     if(value==null)
                     {
                         bool didEntityChange = (_vesparticular != null);
-                        DesetupSyncVesparticular(revertToPK: true, cleanupNonExisting: true);
+                        DesetupSyncVesparticular(true, true);
                         if(didEntityChange)
                         {
                             OnPropertyChanged("Vesparticular");

@@ -206,8 +206,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             generalLedgerTransactionEntity.GltDateEntered = DateTime.Now;
             // A credit invoice uses the CreditInvoice journal, and every other invoice uses
             // SupplierInvoice.
-            generalLedgerTransactionEntity.JrnType = isCreditInvoice ? EnumsHelper.GetKeyValue(JournalType.CreditInvoice)
-                                                                     : EnumsHelper.GetKeyValue(JournalType.SupplierInvoice);
+            generalLedgerTransactionEntity.JrnType = isCreditInvoice ? EnumsHelper.GetKeyValue(EvraTo.DataServices.Shared.Enumerations.Accounts.JournalType.CreditInvoice)
+                                                                     : EnumsHelper.GetKeyValue(EvraTo.DataServices.Shared.Enumerations.Accounts.JournalType.SupplierInvoice);
             // Record number and sort order start at 0, and the entry starts pending approval.
             generalLedgerTransactionEntity.GltRecNo = 0;
             generalLedgerTransactionEntity.GltText = this.InhText;
@@ -284,8 +284,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             // time.
             salesLedgerControlEntry.GltDateTran = DateTime.Now.Date;
             salesLedgerControlEntry.GltDateEntered = DateTime.Now;
-            salesLedgerControlEntry.JrnType = isCreditInvoice ? EnumsHelper.GetKeyValue(JournalType.CreditInvoice)
-                                                                     : EnumsHelper.GetKeyValue(JournalType.SupplierInvoice);
+            salesLedgerControlEntry.JrnType = isCreditInvoice ? EnumsHelper.GetKeyValue(EvraTo.DataServices.Shared.Enumerations.Accounts.JournalType.CreditInvoice)
+                                                                     : EnumsHelper.GetKeyValue(EvraTo.DataServices.Shared.Enumerations.Accounts.JournalType.SupplierInvoice);
             salesLedgerControlEntry.GltRecNo = 0;
             salesLedgerControlEntry.GltText = this.InhText;
             salesLedgerControlEntry.GltStatus = EnumsHelper.GetKeyValue(GLVoucherStatus.PendingApproval);
@@ -349,8 +349,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             // The caller supplies the transaction date, and it may be null.
             salesLedgerControlEntry.GltDateTran = dateTrans;
             salesLedgerControlEntry.GltDateEntered = DateTime.Now;
-            salesLedgerControlEntry.JrnType = isCreditInvoice ? EnumsHelper.GetKeyValue(JournalType.CreditInvoice)
-                                                                     : EnumsHelper.GetKeyValue(JournalType.SupplierInvoice);
+            salesLedgerControlEntry.JrnType = isCreditInvoice ? EnumsHelper.GetKeyValue(EvraTo.DataServices.Shared.Enumerations.Accounts.JournalType.CreditInvoice)
+                                                                     : EnumsHelper.GetKeyValue(EvraTo.DataServices.Shared.Enumerations.Accounts.JournalType.SupplierInvoice);
             salesLedgerControlEntry.GltRecNo = 0;
             salesLedgerControlEntry.GltText = this.InhText;
             salesLedgerControlEntry.GltStatus = EnumsHelper.GetKeyValue(GLVoucherStatus.PendingApproval);
@@ -389,7 +389,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             generalLedgerTransactionEntity.CmpId = this.CmpId;
             generalLedgerTransactionEntity.GltDateTran = dateTrans;
             generalLedgerTransactionEntity.GltDateEntered = DateTime.Now;
-            generalLedgerTransactionEntity.JrnType = EnumsHelper.GetKeyValue(JournalType.DisbursementInvoice);
+            generalLedgerTransactionEntity.JrnType = EnumsHelper.GetKeyValue(EvraTo.DataServices.Shared.Enumerations.Accounts.JournalType.DisbursementInvoice);
             generalLedgerTransactionEntity.GltRecNo = 0;
             generalLedgerTransactionEntity.GltText = this.InhText;
             generalLedgerTransactionEntity.GltStatus = EnumsHelper.GetKeyValue(GLVoucherStatus.PendingApproval);
@@ -423,7 +423,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             generalLedgerTransactionEntity.CmpId = this.CmpId;
             generalLedgerTransactionEntity.GltDateTran = dateTrans;
             generalLedgerTransactionEntity.GltDateEntered = DateTime.Now;
-            generalLedgerTransactionEntity.JrnType = EnumsHelper.GetKeyValue(JournalType.BunkerInvoice);
+            generalLedgerTransactionEntity.JrnType = EnumsHelper.GetKeyValue(EvraTo.DataServices.Shared.Enumerations.Accounts.JournalType.BunkerInvoice);
             generalLedgerTransactionEntity.GltRecNo = 0;
             generalLedgerTransactionEntity.GltText = this.InhText;
             generalLedgerTransactionEntity.GltStatus = EnumsHelper.GetKeyValue(GLVoucherStatus.PendingApproval);
@@ -460,7 +460,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             generalLedgerTransactionEntity.CmpId = this.CmpId;
             generalLedgerTransactionEntity.GltDateTran = dateTrans;
             generalLedgerTransactionEntity.GltDateEntered = DateTime.Now;
-            generalLedgerTransactionEntity.JrnType = EnumsHelper.GetKeyValue(JournalType.BunkerInvoice);
+            generalLedgerTransactionEntity.JrnType = EnumsHelper.GetKeyValue(EvraTo.DataServices.Shared.Enumerations.Accounts.JournalType.BunkerInvoice);
             generalLedgerTransactionEntity.GltRecNo = 0;
             generalLedgerTransactionEntity.GltText = this.InhText;
             generalLedgerTransactionEntity.GltStatus = EnumsHelper.GetKeyValue(GLVoucherStatus.PendingApproval);

@@ -41,6 +41,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         Client,
 
         [EnumValueData(Name = "Mlc", KeyValue = "Mlc")]
-        Mlc
+        Mlc,
+
+        [EnumValueData(Name = "Master", KeyValue = "Master")]
+        Master
     }
 }
