@@ -339,7 +339,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		/// <summary> Removes the sync logic for member _vessel</summary>
 		private void DesetupSyncVessel(bool signalRelatedEntity, bool resetFKFields)
 		{
-			base.PerformDesetupSyncRelatedEntity( _vessel, new PropertyChangedEventHandler( OnVesselPropertyChanged ), "Vessel", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticPOSPortSTSVesselDetailRelations.VesselEntityUsingVesIdStatic, true, signalRelatedEntity, "POSPortSTSVesselDetails", resetFKFields, (int)POSPortSTSVesselDetailFieldIndex.VesId );
+			base.PerformDesetupSyncRelatedEntity( _vessel, new PropertyChangedEventHandler( OnVesselPropertyChanged ), "Vessel", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticPOSPortSTSVesselDetailRelations.VesselEntityUsingVesIdStatic, true, signalRelatedEntity, "POSPortSTSVesselDetails", resetFKFields, new int[] { (int)POSPortSTSVesselDetailFieldIndex.VesId } );
 			// The reference is cleared after the base call, which still needs the old vessel to
 			// unhook its handler.
 			_vessel = null;

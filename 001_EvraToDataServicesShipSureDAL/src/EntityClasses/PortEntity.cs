@@ -327,13 +327,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <param name="fieldIndex">Index of the field we're considered part of a desync action with some other field.</param> 
 		protected override void PerformDesyncSetupFKFieldChange(int fieldIndex)
 		{
-			// Only a change to CouId needs special handling: it is the foreign key behind the
+			// Only a change to CntId needs special handling: it is the foreign key behind the
 			// Country reference, so that reference is desynced when the key changes. Every other
 			// field index goes to the base class, so a new foreign key field on Port needs its own
 			// case here, or its related entity stays attached after the key changes.
 			switch((PortFieldIndex)fieldIndex)
 			{
-				case PortFieldIndex.CouId:
+				case PortFieldIndex.CntId:
 					// The two flag values are passed exactly as given; keep them when adding
 					// similar cases for other references so the behaviour stays consistent.
 					DesetupSyncCountry(true, false);

@@ -524,14 +524,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Builds a many-to-one prefetch from this entity to its client. The relation comes
 			// from GetRelationsForField, so the name here must match that switch.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PRLClientEntityFactory))),	(IEntityRelation)GetRelationsForField("PRLClient")[0], (int)EvraTo.DataServices.Shared.EntityType.PrlclientDefaultPayCentreEntity, (int)EvraTo.DataServices.Shared.EntityType.PRLClientEntity, 0, null, null, null, null, "PRLClient", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PRLClientEntityFactory))),	(IEntityRelation)GetRelationsForField("PRLClient")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlclientDefaultPayCentreEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLClientEntity, 0, null, null, null, null, "PRLClient", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 		
 		/// <summary> Returns prefetch path elements</summary>
 		/// <returns>IPrefetchPathElement2 instance ready to be used.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPRLCostCentre
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PRLCostCentreEntityFactory))),	(IEntityRelation)GetRelationsForField("PRLCostCentre")[0], (int)EvraTo.DataServices.Shared.EntityType.PrlclientDefaultPayCentreEntity, (int)EvraTo.DataServices.Shared.EntityType.PRLCostCentreEntity, 0, null, null, null, null, "PRLCostCentre", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PRLCostCentreEntityFactory))),	(IEntityRelation)GetRelationsForField("PRLCostCentre")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlclientDefaultPayCentreEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLCostCentreEntity, 0, null, null, null, null, "PRLCostCentre", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 		
 		/// <summary>The custom properties for the type of this entity instance.</summary>
@@ -705,7 +705,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)EvraTo.DataServices.Shared.EntityType.PrlclientDefaultPayCentreEntity; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlclientDefaultPayCentreEntity; }
 		}
 
 		#endregion

@@ -57,10 +57,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
 		private void DesetupSyncPosetahistory(bool signalRelatedEntity, bool resetFKFields)
 		{
-			// The field index array names Vusiid as the foreign key field on this side to reset.
+			// The field index array names UsrId as the foreign key field on this side to reset.
 			// The resetFKFields argument is not passed through, and a literal false is passed in
 			// that position, so the caller's flag has no effect here.
-			base.PerformDesetupSyncRelatedEntity( _posetahistory, new PropertyChangedEventHandler( OnPosetahistoryPropertyChanged ), "Posetahistory", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticUserDetailRelations.PosetahistoryEntityUsingPehUpdatedByStatic, false, signalRelatedEntity, "UserDetail", false, new int[] { (int)UserDetailFieldIndex.Vusiid } );
+			base.PerformDesetupSyncRelatedEntity( _posetahistory, new PropertyChangedEventHandler( OnPosetahistoryPropertyChanged ), "Posetahistory", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticUserDetailRelations.PosetahistoryEntityUsingPehUpdatedByStatic, false, signalRelatedEntity, "UserDetail", false, new int[] { (int)UserDetailFieldIndex.UsrId } );
 			// Null the field only after the base call has unhooked the handler, because that call
 			// needs the current instance to detach from.
 			_posetahistory = null;
@@ -108,8 +108,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void DesetupSyncVesVisitAuditLog(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// The arguments mirror the Posetahistory desetup: signalRelatedEntity is passed
-			// through, resetFKFields is not used, and Vusiid is the field index given.
-			base.PerformDesetupSyncRelatedEntity( _vesVisitAuditLog, new PropertyChangedEventHandler( OnVesVisitAuditLogPropertyChanged ), "VesVisitAuditLog", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticUserDetailRelations.VesVisitAuditLogEntityUsingValUpdatedByStatic, false, signalRelatedEntity, "UserDetail", false, new int[] { (int)UserDetailFieldIndex.Vusiid } );
+			// through, resetFKFields is not used, and UsrId is the field index given.
+			base.PerformDesetupSyncRelatedEntity( _vesVisitAuditLog, new PropertyChangedEventHandler( OnVesVisitAuditLogPropertyChanged ), "VesVisitAuditLog", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticUserDetailRelations.VesVisitAuditLogEntityUsingValUpdatedByStatic, false, signalRelatedEntity, "UserDetail", false, new int[] { (int)UserDetailFieldIndex.UsrId } );
 			// Clearing the field after the base call lets the next SetupSyncVesVisitAuditLog
 			// compare against null, so a later non-null assignment is never skipped by the
 			// equality check.

@@ -251,6 +251,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			List<IEntityRelation> toReturn = new List<IEntityRelation>();
 			toReturn.Add(this.CompanyEntityUsingCmpId);
 			toReturn.Add(this.CurrencyEntityUsingCurId);
+			toReturn.Add(this.InvoiceHeaderEntityUsingCmpIdCurId);
+			toReturn.Add(this.PurchorderEntityUsingCmpIdCurId);
+			toReturn.Add(this.SupplierOrderEntityUsingCmpIdCurId);
 			return toReturn;
 		}
 
@@ -276,6 +279,48 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 				relation.AddEntityFieldPair(CurrencyFields.CurId, CmpcurrFields.CurId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CurrencyEntity", true);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CmpcurrEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between CmpcurrEntity and InvoiceHeaderEntity, over the fields Cmpcurr.CmpId - InvoiceHeader.CmpId, Cmpcurr.CurId - InvoiceHeader.CurId</summary>
+		public virtual IEntityRelation InvoiceHeaderEntityUsingCmpIdCurId
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "InvoiceHeaders", true);
+				relation.AddEntityFieldPair(CmpcurrFields.CmpId, InvoiceHeaderFields.CmpId);
+				relation.AddEntityFieldPair(CmpcurrFields.CurId, InvoiceHeaderFields.CurId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CmpcurrEntity", false);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("InvoiceHeaderEntity", true);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between CmpcurrEntity and PurchorderEntity, over the fields Cmpcurr.CmpId - Purchorder.CmpId, Cmpcurr.CurId - Purchorder.CurId</summary>
+		public virtual IEntityRelation PurchorderEntityUsingCmpIdCurId
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "Purchorders", true);
+				relation.AddEntityFieldPair(CmpcurrFields.CmpId, PurchorderFields.CmpId);
+				relation.AddEntityFieldPair(CmpcurrFields.CurId, PurchorderFields.CurId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CmpcurrEntity", false);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("PurchorderEntity", true);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between CmpcurrEntity and SupplierOrderEntity, over the fields Cmpcurr.CmpId - SupplierOrder.CmpId, Cmpcurr.CurId - SupplierOrder.CurId</summary>
+		public virtual IEntityRelation SupplierOrderEntityUsingCmpIdCurId
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "SupplierOrders", true);
+				relation.AddEntityFieldPair(CmpcurrFields.CmpId, SupplierOrderFields.CmpId);
+				relation.AddEntityFieldPair(CmpcurrFields.CurId, SupplierOrderFields.CurId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CmpcurrEntity", false);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("SupplierOrderEntity", true);
 				return relation;
 			}
 		}
@@ -1137,6 +1182,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			toReturn.Add(this.VesselTorvalixJobApproverRoleMappingEntityUsingRoleIdentifier);
 			toReturn.Add(this.VettingRequestEntityUsingSignOffRoleId);
 			toReturn.Add(this.VettingTemplateEntityUsingSubmittedByRoleId);
+			toReturn.Add(this.CompanyVettingTitleAuditLogEntityUsingRoleIdentifier);
+			toReturn.Add(this.VettingCategorySignOffRoleEntityUsingRoleIdentifier);
 			return toReturn;
 		}
 
@@ -1842,6 +1889,32 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and CompanyVettingTitleAuditLogEntity, over the fields Role.RoleIdentifier - CompanyVettingTitleAuditLog.RoleIdentifier</summary>
+		public virtual IEntityRelation CompanyVettingTitleAuditLogEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "CompanyVettingTitleAuditLogs", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, CompanyVettingTitleAuditLogFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", false);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CompanyVettingTitleAuditLogEntity", true);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between RoleEntity and VettingCategorySignOffRoleEntity, over the fields Role.RoleIdentifier - VettingCategorySignOffRole.RoleIdentifier</summary>
+		public virtual IEntityRelation VettingCategorySignOffRoleEntityUsingRoleIdentifier
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "VettingCategorySignOffRoles", true);
+				relation.AddEntityFieldPair(RoleFields.RoleIdentifier, VettingCategorySignOffRoleFields.RoleIdentifier);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("RoleEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VettingCategorySignOffRoleEntity", false);
+				return relation;
+			}
+		}
+
 		/// <summary>Returns the inheritance relation between a supertype and this entity; none exists.</summary>
 		public virtual IEntityRelation GetSubTypeRelation(string subTypeEntityName) { return null; }
 
@@ -1862,6 +1935,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		{
 			List<IEntityRelation> toReturn = new List<IEntityRelation>();
 			toReturn.Add(this.VettingCategoryEntityUsingVcId);
+			toReturn.Add(this.ComptypeEntityUsingCmtId);
 			return toReturn;
 		}
 
@@ -1878,6 +1952,19 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 
+		/// <summary>Returns a new IEntityRelation object, between VettingCategoryServiceEntity and ComptypeEntity, over the fields Comptype.CmtId - VettingCategoryService.CmtId</summary>
+		public virtual IEntityRelation ComptypeEntityUsingCmtId
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "Comptype", false);
+				relation.AddEntityFieldPair(ComptypeFields.CmtId, VettingCategoryServiceFields.CmtId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ComptypeEntity", true);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VettingCategoryServiceEntity", false);
+				return relation;
+			}
+		}
+
 		/// <summary>Returns the inheritance relation between a supertype and this entity; none exists.</summary>
 		public virtual IEntityRelation GetSubTypeRelation(string subTypeEntityName) { return null; }
 
@@ -1889,6 +1976,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 	internal static class StaticVettingCategoryServiceRelations
 	{
 		internal static readonly IEntityRelation VettingCategoryEntityUsingVcIdStatic = new VettingCategoryServiceRelations().VettingCategoryEntityUsingVcId;
+		internal static readonly IEntityRelation ComptypeEntityUsingCmtIdStatic = new VettingCategoryServiceRelations().ComptypeEntityUsingCmtId;
 
 		/// <summary>CTor</summary>
 		static StaticVettingCategoryServiceRelations()
@@ -1911,6 +1999,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			toReturn.Add(this.CompanyEntityUsingCmpId);
 			toReturn.Add(this.RoleEntityUsingSignOffRoleId);
 			toReturn.Add(this.VettingTemplateEntityUsingVtId);
+			toReturn.Add(this.CompanyVettingTitleAuditLogEntityUsingVrId);
+			toReturn.Add(this.CompServStagingEntityUsingVrId);
 			return toReturn;
 		}
 
@@ -1949,6 +2039,32 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 				relation.AddEntityFieldPair(VettingTemplateFields.VtId, VettingRequestFields.VtId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VettingTemplateEntity", true);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VettingRequestEntity", false);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between VettingRequestEntity and CompanyVettingTitleAuditLogEntity, over the fields VettingRequest.VrId - CompanyVettingTitleAuditLog.VrId</summary>
+		public virtual IEntityRelation CompanyVettingTitleAuditLogEntityUsingVrId
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "CompanyVettingTitleAuditLogs", true);
+				relation.AddEntityFieldPair(VettingRequestFields.VrId, CompanyVettingTitleAuditLogFields.VrId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VettingRequestEntity", false);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CompanyVettingTitleAuditLogEntity", true);
+				return relation;
+			}
+		}
+
+		/// <summary>Returns a new IEntityRelation object, between VettingRequestEntity and CompServStagingEntity, over the fields VettingRequest.VrId - CompServStaging.VrId</summary>
+		public virtual IEntityRelation CompServStagingEntityUsingVrId
+		{
+			get
+			{
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "CompServStagings", true);
+				relation.AddEntityFieldPair(VettingRequestFields.VrId, CompServStagingFields.VrId);
+				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VettingRequestEntity", false);
+				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CompServStagingEntity", true);
 				return relation;
 			}
 		}

@@ -16,5 +16,10 @@ namespace EvraTo.DataServices.Shared.Interfaces
         /// A new key for the entity.
         /// </summary>
         string GeneratePrimaryKey(object entity);
+
+        /// <summary>
+        /// A new key for an entity whose single key column is an integer.
+        /// </summary>
+        int GeneratePrimaryKeyInteger(object entity);
     }
 }
