@@ -27,6 +27,47 @@ namespace EvraTo.DataServices.ShipSure.DAL
 		{
 		}
 
+		/// <summary>The value of a custom property of an entity type, or defaultValue when the type does not define it.</summary>
+		/// <param name="customProperties">The custom properties of the entity type</param>
+		/// <param name="propertyName">Name of the property</param>
+		/// <param name="defaultValue">The value to return when the property is not found</param>
+		internal static string InternalGetCustomProperty(Dictionary<string, string> customProperties, string propertyName, string defaultValue)
+		{
+			string toReturn;
+			if(customProperties == null || propertyName == null || !customProperties.TryGetValue(propertyName, out toReturn))
+			{
+				return defaultValue;
+			}
+			return toReturn;
+		}
+
+		/// <summary>The value of a custom property of an entity type, or null when the type does not define it.</summary>
+		internal static string InternalGetCustomProperty(Dictionary<string, string> customProperties, string propertyName)
+		{
+			return InternalGetCustomProperty(customProperties, propertyName, null);
+		}
+
+		/// <summary>The value of a custom property of a field, or defaultValue when the field does not define it.</summary>
+		/// <param name="fieldsCustomProperties">The custom properties per field name</param>
+		/// <param name="fieldName">Name of the field</param>
+		/// <param name="propertyName">Name of the property</param>
+		/// <param name="defaultValue">The value to return when the property is not found</param>
+		internal static string InternalGetCustomProperty(Dictionary<string, Dictionary<string, string>> fieldsCustomProperties, string fieldName, string propertyName, string defaultValue)
+		{
+			Dictionary<string, string> fieldProperties;
+			if(fieldsCustomProperties == null || fieldName == null || !fieldsCustomProperties.TryGetValue(fieldName, out fieldProperties))
+			{
+				return defaultValue;
+			}
+			return InternalGetCustomProperty(fieldProperties, propertyName, defaultValue);
+		}
+
+		/// <summary>The value of a custom property of a field, or null when the field does not define it.</summary>
+		internal static string InternalGetCustomProperty(Dictionary<string, Dictionary<string, string>> fieldsCustomProperties, string fieldName, string propertyName)
+		{
+			return InternalGetCustomProperty(fieldsCustomProperties, fieldName, propertyName, null);
+		}
+
 		/// <summary>The member collections created by GetOrCreateEntityCollection without a backing field, per element type and navigator name.</summary>
 		private Dictionary<string, IEntityCollection2> _memberCollections;
 

@@ -25,6 +25,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		private string _entityError;
 		private object _tag;
 		private Dictionary<string, object> _relatedEntitySyncInfo;
+		[NonSerialized]
+		private IEntity2 _containingEntity;
+		[NonSerialized]
+		private string _containingEntityNavigatorName;
 
 		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
@@ -159,7 +163,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				_isNew = value;
 				if(_fields != null)
 				{
-					_fields.State = value ? State.New : State.Fetched;
+					_fields.State = value ? EntityState.New : EntityState.Fetched;
 				}
 			}
 		}
@@ -463,6 +467,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		#endregion
 
 		#region Field errors (IDataErrorInfo)
+		/// <summary>Whether the entity reports its field errors through IDataErrorInfo.</summary>
+		[Browsable(false)]
+		protected bool DataErrorInfoProviderEnabled { get; set; }
+
 		/// <summary>The error message per field name.</summary>
 		[Browsable(false)]
 		protected Dictionary<string, string> DataErrorInfoErrorsPerField
@@ -568,6 +576,22 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		protected virtual bool LLBLGenProIsSubType
 		{
 			get { return false; }
+		}
+
+		/// <summary>Whether the entity's class is the root of its hierarchy: it derives from no other entity class.</summary>
+		protected bool LLBLGenProIsRootEntity
+		{
+			get
+			{
+				Type baseType = GetType().BaseType;
+				return baseType == null || baseType.IsAbstract;
+			}
+		}
+
+		/// <summary>The save-time property change action being applied to this entity; none while no save applies one.</summary>
+		protected PropertyChangedEventArgsAction LLBLGenProIsApplyingSavePropertyChangedDataAction
+		{
+			get { return PropertyChangedEventArgsAction.None; }
 		}
 
 		/// <summary>The entity type value of the entity.</summary>
@@ -840,6 +864,19 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 					}
 				}
 			}
+		}
+
+		/// <summary>Unlinks all related entities after their references were cleared (clone init). The stand-in keeps
+		/// no link state beyond those references and the handlers that PerformDesetupSyncRelatedEntity removes.</summary>
+		protected void PerformDesetupSyncRelatedEntities()
+		{
+		}
+
+		/// <summary>Records the entity that holds this one and the navigator it holds it under.</summary>
+		public void SetContainingEntityInfo(IEntity2 containingEntity, string containingEntityNavigatorName)
+		{
+			_containingEntity = containingEntity;
+			_containingEntityNavigatorName = containingEntityNavigatorName;
 		}
 
 		/// <summary>Removes a related entity from a member collection.</summary>

@@ -100,4 +100,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		OutOfSync,
 		Deleted
 	}
+
+	/// <summary>The action a save applies through a property change.</summary>
+	public enum PropertyChangedEventArgsAction
+	{
+		None,
+		ApplyEntityFieldRelationAction
+	}
 }

@@ -263,7 +263,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		public int Count { get { return _fields.Length; } }
 		public bool IsDirty { get; set; }
-		public State State { get; set; }
+		public EntityState State { get; set; }
 
 		public IEntityField2 this[int index]
 		{
@@ -314,6 +314,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 
 		#region IList<IEntityFieldCore>
+		IEntityFieldCore IEntityFieldsCore.this[string name]
+		{
+			get { return this[name]; }
+		}
+
 		IEntityFieldCore IList<IEntityFieldCore>.this[int index]
 		{
 			get { return _fields[index]; }

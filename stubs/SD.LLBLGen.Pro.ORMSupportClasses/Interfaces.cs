@@ -66,8 +66,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		int Count { get; }
 		IEntityFieldCore GetFieldCore(int index);
+		IEntityFieldCore this[string name] { get; }
 		bool IsDirty { get; set; }
-		State State { get; set; }
+		EntityState State { get; set; }
 		FieldNames GetFieldNames();
 	}
 
@@ -75,20 +76,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public interface IEntityFields2 : IEntityFieldsCore
 	{
 		IEntityField2 this[int index] { get; set; }
-		IEntityField2 this[string name] { get; }
+		new IEntityField2 this[string name] { get; }
 		List<IEntityField2> PrimaryKeyFields { get; }
 		IEntityFields2 Clone();
 		IFieldInfo GetFieldInfo(int index);
 		object GetCurrentValue(int index);
-	}
-
-	/// <summary>Persisted state of a field set.</summary>
-	public enum State
-	{
-		New,
-		Fetched,
-		OutOfSync,
-		Deleted
 	}
 
 	/// <summary>Static description of a field.</summary>
@@ -162,6 +154,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		List<IEntityFieldCore> GetAllFKEntityFieldCoreObjects();
 		IEntityFieldCore GetPKEntityFieldCore(int index);
 		IEntityFieldCore GetFKEntityFieldCore(int index);
+		IRelationPredicateBucket GetRelationInfoSourceOfForeignKey();
 		int AmountFields { get; }
 		IInheritanceInfo InheritanceInfoPkSideEntity { get; set; }
 		IInheritanceInfo InheritanceInfoFkSideEntity { get; set; }

@@ -74,6 +74,14 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return _pkFields[index];
 		}
 
+		/// <summary>A filter bucket that walks this relation, for fetching the entities on its foreign key side.</summary>
+		public IRelationPredicateBucket GetRelationInfoSourceOfForeignKey()
+		{
+			RelationPredicateBucket bucket = new RelationPredicateBucket();
+			bucket.Relations.Add(this);
+			return bucket;
+		}
+
 		public IEntityFieldCore GetFKEntityFieldCore(int index)
 		{
 			return _fkFields[index];

@@ -19,7 +19,7 @@ namespace SD.LLBLGen.Pro.QuerySpec
 		}
 
 		public IElementCreatorCore ElementCreator { get; private set; }
-		public string Alias { get; private set; }
+		public string Alias { get; protected set; }
 		public int AliasCounterValue { get; private set; }
 		public PredicateExpression Filters { get; private set; }
 		public RelationCollection Relations { get; private set; }
@@ -59,6 +59,13 @@ namespace SD.LLBLGen.Pro.QuerySpec
 
 		public IList<object> Sources { get { return _sources; } }
 		public IList<object> Selected { get { return _selected; } }
+
+		/// <summary>Gives the query the alias its projected fields and its source resolve to.</summary>
+		public DynamicQuery TargetAs(string alias)
+		{
+			Alias = alias;
+			return this;
+		}
 
 		public DynamicQuery From(object source)
 		{
@@ -109,6 +116,13 @@ namespace SD.LLBLGen.Pro.QuerySpec
 		}
 
 		public ProjectionLambda<T> Projector { get; private set; }
+
+		/// <summary>Adds a source to the query and keeps its projection.</summary>
+		public new DynamicQuery<T> From(object source)
+		{
+			base.From(source);
+			return this;
+		}
 	}
 
 	/// <summary>Projects a row of field values to a T.</summary>
@@ -127,6 +141,16 @@ namespace SD.LLBLGen.Pro.QuerySpec
 	/// <summary>Creates projections to types whose properties carry the names of the fields.</summary>
 	public static class ProjectionLambdaCreator
 	{
+		/// <summary>A projection to T over the fields that the static properties of TFields return, in their order.</summary>
+		public static ProjectionLambda<T> Create<T, TFields>()
+		{
+			List<IEntityFieldCore> fields = typeof(TFields).GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+				.Where(p => typeof(IEntityFieldCore).IsAssignableFrom(p.PropertyType))
+				.Select(p => (IEntityFieldCore)p.GetValue(null, null))
+				.ToList();
+			return Create<T>(fields, true);
+		}
+
 		public static ProjectionLambda<T> Create<T>(IList<IEntityFieldCore> fields, bool allowNullsForValueTypes)
 		{
 			List<IEntityFieldCore> fieldList = fields.ToList();

@@ -1910,7 +1910,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 						errorMessage.Append(item.Value);
 					}
 				}
-				throw new SD.LLBLGen.Pro.ORMSupportClasses.ORMEntityValidationException("An attempt to save invalid data was identified. Please review the following errors - {0}{1}".FormatWith(Environment.NewLine, errorMessage.ToString()), this);
+				throw new SD.LLBLGen.Pro.ORMSupportClasses.ORMEntityValidationException(string.Format("An attempt to save invalid data was identified. Please review the following errors - {0}{1}", Environment.NewLine, errorMessage.ToString()), this);
 			}
 
 			if (this.IsNew) {

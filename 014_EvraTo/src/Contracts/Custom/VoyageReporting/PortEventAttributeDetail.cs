@@ -10,6 +10,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string AttributeId { get; set; }
         public bool IsDeleted { get; set; }
         public string Reason { get; set; }
+        public decimal? Value { get; set; }
         public string PpeId { get; set; }
         public string SpaId { get; set; }
         public string PsfId { get; set; }
