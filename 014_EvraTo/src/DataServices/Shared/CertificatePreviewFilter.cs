@@ -1,13 +1,14 @@
-using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using System;
 using System.Collections.Generic;
+using System;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 
 namespace EvraTo.DataServices.Shared
 {
     public class CertificatePreviewFilter
     {
         public bool IsCertificatesChanged { get; set; }
-        public string MenuItem { get; set; }
+        public UserMenuItem MenuItem { get; set; }
         public string CertificateId { get; set; }
         public string VesselId { get; set; }
         public DateTime? StartDate { get; set; }

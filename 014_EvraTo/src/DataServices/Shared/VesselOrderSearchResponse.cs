@@ -1,5 +1,5 @@
-using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using System;
+using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 
 namespace EvraTo.DataServices.Shared
 {
@@ -15,5 +15,6 @@ namespace EvraTo.DataServices.Shared
         public string ExpectedDeliveryPort { get; set; }
         public DateTime? ExpectDeliveryDate { get; set; }
         public DateTime? OrderReceivedDate { get; set; }
+        public string OrdId { get; set; }
     }
 }

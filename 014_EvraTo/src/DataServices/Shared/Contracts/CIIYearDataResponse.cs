@@ -2,5 +2,6 @@ namespace EvraTo.DataServices.Shared.Contracts
 {
     public class CIIYearDataResponse
     {
+        public string YearDisplayText { get; set; }
     }
 }

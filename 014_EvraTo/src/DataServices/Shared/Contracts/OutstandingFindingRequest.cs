@@ -1,6 +1,6 @@
-using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using System;
 using System.Collections.Generic;
+using System;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 
 namespace EvraTo.DataServices.Shared.Contracts
 {

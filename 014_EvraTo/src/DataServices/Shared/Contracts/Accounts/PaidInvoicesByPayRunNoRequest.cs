@@ -1,10 +1,11 @@
 using System;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.DataServices.Shared.Contracts.Accounts
 {
     public class PaidInvoicesByPayRunNoRequest
     {
-        public string MenuItem { get; set; }
+        public UserMenuItem MenuItem { get; set; }
         public string AccountingCompanyId { get; set; }
         public string PayRunNo { get; set; }
         public DateTime? PaidDate { get; set; }

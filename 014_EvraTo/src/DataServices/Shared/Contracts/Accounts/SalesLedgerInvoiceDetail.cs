@@ -30,5 +30,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string StatementGroup { get; set; }
         public string DocumentEttId { get; set; }
         public string AccountingCompanyId { get; set; }
+        public string InvoiceOrderNumber { get; set; }
+        public string JournalType { get; set; }
+        public string MemoExists { get; set; }
     }
 }

@@ -9,5 +9,9 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public decimal? FromCurrencyAmount { get; set; }
         public string ToCurrency { get; set; }
         public decimal? ToCurrencyAmount { get; set; }
+        public string StartPeriod { get; set; }
+        public int FRClosedPercentage { get; set; }
+        public int RequestedAmt { get; set; }
+        public string FlnId { get; set; }
     }
 }

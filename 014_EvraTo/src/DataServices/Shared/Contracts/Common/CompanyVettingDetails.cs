@@ -2,5 +2,11 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
 {
     public class CompanyVettingDetails
     {
+        public string CompanyVettingStatus { get; set; }
+        public string ExistingCompanyTypes { get; set; }
+        public string Categories { get; set; }
+        public bool IsAnyTitleFailed { get; set; }
+        public string VettingStatusShortCode { get; set; }
+        public string CategoryList { get; set; }
     }
 }

@@ -1,6 +1,11 @@
+using System;
+
 namespace EvraTo.DataServices.Shared.Contracts.Common
 {
     public class CompanyVettingSearchResponse
     {
+        public DateTime? CreatedOn { get; set; }
+        public string VR_ID { get; set; }
+        public string VettingStatusShortCode { get; set; }
     }
 }

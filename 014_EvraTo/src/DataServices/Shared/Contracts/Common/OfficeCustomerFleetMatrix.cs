@@ -4,9 +4,9 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
 {
     public class OfficeCustomerFleetMatrix
     {
-        public string OffSummaryMonthlyScore { get; set; }
-        public string OffSummaryTotalTwelveMonthScore { get; set; }
-        public string OfficeTarget { get; set; }
+        public decimal OffSummaryMonthlyScore { get; set; }
+        public decimal OffSummaryTotalTwelveMonthScore { get; set; }
+        public decimal OfficeTarget { get; set; }
         public int GroupTypeId { get; set; }
         public bool IsSummaryAverageRecord { get; set; }
         public bool IsKeyCustomer { get; set; }
@@ -19,5 +19,9 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public DateTime? LastThreeMonthDate { get; set; }
         public DateTime? LastSixMonthDate { get; set; }
         public bool IsExpanded { get; set; }
+        public string OffSummaryRank { get; set; }
+        public string OffSummaryTotalKpimeasureAffected { get; set; }
+        public int TrendGeometry { get; set; }
+        public DateTime? LastDataRefreshDate { get; set; }
     }
 }

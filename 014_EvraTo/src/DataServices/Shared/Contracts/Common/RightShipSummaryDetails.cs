@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.DataServices.Shared.Contracts.Common
 {
     public class RightShipSummaryDetails
@@ -5,9 +7,9 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string VesselId { get; set; }
         public string VesselName { get; set; }
         public string VesselImo { get; set; }
-        public string RightShipDate { get; set; }
+        public DateTime? RightShipDate { get; set; }
         public decimal? RightShipValue { get; set; }
-        public bool GHGRating { get; set; }
+        public string GHGRating { get; set; }
         public string OfficeName { get; set; }
     }
 }

@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System;
 
 namespace EvraTo.DataServices.Shared.Contracts.Common
 {
@@ -7,7 +7,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
     {
         public string Title { get; set; }
         public string Message { get; set; }
-        public string Data { get; set; }
+        public CrewSeafarerDataAction Data { get; set; }
         public string CrewId { get; set; }
         public string CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }

@@ -4,5 +4,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
     {
         public string VesId { get; set; }
         public string AlkId_ExcludeFromDashboard { get; set; }
+        public string VdmId { get; set; }
+        public bool IsDeleted { get; set; }
     }
 }

@@ -32,5 +32,9 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public bool IsCriticalPmsExcluded { get; set; }
         public bool IsFuelEfficiencyExcluded { get; set; }
         public bool IsOilSpillExcluded { get; set; }
+        public string VesselName { get; set; }
+        public string OfficeName { get; set; }
+        public string FleetName { get; set; }
+        public string IMONumber { get; set; }
     }
 }

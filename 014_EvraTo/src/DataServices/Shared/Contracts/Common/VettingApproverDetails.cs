@@ -26,5 +26,17 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string SecondApproverUserId { get; set; }
         public string Approver { get; set; }
         public DateTime? ApproverDate { get; set; }
+        public string VettingTitleStatusShortCode { get; set; }
+        public string PastApproverNoteDescription { get; set; }
+        public string PastApproverUserId { get; set; }
+        public string PastApproverRoleId { get; set; }
+        public int PastApproverLevel { get; set; }
+        public string CurrentApproverUserId { get; set; }
+        public string CurrentApproverRoleId { get; set; }
+        public int CurrentLevel { get; set; }
+        public string CurrentApproverNoteId { get; set; }
+        public string CurrentApproverNoteDescription { get; set; }
+        public string CompanyId { get; set; }
+        public string VtlId { get; set; }
     }
 }

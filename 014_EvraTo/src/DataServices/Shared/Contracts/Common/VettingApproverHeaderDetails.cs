@@ -15,5 +15,11 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string VettingRequestedBy { get; set; }
         public DateTime? VettingRequestedDate { get; set; }
         public string CmpId { get; set; }
+        public string CompanyVettingStatus { get; set; }
+        public string ExistingCompanyTypes { get; set; }
+        public string Categories { get; set; }
+        public bool IsAnyTitleFailed { get; set; }
+        public string VettingStatusShortCode { get; set; }
+        public string SignOffRolesAssignedToCategory { get; set; }
     }
 }

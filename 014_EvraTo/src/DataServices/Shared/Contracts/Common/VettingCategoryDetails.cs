@@ -6,9 +6,10 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
     {
         public string CategoryName { get; set; }
         public string CategoryId { get; set; }
-        public string SignOffRoles { get; set; }
+        public List<string> SignOffRoles { get; set; }
         public List<Lookup> MappedServices { get; set; }
         public List<string> Templates { get; set; }
         public string RequestSource { get; set; }
+        public bool IsDeleted { get; set; }
     }
 }

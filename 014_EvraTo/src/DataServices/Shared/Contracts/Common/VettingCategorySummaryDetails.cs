@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System;
 
 namespace EvraTo.DataServices.Shared.Contracts.Common
 {

@@ -4,5 +4,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
     {
         public string IssueDateRequired { get; set; }
         public string ExpiredDateRequired { get; set; }
+        public string Description { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 
 namespace EvraTo.DataServices.Shared.Contracts.Common
@@ -6,9 +7,9 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
     {
         public string VettingRequestId { get; set; }
         public string SearchedText { get; set; }
-        public string CategoryIds { get; set; }
-        public string CompanyTypeIds { get; set; }
-        public string VattingStatusIds { get; set; }
+        public List<string> CategoryIds { get; set; }
+        public List<string> CompanyTypeIds { get; set; }
+        public List<string> VattingStatusIds { get; set; }
         public bool IsShowVettigSignOffRequest { get; set; }
         public bool IsCreditControl { get; set; }
         public bool ShowFailedRequests { get; set; }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 
 namespace EvraTo.DataServices.Shared.Contracts.Common
@@ -7,10 +8,10 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string TemplateId { get; set; }
         public string TemplateName { get; set; }
         public decimal VersionNumber { get; set; }
-        public string VettingCategories { get; set; }
+        public List<VettingCategoryDetails> VettingCategories { get; set; }
         public bool IsDefault { get; set; }
         public bool IsActive { get; set; }
-        public string Status { get; set; }
+        public VettingAttributeDetails Status { get; set; }
         public string CreatedBy { get; set; }
         public DateTime? CreatedDate { get; set; }
     }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace EvraTo.DataServices.Shared.Contracts.Common
 {
     public class VettingTitleQuestionLibrarySaveRequest
@@ -19,8 +21,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public bool IsDocumentRequired { get; set; }
         public bool IsNoteRequired { get; set; }
         public bool IsSelfSupply { get; set; }
-        public string MappedTemplates { get; set; }
-        public string MappedDocuments { get; set; }
+        public List<string> MappedTemplates { get; set; }
+        public List<string> MappedDocuments { get; set; }
         public string RequestSource { get; set; }
     }
 }

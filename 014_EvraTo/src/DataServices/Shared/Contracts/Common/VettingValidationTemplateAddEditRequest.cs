@@ -2,7 +2,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
 {
     public class VettingValidationTemplateAddEditRequest
     {
-        public bool VT_ID { get; set; }
+        public string VT_ID { get; set; }
         public string Name { get; set; }
         public string MappedCategories { get; set; }
         public bool IsDefaultForCategory { get; set; }

@@ -10,5 +10,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public bool IsCertificateRequired { get; set; }
         public bool IsDangerousGoods { get; set; }
         public string AccountCode { get; set; }
+        public string SectionId { get; set; }
     }
 }

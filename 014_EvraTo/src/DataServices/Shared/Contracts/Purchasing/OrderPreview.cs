@@ -1,5 +1,5 @@
-using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using System;
+using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 
 namespace EvraTo.DataServices.Shared.Contracts.Purchasing
 {

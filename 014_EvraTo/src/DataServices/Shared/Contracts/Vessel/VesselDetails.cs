@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 
 namespace EvraTo.DataServices.Shared.Contracts.Vessel
@@ -14,7 +15,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Vessel
         public DateTime? BuiltDate { get; set; }
         public string CountryId { get; set; }
         public string VesselEnginesSpecification { get; set; }
-        public string VlkIds { get; set; }
+        public List<string> VlkIds { get; set; }
         public string AccountingCompanyId { get; set; }
     }
 }
