@@ -15,7 +15,7 @@ namespace EvraTo.DataServices.Shared
         public DateTime? EndDate { get; set; }
         public DateTime? FromDate { get; set; }
         public DateTime? ToDate { get; set; }
-        public string RangeType { get; set; }
+        public CertificateRangeType? RangeType { get; set; }
         public bool IsCertificateActive { get; set; }
         public CertificateImpact CertificateImpactId { get; set; }
         public string CertificateImpactFilter { get; set; }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 
 namespace EvraTo.DataServices.Shared.Contracts
@@ -11,7 +12,7 @@ namespace EvraTo.DataServices.Shared.Contracts
         public string VesselId { get; set; }
         public DateTime? StartDate { get; set; }
         public DateTime? EndDate { get; set; }
-        public string MenuItem { get; set; }
+        public UserMenuItem MenuItem { get; set; }
         public DateTime? FromDate { get; set; }
         public DateTime? ToDate { get; set; }
         public string RangeType { get; set; }

@@ -1,10 +1,11 @@
 using System;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.DataServices.Shared.Contracts.Accounts
 {
     public class PaidInvoicesByPayeeRequest
     {
-        public string MenuItem { get; set; }
+        public UserMenuItem MenuItem { get; set; }
         public string AccountingCompanyId { get; set; }
         public string PayeeId { get; set; }
         public string CurrencyId { get; set; }

@@ -17,6 +17,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string CurrencyId { get; set; }
         public bool FetchIsSupplierCompliance { get; set; }
         public bool FetchDefaultCredit { get; set; }
-        public string ClientBasedSupplierFlag { get; set; }
+        public bool ClientBasedSupplierFlag { get; set; }
     }
 }
