@@ -29,6 +29,8 @@ using EvraTo.Framework.Common.Model.Marine.CertificateManager;
 using EvraTo.Contracts.Custom.Inspections;
 using EvraTo.Framework.Common.Model.Marine.InspectionManager;
 using EvraTo.Framework.Common.Model.DocumentAPI;
+using CloudFileVersionRequest = EvraTo.Contracts.Custom.Document.CloudFileVersionRequest;
+using InspectionRatingDetail = EvraTo.Framework.Common.Model.Marine.InspectionManager.InspectionRatingDetail;
 using static EvraTo.Framework.Common.Model.WaitExtensions;
 namespace EvraTo.Framework.Common.DataServices
 {

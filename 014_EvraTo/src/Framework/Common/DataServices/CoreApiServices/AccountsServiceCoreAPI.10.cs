@@ -12,6 +12,7 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Finance;
+using EntityPrepaymentLineDetailResponse = EvraTo.Framework.Common.Model.Accounts.EntityPrepaymentLineDetailResponse;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

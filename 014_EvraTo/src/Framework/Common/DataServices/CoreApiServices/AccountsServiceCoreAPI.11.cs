@@ -15,6 +15,7 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Finance;
+using PurchaseLedgerInvoiceRequest = EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts.PurchaseLedgerInvoiceRequest;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

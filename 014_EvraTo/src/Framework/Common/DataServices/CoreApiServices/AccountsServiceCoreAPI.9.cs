@@ -12,6 +12,7 @@ using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Budget;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
+using BudgetDistributionDetailResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.Budget.BudgetDistributionDetailResponse;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -28,6 +28,9 @@ using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Document;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
+using CrewListRequest = EvraTo.DataServices.Shared.Contracts.Crew.CrewListRequest;
+using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

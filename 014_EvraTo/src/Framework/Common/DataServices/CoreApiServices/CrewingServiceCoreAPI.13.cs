@@ -11,6 +11,8 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.DataServices.Shared.Contracts.Crew;using EvraTo.Framework.Common.DataServices.WebApiServices;
     using EvraTo.Framework.Common.Model.Crew;using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;using EvraTo.Contracts.Custom.AppraisalManagement;
+    using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
+    using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
 
     public partial class CrewingServiceCoreAPI : WebApiService, ICrewingServiceCoreAPI
     {

@@ -19,6 +19,7 @@ using EvraTo.Contracts.QueryFilters;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
+using CrewListRequest = EvraTo.DataServices.Shared.Contracts.Crew.CrewListRequest;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -13,6 +13,7 @@ using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
+using MemoDetail = EvraTo.Contracts.Custom.Crew.MemoDetail;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -19,6 +19,7 @@ using Newtonsoft.Json;
 using EvraTo.Contracts;
 using System.Linq;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
+using CrewContactDetailResponse = EvraTo.Framework.Common.Model.Crew.CrewContactDetailResponse;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -14,6 +14,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Accounts;
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Model.Finance;
+    using EntityPrepaymentLineDetailResponse = EvraTo.Framework.Common.Model.Accounts.EntityPrepaymentLineDetailResponse;
 
     // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.10.cs.
     public partial interface IAccountsServiceCoreAPI
@@ -97,6 +98,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.DataServices.WebApiServices;
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Model.Finance;
+    using PurchaseLedgerInvoiceRequest = EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts.PurchaseLedgerInvoiceRequest;
 
     // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.11.cs.
     public partial interface IAccountsServiceCoreAPI
@@ -254,6 +256,9 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Budget;
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Model.Finance;
+    using BudgetDistributionDetailResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.Budget.BudgetDistributionDetailResponse;
+    using BudgetReportRequest = EvraTo.Contracts.Custom.Budget.BudgetReportRequest;
+    using UserAccountingCompanyMain = EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts.UserAccountingCompanyMain;
 
     // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.13.cs.
     public partial interface IAccountsServiceCoreAPI
@@ -1337,6 +1342,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using System.Threading;
     using EvraTo.Contracts.Custom.Accounts;
     using EvraTo.Contracts.Custom.Common;
+    using AccountMasterRequest = EvraTo.Framework.Common.Model.Finance.AccountMasterRequest;
 
     // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.8.cs.
     public partial interface IAccountsServiceCoreAPI
@@ -1406,6 +1412,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Budget;
     using EvraTo.Contracts.Custom.Common;
     using EvraTo.DataServices.Shared.Contracts.Accounts;
+    using BudgetDistributionDetailResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.Budget.BudgetDistributionDetailResponse;
 
     // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.9.cs.
     public partial interface IAccountsServiceCoreAPI

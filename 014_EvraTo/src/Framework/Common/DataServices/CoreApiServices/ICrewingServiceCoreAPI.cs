@@ -36,6 +36,14 @@ using EvraTo.Contracts.Custom.Reporting;
 using EvraTo.Contracts.Custom.WorkAndRest;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Document;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
+using CrewContactDetailResponse = EvraTo.Framework.Common.Model.Crew.CrewContactDetailResponse;
+using CrewDocumentTypeLookup = EvraTo.Contracts.Custom.Crew.CrewDocumentTypeLookup;
+using CrewExperienceResponse = EvraTo.Framework.Common.Model.Crew.CrewExperienceResponse;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
+using CrewListRequest = EvraTo.DataServices.Shared.Contracts.Crew.CrewListRequest;
+using CrewPersonalDetailsResponse = EvraTo.DataServices.Shared.Contracts.Crew.CrewPersonalDetailsResponse;
+using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
+using MemoDetail = EvraTo.Contracts.Custom.Crew.MemoDetail;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -39,6 +39,9 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.Common;
     using OrderLineDetail = EvraTo.Contracts.Custom.PlannedMaintenance.OrderLineDetail;
     using UserDetails = EvraTo.Framework.Common.Model.Crew.UserDetails;
+    using LinkedModuleDetailRequest = EvraTo.Contracts.Custom.Common.LinkedModuleDetailRequest;
+    using LinkedOrderRequisitionDetail = EvraTo.Framework.Common.Model.Marine.PMSOrders.LinkedOrderRequisitionDetail;
+    using OrderMemoDetail = EvraTo.Contracts.Custom.PlannedMaintenance.OrderMemoDetail;
 
     /// <summary>
     /// Every member is asynchronous and takes a CancellationToken as its last parameter, so each

@@ -12,6 +12,8 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VesselDrillAndCampaign;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Marine.DrillCampaignMaintainer;
+using DrillAndCampaignOverviewDetail = EvraTo.Contracts.Custom.DrillCampaign.DrillAndCampaignOverviewDetail;
+using DrillCampaignMaintainerVesselDetails = EvraTo.Contracts.Custom.DrillCampaign.DrillCampaignMaintainerVesselDetails;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -19,6 +19,7 @@ using EvraTo.Contracts.Custom.Insurance;
 using EvraTo.Contracts.Custom.Common;
 using DtoClasses = EvraTo.Contracts.DtoClasses;
 using HazOccQuestionnaireResponse = EvraTo.Contracts.Custom.HazardousOccurrences.HazOccQuestionnaireResponse;
+using HazOccQuestionnaireRequest = EvraTo.Framework.Common.Model.Marine.OfficeHazOcc.HazOccQuestionnaireRequest;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -111,6 +111,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Model.VesselDetails;
     using EvraTo.Contracts.Custom.EnvironmentalManagement;
+    using MaintenanceJob = EvraTo.Contracts.Custom.PlannedMaintenance.MaintenanceJob;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.12.cs.
     public partial interface IVesselServiceCoreAPI
@@ -686,6 +687,9 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Marine.PMSComponent;
     using EvraTo.Framework.Common.Model.SalesOrder;
     using EvraTo.Framework.Common.Model.EngineLogBook;
+    using SaveRiskAssessmentDetailRequest = EvraTo.Contracts.Custom.PlannedMaintenance.SaveRiskAssessmentDetailRequest;
+    using VesselDetailsRequest = EvraTo.Framework.Common.Model.VesselDetails.VesselDetailsRequest;
+    using VesselDetailsResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.Vessel.VesselDetailsResponse;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.19.cs.
     public partial interface IVesselServiceCoreAPI
@@ -867,6 +871,8 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.DefectManager;
     using EvraTo.Framework.Common.Model.Marine.VesselDetails;
     using EvraTo.Framework.Common.Model.Document;
+    using LinkedModuleDetailRequest = EvraTo.Contracts.Custom.Common.LinkedModuleDetailRequest;
+    using LinkedOrderRequisitionDetail = EvraTo.Framework.Common.Model.Marine.PMSOrders.LinkedOrderRequisitionDetail;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.20.cs.
     public partial interface IVesselServiceCoreAPI
@@ -1288,6 +1294,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.VoyageReporting;
     using EvraTo.Contracts.Custom.Maintainer;
     using EvraTo.Framework.Common.Model.VesselSharedService;
+    using VesselAttributeDetail = EvraTo.Contracts.Custom.Maintainer.VesselAttributeDetail;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.7.cs.
     public partial interface IVesselServiceCoreAPI
@@ -1461,6 +1468,8 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.PlannedMaintenance;
     using EvraTo.Contracts.DtoClasses;
     using EvraTo.Contracts.Custom.DefectManager;
+    using ComponentMain = EvraTo.Contracts.Custom.PlannedMaintenance.ComponentMain;
+    using MaintenanceJob = EvraTo.Contracts.Custom.PlannedMaintenance.MaintenanceJob;
     using VesselSpecificAttribute = EvraTo.Contracts.Custom.Common.VesselSpecificAttribute;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.9.cs.
@@ -1713,6 +1722,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Marine;
     using EvraTo.Framework.Common.Model.Marine.DefectManager;
     using EvraTo.Framework.Common.Model.VesselDetails;
+    using ComponentMain = EvraTo.Contracts.Custom.PlannedMaintenance.ComponentMain;
     using static EvraTo.Framework.Common.Model.Marine.VesselPositionDetail;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreApi.10.cs.

@@ -3,6 +3,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.ShipsureUpdater;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.ShipsureUpdater;
+using ApplicationUpdateResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.ShipsureUpdater.ApplicationUpdateResponse;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

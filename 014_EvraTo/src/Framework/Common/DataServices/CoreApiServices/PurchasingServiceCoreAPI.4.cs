@@ -20,6 +20,7 @@ using EvraTo.Framework.Common.Model.Catalogue;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Purchasing;
 using UserDetails = EvraTo.Framework.Common.Model.Crew.UserDetails;
+using OrderLineDetail = EvraTo.Contracts.Custom.PlannedMaintenance.OrderLineDetail;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

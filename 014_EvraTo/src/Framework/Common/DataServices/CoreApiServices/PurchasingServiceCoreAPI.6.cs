@@ -18,6 +18,7 @@ using EvraTo.Contracts.Custom.Document;
 using EvraTo.DataServices.Shared.Contracts.Supplier;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Contracts.DtoClasses;
+using OrderLineDetail = EvraTo.Contracts.Custom.PlannedMaintenance.OrderLineDetail;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -28,6 +28,7 @@ using EvraTo.DataServices.Shared.Contracts.Nautical;
 using EvraTo.Contracts.Custom.Inspections;
 using EvraTo.Contracts.Custom.DefectManager;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Document;
+using VesselInventoryValueDetail = EvraTo.Framework.Common.DataServiceContracts.Custom.Spare.VesselInventoryValueDetail;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

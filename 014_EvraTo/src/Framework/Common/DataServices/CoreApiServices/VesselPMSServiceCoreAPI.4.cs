@@ -16,6 +16,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Model.Marine;
     using EvraTo.Framework.Common.Model.Marine.PMSComponent;
+    using VesModuleAssociationDetail = EvraTo.Framework.Common.Model.Marine.VesModuleAssociationDetail;
 
     public partial class VesselPMSServiceCoreAPI : WebApiService, IVesselPMSServiceCoreAPI
     {

@@ -30,6 +30,7 @@ using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.DataServices.Shared.Enumerations.EnvironmentalManagement;
 using EvraTo.Contracts.Custom.EnvironmentalManagement;
+using MaintenanceJob = EvraTo.Contracts.Custom.PlannedMaintenance.MaintenanceJob;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

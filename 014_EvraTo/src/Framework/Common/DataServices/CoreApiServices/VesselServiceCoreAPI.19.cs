@@ -23,6 +23,9 @@ using EvraTo.Framework.Common.Model.Marine.PMSComponent;
 using EvraTo.Contracts.Custom.PlannedMaintenance.WorkOrderException;
 using EvraTo.Framework.Common.Model.SalesOrder;
 using EvraTo.Framework.Common.Model.EngineLogBook;
+using SaveRiskAssessmentDetailRequest = EvraTo.Contracts.Custom.PlannedMaintenance.SaveRiskAssessmentDetailRequest;
+using VesselDetailsRequest = EvraTo.Framework.Common.Model.VesselDetails.VesselDetailsRequest;
+using VesselDetailsResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.Vessel.VesselDetailsResponse;
 
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

@@ -32,6 +32,8 @@ using EvraTo.Framework.Common.Model.Marine.CertificatesOnVessel;
 using EvraTo.Contracts.Custom.DefectManager;
 using EvraTo.Framework.Common.Model.Marine.VesselDetails;
 using EvraTo.Framework.Common.Model.Document;
+using LinkedModuleDetailRequest = EvraTo.Contracts.Custom.Common.LinkedModuleDetailRequest;
+using LinkedOrderRequisitionDetail = EvraTo.Framework.Common.Model.Marine.PMSOrders.LinkedOrderRequisitionDetail;
 #endregion
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

@@ -20,6 +20,7 @@ using EvraTo.Contracts.Custom.Logbook;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Contracts.Custom.Maintainer;
 using EvraTo.Framework.Common.Model.VesselSharedService;
+using VesselAttributeDetail = EvraTo.Contracts.Custom.Maintainer.VesselAttributeDetail;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

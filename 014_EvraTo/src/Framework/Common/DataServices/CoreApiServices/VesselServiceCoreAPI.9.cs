@@ -18,6 +18,8 @@ using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Custom.DefectManager;
 using VesselSpecificAttribute = EvraTo.Contracts.Custom.Common.VesselSpecificAttribute;
+using ComponentMain = EvraTo.Contracts.Custom.PlannedMaintenance.ComponentMain;
+using MaintenanceJob = EvraTo.Contracts.Custom.PlannedMaintenance.MaintenanceJob;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -39,6 +39,7 @@ using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Marine;
 using EvraTo.Framework.Common.Model.Marine.DefectManager;
 using EvraTo.Framework.Common.Model.VesselDetails;
+using ComponentMain = EvraTo.Contracts.Custom.PlannedMaintenance.ComponentMain;
 using static EvraTo.Framework.Common.Model.Marine.VesselPositionDetail;
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -8,6 +8,7 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.ShipsureUpdater;
 using EvraTo.Contracts.Custom.ShipsureUpdater;
 using System.Collections.Generic;
 using System.Threading;
+using ApplicationUpdateResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.ShipsureUpdater.ApplicationUpdateResponse;
 #endregion
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

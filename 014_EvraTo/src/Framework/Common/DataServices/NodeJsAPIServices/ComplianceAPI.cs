@@ -8,6 +8,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Compliance;
 using EvraTo.Framework.Common.Model.CrewCompliance;
 using EvraTo.Framework.Common.Services;
+using CrewTrainingMatrixTemplateRequest = EvraTo.Framework.Common.Model.CrewCompliance.CrewTrainingMatrixTemplateRequest;
 
 namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
 {

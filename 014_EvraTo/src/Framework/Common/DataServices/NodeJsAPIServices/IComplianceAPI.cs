@@ -5,6 +5,7 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.Model.Compliance;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.CrewCompliance;
+using CrewTrainingMatrixTemplateRequest = EvraTo.Framework.Common.Model.CrewCompliance.CrewTrainingMatrixTemplateRequest;
 
 namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
 {

@@ -13,6 +13,9 @@ using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Model.CrewCompliance;
+using CrewDocumentTypeLookup = EvraTo.Framework.Common.Model.Crew.CrewDocumentTypeLookup;
+using RecruitmentTrackingSearchRequest = EvraTo.Framework.Common.Model.Crew.RecruitmentTrackingSearchRequest;
+using RecruitmentTrackingSearchResponse = EvraTo.Framework.Common.Model.Crew.RecruitmentTrackingSearchResponse;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

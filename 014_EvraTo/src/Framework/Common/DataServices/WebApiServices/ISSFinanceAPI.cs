@@ -13,6 +13,7 @@ using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
+using AccountMasterRequest = EvraTo.Framework.Common.Model.Finance.AccountMasterRequest;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -47,6 +47,12 @@ using HazoccDashboardRequest = EvraTo.Contracts.Custom.HazardousOccurrences.Hazo
 using InventoryManager = EvraTo.Contracts.Custom.VesselDashboard.InventoryManager;
 using VesselDischargeRequest = EvraTo.Contracts.Custom.EnvironmentalManagement.VesselDischargeRequest;
 using PortCallWithPortAlertRequest = EvraTo.Contracts.Custom.Maintainer.PortCallWithPortAlertRequest;
+using EnvironmentLogbookStatisticResponse = EvraTo.Framework.Common.Model.Marine.EnvironmentManager.EnvironmentLogbookStatisticResponse;
+using LinkedDefectWorkOrderDetail = EvraTo.Framework.Common.Model.Marine.PMSWorkBasket.LinkedDefectWorkOrderDetail;
+using MaintenanceAttributeLookup = EvraTo.Contracts.Custom.PlannedMaintenance.MaintenanceAttributeLookup;
+using SaveRiskAssessmentDetailRequest = EvraTo.Contracts.Custom.PlannedMaintenance.SaveRiskAssessmentDetailRequest;
+using VesModuleAssociationDetail = EvraTo.Framework.Common.Model.Marine.VesModuleAssociationDetail;
+using VesselAttributeSpecificValue = EvraTo.Contracts.Custom.PlannedMaintenance.VesselAttributeSpecificValue;
 #endregion
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

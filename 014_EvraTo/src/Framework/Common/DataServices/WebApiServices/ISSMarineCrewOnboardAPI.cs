@@ -7,6 +7,11 @@ using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.OnboardCrewing;
 using EvraTo.Framework.Common.Model.Marine.AppraisalMaintainer;
+using CloseTransactionResponse = EvraTo.Framework.Common.Model.Marine.OnboardCrewing.CloseTransactionResponse;
+using CrewOnboardFleetOverviewRequest = EvraTo.Framework.Common.Model.Marine.OnboardCrewing.CrewOnboardFleetOverviewRequest;
+using CrewOnboardFleetOverviewResponse = EvraTo.Framework.Common.Model.Marine.OnboardCrewing.CrewOnboardFleetOverviewResponse;
+using OBCrewVesselSummary = EvraTo.Framework.Common.Model.Marine.OnboardCrewing.OBCrewVesselSummary;
+using VesselAccountTransactionRequest = EvraTo.Framework.Common.Model.Marine.OnboardCrewing.VesselAccountTransactionRequest;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

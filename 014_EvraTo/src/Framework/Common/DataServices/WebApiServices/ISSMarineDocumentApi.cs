@@ -5,6 +5,7 @@ using EvraTo.Contracts.Custom.Document;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model.Marine.Document;
+using SubModuleCategory = EvraTo.Contracts.Custom.Document.SubModuleCategory;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

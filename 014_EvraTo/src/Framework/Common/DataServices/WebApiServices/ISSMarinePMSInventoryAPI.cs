@@ -6,6 +6,8 @@ using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.Marine.PMSInventory;
 using EvraTo.Framework.Common.Model.Marine.PMSOrders;
+using VesselInventoryRequest = EvraTo.Contracts.Custom.PlannedMaintenance.VesselInventoryRequest;
+using VesselInventoryResponse = EvraTo.Framework.Common.Model.Marine.PMSOrders.VesselInventoryResponse;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -9,6 +9,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine;
 using EvraTo.Framework.Common.Model.Marine.LandingForm;
 using EvraTo.Framework.Common.Model.Marine.PMSWorkBasket;
+using PMSRescheduleRulesRequest = EvraTo.Contracts.Custom.PlannedMaintenance.PMSRescheduleRulesRequest;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -17,6 +17,11 @@ using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Contracts;
+using ControlDetails = EvraTo.Framework.Common.Model.SharedAPI.ControlDetails;
+using ControlModuleMappingDetail = EvraTo.Framework.Common.Model.SharedAPI.ControlModuleMappingDetail;
+using EmailTemplateDetail = EvraTo.Contracts.Custom.Common.EmailTemplateDetail;
+using MenuDetail = EvraTo.Framework.Common.Model.SharedAPI.MenuDetail;
+using MenuDetailsForMapping = EvraTo.Framework.Common.Model.SharedAPI.MenuDetailsForMapping;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

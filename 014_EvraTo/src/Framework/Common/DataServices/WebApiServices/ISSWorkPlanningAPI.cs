@@ -6,6 +6,8 @@ using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using System;
+using MappedSafetyPrecautionRequest = EvraTo.Contracts.Custom.PlannedMaintenance.MappedSafetyPrecautionRequest;
+using MappedSafetyPrecautionResponse = EvraTo.Contracts.Custom.PlannedMaintenance.MappedSafetyPrecautionResponse;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -10,6 +10,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.ViewModel;
+using CloudFileVersionRequest = EvraTo.Contracts.Custom.Document.CloudFileVersionRequest;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -12,6 +12,7 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.PortOperation;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
+using AccountMasterRequest = EvraTo.Framework.Common.Model.Finance.AccountMasterRequest;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

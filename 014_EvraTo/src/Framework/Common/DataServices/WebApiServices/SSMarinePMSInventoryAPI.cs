@@ -15,6 +15,8 @@ using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
+using VesselInventoryRequest = EvraTo.Contracts.Custom.PlannedMaintenance.VesselInventoryRequest;
+using VesselInventoryResponse = EvraTo.Framework.Common.Model.Marine.PMSOrders.VesselInventoryResponse;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -8,6 +8,8 @@ using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model.Marine.WorkPlanning;
 using EvraTo.Framework.Common.Services;
+using MappedSafetyPrecautionRequest = EvraTo.Contracts.Custom.PlannedMaintenance.MappedSafetyPrecautionRequest;
+using MappedSafetyPrecautionResponse = EvraTo.Contracts.Custom.PlannedMaintenance.MappedSafetyPrecautionResponse;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -40,6 +40,8 @@ using EvraTo.DataServices.Shared.Utilities;
 using System.Reflection;
 using System.Windows;
 using EvraTo.Framework.Common.Model.Finance;
+using CloudFileVersionRequest = EvraTo.Contracts.Custom.Document.CloudFileVersionRequest;
+using ShipSureDocumentUploadRequest = EvraTo.Contracts.Custom.Document.ShipSureDocumentUploadRequest;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -11,6 +11,8 @@ using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
+using CrewDocumentTypeLookup = EvraTo.Framework.Common.Model.Crew.CrewDocumentTypeLookup;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.Crew
 {
