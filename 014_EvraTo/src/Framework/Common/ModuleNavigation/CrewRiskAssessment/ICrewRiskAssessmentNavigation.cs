@@ -1,10 +1,14 @@
+using EvraTo.Framework.Common.Services;
+
 namespace EvraTo.Framework.Common.ModuleNavigation.CrewRiskAssessment
 {
     /// <summary>
-    /// Opens the crew risk assessment screens. Its entry points are added from the calls of the modules that
-    /// use them as those modules join the build.
+    /// Opens the crew risk assessment (TORVALIX) screens.
     /// </summary>
     public interface ICrewRiskAssessmentNavigation
     {
+        void NavigateToTORVALIXStartView();
+        void NavigateToTORVALIXStartView(TorvalixNavigationParameter parameter);
+        void NavigateCreateTORVALIXWizardView(INavigationContext navigationContext, TorvalixNavigationParameter parameter);
     }
 }

@@ -1,10 +1,16 @@
+using System.Collections.Generic;
+using EvraTo.Framework.Common.Model.Marine.EnvironmentManager;
+using EvraTo.Framework.Common.Services;
+
 namespace EvraTo.Framework.Common.ModuleNavigation.EnvironmentalManagement
 {
     /// <summary>
-    /// Opens the environmental management screens. Its entry points are added from the calls of the modules that
-    /// use them as those modules join the build.
+    /// Opens the environmental management screens.
     /// </summary>
     public interface IEnvironmentalManagementNavigation
     {
+        void EnvironmentalManagementNavigationBrowsePage(Dictionary<string, object> parameters);
+        void NavigateToEnvironmentManagerLandingPage(VesselDischargeRequest request);
+        void NavigateToEnvironmentFileAttachments(INavigationContext navigationContext, IEnumerable<string> fileNames);
     }
 }

@@ -1,10 +1,12 @@
+using System.Collections.Generic;
+
 namespace EvraTo.Framework.Common.ModuleNavigation.GrossPayroll
 {
     /// <summary>
-    /// Opens the gross payroll screens. Its entry points are added from the calls of the modules that
-    /// use them as those modules join the build.
+    /// Opens the gross payroll screens.
     /// </summary>
     public interface IGrossPayrollNavigation
     {
+        void NavigatePayrollStartView(Dictionary<string, object> parameters);
     }
 }
