@@ -9,14 +9,12 @@ using System.Data.SqlTypes;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.Collections;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.Model;
 using EvraTo.DataServices.Shared.Interfaces;
 using System.Collections.Generic;
 using Microsoft.Practices.ServiceLocation;

@@ -15,7 +15,6 @@ using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
-using EvraTo.DataServices.Shared.Entities;
 using EvraTo.DataServices.Shared.Interfaces;
 using System.Text;
 using Microsoft.Practices.ServiceLocation;
@@ -23,7 +22,6 @@ using Microsoft.Practices.ServiceLocation;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Company'.<br/><br/></summary>
-	[Serializable]
 	public partial class CompanyEntity : CommonEntityBase
 	{
 		/// <summary>

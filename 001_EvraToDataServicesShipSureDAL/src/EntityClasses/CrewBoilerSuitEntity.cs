@@ -1,3 +1,5 @@
+using EvraTo.DataServices.Shared.EntityExceptions;
+using EvraTo.DataServices.Shared.Validation;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,9 +14,7 @@ using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.DataServices.Shared.Interfaces;
 using System.Data;
-using EvraTo.DataServices.Shared.EntityExceptions;
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.Validation;
 using System.Text;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

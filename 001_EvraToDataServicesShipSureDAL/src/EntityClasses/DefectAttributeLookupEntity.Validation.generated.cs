@@ -5,12 +5,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
     using System;
     using System.Xml.Serialization;
 
-    using EvraTo.DataServices.ShipSure.DAL.DataAccessLayer;
     using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
     using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
     using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
     using SD.LLBLGen.Pro.ORMSupportClasses;
-    using EvraTo.DataServices.Shared.Exceptions;
     using EvraTo.DataServices.Shared.Interfaces;
 
     #endregion

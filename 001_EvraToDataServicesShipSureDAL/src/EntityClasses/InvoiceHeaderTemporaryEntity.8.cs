@@ -6,7 +6,6 @@ using System.Linq.Expressions;
 
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
@@ -14,7 +13,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'InvoiceHeaderTemporary'.<br/><br/></summary>
-	[Serializable()]
 	public partial class InvoiceHeaderTemporaryEntity : CommonEntityBase
 	{
 		#region Private Methods

@@ -27,7 +27,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	// __LLBLGENPRO_USER_CODE_REGION_START AdditionalNamespaces
 	// __LLBLGENPRO_USER_CODE_REGION_END
 	/// <summary>Entity class which represents the entity 'Vesparticular'.<br/><br/></summary>
-	[Serializable]
 	public partial class VesparticularEntity : CommonEntityBase
 	{
 		// __LLBLGENPRO_USER_CODE_REGION_START PrivateMembers
@@ -665,9 +664,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 
 		/// <summary> The relations object holding all relations of this entity with other entity classes.</summary>
-		public static new RelationCollection Relations
+		public static VesparticularRelations Relations
 		{
-			get	{ return VesparticularRelations.Relations; }
+			get	{ return new VesparticularRelations(); }
 		}
 		/// <summary> Method which gets called after creation of a clone, which was made by the Clone() method.</summary>
 		/// <param name="original">Original object</param>
