@@ -663,7 +663,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
 
         public void CrewingNavigateNANManagerView(INavigationContext navigationContext)
         {
-            NavigationService.NavigateDialog("Crew", "NANManagerView", navigationContext);
+            NavigationService.NavigateExisting("Crew", "NANManagerView", null, navigationContext);
         }
 
         public void CrewingNavigateNANManagerView(string poolId, string vesselId)
@@ -1414,7 +1414,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
 
         public void NavigateToMedicalHistoryView(INavigationContext navigation)
         {
-            NavigationService.NavigateDialog("Crew", "MedicalHistoryView", navigation);
+            NavigationService.NavigateExisting("Crew", "MedicalHistoryView", null, navigation);
         }
 
         public void NavigateToExportCrewListToFidelioDialog(INavigationContext context, Dictionary<string, object> parameters)
@@ -1541,7 +1541,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
 
         public void NavigateToCrewOperationalWorkingListView(INavigationContext context)
         {
-            NavigationService.NavigateDialog("Crew", "CrewOperationalWorkingListView", context);
+            NavigationService.NavigateExisting("Crew", "CrewOperationalWorkingListView", null, context);
         }
 
         public void NavigateToLinkFTDialog(INavigationContext context, string crewId, string docId, string countryId, Action<string> onLinkFTDialogSaveExecuted)
@@ -1599,7 +1599,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
 
         public void NavigateToBenefitView(INavigationContext context)
         {
-            NavigationService.NavigateDialog("Crew", "BenefitView", context);
+            NavigationService.NavigateExisting("Crew", "BenefitView", null, context);
         }
 
         public void NavigateSaveSearchParametersDialogView(INavigationContext context, CrewSearchRequest searchRequest, List<Lookup> savedCrewSearchFiles, Lookup selectedSavedParameterFile, Action<string> onSaveExecuted)
@@ -1626,7 +1626,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
 
         public void NavigateToCadetJourneyTrackingView(INavigationContext context)
         {
-            NavigationService.NavigateDialog("Crew", "CadetJourneyTrackingView", context);
+            NavigationService.NavigateExisting("Crew", "CadetJourneyTrackingView", null, context);
         }
 
         public void NavigateAddEditOperationalWorkingListDialogView(INavigationContext context, object selectedCrewsDetail)
@@ -1648,7 +1648,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
 
         public void NavigateCrewDocumentSearchView(INavigationContext context)
         {
-            NavigationService.NavigateDialog("Crew", "CrewDocumentSearchView", context);
+            NavigationService.NavigateExisting("Crew", "CrewDocumentSearchView", null, context);
         }
 
         public void NavigateToLineUpLogDialog(INavigationContext navigationContext, object parameter)
