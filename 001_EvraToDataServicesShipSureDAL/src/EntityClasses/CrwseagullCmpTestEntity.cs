@@ -1,6 +1,7 @@
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	// __LLBLGENPRO_USER_CODE_REGION_START AdditionalNamespaces
+	using EvraTo.DataServices.Shared.Constants;	
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel;
@@ -12,7 +13,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 	using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-	using EvraTo.DataServices.Shared.Constants;	
 	using EvraTo.DataServices.Shared.Interfaces;
 	using EvraTo.DataServices.Shared.Enumerations.Crew;
 	// __LLBLGENPRO_USER_CODE_REGION_END

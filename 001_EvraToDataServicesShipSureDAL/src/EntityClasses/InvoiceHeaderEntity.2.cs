@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Enumerations.Company;
 using System;
 using System.Data;
 using System.Linq;
@@ -14,7 +15,6 @@ using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 using EvraTo.DataServices.Shared.Interfaces;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.Enumerations.Company;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
