@@ -884,7 +884,7 @@ namespace EvraTo.Framework.Common.DataServices
         /// endpoint that is null, empty or whitespace skips its service and leaves any earlier
         /// instance in place. Calling again with a valid endpoint replaces the earlier instance.
         /// </summary>
-        public void GetAdditionalAPI(ILoggerService loggerService, ISecurityService securityService, GlobalSettings globalSettings)
+        public void GetAdditionalAPI(ILoggerService loggerService, ISecurityService securityService, Model.SharedAPI.GlobalSettings globalSettings)
         {
             if (globalSettings != null)
             {

@@ -172,7 +172,7 @@ namespace EvraTo.Framework.Common.DataServices
         /// called.
         /// </summary>
         void GetAdditionalAPI(ILoggerService loggerService, ISecurityService securityService,
-                                GlobalSettings globalSettings);
+                                Model.SharedAPI.GlobalSettings globalSettings);
 
         IInsuranceAPI InsuranceAPI { get; }
         ICrewAttendanceAPI CrewAttendanceAPI { get; }

@@ -7,7 +7,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using System.Threading.Tasks;
-using HSSE.WPF.Framework.Data.Enumerations;
 using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.Common.Model.Finance
