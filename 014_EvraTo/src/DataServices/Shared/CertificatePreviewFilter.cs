@@ -1,20 +1,21 @@
-using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using System;
 using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 
 namespace EvraTo.DataServices.Shared
 {
     public class CertificatePreviewFilter
     {
         public bool IsCertificatesChanged { get; set; }
-        public string MenuItem { get; set; }
+        public UserMenuItem MenuItem { get; set; }
         public string CertificateId { get; set; }
         public string VesselId { get; set; }
         public DateTime? StartDate { get; set; }
         public DateTime? EndDate { get; set; }
         public DateTime? FromDate { get; set; }
         public DateTime? ToDate { get; set; }
-        public string RangeType { get; set; }
+        public CertificateRangeType? RangeType { get; set; }
         public bool IsCertificateActive { get; set; }
         public CertificateImpact CertificateImpactId { get; set; }
         public string CertificateImpactFilter { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace EvraTo.DataServices.Shared.Contracts.Vessel
 {
@@ -14,7 +15,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Vessel
         public DateTime? BuiltDate { get; set; }
         public string CountryId { get; set; }
         public string VesselEnginesSpecification { get; set; }
-        public string VlkIds { get; set; }
+        public List<string> VlkIds { get; set; }
         public string AccountingCompanyId { get; set; }
     }
 }
