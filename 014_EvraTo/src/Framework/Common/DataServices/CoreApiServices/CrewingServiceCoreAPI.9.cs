@@ -15,6 +15,7 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
 using static EvraTo.Contracts.Constants;
+using Enumerations = EvraTo.DataServices.Shared.Enumerations;
 
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

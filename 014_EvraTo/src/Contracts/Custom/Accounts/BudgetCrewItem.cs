@@ -1,0 +1,7 @@
+namespace EvraTo.Contracts.Custom.Accounts
+{
+    public class BudgetCrewItem
+    {
+        public string BdgCompletionStatus { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.Accounts
+{
+    public class InvoiceComparatorSummary
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.Activities
+{
+    public class CrewOverview
+    {
+    }
+}

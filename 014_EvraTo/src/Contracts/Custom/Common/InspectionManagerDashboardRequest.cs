@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.Common
+{
+    public class InspectionManagerDashboardRequest
+    {
+    }
+}

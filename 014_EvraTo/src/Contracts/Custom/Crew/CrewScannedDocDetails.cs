@@ -1,0 +1,24 @@
+using System;
+
+namespace EvraTo.Contracts.Custom.Crew
+{
+    public class CrewScannedDocDetails
+    {
+        public DateTime ScannedDate { get; set; }
+        public string Description { get; set; }
+        public string CrewDocumentId { get; set; }
+        public string ScannedDocumentId { get; set; }
+        public string DocumentScannedGroupId { get; set; }
+        public string EntityTableId { get; set; }
+        public string FileName { get; set; }
+        public string ScannedBy { get; set; }
+        public string FileType { get; set; }
+        public int? FileSize { get; set; }
+        public int? CloudStatus { get; set; }
+        public string AttachmentSource { get; set; }
+        public string ContractTemplateName { get; set; }
+        public string Type { get; set; }
+        public DateTime? IssueDate { get; set; }
+        public string Country { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace EvraTo.Contracts.Custom.Crew
+{
+    public class CrewServiceHistoryRequest
+    {
+        public string CrewId { get; set; }
+        public string ServiceStatusType { get; set; }
+        public bool IsOnBoardServiceEvent { get; set; }
+        public string FlightType { get; set; }
+        public bool FetchAttachmentDetails { get; set; }
+        public bool FetchDebriefingDetails { get; set; }
+    }
+}

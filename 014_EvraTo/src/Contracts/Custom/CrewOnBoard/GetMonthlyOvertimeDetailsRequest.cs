@@ -1,0 +1,7 @@
+namespace EvraTo.Contracts.Custom.CrewOnBoard
+{
+    public class GetMonthlyOvertimeDetailsRequest
+    {
+        public string VesselId { get; set; }
+    }
+}

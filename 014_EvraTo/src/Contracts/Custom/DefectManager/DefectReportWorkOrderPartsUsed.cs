@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.DefectManager
+{
+    public class DefectReportWorkOrderPartsUsed
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace EvraTo.Contracts.Custom.Document
+{
+    public class DocumentResponseDTO
+    {
+        public string FileName { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.EntityPurchasing
+{
+    public class CreateInvoiceOrderDetails
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace EvraTo.Contracts.Custom.EntityPurchasing
+{
+    public class EntitySupplierOrderDetails
+    {
+        public string SupplierCompanyId { get; set; }
+        public string SupplierCompanyName { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace EvraTo.Contracts.Custom.EntityPurchasing
+{
+    public class EntitySupplierOrderLineQuoteDetail
+    {
+        public int? QuantityEnquired { get; set; }
+        public string PartName { get; set; }
+        public string MakersReference { get; set; }
+        public decimal? Units { get; set; }
+        public int? ExWorkDays { get; set; }
+        public decimal? UnitPrice { get; set; }
+        public decimal? DiscountPercent { get; set; }
+        public string Notes { get; set; }
+    }
+}

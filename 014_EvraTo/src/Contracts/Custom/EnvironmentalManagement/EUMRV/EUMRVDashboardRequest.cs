@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.EnvironmentalManagement.EUMRV
+{
+    public class EUMRVDashboardRequest
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.HazardousOccurrences
+{
+    public class AccidentEventDetail
+    {
+    }
+}

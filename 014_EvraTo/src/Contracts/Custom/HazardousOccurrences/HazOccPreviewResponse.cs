@@ -1,0 +1,11 @@
+using System;
+
+namespace EvraTo.Contracts.Custom.HazardousOccurrences
+{
+    public class HazOccPreviewResponse
+    {
+        public DateTime? ReportDate { get; set; }
+        public string Status { get; set; }
+        public string Type { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace EvraTo.Contracts.Custom.Inspections
+{
+    public class InspectionTypeDetail
+    {
+        public bool IsChapterReferenceRequired { get; set; }
+    }
+}

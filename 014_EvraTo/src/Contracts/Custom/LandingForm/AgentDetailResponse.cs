@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.LandingForm
+{
+    public class AgentDetailResponse
+    {
+    }
+}

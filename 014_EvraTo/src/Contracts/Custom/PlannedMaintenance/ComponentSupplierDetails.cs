@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.PlannedMaintenance
+{
+    public class ComponentSupplierDetails
+    {
+    }
+}

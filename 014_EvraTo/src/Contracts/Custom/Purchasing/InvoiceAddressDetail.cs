@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.Purchasing
+{
+    public class InvoiceAddressDetail
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.Replication
+{
+    public class DatabaseHealthRecordFilter
+    {
+    }
+}

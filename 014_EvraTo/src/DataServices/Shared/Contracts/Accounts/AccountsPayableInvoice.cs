@@ -1,0 +1,31 @@
+using System;
+
+namespace EvraTo.DataServices.Shared.Contracts.Accounts
+{
+    public class AccountsPayableInvoice
+    {
+        public string SupplierType { get; set; }
+        public string JournalType { get; set; }
+        public string SupplierName { get; set; }
+        public string InvoiceNumber { get; set; }
+        public DateTime? DueDate { get; set; }
+        public DateTime? InvoiceDate { get; set; }
+        public DateTime? RecordedDate { get; set; }
+        public string EnteredBy { get; set; }
+        public decimal? Amount { get; set; }
+        public string CurrencyId { get; set; }
+        public decimal? FunctionalAmount { get; set; }
+        public string VoucherNumber { get; set; }
+        public string InvoiceHeaderId { get; set; }
+        public string AstId { get; set; }
+        public string AccountingCompanyID { get; set; }
+        public int Order { get; set; }
+        public string InvoicePaymentMethod { get; set; }
+        public DateTime? SelectedForPaymentDate { get; set; }
+        public string PaymentCurrency { get; set; }
+        public string PayeeId { get; set; }
+        public string BankAccountNo { get; set; }
+        public string SupplierId { get; set; }
+        public int InvoiceStatusCode { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace EvraTo.DataServices.Shared.Contracts.Accounts
+{
+    public class CurrencyPreview
+    {
+        public DateTime? EffectiveDate { get; set; }
+        public string CurId { get; set; }
+        public string CurDesc { get; set; }
+    }
+}

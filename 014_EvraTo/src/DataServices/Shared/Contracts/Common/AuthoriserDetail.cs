@@ -1,0 +1,6 @@
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class AuthoriserDetail
+    {
+    }
+}

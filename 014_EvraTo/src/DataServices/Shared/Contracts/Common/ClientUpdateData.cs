@@ -1,0 +1,11 @@
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class ClientUpdateData
+    {
+        public string CduApiCall { get; set; }
+        public string BaseUri { get; set; }
+        public string CduTokenRequired { get; set; }
+        public string CduParameters { get; set; }
+        public string URL { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace EvraTo.DataServices.Shared.Contracts.Common.EFormMaintainer
+{
+    public class EPermitVersionHistoryDetail
+    {
+        public DateTime? CreatedOn { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace EvraTo.DataServices.Shared.Contracts.Crew
+{
+    public class CrewForVesselFleetRequest
+    {
+        public string FleetId { get; set; }
+        public DateTime? FromDate { get; set; }
+        public DateTime? ToDate { get; set; }
+        public string CompanyId { get; set; }
+        public string CompanyType { get; set; }
+    }
+}

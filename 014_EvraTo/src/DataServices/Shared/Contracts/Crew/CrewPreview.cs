@@ -1,0 +1,36 @@
+using System;
+
+namespace EvraTo.DataServices.Shared.Contracts.Crew
+{
+    public class CrewPreview
+    {
+        public string CrewPrimaryMobileNumber { get; set; }
+        public string CountryTelexPrefix { get; set; }
+        public string PCN { get; set; }
+        public string CrewPrimaryEmailId { get; set; }
+        public string LastName { get; set; }
+        public string FirstName { get; set; }
+        public string MiddleName { get; set; }
+        public DateTime? SOPSignedDate { get; set; }
+        public int? PlanningRestrictedStatusId { get; set; }
+        public int CrewPrimaryPhoneNumber { get; set; }
+        public string PhoneTelexPrefix { get; set; }
+        public string NationalityId { get; set; }
+        public string CrewEmailId { get; set; }
+        public string EmploymentType { get; set; }
+        public string NTBRStatus { get; set; }
+        public string CrewId { get; set; }
+        public string Rank { get; set; }
+        public string Nationality { get; set; }
+        public string CrewOffice { get; set; }
+        public string CurrentSeniority { get; set; }
+        public string CrewCoordinatingOffice { get; set; }
+        public string RankId { get; set; }
+        public DateTime? CompanySeniorityDate { get; set; }
+        public DateTime? DateOfBirth { get; set; }
+        public string CrewStatus { get; set; }
+        public DateTime? AvailableFrom { get; set; }
+        public DateTime? ActiveServiceStartDate { get; set; }
+        public string Title { get; set; }
+    }
+}

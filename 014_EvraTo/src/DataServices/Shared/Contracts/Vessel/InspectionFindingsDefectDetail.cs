@@ -1,0 +1,6 @@
+namespace EvraTo.DataServices.Shared.Contracts.Vessel
+{
+    public class InspectionFindingsDefectDetail
+    {
+    }
+}

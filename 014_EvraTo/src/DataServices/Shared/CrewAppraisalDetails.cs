@@ -1,0 +1,6 @@
+namespace EvraTo.DataServices.Shared
+{
+    public class CrewAppraisalDetails
+    {
+    }
+}

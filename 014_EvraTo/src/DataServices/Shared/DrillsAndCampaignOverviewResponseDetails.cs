@@ -1,0 +1,7 @@
+namespace EvraTo.DataServices.Shared
+{
+    public class DrillsAndCampaignOverviewResponseDetails
+    {
+        public string GroupName { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvraTo.DataServices.Shared.Enumerations.GrossPayroll
+{
+    /// <summary>
+    /// The allowance tracker type.
+    /// </summary>
+    public enum AllowanceTrackerType
+    {
+    }
+}

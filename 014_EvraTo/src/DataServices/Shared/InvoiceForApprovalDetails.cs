@@ -1,0 +1,25 @@
+using System;
+
+namespace EvraTo.DataServices.Shared
+{
+    public class InvoiceForApprovalDetails
+    {
+        public string VesselName { get; set; }
+        public string CoyId { get; set; }
+        public string CmpName { get; set; }
+        public string CurId { get; set; }
+        public string InhOrder { get; set; }
+        public decimal? InhTotalCurr { get; set; }
+        public decimal? TotalUSDAmount { get; set; }
+        public string AmountGroupCurrency { get; set; }
+        public string InhVoucher { get; set; }
+        public DateTime? InhDateSupInv { get; set; }
+        public string JrnShortDesc { get; set; }
+        public string AstOrigin { get; set; }
+        public string VoyageNumber { get; set; }
+        public string PortName { get; set; }
+        public string AstId { get; set; }
+        public string PONumber { get; set; }
+        public string IncId { get; set; }
+    }
+}
