@@ -16,6 +16,7 @@ using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
 using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
 using static EvraTo.Contracts.Constants;
+using Enumerations = EvraTo.DataServices.Shared.Enumerations;
 
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
