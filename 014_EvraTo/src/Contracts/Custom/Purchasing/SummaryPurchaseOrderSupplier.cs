@@ -1,9 +1,0 @@
-namespace EvraTo.Contracts.Custom.Purchasing
-{
-    /// <summary>
-    /// The summary purchase order supplier returned by GetSummaryPoSupplier.
-    /// </summary>
-    public class SummaryPurchaseOrderSupplier
-    {
-    }
-}

@@ -1,9 +1,0 @@
-namespace EvraTo.Contracts.Custom.Purchasing
-{
-    /// <summary>
-    /// The vessel supplier details returned by GetSupplierListByVessel.
-    /// </summary>
-    public class VesselSupplierDetails
-    {
-    }
-}

@@ -1,0 +1,10 @@
+namespace EvraTo.Contracts.DtoClasses
+{
+    /// <summary>
+    /// The vessel direction returned by GetDirectionLookup.
+    /// </summary>
+    public class VesselDirection
+    {
+        public string Description { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+namespace EvraTo.DataServices.Shared.Contracts.Purchasing
+{
+    /// <summary>
+    /// The order details returned by GetOrderDetails.
+    /// </summary>
+    public class OrderDetails
+    {
+        public string AccountCode { get; set; }
+        public string AccountingCompanyId { get; set; }
+        public string OrderNumber { get; set; }
+        public string OrderStage { get; set; }
+        public string OrderStatus { get; set; }
+        public string ProjectId { get; set; }
+        public string ProjectName { get; set; }
+        public string VesselId { get; set; }
+    }
+}

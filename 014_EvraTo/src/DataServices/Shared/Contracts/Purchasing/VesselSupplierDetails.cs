@@ -1,0 +1,9 @@
+namespace EvraTo.DataServices.Shared.Contracts.Purchasing
+{
+    /// <summary>
+    /// The vessel supplier details returned by GetSupplierListByVessel.
+    /// </summary>
+    public class VesselSupplierDetails
+    {
+    }
+}
