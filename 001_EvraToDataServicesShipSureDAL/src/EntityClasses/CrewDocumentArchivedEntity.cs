@@ -15,7 +15,6 @@ using System.Linq.Expressions;
 using System.Data.SqlTypes;
 using Microsoft.Practices.ServiceLocation;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
@@ -1396,7 +1395,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 				if (!String.IsNullOrEmpty(result))
 				{
-					SetEntityFieldError(item.Key, result, suppressPropertyNotificationIfSame: false);
+					SetEntityFieldError(item.Key, result, false);
 					OnPropertyChanged(item.Key);
 				}
 			}
@@ -1507,7 +1506,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		public void SetRelatedEntityFieldError(string fieldname, string result)
 		{
-			SetEntityFieldError(fieldname, result, suppressPropertyNotificationIfSame: false);
+			SetEntityFieldError(fieldname, result, false);
 			OnPropertyChanged(fieldname);
 		}
 

@@ -1,10 +1,8 @@
 using System;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.Shared.ORMSupportClasses;
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 
 	/// <summary>Entity class which represents the entity 'UserDetail'.<br/><br/></summary>
-	[Serializable]
 	public partial class UserDetailEntity : CommonEntityBase
 	{
 		#region Class Property Declarations
@@ -365,7 +363,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		protected override SD.LLBLGen.Pro.ORMSupportClasses.RelationCollection GetRelationsForFieldOfType(string fieldName)
 		{
 			// This returns the relations for a field name through GetRelationsForField.
-			return this.GetRelationsForField(fieldName);
+			return GetRelationsForField(fieldName);
 		}
 	}
 }

@@ -8,15 +8,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	using EvraTo.DataServices.ShipSure.DAL;
 	using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 	using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-	using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 	using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-	using EvraTo.DataServices.ShipSure.DAL.InterfaceClasses;
 	// __LLBLGENPRO_USER_CODE_REGION_END	
 
 	// __LLBLGENPRO_USER_CODE_REGION_START DaoClassAttributes
 	// __LLBLGENPRO_USER_CODE_REGION_END	
 	/// <summary>Entity class which represents the entity 'Vessel'.<br/><br/></summary>
-	[Serializable]
 	public partial class VesselEntity : CommonEntityBase
 		// __LLBLGENPRO_USER_CODE_REGION_START DaoClassInheritanceModifier
 		// __LLBLGENPRO_USER_CODE_REGION_END	
