@@ -10,7 +10,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	/// <summary>Base class of an adapter entity: keeps the fields (current and original values, changed flags),
 	/// the links to related entities, field errors, and (de)serializes itself.</summary>
 	[Serializable]
-	public abstract class EntityBase2 : IEntity2, ISerializable, IDataErrorInfo
+	public abstract class EntityBase2 : EntityCore<IEntityFields2>, IEntity2, ISerializable, IDataErrorInfo
 	{
 		private IEntityFields2 _fields;
 		private string _entityName;
@@ -28,8 +28,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
-		[field: NonSerialized]
-		public event EventHandler AfterSave;
 		[field: NonSerialized]
 		public event EventHandler Initializing;
 		[field: NonSerialized]
@@ -122,7 +120,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		#region Fields and values
 		/// <summary>The fields of this entity.</summary>
 		[Browsable(false)]
-		public virtual IEntityFields2 Fields
+		public override IEntityFields2 Fields
 		{
 			get { return _fields; }
 			set { _fields = value; }
@@ -384,11 +382,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		/// <summary>Raises AfterSave.</summary>
 		protected virtual void OnAfterSave()
 		{
-			EventHandler handler = AfterSave;
-			if(handler != null)
-			{
-				handler(this, EventArgs.Empty);
-			}
+			RaiseAfterSave();
 		}
 
 		/// <summary>Called when a related entity was saved.</summary>
@@ -414,6 +408,17 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				handler(this, EventArgs.Empty);
 			}
+		}
+
+		/// <summary>Called when the initialization of the entity is complete.</summary>
+		protected virtual void OnInitializeComplete()
+		{
+		}
+
+		/// <summary>Signals that the property with the given name changed; an empty name signals all properties.</summary>
+		protected void RaisePropertyChanged(string propertyName)
+		{
+			OnPropertyChanged(propertyName);
 		}
 
 		/// <summary>Called when the members of the entity were initialized.</summary>
@@ -665,6 +670,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return null;
 		}
 
+		/// <summary>Called on a clone of an entity with the original it was made from.</summary>
+		protected virtual void OnCloneInitialize(IEntityCore original, CloneOptions cloneOptions)
+		{
+		}
+
 		/// <summary>Creates a new entity of type T holding copies of this entity's current field values.</summary>
 		public virtual T CopyToNewEntity<T>() where T : EntityBase2, new()
 		{
@@ -707,6 +717,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 		}
 
+		/// <summary>Links the given entity under the given name; called on a related entity by the entity on the other side.</summary>
+		public void SetRelatedEntity(IEntity2 relatedEntity, string fieldName)
+		{
+			SetRelatedEntity((IEntityCore)relatedEntity, fieldName);
+		}
+
 		/// <summary>Unlinks the related entity under the given name.</summary>
 		protected virtual void UnsetRelatedEntity(IEntityCore relatedEntity, string fieldName, bool signalRelatedEntityManyToOne)
 		{
@@ -733,12 +749,26 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			UnsetRelatedEntity(relatedEntity, fieldName, false);
 		}
 
+		/// <summary>Sets a single related entity through its navigator name alone.</summary>
+		protected bool SetSingleRelatedEntityNavigator(IEntityCore relatedEntity, string navigatorName)
+		{
+			if(relatedEntity == null)
+			{
+				UnsetRelatedEntity(null, navigatorName, true);
+			}
+			else
+			{
+				SetRelatedEntity(relatedEntity, navigatorName);
+			}
+			return true;
+		}
+
 		/// <summary>Sets a single related entity through its navigator: unlinks the old one from this entity and links the new one both ways.</summary>
-		protected void SetSingleRelatedEntityNavigator(IEntityCore relatedEntity, string navigatorNameOnRelatedEntity, string navigatorName, IEntityCore currentRelatedEntity, bool isManyToOne)
+		protected bool SetSingleRelatedEntityNavigator(IEntityCore relatedEntity, string navigatorNameOnRelatedEntity, string navigatorName, IEntityCore currentRelatedEntity, bool isManyToOne)
 		{
 			if(ReferenceEquals(relatedEntity, currentRelatedEntity))
 			{
-				return;
+				return false;
 			}
 			if(relatedEntity == null)
 			{
@@ -747,7 +777,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 					currentRelatedEntity.UnsetRelatedEntity(this, navigatorNameOnRelatedEntity);
 				}
 				UnsetRelatedEntity(currentRelatedEntity, navigatorName, true);
-				return;
+				return true;
 			}
 			if(currentRelatedEntity != null && !string.IsNullOrEmpty(navigatorNameOnRelatedEntity))
 			{
@@ -758,6 +788,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				relatedEntity.SetRelatedEntity(this, navigatorNameOnRelatedEntity);
 			}
+			return true;
 		}
 
 		/// <summary>Links a related entity: copies the primary key values of the PK side into the foreign key fields
@@ -812,7 +843,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 
 		/// <summary>Removes a related entity from a member collection.</summary>
-		protected void PerformRelatedEntityRemoval(IEntityCollection2 collectionToRemoveFrom, IEntityCore entityToRemove, bool signalRelatedEntityManyToOne)
+		protected void PerformRelatedEntityRemoval(IEntityCollectionCore collectionToRemoveFrom, IEntityCore entityToRemove, bool signalRelatedEntityManyToOne)
 		{
 			if(collectionToRemoveFrom == null || entityToRemove == null)
 			{
@@ -891,6 +922,20 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 			string toReturn;
 			return CustomPropertiesOfType != null && CustomPropertiesOfType.TryGetValue(propertyName, out toReturn) ? toReturn : null;
+		}
+
+		/// <summary>Value of a custom property of the entity type as T, or T's default when the property is not set.</summary>
+		public T GetCustomProperty<T>(string propertyName)
+		{
+			string value = GetCustomProperty(propertyName);
+			return value == null ? default(T) : (T)Convert.ChangeType(value, typeof(T));
+		}
+
+		/// <summary>Value of a custom property of a field as T, or T's default when the property is not set.</summary>
+		public T GetFieldCustomProperty<T>(string fieldName, string propertyName)
+		{
+			string value = GetFieldCustomProperty(fieldName, propertyName);
+			return value == null ? default(T) : (T)Convert.ChangeType(value, typeof(T));
 		}
 
 		/// <summary>Value of a custom property of a field, or null.</summary>

@@ -27,7 +27,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		None,
 		TargetPerEntity,
-		TargetPerEntityHierarchy
+		TargetPerEntityHierarchy,
+		TargetHierarchyRoot,
+		TargetPerEntityDangling,
+		SubType,
+		LeafNode
 	}
 
 	/// <summary>How entity graphs are serialized.</summary>
@@ -35,7 +39,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		None,
 		Fast,
-		Slim
+		Slim,
+		Optimized,
+		NoFastReflectionHandlesNoGetFieldAndGetRelated,
+		DirtyFieldsOnly,
+		All
 	}
 
 	/// <summary>Join kind of a relation used in a query.</summary>
