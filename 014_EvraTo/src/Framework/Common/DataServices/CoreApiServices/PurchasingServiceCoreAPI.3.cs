@@ -24,7 +24,6 @@ using EvraTo.Framework.Common.Model.Purchasing;
 using ENTCatalogDetail = EvraTo.Contracts.Custom.EntityPurchasing.ENTCatalogDetail;
 using ModelCommonDocumentTypesRequest = EvraTo.Framework.Common.Model.Purchasing.ModelCommonDocumentTypesRequest;
 using PendingOrderAuthorisationDetail = EvraTo.DataServices.Shared.Contracts.Purchasing.PendingOrderAuthorisationDetail;
-using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {
