@@ -8,6 +8,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	using EvraTo.DataServices.Shared.Enumerations.Common;
 	using EvraTo.DataServices.Shared.Enumerations;
 	using EvraTo.DataServices.Shared.Contracts.Purchasing;
+	using EvraTo.Contracts.Custom.Purchasing;
 	using Microsoft.Practices.ServiceLocation;
 	// __LLBLGENPRO_USER_CODE_REGION_END
 	/// <summary>

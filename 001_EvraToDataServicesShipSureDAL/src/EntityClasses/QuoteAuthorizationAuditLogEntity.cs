@@ -7,6 +7,7 @@ using System.Xml.Serialization;
 using Microsoft.Practices.ServiceLocation;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
+using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.DataServices.Shared.Interfaces;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;

@@ -7,6 +7,7 @@ using System.Xml.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.Contracts.Custom.Catalogue;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
+using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
