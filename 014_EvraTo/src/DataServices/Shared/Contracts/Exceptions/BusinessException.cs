@@ -1,9 +1,22 @@
+using System;
+using EvraTo.DataServices.Shared.Enumerations.Exceptions;
+
 namespace EvraTo.DataServices.Shared.Contracts.Exceptions
 {
-    public class BusinessException
+    /// <summary>
+    /// A business rule failure: what kind of failure it is and which rule was broken.
+    /// </summary>
+    public class BusinessException : Exception
     {
-        public string Message { get; set; }
-        public string Category { get; set; }
-        public string Detail { get; set; }
+        public BusinessException()
+        {
+        }
+
+        public BusinessException(string message) : base(message)
+        {
+        }
+
+        public ExceptionCategory Category { get; set; }
+        public BusinessExceptionDetail Detail { get; set; }
     }
 }
