@@ -176,3 +176,20 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 	}
 }
+
+namespace SD.LLBLGen.Pro.ORMSupportClasses
+{
+	/// <summary>Marks an entity whose type a hierarchy in one target tells apart. The generated entities test for it; none implements it.</summary>
+	public interface IHierarchyTypedEntity
+	{
+	}
+
+	/// <summary>Base of the entities of a target-per-entity hierarchy. The generated entities test for it; none derives from it.</summary>
+	public abstract class TargetPerEntityHierarchyEntityBase : EntityBase2
+	{
+		/// <summary>CTor</summary>
+		protected TargetPerEntityHierarchyEntityBase(string name) : base(name)
+		{
+		}
+	}
+}
