@@ -1,4 +1,4 @@
-namespace EvraTo.Contracts.Custom.Accounts
+namespace EvraTo.DataServices.Shared.Contracts.Accounts
 {
     /// <summary>
     /// The save invoice response returned by SaveComparatorInvoice.

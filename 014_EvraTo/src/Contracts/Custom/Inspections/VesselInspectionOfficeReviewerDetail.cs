@@ -1,4 +1,4 @@
-namespace EvraTo.Contracts.DtoClasses
+namespace EvraTo.Contracts.Custom.Inspections
 {
     /// <summary>
     /// The vessel inspection office reviewer detail returned by GetVesselInspectionOfficeReviewerDetail.

@@ -1,6 +1,6 @@
 using System;
 
-namespace EvraTo.Contracts.Custom.Accounts
+namespace EvraTo.DataServices.Shared.Contracts.Accounts
 {
     /// <summary>
     /// The save invoice request sent with SaveComparatorInvoice.

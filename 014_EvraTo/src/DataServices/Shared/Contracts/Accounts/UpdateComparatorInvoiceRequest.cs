@@ -1,4 +1,4 @@
-namespace EvraTo.Contracts.Custom.EntityPurchasing
+namespace EvraTo.DataServices.Shared.Contracts.Accounts
 {
     /// <summary>
     /// The update comparator invoice request sent with SaveDisputedComparatorInvoice.
