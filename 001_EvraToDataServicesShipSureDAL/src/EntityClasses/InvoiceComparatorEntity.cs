@@ -16,7 +16,6 @@ using EvraTo.DataServices.Shared.Interfaces;
 using EvraTo.DataServices.Shared.Enumerations;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
-using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Contracts.Custom.Common;

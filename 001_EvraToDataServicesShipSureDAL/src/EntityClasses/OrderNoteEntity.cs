@@ -25,7 +25,6 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 	using EvraTo.DataServices.Shared.Interfaces;
 	using EvraTo.DataServices.Shared.Contracts.Accounts;
-	using EvraTo.Contracts.Custom.EntityPurchasing;
 	using EvraTo.DataServices.Shared.Contracts.Common;
 
 	// __LLBLGENPRO_USER_CODE_REGION_END

@@ -24,7 +24,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private bool _isValid = false;
 
 		/// <summary>Method which sets the entity with all corresponding fields</summary>
-		public void SetOfficeReviewerEntityObject(EvraTo.Contracts.DtoClasses.VesselInspectionOfficeReviewerDetail officeReviewer, string inspectionId)
+		public void SetOfficeReviewerEntityObject(EvraTo.Contracts.Custom.Inspections.VesselInspectionOfficeReviewerDetail officeReviewer, string inspectionId)
 		{
 			this.VstId = inspectionId;
 			this.UsrIdReviewer = officeReviewer.UserId;
