@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
@@ -116,6 +117,41 @@ namespace EvraTo.DataServices.ShipSure.DAL
 			where TElementFactory : IEntityFactory2
 		{
 			return GetOrCreateEntityCollection<TElement, TElementFactory>(string.Empty, false, forMN);
+		}
+
+		/// <summary>When set, OnInitialized skips the entity's event wiring and validation (used while entities are built in bulk).</summary>
+		public bool SuppressEntityEvents { get; set; }
+
+		/// <summary>Runs the rule only when the condition holds; returns the rule's message, or null when the condition does not hold.</summary>
+		/// <param name="condition">Whether the rule applies</param>
+		/// <param name="rule">The rule, returning null or empty when the value passes</param>
+		protected static string Iif(bool condition, Func<string> rule)
+		{
+			return condition ? rule() : null;
+		}
+
+		/// <summary>The text that names the entity and field an error message is about, to append to that message.</summary>
+		/// <param name="entityName">Name of the entity</param>
+		/// <param name="fieldName">Name of the field</param>
+		protected static string AddColumnPositionText(string entityName, string fieldName)
+		{
+			return string.Format(" ({0}.{1})", entityName, fieldName);
+		}
+
+		/// <summary>Checks the entity's properties against their data annotation attributes, and sets an error on each field that fails.</summary>
+		/// <returns>true when every property passes</returns>
+		protected bool ValidateEntityDataAnnotation()
+		{
+			var results = new List<ValidationResult>();
+			bool isValid = System.ComponentModel.DataAnnotations.Validator.TryValidateObject(this, new ValidationContext(this, null, null), results, true);
+			foreach(var result in results)
+			{
+				foreach(var memberName in result.MemberNames)
+				{
+					SetEntityFieldError(memberName, result.ErrorMessage, true);
+				}
+			}
+			return isValid;
 		}
 	}
 }

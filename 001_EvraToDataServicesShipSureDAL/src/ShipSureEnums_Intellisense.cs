@@ -284,8 +284,10 @@ namespace EvraTo.DataServices.ShipSure.DAL
 		UsrUserPasswordHashed,
 		///<summary>VesOwnerGrp</summary>
 		VesOwnerGrp,
+		///<summary>UserOfficeDetail</summary>
+		UserOfficeDetail,
 		/// <summary>
-		/// The 38 fields take 0 to 37, with CmpId at 0 and VesOwnerGrp at 37, so this is 38.
+		/// The 39 fields take 0 to 38, with CmpId at 0 and UserOfficeDetail at 38, so this is 39.
 		/// Positions follow the order written here, so reordering members changes which column each
 		/// index reads.
 		/// </summary>

@@ -657,6 +657,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		#endregion
 		
+        partial void InitCustomPropertyHashValues();
+
         /// <summary>Called when the entity is initialized on the base class level</summary>
         protected override void OnInitialized()
         {

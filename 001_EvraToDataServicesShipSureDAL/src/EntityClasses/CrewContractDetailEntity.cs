@@ -2003,6 +2003,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			}
 		}
 
+		partial void OnInitializedViewBindingSupport();
+
 		/// <summary>Method which is called on initialization, the CTor, completed.</summary>
 		protected override void OnInitialized()
 		{

@@ -519,6 +519,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwPayScaleYearEntity; } }
 
+		partial void Initialize();
+
 		/// <summary>Callback which is fired when the entity is initialized, right after the initialization process. Override this method in a partial class to perform additional logic.</summary>
 		protected override void OnInitialized()
 		{

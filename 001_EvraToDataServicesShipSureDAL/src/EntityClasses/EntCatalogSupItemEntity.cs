@@ -804,6 +804,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		#region included code
 
+		partial void Initialize();
+
 		/// <inheritdoc />
 		protected override void OnInitialized()
 		{

@@ -379,6 +379,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue { get { return 1601; } }
 
 		// __LLBLGENPRO_USER_CODE_REGION_START CustomEntityCode
+		partial void InitClassFields();
+
 		/// <inheritdoc/>
 		protected override void OnInitialized()
 		{

@@ -22,7 +22,7 @@ using Microsoft.Practices.ServiceLocation;
 	/// 
 	/// </summary>
 	[Serializable]
-	public class RiskAssessmentAuditLogEntity : CommonEntityBase
+	public partial class RiskAssessmentAuditLogEntity : CommonEntityBase
 	{
 		private RaAuditLogEventTypeEntity _raAuditLogEventType;
 		private static Dictionary<string, string> _customProperties;
@@ -772,6 +772,8 @@ using Microsoft.Practices.ServiceLocation;
 		}
 
 
+
+		partial void MarkFieldsAsDefault();
 
 		protected override void OnInitialized()
 		{

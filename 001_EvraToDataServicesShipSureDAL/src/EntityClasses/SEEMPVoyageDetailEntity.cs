@@ -968,6 +968,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		#region Custom Entity code
 
 		#region OnInitialized
+		partial void InitializeDIServices();
+
+		partial void Initialize();
+
+		partial void InitializeRegions();
+
 		/// <summary>Called at the end of the constructor of this entity, so all fields are populated and all sub entities are initialized.</summary>
 		protected override void OnInitialized()
 		{

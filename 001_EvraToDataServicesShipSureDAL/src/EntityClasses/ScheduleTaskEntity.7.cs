@@ -41,6 +41,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
         [Browsable(false), XmlIgnore]
         protected override int LLBLGenProEntityTypeValue { get {return 1322;} }
 
+        partial void OnInitializedMutator();
+
         /// <summary>Method called from the constructor to initialize the class.<br/><br/></summary>
         protected override void OnInitialized()
         {
@@ -132,6 +134,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
         /// Indicates if the user wants audit fields to be auto updated on save or not
         /// </summary>
         public bool ByPassAutoAuditing { get; set; }
+
+        partial void OnBeforeEntitySaveMutator();
 
         protected override void OnBeforeEntitySave()
         {

@@ -828,6 +828,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SeaPassageNoonSynopsisEntity; }
 		}
 
+		partial void GeneratedCodeSetup();
+
 		/// <summary>This method gets called from the constructor, if the entity is not deserializing. It will perform the construction which is shared between all constructors. 
 		/// </summary>
 		protected override void OnInitialized()

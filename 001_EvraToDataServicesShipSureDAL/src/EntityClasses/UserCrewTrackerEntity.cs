@@ -20,7 +20,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	/// Entity class which represents the entity 'UserCrewTracker'.
 	/// </summary>
 	[Serializable]
-	public class UserCrewTrackerEntity : CommonEntityBase
+	public partial class UserCrewTrackerEntity : CommonEntityBase
 		// __LLBLGENPRO_USER_CODE_REGION_START AdditionalInterfaces
 		// __LLBLGENPRO_USER_CODE_REGION_END	
 	{
@@ -518,6 +518,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			
 			OnInitClassMembersComplete();
 		}
+
+		partial void AssociateWithTenant();
+
+		partial void HandlePostInitClassEmpty();
 
 		/// <summary>Initializes the class with empty data, as if it is a new Entity.</summary>
 		/// <param name="validator">The validator object for this UserCrewTrackerEntity</param>

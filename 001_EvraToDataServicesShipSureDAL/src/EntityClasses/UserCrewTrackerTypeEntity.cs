@@ -11,7 +11,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'UserCrewTrackerType'.<br/><br/></summary>
 	[Serializable]
-	public class UserCrewTrackerTypeEntity : CommonEntityBase
+	public partial class UserCrewTrackerTypeEntity : CommonEntityBase
 	{
 		private EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<UserCrewTrackerEntity> _userCrewTrackers;
 
@@ -526,6 +526,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserCrewTrackerTypeEntity; } 
 		}
+
+		partial void OnInitializeResetIsChanged();
 
 		/// <summary>Called when the entity is initialized. The internal initialization is already done at that
 		/// point</summary>

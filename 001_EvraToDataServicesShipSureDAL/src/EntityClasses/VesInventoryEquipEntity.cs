@@ -835,6 +835,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		}
 		// __LLBLGENPRO_USER_CODE_REGION_START CustomEntityCode
 
+        /// <summary>Tells the bindings that the validity of the entity changed.</summary>
+        private void OnEntityValidationChanged(object sender, EventArgs e)
+        {
+            OnPropertyChanged("IsValidEntity");
+        }
+
         public event EventHandler ValidationChanged;
 
         bool _isValid;

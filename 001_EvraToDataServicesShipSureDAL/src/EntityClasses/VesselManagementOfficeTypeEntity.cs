@@ -869,6 +869,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get {return((int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselManagementOfficeTypeEntity); }
 		}
 
+		partial void OnInitializedForModifiedFieldsTracking();
+
 		protected override void OnInitialized()
 		{
 			base.OnInitialized();

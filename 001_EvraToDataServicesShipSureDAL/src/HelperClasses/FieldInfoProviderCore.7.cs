@@ -123,6 +123,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 			this.AddElementFieldInfo("UserDetailEntity", "UsrUpdatedOn", typeof(System.DateTime), false, false, false, false,  (int)UserDetailFieldIndex.UsrUpdatedOn, 0, 0, 0);
 			this.AddElementFieldInfo("UserDetailEntity", "UsrUserPasswordHashed", typeof(System.String), false, false, false, true,  (int)UserDetailFieldIndex.UsrUserPasswordHashed, 2147483647, 0, 0);
 			this.AddElementFieldInfo("UserDetailEntity", "VesOwnerGrp", typeof(System.String), false, false, false, true,  (int)UserDetailFieldIndex.VesOwnerGrp, 12, 0, 0);
+			this.AddElementFieldInfo("UserDetailEntity", "UserOfficeDetail", typeof(System.String), false, false, false, true,  (int)UserDetailFieldIndex.UserOfficeDetail, 0, 0, 0);
 		}
 
 		/// <summary>Method which initializes all FieldInfo objects for EntityType: UserIdExtEntity</summary>

@@ -5,5 +5,9 @@ namespace EvraTo.Contracts.Custom.Inspections
     /// </summary>
     public class VesselInspectionOfficeReviewerDetail
     {
+        public string UserId { get; set; }
+        public string RoleIdentifier { get; set; }
+        public string Remark { get; set; }
+        public bool IsDeleted { get; set; }
     }
 }

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Enumerations.Purchasing;
+
 namespace EvraTo.DataServices.Shared.Contracts.Belvito
 {
     public class BelvitoSupplierDetail
@@ -14,6 +17,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Belvito
         public string PortId { get; set; }
         public string PreferredSupplier { get; set; }
         public string PreferredSupplierReason { get; set; }
-        public string SupplierProductQuote { get; set; }
+        public List<BelvitoProductSupplierQuote> SupplierProductQuote { get; set; }
+        public PurchaseOrderStatus? SupplierStatus { get; set; }
     }
 }

@@ -1,6 +1,23 @@
+using System;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+
 namespace EvraTo.DataServices.Shared.Contracts.Purchasing
 {
     public class CreateFreightOrderInput
     {
+        public string AccountingCompanyId { get; set; }
+        public string VesselId { get; set; }
+        public string OrderTitle { get; set; }
+        public string OrderNotes { get; set; }
+        public string FreightAccountId { get; set; }
+        public string FreightCarrierCompanyId { get; set; }
+        public string FreightCarrierCurrencyId { get; set; }
+        public decimal? FreightCarrierAccrualAmount { get; set; }
+        public DateTime? DeliveryDate { get; set; }
+        public string PortIdentifier { get; set; }
+        public string DeliverToAddressId { get; set; }
+        public CompanyTypeEnum DeliverToCompanyType { get; set; }
+        public string TransportMode { get; set; }
+        public bool IsFoLimitExceed { get; set; }
     }
 }

@@ -15,5 +15,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string AccountId { get; set; }
         public string Unit { get; set; }
         public string CatalogId { get; set; }
+        public bool IsDeleted { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.DataServices.Shared.Contracts.Belvito;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 
 namespace EvraTo.DataServices.Shared.Contracts.Purchasing
@@ -32,5 +33,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string CatalogueSourceId { get; set; }
         public List<CreateRequisitionLineDetails> OrderLineDetails { get; set; }
         public AuxiliaryDetail Auxiliaries { get; set; }
+        public List<BelvitoSupplierDetail> BelvitoSuppliers { get; set; }
+        public bool? IsRequisitionAuthorised { get; set; }
+        public string PosId { get; set; }
     }
 }

@@ -2,7 +2,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
 {
     public class OrderLineDetails
     {
-        public decimal? RequestedQuantity { get; set; }
+        public int? RequestedQuantity { get; set; }
         public string EquipmentId { get; set; }
         public string VesselInventoryId { get; set; }
         public string OrderLineId { get; set; }

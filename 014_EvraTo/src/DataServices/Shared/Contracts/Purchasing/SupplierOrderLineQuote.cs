@@ -2,7 +2,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
 {
     public class SupplierOrderLineQuote
     {
-        public string DiscountPercent { get; set; }
+        public decimal? DiscountPercent { get; set; }
         public int ExWorkDays { get; set; }
         public string Notes { get; set; }
         public string SupplierOrderLineId { get; set; }

@@ -9,5 +9,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string EttId { get; set; }
         public string OrderNumber { get; set; }
         public string Title { get; set; }
+        public string Comment { get; set; }
+        public string DctId { get; set; }
+        public bool? RequiredToSync { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
     public class UpdateDeliveryDetailsRequest
     {
         public string AccountingCompanyId { get; set; }
-        public string ConfirmationDate { get; set; }
+        public DateTime? ConfirmationDate { get; set; }
         public DateTime? ExpectedDeliveryDate { get; set; }
         public string ExpectedDeliveryPortId { get; set; }
         public string OrderNumber { get; set; }
