@@ -140,7 +140,7 @@ namespace EvraTo.DataServices.ShipSure.DAL
 
 		/// <summary>Checks the entity's properties against their data annotation attributes, and sets an error on each field that fails.</summary>
 		/// <returns>true when every property passes</returns>
-		protected bool ValidateEntityDataAnnotation()
+		protected internal bool ValidateEntityDataAnnotation()
 		{
 			var results = new List<ValidationResult>();
 			bool isValid = System.ComponentModel.DataAnnotations.Validator.TryValidateObject(this, new ValidationContext(this, null, null), results, true);
@@ -152,6 +152,31 @@ namespace EvraTo.DataServices.ShipSure.DAL
 				}
 			}
 			return isValid;
+		}
+
+		/// <summary>Whether the entity checks its fields for changes before it is saved.</summary>
+		public bool IsDirtyChecking { get; set; }
+
+		/// <summary>Writes the default value of a field as its current value; a value provider gives the value to write.</summary>
+		/// <param name="fieldName">Name of the field</param>
+		/// <param name="defaultValue">The value, or an IDefaultValueProvider that gives it</param>
+		protected void SetupDefaultValue(string fieldName, object defaultValue)
+		{
+			var provider = defaultValue as IDefaultValueProvider;
+			SetNewFieldValue(fieldName, provider != null ? provider.GetValue() : defaultValue);
+		}
+
+		/// <summary>An extra validation that ValidateEntity runs after the validator, if set.</summary>
+		protected AttributesValidationStrategy ValidationStrategy { get; set; }
+
+		/// <summary>Validates the entity with its validator, then with its validation strategy.</summary>
+		public override void ValidateEntity()
+		{
+			base.ValidateEntity();
+			if(ValidationStrategy != null)
+			{
+				ValidationStrategy.Validate(this);
+			}
 		}
 	}
 }

@@ -1,6 +1,13 @@
 // Stand-in for the LLBLGen Pro runtime (SD.LLBLGen.Pro.ORMSupportClasses): the enumerations the generated DAL names.
 namespace SD.LLBLGen.Pro.ORMSupportClasses
 {
+	/// <summary>Flags that apply to the fields of an entity as a whole; the generated code casts its own flags to it.</summary>
+	[System.Flags]
+	public enum SharedEntityFieldFlags
+	{
+		None = 0
+	}
+
 	/// <summary>Kind of a relation between two entities.</summary>
 	public enum RelationType
 	{

@@ -246,6 +246,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		private readonly IEntityField2[] _fields;
 		private Dictionary<string, int> _fieldIndexes;
+		private SharedEntityFieldFlags _flags;
 
 		/// <summary>Creates a field set with room for the given number of fields.</summary>
 		public EntityFields2(int amountFields, IInheritanceInfoProvider inheritanceInfoProvider, Dictionary<string, int> fieldIndexes)
@@ -420,7 +421,19 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			}
 			toReturn.IsDirty = IsDirty;
 			toReturn.State = State;
+			toReturn._flags = _flags;
 			return toReturn;
+		}
+
+		/// <summary>Adds flags that apply to all the fields of the entity.</summary>
+		public void ApplyEntityFieldsFlags(SharedEntityFieldFlags flags)
+		{
+			_flags |= flags;
+		}
+
+		/// <summary>Accepted for the generated code's user region; no runtime member reads audit overrides, so nothing is kept.</summary>
+		public void CreateAuditOverrides()
+		{
 		}
 
 		public IEnumerator GetEnumerator()

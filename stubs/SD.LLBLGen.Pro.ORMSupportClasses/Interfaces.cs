@@ -59,6 +59,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public interface IEntityField2 : IEntityFieldCore
 	{
 		IEntityField2 Clone();
+		void ForcedCurrentValueWrite(object value, object dbValue);
 	}
 
 	/// <summary>The field set of an entity.</summary>
@@ -79,6 +80,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		new IEntityField2 this[string name] { get; }
 		List<IEntityField2> PrimaryKeyFields { get; }
 		IEntityFields2 Clone();
+		void ApplyEntityFieldsFlags(SharedEntityFieldFlags flags);
+		void CreateAuditOverrides();
 		IFieldInfo GetFieldInfo(int index);
 		object GetCurrentValue(int index);
 	}

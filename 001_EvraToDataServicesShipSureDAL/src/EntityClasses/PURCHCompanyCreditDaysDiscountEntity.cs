@@ -20,7 +20,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'PURCHCompanyCreditDaysDiscount'.<br/><br/></summary>
 	[Serializable]
-	public class PURCHCompanyCreditDaysDiscountEntity : CommonEntityBase
+	public partial class PURCHCompanyCreditDaysDiscountEntity : CommonEntityBase
 	{
 		private EntityCollection<PURCHCompanyDiscountOfficeLinkEntity>	_pURCHCompanyDiscountOfficeLinks;
 		private CompanyEntity _company;
@@ -625,6 +625,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PURCHCompanyCreditDaysDiscountEntity;}}
 
+
+		/// <summary>Describes this entity to a property grid.</summary>
+		public DefaultPropertyGridDescriptor PropertyDescriptor { get; private set; }
+
+		partial void AddData(int entityTypeValue);
 
 		/// <summary>Called when [initialized]. Override this method to hook up functionality after the Entity has been initialized.</summary>
 		protected override void OnInitialized()

@@ -504,22 +504,22 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			IsDirtyChecking = true;
 			// __LLBLGENPRO_USER_CODE_REGION_END
 
-			if (!Fields.State[(int)PurchCatalogRespOfficeMapFieldIndex.CsId])
+			if (!Fields[(int)PurchCatalogRespOfficeMapFieldIndex.CsId].IsChanged)
 			{
 				SetupDefaultValue("CsId", new StringConstrainerForEF("10000000"));
-				Fields.State[(int)PurchCatalogRespOfficeMapFieldIndex.CsId] = false;
+				Fields[(int)PurchCatalogRespOfficeMapFieldIndex.CsId].IsChanged = false;
 			}
-			if (!Fields.State[(int)PurchCatalogRespOfficeMapFieldIndex.Rowguid])
+			if (!Fields[(int)PurchCatalogRespOfficeMapFieldIndex.Rowguid].IsChanged)
 			{
 				SetupDefaultValue("Rowguid", Guid.Parse("00000000-0000-0000-0000-000000000000"));
-				Fields.State[(int)PurchCatalogRespOfficeMapFieldIndex.Rowguid] = false;
+				Fields[(int)PurchCatalogRespOfficeMapFieldIndex.Rowguid].IsChanged = false;
 			}
-			var createdByFieldInfo = Fields.GetFieldInfo("CroCreatedBy");
+			var createdByFieldInfo = Fields["CroCreatedBy"];
 			SetupDefaultValue("CroCreatedBy", new StringConstrainerForEF("NULL"));
-			Fields.State[createdByFieldInfo.FieldIndex] = false;
-			var createdOnFieldInfo = Fields.GetFieldInfo("CroCreatedOn");
+			Fields[createdByFieldInfo.FieldIndex].IsChanged = false;
+			var createdOnFieldInfo = Fields["CroCreatedOn"];
 			SetupDefaultValue("CroCreatedOn", new DateTimeSpecialValueProviderForEF(2024, 4, 30, 0, 0, 0, null, 1, null));
-			Fields.State[createdOnFieldInfo.FieldIndex] = false;
+			Fields[createdOnFieldInfo.FieldIndex].IsChanged = false;
 		}
 
 		/// <summary>

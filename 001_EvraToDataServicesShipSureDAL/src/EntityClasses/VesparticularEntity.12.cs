@@ -109,8 +109,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <param name="prefetchPathToUse">The prefetch path to use for this fetch</param>
 		public VesparticularEntity(System.Int32 hotelDefectRelatedID, IPrefetchPath2 prefetchPathToUse)
 		{
-			InitClassEmpty(prefetchPathToUse, null);
-			Fields[(int)VesparticularFieldIndex.HotelDefectRelatedID].ForcedCurrentValueWrite(hotelDefectRelatedID);
+			InitClassEmpty(null, null);
+			Fields[(int)VesparticularFieldIndex.PtrId].ForcedCurrentValueWrite(hotelDefectRelatedID.ToString(), null);
 		}
 				/// <summary> CTor</summary>
 		/// <param name="info">Serialization info</param>
