@@ -1,9 +1,0 @@
-namespace EvraTo.Contracts.Custom.Accounts
-{
-    public class BidRequestFilterMenuItem
-    {
-        public string DisplayText { get; set; }
-        public bool HasChildren { get; set; }
-        public string Identifier { get; set; }
-    }
-}

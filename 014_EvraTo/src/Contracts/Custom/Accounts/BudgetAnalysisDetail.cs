@@ -1,7 +1,0 @@
-namespace EvraTo.Contracts.Custom.Accounts
-{
-    public class BudgetAnalysisDetail
-    {
-        public decimal? BudgetAmount { get; set; }
-    }
-}

@@ -1,7 +1,0 @@
-namespace EvraTo.Contracts.Custom.Accounts
-{
-    public class BudgetCrewItem
-    {
-        public string BdgCompletionStatus { get; set; }
-    }
-}

@@ -1,9 +1,0 @@
-namespace EvraTo.Contracts.Custom.Accounts
-{
-    public class BudgetCrewWages
-    {
-        public decimal? BudgetMonth { get; set; }
-        public int BudgetYear { get; set; }
-        public string CrewWagesSplitUpDetail { get; set; }
-    }
-}

@@ -1,0 +1,36 @@
+using System;
+
+namespace EvraTo.Contracts.Custom.Budget
+{
+    public class BidRequestAdditionalDetail
+    {
+        public string BidRequestNumber { get; set; }
+        public string RequestType { get; set; }
+        public string Currency { get; set; }
+        public decimal? ManagementFees { get; set; }
+        public string NameOfVessels { get; set; }
+        public string VesselBuiltYear { get; set; }
+        public string VesselBuiltLocation { get; set; }
+        public string MainEngineMaker { get; set; }
+        public string MainEngineModel { get; set; }
+        public decimal? MainEngineMaximumContinuousRating { get; set; }
+        public string AuxillaryEngineMaker { get; set; }
+        public string AuxillaryEngineModel { get; set; }
+        public decimal? AuxillaryEngineMaximumContinuousRating { get; set; }
+        public string VesselIMONumber { get; set; }
+        public int? VesselDeadWeight { get; set; }
+        public string Flag { get; set; }
+        public string TradingArea { get; set; }
+        public int BudgetPeriod { get; set; }
+        public string PreferredOfficeLocation { get; set; }
+        public string GroupServiceExcluded { get; set; }
+        public double? HullValue { get; set; }
+        public string AdditionalRemarks { get; set; }
+        public int? CrewComplement { get; set; }
+        public bool CBA { get; set; }
+        public string PreferredCrewNationalityOptions { get; set; }
+        public DateTime? BudgetFromDate { get; set; }
+        public DateTime? BudgetToDate { get; set; }
+        public decimal BidBudgetMonths { get; set; }
+    }
+}

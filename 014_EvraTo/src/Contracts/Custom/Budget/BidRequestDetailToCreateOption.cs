@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.Custom.Budget
+{
+    public class BidRequestDetailToCreateOption
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace EvraTo.Contracts.Custom.Budget
+{
+    public class BudgetAnalysisDetail
+    {
+        public decimal? BudgetAmount { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace EvraTo.Contracts.Custom.Budget
+{
+    public class BudgetCompletionStatusResponse
+    {
+        public string BdgCompletionStatus { get; set; }
+        public string OperationalAccountId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace EvraTo.Contracts.Custom.Budget
+{
+    public class BudgetCrewItem
+    {
+        public string BdgCompletionStatus { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace EvraTo.Contracts.Custom.Budget
+{
+    public class BudgetCrewTechnicalCost
+    {
+        public decimal? Cost { get; set; }
+    }
+}

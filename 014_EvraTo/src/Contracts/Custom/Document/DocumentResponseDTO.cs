@@ -1,7 +1,0 @@
-namespace EvraTo.Contracts.Custom.Document
-{
-    public class DocumentResponseDTO
-    {
-        public string FileName { get; set; }
-    }
-}

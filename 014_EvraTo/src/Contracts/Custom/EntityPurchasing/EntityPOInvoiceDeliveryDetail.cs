@@ -1,6 +1,0 @@
-namespace EvraTo.Contracts.Custom.EntityPurchasing
-{
-    public class EntityPOInvoiceDeliveryDetail
-    {
-    }
-}

@@ -1,9 +1,0 @@
-using System;
-
-namespace EvraTo.Contracts.Custom.Maintainer
-{
-    public class AlertMaintainerResponse
-    {
-        public DateTime? ReviewDate { get; set; }
-    }
-}

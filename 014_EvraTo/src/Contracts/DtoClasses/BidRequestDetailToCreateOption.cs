@@ -1,6 +1,0 @@
-namespace EvraTo.Contracts.DtoClasses
-{
-    public class BidRequestDetailToCreateOption
-    {
-    }
-}

@@ -1,0 +1,6 @@
+namespace EvraTo.Contracts.DtoClasses
+{
+    public class ClientChartAuditLogDetail
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace EvraTo.Contracts.DtoClasses
+{
+    public class CrewServiceOnBoard
+    {
+        public DateTime? SignOffDate { get; set; }
+        public bool ExcludeFromPayroll { get; set; }
+        public string ContractType { get; set; }
+        public string ContractCompany { get; set; }
+        public string ContractCompanyName { get; set; }
+    }
+}

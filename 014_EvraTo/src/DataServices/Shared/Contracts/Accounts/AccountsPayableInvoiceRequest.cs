@@ -1,0 +1,8 @@
+namespace EvraTo.DataServices.Shared.Contracts.Accounts
+{
+    public class AccountsPayableInvoiceRequest
+    {
+        public int? InvoiceType { get; set; }
+        public string InputId { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace EvraTo.DataServices.Shared.Contracts.Accounts
+{
+    public class CompanyVesselBudget
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace EvraTo.DataServices.Shared.Contracts.Common
+{
+    public class ChartererDetail
+    {
+        public string CharterSpeedLoaded { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+namespace EvraTo.DataServices.Shared.Contracts.Purchasing
+{
+    public class AuthoriseQuoteRequest
+    {
+        public string AccountId { get; set; }
+        public string JustificationComment { get; set; }
+        public string JustificationReasonId { get; set; }
+        public decimal Accruals { get; set; }
+        public bool? IsExcludeBudget { get; set; }
+        public string FeedbackReasonDescription { get; set; }
+        public string FeedbackComments { get; set; }
+        public string FeedbackSupplierOrderId { get; set; }
+        public bool IsFeedbackRequired { get; set; }
+    }
+}

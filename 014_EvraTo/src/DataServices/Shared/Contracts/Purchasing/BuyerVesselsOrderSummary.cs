@@ -1,0 +1,14 @@
+namespace EvraTo.DataServices.Shared.Contracts.Purchasing
+{
+    public class BuyerVesselsOrderSummary
+    {
+        public string VesId { get; set; }
+        public string CoyId { get; set; }
+        public string OrderSummaryVessel { get; set; }
+        public string FleetId { get; set; }
+        public string VesName { get; set; }
+        public string OrderStage { get; set; }
+        public string OrderStatus { get; set; }
+        public string Summary { get; set; }
+    }
+}

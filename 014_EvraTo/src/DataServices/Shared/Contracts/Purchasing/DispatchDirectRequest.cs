@@ -1,0 +1,12 @@
+using System;
+
+namespace EvraTo.DataServices.Shared.Contracts.Purchasing
+{
+    public class DispatchDirectRequest
+    {
+        public DateTime? ExpectedDeliveryDate { get; set; }
+        public string ExpectedDeliveryAddressId { get; set; }
+        public string PortId { get; set; }
+        public string AccountId { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace EvraTo.DataServices.Shared.Contracts.Purchasing
+{
+    public class FreightReadyPurchaseOrder
+    {
+    }
+}

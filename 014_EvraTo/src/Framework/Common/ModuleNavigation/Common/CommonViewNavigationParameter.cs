@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using EvraTo.Contracts.Custom.Common;
+
+namespace EvraTo.Framework.Common.ModuleNavigation.Common
+{
+    public class CommonViewNavigationParameter
+    {
+        public string VesselId { get; set; }
+        public DefectWorkOrderDetailRequest DefectListRequest { get; set; }
+        public string ImportantNote { get; set; }
+        public object OrderDeliveryRequest { get; set; }
+        public string SourcePrimaryKeyId { get; set; }
+        public string ModuleId { get; set; }
+        public object TemplateViewModel { get; set; }
+        public string ParentId { get; set; }
+        public DateTime? FromDate { get; set; }
+        public DateTime? ToDate { get; set; }
+        public string ModuleName { get; set; }
+        public List<string> SelectedIds { get; set; }
+        public string VlkIdSource { get; set; }
+        public bool IsSingleSelect { get; set; }
+        public string SelectedRankToLink { get; set; }
+        public string ExistingIds { get; set; }
+        public bool CanMap { get; set; }
+        public bool IsMultiSelect { get; set; }
+        public string MappedQuestionIds { get; set; }
+        public bool IsAlreadyAddedCrewList { get; set; }
+        public string SelectedCrewList { get; set; }
+    }
+}
