@@ -12,6 +12,7 @@ using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Model.Analysis;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -24,6 +24,7 @@ using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Finance;
 using VesselSearchItem = EvraTo.Framework.Common.DataServiceContracts.Custom.Crew.VesselSearchItem;
+using EvraTo.Framework.Common.Model.Analysis;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -19,6 +19,7 @@ using EvraTo.DataServices.Shared;
 using System.Windows.Interop;
 using GalaSoft.MvvmLight.Command;
 using InvoiceSearchRequest = EvraTo.Framework.Common.Model.Finance.InvoiceSearchRequest;
+using EvraTo.Framework.Common.Model.Analysis;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -1,3 +1,4 @@
+using EvraTo.Framework.Common.Model.Analysis;
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {
     using System;

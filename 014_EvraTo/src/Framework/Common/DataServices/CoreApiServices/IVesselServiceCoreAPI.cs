@@ -1,3 +1,4 @@
+using EvraTo.Contracts.Custom.DefectManager;
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {
     using System.Collections.Generic;

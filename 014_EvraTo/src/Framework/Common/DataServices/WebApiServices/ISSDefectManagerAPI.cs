@@ -6,6 +6,7 @@ using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model.Marine.DefectManager;
 using DefectWorkBasketResponse = EvraTo.Contracts.Custom.DefectManager.DefectWorkBasketResponse;
+using EvraTo.Contracts.Custom.DefectManager;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -10,6 +10,7 @@ using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Contracts.Custom.Common;
 using DefectWorkBasketResponse = EvraTo.Contracts.Custom.DefectManager.DefectWorkBasketResponse;
+using EvraTo.Contracts.Custom.DefectManager;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -6,6 +6,7 @@ using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;
 using System;
+using EvraTo.Framework.Common.Model.Analysis;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.Invoicing
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using TaskIntervalValue = EvraTo.Contracts.Custom.PlannedMaintenance.TaskIntervalValue;
+using EvraTo.Contracts.Custom.PlannedMaintenance;
 
 namespace EvraTo.Framework.Common.Model.Marine.PMSWorkBasket
 {

@@ -1,0 +1,9 @@
+using System;
+using System.Collections.Generic;
+
+namespace EvraTo.Contracts.Custom.PlannedMaintenance
+{
+    public class JobsToTrigger
+    {
+    }
+}

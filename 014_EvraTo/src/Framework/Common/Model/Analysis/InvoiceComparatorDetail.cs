@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Model.Analysis
+{
+    /// <summary>
+    /// An order compared with its invoice, line amounts on both sides.
+    /// </summary>
+    public class InvoiceComparatorDetail
+    {
+        public decimal? OrderGoodsServiceAmount { get; set; }
+        public decimal? InvoiceGoodsServiceAmount { get; set; }
+        public decimal? OrderDeliveryAmount { get; set; }
+        public decimal? InvoiceDeliveryAmount { get; set; }
+        public decimal? OrderPackagingAmount { get; set; }
+        public decimal? InvoicePackagingAmount { get; set; }
+        public DateTime? InvoiceDate { get; set; }
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Model.CrewCompliance
+{
+    public class ComplianceDetailForCrew
+    {
+        public string CrwId { get; set; }
+        public string CrwPid { get; set; }
+        public string CrwFirstName { get; set; }
+        public string CrwMiddleName { get; set; }
+        public string CrwSurName { get; set; }
+        public string Status { get; set; }
+        public string StatusDescription { get; set; }
+        public string VesId { get; set; }
+        public string VesselName { get; set; }
+        public string Owner { get; set; }
+        public string SasId { get; set; }
+        public string SetId { get; set; }
+        public DateTime? SetStartDate { get; set; }
+        public DateTime? SetEndDate { get; set; }
+        public string RankId { get; set; }
+        public string RankDescription { get; set; }
+        public string PlanningCell { get; set; }
+        public string MobilisationCell { get; set; }
+        public string RespForMobilisation { get; set; }
+        public string DocumentId { get; set; }
+        public string DocumentName { get; set; }
+        public string Template { get; set; }
+        public string Requirement { get; set; }
+        public bool? Mandatory { get; set; }
+        public string Notes { get; set; }
+        public string Country { get; set; }
+        public DateTime? Issued { get; set; }
+        public DateTime? Expiry { get; set; }
+        public string SignOnStatus { get; set; }
+        public string SignOffStatus { get; set; }
+        public decimal? GracePeriodValue { get; set; }
+        public string GracePeriodUnit { get; set; }
+        public bool? IsCrewLock { get; set; }
+        public bool? IsStatutory { get; set; }
+        public bool? IsAllowWaiver { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Model.CrewCompliance
+{
+    public class ComplianceDetails
+    {
+        public bool Success { get; set; }
+        public List<ComplianceDetailForCrew> Outcomes { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard
+{
+    public class EntityO2CDisputedInvoiceDetailViewModel
+    {
+        public string CoyId { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Model.Dashboards.HSEQManager
+{
+    public class SentinelDashboardOfficeViewDetail
+    {
+        public string OfficeId { get; set; }
+        public int? TotalVesselCount { get; set; }
+    }
+}

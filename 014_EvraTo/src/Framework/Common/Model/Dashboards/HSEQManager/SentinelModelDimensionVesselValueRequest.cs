@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Model.Dashboards.HSEQManager
+{
+    public class SentinelModelDimensionVesselValueRequest
+    {
+        public string UserId { get; set; }
+        public string FleetId { get; set; }
+        public string MenuType { get; set; }
+        public string ModelDimensionId { get; set; }
+        public string OverrideDimensionId { get; set; }
+        public bool ConsiderOverrideScoreCategory { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Model
+{
+    public class EcdisWaypoint
+    {
+    }
+}
