@@ -9,13 +9,10 @@ using System.Xml.Serialization;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.Shared.LoggingManagement;
-using EvraTo.DataServices.Shared.ErrorHandling;
 using Microsoft.Practices.ServiceLocation;
 
 #endregion

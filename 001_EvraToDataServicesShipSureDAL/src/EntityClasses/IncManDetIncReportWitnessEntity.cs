@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using Microsoft.Practices.ServiceLocation;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
@@ -20,7 +19,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
     /// 
     /// </summary>
     [Serializable]
-    public class IncManDetIncReportWitnessEntity : EvraTo.DataServices.ShipSure.DAL.EntityClasses.CommonEntityBase
+    public class IncManDetIncReportWitnessEntity : EvraTo.DataServices.ShipSure.DAL.CommonEntityBase
     {
         /// <summary>
         /// Defines constants for member names, to be used instead of hardcoded strings

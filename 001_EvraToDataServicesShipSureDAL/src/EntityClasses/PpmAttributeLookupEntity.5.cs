@@ -1,16 +1,12 @@
 using System;
 using System.Xml.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.Shared.Context;
-using EvraTo.DataServices.Shared.DALBase;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'PpmAttributeLookup'.<br/><br/></summary>
-	[Serializable]
 	public partial class PpmAttributeLookupEntity : CommonEntityBase
 	{
 		/// <summary>Adds the passed in relatedEntity to the collection mapped on the passed in fieldName</summary>
