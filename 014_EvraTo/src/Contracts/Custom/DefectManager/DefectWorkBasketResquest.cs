@@ -15,5 +15,6 @@ namespace EvraTo.Contracts.Custom.DefectManager
         public List<string> Category { get; set; }
         public bool IsCritical { get; set; }
         public List<string> CocStatus { get; set; }
+        public List<string> VoiRatingIds { get; set; }
     }
 }

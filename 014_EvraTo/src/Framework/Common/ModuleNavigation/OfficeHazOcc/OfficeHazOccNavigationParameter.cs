@@ -15,5 +15,15 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OfficeHazOcc
         public object IncidentCommonDetail { get; set; }
         public bool CanLinkChildHazoccReports { get; set; }
         public bool HasAccessToMedicalManager { get; set; }
+        public string IncidentId { get; set; }
+        public string InnId { get; set; }
+        public EvraTo.Framework.Common.Model.Marine.OfficeHazOcc.OfficeHazOccNotification SelectedNotification { get; set; }
+        public bool IsFromPendingActions { get; set; }
+        public string HazOccSearchText { get; set; }
+        public string SelectedIncidentId { get; set; }
+        public bool IsTypeFilterAll { get; set; }
+        public bool IsStatusFilterAll { get; set; }
+        public bool IsSeverityFilterAll { get; set; }
+        public EvraTo.Contracts.Custom.HazardousOccurrences.IncidentFilter IncidentFilter { get; set; }
     }
 }
