@@ -1,8 +1,11 @@
 using System;
-using System.Collections.Generic;
 
 namespace EvraTo.Framework.Common.Model.CrewCompliance
 {
+    /// <summary>
+    /// One compliance requirement of one crew member, as the compliance router returns it: the
+    /// crew member, the assignment and the document required, with its grace period.
+    /// </summary>
     public class ComplianceDetailForCrew
     {
         public string CrwId { get; set; }
@@ -15,7 +18,7 @@ namespace EvraTo.Framework.Common.Model.CrewCompliance
         public string VesId { get; set; }
         public string VesselName { get; set; }
         public string Owner { get; set; }
-        public string SasId { get; set; }
+        public int? SasId { get; set; }
         public string SetId { get; set; }
         public DateTime? SetStartDate { get; set; }
         public DateTime? SetEndDate { get; set; }
@@ -23,22 +26,23 @@ namespace EvraTo.Framework.Common.Model.CrewCompliance
         public string RankDescription { get; set; }
         public string PlanningCell { get; set; }
         public string MobilisationCell { get; set; }
-        public string RespForMobilisation { get; set; }
+        public string Resp_for_Mobilisation { get; set; }
         public string DocumentId { get; set; }
         public string DocumentName { get; set; }
         public string Template { get; set; }
         public string Requirement { get; set; }
-        public bool? Mandatory { get; set; }
+        public int Mandatory { get; set; }
         public string Notes { get; set; }
         public string Country { get; set; }
         public DateTime? Issued { get; set; }
         public DateTime? Expiry { get; set; }
         public string SignOnStatus { get; set; }
         public string SignOffStatus { get; set; }
-        public decimal? GracePeriodValue { get; set; }
+        public int? GracePeriodWeeks { get; set; }
         public string GracePeriodUnit { get; set; }
-        public bool? IsCrewLock { get; set; }
-        public bool? IsStatutory { get; set; }
-        public bool? IsAllowWaiver { get; set; }
+        public bool IsCrewLock { get; set; }
+        public bool IsStatutory { get; set; }
+        public bool IsAllowWaiver { get; set; }
+        public string DocumentStatus { get; set; }
     }
 }

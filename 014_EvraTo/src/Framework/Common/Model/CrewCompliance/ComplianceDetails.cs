@@ -6,6 +6,7 @@ namespace EvraTo.Framework.Common.Model.CrewCompliance
     public class ComplianceDetails
     {
         public bool Success { get; set; }
+        public int TotalOutcomesFound { get; set; }
         public List<ComplianceDetailForCrew> Outcomes { get; set; }
     }
 }

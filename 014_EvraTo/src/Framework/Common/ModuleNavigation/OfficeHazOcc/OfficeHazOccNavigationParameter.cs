@@ -16,6 +16,14 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OfficeHazOcc
         public bool CanLinkChildHazoccReports { get; set; }
         public bool HasAccessToMedicalManager { get; set; }
         public string IncidentId { get; set; }
+        public List<string> ClaimIds { get; set; }
+        public string Type { get; set; }
+        public string FleetId { get; set; }
+        public string PopupTitle { get; set; }
+        public string Value { get; set; }
+        public DateTime? StartDate { get; set; }
+        public DateTime? EndDate { get; set; }
+        public string ReferenceNumber { get; set; }
         public string InnId { get; set; }
         public EvraTo.Framework.Common.Model.Marine.OfficeHazOcc.OfficeHazOccNotification SelectedNotification { get; set; }
         public bool IsFromPendingActions { get; set; }

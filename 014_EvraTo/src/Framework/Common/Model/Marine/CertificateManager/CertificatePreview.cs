@@ -12,6 +12,7 @@ namespace EvraTo.Framework.Common.Model.Marine.CertificateManager
         public string VesselId { get; set; }
         public string CertificateId { get; set; }
         public string Name { get; set; }
+        public int? Validity { get; set; }
         public string Annotation { get; set; }
         public string CertificateNumber { get; set; }
         public DateTime? DateFrom { get; set; }
