@@ -15,6 +15,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Accounts;
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Model.Finance;
+    using EntityPrepaymentLineDetailResponse = EvraTo.Framework.Common.Model.Accounts.EntityPrepaymentLineDetailResponse;
 
     // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.10.cs.
     public partial interface IAccountsServiceCoreAPI
@@ -98,6 +99,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.DataServices.WebApiServices;
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Model.Finance;
+    using PurchaseLedgerInvoiceRequest = EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts.PurchaseLedgerInvoiceRequest;
 
     // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.11.cs.
     public partial interface IAccountsServiceCoreAPI
@@ -255,6 +257,9 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Budget;
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Model.Finance;
+    using BudgetDistributionDetailResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.Budget.BudgetDistributionDetailResponse;
+    using BudgetReportRequest = EvraTo.Contracts.Custom.Budget.BudgetReportRequest;
+    using UserAccountingCompanyMain = EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts.UserAccountingCompanyMain;
 
     // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.13.cs.
     public partial interface IAccountsServiceCoreAPI
@@ -1338,6 +1343,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using System.Threading;
     using EvraTo.Contracts.Custom.Accounts;
     using EvraTo.Contracts.Custom.Common;
+    using AccountMasterRequest = EvraTo.Framework.Common.Model.Finance.AccountMasterRequest;
 
     // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.8.cs.
     public partial interface IAccountsServiceCoreAPI
@@ -1407,6 +1413,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Budget;
     using EvraTo.Contracts.Custom.Common;
     using EvraTo.DataServices.Shared.Contracts.Accounts;
+    using BudgetDistributionDetailResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.Budget.BudgetDistributionDetailResponse;
 
     // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.9.cs.
     public partial interface IAccountsServiceCoreAPI

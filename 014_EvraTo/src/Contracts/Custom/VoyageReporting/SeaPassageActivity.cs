@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+namespace EvraTo.Contracts.Custom.VoyageReporting
+{
+    /// <summary>
+    /// The sea passage activity returned by GetSeaPassageReports.
+    /// </summary>
+    public class SeaPassageActivity
+    {
+        public List<SeaPassageReportDetails> ActivityDetails { get; set; }
+        public float? TotalDistance { get; set; }
+        public decimal? TotalFo { get; set; }
+        public decimal? TotalGo { get; set; }
+        public string TotalTime { get; set; }
+    }
+}
