@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Enumerations.Common;
 
 namespace EvraTo.Framework.Common.Model.Analysis
 {
@@ -8,6 +9,11 @@ namespace EvraTo.Framework.Common.Model.Analysis
     /// </summary>
     public class InvoiceComparatorDetail
     {
+        public string AccountingCompanyId { get; set; }
+        public string OrderNumber { get; set; }
+        public string AllocatedUserId { get; set; }
+        public string AllocatedUserName { get; set; }
+        public UserSecurityRole AllocatedUserRole { get; set; }
         public decimal? OrderGoodsServiceAmount { get; set; }
         public decimal? InvoiceGoodsServiceAmount { get; set; }
         public decimal? OrderDeliveryAmount { get; set; }

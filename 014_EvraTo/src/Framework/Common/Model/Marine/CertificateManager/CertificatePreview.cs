@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 
 namespace EvraTo.Framework.Common.Model.Marine.CertificateManager
 {
@@ -9,6 +10,7 @@ namespace EvraTo.Framework.Common.Model.Marine.CertificateManager
     public class CertificatePreview
     {
         public string VesselCertificateId { get; set; }
+        public string ParentVesselCertificateId { get; set; }
         public string VesselId { get; set; }
         public string CertificateId { get; set; }
         public string Name { get; set; }
@@ -19,6 +21,7 @@ namespace EvraTo.Framework.Common.Model.Marine.CertificateManager
         public DateTime? DateTo { get; set; }
         public int? WindowBeforeExpiry { get; set; }
         public int? WindowAfterExpiry { get; set; }
+        public CertificateRangeType? RangeType { get; set; }
         public string IssuedIn { get; set; }
         public string IssuedBy { get; set; }
         public string Notes { get; set; }
