@@ -5,6 +5,7 @@ namespace EvraTo.Framework.Common.Model.CrewFly2c
 {
     public class CrewFlightBookingDetails
     {
+        public string ServiceId { get; set; }
         public string From { get; set; }
         public string FromDesc { get; set; }
         public string To { get; set; }
