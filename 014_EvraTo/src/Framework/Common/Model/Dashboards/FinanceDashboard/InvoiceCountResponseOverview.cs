@@ -31,5 +31,6 @@ namespace EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard
         public int DiscountInvoiceGrpCurrCount { get; set; }
         public int JournalAwaitingApproval { get; set; }
         public int ProformaAuthPendingOrderCount { get; set; }
+        public List<DashboardPiechartDetailsViewModel> VesselInvoicePieChartCountSummary { get; set; }
     }
 }

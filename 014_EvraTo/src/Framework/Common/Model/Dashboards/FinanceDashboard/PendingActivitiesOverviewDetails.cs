@@ -5,6 +5,7 @@ namespace EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard
 {
     public class PendingActivitiesOverviewDetails
     {
+        public string CoyId { get; set; }
         public string AccountingCompanyId { get; set; }
         public bool UnrecordedAssetsInvoiceSelected { get; set; }
         public bool UnrecordedAssetsLedgerSelected { get; set; }
