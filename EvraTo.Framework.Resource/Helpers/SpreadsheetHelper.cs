@@ -37,7 +37,7 @@ namespace EvraTo.Framework.Resource.Helpers
         /// Keeps rows 0 to 3 across the exported columns for the image header: merges them into one
         /// area, so the data starts at row 4.
         /// </summary>
-        public static Worksheet AddImageHeader(Worksheet worksheet, int columnCount)
+        public static Worksheet AddImageHeader(this Worksheet worksheet, int columnCount)
         {
             int lastColumn = Math.Max(columnCount, 1) - 1;
             worksheet.Cells[0, 0, ImageHeaderRowCount - 1, lastColumn].Merge();
@@ -49,7 +49,7 @@ namespace EvraTo.Framework.Resource.Helpers
         /// group descriptor) take the widths of the bound columns at the same index, and bound
         /// column i sizes sheet column indent + i. A column without a fixed width gets 100 px.
         /// </summary>
-        public static Worksheet SetWidthOfColumns(Worksheet worksheet, int numberOfIndentColumns = 0, IList<GridViewBoundColumnBase> columns = null)
+        public static Worksheet SetWidthOfColumns(this Worksheet worksheet, int numberOfIndentColumns = 0, IList<GridViewBoundColumnBase> columns = null)
         {
             if (columns == null)
             {
@@ -73,7 +73,7 @@ namespace EvraTo.Framework.Resource.Helpers
         /// Formats the first columns.Count sheet columns: Arial 8 pt, wrapped, stored as text (so
         /// every value has the same type), aligned as the grid column (left, right, else centre).
         /// </summary>
-        public static Worksheet SetFormatForColumn(Worksheet worksheet, IList<GridViewBoundColumnBase> columns)
+        public static Worksheet SetFormatForColumn(this Worksheet worksheet, IList<GridViewBoundColumnBase> columns)
         {
             ThemableFontFamily arial = new ThemableFontFamily(new FontFamily("Arial"));
             for (int i = 0; i < columns.Count; i++)
@@ -93,7 +93,7 @@ namespace EvraTo.Framework.Resource.Helpers
         /// The header row style: bold 8 pt text, wrapped and centred, on a grey fill with thin
         /// borders.
         /// </summary>
-        public static CellStyle SetGridHeaderRowStyle(CellStyle cellStyle)
+        public static CellStyle SetGridHeaderRowStyle(this CellStyle cellStyle)
         {
             cellStyle.BeginUpdate();
             cellStyle.IsBold = true;
@@ -108,7 +108,7 @@ namespace EvraTo.Framework.Resource.Helpers
         }
 
         /// <summary>The data row style: 8 pt text, wrapped, with thin borders.</summary>
-        public static CellStyle SetGridDataRowStyle(CellStyle cellStyle)
+        public static CellStyle SetGridDataRowStyle(this CellStyle cellStyle)
         {
             cellStyle.BeginUpdate();
             cellStyle.FontSize = PointToPixelConverter(CellFontSize);
