@@ -17,13 +17,11 @@ using System.Data;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.ShipSure.DAL.FieldClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL;
 using Microsoft.Practices.ServiceLocation;
 
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.Entities;
 using EvraTo.DataServices.Shared.Interfaces;
 
 namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses

@@ -8,11 +8,9 @@ using System.Runtime.Serialization;
 using System.Text;
 using System.Xml.Serialization;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.Shared.Converters;
 using Microsoft.Practices.ServiceLocation;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.Collections;
 
 
 using EvraTo.DataServices.ShipSure.DAL;
@@ -20,7 +18,6 @@ using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 
-using EvraTo.DataServices.ShipSure.DAL.ElementCollections;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 
 
