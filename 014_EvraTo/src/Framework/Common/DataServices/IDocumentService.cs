@@ -4,8 +4,6 @@ using System.Threading;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.DataServices.Shared.Enumerations.Document;
-using DataServices.eTechPublication.DAL.Responses;
-using DataServices.eTechPublication.APIClient;
 using System.Windows.Media;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Events;

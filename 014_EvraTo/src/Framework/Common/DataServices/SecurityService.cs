@@ -38,7 +38,6 @@ namespace EvraTo.Framework.Common.DataServices
     using Model.IdentityProvider;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
-    using DataModel;
     using Services;
     using ViewModel.Data;
 

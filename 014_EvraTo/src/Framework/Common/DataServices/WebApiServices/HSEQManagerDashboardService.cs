@@ -6,7 +6,6 @@ using Microsoft.AspNetCore.Http.Connections.Client;
 using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Contracts.Custom;
-using Contracts.v3;
 using System.Configuration;
 using System.Net.NetworkInformation;
 using CommonContracts;

@@ -1,4 +1,3 @@
-using Automation.CDP.DataServices;
 using EvraTo.Contracts;
 using EvraTo.Contracts.Enums;
 using MarineDesktop.ViewModels.Utility;
