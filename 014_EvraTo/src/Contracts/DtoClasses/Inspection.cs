@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using EvraTo.Contracts.Custom.Inspections;
 using System;
 
 namespace EvraTo.Contracts.DtoClasses
@@ -39,5 +41,6 @@ namespace EvraTo.Contracts.DtoClasses
         public string ReportRequired { get; set; }
         public string StatusId { get; set; }
         public string InspectionTypeDefaultInterval { get; set; }
+        public List<InspectionTypeMappedQuestionResponse> MappedQuestions { get; set; }
     }
 }

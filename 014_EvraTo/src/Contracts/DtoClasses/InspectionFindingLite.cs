@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using EvraTo.Contracts.Custom.Common;
 using System;
 
 namespace EvraTo.Contracts.DtoClasses
@@ -46,5 +48,6 @@ namespace EvraTo.Contracts.DtoClasses
         public string VesparticularPtrName { get; set; }
         public string VesselComponentPvcName { get; set; }
         public int Order { get; set; }
+        public List<HierarchyExplorerMappingDetail> HierarchyExplorerMapping { get; set; }
     }
 }

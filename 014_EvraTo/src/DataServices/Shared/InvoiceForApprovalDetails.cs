@@ -21,5 +21,6 @@ namespace EvraTo.DataServices.Shared
         public string AstId { get; set; }
         public string PONumber { get; set; }
         public string IncId { get; set; }
+        public DateTime? InhDateSupPay { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
 namespace EvraTo.Contracts.Custom.Accounts
 {
     public class ChartAccountDetailRequest
@@ -18,5 +19,6 @@ namespace EvraTo.Contracts.Custom.Accounts
         public bool? DepreciationAccounts { get; set; }
         public bool? AccumDepreciationAccounts { get; set; }
         public bool? RollClearAccounts { get; set; }
+        public ChartDetailAccountType? ChartAccountType { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Enumerations.Document;
 namespace EvraTo.Contracts.Custom.Document
 {
     public class CloudDocumentDetailsSearchResponse
@@ -12,5 +13,6 @@ namespace EvraTo.Contracts.Custom.Document
         public string CrewId { get; set; }
         public string VesselId { get; set; }
         public bool? IsFileSync { get; set; }
+        public CloudUploadStatus CloudUploadStatus { get; set; }
     }
 }

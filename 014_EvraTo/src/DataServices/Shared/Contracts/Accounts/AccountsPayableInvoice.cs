@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using System;
 
 namespace EvraTo.DataServices.Shared.Contracts.Accounts
@@ -27,5 +28,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string BankAccountNo { get; set; }
         public string SupplierId { get; set; }
         public int InvoiceStatusCode { get; set; }
+        public InvoicePaymentTypeEnum InvoicePaymentType { get; set; }
     }
 }

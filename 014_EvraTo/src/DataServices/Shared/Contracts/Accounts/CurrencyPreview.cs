@@ -7,5 +7,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public DateTime? EffectiveDate { get; set; }
         public string CurId { get; set; }
         public string CurDesc { get; set; }
+        public decimal? Rate { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Enumerations.Common;
 using System;
 
 namespace EvraTo.DataServices.Shared.Contracts.Purchasing
@@ -8,5 +9,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string ExpectedDeliveryAddressId { get; set; }
         public string PortId { get; set; }
         public string AccountId { get; set; }
+        public CompanyTypeEnum? DeliverToCompanyType { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Enumerations.Common;
 using System;
 
 namespace EvraTo.DataServices.Shared.Contracts.Purchasing
@@ -15,5 +16,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public DateTime? ExpectedDeliveryDate { get; set; }
         public string CompanyId { get; set; }
         public string Notes { get; set; }
+        public CompanyTypeEnum? DeliverToCompanyType { get; set; }
+        public bool IsDispatchDirect { get; set; }
     }
 }
