@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using EvraTo.Contracts.Custom.Common;
+using EvraTo.Contracts.Custom.Drydock;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.Common
 {
@@ -9,7 +10,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
         public string VesselId { get; set; }
         public DefectWorkOrderDetailRequest DefectListRequest { get; set; }
         public string ImportantNote { get; set; }
-        public object OrderDeliveryRequest { get; set; }
+        public OrderDeliveryDetailRequest OrderDeliveryRequest { get; set; }
         public string SourcePrimaryKeyId { get; set; }
         public string ModuleId { get; set; }
         public object TemplateViewModel { get; set; }
