@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
@@ -72,12 +73,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "AddAccountLineDialogView", navigationContext, parameters);
         }
 
-        public void AddCurrencyRateDialogNavigation(INavigationContext navigationContext, object parameter, bool parameter2, object any)
+        public void AddCurrencyRateDialogNavigation(INavigationContext navigationContext, object parameter, bool isEditApprovedCurrency, object any)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "CurrencyPreview", parameter },
-                { "IsEditApprovedCurrency", parameter2 },
+                { "IsEditApprovedCurrency", isEditApprovedCurrency },
                 { "ContainsHistory", any },
             };
             NavigationService.NavigateDialog(ModuleName, "AddCurrencyRateDialogView", navigationContext, parameters);
@@ -321,12 +322,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "CopyReportDefinitionDialogView", navigationContext, parameters);
         }
 
-        public void CreateChartOfAccountsVesselOperationalMaintenance()
-        {
-            NavigationService.NavigateNew(ModuleName, "ChartOfAccountsVesselOperationalEditSummaryNodeView");
-        }
-
-        public void CreateChartOfAccountsVesselOperationalMaintenance(string chhId)
+        public void CreateChartOfAccountsVesselOperationalMaintenance(string chhId = null)
         {
             NavigationService.NavigateNew(ModuleName, "ChartOfAccountsVesselOperationalEditSummaryNodeView", chhId);
         }
@@ -521,14 +517,14 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "MappedVesselFleetListDialogView", navigationContext, input);
         }
 
-        public void MasterChartAddSummaryAccountDialogView(INavigationContext navigationContext, object selectedNode, object summaryAccount, object chartHeaderId, bool parameter4)
+        public void MasterChartAddSummaryAccountDialogView(INavigationContext navigationContext, object selectedNode, object summaryAccount, object chartHeaderId, bool isInEditMode)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "SelectedMasterTreeItem", selectedNode },
                 { "AccountSelected", summaryAccount },
                 { "ChartMasterHeaderId", chartHeaderId },
-                { "IsInEditMode", parameter4 },
+                { "IsInEditMode", isInEditMode },
             };
             NavigationService.NavigateDialog(ModuleName, "MasterChartAddSummaryAccountDialogView", navigationContext, parameters);
         }
@@ -732,22 +728,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "FRCompareCurrentMonthReportView", navigationContext, parameters);
         }
 
-        public void NavigateFixedAssetDepreciationStartView()
-        {
-            NavigationService.NavigateExisting(ModuleName, "FixedAssetDepreciationStartView");
-        }
-
-        public void NavigateFixedAssetDepreciationStartView(bool isVessel)
+        public void NavigateFixedAssetDepreciationStartView(bool isVessel = false)
         {
             NavigationService.NavigateExisting(ModuleName, "FixedAssetDepreciationStartView", isVessel);
         }
 
-        public void NavigateFixedAssetMaintenanceStartView()
-        {
-            NavigationService.NavigateExisting(ModuleName, "FixedAssetsMaintenanceStartView");
-        }
-
-        public void NavigateFixedAssetMaintenanceStartView(object param)
+        public void NavigateFixedAssetMaintenanceStartView(object param = null)
         {
             NavigationService.NavigateExisting(ModuleName, "FixedAssetsMaintenanceStartView", param);
         }
@@ -902,12 +888,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "RunningCostReportNavigationView", navigationContext);
         }
 
-        public void NavigateScheduleClosingLedgerLogsDialogView(INavigationContext navigationContext, object lcsId, bool parameter2, string ledger)
+        public void NavigateScheduleClosingLedgerLogsDialogView(INavigationContext navigationContext, object lcsId, bool showAutoCloseLogs, string ledger)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "LcsId", lcsId },
-                { "ShowAutoCloseLogs", parameter2 },
+                { "ShowAutoCloseLogs", showAutoCloseLogs },
                 { "TitleName", ledger },
             };
             NavigationService.NavigateDialog(ModuleName, "ScheduleClosingLedgerLogsDialogView", navigationContext, parameters);
@@ -984,12 +970,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateExisting(ModuleName, "VesselExchangeRevaluationStartView", userMenuItem);
         }
 
-        public void NavigateVesselFixedAssetMaintenanceStartView()
-        {
-            NavigationService.NavigateExisting(ModuleName, "VesselFixedAssetsMaintenanceStartView");
-        }
-
-        public void NavigateVesselFixedAssetMaintenanceStartView(object parameter)
+        public void NavigateVesselFixedAssetMaintenanceStartView(object parameter = null)
         {
             NavigationService.NavigateExisting(ModuleName, "VesselFixedAssetsMaintenanceStartView", parameter);
         }
@@ -1064,12 +1045,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "SearchClientSummaryPostingAccountDialogView", navigationContext, chartHeaderId);
         }
 
-        public void SearchMasterSummaryPostingAccountDialogView(INavigationContext navigationContext)
-        {
-            NavigationService.NavigateDialog(ModuleName, "SearchMasterSummaryPostingAccountDialogView", navigationContext);
-        }
-
-        public void SearchMasterSummaryPostingAccountDialogView(INavigationContext navigationContext, object chartHeaderId, VesselTypeAttribute? chartType)
+        public void SearchMasterSummaryPostingAccountDialogView(INavigationContext navigationContext, object chartHeaderId = null, VesselTypeAttribute? chartType = null)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -1149,12 +1125,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "VesVatReportBatchStatusDialogView", navigationContext);
         }
 
-        public void VesselGeneralLedgerReportNavigationView(INavigationContext navigationContext)
-        {
-            NavigationService.NavigateDialog(ModuleName, "VesselGeneralLedgerReportNavigationView", navigationContext);
-        }
-
-        public void VesselGeneralLedgerReportNavigationView(INavigationContext navigationContext, object parameter1)
+        public void VesselGeneralLedgerReportNavigationView(INavigationContext navigationContext, object parameter1 = null)
         {
             NavigationService.NavigateDialog(ModuleName, "VesselGeneralLedgerReportNavigationView", navigationContext, parameter1);
         }
@@ -1169,14 +1140,14 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "VesselOperationalAddPostingNodeView", navigationContext, parameters);
         }
 
-        public void VesselOperationalAddSummaryNodeView(INavigationContext navigationContext, object node, VesselEntityType? chartType, object vesselChartType, bool parameter4, object @string)
+        public void VesselOperationalAddSummaryNodeView(INavigationContext navigationContext, object node, VesselEntityType? chartType, object vesselChartType, bool isInEditMode, object @string)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "ParentObject", node },
                 { "VesselEntityChartType", chartType },
                 { "VesselChartType", vesselChartType },
-                { "IsInEditMode", parameter4 },
+                { "IsInEditMode", isInEditMode },
                 { "parentDescription", @string },
             };
             NavigationService.NavigateDialog(ModuleName, "VesselOperationalAddSummaryNodeView", navigationContext, parameters);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
@@ -18,7 +19,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void AccrualsRateSelectionDialogNavigation(INavigationContext navigationContext, Dictionary<string, object> parameter);
         void AddAccCompanyCurrencyRateDialogNavigation(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void AddAccountLineDialogView(INavigationContext navigationContext, DialogParameters parameters);
-        void AddCurrencyRateDialogNavigation(INavigationContext navigationContext, object parameter, bool parameter2, object any);
+        void AddCurrencyRateDialogNavigation(INavigationContext navigationContext, object parameter, bool isEditApprovedCurrency, object any);
         void AddCustomizeOrAdHocSummaryDialogView(INavigationContext navigationContext, object createParameters);
         void AddEditChartOfAccountDialogView(INavigationContext navigationContext, object a, Action clearSearch);
         void AddEditClientChartOfAccountDialogView(INavigationContext navigationContext, object entity, VesselEntityType? vesselEntityType);
@@ -50,8 +51,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void CopyEntityAuxFlagMaintenanceDialogView(INavigationContext navigationContext, object coyId);
         void CopyMasterChartOfAccountDialogView(INavigationContext navigationContext, object coyType, object chartDescription);
         void CopyReportDefinitionDialogView(INavigationContext navigationContext, object selectedItem, string chartHeaderName);
-        void CreateChartOfAccountsVesselOperationalMaintenance();
-        void CreateChartOfAccountsVesselOperationalMaintenance(string chhId);
+        void CreateChartOfAccountsVesselOperationalMaintenance(string chhId = null);
         void CreateCurrencyMaintenance();
         void CurrencyYearlyReportDialogView(INavigationContext navigationContext);
         void EdiPaymentSchedule(INavigationContext navigationContext, object param);
@@ -85,7 +85,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void MapBankAccountsDialogNavigation(INavigationContext navigationContext, string chhId, List<string> listOfBanks);
         void MapFleetsReportDefinitionDialogView(INavigationContext navigationContext, Dictionary<string, object> paramDict);
         void MappedVesselFleetListDialogView(INavigationContext navigationContext, object input);
-        void MasterChartAddSummaryAccountDialogView(INavigationContext navigationContext, object selectedNode, object summaryAccount, object chartHeaderId, bool parameter4);
+        void MasterChartAddSummaryAccountDialogView(INavigationContext navigationContext, object selectedNode, object summaryAccount, object chartHeaderId, bool isInEditMode);
         void MasterChartOfAccountAddOperatingChartDialogView(INavigationContext navigationContext, object parameters);
         void MasterChartOfAccountUpdateParentDialogView(INavigationContext navigationContext, object parameters);
         void MasterChartOfAccountsStartView(INavigationContext navigationContext);
@@ -121,10 +121,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void NavigateExpenditureStatementDialogView(INavigationContext navigationContext, string cashForecast);
         void NavigateFNBankValidationDialog(INavigationContext navigationContext, object vesDetails, string approval);
         void NavigateFRCompareCurrentMonthReportView(INavigationContext navigationContext, Dictionary<string, object> parameters);
-        void NavigateFixedAssetDepreciationStartView();
-        void NavigateFixedAssetDepreciationStartView(bool isVessel);
-        void NavigateFixedAssetMaintenanceStartView();
-        void NavigateFixedAssetMaintenanceStartView(object param);
+        void NavigateFixedAssetDepreciationStartView(bool isVessel = false);
+        void NavigateFixedAssetMaintenanceStartView(object param = null);
         void NavigateFixedAssetsHeaderDetailsDialogView(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void NavigateFixedAssetsMultiCoyErrorsDialogView(INavigationContext navigationContext, object parameterDictionary);
         void NavigateFixedAssetsReport(INavigationContext navigationContext, Dictionary<string, object> dictionary);
@@ -153,7 +151,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void NavigateRollAndClearDialogView(INavigationContext navigationContext, string isCalledForEntityRollAndClear);
         void NavigateRunningCostDrillDownAnalysisStartView(INavigationContext navigationContext);
         void NavigateRunningCostReportNavigationView(INavigationContext navigationContext);
-        void NavigateScheduleClosingLedgerLogsDialogView(INavigationContext navigationContext, object lcsId, bool parameter2, string ledger);
+        void NavigateScheduleClosingLedgerLogsDialogView(INavigationContext navigationContext, object lcsId, bool showAutoCloseLogs, string ledger);
         void NavigateStandardReportDefinition(object navigationInputString);
         void NavigateTaxCertificateBatchStatusDialogView(INavigationContext navigationContext, object parameter1);
         void NavigateToAppBuilderFormPostingDialogView(INavigationContext navigationContext, object node, object vesselChartType);
@@ -166,8 +164,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void NavigateTrialBalanceDialogView(INavigationContext navigationContext);
         void NavigateVesselAccountController(object selectedVessel);
         void NavigateVesselExchangeRevaluation(object userMenuItem);
-        void NavigateVesselFixedAssetMaintenanceStartView();
-        void NavigateVesselFixedAssetMaintenanceStartView(object parameter);
+        void NavigateVesselFixedAssetMaintenanceStartView(object parameter = null);
         void NavigateVoyageResultsReportView(INavigationContext navigationContext);
         void OpenApproveCurrency();
         void OpenBatchUpdate();
@@ -179,8 +176,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void RevalBatchStatusDialog(INavigationContext navigationContext, bool parameter1);
         void RevalCoySummaryDialog(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void SearchClientSummaryPostingAccountDialogView(INavigationContext navigationContext, object chartHeaderId);
-        void SearchMasterSummaryPostingAccountDialogView(INavigationContext navigationContext);
-        void SearchMasterSummaryPostingAccountDialogView(INavigationContext navigationContext, object chartHeaderId, VesselTypeAttribute? chartType);
+        void SearchMasterSummaryPostingAccountDialogView(INavigationContext navigationContext, object chartHeaderId = null, VesselTypeAttribute? chartType = null);
         void SearchSummaryPostingAccountDialogView(INavigationContext navigationContext, object chartHeaderId);
         void SendReminderDialogView(INavigationContext navigationContext, Dictionary<string, object> obj);
         void SettlementValidationErrorsDialogView(INavigationContext navigationContext, object parameter);
@@ -194,10 +190,9 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void VesVatMaintainerAddCoyDialogView(INavigationContext navigationContext, object dictionary);
         void VesVatMaintainerAddVatAccDialogView(INavigationContext navigationContext, object dictionary);
         void VesVatReportBatchStatusDialogView(INavigationContext navigationContext);
-        void VesselGeneralLedgerReportNavigationView(INavigationContext navigationContext);
-        void VesselGeneralLedgerReportNavigationView(INavigationContext navigationContext, object parameter1);
+        void VesselGeneralLedgerReportNavigationView(INavigationContext navigationContext, object parameter1 = null);
         void VesselOperationalAddPostingNodeView(INavigationContext navigationContext, object node, object vesselChartType);
-        void VesselOperationalAddSummaryNodeView(INavigationContext navigationContext, object node, VesselEntityType? chartType, object vesselChartType, bool parameter4, object @string);
+        void VesselOperationalAddSummaryNodeView(INavigationContext navigationContext, object node, VesselEntityType? chartType, object vesselChartType, bool isInEditMode, object @string);
         void VesselOperationalEditPostingNodeView(INavigationContext navigationContext, string accCode, object node, object vesselChartType, bool activateAccount);
         void ViewBudgetDialogView(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void VoyageCodeMaintainerStartView();

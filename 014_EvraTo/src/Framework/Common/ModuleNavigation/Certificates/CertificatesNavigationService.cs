@@ -1,11 +1,168 @@
+using System.Collections.Generic;
+using EvraTo.DataServices.Shared;
+using EvraTo.DataServices.Shared.Contracts.Vessel;
+using EvraTo.Framework.Common.ModuleNavigation.Home;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
 {
+    /// <summary>
+    /// Opens the views registered under "Certificates". Several values go to a view in a dictionary under
+    /// the keys its view model reads; a single value or parameter object is handed on as it is.
+    /// </summary>
     public class CertificatesNavigation : BaseModuleNavigationService, ICertificatesNavigation
     {
+        private const string ModuleName = "Certificates";
+
         public CertificatesNavigation(INavigationService navigationService) : base(navigationService)
         {
+        }
+
+        public void CertificateNavigateAddAttachments(INavigationContext navigationContext, object vesselId, string vesselCertificateLogId, IEnumerable<string> files, object iD)
+        {
+            var parameters = new Dictionary<string, object>
+            {
+                { "FilesToUpload", vesselId },
+                { "VesselCertificateLogId", vesselCertificateLogId },
+                { "Files", files },
+                { "ID", iD },
+            };
+            NavigationService.NavigateDialog(ModuleName, "CertificateAddAttachments", navigationContext, parameters);
+        }
+
+        public void NavigateAddCertificateWizard(INavigationContext navigationContext, object vesselId, object vesseltypeId, object parameter, object iD)
+        {
+            var parameters = new Dictionary<string, object>
+            {
+                { "VesselId", vesselId },
+                { "VesseltypeId", vesseltypeId },
+                { "Parameter", parameter },
+                { "ID", iD },
+            };
+            NavigationService.NavigateDialog(ModuleName, "CertificateWizardView", navigationContext, parameters);
+        }
+
+        public void NavigateAddVesselCertificate(INavigationContext navigationContext, object currentParent, object parameter, object iD)
+        {
+            var parameters = new Dictionary<string, object>
+            {
+                { "CurrentParent", currentParent },
+                { "Parameter", parameter },
+                { "ID", iD },
+            };
+            NavigationService.NavigateDialog(ModuleName, "CertificateWizardView", navigationContext, parameters);
+        }
+
+        public void NavigateCertificateReportsNavigationView(INavigationContext navigationContext, CertificatesStartParameter certificatesExportParameter)
+        {
+            NavigationService.NavigateDialog(ModuleName, "CerificateReportsNavigationView", navigationContext, certificatesExportParameter);
+        }
+
+        public void NavigateDeleteRestoreCertificateView(INavigationContext navigationContext, object vesselId, object certificateId, object vesselCertificateId, object certExtendedNumber, object iD, bool restoreCertificateKey, bool isActive = false)
+        {
+            var parameters = new Dictionary<string, object>
+            {
+                { "VesselId", vesselId },
+                { "CertificateId", certificateId },
+                { "VesselCertificateId", vesselCertificateId },
+                { "CertificateExtendedNumber", certExtendedNumber },
+                { "ParentId", iD },
+                { "RestoreCertificateKey", restoreCertificateKey },
+                { "ActivateDeactivateCertificateKey", isActive },
+            };
+            NavigationService.NavigateDialog(ModuleName, "DeleteCerificateNavigationView", navigationContext, parameters);
+        }
+
+        public void NavigateEditVesselCertificate(INavigationContext navigationContext, object vesselId, object vesselCertificateId, object vessel, object updatedDate, object iD)
+        {
+            var parameters = new Dictionary<string, object>
+            {
+                { "VesselId", vesselId },
+                { "CertificateId", vesselCertificateId },
+                { "VesselName", vessel },
+                { "ParentId", updatedDate },
+                { "LastUpdatedKey", iD },
+            };
+            NavigationService.NavigateDialog(ModuleName, "CertificateEditDialogView", navigationContext, parameters);
+        }
+
+        public void NavigateIncompleteCertificateDailog(INavigationContext navigationContext, object vesselId)
+        {
+            NavigationService.NavigateDialog(ModuleName, "IncompleteCertificatesDialogView", navigationContext, vesselId);
+        }
+
+        public void NavigateIssueVesselCertificate(INavigationContext navigationContext, object vesselId, object vesselCertificateId, object vessel, object iD, object dateTo)
+        {
+            var parameters = new Dictionary<string, object>
+            {
+                { "VesselId", vesselId },
+                { "VesselCertificateId", vesselCertificateId },
+                { "Vessel", vessel },
+                { "ID", iD },
+                { "DateTo", dateTo },
+            };
+            NavigationService.NavigateDialog(ModuleName, "IssueCertificateDialogView", navigationContext, parameters);
+        }
+
+        public void NavigateLinkRequisition(INavigationContext navigationContext, Dictionary<string, object> parameter)
+        {
+            NavigationService.NavigateDialog(ModuleName, "CertificatesLinkRequisitionDialogView", navigationContext, parameter);
+        }
+
+        public void NavigateToExportAttachment(INavigationContext navigationContext, object dictionary)
+        {
+            NavigationService.NavigateDialog(ModuleName, "CertificatesAttachmentExportView", navigationContext, dictionary);
+        }
+
+        public void NavigateToPlanningDetails(INavigationContext navigationContext, CertificatesStartParameter parameter)
+        {
+            NavigationService.NavigateDialog(ModuleName, "CertificatesPortPlanningDialogView", navigationContext, parameter);
+        }
+
+        public void NavigateToViewLinkRequisition(INavigationContext navigationContext, Dictionary<string, object> parameter)
+        {
+            NavigationService.NavigateDialog(ModuleName, "CertificatesLinkRequisitionDialogView", navigationContext, parameter);
+        }
+
+        public void NavigateVesselCertificateAssociation(INavigationContext navigationContext, object identifier, object displayText)
+        {
+            var parameters = new Dictionary<string, object>
+            {
+                { "VesselId", identifier },
+                { "VesselName", displayText },
+            };
+            NavigationService.NavigateDialog(ModuleName, "AssociationReportView", navigationContext, parameters);
+        }
+
+        public void NavigateVesselCertificateAuditLogDetail(INavigationContext context, object certAuditLogDetail, object certCode, object extNumber)
+        {
+            var parameters = new Dictionary<string, object>
+            {
+                { "AuditLogDetails", certAuditLogDetail },
+                { "CertificateCode", certCode },
+                { "ExtendedNumber", extNumber },
+            };
+            NavigationService.NavigateDialog(ModuleName, "CertificateAuditLogDetailView", context, parameters);
+        }
+
+        public void NavigateVesselCertificateDocuments(INavigationContext navigationContext, CertificateDetail ceritificateDetail, object vesselId)
+        {
+            var parameters = new Dictionary<string, object>
+            {
+                { "CertificateDetails", ceritificateDetail },
+                { "VesselId", vesselId },
+            };
+            NavigationService.NavigateDialog(ModuleName, "CertificateDocumentsDialogView", navigationContext, parameters);
+        }
+
+        public void NavigateVesselCertificates(object param)
+        {
+            NavigationService.NavigateNew(ModuleName, "IssueCertificateDialogView", param);
+        }
+
+        public void NavigatetoLandingPage()
+        {
+            NavigationService.NavigateExisting(ModuleName, "CertificatesDashboardStartView");
         }
     }
 }

@@ -1,10 +1,32 @@
+using System.Collections.Generic;
+using EvraTo.DataServices.Shared;
+using EvraTo.DataServices.Shared.Contracts.Vessel;
+using EvraTo.Framework.Common.ModuleNavigation.Home;
+using EvraTo.Framework.Common.Services;
+
 namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
 {
     /// <summary>
-    /// Opens the certificates screens. Its entry points are added from the calls of the modules that
-    /// use them as those modules join the build.
+    /// Opens the certificates screens: a vessel's certificates, their wizards and dialogs, attachments, audit logs and reports.
     /// </summary>
     public interface ICertificatesNavigation
     {
+        void CertificateNavigateAddAttachments(INavigationContext navigationContext, object vesselId, string vesselCertificateLogId, IEnumerable<string> files, object iD);
+        void NavigateAddCertificateWizard(INavigationContext navigationContext, object vesselId, object vesseltypeId, object parameter, object iD);
+        void NavigateAddVesselCertificate(INavigationContext navigationContext, object currentParent, object parameter, object iD);
+        void NavigateCertificateReportsNavigationView(INavigationContext navigationContext, CertificatesStartParameter certificatesExportParameter);
+        void NavigateDeleteRestoreCertificateView(INavigationContext navigationContext, object vesselId, object certificateId, object vesselCertificateId, object certExtendedNumber, object iD, bool restoreCertificateKey, bool isActive = false);
+        void NavigateEditVesselCertificate(INavigationContext navigationContext, object vesselId, object vesselCertificateId, object vessel, object updatedDate, object iD);
+        void NavigateIncompleteCertificateDailog(INavigationContext navigationContext, object vesselId);
+        void NavigateIssueVesselCertificate(INavigationContext navigationContext, object vesselId, object vesselCertificateId, object vessel, object iD, object dateTo);
+        void NavigateLinkRequisition(INavigationContext navigationContext, Dictionary<string, object> parameter);
+        void NavigateToExportAttachment(INavigationContext navigationContext, object dictionary);
+        void NavigateToPlanningDetails(INavigationContext navigationContext, CertificatesStartParameter parameter);
+        void NavigateToViewLinkRequisition(INavigationContext navigationContext, Dictionary<string, object> parameter);
+        void NavigateVesselCertificateAssociation(INavigationContext navigationContext, object identifier, object displayText);
+        void NavigateVesselCertificateAuditLogDetail(INavigationContext context, object certAuditLogDetail, object certCode, object extNumber);
+        void NavigateVesselCertificateDocuments(INavigationContext navigationContext, CertificateDetail ceritificateDetail, object vesselId);
+        void NavigateVesselCertificates(object param);
+        void NavigatetoLandingPage();
     }
 }

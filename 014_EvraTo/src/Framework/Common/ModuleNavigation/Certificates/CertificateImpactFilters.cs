@@ -1,0 +1,12 @@
+namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
+{
+    /// <summary>
+    /// The certificate impact the certificates list opens filtered by.
+    /// </summary>
+    public enum CertificateImpactFilters
+    {
+        All,
+        Critical,
+        NonCritical
+    }
+}
