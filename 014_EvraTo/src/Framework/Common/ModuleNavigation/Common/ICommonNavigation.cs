@@ -1,10 +1,126 @@
+using System;
+using System.Collections.Generic;
+using EvraTo.Contracts.Custom.PcInventory;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.Model.Accounts;
+using EvraTo.Framework.Common.ModuleNavigation.Crew;
+using EvraTo.Framework.Common.ModuleNavigation.CrewRiskAssessment;
+using EvraTo.Framework.Common.ModuleNavigation.DocumentManager;
+using EvraTo.Framework.Common.ModuleNavigation.Invoicing;
+using EvraTo.Framework.Common.ModuleNavigation.JobSafetyAnalysis;
+using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
+using EvraTo.Framework.Common.ModuleNavigation.PlannedMaintenance;
+using EvraTo.Framework.Common.ModuleNavigation.SentinelDashboard;
+using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+
 namespace EvraTo.Framework.Common.ModuleNavigation.Common
 {
     /// <summary>
-    /// Opens the common (shared) screens screens. Its entry points are added from the calls of the modules that
-    /// use them as those modules join the build.
+    /// Opens the shared screens and dialogs that several modules use: attachments, memos, invoices, links to other records, chats, reports and lookups.
     /// </summary>
     public interface ICommonNavigation
     {
+        void CloseServiceDialogView(INavigationContext navigationContext, object parameters, Action searchCompany);
+        void CompanyMaintainerNavigateBankDetailsIbanView(INavigationContext navigationContext, object iBANRequestHistoryId);
+        void CompanyMaintainerNavigateViewBankDetailsView(INavigationContext navigationContext, Dictionary<string, object> parameters);
+        void EntityARInvoiceMainDialogView(INavigationContext navigationContext, object accountingCompanyId, object voucherNumber, object invoiceHeaderId = null);
+        void EntityInvoiceMainDialogView(INavigationContext navigationContext, object accountingCompanyId, object voucherNumber = null, object invoiceHeaderId = null);
+        void FinanceBatchStatusDialog(INavigationContext navigationContext, DialogParameters parameters);
+        void InvoiceMainDialogView(INavigationContext navigationContext, object coyId, object voucherNumber, object invoiceHeaderId = null, object isCreateMemoActionVisible = null, object isEditMode = null, object isForPostFixture = null, object showVChatOnView = null, object invoiceType = null);
+        void InvoicingViewInvoiceOrderDetail(INavigationContext navigationContext, object incId, bool isPaymentOrPartialPaymentAllocation);
+        void NavigateAddEditAlertMaintainerQuestionView(INavigationContext navigationContext, InspectionMaintainerNavigationParameter navigationParameter);
+        void NavigateAuthorisationOrderTrackDialog(INavigationContext navigationContext, object refreshDic);
+        void NavigateBankDetailView(INavigationContext navigationContext, object supplierId, object supplierName);
+        void NavigateCommonAddCrewDialog(INavigationContext navigationContext, object parameters);
+        void NavigateCommonAddThirdPartyCrewDialog(INavigationContext navigationContext, object navigationParameter);
+        void NavigateCommonAttachmentsDialog(INavigationContext navigationContext, object parameter);
+        void NavigateCompanyLookupView(INavigationContext navigationContext, object companyLookupParameters);
+        void NavigateCreateChatView(INavigationContext navigationContext, object messageDetails);
+        void NavigateCreateEntityMemo(INavigationContext navigationContext, object m);
+        void NavigateCreateMemo(INavigationContext navigationContext, object memoParameter);
+        void NavigateEntPurchaseBasket(INavigationContext navigationContext, object parms);
+        void NavigateEntStockAddToPurchaseBasket(INavigationContext navigationContext, object parm);
+        void NavigateEntityInvoiceComparator(object accountingCompanyId);
+        void NavigateEntityOrderCreateInvoiceManually(INavigationContext navigationContext, Dictionary<string, object> navigationParameters);
+        void NavigateFormTemplatePreview(INavigationContext navigationContext, object formTemplateId);
+        void NavigateHierarchyExplorer(INavigationContext navigationContext, object parameter);
+        void NavigateInvoiceComparator(object invoiceComparatorFilter = null);
+        void NavigateLinkHazoccDialogView(INavigationContext navigationContext, object param);
+        void NavigateLinkJSADialog(INavigationContext navigationContext, object getJSAParameters);
+        void NavigateLinkVesselDefectsDialog(INavigationContext navigationContext, object getDefectParameters);
+        void NavigateLinkVesselRequisitionDialog(INavigationContext navigationContext, object getRequisitionParameters);
+        void NavigateLinkWorkOrdersDialog(INavigationContext navigationContext, object getWorkOrderParameters);
+        void NavigateManagementCompanyDetailDialogView(INavigationContext navigationContext, object managementId);
+        void NavigateMapQuestionsView(INavigationContext navigationContext, InspectionMaintainerNavigationParameter naviParam);
+        void NavigateMexpHrsView(INavigationContext navigationContext, object navParameter);
+        void NavigateOrderSearch(INavigationContext navigationContext, Action<object> parameter1 = null);
+        void NavigateOrderTrackerView(INavigationContext navigationContext, object orderDetails);
+        void NavigateOutstandingDeliveriesReportView(INavigationContext navigationContext);
+        void NavigateOutstandingDeliveryInformationReport(INavigationContext navigationContext);
+        void NavigateOutstandingOrderByAccountReport(INavigationContext navigationContext);
+        void NavigatePendingCertificateDialogView(INavigationContext navigationContext, object entity);
+        void NavigatePreviewDocument(INavigationContext navigationContext, object previewParameter);
+        void NavigateQuestionsLibraryView(INavigationContext navigationContext, object parameter);
+        void NavigateResetTemporaryPinDialogView(INavigationContext navigationContext, object createResetTempPinResponseViewModel);
+        void NavigateSearchLocationDialog(INavigationContext navigationContext, object getLocationExplorerParameters);
+        void NavigateShowNewChatView(INavigationContext navigationContext, object searchRequest);
+        void NavigateShowNewChatViewTab(object dispatchRequest);
+        void NavigateSupplierVesselDeliveryFeedback(INavigationContext navigationContext, Dictionary<string, object> parameters);
+        void NavigateSystemAreaComponentTreeView(INavigationContext navigationContext, Dictionary<string, object> parameter);
+        void NavigateToAddApproverDialogView(INavigationContext navigationContext, object parameter);
+        void NavigateToAddDisputeMemoDialog(INavigationContext navigationContext, object getNavigationParamertsToAddMemo);
+        void NavigateToAddEditGuidanceDocumentLinkDialogView(INavigationContext navigationContext, MarineDocumentMaintainerNavigationParameter arg);
+        void NavigateToAddEditTorvalixJobApproversView(INavigationContext navigationContext, TorvalixNavigationParameter parameter1);
+        void NavigateToAddEditYardDetailsDialog(INavigationContext navigationContext, object getUpdateYardParameter);
+        void NavigateToAddStakeholderDialogView(INavigationContext navigationContext, object navigationParameter);
+        void NavigateToAllocatedSpareDetailView(INavigationContext navigationContext, PMSNavigationParameter parameter);
+        void NavigateToAutoScanPCView(object context, PcInventoryDetails detail);
+        void NavigateToAwaitingVesselVerificationDialogView(INavigationContext navigationContext, VoyageListParameter parameter);
+        void NavigateToCIIWithCorrectionDialogView(INavigationContext navigationContext, VoyageListParameter parameter);
+        void NavigateToCommonAddMemoDialog(INavigationContext navigationContext, CrewMemoNavParam crewMemoParam);
+        void NavigateToCommonAddPortCallActivityDialog(INavigationContext navigationContext, Action<object> parameter1);
+        void NavigateToCommonAttachSupplierNavigationView(INavigationContext navigationContext, object commonNavigationParameter);
+        void NavigateToCommonExportCrewListToFidelioDialog(INavigationContext navigationContext, Dictionary<string, object> parameters);
+        void NavigateToCreateVChat(object navigationContext, object pageSourceDetails);
+        void NavigateToDefectWorkOrdersView(INavigationContext navigationContext, object navigationParameter);
+        void NavigateToDocumentPreviewView(INavigationContext navigationContext, object request);
+        void NavigateToEntityOrderSearchDialogView(INavigationContext navigationContext);
+        void NavigateToExportToPdfAndExcelView(INavigationContext navigationContext, string details, List<ReportExportTypes> parameter2, Action<object> exportToPdfAndExcelFormat);
+        void NavigateToLinkRankDialogView(INavigationContext navigationContext, object parameters);
+        void NavigateToLinkVesselEPermitView(INavigationContext navigationContext, object parameter);
+        void NavigateToMakerDetailsView(INavigationContext navigationContext, string makerId);
+        void NavigateToMapUnmapRolesDialog(INavigationContext navigationContext, DocumentManagerParameter parameter);
+        void NavigateToMaximiseVChat(INavigationContext navigationContext, CreateChannelParameters createChannelParameters);
+        void NavigateToMaximiseVHelp(INavigationContext navigationContext, string helpUrlForOmniCookie);
+        void NavigateToOrderDeliveriesView(INavigationContext navigationContext, object navigationParameter);
+        void NavigateToOrderDetailsReport(INavigationContext navigationContext, object accountingCompanyId, object orderNumber);
+        void NavigateToPFARInvoiceMainDialogView(INavigationContext navigationContext, object accountingCompanyId, object voucherNumber, bool parameter3, bool parameter4, bool parameter5);
+        void NavigateToPendingAcknowledgementsDialog(INavigationContext navigationContext, object getPendingAcknowledgeParameters);
+        void NavigateToPortCallAgentsDetails(INavigationContext navigationContext, VoyageListParameter parameter1);
+        void NavigateToPortServicesDialog(INavigationContext navigationContext, object param);
+        void NavigateToSelectedView(object parameter0, string moduleName, string viewName, object overrideToCurrentTab, object openInNewTab, object dict = null);
+        void NavigateToUploadGuidanceDocumentView(INavigationContext navigationContext, MarineDocumentMaintainerNavigationParameter parameter);
+        void NavigateToUploadPurchGuidanceDocumentView(INavigationContext navigationContext, MarineDocumentMaintainerNavigationParameter arg);
+        void NavigateToViewAccidentReportsDialog(INavigationContext navigationContext, PMSNavigationParameter pmsNavigationParameter);
+        void NavigateToYtdBudgetDialogView(INavigationContext navigationContext, object parameters);
+        void NavigateTrackedAndPendingOrdersByUserView(object userId, INavigationContext navigationContext);
+        void NavigateTrackedAndPendingOrdersView(object coyId, object vesId, INavigationContext navigationContext, bool parameter3);
+        void NavigateVesLookupMultiSelect(INavigationContext navigationContext, object customData);
+        void NavigateVesselDefectListReport(INavigationContext navigationContext);
+        void NavigateVesselInspectionListReport(INavigationContext navigationContext, object overrides);
+        void NavigateVesselOrderStatusReport(INavigationContext navigationContext);
+        void NavigateVesselSentinelRatingDetailView(INavigationContext navigationContext, SentinelDashboardNavigationParameter param);
+        void NavigateVesselStoredOrdersReport(INavigationContext navigationContext);
+        void NavigateViewAttachmentsDialog(INavigationContext navigationContext, object furtherModuleParameters);
+        void NavigateViewSpareImageView(INavigationContext navigationContext, PMSNavigationParameter navigationParameter);
+        void NavigateViewVOIRatingDetailsDialogView(INavigationContext navigationContext, object param);
+        void SeaRoutesWeatherDetailNavigation(INavigationContext navigationContext, object senderItemSeaRouteWeatherFeature, object y, object x);
+        void VesselConsolidatedARInvoiceDialog(INavigationContext navigationContext, object data);
+        void VesselNavigationAuthorizeContractSupplier(INavigationContext navigationContext, Dictionary<string, object> parameters);
+        void VesselOrderCreateInvoiceManually(INavigationContext navigationContext, object parameters);
     }
 }
