@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
@@ -68,7 +67,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "AddEditAccCompanyCurrencyRateDialogView", navigationContext, parameters);
         }
 
-        public void AddAccountLineDialogView(INavigationContext navigationContext, DialogParameters parameters)
+        public void AddAccountLineDialogView(INavigationContext navigationContext, Dictionary<string, object> parameters)
         {
             NavigationService.NavigateDialog(ModuleName, "AddAccountLineDialogView", navigationContext, parameters);
         }
@@ -84,7 +83,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "AddCurrencyRateDialogView", navigationContext, parameters);
         }
 
-        public void AddCustomizeOrAdHocSummaryDialogView(INavigationContext navigationContext, object createParameters)
+        public void AddCustomizeOrAdHocSummaryDialogView(INavigationContext navigationContext, Dictionary<string, object> createParameters)
         {
             NavigationService.NavigateDialog(ModuleName, "AddCustomizeOrAdHocSummaryDialogView", navigationContext, createParameters);
         }
@@ -167,7 +166,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "AddOrEditEntityAuxiliaryDialogView", navigationContext, parameters);
         }
 
-        public void AddOrEditFixedAssetProjectDialogView(INavigationContext navigationContext, object param)
+        public void AddOrEditFixedAssetProjectDialogView(INavigationContext navigationContext, Dictionary<string, object> param)
         {
             NavigationService.NavigateDialog(ModuleName, "AddOrEditFixedAssetProjectDialogView", navigationContext, param);
         }
@@ -231,7 +230,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "AddToAccountLibrarySummaryDialogView", navigationContext, selectedAccountRequest);
         }
 
-        public void AlternativeRateDialogView(INavigationContext navigationContext, object parameter)
+        public void AlternativeRateDialogView(INavigationContext navigationContext, Dictionary<string, object> parameter)
         {
             NavigationService.NavigateDialog(ModuleName, "AlternativeRatesDialogView", navigationContext, parameter);
         }
@@ -246,15 +245,15 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateExisting(ModuleName, "ChartOfAccountsVesselStartView");
         }
 
-        public void ClientChartAddPostingAccountDialogView(INavigationContext navigationContext, string clhId, object accountNumber, object cldParent, object getKeyValue, object getKeyValue2, Action<object> refreshParent)
+        public void ClientChartAddPostingAccountDialogView(INavigationContext navigationContext, string clhId, object accountNumber, object cldParent, object keyValue, object keyValue2, Action<object> refreshParent)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "AccountCode", clhId },
                 { "ParentAccountCode", accountNumber },
                 { "PostingType", cldParent },
-                { "VesselEntityType", getKeyValue },
-                { "GetKeyValue2", getKeyValue2 },
+                { "VesselEntityType", keyValue },
+                { "KeyValue2", keyValue2 },
                 { "Action", refreshParent },
             };
             NavigationService.NavigateDialog(ModuleName, "ClientChartAddPostingAccountDialogView", navigationContext, parameters);
@@ -337,12 +336,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "CurrencyYearlyReportView", navigationContext);
         }
 
-        public void EdiPaymentSchedule(INavigationContext navigationContext, object param)
+        public void EdiPaymentSchedule(INavigationContext navigationContext, Dictionary<string, object> param)
         {
             NavigationService.NavigateDialog(ModuleName, "FundReqEditPaymentScheduleView", navigationContext, param);
         }
 
-        public void EditAssetDetailView(INavigationContext navigationContext, object parameters)
+        public void EditAssetDetailView(INavigationContext navigationContext, Dictionary<string, object> parameters)
         {
             NavigationService.NavigateDialog(ModuleName, "EditAssetDetailView", navigationContext, parameters);
         }
@@ -370,7 +369,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "AccountCompanyAgreementEndView", navigationContext, parameters);
         }
 
-        public void EntityAuxiliaryOverrideReasonDialogView(INavigationContext navigationContext, object parameters)
+        public void EntityAuxiliaryOverrideReasonDialogView(INavigationContext navigationContext, Dictionary<string, object> parameters)
         {
             NavigationService.NavigateDialog(ModuleName, "EntityAuxiliaryOverrideReasonDialogView", navigationContext, parameters);
         }
@@ -416,17 +415,17 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "FixedAssetAuditLogDialogView", navigationContext, parameter);
         }
 
-        public void FixedAssetDepreciationHistoryView(INavigationContext navigationContext, object parameterDictionary)
+        public void FixedAssetDepreciationHistoryView(INavigationContext navigationContext, Dictionary<string, object> parameterDictionary)
         {
             NavigationService.NavigateDialog(ModuleName, "FixedAssetDepreciationHistoryView", navigationContext, parameterDictionary);
         }
 
-        public void FixedAssetsErrorListingDialogView(INavigationContext navigationContext, object parameterDictionary)
+        public void FixedAssetsErrorListingDialogView(INavigationContext navigationContext, Dictionary<string, object> parameterDictionary)
         {
             NavigationService.NavigateDialog(ModuleName, "FixedAssetsErrorListingDialogView", navigationContext, parameterDictionary);
         }
 
-        public void FundReqConfigPaymentScheduleDialogView(INavigationContext navigationContext, object param)
+        public void FundReqConfigPaymentScheduleDialogView(INavigationContext navigationContext, Dictionary<string, object> param)
         {
             NavigationService.NavigateDialog(ModuleName, "FundReqConfigPaymentScheduleView", navigationContext, param);
         }
@@ -442,7 +441,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "FundReqCreateMemoDialogView", navigationContext, parameters);
         }
 
-        public void FundReqRecievePaymentDialogView(INavigationContext navigationContext, object param)
+        public void FundReqRecievePaymentDialogView(INavigationContext navigationContext, Dictionary<string, object> param)
         {
             NavigationService.NavigateDialog(ModuleName, "FundReqRecievePaymentDialogView", navigationContext, param);
         }
@@ -512,7 +511,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "MapFleetsReportDefinitionDialogView", navigationContext, paramDict);
         }
 
-        public void MappedVesselFleetListDialogView(INavigationContext navigationContext, object input)
+        public void MappedVesselFleetListDialogView(INavigationContext navigationContext, Dictionary<string, object> input)
         {
             NavigationService.NavigateDialog(ModuleName, "MappedVesselFleetListDialogView", navigationContext, input);
         }
@@ -529,12 +528,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "MasterChartAddSummaryAccountDialogView", navigationContext, parameters);
         }
 
-        public void MasterChartOfAccountAddOperatingChartDialogView(INavigationContext navigationContext, object parameters)
+        public void MasterChartOfAccountAddOperatingChartDialogView(INavigationContext navigationContext, Dictionary<string, object> parameters)
         {
             NavigationService.NavigateDialog(ModuleName, "MasterChartOfAccountAddOperatingChartDialogView", navigationContext, parameters);
         }
 
-        public void MasterChartOfAccountUpdateParentDialogView(INavigationContext navigationContext, object parameters)
+        public void MasterChartOfAccountUpdateParentDialogView(INavigationContext navigationContext, Dictionary<string, object> parameters)
         {
             NavigationService.NavigateDialog(ModuleName, "MasterChartOfAccountUpdateParentDialogView", navigationContext, parameters);
         }
@@ -594,7 +593,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "AddEditFinPosMapAccountDialogView", navigationContext, paramLedgerRef);
         }
 
-        public void NavigateAddEditServiceTypeDialogView(INavigationContext navigationContext, object parameter)
+        public void NavigateAddEditServiceTypeDialogView(INavigationContext navigationContext, Dictionary<string, object> parameter)
         {
             NavigationService.NavigateDialog(ModuleName, "AddEditServiceTypeDialogView", navigationContext, parameter);
         }
@@ -604,7 +603,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "NavigateAddMapCoyDialogView", navigationContext, parameters);
         }
 
-        public void NavigateAddToRegisterView(INavigationContext navigationContext, object parm)
+        public void NavigateAddToRegisterView(INavigationContext navigationContext, Dictionary<string, object> parm)
         {
             NavigationService.NavigateDialog(ModuleName, "AddToRegisterView", navigationContext, parm);
         }
@@ -738,12 +737,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateExisting(ModuleName, "FixedAssetsMaintenanceStartView", param);
         }
 
-        public void NavigateFixedAssetsHeaderDetailsDialogView(INavigationContext navigationContext, Dictionary<string, object> parameters)
+        public void NavigateFixedAssetsHeaderDetailsDialogView(INavigationContext navigationContext, Dictionary<string, string> parameters)
         {
             NavigationService.NavigateDialog(ModuleName, "FixedAssetsHeaderDetailsDialogView", navigationContext, parameters);
         }
 
-        public void NavigateFixedAssetsMultiCoyErrorsDialogView(INavigationContext navigationContext, object parameterDictionary)
+        public void NavigateFixedAssetsMultiCoyErrorsDialogView(INavigationContext navigationContext, Dictionary<string, object> parameterDictionary)
         {
             NavigationService.NavigateDialog(ModuleName, "FixedAssetsMultiCoyErrorsDialogView", navigationContext, parameterDictionary);
         }
@@ -768,12 +767,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "FundReqRejectDialogView", navigationContext, obj);
         }
 
-        public void NavigateFundRequestStartView(object parameters)
+        public void NavigateFundRequestStartView(Dictionary<string, object> parameters)
         {
             NavigationService.NavigateExisting(ModuleName, "FundRequestStartView", parameters);
         }
 
-        public void NavigateGenerateTaxCertificateSummaryDialogView(INavigationContext navigationContext, object param)
+        public void NavigateGenerateTaxCertificateSummaryDialogView(INavigationContext navigationContext, Dictionary<string, object> param)
         {
             NavigationService.NavigateDialog(ModuleName, "GenerateTaxCertificateSummaryDialogView", navigationContext, param);
         }
@@ -793,12 +792,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "InvoiceReconciliationReportDialogView", navigationContext);
         }
 
-        public void NavigateLinkDetailsDialog(INavigationContext navigationContext, object param)
+        public void NavigateLinkDetailsDialog(INavigationContext navigationContext, Dictionary<string, object> param)
         {
             NavigationService.NavigateDialog(ModuleName, "LinksDetailsDialogView", navigationContext, param);
         }
 
-        public void NavigateLinkToFixedAsset(INavigationContext navigationContext, object parm)
+        public void NavigateLinkToFixedAsset(INavigationContext navigationContext, Dictionary<string, object> parm)
         {
             NavigationService.NavigateDialog(ModuleName, "LinkFixedAssetCreditNoteDialogView", navigationContext, parm);
         }
@@ -838,7 +837,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "PrintFixedAssetsDailogView", navigationContext, printFixedAssets);
         }
 
-        public void NavigatePublishReportDialog(INavigationContext navigationContext, object parameters, Action refreshList)
+        public void NavigatePublishReportDialog(INavigationContext navigationContext, Dictionary<string, object> parameters, Action refreshList)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -863,7 +862,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "RCRecalcLogsDialogView", navigationContext, accountingCompanyId);
         }
 
-        public void NavigateReportsPackageRunReportDialogView(INavigationContext navigationContext, object parameters, Action selectedDateChanged)
+        public void NavigateReportsPackageRunReportDialogView(INavigationContext navigationContext, Dictionary<string, object> parameters, Action selectedDateChanged)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -1010,7 +1009,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "PostingSummaryListDialogView", navigationContext, parameters);
         }
 
-        public void RCDrillDownAnalysisTransactionView(INavigationContext navigationContext, object parameters)
+        public void RCDrillDownAnalysisTransactionView(INavigationContext navigationContext, Dictionary<string, object> parameters)
         {
             NavigationService.NavigateDialog(ModuleName, "RCDrillDownAnalysisTransactionView", navigationContext, parameters);
         }
@@ -1110,12 +1109,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "VatReportBatchStatusDialogView", navigationContext);
         }
 
-        public void VesVatMaintainerAddCoyDialogView(INavigationContext navigationContext, object dictionary)
+        public void VesVatMaintainerAddCoyDialogView(INavigationContext navigationContext, Dictionary<string, object> dictionary)
         {
             NavigationService.NavigateDialog(ModuleName, "VesVatMaintainerAddCoyDialogView", navigationContext, dictionary);
         }
 
-        public void VesVatMaintainerAddVatAccDialogView(INavigationContext navigationContext, object dictionary)
+        public void VesVatMaintainerAddVatAccDialogView(INavigationContext navigationContext, Dictionary<string, object> dictionary)
         {
             NavigationService.NavigateDialog(ModuleName, "VesVatMaintainerAddVatAccDialogView", navigationContext, dictionary);
         }

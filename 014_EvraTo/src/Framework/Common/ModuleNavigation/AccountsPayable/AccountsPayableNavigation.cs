@@ -260,14 +260,14 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateNew(ModuleName, "CrewPaymentOnHoldNavigationView", parameters);
         }
 
-        public void CrewPostInvoiceDialog(INavigationContext navigationContext, object parameter, string invoiceNumber, object selectedItems, Action<object> getPostInvoiceDateVMSave, Action<object> selectInvalidInvoices)
+        public void CrewPostInvoiceDialog(INavigationContext navigationContext, object parameter, string invoiceNumber, object selectedItems, Action<object> postInvoiceDateVMSave, Action<object> selectInvalidInvoices)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "Parameter", parameter },
                 { "SelectedInvoiceList", invoiceNumber },
                 { "PostAction", selectedItems },
-                { "SelectNonProcessedInvoicesAction", getPostInvoiceDateVMSave },
+                { "SelectNonProcessedInvoicesAction", postInvoiceDateVMSave },
                 { "DisplayInvoiceNumber", selectInvalidInvoices },
             };
             NavigationService.NavigateDialog(ModuleName, "CrewPostInvoiceDialogView", navigationContext, parameters);
@@ -289,7 +289,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateDialog(ModuleName, "ElectronicPaymentsBatchProcessingView", navigationContext, parameter1);
         }
 
-        public void ElectronicPaymentsCoySummaryDialogView(INavigationContext navigationContext, object parameterDictionary)
+        public void ElectronicPaymentsCoySummaryDialogView(INavigationContext navigationContext, Dictionary<string, object> parameterDictionary)
         {
             NavigationService.NavigateDialog(ModuleName, "ElectronicPaymentsCoySummaryDialogView", navigationContext, parameterDictionary);
         }
@@ -335,7 +335,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateExisting(ModuleName, "AccountsPayableConsolidatedStartView", parameters);
         }
 
-        public void NavigateBeneficiaryBankDetailView(INavigationContext navigationContext, object parameters)
+        public void NavigateBeneficiaryBankDetailView(INavigationContext navigationContext, Dictionary<string, object> parameters)
         {
             NavigationService.NavigateDialog(ModuleName, "BeneficiaryBankDetailDialogView", navigationContext, parameters);
         }
@@ -458,7 +458,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateDialog(ModuleName, "APSelectForPaySupplierView", navigationContext, parameter);
         }
 
-        public void NavigateToAccountsPayableFromElectronicPaymentsBatchProcess(object parameter)
+        public void NavigateToAccountsPayableFromElectronicPaymentsBatchProcess(Dictionary<string, object> parameter)
         {
             NavigationService.NavigateNew(ModuleName, "EntityElectronicPaymentsBatchProcessingView", parameter);
         }
@@ -468,12 +468,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateDialog(ModuleName, "Bank Links Dialog View", navigationContext);
         }
 
-        public void NavigateToCrewAccountsPayableFromElectronicPayments(object parameter)
+        public void NavigateToCrewAccountsPayableFromElectronicPayments(Dictionary<string, object> parameter)
         {
             NavigationService.NavigateNew(ModuleName, "VesselCrewAccountsPayableNavigationView", parameter);
         }
 
-        public void NavigateToDisputeAPInvoiceDialog(INavigationContext navigationContext, object navigationParameter)
+        public void NavigateToDisputeAPInvoiceDialog(INavigationContext navigationContext, Dictionary<string, object> navigationParameter)
         {
             NavigationService.NavigateDialog(ModuleName, "DisputeAPInvoiceView", navigationContext, navigationParameter);
         }
@@ -493,7 +493,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateDialog(ModuleName, "ElectronicPaymentsBatchProcessingView", navigationContext);
         }
 
-        public void NavigateToEntityAccountsPayableFromElectronicPayments(object parameterDictionary)
+        public void NavigateToEntityAccountsPayableFromElectronicPayments(Dictionary<string, object> parameterDictionary)
         {
             NavigationService.NavigateNew(ModuleName, "AccountsPayableEntityNavigationView", parameterDictionary);
         }
@@ -503,7 +503,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateDialog(ModuleName, "EntityElectronicPaymentsBatchProcessingView", navigationContext);
         }
 
-        public void NavigateToImportFileUpload(INavigationContext navigationContext, object parameters)
+        public void NavigateToImportFileUpload(INavigationContext navigationContext, Dictionary<string, object> parameters)
         {
             NavigationService.NavigateDialog(ModuleName, "ImportFileUploadDialogView", navigationContext, parameters);
         }
@@ -518,53 +518,53 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateDialog(ModuleName, "Transfer Files Dialog View", navigationContext);
         }
 
-        public void PostAndUpdateAgentDisbDialog(INavigationContext navigationContext, object parameter)
+        public void PostAndUpdateAgentDisbDialog(INavigationContext navigationContext, Dictionary<string, object> parameter)
         {
             NavigationService.NavigateDialog(ModuleName, "PostAndUpdateAgentDisbDialogView", navigationContext, parameter);
         }
 
-        public void PostAndUpdateDisbDialog(INavigationContext navigationContext, object parameter)
+        public void PostAndUpdateDisbDialog(INavigationContext navigationContext, Dictionary<string, object> parameter)
         {
             NavigationService.NavigateDialog(ModuleName, "PostAndUpdateDisbDialogView", navigationContext, parameter);
         }
 
-        public void PostBunkerUsageDialog(INavigationContext navigationContext, object selectedAcountingCompanyPreviewWrapperViewModel, object selectedItems, Action<object> getPostBunkerUsageDate)
+        public void PostBunkerUsageDialog(INavigationContext navigationContext, object selectedAcountingCompanyPreviewWrapperViewModel, object selectedItems, Action<object> postBunkerUsageDate)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "Parameter", selectedAcountingCompanyPreviewWrapperViewModel },
                 { "SelectedInvoiceList", selectedItems },
-                { "PostBunkerUsageAction", getPostBunkerUsageDate },
+                { "PostBunkerUsageAction", postBunkerUsageDate },
             };
             NavigationService.NavigateDialog(ModuleName, "PFBunkerUsageDialogView", navigationContext, parameters);
         }
 
-        public void PostInvoiceDialog(INavigationContext navigationContext, object parameter, object invoiceNumber, object selectedItems, Action<object> getPostInvoiceDateVMSave, Action<object> selectInvalidInvoices)
+        public void PostInvoiceDialog(INavigationContext navigationContext, object parameter, object invoiceNumber, object selectedItems, Action<object> postInvoiceDateVMSave, Action<object> selectInvalidInvoices)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "Parameter", parameter },
                 { "SelectedInvoiceList", invoiceNumber },
                 { "PostAction", selectedItems },
-                { "SelectNonProcessedInvoicesAction", getPostInvoiceDateVMSave },
+                { "SelectNonProcessedInvoicesAction", postInvoiceDateVMSave },
                 { "DisplayInvoiceNumber", selectInvalidInvoices },
             };
             NavigationService.NavigateDialog(ModuleName, "PostInvoiceView", navigationContext, parameters);
         }
 
-        public void PostInvoiceDisbDialog(INavigationContext navigationContext, object param)
+        public void PostInvoiceDisbDialog(INavigationContext navigationContext, Dictionary<string, object> param)
         {
             NavigationService.NavigateDialog(ModuleName, "PostInvoiceDisbDialog", navigationContext, param);
         }
 
-        public void PostInvoiceNSDialogView(INavigationContext navigationContext, object parameter, object voucherNumber, object selectedItems, object getPostInvoiceDateVMSave, Action<object> selectInvalidInvoices)
+        public void PostInvoiceNSDialogView(INavigationContext navigationContext, object parameter, object voucherNumber, object selectedItems, object postInvoiceDateVMSave, Action<object> selectInvalidInvoices)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "Parameter", parameter },
                 { "SelectedInvoiceList", voucherNumber },
                 { "PostAction", selectedItems },
-                { "SelectNonProcessedInvoicesAction", getPostInvoiceDateVMSave },
+                { "SelectNonProcessedInvoicesAction", postInvoiceDateVMSave },
                 { "DisplayInvoiceNumber", selectInvalidInvoices },
             };
             NavigationService.NavigateDialog(ModuleName, "PostInvoiceNSDialogView", navigationContext, parameters);
@@ -575,7 +575,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateDialog(ModuleName, "PostInvoiceSummaryNSDialogView", navigationContext, inputParameter);
         }
 
-        public void SchedulePaymentDateDialog(INavigationContext navigationContext, object param, Action search)
+        public void SchedulePaymentDateDialog(INavigationContext navigationContext, Dictionary<string, object> param, Action search)
         {
             var parameters = new Dictionary<string, object>
             {

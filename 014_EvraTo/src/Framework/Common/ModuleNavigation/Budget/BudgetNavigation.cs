@@ -54,17 +54,17 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
             NavigationService.NavigateDialog(ModuleName, "AddCostElementView", navigationContext, parameter1);
         }
 
-        public void NavigateAddEditBidRequestView(INavigationContext navigationContext, object navigationParameters)
+        public void NavigateAddEditBidRequestView(INavigationContext navigationContext, Dictionary<object, object> navigationParameters)
         {
             NavigationService.NavigateDialog(ModuleName, "AddEditBidRequestView", navigationContext, navigationParameters);
         }
 
-        public void NavigateAddEditCloneYearView(INavigationContext navigationContext, object navigateTo)
+        public void NavigateAddEditCloneYearView(INavigationContext navigationContext, Dictionary<string, object> navigateTo)
         {
             NavigationService.NavigateDialog(ModuleName, "AddEditCloneYearView", navigationContext, navigateTo);
         }
 
-        public void NavigateAddEditManningPerVesselType(INavigationContext navigationContext, object parameters)
+        public void NavigateAddEditManningPerVesselType(INavigationContext navigationContext, Dictionary<string, object> parameters)
         {
             NavigationService.NavigateDialog(ModuleName, "AddEditManningPerVesselTypeView", navigationContext, parameters);
         }
@@ -89,7 +89,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
             NavigationService.NavigateDialog(ModuleName, "AddNationalityOrVesselTypeView", navigationContext, nationality);
         }
 
-        public void NavigateAddRank(INavigationContext navigationContext, object vmNaviagtionDic)
+        public void NavigateAddRank(INavigationContext navigationContext, Dictionary<string, object> vmNaviagtionDic)
         {
             NavigationService.NavigateDialog(ModuleName, "AddRankView", navigationContext, vmNaviagtionDic);
         }
@@ -161,7 +161,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
             NavigationService.NavigateDialog(ModuleName, "CommitBudgetSummaryDialogView", navigationContext, parameters);
         }
 
-        public void NavigateContractLengthAddEditCloneYearView(INavigationContext navigationContext, object dictionary)
+        public void NavigateContractLengthAddEditCloneYearView(INavigationContext navigationContext, Dictionary<string, object> dictionary)
         {
             NavigationService.NavigateDialog(ModuleName, "ContractLengthAddEditCloneYearView", navigationContext, dictionary);
         }
@@ -286,7 +286,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
             NavigationService.NavigateDialog(ModuleName, "SelectVesselView", navigationContext);
         }
 
-        public void NavigateSeniorityAddEditCloneYearView(INavigationContext navigationContext, object dicList)
+        public void NavigateSeniorityAddEditCloneYearView(INavigationContext navigationContext, Dictionary<string, object> dicList)
         {
             NavigationService.NavigateDialog(ModuleName, "SeniorityAddEditCloneYearView", navigationContext, dicList);
         }

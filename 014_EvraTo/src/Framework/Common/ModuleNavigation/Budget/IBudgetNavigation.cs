@@ -17,13 +17,13 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
         void ImportBudgetValidationView(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void ImportBudgetView(INavigationContext navigationContext);
         void NavigateAddCostElementView(INavigationContext navigationContext, Action<object> parameter1);
-        void NavigateAddEditBidRequestView(INavigationContext navigationContext, object navigationParameters);
-        void NavigateAddEditCloneYearView(INavigationContext navigationContext, object navigateTo);
-        void NavigateAddEditManningPerVesselType(INavigationContext navigationContext, object parameters);
+        void NavigateAddEditBidRequestView(INavigationContext navigationContext, Dictionary<object, object> navigationParameters);
+        void NavigateAddEditCloneYearView(INavigationContext navigationContext, Dictionary<string, object> navigateTo);
+        void NavigateAddEditManningPerVesselType(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void NavigateAddItem(INavigationContext navigationContext, Dictionary<string, object> dictNewItem);
         void NavigateAddNationalitiesView(INavigationContext navigationContext, object nationalityId, object getNewlyAddedData);
         void NavigateAddNationalityOrVesselTypeView(INavigationContext navigationContext, object nationality);
-        void NavigateAddRank(INavigationContext navigationContext, object vmNaviagtionDic);
+        void NavigateAddRank(INavigationContext navigationContext, Dictionary<string, object> vmNaviagtionDic);
         void NavigateAddSupportingDocument(INavigationContext navigationContext, string budgetOptionId, object documentId, IEnumerable<string> files);
         void NavigateAddTradingAreaView(INavigationContext navigationContext, object selectedTradingArea, object getNewlyAddedData);
         void NavigateAddVesselTypeAndRank(INavigationContext navigationContext, Dictionary<string, object> parameters);
@@ -33,7 +33,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
         void NavigateBudgetManagementVesselLookupView(INavigationContext navigationContext, Action<object> selectedItemChanged, object searchFilter);
         void NavigateBudgetOptionDetail(object budgetOptionId);
         void NavigateCommitBudgetSummaryDialogView(INavigationContext navigationContext, object budgetOptionId, bool isCommitDraft, bool isCompletedBudget);
-        void NavigateContractLengthAddEditCloneYearView(INavigationContext navigationContext, object dictionary);
+        void NavigateContractLengthAddEditCloneYearView(INavigationContext navigationContext, Dictionary<string, object> dictionary);
         void NavigateCopyBudgetAccountCodeMapping(INavigationContext navigationContext, object listOfBudgetOperationalChartsMapping, object chartHeaderDescription, string targetCHH_Desc, object request);
         void NavigateCopyFromPreviousBudget(INavigationContext navigationContext, Dictionary<string, object> dictCopyFromPrevious);
         void NavigateCostDistributionDialogView(INavigationContext navigationContext, object budgetOptionId);
@@ -49,7 +49,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
         void NavigatePortAgencyAddEditCloneYearView(INavigationContext navigationContext, object headerId, object add);
         void NavigateSelectDefaultNationalitiesView(INavigationContext navigationContext, object inputParameters);
         void NavigateSelectVesselView(INavigationContext navigationContext);
-        void NavigateSeniorityAddEditCloneYearView(INavigationContext navigationContext, object dicList);
+        void NavigateSeniorityAddEditCloneYearView(INavigationContext navigationContext, Dictionary<string, object> dicList);
         void NavigateSpeculativeDailyOpexView(INavigationContext navigationContext, object selectedBidRequest);
         void NavigateToAddLineItemsDialogView(INavigationContext navigationContext, object addLineItemsDialogParameter);
         void NavigateToCalculatorDialog(INavigationContext navigationContext);

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
-using EvraTo.Framework.Common.ModuleNavigation.Home;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
@@ -109,7 +108,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
             NavigationService.NavigateDialog(ModuleName, "CertificatesLinkRequisitionDialogView", navigationContext, parameter);
         }
 
-        public void NavigateToExportAttachment(INavigationContext navigationContext, object dictionary)
+        public void NavigateToExportAttachment(INavigationContext navigationContext, Dictionary<string, object> dictionary)
         {
             NavigationService.NavigateDialog(ModuleName, "CertificatesAttachmentExportView", navigationContext, dictionary);
         }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
-using EvraTo.Framework.Common.ModuleNavigation.Home;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
@@ -20,7 +19,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
         void NavigateIncompleteCertificateDailog(INavigationContext navigationContext, object vesselId);
         void NavigateIssueVesselCertificate(INavigationContext navigationContext, object vesselId, object vesselCertificateId, object vessel, object iD, object dateTo);
         void NavigateLinkRequisition(INavigationContext navigationContext, Dictionary<string, object> parameter);
-        void NavigateToExportAttachment(INavigationContext navigationContext, object dictionary);
+        void NavigateToExportAttachment(INavigationContext navigationContext, Dictionary<string, object> dictionary);
         void NavigateToPlanningDetails(INavigationContext navigationContext, CertificatesStartParameter parameter);
         void NavigateToViewLinkRequisition(INavigationContext navigationContext, Dictionary<string, object> parameter);
         void NavigateVesselCertificateAssociation(INavigationContext navigationContext, object identifier, object displayText);

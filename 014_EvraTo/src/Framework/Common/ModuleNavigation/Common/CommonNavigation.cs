@@ -4,11 +4,9 @@ using EvraTo.Contracts.Custom.PcInventory;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.ModuleNavigation.CrewRiskAssessment;
-using EvraTo.Framework.Common.ModuleNavigation.DocumentManager;
+using EvraTo.Framework.Common.ModuleNavigation.HazOcs;
 using EvraTo.Framework.Common.ModuleNavigation.Invoicing;
 using EvraTo.Framework.Common.ModuleNavigation.JobSafetyAnalysis;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
@@ -31,7 +29,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
         {
         }
 
-        public void CloseServiceDialogView(INavigationContext navigationContext, object parameters, Action searchCompany)
+        public void CloseServiceDialogView(INavigationContext navigationContext, Dictionary<string, object> parameters, Action searchCompany)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -73,12 +71,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "EntityInvoiceMainDialogView", navigationContext, parameters);
         }
 
-        public void FinanceBatchStatusDialog(INavigationContext navigationContext, DialogParameters parameters)
+        public void FinanceBatchStatusDialog(INavigationContext navigationContext, object parameters)
         {
             NavigationService.NavigateDialog(ModuleName, "FinanceBatchStatusDialogView", navigationContext, parameters);
         }
 
-        public void InvoiceMainDialogView(INavigationContext navigationContext, object coyId, object voucherNumber, object invoiceHeaderId = null, object isCreateMemoActionVisible = null, object isEditMode = null, object isForPostFixture = null, object showVChatOnView = null, object invoiceType = null)
+        public void InvoiceMainDialogView(INavigationContext navigationContext, object coyId, object voucherNumber, object invoiceHeaderId = null, object isCreateMemoActionVisible = null, object isEditMode = null, object isForPostFixture = null, object showVChatOnView = null, AwaitingApprovalInvoiceTypeEnum? invoiceType = null)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -109,7 +107,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "AddEditAlertMaintainerQuestionView", navigationContext, navigationParameter);
         }
 
-        public void NavigateAuthorisationOrderTrackDialog(INavigationContext navigationContext, object refreshDic)
+        public void NavigateAuthorisationOrderTrackDialog(INavigationContext navigationContext, Dictionary<string, object> refreshDic)
         {
             NavigationService.NavigateDialog(ModuleName, "AuthorisationOrderTrackDialogView", navigationContext, refreshDic);
         }
@@ -159,12 +157,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "CreateMemoView", navigationContext, memoParameter);
         }
 
-        public void NavigateEntPurchaseBasket(INavigationContext navigationContext, object parms)
+        public void NavigateEntPurchaseBasket(INavigationContext navigationContext, Dictionary<string, object> parms)
         {
             NavigationService.NavigateDialog(ModuleName, "EntPurchaseBasketView", navigationContext, parms);
         }
 
-        public void NavigateEntStockAddToPurchaseBasket(INavigationContext navigationContext, object parm)
+        public void NavigateEntStockAddToPurchaseBasket(INavigationContext navigationContext, Dictionary<string, object> parm)
         {
             NavigationService.NavigateDialog(ModuleName, "EntStockAddToPurchaseBasketView", navigationContext, parm);
         }
@@ -194,29 +192,29 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateNew(ModuleName, "InvoiceComparatorView", invoiceComparatorFilter);
         }
 
-        public void NavigateLinkHazoccDialogView(INavigationContext navigationContext, object param)
+        public void NavigateLinkHazoccDialogView(INavigationContext navigationContext, LinkHazoccParameter param)
         {
             NavigationService.NavigateDialog(ModuleName, "LinkHazoccDialogView", navigationContext, param);
         }
 
-        public void NavigateLinkJSADialog(INavigationContext navigationContext, object getJSAParameters)
+        public void NavigateLinkJSADialog(INavigationContext navigationContext, object jSAParameters)
         {
-            NavigationService.NavigateDialog(ModuleName, "LinkJSADialogView", navigationContext, getJSAParameters);
+            NavigationService.NavigateDialog(ModuleName, "LinkJSADialogView", navigationContext, jSAParameters);
         }
 
-        public void NavigateLinkVesselDefectsDialog(INavigationContext navigationContext, object getDefectParameters)
+        public void NavigateLinkVesselDefectsDialog(INavigationContext navigationContext, object defectParameters)
         {
-            NavigationService.NavigateDialog(ModuleName, "LinkVesselDefectsDialogView", navigationContext, getDefectParameters);
+            NavigationService.NavigateDialog(ModuleName, "LinkVesselDefectsDialogView", navigationContext, defectParameters);
         }
 
-        public void NavigateLinkVesselRequisitionDialog(INavigationContext navigationContext, object getRequisitionParameters)
+        public void NavigateLinkVesselRequisitionDialog(INavigationContext navigationContext, object requisitionParameters)
         {
-            NavigationService.NavigateDialog(ModuleName, "LinkVesselRequisitionDialogView", navigationContext, getRequisitionParameters);
+            NavigationService.NavigateDialog(ModuleName, "LinkVesselRequisitionDialogView", navigationContext, requisitionParameters);
         }
 
-        public void NavigateLinkWorkOrdersDialog(INavigationContext navigationContext, object getWorkOrderParameters)
+        public void NavigateLinkWorkOrdersDialog(INavigationContext navigationContext, object workOrderParameters)
         {
-            NavigationService.NavigateDialog(ModuleName, "LinkWorkOrdersDialogView", navigationContext, getWorkOrderParameters);
+            NavigationService.NavigateDialog(ModuleName, "LinkWorkOrdersDialogView", navigationContext, workOrderParameters);
         }
 
         public void NavigateManagementCompanyDetailDialogView(INavigationContext navigationContext, object managementId)
@@ -239,7 +237,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "OrderSearchView", navigationContext, parameter1);
         }
 
-        public void NavigateOrderTrackerView(INavigationContext navigationContext, object orderDetails)
+        public void NavigateOrderTrackerView(INavigationContext navigationContext, Dictionary<string, object> orderDetails)
         {
             NavigationService.NavigateDialog(ModuleName, "OrderTrackerView", navigationContext, orderDetails);
         }
@@ -264,7 +262,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog("Purchasing", "PendingCertificateWHNavigationView", navigationContext, entity);
         }
 
-        public void NavigatePreviewDocument(INavigationContext navigationContext, object previewParameter)
+        public void NavigatePreviewDocument(INavigationContext navigationContext, Dictionary<string, object> previewParameter)
         {
             NavigationService.NavigateDialog(ModuleName, "PreviewDocumentView", navigationContext, previewParameter);
         }
@@ -279,9 +277,9 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "ResetTemporaryPinDialogView", navigationContext, createResetTempPinResponseViewModel);
         }
 
-        public void NavigateSearchLocationDialog(INavigationContext navigationContext, object getLocationExplorerParameters)
+        public void NavigateSearchLocationDialog(INavigationContext navigationContext, object locationExplorerParameters)
         {
-            NavigationService.NavigateDialog(ModuleName, "SearchLocationDialogView", navigationContext, getLocationExplorerParameters);
+            NavigationService.NavigateDialog(ModuleName, "SearchLocationDialogView", navigationContext, locationExplorerParameters);
         }
 
         public void NavigateShowNewChatView(INavigationContext navigationContext, object searchRequest)
@@ -309,9 +307,9 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "AddApproverDialogView", navigationContext, parameter);
         }
 
-        public void NavigateToAddDisputeMemoDialog(INavigationContext navigationContext, object getNavigationParamertsToAddMemo)
+        public void NavigateToAddDisputeMemoDialog(INavigationContext navigationContext, object navigationParamertsToAddMemo)
         {
-            NavigationService.NavigateDialog(ModuleName, "AddDisputeMemoDialogView", navigationContext, getNavigationParamertsToAddMemo);
+            NavigationService.NavigateDialog(ModuleName, "AddDisputeMemoDialogView", navigationContext, navigationParamertsToAddMemo);
         }
 
         public void NavigateToAddEditGuidanceDocumentLinkDialogView(INavigationContext navigationContext, MarineDocumentMaintainerNavigationParameter arg)
@@ -324,9 +322,9 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "AddEditTorvalixJobApproversView", navigationContext, parameter1);
         }
 
-        public void NavigateToAddEditYardDetailsDialog(INavigationContext navigationContext, object getUpdateYardParameter)
+        public void NavigateToAddEditYardDetailsDialog(INavigationContext navigationContext, object updateYardParameter)
         {
-            NavigationService.NavigateDialog(ModuleName, "AddEditYardDetailsDialogView", navigationContext, getUpdateYardParameter);
+            NavigationService.NavigateDialog(ModuleName, "AddEditYardDetailsDialogView", navigationContext, updateYardParameter);
         }
 
         public void NavigateToAddStakeholderDialogView(INavigationContext navigationContext, object navigationParameter)
@@ -420,7 +418,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "LinkRankDialogView", navigationContext, parameters);
         }
 
-        public void NavigateToLinkVesselEPermitView(INavigationContext navigationContext, object parameter)
+        public void NavigateToLinkVesselEPermitView(INavigationContext navigationContext, LinkEPermitNavigationParameter parameter)
         {
             NavigationService.NavigateDialog(ModuleName, "LinkVesselEPermitView", navigationContext, parameter);
         }
@@ -430,7 +428,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "MakerDetailsView", navigationContext, makerId);
         }
 
-        public void NavigateToMapUnmapRolesDialog(INavigationContext navigationContext, DocumentManagerParameter parameter)
+        public void NavigateToMapUnmapRolesDialog(INavigationContext navigationContext, MarineMaintenanceParameter parameter)
         {
             NavigationService.NavigateDialog(ModuleName, "MapUnmapRolesDialogView", navigationContext, parameter);
         }
@@ -473,9 +471,9 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "PFARInvoiceMainDialogView", navigationContext, parameters);
         }
 
-        public void NavigateToPendingAcknowledgementsDialog(INavigationContext navigationContext, object getPendingAcknowledgeParameters)
+        public void NavigateToPendingAcknowledgementsDialog(INavigationContext navigationContext, object pendingAcknowledgeParameters)
         {
-            NavigationService.NavigateDialog(ModuleName, "PendingAcknowledgementsDialogView", navigationContext, getPendingAcknowledgeParameters);
+            NavigationService.NavigateDialog(ModuleName, "PendingAcknowledgementsDialogView", navigationContext, pendingAcknowledgeParameters);
         }
 
         public void NavigateToPortCallAgentsDetails(INavigationContext navigationContext, VoyageListParameter parameter1)
@@ -517,7 +515,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "ViewAccidentReportsDialogView", navigationContext, pmsNavigationParameter);
         }
 
-        public void NavigateToYtdBudgetDialogView(INavigationContext navigationContext, object parameters)
+        public void NavigateToYtdBudgetDialogView(INavigationContext navigationContext, Dictionary<string, object> parameters)
         {
             NavigationService.NavigateDialog(ModuleName, "YtdBudgetDialogView", navigationContext, parameters);
         }
@@ -538,7 +536,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "TrackedAndPendingOrdersView", navigationContext, parameters);
         }
 
-        public void NavigateVesLookupMultiSelect(INavigationContext navigationContext, object customData)
+        public void NavigateVesLookupMultiSelect(INavigationContext navigationContext, Dictionary<string, object> customData)
         {
             NavigationService.NavigateDialog(ModuleName, "VesLookupMultiSelectView", navigationContext, customData);
         }
@@ -568,7 +566,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "VesselStoredOrdersReportView", navigationContext);
         }
 
-        public void NavigateViewAttachmentsDialog(INavigationContext navigationContext, object furtherModuleParameters)
+        public void NavigateViewAttachmentsDialog(INavigationContext navigationContext, Dictionary<string, object> furtherModuleParameters)
         {
             NavigationService.NavigateDialog(ModuleName, "ViewAttachmentsDialogView", navigationContext, furtherModuleParameters);
         }
@@ -594,7 +592,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "SeaRoutesWeatherDetailNavigationView", navigationContext, parameters);
         }
 
-        public void VesselConsolidatedARInvoiceDialog(INavigationContext navigationContext, object data)
+        public void VesselConsolidatedARInvoiceDialog(INavigationContext navigationContext, Dictionary<string, object> data)
         {
             NavigationService.NavigateDialog(ModuleName, "VesselConsolidatedARInvoiceDialogView", navigationContext, data);
         }
@@ -604,7 +602,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "VesselNavigationAuthorizeContractSupplierView", navigationContext, parameters);
         }
 
-        public void VesselOrderCreateInvoiceManually(INavigationContext navigationContext, object parameters)
+        public void VesselOrderCreateInvoiceManually(INavigationContext navigationContext, Dictionary<string, object> parameters)
         {
             NavigationService.NavigateDialog(ModuleName, "VesselOrderCreateInvoiceManuallyView", navigationContext, parameters);
         }
