@@ -193,14 +193,14 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "AddOrEditVesselAuxiliaryDialogView", navigationContext, parameters);
         }
 
-        public void AddReportClientDialogView(INavigationContext navigationContext, Dictionary<string, object> chartOfAccountsInput, bool isViewEditable, object chartCoyType, object iD)
+        public void AddReportClientDialogView(INavigationContext navigationContext, Dictionary<string, object> chartOfAccountsInput, bool isViewEditable, object chartCoyType, object parentId)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "ParentObject", chartOfAccountsInput },
                 { "ParentNavigationIdKey", isViewEditable },
                 { "SelectOnSave", chartCoyType },
-                { "ClientChartHeaderId", iD },
+                { "ClientChartHeaderId", parentId },
             };
             NavigationService.NavigateDialog(ModuleName, "AddReportClientDialogView", navigationContext, parameters);
         }
@@ -257,6 +257,17 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
                 { "Action", refreshParent },
             };
             NavigationService.NavigateDialog(ModuleName, "ClientChartAddPostingAccountDialogView", navigationContext, parameters);
+        }
+
+        public void ClientChartAddPostingAccountSelectionDialogView(INavigationContext navigationContext, Action<object> addSelectedAccount, VesselEntityType? vesselEntityType, object c)
+        {
+            var parameters = new Dictionary<string, object>
+            {
+                { "Action", addSelectedAccount },
+                { "VesselEntityType", vesselEntityType },
+                { "ChartType", c },
+            };
+            NavigationService.NavigateDialog(ModuleName, "ClientChartAddPostingAccountSelectionDialogView", navigationContext, parameters);
         }
 
         public void ClientChartLookupDialogView(INavigationContext navigationContext, object currentTextSearch, Action<object> selectedItemChanged, AccountUsedBy accCompanyType, ChartHeaderStatus chartStatus)
@@ -770,6 +781,16 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         public void NavigateFundRequestStartView(Dictionary<string, object> parameters)
         {
             NavigationService.NavigateExisting(ModuleName, "FundRequestStartView", parameters);
+        }
+
+        public void NavigateGenerateFundReqDialog(INavigationContext navigationContext, string fleetId, string fleetName)
+        {
+            var parameters = new Dictionary<string, object>
+            {
+                { "FleetId", fleetId },
+                { "FleetName", fleetName },
+            };
+            NavigationService.NavigateDialog(ModuleName, "GenerateFundReqDialogView", navigationContext, parameters);
         }
 
         public void NavigateGenerateTaxCertificateSummaryDialogView(INavigationContext navigationContext, Dictionary<string, object> param)

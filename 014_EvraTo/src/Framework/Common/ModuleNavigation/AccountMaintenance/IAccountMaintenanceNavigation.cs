@@ -33,7 +33,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void AddOrEditFixedAssetProjectDialogView(INavigationContext navigationContext, Dictionary<string, object> param);
         void AddOrEditFixedAssetSubclassDialogView(INavigationContext navigationContext, object faSubclassId, Action<object> refreshFixedAssetSubclass, bool isVessel);
         void AddOrEditVesselAuxiliaryDialogView(INavigationContext navigationContext, object codeTypeId, object id, Action<object> refreshList);
-        void AddReportClientDialogView(INavigationContext navigationContext, Dictionary<string, object> chartOfAccountsInput, bool isViewEditable, object chartCoyType, object iD);
+        void AddReportClientDialogView(INavigationContext navigationContext, Dictionary<string, object> chartOfAccountsInput, bool isViewEditable, object chartCoyType, object parentId);
         void AddSingleTaxCodeDialogNavigation(INavigationContext navigationContext, bool isAddSingleTax, Action refreshTaxList);
         void AddTaxRate(INavigationContext navigationContext, object taxCodeId);
         void AddToAccountLibraryDialogView(INavigationContext navigationContext, object selectedAccountRequest);
@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void ChartMappingExportDialogView(INavigationContext navigationContext, Action<object> parameter1);
         void ChartOfAccountsVesselMaintenance();
         void ClientChartAddPostingAccountDialogView(INavigationContext navigationContext, string clhId, object accountNumber, object cldParent, object keyValue, object keyValue2, Action<object> refreshParent);
+        void ClientChartAddPostingAccountSelectionDialogView(INavigationContext navigationContext, Action<object> addSelectedAccount, VesselEntityType? vesselEntityType, object c);
         void ClientChartLookupDialogView(INavigationContext navigationContext, object currentTextSearch, Action<object> selectedItemChanged, AccountUsedBy accCompanyType, ChartHeaderStatus chartStatus);
         void ClientChartOfAccountsStartView(INavigationContext navigationContext);
         void ClientChartPrintMappingDialogView(INavigationContext navigationContext, Action<object, object> printMapping);
@@ -129,6 +130,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void NavigateFundReqChartDialogView(INavigationContext navigationContext, object parameter1);
         void NavigateFundReqRejectDialogView(INavigationContext navigationContext, object obj);
         void NavigateFundRequestStartView(Dictionary<string, object> parameters);
+        void NavigateGenerateFundReqDialog(INavigationContext navigationContext, string fleetId, string fleetName);
         void NavigateGenerateTaxCertificateSummaryDialogView(INavigationContext navigationContext, Dictionary<string, object> param);
         void NavigateGroupPaidInvoicesReportView(INavigationContext navigationContext);
         void NavigateInvoiceAccrual();

@@ -17,37 +17,37 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
         {
         }
 
-        public void CertificateNavigateAddAttachments(INavigationContext navigationContext, object vesselId, string vesselCertificateLogId, IEnumerable<string> files, object iD)
+        public void CertificateNavigateAddAttachments(INavigationContext navigationContext, object vesselId, string vesselCertificateLogId, IEnumerable<string> files, object parentId)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "FilesToUpload", vesselId },
                 { "VesselCertificateLogId", vesselCertificateLogId },
                 { "Files", files },
-                { "ID", iD },
+                { "ParentId", parentId },
             };
             NavigationService.NavigateDialog(ModuleName, "CertificateAddAttachments", navigationContext, parameters);
         }
 
-        public void NavigateAddCertificateWizard(INavigationContext navigationContext, object vesselId, object vesseltypeId, object parameter, object iD)
+        public void NavigateAddCertificateWizard(INavigationContext navigationContext, object vesselId, object vesseltypeId, object parameter, object parentId)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "VesselId", vesselId },
                 { "VesseltypeId", vesseltypeId },
                 { "Parameter", parameter },
-                { "ID", iD },
+                { "ParentId", parentId },
             };
             NavigationService.NavigateDialog(ModuleName, "CertificateWizardView", navigationContext, parameters);
         }
 
-        public void NavigateAddVesselCertificate(INavigationContext navigationContext, object currentParent, object parameter, object iD)
+        public void NavigateAddVesselCertificate(INavigationContext navigationContext, object currentParent, object parameter, object parentId)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "CurrentParent", currentParent },
                 { "Parameter", parameter },
-                { "ID", iD },
+                { "ParentId", parentId },
             };
             NavigationService.NavigateDialog(ModuleName, "CertificateWizardView", navigationContext, parameters);
         }
@@ -57,30 +57,30 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
             NavigationService.NavigateDialog(ModuleName, "CerificateReportsNavigationView", navigationContext, certificatesExportParameter);
         }
 
-        public void NavigateDeleteRestoreCertificateView(INavigationContext navigationContext, object vesselId, object certificateId, object vesselCertificateId, object certExtendedNumber, object iD, bool restoreCertificateKey, bool isActive = false)
+        public void NavigateDeleteRestoreCertificateView(INavigationContext navigationContext, object vesselId, object certificateId, object vesselCertificateId, object certificateExtendedNumber, object parentId, bool restoreCertificateKey, bool isActive = false)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "VesselId", vesselId },
                 { "CertificateId", certificateId },
                 { "VesselCertificateId", vesselCertificateId },
-                { "CertificateExtendedNumber", certExtendedNumber },
-                { "ParentId", iD },
+                { "CertificateExtendedNumber", certificateExtendedNumber },
+                { "ParentId", parentId },
                 { "RestoreCertificateKey", restoreCertificateKey },
                 { "ActivateDeactivateCertificateKey", isActive },
             };
             NavigationService.NavigateDialog(ModuleName, "DeleteCerificateNavigationView", navigationContext, parameters);
         }
 
-        public void NavigateEditVesselCertificate(INavigationContext navigationContext, object vesselId, object vesselCertificateId, object vessel, object updatedDate, object iD)
+        public void NavigateEditVesselCertificate(INavigationContext navigationContext, object vesselId, object vesselCertificateId, object vessel, object updatedDate, object parentId)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "VesselId", vesselId },
                 { "CertificateId", vesselCertificateId },
                 { "VesselName", vessel },
-                { "ParentId", updatedDate },
-                { "LastUpdatedKey", iD },
+                { "LastUpdatedKey", updatedDate },
+                { "ParentId", parentId },
             };
             NavigationService.NavigateDialog(ModuleName, "CertificateEditDialogView", navigationContext, parameters);
         }
@@ -90,14 +90,14 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
             NavigationService.NavigateDialog(ModuleName, "IncompleteCertificatesDialogView", navigationContext, vesselId);
         }
 
-        public void NavigateIssueVesselCertificate(INavigationContext navigationContext, object vesselId, object vesselCertificateId, object vessel, object iD, object dateTo)
+        public void NavigateIssueVesselCertificate(INavigationContext navigationContext, object vesselId, object vesselCertificateId, object vessel, object parentId, object dateTo)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "VesselId", vesselId },
                 { "VesselCertificateId", vesselCertificateId },
                 { "Vessel", vessel },
-                { "ID", iD },
+                { "ParentId", parentId },
                 { "DateTo", dateTo },
             };
             NavigationService.NavigateDialog(ModuleName, "IssueCertificateDialogView", navigationContext, parameters);

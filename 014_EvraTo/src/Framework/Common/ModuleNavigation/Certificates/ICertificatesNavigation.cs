@@ -10,14 +10,14 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
     /// </summary>
     public interface ICertificatesNavigation
     {
-        void CertificateNavigateAddAttachments(INavigationContext navigationContext, object vesselId, string vesselCertificateLogId, IEnumerable<string> files, object iD);
-        void NavigateAddCertificateWizard(INavigationContext navigationContext, object vesselId, object vesseltypeId, object parameter, object iD);
-        void NavigateAddVesselCertificate(INavigationContext navigationContext, object currentParent, object parameter, object iD);
+        void CertificateNavigateAddAttachments(INavigationContext navigationContext, object vesselId, string vesselCertificateLogId, IEnumerable<string> files, object parentId);
+        void NavigateAddCertificateWizard(INavigationContext navigationContext, object vesselId, object vesseltypeId, object parameter, object parentId);
+        void NavigateAddVesselCertificate(INavigationContext navigationContext, object currentParent, object parameter, object parentId);
         void NavigateCertificateReportsNavigationView(INavigationContext navigationContext, CertificatesStartParameter certificatesExportParameter);
-        void NavigateDeleteRestoreCertificateView(INavigationContext navigationContext, object vesselId, object certificateId, object vesselCertificateId, object certExtendedNumber, object iD, bool restoreCertificateKey, bool isActive = false);
-        void NavigateEditVesselCertificate(INavigationContext navigationContext, object vesselId, object vesselCertificateId, object vessel, object updatedDate, object iD);
+        void NavigateDeleteRestoreCertificateView(INavigationContext navigationContext, object vesselId, object certificateId, object vesselCertificateId, object certificateExtendedNumber, object parentId, bool restoreCertificateKey, bool isActive = false);
+        void NavigateEditVesselCertificate(INavigationContext navigationContext, object vesselId, object vesselCertificateId, object vessel, object updatedDate, object parentId);
         void NavigateIncompleteCertificateDailog(INavigationContext navigationContext, object vesselId);
-        void NavigateIssueVesselCertificate(INavigationContext navigationContext, object vesselId, object vesselCertificateId, object vessel, object iD, object dateTo);
+        void NavigateIssueVesselCertificate(INavigationContext navigationContext, object vesselId, object vesselCertificateId, object vessel, object parentId, object dateTo);
         void NavigateLinkRequisition(INavigationContext navigationContext, Dictionary<string, object> parameter);
         void NavigateToExportAttachment(INavigationContext navigationContext, Dictionary<string, object> dictionary);
         void NavigateToPlanningDetails(INavigationContext navigationContext, CertificatesStartParameter parameter);

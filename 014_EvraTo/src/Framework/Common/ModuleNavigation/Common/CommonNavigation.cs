@@ -39,6 +39,16 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog("ProcurementMaintenance", "CloseServiceDialogView", navigationContext, parameters);
         }
 
+        public void CompanyMaintainerNavigateBankDetailsChangeHistoryView(INavigationContext navigationContext, string companyId, object bankDetailId)
+        {
+            var parameters = new Dictionary<string, object>
+            {
+                { "CompanyId", companyId },
+                { "BankDetailId", bankDetailId },
+            };
+            NavigationService.NavigateDialog(ModuleName, "CompanyMaintainerNavigateBankDetailsChangeHistoryView", navigationContext, parameters);
+        }
+
         public void CompanyMaintainerNavigateBankDetailsIbanView(INavigationContext navigationContext, object iBANRequestHistoryId)
         {
             NavigationService.NavigateDialog(ModuleName, "CompanyMaintainerNavigateBankDetailsIbanView", navigationContext, iBANRequestHistoryId);
@@ -185,6 +195,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
         public void NavigateHierarchyExplorer(INavigationContext navigationContext, object parameter)
         {
             NavigationService.NavigateDialog(ModuleName, "HierarchyExplorerView", navigationContext, parameter);
+        }
+
+        public void NavigateImageEditorDialogView(INavigationContext navigationContext, UploadImageParameter parameter1)
+        {
+            NavigationService.NavigateDialog(ModuleName, "ImageEditorDialogView", navigationContext, parameter1);
         }
 
         public void NavigateInvoiceComparator(object invoiceComparatorFilter = null)

@@ -23,6 +23,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
     public interface ICommonNavigation
     {
         void CloseServiceDialogView(INavigationContext navigationContext, Dictionary<string, object> parameters, Action searchCompany);
+        void CompanyMaintainerNavigateBankDetailsChangeHistoryView(INavigationContext navigationContext, string companyId, object bankDetailId);
         void CompanyMaintainerNavigateBankDetailsIbanView(INavigationContext navigationContext, object iBANRequestHistoryId);
         void CompanyMaintainerNavigateViewBankDetailsView(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void EntityARInvoiceMainDialogView(INavigationContext navigationContext, object accountingCompanyId, object voucherNumber, object invoiceHeaderId = null);
@@ -46,6 +47,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
         void NavigateEntityOrderCreateInvoiceManually(INavigationContext navigationContext, Dictionary<string, object> navigationParameters);
         void NavigateFormTemplatePreview(INavigationContext navigationContext, object formTemplateId);
         void NavigateHierarchyExplorer(INavigationContext navigationContext, object parameter);
+        void NavigateImageEditorDialogView(INavigationContext navigationContext, UploadImageParameter parameter1);
         void NavigateInvoiceComparator(object invoiceComparatorFilter = null);
         void NavigateLinkHazoccDialogView(INavigationContext navigationContext, LinkHazoccParameter param);
         void NavigateLinkJSADialog(INavigationContext navigationContext, object jSAParameters);

@@ -25,11 +25,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.HazOcs
             NavigationService.NavigateDialog(ModuleName, "AddHazOccDialogView", navigationContext, parameter);
         }
 
-        public void NavigateAddIllnessDialog(INavigationContext navigationContext, object iD, object vesselId)
+        public void NavigateAddIllnessDialog(INavigationContext navigationContext, object parentId, object vesselId)
         {
             var parameters = new Dictionary<string, object>
             {
-                { "ID", iD },
+                { "ParentId", parentId },
                 { "VesselId", vesselId },
             };
             NavigationService.NavigateDialog(ModuleName, "AddIllnessDialogView", navigationContext, parameters);
@@ -50,11 +50,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.HazOcs
             NavigationService.NavigateDialog(ModuleName, "AddSafeActDialogView", navigationContext, param);
         }
 
-        public void NavigateAddSafeConditionDialog(INavigationContext navigationContext, object iD, object vesselId)
+        public void NavigateAddSafeConditionDialog(INavigationContext navigationContext, object parentId, object vesselId)
         {
             var parameters = new Dictionary<string, object>
             {
-                { "ID", iD },
+                { "ParentId", parentId },
                 { "VesselId", vesselId },
             };
             NavigationService.NavigateDialog(ModuleName, "AddSafeConditionDialogView", navigationContext, parameters);

@@ -10,11 +10,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.HazOcs
     {
         void NavigateAddAccidentReportDialog(INavigationContext navigationContext, HazOcsParameter param);
         void NavigateAddHazOccDialog(INavigationContext navigationContext, HazOcsParameter parameter);
-        void NavigateAddIllnessDialog(INavigationContext navigationContext, object iD, object vesselId);
+        void NavigateAddIllnessDialog(INavigationContext navigationContext, object parentId, object vesselId);
         void NavigateAddIncidentReportDialog(INavigationContext navigationContext, object param);
         void NavigateAddNearMissDialog(INavigationContext navigationContext, HazOcsParameter param);
         void NavigateAddSafeActDialog(INavigationContext navigationContext, HazOcsParameter param);
-        void NavigateAddSafeConditionDialog(INavigationContext navigationContext, object iD, object vesselId);
+        void NavigateAddSafeConditionDialog(INavigationContext navigationContext, object parentId, object vesselId);
         void NavigateAddUnsafeActDialog(INavigationContext navigationContext, HazOcsParameter param);
         void NavigateAddUnsafeConditionDialog(INavigationContext navigationContext, HazOcsParameter param);
         void NavigateAnalysis(INavigationContext navigationContext, HazOcsParameter parameters);
