@@ -1,0 +1,19 @@
+namespace EvraTo.DataServices.Shared.Contracts.Purchasing
+{
+    /// <summary>
+    /// The supplier order line quote detail returned by GetSupplierOrderlineQuotes.
+    /// </summary>
+    public class SupplierOrderLineQuoteDetail
+    {
+        public decimal? DiscountPercent { get; set; }
+        public int? ExWorkDays { get; set; }
+        public decimal? ItemNo { get; set; }
+        public string MakersReference { get; set; }
+        public string Notes { get; set; }
+        public string PartName { get; set; }
+        public int? QuantityEnquired { get; set; }
+        public decimal? UnitPrice { get; set; }
+        public decimal? Units { get; set; }
+        public string VesselPartId { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace EvraTo.DataServices.Shared.Contracts.Purchasing
+{
+    /// <summary>
+    /// The technical document returned by GetTechnicalDocumentsByPurchOrder.
+    /// </summary>
+    public class TechnicalDocument
+    {
+        public string AccountingCompanyIdentifier { get; set; }
+        public string EttId { get; set; }
+        public string OrderNumber { get; set; }
+        public string Title { get; set; }
+    }
+}
