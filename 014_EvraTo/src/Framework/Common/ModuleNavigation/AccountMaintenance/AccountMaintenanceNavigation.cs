@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
@@ -743,7 +744,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateExisting(ModuleName, "FixedAssetDepreciationStartView", isVessel);
         }
 
-        public void NavigateFixedAssetMaintenanceStartView(object param = null)
+        public void NavigateFixedAssetMaintenanceStartView(PendingActivitiesOverviewDetails param = null)
         {
             NavigationService.NavigateExisting(ModuleName, "FixedAssetsMaintenanceStartView", param);
         }
@@ -990,7 +991,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateExisting(ModuleName, "VesselExchangeRevaluationStartView", userMenuItem);
         }
 
-        public void NavigateVesselFixedAssetMaintenanceStartView(object parameter = null)
+        public void NavigateVesselFixedAssetMaintenanceStartView(PendingActivitiesOverviewDetails parameter = null)
         {
             NavigationService.NavigateExisting(ModuleName, "VesselFixedAssetsMaintenanceStartView", parameter);
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
@@ -122,7 +123,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void NavigateFNBankValidationDialog(INavigationContext navigationContext, object vesDetails, string approval);
         void NavigateFRCompareCurrentMonthReportView(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void NavigateFixedAssetDepreciationStartView(bool isVessel = false);
-        void NavigateFixedAssetMaintenanceStartView(object param = null);
+        void NavigateFixedAssetMaintenanceStartView(PendingActivitiesOverviewDetails param = null);
         void NavigateFixedAssetsHeaderDetailsDialogView(INavigationContext navigationContext, Dictionary<string, string> parameters);
         void NavigateFixedAssetsMultiCoyErrorsDialogView(INavigationContext navigationContext, Dictionary<string, object> parameterDictionary);
         void NavigateFixedAssetsReport(INavigationContext navigationContext, Dictionary<string, object> dictionary);
@@ -165,7 +166,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void NavigateTrialBalanceDialogView(INavigationContext navigationContext);
         void NavigateVesselAccountController(object selectedVessel);
         void NavigateVesselExchangeRevaluation(object userMenuItem);
-        void NavigateVesselFixedAssetMaintenanceStartView(object parameter = null);
+        void NavigateVesselFixedAssetMaintenanceStartView(PendingActivitiesOverviewDetails parameter = null);
         void NavigateVoyageResultsReportView(INavigationContext navigationContext);
         void OpenApproveCurrency();
         void OpenBatchUpdate();

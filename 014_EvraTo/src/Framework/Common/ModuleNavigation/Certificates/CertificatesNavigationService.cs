@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.Services;
 
@@ -133,7 +134,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
             NavigationService.NavigateDialog(ModuleName, "AssociationReportView", navigationContext, parameters);
         }
 
-        public void NavigateVesselCertificateAuditLogDetail(INavigationContext context, object certAuditLogDetail, object certCode, object extNumber)
+        public void NavigateVesselCertificateAuditLogDetail(INavigationContext context, VesselCertificateAuditLogDetail certAuditLogDetail, object certCode, object extNumber)
         {
             var parameters = new Dictionary<string, object>
             {

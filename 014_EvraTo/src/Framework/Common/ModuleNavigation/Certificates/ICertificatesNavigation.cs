@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.Services;
 
@@ -23,7 +24,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
         void NavigateToPlanningDetails(INavigationContext navigationContext, CertificatesStartParameter parameter);
         void NavigateToViewLinkRequisition(INavigationContext navigationContext, Dictionary<string, object> parameter);
         void NavigateVesselCertificateAssociation(INavigationContext navigationContext, object identifier, object displayText);
-        void NavigateVesselCertificateAuditLogDetail(INavigationContext context, object certAuditLogDetail, object certCode, object extNumber);
+        void NavigateVesselCertificateAuditLogDetail(INavigationContext context, VesselCertificateAuditLogDetail certAuditLogDetail, object certCode, object extNumber);
         void NavigateVesselCertificateDocuments(INavigationContext navigationContext, CertificateDetail ceritificateDetail, object vesselId);
         void NavigateVesselCertificates(object param);
         void NavigatetoLandingPage();

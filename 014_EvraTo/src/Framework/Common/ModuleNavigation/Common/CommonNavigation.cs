@@ -4,12 +4,14 @@ using EvraTo.Contracts.Custom.PcInventory;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.Framework.Common.Model.Chat;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.ModuleNavigation.CrewRiskAssessment;
 using EvraTo.Framework.Common.ModuleNavigation.HazOcs;
 using EvraTo.Framework.Common.ModuleNavigation.Invoicing;
 using EvraTo.Framework.Common.ModuleNavigation.JobSafetyAnalysis;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
+using EvraTo.Framework.Common.ModuleNavigation.OfficeHazOcc;
 using EvraTo.Framework.Common.ModuleNavigation.PlannedMaintenance;
 using EvraTo.Framework.Common.ModuleNavigation.SentinelDashboard;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
@@ -86,7 +88,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "FinanceBatchStatusDialogView", navigationContext, parameters);
         }
 
-        public void InvoiceMainDialogView(INavigationContext navigationContext, object coyId, object voucherNumber, object invoiceHeaderId = null, object isCreateMemoActionVisible = null, object isEditMode = null, object isForPostFixture = null, object showVChatOnView = null, AwaitingApprovalInvoiceTypeEnum? invoiceType = null)
+        public void InvoiceMainDialogView(INavigationContext navigationContext, object coyId, object voucherNumber, object invoiceHeaderId = null, object isCreateMemoActionVisible = null, bool isEditMode = false, object invType = null, object ShowVchat = null, AwaitingApprovalInvoiceTypeEnum? invoiceType = null, bool isSelectForPaymentControlVisible = false, bool isOutwardJournal = false)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -95,9 +97,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
                 { "InvoiceHeaderId", invoiceHeaderId },
                 { "IsCreateMemoActionVisible", isCreateMemoActionVisible },
                 { "IsEditMode", isEditMode },
-                { "IsForPostFixture", isForPostFixture },
-                { "ShowVChatOnView", showVChatOnView },
+                { "InvType", invType },
+                { "ShowVchat", ShowVchat },
                 { "InvoiceType", invoiceType },
+                { "IsSelectForPaymentControlVisible", isSelectForPaymentControlVisible },
+                { "IsOutwardJournal", isOutwardJournal },
             };
             NavigationService.NavigateDialog(ModuleName, "InvoiceMainDialogView", navigationContext, parameters);
         }
@@ -297,12 +301,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "SearchLocationDialogView", navigationContext, locationExplorerParameters);
         }
 
-        public void NavigateShowNewChatView(INavigationContext navigationContext, object searchRequest)
+        public void NavigateShowNewChatView(INavigationContext navigationContext, NotificationSearchRequest searchRequest)
         {
             NavigationService.NavigateDialog(ModuleName, "ShowNewChatView", navigationContext, searchRequest);
         }
 
-        public void NavigateShowNewChatViewTab(object dispatchRequest)
+        public void NavigateShowNewChatViewTab(NotificationSearchRequest dispatchRequest)
         {
             NavigationService.NavigateNew(ModuleName, "ShowNewChatViewTabView", dispatchRequest);
         }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using EvraTo.Framework.Common.ModuleNavigation.OfficeHazOcc;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.HazOcs
