@@ -335,12 +335,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
 
         public void CreateChartOfAccountsVesselOperationalMaintenance(string chhId = null)
         {
-            NavigationService.NavigateNew(ModuleName, "ChartOfAccountsVesselOperationalEditSummaryNodeView", chhId);
+            NavigationService.NavigateNew(ModuleName, "OperationalChartStartItemView", chhId);
         }
 
         public void CreateCurrencyMaintenance()
         {
-            NavigationService.NavigateNew(ModuleName, "CurrencyMaintenanceItem");
+            NavigationService.NavigateNew(ModuleName, "CurrencyMaintenanceMainView");
         }
 
         public void CurrencyYearlyReportDialogView(INavigationContext navigationContext)
@@ -393,18 +393,18 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
 
         public void EntityChartOfAccountsAddPostingDialogView(INavigationContext navigationContext, object node)
         {
-            NavigationService.NavigateDialog(ModuleName, "EntityChartOfAccountsStartView", navigationContext, node);
+            NavigationService.NavigateDialog(ModuleName, "EntityChartOfAccountsAddPostingDialogView", navigationContext, node);
         }
 
         public void EntityChartOfAccountsEditPostingDialogView(INavigationContext navigationContext, string accCode, object node, bool activateAccount)
         {
             var parameters = new Dictionary<string, object>
             {
-                { "AccountCode", accCode },
-                { "ParentObject", node },
+                { "AccCode", accCode },
+                { "Node", node },
                 { "ActivateAccount", activateAccount },
             };
-            NavigationService.NavigateDialog(ModuleName, "EntityChartOfAccountsEditPostingDialogViewModel", navigationContext, parameters);
+            NavigationService.NavigateDialog(ModuleName, "EntityChartOfAccountsAddPostingDialogView", navigationContext, parameters);
         }
 
         public void EntityInvoiceAccrualHistoryView(INavigationContext navigationContext, object parameter1)
@@ -587,7 +587,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
 
         public void NavigateAddEditAccCompanyHierarchy(INavigationContext navigationContext, object selectedItem)
         {
-            NavigationService.NavigateDialog(ModuleName, "AccCompanyHierarchyLogDialogView", navigationContext, selectedItem);
+            NavigationService.NavigateDialog(ModuleName, "AccCompanyHierarchyAddEditDialogView", navigationContext, selectedItem);
         }
 
         public void NavigateAddEditDeferredIncomeDialogView(INavigationContext navigationContext, Dictionary<string, object> parameters)
@@ -654,7 +654,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
 
         public void NavigateClientReportDefinition(object chartType)
         {
-            NavigationService.NavigateNew(ModuleName, "CopyReportDefinitionDialogView", chartType);
+            NavigationService.NavigateExisting(ModuleName, "ReportsDefinitionClientStartView", chartType);
         }
 
         public void NavigateCommitmentsListingDialogView(INavigationContext navigationContext)
@@ -669,7 +669,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
 
         public void NavigateControllerConsolidated()
         {
-            NavigationService.NavigateNew(ModuleName, "RollAndClearConsolidatedDialogView");
+            NavigationService.NavigateExisting(ModuleName, "VesselAccountControllerConsolidatedStartView");
         }
 
         public void NavigateCopyNOI(INavigationContext navigationContext, object fleetId, object fleetName, object frdId, object itemsCount)
@@ -871,7 +871,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
 
         public void NavigatePublishReports()
         {
-            NavigationService.NavigateNew(ModuleName, "PublishedReportsDialogView");
+            NavigationService.NavigateExisting(ModuleName, "PublishedReportsStartView");
         }
 
         public void NavigatePurchaseOrderAndInvoiceAccrual()

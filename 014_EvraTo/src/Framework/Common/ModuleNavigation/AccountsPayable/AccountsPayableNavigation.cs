@@ -51,7 +51,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
                 { "BankList", bankDetailList },
                 { "SepaList", originalSepaCountryList },
             };
-            NavigationService.NavigateDialog(ModuleName, "CrewConfirmPaymentDialogView", navigationContext, parameters);
+            NavigationService.NavigateDialog(ModuleName, "ConfirmPaymentDialogView", navigationContext, parameters);
         }
 
         public void CreateConfirmPaymentNSDailog(INavigationContext navigationContext, object invoices, object supplierInvoiceList, object accountingCompanyId, object electronic, object parentCoyName, object bankList, object accountingCompanyTitle)
@@ -155,7 +155,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
                 { "ParameterObject", parameter },
                 { "AccountsPaymentMethodEnum", accountsPaymentMethod },
             };
-            NavigationService.NavigateDialog(ModuleName, "CrewFinalisePaymentDialogView", navigationContext, parameters);
+            NavigationService.NavigateDialog(ModuleName, "FinalisePaymentDialogView", navigationContext, parameters);
         }
 
         public void CreateFinalisePaymentNSDialog(INavigationContext navigationContext, object selectedItems, object parameter, AccountsPaymentMethod accountsPaymentMethod)
@@ -166,7 +166,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
                 { "ParameterObject", parameter },
                 { "AccountsPaymentMethodEnum", accountsPaymentMethod },
             };
-            NavigationService.NavigateDialog(ModuleName, "CrewFinalisePaymentDialogView", navigationContext, parameters);
+            NavigationService.NavigateDialog(ModuleName, "FinalisePaymentNSDialogView", navigationContext, parameters);
         }
 
         public void CreateInvoiceMemoDialog(INavigationContext navigationContext, object invoiceHeader)
@@ -220,7 +220,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
 
         public void CreatePaymentEnquiries(UserMenuItem item = null)
         {
-            NavigationService.NavigateExisting(ModuleName, "CrewPaymentEnquiryStartView", item);
+            NavigationService.NavigateNew(ModuleName, "PaymentEnquiryMainView", item);
         }
 
         public void CreatePrePaymentInvoices(object accountingCompanyId, object voucherNumber, bool isCallFromEntity = false)
@@ -286,7 +286,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
 
         public void ElectronicPaymentsBatchStatusDialogView(INavigationContext navigationContext, bool parameter1)
         {
-            NavigationService.NavigateDialog(ModuleName, "ElectronicPaymentsBatchProcessingView", navigationContext, parameter1);
+            NavigationService.NavigateDialog(ModuleName, "ElectronicPaymentsBatchStatusDialogViewModel", navigationContext, parameter1);
         }
 
         public void ElectronicPaymentsCoySummaryDialogView(INavigationContext navigationContext, Dictionary<string, object> parameterDictionary)
@@ -460,7 +460,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
 
         public void NavigateToAccountsPayableFromElectronicPaymentsBatchProcess(Dictionary<string, object> parameter)
         {
-            NavigationService.NavigateNew(ModuleName, "EntityElectronicPaymentsBatchProcessingView", parameter);
+            NavigationService.NavigateNew(ModuleName, "AccountsPayableNavigationView", parameter);
         }
 
         public void NavigateToBankLinksDialog(INavigationContext navigationContext)

@@ -202,7 +202,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
 
         public void NavigateCrewProjectionAddYear(INavigationContext navigationContext)
         {
-            NavigationService.NavigateDialog(ModuleName, "CrewProjectionYearItemView", navigationContext);
+            NavigationService.NavigateDialog(ModuleName, "AddYearView", navigationContext);
         }
 
         public void NavigateEditBidInformation(INavigationContext navigationContext, string bidRequestId, BudgetBidRequestType bidRequestType)

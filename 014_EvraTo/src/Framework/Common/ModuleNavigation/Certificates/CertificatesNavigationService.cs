@@ -121,7 +121,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
 
         public void NavigateToViewLinkRequisition(INavigationContext navigationContext, Dictionary<string, object> parameter)
         {
-            NavigationService.NavigateDialog(ModuleName, "CertificatesLinkRequisitionDialogView", navigationContext, parameter);
+            NavigationService.NavigateDialog(ModuleName, "MappedRequisitionView", navigationContext, parameter);
         }
 
         public void NavigateVesselCertificateAssociation(INavigationContext navigationContext, object identifier, object displayText)
@@ -157,7 +157,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
 
         public void NavigateVesselCertificates(object param)
         {
-            NavigationService.NavigateNew(ModuleName, "IssueCertificateDialogView", param);
+            NavigationService.NavigateExisting(ModuleName, "CertificatesStartView", param);
         }
 
         public void NavigatetoLandingPage()
