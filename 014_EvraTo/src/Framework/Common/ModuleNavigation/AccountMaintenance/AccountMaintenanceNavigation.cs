@@ -400,11 +400,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         {
             var parameters = new Dictionary<string, object>
             {
-                { "AccCode", accCode },
-                { "Node", node },
+                { "AccountCode", accCode },
+                { "ParentObject", node },
                 { "ActivateAccount", activateAccount },
             };
-            NavigationService.NavigateDialog(ModuleName, "EntityChartOfAccountsAddPostingDialogView", navigationContext, parameters);
+            NavigationService.NavigateDialog(ModuleName, "EntityChartOfAccountsEditPostingDialogViewModel", navigationContext, parameters);
         }
 
         public void EntityInvoiceAccrualHistoryView(INavigationContext navigationContext, object parameter1)
@@ -791,7 +791,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
                 { "FleetId", fleetId },
                 { "FleetName", fleetName },
             };
-            NavigationService.NavigateDialog(ModuleName, "GenerateFundReqDialogView", navigationContext, parameters);
+            NavigationService.NavigateDialog(ModuleName, "FundReqGenerateDialogView", navigationContext, parameters);
         }
 
         public void NavigateGenerateTaxCertificateSummaryDialogView(INavigationContext navigationContext, Dictionary<string, object> param)
