@@ -89,11 +89,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "AddCustomizeOrAdHocSummaryDialogView", navigationContext, createParameters);
         }
 
-        public void AddEditChartOfAccountDialogView(INavigationContext navigationContext, object a, Action clearSearch)
+        public void AddEditChartOfAccountDialogView(INavigationContext navigationContext, object accountUsedBy, Action clearSearch)
         {
             var parameters = new Dictionary<string, object>
             {
-                { "chartHeader", a },
+                { "chartHeader", accountUsedBy },
                 { "ClearSearch", clearSearch },
             };
             NavigationService.NavigateDialog(ModuleName, "AddEditChartOfAccountDialogView", navigationContext, parameters);

@@ -21,7 +21,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void AddAccountLineDialogView(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void AddCurrencyRateDialogNavigation(INavigationContext navigationContext, object parameter, bool isEditApprovedCurrency, object any);
         void AddCustomizeOrAdHocSummaryDialogView(INavigationContext navigationContext, Dictionary<string, object> createParameters);
-        void AddEditChartOfAccountDialogView(INavigationContext navigationContext, object a, Action clearSearch);
+        void AddEditChartOfAccountDialogView(INavigationContext navigationContext, object accountUsedBy, Action clearSearch);
         void AddEditClientChartOfAccountDialogView(INavigationContext navigationContext, object entity, VesselEntityType? vesselEntityType);
         void AddEditDefaultHFMDialogView(INavigationContext navigationContext, object dictionary);
         void AddEditReversalReason(INavigationContext navigationContext, string category, object parameter);

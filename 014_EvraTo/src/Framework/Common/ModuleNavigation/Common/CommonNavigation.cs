@@ -161,9 +161,9 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "CreateChatView", navigationContext, messageDetails);
         }
 
-        public void NavigateCreateEntityMemo(INavigationContext navigationContext, object m)
+        public void NavigateCreateEntityMemo(INavigationContext navigationContext, object memo)
         {
-            NavigationService.NavigateDialog(ModuleName, "CreateEntityMemoView", navigationContext, m);
+            NavigationService.NavigateDialog(ModuleName, "CreateEntityMemoView", navigationContext, memo);
         }
 
         public void NavigateCreateMemo(INavigationContext navigationContext, object memoParameter)
@@ -421,12 +421,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "EntityOrderSearchDialogView", navigationContext);
         }
 
-        public void NavigateToExportToPdfAndExcelView(INavigationContext navigationContext, string details, List<ReportExportTypes> parameter2, Action<object> exportToPdfAndExcelFormat)
+        public void NavigateToExportToPdfAndExcelView(INavigationContext navigationContext, string details, List<ReportExportTypes> exportTypes, Action<object> exportToPdfAndExcelFormat)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "Details", details },
-                { "Parameter2", parameter2 },
+                { "ExportTypes", exportTypes },
                 { "ExportToPdfAndExcelFormat", exportToPdfAndExcelFormat },
             };
             NavigationService.NavigateDialog(ModuleName, "ExportToPdfAndExcelView", navigationContext, parameters);
@@ -600,15 +600,10 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "ViewVOIRatingDetailsDialogView", navigationContext, param);
         }
 
-        public void SeaRoutesWeatherDetailNavigation(INavigationContext navigationContext, object senderItemSeaRouteWeatherFeature, object y, object x)
+        public void SeaRoutesWeatherDetailNavigation(INavigationContext navigationContext, object senderItemSeaRouteWeatherFeature, double top, double left)
         {
-            var parameters = new Dictionary<string, object>
-            {
-                { "SenderItemSeaRouteWeatherFeature", senderItemSeaRouteWeatherFeature },
-                { "Y", y },
-                { "X", x },
-            };
-            NavigationService.NavigateDialog(ModuleName, "SeaRoutesWeatherDetailNavigationView", navigationContext, parameters);
+            // The dialog opens where the user clicked on the route.
+            NavigationService.NavigateDialog(ModuleName, "SeaRoutesWeatherDetailView", navigationContext, senderItemSeaRouteWeatherFeature, top, left);
         }
 
         public void VesselConsolidatedARInvoiceDialog(INavigationContext navigationContext, Dictionary<string, object> data)

@@ -41,7 +41,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
         void NavigateCommonAttachmentsDialog(INavigationContext navigationContext, object parameter);
         void NavigateCompanyLookupView(INavigationContext navigationContext, object companyLookupParameters);
         void NavigateCreateChatView(INavigationContext navigationContext, object messageDetails);
-        void NavigateCreateEntityMemo(INavigationContext navigationContext, object m);
+        void NavigateCreateEntityMemo(INavigationContext navigationContext, object memo);
         void NavigateCreateMemo(INavigationContext navigationContext, object memoParameter);
         void NavigateEntPurchaseBasket(INavigationContext navigationContext, Dictionary<string, object> parms);
         void NavigateEntStockAddToPurchaseBasket(INavigationContext navigationContext, Dictionary<string, object> parm);
@@ -91,7 +91,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
         void NavigateToDefectWorkOrdersView(INavigationContext navigationContext, object navigationParameter);
         void NavigateToDocumentPreviewView(INavigationContext navigationContext, object request);
         void NavigateToEntityOrderSearchDialogView(INavigationContext navigationContext);
-        void NavigateToExportToPdfAndExcelView(INavigationContext navigationContext, string details, List<ReportExportTypes> parameter2, Action<object> exportToPdfAndExcelFormat);
+        void NavigateToExportToPdfAndExcelView(INavigationContext navigationContext, string details, List<ReportExportTypes> exportTypes, Action<object> exportToPdfAndExcelFormat);
         void NavigateToLinkRankDialogView(INavigationContext navigationContext, object parameters);
         void NavigateToLinkVesselEPermitView(INavigationContext navigationContext, LinkEPermitNavigationParameter parameter);
         void NavigateToMakerDetailsView(INavigationContext navigationContext, string makerId);
@@ -120,7 +120,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
         void NavigateViewAttachmentsDialog(INavigationContext navigationContext, Dictionary<string, object> furtherModuleParameters);
         void NavigateViewSpareImageView(INavigationContext navigationContext, PMSNavigationParameter navigationParameter);
         void NavigateViewVOIRatingDetailsDialogView(INavigationContext navigationContext, object param);
-        void SeaRoutesWeatherDetailNavigation(INavigationContext navigationContext, object senderItemSeaRouteWeatherFeature, object y, object x);
+        void SeaRoutesWeatherDetailNavigation(INavigationContext navigationContext, object senderItemSeaRouteWeatherFeature, double top, double left);
         void VesselConsolidatedARInvoiceDialog(INavigationContext navigationContext, Dictionary<string, object> data);
         void VesselNavigationAuthorizeContractSupplier(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void VesselOrderCreateInvoiceManually(INavigationContext navigationContext, Dictionary<string, object> parameters);
