@@ -74,7 +74,7 @@
             /// of an id, and it is tied to the given order id. Any OrderDelivery already attached
             /// is replaced and its sync is removed.
             /// </summary>
-            public void SetDispatchDirectProperties(EvraTo.Contracts.Custom.EntityPurchasing.IssueOrderRequest dispatchDirectRequest, DeliveryAddressEntity deliveryFromAddress, string OrderId)
+            public void SetDispatchDirectProperties(Shared.Contracts.Purchasing.IssueOrderRequest dispatchDirectRequest, DeliveryAddressEntity deliveryFromAddress, string OrderId)
             {
                 CoyId = dispatchDirectRequest.AccountingCompanyId;
                 OrdOrderNo = dispatchDirectRequest.OrderNumber;
