@@ -4,6 +4,7 @@ using EvraTo.Framework.Common.Model.Marine.DaughterCraft;
 using EvraTo.Framework.Common.Model.Marine.VesselDashboard;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.Module.ViewModel.DaughterCraft;
 
 namespace EvraTo.Framework.Common.Module.ViewModel.Marine
 {
@@ -76,6 +77,11 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine
             get { return _canNavigateCraft; }
             set { Set(() => CanNavigateCraft, ref _canNavigateCraft, value); }
         }
+
+        /// <summary>
+        /// Called with the craft chosen in the header, so the page can switch to it.
+        /// </summary>
+        public Action<CraftHeaderDetailsResponseViewModel> SelectedVesselChanged { get; set; }
 
         #endregion
 
