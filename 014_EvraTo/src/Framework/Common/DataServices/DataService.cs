@@ -1,8 +1,6 @@
 using GalaSoft.MvvmLight;
 using EvraTo.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.HubDocumentManagement.Document;
-using EvraTo.DataServices.Shared.Contracts.Shared.SharedTicketing;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.DataServices.NodeJsAPIServices;
 using EvraTo.Framework.Common.DataServices.WebApiServices;

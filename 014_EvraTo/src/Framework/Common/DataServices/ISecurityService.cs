@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Security.DAL.Auth;
 using EvraTo.Contracts.Custom.Common;
 using User = EvraTo.DataServices.ShipSure.DAL.User;
 using System.Windows;

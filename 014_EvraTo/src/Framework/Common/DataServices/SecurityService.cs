@@ -46,7 +46,6 @@ namespace EvraTo.Framework.Common.DataServices
     using Microsoft.Practices.ServiceLocation;
     using EvraTo.Framework.Common.Extensions;
     using System.IdentityModel.Policy;
-    using EvraTo.DataServices.Shared.Extension;
 
     /// <summary>
     ///     The security service that is called from the UI layer.

@@ -14,11 +14,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.Contracts.Custom.Common;
     using EvraTo.Framework.Common.Model.Accounts;
-    using EvraTo.Contracts.Custom.Charter;
     using EvraTo.DataServices.Shared.Contracts;
-    using EvraTo.Contracts.Custom.Accounts.CreditControl;
-    using EvraTo.Contracts.Custom.Fleet;
-    using EvraTo.Contracts.Custom.Accounts.BudgetServiceInfo;    
     public partial class AccountsServiceCoreAPI : WebApiService, IAccountsServiceCoreAPI
     {
         #region APInvoices

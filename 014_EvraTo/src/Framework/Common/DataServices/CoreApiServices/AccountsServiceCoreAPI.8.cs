@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Model.Finance;
 using System.Threading;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.Custom.Common;
-using EvraTo.Contracts.Custom.Core;
 using AccountMasterRequest = EvraTo.Framework.Common.Model.Finance.AccountMasterRequest;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

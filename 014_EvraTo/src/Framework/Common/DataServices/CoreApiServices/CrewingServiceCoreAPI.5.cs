@@ -14,7 +14,6 @@ using EvraTo.Contracts.Custom.OfficeSafetyAnalysis;
 using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.Configuration;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;

@@ -13,8 +13,6 @@ using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.Contracts.Custom.Crew.Planning;
-using EvraTo.Contracts.Custom.Crew.TrainingMatrix;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.DataServices.WebApiServices;

@@ -15,7 +15,6 @@ using RestSharp.Authenticators;
 using EvraTo.Framework.Common.Model.GrossPayroll;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.DataServices.Shared.Contracts.Response;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using EvraTo.Contracts.Custom.Common;
-using EvraTo.DataServices.Shared.Client;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Common;

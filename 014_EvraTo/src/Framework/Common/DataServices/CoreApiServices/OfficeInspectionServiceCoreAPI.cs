@@ -12,8 +12,6 @@ using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
-using EvraTo.DataServices.Shared.Contracts.Vessel.MotoMocoReport;
-using EvraTo.DataServices.Shared.Enumerations.ShipSure;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.OfficeInspection;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.DataServices.WebApiServices;

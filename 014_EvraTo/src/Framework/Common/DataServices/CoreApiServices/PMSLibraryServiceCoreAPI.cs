@@ -10,8 +10,6 @@ using EvraTo.Contracts.Custom.VesselDatabaseMaintainer;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.DataServices.Shared.Enumerations.VesselManager;
-using EvraTo.DataServices.Shared.Services;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.PMSLibrary;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.SpareMaintainer;

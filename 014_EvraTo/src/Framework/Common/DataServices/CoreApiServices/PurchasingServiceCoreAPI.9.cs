@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using System.Threading;
 using System.Net.Http;
 using EvraTo.DataServices.Shared;
-using EvraTo.Contracts.ServiceContracts.Purchasing;
 using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.DataServices.Shared.Contracts;

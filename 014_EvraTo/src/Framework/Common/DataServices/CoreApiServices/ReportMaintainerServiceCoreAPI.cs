@@ -4,7 +4,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Contracts.Custom.Reporting;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Users;
 using EvraTo.Contracts.DtoClasses;
 using System.Collections.Generic;
 using System.Configuration;

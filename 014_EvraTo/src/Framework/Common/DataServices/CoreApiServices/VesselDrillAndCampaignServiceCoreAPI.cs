@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.ShipSure.BAL.DataServices.CoreAPIService;
-using EvraTo.Contracts.Marine.Common;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Services;
 using System.Threading;

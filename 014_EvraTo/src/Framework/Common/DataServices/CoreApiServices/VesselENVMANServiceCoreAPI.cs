@@ -10,11 +10,8 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.DataServices.Shared;
     using EvraTo.DataServices.Shared.Contracts;
     using EvraTo.DataServices.Shared.Contracts.Common;
-    using EvraTo.DataServices.Shared.Contracts.Entities.Bulkcom;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Vessel;
-    using EvraTo.DataServices.Shared.Exceptions;
-    using EvraTo.DataServices.Shared.Extensions;
     using EvraTo.Framework.Common.DataServices.WebApiServices;
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Document;
     using EvraTo.Framework.Common.DataServiceContracts.EnvironmentalManagement;

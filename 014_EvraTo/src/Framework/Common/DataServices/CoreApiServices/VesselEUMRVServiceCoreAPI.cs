@@ -7,7 +7,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.EnvironmentalManagement.EUMRV;
 using EvraTo.Contracts.DtoClasses.EUMRVVoyageTypes;
-using EvraTo.ContractsConstants.EnvironmentalManagement.EEXI;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;

@@ -17,7 +17,6 @@ using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.DefectManager;
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.Contracts.Vessel.HDM;
 using System;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

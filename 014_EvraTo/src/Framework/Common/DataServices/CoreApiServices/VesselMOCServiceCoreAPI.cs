@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.ManagementOfChange;
-using EvraTo.Contracts.Custom.Reportings;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using System.Threading;
@@ -11,14 +10,11 @@ using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Contracts.Custom.Ncr;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VesselMOC;
 using EvraTo.Contracts.Custom.VesselMOC;
-using EvraTo.Contracts.Custom.Personnels;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.Enums;
 using LinkedPermitDetails = EvraTo.Framework.Common.DataServiceContracts.Custom.ManagementOfChange.LinkedPermitDetails;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using EvraTo.DataServices.Shared.Contracts.WorkOrder;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.ReturnBasket;
 using EvraTo.Contracts.Custom.Belvito;

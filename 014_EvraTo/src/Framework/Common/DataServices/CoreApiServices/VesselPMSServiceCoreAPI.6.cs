@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using EvraTo.Contracts.Shared.Common;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.DataServices.Shared.MessageHandlers;
-using EvraTo.DataServices.Shared.Providers;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.PlannedMaintenance;

@@ -7,7 +7,6 @@ using System.Management.Instrumentation;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.DataServices.Shared;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.Contracts.PostRequestResponseModels;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Contracts.Custom.EnvironmentalManagement;
 using EvraTo.DataServices.Shared.Enumerations.Common;

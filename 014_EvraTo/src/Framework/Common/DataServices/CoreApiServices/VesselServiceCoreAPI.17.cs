@@ -15,7 +15,6 @@ using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.EnvironmentalManagement;
-using EvraTo.Contracts.Custom.Messaging;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Contracts.Custom.EnvironmentalManagement.RENTEVIA;
 using EvraTo.Contracts.Custom.InspectionComponent;

@@ -20,7 +20,6 @@ using EvraTo.Framework.Common.Model.Analysis;
 using EvraTo.Framework.Common.Model.Marine.PMSSpares;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Model.Marine.PMSComponent;
-using EvraTo.Contracts.Custom.PlannedMaintenance.WorkOrderException;
 using EvraTo.Framework.Common.Model.SalesOrder;
 using EvraTo.Framework.Common.Model.EngineLogBook;
 using SaveRiskAssessmentDetailRequest = EvraTo.Contracts.Custom.PlannedMaintenance.SaveRiskAssessmentDetailRequest;

@@ -12,24 +12,19 @@ using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Contracts.Custom.WorkAndRest;
-using EvraTo.Contracts.Custom.Compliance;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
-using EvraTo.DataServices.Shared.Model.VesselInventory;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using System.Threading;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Contracts.Custom.Risk_Assessment;
-using EvraTo.Contracts.Custom.NearMiss;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.Contracts.Enumerations.General;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Risk_Assessment;
-using EvraTo.Contracts.Custom.BRM.BridgeNavigationalWatchAlarmSystemBNWAS;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

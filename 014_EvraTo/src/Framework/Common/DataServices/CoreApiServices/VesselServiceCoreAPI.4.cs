@@ -20,20 +20,13 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.DataServices.Shared.JSActivityUpdate;
-using EvraTo.Contracts.Custom.RCM;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
-using EvraTo.Contracts.Custom.Voyage;
 using EvraTo.Contracts.Custom.Performance;
-using EvraTo.Contracts.Custom.Inventory;
-using EvraTo.DataServices.Shared.Enumerations.Inventory;
-using EvraTo.Contracts.Custom.PMS;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Budget;
 using EvraTo.Contracts.Custom.VoyageReporting.TRES;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.Risk_Assessment;
 using EvraTo.Contracts.Custom.WorkAndRest;
-using EvraTo.DataServices.Shared.Contracts.Configuration;
 using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

@@ -15,8 +15,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Contracts.Custom.Certificates;
 using EvraTo.Framework.Common.Model.VesselDetails;
-using EvraTo.DataServices.Shared.Contracts.Account;
-using EvraTo.Contracts.Custom.ClientEngagement;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -16,7 +16,6 @@ using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.Contracts.Custom.Security;
-using EvraTo.Contracts.Custom.Logbook;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Contracts.Custom.Maintainer;
 using EvraTo.Framework.Common.Model.VesselSharedService;

@@ -15,10 +15,8 @@ using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using System.Threading;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.DataServices.Shared.Contracts.FleetMaintenance;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
-using EvraTo.Contracts.Custom.Documents;
 using EvraTo.Framework.Common.Model.VesselSharedService;
 using UserDetails = EvraTo.Framework.Common.Model.Crew.UserDetails;
 

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
-using EvraTo.DataServices.Shared.Contracts.ShipSureUser;
 using System.Configuration;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.DataServices.Shared.Contracts.Accounts;

@@ -13,8 +13,6 @@ using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model.CrewExpenses;
 using EvraTo.Framework.Common.Services;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.DataServices.Shared.Exceptions;
-using EvraTo.DataServices.Shared.FileUpload;
 using EvraTo.Framework.Common.Model;
 
 using json = Newtonsoft.Json.JsonConvert;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.Document;
-using EvraTo.DataServices.Shared.Models.CrewList;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Document;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Model;

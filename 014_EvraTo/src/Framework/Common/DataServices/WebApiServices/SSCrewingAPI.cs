@@ -4,7 +4,6 @@ using EvraTo.Framework.Common.Model.CrewCompliance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel.Data;
 using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
-using EvraTo.DataServices.Shared.Authentication;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using RestSharp;

@@ -8,7 +8,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model;
 using FundConfigResetExclBudgetContract = EvraTo.Framework.Common.Model.Finance.FundConfigResetExclBudgetContract;
-using EvraTo.DataServices.Shared.Contracts.Reports;
 using System;
 // -------------------------
 //  WEB API SERVICE METHOD DEFINITION

@@ -5,14 +5,10 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
     using System.Collections.Generic;
     using EvraTo.Contracts.Custom.Accounts;
     using EvraTo.DataServices.Shared;
-    using EvraTo.DataServices.Shared.Accounts;
-    using EvraTo.DataServices.Shared.Cache;
     using EvraTo.DataServices.Shared.Contracts;
     using EvraTo.DataServices.Shared.Contracts.Accounts;
-    using EvraTo.DataServices.Shared.Contracts.ApplicationSetting;
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.Framework.Common.Model.Finance;
-    using EvraTo.DataServices.Shared.Contracts.HumanResource.BackOffice;
 
     public partial class SSFinanceAPI : WebApiService, ISSFinanceAPI
     {

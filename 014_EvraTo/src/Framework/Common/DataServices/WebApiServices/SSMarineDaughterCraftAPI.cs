@@ -1,7 +1,6 @@
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {
     #region Namespaces
-    using Model.Marine.AdminUser;
     using System;
     using System.Collections.Generic;
     using Services;

@@ -14,8 +14,6 @@ using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {
-    using Model.Manning.PortalQueryManagement;
-    using Model.Marine.DescriptiveReport;
 
     /// <summary>
     /// Inspection client for the marine API named by the SS.MarineAPI app setting.

@@ -36,7 +36,6 @@ using EvraTo.DataServices.ShipSure.DAL;
 using Spire.Doc.Interface;
 
 using EvraTo.DataServices.Shared.Contracts.Exceptions;
-using EvraTo.DataServices.Shared.Utilities;
 using System.Reflection;
 using System.Windows;
 using EvraTo.Framework.Common.Model.Finance;

@@ -1,11 +1,8 @@
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.Activities;
 using EvraTo.Contracts.Custom.ProcurementAndBudget;
-using EvraTo.Contracts.CustomClasses.CrewDetails;
-using EvraTo.Contracts.CustomClasses.VesselDetails.Procurement;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Enums.Common;
-using EvraTo.Contracts.Enums.Maintenance;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,6 +1,5 @@
 using EvraTo.Contracts;
 using EvraTo.Contracts.Enums;
-using MarineDesktop.ViewModels.Utility;
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.Activities;
 using EvraTo.Contracts.DtoClasses;

@@ -3,15 +3,11 @@ using System.Collections.Generic;
 using EvraTo.Framework.Common.Services;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Enums;
-using EvraTo.Contracts.Entities;
-using EvraTo.Contracts.Entities.HseqManager;
 using EvraTo.Contracts.Enums;
 using EvraTo.Contracts.Enums.HseqManager;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using EvraTo.Contracts.Custom.Activities;
-using EvraTo.Contracts.Enums.Crm;
 using System.Threading;
-using EvraTo.Contracts.Custom.Activities.Contracts;
 
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices

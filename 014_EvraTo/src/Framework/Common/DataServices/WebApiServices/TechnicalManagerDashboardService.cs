@@ -11,9 +11,6 @@ using System.Threading;
 using System.Security.Cryptography;
 using System.Web;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Contracts.Enums.Crm;
-using EvraTo.Contracts.Enums.Vessel;
-using EvraTo.Contracts.Enums.MaintenanceManager;
 using EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices

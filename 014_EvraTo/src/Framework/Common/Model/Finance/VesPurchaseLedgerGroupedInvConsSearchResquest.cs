@@ -1,6 +1,5 @@
 using System;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.DataServices.Shared.Constants;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 
 namespace EvraTo.Framework.Common.Model.Finance

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.Custom.Purchasing;
-using EvraTo.Contracts.CustomerEngagement;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;

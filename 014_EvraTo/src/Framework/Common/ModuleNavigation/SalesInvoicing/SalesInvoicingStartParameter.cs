@@ -1,5 +1,4 @@
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.Framework.Common.ModuleNavigation.Finance;
 using EvraTo.Framework.Common.Services;
 using System.Dynamic;
 using Usis = EvraTo.Framework.Common.Controllers.UserInterfaceState;
