@@ -593,11 +593,11 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// <param name="pagedRequest"></param>
         /// <param name="token"></param>
         /// <returns></returns>
-        public async Task<PagedResponse<List<AccountsPayableInvoice>>> GetPFAccountsPayableInvoicePaged(Framework.Common.Model.Common.CorePagedRequest<EvraTo.DataServices.Shared.Contracts.Accounts.InvoiceSearchRequest> pagedRequest, System.Threading.CancellationToken token)
+        public async Task<PagedResponse<List<AccountsPayableInvoice>>> GetPFAccountsPayableInvoicePaged(Framework.Common.Model.Common.CorePagedRequest<EvraTo.Framework.Common.Model.Finance.InvoiceSearchRequest> pagedRequest, System.Threading.CancellationToken token)
         {
             // This method uses the same request and response types as
             // GetPFBunkerUsageInvoicePaged, and only the route differs.
-            return await this.PostAsJSon<PagedResponse<List<AccountsPayableInvoice>>, Framework.Common.Model.Common.CorePagedRequest<EvraTo.DataServices.Shared.Contracts.Accounts.InvoiceSearchRequest>>(
+            return await this.PostAsJSon<PagedResponse<List<AccountsPayableInvoice>>, Framework.Common.Model.Common.CorePagedRequest<EvraTo.Framework.Common.Model.Finance.InvoiceSearchRequest>>(
        apiAction: $"api/v1/AccountsAPI/GetPFAccountsPayableInvoicePaged", pagedRequest, token);
         }
 
@@ -607,9 +607,9 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// <param name="pagedRequest"></param>
         /// <param name="token"></param>
         /// <returns></returns>
-        public async Task<PagedResponse<List<AccountsPayableInvoice>>> GetPFBunkerUsageInvoicePaged(Framework.Common.Model.Common.CorePagedRequest<EvraTo.DataServices.Shared.Contracts.Accounts.InvoiceSearchRequest> pagedRequest, System.Threading.CancellationToken token)
+        public async Task<PagedResponse<List<AccountsPayableInvoice>>> GetPFBunkerUsageInvoicePaged(Framework.Common.Model.Common.CorePagedRequest<EvraTo.Framework.Common.Model.Finance.InvoiceSearchRequest> pagedRequest, System.Threading.CancellationToken token)
         {
-            return await this.PostAsJSon<PagedResponse<List<AccountsPayableInvoice>>, Framework.Common.Model.Common.CorePagedRequest<EvraTo.DataServices.Shared.Contracts.Accounts.InvoiceSearchRequest>>(
+            return await this.PostAsJSon<PagedResponse<List<AccountsPayableInvoice>>, Framework.Common.Model.Common.CorePagedRequest<EvraTo.Framework.Common.Model.Finance.InvoiceSearchRequest>>(
        apiAction: $"api/v1/AccountsAPI/GetPFBunkerUsageInvoicePaged", pagedRequest, token);
         }
 

@@ -25,6 +25,7 @@ using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Document;
+using VesselManagementDetail = EvraTo.Framework.Common.Model.Marine.VesselDetails.VesselManagementDetail;
 using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 using CrewListRequest = EvraTo.DataServices.Shared.Contracts.Crew.CrewListRequest;
 using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;

@@ -35,6 +35,7 @@ using EvraTo.Contracts.Custom.Reporting;
 using EvraTo.Contracts.Custom.WorkAndRest;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Document;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
+using VesselManagementDetail = EvraTo.Framework.Common.Model.Marine.VesselDetails.VesselManagementDetail;
 using CrewContactDetailResponse = EvraTo.Framework.Common.Model.Crew.CrewContactDetailResponse;
 using CrewDocumentTypeLookup = EvraTo.Contracts.Custom.Crew.CrewDocumentTypeLookup;
 using CrewExperienceResponse = EvraTo.Framework.Common.Model.Crew.CrewExperienceResponse;

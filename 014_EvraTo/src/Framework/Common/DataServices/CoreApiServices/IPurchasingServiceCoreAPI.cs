@@ -204,7 +204,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// SupplierInvoiceDetail whatever using directives are in scope. Shortening it could bind
         /// to a different type of the same name.
         /// </summary>
-        Task<List<EvraTo.DataServices.Shared.Contracts.Purchasing.B2B.SupplierInvoiceDetail>> GetSupplierInvoiceList(GetSupplierInvoiceListRequest request, CancellationToken token);
+        Task<List<EvraTo.Contracts.Custom.Purchasing.SupplierInvoiceDetail>> GetSupplierInvoiceList(GetSupplierInvoiceListRequest request, CancellationToken token);
         Task<List<LinkedDefectDetailsResponse>> GetLinkedDefectsByOrderId(GetLinkedDefectsByOrderIdRequest request, CancellationToken token);
         Task<OrderAccrualDetail> ChangeAccruals(ChangeAccrualRequest request, CancellationToken token);
 

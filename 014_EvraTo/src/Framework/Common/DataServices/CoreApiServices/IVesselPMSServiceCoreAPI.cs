@@ -1178,7 +1178,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// <param name="request">The request.</param>
         /// <param name="token">The token.</param>
         /// <returns></returns>
-        Task<List<Contracts.Custom.LandingForm.LandingFormOverviewResponse>> GetLandingFormDashboardDetail(Contracts.Custom.LandingForm.LandingFormOverviewRequest request, CancellationToken token);
+        Task<List<Contracts.Custom.LandingForm.LandingFormOverviewResponse>> GetLandingFormDashboardDetail(Model.Marine.PMSInventory.LandingFormOverviewRequest request, CancellationToken token);
 
         /// <summary>
         /// Gets the landing forms.
@@ -1803,7 +1803,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// <param name="request">The request.</param>
         /// <param name="token">The token.</param>
         /// <returns></returns>
-        Task<List<Framework.Common.Model.Dashboards.TechnicalManager.PMSTechnicalDetails>> GetTMDBPmsTechnical(Model.VesselPMS.GetTMDBPmsTechnicalRequest request, CancellationToken token);
+        Task<List<EvraTo.Contracts.Custom.Belvito.PMSTechnicalDetails>> GetTMDBPmsTechnical(Model.VesselPMS.GetTMDBPmsTechnicalRequest request, CancellationToken token);
 
         /// <summary>
         /// Gets the cow risk factor rules.

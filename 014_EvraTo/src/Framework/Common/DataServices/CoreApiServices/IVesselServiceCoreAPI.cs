@@ -536,7 +536,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         Task<UpdateResponse<List<VesselCargoCrane>>> SaveVesselCargoCraneDetail(List<VesselCargoCrane> dto, bool refetchAfterSave, CancellationToken token);
         Task<UpdateResponse<List<VesselCargoContainerHoldsAndCapacityDimension>>> SaveVesselCargoHoldDetail(List<VesselCargoContainerHoldsAndCapacityDimension> dto, bool refetchAfterSave, CancellationToken token);
         Task<UpdateResponse<List<EvraTo.Contracts.Custom.Common.VesselSpecificAttribute>>> SaveVesselSpecificAttributes(List<EvraTo.Contracts.Custom.Common.VesselSpecificAttribute> dto, bool refetchAfterSave, CancellationToken token);
-        Task<UpdateResponse<List<EvraTo.Framework.Common.Model.VesselDetails.VesselSpecificAttribute>>> SaveVesselSpecificAttributesV2(List<EvraTo.Framework.Common.Model.VesselDetails.VesselSpecificAttribute> dto, bool refetchAfterSave, CancellationToken token);
+        Task<UpdateResponse<List<EvraTo.Contracts.Custom.Common.VesselSpecificAttribute>>> SaveVesselSpecificAttributesV2(List<EvraTo.Contracts.Custom.Common.VesselSpecificAttribute> dto, bool refetchAfterSave, CancellationToken token);
         Task<UpdateResponse<VesselManagementDetails>> DeleteVesselManagementDetails(VesselManagementDetails request, CancellationToken token);
         Task<CargoDischargeDetail> GetCargoWasteDetail(string enhId, CancellationToken token);
         Task<UpdateResponse<List<GarbageDischargeDetail>>> SaveGarbageDischargeInBulk(List<GarbageDischargeDetail> dto, bool refetchAfterSave, CancellationToken token);
@@ -1723,6 +1723,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Marine;
     using EvraTo.Framework.Common.Model.Marine.DefectManager;
     using EvraTo.Framework.Common.Model.VesselDetails;
+    using VesselManagementDetail = EvraTo.Framework.Common.Model.Marine.VesselDetails.VesselManagementDetail;
     using ComponentMain = EvraTo.Contracts.Custom.PlannedMaintenance.ComponentMain;
     using static EvraTo.Framework.Common.Model.Marine.VesselPositionDetail;
 

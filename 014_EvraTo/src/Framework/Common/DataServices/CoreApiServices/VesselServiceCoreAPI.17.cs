@@ -118,13 +118,13 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         {
             return await this.PostAsJSon<UpdateResponse<List<EvraTo.Contracts.Custom.Common.VesselSpecificAttribute>>, List<EvraTo.Contracts.Custom.Common.VesselSpecificAttribute>>(PostURL + "SaveVesselSpecificAttributes?refetchAfterSave=" + refetchAfterSave, dto, token);
         }
-        public async Task<UpdateResponse<List<EvraTo.Framework.Common.Model.VesselDetails.VesselSpecificAttribute>>> SaveVesselSpecificAttributesV2(List<EvraTo.Framework.Common.Model.VesselDetails.VesselSpecificAttribute> dto, bool refetchAfterSave, CancellationToken token)
+        public async Task<UpdateResponse<List<EvraTo.Contracts.Custom.Common.VesselSpecificAttribute>>> SaveVesselSpecificAttributesV2(List<EvraTo.Contracts.Custom.Common.VesselSpecificAttribute> dto, bool refetchAfterSave, CancellationToken token)
         {
             // This goes to PostURLV2 rather than PostURL and posts the VesselDetails model type,
             // not the Contracts type used by SaveVesselSpecificAttributes, so the two overloads
             // are not interchangeable. Keep the base URL and the element type paired when editing
             // either.
-            return await this.PostAsJSon<UpdateResponse<List<EvraTo.Framework.Common.Model.VesselDetails.VesselSpecificAttribute>>, List<EvraTo.Framework.Common.Model.VesselDetails.VesselSpecificAttribute>>(PostURLV2 + "SaveVesselSpecificAttributes?refetchAfterSave=" + refetchAfterSave, dto, token);
+            return await this.PostAsJSon<UpdateResponse<List<EvraTo.Contracts.Custom.Common.VesselSpecificAttribute>>, List<EvraTo.Contracts.Custom.Common.VesselSpecificAttribute>>(PostURLV2 + "SaveVesselSpecificAttributes?refetchAfterSave=" + refetchAfterSave, dto, token);
         }
 
         public async Task<UpdateResponse<VesselManagementDetails>> DeleteVesselManagementDetails(VesselManagementDetails request, CancellationToken token)

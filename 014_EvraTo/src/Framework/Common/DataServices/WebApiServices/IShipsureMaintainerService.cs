@@ -1022,7 +1022,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// <param name="companyId">The company identifier.</param>
         /// <param name="token">The token.</param>
         /// <returns></returns>
-        Task<List<EvraTo.DataServices.Shared.Contracts.Common.CompanyServiceResponse>> GetCompanyServicesV2(string companyId, CancellationToken token);
+        Task<List<EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.CompanyServiceResponse>> GetCompanyServicesV2(string companyId, CancellationToken token);
         /// <summary>
         /// Cancels the or close company services.
         /// </summary>

@@ -131,7 +131,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// </summary>
         Task<List<string>> GetDashboardVessel(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<List<EvraTo.Contracts.Custom.Activities.Lookup>> GetDashboardVesselDetail(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<List<EvraTo.DataServices.Shared.Contracts.Common.Lookup>> GetDashboardVesselDetail(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
         Task<List<EvraTo.Contracts.DtoClasses.ReplicationSummary>> GetMissingReplicationCountData(EvraTo.Contracts.Enums.Common.QueryParameterType paramType, string id);
 
@@ -284,7 +284,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
 
         Task<List<string>> GetVesselIds(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<List<EvraTo.Contracts.DtoClasses.VesselManagementDetails>> GetVesselDetails(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
+        Task<List<EvraTo.Contracts.Custom.Vessel.VesselManagementDetails>> GetVesselDetails(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
         Task<List<EvraTo.Contracts.DtoClasses.VesselTypes.VesselManagementDetailTypes.VesselResponsibilityService>> GetVesselsForUser();
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using EvraTo.Framework.Common.Model.Marine.EnvironmentManager;
 using EvraTo.Framework.Common.Services;
+using EvraTo.Contracts.Custom.EnvironmentalManagement;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.EnvironmentalManagement
 {

@@ -73,7 +73,7 @@ namespace EvraTo.Framework.Common.Model.Marine.InspectionManager
         /// <summary>
         /// Not initialised here, so it defaults to null. Check it before enumerating.
         /// </summary>
-        public List<Common.HierarchyExplorerMappingDetail> HierarchyExplorerMapping { get; set; }
+        public List<EvraTo.Contracts.Custom.Common.HierarchyExplorerMappingDetail> HierarchyExplorerMapping { get; set; }
         public string IalIdCategory { get; set; }
         public string ViqTMSAKPI { get; set; }
         public string DefISMCode { get; set; }

@@ -98,6 +98,6 @@ namespace EvraTo.Framework.Common.Model.Marine.PMSInventory
         /// <summary>
         /// This may be null as well as empty.
         /// </summary>
-        public List<Model.Marine.VesselDashboard.VoyageActivityBadWeatherDetail> WeatherDetail { get; set; }
+        public List<EvraTo.Contracts.Custom.VoyageReporting.VoyageActivityBadWeatherDetail> WeatherDetail { get; set; }
     }
 }
