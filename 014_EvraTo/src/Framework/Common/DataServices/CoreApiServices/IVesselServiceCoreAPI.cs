@@ -1011,6 +1011,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using VesselManagementDetail = EvraTo.Framework.Common.Model.Marine.VesselDetails.VesselManagementDetail;
     using System.Threading.Tasks;
     using System.Threading;
     using System.Windows;
@@ -1723,7 +1724,6 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Marine;
     using EvraTo.Framework.Common.Model.Marine.DefectManager;
     using EvraTo.Framework.Common.Model.VesselDetails;
-    using VesselManagementDetail = EvraTo.Framework.Common.Model.Marine.VesselDetails.VesselManagementDetail;
     using ComponentMain = EvraTo.Contracts.Custom.PlannedMaintenance.ComponentMain;
     using static EvraTo.Framework.Common.Model.Marine.VesselPositionDetail;
 

@@ -99,6 +99,11 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         return await Get<int?>(token, "api/v1/VesselDrillAndCampaignAPI/GetDCMaintainerRefNumber?categoryId={0}", categoryId);
     }
 
+    public async Task<List<DrillCampaignVesTypeFleetMapping>> GetDCMapVesselGroupFleetInfo(string dcdId, bool IsVesselgroup, CancellationToken token)
+    {
+        return await Get<List<DrillCampaignVesTypeFleetMapping>>(token, "api/v1/VesselDrillAndCampaignAPI/GetDCMapVesselGroupFleetInfo?dcdId={0}&IsVesselgroup={1}", dcdId, IsVesselgroup);
+    }
+
     public async Task<UpdateResponse<bool>> UnmapdDrillCampaign(string vdcId, CancellationToken token)
     {
         // Unmapping is issued as a GET even though it changes server state, so it must not be

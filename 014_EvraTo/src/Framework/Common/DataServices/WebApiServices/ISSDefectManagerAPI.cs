@@ -7,6 +7,9 @@ using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model.Marine.DefectManager;
 using DefectWorkBasketResponse = EvraTo.Contracts.Custom.DefectManager.DefectWorkBasketResponse;
 using EvraTo.Contracts.Custom.DefectManager;
+using RequireCOCApprovalRequest = EvraTo.Framework.Common.Model.Marine.DefectManager.RequireCOCApprovalRequest;
+using LinkedDefectFindingsRequest = EvraTo.Framework.Common.Model.Marine.DefectManager.LinkedDefectFindingsRequest;
+using LinkedDefectFindingsResponse = EvraTo.Framework.Common.Model.Marine.DefectManager.LinkedDefectFindingsResponse;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -44,6 +44,21 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         }
 
         /// <summary>
+        /// Liveness probe of the marine web API this client shares with SSMarineAPI. Null means the call threw.
+        /// </summary>
+        public async Task<string> IsAPIRunning()
+        {
+            try
+            {
+                return await Get<string>("/api/V1/MarineAPI/IsAPIRunning/");
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
         /// This is the only call in this class on the V3 route. The other maintainer calls use V1,
         /// so changing the version here alone is deliberate per endpoint.
         /// </summary>

@@ -38,6 +38,21 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         public SSMarineVesselPerformanceAPI()
         {
         }
+
+        /// <summary>
+        /// Liveness probe of the marine web API this client shares with SSMarineAPI. Null means the call threw.
+        /// </summary>
+        public async Task<string> IsAPIRunning()
+        {
+            try
+            {
+                return await Get<string>("/api/V1/MarineAPI/IsAPIRunning/");
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
         /// <summary>
         /// This is a V2 route, while the id-based reads below use V1. Each endpoint keeps its own
         /// version.
