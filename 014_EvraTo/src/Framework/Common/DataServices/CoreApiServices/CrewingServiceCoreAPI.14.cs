@@ -16,6 +16,7 @@ using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
 using CrewListRequest = EvraTo.DataServices.Shared.Contracts.Crew.CrewListRequest;
+using EvraTo.Framework.Dashboard.SSTechnicalManager.Model;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -44,6 +44,7 @@ using CrewListRequest = EvraTo.DataServices.Shared.Contracts.Crew.CrewListReques
 using CrewPersonalDetailsResponse = EvraTo.DataServices.Shared.Contracts.Crew.CrewPersonalDetailsResponse;
 using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
 using MemoDetail = EvraTo.Contracts.Custom.Crew.MemoDetail;
+using EvraTo.Framework.Dashboard.SSTechnicalManager.Model;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

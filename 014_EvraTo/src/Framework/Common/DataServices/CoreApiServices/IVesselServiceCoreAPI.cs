@@ -24,6 +24,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.DefectManager;
     using EvraTo.Contracts.Custom.Inspections;
     using EvraTo.Framework.Common.DataServices.WebApiServices;
+    using VoyageReporting = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VoyageReporting;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.11.cs.
     public partial interface IVesselServiceCoreAPI
@@ -691,6 +692,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using SaveRiskAssessmentDetailRequest = EvraTo.Contracts.Custom.PlannedMaintenance.SaveRiskAssessmentDetailRequest;
     using VesselDetailsRequest = EvraTo.Framework.Common.Model.VesselDetails.VesselDetailsRequest;
     using VesselDetailsResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.Vessel.VesselDetailsResponse;
+    using EvraTo.Framework.Dashboard.SSTechnicalManager.Model;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.19.cs.
     public partial interface IVesselServiceCoreAPI

@@ -21,6 +21,7 @@ using EvraTo.Framework.Common.Model.EngineLogBook;
 using EvraTo.Contracts.Custom.DefectManager;
 using EvraTo.Contracts.Custom.Inspections;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
+using VoyageReporting = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VoyageReporting;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -25,6 +25,7 @@ using EvraTo.Framework.Common.Model.EngineLogBook;
 using SaveRiskAssessmentDetailRequest = EvraTo.Contracts.Custom.PlannedMaintenance.SaveRiskAssessmentDetailRequest;
 using VesselDetailsRequest = EvraTo.Framework.Common.Model.VesselDetails.VesselDetailsRequest;
 using VesselDetailsResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.Vessel.VesselDetailsResponse;
+using EvraTo.Framework.Dashboard.SSTechnicalManager.Model;
 
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

@@ -45,6 +45,7 @@ using LinkedModuleDetailRequest = EvraTo.Framework.Common.Model.Marine.PMSOrders
 using DrillCampaignStatisticsRequest = EvraTo.Contracts.Custom.DrillCampaign.DrillCampaignStatisticsRequest;
 using HazoccDashboardRequest = EvraTo.Contracts.Custom.HazardousOccurrences.HazoccDashboardRequest;
 using InventoryManager = EvraTo.Contracts.Custom.VesselDashboard.InventoryManager;
+using JobSafetyAnalysis = EvraTo.Contracts.Custom.VesselDashboard.JobSafetyAnalysis;
 using VesselDischargeRequest = EvraTo.Contracts.Custom.EnvironmentalManagement.VesselDischargeRequest;
 using PortCallWithPortAlertRequest = EvraTo.Contracts.Custom.Maintainer.PortCallWithPortAlertRequest;
 using EnvironmentLogbookStatisticResponse = EvraTo.Framework.Common.Model.Marine.EnvironmentManager.EnvironmentLogbookStatisticResponse;
