@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Model;
 using EvraTo.DataServices.ShipSure.DAL.Document;
-using FS = EvraTo.Filestore.Client;
 
 namespace EvraTo.Framework.Common.DataServices
 {

@@ -27,7 +27,6 @@ using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.Model.Crew;
-using static EvraTo.Framework.Common.DataServiceContracts.Custom.SME.GetMkgmntSmeCategoryByPoolTypeReqest;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

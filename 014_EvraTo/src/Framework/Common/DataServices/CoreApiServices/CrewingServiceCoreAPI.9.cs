@@ -15,7 +15,6 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
 using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
-using static EvraTo.Contracts.Constants;
 using Enumerations = EvraTo.DataServices.Shared.Enumerations;
 
 

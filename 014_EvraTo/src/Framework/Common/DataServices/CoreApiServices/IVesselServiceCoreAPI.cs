@@ -1727,7 +1727,6 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Marine.DefectManager;
     using EvraTo.Framework.Common.Model.VesselDetails;
     using ComponentMain = EvraTo.Contracts.Custom.PlannedMaintenance.ComponentMain;
-    using static EvraTo.Framework.Common.Model.Marine.VesselPositionDetail;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreApi.10.cs.
     public partial interface IVesselServiceCoreAPI

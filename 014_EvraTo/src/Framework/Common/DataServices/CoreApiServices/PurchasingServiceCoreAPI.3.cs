@@ -18,8 +18,6 @@ using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Purchasing;
-using ENTCatalogDetail = EvraTo.Contracts.Custom.EntityPurchasing.ENTCatalogDetail;
-using ModelCommonDocumentTypesRequest = EvraTo.Framework.Common.Model.Purchasing.ModelCommonDocumentTypesRequest;
 using PendingOrderAuthorisationDetail = EvraTo.DataServices.Shared.Contracts.Purchasing.PendingOrderAuthorisationDetail;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

@@ -22,7 +22,6 @@ using EvraTo.Framework.Common.Model.Marine;
 using EvraTo.Framework.Common.Model.Marine.DefectManager;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using ComponentMain = EvraTo.Contracts.Custom.PlannedMaintenance.ComponentMain;
-using static EvraTo.Framework.Common.Model.Marine.VesselPositionDetail;
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {
     public partial class VesselServiceCoreAPI : WebApiService, IVesselServiceCoreAPI

@@ -7,7 +7,6 @@ using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model;
-using FundConfigResetExclBudgetContract = EvraTo.Framework.Common.Model.Finance.FundConfigResetExclBudgetContract;
 using System;
 // -------------------------
 //  WEB API SERVICE METHOD DEFINITION

@@ -1,4 +1,3 @@
-using EnumsEvent = EvraTo.DataServices.Shared.Enumerations.Events;
 
 namespace EvraTo.Framework.Common.Model.Crew
 {

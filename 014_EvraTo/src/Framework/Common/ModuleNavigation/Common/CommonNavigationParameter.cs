@@ -3,7 +3,6 @@ using System.Windows.Media.Imaging;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using static EvraTo.Contracts.Custom.Common.CommonModel;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.Common
 {

@@ -278,5 +278,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Invoicing
         public const string VesselCashAccountCodeValidationDialog = "VesselCashAccountCodeValidationDialog";
 
         public const string AccountType = "AccountType";
+        public const string SelectedVoucherLine = "SelectedVoucherLine";
+        public const string InvoiceCurrencyId = "InvoiceCurrencyId";
+        public const string CoyCurrencyId = "CoyCurrencyId";
     }
 }

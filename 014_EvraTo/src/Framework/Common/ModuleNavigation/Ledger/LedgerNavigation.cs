@@ -6,7 +6,7 @@ using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;
-using CommonConstants = EvraTo.Framework.Common.ModuleNavigation.Common.Constants;
+using CommonConstants = EvraTo.Framework.Common.ModuleNavigation.Invoicing.Constants;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.Ledger
 {

@@ -1,7 +1,6 @@
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Services;
 using System.Dynamic;
-using Usis = EvraTo.Framework.Common.Controllers.UserInterfaceState;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.SalesInvoicing
 {
