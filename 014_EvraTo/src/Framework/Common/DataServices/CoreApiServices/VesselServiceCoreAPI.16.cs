@@ -16,8 +16,6 @@ using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
-using EvraTo.DataServices.ShipSure.BAL.Interfaces;
-using EvraTo.DataServices.ShipSure.Contracts;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using DC = EvraTo.Contracts.DtoClasses;

@@ -10,7 +10,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web.WebSockets;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.DataServices.ShipSure.Shared;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using static EvraTo.Framework.Common.DataServices.WebApiServices.SuperintendentDashboardService;
