@@ -5,6 +5,7 @@ using EvraTo.Framework.Common.Services.Default;
 using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
 using GalaSoft.MvvmLight;
+using EvraTo.Framework.Common.Services.Design;
 
 namespace EvraTo.Framework.Common.Services
 {

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
+using InspectionsDueSummary = EvraTo.Contracts.Custom.Inspections.InspectionsDueSummary;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -12,6 +12,7 @@ using System.Web.WebSockets;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
+using InspectionsDueSummary = EvraTo.Contracts.Custom.Inspections.InspectionsDueSummary;
 using static EvraTo.Framework.Common.DataServices.WebApiServices.SuperintendentDashboardService;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices

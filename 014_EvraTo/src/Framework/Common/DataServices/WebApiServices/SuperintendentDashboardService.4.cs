@@ -4,6 +4,7 @@ using EvraTo.Contracts.DtoClasses;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.JobSafetyAnalysis;
+using InspectionsDueSummary = EvraTo.Contracts.Custom.Inspections.InspectionsDueSummary;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -9,6 +9,7 @@ using EvraTo.Contracts.Custom.JobSafetyAnalysis;
 using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
 using EvraTo.Contracts.Enums;
 using System.Threading;
+using InspectionsSummary = EvraTo.DataServices.Shared.Contracts.Vessel.InspectionsSummary;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -10,6 +10,8 @@ using EvraTo.Contracts.Enums.HseqManager;
 using EvraTo.Contracts.Custom.OfficeSafetyAnalysis;
 using EvraTo.Contracts.Custom.JobSafetyAnalysis;
 using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
+using InspectionsDueSummary = EvraTo.Contracts.Custom.Inspections.InspectionsDueSummary;
+using InspectionsSummary = EvraTo.DataServices.Shared.Contracts.Vessel.InspectionsSummary;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.Services;
 using VesselManagementDetails = EvraTo.Contracts.Custom.Vessel.VesselManagementDetails;
 using VesselResponsibilityService = EvraTo.Contracts.DtoClasses.VesselTypes.VesselManagementDetailTypes.VesselResponsibilityService;
+using InspectionsDueSummary = EvraTo.Contracts.Custom.Inspections.InspectionsDueSummary;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {
