@@ -15,6 +15,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Security;
 using EvraTo.Framework.Common.Model.VTask;
 using EvraTo.Framework.Common.Services;
+using EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
 {

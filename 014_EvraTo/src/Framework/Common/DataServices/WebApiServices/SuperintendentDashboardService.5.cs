@@ -10,6 +10,7 @@ using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
 using EvraTo.Contracts.Enums;
 using System.Threading;
 using InspectionsSummary = EvraTo.DataServices.Shared.Contracts.Vessel.InspectionsSummary;
+using EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -12,6 +12,7 @@ using EvraTo.Contracts.Custom.JobSafetyAnalysis;
 using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
 using InspectionsDueSummary = EvraTo.Contracts.Custom.Inspections.InspectionsDueSummary;
 using InspectionsSummary = EvraTo.DataServices.Shared.Contracts.Vessel.InspectionsSummary;
+using EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -8,6 +8,7 @@ using EvraTo.Contracts.Enums.HseqManager;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using EvraTo.Contracts.Custom.Activities;
 using System.Threading;
+using EvraTo.DataServices.Shared.Enumerations;
 
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices

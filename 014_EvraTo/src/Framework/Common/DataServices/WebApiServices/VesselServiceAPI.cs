@@ -17,6 +17,7 @@ using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Contracts.Enums;
+using EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

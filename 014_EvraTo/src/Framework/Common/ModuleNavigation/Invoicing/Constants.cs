@@ -8,6 +8,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Invoicing
     public static class Constants
     {
         public const string ModuleName = "Invoicing";
+        public const string InvoicingModule = ModuleName;
 
 
         public const string ModuleIcon = "InvoiceGeometry";
