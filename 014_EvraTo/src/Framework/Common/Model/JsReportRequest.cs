@@ -1,5 +1,6 @@
 using System;
 using EvraTo.Framework.Common.ViewModel.Data;
+using EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Framework.Common.Model
 {
