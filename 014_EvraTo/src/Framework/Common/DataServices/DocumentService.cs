@@ -31,6 +31,7 @@ using EvraTo.Framework.Common.Model.Marine.InspectionManager;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using CloudFileVersionRequest = EvraTo.Contracts.Custom.Document.CloudFileVersionRequest;
 using InspectionRatingDetail = EvraTo.Framework.Common.Model.Marine.InspectionManager.InspectionRatingDetail;
+using VoucherDocumentCount = EvraTo.Contracts.Custom.Accounts.VoucherDocumentCount;
 using static EvraTo.Framework.Common.Model.WaitExtensions;
 namespace EvraTo.Framework.Common.DataServices
 {

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using InspectionsDueSummary = EvraTo.Contracts.Custom.Inspections.InspectionsDueSummary;
+using CertificateDetails = EvraTo.Contracts.Custom.PlannedMaintenance.CertificateDetails;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

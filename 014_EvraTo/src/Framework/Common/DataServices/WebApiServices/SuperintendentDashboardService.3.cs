@@ -13,6 +13,7 @@ using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using InspectionsDueSummary = EvraTo.Contracts.Custom.Inspections.InspectionsDueSummary;
+using CertificateDetails = EvraTo.Contracts.Custom.PlannedMaintenance.CertificateDetails;
 using static EvraTo.Framework.Common.DataServices.WebApiServices.SuperintendentDashboardService;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices

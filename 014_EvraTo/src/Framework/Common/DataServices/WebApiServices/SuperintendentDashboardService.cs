@@ -10,6 +10,7 @@ using EvraTo.Framework.Common.Services;
 using VesselManagementDetails = EvraTo.Contracts.Custom.Vessel.VesselManagementDetails;
 using VesselResponsibilityService = EvraTo.Contracts.DtoClasses.VesselTypes.VesselManagementDetailTypes.VesselResponsibilityService;
 using InspectionsDueSummary = EvraTo.Contracts.Custom.Inspections.InspectionsDueSummary;
+using CertificateDetails = EvraTo.Contracts.Custom.PlannedMaintenance.CertificateDetails;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {
