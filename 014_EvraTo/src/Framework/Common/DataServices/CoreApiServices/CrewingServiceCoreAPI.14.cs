@@ -5,21 +5,18 @@ using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
-using EvraTo.DataServices.Shared.Contracts.UserMaintenance;
-using EvraTo.DataServices.Shared.PagedRequest;
 using EvraTo.DataServices.Shared;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.Custom.GrossPayroll;
-using EvraTo.Contracts.Custom.ReportCenter;
 using EvraTo.Contracts.Custom.Reporting;
 using EvraTo.Contracts.Custom.WorkAndRest;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.Contracts.QueryFilters;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
 using CrewListRequest = EvraTo.DataServices.Shared.Contracts.Crew.CrewListRequest;
+using EvraTo.Framework.Dashboard.SSTechnicalManager.Model;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

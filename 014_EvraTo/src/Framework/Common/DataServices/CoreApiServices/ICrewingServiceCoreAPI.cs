@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using EvraTo.Contracts.Custom.Common;
-using EvraTo.DataServices.Shared.Client;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Common;
@@ -36,6 +35,7 @@ using EvraTo.Contracts.Custom.Reporting;
 using EvraTo.Contracts.Custom.WorkAndRest;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Document;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
+using VesselManagementDetail = EvraTo.Framework.Common.Model.Marine.VesselDetails.VesselManagementDetail;
 using CrewContactDetailResponse = EvraTo.Framework.Common.Model.Crew.CrewContactDetailResponse;
 using CrewDocumentTypeLookup = EvraTo.Contracts.Custom.Crew.CrewDocumentTypeLookup;
 using CrewExperienceResponse = EvraTo.Framework.Common.Model.Crew.CrewExperienceResponse;
@@ -44,6 +44,7 @@ using CrewListRequest = EvraTo.DataServices.Shared.Contracts.Crew.CrewListReques
 using CrewPersonalDetailsResponse = EvraTo.DataServices.Shared.Contracts.Crew.CrewPersonalDetailsResponse;
 using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
 using MemoDetail = EvraTo.Contracts.Custom.Crew.MemoDetail;
+using EvraTo.Framework.Dashboard.SSTechnicalManager.Model;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -24,6 +24,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.DefectManager;
     using EvraTo.Contracts.Custom.Inspections;
     using EvraTo.Framework.Common.DataServices.WebApiServices;
+    using VoyageReporting = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VoyageReporting;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.11.cs.
     public partial interface IVesselServiceCoreAPI
@@ -536,7 +537,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         Task<UpdateResponse<List<VesselCargoCrane>>> SaveVesselCargoCraneDetail(List<VesselCargoCrane> dto, bool refetchAfterSave, CancellationToken token);
         Task<UpdateResponse<List<VesselCargoContainerHoldsAndCapacityDimension>>> SaveVesselCargoHoldDetail(List<VesselCargoContainerHoldsAndCapacityDimension> dto, bool refetchAfterSave, CancellationToken token);
         Task<UpdateResponse<List<EvraTo.Contracts.Custom.Common.VesselSpecificAttribute>>> SaveVesselSpecificAttributes(List<EvraTo.Contracts.Custom.Common.VesselSpecificAttribute> dto, bool refetchAfterSave, CancellationToken token);
-        Task<UpdateResponse<List<EvraTo.Framework.Common.Model.VesselDetails.VesselSpecificAttribute>>> SaveVesselSpecificAttributesV2(List<EvraTo.Framework.Common.Model.VesselDetails.VesselSpecificAttribute> dto, bool refetchAfterSave, CancellationToken token);
+        Task<UpdateResponse<List<EvraTo.Contracts.Custom.Common.VesselSpecificAttribute>>> SaveVesselSpecificAttributesV2(List<EvraTo.Contracts.Custom.Common.VesselSpecificAttribute> dto, bool refetchAfterSave, CancellationToken token);
         Task<UpdateResponse<VesselManagementDetails>> DeleteVesselManagementDetails(VesselManagementDetails request, CancellationToken token);
         Task<CargoDischargeDetail> GetCargoWasteDetail(string enhId, CancellationToken token);
         Task<UpdateResponse<List<GarbageDischargeDetail>>> SaveGarbageDischargeInBulk(List<GarbageDischargeDetail> dto, bool refetchAfterSave, CancellationToken token);
@@ -691,6 +692,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using SaveRiskAssessmentDetailRequest = EvraTo.Contracts.Custom.PlannedMaintenance.SaveRiskAssessmentDetailRequest;
     using VesselDetailsRequest = EvraTo.Framework.Common.Model.VesselDetails.VesselDetailsRequest;
     using VesselDetailsResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.Vessel.VesselDetailsResponse;
+    using EvraTo.Framework.Dashboard.SSTechnicalManager.Model;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.19.cs.
     public partial interface IVesselServiceCoreAPI
@@ -1011,6 +1013,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using VesselManagementDetail = EvraTo.Framework.Common.Model.Marine.VesselDetails.VesselManagementDetail;
     using System.Threading.Tasks;
     using System.Threading;
     using System.Windows;
@@ -1724,7 +1727,6 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Marine.DefectManager;
     using EvraTo.Framework.Common.Model.VesselDetails;
     using ComponentMain = EvraTo.Contracts.Custom.PlannedMaintenance.ComponentMain;
-    using static EvraTo.Framework.Common.Model.Marine.VesselPositionDetail;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreApi.10.cs.
     public partial interface IVesselServiceCoreAPI

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Common;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.Custom.Catalogue;
-using EvraTo.Contracts.Custom.EntityPerformanceMonitoring;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.Purchasing;
@@ -15,14 +14,10 @@ using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
-using EvraTo.DataServices.Shared.Contracts.Purchasing.B2B;
-using EvraTo.DataServices.Shared.Contracts.UserInterface;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Purchasing;
-using ENTCatalogDetail = EvraTo.Contracts.Custom.EntityPurchasing.ENTCatalogDetail;
-using ModelCommonDocumentTypesRequest = EvraTo.Framework.Common.Model.Purchasing.ModelCommonDocumentTypesRequest;
 using PendingOrderAuthorisationDetail = EvraTo.DataServices.Shared.Contracts.Purchasing.PendingOrderAuthorisationDetail;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

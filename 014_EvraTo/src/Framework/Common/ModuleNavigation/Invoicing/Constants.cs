@@ -8,6 +8,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Invoicing
     public static class Constants
     {
         public const string ModuleName = "Invoicing";
+        public const string InvoicingModule = ModuleName;
 
 
         public const string ModuleIcon = "InvoiceGeometry";
@@ -278,5 +279,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Invoicing
         public const string VesselCashAccountCodeValidationDialog = "VesselCashAccountCodeValidationDialog";
 
         public const string AccountType = "AccountType";
+        public const string SelectedVoucherLine = "SelectedVoucherLine";
+        public const string InvoiceCurrencyId = "InvoiceCurrencyId";
+        public const string CoyCurrencyId = "CoyCurrencyId";
     }
 }
