@@ -15,11 +15,12 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
 using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
-using Enumerations = EvraTo.DataServices.Shared.Enumerations;
 
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {
+    using Enumerations = EvraTo.DataServices.Shared.Enumerations;
+
     public partial class CrewingServiceCoreAPI : WebApiService, ICrewingServiceCoreAPI
     {
         #region Methods
