@@ -6,20 +6,14 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using System.Security;
     using System.Threading;
     using System.Threading.Tasks;
-    using Models;
     using EvraTo.DataServices.Shared;
     using EvraTo.DataServices.Shared.Contracts;
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.DataServices.Shared.Contracts.Purchasing;
-    using EvraTo.DataServices.Shared.Contracts.Document;
     using System.Security.Cryptography.X509Certificates;
-    using EvraTo.DataServices.Shared.Contracts.CrewManagement;
-    using Contracts.PlannedMaintenance;
-    using Contracts.EntityPurchasing;
     using EvraTo.Contracts.Custom.Purchasing;
     using EvraTo.Framework.Common.Model.Purchasing;
     using EvraTo.Contracts.Custom.PlannedMaintenance;
-    using EvraTo.Contracts.Custom.CrewManagement;
     using EvraTo.Contracts.Custom.EntityPurchasing;
     using EvraTo.Contracts.Custom.EntityCatalogue;
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
@@ -210,7 +204,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// SupplierInvoiceDetail whatever using directives are in scope. Shortening it could bind
         /// to a different type of the same name.
         /// </summary>
-        Task<List<EvraTo.DataServices.Shared.Contracts.Purchasing.B2B.SupplierInvoiceDetail>> GetSupplierInvoiceList(GetSupplierInvoiceListRequest request, CancellationToken token);
+        Task<List<EvraTo.Contracts.Custom.Purchasing.SupplierInvoiceDetail>> GetSupplierInvoiceList(GetSupplierInvoiceListRequest request, CancellationToken token);
         Task<List<LinkedDefectDetailsResponse>> GetLinkedDefectsByOrderId(GetLinkedDefectsByOrderIdRequest request, CancellationToken token);
         Task<OrderAccrualDetail> ChangeAccruals(ChangeAccrualRequest request, CancellationToken token);
 

@@ -4,8 +4,6 @@ using System.Configuration;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.DataServices.ShipSure.BAL.DataServices.CoreAPIService;
-using EvraTo.Contracts.Marine.Common;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Services;
 using System.Threading;
@@ -14,7 +12,6 @@ using EvraTo.Contracts.Custom.DrillCampaign;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VesselDrillAndCampaign;
-using EvraTo.DataServices.ShipSure.BAL.DataServices.Interfaces.Marine.Passage;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
@@ -98,6 +95,11 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     public async Task<int?> GetDCMaintainerRefNumber(string categoryId, CancellationToken token)
     {
         return await Get<int?>(token, "api/v1/VesselDrillAndCampaignAPI/GetDCMaintainerRefNumber?categoryId={0}", categoryId);
+    }
+
+    public async Task<List<DrillCampaignVesTypeFleetMapping>> GetDCMapVesselGroupFleetInfo(string dcdId, bool IsVesselgroup, CancellationToken token)
+    {
+        return await Get<List<DrillCampaignVesTypeFleetMapping>>(token, "api/v1/VesselDrillAndCampaignAPI/GetDCMapVesselGroupFleetInfo?dcdId={0}&IsVesselgroup={1}", dcdId, IsVesselgroup);
     }
 
     public async Task<UpdateResponse<bool>> UnmapdDrillCampaign(string vdcId, CancellationToken token)

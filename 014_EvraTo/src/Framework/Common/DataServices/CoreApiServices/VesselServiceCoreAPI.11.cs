@@ -7,7 +7,6 @@ using System.Management.Instrumentation;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.DataServices.Shared;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.Contracts.PostRequestResponseModels;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Contracts.Custom.EnvironmentalManagement;
 using EvraTo.DataServices.Shared.Enumerations.Common;
@@ -22,6 +21,7 @@ using EvraTo.Framework.Common.Model.EngineLogBook;
 using EvraTo.Contracts.Custom.DefectManager;
 using EvraTo.Contracts.Custom.Inspections;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
+using VoyageReporting = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VoyageReporting;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -20,12 +20,12 @@ using EvraTo.Framework.Common.Model.Analysis;
 using EvraTo.Framework.Common.Model.Marine.PMSSpares;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Model.Marine.PMSComponent;
-using EvraTo.Contracts.Custom.PlannedMaintenance.WorkOrderException;
 using EvraTo.Framework.Common.Model.SalesOrder;
 using EvraTo.Framework.Common.Model.EngineLogBook;
 using SaveRiskAssessmentDetailRequest = EvraTo.Contracts.Custom.PlannedMaintenance.SaveRiskAssessmentDetailRequest;
 using VesselDetailsRequest = EvraTo.Framework.Common.Model.VesselDetails.VesselDetailsRequest;
 using VesselDetailsResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.Vessel.VesselDetailsResponse;
+using EvraTo.Framework.Dashboard.SSTechnicalManager.Model;
 
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices

@@ -1,11 +1,8 @@
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.Activities;
 using EvraTo.Contracts.Custom.ProcurementAndBudget;
-using EvraTo.Contracts.CustomClasses.CrewDetails;
-using EvraTo.Contracts.CustomClasses.VesselDetails.Procurement;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Enums.Common;
-using EvraTo.Contracts.Enums.Maintenance;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -13,9 +10,10 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web.WebSockets;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.DataServices.ShipSure.Shared;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
+using InspectionsDueSummary = EvraTo.Contracts.Custom.Inspections.InspectionsDueSummary;
+using CertificateDetails = EvraTo.Contracts.Custom.PlannedMaintenance.CertificateDetails;
 using static EvraTo.Framework.Common.DataServices.WebApiServices.SuperintendentDashboardService;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
@@ -387,7 +385,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         }
 
 
-        public async Task<List<Lookup>> GetDashboardVesselDetail(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
+        public async Task<List<EvraTo.DataServices.Shared.Contracts.Common.Lookup>> GetDashboardVesselDetail(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
             return await Get<List<Lookup>>("/api/v2/getDashboardVesselDetail/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }

@@ -1,6 +1,5 @@
 using EvraTo.Contracts;
 using EvraTo.Contracts.Enums;
-using MarineDesktop.ViewModels.Utility;
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.Activities;
 using EvraTo.Contracts.DtoClasses;
@@ -15,6 +14,7 @@ using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard;
 using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
+using EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {
