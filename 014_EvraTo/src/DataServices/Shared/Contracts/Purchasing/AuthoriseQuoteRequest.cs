@@ -4,12 +4,13 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
     {
         public string AccountId { get; set; }
         public string JustificationComment { get; set; }
-        public string JustificationReasonId { get; set; }
+        public int? JustificationReasonId { get; set; }
         public decimal Accruals { get; set; }
         public bool? IsExcludeBudget { get; set; }
         public string FeedbackReasonDescription { get; set; }
         public string FeedbackComments { get; set; }
         public string FeedbackSupplierOrderId { get; set; }
         public bool IsFeedbackRequired { get; set; }
+        public EvraTo.DataServices.Shared.Contracts.Accounts.AuxiliaryDetail Auxiliaries { get; set; }
     }
 }

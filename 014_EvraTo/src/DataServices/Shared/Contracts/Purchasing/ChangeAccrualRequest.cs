@@ -2,7 +2,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
 {
     public class ChangeAccrualRequest
     {
-        public string GoodsServiceBalance { get; set; }
+        public decimal? GoodsServiceBalance { get; set; }
         public decimal? FreightBalance { get; set; }
         public decimal? PackagingBalance { get; set; }
     }

@@ -8,7 +8,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public DateTime? InvoiceDate { get; set; }
         public bool? IsProformaInv { get; set; }
         public string InvoiceSupplierId { get; set; }
-        public string JournalType { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.Accounts.JournalType? JournalType { get; set; }
         public decimal? GoodsAmount { get; set; }
         public decimal? FreightAmount { get; set; }
         public decimal? PackagingAmount { get; set; }
