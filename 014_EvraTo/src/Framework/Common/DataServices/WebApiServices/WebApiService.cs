@@ -309,13 +309,13 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// If cancellation was already requested, no request is sent and default(TResponse) is
         /// returned.
         /// </summary>
-        protected async Task<TResponse> Get<TResponse>(CancellationToken token, string targetUri, params object[] parameters)
+        protected async Task<TResponse> Get<TResponse>(CancellationToken token, string uri, params object[] parameters)
         {
             if (!token.IsCancellationRequested)
             {
                 await CheckToken().WithWaitCancellation(token);
 
-                return await Get<TResponse>(HttpClient, targetUri, parameters).WithWaitCancellation(token);
+                return await Get<TResponse>(HttpClient, uri, parameters).WithWaitCancellation(token);
             }
 
             return default(TResponse);
@@ -583,13 +583,13 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             return await PostAsJSon<TResponse, TParam>(HttpClient, targetUri, parameter, supressErrorDialog);
         }
 
-        protected async Task<TResponse> PostAsJSon<TResponse, TParam>(string targetUri, TParam parameter,CancellationToken token, bool supressErrorDialog = false)
+        protected async Task<TResponse> PostAsJSon<TResponse, TParam>(string apiAction, TParam request,CancellationToken token, bool supressErrorDialog = false)
         {
             if (!token.IsCancellationRequested)
             {
                 await CheckToken().WithWaitCancellation(token);
 
-                return await PostAsJSon<TResponse, TParam>(HttpClient, targetUri, parameter, supressErrorDialog).WithWaitCancellation(token);
+                return await PostAsJSon<TResponse, TParam>(HttpClient, apiAction, request, supressErrorDialog).WithWaitCancellation(token);
             }
 
             return default(TResponse);
