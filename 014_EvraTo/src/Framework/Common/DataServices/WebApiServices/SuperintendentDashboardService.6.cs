@@ -6,6 +6,7 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using InspectionsDueSummary = EvraTo.Contracts.Custom.Inspections.InspectionsDueSummary;
 using InspectionsSummary = EvraTo.DataServices.Shared.Contracts.Vessel.InspectionsSummary;
+using EvraTo.Contracts.Enums.HseqManager;
 using EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
