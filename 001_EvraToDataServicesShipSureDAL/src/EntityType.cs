@@ -1832,12 +1832,35 @@ namespace EvraTo.DataServices.ShipSure.DAL
 		WorkFlowActivityEntity,
 		WorkflowAttributeLookupEntity,
 		/// <summary>
-		/// This is the last member, with value 1778, so the enum has 1779 members (0 to 1778). The
-		/// underlying type is int. Casting any int outside 0 to 1778 to EntityType raises no error
+		/// This member has value 1778; the result-set entities after it take 1779 to 1801, so the enum has 1802 members (0 to 1801). The
+		/// underlying type is int. Casting any int outside 0 to 1801 to EntityType raises no error
 		/// and produces a value that matches no member. Check such values with Enum.IsDefined
 		/// before using them. A switch over this enum with no default branch does nothing for such
 		/// a value.
 		/// </summary>
-		WorkFlowDetailEntity
+		WorkFlowDetailEntity,
+		GenerateFixedAssetLineItemIdsResultEntity,
+		GetBankDetailsForCustomerStatementReportResultEntity,
+		GetBudgetListForVesselPagedResultEntity,
+		GetBudgetSummaryForOperationChartWithHierarchyResultEntity,
+		GetBudgetedCrewComplementListForVesselResultEntity,
+		GetConsPurchaseLedgerInvoicesDetailsResultEntity,
+		GetCrewCellDetailsExpiredCocResultEntity,
+		GetCrewCellDetailsExpiredEndorsementsResultEntity,
+		GetCrewCellDetailsExpiredTravelDocsResultEntity,
+		GetCrewWagesAssumptionDataPagedResultEntity,
+		GetCrewWagesPagedResultEntity,
+		GetCrewcellDetailsCraResultEntity,
+		GetCrwCellDetailsMfcResultEntity,
+		GetEntPurchaseLedgerInvoicesDetailsResultEntity,
+		GetEntityInvoiceListForAccrualsPagedResultEntity,
+		GetEntityRechargeRecoverySummaryPagedResultEntity,
+		GetEntitySparePartForRequisitionResultEntity,
+		GetFixedAssetHeaderListResultEntity,
+		GetGanttAndPlanningViewDetailResultEntity,
+		GetGeneralLedgerDetForVatreportResultEntity,
+		GetIncomeStatementReportAccountsResultEntity,
+		GetInventoryStockDetailEntity,
+		GetOffsignerCrewListForOpenPayrollResultEntity
 	}
 }

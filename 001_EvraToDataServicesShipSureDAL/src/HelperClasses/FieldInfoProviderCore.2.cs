@@ -17,13 +17,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		/// </summary>
 		private void Init()
 		{
-			// The 2333 passed here equals the number of Init calls that follow. There are 1779
+			// The 2356 passed here equals the number of Init calls that follow. There are 1802
 			// entity registrations (from InitAcccomplinkclientEntityInfos through
-			// InitWorkFlowDetailEntityInfos) and 554 typed-view registrations, and 1779 + 554 =
-			// 2333. Adding or removing a registration below without updating this value puts the
+			// InitGetOffsignerCrewListForOpenPayrollResultEntityInfos) and 554 typed-view registrations, and 1802 + 554 =
+			// 2356. Adding or removing a registration below without updating this value puts the
 			// two out of step.
-			this.InitClass(2333);
-			// Entity registrations come first and run through InitWorkFlowDetailEntityInfos. Each
+			this.InitClass(2356);
+			// Entity registrations come first and run through InitGetOffsignerCrewListForOpenPayrollResultEntityInfos. Each
 			// call registers one element's fields and nothing more, so their relative order
 			// carries no meaning beyond keeping them all ahead of the structure build at the end.
 			InitAcccomplinkclientEntityInfos();
@@ -1805,6 +1805,29 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 			InitWorkFlowActivityEntityInfos();
 			InitWorkflowAttributeLookupEntityInfos();
 			InitWorkFlowDetailEntityInfos();
+			InitGenerateFixedAssetLineItemIdsResultEntityInfos();
+			InitGetBankDetailsForCustomerStatementReportResultEntityInfos();
+			InitGetBudgetListForVesselPagedResultEntityInfos();
+			InitGetBudgetSummaryForOperationChartWithHierarchyResultEntityInfos();
+			InitGetBudgetedCrewComplementListForVesselResultEntityInfos();
+			InitGetConsPurchaseLedgerInvoicesDetailsResultEntityInfos();
+			InitGetCrewCellDetailsExpiredCocResultEntityInfos();
+			InitGetCrewCellDetailsExpiredEndorsementsResultEntityInfos();
+			InitGetCrewCellDetailsExpiredTravelDocsResultEntityInfos();
+			InitGetCrewWagesAssumptionDataPagedResultEntityInfos();
+			InitGetCrewWagesPagedResultEntityInfos();
+			InitGetCrewcellDetailsCraResultEntityInfos();
+			InitGetCrwCellDetailsMfcResultEntityInfos();
+			InitGetEntPurchaseLedgerInvoicesDetailsResultEntityInfos();
+			InitGetEntityInvoiceListForAccrualsPagedResultEntityInfos();
+			InitGetEntityRechargeRecoverySummaryPagedResultEntityInfos();
+			InitGetEntitySparePartForRequisitionResultEntityInfos();
+			InitGetFixedAssetHeaderListResultEntityInfos();
+			InitGetGanttAndPlanningViewDetailResultEntityInfos();
+			InitGetGeneralLedgerDetForVatreportResultEntityInfos();
+			InitGetIncomeStatementReportAccountsResultEntityInfos();
+			InitGetInventoryStockDetailEntityInfos();
+			InitGetOffsignerCrewListForOpenPayrollResultEntityInfos();
 			// Typed-view registrations begin here, covering projections, views and
 			// stored-procedure result sets. They are counted in the same total passed to
 			// InitClass, so they must run before ConstructElementFieldStructures like the entities
