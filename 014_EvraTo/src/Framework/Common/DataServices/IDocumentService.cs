@@ -8,7 +8,6 @@ using System.Windows.Media;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Model;
-using EvraTo.DataServices.ShipSure.DAL.Document;
 
 namespace EvraTo.Framework.Common.DataServices
 {

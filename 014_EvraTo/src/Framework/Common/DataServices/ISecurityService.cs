@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Common;
-using User = EvraTo.DataServices.ShipSure.DAL.User;
 using System.Windows;
 using System.IdentityModel.Tokens;
 using EvraTo.Framework.Common.Model;

@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.DataServices.Shared;
 
 using EvraTo.DataServices.ShipSure.DAL;
-using EvraTo.DataServices.ShipSure.DAL.TypedListClasses;
 using EvraTo.DataServices.ShipSure.DAL.TypedViewClasses;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
@@ -188,6 +187,11 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         public async Task<List<PROCPRLRollbackCrewMVResultRow>> RollBackCrewByTranHeaderIds_MV(List<string> ppcIds, CancellationToken token)
         {
             return await PostAsJSon<List<PROCPRLRollbackCrewMVResultRow>, List<string>>("api/v1/GrossPayrollAPI/RollBackCrewByTranHeaderIds_MV", ppcIds, token);
+        }
+
+        public async Task<List<ProcSsftpPRLResetCrewsInPayrollResultRow>> ResetCrewInPayroll_Old(string payId, string crewId, string serviceId, List<string> excludeCrewSetIdList, CancellationToken token)
+        {
+            return await PostAsJSon<List<ProcSsftpPRLResetCrewsInPayrollResultRow>, List<string>>($"api/v1/GrossPayrollAPI/ResetCrewInPayroll/{payId}/{crewId}/{serviceId}", excludeCrewSetIdList, token);
         }
 
         public async Task<string> ResetCrewInPayrollBatch(string payId, List<CrewServiceDetails> crewList, List<string> excludeCrewPpcIdList, bool resetPayPeriod, CancellationToken token)

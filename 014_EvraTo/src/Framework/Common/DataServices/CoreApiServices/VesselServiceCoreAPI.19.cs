@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.DataServices.ShipSure.DAL.VoyageReporting.Contracts;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Vessel;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
