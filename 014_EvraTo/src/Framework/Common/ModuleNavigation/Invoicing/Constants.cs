@@ -282,5 +282,38 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Invoicing
         public const string SelectedVoucherLine = "SelectedVoucherLine";
         public const string InvoiceCurrencyId = "InvoiceCurrencyId";
         public const string CoyCurrencyId = "CoyCurrencyId";
+
+        // Parameter keys InvoicingNavigation passes to the invoicing views.
+        public const string Action = "Action";
+        public const string ActionToBePerformed = "ActionToBePerformed";
+        public const string AllowRecharge = "AllowRecharge";
+        public const string Amount = "Amount";
+        public const string ChartHeaderId = "ChartHeaderId";
+        public const string CrewSpecificAccountType = "CrewSpecificAccountType";
+        public const string CustomerCompany = "CustomerCompany";
+        public const string Description = "Description";
+        public const string EntityCompanyName = "EntityCompanyName";
+        public const string HasRecoveryLines = "HasRecoveryLines";
+        public const string InvoiceId = "InvoiceId";
+        public const string InvoiceSourceType = "InvoiceSourceType";
+        public const string InvoiceTitle = "InvoiceTitle";
+        public const string Invoices = "Invoices";
+        public const string IsAuthorised = "IsAuthorised";
+        public const string IsDisputeResolved = "IsDisputeResolved";
+        public const string IsEntity = "IsEntity";
+        public const string IsSeafarerRecoverySelected = "IsSeafarerRecoverySelected";
+        public const string LineDetails = "LineDetails";
+        public const string OrderStage = "OrderStage";
+        public const string RecoveryLines = "RecoveryLines";
+        public const string RecoveryList = "RecoveryList";
+        public const string SeafarerRecoveryConsumeLines = "SeafarerRecoveryConsumeLines";
+        public const string SelectedDetailLineId = "SelectedDetailLineId";
+        public const string SelectedInvoiceDetail = "SelectedInvoiceDetail";
+        public const string Status = "Status";
+        public const string VesselEntity = "VesselEntity";
+        public const string VesselName = "VesselName";
+        public const string isFreightOrder = "isFreightOrder";
+        public const string usersMaxLimitForAuthCreditNote = "usersMaxLimitForAuthCreditNote";
+        public const string usersMaxLimitForAuthInvoice = "usersMaxLimitForAuthInvoice";
     }
 }

@@ -61,7 +61,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Invoicing
                 { Constants.ShowAgedInvoices, showAgedInvoices },
                 { Constants.ShowAllDepartments, showAllDepartments }
             };
-            NavigationService.NavigateExisting(Constants.InvoicingModule, Constants.VesselInvoiceManagementMainView, invoiceManagement);
+            NavigationService.NavigateExisting(Constants.InvoicingModule, Constants.VesselInvoiceManagementView, invoiceManagement);
         }
         /// <summary>
         /// Superset of the five-key overload with TreeSelection and AwaitingInvoiceApprovalType
@@ -80,7 +80,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Invoicing
                 { Constants.TreeSelection,treeSelection },
                 {Constants.AwaitingInvoiceApprovalType,awaitingApprovalInvoiceType }
             };
-            NavigationService.NavigateExisting(Constants.InvoicingModule, Constants.VesselInvoiceManagementMainView, invoiceManagement);
+            NavigationService.NavigateExisting(Constants.InvoicingModule, Constants.VesselInvoiceManagementView, invoiceManagement);
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Invoicing
                 { Constants.ShowAllDepartments, showAllDepartments },
                 { Constants.AwaitingInvoiceApprovalType,awaitingApprovalInvoiceType }
             };
-            NavigationService.NavigateExisting(Constants.InvoicingModule, Constants.VesselInvoiceManagementMainView, invoiceManagement);
+            NavigationService.NavigateExisting(Constants.InvoicingModule, Constants.VesselInvoiceManagementView, invoiceManagement);
         }
 
         public void InvoicingNavigateEntityInvoiceManagement(object parameter)
@@ -142,7 +142,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Invoicing
 
             // Vessel and entity disputes both open the DisputeNonPOInvoice dialog here; isEntity
             // is the only thing that tells them apart.
-            NavigationService.NavigateDialog(Constants.InvoicingModule, Constants.DisputeNonPOInvoice,
+            NavigationService.NavigateDialog(Constants.InvoicingModule, Constants.DisputeNonPOInvoiceView,
                                                                             navigationContext, objects);
         }
 
@@ -296,7 +296,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Invoicing
 
             };
 
-            NavigationService.NavigateDialog(Constants.InvoicingModule, Constants.AuthoriseDisputeInvoiceView,
+            NavigationService.NavigateDialog(Constants.InvoicingModule, Constants.AddCommentView,
                                                                             navigationContext, controls);
         }
 
@@ -375,7 +375,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Invoicing
                 {Constants.VesselEntity,coyType },
                 { Constants.InvoiceSourceType, invoiceSourceType }
             };
-            NavigationService.NavigateDialog(Constants.InvoicingModule, Constants.AllocateAccountDialogView, navigationContext, controls);
+            NavigationService.NavigateDialog(Constants.InvoicingModule, Constants.AllocateAccountView, navigationContext, controls);
         }
         public void EntityAllocateAccountDialogView(INavigationContext navigationContext, string accountingCompanyId, string voucherNumber, string invoiceNumber, InvoiceApprovalStatus groupApprovalStatus, AwaitingApprovalInvoiceTypeEnum invoiceSourceType)
         {
@@ -529,7 +529,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Invoicing
 
         public void NavigateDisputedIncoicesView()
         {
-            NavigationService.NavigateExisting(Constants.InvoicingModule, Constants.DisputedInvoiceView);
+            NavigationService.NavigateExisting(Constants.InvoicingModule, Constants.DisputedInvoicesView);
         }
 
         public void NavigateToAddEditSalesARDialogView(INavigationContext navigationContext, Dictionary<string, object> parameter)
@@ -562,7 +562,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Invoicing
                 { "ShowAllDepartments", showAllDepartments },
                 { Constants.IsComparatorInvoice, isCompratorInvoice }
             };
-            NavigationService.NavigateExisting(Constants.InvoicingModule, Constants.VesselInvoiceManagementMainView, invoiceManagement);
+            NavigationService.NavigateExisting(Constants.InvoicingModule, Constants.VesselInvoiceManagementView, invoiceManagement);
         }
 
         public void ReplaceAccountCodesDialogView(INavigationContext navigationContext, object parameter)
@@ -758,7 +758,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Invoicing
                 { Constants.IsSeafarerRecoverySelected, isSeafarerRecoverySelected }
             };
 
-            NavigationService.NavigateDialog(Constants.InvoicingModule, Constants.SeafarerRecoveriesDialogViews, navigationContext, parameters);
+            NavigationService.NavigateDialog(Constants.InvoicingModule, Constants.SeafarerRecoveriesDialogView, navigationContext, parameters);
         }
         public void NavigateReviewSubmittedVcaDialog(INavigationContext navigationContext, string accountHeaderId, string vesselId, string currencyDesc, DateTime? transactionMonth, string period, Action<string> oahId)
         {
