@@ -18,7 +18,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange
         {
             // Opens the list/detail view without an owning context.
             NavigationService.NavigateExisting("OfficeManagementOfChange",
-                nameof(IOfficeManagementOfChangeNavigation.OfficeManagementOfChangeListDetailView), parameter);
+                nameof(Constants.OfficeManagementOfChangeListDetailView), parameter);
         }
 
         /// <summary>
@@ -33,12 +33,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange
 
         public void NavigateAddOfficeTaskDialogView(INavigationContext context, Dictionary<string, object> parameters)
         {
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.AddOfficeTaskDialogView), context, parameters);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.AddOfficeTaskDialogView), context, parameters);
         }
 
         public void NavigateEditOfficeTaskDialogView(INavigationContext context, Dictionary<string, object> parameters)
         {
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.EditOfficeTaskDetailsView), context, parameters);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.EditOfficeTaskDetailsView), context, parameters);
         }
 
         public void NavigateCommentHistoryDialogView(INavigationContext context, Dictionary<string, object> parameters)
@@ -53,7 +53,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange
 
         public void NavigateAddOfficeTaskConfirmationDialogView(INavigationContext context, Dictionary<string, object> parameters)
         {
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.AddOfficeTaskConfirmationDialogView), context, parameters);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.AddOfficeTaskConfirmationDialogView), context, parameters);
         }
 
         public void NavigateCompleteTaskDialog(INavigationContext context, Dictionary<string, object> parameters)
@@ -69,12 +69,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange
 
         public void OfficeManagementOfChangeNavigationApprovalToProceed(INavigationContext context, object parameter)
         {
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.OfficeApprovalToProceedDialogView), context, parameter);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.OfficeApprovalToProceedDialogView), context, parameter);
         }
 
         public void OfficeManagementOfChangeNavigationReview(INavigationContext context, object parameter)
         {
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.OfficeReviewEscalateNavigationView), context, parameter);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.OfficeReviewEscalateNavigationView), context, parameter);
         }
 
         /// <summary>
@@ -83,12 +83,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange
         /// </summary>
         public void NavigateToOfficeMOCFinalReview(INavigationContext context, OfficeManagementOfChangeParameter parameter)
         {
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.OfficeMOCFinalReviewDialogView), context, parameter);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.OfficeMOCFinalReviewDialogView), context, parameter);
         }
 
         public void OfficeManagementOfChangeNavigationEscalate(INavigationContext context, object parameter)
         {
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.EscalateOfficeMOCNavigationView), context, parameter);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.EscalateOfficeMOCNavigationView), context, parameter);
         }
 
         /// <summary>
@@ -121,12 +121,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange
                 { "SelectedCrew", crewItems },
             };
 
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.OfficeMOCAddEditCrewView), navigationContext, crewdictionary);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.OfficeMOCAddEditCrewView), navigationContext, crewdictionary);
         }
 
         public void NavigateMapRiskAssessmentView(INavigationContext context, object parameter)
         {
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.OfficeMOCMapRADialogView), context, parameter);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.OfficeMOCMapRADialogView), context, parameter);
         }
         
         /// <summary>
@@ -144,7 +144,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange
                 { "MaxHazardNumber", maxHazardNumber },
                 { "PopUpOrigin", popUpOrigin}
             };
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.AddOfficeMOCFCMDialogView), context, parameters);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.AddOfficeMOCFCMDialogView), context, parameters);
         }
 
         public void NavigateOfficeManagementOfChangeAddEditHazard(INavigationContext context, object parameter)
@@ -154,12 +154,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange
 
         public void NavigateOfficeManageActionView(INavigationContext context, Dictionary<string, object> parameters)
         {
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.OfficeManageActionNavigationView), context, parameters);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.OfficeManageActionNavigationView), context, parameters);
         }
 
         public void NavigateOfficeManageActionAddEditView(INavigationContext context, Dictionary<string, object> parameters)
         {
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.OfficeManageActionAddEditView), context, parameters);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.OfficeManageActionAddEditView), context, parameters);
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange
         public void NavigateOfficeManagementOfViewMapRisk(INavigationContext context, object parameter)
         {
             NavigationService.NavigateDialog("OfficeManagementOfChange",
-                nameof(IOfficeManagementOfChangeNavigation.CopyOfficeRiskAssessmentReviewView), context, parameter);
+                nameof(Constants.CopyOfficeRiskAssessmentReviewView), context, parameter);
         }
 
         public void NavigateOfficeAddEditTaskPermitView(INavigationContext context, Dictionary<string, object> parameters)
@@ -178,7 +178,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange
 
         public void OfficeManagementOfChangeNavigationApprovalToProceedDetails(INavigationContext context, object parameter)
         {
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.OfficeApprovalToProceedDetailsDialogView), context, parameter);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.OfficeApprovalToProceedDetailsDialogView), context, parameter);
         }
 
         public void OfficeManagementOfChangeNavigationCloseDetails(INavigationContext navigationContext, object parameter)
@@ -188,37 +188,37 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange
 
         public void OfficeManagementOfChangeApproveRiskAssessment(INavigationContext navigationContext, object parameter)
         {
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.ApproveOfficeRiskAssessmentDialogView), navigationContext, parameter);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.ApproveOfficeRiskAssessmentDialogView), navigationContext, parameter);
         }
         
         public void NavigateOfficeRiskAssessmentApprovalToProceed(INavigationContext navigationContext, object parameter)
         {
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.OfficeRiskAssessmentApprovalToProceedDialogView), navigationContext, parameter);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.OfficeRiskAssessmentApprovalToProceedDialogView), navigationContext, parameter);
         }
         public void NavigateOfficeChecklistDialogView(INavigationContext context, Dictionary<string, object> parameters)
         {
             NavigationService.NavigateDialog("OfficeManagementOfChange",
-                nameof(IOfficeManagementOfChangeNavigation.OfficeMOCChecklistDialogView), context, parameters);
+                nameof(Constants.OfficeMOCChecklistDialogView), context, parameters);
         }
 
         public void NavigateToOfficeMOCAddDialog(INavigationContext navigationContext, OfficeManagementOfChangeParameter parameter)
         {
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.AddNewOfficeMOCDialogView), navigationContext, parameter);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.AddNewOfficeMOCDialogView), navigationContext, parameter);
         }
 
         public void NavigateToOfficeMOCApproveAndReviewDialog(INavigationContext navigationContext, OfficeManagementOfChangeParameter parameter)
         {
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.ReviewAndApproveOfficeMOCDialogView), navigationContext, parameter);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.ReviewAndApproveOfficeMOCDialogView), navigationContext, parameter);
         }
 
         public void NavigateToOfficeMOCAddEditTaskAndRADialog(INavigationContext navigationContext, OfficeManagementOfChangeParameter parameter)
         {
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.EscalateOfficeMOCTaskAndRADetailsDialogView), navigationContext, parameter);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.EscalateOfficeMOCTaskAndRADetailsDialogView), navigationContext, parameter);
         }
 
         public void NavigateOfficeMOCReopenDetailsDialogView(INavigationContext context, OfficeManagementOfChangeParameter parameter)
         {
-            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(IOfficeManagementOfChangeNavigation.ReopenOfficeMOCCommentDetailsDialogView), context, parameter);
+            NavigationService.NavigateDialog("OfficeManagementOfChange", nameof(Constants.ReopenOfficeMOCCommentDetailsDialogView), context, parameter);
         }
     }
 }

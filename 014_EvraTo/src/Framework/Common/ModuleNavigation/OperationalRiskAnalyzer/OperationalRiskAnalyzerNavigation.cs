@@ -12,7 +12,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OperationalRiskAnalyzer
         public void NavigateOperationalRiskAnalyzerStartView()
         {
             // Plain Navigate, unlike the NavigateExisting used by the other start views.
-            NavigationService.Navigate("OperationalRiskAnalyzer", nameof(IOperationalRiskAnalyzerNavigation.OperationalRiskAnalyzerStartView));
+            NavigationService.Navigate("OperationalRiskAnalyzer", Constants.StartView);
         }
 
         /// <summary>
@@ -20,12 +20,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OperationalRiskAnalyzer
         /// </summary>
         public void NavigateUpcomingPortDetail(INavigationContext navigationContext, object parameter)
         {
-            NavigationService.NavigateDialog("OperationalRiskAnalyzer", nameof(IOperationalRiskAnalyzerNavigation.UpcomingPortDetailView), navigationContext, parameter);
+            NavigationService.NavigateDialog("OperationalRiskAnalyzer", nameof(Constants.UpcomingPortDetailView), navigationContext, parameter);
         }
 
         public void NavigateClientUnderfundingDetail(INavigationContext navigationContext, object parameter)
         {
-            NavigationService.NavigateDialog("OperationalRiskAnalyzer", nameof(IOperationalRiskAnalyzerNavigation.ClientUnderfundingView), navigationContext, parameter);
+            NavigationService.NavigateDialog("OperationalRiskAnalyzer", nameof(Constants.ClientUnderfundingView), navigationContext, parameter);
         }
     }
 }

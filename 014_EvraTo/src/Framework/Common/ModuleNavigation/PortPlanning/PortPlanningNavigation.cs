@@ -18,7 +18,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.PortPlanning
         {
             // NavigateExisting is used for full views, whereas the methods below use
             // NavigateDialog and an owning context.
-            NavigationService.NavigateExisting("PortPlanning", nameof(IPortPlanningNavigation.PortPlanningStartView), parameters);
+            NavigationService.NavigateExisting("PortPlanning", nameof(Constants.PortPlanningStartView), parameters);
         }
 
         /// <summary>
@@ -56,16 +56,16 @@ namespace EvraTo.Framework.Common.ModuleNavigation.PortPlanning
 
         public void NavigateLoadSearchTemplatesDialog(INavigationContext context, Dictionary<string, object> parameters)
         {
-            NavigationService.NavigateDialog("PortPlanning", nameof(IPortPlanningNavigation.LoadSearchTemplatesView), context, parameters);
+            NavigationService.NavigateDialog("PortPlanning", nameof(Constants.LoadSearchTemplatesView), context, parameters);
         }
         public void NavigateSelectPortDialog(INavigationContext context, Dictionary<string, object> parameters)
         {
-            NavigationService.NavigateDialog("PortPlanning", nameof(IPortPlanningNavigation.SelectPortDialogView), context, parameters);
+            NavigationService.NavigateDialog("PortPlanning", nameof(Constants.SelectPortDialogView), context, parameters);
         }
 
         public void NavigateViewPortDialog(INavigationContext context, Dictionary<string, object> parameters)
         {
-            NavigationService.NavigateDialog("PortPlanning", nameof(IPortPlanningNavigation.ViewSelectedPortsView), context, parameters);
+            NavigationService.NavigateDialog("PortPlanning", nameof(Constants.ViewSelectedPortsView), context, parameters);
         }
 
         public void NavigateEditPortActivity(INavigationContext context, Dictionary<string, object> parameters)
@@ -78,14 +78,14 @@ namespace EvraTo.Framework.Common.ModuleNavigation.PortPlanning
         /// </summary>
         public void NavigatePortPlanningOverview(INavigationContext context)
         {
-            NavigationService.NavigateExisting("PortPlanning", nameof(IPortPlanningNavigation.PortPlanningOverviewView));
+            NavigationService.NavigateExisting("PortPlanning", nameof(Constants.PortPlanningOverviewView));
         }
 
         /// <summary>
         /// Same overview view as above, but the parameters from the position list are forwarded.
         /// </summary>
         public void NavigatePortPlanningOverviewFromPositionList(INavigationContext context, Dictionary<string, object> parameters) { 
-            NavigationService.NavigateExisting("PortPlanning", nameof(IPortPlanningNavigation.PortPlanningOverviewView), parameters);
+            NavigationService.NavigateExisting("PortPlanning", nameof(Constants.PortPlanningOverviewView), parameters);
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.PortPlanning
         /// </summary>
         public void NavigateCrewLineupList(INavigationContext context, PortPlanningStartParameter parameters)
         {
-            NavigationService.NavigateDialog("PortPlanning", nameof(IPortPlanningNavigation.LineupCrewListView), context, parameters);
+            NavigationService.NavigateDialog("PortPlanning", nameof(Constants.LineupCrewListView), context, parameters);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.PositionList {
         public void NavigateVesselPosition(string vesselId, string vesselName) { 
             // NavigateExisting with a parameter object; the filter carries both the vessel id and
             // its name as search text.
-            NavigationService.NavigateExisting("PositionList", nameof(IPositionListNavigation.PositionListStartView), new PositionListParameter(vesselId, vesselName));
+            NavigationService.NavigateExisting("PositionList", Constants.StartView, new PositionListParameter(vesselId, vesselName));
         }
     }
 }
