@@ -36,7 +36,7 @@ namespace EvraTo.Framework.Common.Extensions
             // Only the order details action type shows an alert. Every other type does nothing.
             if (actionType == NotificationAlertActionType.GOTOPUSHNOTIFICATIONORDERDETAILS)
             {
-                _dialogService.AlertOnUI(isSuccess ? MessageType.Information : MessageType.Error, messageContent, actionText, () => NavigateOrder());
+                _dialogService.AlertOnUI(isSuccess ? MessageType.Information : MessageType.Failure, messageContent, actionText, () => NavigateOrder());
             }
         }
 

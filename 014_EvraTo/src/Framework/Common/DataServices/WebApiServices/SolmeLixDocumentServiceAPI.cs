@@ -778,7 +778,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
                                 var thumbnailResult = await GenerateThumbnail(filePath, tableDetail, result.Identifier, request.CloudDetailsData,
                                 new UpdateDocumentMetadataRequest()
                                 {
-                                    CloudUploadStatus = docUpload ? NewCloudUploadStatus.Uploaded : NewCloudUploadStatus.Failed,
+                                    CloudUploadStatus = docUpload ? NewCloudUploadStatus.InCloud : NewCloudUploadStatus.Failed,
                                     EttIds = new List<string>() { result.Identifier },
                                 });
                                 if (thumbnailResult != null)
@@ -794,7 +794,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
                             {
                                 isMetaDatedUpdated = await UpdateDocumentMetadata(new UpdateDocumentMetadataRequest()
                                 {
-                                    CloudUploadStatus = docUpload ? NewCloudUploadStatus.Uploaded : NewCloudUploadStatus.Failed,
+                                    CloudUploadStatus = docUpload ? NewCloudUploadStatus.InCloud : NewCloudUploadStatus.Failed,
                                     EttIds = new List<string>() { result.Identifier },
                                 }, token);
                             }
@@ -804,7 +804,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
                         {
                             await UpdateDocumentMetadata(new UpdateDocumentMetadataRequest()
                             {
-                                CloudUploadStatus = docUpload ? NewCloudUploadStatus.Uploaded : NewCloudUploadStatus.Failed,
+                                CloudUploadStatus = docUpload ? NewCloudUploadStatus.InCloud : NewCloudUploadStatus.Failed,
                                 EttIds = new List<string>() { result.Identifier },
                             }, token);
                         }

@@ -58,7 +58,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.CrewHOB
                                         {
                                             { Constants.HOBGroupId, groupId},
                                             { Constants.HOBReportId, reportId},
-                                            { Constants.HOBRefreshAction, refreshAction}
+                                            { Constants.HOBRefeshAction, refreshAction}
                                         };
             NavigationService.NavigateDialog(Constants.ModuleName, "AddEditHOBReportDialogView", navigationContext, navigationParameters);
         }
@@ -88,7 +88,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.CrewHOB
                                             { Constants.HOBReportStatus, status},
                                             { Constants.CMPCellId, cmpCellId}
                                         };
-            NavigationService.NavigateExisting(Constants.ModuleName, Constants.HOBReportManagerStartView, navigationParameters);
+            NavigationService.NavigateExisting(Constants.ModuleName, Constants.HOBReportStartView, navigationParameters);
         }
 
         public void NavigateRemoveVesselFromActiveHobReportConfirmationView(INavigationContext navigationContext, HobReportsVesselDetailsResponse hobReportsVesselDetails

@@ -14,6 +14,7 @@ namespace EvraTo.Framework.Common.Services.Default
         /// Dialog contexts are the ones opened by NavigateDialog and ShowDialog.
         /// </summary>
         Dialog,
-        Design
+        Design,
+        Page
     }
 }

@@ -32,7 +32,8 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             [EnumValueData(Name = "V. Chat", KeyValue = "0")]
             VChat,
             [EnumValueData(Name = "Ticket", KeyValue = "1")]
-            Ticket
+            Ticket,
+            None
         }
         #endregion
 
