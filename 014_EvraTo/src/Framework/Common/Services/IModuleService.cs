@@ -26,7 +26,7 @@ namespace EvraTo.Framework.Common.Services
         /// </summary>
         event EventHandler ModulesLoaded;
         GlobalSettings GlobalSettings { get;  }
-        Default.VesselInfo VesselDetails { get; }
+        EvraTo.Contracts.Custom.Common.VesselInfo VesselDetails { get; }
         VesselUserMain VesselUserDetail { get; }
         bool ShowSendDontSendAlert { get; }
         string DesktopVersion { get; }

@@ -70,7 +70,7 @@ namespace EvraTo.Framework.Common.Services.Default
 
         public GlobalSettings GlobalSettings { get; private set; }
 
-        public VesselInfo VesselDetails { get; private set; }
+        public EvraTo.Contracts.Custom.Common.VesselInfo VesselDetails { get; private set; }
 
         public VesselUserMain VesselUserDetail { get; private set; }
 

@@ -14,7 +14,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using ManifestConfiguration = EvraTo.Framework.Common.Services.Default.ManifestConfiguration;
-using VesselInfo = EvraTo.Framework.Common.Services.Default.VesselInfo;
+using VesselInfo = EvraTo.Contracts.Custom.Common.VesselInfo;
 
 namespace EvraTo.Framework.Common.Services.Design
 {
