@@ -5,7 +5,7 @@ namespace EvraTo.Contracts.Custom.Document
     /// </summary>
     public class ShipSureDocumentDownloadResponse
     {
-        public byte[] ByteStream { get; set; }
+        public System.IO.Stream ByteStream { get; set; }
         public string ExceptionMessage { get; set; }
         public int? FileSize { get; set; }
         public string Identifier { get; set; }
