@@ -76,7 +76,7 @@ namespace EvraTo.Framework.Common.DataServices
             return message;
         }
 
-        public void ThrowApiErrors(string errorJson, string targetUri,string fullAPIURL, int statusCode, bool supressError, Exception ex)
+        public void ThrowApiErrors(string errorJson, string targetUri,string fullAPIURL, int statusCode, bool supressError = false, Exception ex = null)
         {
             ApiErrorDetails apiErrorDetails = null;
             var VMService = ServiceLocator.Current.GetInstance<IViewModelService>();

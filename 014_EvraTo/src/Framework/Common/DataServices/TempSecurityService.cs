@@ -120,7 +120,7 @@ namespace EvraTo.Framework.Common.DataServices
         /// Each argument is optional and applied only when supplied. With all three null, the
         /// result is a default PurchasingStartParameter.
         /// </summary>
-        public object GetPurchasingParameter(PurchaseOrderStage? stage, PurchaseOrderStatus? status, bool? isTracked)
+        public object GetPurchasingParameter(PurchaseOrderStage? stage, PurchaseOrderStatus? status = null, bool? isTracked = null)
         {
             PurchasingStartParameter param = new PurchasingStartParameter();
             if (stage.HasValue)

@@ -400,12 +400,12 @@ namespace EvraTo.Framework.Common.ViewModel
 
         protected virtual SortDefinitionCollection CreateSorts()
         {
-            return new SortDefinitionCollection();
+            return new SortDefinitionCollection(null);
         }
 
         protected virtual GroupDefinitionCollection CreateGroups()
         {
-            return new GroupDefinitionCollection();
+            return new GroupDefinitionCollection(null);
         }
 
         private int _totalPages;

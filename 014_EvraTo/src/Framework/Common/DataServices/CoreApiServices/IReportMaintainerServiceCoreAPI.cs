@@ -90,7 +90,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         Task<ReportLight> GetReportLightByFilename(string reportName, System.Threading.CancellationToken token);
 
-        Task<ReportLight> GetReportLightById(string reportId, System.Threading.CancellationToken token);
+        Task<ReportLight> GetReportLightById(string reportId, System.Threading.CancellationToken token = default);
 
         Task<List<ReportDetails>> GetReportList(ReportSearchRequest reportSearchRequest, System.Threading.CancellationToken token);
 

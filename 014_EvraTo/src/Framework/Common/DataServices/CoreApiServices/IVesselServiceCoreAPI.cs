@@ -700,7 +700,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         Task<List<ELBFuelAttributeDetail>> GetELBConsumptionsByGroupId(GetELBParameterByGroupIdRequest request, CancellationToken token);
         Task<List<CommonContracts.UserFleet>> GetUserFleetsForDashboard(string fleetType, CancellationToken token);
         Task<List<UpcomingPortDetail>> GetUpcomingPorts(string vesselId, CancellationToken token);
-        Task<List<string>> GetUserResponsibleVesselsImoForNotificationService(CancellationToken token);
+        Task<List<string>> GetUserResponsibleVesselsImoForNotificationService(CancellationToken token = default);
         Task<List<BaseSummaryViewModel>> GetTechnicalManagerVesselCountList(TechnicalManagerVesselCountListRequest request, CancellationToken token);
         Task<List<InspectionAndVettingDetails>> GetTBDBInspectionVettingFindings(TBDBInspectionVettingFindingsRequest request, CancellationToken token);
         Task<List<CertificateDetails>> GetTMDBOverdueCertificateDetails(TMDBOverdueCertificateDetailsRequest request, CancellationToken token);

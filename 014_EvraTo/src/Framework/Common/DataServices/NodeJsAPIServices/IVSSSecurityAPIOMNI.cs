@@ -11,5 +11,5 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices;
 public interface IVSSSecurityAPIOMNI
 {
     // Save User login log
-    Task<UpdateResponse<bool>> SaveUserLoginLogDetailsAsync(UserLoginLogDetail request, CancellationToken token);
+    Task<UpdateResponse<bool>> SaveUserLoginLogDetailsAsync(UserLoginLogDetail request, CancellationToken token = default);
 }

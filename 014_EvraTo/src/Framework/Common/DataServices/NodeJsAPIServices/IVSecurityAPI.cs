@@ -12,10 +12,10 @@ public interface IVSecurityAPI
     /// <summary>
     /// Takes no user argument, so the user being checked is not passed in by the caller.
     /// </summary>
-    public Task<bool> UserHasAccessToShipsureApp(CancellationToken token);
+    public Task<bool> UserHasAccessToShipsureApp(CancellationToken token = default);
 
     /// <summary>
     /// May complete with null rather than an empty list.
     /// </summary>
-    public Task<List<string>?> GetApplicationIdsByUserId(CancellationToken token);
+    public Task<List<string>?> GetApplicationIdsByUserId(CancellationToken token = default);
 }

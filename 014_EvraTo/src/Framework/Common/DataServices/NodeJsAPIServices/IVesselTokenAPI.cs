@@ -10,7 +10,7 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
     /// </summary>
     public interface IVesselTokenAPI
     {
-        public Task<OmniVesselUserResponse> GetOmniTokenForVessel(CancellationToken token);
-        public Task<OmniRefreshResponse> RefreshOmniTokenForVessel(OmniRefreshRequest request, CancellationToken token);
+        public Task<OmniVesselUserResponse> GetOmniTokenForVessel(CancellationToken token = default);
+        public Task<OmniRefreshResponse> RefreshOmniTokenForVessel(OmniRefreshRequest request, CancellationToken token = default);
     }
 }

@@ -38,13 +38,13 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// This call takes no token, so a caller cannot cancel it.
         /// </summary>
         Task<string> IsAPIRunning();
-        Task<EvraTo.Framework.Common.Model.SharedAPI.SiteInfo> GetCurrentSiteInfo(CancellationToken token);
-        Task<List<EvraTo.Framework.Common.Model.SharedAPI.Module>> GetModulesForUser(CancellationToken token);
+        Task<EvraTo.Framework.Common.Model.SharedAPI.SiteInfo> GetCurrentSiteInfo(CancellationToken token = default);
+        Task<List<EvraTo.Framework.Common.Model.SharedAPI.Module>> GetModulesForUser(CancellationToken token = default);
         Task<List<MenuDetail>> GetUserMenu(CancellationToken token);
-        Task<List<ReportPermission>> GetMappedReportFileNames(CancellationToken token);
+        Task<List<ReportPermission>> GetMappedReportFileNames(CancellationToken token = default);
         Task<List<string>> GetUserMenuParentsId(CancellationToken token);
         Task<EvraTo.Framework.Common.Model.SharedAPI.Module> GetStartupModuleforUser(CancellationToken token);
-        Task<List<ControlPermission>> GetControlPermissionsByName(string module, CancellationToken token);
+        Task<List<ControlPermission>> GetControlPermissionsByName(string module, CancellationToken token = default);
         Task<List<EvraTo.Framework.Common.Model.SharedAPI.Report>> GetUserReportsByModuleName(string module, CancellationToken token);
         /// <summary>
         /// This call and the next take no CancellationToken, unlike the rest of this interface. A
@@ -52,7 +52,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// </summary>
         Task<PagedResponse<List<PFFleetDetails>>> GetPostFixtureFleets(PFFleetSearchRequest request);
         Task<PagedResponse<List<PFFleetVesselDetails>>> GetUnMappedVesselForPFFleet(string fleetId);
-        Task<List<ControlDetailResponse>> GetControlDetailsByModule(string moduleName, CancellationToken token);
+        Task<List<ControlDetailResponse>> GetControlDetailsByModule(string moduleName, CancellationToken token = default);
         Task<List<RoleDetails>> GetRoleList(GetRoleListRequest request, CancellationToken token);
         Task<bool> SaveModulesForRole(MappingDetailsRequest request, CancellationToken token);
         Task<RoleDetails> GetRoleByIdentifier(AccessRoleRequest request, CancellationToken token);
@@ -68,7 +68,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         Task<bool> SaveRole(RoleDetailsRequest request, CancellationToken token);
         Task<bool> SaveControlsForRole(MappingDetailsRequest request, CancellationToken token);
         Task<List<EvraTo.Framework.Common.Model.SharedAPI.MappingDetails>> GetControlDetailsByRole(string roleIdentifier, CancellationToken token);
-        Task<List<string>> GetAllowedExtensionsForReportDownload(CancellationToken token);
+        Task<List<string>> GetAllowedExtensionsForReportDownload(CancellationToken token = default);
         Task<ControlDetails> GetControlByIdentifier(ControlsRequest request, CancellationToken token);
         Task<List<ControlDetails>> GetControlList(ControlListRequest request, CancellationToken token);
         Task<List<EvraTo.Framework.Common.Model.SharedAPI.MappingDetails>> GetRoleDetailsByControl(ControlsRequest request, CancellationToken token);
@@ -137,8 +137,8 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
 
         Task<UserDetails> GetUserDetailsById(string userId, CancellationToken token);
 
-        Task<GlobalSettings> GetGlobalSettings(CancellationToken token);
-        Task<EvraTo.DataServices.Shared.Contracts.Common.User> GetCurrentUser(CancellationToken token);
+        Task<GlobalSettings> GetGlobalSettings(CancellationToken token = default);
+        Task<EvraTo.DataServices.Shared.Contracts.Common.User> GetCurrentUser(CancellationToken token = default);
 
         Task<UserSearchResponse> GetUserSearchResponseById(string userId, CancellationToken token);
         Task<PagedResponse<List<UserTaskMessageDetailsResponse>>> GetTaskMessageByUserPaged(PagedRequest pageRequest, CancellationToken token);

@@ -174,7 +174,7 @@ namespace EvraTo.Framework.Common.Services.Default
                     // through UpdateDialogTitle(key, title).
                     var dialogContext = new NavigationContext(moduleService, moduleName, loggerService, _dialogManager, ContextType.Dialog);
                     _dialogManager.AddDialog(dialogContext.ID, dialog);
-                    navAware.NavigateTo(new NavigationInfo(dialogContext, true));
+                    navAware.NavigateTo(new NavigationInfo(dialogContext, true), null);
                 }
             }));
         }
