@@ -17,6 +17,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string SiteId { get; set; }
         public string SiteType { get; set; }
         public List<UserRole> Roles { get; set; }
+        public string UserLoginLogId { get; set; }
 
         /// <summary>
         /// Null when the user has no primary role; callers then fall back to the first of Roles.

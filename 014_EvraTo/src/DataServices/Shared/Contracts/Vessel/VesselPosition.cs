@@ -17,5 +17,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Vessel
         public string PosId { get; set; }
         public string ToPortId { get; set; }
         public int NumberOfAgents { get; set; }
+        public string PortCode { get; set; }
+        public double FromLatitudeCoordinate { get; set; }
+        public double FromLongitudeCoordinate { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Framework.Common.Model.Analysis
 {
     /// <summary>
@@ -5,5 +7,12 @@ namespace EvraTo.Framework.Common.Model.Analysis
     /// </summary>
     public class SireInspection
     {
+        public string chapter { get; set; }
+        public int chapterNo { get; set; }
+        public string dwt { get; set; }
+        public decimal dwtNo { get; set; }
+        public DateTime inspectionDate { get; set; }
+        public string currentQuarter { get; set; }
+        public string inspDateMonthYear { get; set; }
     }
 }
