@@ -1,3 +1,4 @@
+using System;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 namespace EvraTo.Contracts.Custom.Document
 {
@@ -13,6 +14,14 @@ namespace EvraTo.Contracts.Custom.Document
         public string CrewId { get; set; }
         public string VesselId { get; set; }
         public bool? IsFileSync { get; set; }
-        public CloudUploadStatus CloudUploadStatus { get; set; }
+        public int? CloudUploadStatus { get; set; }
+        public string DocumentCateogoryId { get; set; }
+        public string DocumentCateogoryDescription { get; set; }
+        public string MatchedId { get; set; }
+        public string ThumbnailIdentifier { get; set; }
+        public DateTime UploadDate { get; set; }
+        public string UploadBy { get; set; }
+        public string EntityReference2 { get; set; }
+        public bool CanRequestDocument { get; set; }
     }
 }
