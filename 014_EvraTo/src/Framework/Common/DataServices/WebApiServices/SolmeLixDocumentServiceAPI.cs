@@ -40,7 +40,7 @@ using System.Reflection;
 using System.Windows;
 using EvraTo.Framework.Common.Model.Finance;
 using CloudFileVersionRequest = EvraTo.Contracts.Custom.Document.CloudFileVersionRequest;
-using ShipSureDocumentUploadRequest = EvraTo.Contracts.Custom.Document.ShipSureDocumentUploadRequest;
+using ShipSureDocumentUploadRequest = EvraTo.Framework.Common.Model.DocumentAPI.ShipSureDocumentUploadRequest;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {
@@ -1237,9 +1237,9 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
                     // height of 1200, giving a width of about 3692, which is still above the 1600
                     // maximum.
                     if (img.Height > serviceConfiguration.MaxHeight)
-                        imgGeo.Height = serviceConfiguration.MaxHeight;
+                        imgGeo.Height = (uint)serviceConfiguration.MaxHeight;
                     else if (img.Width > serviceConfiguration.MaxWidth)
-                        imgGeo.Width = serviceConfiguration.MaxWidth;
+                        imgGeo.Width = (uint)serviceConfiguration.MaxWidth;
 
                     img.Resize(imgGeo);
                 }
@@ -1247,7 +1247,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
                 {
                     // The image is smaller than the configured max, therefore only requires compressing
 
-                    img.Quality = qualityPercentage;
+                    img.Quality = (uint)qualityPercentage;
                     img.Write(outputStream);
                     outputStream.Position = 0;
                     using (var fileStream = new FileStream(newFilePath, FileMode.Create, FileAccess.Write))
