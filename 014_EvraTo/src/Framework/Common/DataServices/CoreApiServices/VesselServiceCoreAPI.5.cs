@@ -123,7 +123,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         public async System.Threading.Tasks.Task<EvraTo.DataServices.Shared.PagedResponse<List<VesselPreview>>> GetVesselPreviewsPaged(CorePagedRequest<VesselPreviewFilter> pageRequest, CancellationToken token)
         {
 
-            EvraTo.DataServices.Shared.PagedResponse<List<VesselPreview>> resp = await this.PostAsJSon<EvraTo.DataServices.Shared.PagedResponse<System.Collections.Generic.List<EvraTo.DataServices.Shared.Contracts.Vessel.VesselPreview>>, CorePagedRequest<VesselPreviewFilter>>(PostURL + "GetVesselPreviewsPaged", pageRequest, token);
+            EvraTo.DataServices.Shared.PagedResponse<List<VesselPreview>> resp = await this.PostAsJSon<EvraTo.DataServices.Shared.PagedResponse<System.Collections.Generic.List<VesselPreview>>, CorePagedRequest<VesselPreviewFilter>>(PostURL + "GetVesselPreviewsPaged", pageRequest, token);
 
             return resp;
         }
