@@ -7,13 +7,13 @@ namespace EvraTo.Contracts.Custom.Purchasing
     {
         public bool? CertificateRequired { get; set; }
         public string Comment { get; set; }
-        public EvraTo.Contracts.Custom.EntityPurchasing.EntityOrderLineEquipmentDetail Component { get; set; }
+        public EvraTo.DataServices.Shared.Contracts.Purchasing.ComponentDetail Component { get; set; }
         public string ComponentId { get; set; }
-        public string DangerousGoods { get; set; }
+        public bool? DangerousGoods { get; set; }
         public string DrawingPosition { get; set; }
         public decimal? EstimatedPrice { get; set; }
         public string InternalRefNo { get; set; }
-        public int IsMarketPlaceComponent { get; set; }
+        public bool IsMarketPlaceComponent { get; set; }
         public bool? IsMarketPlacePart { get; set; }
         public string MakersReference { get; set; }
         public string PartId { get; set; }
