@@ -114,6 +114,47 @@ namespace EvraTo.Framework.Common.Model
         public bool Multiselect { get; set; }
         public string FileName { get; set; }
         public string[] FileNames { get; set; }
+
+        /// <summary>
+        /// A message naming FileName when another process holds it open; null when it can be read.
+        /// </summary>
+        public string IsFileinUse()
+        {
+            try
+            {
+                using (new System.IO.FileStream(this.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None))
+                {
+                }
+                return null;
+            }
+            catch (System.IO.IOException) when (System.IO.File.Exists(this.FileName))
+            {
+                return $"File '{System.IO.Path.GetFileName(this.FileName)}' is in use by another program. Close it and try again.";
+            }
+        }
+
+        /// <summary>
+        /// True when FileName's extension is one of ApplicableFileExtensions ("." stands for any).
+        /// </summary>
+        public bool ValidateSelectedFileForExtension()
+        {
+            return IsApplicableExtension(this.FileName);
+        }
+
+        /// <summary>
+        /// True when every one of FileNames passes the extension check.
+        /// </summary>
+        public bool ValidateSelectedFilesForExtension()
+        {
+            return this.FileNames == null || this.FileNames.All(IsApplicableExtension);
+        }
+
+        private bool IsApplicableExtension(string fileName)
+        {
+            var extension = System.IO.Path.GetExtension(fileName ?? string.Empty).ToUpper();
+            return this.ApplicableFileExtensions.SelectMany(x => x.Split(';')).Select(x => x.Trim())
+                .Any(x => x == "." || x == ".*" || x == extension);
+        }
     }
 
 }
