@@ -77,6 +77,14 @@ namespace EvraTo.Framework.Common.Extensions
         }
 
         /// <summary>
+        /// The first maxLength characters of value; a null or shorter value is returned as it is.
+        /// </summary>
+        public static string Truncate(this string value, int maxLength)
+        {
+            return value == null || value.Length <= maxLength ? value : value.Substring(0, maxLength);
+        }
+
+        /// <summary>
         /// obj must not be null. Char and Boolean are not counted. A boxed enum counts, because
         /// Type.GetTypeCode reports its underlying integer type.
         /// </summary>

@@ -78,6 +78,11 @@ namespace EvraTo.Framework.Common.ViewModel
 
         #region Properties
 
+        /// <summary>
+        /// The collection's default view, where callers set a filter.
+        /// </summary>
+        public ICollectionView View => System.Windows.Data.CollectionViewSource.GetDefaultView(this);
+
         public IViewModelService VMService => _vmService ?? (_vmService = ServiceLocator.Current.GetInstance<IViewModelService>());
 
         public INavigationContext NavigationContext => _navigationContext;
