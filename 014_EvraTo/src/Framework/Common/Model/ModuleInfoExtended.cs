@@ -215,5 +215,19 @@ namespace EvraTo.Framework.Common.Model
         {
             ModuleStorageData.Clear();
         }
+
+        /// <summary>
+        /// Called when the user signs out: drops what the module holds for that user (rights,
+        /// security, reports, control details and stored data), so the next sign-in reads them
+        /// afresh. The loaded assembly and its registered views stay.
+        /// </summary>
+        public void UnLoad()
+        {
+            HasRights = false;
+            Security = null;
+            MappedReports = null;
+            ControlDetails = null;
+            ModuleStorageData?.Clear();
+        }
     }
 }
