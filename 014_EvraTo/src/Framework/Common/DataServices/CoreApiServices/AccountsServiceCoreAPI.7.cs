@@ -41,7 +41,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         {
             // The named uri argument is only for readability; the call is the same as the
             // positional form used elsewhere.
-            return await PostAsJSon<PagedResponse<List<EntityAuxMaintenanceAuditLogDetail>>, CorePagedRequest<GetEntityAuxMaintenanceAuditLogsRequest>>(uri: "api/v1/AccountsAPI/GetEntityAuxMaintenanceAuditLogs", request, token);
+            return await PostAsJSon<PagedResponse<List<EntityAuxMaintenanceAuditLogDetail>>, CorePagedRequest<GetEntityAuxMaintenanceAuditLogsRequest>>(apiAction: "api/v1/AccountsAPI/GetEntityAuxMaintenanceAuditLogs", request, token);
         }
         /// <summary>
         /// This method returns Accounting company vessel auxilliary details
@@ -132,13 +132,13 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// <returns></returns>
         public async Task<PagedResponse<List<GeneralAuxiliaryResponse>>> GetVesselAuxiliaries(CorePagedRequest<GeneralAuxiliaryRequest> request, CancellationToken token)
         {
-            return await PostAsJSon<PagedResponse<List<GeneralAuxiliaryResponse>>, CorePagedRequest<GeneralAuxiliaryRequest>>(uri: "api/v1/AccountsAPI/GetVesselAuxiliaries", request, token);
+            return await PostAsJSon<PagedResponse<List<GeneralAuxiliaryResponse>>, CorePagedRequest<GeneralAuxiliaryRequest>>(apiAction: "api/v1/AccountsAPI/GetVesselAuxiliaries", request, token);
 
         }
 
         public async Task<PagedResponse<List<EntityInvoiceAccrualHistoryDetails>>> GetEntityInvoiceAccrualHistory(CorePagedRequest<EntityInvoiceAccrualCommitRequest> request, CancellationToken token)
         {
-            return await PostAsJSon<PagedResponse<List<EntityInvoiceAccrualHistoryDetails>>, CorePagedRequest<EntityInvoiceAccrualCommitRequest>>(uri: "api/v1/AccountsAPI/GetEntityInvoiceAccrualHistory", request, token);
+            return await PostAsJSon<PagedResponse<List<EntityInvoiceAccrualHistoryDetails>>, CorePagedRequest<EntityInvoiceAccrualCommitRequest>>(apiAction: "api/v1/AccountsAPI/GetEntityInvoiceAccrualHistory", request, token);
         }
 
         public async Task<PagedResponse<List<AccrualOrderDetail>>> GetOrderListForAccrualProcess(CorePagedRequest<GetOrderListForAccrualProcessRequest> request, CancellationToken token)

@@ -23,7 +23,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         {
             // The id is posted as the whole JSON body, a bare string rather than a wrapping
             // object, so the endpoint must read its body as a single string.
-            return await PostAsJSon<bool, string>("api/v1/CrewingAPI/DeleteCrewAttributeValue", attributeValueId, cancellationToken: token,apiIdentifier: false);
+            return await PostAsJSon<bool, string>("api/v1/CrewingAPI/DeleteCrewAttributeValue", attributeValueId, token: token);
         }
 
         /// <summary>
@@ -33,9 +33,9 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         public async Task<List<ContractFormField>> GetContractFormFields(string searchText, CancellationToken token)
         {
             // Get takes the cancellation token as a named argument ahead of the positional route.
-            // C# accepts that only when cancellationToken is Get's first parameter, so reordering
+            // C# accepts that only when token is Get's first parameter, so reordering
             // Get's parameters breaks every Get call in this class.
-            return await Get<List<ContractFormField>>(cancellationToken: token, $"api/v1/CrewingAPI/GetContractFormFields/{searchText}");
+            return await Get<List<ContractFormField>>(token: token, $"api/v1/CrewingAPI/GetContractFormFields/{searchText}");
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<List<ContractFormField>> GetContractFormFieldValues(CrewContractFormFieldsRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<ContractFormField>, CrewContractFormFieldsRequest>("api/v1/CrewingAPI/GetContractFormFieldValues", request, cancellationToken: token,apiIdentifier: false);
+            return await PostAsJSon<List<ContractFormField>, CrewContractFormFieldsRequest>("api/v1/CrewingAPI/GetContractFormFieldValues", request, token: token);
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<UpdateResponse<CrewContractTemplateMain>> SaveCrewContractTemplateDetail(CrewContractTemplateMain contractTemplateDetail, CancellationToken token)
         {
-            return await PostAsJSon<UpdateResponse<CrewContractTemplateMain>, CrewContractTemplateMain>("api/v1/CrewingAPI/SaveCrewContractTemplateDetail", contractTemplateDetail, cancellationToken: token,apiIdentifier: false);
+            return await PostAsJSon<UpdateResponse<CrewContractTemplateMain>, CrewContractTemplateMain>("api/v1/CrewingAPI/SaveCrewContractTemplateDetail", contractTemplateDetail, token: token);
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<PagedResponse<List<CrewSearchResult>>> SearchCrewByVesselPaged(CorePagedRequest<CrewSearchRequest>  searchRequest, CancellationToken token)
         {
-            return await PostAsJSon<PagedResponse<List<CrewSearchResult>>, CorePagedRequest<CrewSearchRequest>>("api/v1/CrewingAPI/SearchCrewByVesselPaged", searchRequest, cancellationToken: token,apiIdentifier: false);
+            return await PostAsJSon<PagedResponse<List<CrewSearchResult>>, CorePagedRequest<CrewSearchRequest>>("api/v1/CrewingAPI/SearchCrewByVesselPaged", searchRequest, token: token);
         }
 
         /// <summary>
@@ -69,12 +69,12 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<CrewContractTemplateMain> GetContractTemplateDetailsById(string templateId, CancellationToken token)
         {
-            return await Get<CrewContractTemplateMain>(cancellationToken: token, $"api/v1/CrewingAPI/GetContractTemplateDetailsById/{templateId}");
+            return await Get<CrewContractTemplateMain>(token: token, $"api/v1/CrewingAPI/GetContractTemplateDetailsById/{templateId}");
         }
 
         public async Task<CrewFormalWarningMain> GetCrewFormalWarningById(string formalWarningId, CancellationToken token)
         {
-            return await Get<CrewFormalWarningMain>(cancellationToken: token, $"api/v1/CrewingAPI/GetCrewFormalWarningById/{formalWarningId}");
+            return await Get<CrewFormalWarningMain>(token: token, $"api/v1/CrewingAPI/GetCrewFormalWarningById/{formalWarningId}");
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<bool> SaveCrewFormalWarning(CrewFormalWarningMain formalWarning, CancellationToken token)
         {
-            return await PostAsJSon<bool, CrewFormalWarningMain>("api/v1/CrewingAPI/SaveCrewFormalWarning", formalWarning, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<bool, CrewFormalWarningMain>("api/v1/CrewingAPI/SaveCrewFormalWarning", formalWarning, token: token);
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<bool> CheckContractDescriptionExists(CheckContractDescriptionExistsRequest request, CancellationToken token)
         {
-            return await PostAsJSon<bool, CheckContractDescriptionExistsRequest>("api/v1/CrewingAPI/CheckContractDescriptionExists", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<bool, CheckContractDescriptionExistsRequest>("api/v1/CrewingAPI/CheckContractDescriptionExists", request, token: token);
         }
 
         /// <summary>
@@ -101,12 +101,12 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<bool> CheckPaysacleTmpltDescExists(CheckPaysacleTmpltDescExistsRequest request, CancellationToken token)
         {
-            return await PostAsJSon<bool, CheckPaysacleTmpltDescExistsRequest>("api/v1/CrewingAPI/CheckPaysacleTmpltDescExists", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<bool, CheckPaysacleTmpltDescExistsRequest>("api/v1/CrewingAPI/CheckPaysacleTmpltDescExists", request, token: token);
         }
 
         public async Task<bool> SendContractSignatureRequest(SendContractSignatureRequest request, CancellationToken token)
         {
-            return await PostAsJSon<bool, SendContractSignatureRequest>("api/v1/CrewingAPI/SendContractSignatureRequest", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<bool, SendContractSignatureRequest>("api/v1/CrewingAPI/SendContractSignatureRequest", request, token: token);
         }
 
         /// <summary>
@@ -115,22 +115,22 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<UpdateCrewServiceDetailResponse> UpdateCrewServiceDetail(CrewListDetail serviceDetail, CancellationToken token)
         {
-            return await PostAsJSon<UpdateCrewServiceDetailResponse, CrewListDetail>("api/v1/CrewingAPI/UpdateCrewServiceDetail", serviceDetail, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<UpdateCrewServiceDetailResponse, CrewListDetail>("api/v1/CrewingAPI/UpdateCrewServiceDetail", serviceDetail, token: token);
         }
 
         public async Task<List<CrewScannedDocDetails>> GetCrewScannedDocsByCrewId(GetCrewScannedDocsByCrewIdRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewScannedDocDetails>, GetCrewScannedDocsByCrewIdRequest>("api/v1/CrewingAPI/GetCrewScannedDocsByCrewId",request , cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<List<CrewScannedDocDetails>, GetCrewScannedDocsByCrewIdRequest>("api/v1/CrewingAPI/GetCrewScannedDocsByCrewId",request , token: token);
         }
 
         public async Task<List<CrewMobOfficeDetails>> GetCrewMobOfficeDetails(CrewMobOfficeDetailsRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewMobOfficeDetails>, CrewMobOfficeDetailsRequest>("api/v1/CrewingAPI/GetCrewMobOfficeDetails", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<List<CrewMobOfficeDetails>, CrewMobOfficeDetailsRequest>("api/v1/CrewingAPI/GetCrewMobOfficeDetails", request, token: token);
         }
 
         public async Task<PagedResponse<List<CrewPersonalLeavesDetails>>> GetCrewPersonalLeavesDetailsPaged(CorePagedRequest<CrewPersonalLeavesDetailRequest> pagedRequest, CancellationToken token)
         {
-            return await PostAsJSon<PagedResponse<List<CrewPersonalLeavesDetails>>, CorePagedRequest<CrewPersonalLeavesDetailRequest>>("api/v1/CrewingAPI/GetCrewPersonalLeavesDetailsPaged", pagedRequest, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<PagedResponse<List<CrewPersonalLeavesDetails>>, CorePagedRequest<CrewPersonalLeavesDetailRequest>>("api/v1/CrewingAPI/GetCrewPersonalLeavesDetailsPaged", pagedRequest, token: token);
         }
 
         /// <summary>
@@ -138,13 +138,13 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<bool> GetCrewLeavesPresentBySetId(string serviceId, CancellationToken token)
         {
-            return await Get<bool>(cancellationToken: token, $"api/v1/CrewingAPI/GetCrewLeavesPresentBySetId/{serviceId}");
+            return await Get<bool>(token: token, $"api/v1/CrewingAPI/GetCrewLeavesPresentBySetId/{serviceId}");
 
         }
 
         public async Task<List<CrewScreenFieldColumnDetail>> GetCrewScreenFieldColumnDetails(CrewScreenFieldColumnRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewScreenFieldColumnDetail>, CrewScreenFieldColumnRequest>("api/v1/CrewingAPI/GetCrewScreenFieldColumnDetails", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<List<CrewScreenFieldColumnDetail>, CrewScreenFieldColumnRequest>("api/v1/CrewingAPI/GetCrewScreenFieldColumnDetails", request, token: token);
 
         }
 
@@ -154,7 +154,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
          /// </summary>
          public async Task<CrewPersonalLeaveDetailsCount> GetCrewPersonalLeavesDetailCount(string crewId, CancellationToken token)
         {
-            return await Get<CrewPersonalLeaveDetailsCount>(cancellationToken: token, $"api/v2/CrewingAPI/GetCrewPersonalLeavesDetailCount/{crewId}");
+            return await Get<CrewPersonalLeaveDetailsCount>(token: token, $"api/v2/CrewingAPI/GetCrewPersonalLeavesDetailCount/{crewId}");
 
         }
 
@@ -164,12 +164,12 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<string> SaveCrewPersonalLeavesDetail(CrewPersonalLeavesDetails crewPersonalLeaveDetail, CancellationToken token)
         {
-            return await PostAsJSon<string, CrewPersonalLeavesDetails>("api/v1/CrewingAPI/SaveCrewPersonalLeavesDetail", crewPersonalLeaveDetail, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<string, CrewPersonalLeavesDetails>("api/v1/CrewingAPI/SaveCrewPersonalLeavesDetail", crewPersonalLeaveDetail, token: token);
         }
 
         public async Task<List<string>> GetPortCallIds(PortCallIdsRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<string>, PortCallIdsRequest>("api/v1/CrewingAPI/GetPortCallIds", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<List<string>, PortCallIdsRequest>("api/v1/CrewingAPI/GetPortCallIds", request, token: token);
 
         }
 
@@ -178,7 +178,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<decimal> GetCrewBalanceLeave(string crewId, CancellationToken token)
         {
-            return await Get<decimal>(cancellationToken: token, $"api/v1/CrewingAPI/GetCrewBalanceLeave/{crewId}");
+            return await Get<decimal>(token: token, $"api/v1/CrewingAPI/GetCrewBalanceLeave/{crewId}");
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<bool> SaveTravelTargetCostDetails(List<CrewTargetCostDetailsRequest> request, CancellationToken token)
         {
-            return await PostAsJSon<bool, List<CrewTargetCostDetailsRequest>>("api/v1/CrewingAPI/SaveTravelTargetCostDetails", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<bool, List<CrewTargetCostDetailsRequest>>("api/v1/CrewingAPI/SaveTravelTargetCostDetails", request, token: token);
         }
 
         /// <summary>
@@ -196,27 +196,27 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<CrewTravelTargetCostSummary> GetTravelTargetCostSummaryByPool(CrewTravelTargetCostSummaryRequest request, CancellationToken token)
         {
-            return await PostAsJSon<CrewTravelTargetCostSummary, CrewTravelTargetCostSummaryRequest>("api/v1/CrewingAPI/GetTravelTargetCostSummaryByPool", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<CrewTravelTargetCostSummary, CrewTravelTargetCostSummaryRequest>("api/v1/CrewingAPI/GetTravelTargetCostSummaryByPool", request, token: token);
         }
 
         public async Task<List<CrewTravelTargetCostSummaryDetails>> GetTravelTargetCostDetailsByPool(CrewTravelTargetCostSummaryRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewTravelTargetCostSummaryDetails>, CrewTravelTargetCostSummaryRequest>("api/v1/CrewingAPI/GetTravelTargetCostDetailsByPool", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<List<CrewTravelTargetCostSummaryDetails>, CrewTravelTargetCostSummaryRequest>("api/v1/CrewingAPI/GetTravelTargetCostDetailsByPool", request, token: token);
         }
 
         public async Task<FullTimeEmploymentDetail> GetFullTimeEmploymentDetail(string crewId, CancellationToken token)
         {
-            return await Get<FullTimeEmploymentDetail>(cancellationToken: token, $"api/v1/CrewingAPI/GetFullTimeEmploymentDetail/{crewId}");
+            return await Get<FullTimeEmploymentDetail>(token: token, $"api/v1/CrewingAPI/GetFullTimeEmploymentDetail/{crewId}");
         }
 
         public async Task<List<string>> GetVesselIdsByTravelClusterAndClient(TravelClusterAndClientRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<string>, TravelClusterAndClientRequest>("api/v1/CrewingAPI/GetVesselIdsByTravelClusterAndClient", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<List<string>, TravelClusterAndClientRequest>("api/v1/CrewingAPI/GetVesselIdsByTravelClusterAndClient", request, token: token);
         }
 
         public async Task<List<string>> GetDistinctVesselIdsForTravelFilter(TravelFiltersVesselIdsRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<string>, TravelFiltersVesselIdsRequest>("api/v1/CrewingAPI/GetDistinctVesselIdsForTravelFilter", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<List<string>, TravelFiltersVesselIdsRequest>("api/v1/CrewingAPI/GetDistinctVesselIdsForTravelFilter", request, token: token);
         }
 
         /// <summary>
@@ -224,27 +224,27 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<List<CrewCrdIdsResponse>> GetCrdIdsForCrew(CrewCrdIdsRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewCrdIdsResponse>, CrewCrdIdsRequest>("api/v1/CrewingAPI/GetCrdIdsForCrew", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<List<CrewCrdIdsResponse>, CrewCrdIdsRequest>("api/v1/CrewingAPI/GetCrdIdsForCrew", request, token: token);
         }
 
         public async Task<CrewPlanningDurationDetails> GetCrewServicePlanningDuration(CrewPlanningDetailsRequest request, CancellationToken token)
         {
-            return await PostAsJSon<CrewPlanningDurationDetails, CrewPlanningDetailsRequest>("api/v1/CrewingAPI/GetCrewServicePlanningDuration", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<CrewPlanningDurationDetails, CrewPlanningDetailsRequest>("api/v1/CrewingAPI/GetCrewServicePlanningDuration", request, token: token);
         }
 
         public async Task<BerthMaxServiceEndDetail> GetBerthMaxServiceEndDetails(BerthMaxServiceEndRequest request, CancellationToken token)
         {
-            return await PostAsJSon<BerthMaxServiceEndDetail, BerthMaxServiceEndRequest>("api/v1/CrewingAPI/GetBerthMaxServiceEndDetails", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<BerthMaxServiceEndDetail, BerthMaxServiceEndRequest>("api/v1/CrewingAPI/GetBerthMaxServiceEndDetails", request, token: token);
         }
 
         public async Task<bool> UpdateCrewDocScanned(UpdateCrewDocScannedRequest request, CancellationToken token)
         {
-            return await PostAsJSon<bool, UpdateCrewDocScannedRequest>("api/v1/CrewingAPI/UpdateCrewDocScanned", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<bool, UpdateCrewDocScannedRequest>("api/v1/CrewingAPI/UpdateCrewDocScanned", request, token: token);
         }
 
         public async Task<List<CrewScannedDocumentDetails>> GetCrewScannedDocuments(CrewScannedDocumentRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewScannedDocumentDetails>, CrewScannedDocumentRequest>("api/v1/CrewingAPI/GetCrewScannedDocuments", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<List<CrewScannedDocumentDetails>, CrewScannedDocumentRequest>("api/v1/CrewingAPI/GetCrewScannedDocuments", request, token: token);
         }
 
         /// <summary>
@@ -253,22 +253,22 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<PayscaleHeaderResponseDetails> SaveWagescaleHeaderAndPayItemDetails(PayscaleHeaderDetails request, CancellationToken token)
         {
-            return await PostAsJSon<PayscaleHeaderResponseDetails, PayscaleHeaderDetails>("api/v1/CrewingAPI/SaveWagescaleHeaderAndPayItemDetails", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<PayscaleHeaderResponseDetails, PayscaleHeaderDetails>("api/v1/CrewingAPI/SaveWagescaleHeaderAndPayItemDetails", request, token: token);
         }
 
         public async Task<PayscaleHeaderDetails> GetPayScaleHeaderDetails(string payScaleHeaderId, CancellationToken token)
         {
-            return await Get<PayscaleHeaderDetails>(cancellationToken: token, $"api/v1/CrewingAPI/GetPayScaleHeaderDetails/{payScaleHeaderId}");
+            return await Get<PayscaleHeaderDetails>(token: token, $"api/v1/CrewingAPI/GetPayScaleHeaderDetails/{payScaleHeaderId}");
         }
 
         public async Task<List<SeniorityBandingDetails>> GetSeniorityBandingsDetails(SeniorityBandingRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<SeniorityBandingDetails>, SeniorityBandingRequest>("api/v1/CrewingAPI/GetSeniorityBandingsDetails", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<List<SeniorityBandingDetails>, SeniorityBandingRequest>("api/v1/CrewingAPI/GetSeniorityBandingsDetails", request, token: token);
         }
 
         public async Task<bool> SaveSeniorityBandingDetails(SeniorityBandingRequest request, CancellationToken token)
         {
-            return await PostAsJSon<bool, SeniorityBandingRequest>("api/v1/CrewingAPI/SaveSeniorityBandingDetails", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<bool, SeniorityBandingRequest>("api/v1/CrewingAPI/SaveSeniorityBandingDetails", request, token: token);
         }
         /// <summary>
         /// The v2 route returns a nullable int, so a null from the service stays distinct from a
@@ -276,12 +276,12 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<int?> GetServiceRecordCountForContractBasedSeniority(ContractBasedSeniorityRequest request, CancellationToken token)
         {
-            return await PostAsJSon<int?, ContractBasedSeniorityRequest>("api/v2/CrewingAPI/GetServiceRecordCountForContractBasedSeniority", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<int?, ContractBasedSeniorityRequest>("api/v2/CrewingAPI/GetServiceRecordCountForContractBasedSeniority", request, token: token);
         }
 
         public async Task<List<CrewsPermanentContractLOCResponse>> GetCrewsPermanentContractLOC(CrewsPermanentContractLOCRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewsPermanentContractLOCResponse>, CrewsPermanentContractLOCRequest>("api/v1/CrewingAPI/GetCrewsPermanentContractLOC", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<List<CrewsPermanentContractLOCResponse>, CrewsPermanentContractLOCRequest>("api/v1/CrewingAPI/GetCrewsPermanentContractLOC", request, token: token);
         }
 
         /// <summary>
@@ -290,17 +290,17 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<DisembarkSummary> GetCrewDisembarkSummaryByPoolId(DisembarkSummaryRequest request, CancellationToken token)
         {
-            return await PostAsJSon<DisembarkSummary, DisembarkSummaryRequest>("api/v1/CrewingAPI/GetCrewDisembarkSummaryByPoolId", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<DisembarkSummary, DisembarkSummaryRequest>("api/v1/CrewingAPI/GetCrewDisembarkSummaryByPoolId", request, token: token);
         }
 
         public async Task<List<DisembarkCrewDetails>> GetCrewDisembarkDetailsByPoolId(DisembarkSummaryRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<DisembarkCrewDetails>, DisembarkSummaryRequest>("api/v1/CrewingAPI/GetCrewDisembarkDetailsByPoolId", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<List<DisembarkCrewDetails>, DisembarkSummaryRequest>("api/v1/CrewingAPI/GetCrewDisembarkDetailsByPoolId", request, token: token);
         }
 
         public async Task<bool> UpdateChecklistConfirmationDetails(UpdateChecklistItemDetail request, CancellationToken token)
         {
-            return await PostAsJSon<bool, UpdateChecklistItemDetail>("api/v1/CrewingAPI/UpdateChecklistConfirmationDetails", request, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<bool, UpdateChecklistItemDetail>("api/v1/CrewingAPI/UpdateChecklistConfirmationDetails", request, token: token);
         }
 
         /// <summary>
@@ -308,7 +308,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<List<UserTaskRecipientStatus>> GetUTRecipientStatusById(string taskId, CancellationToken token)
         {
-            return await Get<List<UserTaskRecipientStatus>>(cancellationToken: token, $"api/v2/CrewingAPI/GetUTRecipientStatusById/{taskId}");
+            return await Get<List<UserTaskRecipientStatus>>(token: token, $"api/v2/CrewingAPI/GetUTRecipientStatusById/{taskId}");
         }
 
         /// <summary>
@@ -316,7 +316,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<List<int>> GetAvailablePayscaleItemColIds(CancellationToken token)
         {
-            return await Get<List<int>>(cancellationToken: token, $"api/v1/CrewingAPI/GetAvailablePayscaleItemColIds");
+            return await Get<List<int>>(token: token, $"api/v1/CrewingAPI/GetAvailablePayscaleItemColIds");
         }
 
         /// <summary>
@@ -392,7 +392,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<UpdateAndNotifyResult> UpdateCrewDispensationInBulk(UpdateCrewDispensationInBulkRequest crewDispensationDetail, CancellationToken token)
         {
-            return await PostAsJSon<UpdateAndNotifyResult, UpdateCrewDispensationInBulkRequest>("api/v1/CrewingAPI/UpdateCrewDispensationInBulk", crewDispensationDetail, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<UpdateAndNotifyResult, UpdateCrewDispensationInBulkRequest>("api/v1/CrewingAPI/UpdateCrewDispensationInBulk", crewDispensationDetail, token: token);
         }
 
         /// <summary>
@@ -400,7 +400,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<List<VesselStateDetailsResponse>> GetVesselStates(CancellationToken token)
         {
-            return await Get<List<VesselStateDetailsResponse>>(cancellationToken: token, $"api/v1/CrewingAPI/GetVesselStates");
+            return await Get<List<VesselStateDetailsResponse>>(token: token, $"api/v1/CrewingAPI/GetVesselStates");
         }
 
         /// <summary>
@@ -408,7 +408,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<List<CrewVesselStateMappingDetails>> GetVesselStateMappingDetails(string vesselId, CancellationToken token)
         {
-            return await Get<List<CrewVesselStateMappingDetails>>(cancellationToken: token, $"api/v1/CrewingAPI/GetVesselStateMappingDetails/{vesselId}");
+            return await Get<List<CrewVesselStateMappingDetails>>(token: token, $"api/v1/CrewingAPI/GetVesselStateMappingDetails/{vesselId}");
         }
 
         /// <summary>
@@ -416,7 +416,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<bool> SaveVesselStateMappingDetails(List<CrewVesselStateMappingDetails> vesselStateMappingDetails, CancellationToken token)
         {
-            return await PostAsJSon<bool, List<CrewVesselStateMappingDetails>>("api/v1/CrewingAPI/SaveVesselStateMappingDetails", vesselStateMappingDetails, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<bool, List<CrewVesselStateMappingDetails>>("api/v1/CrewingAPI/SaveVesselStateMappingDetails", vesselStateMappingDetails, token: token);
         }
 
         /// <summary>
@@ -425,7 +425,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<List<CrewPoolDetails>> GetCellMaintainerDetailsByTypeV3(CellMaintainerTypesRequestV3 cellMaintainerTypesRequest, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewPoolDetails>, CellMaintainerTypesRequestV3>("api/v3/CrewingAPI/GetCellMaintainerDetailsByType", cellMaintainerTypesRequest, cancellationToken: token, apiIdentifier: false);
+            return await PostAsJSon<List<CrewPoolDetails>, CellMaintainerTypesRequestV3>("api/v3/CrewingAPI/GetCellMaintainerDetailsByType", cellMaintainerTypesRequest, token: token);
         }
     }
 }

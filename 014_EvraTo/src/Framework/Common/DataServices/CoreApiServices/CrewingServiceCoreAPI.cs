@@ -50,18 +50,16 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 
         public async Task<bool> SaveCrewAddress(CrewAddressDetails crewAddress, CancellationToken token)
         {
-            // Every save and delete call passes isAnonymous: false. The lookup and fetch calls go
-            // through Get, which takes no such argument.
-            return await PostAsJSon<bool, CrewAddressDetails>("api/v1/CrewingAPI/SaveCrewAddress", crewAddress, token, isAnonymous: false);
+            return await PostAsJSon<bool, CrewAddressDetails>("api/v1/CrewingAPI/SaveCrewAddress", crewAddress, token);
         }
         
         public async Task<bool> SaveCrewContact(CrewContactDetailResponse crewContact, CancellationToken token)
         {
-            return await PostAsJSon<bool, CrewContactDetailResponse>("api/v1/CrewingAPI/SaveCrewContact", crewContact, token, isAnonymous: false);
+            return await PostAsJSon<bool, CrewContactDetailResponse>("api/v1/CrewingAPI/SaveCrewContact", crewContact, token);
         }
         public async Task<bool> SaveForCrewNextOfKin(CrewNextOfKinDetailsResponse request, CancellationToken token)
         {
-            return await PostAsJSon<bool, CrewNextOfKinDetailsResponse>("api/v1/CrewingAPI/SaveForCrewNextOfKin", request, token, isAnonymous: false);
+            return await PostAsJSon<bool, CrewNextOfKinDetailsResponse>("api/v1/CrewingAPI/SaveForCrewNextOfKin", request, token);
         }
 
         //Crew Rank Group Add/Edit
@@ -70,7 +68,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             // The request body type and the response type differ here. The server returns a
             // RankGroupSaveResponse that wraps CrewRankGroups, not a bare bool like the other
             // saves.
-            return await PostAsJSon<RankGroupSaveResponse<CrewRankGroups>, CrewRankGroups>("api/v1/CrewingAPI/SaveCrewRankGroup", rankGroup, token, isAnonymous: false);
+            return await PostAsJSon<RankGroupSaveResponse<CrewRankGroups>, CrewRankGroups>("api/v1/CrewingAPI/SaveCrewRankGroup", rankGroup, token);
         }
         public async Task<List<CrewAddressDetails>> GetCrewAddressDetail(CancellationToken token, string crewId, bool isFromPersonalDetailsLocal)
         {
@@ -108,13 +106,13 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         }
         public async Task<bool> SaveScheduledContact(CrewScheduledContactResponse request, CancellationToken token)
         {
-            return await PostAsJSon<bool, CrewScheduledContactResponse>("api/v1/CrewingAPI/SaveScheduledContact", request, token, isAnonymous: false);
+            return await PostAsJSon<bool, CrewScheduledContactResponse>("api/v1/CrewingAPI/SaveScheduledContact", request, token);
         }
         public async Task<bool> AddCrewInWorkingList(List<SaveCrewWorkingListDetails> crewDetails, CancellationToken token)
         {
             // The whole list is posted in one request, and an empty list is still sent as an empty
             // JSON array.
-            return await PostAsJSon<bool, List<SaveCrewWorkingListDetails>>("api/v1/CrewingAPI/AddCrewInWorkingList", crewDetails, token, isAnonymous: false);
+            return await PostAsJSon<bool, List<SaveCrewWorkingListDetails>>("api/v1/CrewingAPI/AddCrewInWorkingList", crewDetails, token);
         }
         /// <summary>
         /// The wrapper's property names become the JSON field names under Newtonsoft's default
@@ -135,7 +133,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             // The response type CrewDocumentSaveResponse is what carries the saved document back
             // when fetchAfterSave is true. archiveExpiredDocuments is nullable, so the server can
             // receive null as well as true or false.
-            return await PostAsJSon<CrewDocumentSaveResponse, object>("api/v1/CrewingAPI/SaveCrewDocument", saveRequest, token, isAnonymous: false);
+            return await PostAsJSon<CrewDocumentSaveResponse, object>("api/v1/CrewingAPI/SaveCrewDocument", saveRequest, token);
         }
         public async Task<CrewNextOfKinDetailsResponse> GetPrimaryNextOfKinByCrewId(CancellationToken token, string crewId)
         {
@@ -160,7 +158,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         {
             // The lineup save returns a string from the server, not a bool, so callers read the
             // result as text.
-            return await PostAsJSon<string, CrewLineupLight>("api/v1/CrewingAPI/SaveCrewLineup", crewLineupLight, token, isAnonymous: false);
+            return await PostAsJSon<string, CrewLineupLight>("api/v1/CrewingAPI/SaveCrewLineup", crewLineupLight, token);
         }
 
         public async Task<bool> SaveForCrewContactedDetail(CrewContactHistoryDetails crewContactedDetail, List<CrewScheduledContactResponse> scheduledContactDetail, List<CrewStatusDetail> statusDetail,  List<CrewContactActionDetailEntity> crewContactActions,CancellationToken token)
@@ -177,7 +175,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 CrewContactActions = crewContactActions
 
             };
-            return await PostAsJSon<bool, object>("api/v1/CrewingAPI/SaveForCrewContactedDetail", saveRequest, token, isAnonymous: false);
+            return await PostAsJSon<bool, object>("api/v1/CrewingAPI/SaveForCrewContactedDetail", saveRequest, token);
         }
         public async Task<UpdateResponse<CrewDetailResponse>> SaveForCrewDetail(CrewPersonalDetailsEntityResponse crewPersonalDetailSaveRequest, List<CrewAirportDetail> crewAirportDetails, bool refetchAfterSave, CancellationToken token)
         {
@@ -192,13 +190,13 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             };
             // The response is wrapped in UpdateResponse. Its content depends on FetchAfterSave
             // being sent as refetchAfterSave.
-            return await PostAsJSon<UpdateResponse<CrewDetailResponse>, object>("api/v1/CrewingAPI/SaveForCrewDetail", saveRequest, token, isAnonymous: false);
+            return await PostAsJSon<UpdateResponse<CrewDetailResponse>, object>("api/v1/CrewingAPI/SaveForCrewDetail", saveRequest, token);
         }
 
         public async Task<UpdateResponse<string>> SaveCrewServiceDetail(CrewServiceDetailsEntity serviceDetails, CancellationToken token)
         {
             // This save returns UpdateResponse<string>, unlike the bool-returning saves above.
-            return await PostAsJSon<UpdateResponse<string>, CrewServiceDetailsEntity>("api/v1/CrewingAPI/SaveCrewServiceDetail", serviceDetails, token, isAnonymous: false);
+            return await PostAsJSon<UpdateResponse<string>, CrewServiceDetailsEntity>("api/v1/CrewingAPI/SaveCrewServiceDetail", serviceDetails, token);
 
         }
 
@@ -208,7 +206,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<bool> DeleteServiceDetails(DeleteServiceDetailsRequest request, CancellationToken token)
         {
-            return await PostAsJSon<bool, DeleteServiceDetailsRequest>("api/v1/CrewingAPI/DeleteServiceDetails", request, token, isAnonymous: false);
+            return await PostAsJSon<bool, DeleteServiceDetailsRequest>("api/v1/CrewingAPI/DeleteServiceDetails", request, token);
         }
 
         public async Task<CrewServiceDetailsEntity> GetCrewServiceDetail(CancellationToken token, string setId)

@@ -20,10 +20,8 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     {
         public async Task<bool> RequestForRevisionOfCrewAllowances(List<CrewAllowanceRevisionRequest> request, CancellationToken token)
         {
-            // Every POST in this class passes useMsgPack: false, so bodies and responses are JSON.
-            // Switching one call to MessagePack requires the matching server endpoint to accept
-            // that format.
-            return await PostAsJSon<bool, List<CrewAllowanceRevisionRequest>>($"api/v1/GrossPayrollAPI/RequestForRevisionOfCrewAllowances", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            // Every POST in this class sends and reads JSON.
+            return await PostAsJSon<bool, List<CrewAllowanceRevisionRequest>>($"api/v1/GrossPayrollAPI/RequestForRevisionOfCrewAllowances", request, token);
         }
 
         /// <summary>
@@ -38,7 +36,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 CrewList = inputCrewList,
                 PayId = payId
             };
-            return await PostAsJSon<string, SyncMismatchCrewToPayrollRequest>($"api/v1/GrossPayrollAPI/IncludeAndExcludeTimesheetCrewFromPayroll", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<string, SyncMismatchCrewToPayrollRequest>($"api/v1/GrossPayrollAPI/IncludeAndExcludeTimesheetCrewFromPayroll", request, token);
         }
 
         public async Task<List<ClientVesselDetail>> GetClientVesselDetailsByClientId(string clientIdentifier, CancellationToken token)
@@ -51,7 +49,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 
         public async Task<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>> SaveClientVesselDetail(SaveClientVesselRequest request, CancellationToken token)
         {
-            return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>, SaveClientVesselRequest>($"api/v1/GrossPayrollAPI/SaveClientVesselDetail", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>, SaveClientVesselRequest>($"api/v1/GrossPayrollAPI/SaveClientVesselDetail", request, token);
         }
 
         public async Task<EvraTo.DataServices.Shared.Contracts.UpdateResponse<List<PayrollPeriodResetCrewDetails>>> ValidatePayrollPeriodForReset(string payId, CancellationToken token)
@@ -81,7 +79,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<List<CrewAllowanceTrackerSummary>> GetCrewAllowanceTrackerSummary(CrewAllowanceTrackerSearchRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewAllowanceTrackerSummary>, CrewAllowanceTrackerSearchRequest>($"api/v1/GrossPayrollAPI/GetCrewAllowanceTrackerSummary", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<CrewAllowanceTrackerSummary>, CrewAllowanceTrackerSearchRequest>($"api/v1/GrossPayrollAPI/GetCrewAllowanceTrackerSummary", request, token);
         }
 
         /// <summary>
@@ -90,22 +88,22 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<List<CrewAllowanceTrackerPayscaleColumns>> GetCrewAllowanceTrackerPayscaleColumns(CrewAllowanceTrackerSearchRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewAllowanceTrackerPayscaleColumns>, CrewAllowanceTrackerSearchRequest>($"api/v1/GrossPayrollAPI/GetCrewAllowanceTrackerPayscaleColumns", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<CrewAllowanceTrackerPayscaleColumns>, CrewAllowanceTrackerSearchRequest>($"api/v1/GrossPayrollAPI/GetCrewAllowanceTrackerPayscaleColumns", request, token);
         }
 
         public async Task<List<PayrollCrewAllowanceResponse>> GetPayrollCrewAllowanceDetailsByCrewId(SearchCrewMultiServicePayrollDetailRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<PayrollCrewAllowanceResponse>, SearchCrewMultiServicePayrollDetailRequest>($"api/v1/GrossPayrollAPI/GetPayrollCrewAllowanceDetailsByCrewId", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<PayrollCrewAllowanceResponse>, SearchCrewMultiServicePayrollDetailRequest>($"api/v1/GrossPayrollAPI/GetPayrollCrewAllowanceDetailsByCrewId", request, token);
         }
 
         public async Task<List<CrewAllowanceTrackingDetails>> GetCrewAllowanceTrackingDetails(CrewAllowanceTrackerSearchRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewAllowanceTrackingDetails>, CrewAllowanceTrackerSearchRequest>($"api/v1/GrossPayrollAPI/GetCrewAllowanceTrackingDetails", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<CrewAllowanceTrackingDetails>, CrewAllowanceTrackerSearchRequest>($"api/v1/GrossPayrollAPI/GetCrewAllowanceTrackingDetails", request, token);
         }
 
         public async Task<List<CrewAllowanceTrackingDetails>> GetCrewAllowanceSummaryTrackingDetails(CrewAllowanceTrackerSearchRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewAllowanceTrackingDetails>, CrewAllowanceTrackerSearchRequest>($"api/v1/GrossPayrollAPI/GetCrewAllowanceSummaryTrackingDetails", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<CrewAllowanceTrackingDetails>, CrewAllowanceTrackerSearchRequest>($"api/v1/GrossPayrollAPI/GetCrewAllowanceSummaryTrackingDetails", request, token);
         }
 
         /// <summary>
@@ -119,7 +117,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 CrewAllowanceTrackingDetails = crewAllowanceTrackingDetails,
                 AllowanceTrackerType = allowanceTrackerType
             };
-            return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<List<CrewAllowanceTrackingDetails>>, SaveAllowanceTrackingRequest>($"api/v1/GrossPayrollAPI/SaveCrewAllowanceTrackingDetails", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<List<CrewAllowanceTrackingDetails>>, SaveAllowanceTrackingRequest>($"api/v1/GrossPayrollAPI/SaveCrewAllowanceTrackingDetails", request, token);
         }
 
         /// <summary>
@@ -138,12 +136,12 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<List<CrewAllowanceTrackerPayscaleColumns>> GetCrewAllowanceTrackerEarningsDeductionsPayscaleColumns(CrewAllowanceTrackerSearchRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewAllowanceTrackerPayscaleColumns>, CrewAllowanceTrackerSearchRequest>($"api/v1/GrossPayrollAPI/GetCrewAllowanceTrackerEarningsDeductionsPayscaleColumns", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<CrewAllowanceTrackerPayscaleColumns>, CrewAllowanceTrackerSearchRequest>($"api/v1/GrossPayrollAPI/GetCrewAllowanceTrackerEarningsDeductionsPayscaleColumns", request, token);
         }
 
         public async Task<List<CrewAllowanceTrackingDetails>> GetCrewAllowanceTrackerEarningsDeductionDetails(CrewAllowanceTrackerSearchRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewAllowanceTrackingDetails>, CrewAllowanceTrackerSearchRequest>($"api/v1/GrossPayrollAPI/GetCrewAllowanceTrackerEarningsDeductionDetails", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<CrewAllowanceTrackingDetails>, CrewAllowanceTrackerSearchRequest>($"api/v1/GrossPayrollAPI/GetCrewAllowanceTrackerEarningsDeductionDetails", request, token);
         }
 
         /// <summary>
@@ -152,7 +150,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<PagedResponse<List<VesselDetails>>> GetAllVesselsLookup(CorePagedRequest<VesselSearchItem> request, CancellationToken token)
         {
-            return await PostAsJSon<PagedResponse<List<VesselDetails>>, CorePagedRequest<VesselSearchItem>>($"api/v1/GrossPayrollAPI/GetAllVesselsLookup", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<PagedResponse<List<VesselDetails>>, CorePagedRequest<VesselSearchItem>>($"api/v1/GrossPayrollAPI/GetAllVesselsLookup", request, token);
         }
 
         public async Task<List<TimesheetTrackerMissingCrewDetails>> GetTimesheetTrackerMissingCrew(string timesheetTrackerId, CancellationToken token)
@@ -172,7 +170,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 TimesheetTrackerId = timesheetTrackerId,
                 MissingCrewDetails = crewDetails
             };
-            return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<List<string>>, SaveTimesheetTrackerRequest>($"api/v1/GrossPayrollAPI/SaveTimesheetTrackerMissingCrew", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<List<string>>, SaveTimesheetTrackerRequest>($"api/v1/GrossPayrollAPI/SaveTimesheetTrackerMissingCrew", request, token);
         }
 
         public async Task<List<ValidationMaster>> GetPayrollValidations(string cliId, CancellationToken token)
@@ -185,12 +183,12 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 
         public async Task<List<TimesheetApprovalPendingSummary>> GetTimesheetApprovalPendingSummary(CrewAllowanceTrackerSearchRequest searchRequest, CancellationToken token)
         {
-            return await PostAsJSon<List<TimesheetApprovalPendingSummary>, CrewAllowanceTrackerSearchRequest>($"api/v1/GrossPayrollAPI/GetTimesheetApprovalPendingSummary", searchRequest, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<TimesheetApprovalPendingSummary>, CrewAllowanceTrackerSearchRequest>($"api/v1/GrossPayrollAPI/GetTimesheetApprovalPendingSummary", searchRequest, token);
         }
 
         public async Task<List<PayrollCrewValidationDetails>> GetPayrollCrewValidationDetails(PayrollCrewValidationRequest request,CancellationToken token)
         {
-            return await PostAsJSon<List<PayrollCrewValidationDetails>, PayrollCrewValidationRequest>($"api/v1/GrossPayrollAPI/GetPayrollCrewValidationDetails", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<PayrollCrewValidationDetails>, PayrollCrewValidationRequest>($"api/v1/GrossPayrollAPI/GetPayrollCrewValidationDetails", request, token);
         }
 
         /// <summary>
@@ -199,7 +197,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         public async Task<bool> ApprovedPayrollCrewFromValidationProcess(List<PayrollCrewDetailForApprove> request, CancellationToken token)
         {
-            return await PostAsJSon<bool, List<PayrollCrewDetailForApprove>>($"api/v1/GrossPayrollAPI/ApprovedPayrollCrewFromValidationProcess", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<bool, List<PayrollCrewDetailForApprove>>($"api/v1/GrossPayrollAPI/ApprovedPayrollCrewFromValidationProcess", request, token);
         }
 
         public async Task<List<Lookup>> GetPayrollConfigurableStatuses(CancellationToken token)
@@ -209,7 +207,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 
         public async Task<List<CrewEarningDeductionSummaryResponse>> GetCrewInitialBalanceList_MV(PayrollSummaryRequest payrollSummaryRequest, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewEarningDeductionSummaryResponse>, PayrollSummaryRequest>($"api/v1/GrossPayrollAPI/GetCrewInitialBalanceList_MV", payrollSummaryRequest, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<CrewEarningDeductionSummaryResponse>, PayrollSummaryRequest>($"api/v1/GrossPayrollAPI/GetCrewInitialBalanceList_MV", payrollSummaryRequest, token);
         }
 
         /// <summary>
@@ -224,7 +222,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 PpcId = ppcId
             };
 
-            return await PostAsJSon<List<CrewEarningDeductionSummaryResponse>, GetCrewForEditStaticInputRequest>($"api/v1/GrossPayrollAPI/GetCrewForEditOpeningBalance_MV", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<CrewEarningDeductionSummaryResponse>, GetCrewForEditStaticInputRequest>($"api/v1/GrossPayrollAPI/GetCrewForEditOpeningBalance_MV", request, token);
         }
 
         /// <summary>
@@ -240,7 +238,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 PpcId = ppcId
             };
 
-            return await PostAsJSon<List<CrewEarningDeductionSummaryResponse>, GetCrewForEditStaticInputRequest>($"api/v1/GrossPayrollAPI/GetCrewForEditOpeningBalanceByCrewId_MV", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<CrewEarningDeductionSummaryResponse>, GetCrewForEditStaticInputRequest>($"api/v1/GrossPayrollAPI/GetCrewForEditOpeningBalanceByCrewId_MV", request, token);
         }
 
         public async Task<List<PayrollTrackerDetail>> GetPayrollTracker_MV(string payId, CancellationToken token)
@@ -250,54 +248,54 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 
         public async Task<List<PayrollCrewSummaryResponse>> GetCrewPayrollSummaryList_MV(PayrollSummaryRequest_MV payrollSummaryRequest, CancellationToken token)
         {
-            return await PostAsJSon<List<PayrollCrewSummaryResponse>, PayrollSummaryRequest_MV>($"api/v1/GrossPayrollAPI/GetCrewPayrollSummaryList_MV", payrollSummaryRequest, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<PayrollCrewSummaryResponse>, PayrollSummaryRequest_MV>($"api/v1/GrossPayrollAPI/GetCrewPayrollSummaryList_MV", payrollSummaryRequest, token);
         }
 
         public async Task<List<CrewEarningDeductionSummaryResponse>> GetCrewAwaitingForReviewList_MV(PayrollSummaryRequest_MV payrollSummaryRequest, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewEarningDeductionSummaryResponse>, PayrollSummaryRequest_MV>($"api/v1/GrossPayrollAPI/GetCrewAwaitingForReviewList_MV", payrollSummaryRequest, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<CrewEarningDeductionSummaryResponse>, PayrollSummaryRequest_MV>($"api/v1/GrossPayrollAPI/GetCrewAwaitingForReviewList_MV", payrollSummaryRequest, token);
         }
 
         public async Task<List<CrewEarningDeductionSummaryResponse>> GetOpenPayrollCrewEarningDeductionSummary_MV(PayrollSummaryRequest_MV request, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewEarningDeductionSummaryResponse>, PayrollSummaryRequest_MV>($"api/v1/GrossPayrollAPI/GetOpenPayrollCrewEarningDeductionSummary_MV", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<CrewEarningDeductionSummaryResponse>, PayrollSummaryRequest_MV>($"api/v1/GrossPayrollAPI/GetOpenPayrollCrewEarningDeductionSummary_MV", request, token);
         }
 
         public async Task<List<CrewMultiServicePayrollDetail>> GetCrewMultiServicePayrollDetail(SearchCrewMultiServicePayrollDetailRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewMultiServicePayrollDetail>, SearchCrewMultiServicePayrollDetailRequest>($"api/v1/GrossPayrollAPI/GetCrewMultiServicePayrollDetail", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<CrewMultiServicePayrollDetail>, SearchCrewMultiServicePayrollDetailRequest>($"api/v1/GrossPayrollAPI/GetCrewMultiServicePayrollDetail", request, token);
         }
 
         public async Task<List<PayrollCrewTransactionDetail>> GetPayrollCrewTransactionById_MV(PayrollMultiserviceCrewDetailRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<PayrollCrewTransactionDetail>, PayrollMultiserviceCrewDetailRequest>($"api/v1/GrossPayrollAPI/GetPayrollCrewTransactionById_MV", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<PayrollCrewTransactionDetail>, PayrollMultiserviceCrewDetailRequest>($"api/v1/GrossPayrollAPI/GetPayrollCrewTransactionById_MV", request, token);
         }
 
         public async Task<CrewBalanceSummaryDetails> GetCrewBalanceSummaryDetails_MV(PayrollMultiserviceCrewDetailRequest request, CancellationToken token)
         {
-            return await PostAsJSon<CrewBalanceSummaryDetails, PayrollMultiserviceCrewDetailRequest>($"api/v1/GrossPayrollAPI/GetCrewBalanceSummaryDetails_MV", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<CrewBalanceSummaryDetails, PayrollMultiserviceCrewDetailRequest>($"api/v1/GrossPayrollAPI/GetCrewBalanceSummaryDetails_MV", request, token);
         }
 
         public async Task<List<CrewEarningDeductionSummaryResponse>> GetCrewInitialBalanceByCrewIdList_MV(PayrollSummaryRequest payrollSummaryRequest, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewEarningDeductionSummaryResponse>, PayrollSummaryRequest>($"api/v1/GrossPayrollAPI/GetCrewInitialBalanceByCrewIdList_MV", payrollSummaryRequest, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<CrewEarningDeductionSummaryResponse>, PayrollSummaryRequest>($"api/v1/GrossPayrollAPI/GetCrewInitialBalanceByCrewIdList_MV", payrollSummaryRequest, token);
         }
 
         public async Task<bool> SaveCrewInitialBalanceAtCrewLevelList(List<CrewInitialBalanceRequest> request, CancellationToken token)
         {
             // A single bool covers the whole list, so the caller cannot tell from this result
             // which individual rows were or were not saved.
-            return await PostAsJSon<bool, List<CrewInitialBalanceRequest>>($"api/v1/GrossPayrollAPI/SaveCrewInitialBalanceAtCrewLevelList", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<bool, List<CrewInitialBalanceRequest>>($"api/v1/GrossPayrollAPI/SaveCrewInitialBalanceAtCrewLevelList", request, token);
         }
 
         public async Task<List<PayrollCrewIncludeExcludeDetail>> GetPRIncludeExcludeCrewList_MV(PayrollSummaryRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<PayrollCrewIncludeExcludeDetail>, PayrollSummaryRequest>($"api/v1/GrossPayrollAPI/GetPRIncludeExcludeCrewList_MV", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<PayrollCrewIncludeExcludeDetail>, PayrollSummaryRequest>($"api/v1/GrossPayrollAPI/GetPRIncludeExcludeCrewList_MV", request, token);
         }
 
         public async Task<List<PayrollCrewSummaryResponse>> GetCrewForBulkAdjustment_MV(PayrollSummaryRequest getCrewsRequest, CancellationToken token)
         {
-            return await PostAsJSon<List<PayrollCrewSummaryResponse>, PayrollSummaryRequest>($"api/v1/GrossPayrollAPI/GetCrewForBulkAdjustment_MV", getCrewsRequest, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<PayrollCrewSummaryResponse>, PayrollSummaryRequest>($"api/v1/GrossPayrollAPI/GetCrewForBulkAdjustment_MV", getCrewsRequest, token);
         }
 
         public async Task<ClientSetUpResponse> GetPayrollClientHeaderDetail_MV(string clientId, CancellationToken token)
@@ -307,7 +305,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 
         public async Task<List<CrewAccumulatorDetail>> GetCrewAccumulatorDetails_MV(PayrollCrewDetailRequest request, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewAccumulatorDetail>, PayrollCrewDetailRequest>($"api/v1/GrossPayrollAPI/GetCrewAccumulatorDetails_MV", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<CrewAccumulatorDetail>, PayrollCrewDetailRequest>($"api/v1/GrossPayrollAPI/GetCrewAccumulatorDetails_MV", request, token);
         }
 
         public async Task<IncludeExcludeCrewSummaryDetail> GetPRLIncludeExcludeCrewSummary_MV(string payId, CancellationToken token)
@@ -327,7 +325,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 IsForBulkAdjustment = isForBulkAdjustment,
                 IsForOffSigners = isForOffSigners
             };
-            return await PostAsJSon<bool, AddEditCrewAccumulatorDetailsRequest>($"api/v1/GrossPayrollAPI/AddEditCrewAccumulators", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<bool, AddEditCrewAccumulatorDetailsRequest>($"api/v1/GrossPayrollAPI/AddEditCrewAccumulators", request, token);
         }
 
         /// <summary>
@@ -343,7 +341,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 IsForBulkAdjustment = isForBulkAdjustment,
                 IsForOffSigners = isForOffSigners
             };
-            return await PostAsJSon<bool, AddEditCrewAccumulatorDetailsRequest>($"api/v1/GrossPayrollAPI/AddEditCrewAccumulators_MV", request, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<bool, AddEditCrewAccumulatorDetailsRequest>($"api/v1/GrossPayrollAPI/AddEditCrewAccumulators_MV", request, token);
         }
 
         public async Task<List<PayrollExportTemplateDetail>> GetPayrollExportTemplateDetails(ExportTemplateTypes? templateType, CancellationToken token)
@@ -359,12 +357,12 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         {
             // The id list is posted as the whole JSON body rather than in the route. This keeps a
             // long list out of the URL, and the call does not change with the number of ids.
-            return await PostAsJSon<bool, List<string>>($"api/v1/GrossPayrollAPI/DeleteCrewFromTimesheet", periodTimeSheetIds, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<bool, List<string>>($"api/v1/GrossPayrollAPI/DeleteCrewFromTimesheet", periodTimeSheetIds, token);
         }
 
         public async Task<List<CrewContractPayScaleDetails>> GetCrewContractPayScaleDetails(CrewContractWageScaleRequest crewContractWageScaleRequest, CancellationToken token)
         {
-            return await PostAsJSon<List<CrewContractPayScaleDetails>, CrewContractWageScaleRequest>($"api/v1/GrossPayrollAPI/GetCrewContractPayScaleDetails", crewContractWageScaleRequest, token, useMsgPack: false, isIgnoreTokenChecks: false);
+            return await PostAsJSon<List<CrewContractPayScaleDetails>, CrewContractWageScaleRequest>($"api/v1/GrossPayrollAPI/GetCrewContractPayScaleDetails", crewContractWageScaleRequest, token);
         }
     }
 }

@@ -46,11 +46,11 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     {
         /// <summary>
         /// The base address comes from the "MaintainerServiceCoreAPI" app setting, so that key must
-        /// be present in the configuration of the hosting process. needTokenCache is true, which
-        /// asks the base service to keep tokens between calls instead of fetching one per request.
+        /// be present in the configuration of the hosting process. requiresToken is true, so the
+        /// base service sends a token with its calls.
         /// </summary>
         public MaintainerServiceCoreAPI(ILoggerService loggerService, ISecurityService securityService)
-            : base(loggerService, securityService, ConfigurationManager.AppSettings["MaintainerServiceCoreAPI"], needTokenCache: true) { }
+            : base(loggerService, securityService, ConfigurationManager.AppSettings["MaintainerServiceCoreAPI"], requiresToken: true) { }
 
         /// <summary>
         /// This constructor passes no logger, security service or base address to the base class.

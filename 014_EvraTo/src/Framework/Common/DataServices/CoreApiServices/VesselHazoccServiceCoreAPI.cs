@@ -76,7 +76,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             // closes some actions is decided by the server.
             try
             {
-                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>, List<EvraTo.Contracts.DtoClasses.IncidentAction>>(PostURL + "CloseIncidentActions", actionsToClose, token, isHal:false);
+                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>, List<EvraTo.Contracts.DtoClasses.IncidentAction>>(PostURL + "CloseIncidentActions", actionsToClose, token);
             }
             catch (Exception e)
             {
@@ -99,7 +99,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The request carries the report id together with the actions to close, so
                 // completing the report and closing its actions are sent as one call.
-                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>, CloseHazOccRequest>(PostURL + "CompleteHazOccReport", request, token, isHal: false);
+                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>, CloseHazOccRequest>(PostURL + "CompleteHazOccReport", request, token);
             }
             catch (Exception e)
             {
@@ -120,7 +120,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         {
             try
             {
-                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<CopyParentReportToChild>, CopyParentReportToChild>(PostURL + "CopyParentReportToChildReport", item, token, isHal: false);
+                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<CopyParentReportToChild>, CopyParentReportToChild>(PostURL + "CopyParentReportToChildReport", item, token);
             }
             catch (Exception e)
             {
@@ -289,7 +289,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 };
                 // Returns the grouped summaries for one group under the filter. A failure returns
                 // null rather than an empty list.
-                return await PostAsJSon<List<GroupedItemSummary>, GetFilteredIncidentPreviewGroupInfoRequest>(PostURL + "GetFilteredIncidentPreviewGroupInfo", request, token, isHal:false);
+                return await PostAsJSon<List<GroupedItemSummary>, GetFilteredIncidentPreviewGroupInfoRequest>(PostURL + "GetFilteredIncidentPreviewGroupInfo", request, token);
             }
             catch (Exception e)
             {
@@ -308,7 +308,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 // This is the only call in the class that uses the version 3 route.
-                return await PostAsJSon<List<IncidentClassifications>, HazoccClassificationsRequest>(PostURLV3 + "GetHazoccClassifications", request, token, isHal:false);
+                return await PostAsJSon<List<IncidentClassifications>, HazoccClassificationsRequest>(PostURLV3 + "GetHazoccClassifications", request, token);
             }
             catch (Exception e)
             {
@@ -326,8 +326,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         {
             try
             {
-                // The fourth argument is passed by position here, while most calls name it as
-                // isHal. The value is the same, false.
+                // The fourth argument, supressErrorDialog, is passed by position as false.
                 return await PostAsJSon<List<string>, HazOccWorkflowRequest>(
                     PostURL + "GetHazOccControlRights", request, token, false);
             }
@@ -356,7 +355,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                     HazOccId = hazOccId,
                     VesId = vesId
                 };
-                return await PostAsJSon<List<HazOccDefectDetails>, GetHazOccDefectDetailsRequest>(PostURL + "GetHazOccDefectDetails", request, token, isHal:false);
+                return await PostAsJSon<List<HazOccDefectDetails>, GetHazOccDefectDetailsRequest>(PostURL + "GetHazOccDefectDetails", request, token);
             }
             catch (Exception e)
             {
@@ -379,7 +378,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 // Returns null on any failure.
-                return await PostAsJSon<HazOccDirectCause, GetHazOccDirectCausesRequest>(PostURL + "GetHazOccDirectCauses", request, token, isHal:false);
+                return await PostAsJSon<HazOccDirectCause, GetHazOccDirectCausesRequest>(PostURL + "GetHazOccDirectCauses", request, token);
             }
             catch (Exception e)
             {
@@ -405,7 +404,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             };
             try
             {
-                // The isHal flag is passed by position as false.
+                // supressErrorDialog is passed by position as false.
                 return await PostAsJSon<HazoccEnvironmentDetail, HazOccRequest>(PostURL + "GetHazOccEnvironmentDetails", request, token, false);
             }
             catch (Exception e)
@@ -432,7 +431,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                     IncidentId = incidentId
                 };
                 // Returns the initial finding for the vessel and incident in the request.
-                return await PostAsJSon<HazOccInitialFinding, HazOccRequest>(PostURL + "GetHazOccInitialFinding", request, token, isHal:false);
+                return await PostAsJSon<HazOccInitialFinding, HazOccRequest>(PostURL + "GetHazOccInitialFinding", request, token);
             }
             catch (Exception e)
             {
@@ -457,7 +456,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                     IncidentId = incidentId
                 };
                 // Returns the investigation finding, or null on any failure.
-                return await PostAsJSon<HazOccInvestigationFinding, HazOccRequest>(PostURL + "GetHazOccInvestigationFinding", request, token, isHal:false);
+                return await PostAsJSon<HazOccInvestigationFinding, HazOccRequest>(PostURL + "GetHazOccInvestigationFinding", request, token);
             }
             catch (Exception e)
             {
@@ -476,7 +475,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 // Returns the insurance claims linked to the report described by the request.
-                return await PostAsJSon<List<LinkedInsuranceClaimResponse>, LinkedInsuranceClaimRequest>(PostURL + "GetHazOccLinkedInsuranceClaims", request, token, isHal:false);
+                return await PostAsJSon<List<LinkedInsuranceClaimResponse>, LinkedInsuranceClaimRequest>(PostURL + "GetHazOccLinkedInsuranceClaims", request, token);
             }
             catch (Exception e)
             {
@@ -495,7 +494,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 // Returns the navigation parameter detail described by the request.
-                return await PostAsJSon<HazOccNavigationParameterResponse, HazOccNavigationParameterRequest>(PostURL + "GetHazOccNavigationParameterDetail", request, token, isHal:false);
+                return await PostAsJSon<HazOccNavigationParameterResponse, HazOccNavigationParameterRequest>(PostURL + "GetHazOccNavigationParameterDetail", request, token);
             }
             catch (Exception e)
             {
@@ -519,7 +518,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 CorePagedRequest<HazOccPreviewRequest> req = new CorePagedRequest<HazOccPreviewRequest>(pageRequest, request);
                 // Uses the version 2 route. GetHazOccReports sends the same request type to the
                 // version 1 route.
-                return await PostAsJSon<PagedResponse<List<HazOccPreviewResponse>>, CorePagedRequest<HazOccPreviewRequest>>(PostURLV2 + "GetHazOccPreviewPaged", req, token, isHal:false);
+                return await PostAsJSon<PagedResponse<List<HazOccPreviewResponse>>, CorePagedRequest<HazOccPreviewRequest>>(PostURLV2 + "GetHazOccPreviewPaged", req, token);
             }
             catch(Exception e)
             {
@@ -547,7 +546,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 };
                 // The response type comes from the Contracts namespace, not from the office model
                 // namespace.
-                return await PostAsJSon<EvraTo.Contracts.Custom.HazardousOccurrences.HazOccQuestionnaireResponse, EvraTo.Framework.Common.DataServiceContracts.Custom.HazardousOccurrences.HazOccQuestionnaireRequest>(PostURL + "GetHazOccQuestionnaires", request, token, isHal:false);
+                return await PostAsJSon<EvraTo.Contracts.Custom.HazardousOccurrences.HazOccQuestionnaireResponse, EvraTo.Framework.Common.DataServiceContracts.Custom.HazardousOccurrences.HazOccQuestionnaireRequest>(PostURL + "GetHazOccQuestionnaires", request, token);
             }
             catch (Exception e)
             {
@@ -592,7 +591,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // Version 1 route. Compare with GetHazOccPreviewPaged, which uses version 2 for
                 // the same request type.
-                return await PostAsJSon<PagedResponse<List<HazOccPreviewResponse>>, CorePagedRequest<HazOccPreviewRequest>>(PostURL + "GetHazOccReports", req, token, isHal:false);
+                return await PostAsJSon<PagedResponse<List<HazOccPreviewResponse>>, CorePagedRequest<HazOccPreviewRequest>>(PostURL + "GetHazOccReports", req, token);
             }
             catch (Exception e)
             {
@@ -634,7 +633,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                     IncidentId = incidentId,
                     LookupCodes = lookupCodes
                 };
-                return await PostAsJSon<HazOccRootCause, HazOccRootCauseRequest>(PostURL + "GetHazOccRootCauses", request, token, isHal:false);
+                return await PostAsJSon<HazOccRootCause, HazOccRootCauseRequest>(PostURL + "GetHazOccRootCauses", request, token);
             }
             catch (Exception e)
             {
@@ -681,7 +680,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 
                 // Uses the version 2 route. GetHazoccLookupDetail sends the same request type to
                 // version 1 and returns a different type.
-                return await PostAsJSon<List<Lookup>, HazOccStatLookupRequest>(PostURLV2 + "GetHazOccStatLookup", request, token, isHal:false);
+                return await PostAsJSon<List<Lookup>, HazOccStatLookupRequest>(PostURLV2 + "GetHazOccStatLookup", request, token);
             }
             catch(Exception e)
             {
@@ -744,7 +743,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                     IncidentId = incidentId,
                     Preventive = preventive
                 };
-                return await PostAsJSon<List<EvraTo.Contracts.DtoClasses.IncidentAction>, GetIncidentActionsRequest>(PostURL + "GetIncidentActions", request, token, isHal:false);
+                return await PostAsJSon<List<EvraTo.Contracts.DtoClasses.IncidentAction>, GetIncidentActionsRequest>(PostURL + "GetIncidentActions", request, token);
             }
             catch (Exception e)
             {
@@ -814,7 +813,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                     StatusFilters = statusFilters
                 };
                 // Returns the previews for every vessel id in the list.
-                return await PostAsJSon<List<IncidentPreview>, GetIncidentByVesselIdsRequest>(PostURL + "GetIncidentByVesselIds", request, token, isHal:false);
+                return await PostAsJSon<List<IncidentPreview>, GetIncidentByVesselIdsRequest>(PostURL + "GetIncidentByVesselIds", request, token);
             }
             catch (Exception e)
             {
@@ -890,7 +889,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 // Pairs the page settings with the incident filter.
                 CorePagedRequest<IncidentFilter> request = new CorePagedRequest<IncidentFilter>(pageRequest, filter);
                 // Returns one page of the light incident data.
-                return await PostAsJSon<PagedResponse<List<IncidentDataLight>>, CorePagedRequest<IncidentFilter>>(PostURL + "GetIncidentDataLightPaged", request, token, isHal:false);
+                return await PostAsJSon<PagedResponse<List<IncidentDataLight>>, CorePagedRequest<IncidentFilter>>(PostURL + "GetIncidentDataLightPaged", request, token);
             }
             catch (Exception e)
             {
@@ -934,7 +933,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                     Id = id
                 };
                 // Returns null on failure, not an empty list.
-                return await PostAsJSon<List<IncidentDetConditions>, IncidentDetConditionsRequest>(PostURL + "GetIncidentDetailedConditions", request, token, isHal:false);
+                return await PostAsJSon<List<IncidentDetConditions>, IncidentDetConditionsRequest>(PostURL + "GetIncidentDetailedConditions", request, token);
             }
             catch (Exception e)
             {
@@ -1011,7 +1010,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 // Exposure hours for the vessel named in the request.
-                return await PostAsJSon<IncidentExposureHrs, IncidentExposureRequest>(PostURL + "GetIncidentExposureHrsByVessel", request, token, isHal:false);
+                return await PostAsJSon<IncidentExposureHrs, IncidentExposureRequest>(PostURL + "GetIncidentExposureHrsByVessel", request, token);
             }
             catch (Exception e)
             {
@@ -1111,7 +1110,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                // Returns the reports offered as parents for the given child.
-               return await PostAsJSon<List<IncidentPreview>, GetIncidentPreviewsForParentRequest>(PostURL + "GetIncidentPreviewsForParent", request, token, isHal:false);
+               return await PostAsJSon<List<IncidentPreview>, GetIncidentPreviewsForParentRequest>(PostURL + "GetIncidentPreviewsForParent", request, token);
             }
             catch (Exception e)
             {
@@ -1133,7 +1132,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 // Pairs the page settings with the filter.
                 CorePagedRequest<IncidentFilter> request = new CorePagedRequest<IncidentFilter>(pageRequest, filter);
                 // Returns one page of incident previews.
-                return await PostAsJSon<PagedResponse<List<IncidentPreview>>, CorePagedRequest<IncidentFilter>>(PostURL + "GetIncidentPreviewsPaged", request, token, isHal:false);
+                return await PostAsJSon<PagedResponse<List<IncidentPreview>>, CorePagedRequest<IncidentFilter>>(PostURL + "GetIncidentPreviewsPaged", request, token);
             }
             catch (Exception e)
             {
@@ -1550,7 +1549,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 };
                 // Returns the causations already selected for the incident, limited to the given
                 // codes.
-                return await PostAsJSon<List<HazOccCausation>, GetSelectedHazOccCausationRequest>(PostURL + "GetSelectedHazOccCausation", request, token,isHal:false);
+                return await PostAsJSon<List<HazOccCausation>, GetSelectedHazOccCausationRequest>(PostURL + "GetSelectedHazOccCausation", request, token);
             }
             catch (Exception e)
             {
@@ -1596,7 +1595,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 };
                 // Returns null on failure. A false result would mean the server itself declined
                 // the link.
-                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>, MapParentHazOccReportRequest>(PostURL + "MapParentHazOccReport", request, token,isHal:false);
+                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>, MapParentHazOccReportRequest>(PostURL + "MapParentHazOccReport", request, token);
             }
             catch (Exception e)
             {
@@ -1623,7 +1622,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                     RefetchAfterSave = refetchAfterSave
                 };
                 // The response carries a single HazOccMapUnMapRequest even though a list was sent.
-                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<HazOccMapUnMapRequest>, MapUnmapHazOccDefectRequest>(PostURL + "MapUnmapHazOccDefect", request, token, isHal:false);
+                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<HazOccMapUnMapRequest>, MapUnmapHazOccDefectRequest>(PostURL + "MapUnmapHazOccDefect", request, token);
             }
             catch (Exception e)
             {
@@ -1642,7 +1641,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 // Sends the same type that GetHazOccReportDetail returns.
-                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>, ReopenReportRequest>(PostURL + "ReopenHazOccReport", request, token, isHal:false);
+                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>, ReopenReportRequest>(PostURL + "ReopenHazOccReport", request, token);
             }
             catch (Exception e)
             {
@@ -1681,7 +1680,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The detail object itself is the POST body, with no wrapping request.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.Custom.HazardousOccurrences.AccidentEventDetail>,
-                    EvraTo.Contracts.Custom.HazardousOccurrences.AccidentEventDetail>(PostURL + "SaveAccidentEventDetail", details, token, isHal:false);
+                    EvraTo.Contracts.Custom.HazardousOccurrences.AccidentEventDetail>(PostURL + "SaveAccidentEventDetail", details, token);
             }
             catch (Exception e)
             {
@@ -1700,7 +1699,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The summary object itself is the POST body.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.Custom.HazardousOccurrences.AccidentSummary>,
-                    EvraTo.Contracts.Custom.HazardousOccurrences.AccidentSummary>(PostURL + "SaveAccidentSummary", details, token, isHal:false);
+                    EvraTo.Contracts.Custom.HazardousOccurrences.AccidentSummary>(PostURL + "SaveAccidentSummary", details, token);
             }
             catch (Exception e)
             {
@@ -1727,7 +1726,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 // When refetch is true, the server is asked to return the saved detail in the
                 // response.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<HazOccCrewAccidentDetail>,
-                   SaveCrewAccidentDetailRequest>(PostURL + "SaveCrewAccidentDetail", request, token, isHal:false);
+                   SaveCrewAccidentDetailRequest>(PostURL + "SaveCrewAccidentDetail", request, token);
             }
             catch (Exception e)
             {
@@ -1753,7 +1752,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 };
                 // Returns null on any failure.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.Custom.HazardousOccurrences.CrewDoctorsReport>,
-                   CrewDoctorsReportRequest>(PostURL + "SaveCrewDoctorsReport", request, token, isHal:false);
+                   CrewDoctorsReportRequest>(PostURL + "SaveCrewDoctorsReport", request, token);
             }
             catch (Exception e)
             {
@@ -1779,7 +1778,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 };
                 // Returns null on any failure.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.Custom.HazardousOccurrences.CrewIllnessDetail>,
-                   SaveCrewIllnessDetailRequest>(PostURL + "SaveCrewIllnessDetail", request, token, isHal:false);
+                   SaveCrewIllnessDetailRequest>(PostURL + "SaveCrewIllnessDetail", request, token);
             }
             catch (Exception e)
             {
@@ -1805,7 +1804,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 };
                 // Returns null on any failure.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.Custom.HazardousOccurrences.CrewTreatmentDetail>,
-                   SaveCrewTreatmentDetailRequest>(PostURL + "SaveCrewTreatmentDetail", request, token, isHal:false);
+                   SaveCrewTreatmentDetailRequest>(PostURL + "SaveCrewTreatmentDetail", request, token);
             }
             catch (Exception e)
             {
@@ -1831,7 +1830,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                     DirectCauses = directCauses
                 };
                 // Returns null on any failure.
-                return await PostAsJSon<UpdateResponse<HazOccDirectCause>, SaveHazOccDirectCausesRequest>(PostURL + "SaveHazOccDirectCauses", request, token, isHal:false);
+                return await PostAsJSon<UpdateResponse<HazOccDirectCause>, SaveHazOccDirectCausesRequest>(PostURL + "SaveHazOccDirectCauses", request, token);
             }
             catch (Exception e)
             {
@@ -1857,7 +1856,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                     EnvironmentDetails = environmentDetails
                 };
                 // Returns null on any failure.
-                return await PostAsJSon<UpdateResponse<HazoccEnvironmentDetail>, SaveHazOccEnvironmentDetailsRequest>(PostURL + "SaveHazOccEnvironmentDetails", request, token, isHal:false);
+                return await PostAsJSon<UpdateResponse<HazoccEnvironmentDetail>, SaveHazOccEnvironmentDetailsRequest>(PostURL + "SaveHazOccEnvironmentDetails", request, token);
             }
             catch (Exception e)
             {
@@ -1882,7 +1881,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                     InitialFinding = initialFinding
                 };
                 // Returns null on any failure.
-                return await PostAsJSon<UpdateResponse<HazOccInitialFinding>, SaveHazOccInitialFindingRequest>(PostURL + "SaveHazOccInitialFinding", request, token, isHal:false);
+                return await PostAsJSon<UpdateResponse<HazOccInitialFinding>, SaveHazOccInitialFindingRequest>(PostURL + "SaveHazOccInitialFinding", request, token);
             }
             catch (Exception e)
             {
@@ -1901,7 +1900,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The link request is posted as it was received.
                 return await PostAsJSon<UpdateResponse<bool>, LinkHazOccInsuranceClaimRequest>(
-                    PostURL + "SaveHazOccInsuranceClaimLinking", request, token, isHal:false);
+                    PostURL + "SaveHazOccInsuranceClaimLinking", request, token);
             }
             catch (Exception e)
             {
@@ -1927,7 +1926,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                     InvestigationFinding = investigationFinding
                 };
                 // Returns null on any failure.
-                return await PostAsJSon<UpdateResponse<HazOccInvestigationFinding>, SaveHazOccInvestigationFindingRequest>(PostURL + "SaveHazOccInvestigationFinding", request, token, isHal:false);
+                return await PostAsJSon<UpdateResponse<HazOccInvestigationFinding>, SaveHazOccInvestigationFindingRequest>(PostURL + "SaveHazOccInvestigationFinding", request, token);
             }
             catch (Exception e)
             {
@@ -1953,7 +1952,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                     Questionnaires = questionnaires
                 };
                 // Returns null on any failure.
-                return await PostAsJSon<UpdateResponse<EvraTo.Contracts.Custom.HazardousOccurrences.HazOccQuestionnaireResponse>, SaveHazOccQuestionnairesRequest>(PostURL + "SaveHazOccQuestionnaires", request, token, isHal:false);
+                return await PostAsJSon<UpdateResponse<EvraTo.Contracts.Custom.HazardousOccurrences.HazOccQuestionnaireResponse>, SaveHazOccQuestionnairesRequest>(PostURL + "SaveHazOccQuestionnaires", request, token);
             }
             catch (Exception e)
             {
@@ -1979,7 +1978,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 // Returns null on any failure.
-                return await PostAsJSon<UpdateResponse<HazOccRootCause>, SaveHazOccRootCausesRequest>(PostURL + "SaveHazOccRootCauses", request, token, isHal:false);
+                return await PostAsJSon<UpdateResponse<HazOccRootCause>, SaveHazOccRootCausesRequest>(PostURL + "SaveHazOccRootCauses", request, token);
             }
             catch (Exception e)
             {
@@ -1998,7 +1997,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The report itself is the body of the POST.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.Custom.HazardousOccurrences.IllnessReport>,
-                    EvraTo.Contracts.Custom.HazardousOccurrences.IllnessReport>(PostURL + "SaveIllnessReport", item, token, isHal:false);
+                    EvraTo.Contracts.Custom.HazardousOccurrences.IllnessReport>(PostURL + "SaveIllnessReport", item, token);
             }
             catch (Exception e)
             {
@@ -2017,7 +2016,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The summary itself is the body of the POST.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.Custom.HazardousOccurrences.IllnessReportSummary>,
-                    EvraTo.Contracts.Custom.HazardousOccurrences.IllnessReportSummary>(PostURL + "SaveIllnessReportSummary", reportSummary, token, isHal:false);
+                    EvraTo.Contracts.Custom.HazardousOccurrences.IllnessReportSummary>(PostURL + "SaveIllnessReportSummary", reportSummary, token);
             }
             catch (Exception e)
             {
@@ -2036,7 +2035,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The incident itself is the body of the POST.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.DtoClasses.Incident>,
-                    EvraTo.Contracts.DtoClasses.Incident>(PostURL + "SaveIncident", item, token, isHal:false);
+                    EvraTo.Contracts.DtoClasses.Incident>(PostURL + "SaveIncident", item, token);
             }
             catch (Exception e)
             {
@@ -2055,7 +2054,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // Saves a single action. CloseIncidentActions handles a list of actions.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.DtoClasses.IncidentAction>,
-                    EvraTo.Contracts.DtoClasses.IncidentAction>(PostURL + "SaveIncidentAction", item, token, isHal:false);
+                    EvraTo.Contracts.DtoClasses.IncidentAction>(PostURL + "SaveIncidentAction", item, token);
             }
             catch (Exception e)
             {
@@ -2074,7 +2073,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The detailed accident record is the body of the POST.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.DtoClasses.IncidentDetailedAcc>,
-                    EvraTo.Contracts.DtoClasses.IncidentDetailedAcc>(PostURL + "SaveIncidentDetAcc", item, token, isHal:false);
+                    EvraTo.Contracts.DtoClasses.IncidentDetailedAcc>(PostURL + "SaveIncidentDetAcc", item, token);
             }
             catch (Exception e)
             {
@@ -2093,7 +2092,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The whole list is saved in one request.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<List<IncidentDetConditions>>,
-                    List<EvraTo.Contracts.DtoClasses.IncidentDetConditions>>(PostURL + "SaveIncidentDetailedCondition", items, token, isHal:false);
+                    List<EvraTo.Contracts.DtoClasses.IncidentDetConditions>>(PostURL + "SaveIncidentDetailedCondition", items, token);
             }
             catch (Exception e)
             {
@@ -2113,7 +2112,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The detailed incident record is the body of the POST.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.DtoClasses.IncidentDetailedInc>,
-                    EvraTo.Contracts.DtoClasses.IncidentDetailedInc>(PostURL + "SaveIncidentDetInc", item, token, isHal:false);
+                    EvraTo.Contracts.DtoClasses.IncidentDetailedInc>(PostURL + "SaveIncidentDetInc", item, token);
             }
             catch (Exception e)
             {
@@ -2132,7 +2131,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The detailed person-accident record is the body of the POST.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.DtoClasses.IncidentDetailedPerAcc>,
-                    EvraTo.Contracts.DtoClasses.IncidentDetailedPerAcc>(PostURL + "SaveIncidentDetPerAcc", item, token, isHal:false);
+                    EvraTo.Contracts.DtoClasses.IncidentDetailedPerAcc>(PostURL + "SaveIncidentDetPerAcc", item, token);
             }
             catch (Exception e)
             {
@@ -2151,7 +2150,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 // The event detail is the body of the POST.
-                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.Custom.HazardousOccurrences.IncidentEventDetail>, EvraTo.Contracts.Custom.HazardousOccurrences.IncidentEventDetail>(PostURL + "SaveIncidentEventDetail", details, token, isHal:false);
+                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.Custom.HazardousOccurrences.IncidentEventDetail>, EvraTo.Contracts.Custom.HazardousOccurrences.IncidentEventDetail>(PostURL + "SaveIncidentEventDetail", details, token);
             }
             catch (Exception e)
             {
@@ -2170,7 +2169,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The light incident record is the body of the POST.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.DtoClasses.IncidentLight>,
-                    EvraTo.Contracts.DtoClasses.IncidentLight>(PostURL + "SaveIncidentLight", item, token, isHal:false);
+                    EvraTo.Contracts.DtoClasses.IncidentLight>(PostURL + "SaveIncidentLight", item, token);
             }
             catch (Exception e)
             {
@@ -2190,7 +2189,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The notification is the body of the POST.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.DtoClasses.IncidentNotification>,
-                    EvraTo.Contracts.DtoClasses.IncidentNotification>(PostURL + "SaveIncidentNotification", item, token, isHal:false);
+                    EvraTo.Contracts.DtoClasses.IncidentNotification>(PostURL + "SaveIncidentNotification", item, token);
             }
             catch (Exception e)
             {
@@ -2209,7 +2208,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 // Returns only a flag, not the saved preview.
-                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<Boolean>, EvraTo.Contracts.Custom.HazardousOccurrences.IncidentPreview>(PostURL + "SaveIncidentPreview", item, token, isHal:false);
+                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<Boolean>, EvraTo.Contracts.Custom.HazardousOccurrences.IncidentPreview>(PostURL + "SaveIncidentPreview", item, token);
             }
             catch (Exception e)
             {
@@ -2229,7 +2228,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The summary is the body of the POST.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.Custom.HazardousOccurrences.HazOccIncidentSummary>,
-                    EvraTo.Contracts.Custom.HazardousOccurrences.HazOccIncidentSummary>(PostURL + "SaveIncidentSummary", details, token, isHal:false);
+                    EvraTo.Contracts.Custom.HazardousOccurrences.HazOccIncidentSummary>(PostURL + "SaveIncidentSummary", details, token);
             }
             catch (Exception e)
             {
@@ -2248,7 +2247,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The witness is the body of the POST.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.DtoClasses.IncidentWitness>,
-                    EvraTo.Contracts.DtoClasses.IncidentWitness>(PostURL + "SaveIncidentWitness", item, token, isHal:false);
+                    EvraTo.Contracts.DtoClasses.IncidentWitness>(PostURL + "SaveIncidentWitness", item, token);
             }
             catch (Exception e)
             {
@@ -2267,7 +2266,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The near-miss event detail is the body of the POST.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.Custom.HazardousOccurrences.NearMissEventDetail>,
-                    EvraTo.Contracts.Custom.HazardousOccurrences.NearMissEventDetail>(PostURL + "SaveNearMissEventDetail", details, token, isHal:false);
+                    EvraTo.Contracts.Custom.HazardousOccurrences.NearMissEventDetail>(PostURL + "SaveNearMissEventDetail", details, token);
             }
             catch (Exception e)
             {
@@ -2286,7 +2285,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The near-miss summary is the body of the POST.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.Custom.HazardousOccurrences.NearMissSummary>,
-                    EvraTo.Contracts.Custom.HazardousOccurrences.NearMissSummary>(PostURL + "SaveNearMissSummary", details, token, isHal:false);
+                    EvraTo.Contracts.Custom.HazardousOccurrences.NearMissSummary>(PostURL + "SaveNearMissSummary", details, token);
             }
             catch (Exception e)
             {
@@ -2305,7 +2304,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The observation summary is the body of the POST.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<EvraTo.Contracts.Custom.HazardousOccurrences.ObservationSummary>,
-                    EvraTo.Contracts.Custom.HazardousOccurrences.ObservationSummary>(PostURL + "SaveObservationSummary", details, token, isHal:false);
+                    EvraTo.Contracts.Custom.HazardousOccurrences.ObservationSummary>(PostURL + "SaveObservationSummary", details, token);
             }
             catch (Exception e)
             {
@@ -2331,7 +2330,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 };
                 // Returns null on any failure.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<HazOccPassengerAccidentDetail>,
-                   SavePassengerAccidentDetailRequest>(PostURL + "SavePassengerAccidentDetail", request, token, isHal:false);
+                   SavePassengerAccidentDetailRequest>(PostURL + "SavePassengerAccidentDetail", request, token);
             }
             catch (Exception e)
             {
@@ -2357,7 +2356,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 };
                 // Returns null on any failure.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<PassengerDoctorsReport>,
-                   SavePassengerDoctorsReportRequest>(PostURL + "SavePassengerDoctorsReport", request, token, isHal:false);
+                   SavePassengerDoctorsReportRequest>(PostURL + "SavePassengerDoctorsReport", request, token);
             }
             catch (Exception e)
             {
@@ -2383,7 +2382,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 };
                 // Returns null on any failure.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<PassengerTreatmentDetail>,
-                   SavePassengerTreatmentDetailRequest>(PostURL + "SavePassengerTreatmentDetail", request, token, isHal:false);
+                   SavePassengerTreatmentDetailRequest>(PostURL + "SavePassengerTreatmentDetail", request, token);
             }
             catch (Exception e)
             {
@@ -2409,7 +2408,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 };
                 // Returns null on any failure.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<HazOccThirdPartyAccidentDetail>,
-                   SaveThirdPartyAccidentDetailRequest>(PostURL + "SaveThirdPartyAccidentDetail", request, token, isHal:false);
+                   SaveThirdPartyAccidentDetailRequest>(PostURL + "SaveThirdPartyAccidentDetail", request, token);
             }
             catch (Exception e)
             {
@@ -2492,7 +2491,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The visit details are the body of the POST.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<IncManReportVisitDetails>,
-                    IncManReportVisitDetails>(PostURL + "SaveIncidentVisit", item, token, isHal:false);
+                    IncManReportVisitDetails>(PostURL + "SaveIncidentVisit", item, token);
             }
             catch (Exception e)
             {
@@ -2511,7 +2510,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
 				// Version 1 route with the same request type as GetHazOccStatLookup, but it
 				// returns HazOccLookupDetail items.
-				return await PostAsJSon<List<HazOccLookupDetail>, HazOccStatLookupRequest>(PostURL + "GetHazoccLookupDetail", request, token, isHal:false);
+				return await PostAsJSon<List<HazOccLookupDetail>, HazOccStatLookupRequest>(PostURL + "GetHazoccLookupDetail", request, token);
             }
             
             
@@ -2531,7 +2530,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 // Returns the attribute values described by the request.
-                return await PostAsJSon<List<HazoccAttributeDetail>, HazoccAttributeDetailRequest>(PostURL+ "GetHazoccAttributeValues", request, token, isHal:false);
+                return await PostAsJSon<List<HazoccAttributeDetail>, HazoccAttributeDetailRequest>(PostURL+ "GetHazoccAttributeValues", request, token);
             }
 
             catch(Exception e)
@@ -2553,7 +2552,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // Returns only a success flag.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>, 
-                    SaveHazoccAttributeValuesRequest>(PostURL + "SaveHazoccAttributeValues", request, token, isHal:false);
+                    SaveHazoccAttributeValuesRequest>(PostURL + "SaveHazoccAttributeValues", request, token);
             }
 
             catch(Exception e)
@@ -2599,7 +2598,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The action is the body of the POST.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<HazoccActionDetail>, HazoccActionDetail>(PostURL+ "SaveHazoccAction",
-                hazoccAction, token, isHal:false);
+                hazoccAction, token);
             }
 
             catch(Exception e)
@@ -2619,7 +2618,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 // Returns the actions described by the request.
-                return await PostAsJSon<List<HazoccActionListResponse>, HazoccActionListRequest>(PostURL+ "GetHazoccActions", request, token, isHal:false);
+                return await PostAsJSon<List<HazoccActionListResponse>, HazoccActionListRequest>(PostURL+ "GetHazoccActions", request, token);
             }
             catch(Exception e)
             {
@@ -2638,7 +2637,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // Unlike CloseIncidentActions, the actions here are wrapped in a request object.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>,
-                    CloseHazoccActionRequest>(PostURL+ "CloseHazoccActions", closeHazoccRequest, token, isHal:false);
+                    CloseHazoccActionRequest>(PostURL+ "CloseHazoccActions", closeHazoccRequest, token);
             }
 
             catch(Exception e)
@@ -2679,7 +2678,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 // Returns only a success flag.
-                return await PostAsJSon<UpdateResponse<bool>, UpdateClosureCommentRequest>(PostURL + "UpdateHazocccReportClosureComments", request, token, isHal:false);
+                return await PostAsJSon<UpdateResponse<bool>, UpdateClosureCommentRequest>(PostURL + "UpdateHazocccReportClosureComments", request, token);
             }
             catch (Exception e)
             {
@@ -2720,7 +2719,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The caller builds the paged request itself.
                 return await PostAsJSon<PagedResponse<List<HazoccLinkResponse>>,
-                    CorePagedRequest<HazoccLinkRequest>>(PostURL + "GetHazOccLinkPaged", request, token, isHal:false);
+                    CorePagedRequest<HazoccLinkRequest>>(PostURL + "GetHazOccLinkPaged", request, token);
             }
             catch (Exception e)
             {
@@ -2739,7 +2738,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // Returns the list of linked reports.
                 return await PostAsJSon<List<HazoccLinkResponse>,
-                    LinkedHazoccListRequest>(PostURL + "GetLinkedHazoccListing", request, token, isHal:false);
+                    LinkedHazoccListRequest>(PostURL + "GetLinkedHazoccListing", request, token);
             }
             catch (Exception e)
             {
@@ -2758,7 +2757,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // Returns only a success flag.
                 return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>,
-                    LinkHazzocRequest>(PostURL + "LinkHazoccSave", request, token, isHal:false);
+                    LinkHazzocRequest>(PostURL + "LinkHazoccSave", request, token);
             }
             catch (Exception e)
             {
@@ -2778,7 +2777,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // Uses the same request type as GetHazOccControlRights.
                 return await PostAsJSon<HazOccApplicableWorkflowDetail,
-                    HazOccWorkflowRequest>(PostURL + "GetHazoccApplicableWorkflowDetail", request, token, isHal:false);
+                    HazOccWorkflowRequest>(PostURL + "GetHazoccApplicableWorkflowDetail", request, token);
             }
             catch (Exception e)
             {
@@ -2816,8 +2815,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         {
             try
             {
-                // Passes a second positional false after isHal. Its meaning is defined by the base
-                // class.
+                // The second positional false is the base class's useOmniToken.
                 return await PostAsJSon<List<SeriousIncidentDetails>, TMDBSeriousIncidentAccidentDetailsRequest>(PostURL + "GetTMDBSeriousIncidentAccidentDetails", request, token, false, false);
             }
             catch (Exception e)
@@ -2857,7 +2855,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // Returns the details of the linked reports.
                 return await PostAsJSon<List<LinkedHazoccDetail>,
-                    LinkedModuleDetailRequest>(PostURL + "GetLinkedHazoccDetails", request, token, isHal:false);
+                    LinkedModuleDetailRequest>(PostURL + "GetLinkedHazoccDetails", request, token);
             }
             catch (Exception e)
             {
@@ -2896,7 +2894,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 // Uses "api/v1" in lower case. The office calls below use "api/V1".
-                return await PostAsJSon<UpdateResponse<OfficeHazOccNotification>, OfficeHazOccNotification>("api/v1/MarineOfficeHazOccAPI/SaveOfficeHazOccNotification", request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<OfficeHazOccNotification>, OfficeHazOccNotification>("api/v1/MarineOfficeHazOccAPI/SaveOfficeHazOccNotification", request, token);
             }
             catch (Exception e)
             {
@@ -2917,7 +2915,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 // Office routes from here on use "api/V1" with a capital V and put ids in the
                 // query string.
                 var uri = "api/V1/MarineOfficeHazOccAPI/SaveOfficeHazOcc";
-                return await PostAsJSon<UpdateResponse<OfficeHazOccDetail>, OfficeHazOccDetail>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<OfficeHazOccDetail>, OfficeHazOccDetail>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -2937,7 +2935,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The caller supplies the paged request that is already built.
                 var uri = "api/V1/MarineOfficeHazOccAPI/GetOfficeHazOccPreviewPaged";
-                return await PostAsJSon<PagedResponse<List<OfficeHazOccPreviewResponse>>, CorePagedRequest<OfficeHazOccPreviewRequest>>(uri, request, token, isHal: false);
+                return await PostAsJSon<PagedResponse<List<OfficeHazOccPreviewResponse>>, CorePagedRequest<OfficeHazOccPreviewRequest>>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3055,7 +3053,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The summary is the body of the POST.
                 var uri = "api/V1/MarineOfficeHazOccAPI/SaveOfficeHazOccObservationSummary";
-                return await PostAsJSon<UpdateResponse<OfficeHazOccObservationSummary>, OfficeHazOccObservationSummary>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<OfficeHazOccObservationSummary>, OfficeHazOccObservationSummary>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3075,7 +3073,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The dashboard request is the body of the POST.
                 var uri = "api/V1/MarineOfficeHazOccAPI/GetOfficeHazoccDashboardDetail";
-                return await PostAsJSon<OfficeHazOccDashboardDetail, OfficeHazoccDashboardRequest>(uri, request, token, isHal: false);
+                return await PostAsJSon<OfficeHazOccDashboardDetail, OfficeHazoccDashboardRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3115,7 +3113,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // Same request type as GetOfficeHazOccPreviewPaged, sent to a different endpoint.
                 var uri = "api/V1/MarineOfficeHazOccAPI/GetOfficeHazOccReports";
-                return await PostAsJSon<PagedResponse<List<OfficeHazOccPreviewResponse>>, CorePagedRequest<OfficeHazOccPreviewRequest>>(uri, request, token, isHal: false);
+                return await PostAsJSon<PagedResponse<List<OfficeHazOccPreviewResponse>>, CorePagedRequest<OfficeHazOccPreviewRequest>>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3133,7 +3131,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The interpolation prefix has nothing to insert, so this is a fixed URL.
                 var uri = $@"api/V1/MarineOfficeHazOccAPI/GetLastTwelveMonthSummary";
-                return await PostAsJSon<List<ObsNMMonthSummary>, GetLastTwelveMonthSummaryRequest>(uri, request, token, isHal: false);
+                return await PostAsJSon<List<ObsNMMonthSummary>, GetLastTwelveMonthSummaryRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3173,7 +3171,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The summary is the body of the POST.
                 var uri = "api/V1/MarineOfficeHazOccAPI/SaveOfficeHazOccNearMissSummary";
-                return await PostAsJSon<UpdateResponse<OfficeHazOccNearMissSummary>, OfficeHazOccNearMissSummary>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<OfficeHazOccNearMissSummary>, OfficeHazOccNearMissSummary>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3213,7 +3211,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The event detail is the body of the POST.
                 var uri = "api/V1/MarineOfficeHazOccAPI/SaveOfficeNearMissEventDetail";
-                return await PostAsJSon<UpdateResponse<OfficeHazOccNearMissEventDetail>, OfficeHazOccNearMissEventDetail>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<OfficeHazOccNearMissEventDetail>, OfficeHazOccNearMissEventDetail>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3233,7 +3231,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The witness is the body of the POST.
                 var uri = "api/V1/MarineOfficeHazOccAPI/SaveOfficeHazOccWitness";
-                return await PostAsJSon<UpdateResponse<OfficeHazOccWitness>, OfficeHazOccWitness>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<OfficeHazOccWitness>, OfficeHazOccWitness>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3293,7 +3291,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The finding is the body of the POST.
                 var uri = "api/V1/MarineOfficeHazOccAPI/SaveOfficeHazOccInitialFinding";
-                return await PostAsJSon<UpdateResponse<OfficeHazOccInitialFinding>, OfficeHazOccInitialFinding>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<OfficeHazOccInitialFinding>, OfficeHazOccInitialFinding>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3353,7 +3351,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The finding is the body of the POST.
                 var uri = "api/V1/MarineOfficeHazOccAPI/SaveOfficeHazOccInvestigationFinding";
-                return await PostAsJSon<UpdateResponse<OfficeHazOccInvestigationFinding>, OfficeHazOccInvestigationFinding>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<OfficeHazOccInvestigationFinding>, OfficeHazOccInvestigationFinding>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3373,7 +3371,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // Reads through a POST because the causes request is an object.
                 var uri = "api/V1/MarineOfficeHazOccAPI/GetOfficeHazOccDirectCauses";
-                return await PostAsJSon<OfficeHazOccDirectCause, GetOfficeHazOccCausesRequest>(uri, request, token, isHal: false);
+                return await PostAsJSon<OfficeHazOccDirectCause, GetOfficeHazOccCausesRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3393,7 +3391,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // Returns null on any failure.
                 var uri = "api/V1/MarineOfficeHazOccAPI/SaveOfficeHazOccDirectCauses";
-                return await PostAsJSon<UpdateResponse<OfficeHazOccDirectCause>, SaveOfficeHazOccCausesRequest>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<OfficeHazOccDirectCause>, SaveOfficeHazOccCausesRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3413,7 +3411,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // Uses the same request type as the direct-causes read.
                 var uri = "api/V1/MarineOfficeHazOccAPI/GetOfficeHazOccRootCauses";
-                return await PostAsJSon<OfficeHazOccRootCause, GetOfficeHazOccCausesRequest>(uri, request, token, isHal: false);
+                return await PostAsJSon<OfficeHazOccRootCause, GetOfficeHazOccCausesRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3433,7 +3431,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // Returns null on any failure.
                 var uri = "api/V1/MarineOfficeHazOccAPI/SaveOfficeHazOccRootCauses";
-                return await PostAsJSon<UpdateResponse<OfficeHazOccRootCause>, SaveOfficeHazOccRootCausesRequest>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<OfficeHazOccRootCause>, SaveOfficeHazOccRootCausesRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3494,7 +3492,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 var uri = "api/V1/MarineOfficeHazOccAPI/CompleteOfficeHazOccReport";
                 // The close request is the body of the POST.
-                return await PostAsJSon<UpdateResponse<bool>, CloseOfficeHazOccRequest>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<bool>, CloseOfficeHazOccRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3534,7 +3532,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 var uri = "api/V1/MarineOfficeHazOccAPI/ReopenOfficeHazOccReport";
                 // Sends the same type that GetOfficeReopenReportRequest returns.
-                return await PostAsJSon<UpdateResponse<bool>, ReopenOfficeReportRequest>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<bool>, ReopenOfficeReportRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3594,7 +3592,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 var uri = "api/V1/MarineOfficeHazOccAPI/GetOfficeHazOccControlRights";
                 // Returns null on failure. An empty list means no rights were returned.
-                return await PostAsJSon<List<string>, OfficeHazOccWorkflowRequest>(uri, request, token, isHal: false);
+                return await PostAsJSon<List<string>, OfficeHazOccWorkflowRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3614,7 +3612,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 var uri = "api/V1/MarineOfficeHazOccAPI/SaveOfficeAction";
                 // The action is the body of the POST.
-                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<OfficeAction>, OfficeAction>(uri, request, token, isHal: false);
+                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<OfficeAction>, OfficeAction>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3654,7 +3652,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 var uri = "api/V1/MarineOfficeHazOccAPI/CloseOfficeHazOccActions";
                 // The list is sent without wrapping, the same as the vessel CloseIncidentActions.
-                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>, List<OfficeAction>>(uri, request, token, isHal: false);
+                return await PostAsJSon<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>, List<OfficeAction>>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3674,7 +3672,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 var uri = "api/V1/MarineOfficeHazOccAPI/GetSelectedOfficeHazOccCausation";
                 // Uses the same request type as the office causes reads.
-                return await PostAsJSon<List<OfficeHazOccCausation>, GetOfficeHazOccCausesRequest>(uri, request, token, isHal: false);
+                return await PostAsJSon<List<OfficeHazOccCausation>, GetOfficeHazOccCausesRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3734,7 +3732,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 var uri = "api/V1/MarineOfficeHazOccAPI/SaveOfficeAccidentSummary";
                 // The summary is the body of the POST.
-                return await PostAsJSon<UpdateResponse<OfficeAccidentSummary>, OfficeAccidentSummary>(uri, details, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<OfficeAccidentSummary>, OfficeAccidentSummary>(uri, details, token);
             }
             catch(Exception e)
             {
@@ -3814,7 +3812,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The event detail is the body of the POST.
                 var uri = "api/V1/MarineOfficeHazOccAPI/SaveOfficeIncidentEventDetail";
-                return await PostAsJSon<UpdateResponse<OfficeIncidentEventDetail>, OfficeIncidentEventDetail>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<OfficeIncidentEventDetail>, OfficeIncidentEventDetail>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3854,7 +3852,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The event detail is the body of the POST.
                 var uri = "api/V1/MarineOfficeHazOccAPI/SaveOfficeAccidentEventDetail";
-                return await PostAsJSon<UpdateResponse<OfficeAccidentEventDetail>, OfficeAccidentEventDetail>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<OfficeAccidentEventDetail>, OfficeAccidentEventDetail>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3875,7 +3873,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 // Uses the office model request type, not the Framework contract type used by
                 // GetHazOccQuestionnaires.
                 var uri = $@"api/V1/MarineOfficeHazOccAPI/GetOfficeHazOccQuestionnaires";
-                return await PostAsJSon<EvraTo.Framework.Common.Model.Marine.OfficeHazOcc.HazOccQuestionnaireResponse, EvraTo.Framework.Common.Model.Marine.OfficeHazOcc.HazOccQuestionnaireRequest>(uri, request, token, isHal: false);
+                return await PostAsJSon<EvraTo.Framework.Common.Model.Marine.OfficeHazOcc.HazOccQuestionnaireResponse, EvraTo.Framework.Common.Model.Marine.OfficeHazOcc.HazOccQuestionnaireRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3895,7 +3893,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The save posts the request type and returns the response type.
                 var uri = $@"api/V1/MarineOfficeHazOccAPI/SaveOfficeHazOccQuestionnaires";
-                return await PostAsJSon<UpdateResponse<EvraTo.Framework.Common.Model.Marine.OfficeHazOcc.HazOccQuestionnaireResponse>, EvraTo.Framework.Common.Model.Marine.OfficeHazOcc.HazOccQuestionnaireRequest>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<EvraTo.Framework.Common.Model.Marine.OfficeHazOcc.HazOccQuestionnaireResponse>, EvraTo.Framework.Common.Model.Marine.OfficeHazOcc.HazOccQuestionnaireRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3935,7 +3933,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The detail is the body of the POST.
                 var uri = "api/V1/MarineOfficeHazOccAPI/SaveOfficeUserAccidentDetail";
-                return await PostAsJSon<UpdateResponse<OfficeUserAccidentDetail>, OfficeUserAccidentDetail>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<OfficeUserAccidentDetail>, OfficeUserAccidentDetail>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -3975,7 +3973,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The detail is the body of the POST.
                 var uri = "api/V1/MarineOfficeHazOccAPI/SaveOfficeUserTreatmentDetail";
-                return await PostAsJSon<UpdateResponse<OfficeUserTreatmentDetail>, OfficeUserTreatmentDetail>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<OfficeUserTreatmentDetail>, OfficeUserTreatmentDetail>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -4015,7 +4013,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The report is the body of the POST.
                 var uri = "api/V1/MarineOfficeHazOccAPI/SaveOfficeUserDoctorsReport";
-                return await PostAsJSon<UpdateResponse<OfficeUserDoctorsReport>, OfficeUserDoctorsReport>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<OfficeUserDoctorsReport>, OfficeUserDoctorsReport>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -4055,7 +4053,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The detail is the body of the POST.
                 var uri = "api/V1/MarineOfficeHazOccAPI/SaveOfficeThirdPartyAccidentDetail";
-                return await PostAsJSon<UpdateResponse<OfficeThirdPartyAccidentDetail>, OfficeThirdPartyAccidentDetail>(uri, request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<OfficeThirdPartyAccidentDetail>, OfficeThirdPartyAccidentDetail>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -4075,7 +4073,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // Returns the lookups described by the request.
                 var uri = "api/V1/MarineOfficeHazOccAPI/GetOfficeHazOccAttributeLookup";
-                return await PostAsJSon<List<OfficeHazOccAttributeLookupResponse>, OfficeHazOccAttributeLookupRequest>(uri, request, token, isHal: false);
+                return await PostAsJSon<List<OfficeHazOccAttributeLookupResponse>, OfficeHazOccAttributeLookupRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -4096,7 +4094,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The caller supplies the paged request that is already built.
                 var uri = "api/V1/MarineOfficeHazOccAPI/GetOfficeHazOccPendingActions";
-                return await PostAsJSon<PagedResponse<List<OfficeHazOccPendingActionResponse>>, CorePagedRequest<OfficeHazOccPendingActionRequest>>(uri, request, token, isHal: false);
+                return await PostAsJSon<PagedResponse<List<OfficeHazOccPendingActionResponse>>, CorePagedRequest<OfficeHazOccPendingActionRequest>>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -4115,7 +4113,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 // Vessel dashboard call, back on the PostURL route.
-                return await PostAsJSon<DashboardHazzocSummary, VesselDashboardRequest>(PostURL + "GetVesHazOccDashboardSummary", request, token, isHal: false);
+                return await PostAsJSon<DashboardHazzocSummary, VesselDashboardRequest>(PostURL + "GetVesHazOccDashboardSummary", request, token);
             }
             catch (Exception e)
             {
@@ -4134,7 +4132,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 // Returns only a success flag.
-                return await PostAsJSon<UpdateResponse<bool>, SaveHazoccReportedOnJobRequest>(PostURL + "SaveHazoccReportedOnJob", request, token, isHal: false);
+                return await PostAsJSon<UpdateResponse<bool>, SaveHazoccReportedOnJobRequest>(PostURL + "SaveHazoccReportedOnJob", request, token);
             }
             catch (Exception e)
             {
@@ -4153,7 +4151,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 // Returns the details described by the request.
-                return await PostAsJSon<List<HazoccReportedOnJobDetails>, HazoccReportedOnJobRequest>(PostURL + "GetHazoccDetailsReportedOnJob", request, token, isHal: false);
+                return await PostAsJSon<List<HazoccReportedOnJobDetails>, HazoccReportedOnJobRequest>(PostURL + "GetHazoccDetailsReportedOnJob", request, token);
             }
             catch (Exception e)
             {
@@ -4173,7 +4171,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // Same request type as GetHazoccDetailsReportedOnJob, but only the count is
                 // returned.
-                return await PostAsJSon<int, HazoccReportedOnJobRequest>(PostURL + "GetLinkedHazoccReportedOnJobCount", request, token, isHal: false);
+                return await PostAsJSon<int, HazoccReportedOnJobRequest>(PostURL + "GetLinkedHazoccReportedOnJobCount", request, token);
             }
             catch (Exception e)
             {

@@ -48,7 +48,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/GetPartsForDefectReportWorkDone";
-                return await PostAsJSon<List<DefectReportWorkOrderPartsUsed>, DefectReportWorkDonePartsRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<List<DefectReportWorkOrderPartsUsed>, DefectReportWorkDonePartsRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -64,7 +64,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 // This call goes to the V2 base path, unlike its neighbours that use SubUrl; both
                 // must point at the same service version.
                 string uri = V2SubUrl + "/GetLinkedHazoccDefectDetails";
-                return await PostAsJSon<List<HazoccLinkResponse>, LinkedHazoccListRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<List<HazoccLinkResponse>, LinkedHazoccListRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -78,7 +78,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/GetLinkedInspectionDefectDetails";
-                return await PostAsJSon<List<LinkedDefectFindingsResponse>, LinkedDefectFindingsRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<List<LinkedDefectFindingsResponse>, LinkedDefectFindingsRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -96,7 +96,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/ValidateRequireCOCApprovalRequest";
-                return await PostAsJSon<bool, RequireCOCApprovalRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<bool, RequireCOCApprovalRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -113,7 +113,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 // The bool is formatted into the path as "True" or "False", for example
                 // ".../SetRequireCOCApprovalForDefect/True".
                 string uri = string.Format(SubUrl + "/SetRequireCOCApprovalForDefect/{0}", refetchAfterSave);
-                return await PostAsJSon<UpdateResponse<RequireCOCApprovalRequest>, RequireCOCApprovalRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<UpdateResponse<RequireCOCApprovalRequest>, RequireCOCApprovalRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -126,7 +126,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/GetProjectReportDefectDetail";
-                return await PostAsJSon<List<ProjectReportDefectDetailResponse>, ProjectReportHeaderDefectRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<List<ProjectReportDefectDetailResponse>, ProjectReportHeaderDefectRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -140,7 +140,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/GetAvailableCatalogsForVessel";
-                return await PostAsJSon<List<AvailableCatalogResponse>, AvailableCatalogRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<List<AvailableCatalogResponse>, AvailableCatalogRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -221,7 +221,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/GetCmtParameterReadingHistory";
-                return await PostAsJSon<List<CmtParameterReadingHistory>, CmtParameterReadingHistoryRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<List<CmtParameterReadingHistory>, CmtParameterReadingHistoryRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -234,7 +234,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/GetLinkedWorkOrderHistoryDetails";
-                return await PostAsJSon<List<LinkedWorkOrderDetailHistoryResponse>, VesModuleAssociationDetail>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<List<LinkedWorkOrderDetailHistoryResponse>, VesModuleAssociationDetail>(uri, request, token);
             }
             catch (Exception)
             {
@@ -248,7 +248,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/GetLinkedHazoccForComponent";
-                return await PostAsJSon<List<LinkedHazoccForComponentResponse>, LinkedHazoccForComponentRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<List<LinkedHazoccForComponentResponse>, LinkedHazoccForComponentRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -282,7 +282,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/GetComponentWorkOrders";
-                return await PostAsJSon<PagedResponse<List<ComponentWorkOrderResponse>>, CorePagedRequest<ComponentWorkOrderRequest>>(uri, pageRequest, token, isReturnType: false);
+                return await PostAsJSon<PagedResponse<List<ComponentWorkOrderResponse>>, CorePagedRequest<ComponentWorkOrderRequest>>(uri, pageRequest, token);
             }
             catch (Exception)
             {
@@ -296,7 +296,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/GetParentCounterMeterDetail";
-                return await PostAsJSon<ParentCounterMeterDetailResponse, ParentCounterMeterDetailRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<ParentCounterMeterDetailResponse, ParentCounterMeterDetailRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -327,7 +327,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/GetFuelTypesForChildComponent";
-                return await PostAsJSon<List<ComponentAttributeDetail>, ComponentAttributeDetailRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<List<ComponentAttributeDetail>, ComponentAttributeDetailRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -392,7 +392,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 string uri = SubUrl + "/CopyComponentDetails";
                 // The whole copy request is posted in one call; on failure null is returned and
                 // nothing shows whether the service applied part of it.
-                return await PostAsJSon<ComponentMain, CopyComponentRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<ComponentMain, CopyComponentRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -406,7 +406,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/GetLinkedInspectionFindingsForComponent";
-                return await PostAsJSon<List<LinkedFindingForComponentResponse>, LinkedFindingForComponentRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<List<LinkedFindingForComponentResponse>, LinkedFindingForComponentRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -423,7 +423,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/CheckComponentExistsByAlternativeNumber";
-                var response = await PostAsJSon<bool, ComponentCheckRequest>(uri, request, token, isReturnType: false);
+                var response = await PostAsJSon<bool, ComponentCheckRequest>(uri, request, token);
                 return response;
             }
             catch (Exception)
@@ -439,7 +439,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 string uri = SubUrl + "/MapComponentsToJobs";
                 // The list is sent as the JSON body exactly as given. An empty list is still
                 // posted.
-                return await PostAsJSon<UpdateResponse<List<JobComponentMappingDetail>>, List<JobComponentMappingDetail>>(uri, jobs, token, isReturnType: false);
+                return await PostAsJSon<UpdateResponse<List<JobComponentMappingDetail>>, List<JobComponentMappingDetail>>(uri, jobs, token);
             }
             catch (Exception)
             {
@@ -470,7 +470,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 string uri = SubUrl + "/ValidateImportComponentDetails";
                 // Validation and ImportComponentDetails take the same list type, so the same list
                 // can be validated first and then imported.
-                return await PostAsJSon<List<ValidateImportComponentDetailResponse>, List<ImportComponentDetail>>(uri, components, token, isReturnType: false);
+                return await PostAsJSon<List<ValidateImportComponentDetailResponse>, List<ImportComponentDetail>>(uri, components, token);
             }
             catch (Exception)
             {
@@ -485,7 +485,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 string uri = SubUrl + "/ImportComponentDetails";
                 // A null result means the call failed; per-item outcomes are only available inside
                 // a returned UpdateResponse.
-                return await PostAsJSon<UpdateResponse<List<ImportComponentDetail>>, List<ImportComponentDetail>>(uri, components, token, isReturnType: false);
+                return await PostAsJSon<UpdateResponse<List<ImportComponentDetail>>, List<ImportComponentDetail>>(uri, components, token);
             }
             catch (Exception)
             {
@@ -500,7 +500,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 string uri = SubUrl + "/ImportJobDetails";
                 // Jobs are posted as one batch; on failure null comes back with no item-level
                 // detail.
-                return await PostAsJSon<UpdateResponse<List<ImportJobDetail>>, List<ImportJobDetail>>(uri, jobs, token, isReturnType: false);
+                return await PostAsJSon<UpdateResponse<List<ImportJobDetail>>, List<ImportJobDetail>>(uri, jobs, token);
             }
             catch (Exception)
             {
@@ -515,7 +515,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 // This is the only call that uses the V3 base path, so it depends on V3SubUrl
                 // being configured.
                 string uri = V3SubUrl + "/GetMaintenanceAttributesBySearchParam";
-                return await PostAsJSon<List<MaintenanceAttributeLookup>, MaintenanceAttributeRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<List<MaintenanceAttributeLookup>, MaintenanceAttributeRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -543,7 +543,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/GetCounterComponentTree";
-                return await PostAsJSon<List<CounterComponentTreeResponse>, SearchCounterRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<List<CounterComponentTreeResponse>, SearchCounterRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -560,7 +560,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/SearchCounterDetails";
-                return await PostAsJSon<PagedResponse<List<SearchCounterResponse>>, CorePagedRequest<SearchCounterRequest>>(uri, pageRequest, token, isReturnType: false);
+                return await PostAsJSon<PagedResponse<List<SearchCounterResponse>>, CorePagedRequest<SearchCounterRequest>>(uri, pageRequest, token);
             }
             catch (Exception)
             {
@@ -576,7 +576,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/GetComponentRunTimeHistory";
-                return await PostAsJSon<PagedResponse<List<SearchCounterHistoryResponse>>, CorePagedRequest<SearchCounterHistoryRequest>>(uri, pageRequest, token, isReturnType: false);
+                return await PostAsJSon<PagedResponse<List<SearchCounterHistoryResponse>>, CorePagedRequest<SearchCounterHistoryRequest>>(uri, pageRequest, token);
             }
             catch (Exception)
             {
@@ -605,7 +605,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/GetComponentCountersForUpdate";
-                return await PostAsJSon<List<SearchCounterResponse>, SearchCounterRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<List<SearchCounterResponse>, SearchCounterRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -629,7 +629,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 // This route is written out in full instead of being built from SubUrl or
                 // V2SubUrl, so changing either base property leaves this call on the same path.
                 string uri = "api/v2/VesselPMSAPI/GetComponentCounterForGraph";
-                return await PostAsJSon<List<SearchCounterHistoryResponse>, ComponentCounterForGraphRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<List<SearchCounterHistoryResponse>, ComponentCounterForGraphRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -645,7 +645,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
                 // refetchAfterSave is sent as "True" or "False" in the path; it is not part of the
                 // body.
                 string uri = string.Format(SubUrl + "/UpdateVesCompCounterReading/{0}", refetchAfterSave);
-                return await PostAsJSon<UpdateResponse<CounterComponentReading>, CounterComponentReading>(uri, componentReading, token, isReturnType: false);
+                return await PostAsJSon<UpdateResponse<CounterComponentReading>, CounterComponentReading>(uri, componentReading, token);
             }
             catch (Exception)
             {
@@ -660,7 +660,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             {
                 // The calibration request is also the type carried back in the UpdateResponse.
                 string uri = SubUrl + "/CalibrateComponentCounter";
-                return await PostAsJSon<UpdateResponse<CalibrateComponentCounterRequest>, CalibrateComponentCounterRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<UpdateResponse<CalibrateComponentCounterRequest>, CalibrateComponentCounterRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -705,7 +705,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/GetLastMeterResetReadings";
-                return await PostAsJSon<List<ComponentLastResetMeterReading>, ComponentLastResetMeterReadingRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<List<ComponentLastResetMeterReading>, ComponentLastResetMeterReadingRequest>(uri, request, token);
             }
             catch (Exception)
             {
@@ -719,7 +719,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 string uri = SubUrl + "/GetRecentWorkOrderHistoryToUpdate";
-                return await PostAsJSon<List<RecentWorkOrderHistoryResponse>, RecentWorkOrderHistoryRequest>(uri, request, token, isReturnType: false);
+                return await PostAsJSon<List<RecentWorkOrderHistoryResponse>, RecentWorkOrderHistoryRequest>(uri, request, token);
             }
             catch (Exception)
             {

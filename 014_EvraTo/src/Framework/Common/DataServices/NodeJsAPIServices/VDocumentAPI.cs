@@ -60,7 +60,7 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
             try
             {
                 const string uri = "v1/get-document-meta-data";
-                var response = await PostAsJSon<GenericResponse<List<VettingDocumentMetaDataResponse>>, VettingKeyValue>(uri, request, token, ignoreBaseUrl: false, throwException: false);
+                var response = await PostAsJSon<GenericResponse<List<VettingDocumentMetaDataResponse>>, VettingKeyValue>(uri, request, token);
                 // The payload is wrapped in GenericResponse, so only its result list is returned.
                 return response?.result;
             }
@@ -92,7 +92,7 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
             try
             {
                 const string uri = "v1/getApprovalDocument";
-                return await PostAsJSon<List<CompanyApprovalDocumentResponse>, CompanyApprovalDocumentRequest>(uri, request, token, ignoreBaseUrl: false, throwException: false);
+                return await PostAsJSon<List<CompanyApprovalDocumentResponse>, CompanyApprovalDocumentRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -107,7 +107,7 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
             try
             {
                 const string uri = "v1/saveApprovalDocument";
-                return await PostAsJSon<CompanySaveApprovalDocumentResponse, CompanyApprovalDocumentResponse>(uri, request, token, ignoreBaseUrl: false, throwException: false);
+                return await PostAsJSon<CompanySaveApprovalDocumentResponse, CompanyApprovalDocumentResponse>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -122,7 +122,7 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
             try
             {
                 const string uri = "v1/search";
-                return await PostAsJSon<List<OpenSearchAwsDocumentResponse>, OpenSearchAwsDocumentRequest>(uri, request, token, ignoreBaseUrl: false, throwException: false);
+                return await PostAsJSon<List<OpenSearchAwsDocumentResponse>, OpenSearchAwsDocumentRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -180,7 +180,7 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
             try
             {
                 const string uri = "v2/search";
-                return await PostAsJSon<List<OpenSearchAwsDocumentResponse>, OpenSearchAwsDocumentRequest>(uri, request, token, ignoreBaseUrl: false, throwException: false);
+                return await PostAsJSon<List<OpenSearchAwsDocumentResponse>, OpenSearchAwsDocumentRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -193,7 +193,7 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
             try
             {
                 const string uri = "v4/search";
-                return await PostAsJSon<VLibraryPagedResponse<List<OpenSearchAwsDocumentResponse>>, OpenSearchAwsDocumentRequest>(uri, request, token, ignoreBaseUrl: false, throwException: false);
+                return await PostAsJSon<VLibraryPagedResponse<List<OpenSearchAwsDocumentResponse>>, OpenSearchAwsDocumentRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -205,7 +205,7 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
             try
             {
                 const string uri = "v3/get-document-meta-data";
-                var response = await PostAsJSon<GenericResponse<List<VDocumentMetaDataResponse>>, VDocumentMetaDataRequest>(uri, request, token, ignoreBaseUrl: false, throwException: false);
+                var response = await PostAsJSon<GenericResponse<List<VDocumentMetaDataResponse>>, VDocumentMetaDataRequest>(uri, request, token);
                 return response?.result;
             }
             catch (Exception e)
@@ -412,7 +412,7 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
             try
             {
                 const string uri = "vlabel/v1/list";
-                return await PostAsJSon<List<DMLabelListResponse>, DMLabelListRequest>(uri, request, token, ignoreBaseUrl: false, throwException: false);
+                return await PostAsJSon<List<DMLabelListResponse>, DMLabelListRequest>(uri, request, token);
             }
             catch (Exception e)
             {
@@ -442,7 +442,7 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
             try
             {
                 const string uri = "vlabel/v1/getLabelsByParent";
-                return await PostAsJSon<List<SearchLabelResponseDto>, List<int>>(uri, parentIds, token, ignoreBaseUrl: false, throwException: false);
+                return await PostAsJSon<List<SearchLabelResponseDto>, List<int>>(uri, parentIds, token);
             }
             catch (Exception e)
             {

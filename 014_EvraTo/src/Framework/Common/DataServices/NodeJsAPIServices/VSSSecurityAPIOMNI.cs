@@ -19,7 +19,7 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
     {
         public VSSSecurityAPIOMNI(ILoggerService loggerService, ISecurityService securityService)
             : base(loggerService, securityService,
-            ConfigurationManager.AppSettings["VSSSecurityAPI"], isUseCompressService:true)
+            ConfigurationManager.AppSettings["VSSSecurityAPI"], requiresToken: true)
         {
         }
 

@@ -17,7 +17,7 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
     {
         public VSecurityAPI(ILoggerService loggerService, ISecurityService securityService)
            : base(loggerService, securityService,
-           ConfigurationManager.AppSettings["VSecurityAPI"],isUseCompressService:true)
+           ConfigurationManager.AppSettings["VSecurityAPI"],requiresToken: true)
         {
         }
 

@@ -29,7 +29,7 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
 
         public VTaskAPI(ILoggerService loggerService, ISecurityService securityService)
       : base(loggerService, securityService,
-      ConfigurationManager.AppSettings["VTaskAPI"], isUseCompressService:true)
+      ConfigurationManager.AppSettings["VTaskAPI"], requiresToken: true)
         {
             _OMNIAuthStateHelper = new OMNIAuthStateHelper();
         }

@@ -13,7 +13,7 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
     {
         public VUtilitiesAPI(ILoggerService loggerService, ISecurityService securityService)
             : base(loggerService, securityService,
-            System.Configuration.ConfigurationManager.AppSettings["VUtilitiesAPI"],isUseCompressService:true)
+            System.Configuration.ConfigurationManager.AppSettings["VUtilitiesAPI"],requiresToken: true)
         {
         }
 

@@ -38,7 +38,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// as it is.
         /// </summary>
         public ShipsureMaintainerService(ILoggerService loggerService, ISecurityService securityService)
-     : base(loggerService, securityService, ConfigurationManager.AppSettings.Get("ShipsureMaintainerAPI"), useInternalTokenApi: true)
+     : base(loggerService, securityService, ConfigurationManager.AppSettings.Get("ShipsureMaintainerAPI"), requiresToken: true)
 
         {
             // This value is read from WebApiAuthenticationServerUrl but is not used by any call in

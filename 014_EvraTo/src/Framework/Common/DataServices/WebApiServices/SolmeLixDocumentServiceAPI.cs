@@ -98,7 +98,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             var result = false;
             try
             {
-                result = await PostAsJSon<bool, CrewDocumentDetailsRequestDTO>($"/api/Document/V1/UploadCrewTemplate", documentRequest, cancellationToken, includeJwtToken: false, isIncludeLastUpdateSource: false);
+                result = await PostAsJSon<bool, CrewDocumentDetailsRequestDTO>($"/api/Document/V1/UploadCrewTemplate", documentRequest, cancellationToken);
             }
             catch (Exception ex)
             {
@@ -111,8 +111,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             ShipSureDocumentDownloadDetailResponse result = null;
             try
             {
-                result = await PostAsJSon<ShipSureDocumentDownloadDetailResponse, string>($"/api/Document/V1/DownloadCrewTemplate", fileName, cancellationToken, includeJwtToken: false,
-                    isIncludeLastUpdateSource: false);
+                result = await PostAsJSon<ShipSureDocumentDownloadDetailResponse, string>($"/api/Document/V1/DownloadCrewTemplate", fileName, cancellationToken);
             }
             catch (Exception ex)
             {
@@ -204,7 +203,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             var result = false;
             try
             {
-                result = await PostAsJSon<bool, CloudDocumentDeleteRequest>($"/api/Document/V1/DeleteCrewImage", request, cancellationToken, includeJwtToken: false, isIncludeLastUpdateSource: false);
+                result = await PostAsJSon<bool, CloudDocumentDeleteRequest>($"/api/Document/V1/DeleteCrewImage", request, cancellationToken);
             }
             catch (Exception ex)
             {
@@ -2240,7 +2239,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
 
             try
             {
-                response = await PostAsJSon<bool, FundRequestUploadLogoRequest>($"/api/Document/V1/UploadFundRequestLogo", logoRequest, cancellationToken, includeJwtToken: false, isIncludeLastUpdateSource: false);
+                response = await PostAsJSon<bool, FundRequestUploadLogoRequest>($"/api/Document/V1/UploadFundRequestLogo", logoRequest, cancellationToken);
             }
             catch (Exception ex)
             {
@@ -2256,7 +2255,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
 
             try
             {
-                response = await PostAsJSon<bool, UploadCompanyLogoRequest>($"/api/Document/V1/UploadCompanyLogo", logoRequest, cancellationToken, includeJwtToken: false, isIncludeLastUpdateSource: false);
+                response = await PostAsJSon<bool, UploadCompanyLogoRequest>($"/api/Document/V1/UploadCompanyLogo", logoRequest, cancellationToken);
             }
             catch (Exception ex)
             {
@@ -2272,7 +2271,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
 
             try
             {
-                response = await PostAsJSon<bool, UploadCompanyMaintainerLogoRequest>($"/api/Document/V1/UploadCompanyMaintainerLogo", logoRequest, cancellationToken, includeJwtToken: false, isIncludeLastUpdateSource: false);
+                response = await PostAsJSon<bool, UploadCompanyMaintainerLogoRequest>($"/api/Document/V1/UploadCompanyMaintainerLogo", logoRequest, cancellationToken);
             }
             catch (Exception ex)
             {
