@@ -861,11 +861,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
 
         public void NavigatePublishReportDialog(INavigationContext navigationContext, Dictionary<string, object> parameters, Action refreshList)
         {
-            var parameters = new Dictionary<string, object>
-            {
-                { "CoyId", parameters },
-                { "FleetId", refreshList },
-            };
+            parameters["OnRefreshComplete"] = refreshList;
             NavigationService.NavigateDialog(ModuleName, "PublishedReportsDialogView", navigationContext, parameters);
         }
 
@@ -886,11 +882,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
 
         public void NavigateReportsPackageRunReportDialogView(INavigationContext navigationContext, Dictionary<string, object> parameters, Action selectedDateChanged)
         {
-            var parameters = new Dictionary<string, object>
-            {
-                { "SelectedItemId", parameters },
-                { "SelectedItemDescription", selectedDateChanged },
-            };
+            parameters["OnRefreshComplete"] = selectedDateChanged;
             NavigationService.NavigateDialog(ModuleName, "ReportsPackageRunReportDialogView", navigationContext, parameters);
         }
 

@@ -33,11 +33,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
 
         public void CloseServiceDialogView(INavigationContext navigationContext, Dictionary<string, object> parameters, Action searchCompany)
         {
-            var parameters = new Dictionary<string, object>
-            {
-                { "RefreshList", parameters },
-                { "CmsId", searchCompany },
-            };
+            parameters["RefreshList"] = searchCompany;
             NavigationService.NavigateDialog("ProcurementMaintenance", "CloseServiceDialogView", navigationContext, parameters);
         }
 
@@ -414,6 +410,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
         public void NavigateToDocumentPreviewView(INavigationContext navigationContext, object request)
         {
             NavigationService.NavigateDialog(ModuleName, "DocumentPreviewView", navigationContext, request);
+        }
+
+        public void NavigateToDynamicReportListingView(INavigationContext navigationContext, Dictionary<string, object> parameters)
+        {
+            NavigationService.NavigateDialog(ModuleName, "DynamicReportListingView", navigationContext, parameters);
         }
 
         public void NavigateToEntityOrderSearchDialogView(INavigationContext navigationContext)

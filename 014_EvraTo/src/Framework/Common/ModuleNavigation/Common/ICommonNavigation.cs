@@ -90,6 +90,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
         void NavigateToCreateVChat(object navigationContext, object pageSourceDetails);
         void NavigateToDefectWorkOrdersView(INavigationContext navigationContext, object navigationParameter);
         void NavigateToDocumentPreviewView(INavigationContext navigationContext, object request);
+        void NavigateToDynamicReportListingView(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void NavigateToEntityOrderSearchDialogView(INavigationContext navigationContext);
         void NavigateToExportToPdfAndExcelView(INavigationContext navigationContext, string details, List<ReportExportTypes> exportTypes, Action<object> exportToPdfAndExcelFormat);
         void NavigateToLinkRankDialogView(INavigationContext navigationContext, object parameters);
