@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.DataServices
     using IdentityModel.OidcClient.Results;
     using Microsoft.IdentityModel.Protocols.WSTrust;
     using Microsoft.IdentityModel.Protocols.WSTrust.Bindings;
+    using WSTrustChannelFactory = Microsoft.IdentityModel.Protocols.WSTrust.WSTrustChannelFactory;
     using Chromium;
     using Model;
     using Model.Common;

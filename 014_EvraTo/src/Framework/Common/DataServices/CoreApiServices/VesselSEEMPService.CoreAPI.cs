@@ -23,7 +23,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     /// </summary>
     public class VesselSEEMPServiceCoreAPI : CustomerAwareWebAPIService, IVesselSEEMPServiceCoreAPI
     {
-        public VesselSEEMPServiceCoreAPI(ILoggerService loggerService, ISecurityService securityService) : base(loggerService, securityService, ConfigurationManager.AppSettings["VesselSEEMPServiceCoreAPI"], true, EvraTo.Framework.Common.DataServices.HttpService.EndPoints.GetAppSetting("VesselSeempAPITokenType"))
+        public VesselSEEMPServiceCoreAPI(ILoggerService loggerService, ISecurityService securityService) : base(loggerService, securityService, ConfigurationManager.AppSettings["VesselSEEMPServiceCoreAPI"], true, EvraTo.Framework.Common.DataServices.EndPoints.GetAppSetting("VesselSeempAPITokenType"))
         {
         }
 

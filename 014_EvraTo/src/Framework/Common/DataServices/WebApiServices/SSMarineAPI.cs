@@ -2194,7 +2194,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
 			try
 			{
 				var uri = "api/V3/VesselDashboard/GetDrillAndCampaignStatistics";
-				return await PostAsJSon<List<EvraTo.Framework.Common.Model.Marine.VesselDashboard.DrillCampaignStatisticsResponse>, EvraTo.Framework.Common.Model.Marine.VesselDashboard.DrillCampaignStatisticsRequest>(uri, request, token);
+				return await PostAsJSon<List<EvraTo.Framework.Common.Model.Marine.VesselDashboard.DrillCampaignStatisticsResponse>, DrillCampaignStatisticsRequest>(uri, request, token);
 			}
 			catch (Exception)
 			{

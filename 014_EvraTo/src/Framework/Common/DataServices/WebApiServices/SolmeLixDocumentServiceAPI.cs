@@ -41,6 +41,7 @@ using System.Windows;
 using EvraTo.Framework.Common.Model.Finance;
 using CloudFileVersionRequest = EvraTo.Contracts.Custom.Document.CloudFileVersionRequest;
 using ShipSureDocumentUploadRequest = EvraTo.Framework.Common.Model.DocumentAPI.ShipSureDocumentUploadRequest;
+using Default = EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {
@@ -877,6 +878,33 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
 
                 return result;
             }
+        }
+
+        /// <summary>
+        /// Posts the crew image with its metadata (which carries the thumbnail name) as one
+        /// multipart request, the way UploadDocument posts a document without a pre-signed URL.
+        /// </summary>
+        private async Task<ApiCloudDocumentUploadResponse> UploadCrewImageDocument(FileUploadModel request, string filePath, CloudEntityExtensionDetail tableDetail, System.Threading.CancellationToken token)
+        {
+            ApiCloudDocumentUploadResponse result = null;
+            var requestContent = new MultipartFormDataContent();
+            requestContent.Headers.ContentType.MediaType = "multipart/form-data";
+
+            if (!string.IsNullOrWhiteSpace(filePath))
+            {
+                var file = System.IO.File.Open(filePath, FileMode.Open, FileAccess.Read, FileShare.Read);
+                requestContent.Add(new StreamContent(file), "FileDetails", filePath);
+            }
+
+            requestContent.Add(new StringContent(JsonConvert.SerializeObject(request.CloudDetailsData)), "CloudDetailsData");
+
+            var sresult = await PostDocument("api/Document/V1/UploadCrewImage", requestContent);
+            if (sresult != null)
+            {
+                result = JsonConvert.DeserializeObject<ApiCloudDocumentUploadResponse>(sresult.ToString());
+            }
+
+            return result;
         }
 
         private async Task<bool> UploadObject(string filePath, string url, CloudEntityExtensionDetail tableDetail)
@@ -1982,22 +2010,22 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
                 if (!string.IsNullOrEmpty(request.FieldValue) && request.FieldInfo != null)
                     switch ((CloudDocumentFieldIndex)System.Enum.ToObject(typeof(CloudDocumentFieldIndex), request.FieldInfo.EnumIndex))
                     {
-                        case CloudDocumentFieldIndex.RefCompanyID:
+                        case CloudDocumentFieldIndex.CoyId:
                             searchRequest.CoyId = request.FieldValue;
                             break;
-                        case CloudDocumentFieldIndex.RefVesselID:
+                        case CloudDocumentFieldIndex.VesId:
                             searchRequest.VesId = request.FieldValue;
                             break;
-                        case CloudDocumentFieldIndex.RefCrewID:
+                        case CloudDocumentFieldIndex.CrwId:
                             searchRequest.CrewId = request.FieldValue;
                             break;
-                        case CloudDocumentFieldIndex.RefSupplierID:
+                        case CloudDocumentFieldIndex.CmpId:
                             searchRequest.CmpId = request.FieldValue;
                             break;
-                        case CloudDocumentFieldIndex.RefDashboardMessageId:
+                        case CloudDocumentFieldIndex.FkMatchedId:
                             searchRequest.FkMatchedId = request.FieldValue;
                             break;
-                        case CloudDocumentFieldIndex.EttID:
+                        case CloudDocumentFieldIndex.EttId:
                             searchRequest.EttId = request.FieldValue;
                             break;
                         default:

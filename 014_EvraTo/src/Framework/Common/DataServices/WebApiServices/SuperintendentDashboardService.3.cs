@@ -387,7 +387,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
 
         public async Task<List<EvraTo.DataServices.Shared.Contracts.Common.Lookup>> GetDashboardVesselDetail(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
-            return await Get<List<Lookup>>("/api/v2/getDashboardVesselDetail/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<List<EvraTo.DataServices.Shared.Contracts.Common.Lookup>>("/api/v2/getDashboardVesselDetail/{0}/{1}/{2}/{3}/{4}", typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
 
         #endregion

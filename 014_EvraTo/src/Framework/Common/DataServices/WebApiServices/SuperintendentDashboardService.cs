@@ -395,7 +395,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             int inspectionType = 6;
             // These lists deserialize into different element types per route, yet all are returned
             // as IEnumerable<object>. Callers decide the type by which method they called.
-            return await Get<List<EvraTo.Contracts.Custom.Activities.InspectionsDueSummary>>("/api/v2/inspections/overdue/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
+            return await Get<List<EvraTo.Contracts.Custom.Inspections.InspectionsDueSummary>>("/api/v2/inspections/overdue/{0}/{1}/{2}/{3}/{4}/{5}", typeId, inspectionType, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
         public async Task<IEnumerable<object>> GetForApprovalCocInspectionActivities(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {

@@ -1,3 +1,4 @@
+using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.ViewModel.Data;
 using System;
