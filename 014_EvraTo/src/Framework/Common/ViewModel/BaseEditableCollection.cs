@@ -246,6 +246,17 @@ namespace EvraTo.Framework.Common.ViewModel
             }
         }
 
+        /// <summary>
+        /// Runs once the user has confirmed; by default the selected item leaves the list.
+        /// </summary>
+        protected virtual void ExecuteDelete()
+        {
+            if (SelectedItem != null)
+            {
+                Remove(SelectedItem);
+            }
+        }
+
         #endregion Delete
 
         #region Add

@@ -123,6 +123,13 @@ namespace EvraTo.Framework.Common.ViewModel
                 ExecuteAdd();
             }
         }
+
+        /// <summary>
+        /// Derived lists open their own add screen here; the base has nothing to add.
+        /// </summary>
+        protected virtual void ExecuteAdd()
+        {
+        }
         #endregion Methods
 
         #endregion Add
@@ -141,6 +148,13 @@ namespace EvraTo.Framework.Common.ViewModel
             {
                 ExecuteEdit(SelectedItem);
             }
+        }
+
+        /// <summary>
+        /// Derived lists open their own edit screen for the item here; the base has nothing to edit.
+        /// </summary>
+        protected virtual void ExecuteEdit(T item)
+        {
         }
         #endregion Methods
 
@@ -166,6 +180,14 @@ namespace EvraTo.Framework.Common.ViewModel
                 await ExecuteDelete(SelectedItem);
                 RemoveIsBusy();
             }
+        }
+
+        /// <summary>
+        /// Derived lists delete the item through their own service here; the base deletes nothing.
+        /// </summary>
+        protected virtual Task ExecuteDelete(T item)
+        {
+            return Task.FromResult((object) null);
         }
         #endregion Methods
 

@@ -100,6 +100,13 @@ namespace EvraTo.Framework.Common.ViewModel
                 ExecuteEdit(Entity);
             }
         }
+
+        /// <summary>
+        /// Derived wrappers open their own edit screen here; the base has nothing to edit.
+        /// </summary>
+        protected virtual void ExecuteEdit(T entity)
+        {
+        }
         #endregion METHODS
 
         #endregion Edit
@@ -165,6 +172,15 @@ namespace EvraTo.Framework.Common.ViewModel
                     RaiseCommandChanges();
                 }
             }
+        }
+
+        /// <summary>
+        /// Derived wrappers save the entity through their own service here. The base saves nothing
+        /// and answers null, which Save treats as not saved.
+        /// </summary>
+        protected virtual Task<UpdateResponse<T>> ExecuteSave(T entity, CancellationToken token)
+        {
+            return Task.FromResult<UpdateResponse<T>>(null);
         }
         #endregion METHODS
 
@@ -239,6 +255,15 @@ namespace EvraTo.Framework.Common.ViewModel
                 DeleteExecuted(this, new EventArgs<bool>(success));
                 RaiseCommandChanges();
             }
+        }
+
+        /// <summary>
+        /// Derived wrappers delete the entity through their own service here. The base deletes
+        /// nothing and answers null, which DeleteEntity treats as not deleted.
+        /// </summary>
+        protected virtual Task<UpdateResponse<T>> ExecuteDelete(T entity, CancellationToken token)
+        {
+            return Task.FromResult<UpdateResponse<T>>(null);
         }
         #endregion METHODS
 

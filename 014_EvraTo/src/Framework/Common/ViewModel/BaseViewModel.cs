@@ -29,6 +29,7 @@ namespace EvraTo.Framework.Common.ViewModel
         private IViewModelService _vmService;
         private INavigationContext _navigationContext;
         private int _isBusyCount;
+        private bool _isInitialLoad = true;
         private CancellationTokenSource _currentCancellationTokenSource;
         private readonly Dictionary<string, Func<string>> _propertyValidations = new Dictionary<string, Func<string>>();
         private readonly Dictionary<string, string> _propertyErrors = new Dictionary<string, string>();
@@ -60,9 +61,28 @@ namespace EvraTo.Framework.Common.ViewModel
         public bool IsVesselView => Convert.ToBoolean(EndPoints.GetAppSetting("IsVesselApplication"));
 
         /// <summary>
+        /// True when the program signs in with JWT tokens, as set by the UseJWTToken setting.
+        /// </summary>
+        public bool UsesJwtToken => Convert.ToBoolean(EndPoints.GetAppSetting("UseJWTToken"));
+
+        /// <summary>
+        /// The chat and ticket addresses the module service loaded at sign-in; null until then.
+        /// </summary>
+        public Chat.VChatVLinkURL VChatVLinkURLReferences => VMService.ModuleService.VChatVLinkURLReferences;
+
+        /// <summary>
         /// True while at least one AddIsBusy has not been matched by a RemoveIsBusy.
         /// </summary>
         public bool IsBusy => _isBusyCount > 0;
+
+        /// <summary>
+        /// True until the view model's first load has run; the loading code clears it.
+        /// </summary>
+        public bool IsInitialLoad
+        {
+            get { return _isInitialLoad; }
+            set { Set(() => IsInitialLoad, ref _isInitialLoad, value); }
+        }
 
         #endregion
 

@@ -31,6 +31,8 @@ namespace EvraTo.Framework.Common.ViewModel
         private int _isBusyCount;
         private CancellationTokenSource _currentCancellationTokenSource;
         private bool _suppressNotification;
+        private bool _isInitialLoad = true;
+        private bool _isClean;
         private T _selectedItem;
         private ObservableCollection<T> _selectedItems;
 
@@ -104,6 +106,43 @@ namespace EvraTo.Framework.Common.ViewModel
         }
 
         public ObservableCollection<T> SelectedItems => _selectedItems;
+
+        /// <summary>
+        /// True until the first load of the items has run; the loading code clears it.
+        /// </summary>
+        public bool IsInitialLoad
+        {
+            get { return _isInitialLoad; }
+            set { Set(() => IsInitialLoad, ref _isInitialLoad, value); }
+        }
+
+        /// <summary>
+        /// True once Cleanup has run, so work still loading can stop.
+        /// </summary>
+        public bool IsClean => _isClean;
+
+        /// <summary>
+        /// While true, item changes raise no notification; turning it off raises one reset for all
+        /// the changes made meanwhile.
+        /// </summary>
+        protected bool SuppressNotification
+        {
+            get { return _suppressNotification; }
+            set
+            {
+                if (_suppressNotification == value)
+                {
+                    return;
+                }
+
+                _suppressNotification = value;
+
+                if (!value)
+                {
+                    RaiseReset();
+                }
+            }
+        }
 
         #endregion
 
@@ -410,6 +449,7 @@ namespace EvraTo.Framework.Common.ViewModel
 
         public virtual void Cleanup()
         {
+            _isClean = true;
             ReleaseCurrentCancelationToken();
             ClearIsBusy();
             OnSelectedItemChanged = null;

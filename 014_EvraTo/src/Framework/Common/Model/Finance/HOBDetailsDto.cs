@@ -380,7 +380,7 @@ namespace EvraTo.Framework.Common.Model.Finance
         }
 
         /// <summary>
-        /// Wraps an existing entry (isAdd false) with dirty marking enabled from the start.
+        /// Wraps an existing entry (isNew false) with dirty marking enabled from the start.
         /// </summary>
         public HOBDescDetailViewModel(
             HOBDescDetail entity,
@@ -399,14 +399,14 @@ namespace EvraTo.Framework.Common.Model.Finance
             : base(
                   entity,
                   context,
-                  isAdd: false,
+                  isNew: false,
                   isStartMarkingDirty: isStartMarkingDirty,
-                  isStartWithNameProperty: true)
+                  showDeleteConfirmation: true)
         {
         }
 
         /// <summary>
-        /// Starts a new entry (isAdd true) around a fresh HOBDescDetail, with dirty marking
+        /// Starts a new entry (isNew true) around a fresh HOBDescDetail, with dirty marking
         /// enabled.
         /// </summary>
         public HOBDescDetailViewModel(
@@ -425,9 +425,9 @@ namespace EvraTo.Framework.Common.Model.Finance
             : base(
                   new HOBDescDetail(),
                   context,
-                  isAdd: true,
+                  isNew: true,
                   isStartMarkingDirty: isStartMarkingDirty,
-                  isStartWithNameProperty: true)
+                  showDeleteConfirmation: true)
         {
         }
         /// <summary>

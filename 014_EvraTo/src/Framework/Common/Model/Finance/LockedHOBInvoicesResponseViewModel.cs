@@ -143,7 +143,7 @@ namespace EvraTo.Framework.Common.Model.Finance
 
 
         #region Constructor
-        public LockedHOBInvoicesResponseViewModel(PendingHOBBillingBatchDetailsResponse entity, INavigationContext context, List<PendingHOBBillingBatchDetailsResponse> hobInvList, RefreshAfterHOBReqUnlocked refreshAfterHOBReqIsUnlocked, Func<Task> refreshCount, bool isStartMarkingDirty) : base(entity, context, isEditable: false, isStartMarkingDirty: isStartMarkingDirty, isTrackingEnabled: true)
+        public LockedHOBInvoicesResponseViewModel(PendingHOBBillingBatchDetailsResponse entity, INavigationContext context, List<PendingHOBBillingBatchDetailsResponse> hobInvList, RefreshAfterHOBReqUnlocked refreshAfterHOBReqIsUnlocked, Func<Task> refreshCount, bool isStartMarkingDirty) : base(entity, context, isNew: false, isStartMarkingDirty: isStartMarkingDirty, showDeleteConfirmation: true)
         {
             RefreshCount = refreshCount;
 

@@ -287,7 +287,7 @@ namespace EvraTo.Framework.Common.ViewModel.Menu
         /// <summary>
         /// Chains to the context constructor with a null context.
         /// </summary>
-        public MenuItem(string label, string tooltip, object icon, RelayCommand command, params MenuItem[] items) : this(null, label, tooltip, icon, command, items)
+        public MenuItem(string label, string tooltip, object icon = null, RelayCommand command = null, params MenuItem[] items) : this(null, label, tooltip, icon, command, items)
         {
             _isVisible = true;
             _ellipseSize = 18;

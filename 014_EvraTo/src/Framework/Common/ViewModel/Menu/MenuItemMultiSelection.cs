@@ -67,7 +67,7 @@ namespace EvraTo.Framework.Common.ViewModel.Menu
         /// collection is empty, and IsZeroItemsSelected keeps its default of false.
         /// </summary>
         public MenuItemMultiSelection(string label, Action<MenuItem> closeAction, params MenuItemCheckbox[] multiSelectItems)
-            : base(label: label, toolTip: label)
+            : base(label: label, tooltip: label)
         {
             if (multiSelectItems != null && multiSelectItems.Length > 0)
             {
