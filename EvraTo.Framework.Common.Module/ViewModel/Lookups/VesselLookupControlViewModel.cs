@@ -199,7 +199,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
         /// </summary>
         private async Task<List<ManagementVesselDetail>> Search(string searchText, CancellationToken token)
         {
-            var items = await VMService.DataService.SSMarineAPI.GetVesselLookupSearch(CreateRequest(searchText), token);
+            var items = await SearchVessels(searchText, token);
             if (items == null)
             {
                 return null;
@@ -217,6 +217,14 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
             }
 
             return result.ToList();
+        }
+
+        /// <summary>
+        /// The vessels whose name or accounting company matches the text.
+        /// </summary>
+        protected virtual Task<List<ManagementVesselDetail>> SearchVessels(string searchText, CancellationToken token)
+        {
+            return VMService.DataService.SSMarineAPI.GetVesselLookupSearch(CreateRequest(searchText), token);
         }
 
         protected override async Task<ScrollResult<List<BaseScrollItem<VesselLookupWrapper>>>> GetItems(PagedRequest request, string searchText, CancellationToken token)
