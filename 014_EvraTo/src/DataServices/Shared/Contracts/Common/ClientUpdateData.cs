@@ -4,7 +4,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
     {
         public string CduApiCall { get; set; }
         public string BaseUri { get; set; }
-        public string CduTokenRequired { get; set; }
+        public bool CduTokenRequired { get; set; }
         public string CduParameters { get; set; }
         public string URL { get; set; }
     }

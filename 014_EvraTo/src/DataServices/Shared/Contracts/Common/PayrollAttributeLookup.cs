@@ -1,9 +1,9 @@
 namespace EvraTo.DataServices.Shared.Contracts.Common
 {
     /// <summary>
-    /// The payroll attribute lookup sent with GetPrlAttributeLookupTypeList.
+    /// The payroll attribute lookup sent with GetPrlAttributeLookupTypeList, by its number.
     /// </summary>
-    public class PayrollAttributeLookup
+    public enum PayrollAttributeLookup
     {
     }
 }

@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Model.VesselRoutingInfo
     public class RouteVesselProperties
     {
         public String VesselId { get; set; }
+        public String Imo { get; set; }
         public String VesselType { get; set; }
         public ErrorReport ErrorReport { get; set; }
     }
