@@ -1,0 +1,335 @@
+using System;
+using System.Threading.Tasks;
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModel.Data
+{
+    /// <summary>
+    /// An accounting company as the accounts pages open and show it: its preview, and the
+    /// additional details (ledger cut-off dates, management dates, last accruals) that
+    /// GetAccountCompanyAdditionalInfo reads from the accounts service.
+    /// </summary>
+    public class AccountingCompanyPreviewWrapperViewModel : BaseScrollItem<AccountingCompanyPreview>
+    {
+        #region Fields
+
+        private AccountingCompanyDetail _accountingCompanyDetail;
+        private DateTime? _purchaseLedgerCutOffDate;
+        private DateTime? _vesselManagementStartDate;
+        private DateTime? _vesPurchManagementStartDate;
+        private DateTime? _financialYearStart;
+        private DateTime? _financialYearEnd;
+        private string _vesselId;
+        private string _voucherNumber;
+        private string _payrunNumber;
+        private string _functionalCurrency;
+        private string _paymentMtehod;
+        private bool? _isPostFixtureDataloy;
+        private bool _isFromElectronicPaymentBatchProcess;
+        private bool _isFromElectronicPaymentBatchStatus;
+        private bool _isFromVessel;
+        private DateTime? _accLastCashAccrual;
+        private DateTime? _accLastDisbAccrual;
+        private DateTime? _accLastCrwWAccrual;
+        private DateTime? _accLastCrwTAccrual;
+        private DateTime? _accLastSDryAccrual;
+        private DateTime? _accLastInvAccrual;
+
+        #endregion
+
+        #region Constructors
+
+        public AccountingCompanyPreviewWrapperViewModel()
+        {
+        }
+
+        public AccountingCompanyPreviewWrapperViewModel(AccountingCompanyPreview entity, INavigationContext context)
+            : this(entity, context, null, false)
+        {
+        }
+
+        /// <summary>
+        /// voucherNumber: the voucher the page opens on.
+        /// </summary>
+        public AccountingCompanyPreviewWrapperViewModel(AccountingCompanyPreview entity, INavigationContext context, string voucherNumber, bool isFromElectronicPaymentBatchProcess)
+            : base(entity, context)
+        {
+            _voucherNumber = voucherNumber;
+            _isFromElectronicPaymentBatchProcess = isFromElectronicPaymentBatchProcess;
+            if (entity != null)
+            {
+                _purchaseLedgerCutOffDate = entity.PurchaseLedgerCutOffDate;
+                _financialYearStart = entity.FinancialYearStartDate;
+                _financialYearEnd = entity.FinancialYearEndDate;
+            }
+        }
+
+        #endregion
+
+        #region Company
+
+        public string AccountingCompanyId
+        {
+            get { return Entity?.AccountingCompanyId; }
+            set
+            {
+                if (Entity != null)
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                }
+            }
+        }
+
+        public string AccountingCompanyName => Entity?.AccountingCompanyName;
+
+        /// <summary>
+        /// The key of the company's AccountingCompanyType.
+        /// </summary>
+        public string AccountingCompanyType => Entity?.AccountingCompanyType;
+
+        public string AccountingCompanyDisplay => Entity?.AccountingCompanyId;
+
+        public string CoyAndCoyNameDisplay => Entity == null
+            ? string.Empty
+            : string.IsNullOrWhiteSpace(Entity.AccountingCompanyName)
+                ? Entity.AccountingCompanyId
+                : string.Format("{0} - {1}", Entity.AccountingCompanyId, Entity.AccountingCompanyName);
+
+        public string AccountingCompanyTitle => CoyAndCoyNameDisplay;
+
+        public bool IsCoyInactive => Entity != null && Entity.IsInactive;
+
+        public bool IsInactive => IsCoyInactive;
+
+        public bool IsTravelType => Entity != null && Entity.IsTravelType;
+
+        public string BaseCurrency => Entity?.BaseCurrency;
+
+        public string ChartHeaderId => Entity?.ChartHeaderId;
+
+        public string VesselName => Entity?.VesselName;
+
+        public int PrePaymentInvoicesCount => Entity != null ? Entity.PrePaymentInvoicesCount : 0;
+
+        public int DeferredInvoicesCount => Entity != null ? Entity.DeferredInvoicesCount : 0;
+
+        public DateTime? FinancialYearStartDate => Entity?.FinancialYearStartDate;
+
+        public DateTime? SalesLedgerCutOffDate => _accountingCompanyDetail != null ? _accountingCompanyDetail.SalesLedgerCutOffDate : Entity?.SalesLedgerCutOffDate;
+
+        public DateTime? GeneralLedgerCutOffDate => _accountingCompanyDetail != null ? _accountingCompanyDetail.GeneralLedgerCutOffDate : Entity?.GeneralLedgerCutOffDate;
+
+        #endregion
+
+        #region Additional details
+
+        /// <summary>
+        /// The company's details as GetAccountCompanyAdditionalInfo read them.
+        /// </summary>
+        public AccountingCompanyDetail AccountingCompanyDetail
+        {
+            get { return _accountingCompanyDetail; }
+            set { Set(() => AccountingCompanyDetail, ref _accountingCompanyDetail, value); }
+        }
+
+        public DateTime? PurchaseLedgerCutOffDate
+        {
+            get { return _purchaseLedgerCutOffDate; }
+            set { Set(() => PurchaseLedgerCutOffDate, ref _purchaseLedgerCutOffDate, value); }
+        }
+
+        public DateTime? VesselManagementStartDate
+        {
+            get { return _vesselManagementStartDate; }
+            set { Set(() => VesselManagementStartDate, ref _vesselManagementStartDate, value); }
+        }
+
+        public DateTime? ManagementStartDate => VesselManagementStartDate;
+
+        /// <summary>
+        /// The start of the vessel's purchasing management.
+        /// </summary>
+        public DateTime? VesPurchManagementStartDate
+        {
+            get { return _vesPurchManagementStartDate; }
+            set { Set(() => VesPurchManagementStartDate, ref _vesPurchManagementStartDate, value); }
+        }
+
+        public DateTime? FinancialYearStart
+        {
+            get { return _financialYearStart; }
+            set { Set(() => FinancialYearStart, ref _financialYearStart, value); }
+        }
+
+        public DateTime? FinancialYearEnd
+        {
+            get { return _financialYearEnd; }
+            set { Set(() => FinancialYearEnd, ref _financialYearEnd, value); }
+        }
+
+        public DateTime? LastPOAccrualDate => _accountingCompanyDetail?.LastPOAccrualDate;
+
+        public DateTime? AccLastCashAccrual
+        {
+            get { return _accLastCashAccrual; }
+            set { Set(() => AccLastCashAccrual, ref _accLastCashAccrual, value); }
+        }
+
+        public DateTime? AccLastDisbAccrual
+        {
+            get { return _accLastDisbAccrual; }
+            set { Set(() => AccLastDisbAccrual, ref _accLastDisbAccrual, value); }
+        }
+
+        public DateTime? AccLastCrwWAccrual
+        {
+            get { return _accLastCrwWAccrual; }
+            set { Set(() => AccLastCrwWAccrual, ref _accLastCrwWAccrual, value); }
+        }
+
+        public DateTime? AccLastCrwTAccrual
+        {
+            get { return _accLastCrwTAccrual; }
+            set { Set(() => AccLastCrwTAccrual, ref _accLastCrwTAccrual, value); }
+        }
+
+        public DateTime? AccLastSDryAccrual
+        {
+            get { return _accLastSDryAccrual; }
+            set { Set(() => AccLastSDryAccrual, ref _accLastSDryAccrual, value); }
+        }
+
+        public DateTime? AccLastInvAccrual
+        {
+            get { return _accLastInvAccrual; }
+            set { Set(() => AccLastInvAccrual, ref _accLastInvAccrual, value); }
+        }
+
+        #endregion
+
+        #region Page state
+
+        public string VesselId
+        {
+            get { return _vesselId; }
+            set { Set(() => VesselId, ref _vesselId, value); }
+        }
+
+        public string VoucherNumber
+        {
+            get { return _voucherNumber; }
+            set { Set(() => VoucherNumber, ref _voucherNumber, value); }
+        }
+
+        public string PayrunNumber
+        {
+            get { return _payrunNumber; }
+            set { Set(() => PayrunNumber, ref _payrunNumber, value); }
+        }
+
+        public string FunctionalCurrency
+        {
+            get { return _functionalCurrency; }
+            set { Set(() => FunctionalCurrency, ref _functionalCurrency, value); }
+        }
+
+        /// <summary>
+        /// The payment method (key) of the invoice the page opens on.
+        /// </summary>
+        public string PaymentMtehod
+        {
+            get { return _paymentMtehod; }
+            set { Set(() => PaymentMtehod, ref _paymentMtehod, value); }
+        }
+
+        public bool? IsPostFixtureDataloy
+        {
+            get { return _isPostFixtureDataloy; }
+            set { Set(() => IsPostFixtureDataloy, ref _isPostFixtureDataloy, value); }
+        }
+
+        public bool IsFromElectronicPaymentBatchProcess
+        {
+            get { return _isFromElectronicPaymentBatchProcess; }
+            set { Set(() => IsFromElectronicPaymentBatchProcess, ref _isFromElectronicPaymentBatchProcess, value); }
+        }
+
+        public bool IsFromElectronicPaymentBatchStatus
+        {
+            get { return _isFromElectronicPaymentBatchStatus; }
+            set { Set(() => IsFromElectronicPaymentBatchStatus, ref _isFromElectronicPaymentBatchStatus, value); }
+        }
+
+        public bool IsFromVessel
+        {
+            get { return _isFromVessel; }
+            set { Set(() => IsFromVessel, ref _isFromVessel, value); }
+        }
+
+        #endregion
+
+        #region Load
+
+        /// <summary>
+        /// Reads the company's additional details from the accounts service, showing the page as
+        /// busy meanwhile.
+        /// </summary>
+        public async Task GetAccountCompanyAdditionalInfo()
+        {
+            AddIsBusy();
+            try
+            {
+                await GetAccountCompanyAdditionalInfoWithoutBusy();
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
+        }
+
+        /// <summary>
+        /// Reads the company's additional details from the accounts service.
+        /// </summary>
+        public async Task GetAccountCompanyAdditionalInfoWithoutBusy()
+        {
+            if (string.IsNullOrWhiteSpace(AccountingCompanyId))
+            {
+                return;
+            }
+
+            try
+            {
+                var detail = await VMService.DataService.AccountsServiceCoreAPI.GetAccCompanyAdditionalInfo(AccountingCompanyId, GetCurrentCancellationToken());
+                if (detail == null)
+                {
+                    return;
+                }
+
+                AccountingCompanyDetail = detail;
+                PurchaseLedgerCutOffDate = detail.PurchaseLedgerCutOffDate;
+                VesselManagementStartDate = detail.ManagementStartDate;
+                VesPurchManagementStartDate = detail.PurchMgmtStartDate;
+                FinancialYearStart = detail.FinancialYearStartDate;
+                FinancialYearEnd = detail.FinancialYearEndDate;
+                AccLastCashAccrual = detail.VesselCashCommitDate;
+                AccLastDisbAccrual = detail.DisbursementsCommitDate;
+                AccLastCrwWAccrual = detail.CrewWagesCommitDate;
+                AccLastCrwTAccrual = detail.CrewTravelCommitDate;
+                AccLastSDryAccrual = detail.SundyCommitDate;
+                AccLastInvAccrual = detail.LastInvoiceAccrualDate;
+                RaisePropertyChanged(() => SalesLedgerCutOffDate);
+                RaisePropertyChanged(() => GeneralLedgerCutOffDate);
+                RaisePropertyChanged(() => LastPOAccrualDate);
+            }
+            catch (OperationCanceledException)
+            {
+            }
+        }
+
+        #endregion
+    }
+}
