@@ -17,6 +17,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using SubModuleCategory = EvraTo.Contracts.Custom.Document.SubModuleCategory;
 
 namespace EvraTo.Framework.Common.Module.ViewModel.Attachments
 {
@@ -35,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Attachments
         private int _attachmentCount;
         private List<CloudEntityExtensionDetail> _cloudEntityExtensionDetails;
         private List<SubModuleCategory> _documentCategoryTypes;
+        private readonly HashSet<DocumentDetailViewModel> _changedItems = new HashSet<DocumentDetailViewModel>();
 
         #endregion
 
@@ -137,7 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Attachments
         /// <summary>
         /// Whether a document was added, changed or deleted since the last load or save.
         /// </summary>
-        public bool IsDirty => this.Any(x => x != null && (x.IsDirty || IsNewDocument(x) || x.Entity.IsDeleted));
+        public bool IsDirty => this.Any(x => x != null && (IsChanged(x) || IsNewDocument(x) || x.Entity.IsDeleted));
 
         #endregion
 
@@ -191,6 +193,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Attachments
             }
 
             ClearDocuments();
+            _changedItems.Clear();
             if (documents != null)
             {
                 var excluded = Parameters.ExcludeDctId ?? new List<string>();
@@ -257,13 +260,14 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Attachments
 
         /// <summary>
         /// Saves the added, changed and deleted documents (documents, or those of this collection)
-        /// against the record sourceId of the vessel, and uploads the files of the new ones to the
-        /// cloud entity. Returns whether every document was saved and uploaded.
+        /// against the record sourceId of the vessel: the files of the new ones are uploaded to the
+        /// cloud entity, then the documents' details are saved through the marine document
+        /// service. Returns whether every document was saved.
         /// </summary>
         public async Task<bool> UploadAttachments(string vesselId, string sourceId, DocumentCategory category, List<DocumentDetailViewModel> documents = null)
         {
             var items = (documents ?? this.ToList())
-                .Where(x => x != null && x.Entity != null && (x.IsDirty || IsNewDocument(x) || x.Entity.IsDeleted))
+                .Where(x => x != null && x.Entity != null && (IsChanged(x) || IsNewDocument(x) || x.Entity.IsDeleted))
                 .Where(x => !(IsNewDocument(x) && x.Entity.IsDeleted))
                 .ToList();
 
@@ -290,7 +294,6 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Attachments
             AddIsBusy();
             try
             {
-                var newItems = items.Where(IsNewDocument).ToList();
                 foreach (var item in items)
                 {
                     var entity = item.Entity;
@@ -305,32 +308,41 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Attachments
                     }
                 }
 
-                var saved = await VMService.DataService.SSMarineDocumentAPI.SaveDocumentDetails(new SaveDocumentRequest
+                // The files of the new documents go to the cloud entity first.
+                foreach (var item in items.Where(IsNewDocument).ToList())
                 {
-                    saveObject = items.Select(x => x.Entity).ToList(),
-                    isAuditLog = Parameters.IsAuditLog,
-                    refetchAfterSave = true
-                }, token);
-
-                if (saved == null || !saved.OperationSuccess)
-                {
-                    success = false;
-                }
-                else
-                {
-                    foreach (var item in newItems.Where(x => !string.IsNullOrWhiteSpace(x.Entity.FilePath)))
+                    await item.Save();
+                    if (IsNewDocument(item))
                     {
-                        var savedEntity = saved.Result?.FirstOrDefault(x => x.UniqueIdentifier == item.Entity.UniqueIdentifier);
-                        if (savedEntity != null)
-                        {
-                            item.Entity.DatId = savedEntity.DatId;
-                            item.Entity.EttId = savedEntity.EttId;
-                        }
+                        success = false;
+                        items.Remove(item);
+                    }
+                }
 
-                        if (!await UploadFile(item, category, token))
+                if (items.Any())
+                {
+                    var saved = await VMService.DataService.SSMarineDocumentAPI.SaveDocumentDetails(new SaveDocumentRequest
+                    {
+                        saveObject = items.Select(x => x.Entity).ToList(),
+                        isAuditLog = Parameters.IsAuditLog,
+                        refetchAfterSave = true
+                    }, token);
+
+                    if (saved == null || !saved.OperationSuccess)
+                    {
+                        success = false;
+                    }
+                    else if (saved.Result != null)
+                    {
+                        foreach (var item in items)
                         {
-                            success = false;
-                            Parameters.OnDocumentUploadFailed?.Invoke(item, item.Entity.EttId);
+                            var savedEntity = saved.Result.FirstOrDefault(x => x.UniqueIdentifier == item.Entity.UniqueIdentifier);
+                            if (savedEntity != null && !string.IsNullOrWhiteSpace(savedEntity.DatId))
+                            {
+                                item.Entity.DatId = savedEntity.DatId;
+                            }
+
+                            _changedItems.Remove(item);
                         }
                     }
                 }
@@ -344,71 +356,31 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Attachments
                 RemoveIsBusy();
             }
 
+            AttachmentCount = this.Count(x => !x.Entity.IsDeleted);
             if (success)
             {
-                foreach (var item in items)
-                {
-                    item.Entity.IsNewDocument = false;
-                    item.ClearIsDirty();
-                }
-
-                AttachmentCount = this.Count(x => !x.Entity.IsDeleted);
                 ClearIsDirty();
-
                 if (Parameters.ShowSuccessMessage)
                 {
-                    VMService.DialogService.AlertOnUI(MessageType.Info, "Attachments saved successfully.");
+                    VMService.DialogService.AlertOnUI(MessageType.Success, "Attachments saved successfully.");
                 }
             }
             else
             {
-                VMService.DialogService.AlertOnUI(MessageType.Error, "Could not save attachments.");
+                VMService.DialogService.AlertOnUI(MessageType.Failure, "Could not save attachments.");
             }
 
             return success;
         }
 
-        /// <summary>
-        /// Uploads the file of a saved document to the cloud entity, under the document's id.
-        /// </summary>
-        private async Task<bool> UploadFile(DocumentDetailViewModel item, DocumentCategory category, CancellationToken token)
-        {
-            var entity = item.Entity;
-            var filePath = entity.FilePath;
-            if (!File.Exists(filePath))
-            {
-                return false;
-            }
-
-            var extension = Path.GetExtension(filePath);
-            var extDetail = CloudEntityExtensionDetails?.FirstOrDefault(x => x.DetExtension != null
-                && string.Equals(x.DetExtension, extension, StringComparison.OrdinalIgnoreCase));
-
-            var request = new CloudFileRequestNew
-            {
-                EtxId = entity.EtxId ?? Parameters.EtxId,
-                EtxTableName = category.GetKeyValue(),
-                MatchedId = entity.DatId,
-                VesselId = Parameters.VesselId,
-                FileName = Path.GetFileName(filePath),
-                FriendlyFileName = Path.GetFileName(filePath),
-                FileDescription = entity.Description,
-                IsFileSync = Parameters.IsFinalSave
-            };
-
-            var response = await VMService.DataService.SolmeLixDocumentServiceAPI.UploadCloudDocument(request, entity.DatId, filePath, entity.Title, Parameters.IsFinalSave, extDetail, token);
-            if (response != null && response.OperationSuccess)
-            {
-                entity.EttId = string.IsNullOrWhiteSpace(response.Identifier) ? entity.EttId : response.Identifier;
-                return true;
-            }
-
-            return false;
-        }
-
         #endregion
 
         #region Collection
+
+        private bool IsChanged(DocumentDetailViewModel item)
+        {
+            return _changedItems.Contains(item);
+        }
 
         private static bool IsNewDocument(DocumentDetailViewModel item)
         {
@@ -446,7 +418,33 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Attachments
 
         private void OnDocumentPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            var item = sender as DocumentDetailViewModel;
+            if (item != null && item.Entity != null && !IsNewDocument(item) && IsDocumentValue(e.PropertyName))
+            {
+                _changedItems.Add(item);
+            }
+
             OnPropertyValuesChanged?.Invoke();
+        }
+
+        /// <summary>
+        /// The values of a document that are saved with it.
+        /// </summary>
+        private static bool IsDocumentValue(string propertyName)
+        {
+            switch (propertyName)
+            {
+                case nameof(DocumentDetail.Title):
+                case nameof(DocumentDetail.Description):
+                case nameof(DocumentDetail.DctId):
+                case nameof(DocumentDetail.IsDeleted):
+                case nameof(DocumentDetail.RequiredToSync):
+                case nameof(DocumentDetail.ReplicateToVessel):
+                case nameof(DocumentDetail.WebAddress):
+                    return true;
+                default:
+                    return false;
+            }
         }
 
         #endregion
@@ -461,6 +459,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Attachments
             OnDocumentCollectionChanged = null;
             OnPropertyValuesChanged = null;
             OnRefreshComplete = null;
+            _changedItems.Clear();
             base.Cleanup();
         }
     }

@@ -76,7 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
                 if (items != null && items.Result != null)
                 {
                     return new ScrollResult<List<ChartAccountDetailResponseViewModel>>(
-                        items.Result.Select(x => new ChartAccountDetailResponseViewModel(x)).ToList(),
+                        items.Result.Select(x => new ChartAccountDetailResponseViewModel(x, NavigationContext)).ToList(),
                         items.TotalPages,
                         items.TotalRecords,
                         items.PageSize,
