@@ -66,7 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.VesselReports
                         ShowFileDownloadedMessage = true,
                         SuccessMessage = string.Format("The {0} report has been downloaded successfully.", reportRequest.FriendlyFileName),
                         FailureMessage = string.Format("The {0} report has failed.", reportRequest.FriendlyFileName)
-                    }, ChangeTypes.Added, null));
+                    }, ChangeTypes.Created, null));
                 }
             }
             finally
