@@ -1,0 +1,67 @@
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModel
+{
+    /// <summary>
+    /// A company vetting request as the company maintainer and procurement maintenance pages open
+    /// it: the request's summary, its header, the signed-in user and how the page was reached.
+    /// </summary>
+    public class CompanyMaintainerParameterWrapper : BaseScrollItem<VettingApproverSummary>
+    {
+        /// <summary>
+        /// The signed-in user, handed from page to page with the request.
+        /// </summary>
+        public User _loggedInUser;
+
+        private VettingApproverHeaderDetails _headerDetails;
+        private bool _isReadOnly;
+        private bool _isCalledFromSignOffPage;
+        private bool _isFromCompanyMaintainer = true;
+
+        public CompanyMaintainerParameterWrapper()
+        {
+        }
+
+        public CompanyMaintainerParameterWrapper(VettingApproverSummary entity, INavigationContext context)
+            : base(entity, context)
+        {
+        }
+
+        /// <summary>
+        /// The vetting request's id.
+        /// </summary>
+        public string VrId => Entity?.VettingRequestId;
+
+        public VettingApproverHeaderDetails HeaderDetails
+        {
+            get { return _headerDetails; }
+            set { Set(() => HeaderDetails, ref _headerDetails, value); }
+        }
+
+        public bool IsReadOnly
+        {
+            get { return _isReadOnly; }
+            set { Set(() => IsReadOnly, ref _isReadOnly, value); }
+        }
+
+        /// <summary>
+        /// The request was opened from the sign-off page.
+        /// </summary>
+        public bool IsCalledFromSignOffPage
+        {
+            get { return _isCalledFromSignOffPage; }
+            set { Set(() => IsCalledFromSignOffPage, ref _isCalledFromSignOffPage, value); }
+        }
+
+        /// <summary>
+        /// The request was opened from the company maintainer, not from procurement maintenance.
+        /// </summary>
+        public bool IsFromCompanyMaintainer
+        {
+            get { return _isFromCompanyMaintainer; }
+            set { Set(() => IsFromCompanyMaintainer, ref _isFromCompanyMaintainer, value); }
+        }
+    }
+}
