@@ -165,6 +165,19 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
         }
 
         /// <summary>
+        /// Only vessels currently in management are searched.
+        /// </summary>
+        public bool IsVesselsCurrentlyInManagement
+        {
+            get { return _parameter.IsVesselsCurrentlyInManagement; }
+            set
+            {
+                _parameter.IsVesselsCurrentlyInManagement = value;
+                RaisePropertyChanged(() => IsVesselsCurrentlyInManagement);
+            }
+        }
+
+        /// <summary>
         /// Whether the control lets the user filter its list by typing.
         /// </summary>
         public bool IsFilteringEnabled
