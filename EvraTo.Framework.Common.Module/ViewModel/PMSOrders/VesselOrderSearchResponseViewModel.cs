@@ -1,0 +1,46 @@
+using EvraTo.DataServices.Shared;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModel.PMSOrders
+{
+    /// <summary>
+    /// A purchase order of a vessel as the planned maintenance order lists show it.
+    /// </summary>
+    public class VesselOrderSearchResponseViewModel : BaseScrollItem<VesselOrderSearchResponse>
+    {
+        private string _vesselId;
+
+        public VesselOrderSearchResponseViewModel(VesselOrderSearchResponse entity, INavigationContext context)
+            : base(entity, context)
+        {
+        }
+
+        public VesselOrderSearchResponseViewModel(VesselOrderSearchResponse entity, INavigationContext context, string vesselId)
+            : base(entity, context)
+        {
+            _vesselId = vesselId;
+        }
+
+        /// <summary>
+        /// The vessel the order is for.
+        /// </summary>
+        public string VesselId
+        {
+            get { return _vesselId; }
+            set { Set(() => VesselId, ref _vesselId, value); }
+        }
+
+        /// <summary>
+        /// The accounting company of the order.
+        /// </summary>
+        public string CoyId => Entity?.CoyId;
+
+        public string OrderNumber => Entity?.OrderNumber;
+
+        /// <summary>
+        /// The number the freight order is opened with: the order's number.
+        /// </summary>
+        public string FreightOrderNumber => Entity?.OrderNumber;
+    }
+}
