@@ -12,6 +12,11 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Vessel
     {
         private bool _isSEPVisible;
 
+        public BookmarkDetailViewModel()
+            : base(new BookmarkDetail())
+        {
+        }
+
         public BookmarkDetailViewModel(BookmarkDetail entity, INavigationContext context)
             : base(entity, context)
         {
