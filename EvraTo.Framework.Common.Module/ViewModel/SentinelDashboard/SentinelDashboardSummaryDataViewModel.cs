@@ -10,6 +10,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard
     {
         private string _healthColor;
         private int _totalVessels;
+        private int _colorSortOrder;
 
         public string HealthColor
         {
@@ -21,6 +22,23 @@ namespace EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard
         {
             get { return _totalVessels; }
             set { Set(() => TotalVessels, ref _totalVessels, value); }
+        }
+
+        /// <summary>
+        /// The order of the colour in the summary, as SetHealthColorKPI sets it.
+        /// </summary>
+        public int ColorSortOrder
+        {
+            get { return _colorSortOrder; }
+            set { Set(() => ColorSortOrder, ref _colorSortOrder, value); }
+        }
+
+        /// <summary>
+        /// Orders the bar by its colour: red, amber, green, then any other.
+        /// </summary>
+        public void SetHealthColorKPI()
+        {
+            ColorSortOrder = SentinelDashboardVesselDetailViewModel.SortOrderOf(HealthColor);
         }
     }
 }
