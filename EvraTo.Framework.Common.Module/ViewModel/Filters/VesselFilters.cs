@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
@@ -89,12 +90,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
             AddIsBusy();
             try
             {
-                var topLevel = await VMService.DataService.VesselServiceCoreAPI.GetNavigationTreeTopLevel(new GetNavigationTreeTopLevelRequest
-                {
-                    PreloadUserFleet = true,
-                    ShowVessels = _showVessels,
-                    Exclusions = _exclusions
-                }, token);
+                var topLevel = await GetTopLevel(token);
 
                 if (token.IsCancellationRequested)
                 {
@@ -120,6 +116,19 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
             {
                 RemoveIsBusy();
             }
+        }
+
+        /// <summary>
+        /// The top level of the tree: the user's navigation tree from the vessel service.
+        /// </summary>
+        protected virtual Task<List<UserMenuItem>> GetTopLevel(CancellationToken token)
+        {
+            return VMService.DataService.VesselServiceCoreAPI.GetNavigationTreeTopLevel(new GetNavigationTreeTopLevelRequest
+            {
+                PreloadUserFleet = true,
+                ShowVessels = _showVessels,
+                Exclusions = _exclusions
+            }, token);
         }
 
         private void ClearItems()
@@ -171,6 +180,14 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
 
             SelectedItem = selected;
             ValueChanged(this, new EventArgs<IFilterItem>(selected));
+            OnSelectionChanged(selected);
+        }
+
+        /// <summary>
+        /// Called when a node has been selected.
+        /// </summary>
+        protected virtual void OnSelectionChanged(VesselFilterItem selected)
+        {
         }
 
         /// <summary>
