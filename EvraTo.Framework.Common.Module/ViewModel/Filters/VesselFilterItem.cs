@@ -1,9 +1,8 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.VesselSharedService;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Services;
@@ -12,73 +11,29 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModel.Filters
 {
     /// <summary>
-    /// One node of the vessel filter tree (a fleet, office, accounting company, vessel ...): its
-    /// children are read from the vessel service when it is first expanded, and selecting it
-    /// reports it up the tree.
+    /// One node of the vessel filter tree (a fleet, office, accounting company, vessel ...): with
+    /// lazy loading its children are read from the vessel service when it is first expanded;
+    /// selecting it reports it up the tree.
     /// </summary>
-    public class VesselFilterItem : BaseFilterItem<UserMenuItem>
+    public class VesselFilterItem : FilterItemTree<UserMenuItem>
     {
-        #region Fields
-
-        private readonly VesselFilterItem _parentTree;
-        private readonly SpecialisedObservableCollection<VesselFilterItem> _childItems;
-        private bool _isSelected;
-        private bool _isExpanded;
-        private bool _isChildrenLoaded;
         private AccountingCompanyPreviewWrapperViewModel _selectedAccountingCompanyPreviewWrapperViewModel;
+        private Task _loadChildren;
 
-        #endregion
-
-        #region Constructors
-
-        public VesselFilterItem(INavigationContext context, VesselFilterItem parentTree, UserMenuItem item)
-            : base(context, item != null ? item.DisplayText : null, null, null, FilterTypes.TreeItem, item)
+        /// <summary>
+        /// lazyLoad: the node's children are read from the vessel service when it is expanded;
+        /// otherwise it has the children the menu item carries.
+        /// </summary>
+        public VesselFilterItem(INavigationContext context, VesselFilterItem parentTree, UserMenuItem item, bool lazyLoad = true)
+            : base(context, parentTree, item != null ? item.DisplayText : null, null, null, item, lazyLoad && item != null && item.HasChildren)
         {
-            _parentTree = parentTree;
-            _childItems = new SpecialisedObservableCollection<VesselFilterItem>(context);
-
             if (item != null && item.Children != null && item.Children.Any())
             {
                 AddChildren(item);
             }
         }
 
-        #endregion
-
-        #region Properties
-
-        public VesselFilterItem ParentTree => _parentTree;
-
-        public SpecialisedObservableCollection<VesselFilterItem> ChildItems => _childItems;
-
-        public bool HasChildren => Entity != null && (Entity.HasChildren || _childItems.Any());
-
-        public bool IsSelected
-        {
-            get { return _isSelected; }
-            set
-            {
-                if (Set(() => IsSelected, ref _isSelected, value) && value)
-                {
-                    RaiseValueChanged(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Expanding a node loads its children the first time.
-        /// </summary>
-        public bool IsExpanded
-        {
-            get { return _isExpanded; }
-            set
-            {
-                if (Set(() => IsExpanded, ref _isExpanded, value) && value)
-                {
-                    var task = LoadChildren();
-                }
-            }
-        }
+        public override bool HasItems => base.HasItems || (Entity != null && Entity.HasChildren && !IsLoaded);
 
         /// <summary>
         /// The accounting company of the node, as the pages opened for it show it.
@@ -89,16 +44,19 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
             set { Set(() => SelectedAccountingCompanyPreviewWrapperViewModel, ref _selectedAccountingCompanyPreviewWrapperViewModel, value); }
         }
 
-        #endregion
-
         #region Children
 
-        /// <summary>
-        /// Reads the node's children from the vessel service, once.
-        /// </summary>
-        public async Task LoadChildren()
+        protected override void Refresh(CancellationToken token)
         {
-            if (_isChildrenLoaded || Entity == null || !Entity.HasChildren || _childItems.Any())
+            _loadChildren = LoadChildren(token);
+        }
+
+        /// <summary>
+        /// Reads the node's children from the vessel service, when it has none yet.
+        /// </summary>
+        private async Task LoadChildren(CancellationToken token)
+        {
+            if (Entity == null || !Entity.HasChildren || Items == null || Items.Any())
             {
                 return;
             }
@@ -107,15 +65,13 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
             try
             {
                 var level = await VMService.DataService.VesselServiceCoreAPI.GetNavigationTreeLevel(
-                    new GetNavigationTreeLevelRequest { Item = Entity, ShowVessels = true }, GetCurrentCancellationToken());
+                    new GetNavigationTreeLevelRequest { Item = Entity, ShowVessels = true }, token);
 
-                if (level != null && level.Children != null)
+                if (!token.IsCancellationRequested && level != null && level.Children != null && Items != null && !Items.Any())
                 {
                     Entity.Children = level.Children;
                     AddChildren(level);
                 }
-
-                _isChildrenLoaded = true;
             }
             catch (OperationCanceledException)
             {
@@ -130,21 +86,12 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
         {
             foreach (var child in item.Children)
             {
-                var childItem = new VesselFilterItem(NavigationContext, this, child);
-                childItem.ValueChanged += OnChildValueChanged;
-                _childItems.Add(childItem);
+                Items.Add(new VesselFilterItem(NavigationContext, this, child, child.HasChildren && (child.Children == null || !child.Children.Any())));
             }
-
-            RaisePropertyChanged(() => HasChildren);
-        }
-
-        private void OnChildValueChanged(object sender, EventArgs<IFilterItem> e)
-        {
-            RaiseValueChanged(e.Data);
         }
 
         /// <summary>
-        /// Expands the node and selects its child (at any depth already loaded) with this
+        /// Loads the node's children and selects the one (at any depth already loaded) with this
         /// identifier.
         /// </summary>
         public async Task SetChildItemSelected(string identifier)
@@ -154,13 +101,20 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
                 return;
             }
 
-            await LoadChildren();
-            IsExpanded = true;
+            if (Items != null && !Items.Any())
+            {
+                await LoadChildren(GetCurrentCancellationToken());
+            }
+            else if (_loadChildren != null)
+            {
+                await _loadChildren;
+            }
 
             var child = FindItem(x => x.Entity != null && x.Entity.Identifier == identifier);
             if (child != null && child != this)
             {
                 child.IsSelected = true;
+                child.ExpandParents();
             }
         }
 
@@ -174,7 +128,12 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
                 return this;
             }
 
-            foreach (var child in _childItems)
+            if (Items == null)
+            {
+                return null;
+            }
+
+            foreach (var child in Items.OfType<VesselFilterItem>())
             {
                 var found = child.FindItem(match);
                 if (found != null)
@@ -190,15 +149,8 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
 
         public override void Cleanup()
         {
-            foreach (var child in _childItems)
-            {
-                child.ValueChanged -= OnChildValueChanged;
-                child.Cleanup();
-            }
-
-            _childItems.Clear();
-            _childItems.Cleanup();
             SelectedAccountingCompanyPreviewWrapperViewModel = null;
+            _loadChildren = null;
             base.Cleanup();
         }
     }

@@ -19,7 +19,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
     /// the node types the owner excludes; selecting a node anywhere in the tree makes it the
     /// SelectedItem and raises ValueChanged.
     /// </summary>
-    public class VesselFilters : SpecialisedObservableCollection<VesselFilterItem>
+    public class VesselFilters : SpecialisedObservableCollection<FilterItemTree<UserMenuItem>>
     {
         #region Fields
 
@@ -97,7 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
                     return;
                 }
 
-                ClearItems();
+                ResetItems();
                 if (topLevel != null)
                 {
                     foreach (var menuItem in topLevel.Where(x => x != null && !_exclusions.Contains(x.UserMenuItemType)))
@@ -131,7 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
             }, token);
         }
 
-        private void ClearItems()
+        private void ResetItems()
         {
             foreach (var item in this.ToList())
             {
@@ -145,7 +145,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
 
         #region Selection
 
-        protected override void InsertItem(int index, VesselFilterItem item)
+        protected override void InsertItem(int index, FilterItemTree<UserMenuItem> item)
         {
             base.InsertItem(index, item);
             if (item != null)
@@ -167,7 +167,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
 
         private void OnItemValueChanged(object sender, EventArgs<IFilterItem> e)
         {
-            var selected = e.Data as VesselFilterItem;
+            var selected = e.Data as FilterItemTree<UserMenuItem>;
             if (selected == null || !selected.IsSelected)
             {
                 return;
@@ -186,7 +186,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
         /// <summary>
         /// Called when a node has been selected.
         /// </summary>
-        protected virtual void OnSelectionChanged(VesselFilterItem selected)
+        protected virtual void OnSelectionChanged(FilterItemTree<UserMenuItem> selected)
         {
         }
 
@@ -201,7 +201,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
                 return;
             }
 
-            foreach (var item in this)
+            foreach (var item in this.OfType<VesselFilterItem>())
             {
                 var match = item.FindItem(x => x.Entity != null
                     && x.Entity.UserMenuItemType == menuItem.UserMenuItemType
@@ -210,9 +210,28 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
                 if (match != null)
                 {
                     match.IsSelected = true;
+                    match.ExpandParents();
                     return;
                 }
             }
+        }
+
+        /// <summary>
+        /// Makes the item the selection without telling the owner (no ValueChanged).
+        /// </summary>
+        public void SetSelectedWithoutRaise(FilterItemTree<UserMenuItem> item)
+        {
+            if (SelectedItem != null && SelectedItem != item)
+            {
+                SelectedItem.SetSelectedWithoutRaise(false);
+            }
+
+            if (item != null)
+            {
+                item.SetSelectedWithoutRaise(true);
+            }
+
+            SelectedItem = item;
         }
 
         #endregion

@@ -7,6 +7,7 @@ using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel.Filters;
 using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Common.Module.ViewModel.PostFixtureSidelist
 {
@@ -30,7 +31,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PostFixtureSidelist
             return VMService.DataService.AccountsServiceCoreAPI.GetPFFleetTree(token);
         }
 
-        protected override void OnSelectionChanged(VesselFilterItem selected)
+        protected override void OnSelectionChanged(FilterItemTree<UserMenuItem> selected)
         {
             SelectionChanged?.Invoke(selected);
         }
@@ -54,7 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PostFixtureSidelist
 
         void INavigationChildCollection.Add(object item)
         {
-            var filterItem = item as VesselFilterItem;
+            var filterItem = item as FilterItemTree<UserMenuItem>;
             if (filterItem != null)
             {
                 Add(filterItem);
