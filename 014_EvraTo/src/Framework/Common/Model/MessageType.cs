@@ -9,6 +9,13 @@ namespace EvraTo.Framework.Common.Model
         Failure,
         Warning,
         VesselAlert,
-        Information
+        Information,
+        // The other names the modules give the same presentations.
+        Error = Failure,
+        Failed = Failure,
+        Critical = Failure,
+        Alert = Warning,
+        Info = Information,
+        Message = Information
     }
 }

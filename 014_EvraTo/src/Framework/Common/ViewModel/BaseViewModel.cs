@@ -173,6 +173,26 @@ namespace EvraTo.Framework.Common.ViewModel
             NavigationContext?.RemoveIsDirty(_id);
         }
 
+        /// <summary>
+        /// True while this view model's own mark is in its context's dirty list; setting it adds
+        /// or removes that mark.
+        /// </summary>
+        public bool IsDirty
+        {
+            get { return NavigationContext?.IsDirtyInfo?.Contains(_id) == true; }
+            set
+            {
+                if (value)
+                {
+                    AddIsDirty();
+                }
+                else
+                {
+                    ClearIsDirty();
+                }
+            }
+        }
+
         #endregion
 
         #region Cancellation
@@ -247,6 +267,20 @@ namespace EvraTo.Framework.Common.ViewModel
             }
 
             return !_propertyErrors.Any();
+        }
+
+        /// <summary>
+        /// The rules by property name, as AddPropertyValidation adds them.
+        /// </summary>
+        public Dictionary<string, Func<string>> ValidationRules => _propertyValidations;
+
+        /// <summary>
+        /// Drops every rule and error, so the rules can be added again from the start.
+        /// </summary>
+        public void ResetValidation()
+        {
+            _propertyValidations.Clear();
+            _propertyErrors.Clear();
         }
 
         public string Error => string.Join(Environment.NewLine, _propertyErrors.Values);

@@ -93,6 +93,11 @@ namespace EvraTo.Framework.Common.ViewModel
 
         public bool IsBusy => _isBusyCount > 0;
 
+        /// <summary>
+        /// The number of items the collection holds.
+        /// </summary>
+        public int ItemsCount => Count;
+
         public T SelectedItem
         {
             get { return _selectedItem; }
