@@ -16,13 +16,12 @@ namespace EvraTo.Framework.Common.Module.ViewModel
     /// <summary>
     /// A record added or edited in a list or form: Save validates it and hands it to ExecuteSave,
     /// Delete asks for confirmation and hands it to ExecuteDelete; derived classes save and delete
-    /// through their own service. ValidationRules are checked with the property rules.
+    /// through their own service.
     /// </summary>
     public abstract class BaseAddEditViewModel<T> : BaseWrapper<T>
     {
         #region Fields
 
-        private readonly Dictionary<string, Func<string>> _validationRules = new Dictionary<string, Func<string>>();
         private bool _isNew;
         private RelayCommand _saveCommand;
         private RelayCommand _deleteCommand;
@@ -82,24 +81,9 @@ namespace EvraTo.Framework.Common.Module.ViewModel
             protected set { Set(() => IsNew, ref _isNew, value); }
         }
 
-        /// <summary>
-        /// Rules by name; each returns the error text, or an empty string when valid.
-        /// </summary>
-        protected Dictionary<string, Func<string>> ValidationRules => _validationRules;
-
         public RelayCommand SaveCommand => _saveCommand ?? (_saveCommand = new RelayCommand(Save, CanSave));
 
         public RelayCommand DeleteCommand => _deleteCommand ?? (_deleteCommand = new RelayCommand(Delete, CanDelete));
-
-        #endregion
-
-        #region Validation
-
-        public override bool Validate()
-        {
-            var isValid = base.Validate();
-            return _validationRules.Values.Aggregate(isValid, (valid, rule) => string.IsNullOrWhiteSpace(rule()) && valid);
-        }
 
         #endregion
 
@@ -242,7 +226,6 @@ namespace EvraTo.Framework.Common.Module.ViewModel
 
         public override void Cleanup()
         {
-            _validationRules.Clear();
             SaveExecuted = delegate { };
             DeleteExecuted = delegate { };
             _saveCommand = null;

@@ -32,7 +32,6 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
         private bool _isMandatory;
         private bool _showOnlyManagedVessels;
         private bool _isPostFixtureCoy;
-        private bool _isFilteringEnabled = true;
 
         #endregion
 
@@ -175,15 +174,6 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
                 _parameter.IsVesselsCurrentlyInManagement = value;
                 RaisePropertyChanged(() => IsVesselsCurrentlyInManagement);
             }
-        }
-
-        /// <summary>
-        /// Whether the control lets the user filter its list by typing.
-        /// </summary>
-        public bool IsFilteringEnabled
-        {
-            get { return _isFilteringEnabled; }
-            set { Set(() => IsFilteringEnabled, ref _isFilteringEnabled, value); }
         }
 
         #endregion

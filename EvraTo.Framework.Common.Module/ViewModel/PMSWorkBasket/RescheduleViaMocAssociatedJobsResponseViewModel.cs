@@ -15,7 +15,6 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PMSWorkBasket
 
         private bool _isSelected;
         private bool _isEnabledForSelection = true;
-        private bool _isDirty;
         private string _vesselId;
         private string _vesselName;
 
@@ -59,15 +58,6 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PMSWorkBasket
         {
             get { return _isEnabledForSelection; }
             set { Set(() => IsEnabledForSelection, ref _isEnabledForSelection, value); }
-        }
-
-        /// <summary>
-        /// The requested due date was changed.
-        /// </summary>
-        public bool IsDirty
-        {
-            get { return _isDirty; }
-            private set { Set(() => IsDirty, ref _isDirty, value); }
         }
 
         #endregion
@@ -123,7 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PMSWorkBasket
                 if (Entity != null && Entity.RequestedDueDate != value)
                 {
                     Entity.RequestedDueDate = value;
-                    IsDirty = true;
+                    AddIsDirty();
                     RaisePropertyChanged(() => RequestedDueDate);
                 }
             }

@@ -17,11 +17,6 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Vessel
         {
         }
 
-        /// <summary>
-        /// How many manuals the list holds.
-        /// </summary>
-        public int ItemsCount => Count;
-
         public override async void Refresh()
         {
             ReleaseCurrentCancelationToken();
@@ -43,7 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Vessel
                     AddRange(manuals.Select(x => new BookmarkDetailViewModel(x, NavigationContext)).ToList());
                 }
 
-                RaisePropertyChanged(() => ItemsCount);
+                RaisePropertyChanged(nameof(ItemsCount));
             }
             catch (OperationCanceledException)
             {
