@@ -29,6 +29,7 @@ namespace EvraTo.Tests.FrameworkCommon
                 var program = new ProgramServices(ProgramServices.Jwt("jwt-1"));
 
                 var modules = await program.DataService.SSSharedAPI.GetModulesForUser(CancellationToken.None);
+
                 var crew = Assert.Single(modules);
                 Assert.Equal(new Guid("5f1c7a52-3c55-4a1e-9a57-1b2f0c9d4e11"), crew.ModuleId);
                 Assert.Equal("Crew", crew.ModuleName);
