@@ -18,6 +18,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
     public class PortLookupControlViewModel : BaseLookupViewModel<PortLookupWrapper>
     {
         private readonly string _vesselId;
+        private string _plaIdLocationType;
 
         public PortLookupControlViewModel()
         {
@@ -29,11 +30,21 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
         }
 
         /// <summary>
-        /// selectedPort is the port shown as selected at the start; vesselId the vessel the port is
-        /// picked for.
+        /// The location type (port, at sea, other location) the picked port is for.
         /// </summary>
-        public PortLookupControlViewModel(INavigationContext context, PortLookupWrapper selectedPort, string vesselId, Action<PortLookupWrapper> selectedPortChanged)
-            : base(context, selectedPortChanged)
+        public string PlaIdLocationType
+        {
+            get { return _plaIdLocationType; }
+            set { Set(() => PlaIdLocationType, ref _plaIdLocationType, value); }
+        }
+
+        /// <summary>
+        /// selectedPort is the port shown as selected at the start; vesselId the vessel the port is
+        /// picked for; action is called with the port picked.
+        /// </summary>
+        public PortLookupControlViewModel(INavigationContext context, PortLookupWrapper selectedPort, string vesselId = null, Action<PortLookupWrapper> action = null,
+            bool enableFirstResultDefaultSelection = false)
+            : base(context, action, enableFirstResultDefaultSelection)
         {
             _vesselId = vesselId;
 
