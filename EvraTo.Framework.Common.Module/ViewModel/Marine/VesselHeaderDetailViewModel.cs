@@ -28,6 +28,13 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine
         #region Constructors
 
         /// <summary>
+        /// A header outside any page (design time).
+        /// </summary>
+        public VesselHeaderDetailViewModel()
+        {
+        }
+
+        /// <summary>
         /// contextId is the id of the page (navigation context) the header belongs to.
         /// </summary>
         public VesselHeaderDetailViewModel(INavigationContext navigationContext, string contextId)
