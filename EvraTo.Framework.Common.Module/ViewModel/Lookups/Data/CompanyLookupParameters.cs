@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
@@ -48,5 +49,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups.Data
         /// Only DL agents.
         /// </summary>
         public bool IsDlAgent { get; set; }
+
+        /// <summary>
+        /// Called with the company picked in the company lookup window.
+        /// </summary>
+        public Action<CompanySearchResponse> OnSelectedCompanyChange { get; set; }
     }
 }
