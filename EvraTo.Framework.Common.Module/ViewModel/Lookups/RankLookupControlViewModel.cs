@@ -19,6 +19,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
     public class RankLookupControlViewModel : BaseLookupViewModel<BaseScrollItem<SearchCrewRankResponse>>
     {
         private readonly SearchCrewRankRequest _filter;
+        private bool? _superNumerariesRequired;
 
         public RankLookupControlViewModel()
         {
@@ -31,6 +32,18 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
             : base(context, selectedRankChanged)
         {
             _filter = filter;
+            _superNumerariesRequired = filter?.IsRequiredSupernumeraries;
+        }
+
+        /// <summary>
+        /// Which ranks the search gives: true only the supernumerary ranks, false none of them,
+        /// null every rank. Starts as the filter's IsRequiredSupernumeraries; the owner changes it
+        /// with the supply type, and the next search uses the new value.
+        /// </summary>
+        public bool? SuperNumerariesRequired
+        {
+            get => _superNumerariesRequired;
+            set => Set(() => SuperNumerariesRequired, ref _superNumerariesRequired, value);
         }
 
         protected override async Task<ScrollResult<List<BaseScrollItem<SearchCrewRankResponse>>>> GetItems(PagedRequest request, string searchText, CancellationToken token)
@@ -47,7 +60,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
                 CategoryId = _filter?.CategoryId,
                 RankList = _filter?.RankList,
                 IsHODRank = _filter?.IsHODRank,
-                IsRequiredSupernumeraries = _filter?.IsRequiredSupernumeraries
+                IsRequiredSupernumeraries = SuperNumerariesRequired
             };
 
             var response = await VMService.DataService.CrewingDataserviceAPI.SearchCrewRankPaged(new CorePagedRequest<SearchCrewRankRequest>(request, search), token);

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
+using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;
@@ -14,12 +15,20 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups.Data
     /// <summary>
     /// Quick search for a bank account of an accounting company: the typed text is matched
     /// against the account code and description of the company's banks for the payment type,
-    /// through the accounts service.
+    /// through the accounts service. When built for a company it also loads all the company's
+    /// banks of the payment type into <see cref="BankDetailList"/> and then calls
+    /// <see cref="OnPreloadedDataCompletion"/>, so an owner can pick a bank by its account.
     /// </summary>
     public class BankLookupControlViewModel : BaseLookupViewModel<BankLookupWrapper>
     {
         private string _accountingCompanyId;
-        private readonly InvoicePaymentTypeEnum? _paymentType;
+        private InvoicePaymentTypeEnum? _paymentType;
+        private List<AccountingCompanyBankDetail> _bankDetailList = new List<AccountingCompanyBankDetail>();
+
+        /// <summary>
+        /// Called (on the view's thread) each time <see cref="BankDetailList"/> has been loaded.
+        /// </summary>
+        public Action OnPreloadedDataCompletion;
         private readonly bool _isCompulsaryForAllTransactionType;
         private string _functionalCurrency;
 
@@ -40,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups.Data
             _paymentType = paymentType;
             _isCompulsaryForAllTransactionType = isCompulsaryForAllTransactionType;
             _functionalCurrency = functionalCurrency;
+            PreloadBankDetails();
         }
 
         public string AccountingCompanyId
@@ -50,12 +60,85 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups.Data
 
         public InvoicePaymentTypeEnum? PaymentType => _paymentType;
 
+        /// <summary>
+        /// The payment type whose banks are searched (all banks when none). A change reloads
+        /// <see cref="BankDetailList"/>.
+        /// </summary>
+        public InvoicePaymentTypeEnum? SelectedPaymentType
+        {
+            get { return _paymentType; }
+            set
+            {
+                if (Set(() => SelectedPaymentType, ref _paymentType, value))
+                {
+                    RaisePropertyChanged(() => PaymentType);
+                    PreloadBankDetails();
+                }
+            }
+        }
+
+        /// <summary>
+        /// All the company's banks of the payment type, as last loaded (empty before the load
+        /// ends or when the company is not known).
+        /// </summary>
+        public List<AccountingCompanyBankDetail> BankDetailList
+        {
+            get { return _bankDetailList; }
+            private set { Set(() => BankDetailList, ref _bankDetailList, value ?? new List<AccountingCompanyBankDetail>()); }
+        }
+
         public bool IsCompulsaryForAllTransactionType => _isCompulsaryForAllTransactionType;
 
         public string FunctionalCurrency
         {
             get { return _functionalCurrency; }
             set { Set(() => FunctionalCurrency, ref _functionalCurrency, value); }
+        }
+
+        /// <summary>
+        /// Loads every bank of the company for the payment type (no search text) into
+        /// <see cref="BankDetailList"/>, then calls <see cref="OnPreloadedDataCompletion"/>. A
+        /// cancelled or failed load leaves the list as it was and calls nothing.
+        /// </summary>
+        private async void PreloadBankDetails()
+        {
+            if (string.IsNullOrWhiteSpace(AccountingCompanyId))
+            {
+                return;
+            }
+
+            List<AccountingCompanyBankDetail> banks = null;
+            try
+            {
+                AddIsBusy();
+                banks = await VMService.DataService.AccountsServiceCoreAPI.GetBankDetailByCoyIdAndPayType(new GetBankDetailByCoyIdAndPayTypeRequest
+                {
+                    AccountingCompanyId = AccountingCompanyId,
+                    PaymentType = _paymentType ?? InvoicePaymentTypeEnum.All
+                }, GetCurrentCancellationToken());
+            }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
+            catch (Exception ex)
+            {
+                VMService.LoggerService?.ErrorWithLogWithoutAlert("Loading the banks of the accounting company failed.", ex.Message, ex);
+                return;
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
+
+            BankDetailList = banks;
+            OnPreloadedDataCompletion?.Invoke();
+        }
+
+        public override void Cleanup()
+        {
+            OnPreloadedDataCompletion = null;
+            base.Cleanup();
         }
 
         protected override async Task<ScrollResult<List<BankLookupWrapper>>> GetItems(PagedRequest request, string searchText, CancellationToken token)

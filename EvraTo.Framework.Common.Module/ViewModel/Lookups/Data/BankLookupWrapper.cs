@@ -24,5 +24,13 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups.Data
         public string Display => Entity == null
             ? string.Empty
             : string.IsNullOrWhiteSpace(Entity.BankDesc) ? Entity.ChartDetailAccountNo : string.Format("{0} - {1}", Entity.ChartDetailAccountNo, Entity.BankDesc);
+
+        /// <summary>
+        /// The bank as a printed payment list names it: the account, its description and the
+        /// account's currency where known.
+        /// </summary>
+        public string DisplayAccountingBankDetail => Entity == null
+            ? string.Empty
+            : string.IsNullOrWhiteSpace(Entity.CurrencyId) ? Display : string.Format("{0} ({1})", Display, Entity.CurrencyId);
     }
 }
