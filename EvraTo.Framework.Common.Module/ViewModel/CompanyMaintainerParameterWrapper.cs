@@ -63,5 +63,17 @@ namespace EvraTo.Framework.Common.Module.ViewModel
             get { return _isFromCompanyMaintainer; }
             set { Set(() => IsFromCompanyMaintainer, ref _isFromCompanyMaintainer, value); }
         }
+
+        private bool _isVesselServiceSelected;
+
+        /// <summary>
+        /// The company is an EVESS (vessel service) supplier, so the tabs show its vessel service
+        /// details.
+        /// </summary>
+        public bool IsVesselServiceSelected
+        {
+            get { return _isVesselServiceSelected; }
+            set { Set(() => IsVesselServiceSelected, ref _isVesselServiceSelected, value); }
+        }
     }
 }
