@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Model
         Invalid,
         Uploading,
         Uploaded,
-        Error
+        Error,
+        // The other names the modules give the same states.
+        None = Valid,
+        Completed = Uploaded,
+        Failure = Error
     }
 }

@@ -11,6 +11,7 @@ namespace EvraTo.Framework.Common.ViewModel
         private int _index;
         private ScrollGroup _group;
         private readonly bool _isDummy;
+        private bool _isSelected;
 
         public int Index
         {
@@ -35,6 +36,12 @@ namespace EvraTo.Framework.Common.ViewModel
         public bool IsDummy
         {
             get { return _isDummy; }
+        }
+
+        public bool IsSelected
+        {
+            get { return _isSelected; }
+            set { Set(() => IsSelected, ref _isSelected, value); }
         }
 
         /// <summary>

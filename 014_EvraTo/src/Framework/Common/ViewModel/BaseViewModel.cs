@@ -56,6 +56,11 @@ namespace EvraTo.Framework.Common.ViewModel
         public INavigationContext NavigationContext => _navigationContext;
 
         /// <summary>
+        /// This view model's own id, a GUID, under which it marks its context busy or dirty.
+        /// </summary>
+        public string ID => _id;
+
+        /// <summary>
         /// True when the program runs on board, as set by the IsVesselApplication setting.
         /// </summary>
         public bool IsVesselView => Convert.ToBoolean(EndPoints.GetAppSetting("IsVesselApplication"));
