@@ -4,6 +4,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Contracts;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -37,7 +38,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
 
         #region Constructors
 
-        protected SideListViewModel(INavigationContext navigationContext, string title, bool enableFirstResultDefaultSelection = false)
+        protected SideListViewModel(INavigationContext navigationContext, string title = null, bool enableFirstResultDefaultSelection = false)
             : base(navigationContext, enableFirstResultDefaultSelection)
         {
             _title = title;
@@ -84,6 +85,20 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
         protected sealed override Task<ScrollResult<List<T>>> GetItems(PagedRequest request, CancellationToken token)
         {
             return GetItems(request, _parameter, token);
+        }
+
+        /// <summary>
+        /// Loads the group summaries of a grouped list for the parameter; a list that offers
+        /// grouping overrides it.
+        /// </summary>
+        protected virtual Task<List<GroupedItemSummary>> GetGroups(GroupInfo item, object parameter, CancellationToken token)
+        {
+            throw new NotImplementedException("GetGroups() must be overridden if grouping is required");
+        }
+
+        protected sealed override Task<List<GroupedItemSummary>> GetGroups(GroupInfo item, CancellationToken token)
+        {
+            return GetGroups(item, _parameter, token);
         }
 
         /// <summary>

@@ -31,9 +31,10 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
         }
 
         /// <summary>
-        /// canChangeTabOnDirty lets the user leave the tab while it holds unsaved changes.
+        /// canChangeTabOnDirty lets the user leave the tab while it holds unsaved changes;
+        /// isSelected opens the tab as the selected one.
         /// </summary>
-        protected TabItemViewModel(INavigationContext navigationContext, string header, bool isSelected = false, bool canChangeTabOnDirty = false)
+        protected TabItemViewModel(INavigationContext navigationContext, string header, bool canChangeTabOnDirty = false, bool isSelected = false)
             : base(navigationContext)
         {
             _header = header;
@@ -223,8 +224,8 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
         {
         }
 
-        protected TabItemViewModel(INavigationContext navigationContext, string header, bool isSelected = false, bool canChangeTabOnDirty = false)
-            : base(navigationContext, header, isSelected, canChangeTabOnDirty)
+        protected TabItemViewModel(INavigationContext navigationContext, string header, bool canChangeTabOnDirty = false, bool isSelected = false)
+            : base(navigationContext, header, canChangeTabOnDirty, isSelected)
         {
         }
 

@@ -33,7 +33,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
         /// raiseCommandChangesAction is the wizard's own command refresh, so a step can update the
         /// wizard's Next, Back and Finish buttons; index is the number the step is shown with.
         /// </summary>
-        protected WizardStepViewModel(INavigationContext context, string title, Action raiseCommandChangesAction, T sharedData, int index = 0)
+        protected WizardStepViewModel(INavigationContext context, string title, Action raiseCommandChangesAction = null, T sharedData = default(T), int index = 0)
             : base(context)
         {
             _title = title;
@@ -229,7 +229,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
         {
         }
 
-        protected WizardStepViewModel(INavigationContext context, string title, Action raiseCommandChangesAction, object sharedData, int index = 0)
+        protected WizardStepViewModel(INavigationContext context, string title, Action raiseCommandChangesAction = null, object sharedData = null, int index = 0)
             : base(context, title, raiseCommandChangesAction, sharedData, index)
         {
         }

@@ -49,7 +49,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
 
         #region Constructors
 
-        protected WizardViewModel(string title, string description, BaseIconViewModel icon)
+        protected WizardViewModel(string title, string description, BaseIconViewModel icon = null)
             : base(title, description, icon)
         {
         }
@@ -302,7 +302,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
     /// </summary>
     public abstract class WizardViewModel : WizardViewModel<object>
     {
-        protected WizardViewModel(string title, string description, BaseIconViewModel icon)
+        protected WizardViewModel(string title, string description, BaseIconViewModel icon = null)
             : base(title, description, icon)
         {
         }
