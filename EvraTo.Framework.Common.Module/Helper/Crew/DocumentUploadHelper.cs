@@ -152,7 +152,7 @@ namespace EvraTo.Framework.Common.Module.Helper.Crew
 
             if (!string.IsNullOrWhiteSpace(errorMessage))
             {
-                VMService.DialogService.AlertOnUI(MessageType.Error, errorMessage.Trim());
+                VMService.DialogService.AlertOnUI(MessageType.Failure, errorMessage.Trim());
             }
 
             return result;
@@ -224,7 +224,7 @@ namespace EvraTo.Framework.Common.Module.Helper.Crew
             var extensionDetail = GetExtensionDetail(extensionDetails, filePath);
             if (extensionDetail == null)
             {
-                VMService.DialogService.AlertOnUI(MessageType.Error, $"File {Path.GetFileName(filePath)} is not a acceptable type!");
+                VMService.DialogService.AlertOnUI(MessageType.Failure, $"File {Path.GetFileName(filePath)} is not a acceptable type!");
                 return null;
             }
 

@@ -103,10 +103,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Crew
                 }
                 catch (Exception ex)
                 {
-                    // A write failure is only logged with showAlert false, so the user gets no
+                    // A write failure is only logged, without an alert, so the user gets no
                     // error dialog for it here.
                     var logger = ServiceLocator.Current.GetInstance<ILoggerService>();
-                    logger.Error("A problem occurred exporting the crew list data.", ex.Message, ex, showAlert: false);
+                    logger.ErrorWithLogWithoutAlert("A problem occurred exporting the crew list data.", ex.Message, ex);
                 }
             }
             else {
