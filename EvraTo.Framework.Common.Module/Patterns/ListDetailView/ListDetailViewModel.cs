@@ -43,7 +43,13 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
 
         #region Parts
 
-        protected abstract INavigationChildCollection CreateSideList();
+        /// <summary>
+        /// The side list; a page whose detail finds its item by itself has none.
+        /// </summary>
+        protected virtual INavigationChildCollection CreateSideList()
+        {
+            return null;
+        }
 
         protected abstract INavigationChild CreateDetail();
 

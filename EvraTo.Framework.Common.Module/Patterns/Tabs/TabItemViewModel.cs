@@ -1,3 +1,4 @@
+using System;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -40,6 +41,11 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
             _header = header;
             _isSelected = isSelected;
             CanChangeTabOnDirty = canChangeTabOnDirty;
+
+            if (navigationContext != null)
+            {
+                navigationContext.IsDirtyChanged += NavigationContextOnIsDirtyChanged;
+            }
         }
 
         #endregion
@@ -147,6 +153,13 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
             IsDirty = false;
         }
 
+        /// <summary>
+        /// Runs when the page (the navigation context) gains or loses unsaved changes.
+        /// </summary>
+        protected virtual void NavigationContextOnIsDirtyChanged(object sender, EventArgs e)
+        {
+        }
+
         #endregion
 
         #region Initialise and refresh
@@ -207,6 +220,11 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
 
         public override void Cleanup()
         {
+            if (NavigationContext != null)
+            {
+                NavigationContext.IsDirtyChanged -= NavigationContextOnIsDirtyChanged;
+            }
+
             _parameter = null;
             _isRefreshPending = false;
             base.Cleanup();
