@@ -139,10 +139,18 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
         /// <summary>
         /// Clears this step's unsaved-change mark, on the step and on its navigation context.
         /// </summary>
+        public new void ClearIsDirty()
+        {
+            base.ClearIsDirty();
+            IsDirty = false;
+        }
+
+        /// <summary>
+        /// Clears the step's unsaved changes; steps that keep more state clear it here as well.
+        /// </summary>
         public virtual void ClearStepIsDirty()
         {
             ClearIsDirty();
-            IsDirty = false;
         }
 
         protected virtual void OnIsDirtyChanged()
