@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
@@ -11,8 +13,8 @@ using Xunit;
 namespace EvraTo.Tests.CommonModule
 {
     /// <summary>
-    /// A list-detail page: the item selected in the side list is shown by the detail pane and
-    /// its tabs.
+    /// A list-detail page: the side list loads its items page by page for the page's parameter,
+    /// and the item selected in it is shown by the detail pane and its tabs.
     /// </summary>
     public class ListDetailTests
     {
@@ -38,6 +40,44 @@ namespace EvraTo.Tests.CommonModule
             protected override Task<ScrollResult<List<OrderItem>>> GetItems(PagedRequest request, object parameter, CancellationToken token)
             {
                 return Task.FromResult(ScrollResult<List<OrderItem>>.EmptyResult());
+            }
+        }
+
+        /// <summary>
+        /// Five orders of the fleet it is refreshed with, two to a page.
+        /// </summary>
+        private class PagedOrderList : SideListViewModel<OrderItem>
+        {
+            public PagedOrderList()
+                : base(null, "Orders")
+            {
+            }
+
+            public List<string> Requests { get; } = new List<string>();
+
+            protected override Task<ScrollResult<List<OrderItem>>> GetItems(PagedRequest request, object parameter, CancellationToken token)
+            {
+                Requests.Add(parameter + " page " + request.PageNumber);
+
+                var items = new List<OrderItem>();
+                for (int number = (request.PageNumber - 1) * 2 + 1; number <= Math.Min(request.PageNumber * 2, 5); number++)
+                {
+                    items.Add(new OrderItem(parameter + "-" + number));
+                }
+
+                return Task.FromResult(new ScrollResult<List<OrderItem>>(items, 3, 5, 2, request.PageNumber));
+            }
+
+            /// <summary>
+            /// As the base, less the grouping of the list's default view, which needs WPF at run
+            /// time.
+            /// </summary>
+            protected override void ClearAll()
+            {
+                ReleaseCurrentCancelationToken();
+                ClearIsScrolling();
+                CleanupItems();
+                Clear();
             }
         }
 
@@ -111,6 +151,35 @@ namespace EvraTo.Tests.CommonModule
 
             Assert.Same(second, detail.Parameter);
             Assert.Same(second, detail.Tab.Shown);
+        }
+
+        [Fact]
+        public async Task TheSideList_LoadsPageByPageForThePagesParameter()
+        {
+            var list = new PagedOrderList();
+
+            list.Refresh("fleet A");
+
+            Assert.Equal(new[] { "fleet A-1", "fleet A-2" }, list.Select(x => x.Entity));
+            Assert.Equal(5, list.TotalRecords);
+            Assert.False(list.IsAllPagesLoaded);
+
+            await list.RetreiveNextPage();
+            await list.RetreiveNextPage();
+
+            Assert.Equal(new[] { "fleet A-1", "fleet A-2", "fleet A-3", "fleet A-4", "fleet A-5" }, list.Select(x => x.Entity));
+            Assert.Equal(new[] { 0, 1, 2, 3, 4 }, list.Select(x => x.Index));
+            Assert.True(list.IsAllPagesLoaded);
+
+            // Past the last page nothing more is asked for.
+            await list.RetreiveNextPage();
+            Assert.Equal(3, list.Requests.Count);
+
+            // A new parameter starts again from its first page.
+            list.Refresh("fleet B");
+
+            Assert.Equal(new[] { "fleet B-1", "fleet B-2" }, list.Select(x => x.Entity));
+            Assert.Equal("fleet B page 1", list.Requests.Last());
         }
     }
 }
