@@ -1,3 +1,4 @@
+using System;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -31,14 +32,20 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
         }
 
         /// <summary>
-        /// canChangeTabOnDirty lets the user leave the tab while it holds unsaved changes.
+        /// canChangeTabOnDirty lets the user leave the tab while it holds unsaved changes;
+        /// isSelected opens the tab as the selected one.
         /// </summary>
-        protected TabItemViewModel(INavigationContext navigationContext, string header, bool isSelected = false, bool canChangeTabOnDirty = false)
+        protected TabItemViewModel(INavigationContext navigationContext, string header, bool canChangeTabOnDirty = false, bool isSelected = false)
             : base(navigationContext)
         {
             _header = header;
             _isSelected = isSelected;
             CanChangeTabOnDirty = canChangeTabOnDirty;
+
+            if (navigationContext != null)
+            {
+                navigationContext.IsDirtyChanged += NavigationContextOnIsDirtyChanged;
+            }
         }
 
         #endregion
@@ -146,6 +153,13 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
             IsDirty = false;
         }
 
+        /// <summary>
+        /// Runs when the page (the navigation context) gains or loses unsaved changes.
+        /// </summary>
+        protected virtual void NavigationContextOnIsDirtyChanged(object sender, EventArgs e)
+        {
+        }
+
         #endregion
 
         #region Initialise and refresh
@@ -206,6 +220,11 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
 
         public override void Cleanup()
         {
+            if (NavigationContext != null)
+            {
+                NavigationContext.IsDirtyChanged -= NavigationContextOnIsDirtyChanged;
+            }
+
             _parameter = null;
             _isRefreshPending = false;
             base.Cleanup();
@@ -223,8 +242,8 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
         {
         }
 
-        protected TabItemViewModel(INavigationContext navigationContext, string header, bool isSelected = false, bool canChangeTabOnDirty = false)
-            : base(navigationContext, header, isSelected, canChangeTabOnDirty)
+        protected TabItemViewModel(INavigationContext navigationContext, string header, bool canChangeTabOnDirty = false, bool isSelected = false)
+            : base(navigationContext, header, canChangeTabOnDirty, isSelected)
         {
         }
 

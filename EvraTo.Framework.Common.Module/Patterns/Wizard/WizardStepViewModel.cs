@@ -33,7 +33,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
         /// raiseCommandChangesAction is the wizard's own command refresh, so a step can update the
         /// wizard's Next, Back and Finish buttons; index is the number the step is shown with.
         /// </summary>
-        protected WizardStepViewModel(INavigationContext context, string title, Action raiseCommandChangesAction, T sharedData, int index = 0)
+        protected WizardStepViewModel(INavigationContext context, string title, Action raiseCommandChangesAction = null, T sharedData = default(T), int index = 0)
             : base(context)
         {
             _title = title;
@@ -139,10 +139,18 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
         /// <summary>
         /// Clears this step's unsaved-change mark, on the step and on its navigation context.
         /// </summary>
+        public new void ClearIsDirty()
+        {
+            base.ClearIsDirty();
+            IsDirty = false;
+        }
+
+        /// <summary>
+        /// Clears the step's unsaved changes; steps that keep more state clear it here as well.
+        /// </summary>
         public virtual void ClearStepIsDirty()
         {
             ClearIsDirty();
-            IsDirty = false;
         }
 
         protected virtual void OnIsDirtyChanged()
@@ -229,7 +237,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
         {
         }
 
-        protected WizardStepViewModel(INavigationContext context, string title, Action raiseCommandChangesAction, object sharedData, int index = 0)
+        protected WizardStepViewModel(INavigationContext context, string title, Action raiseCommandChangesAction = null, object sharedData = null, int index = 0)
             : base(context, title, raiseCommandChangesAction, sharedData, index)
         {
         }
