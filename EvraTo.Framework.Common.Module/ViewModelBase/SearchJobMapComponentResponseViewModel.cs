@@ -1,0 +1,57 @@
+using EvraTo.Contracts.Custom.PlannedMaintenance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A vessel component found by the job/component search or mapped to a job or spare: the
+    /// component row and its system area.
+    /// </summary>
+    public class SearchJobMapComponentResponseViewModel : BaseEntityWrapper<SearchJobMapComponentResponse>
+    {
+        #region Constructors
+
+        public SearchJobMapComponentResponseViewModel(SearchJobMapComponentResponse entity, INavigationContext context)
+            : base(entity ?? new SearchJobMapComponentResponse(), context, false)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="SearchJobMapComponentResponse.ComponentId"/>
+        /// </summary>
+        public string ComponentId
+        {
+            get { return Entity?.ComponentId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentId, value))
+                {
+                    Entity.ComponentId = value;
+                    RaisePropertyChanged(() => ComponentId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchJobMapComponentResponse.SystemAreaId"/>
+        /// </summary>
+        public string SystemAreaId
+        {
+            get { return Entity?.SystemAreaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SystemAreaId, value))
+                {
+                    Entity.SystemAreaId = value;
+                    RaisePropertyChanged(() => SystemAreaId);
+                }
+            }
+        }
+        #endregion
+    }
+}
