@@ -17,6 +17,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        public OrderPreviewViewModel()
+            : base(new OrderPreview(), null, false)
+        {
+        }
+
         #endregion
 
         #region Properties

@@ -17,6 +17,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        public SearchJobMapComponentResponseViewModel()
+            : base(new SearchJobMapComponentResponse(), null, false)
+        {
+        }
+
         #endregion
 
         #region Properties

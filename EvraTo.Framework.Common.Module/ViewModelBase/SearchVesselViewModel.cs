@@ -17,6 +17,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        public SearchVesselViewModel()
+            : base(new SearchVessel(), null, false)
+        {
+        }
+
         #endregion
 
         #region Properties

@@ -30,6 +30,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        public UserSearchResponseViewModel()
+            : base(new UserSearchResponse(), null, false)
+        {
+        }
+
         #endregion
 
         #region Properties

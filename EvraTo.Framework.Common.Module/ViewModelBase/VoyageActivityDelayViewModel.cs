@@ -23,6 +23,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        public VoyageActivityDelayViewModel()
+            : base(new VoyageActivityDelay(), null, false)
+        {
+        }
+
         #endregion
 
         #region Properties
