@@ -24,8 +24,5 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #endregion
 
-        #region Properties
-
-        #endregion
     }
 }
