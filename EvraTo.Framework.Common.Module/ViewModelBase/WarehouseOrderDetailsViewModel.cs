@@ -24,7 +24,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #endregion
 
-
         #region Freight Order
 
         private string _freightOrderNo;
