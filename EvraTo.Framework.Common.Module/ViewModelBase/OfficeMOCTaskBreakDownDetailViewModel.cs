@@ -1,0 +1,1044 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using EvraTo.Contracts.Custom.OfficeManagementOfChange;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using OfficeMOCTaskBreakDownCommentHistory = EvraTo.Framework.Common.Model.Marine.OfficeMoc.OfficeMOCTaskBreakDownCommentHistory;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A task of an office management of change's task breakdown, as the office MOC task trees and
+    /// task dialogs show it: its numbering and order, dates, the person responsible (ship
+    /// staff, office or third party), its sub-tasks, its permits, and its tick in the task pick
+    /// lists. Its details (permits) are read from the MOC service when first needed.
+    /// </summary>
+    public class OfficeMOCTaskBreakDownDetailViewModel : BaseEntityWrapper<OfficeMOCTaskBreakDownDetail>
+    {
+        #region Fields
+
+        private readonly Action<OfficeMOCTaskBreakDownDetailViewModel> _selectionChanged;
+        private SpecialisedObservableCollection<OfficeMOCTaskBreakDownDetailViewModel> _childDetail;
+        private SpecialisedObservableCollection<OfficeMOCTaskPermitViewModel> _taskPermits;
+        private BaseScrollItem<OnboardCrewSearchResponseViewModel> _selectedCrew;
+        private Lookup _selectedRole;
+        private bool _isTaskSelected;
+        private bool _isGroupItemSelected;
+        private bool _isSelectable = true;
+        private bool _isVesselConfigEPermitChecked;
+        private string _vesId;
+        private string _vesselName;
+        private decimal? _previousTaskSequenceNumber;
+        private decimal? _nextTaskSequenceNumber;
+
+        #endregion
+
+        #region Constructors
+
+        public OfficeMOCTaskBreakDownDetailViewModel(OfficeMOCTaskBreakDownDetail entity, INavigationContext context)
+            : this(context, null, entity, true)
+        {
+        }
+
+        public OfficeMOCTaskBreakDownDetailViewModel(OfficeMOCTaskBreakDownDetail entity, INavigationContext context, bool isStartMarkingDirty)
+            : this(context, null, entity, isStartMarkingDirty)
+        {
+        }
+
+        /// <summary>
+        /// A new task; the user fills it in.
+        /// </summary>
+        public OfficeMOCTaskBreakDownDetailViewModel(INavigationContext context)
+            : this(context, true)
+        {
+        }
+
+        public OfficeMOCTaskBreakDownDetailViewModel(INavigationContext context, bool isStartMarkingDirty)
+            : base(new OfficeMOCTaskBreakDownDetail { RowIdentifier = Guid.NewGuid() }, context, true, isStartMarkingDirty, true)
+        {
+            Initialise(isStartMarkingDirty);
+        }
+
+        /// <summary>
+        /// A blank task for a pick list that hears of each tick through <paramref name="selectionChanged"/>.
+        /// </summary>
+        public OfficeMOCTaskBreakDownDetailViewModel(INavigationContext context, Action<OfficeMOCTaskBreakDownDetailViewModel> selectionChanged)
+            : this(context, selectionChanged, null, true)
+        {
+        }
+
+        /// <summary>
+        /// A task of a pick list; <paramref name="selectionChanged"/> hears of each tick the user
+        /// makes on it or on one of its sub-tasks.
+        /// </summary>
+        public OfficeMOCTaskBreakDownDetailViewModel(INavigationContext context, Action<OfficeMOCTaskBreakDownDetailViewModel> selectionChanged, OfficeMOCTaskBreakDownDetail entity, bool isStartMarkingDirty)
+            : base(entity ?? new OfficeMOCTaskBreakDownDetail(), context, false, isStartMarkingDirty, true)
+        {
+            _selectionChanged = selectionChanged;
+            Initialise(isStartMarkingDirty);
+        }
+
+        public OfficeMOCTaskBreakDownDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.MtdId"/>
+        /// </summary>
+        public string MtdId
+        {
+            get { return Entity?.MtdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MtdId, value))
+                {
+                    Entity.MtdId = value;
+                    RaisePropertyChanged(() => MtdId);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.ModId"/>
+        /// </summary>
+        public string ModId
+        {
+            get { return Entity?.ModId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ModId, value))
+                {
+                    Entity.ModId = value;
+                    RaisePropertyChanged(() => ModId);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.MtdIdParent"/>
+        /// </summary>
+        public string MtdIdParent
+        {
+            get { return Entity?.MtdIdParent; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MtdIdParent, value))
+                {
+                    Entity.MtdIdParent = value;
+                    RaisePropertyChanged(() => MtdIdParent);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.TaskSequenceNumber"/>
+        /// </summary>
+        public string TaskSequenceNumber
+        {
+            get { return Entity?.TaskSequenceNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaskSequenceNumber, value))
+                {
+                    Entity.TaskSequenceNumber = value;
+                    RaisePropertyChanged(() => TaskSequenceNumber);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.TaskOrderSequence"/>
+        /// </summary>
+        public decimal? TaskOrderSequence
+        {
+            get { return Entity?.TaskOrderSequence; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaskOrderSequence, value))
+                {
+                    Entity.TaskOrderSequence = value;
+                    RaisePropertyChanged(() => TaskOrderSequence);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.TaskDescription"/>
+        /// </summary>
+        public string TaskDescription
+        {
+            get { return Entity?.TaskDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaskDescription, value))
+                {
+                    Entity.TaskDescription = value;
+                    RaisePropertyChanged(() => TaskDescription);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.StartDateTime"/>
+        /// </summary>
+        public DateTime? StartDateTime
+        {
+            get { return Entity?.StartDateTime; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartDateTime, value))
+                {
+                    Entity.StartDateTime = value;
+                    RaisePropertyChanged(() => StartDateTime);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.EstCompletionDateTime"/>
+        /// </summary>
+        public DateTime? EstCompletionDateTime
+        {
+            get { return Entity?.EstCompletionDateTime; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EstCompletionDateTime, value))
+                {
+                    Entity.EstCompletionDateTime = value;
+                    RaisePropertyChanged(() => EstCompletionDateTime);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.StaffTypeId"/>
+        /// </summary>
+        public string StaffTypeId
+        {
+            get { return Entity?.StaffTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StaffTypeId, value))
+                {
+                    Entity.StaffTypeId = value;
+                    RaisePropertyChanged(() => StaffTypeId);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.StaffType"/>
+        /// </summary>
+        public string StaffType
+        {
+            get { return Entity?.StaffType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StaffType, value))
+                {
+                    Entity.StaffType = value;
+                    RaisePropertyChanged(() => StaffType);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.TempCrewId"/>
+        /// </summary>
+        public string TempCrewId
+        {
+            get { return Entity?.TempCrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TempCrewId, value))
+                {
+                    Entity.TempCrewId = value;
+                    RaisePropertyChanged(() => TempCrewId);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.CrewForeName"/>
+        /// </summary>
+        public string CrewForeName
+        {
+            get { return Entity?.CrewForeName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewForeName, value))
+                {
+                    Entity.CrewForeName = value;
+                    RaisePropertyChanged(() => CrewForeName);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.CrewLastName"/>
+        /// </summary>
+        public string CrewLastName
+        {
+            get { return Entity?.CrewLastName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewLastName, value))
+                {
+                    Entity.CrewLastName = value;
+                    RaisePropertyChanged(() => CrewLastName);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity?.RankId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.Rank"/>
+        /// </summary>
+        public string Rank
+        {
+            get { return Entity?.Rank; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Rank, value))
+                {
+                    Entity.Rank = value;
+                    RaisePropertyChanged(() => Rank);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.Forename"/>
+        /// </summary>
+        public string Forename
+        {
+            get { return Entity?.Forename; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Forename, value))
+                {
+                    Entity.Forename = value;
+                    RaisePropertyChanged(() => Forename);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.Surname"/>
+        /// </summary>
+        public string Surname
+        {
+            get { return Entity?.Surname; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Surname, value))
+                {
+                    Entity.Surname = value;
+                    RaisePropertyChanged(() => Surname);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.CompanyName"/>
+        /// </summary>
+        public string CompanyName
+        {
+            get { return Entity?.CompanyName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyName, value))
+                {
+                    Entity.CompanyName = value;
+                    RaisePropertyChanged(() => CompanyName);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.ThirdPartyRankDescription"/>
+        /// </summary>
+        public string ThirdPartyRankDescription
+        {
+            get { return Entity?.ThirdPartyRankDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ThirdPartyRankDescription, value))
+                {
+                    Entity.ThirdPartyRankDescription = value;
+                    RaisePropertyChanged(() => ThirdPartyRankDescription);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.VrtId"/>
+        /// </summary>
+        public string VrtId
+        {
+            get { return Entity?.VrtId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VrtId, value))
+                {
+                    Entity.VrtId = value;
+                    RaisePropertyChanged(() => VrtId);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.VrtDescription"/>
+        /// </summary>
+        public string VrtDescription
+        {
+            get { return Entity?.VrtDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VrtDescription, value))
+                {
+                    Entity.VrtDescription = value;
+                    RaisePropertyChanged(() => VrtDescription);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.UserIdResponsibility"/>
+        /// </summary>
+        public string UserIdResponsibility
+        {
+            get { return Entity?.UserIdResponsibility; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UserIdResponsibility, value))
+                {
+                    Entity.UserIdResponsibility = value;
+                    RaisePropertyChanged(() => UserIdResponsibility);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.Comment"/>
+        /// </summary>
+        public string Comment
+        {
+            get { return Entity?.Comment; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Comment, value))
+                {
+                    Entity.Comment = value;
+                    RaisePropertyChanged(() => Comment);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.CommentDetail"/>
+        /// </summary>
+        public OfficeMOCTaskBreakDownCommentHistory CommentDetail
+        {
+            get { return Entity?.CommentDetail; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CommentDetail, value))
+                {
+                    Entity.CommentDetail = value;
+                    RaisePropertyChanged(() => CommentDetail);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.AttachmentCount"/>
+        /// </summary>
+        public int AttachmentCount
+        {
+            get { return Entity != null ? Entity.AttachmentCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttachmentCount, value))
+                {
+                    Entity.AttachmentCount = value;
+                    RaisePropertyChanged(() => AttachmentCount);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.RowIdentifier"/>
+        /// </summary>
+        public Guid? RowIdentifier
+        {
+            get { return Entity?.RowIdentifier; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RowIdentifier, value))
+                {
+                    Entity.RowIdentifier = value;
+                    RaisePropertyChanged(() => RowIdentifier);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.StatusId"/>
+        /// </summary>
+        public string StatusId
+        {
+            get { return Entity?.StatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusId, value))
+                {
+                    Entity.StatusId = value;
+                    RaisePropertyChanged(() => StatusId);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whether the task is done (its status is Completed).
+        /// </summary>
+        public bool IsCompleted
+        {
+            get { return !string.IsNullOrWhiteSpace(StatusId) && StatusId == MocTaskStatus.Completed.GetKeyValue(); }
+        }
+
+        /// <summary>
+        /// The sub-tasks.
+        /// </summary>
+        public SpecialisedObservableCollection<OfficeMOCTaskBreakDownDetailViewModel> ChildDetail
+        {
+            get { return _childDetail; }
+            set { Set(() => ChildDetail, ref _childDetail, value); }
+        }
+
+        /// <summary>
+        /// The task's permits.
+        /// </summary>
+        public SpecialisedObservableCollection<OfficeMOCTaskPermitViewModel> TaskPermits
+        {
+            get { return _taskPermits; }
+            set { Set(() => TaskPermits, ref _taskPermits, value); }
+        }
+
+        /// <summary>
+        /// Whether the task's details (permits) have been read.
+        /// </summary>
+        public bool HasTaskDetails { get; private set; }
+
+        /// <summary>
+        /// The office role responsible for the task; choosing one sets <see cref="VrtId"/> and
+        /// <see cref="VrtDescription"/>.
+        /// </summary>
+        public Lookup SelectedRole
+        {
+            get { return _selectedRole; }
+            set
+            {
+                if (Set(() => SelectedRole, ref _selectedRole, value))
+                {
+                    VrtId = value != null ? value.Identifier : null;
+                    VrtDescription = value != null ? value.Description : null;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The tick in a task pick list; a tick by the user is reported to the list.
+        /// </summary>
+        public bool IsTaskSelected
+        {
+            get { return _isTaskSelected; }
+            set
+            {
+                if (Set(() => IsTaskSelected, ref _isTaskSelected, value))
+                {
+                    _selectionChanged?.Invoke(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// For a task with sub-tasks: some but not all of them are ticked.
+        /// </summary>
+        public bool IsGroupItemSelected
+        {
+            get { return _isGroupItemSelected; }
+            set { Set(() => IsGroupItemSelected, ref _isGroupItemSelected, value); }
+        }
+
+        /// <summary>
+        /// False for a node that only groups tasks (the vessel at the root of a task tree).
+        /// </summary>
+        public bool IsSelectable
+        {
+            get { return _isSelectable; }
+            set { Set(() => IsSelectable, ref _isSelectable, value); }
+        }
+
+        /// <summary>
+        /// Whether the vessel is configured for e-permits.
+        /// </summary>
+        public bool IsVesselConfigEPermitChecked
+        {
+            get { return _isVesselConfigEPermitChecked; }
+            set { Set(() => IsVesselConfigEPermitChecked, ref _isVesselConfigEPermitChecked, value); }
+        }
+
+        public string VesId
+        {
+            get { return _vesId; }
+            set { Set(() => VesId, ref _vesId, value); }
+        }
+
+        public string VesselName
+        {
+            get { return _vesselName; }
+            set { Set(() => VesselName, ref _vesselName, value); }
+        }
+
+        /// <summary>
+        /// The order of the task just above this one among its siblings, when it can move up.
+        /// </summary>
+        public decimal? PreviousTaskSequenceNumber
+        {
+            get { return _previousTaskSequenceNumber; }
+            set { Set(() => PreviousTaskSequenceNumber, ref _previousTaskSequenceNumber, value); }
+        }
+
+        /// <summary>
+        /// The order of the task just below this one among its siblings, when it can move down.
+        /// </summary>
+        public decimal? NextTaskSequenceNumber
+        {
+            get { return _nextTaskSequenceNumber; }
+            set { Set(() => NextTaskSequenceNumber, ref _nextTaskSequenceNumber, value); }
+        }
+
+        /// <summary>
+        /// Whether the task came from an escalation (it carries the escalation task id).
+        /// </summary>
+        public bool IsEscalated
+        {
+            get { return Entity != null && !string.IsNullOrWhiteSpace(Entity.EtdId); }
+        }
+
+        /// <summary>
+        /// Called after the user changes the task.
+        /// </summary>
+        public Action ExternalChanges { get; set; }
+
+        /// <summary>
+        /// Reloads the tab that lists the task.
+        /// </summary>
+        public Action RefreshTab { get; set; }
+
+        #endregion
+
+        #region Methods
+
+        private void Initialise(bool isStartMarkingDirty)
+        {
+            if (Entity.ChildDetail != null && Entity.ChildDetail.Any())
+            {
+                _childDetail = new SpecialisedObservableCollection<OfficeMOCTaskBreakDownDetailViewModel>(NavigationContext,
+                    Entity.ChildDetail.Select(child => new OfficeMOCTaskBreakDownDetailViewModel(NavigationContext, _selectionChanged, child, isStartMarkingDirty)).ToList());
+            }
+            SetPermits(Entity.TaskPermits);
+
+            AddPropertyValidation(() => TaskDescription, () => string.IsNullOrWhiteSpace(TaskDescription) ? "Task description cannot be blank." : string.Empty);
+            AddPropertyValidation(() => Forename, () => IsThirdParty() && string.IsNullOrWhiteSpace(Forename) ? "Forename cannot be blank." : string.Empty);
+            AddPropertyValidation(() => Surname, () => IsThirdParty() && string.IsNullOrWhiteSpace(Surname) ? "Surname cannot be blank." : string.Empty);
+            AddPropertyValidation(() => EstCompletionDateTime, () => StartDateTime.HasValue && EstCompletionDateTime.HasValue && EstCompletionDateTime.Value < StartDateTime.Value
+                ? "Estimated completion cannot be before the start." : string.Empty);
+        }
+
+        private bool IsThirdParty()
+        {
+            return StaffTypeId == MOCStaffType.ThirdParty.GetKeyValue();
+        }
+
+        private void SetPermits(List<OfficeMOCTaskPermit> permits)
+        {
+            _taskPermits = new SpecialisedObservableCollection<OfficeMOCTaskPermitViewModel>(NavigationContext,
+                permits != null ? permits.Select(permit => new OfficeMOCTaskPermitViewModel(permit, NavigationContext)).ToList() : new List<OfficeMOCTaskPermitViewModel>());
+            RaisePropertyChanged(() => TaskPermits);
+        }
+
+        private void OnChanged()
+        {
+            AddConditionalIsDirty();
+            ExternalChanges?.Invoke();
+        }
+
+        /// <summary>
+        /// Adds a sub-task.
+        /// </summary>
+        public void AddChild(OfficeMOCTaskBreakDownDetailViewModel child)
+        {
+            if (child == null)
+            {
+                return;
+            }
+
+            if (ChildDetail == null)
+            {
+                ChildDetail = new SpecialisedObservableCollection<OfficeMOCTaskBreakDownDetailViewModel>(NavigationContext);
+            }
+            ChildDetail.Add(child);
+        }
+
+        /// <summary>
+        /// Adds the given tasks as sub-tasks.
+        /// </summary>
+        public void AddChildren(List<OfficeMOCTaskBreakDownDetail> children)
+        {
+            if (children != null)
+            {
+                children.ForEach(child => AddChild(new OfficeMOCTaskBreakDownDetailViewModel(NavigationContext, _selectionChanged, child, IsMarkDirty)));
+            }
+        }
+
+        /// <summary>
+        /// Adds copies of the given tasks (and of their sub-tasks) as sub-tasks, so that a dialog
+        /// can change them without touching the originals.
+        /// </summary>
+        public void CopyChildren(List<OfficeMOCTaskBreakDownDetailViewModel> children)
+        {
+            CopyInto(children, false);
+        }
+
+        /// <summary>
+        /// As <see cref="CopyChildren"/>, for editing: deleted sub-tasks are left out and the
+        /// responsible user is copied as well.
+        /// </summary>
+        public void CopyEditItems(List<OfficeMOCTaskBreakDownDetailViewModel> children)
+        {
+            CopyInto(children, true);
+        }
+
+        private void CopyInto(List<OfficeMOCTaskBreakDownDetailViewModel> children, bool forEdit)
+        {
+            if (children == null)
+            {
+                return;
+            }
+
+            foreach (var source in children.Where(child => child != null && !(forEdit && child.IsDeleted)))
+            {
+                var copy = new OfficeMOCTaskBreakDownDetailViewModel(Copy(source, forEdit), NavigationContext)
+                {
+                    VesId = source.VesId,
+                    TaskPermits = source.TaskPermits != null
+                        ? new SpecialisedObservableCollection<OfficeMOCTaskPermitViewModel>(NavigationContext, source.TaskPermits.Select(permit => new OfficeMOCTaskPermitViewModel(CopyPermit(permit.Entity), NavigationContext)).ToList())
+                        : null
+                };
+                if (source.ChildDetail != null && source.ChildDetail.Any())
+                {
+                    copy.CopyInto(source.ChildDetail.ToList(), forEdit);
+                }
+                AddChild(copy);
+            }
+        }
+
+        private static OfficeMOCTaskBreakDownDetail Copy(OfficeMOCTaskBreakDownDetailViewModel source, bool forEdit)
+        {
+            var copy = new OfficeMOCTaskBreakDownDetail
+            {
+                TaskSequenceNumber = source.TaskSequenceNumber,
+                TaskDescription = source.TaskDescription,
+                StartDateTime = source.StartDateTime,
+                CrewForeName = source.CrewForeName,
+                EstCompletionDateTime = source.EstCompletionDateTime,
+                StaffType = source.StaffType,
+                StaffTypeId = source.StaffTypeId,
+                Rank = source.Rank,
+                ModId = source.ModId,
+                Comment = source.Comment,
+                CrewLastName = source.CrewLastName,
+                CrewId = source.CrewId,
+                CompanyName = source.CompanyName,
+                Forename = source.Forename,
+                MtdId = source.MtdId,
+                MtdIdParent = source.MtdIdParent,
+                RankId = source.RankId,
+                Surname = source.Surname,
+                TaskOrderSequence = source.TaskOrderSequence,
+                TempCrewId = source.TempCrewId,
+                ThirdPartyRankDescription = source.ThirdPartyRankDescription,
+                VrtDescription = source.VrtDescription,
+                VrtId = source.VrtId,
+                AttachmentCount = source.AttachmentCount
+            };
+            if (forEdit)
+            {
+                copy.UserIdResponsibility = source.UserIdResponsibility;
+            }
+            return copy;
+        }
+
+        private static OfficeMOCTaskPermit CopyPermit(OfficeMOCTaskPermit permit)
+        {
+            return permit == null ? null : new OfficeMOCTaskPermit
+            {
+                MtpId = permit.MtpId,
+                VesId = permit.VesId,
+                MtdId = permit.MtdId,
+                MoaId = permit.MoaId,
+                PermitType = permit.PermitType,
+                PermitNumber = permit.PermitNumber,
+                PermitDescription = permit.PermitDescription,
+                RequestDate = permit.RequestDate,
+                ValidFromDate = permit.ValidFromDate,
+                ValidToDate = permit.ValidToDate,
+                IsDeleted = permit.IsDeleted,
+                RowIdentifier = permit.RowIdentifier,
+                AttachmentCount = permit.AttachmentCount,
+                JjdId = permit.JjdId
+            };
+        }
+
+        /// <summary>
+        /// Ticks or unticks the task for the list itself (select all, a parent's tick), without
+        /// reporting it back to the list.
+        /// </summary>
+        public void ResetTaskAsynchronously(bool isSelected)
+        {
+            _isTaskSelected = isSelected;
+            RaisePropertyChanged(() => IsTaskSelected);
+        }
+
+        /// <summary>
+        /// Ticks or unticks all sub-tasks, at every level, without reporting it back to the list.
+        /// </summary>
+        public void ResetChildTaskAsynchronously(bool isSelected)
+        {
+            if (ChildDetail == null)
+            {
+                return;
+            }
+
+            foreach (var child in ChildDetail)
+            {
+                child.ResetTaskAsynchronously(isSelected);
+                child.IsGroupItemSelected = false;
+                child.ResetChildTaskAsynchronously(isSelected);
+            }
+        }
+
+        /// <summary>
+        /// Reads the task's details (permits) from the MOC service, once. The task's fields are
+        /// replaced by the stored ones; its sub-tasks stay as they are.
+        /// </summary>
+        public async Task GetOfficeMOCTaskBreakDownDetail()
+        {
+            if (HasTaskDetails || string.IsNullOrWhiteSpace(MtdId))
+            {
+                return;
+            }
+
+            OfficeMOCTaskBreakDownDetail detail = null;
+            AddIsBusy();
+            try
+            {
+                ReleaseCurrentCancelationToken();
+                CancellationToken token = CreateCurrentCancelationToken();
+                detail = await VMService.DataService.OfficeMOCServiceCoreAPI.GetOfficeMOCTaskBreakDownDetail(MtdId, token);
+            }
+            catch (OperationCanceledException)
+            {
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
+
+            if (detail != null)
+            {
+                detail.ChildDetail = Entity.ChildDetail;
+                Entity = detail;
+                SetPermits(detail.TaskPermits);
+                HasTaskDetails = true;
+                RaisePropertyChanged(string.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Shows the task's stored office role as chosen, without counting it as a change.
+        /// </summary>
+        public void SetRole(Lookup role)
+        {
+            _selectedRole = role;
+            RaisePropertyChanged(() => SelectedRole);
+        }
+
+        /// <summary>
+        /// Sets the vessel of the task and of all its sub-tasks.
+        /// </summary>
+        public void SetVesselId(string vesselId, string vesselName)
+        {
+            VesId = vesselId;
+            VesselName = vesselName;
+            if (ChildDetail != null)
+            {
+                ChildDetail.ToList().ForEach(child => child.SetVesselId(vesselId, vesselName));
+            }
+        }
+
+        /// <summary>
+        /// Puts the task's permits into the task, for saving.
+        /// </summary>
+        public void AddPermitsInEntity()
+        {
+            if (Entity != null)
+            {
+                Entity.TaskPermits = TaskPermits != null ? TaskPermits.Select(permit => permit.Entity).ToList() : null;
+            }
+        }
+
+        /// <summary>
+        /// Takes the ship staff member chosen in the crew lookup as the person responsible.
+        /// </summary>
+        public void SetSelectedCrew(BaseScrollItem<OnboardCrewSearchResponseViewModel> selectedCrew)
+        {
+            _selectedCrew = selectedCrew;
+            var crew = selectedCrew != null ? selectedCrew.Entity : null;
+            if (crew == null)
+            {
+                return;
+            }
+
+            CrewId = crew.CrewId;
+            TempCrewId = crew.CrewTempId;
+            CrewForeName = crew.FirstName;
+            CrewLastName = crew.LastName;
+            if (!string.IsNullOrWhiteSpace(crew.RankId))
+            {
+                RankId = crew.RankId;
+            }
+        }
+
+        /// <summary>
+        /// Fills in the rank of the ship staff member last chosen, for a task without a rank.
+        /// </summary>
+        public void SetSelectedCrewRankDetail()
+        {
+            var crew = _selectedCrew != null ? _selectedCrew.Entity : null;
+            if (crew != null)
+            {
+                RankId = crew.RankId;
+                Rank = !string.IsNullOrWhiteSpace(crew.RankShortCode) ? crew.RankShortCode : crew.Rank;
+            }
+        }
+
+        public override void Cleanup()
+        {
+            if (_childDetail != null)
+            {
+                _childDetail.Cleanup();
+                _childDetail = null;
+            }
+            if (_taskPermits != null)
+            {
+                _taskPermits.Cleanup();
+                _taskPermits = null;
+            }
+            _selectedCrew = null;
+            ExternalChanges = null;
+            RefreshTab = null;
+            base.Cleanup();
+        }
+
+        #endregion
+    }
+}
