@@ -1,0 +1,62 @@
+using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A master chart of accounts (or master report definition) as the master chart lists show it
+    /// and hand it to their tabs.
+    /// </summary>
+    public class MasterChartPreviewViewModel : BaseEntityWrapper<MasterChartPreview>
+    {
+        #region Constructors
+
+        public MasterChartPreviewViewModel(MasterChartPreview entity, INavigationContext context)
+            : base(entity ?? new MasterChartPreview(), context, false)
+        {
+        }
+
+        public MasterChartPreviewViewModel()
+            : base(new MasterChartPreview(), null, false)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="MasterChartPreview.ChartHeaderId"/>
+        /// </summary>
+        public string ChartHeaderId
+        {
+            get { return Entity?.ChartHeaderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartHeaderId, value))
+                {
+                    Entity.ChartHeaderId = value;
+                    RaisePropertyChanged(() => ChartHeaderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MasterChartPreview.CoyType"/>
+        /// </summary>
+        public string CoyType
+        {
+            get { return Entity?.CoyType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyType, value))
+                {
+                    Entity.CoyType = value;
+                    RaisePropertyChanged(() => CoyType);
+                }
+            }
+        }
+        #endregion
+    }
+}
