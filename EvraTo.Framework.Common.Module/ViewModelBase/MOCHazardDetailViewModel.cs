@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         private int _refNum;
         private KPI _initialRiskColor;
         private KPI? _riskColor;
+        private bool _isRiskVisible = true;
 
         #endregion
 
@@ -708,6 +709,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _initialRiskColor; }
             set { Set(() => InitialRiskColor, ref _initialRiskColor, value); }
+        }
+
+        /// <summary>
+        /// For a work activity row: whether it is shown (it has hazards in the view chosen, active or
+        /// deactivated).
+        /// </summary>
+        public bool IsRiskVisible
+        {
+            get { return _isRiskVisible; }
+            set { Set(() => IsRiskVisible, ref _isRiskVisible, value); }
         }
 
         #endregion
