@@ -1,0 +1,26 @@
+using EvraTo.DataServices.Shared.Contracts.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A vessel part's details as the purchasing part pages show them.
+    /// </summary>
+    public class PartDetailViewModel : BaseEntityWrapper<PartDetail>
+    {
+        #region Constructors
+
+        public PartDetailViewModel(PartDetail entity, INavigationContext context)
+            : base(entity ?? new PartDetail(), context, false)
+        {
+        }
+
+        public PartDetailViewModel()
+            : base(new PartDetail(), null, false)
+        {
+        }
+
+        #endregion
+    }
+}
