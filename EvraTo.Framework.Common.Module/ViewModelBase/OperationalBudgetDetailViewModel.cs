@@ -1,0 +1,136 @@
+using System;
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A vessel's (or bid request's) operational budget against the actual costs, as the budget
+    /// analysis pages page through them; it knows its page and whether it is copied from the actuals.
+    /// </summary>
+    public class OperationalBudgetDetailViewModel : BaseEntityWrapper<OperationalBudgetDetail>
+    {
+        #region Constructors
+
+        public OperationalBudgetDetailViewModel(OperationalBudgetDetail entity, INavigationContext context)
+            : base(entity ?? new OperationalBudgetDetail(), context, false)
+        {
+        }
+
+        public OperationalBudgetDetailViewModel()
+            : base(new OperationalBudgetDetail(), null, false)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OperationalBudgetDetail.BudgetOrVesselId"/>
+        /// </summary>
+        public string BudgetOrVesselId
+        {
+            get { return Entity?.BudgetOrVesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetOrVesselId, value))
+                {
+                    Entity.BudgetOrVesselId = value;
+                    RaisePropertyChanged(() => BudgetOrVesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OperationalBudgetDetail.BGH_Id"/>
+        /// </summary>
+        public string BGH_Id
+        {
+            get { return Entity?.BGH_Id; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BGH_Id, value))
+                {
+                    Entity.BGH_Id = value;
+                    RaisePropertyChanged(() => BGH_Id);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OperationalBudgetDetail.COY_Id"/>
+        /// </summary>
+        public string COY_Id
+        {
+            get { return Entity?.COY_Id; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.COY_Id, value))
+                {
+                    Entity.COY_Id = value;
+                    RaisePropertyChanged(() => COY_Id);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OperationalBudgetDetail.ReportHeaderDate"/>
+        /// </summary>
+        public DateTime ReportHeaderDate
+        {
+            get { return Entity != null ? Entity.ReportHeaderDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReportHeaderDate, value))
+                {
+                    Entity.ReportHeaderDate = value;
+                    RaisePropertyChanged(() => ReportHeaderDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OperationalBudgetDetail.ChartHeaderId"/>
+        /// </summary>
+        public string ChartHeaderId
+        {
+            get { return Entity?.ChartHeaderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartHeaderId, value))
+                {
+                    Entity.ChartHeaderId = value;
+                    RaisePropertyChanged(() => ChartHeaderId);
+                }
+            }
+        }
+        #endregion
+
+        #region Paging
+
+        private int _pageIndex;
+        private bool _isActualFlag;
+
+        /// <summary>
+        /// The page of the analysis that shows this budget.
+        /// </summary>
+        public int PageIndex
+        {
+            get { return _pageIndex; }
+            set { Set(() => PageIndex, ref _pageIndex, value); }
+        }
+
+        /// <summary>
+        /// Whether the budget is copied from the actual costs.
+        /// </summary>
+        public bool IsActualFlag
+        {
+            get { return _isActualFlag; }
+            set { Set(() => IsActualFlag, ref _isActualFlag, value); }
+        }
+
+        #endregion
+    }
+}
