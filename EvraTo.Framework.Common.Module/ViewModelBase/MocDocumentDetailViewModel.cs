@@ -151,7 +151,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
                 else
                 {
-                    VMService.DialogService.AlertOnUI(MessageType.Failure, "Document path is not specified.");
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "Document path is not specified.");
                 }
             }
         }
