@@ -1,0 +1,101 @@
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// Wraps <see cref=\"OtherCrewCostDetailResponse\"/> for the pages that list and show it.
+    /// </summary>
+    public class OtherCrewCostDetailResponseViewModel : BaseEntityWrapper<OtherCrewCostDetailResponse>
+    {
+        #region Constructors
+
+        public OtherCrewCostDetailResponseViewModel(OtherCrewCostDetailResponse entity, INavigationContext context)
+            : base(entity ?? new OtherCrewCostDetailResponse(), context, false)
+        {
+        }
+
+        /// <summary>
+        /// A new, empty item; the caller fills it in.
+        /// </summary>
+        public OtherCrewCostDetailResponseViewModel(INavigationContext context)
+            : base(new OtherCrewCostDetailResponse(), context, true)
+        {
+        }
+
+        public OtherCrewCostDetailResponseViewModel()
+            : base(new OtherCrewCostDetailResponse(), null, false)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OtherCrewCostDetailResponse.AssumptionCost"/>
+        /// </summary>
+        public decimal? AssumptionCost
+        {
+            get { return Entity?.AssumptionCost; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AssumptionCost, value))
+                {
+                    Entity.AssumptionCost = value;
+                    RaisePropertyChanged(() => AssumptionCost);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OtherCrewCostDetailResponse.CostSplitupDescription"/>
+        /// </summary>
+        public string CostSplitupDescription
+        {
+            get { return Entity?.CostSplitupDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CostSplitupDescription, value))
+                {
+                    Entity.CostSplitupDescription = value;
+                    RaisePropertyChanged(() => CostSplitupDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OtherCrewCostDetailResponse.CostSplitupId"/>
+        /// </summary>
+        public string CostSplitupId
+        {
+            get { return Entity?.CostSplitupId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CostSplitupId, value))
+                {
+                    Entity.CostSplitupId = value;
+                    RaisePropertyChanged(() => CostSplitupId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OtherCrewCostDetailResponse.OtherCrewCostRemarks"/>
+        /// </summary>
+        public string OtherCrewCostRemarks
+        {
+            get { return Entity?.OtherCrewCostRemarks; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OtherCrewCostRemarks, value))
+                {
+                    Entity.OtherCrewCostRemarks = value;
+                    RaisePropertyChanged(() => OtherCrewCostRemarks);
+                }
+            }
+        }
+        #endregion
+    }
+}

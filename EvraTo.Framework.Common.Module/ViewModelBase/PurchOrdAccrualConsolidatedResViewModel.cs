@@ -1,0 +1,61 @@
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// Wraps <see cref=\"PurchOrdAccrualConsolidatedRes\"/> for the pages that list and show it.
+    /// </summary>
+    public class PurchOrdAccrualConsolidatedResViewModel : BaseEntityWrapper<PurchOrdAccrualConsolidatedRes>
+    {
+        #region Constructors
+
+        public PurchOrdAccrualConsolidatedResViewModel(PurchOrdAccrualConsolidatedRes entity, INavigationContext context)
+            : base(entity ?? new PurchOrdAccrualConsolidatedRes(), context, false)
+        {
+        }
+
+        public PurchOrdAccrualConsolidatedResViewModel()
+            : base(new PurchOrdAccrualConsolidatedRes(), null, false)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PurchOrdAccrualConsolidatedRes.OrderNumber"/>
+        /// </summary>
+        public string OrderNumber
+        {
+            get { return Entity?.OrderNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNumber, value))
+                {
+                    Entity.OrderNumber = value;
+                    RaisePropertyChanged(() => OrderNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PurchOrdAccrualConsolidatedRes.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity?.AccountingCompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                }
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// Wraps <see cref=\"SalesLedgerInvoiceSearchRequest\"/> for the pages that list and show it.
+    /// </summary>
+    public class SalesLedgerInvoiceSearchRequestViewModel : BaseEntityWrapper<SalesLedgerInvoiceSearchRequest>
+    {
+        #region Constructors
+
+        public SalesLedgerInvoiceSearchRequestViewModel(SalesLedgerInvoiceSearchRequest entity, INavigationContext context, bool isNew)
+            : base(entity ?? new SalesLedgerInvoiceSearchRequest(), context, isNew)
+        {
+        }
+
+        public SalesLedgerInvoiceSearchRequestViewModel()
+            : base(new SalesLedgerInvoiceSearchRequest(), null, false)
+        {
+        }
+
+        #endregion
+    }
+}

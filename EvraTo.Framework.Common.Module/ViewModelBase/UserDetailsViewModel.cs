@@ -1,0 +1,26 @@
+using EvraTo.Framework.Common.Model.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// Wraps <see cref=\"UserDetails\"/> for the pages that list and show it.
+    /// </summary>
+    public class UserDetailsViewModel : BaseEntityWrapper<UserDetails>
+    {
+        #region Constructors
+
+        public UserDetailsViewModel(UserDetails entity, INavigationContext context)
+            : base(entity ?? new UserDetails(), context, false)
+        {
+        }
+
+        public UserDetailsViewModel()
+            : base(new UserDetails(), null, false)
+        {
+        }
+
+        #endregion
+    }
+}

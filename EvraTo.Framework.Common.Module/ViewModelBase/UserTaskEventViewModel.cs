@@ -1,0 +1,26 @@
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// Wraps <see cref=\"UserTaskEvent\"/> for the pages that list and show it.
+    /// </summary>
+    public class UserTaskEventViewModel : BaseEntityWrapper<UserTaskEvent>
+    {
+        #region Constructors
+
+        public UserTaskEventViewModel(UserTaskEvent entity, INavigationContext context)
+            : base(entity ?? new UserTaskEvent(), context, false)
+        {
+        }
+
+        public UserTaskEventViewModel()
+            : base(new UserTaskEvent(), null, false)
+        {
+        }
+
+        #endregion
+    }
+}
