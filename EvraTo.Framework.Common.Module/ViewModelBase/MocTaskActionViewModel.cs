@@ -6,7 +6,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
     /// <summary>
-    /// Wraps <see cref=\"MocTaskAction\"/> for the pages that list and show it.
+    /// Wraps <see cref="MocTaskAction"/> for the pages that list and show it.
     /// </summary>
     public class MocTaskActionViewModel : BaseEntityWrapper<MocTaskAction>
     {

@@ -8,7 +8,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
     /// <summary>
-    /// Wraps <see cref=\"NextAssignmentNotificationDetail\"/> for the pages that list and show it.
+    /// Wraps <see cref="NextAssignmentNotificationDetail"/> for the pages that list and show it.
     /// </summary>
     public class NextAssignmentNotificationDetailViewModel : BaseEntityWrapper<NextAssignmentNotificationDetail>
     {

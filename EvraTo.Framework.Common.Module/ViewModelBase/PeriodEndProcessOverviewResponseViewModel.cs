@@ -6,7 +6,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
     /// <summary>
-    /// Wraps <see cref=\"PeriodEndProcessOverviewResponse\"/> for the pages that list and show it.
+    /// Wraps <see cref="PeriodEndProcessOverviewResponse"/> for the pages that list and show it.
     /// </summary>
     public class PeriodEndProcessOverviewResponseViewModel : BaseEntityWrapper<PeriodEndProcessOverviewResponse>
     {

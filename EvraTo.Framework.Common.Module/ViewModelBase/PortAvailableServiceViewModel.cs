@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
     /// <summary>
-    /// Wraps <see cref=\"PortAvailableService\"/> for the pages that list and show it.
+    /// Wraps <see cref="PortAvailableService"/> for the pages that list and show it.
     /// </summary>
     public class PortAvailableServiceViewModel : BaseEntityWrapper<PortAvailableService>
     {

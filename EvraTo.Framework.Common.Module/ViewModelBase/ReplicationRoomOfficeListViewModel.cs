@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
     /// <summary>
-    /// Wraps <see cref=\"ReplicationRoomOfficeList\"/> for the pages that list and show it.
+    /// Wraps <see cref="ReplicationRoomOfficeList"/> for the pages that list and show it.
     /// </summary>
     public class ReplicationRoomOfficeListViewModel : BaseEntityWrapper<ReplicationRoomOfficeList>
     {

@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
 {
     /// <summary>
-    /// Wraps <see cref=\"PurchaseLedgerInvConsResponse\"/> for the pages that list and show it.
+    /// Wraps <see cref="PurchaseLedgerInvConsResponse"/> for the pages that list and show it.
     /// </summary>
     public class PurchaseLedgerInvConsResponseViewModel : BaseEntityWrapper<PurchaseLedgerInvConsResponse>
     {

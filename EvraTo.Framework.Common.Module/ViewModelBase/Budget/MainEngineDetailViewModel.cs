@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
 {
     /// <summary>
-    /// Wraps <see cref=\"MainEngineDetail\"/> for the pages that list and show it.
+    /// Wraps <see cref="MainEngineDetail"/> for the pages that list and show it.
     /// </summary>
     public class MainEngineDetailViewModel : BaseEntityWrapper<MainEngineDetail>
     {

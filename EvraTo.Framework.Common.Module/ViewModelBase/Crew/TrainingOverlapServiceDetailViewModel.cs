@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
 {
     /// <summary>
-    /// Wraps <see cref=\"TrainingOverlapServiceDetail\"/> for the pages that list and show it.
+    /// Wraps <see cref="TrainingOverlapServiceDetail"/> for the pages that list and show it.
     /// </summary>
     public class TrainingOverlapServiceDetailViewModel : BaseEntityWrapper<TrainingOverlapServiceDetail>
     {

@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
 {
     /// <summary>
-    /// Wraps <see cref=\"VesselDefaultStopDetail\"/> for the pages that list and show it.
+    /// Wraps <see cref="VesselDefaultStopDetail"/> for the pages that list and show it.
     /// </summary>
     public class VesselDefaultStopDetailViewModel : BaseEntityWrapper<VesselDefaultStopDetail>
     {

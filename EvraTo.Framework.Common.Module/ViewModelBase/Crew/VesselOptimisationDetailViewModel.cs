@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
 {
     /// <summary>
-    /// Wraps <see cref=\"VesselOptimisationDetail\"/> for the pages that list and show it.
+    /// Wraps <see cref="VesselOptimisationDetail"/> for the pages that list and show it.
     /// </summary>
     public class VesselOptimisationDetailViewModel : BaseEntityWrapper<VesselOptimisationDetail>
     {

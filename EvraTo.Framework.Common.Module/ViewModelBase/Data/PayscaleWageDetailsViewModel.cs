@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
 {
     /// <summary>
-    /// Wraps <see cref=\"PayscaleWageDetails\"/> for the pages that list and show it.
+    /// Wraps <see cref="PayscaleWageDetails"/> for the pages that list and show it.
     /// </summary>
     public class PayscaleWageDetailsViewModel : BaseEntityWrapper<PayscaleWageDetails>
     {

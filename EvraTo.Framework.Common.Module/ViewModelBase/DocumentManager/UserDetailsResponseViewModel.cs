@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
 {
     /// <summary>
-    /// Wraps <see cref=\"UserDetailsResponse\"/> for the pages that list and show it.
+    /// Wraps <see cref="UserDetailsResponse"/> for the pages that list and show it.
     /// </summary>
     public class UserDetailsResponseViewModel : BaseEntityWrapper<UserDetailsResponse>
     {

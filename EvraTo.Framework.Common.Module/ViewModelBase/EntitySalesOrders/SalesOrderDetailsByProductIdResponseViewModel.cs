@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.EntitySalesOrders
 {
     /// <summary>
-    /// Wraps <see cref=\"SalesOrderDetailsByProductIdResponse\"/> for the pages that list and show it.
+    /// Wraps <see cref="SalesOrderDetailsByProductIdResponse"/> for the pages that list and show it.
     /// </summary>
     public class SalesOrderDetailsByProductIdResponseViewModel : BaseEntityWrapper<SalesOrderDetailsByProductIdResponse>
     {

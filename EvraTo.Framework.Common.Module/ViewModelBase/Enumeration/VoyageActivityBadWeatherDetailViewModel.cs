@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.Enumeration
 {
     /// <summary>
-    /// Wraps <see cref=\"VoyageActivityBadWeatherDetail\"/> for the pages that list and show it.
+    /// Wraps <see cref="VoyageActivityBadWeatherDetail"/> for the pages that list and show it.
     /// </summary>
     public class VoyageActivityBadWeatherDetailViewModel : BaseEntityWrapper<VoyageActivityBadWeatherDetail>
     {

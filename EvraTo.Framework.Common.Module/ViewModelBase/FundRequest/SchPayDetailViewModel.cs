@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
 {
     /// <summary>
-    /// Wraps <see cref=\"SchPayDetail\"/> for the pages that list and show it.
+    /// Wraps <see cref="SchPayDetail"/> for the pages that list and show it.
     /// </summary>
     public class SchPayDetailViewModel : BaseEntityWrapper<SchPayDetail>
     {

@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
 {
     /// <summary>
-    /// Wraps <see cref=\"OfficeComponentsOnSystemAreaResponse\"/> for the pages that list and show it.
+    /// Wraps <see cref="OfficeComponentsOnSystemAreaResponse"/> for the pages that list and show it.
     /// </summary>
     public class OfficeComponentsOnSystemAreaResponseViewModel : BaseEntityWrapper<OfficeComponentsOnSystemAreaResponse>
     {

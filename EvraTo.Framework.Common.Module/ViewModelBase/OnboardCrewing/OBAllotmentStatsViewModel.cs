@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.OnboardCrewing
 {
     /// <summary>
-    /// Wraps <see cref=\"OBAllotmentStats\"/> for the pages that list and show it.
+    /// Wraps <see cref="OBAllotmentStats"/> for the pages that list and show it.
     /// </summary>
     public class OBAllotmentStatsViewModel : BaseEntityWrapper<OBAllotmentStats>
     {

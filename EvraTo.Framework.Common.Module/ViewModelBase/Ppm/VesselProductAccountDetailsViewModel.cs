@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.Ppm
 {
     /// <summary>
-    /// Wraps <see cref=\"VesselProductAccountDetails\"/> for the pages that list and show it.
+    /// Wraps <see cref="VesselProductAccountDetails"/> for the pages that list and show it.
     /// </summary>
     public class VesselProductAccountDetailsViewModel : BaseEntityWrapper<VesselProductAccountDetails>
     {

@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.ProcurementMaintenance
 {
     /// <summary>
-    /// Wraps <see cref=\"ProcMaintenanceAuditLogDetails\"/> for the pages that list and show it.
+    /// Wraps <see cref="ProcMaintenanceAuditLogDetails"/> for the pages that list and show it.
     /// </summary>
     public class ProcMaintenanceAuditLogDetailsViewModel : BaseEntityWrapper<ProcMaintenanceAuditLogDetails>
     {

@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
 {
     /// <summary>
-    /// Wraps <see cref=\"TrackedOrderDetailsResponse\"/> for the pages that list and show it.
+    /// Wraps <see cref="TrackedOrderDetailsResponse"/> for the pages that list and show it.
     /// </summary>
     public class TrackedOrderDetailsResponseViewModel : BaseEntityWrapper<TrackedOrderDetailsResponse>
     {

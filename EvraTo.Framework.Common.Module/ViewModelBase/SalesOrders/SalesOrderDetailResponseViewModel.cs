@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.SalesOrders
 {
     /// <summary>
-    /// Wraps <see cref=\"SalesOrderDetailResponse\"/> for the pages that list and show it.
+    /// Wraps <see cref="SalesOrderDetailResponse"/> for the pages that list and show it.
     /// </summary>
     public class SalesOrderDetailResponseViewModel : BaseEntityWrapper<SalesOrderDetailResponse>
     {

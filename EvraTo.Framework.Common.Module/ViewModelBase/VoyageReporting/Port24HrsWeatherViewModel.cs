@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
 {
     /// <summary>
-    /// Wraps <see cref=\"Port24HrsWeather\"/> for the pages that list and show it.
+    /// Wraps <see cref="Port24HrsWeather"/> for the pages that list and show it.
     /// </summary>
     public class Port24HrsWeatherViewModel : BaseEntityWrapper<Port24HrsWeather>
     {

@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.ViewModelBase.Vessel.Technical
 {
     /// <summary>
-    /// Wraps <see cref=\"VESDatabaseAttributeLookupResponse\"/> for the pages that list and show it.
+    /// Wraps <see cref="VESDatabaseAttributeLookupResponse"/> for the pages that list and show it.
     /// </summary>
     public class VESDatabaseAttributeLookupResponseViewModel : BaseEntityWrapper<VESDatabaseAttributeLookupResponse>
     {
