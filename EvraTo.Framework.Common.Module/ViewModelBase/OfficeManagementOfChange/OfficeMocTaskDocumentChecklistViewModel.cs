@@ -1,0 +1,248 @@
+using System;
+using EvraTo.Contracts.Custom.OfficeManagementOfChange;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.OfficeManagementOfChange
+{
+    /// <summary>
+    /// One document an office management of change task's checklist asks for (its document type, whether it is required, its
+    /// status), as the task checklists list and edit it. Choosing the document type fills in the
+    /// type's id and name; each change marks the row dirty and is reported to the page.
+    /// </summary>
+    public class OfficeMocTaskDocumentChecklistViewModel : BaseEntityWrapper<OfficeMocTaskDocumentChecklist>
+    {
+        #region Fields
+
+        private OfficeMOCAttributeLookup _selectedType;
+
+        #endregion
+
+        #region Constructors
+
+        public OfficeMocTaskDocumentChecklistViewModel(OfficeMocTaskDocumentChecklist entity, INavigationContext context)
+            : base(entity ?? new OfficeMocTaskDocumentChecklist(), context, false)
+        {
+        }
+
+        /// <summary>
+        /// A new checklist row; the user chooses its document type.
+        /// </summary>
+        public OfficeMocTaskDocumentChecklistViewModel(INavigationContext context)
+            : base(new OfficeMocTaskDocumentChecklist(), context, true)
+        {
+        }
+
+        public OfficeMocTaskDocumentChecklistViewModel()
+            : base(new OfficeMocTaskDocumentChecklist(), null, false)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// Called after the user changes the row.
+        /// </summary>
+        public Action ExternalChanges { get; set; }
+
+        /// <summary>
+        /// The document type the row asks for; choosing one sets <see cref="MoaIdChecklist"/> and
+        /// <see cref="ChecklistDescription"/>.
+        /// </summary>
+        public OfficeMOCAttributeLookup SelectedType
+        {
+            get { return _selectedType; }
+            set
+            {
+                if (Set(() => SelectedType, ref _selectedType, value))
+                {
+                    MoaIdChecklist = value != null ? value.MoaId : null;
+                    ChecklistDescription = value != null ? value.MoaName : null;
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocTaskDocumentChecklist.MtcId"/>
+        /// </summary>
+        public string MtcId
+        {
+            get { return Entity?.MtcId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MtcId, value))
+                {
+                    Entity.MtcId = value;
+                    RaisePropertyChanged(() => MtcId);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocTaskDocumentChecklist.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity?.VesId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocTaskDocumentChecklist.MtdId"/>
+        /// </summary>
+        public string MtdId
+        {
+            get { return Entity?.MtdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MtdId, value))
+                {
+                    Entity.MtdId = value;
+                    RaisePropertyChanged(() => MtdId);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocTaskDocumentChecklist.MoaIdChecklist"/>
+        /// </summary>
+        public string MoaIdChecklist
+        {
+            get { return Entity?.MoaIdChecklist; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MoaIdChecklist, value))
+                {
+                    Entity.MoaIdChecklist = value;
+                    RaisePropertyChanged(() => MoaIdChecklist);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocTaskDocumentChecklist.ChecklistDescription"/>
+        /// </summary>
+        public string ChecklistDescription
+        {
+            get { return Entity?.ChecklistDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChecklistDescription, value))
+                {
+                    Entity.ChecklistDescription = value;
+                    RaisePropertyChanged(() => ChecklistDescription);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocTaskDocumentChecklist.Description"/>
+        /// </summary>
+        public string Description
+        {
+            get { return Entity?.Description; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocTaskDocumentChecklist.IsRequired"/>
+        /// </summary>
+        public bool IsRequired
+        {
+            get { return Entity != null && Entity.IsRequired; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsRequired, value))
+                {
+                    Entity.IsRequired = value;
+                    RaisePropertyChanged(() => IsRequired);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocTaskDocumentChecklist.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null && Entity.IsDeleted; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocTaskDocumentChecklist.ChecklistStatusId"/>
+        /// </summary>
+        public string ChecklistStatusId
+        {
+            get { return Entity?.ChecklistStatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChecklistStatusId, value))
+                {
+                    Entity.ChecklistStatusId = value;
+                    RaisePropertyChanged(() => ChecklistStatusId);
+                    OnChanged();
+                }
+            }
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Shows the row's stored document type as chosen, without counting it as a change.
+        /// </summary>
+        public void SetSelectedType(OfficeMOCAttributeLookup type)
+        {
+            _selectedType = type;
+            RaisePropertyChanged(() => SelectedType);
+        }
+
+        private void OnChanged()
+        {
+            AddConditionalIsDirty();
+            ExternalChanges?.Invoke();
+        }
+
+        public override void Cleanup()
+        {
+            ExternalChanges = null;
+            _selectedType = null;
+            base.Cleanup();
+        }
+
+        #endregion
+    }
+}
