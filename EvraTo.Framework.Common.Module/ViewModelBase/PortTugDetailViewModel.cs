@@ -1,0 +1,73 @@
+using System;
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// Wraps <see cref="PortTugDetail"/> for the page that fills it in and sends it.
+    /// </summary>
+    public class PortTugDetailViewModel : BaseEntityWrapper<PortTugDetail>
+    {
+        #region Constructors
+
+        public PortTugDetailViewModel(PortTugDetail entity, INavigationContext context, bool isNew)
+            : base(entity ?? new PortTugDetail(), context, isNew)
+        {
+        }
+
+        /// <summary>
+        /// A new, empty item; <paramref name="isStartMarkingDirty"/> false keeps its filling in
+        /// from marking it dirty.
+        /// </summary>
+        public PortTugDetailViewModel(INavigationContext context, bool isStartMarkingDirty)
+            : base(new PortTugDetail(), context, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public PortTugDetailViewModel()
+            : base(new PortTugDetail(), null, false)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PortTugDetail.FromDate"/>
+        /// </summary>
+        public DateTime? FromDate
+        {
+            get { return Entity?.FromDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromDate, value))
+                {
+                    Entity.FromDate = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => FromDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortTugDetail.IsDeleted"/>
+        /// </summary>
+        public bool? IsDeleted
+        {
+            get { return Entity?.IsDeleted; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+        #endregion
+    }
+}
