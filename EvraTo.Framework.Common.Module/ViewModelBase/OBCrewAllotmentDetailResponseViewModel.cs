@@ -29,7 +29,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// A new, empty allotment; the caller fills it in.
         /// </summary>
         public OBCrewAllotmentDetailResponseViewModel(INavigationContext context)
-            : base(new OBCrewAllotmentDetailResponse { rowGuid = Guid.NewGuid() }, context, true)
+            : base(new OBCrewAllotmentDetailResponse(), context, true)
         {
         }
 
