@@ -2,7 +2,7 @@ using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
-namespace EvraTo.Framework.Common.Module.ViewModelBase
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
 {
     /// <summary>
     /// An open service contract of a vessel leaving management, as the leaving management pages list
