@@ -1,0 +1,297 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An accounting company's details and ledger settings (accrual and cut-off dates, control accounts), as the account views show them.
+    /// </summary>
+    public class AccountingCompanyDetailViewModel : BaseEntityWrapper<AccountingCompanyDetail>
+    {
+        #region Constructors
+
+        public AccountingCompanyDetailViewModel(AccountingCompanyDetail entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity?.AccountingCompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.LastInvoiceAccrualDate"/>
+        /// </summary>
+        public DateTime? LastInvoiceAccrualDate
+        {
+            get { return Entity?.LastInvoiceAccrualDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastInvoiceAccrualDate, value))
+                {
+                    Entity.LastInvoiceAccrualDate = value;
+                    RaisePropertyChanged(() => LastInvoiceAccrualDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.LastPOAccrualDate"/>
+        /// </summary>
+        public DateTime? LastPOAccrualDate
+        {
+            get { return Entity?.LastPOAccrualDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastPOAccrualDate, value))
+                {
+                    Entity.LastPOAccrualDate = value;
+                    RaisePropertyChanged(() => LastPOAccrualDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.IsInactive"/>
+        /// </summary>
+        public bool IsInactive
+        {
+            get { return Entity != null ? Entity.IsInactive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsInactive, value))
+                {
+                    Entity.IsInactive = value;
+                    RaisePropertyChanged(() => IsInactive);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.POReceivedOnly"/>
+        /// </summary>
+        public string POReceivedOnly
+        {
+            get { return Entity?.POReceivedOnly; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.POReceivedOnly, value))
+                {
+                    Entity.POReceivedOnly = value;
+                    RaisePropertyChanged(() => POReceivedOnly);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.GeneralLedgerCutOffDate"/>
+        /// </summary>
+        public DateTime GeneralLedgerCutOffDate
+        {
+            get { return Entity != null ? Entity.GeneralLedgerCutOffDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GeneralLedgerCutOffDate, value))
+                {
+                    Entity.GeneralLedgerCutOffDate = value;
+                    RaisePropertyChanged(() => GeneralLedgerCutOffDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.FinancialYearStartDate"/>
+        /// </summary>
+        public DateTime? FinancialYearStartDate
+        {
+            get { return Entity?.FinancialYearStartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FinancialYearStartDate, value))
+                {
+                    Entity.FinancialYearStartDate = value;
+                    RaisePropertyChanged(() => FinancialYearStartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.FinancialYearEndDate"/>
+        /// </summary>
+        public DateTime? FinancialYearEndDate
+        {
+            get { return Entity?.FinancialYearEndDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FinancialYearEndDate, value))
+                {
+                    Entity.FinancialYearEndDate = value;
+                    RaisePropertyChanged(() => FinancialYearEndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.PurchaseLedgerCutOffDate"/>
+        /// </summary>
+        public DateTime PurchaseLedgerCutOffDate
+        {
+            get { return Entity != null ? Entity.PurchaseLedgerCutOffDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PurchaseLedgerCutOffDate, value))
+                {
+                    Entity.PurchaseLedgerCutOffDate = value;
+                    RaisePropertyChanged(() => PurchaseLedgerCutOffDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.BaseCurrency"/>
+        /// </summary>
+        public string BaseCurrency
+        {
+            get { return Entity?.BaseCurrency; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BaseCurrency, value))
+                {
+                    Entity.BaseCurrency = value;
+                    RaisePropertyChanged(() => BaseCurrency);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.ManagementStartDate"/>
+        /// </summary>
+        public DateTime? ManagementStartDate
+        {
+            get { return Entity?.ManagementStartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ManagementStartDate, value))
+                {
+                    Entity.ManagementStartDate = value;
+                    RaisePropertyChanged(() => ManagementStartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.ManagementEndDate"/>
+        /// </summary>
+        public DateTime? ManagementEndDate
+        {
+            get { return Entity?.ManagementEndDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ManagementEndDate, value))
+                {
+                    Entity.ManagementEndDate = value;
+                    RaisePropertyChanged(() => ManagementEndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.CrewTravelCommitDate"/>
+        /// </summary>
+        public DateTime? CrewTravelCommitDate
+        {
+            get { return Entity?.CrewTravelCommitDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewTravelCommitDate, value))
+                {
+                    Entity.CrewTravelCommitDate = value;
+                    RaisePropertyChanged(() => CrewTravelCommitDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.CrewWagesCommitDate"/>
+        /// </summary>
+        public DateTime? CrewWagesCommitDate
+        {
+            get { return Entity?.CrewWagesCommitDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewWagesCommitDate, value))
+                {
+                    Entity.CrewWagesCommitDate = value;
+                    RaisePropertyChanged(() => CrewWagesCommitDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.DisbursementsCommitDate"/>
+        /// </summary>
+        public DateTime? DisbursementsCommitDate
+        {
+            get { return Entity?.DisbursementsCommitDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DisbursementsCommitDate, value))
+                {
+                    Entity.DisbursementsCommitDate = value;
+                    RaisePropertyChanged(() => DisbursementsCommitDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.SundyCommitDate"/>
+        /// </summary>
+        public DateTime? SundyCommitDate
+        {
+            get { return Entity?.SundyCommitDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SundyCommitDate, value))
+                {
+                    Entity.SundyCommitDate = value;
+                    RaisePropertyChanged(() => SundyCommitDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.VesselCashCommitDate"/>
+        /// </summary>
+        public DateTime? VesselCashCommitDate
+        {
+            get { return Entity?.VesselCashCommitDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselCashCommitDate, value))
+                {
+                    Entity.VesselCashCommitDate = value;
+                    RaisePropertyChanged(() => VesselCashCommitDate);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

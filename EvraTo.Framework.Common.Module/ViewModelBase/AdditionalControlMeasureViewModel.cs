@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Risk_Assessment;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An additional control measure of a hazard.
+    /// </summary>
+    public class AdditionalControlMeasureViewModel : BaseEntityWrapper<AdditionalControlMeasure>
+    {
+        #region Constructors
+
+        public AdditionalControlMeasureViewModel(AdditionalControlMeasure entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,605 @@
+using EvraTo.Contracts.Custom.AppraisalManagement;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew member's appraisal, as the appraisal lists show it.
+    /// </summary>
+    public class AppraisalCrewDetailResponseViewModel : BaseEntityWrapper<AppraisalCrewDetailResponse>
+    {
+        #region Constructors
+
+        public AppraisalCrewDetailResponseViewModel(AppraisalCrewDetailResponse entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        public AppraisalCrewDetailResponseViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.DateOfBirth"/>
+        /// </summary>
+        public DateTime? DateOfBirth
+        {
+            get { return Entity?.DateOfBirth; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DateOfBirth, value))
+                {
+                    Entity.DateOfBirth = value;
+                    RaisePropertyChanged(() => DateOfBirth);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.SetId"/>
+        /// </summary>
+        public string SetId
+        {
+            get { return Entity?.SetId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetId, value))
+                {
+                    Entity.SetId = value;
+                    RaisePropertyChanged(() => SetId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.SasId"/>
+        /// </summary>
+        public int? SasId
+        {
+            get { return Entity?.SasId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SasId, value))
+                {
+                    Entity.SasId = value;
+                    RaisePropertyChanged(() => SasId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.RnkId"/>
+        /// </summary>
+        public string RnkId
+        {
+            get { return Entity?.RnkId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RnkId, value))
+                {
+                    Entity.RnkId = value;
+                    RaisePropertyChanged(() => RnkId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.SignOnDate"/>
+        /// </summary>
+        public DateTime? SignOnDate
+        {
+            get { return Entity?.SignOnDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SignOnDate, value))
+                {
+                    Entity.SignOnDate = value;
+                    RaisePropertyChanged(() => SignOnDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.CurrentAppraisalCahId"/>
+        /// </summary>
+        public string CurrentAppraisalCahId
+        {
+            get { return Entity?.CurrentAppraisalCahId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrentAppraisalCahId, value))
+                {
+                    Entity.CurrentAppraisalCahId = value;
+                    RaisePropertyChanged(() => CurrentAppraisalCahId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.FirstName"/>
+        /// </summary>
+        public string FirstName
+        {
+            get { return Entity?.FirstName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FirstName, value))
+                {
+                    Entity.FirstName = value;
+                    RaisePropertyChanged(() => FirstName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.SurName"/>
+        /// </summary>
+        public string SurName
+        {
+            get { return Entity?.SurName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SurName, value))
+                {
+                    Entity.SurName = value;
+                    RaisePropertyChanged(() => SurName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.SignOffDate"/>
+        /// </summary>
+        public DateTime? SignOffDate
+        {
+            get { return Entity?.SignOffDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SignOffDate, value))
+                {
+                    Entity.SignOffDate = value;
+                    RaisePropertyChanged(() => SignOffDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.SvlId"/>
+        /// </summary>
+        public string SvlId
+        {
+            get { return Entity?.SvlId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SvlId, value))
+                {
+                    Entity.SvlId = value;
+                    RaisePropertyChanged(() => SvlId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.ActiveObjectives"/>
+        /// </summary>
+        public int? ActiveObjectives
+        {
+            get { return Entity?.ActiveObjectives; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActiveObjectives, value))
+                {
+                    Entity.ActiveObjectives = value;
+                    RaisePropertyChanged(() => ActiveObjectives);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.AppraisalDueDate"/>
+        /// </summary>
+        public DateTime? AppraisalDueDate
+        {
+            get { return Entity?.AppraisalDueDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AppraisalDueDate, value))
+                {
+                    Entity.AppraisalDueDate = value;
+                    RaisePropertyChanged(() => AppraisalDueDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.AppraisalStatus"/>
+        /// </summary>
+        public string AppraisalStatus
+        {
+            get { return Entity?.AppraisalStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AppraisalStatus, value))
+                {
+                    Entity.AppraisalStatus = value;
+                    RaisePropertyChanged(() => AppraisalStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.AppraisedByFirstName"/>
+        /// </summary>
+        public string AppraisedByFirstName
+        {
+            get { return Entity?.AppraisedByFirstName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AppraisedByFirstName, value))
+                {
+                    Entity.AppraisedByFirstName = value;
+                    RaisePropertyChanged(() => AppraisedByFirstName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.AppraisedByLastName"/>
+        /// </summary>
+        public string AppraisedByLastName
+        {
+            get { return Entity?.AppraisedByLastName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AppraisedByLastName, value))
+                {
+                    Entity.AppraisedByLastName = value;
+                    RaisePropertyChanged(() => AppraisedByLastName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.AppraisedByMiddleName"/>
+        /// </summary>
+        public string AppraisedByMiddleName
+        {
+            get { return Entity?.AppraisedByMiddleName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AppraisedByMiddleName, value))
+                {
+                    Entity.AppraisedByMiddleName = value;
+                    RaisePropertyChanged(() => AppraisedByMiddleName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.AppraisedByRankDescription"/>
+        /// </summary>
+        public string AppraisedByRankDescription
+        {
+            get { return Entity?.AppraisedByRankDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AppraisedByRankDescription, value))
+                {
+                    Entity.AppraisedByRankDescription = value;
+                    RaisePropertyChanged(() => AppraisedByRankDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.AppraisedByRankShortCode"/>
+        /// </summary>
+        public string AppraisedByRankShortCode
+        {
+            get { return Entity?.AppraisedByRankShortCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AppraisedByRankShortCode, value))
+                {
+                    Entity.AppraisedByRankShortCode = value;
+                    RaisePropertyChanged(() => AppraisedByRankShortCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.DepartmentName"/>
+        /// </summary>
+        public string DepartmentName
+        {
+            get { return Entity?.DepartmentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartmentName, value))
+                {
+                    Entity.DepartmentName = value;
+                    RaisePropertyChanged(() => DepartmentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.DepartmentShortCode"/>
+        /// </summary>
+        public string DepartmentShortCode
+        {
+            get { return Entity?.DepartmentShortCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartmentShortCode, value))
+                {
+                    Entity.DepartmentShortCode = value;
+                    RaisePropertyChanged(() => DepartmentShortCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.DepId"/>
+        /// </summary>
+        public string DepId
+        {
+            get { return Entity?.DepId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepId, value))
+                {
+                    Entity.DepId = value;
+                    RaisePropertyChanged(() => DepId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.IsObjectivesReviewed"/>
+        /// </summary>
+        public bool IsObjectivesReviewed
+        {
+            get { return Entity != null ? Entity.IsObjectivesReviewed : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsObjectivesReviewed, value))
+                {
+                    Entity.IsObjectivesReviewed = value;
+                    RaisePropertyChanged(() => IsObjectivesReviewed);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.JoiningBriefingDate"/>
+        /// </summary>
+        public DateTime? JoiningBriefingDate
+        {
+            get { return Entity?.JoiningBriefingDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JoiningBriefingDate, value))
+                {
+                    Entity.JoiningBriefingDate = value;
+                    RaisePropertyChanged(() => JoiningBriefingDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.LastAppraisalCahId"/>
+        /// </summary>
+        public string LastAppraisalCahId
+        {
+            get { return Entity?.LastAppraisalCahId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastAppraisalCahId, value))
+                {
+                    Entity.LastAppraisalCahId = value;
+                    RaisePropertyChanged(() => LastAppraisalCahId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.LastAppraisalDate"/>
+        /// </summary>
+        public DateTime? LastAppraisalDate
+        {
+            get { return Entity?.LastAppraisalDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastAppraisalDate, value))
+                {
+                    Entity.LastAppraisalDate = value;
+                    RaisePropertyChanged(() => LastAppraisalDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.LastUpdatedOn"/>
+        /// </summary>
+        public DateTime? LastUpdatedOn
+        {
+            get { return Entity?.LastUpdatedOn; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastUpdatedOn, value))
+                {
+                    Entity.LastUpdatedOn = value;
+                    RaisePropertyChanged(() => LastUpdatedOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.MiddleName"/>
+        /// </summary>
+        public string MiddleName
+        {
+            get { return Entity?.MiddleName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MiddleName, value))
+                {
+                    Entity.MiddleName = value;
+                    RaisePropertyChanged(() => MiddleName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.MidTermReviewDate"/>
+        /// </summary>
+        public DateTime? MidTermReviewDate
+        {
+            get { return Entity?.MidTermReviewDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MidTermReviewDate, value))
+                {
+                    Entity.MidTermReviewDate = value;
+                    RaisePropertyChanged(() => MidTermReviewDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.NatId"/>
+        /// </summary>
+        public string NatId
+        {
+            get { return Entity?.NatId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NatId, value))
+                {
+                    Entity.NatId = value;
+                    RaisePropertyChanged(() => NatId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.PcnNumber"/>
+        /// </summary>
+        public string PcnNumber
+        {
+            get { return Entity?.PcnNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PcnNumber, value))
+                {
+                    Entity.PcnNumber = value;
+                    RaisePropertyChanged(() => PcnNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.RankDescription"/>
+        /// </summary>
+        public string RankDescription
+        {
+            get { return Entity?.RankDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankDescription, value))
+                {
+                    Entity.RankDescription = value;
+                    RaisePropertyChanged(() => RankDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.RankSequenceNumber"/>
+        /// </summary>
+        public int RankSequenceNumber
+        {
+            get { return Entity != null ? Entity.RankSequenceNumber : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankSequenceNumber, value))
+                {
+                    Entity.RankSequenceNumber = value;
+                    RaisePropertyChanged(() => RankSequenceNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.RankShortCode"/>
+        /// </summary>
+        public string RankShortCode
+        {
+            get { return Entity?.RankShortCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankShortCode, value))
+                {
+                    Entity.RankShortCode = value;
+                    RaisePropertyChanged(() => RankShortCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.StatusShortCode"/>
+        /// </summary>
+        public string StatusShortCode
+        {
+            get { return Entity?.StatusShortCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusShortCode, value))
+                {
+                    Entity.StatusShortCode = value;
+                    RaisePropertyChanged(() => StatusShortCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.TrainingNeeds"/>
+        /// </summary>
+        public int? TrainingNeeds
+        {
+            get { return Entity?.TrainingNeeds; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TrainingNeeds, value))
+                {
+                    Entity.TrainingNeeds = value;
+                    RaisePropertyChanged(() => TrainingNeeds);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

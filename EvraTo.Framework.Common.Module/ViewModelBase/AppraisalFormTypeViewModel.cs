@@ -1,0 +1,41 @@
+using EvraTo.Contracts.Custom.AppraisalManagement;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An appraisal form type.
+    /// </summary>
+    public class AppraisalFormTypeViewModel : BaseEntityWrapper<AppraisalFormType>
+    {
+        #region Constructors
+
+        public AppraisalFormTypeViewModel(AppraisalFormType entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AppraisalFormType.AfmId"/>
+        /// </summary>
+        public string AfmId
+        {
+            get { return Entity?.AfmId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AfmId, value))
+                {
+                    Entity.AfmId = value;
+                    RaisePropertyChanged(() => AfmId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

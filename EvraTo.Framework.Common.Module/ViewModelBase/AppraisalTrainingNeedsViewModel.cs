@@ -1,0 +1,333 @@
+using EvraTo.Contracts.Custom.AppraisalManagement;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A training need raised in a crew appraisal.
+    /// </summary>
+    public class AppraisalTrainingNeedsViewModel : BaseEntityWrapper<AppraisalTrainingNeeds>
+    {
+        #region Constructors
+
+        public AppraisalTrainingNeedsViewModel(AppraisalTrainingNeeds entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        public AppraisalTrainingNeedsViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.CourseId"/>
+        /// </summary>
+        public string CourseId
+        {
+            get { return Entity?.CourseId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CourseId, value))
+                {
+                    Entity.CourseId = value;
+                    RaisePropertyChanged(() => CourseId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.DocId"/>
+        /// </summary>
+        public string DocId
+        {
+            get { return Entity?.DocId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocId, value))
+                {
+                    Entity.DocId = value;
+                    RaisePropertyChanged(() => DocId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.SetId"/>
+        /// </summary>
+        public string SetId
+        {
+            get { return Entity?.SetId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetId, value))
+                {
+                    Entity.SetId = value;
+                    RaisePropertyChanged(() => SetId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.TndId"/>
+        /// </summary>
+        public string TndId
+        {
+            get { return Entity?.TndId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TndId, value))
+                {
+                    Entity.TndId = value;
+                    RaisePropertyChanged(() => TndId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.CourseName"/>
+        /// </summary>
+        public string CourseName
+        {
+            get { return Entity?.CourseName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CourseName, value))
+                {
+                    Entity.CourseName = value;
+                    RaisePropertyChanged(() => CourseName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.AidIds"/>
+        /// </summary>
+        public List<string> AidIds
+        {
+            get { return Entity?.AidIds; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AidIds, value))
+                {
+                    Entity.AidIds = value;
+                    RaisePropertyChanged(() => AidIds);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.IsAddedByVessel"/>
+        /// </summary>
+        public bool? IsAddedByVessel
+        {
+            get { return Entity?.IsAddedByVessel; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAddedByVessel, value))
+                {
+                    Entity.IsAddedByVessel = value;
+                    RaisePropertyChanged(() => IsAddedByVessel);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.TstId"/>
+        /// </summary>
+        public string TstId
+        {
+            get { return Entity?.TstId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TstId, value))
+                {
+                    Entity.TstId = value;
+                    RaisePropertyChanged(() => TstId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.DocumentDescription"/>
+        /// </summary>
+        public string DocumentDescription
+        {
+            get { return Entity?.DocumentDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocumentDescription, value))
+                {
+                    Entity.DocumentDescription = value;
+                    RaisePropertyChanged(() => DocumentDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.CertificateName"/>
+        /// </summary>
+        public string CertificateName
+        {
+            get { return Entity?.CertificateName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CertificateName, value))
+                {
+                    Entity.CertificateName = value;
+                    RaisePropertyChanged(() => CertificateName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.TrainingStatus"/>
+        /// </summary>
+        public string TrainingStatus
+        {
+            get { return Entity?.TrainingStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TrainingStatus, value))
+                {
+                    Entity.TrainingStatus = value;
+                    RaisePropertyChanged(() => TrainingStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.CouDeliveryMode"/>
+        /// </summary>
+        public int? CouDeliveryMode
+        {
+            get { return Entity?.CouDeliveryMode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CouDeliveryMode, value))
+                {
+                    Entity.CouDeliveryMode = value;
+                    RaisePropertyChanged(() => CouDeliveryMode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.IsDeleted"/>
+        /// </summary>
+        public bool? IsDeleted
+        {
+            get { return Entity?.IsDeleted; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.RaisedBy"/>
+        /// </summary>
+        public string RaisedBy
+        {
+            get { return Entity?.RaisedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RaisedBy, value))
+                {
+                    Entity.RaisedBy = value;
+                    RaisePropertyChanged(() => RaisedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.RaisedOn"/>
+        /// </summary>
+        public DateTime? RaisedOn
+        {
+            get { return Entity?.RaisedOn; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RaisedOn, value))
+                {
+                    Entity.RaisedOn = value;
+                    RaisePropertyChanged(() => RaisedOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.EstimatedCloseOut"/>
+        /// </summary>
+        public DateTime? EstimatedCloseOut
+        {
+            get { return Entity?.EstimatedCloseOut; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EstimatedCloseOut, value))
+                {
+                    Entity.EstimatedCloseOut = value;
+                    RaisePropertyChanged(() => EstimatedCloseOut);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.ActualCloseOut"/>
+        /// </summary>
+        public DateTime? ActualCloseOut
+        {
+            get { return Entity?.ActualCloseOut; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActualCloseOut, value))
+                {
+                    Entity.ActualCloseOut = value;
+                    RaisePropertyChanged(() => ActualCloseOut);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.IsMandatory"/>
+        /// </summary>
+        public bool? IsMandatory
+        {
+            get { return Entity?.IsMandatory; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsMandatory, value))
+                {
+                    Entity.IsMandatory = value;
+                    RaisePropertyChanged(() => IsMandatory);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalTrainingNeeds.DocSequence"/>
+        /// </summary>
+        public int? DocSequence
+        {
+            get { return Entity?.DocSequence; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocSequence, value))
+                {
+                    Entity.DocSequence = value;
+                    RaisePropertyChanged(() => DocSequence);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,73 @@
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A transaction of a bank statement.
+    /// </summary>
+    public class BankStatementTransactionDetailsResponseViewModel : BaseEntityWrapper<BankStatementTransactionDetailsResponse>
+    {
+        #region Constructors
+
+        public BankStatementTransactionDetailsResponseViewModel(BankStatementTransactionDetailsResponse entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BankStatementTransactionDetailsResponse.Debit"/>
+        /// </summary>
+        public decimal? Debit
+        {
+            get { return Entity?.Debit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Debit, value))
+                {
+                    Entity.Debit = value;
+                    RaisePropertyChanged(() => Debit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BankStatementTransactionDetailsResponse.Btdid"/>
+        /// </summary>
+        public string Btdid
+        {
+            get { return Entity?.Btdid; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Btdid, value))
+                {
+                    Entity.Btdid = value;
+                    RaisePropertyChanged(() => Btdid);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BankStatementTransactionDetailsResponse.Credit"/>
+        /// </summary>
+        public decimal? Credit
+        {
+            get { return Entity?.Credit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Credit, value))
+                {
+                    Entity.Credit = value;
+                    RaisePropertyChanged(() => Credit);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A break or spell of bad weather in a voyage report.
+    /// </summary>
+    public class BreaksAndBadWeatherDetailViewModel : BaseEntityWrapper<BreaksAndBadWeatherDetail>
+    {
+        #region Constructors
+
+        public BreaksAndBadWeatherDetailViewModel(BreaksAndBadWeatherDetail entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.PlannedMaintenance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A component of a vessel's component hierarchy.
+    /// </summary>
+    public class ComponentHierarchyResponseViewModel : BaseEntityWrapper<ComponentHierarchyResponse>
+    {
+        #region Constructors
+
+        public ComponentHierarchyResponseViewModel(ComponentHierarchyResponse entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,73 @@
+using EvraTo.Contracts.Custom.PlannedMaintenance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A component found by a component search.
+    /// </summary>
+    public class ComponentSearchResponseViewModel : BaseEntityWrapper<ComponentSearchResponse>
+    {
+        #region Constructors
+
+        public ComponentSearchResponseViewModel(ComponentSearchResponse entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ComponentSearchResponse.ComponentId"/>
+        /// </summary>
+        public string ComponentId
+        {
+            get { return Entity?.ComponentId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentId, value))
+                {
+                    Entity.ComponentId = value;
+                    RaisePropertyChanged(() => ComponentId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ComponentSearchResponse.ComponentName"/>
+        /// </summary>
+        public string ComponentName
+        {
+            get { return Entity?.ComponentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentName, value))
+                {
+                    Entity.ComponentName = value;
+                    RaisePropertyChanged(() => ComponentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ComponentSearchResponse.SystemAreaId"/>
+        /// </summary>
+        public string SystemAreaId
+        {
+            get { return Entity?.SystemAreaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SystemAreaId, value))
+                {
+                    Entity.SystemAreaId = value;
+                    RaisePropertyChanged(() => SystemAreaId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

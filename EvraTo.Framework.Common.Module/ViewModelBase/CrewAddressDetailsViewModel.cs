@@ -1,0 +1,317 @@
+using EvraTo.Framework.Common.Model.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew member's address.
+    /// </summary>
+    public class CrewAddressDetailsViewModel : BaseEntityWrapper<CrewAddressDetails>
+    {
+        #region Constructors
+
+        public CrewAddressDetailsViewModel(CrewAddressDetails entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        public CrewAddressDetailsViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.AddAddline1"/>
+        /// </summary>
+        public string AddAddline1
+        {
+            get { return Entity?.AddAddline1; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AddAddline1, value))
+                {
+                    Entity.AddAddline1 = value;
+                    RaisePropertyChanged(() => AddAddline1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.AddAddLine2"/>
+        /// </summary>
+        public string AddAddLine2
+        {
+            get { return Entity?.AddAddLine2; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AddAddLine2, value))
+                {
+                    Entity.AddAddLine2 = value;
+                    RaisePropertyChanged(() => AddAddLine2);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.AddAddLine3"/>
+        /// </summary>
+        public string AddAddLine3
+        {
+            get { return Entity?.AddAddLine3; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AddAddLine3, value))
+                {
+                    Entity.AddAddLine3 = value;
+                    RaisePropertyChanged(() => AddAddLine3);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.AddPostCode"/>
+        /// </summary>
+        public string AddPostCode
+        {
+            get { return Entity?.AddPostCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AddPostCode, value))
+                {
+                    Entity.AddPostCode = value;
+                    RaisePropertyChanged(() => AddPostCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.AddTown"/>
+        /// </summary>
+        public string AddTown
+        {
+            get { return Entity?.AddTown; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AddTown, value))
+                {
+                    Entity.AddTown = value;
+                    RaisePropertyChanged(() => AddTown);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.AddRegion"/>
+        /// </summary>
+        public string AddRegion
+        {
+            get { return Entity?.AddRegion; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AddRegion, value))
+                {
+                    Entity.AddRegion = value;
+                    RaisePropertyChanged(() => AddRegion);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.Country"/>
+        /// </summary>
+        public CountryDetails Country
+        {
+            get { return Entity?.Country; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Country, value))
+                {
+                    Entity.Country = value;
+                    RaisePropertyChanged(() => Country);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.CrewAddresses"/>
+        /// </summary>
+        public List<CrewAddresses> CrewAddresses
+        {
+            get { return Entity?.CrewAddresses; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewAddresses, value))
+                {
+                    Entity.CrewAddresses = value;
+                    RaisePropertyChanged(() => CrewAddresses);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.AddAddLine1N"/>
+        /// </summary>
+        public string AddAddLine1N
+        {
+            get { return Entity?.AddAddLine1N; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AddAddLine1N, value))
+                {
+                    Entity.AddAddLine1N = value;
+                    RaisePropertyChanged(() => AddAddLine1N);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.AddAddLine2N"/>
+        /// </summary>
+        public string AddAddLine2N
+        {
+            get { return Entity?.AddAddLine2N; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AddAddLine2N, value))
+                {
+                    Entity.AddAddLine2N = value;
+                    RaisePropertyChanged(() => AddAddLine2N);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.AddAddLine3N"/>
+        /// </summary>
+        public string AddAddLine3N
+        {
+            get { return Entity?.AddAddLine3N; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AddAddLine3N, value))
+                {
+                    Entity.AddAddLine3N = value;
+                    RaisePropertyChanged(() => AddAddLine3N);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.AddTownN"/>
+        /// </summary>
+        public string AddTownN
+        {
+            get { return Entity?.AddTownN; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AddTownN, value))
+                {
+                    Entity.AddTownN = value;
+                    RaisePropertyChanged(() => AddTownN);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.AddRegionN"/>
+        /// </summary>
+        public string AddRegionN
+        {
+            get { return Entity?.AddRegionN; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AddRegionN, value))
+                {
+                    Entity.AddRegionN = value;
+                    RaisePropertyChanged(() => AddRegionN);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.AddCountry"/>
+        /// </summary>
+        public string AddCountry
+        {
+            get { return Entity?.AddCountry; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AddCountry, value))
+                {
+                    Entity.AddCountry = value;
+                    RaisePropertyChanged(() => AddCountry);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.AddPostCodeN"/>
+        /// </summary>
+        public string AddPostCodeN
+        {
+            get { return Entity?.AddPostCodeN; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AddPostCodeN, value))
+                {
+                    Entity.AddPostCodeN = value;
+                    RaisePropertyChanged(() => AddPostCodeN);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.AddPhoneNoN"/>
+        /// </summary>
+        public string AddPhoneNoN
+        {
+            get { return Entity?.AddPhoneNoN; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AddPhoneNoN, value))
+                {
+                    Entity.AddPhoneNoN = value;
+                    RaisePropertyChanged(() => AddPhoneNoN);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.AddCommentsN"/>
+        /// </summary>
+        public string AddCommentsN
+        {
+            get { return Entity?.AddCommentsN; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AddCommentsN, value))
+                {
+                    Entity.AddCommentsN = value;
+                    RaisePropertyChanged(() => AddCommentsN);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.IsFromPersonalDetailsLocal"/>
+        /// </summary>
+        public bool? IsFromPersonalDetailsLocal
+        {
+            get { return Entity?.IsFromPersonalDetailsLocal; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsFromPersonalDetailsLocal, value))
+                {
+                    Entity.IsFromPersonalDetailsLocal = value;
+                    RaisePropertyChanged(() => IsFromPersonalDetailsLocal);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,189 @@
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew member's notice of availability for service.
+    /// </summary>
+    public class CrewAvailabilityNotificationMainViewModel : BaseEntityWrapper<CrewAvailabilityNotificationMain>
+    {
+        #region Constructors
+
+        public CrewAvailabilityNotificationMainViewModel(CrewAvailabilityNotificationMain entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        public CrewAvailabilityNotificationMainViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewAvailabilityNotificationMain.FromDate"/>
+        /// </summary>
+        public Nullable<System.DateTime> FromDate
+        {
+            get { return Entity?.FromDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromDate, value))
+                {
+                    Entity.FromDate = value;
+                    RaisePropertyChanged(() => FromDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAvailabilityNotificationMain.ContractLengthUnit"/>
+        /// </summary>
+        public string ContractLengthUnit
+        {
+            get { return Entity?.ContractLengthUnit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLengthUnit, value))
+                {
+                    Entity.ContractLengthUnit = value;
+                    RaisePropertyChanged(() => ContractLengthUnit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAvailabilityNotificationMain.ContractLength"/>
+        /// </summary>
+        public Nullable<int> ContractLength
+        {
+            get { return Entity?.ContractLength; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLength, value))
+                {
+                    Entity.ContractLength = value;
+                    RaisePropertyChanged(() => ContractLength);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAvailabilityNotificationMain.PreferredOnBoardDate"/>
+        /// </summary>
+        public Nullable<System.DateTime> PreferredOnBoardDate
+        {
+            get { return Entity?.PreferredOnBoardDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PreferredOnBoardDate, value))
+                {
+                    Entity.PreferredOnBoardDate = value;
+                    RaisePropertyChanged(() => PreferredOnBoardDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAvailabilityNotificationMain.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAvailabilityNotificationMain.IsAvailable"/>
+        /// </summary>
+        public bool IsAvailable
+        {
+            get { return Entity != null ? Entity.IsAvailable : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAvailable, value))
+                {
+                    Entity.IsAvailable = value;
+                    RaisePropertyChanged(() => IsAvailable);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAvailabilityNotificationMain.CanIsEstimated"/>
+        /// </summary>
+        public Nullable<bool> CanIsEstimated
+        {
+            get { return Entity?.CanIsEstimated; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CanIsEstimated, value))
+                {
+                    Entity.CanIsEstimated = value;
+                    RaisePropertyChanged(() => CanIsEstimated);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAvailabilityNotificationMain.UpdatedBy"/>
+        /// </summary>
+        public string UpdatedBy
+        {
+            get { return Entity?.UpdatedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedBy, value))
+                {
+                    Entity.UpdatedBy = value;
+                    RaisePropertyChanged(() => UpdatedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAvailabilityNotificationMain.UpdatedOn"/>
+        /// </summary>
+        public System.DateTime UpdatedOn
+        {
+            get { return Entity?.UpdatedOn; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedOn, value))
+                {
+                    Entity.UpdatedOn = value;
+                    RaisePropertyChanged(() => UpdatedOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAvailabilityNotificationMain.CrewAvailabilityNotificationId"/>
+        /// </summary>
+        public string CrewAvailabilityNotificationId
+        {
+            get { return Entity?.CrewAvailabilityNotificationId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewAvailabilityNotificationId, value))
+                {
+                    Entity.CrewAvailabilityNotificationId = value;
+                    RaisePropertyChanged(() => CrewAvailabilityNotificationId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

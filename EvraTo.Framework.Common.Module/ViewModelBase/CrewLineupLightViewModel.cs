@@ -1,0 +1,189 @@
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew line-up (vessel, port, date and travel providers) in the line-up lists.
+    /// </summary>
+    public class CrewLineupLightViewModel : BaseEntityWrapper<CrewLineupLight>
+    {
+        #region Constructors
+
+        public CrewLineupLightViewModel(CrewLineupLight entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        public CrewLineupLightViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewLineupLight.LineupId"/>
+        /// </summary>
+        public string LineupId
+        {
+            get { return Entity?.LineupId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LineupId, value))
+                {
+                    Entity.LineupId = value;
+                    RaisePropertyChanged(() => LineupId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewLineupLight.LineupName"/>
+        /// </summary>
+        public string LineupName
+        {
+            get { return Entity?.LineupName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LineupName, value))
+                {
+                    Entity.LineupName = value;
+                    RaisePropertyChanged(() => LineupName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewLineupLight.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewLineupLight.IsActive"/>
+        /// </summary>
+        public bool IsActive
+        {
+            get { return Entity != null ? Entity.IsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewLineupLight.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewLineupLight.DepartureDate"/>
+        /// </summary>
+        public DateTime? DepartureDate
+        {
+            get { return Entity?.DepartureDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartureDate, value))
+                {
+                    Entity.DepartureDate = value;
+                    RaisePropertyChanged(() => DepartureDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewLineupLight.LineupOwner"/>
+        /// </summary>
+        public string LineupOwner
+        {
+            get { return Entity?.LineupOwner; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LineupOwner, value))
+                {
+                    Entity.LineupOwner = value;
+                    RaisePropertyChanged(() => LineupOwner);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewLineupLight.PortCountry"/>
+        /// </summary>
+        public string PortCountry
+        {
+            get { return Entity?.PortCountry; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortCountry, value))
+                {
+                    Entity.PortCountry = value;
+                    RaisePropertyChanged(() => PortCountry);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewLineupLight.PortName"/>
+        /// </summary>
+        public string PortName
+        {
+            get { return Entity?.PortName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortName, value))
+                {
+                    Entity.PortName = value;
+                    RaisePropertyChanged(() => PortName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewLineupLight.CallDate"/>
+        /// </summary>
+        public DateTime? CallDate
+        {
+            get { return Entity?.CallDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CallDate, value))
+                {
+                    Entity.CallDate = value;
+                    RaisePropertyChanged(() => CallDate);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

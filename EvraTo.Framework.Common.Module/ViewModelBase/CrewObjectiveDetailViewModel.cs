@@ -1,0 +1,141 @@
+using EvraTo.Contracts.Custom.AppraisalManagement;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An objective set for a crew member in an appraisal.
+    /// </summary>
+    public class CrewObjectiveDetailViewModel : BaseEntityWrapper<CrewObjectiveDetail>
+    {
+        #region Constructors
+
+        public CrewObjectiveDetailViewModel(CrewObjectiveDetail entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        public CrewObjectiveDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewObjectiveDetail.Description"/>
+        /// </summary>
+        public string Description
+        {
+            get { return Entity?.Description; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveDetail.DueDate"/>
+        /// </summary>
+        public DateTime? DueDate
+        {
+            get { return Entity?.DueDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DueDate, value))
+                {
+                    Entity.DueDate = value;
+                    RaisePropertyChanged(() => DueDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveDetail.IsAgreed"/>
+        /// </summary>
+        public bool? IsAgreed
+        {
+            get { return Entity?.IsAgreed; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAgreed, value))
+                {
+                    Entity.IsAgreed = value;
+                    RaisePropertyChanged(() => IsAgreed);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveDetail.CojId"/>
+        /// </summary>
+        public string CojId
+        {
+            get { return Entity?.CojId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CojId, value))
+                {
+                    Entity.CojId = value;
+                    RaisePropertyChanged(() => CojId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveDetail.StatusDescription"/>
+        /// </summary>
+        public string StatusDescription
+        {
+            get { return Entity?.StatusDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusDescription, value))
+                {
+                    Entity.StatusDescription = value;
+                    RaisePropertyChanged(() => StatusDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveDetail.CreatedBy"/>
+        /// </summary>
+        public string CreatedBy
+        {
+            get { return Entity?.CreatedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CreatedBy, value))
+                {
+                    Entity.CreatedBy = value;
+                    RaisePropertyChanged(() => CreatedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveDetail.CreatedOn"/>
+        /// </summary>
+        public DateTime? CreatedOn
+        {
+            get { return Entity?.CreatedOn; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CreatedOn, value))
+                {
+                    Entity.CreatedOn = value;
+                    RaisePropertyChanged(() => CreatedOn);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,189 @@
+using EvraTo.Contracts.Custom.Vessel;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An objective of a crew appraisal and its review.
+    /// </summary>
+    public class CrewObjectiveReviewViewModel : BaseEntityWrapper<CrewObjectiveReview>
+    {
+        #region Constructors
+
+        public CrewObjectiveReviewViewModel(CrewObjectiveReview entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        public CrewObjectiveReviewViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewObjectiveReview.ObjectiveDescription"/>
+        /// </summary>
+        public string ObjectiveDescription
+        {
+            get { return Entity?.ObjectiveDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ObjectiveDescription, value))
+                {
+                    Entity.ObjectiveDescription = value;
+                    RaisePropertyChanged(() => ObjectiveDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveReview.ObjectiveDueDate"/>
+        /// </summary>
+        public DateTime? ObjectiveDueDate
+        {
+            get { return Entity?.ObjectiveDueDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ObjectiveDueDate, value))
+                {
+                    Entity.ObjectiveDueDate = value;
+                    RaisePropertyChanged(() => ObjectiveDueDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveReview.IsAgreed"/>
+        /// </summary>
+        public bool? IsAgreed
+        {
+            get { return Entity?.IsAgreed; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAgreed, value))
+                {
+                    Entity.IsAgreed = value;
+                    RaisePropertyChanged(() => IsAgreed);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveReview.CojId"/>
+        /// </summary>
+        public string CojId
+        {
+            get { return Entity?.CojId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CojId, value))
+                {
+                    Entity.CojId = value;
+                    RaisePropertyChanged(() => CojId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveReview.StatusId"/>
+        /// </summary>
+        public string StatusId
+        {
+            get { return Entity?.StatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusId, value))
+                {
+                    Entity.StatusId = value;
+                    RaisePropertyChanged(() => StatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveReview.ObjectiveStatusId"/>
+        /// </summary>
+        public string ObjectiveStatusId
+        {
+            get { return Entity?.ObjectiveStatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ObjectiveStatusId, value))
+                {
+                    Entity.ObjectiveStatusId = value;
+                    RaisePropertyChanged(() => ObjectiveStatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveReview.IsAddedByOffice"/>
+        /// </summary>
+        public bool IsAddedByOffice
+        {
+            get { return Entity != null ? Entity.IsAddedByOffice : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAddedByOffice, value))
+                {
+                    Entity.IsAddedByOffice = value;
+                    RaisePropertyChanged(() => IsAddedByOffice);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveReview.CreatedBy"/>
+        /// </summary>
+        public string CreatedBy
+        {
+            get { return Entity?.CreatedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CreatedBy, value))
+                {
+                    Entity.CreatedBy = value;
+                    RaisePropertyChanged(() => CreatedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveReview.CreatedOn"/>
+        /// </summary>
+        public DateTime? CreatedOn
+        {
+            get { return Entity?.CreatedOn; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CreatedOn, value))
+                {
+                    Entity.CreatedOn = value;
+                    RaisePropertyChanged(() => CreatedOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveReview.StatusDescription"/>
+        /// </summary>
+        public string StatusDescription
+        {
+            get { return Entity?.StatusDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusDescription, value))
+                {
+                    Entity.StatusDescription = value;
+                    RaisePropertyChanged(() => StatusDescription);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,61 @@
+using EvraTo.DataServices.Shared.Contracts.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew member's summary (name, rank, nationality, contacts) in the crew previews.
+    /// </summary>
+    public class CrewPreviewViewModel : BaseEntityWrapper<CrewPreview>
+    {
+        #region Constructors
+
+        public CrewPreviewViewModel(CrewPreview entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        public CrewPreviewViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewPreview.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPreview.Rank"/>
+        /// </summary>
+        public string Rank
+        {
+            get { return Entity?.Rank; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Rank, value))
+                {
+                    Entity.Rank = value;
+                    RaisePropertyChanged(() => Rank);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.DrillCampaign;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew member taking part in a drill campaign.
+    /// </summary>
+    public class DrillCampaignCrewDetailViewModel : BaseEntityWrapper<DrillCampaignCrewDetail>
+    {
+        #region Constructors
+
+        public DrillCampaignCrewDetailViewModel(DrillCampaignCrewDetail entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,441 @@
+using EvraTo.Contracts.Custom.DrillCampaign;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A past run of a drill campaign.
+    /// </summary>
+    public class DrillCampaignHistoryDetailViewModel : BaseEntityWrapper<DrillCampaignHistoryDetail>
+    {
+        #region Constructors
+
+        public DrillCampaignHistoryDetailViewModel(DrillCampaignHistoryDetail entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.CategoryId"/>
+        /// </summary>
+        public string? CategoryId
+        {
+            get { return Entity?.CategoryId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CategoryId, value))
+                {
+                    Entity.CategoryId = value;
+                    RaisePropertyChanged(() => CategoryId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.VdhId"/>
+        /// </summary>
+        public string VdhId
+        {
+            get { return Entity?.VdhId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VdhId, value))
+                {
+                    Entity.VdhId = value;
+                    RaisePropertyChanged(() => VdhId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.CompletedDate"/>
+        /// </summary>
+        public DateTime? CompletedDate
+        {
+            get { return Entity?.CompletedDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompletedDate, value))
+                {
+                    Entity.CompletedDate = value;
+                    RaisePropertyChanged(() => CompletedDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.VdcId"/>
+        /// </summary>
+        public string VdcId
+        {
+            get { return Entity?.VdcId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VdcId, value))
+                {
+                    Entity.VdcId = value;
+                    RaisePropertyChanged(() => VdcId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.FromDate"/>
+        /// </summary>
+        public DateTime? FromDate
+        {
+            get { return Entity?.FromDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromDate, value))
+                {
+                    Entity.FromDate = value;
+                    RaisePropertyChanged(() => FromDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.Remarks"/>
+        /// </summary>
+        public string? Remarks
+        {
+            get { return Entity?.Remarks; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Remarks, value))
+                {
+                    Entity.Remarks = value;
+                    RaisePropertyChanged(() => Remarks);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.RefrenceNumber"/>
+        /// </summary>
+        public string? RefrenceNumber
+        {
+            get { return Entity?.RefrenceNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RefrenceNumber, value))
+                {
+                    Entity.RefrenceNumber = value;
+                    RaisePropertyChanged(() => RefrenceNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.Title"/>
+        /// </summary>
+        public string? Title
+        {
+            get { return Entity?.Title; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Title, value))
+                {
+                    Entity.Title = value;
+                    RaisePropertyChanged(() => Title);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.IsReportDoneCompleted"/>
+        /// </summary>
+        public bool IsReportDoneCompleted
+        {
+            get { return Entity != null ? Entity.IsReportDoneCompleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsReportDoneCompleted, value))
+                {
+                    Entity.IsReportDoneCompleted = value;
+                    RaisePropertyChanged(() => IsReportDoneCompleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.DueDate"/>
+        /// </summary>
+        public DateTime? DueDate
+        {
+            get { return Entity?.DueDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DueDate, value))
+                {
+                    Entity.DueDate = value;
+                    RaisePropertyChanged(() => DueDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.IntervalValue"/>
+        /// </summary>
+        public int? IntervalValue
+        {
+            get { return Entity?.IntervalValue; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IntervalValue, value))
+                {
+                    Entity.IntervalValue = value;
+                    RaisePropertyChanged(() => IntervalValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.IntervalType"/>
+        /// </summary>
+        public string? IntervalType
+        {
+            get { return Entity?.IntervalType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IntervalType, value))
+                {
+                    Entity.IntervalType = value;
+                    RaisePropertyChanged(() => IntervalType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.ResponsibilityDesc"/>
+        /// </summary>
+        public string? ResponsibilityDesc
+        {
+            get { return Entity?.ResponsibilityDesc; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ResponsibilityDesc, value))
+                {
+                    Entity.ResponsibilityDesc = value;
+                    RaisePropertyChanged(() => ResponsibilityDesc);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.IsCritical"/>
+        /// </summary>
+        public bool IsCritical
+        {
+            get { return Entity != null ? Entity.IsCritical : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCritical, value))
+                {
+                    Entity.IsCritical = value;
+                    RaisePropertyChanged(() => IsCritical);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.GroupId"/>
+        /// </summary>
+        public string? GroupId
+        {
+            get { return Entity?.GroupId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GroupId, value))
+                {
+                    Entity.GroupId = value;
+                    RaisePropertyChanged(() => GroupId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.GroupName"/>
+        /// </summary>
+        public string? GroupName
+        {
+            get { return Entity?.GroupName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GroupName, value))
+                {
+                    Entity.GroupName = value;
+                    RaisePropertyChanged(() => GroupName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.CategoryName"/>
+        /// </summary>
+        public string? CategoryName
+        {
+            get { return Entity?.CategoryName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CategoryName, value))
+                {
+                    Entity.CategoryName = value;
+                    RaisePropertyChanged(() => CategoryName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.Description"/>
+        /// </summary>
+        public string? Description
+        {
+            get { return Entity?.Description; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.Purpose"/>
+        /// </summary>
+        public string? Purpose
+        {
+            get { return Entity?.Purpose; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Purpose, value))
+                {
+                    Entity.Purpose = value;
+                    RaisePropertyChanged(() => Purpose);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.ComponentName"/>
+        /// </summary>
+        public string? ComponentName
+        {
+            get { return Entity?.ComponentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentName, value))
+                {
+                    Entity.ComponentName = value;
+                    RaisePropertyChanged(() => ComponentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.PtrId"/>
+        /// </summary>
+        public string? PtrId
+        {
+            get { return Entity?.PtrId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PtrId, value))
+                {
+                    Entity.PtrId = value;
+                    RaisePropertyChanged(() => PtrId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.DclIdResult"/>
+        /// </summary>
+        public string? DclIdResult
+        {
+            get { return Entity?.DclIdResult; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DclIdResult, value))
+                {
+                    Entity.DclIdResult = value;
+                    RaisePropertyChanged(() => DclIdResult);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.DcdId"/>
+        /// </summary>
+        public string? DcdId
+        {
+            get { return Entity?.DcdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DcdId, value))
+                {
+                    Entity.DcdId = value;
+                    RaisePropertyChanged(() => DcdId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.DclIdScheduleBasedOn"/>
+        /// </summary>
+        public string? DclIdScheduleBasedOn
+        {
+            get { return Entity?.DclIdScheduleBasedOn; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DclIdScheduleBasedOn, value))
+                {
+                    Entity.DclIdScheduleBasedOn = value;
+                    RaisePropertyChanged(() => DclIdScheduleBasedOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.TotalHours"/>
+        /// </summary>
+        public decimal? TotalHours
+        {
+            get { return Entity?.TotalHours; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TotalHours, value))
+                {
+                    Entity.TotalHours = value;
+                    RaisePropertyChanged(() => TotalHours);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignHistoryDetail.DrillFromDate"/>
+        /// </summary>
+        public DateTime? DrillFromDate
+        {
+            get { return Entity?.DrillFromDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DrillFromDate, value))
+                {
+                    Entity.DrillFromDate = value;
+                    RaisePropertyChanged(() => DrillFromDate);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,185 @@
+using EvraTo.Contracts.Custom.DrillCampaign;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A vessel of a drill campaign, as the campaign's vessel search lists it.
+    /// </summary>
+    public class DrillCampaignVesselSearchDetailViewModel : BaseEntityWrapper<DrillCampaignVesselSearchDetail>
+    {
+        #region Constructors
+
+        public DrillCampaignVesselSearchDetailViewModel(DrillCampaignVesselSearchDetail entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="DrillCampaignVesselSearchDetail.VdcId"/>
+        /// </summary>
+        public string? VdcId
+        {
+            get { return Entity?.VdcId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VdcId, value))
+                {
+                    Entity.VdcId = value;
+                    RaisePropertyChanged(() => VdcId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignVesselSearchDetail.CurrentdueDate"/>
+        /// </summary>
+        public DateTime? CurrentdueDate
+        {
+            get { return Entity?.CurrentdueDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrentdueDate, value))
+                {
+                    Entity.CurrentdueDate = value;
+                    RaisePropertyChanged(() => CurrentdueDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignVesselSearchDetail.Description"/>
+        /// </summary>
+        public string? Description
+        {
+            get { return Entity?.Description; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignVesselSearchDetail.ReqRescheduledDate"/>
+        /// </summary>
+        public DateTime? ReqRescheduledDate
+        {
+            get { return Entity?.ReqRescheduledDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReqRescheduledDate, value))
+                {
+                    Entity.ReqRescheduledDate = value;
+                    RaisePropertyChanged(() => ReqRescheduledDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignVesselSearchDetail.VesselId"/>
+        /// </summary>
+        public string? VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignVesselSearchDetail.IntervalValue"/>
+        /// </summary>
+        public int? IntervalValue
+        {
+            get { return Entity?.IntervalValue; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IntervalValue, value))
+                {
+                    Entity.IntervalValue = value;
+                    RaisePropertyChanged(() => IntervalValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignVesselSearchDetail.IntervalTypeShortCode"/>
+        /// </summary>
+        public string? IntervalTypeShortCode
+        {
+            get { return Entity?.IntervalTypeShortCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IntervalTypeShortCode, value))
+                {
+                    Entity.IntervalTypeShortCode = value;
+                    RaisePropertyChanged(() => IntervalTypeShortCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignVesselSearchDetail.CategoryName"/>
+        /// </summary>
+        public string? CategoryName
+        {
+            get { return Entity?.CategoryName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CategoryName, value))
+                {
+                    Entity.CategoryName = value;
+                    RaisePropertyChanged(() => CategoryName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignVesselSearchDetail.VesselName"/>
+        /// </summary>
+        public string? VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignVesselSearchDetail.GroupId"/>
+        /// </summary>
+        public string? GroupId
+        {
+            get { return Entity?.GroupId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GroupId, value))
+                {
+                    Entity.GroupId = value;
+                    RaisePropertyChanged(() => GroupId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,137 @@
+using EvraTo.Contracts.Custom.EntityCatalogue;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A supplier of an entity catalogue.
+    /// </summary>
+    public class EntCatalogueSupplierDetailsViewModel : BaseEntityWrapper<EntCatalogueSupplierDetails>
+    {
+        #region Constructors
+
+        public EntCatalogueSupplierDetailsViewModel(EntCatalogueSupplierDetails entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EntCatalogueSupplierDetails.Currency"/>
+        /// </summary>
+        public string? Currency
+        {
+            get { return Entity?.Currency; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Currency, value))
+                {
+                    Entity.Currency = value;
+                    RaisePropertyChanged(() => Currency);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntCatalogueSupplierDetails.SparePartTypeID"/>
+        /// </summary>
+        public string? SparePartTypeID
+        {
+            get { return Entity?.SparePartTypeID; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SparePartTypeID, value))
+                {
+                    Entity.SparePartTypeID = value;
+                    RaisePropertyChanged(() => SparePartTypeID);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntCatalogueSupplierDetails.StartDate"/>
+        /// </summary>
+        public DateTime? StartDate
+        {
+            get { return Entity?.StartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartDate, value))
+                {
+                    Entity.StartDate = value;
+                    RaisePropertyChanged(() => StartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntCatalogueSupplierDetails.EndDate"/>
+        /// </summary>
+        public DateTime? EndDate
+        {
+            get { return Entity?.EndDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndDate, value))
+                {
+                    Entity.EndDate = value;
+                    RaisePropertyChanged(() => EndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntCatalogueSupplierDetails.CompanyId"/>
+        /// </summary>
+        public string? CompanyId
+        {
+            get { return Entity?.CompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyId, value))
+                {
+                    Entity.CompanyId = value;
+                    RaisePropertyChanged(() => CompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntCatalogueSupplierDetails.Country"/>
+        /// </summary>
+        public string? Country
+        {
+            get { return Entity?.Country; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Country, value))
+                {
+                    Entity.Country = value;
+                    RaisePropertyChanged(() => Country);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntCatalogueSupplierDetails.PatIdQuality"/>
+        /// </summary>
+        public string? PatIdQuality
+        {
+            get { return Entity?.PatIdQuality; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PatIdQuality, value))
+                {
+                    Entity.PatIdQuality = value;
+                    RaisePropertyChanged(() => PatIdQuality);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,89 @@
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A section of an entity catalogue, with its child sections.
+    /// </summary>
+    public class EntityCatalogItemSectionDetailViewModel : BaseEntityWrapper<EntityCatalogItemSectionDetail>
+    {
+        #region Constructors
+
+        public EntityCatalogItemSectionDetailViewModel(EntityCatalogItemSectionDetail entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EntityCatalogItemSectionDetail.EcsId"/>
+        /// </summary>
+        public string EcsId
+        {
+            get { return Entity?.EcsId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EcsId, value))
+                {
+                    Entity.EcsId = value;
+                    RaisePropertyChanged(() => EcsId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityCatalogItemSectionDetail.SectionDescription"/>
+        /// </summary>
+        public string SectionDescription
+        {
+            get { return Entity?.SectionDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SectionDescription, value))
+                {
+                    Entity.SectionDescription = value;
+                    RaisePropertyChanged(() => SectionDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityCatalogItemSectionDetail.EcsParentId"/>
+        /// </summary>
+        public string EcsParentId
+        {
+            get { return Entity?.EcsParentId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EcsParentId, value))
+                {
+                    Entity.EcsParentId = value;
+                    RaisePropertyChanged(() => EcsParentId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityCatalogItemSectionDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

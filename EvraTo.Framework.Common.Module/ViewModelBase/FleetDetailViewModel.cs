@@ -1,0 +1,57 @@
+using EvraTo.Contracts.Custom.Security;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A fleet.
+    /// </summary>
+    public class FleetDetailViewModel : BaseEntityWrapper<FleetDetail>
+    {
+        #region Constructors
+
+        public FleetDetailViewModel(FleetDetail entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FleetDetail.FleetIdentifier"/>
+        /// </summary>
+        public string FleetIdentifier
+        {
+            get { return Entity?.FleetIdentifier; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FleetIdentifier, value))
+                {
+                    Entity.FleetIdentifier = value;
+                    RaisePropertyChanged(() => FleetIdentifier);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FleetDetail.FleetName"/>
+        /// </summary>
+        public string FleetName
+        {
+            get { return Entity?.FleetName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FleetName, value))
+                {
+                    Entity.FleetName = value;
+                    RaisePropertyChanged(() => FleetName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

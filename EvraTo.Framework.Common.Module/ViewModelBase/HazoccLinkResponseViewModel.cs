@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Common;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A hazard occurrence linked to a record.
+    /// </summary>
+    public class HazoccLinkResponseViewModel : BaseEntityWrapper<HazoccLinkResponse>
+    {
+        #region Constructors
+
+        public HazoccLinkResponseViewModel(HazoccLinkResponse entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,105 @@
+using EvraTo.Contracts.Custom.Common;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A component mapped to a section of the hierarchy explorer.
+    /// </summary>
+    public class HierarchyExplorerMappingDetailViewModel : BaseEntityWrapper<HierarchyExplorerMappingDetail>
+    {
+        #region Constructors
+
+        public HierarchyExplorerMappingDetailViewModel(HierarchyExplorerMappingDetail entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="HierarchyExplorerMappingDetail.PtrId"/>
+        /// </summary>
+        public string PtrId
+        {
+            get { return Entity?.PtrId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PtrId, value))
+                {
+                    Entity.PtrId = value;
+                    RaisePropertyChanged(() => PtrId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="HierarchyExplorerMappingDetail.ComponentName"/>
+        /// </summary>
+        public string ComponentName
+        {
+            get { return Entity?.ComponentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentName, value))
+                {
+                    Entity.ComponentName = value;
+                    RaisePropertyChanged(() => ComponentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="HierarchyExplorerMappingDetail.PgrId"/>
+        /// </summary>
+        public string PgrId
+        {
+            get { return Entity?.PgrId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PgrId, value))
+                {
+                    Entity.PgrId = value;
+                    RaisePropertyChanged(() => PgrId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="HierarchyExplorerMappingDetail.Maker"/>
+        /// </summary>
+        public string Maker
+        {
+            get { return Entity?.Maker; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Maker, value))
+                {
+                    Entity.Maker = value;
+                    RaisePropertyChanged(() => Maker);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="HierarchyExplorerMappingDetail.Position"/>
+        /// </summary>
+        public string Position
+        {
+            get { return Entity?.Position; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Position, value))
+                {
+                    Entity.Position = value;
+                    RaisePropertyChanged(() => Position);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

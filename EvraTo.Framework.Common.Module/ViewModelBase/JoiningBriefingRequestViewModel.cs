@@ -1,0 +1,73 @@
+using EvraTo.Contracts.Custom.AppraisalManagement;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A joining briefing of a crew member.
+    /// </summary>
+    public class JoiningBriefingRequestViewModel : BaseEntityWrapper<JoiningBriefingRequest>
+    {
+        #region Constructors
+
+        public JoiningBriefingRequestViewModel(JoiningBriefingRequest entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="JoiningBriefingRequest.ReviewedById"/>
+        /// </summary>
+        public string ReviewedById
+        {
+            get { return Entity?.ReviewedById; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReviewedById, value))
+                {
+                    Entity.ReviewedById = value;
+                    RaisePropertyChanged(() => ReviewedById);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JoiningBriefingRequest.IsVCMSDiscussed"/>
+        /// </summary>
+        public bool? IsVCMSDiscussed
+        {
+            get { return Entity?.IsVCMSDiscussed; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsVCMSDiscussed, value))
+                {
+                    Entity.IsVCMSDiscussed = value;
+                    RaisePropertyChanged(() => IsVCMSDiscussed);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JoiningBriefingRequest.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

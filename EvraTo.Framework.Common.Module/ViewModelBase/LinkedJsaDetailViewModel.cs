@@ -1,0 +1,137 @@
+using EvraTo.Contracts.Custom.Common;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A job safety analysis linked to a record, with its permits.
+    /// </summary>
+    public class LinkedJsaDetailViewModel : BaseEntityWrapper<LinkedJsaDetail>
+    {
+        #region Constructors
+
+        public LinkedJsaDetailViewModel(LinkedJsaDetail entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="LinkedJsaDetail.JsaId"/>
+        /// </summary>
+        public string JsaId
+        {
+            get { return Entity?.JsaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JsaId, value))
+                {
+                    Entity.JsaId = value;
+                    RaisePropertyChanged(() => JsaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LinkedJsaDetail.ProposedStartDate"/>
+        /// </summary>
+        public DateTime? ProposedStartDate
+        {
+            get { return Entity?.ProposedStartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ProposedStartDate, value))
+                {
+                    Entity.ProposedStartDate = value;
+                    RaisePropertyChanged(() => ProposedStartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LinkedJsaDetail.EstimatedEndDate"/>
+        /// </summary>
+        public DateTime? EstimatedEndDate
+        {
+            get { return Entity?.EstimatedEndDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EstimatedEndDate, value))
+                {
+                    Entity.EstimatedEndDate = value;
+                    RaisePropertyChanged(() => EstimatedEndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LinkedJsaDetail.VmaId"/>
+        /// </summary>
+        public string VmaId
+        {
+            get { return Entity?.VmaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VmaId, value))
+                {
+                    Entity.VmaId = value;
+                    RaisePropertyChanged(() => VmaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LinkedJsaDetail.LinkedEPermits"/>
+        /// </summary>
+        public List<Framework.Common.Model.Marine.VesselEPermit.LinkedEPermitDetailResponse> LinkedEPermits
+        {
+            get { return Entity?.LinkedEPermits; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LinkedEPermits, value))
+                {
+                    Entity.LinkedEPermits = value;
+                    RaisePropertyChanged(() => LinkedEPermits);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LinkedJsaDetail.SourceId"/>
+        /// </summary>
+        public string SourceId
+        {
+            get { return Entity?.SourceId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SourceId, value))
+                {
+                    Entity.SourceId = value;
+                    RaisePropertyChanged(() => SourceId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LinkedJsaDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,57 @@
+using EvraTo.Contracts.Custom.Common;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A work order linked to a record.
+    /// </summary>
+    public class LinkedWorkOrderDetailViewModel : BaseEntityWrapper<LinkedWorkOrderDetail>
+    {
+        #region Constructors
+
+        public LinkedWorkOrderDetailViewModel(LinkedWorkOrderDetail entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="LinkedWorkOrderDetail.VmaId"/>
+        /// </summary>
+        public string VmaId
+        {
+            get { return Entity?.VmaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VmaId, value))
+                {
+                    Entity.VmaId = value;
+                    RaisePropertyChanged(() => VmaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LinkedWorkOrderDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        #endregion
+    }
+}
