@@ -1,6 +1,7 @@
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {

@@ -1,6 +1,8 @@
+using System;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -125,7 +127,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public CountryDetails Country
         {
-            get { return Entity?.Country; }
+            get { return Entity != null ? Entity.Country : default(CountryDetails); }
             set
             {
                 if (Entity != null && !Equals(Entity.Country, value))

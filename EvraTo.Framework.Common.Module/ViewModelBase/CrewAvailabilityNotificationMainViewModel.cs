@@ -1,6 +1,10 @@
+using System;
 using EvraTo.Contracts.DtoClasses;
+using EvraTo.Contracts.DtoClasses.CrewAvailabilityNotificationMainTypes;
+using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -29,7 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public Nullable<System.DateTime> FromDate
         {
-            get { return Entity?.FromDate; }
+            get { return Entity != null ? Entity.FromDate : default(Nullable<System.DateTime>); }
             set
             {
                 if (Entity != null && !Equals(Entity.FromDate, value))
@@ -61,7 +65,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public Nullable<int> ContractLength
         {
-            get { return Entity?.ContractLength; }
+            get { return Entity != null ? Entity.ContractLength : default(Nullable<int>); }
             set
             {
                 if (Entity != null && !Equals(Entity.ContractLength, value))
@@ -77,7 +81,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public Nullable<System.DateTime> PreferredOnBoardDate
         {
-            get { return Entity?.PreferredOnBoardDate; }
+            get { return Entity != null ? Entity.PreferredOnBoardDate : default(Nullable<System.DateTime>); }
             set
             {
                 if (Entity != null && !Equals(Entity.PreferredOnBoardDate, value))
@@ -125,7 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public Nullable<bool> CanIsEstimated
         {
-            get { return Entity?.CanIsEstimated; }
+            get { return Entity != null ? Entity.CanIsEstimated : default(Nullable<bool>); }
             set
             {
                 if (Entity != null && !Equals(Entity.CanIsEstimated, value))
@@ -157,7 +161,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public System.DateTime UpdatedOn
         {
-            get { return Entity?.UpdatedOn; }
+            get { return Entity != null ? Entity.UpdatedOn : default(System.DateTime); }
             set
             {
                 if (Entity != null && !Equals(Entity.UpdatedOn, value))

@@ -624,13 +624,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             if (entity == null || !string.IsNullOrWhiteSpace(entity.EttId) || string.IsNullOrWhiteSpace(FileName))
             {
-                return new UpdateResponse<DocumentDetail> { Result = entity };
+                return new UpdateResponse<DocumentDetail> { OperationSuccess = true, Result = entity };
             }
 
             if (!File.Exists(FileName))
             {
                 UploadState = UploadStates.Error;
-                VMService.DialogService.AlertOnUI(MessageType.Error, "Cannot add document. File does not exist.");
+                VMService.DialogService.AlertOnUI(MessageType.Failure, "Cannot add document. File does not exist.");
                 return null;
             }
 
@@ -650,7 +650,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             if (extensionDetail == null)
             {
                 UploadState = UploadStates.Invalid;
-                VMService.DialogService.AlertOnUI(MessageType.Error, string.Format("Files of type {0} cannot be attached here.", extension));
+                VMService.DialogService.AlertOnUI(MessageType.Failure, string.Format("Files of type {0} cannot be attached here.", extension));
                 return null;
             }
 
@@ -685,7 +685,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     IsDocumentUploaded = true;
                     UploadState = UploadStates.Uploaded;
                     RaisePropertyChanged(() => EttId);
-                    return new UpdateResponse<DocumentDetail> { Result = entity };
+                    return new UpdateResponse<DocumentDetail> { OperationSuccess = true, Result = entity };
                 }
 
                 UploadState = UploadStates.Error;
@@ -693,7 +693,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     _parameters.OnDocumentUploadFailed(this, entity.EttId);
                 }
-                VMService.DialogService.AlertOnUI(MessageType.Error, "Unable to add document.");
+                VMService.DialogService.AlertOnUI(MessageType.Failure, "Unable to add document.");
                 return null;
             }
             finally

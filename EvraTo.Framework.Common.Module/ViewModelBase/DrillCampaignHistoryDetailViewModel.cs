@@ -1,6 +1,8 @@
+using System;
 using EvraTo.Contracts.Custom.DrillCampaign;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {

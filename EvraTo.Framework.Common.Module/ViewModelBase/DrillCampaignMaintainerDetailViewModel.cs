@@ -1,6 +1,10 @@
+using System;
+using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.DrillCampaign;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -57,22 +61,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
-        /// <see cref="DrillCampaignMaintainerDetail.VesselId"/>
-        /// </summary>
-        public string? VesselId
-        {
-            get { return Entity?.VesselId; }
-            set
-            {
-                if (Entity != null && !Equals(Entity.VesselId, value))
-                {
-                    Entity.VesselId = value;
-                    RaisePropertyChanged(() => VesselId);
-                }
-            }
-        }
-
-        /// <summary>
         /// <see cref="DrillCampaignMaintainerDetail.Category"/>
         /// </summary>
         public DrillCampaignCategory? Category
@@ -84,38 +72,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Category = value;
                     RaisePropertyChanged(() => Category);
-                }
-            }
-        }
-
-        /// <summary>
-        /// <see cref="DrillCampaignMaintainerDetail.VesselName"/>
-        /// </summary>
-        public string? VesselName
-        {
-            get { return Entity?.VesselName; }
-            set
-            {
-                if (Entity != null && !Equals(Entity.VesselName, value))
-                {
-                    Entity.VesselName = value;
-                    RaisePropertyChanged(() => VesselName);
-                }
-            }
-        }
-
-        /// <summary>
-        /// <see cref="DrillCampaignMaintainerDetail.VdcId"/>
-        /// </summary>
-        public string? VdcId
-        {
-            get { return Entity?.VdcId; }
-            set
-            {
-                if (Entity != null && !Equals(Entity.VdcId, value))
-                {
-                    Entity.VdcId = value;
-                    RaisePropertyChanged(() => VdcId);
                 }
             }
         }

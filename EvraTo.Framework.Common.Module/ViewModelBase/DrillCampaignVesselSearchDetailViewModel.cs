@@ -1,6 +1,10 @@
+using System;
+using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.DrillCampaign;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -53,22 +57,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
-        /// <see cref="DrillCampaignVesselSearchDetail.Description"/>
-        /// </summary>
-        public string? Description
-        {
-            get { return Entity?.Description; }
-            set
-            {
-                if (Entity != null && !Equals(Entity.Description, value))
-                {
-                    Entity.Description = value;
-                    RaisePropertyChanged(() => Description);
-                }
-            }
-        }
-
-        /// <summary>
         /// <see cref="DrillCampaignVesselSearchDetail.ReqRescheduledDate"/>
         /// </summary>
         public DateTime? ReqRescheduledDate
@@ -80,22 +68,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReqRescheduledDate = value;
                     RaisePropertyChanged(() => ReqRescheduledDate);
-                }
-            }
-        }
-
-        /// <summary>
-        /// <see cref="DrillCampaignVesselSearchDetail.VesselId"/>
-        /// </summary>
-        public string? VesselId
-        {
-            get { return Entity?.VesselId; }
-            set
-            {
-                if (Entity != null && !Equals(Entity.VesselId, value))
-                {
-                    Entity.VesselId = value;
-                    RaisePropertyChanged(() => VesselId);
                 }
             }
         }
@@ -144,22 +116,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CategoryName = value;
                     RaisePropertyChanged(() => CategoryName);
-                }
-            }
-        }
-
-        /// <summary>
-        /// <see cref="DrillCampaignVesselSearchDetail.VesselName"/>
-        /// </summary>
-        public string? VesselName
-        {
-            get { return Entity?.VesselName; }
-            set
-            {
-                if (Entity != null && !Equals(Entity.VesselName, value))
-                {
-                    Entity.VesselName = value;
-                    RaisePropertyChanged(() => VesselName);
                 }
             }
         }

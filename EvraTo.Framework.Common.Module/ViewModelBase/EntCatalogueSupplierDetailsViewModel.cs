@@ -1,4 +1,6 @@
+using System;
 using EvraTo.Contracts.Custom.EntityCatalogue;
+using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 

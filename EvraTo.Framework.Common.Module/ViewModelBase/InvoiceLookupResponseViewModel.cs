@@ -1,4 +1,5 @@
 using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 

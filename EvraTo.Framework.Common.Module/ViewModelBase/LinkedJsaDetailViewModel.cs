@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -112,22 +114,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SourceId = value;
                     RaisePropertyChanged(() => SourceId);
-                }
-            }
-        }
-
-        /// <summary>
-        /// <see cref="LinkedJsaDetail.IsDeleted"/>
-        /// </summary>
-        public bool IsDeleted
-        {
-            get { return Entity != null ? Entity.IsDeleted : default(bool); }
-            set
-            {
-                if (Entity != null && !Equals(Entity.IsDeleted, value))
-                {
-                    Entity.IsDeleted = value;
-                    RaisePropertyChanged(() => IsDeleted);
                 }
             }
         }

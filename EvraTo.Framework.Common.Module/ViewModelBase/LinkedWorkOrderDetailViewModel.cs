@@ -36,22 +36,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
-        /// <summary>
-        /// <see cref="LinkedWorkOrderDetail.IsDeleted"/>
-        /// </summary>
-        public bool IsDeleted
-        {
-            get { return Entity != null ? Entity.IsDeleted : default(bool); }
-            set
-            {
-                if (Entity != null && !Equals(Entity.IsDeleted, value))
-                {
-                    Entity.IsDeleted = value;
-                    RaisePropertyChanged(() => IsDeleted);
-                }
-            }
-        }
-
         #endregion
     }
 }

@@ -1,0 +1,49 @@
+using System;
+using EvraTo.DataServices.Shared.Enumerations.Purchasing;
+using EvraTo.Framework.Common.Model.Accounts;
+using EvraTo.Framework.Common.Model.Marine.CertificateManager;
+using EvraTo.Framework.Common.Model.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated
+{
+    /// <summary>
+    /// A delivery address of a company, as the order and agent views list and pick it.
+    /// </summary>
+    public class DeliveryAddressDetailsViewModel : BaseEntityWrapper<DeliveryAddressDetails>
+    {
+        #region Constructors
+
+        public DeliveryAddressDetailsViewModel(DeliveryAddressDetails entity, INavigationContext navigationContext, bool isNew = false)
+            : base(entity, navigationContext, isNew)
+        {
+        }
+
+        public DeliveryAddressDetailsViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="DeliveryAddressDetails.DeaId"/>
+        /// </summary>
+        public string DeaId
+        {
+            get { return Entity?.DeaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeaId, value))
+                {
+                    Entity.DeaId = value;
+                    RaisePropertyChanged(() => DeaId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}
