@@ -13,8 +13,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public CrewAddressDetailsViewModel(CrewAddressDetails entity, INavigationContext navigationContext, bool isNew = false)
-            : base(entity, navigationContext, isNew)
+        public CrewAddressDetailsViewModel(CrewAddressDetails entity, INavigationContext navigationContext, bool readOnly = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, showDeleteConfirmation)
+        {
+            _readOnly = readOnly;
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewAddressDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewAddressDetails(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
 
@@ -25,6 +34,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Properties
+
+        private bool _readOnly;
+
+        /// <summary>
+        /// True where the record is shown but not edited.
+        /// </summary>
+        public bool IsReadOnly
+        {
+            get { return _readOnly; }
+            set { Set(() => IsReadOnly, ref _readOnly, value); }
+        }
 
         /// <summary>
         /// <see cref="CrewAddressDetails.AddAddline1"/>

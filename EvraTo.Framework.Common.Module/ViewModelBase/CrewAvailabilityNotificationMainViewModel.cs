@@ -15,8 +15,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public CrewAvailabilityNotificationMainViewModel(CrewAvailabilityNotificationMain entity, INavigationContext navigationContext, bool isNew = false)
-            : base(entity, navigationContext, isNew)
+        public CrewAvailabilityNotificationMainViewModel(CrewAvailabilityNotificationMain entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewAvailabilityNotificationMainViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewAvailabilityNotificationMain(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
 

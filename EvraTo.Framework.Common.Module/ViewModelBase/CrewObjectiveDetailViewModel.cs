@@ -12,8 +12,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public CrewObjectiveDetailViewModel(CrewObjectiveDetail entity, INavigationContext navigationContext, bool isNew = false)
-            : base(entity, navigationContext, isNew)
+        public CrewObjectiveDetailViewModel(CrewObjectiveDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewObjectiveDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewObjectiveDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
 

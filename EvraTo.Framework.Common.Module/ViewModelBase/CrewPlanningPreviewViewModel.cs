@@ -12,8 +12,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public CrewPlanningPreviewViewModel(CrewPlanningPreview entity, INavigationContext navigationContext, bool isNew = false)
-            : base(entity, navigationContext, isNew)
+        public CrewPlanningPreviewViewModel(CrewPlanningPreview entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewPlanningPreviewViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewPlanningPreview(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
 

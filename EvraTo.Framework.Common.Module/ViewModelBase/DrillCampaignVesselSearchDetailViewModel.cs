@@ -15,8 +15,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public DrillCampaignVesselSearchDetailViewModel(DrillCampaignVesselSearchDetail entity, INavigationContext navigationContext, bool isNew = false)
-            : base(entity, navigationContext, isNew)
+        public DrillCampaignVesselSearchDetailViewModel(DrillCampaignVesselSearchDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public DrillCampaignVesselSearchDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new DrillCampaignVesselSearchDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
 

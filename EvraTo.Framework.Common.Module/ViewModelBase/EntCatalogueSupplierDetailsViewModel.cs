@@ -13,8 +13,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public EntCatalogueSupplierDetailsViewModel(EntCatalogueSupplierDetails entity, INavigationContext navigationContext, bool isNew = false)
-            : base(entity, navigationContext, isNew)
+        public EntCatalogueSupplierDetailsViewModel(EntCatalogueSupplierDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public EntCatalogueSupplierDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new EntCatalogueSupplierDetails(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
 

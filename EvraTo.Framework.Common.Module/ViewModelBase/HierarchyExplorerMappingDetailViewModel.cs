@@ -11,8 +11,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public HierarchyExplorerMappingDetailViewModel(HierarchyExplorerMappingDetail entity, INavigationContext navigationContext, bool isNew = false)
-            : base(entity, navigationContext, isNew)
+        public HierarchyExplorerMappingDetailViewModel(HierarchyExplorerMappingDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public HierarchyExplorerMappingDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new HierarchyExplorerMappingDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
 

@@ -11,8 +11,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public IncoTermsDetailSearchResponseViewModel(IncoTermsDetailSearchResponse entity, INavigationContext navigationContext, bool isNew = false)
-            : base(entity, navigationContext, isNew)
+        public IncoTermsDetailSearchResponseViewModel(IncoTermsDetailSearchResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public IncoTermsDetailSearchResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new IncoTermsDetailSearchResponse(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
 

@@ -13,8 +13,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public JoiningBriefingRequestViewModel(JoiningBriefingRequest entity, INavigationContext navigationContext, bool isNew = false)
-            : base(entity, navigationContext, isNew)
+        public JoiningBriefingRequestViewModel(JoiningBriefingRequest entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public JoiningBriefingRequestViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new JoiningBriefingRequest(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
 

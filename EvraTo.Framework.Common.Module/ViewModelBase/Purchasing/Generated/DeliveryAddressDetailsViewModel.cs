@@ -15,8 +15,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated
     {
         #region Constructors
 
-        public DeliveryAddressDetailsViewModel(DeliveryAddressDetails entity, INavigationContext navigationContext, bool isNew = false)
-            : base(entity, navigationContext, isNew)
+        public DeliveryAddressDetailsViewModel(DeliveryAddressDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
         {
         }
 

@@ -1,0 +1,344 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.DataServices.Shared.Contracts.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A budgeted berth of a vessel's crew list (rank, nationality, wage scale, contract and leave periods).
+    /// </summary>
+    public class BudgetedCrewListDetailViewModel : BaseEntityWrapper<BudgetedCrewListDetail>
+    {
+        #region Constructors
+
+        public BudgetedCrewListDetailViewModel(BudgetedCrewListDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public BudgetedCrewListDetailViewModel(INavigationContext navigationContext, bool isNew = true)
+            : base(new BudgetedCrewListDetail(), navigationContext, isNew)
+        {
+        }
+
+        public BudgetedCrewListDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.NationalityType"/>
+        /// </summary>
+        public int? NationalityType
+        {
+            get { return Entity?.NationalityType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NationalityType, value))
+                {
+                    Entity.NationalityType = value;
+                    RaisePropertyChanged(() => NationalityType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.SvlId"/>
+        /// </summary>
+        public string SvlId
+        {
+            get { return Entity?.SvlId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SvlId, value))
+                {
+                    Entity.SvlId = value;
+                    RaisePropertyChanged(() => SvlId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.WageScaleRequiredType"/>
+        /// </summary>
+        public int? WageScaleRequiredType
+        {
+            get { return Entity?.WageScaleRequiredType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WageScaleRequiredType, value))
+                {
+                    Entity.WageScaleRequiredType = value;
+                    RaisePropertyChanged(() => WageScaleRequiredType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.LeavePeriodUnit"/>
+        /// </summary>
+        public string LeavePeriodUnit
+        {
+            get { return Entity?.LeavePeriodUnit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LeavePeriodUnit, value))
+                {
+                    Entity.LeavePeriodUnit = value;
+                    RaisePropertyChanged(() => LeavePeriodUnit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.ContractLengthUnit"/>
+        /// </summary>
+        public string ContractLengthUnit
+        {
+            get { return Entity?.ContractLengthUnit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLengthUnit, value))
+                {
+                    Entity.ContractLengthUnit = value;
+                    RaisePropertyChanged(() => ContractLengthUnit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.CostCentreId"/>
+        /// </summary>
+        public string CostCentreId
+        {
+            get { return Entity?.CostCentreId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CostCentreId, value))
+                {
+                    Entity.CostCentreId = value;
+                    RaisePropertyChanged(() => CostCentreId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.ContractLength"/>
+        /// </summary>
+        public int? ContractLength
+        {
+            get { return Entity?.ContractLength; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLength, value))
+                {
+                    Entity.ContractLength = value;
+                    RaisePropertyChanged(() => ContractLength);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.IsWageScaleSettingRequired"/>
+        /// </summary>
+        public bool IsWageScaleSettingRequired
+        {
+            get { return Entity != null ? Entity.IsWageScaleSettingRequired : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsWageScaleSettingRequired, value))
+                {
+                    Entity.IsWageScaleSettingRequired = value;
+                    RaisePropertyChanged(() => IsWageScaleSettingRequired);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity?.RankId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.ValidFrom"/>
+        /// </summary>
+        public DateTime? ValidFrom
+        {
+            get { return Entity?.ValidFrom; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ValidFrom, value))
+                {
+                    Entity.ValidFrom = value;
+                    RaisePropertyChanged(() => ValidFrom);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.ValidTo"/>
+        /// </summary>
+        public DateTime? ValidTo
+        {
+            get { return Entity?.ValidTo; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ValidTo, value))
+                {
+                    Entity.ValidTo = value;
+                    RaisePropertyChanged(() => ValidTo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.DepartmentShortCode"/>
+        /// </summary>
+        public string DepartmentShortCode
+        {
+            get { return Entity?.DepartmentShortCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartmentShortCode, value))
+                {
+                    Entity.DepartmentShortCode = value;
+                    RaisePropertyChanged(() => DepartmentShortCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.IsPreviuoslyOnBoard"/>
+        /// </summary>
+        public bool IsPreviuoslyOnBoard
+        {
+            get { return Entity != null ? Entity.IsPreviuoslyOnBoard : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPreviuoslyOnBoard, value))
+                {
+                    Entity.IsPreviuoslyOnBoard = value;
+                    RaisePropertyChanged(() => IsPreviuoslyOnBoard);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.RankDescription"/>
+        /// </summary>
+        public string RankDescription
+        {
+            get { return Entity?.RankDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankDescription, value))
+                {
+                    Entity.RankDescription = value;
+                    RaisePropertyChanged(() => RankDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.NationalityId"/>
+        /// </summary>
+        public string NationalityId
+        {
+            get { return Entity?.NationalityId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NationalityId, value))
+                {
+                    Entity.NationalityId = value;
+                    RaisePropertyChanged(() => NationalityId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.LeavePeriod"/>
+        /// </summary>
+        public int? LeavePeriod
+        {
+            get { return Entity?.LeavePeriod; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LeavePeriod, value))
+                {
+                    Entity.LeavePeriod = value;
+                    RaisePropertyChanged(() => LeavePeriod);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.CanUserMarkRelieverNotRequired"/>
+        /// </summary>
+        public bool CanUserMarkRelieverNotRequired
+        {
+            get { return Entity != null ? Entity.CanUserMarkRelieverNotRequired : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CanUserMarkRelieverNotRequired, value))
+                {
+                    Entity.CanUserMarkRelieverNotRequired = value;
+                    RaisePropertyChanged(() => CanUserMarkRelieverNotRequired);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

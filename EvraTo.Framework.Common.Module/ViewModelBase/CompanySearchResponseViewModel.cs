@@ -1,0 +1,137 @@
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A company found by a company search (supplier or customer).
+    /// </summary>
+    public class CompanySearchResponseViewModel : BaseEntityWrapper<CompanySearchResponse>
+    {
+        #region Constructors
+
+        public CompanySearchResponseViewModel(CompanySearchResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CompanySearchResponse.CompanyId"/>
+        /// </summary>
+        public string CompanyId
+        {
+            get { return Entity?.CompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyId, value))
+                {
+                    Entity.CompanyId = value;
+                    RaisePropertyChanged(() => CompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanySearchResponse.Currency"/>
+        /// </summary>
+        public string Currency
+        {
+            get { return Entity?.Currency; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Currency, value))
+                {
+                    Entity.Currency = value;
+                    RaisePropertyChanged(() => Currency);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanySearchResponse.CompanyName"/>
+        /// </summary>
+        public string CompanyName
+        {
+            get { return Entity?.CompanyName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyName, value))
+                {
+                    Entity.CompanyName = value;
+                    RaisePropertyChanged(() => CompanyName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanySearchResponse.CountryId"/>
+        /// </summary>
+        public string CountryId
+        {
+            get { return Entity?.CountryId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CountryId, value))
+                {
+                    Entity.CountryId = value;
+                    RaisePropertyChanged(() => CountryId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanySearchResponse.Address"/>
+        /// </summary>
+        public string Address
+        {
+            get { return Entity?.Address; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Address, value))
+                {
+                    Entity.Address = value;
+                    RaisePropertyChanged(() => Address);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanySearchResponse.Country"/>
+        /// </summary>
+        public string Country
+        {
+            get { return Entity?.Country; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Country, value))
+                {
+                    Entity.Country = value;
+                    RaisePropertyChanged(() => Country);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanySearchResponse.Telephone"/>
+        /// </summary>
+        public string Telephone
+        {
+            get { return Entity?.Telephone; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Telephone, value))
+                {
+                    Entity.Telephone = value;
+                    RaisePropertyChanged(() => Telephone);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,599 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.DataServices.Shared.Enumerations.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew member's planned service on a vessel (berth, rank, dates, contract).
+    /// </summary>
+    public class CrewServicePlannedDetailViewModel : BaseEntityWrapper<CrewServicePlannedDetail>
+    {
+        #region Constructors
+
+        public CrewServicePlannedDetailViewModel(CrewServicePlannedDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewServicePlannedDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewServicePlannedDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public CrewServicePlannedDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.StartDate"/>
+        /// </summary>
+        public DateTime? StartDate
+        {
+            get { return Entity?.StartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartDate, value))
+                {
+                    Entity.StartDate = value;
+                    RaisePropertyChanged(() => StartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.EndDate"/>
+        /// </summary>
+        public DateTime? EndDate
+        {
+            get { return Entity?.EndDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndDate, value))
+                {
+                    Entity.EndDate = value;
+                    RaisePropertyChanged(() => EndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.PlanningStatusId"/>
+        /// </summary>
+        public string PlanningStatusId
+        {
+            get { return Entity?.PlanningStatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlanningStatusId, value))
+                {
+                    Entity.PlanningStatusId = value;
+                    RaisePropertyChanged(() => PlanningStatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.ServiceId"/>
+        /// </summary>
+        public string ServiceId
+        {
+            get { return Entity?.ServiceId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceId, value))
+                {
+                    Entity.ServiceId = value;
+                    RaisePropertyChanged(() => ServiceId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.BerthId"/>
+        /// </summary>
+        public string BerthId
+        {
+            get { return Entity?.BerthId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BerthId, value))
+                {
+                    Entity.BerthId = value;
+                    RaisePropertyChanged(() => BerthId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity?.RankId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.ContractLength"/>
+        /// </summary>
+        public int ContractLength
+        {
+            get { return Entity != null ? Entity.ContractLength : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLength, value))
+                {
+                    Entity.ContractLength = value;
+                    RaisePropertyChanged(() => ContractLength);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.ContractLengthUnit"/>
+        /// </summary>
+        public string ContractLengthUnit
+        {
+            get { return Entity?.ContractLengthUnit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLengthUnit, value))
+                {
+                    Entity.ContractLengthUnit = value;
+                    RaisePropertyChanged(() => ContractLengthUnit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.MobilisationCellDescription"/>
+        /// </summary>
+        public string MobilisationCellDescription
+        {
+            get { return Entity?.MobilisationCellDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MobilisationCellDescription, value))
+                {
+                    Entity.MobilisationCellDescription = value;
+                    RaisePropertyChanged(() => MobilisationCellDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.OverlapingCrewApprovalStatus"/>
+        /// </summary>
+        public int OverlapingCrewApprovalStatus
+        {
+            get { return Entity != null ? Entity.OverlapingCrewApprovalStatus : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OverlapingCrewApprovalStatus, value))
+                {
+                    Entity.OverlapingCrewApprovalStatus = value;
+                    RaisePropertyChanged(() => OverlapingCrewApprovalStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.RelieverCrewId"/>
+        /// </summary>
+        public string RelieverCrewId
+        {
+            get { return Entity?.RelieverCrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverCrewId, value))
+                {
+                    Entity.RelieverCrewId = value;
+                    RaisePropertyChanged(() => RelieverCrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.RelieverServiceId"/>
+        /// </summary>
+        public string RelieverServiceId
+        {
+            get { return Entity?.RelieverServiceId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverServiceId, value))
+                {
+                    Entity.RelieverServiceId = value;
+                    RaisePropertyChanged(() => RelieverServiceId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.AssignmentNotificationId"/>
+        /// </summary>
+        public string AssignmentNotificationId
+        {
+            get { return Entity?.AssignmentNotificationId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AssignmentNotificationId, value))
+                {
+                    Entity.AssignmentNotificationId = value;
+                    RaisePropertyChanged(() => AssignmentNotificationId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.ResponseStatusId"/>
+        /// </summary>
+        public string ResponseStatusId
+        {
+            get { return Entity?.ResponseStatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ResponseStatusId, value))
+                {
+                    Entity.ResponseStatusId = value;
+                    RaisePropertyChanged(() => ResponseStatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.CrewFirstName"/>
+        /// </summary>
+        public string CrewFirstName
+        {
+            get { return Entity?.CrewFirstName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewFirstName, value))
+                {
+                    Entity.CrewFirstName = value;
+                    RaisePropertyChanged(() => CrewFirstName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.CrewLastName"/>
+        /// </summary>
+        public string CrewLastName
+        {
+            get { return Entity?.CrewLastName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewLastName, value))
+                {
+                    Entity.CrewLastName = value;
+                    RaisePropertyChanged(() => CrewLastName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.RankDescription"/>
+        /// </summary>
+        public string RankDescription
+        {
+            get { return Entity?.RankDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankDescription, value))
+                {
+                    Entity.RankDescription = value;
+                    RaisePropertyChanged(() => RankDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.CrewContractId"/>
+        /// </summary>
+        public string CrewContractId
+        {
+            get { return Entity?.CrewContractId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewContractId, value))
+                {
+                    Entity.CrewContractId = value;
+                    RaisePropertyChanged(() => CrewContractId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.CrewWagesContractId"/>
+        /// </summary>
+        public string CrewWagesContractId
+        {
+            get { return Entity?.CrewWagesContractId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewWagesContractId, value))
+                {
+                    Entity.CrewWagesContractId = value;
+                    RaisePropertyChanged(() => CrewWagesContractId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.Nationality"/>
+        /// </summary>
+        public string Nationality
+        {
+            get { return Entity?.Nationality; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Nationality, value))
+                {
+                    Entity.Nationality = value;
+                    RaisePropertyChanged(() => Nationality);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.ServiceStatus"/>
+        /// </summary>
+        public string ServiceStatus
+        {
+            get { return Entity?.ServiceStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceStatus, value))
+                {
+                    Entity.ServiceStatus = value;
+                    RaisePropertyChanged(() => ServiceStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.ServiceActiveStatusId"/>
+        /// </summary>
+        public int ServiceActiveStatusId
+        {
+            get { return Entity != null ? Entity.ServiceActiveStatusId : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceActiveStatusId, value))
+                {
+                    Entity.ServiceActiveStatusId = value;
+                    RaisePropertyChanged(() => ServiceActiveStatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.IsUserHavePlanningCellAccess"/>
+        /// </summary>
+        public bool IsUserHavePlanningCellAccess
+        {
+            get { return Entity != null ? Entity.IsUserHavePlanningCellAccess : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsUserHavePlanningCellAccess, value))
+                {
+                    Entity.IsUserHavePlanningCellAccess = value;
+                    RaisePropertyChanged(() => IsUserHavePlanningCellAccess);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.VesselTypeId"/>
+        /// </summary>
+        public string VesselTypeId
+        {
+            get { return Entity?.VesselTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselTypeId, value))
+                {
+                    Entity.VesselTypeId = value;
+                    RaisePropertyChanged(() => VesselTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.IsFowardPlanningApplicable"/>
+        /// </summary>
+        public bool IsFowardPlanningApplicable
+        {
+            get { return Entity != null ? Entity.IsFowardPlanningApplicable : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsFowardPlanningApplicable, value))
+                {
+                    Entity.IsFowardPlanningApplicable = value;
+                    RaisePropertyChanged(() => IsFowardPlanningApplicable);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.CrewMiddleName"/>
+        /// </summary>
+        public string CrewMiddleName
+        {
+            get { return Entity?.CrewMiddleName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewMiddleName, value))
+                {
+                    Entity.CrewMiddleName = value;
+                    RaisePropertyChanged(() => CrewMiddleName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.IsKeepStartEndDateSame"/>
+        /// </summary>
+        public bool IsKeepStartEndDateSame
+        {
+            get { return Entity != null ? Entity.IsKeepStartEndDateSame : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsKeepStartEndDateSame, value))
+                {
+                    Entity.IsKeepStartEndDateSame = value;
+                    RaisePropertyChanged(() => IsKeepStartEndDateSame);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.BerthRankId"/>
+        /// </summary>
+        public string BerthRankId
+        {
+            get { return Entity?.BerthRankId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BerthRankId, value))
+                {
+                    Entity.BerthRankId = value;
+                    RaisePropertyChanged(() => BerthRankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.UseNANProcess"/>
+        /// </summary>
+        public bool UseNANProcess
+        {
+            get { return Entity != null ? Entity.UseNANProcess : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UseNANProcess, value))
+                {
+                    Entity.UseNANProcess = value;
+                    RaisePropertyChanged(() => UseNANProcess);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.RejectReasonId"/>
+        /// </summary>
+        public string RejectReasonId
+        {
+            get { return Entity?.RejectReasonId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RejectReasonId, value))
+                {
+                    Entity.RejectReasonId = value;
+                    RaisePropertyChanged(() => RejectReasonId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.NANExpiryDate"/>
+        /// </summary>
+        public DateTime? NANExpiryDate
+        {
+            get { return Entity?.NANExpiryDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NANExpiryDate, value))
+                {
+                    Entity.NANExpiryDate = value;
+                    RaisePropertyChanged(() => NANExpiryDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.InternalNote"/>
+        /// </summary>
+        public string InternalNote
+        {
+            get { return Entity?.InternalNote; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InternalNote, value))
+                {
+                    Entity.InternalNote = value;
+                    RaisePropertyChanged(() => InternalNote);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

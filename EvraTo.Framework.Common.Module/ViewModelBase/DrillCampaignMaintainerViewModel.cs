@@ -1,0 +1,291 @@
+using System;
+using EvraTo.Contracts.Custom.DrillCampaign;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A drill campaign of the drill campaign maintainer (category, group, interval, due date, responsible rank).
+    /// </summary>
+    public class DrillCampaignMaintainerViewModel : BaseEntityWrapper<DrillCampaignMaintainer>
+    {
+        #region Constructors
+
+        public DrillCampaignMaintainerViewModel(DrillCampaignMaintainer entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public DrillCampaignMaintainerViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new DrillCampaignMaintainer(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainer.DcdId"/>
+        /// </summary>
+        public string? DcdId
+        {
+            get { return Entity?.DcdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DcdId, value))
+                {
+                    Entity.DcdId = value;
+                    RaisePropertyChanged(() => DcdId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainer.RnkIdResponsibility"/>
+        /// </summary>
+        public string? RnkIdResponsibility
+        {
+            get { return Entity?.RnkIdResponsibility; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RnkIdResponsibility, value))
+                {
+                    Entity.RnkIdResponsibility = value;
+                    RaisePropertyChanged(() => RnkIdResponsibility);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainer.IsStanding"/>
+        /// </summary>
+        public bool? IsStanding
+        {
+            get { return Entity?.IsStanding; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsStanding, value))
+                {
+                    Entity.IsStanding = value;
+                    RaisePropertyChanged(() => IsStanding);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainer.IsCritical"/>
+        /// </summary>
+        public bool? IsCritical
+        {
+            get { return Entity?.IsCritical; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCritical, value))
+                {
+                    Entity.IsCritical = value;
+                    RaisePropertyChanged(() => IsCritical);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainer.DclIdGroup"/>
+        /// </summary>
+        public string? DclIdGroup
+        {
+            get { return Entity?.DclIdGroup; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DclIdGroup, value))
+                {
+                    Entity.DclIdGroup = value;
+                    RaisePropertyChanged(() => DclIdGroup);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainer.DueDate"/>
+        /// </summary>
+        public DateTime? DueDate
+        {
+            get { return Entity?.DueDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DueDate, value))
+                {
+                    Entity.DueDate = value;
+                    RaisePropertyChanged(() => DueDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainer.PjiIdIntervaltype"/>
+        /// </summary>
+        public string? PjiIdIntervaltype
+        {
+            get { return Entity?.PjiIdIntervaltype; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PjiIdIntervaltype, value))
+                {
+                    Entity.PjiIdIntervaltype = value;
+                    RaisePropertyChanged(() => PjiIdIntervaltype);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainer.DclIdCategory"/>
+        /// </summary>
+        public string? DclIdCategory
+        {
+            get { return Entity?.DclIdCategory; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DclIdCategory, value))
+                {
+                    Entity.DclIdCategory = value;
+                    RaisePropertyChanged(() => DclIdCategory);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainer.StatusId"/>
+        /// </summary>
+        public string? StatusId
+        {
+            get { return Entity?.StatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusId, value))
+                {
+                    Entity.StatusId = value;
+                    RaisePropertyChanged(() => StatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainer.TypeId"/>
+        /// </summary>
+        public string? TypeId
+        {
+            get { return Entity?.TypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TypeId, value))
+                {
+                    Entity.TypeId = value;
+                    RaisePropertyChanged(() => TypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainer.RankName"/>
+        /// </summary>
+        public string? RankName
+        {
+            get { return Entity?.RankName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankName, value))
+                {
+                    Entity.RankName = value;
+                    RaisePropertyChanged(() => RankName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainer.DcdrefNo"/>
+        /// </summary>
+        public int? DcdrefNo
+        {
+            get { return Entity?.DcdrefNo; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DcdrefNo, value))
+                {
+                    Entity.DcdrefNo = value;
+                    RaisePropertyChanged(() => DcdrefNo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainer.DcdIntervalValue"/>
+        /// </summary>
+        public int? DcdIntervalValue
+        {
+            get { return Entity?.DcdIntervalValue; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DcdIntervalValue, value))
+                {
+                    Entity.DcdIntervalValue = value;
+                    RaisePropertyChanged(() => DcdIntervalValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainer.IsDefault"/>
+        /// </summary>
+        public bool? IsDefault
+        {
+            get { return Entity?.IsDefault; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDefault, value))
+                {
+                    Entity.IsDefault = value;
+                    RaisePropertyChanged(() => IsDefault);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainer.DcdCampaignRefNo"/>
+        /// </summary>
+        public string? DcdCampaignRefNo
+        {
+            get { return Entity?.DcdCampaignRefNo; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DcdCampaignRefNo, value))
+                {
+                    Entity.DcdCampaignRefNo = value;
+                    RaisePropertyChanged(() => DcdCampaignRefNo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainer.DcdTitle"/>
+        /// </summary>
+        public string? DcdTitle
+        {
+            get { return Entity?.DcdTitle; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DcdTitle, value))
+                {
+                    Entity.DcdTitle = value;
+                    RaisePropertyChanged(() => DcdTitle);
+                }
+            }
+        }
+
+        #endregion
+    }
+}
