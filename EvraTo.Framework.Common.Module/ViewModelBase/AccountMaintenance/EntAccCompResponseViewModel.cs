@@ -1,0 +1,74 @@
+using System;
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
+{
+    /// <summary>
+    /// An ent acc comp response, as its views show and edit it.
+    /// </summary>
+    public class EntAccCompResponseViewModel : BaseEntityWrapper<EntAccCompResponse>
+    {
+        #region Constructors
+
+        public EntAccCompResponseViewModel(EntAccCompResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EntAccCompResponse.AccCmpId"/>
+        /// </summary>
+        public string AccCmpId
+        {
+            get { return Entity?.AccCmpId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccCmpId, value))
+                {
+                    Entity.AccCmpId = value;
+                    RaisePropertyChanged(() => AccCmpId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntAccCompResponse.BseCur"/>
+        /// </summary>
+        public string BseCur
+        {
+            get { return Entity?.BseCur; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BseCur, value))
+                {
+                    Entity.BseCur = value;
+                    RaisePropertyChanged(() => BseCur);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntAccCompResponse.AccCmpName"/>
+        /// </summary>
+        public string AccCmpName
+        {
+            get { return Entity?.AccCmpName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccCmpName, value))
+                {
+                    Entity.AccCmpName = value;
+                    RaisePropertyChanged(() => AccCmpName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
+{
+    /// <summary>
+    /// An entity charge bearer details response, as its views show and edit it.
+    /// </summary>
+    public class EntityChargeBearerDetailsResponseViewModel : BaseEntityWrapper<EntityChargeBearerDetailsResponse>
+    {
+        #region Constructors
+
+        public EntityChargeBearerDetailsResponseViewModel(EntityChargeBearerDetailsResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public EntityChargeBearerDetailsResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new EntityChargeBearerDetailsResponse(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EntityChargeBearerDetailsResponse.cmpId"/>
+        /// </summary>
+        public string cmpId
+        {
+            get { return Entity?.cmpId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.cmpId, value))
+                {
+                    Entity.cmpId = value;
+                    RaisePropertyChanged(() => cmpId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityChargeBearerDetailsResponse.entChargeBearer"/>
+        /// </summary>
+        public string entChargeBearer
+        {
+            get { return Entity?.entChargeBearer; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.entChargeBearer, value))
+                {
+                    Entity.entChargeBearer = value;
+                    RaisePropertyChanged(() => entChargeBearer);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

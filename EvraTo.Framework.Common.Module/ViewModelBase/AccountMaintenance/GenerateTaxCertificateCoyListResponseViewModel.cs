@@ -1,0 +1,28 @@
+using System;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
+{
+    /// <summary>
+    /// A generate tax certificate coy list response, as its views show and edit it.
+    /// </summary>
+    public class GenerateTaxCertificateCoyListResponseViewModel : BaseEntityWrapper<GenerateTaxCertificateCoyListResponse>
+    {
+        #region Constructors
+
+        public GenerateTaxCertificateCoyListResponseViewModel(GenerateTaxCertificateCoyListResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

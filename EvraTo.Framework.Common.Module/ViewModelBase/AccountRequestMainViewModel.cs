@@ -1,0 +1,186 @@
+using System;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An account request main, as its views show and edit it.
+    /// </summary>
+    public class AccountRequestMainViewModel : BaseEntityWrapper<AccountRequestMain>
+    {
+        #region Constructors
+
+        public AccountRequestMainViewModel(AccountRequestMain entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.AccountRequestStatuArsStatus"/>
+        /// </summary>
+        public string AccountRequestStatuArsStatus
+        {
+            get { return Entity?.AccountRequestStatuArsStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountRequestStatuArsStatus, value))
+                {
+                    Entity.AccountRequestStatuArsStatus = value;
+                    RaisePropertyChanged(() => AccountRequestStatuArsStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.AcrAccposting"/>
+        /// </summary>
+        public String AcrAccposting
+        {
+            get { return Entity != null ? Entity.AcrAccposting : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcrAccposting, value))
+                {
+                    Entity.AcrAccposting = value;
+                    RaisePropertyChanged(() => AcrAccposting);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.ChartHeaderChartType"/>
+        /// </summary>
+        public String ChartHeaderChartType
+        {
+            get { return Entity != null ? Entity.ChartHeaderChartType : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartHeaderChartType, value))
+                {
+                    Entity.ChartHeaderChartType = value;
+                    RaisePropertyChanged(() => ChartHeaderChartType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.AcrAcctypeDesc"/>
+        /// </summary>
+        public string AcrAcctypeDesc
+        {
+            get { return Entity?.AcrAcctypeDesc; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcrAcctypeDesc, value))
+                {
+                    Entity.AcrAcctypeDesc = value;
+                    RaisePropertyChanged(() => AcrAcctypeDesc);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.AccId"/>
+        /// </summary>
+        public String AccId
+        {
+            get { return Entity != null ? Entity.AccId : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccId, value))
+                {
+                    Entity.AccId = value;
+                    RaisePropertyChanged(() => AccId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.AcrAccdescription"/>
+        /// </summary>
+        public String AcrAccdescription
+        {
+            get { return Entity != null ? Entity.AcrAccdescription : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcrAccdescription, value))
+                {
+                    Entity.AcrAccdescription = value;
+                    RaisePropertyChanged(() => AcrAccdescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.ChartHeaderCoyType"/>
+        /// </summary>
+        public String ChartHeaderCoyType
+        {
+            get { return Entity != null ? Entity.ChartHeaderCoyType : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartHeaderCoyType, value))
+                {
+                    Entity.ChartHeaderCoyType = value;
+                    RaisePropertyChanged(() => ChartHeaderCoyType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.AcrId"/>
+        /// </summary>
+        public String AcrId
+        {
+            get { return Entity != null ? Entity.AcrId : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcrId, value))
+                {
+                    Entity.AcrId = value;
+                    RaisePropertyChanged(() => AcrId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.ArsId"/>
+        /// </summary>
+        public String ArsId
+        {
+            get { return Entity != null ? Entity.ArsId : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ArsId, value))
+                {
+                    Entity.ArsId = value;
+                    RaisePropertyChanged(() => ArsId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.AcrRejectReason"/>
+        /// </summary>
+        public String AcrRejectReason
+        {
+            get { return Entity != null ? Entity.AcrRejectReason : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcrRejectReason, value))
+                {
+                    Entity.AcrRejectReason = value;
+                    RaisePropertyChanged(() => AcrRejectReason);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,210 @@
+using System;
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An account vessaccomp details, as its views show and edit it.
+    /// </summary>
+    public class AccountVessaccompDetailsViewModel : BaseEntityWrapper<AccountVessaccompDetails>
+    {
+        #region Constructors
+
+        public AccountVessaccompDetailsViewModel(AccountVessaccompDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public AccountVessaccompDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new AccountVessaccompDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AccountVessaccompDetails.VccWinterSeasonStart"/>
+        /// </summary>
+        public DateTime? VccWinterSeasonStart
+        {
+            get { return Entity?.VccWinterSeasonStart; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VccWinterSeasonStart, value))
+                {
+                    Entity.VccWinterSeasonStart = value;
+                    RaisePropertyChanged(() => VccWinterSeasonStart);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVessaccompDetails.VccWinterSeasonEnd"/>
+        /// </summary>
+        public DateTime? VccWinterSeasonEnd
+        {
+            get { return Entity?.VccWinterSeasonEnd; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VccWinterSeasonEnd, value))
+                {
+                    Entity.VccWinterSeasonEnd = value;
+                    RaisePropertyChanged(() => VccWinterSeasonEnd);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVessaccompDetails.VccWinterBudgetStart"/>
+        /// </summary>
+        public DateTime? VccWinterBudgetStart
+        {
+            get { return Entity?.VccWinterBudgetStart; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VccWinterBudgetStart, value))
+                {
+                    Entity.VccWinterBudgetStart = value;
+                    RaisePropertyChanged(() => VccWinterBudgetStart);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVessaccompDetails.VccWinterBudgetEnd"/>
+        /// </summary>
+        public DateTime? VccWinterBudgetEnd
+        {
+            get { return Entity?.VccWinterBudgetEnd; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VccWinterBudgetEnd, value))
+                {
+                    Entity.VccWinterBudgetEnd = value;
+                    RaisePropertyChanged(() => VccWinterBudgetEnd);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVessaccompDetails.VccSummerSeasonStart"/>
+        /// </summary>
+        public DateTime? VccSummerSeasonStart
+        {
+            get { return Entity?.VccSummerSeasonStart; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VccSummerSeasonStart, value))
+                {
+                    Entity.VccSummerSeasonStart = value;
+                    RaisePropertyChanged(() => VccSummerSeasonStart);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVessaccompDetails.VccSummerSeasonEnd"/>
+        /// </summary>
+        public DateTime? VccSummerSeasonEnd
+        {
+            get { return Entity?.VccSummerSeasonEnd; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VccSummerSeasonEnd, value))
+                {
+                    Entity.VccSummerSeasonEnd = value;
+                    RaisePropertyChanged(() => VccSummerSeasonEnd);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVessaccompDetails.VccSummerBudgetStart"/>
+        /// </summary>
+        public DateTime? VccSummerBudgetStart
+        {
+            get { return Entity?.VccSummerBudgetStart; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VccSummerBudgetStart, value))
+                {
+                    Entity.VccSummerBudgetStart = value;
+                    RaisePropertyChanged(() => VccSummerBudgetStart);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVessaccompDetails.VccSummerBudgetEnd"/>
+        /// </summary>
+        public DateTime? VccSummerBudgetEnd
+        {
+            get { return Entity?.VccSummerBudgetEnd; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VccSummerBudgetEnd, value))
+                {
+                    Entity.VccSummerBudgetEnd = value;
+                    RaisePropertyChanged(() => VccSummerBudgetEnd);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVessaccompDetails.VccShortCode"/>
+        /// </summary>
+        public string VccShortCode
+        {
+            get { return Entity?.VccShortCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VccShortCode, value))
+                {
+                    Entity.VccShortCode = value;
+                    RaisePropertyChanged(() => VccShortCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVessaccompDetails.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity?.VesId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVessaccompDetails.VccVesName"/>
+        /// </summary>
+        public string VccVesName
+        {
+            get { return Entity?.VccVesName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VccVesName, value))
+                {
+                    Entity.VccVesName = value;
+                    RaisePropertyChanged(() => VccVesName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An account vessel responsibility service detail, as its views show and edit it.
+    /// </summary>
+    public class AccountVesselResponsibilityServiceDetailViewModel : BaseEntityWrapper<AccountVesselResponsibilityServiceDetail>
+    {
+        #region Constructors
+
+        public AccountVesselResponsibilityServiceDetailViewModel(AccountVesselResponsibilityServiceDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
+{
+    /// <summary>
+    /// A bk batch pro details, as its views show and edit it.
+    /// </summary>
+    public class BkBatchProDetailsViewModel : BaseEntityWrapper<BkBatchProDetails>
+    {
+        #region Constructors
+
+        public BkBatchProDetailsViewModel(BkBatchProDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

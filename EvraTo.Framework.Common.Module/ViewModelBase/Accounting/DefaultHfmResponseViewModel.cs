@@ -1,0 +1,25 @@
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
+{
+    /// <summary>
+    /// A default hfm response, as its views show and edit it.
+    /// </summary>
+    public class DefaultHfmResponseViewModel : BaseEntityWrapper<DefaultHfmResponse>
+    {
+        #region Constructors
+
+        public DefaultHfmResponseViewModel(DefaultHfmResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

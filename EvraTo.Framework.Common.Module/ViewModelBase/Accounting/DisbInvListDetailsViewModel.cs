@@ -1,0 +1,27 @@
+using System;
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
+{
+    /// <summary>
+    /// A disb inv list details, as its views show and edit it.
+    /// </summary>
+    public class DisbInvListDetailsViewModel : BaseEntityWrapper<DisbInvListDetails>
+    {
+        #region Constructors
+
+        public DisbInvListDetailsViewModel(DisbInvListDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
+{
+    /// <summary>
+    /// A hfm financial data response, as its views show and edit it.
+    /// </summary>
+    public class HfmFinancialDataResponseViewModel : BaseEntityWrapper<HfmFinancialDataResponse>
+    {
+        #region Constructors
+
+        public HfmFinancialDataResponseViewModel(HfmFinancialDataResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

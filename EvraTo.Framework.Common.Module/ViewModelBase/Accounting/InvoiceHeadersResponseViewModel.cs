@@ -1,0 +1,25 @@
+using EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
+{
+    /// <summary>
+    /// An invoice headers response, as its views show and edit it.
+    /// </summary>
+    public class InvoiceHeadersResponseViewModel : BaseEntityWrapper<InvoiceHeadersResponse>
+    {
+        #region Constructors
+
+        public InvoiceHeadersResponseViewModel(InvoiceHeadersResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,29 @@
+using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An accounting company memo response, as its views show and edit it.
+    /// </summary>
+    public class AccountingCompanyMemoResponseViewModel : BaseEntityWrapper<AccountingCompanyMemoResponse>
+    {
+        #region Constructors
+
+        public AccountingCompanyMemoResponseViewModel(AccountingCompanyMemoResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        public AccountingCompanyMemoResponseViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

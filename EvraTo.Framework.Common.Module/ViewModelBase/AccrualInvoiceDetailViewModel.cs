@@ -1,0 +1,59 @@
+using System;
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.DataServices.Shared.Contracts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An accrual invoice detail, as its views show and edit it.
+    /// </summary>
+    public class AccrualInvoiceDetailViewModel : BaseEntityWrapper<AccrualInvoiceDetail>
+    {
+        #region Constructors
+
+        public AccrualInvoiceDetailViewModel(AccrualInvoiceDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AccrualInvoiceDetail.InvoiceHeaderId"/>
+        /// </summary>
+        public string InvoiceHeaderId
+        {
+            get { return Entity?.InvoiceHeaderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceHeaderId, value))
+                {
+                    Entity.InvoiceHeaderId = value;
+                    RaisePropertyChanged(() => InvoiceHeaderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccrualInvoiceDetail.Voucher"/>
+        /// </summary>
+        public string Voucher
+        {
+            get { return Entity?.Voucher; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Voucher, value))
+                {
+                    Entity.Voucher = value;
+                    RaisePropertyChanged(() => Voucher);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

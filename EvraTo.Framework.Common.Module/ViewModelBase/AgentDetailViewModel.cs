@@ -1,0 +1,30 @@
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An agent detail, as its views show and edit it.
+    /// </summary>
+    public class AgentDetailViewModel : BaseEntityWrapper<AgentDetail>
+    {
+        #region Constructors
+
+        public AgentDetailViewModel(AgentDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        public AgentDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

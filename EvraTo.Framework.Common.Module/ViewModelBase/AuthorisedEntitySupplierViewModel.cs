@@ -1,0 +1,66 @@
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.DataServices.Shared.Contracts.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An authorised entity supplier, as its views show and edit it.
+    /// </summary>
+    public class AuthorisedEntitySupplierViewModel : BaseEntityWrapper<AuthorisedEntitySupplier>
+    {
+        #region Constructors
+
+        public AuthorisedEntitySupplierViewModel(AuthorisedEntitySupplier entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public AuthorisedEntitySupplierViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new AuthorisedEntitySupplier(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AuthorisedEntitySupplier.CompanyInfo"/>
+        /// </summary>
+        public EntitySupplierDeliveryDetails CompanyInfo
+        {
+            get { return Entity != null ? Entity.CompanyInfo : default(EntitySupplierDeliveryDetails); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyInfo, value))
+                {
+                    Entity.CompanyInfo = value;
+                    RaisePropertyChanged(() => CompanyInfo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AuthorisedEntitySupplier.Notes"/>
+        /// </summary>
+        public string Notes
+        {
+            get { return Entity?.Notes; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Notes, value))
+                {
+                    Entity.Notes = value;
+                    RaisePropertyChanged(() => Notes);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,114 @@
+using System;
+using EvraTo.Contracts.Custom.HotelDefectManager;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An auto assign department, as its views show and edit it.
+    /// </summary>
+    public class AutoAssignDepartmentViewModel : BaseEntityWrapper<AutoAssignDepartment>
+    {
+        #region Constructors
+
+        public AutoAssignDepartmentViewModel(AutoAssignDepartment entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public AutoAssignDepartmentViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new AutoAssignDepartment(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AutoAssignDepartment.AreaId"/>
+        /// </summary>
+        public string AreaId
+        {
+            get { return Entity?.AreaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AreaId, value))
+                {
+                    Entity.AreaId = value;
+                    RaisePropertyChanged(() => AreaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AutoAssignDepartment.GroupId"/>
+        /// </summary>
+        public string GroupId
+        {
+            get { return Entity?.GroupId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GroupId, value))
+                {
+                    Entity.GroupId = value;
+                    RaisePropertyChanged(() => GroupId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AutoAssignDepartment.UpdatedOn"/>
+        /// </summary>
+        public DateTime UpdatedOn
+        {
+            get { return Entity != null ? Entity.UpdatedOn : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedOn, value))
+                {
+                    Entity.UpdatedOn = value;
+                    RaisePropertyChanged(() => UpdatedOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AutoAssignDepartment.GroupName"/>
+        /// </summary>
+        public string GroupName
+        {
+            get { return Entity?.GroupName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GroupName, value))
+                {
+                    Entity.GroupName = value;
+                    RaisePropertyChanged(() => GroupName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AutoAssignDepartment.DefectTypeId"/>
+        /// </summary>
+        public string DefectTypeId
+        {
+            get { return Entity?.DefectTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DefectTypeId, value))
+                {
+                    Entity.DefectTypeId = value;
+                    RaisePropertyChanged(() => DefectTypeId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

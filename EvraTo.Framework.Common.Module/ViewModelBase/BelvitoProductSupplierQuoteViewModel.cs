@@ -1,0 +1,37 @@
+using EvraTo.DataServices.Shared.Contracts.Belvito;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A belvito product supplier quote, as its views show and edit it.
+    /// </summary>
+    public class BelvitoProductSupplierQuoteViewModel : BaseEntityWrapper<BelvitoProductSupplierQuote>
+    {
+        #region Constructors
+
+        public BelvitoProductSupplierQuoteViewModel(BelvitoProductSupplierQuote entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public BelvitoProductSupplierQuoteViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new BelvitoProductSupplierQuote(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public BelvitoProductSupplierQuoteViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,79 @@
+using EvraTo.DataServices.Shared.Contracts.Belvito;
+using EvraTo.DataServices.Shared.Enumerations.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A belvito supplier detail, as its views show and edit it.
+    /// </summary>
+    public class BelvitoSupplierDetailViewModel : BaseEntityWrapper<BelvitoSupplierDetail>
+    {
+        #region Constructors
+
+        public BelvitoSupplierDetailViewModel(BelvitoSupplierDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        public BelvitoSupplierDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BelvitoSupplierDetail.PreferredSupplier"/>
+        /// </summary>
+        public string PreferredSupplier
+        {
+            get { return Entity?.PreferredSupplier; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PreferredSupplier, value))
+                {
+                    Entity.PreferredSupplier = value;
+                    RaisePropertyChanged(() => PreferredSupplier);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BelvitoSupplierDetail.PreferredSupplierReason"/>
+        /// </summary>
+        public string PreferredSupplierReason
+        {
+            get { return Entity?.PreferredSupplierReason; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PreferredSupplierReason, value))
+                {
+                    Entity.PreferredSupplierReason = value;
+                    RaisePropertyChanged(() => PreferredSupplierReason);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BelvitoSupplierDetail.SupplierId"/>
+        /// </summary>
+        public string SupplierId
+        {
+            get { return Entity?.SupplierId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierId, value))
+                {
+                    Entity.SupplierId = value;
+                    RaisePropertyChanged(() => SupplierId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,126 @@
+using System;
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A bid request additional detail, as its views show and edit it.
+    /// </summary>
+    public class BidRequestAdditionalDetailViewModel : BaseEntityWrapper<BidRequestAdditionalDetail>
+    {
+        #region Constructors
+
+        public BidRequestAdditionalDetailViewModel(BidRequestAdditionalDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        public BidRequestAdditionalDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BidRequestAdditionalDetail.Currency"/>
+        /// </summary>
+        public string Currency
+        {
+            get { return Entity?.Currency; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Currency, value))
+                {
+                    Entity.Currency = value;
+                    RaisePropertyChanged(() => Currency);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestAdditionalDetail.BidBudgetMonths"/>
+        /// </summary>
+        public decimal BidBudgetMonths
+        {
+            get { return Entity != null ? Entity.BidBudgetMonths : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidBudgetMonths, value))
+                {
+                    Entity.BidBudgetMonths = value;
+                    RaisePropertyChanged(() => BidBudgetMonths);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestAdditionalDetail.VesselBuiltYear"/>
+        /// </summary>
+        public string VesselBuiltYear
+        {
+            get { return Entity?.VesselBuiltYear; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselBuiltYear, value))
+                {
+                    Entity.VesselBuiltYear = value;
+                    RaisePropertyChanged(() => VesselBuiltYear);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestAdditionalDetail.TradingArea"/>
+        /// </summary>
+        public string TradingArea
+        {
+            get { return Entity?.TradingArea; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TradingArea, value))
+                {
+                    Entity.TradingArea = value;
+                    RaisePropertyChanged(() => TradingArea);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestAdditionalDetail.BudgetFromDate"/>
+        /// </summary>
+        public DateTime? BudgetFromDate
+        {
+            get { return Entity?.BudgetFromDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetFromDate, value))
+                {
+                    Entity.BudgetFromDate = value;
+                    RaisePropertyChanged(() => BudgetFromDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestAdditionalDetail.CrewComplement"/>
+        /// </summary>
+        public int? CrewComplement
+        {
+            get { return Entity?.CrewComplement; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewComplement, value))
+                {
+                    Entity.CrewComplement = value;
+                    RaisePropertyChanged(() => CrewComplement);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
+{
+    /// <summary>
+    /// An auxiliary engine detail, as its views show and edit it.
+    /// </summary>
+    public class AuxiliaryEngineDetailViewModel : BaseEntityWrapper<AuxiliaryEngineDetail>
+    {
+        #region Constructors
+
+        public AuxiliaryEngineDetailViewModel(AuxiliaryEngineDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,291 @@
+using System;
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
+{
+    /// <summary>
+    /// A crew travel fixed invoice cost split up, as its views show and edit it.
+    /// </summary>
+    public class CrewTravelFixedInvoiceCostSplitUpViewModel : BaseEntityWrapper<CrewTravelFixedInvoiceCostSplitUp>
+    {
+        #region Constructors
+
+        public CrewTravelFixedInvoiceCostSplitUpViewModel(CrewTravelFixedInvoiceCostSplitUp entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewTravelFixedInvoiceCostSplitUpViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewTravelFixedInvoiceCostSplitUp(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.CostSplitupId"/>
+        /// </summary>
+        public string CostSplitupId
+        {
+            get { return Entity?.CostSplitupId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CostSplitupId, value))
+                {
+                    Entity.CostSplitupId = value;
+                    RaisePropertyChanged(() => CostSplitupId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.SplitUpDescription"/>
+        /// </summary>
+        public string SplitUpDescription
+        {
+            get { return Entity?.SplitUpDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SplitUpDescription, value))
+                {
+                    Entity.SplitUpDescription = value;
+                    RaisePropertyChanged(() => SplitUpDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.CrewComplement"/>
+        /// </summary>
+        public int CrewComplement
+        {
+            get { return Entity != null ? Entity.CrewComplement : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewComplement, value))
+                {
+                    Entity.CrewComplement = value;
+                    RaisePropertyChanged(() => CrewComplement);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.CtsSortOrder"/>
+        /// </summary>
+        public decimal CtsSortOrder
+        {
+            get { return Entity != null ? Entity.CtsSortOrder : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CtsSortOrder, value))
+                {
+                    Entity.CtsSortOrder = value;
+                    RaisePropertyChanged(() => CtsSortOrder);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.AccountCodeId"/>
+        /// </summary>
+        public string AccountCodeId
+        {
+            get { return Entity?.AccountCodeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountCodeId, value))
+                {
+                    Entity.AccountCodeId = value;
+                    RaisePropertyChanged(() => AccountCodeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.Nationality"/>
+        /// </summary>
+        public string Nationality
+        {
+            get { return Entity?.Nationality; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Nationality, value))
+                {
+                    Entity.Nationality = value;
+                    RaisePropertyChanged(() => Nationality);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.RankDescription"/>
+        /// </summary>
+        public string RankDescription
+        {
+            get { return Entity?.RankDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankDescription, value))
+                {
+                    Entity.RankDescription = value;
+                    RaisePropertyChanged(() => RankDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.ContractLength"/>
+        /// </summary>
+        public int ContractLength
+        {
+            get { return Entity != null ? Entity.ContractLength : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLength, value))
+                {
+                    Entity.ContractLength = value;
+                    RaisePropertyChanged(() => ContractLength);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.NationalityId"/>
+        /// </summary>
+        public string NationalityId
+        {
+            get { return Entity?.NationalityId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NationalityId, value))
+                {
+                    Entity.NationalityId = value;
+                    RaisePropertyChanged(() => NationalityId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.CrewMoves"/>
+        /// </summary>
+        public decimal CrewMoves
+        {
+            get { return Entity != null ? Entity.CrewMoves : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewMoves, value))
+                {
+                    Entity.CrewMoves = value;
+                    RaisePropertyChanged(() => CrewMoves);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.RankType"/>
+        /// </summary>
+        public string RankType
+        {
+            get { return Entity?.RankType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankType, value))
+                {
+                    Entity.RankType = value;
+                    RaisePropertyChanged(() => RankType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.RankSortOrder"/>
+        /// </summary>
+        public int? RankSortOrder
+        {
+            get { return Entity?.RankSortOrder; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankSortOrder, value))
+                {
+                    Entity.RankSortOrder = value;
+                    RaisePropertyChanged(() => RankSortOrder);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.Remarks"/>
+        /// </summary>
+        public string Remarks
+        {
+            get { return Entity?.Remarks; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Remarks, value))
+                {
+                    Entity.Remarks = value;
+                    RaisePropertyChanged(() => Remarks);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.Cost"/>
+        /// </summary>
+        public decimal Cost
+        {
+            get { return Entity != null ? Entity.Cost : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Cost, value))
+                {
+                    Entity.Cost = value;
+                    RaisePropertyChanged(() => Cost);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.PostingDescription"/>
+        /// </summary>
+        public string PostingDescription
+        {
+            get { return Entity?.PostingDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PostingDescription, value))
+                {
+                    Entity.PostingDescription = value;
+                    RaisePropertyChanged(() => PostingDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.IsAlreadyExsistsInDatabase"/>
+        /// </summary>
+        public bool IsAlreadyExsistsInDatabase
+        {
+            get { return Entity != null ? Entity.IsAlreadyExsistsInDatabase : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAlreadyExsistsInDatabase, value))
+                {
+                    Entity.IsAlreadyExsistsInDatabase = value;
+                    RaisePropertyChanged(() => IsAlreadyExsistsInDatabase);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,330 @@
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
+{
+    /// <summary>
+    /// A lub oil cost detail, as its views show and edit it.
+    /// </summary>
+    public class LubOilCostDetailViewModel : BaseEntityWrapper<LubOilCostDetail>
+    {
+        #region Constructors
+
+        public LubOilCostDetailViewModel(LubOilCostDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.DaysAtSea"/>
+        /// </summary>
+        public int? DaysAtSea
+        {
+            get { return Entity?.DaysAtSea; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DaysAtSea, value))
+                {
+                    Entity.DaysAtSea = value;
+                    RaisePropertyChanged(() => DaysAtSea);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.AuxiliaryEngineNCRRating"/>
+        /// </summary>
+        public decimal? AuxiliaryEngineNCRRating
+        {
+            get { return Entity?.AuxiliaryEngineNCRRating; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AuxiliaryEngineNCRRating, value))
+                {
+                    Entity.AuxiliaryEngineNCRRating = value;
+                    RaisePropertyChanged(() => AuxiliaryEngineNCRRating);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.AuxiliaryEngineMCR"/>
+        /// </summary>
+        public decimal? AuxiliaryEngineMCR
+        {
+            get { return Entity?.AuxiliaryEngineMCR; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AuxiliaryEngineMCR, value))
+                {
+                    Entity.AuxiliaryEngineMCR = value;
+                    RaisePropertyChanged(() => AuxiliaryEngineMCR);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.GensetsRunningAtSea"/>
+        /// </summary>
+        public decimal? GensetsRunningAtSea
+        {
+            get { return Entity?.GensetsRunningAtSea; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GensetsRunningAtSea, value))
+                {
+                    Entity.GensetsRunningAtSea = value;
+                    RaisePropertyChanged(() => GensetsRunningAtSea);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.MainEngineMCR"/>
+        /// </summary>
+        public decimal? MainEngineMCR
+        {
+            get { return Entity?.MainEngineMCR; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MainEngineMCR, value))
+                {
+                    Entity.MainEngineMCR = value;
+                    RaisePropertyChanged(() => MainEngineMCR);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.GensetsRunningAtPort"/>
+        /// </summary>
+        public decimal? GensetsRunningAtPort
+        {
+            get { return Entity?.GensetsRunningAtPort; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GensetsRunningAtPort, value))
+                {
+                    Entity.GensetsRunningAtPort = value;
+                    RaisePropertyChanged(() => GensetsRunningAtPort);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.BudgetYear"/>
+        /// </summary>
+        public int BudgetYear
+        {
+            get { return Entity != null ? Entity.BudgetYear : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetYear, value))
+                {
+                    Entity.BudgetYear = value;
+                    RaisePropertyChanged(() => BudgetYear);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.BudgetMonth"/>
+        /// </summary>
+        public decimal BudgetMonth
+        {
+            get { return Entity != null ? Entity.BudgetMonth : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetMonth, value))
+                {
+                    Entity.BudgetMonth = value;
+                    RaisePropertyChanged(() => BudgetMonth);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.MainEngineModel"/>
+        /// </summary>
+        public string MainEngineModel
+        {
+            get { return Entity?.MainEngineModel; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MainEngineModel, value))
+                {
+                    Entity.MainEngineModel = value;
+                    RaisePropertyChanged(() => MainEngineModel);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.MainEngineNumOfStrokes"/>
+        /// </summary>
+        public int? MainEngineNumOfStrokes
+        {
+            get { return Entity?.MainEngineNumOfStrokes; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MainEngineNumOfStrokes, value))
+                {
+                    Entity.MainEngineNumOfStrokes = value;
+                    RaisePropertyChanged(() => MainEngineNumOfStrokes);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.MainEngineMaker"/>
+        /// </summary>
+        public string MainEngineMaker
+        {
+            get { return Entity?.MainEngineMaker; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MainEngineMaker, value))
+                {
+                    Entity.MainEngineMaker = value;
+                    RaisePropertyChanged(() => MainEngineMaker);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.AuxiliaryEngineMaker"/>
+        /// </summary>
+        public string AuxiliaryEngineMaker
+        {
+            get { return Entity?.AuxiliaryEngineMaker; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AuxiliaryEngineMaker, value))
+                {
+                    Entity.AuxiliaryEngineMaker = value;
+                    RaisePropertyChanged(() => AuxiliaryEngineMaker);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.AuxiliaryEngineModel"/>
+        /// </summary>
+        public string AuxiliaryEngineModel
+        {
+            get { return Entity?.AuxiliaryEngineModel; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AuxiliaryEngineModel, value))
+                {
+                    Entity.AuxiliaryEngineModel = value;
+                    RaisePropertyChanged(() => AuxiliaryEngineModel);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.Notes"/>
+        /// </summary>
+        public string Notes
+        {
+            get { return Entity?.Notes; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Notes, value))
+                {
+                    Entity.Notes = value;
+                    RaisePropertyChanged(() => Notes);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.LubOilId"/>
+        /// </summary>
+        public string LubOilId
+        {
+            get { return Entity?.LubOilId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LubOilId, value))
+                {
+                    Entity.LubOilId = value;
+                    RaisePropertyChanged(() => LubOilId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.CostPerSample"/>
+        /// </summary>
+        public decimal? CostPerSample
+        {
+            get { return Entity?.CostPerSample; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CostPerSample, value))
+                {
+                    Entity.CostPerSample = value;
+                    RaisePropertyChanged(() => CostPerSample);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.OilTestPerYear"/>
+        /// </summary>
+        public int? OilTestPerYear
+        {
+            get { return Entity?.OilTestPerYear; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OilTestPerYear, value))
+                {
+                    Entity.OilTestPerYear = value;
+                    RaisePropertyChanged(() => OilTestPerYear);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.AchievableLoadAtSea"/>
+        /// </summary>
+        public decimal? AchievableLoadAtSea
+        {
+            get { return Entity?.AchievableLoadAtSea; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AchievableLoadAtSea, value))
+                {
+                    Entity.AchievableLoadAtSea = value;
+                    RaisePropertyChanged(() => AchievableLoadAtSea);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LubOilCostDetail.AchievableLoadAtPort"/>
+        /// </summary>
+        public decimal? AchievableLoadAtPort
+        {
+            get { return Entity?.AchievableLoadAtPort; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AchievableLoadAtPort, value))
+                {
+                    Entity.AchievableLoadAtPort = value;
+                    RaisePropertyChanged(() => AchievableLoadAtPort);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,29 @@
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A budget analysis detail, as its views show and edit it.
+    /// </summary>
+    public class BudgetAnalysisDetailViewModel : BaseEntityWrapper<BudgetAnalysisDetail>
+    {
+        #region Constructors
+
+        public BudgetAnalysisDetailViewModel(BudgetAnalysisDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        public BudgetAnalysisDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

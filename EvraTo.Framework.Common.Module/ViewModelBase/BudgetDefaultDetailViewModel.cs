@@ -1,0 +1,331 @@
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A budget default detail, as its views show and edit it.
+    /// </summary>
+    public class BudgetDefaultDetailViewModel : BaseEntityWrapper<BudgetDefaultDetail>
+    {
+        #region Constructors
+
+        public BudgetDefaultDetailViewModel(BudgetDefaultDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.FromVesselAge"/>
+        /// </summary>
+        public decimal FromVesselAge
+        {
+            get { return Entity != null ? Entity.FromVesselAge : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromVesselAge, value))
+                {
+                    Entity.FromVesselAge = value;
+                    RaisePropertyChanged(() => FromVesselAge);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.ToVesselAge"/>
+        /// </summary>
+        public decimal ToVesselAge
+        {
+            get { return Entity != null ? Entity.ToVesselAge : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToVesselAge, value))
+                {
+                    Entity.ToVesselAge = value;
+                    RaisePropertyChanged(() => ToVesselAge);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.TradingAreaId"/>
+        /// </summary>
+        public string TradingAreaId
+        {
+            get { return Entity?.TradingAreaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TradingAreaId, value))
+                {
+                    Entity.TradingAreaId = value;
+                    RaisePropertyChanged(() => TradingAreaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.BudgetYear"/>
+        /// </summary>
+        public int BudgetYear
+        {
+            get { return Entity != null ? Entity.BudgetYear : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetYear, value))
+                {
+                    Entity.BudgetYear = value;
+                    RaisePropertyChanged(() => BudgetYear);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.CrewVesSubTypeID"/>
+        /// </summary>
+        public string CrewVesSubTypeID
+        {
+            get { return Entity?.CrewVesSubTypeID; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewVesSubTypeID, value))
+                {
+                    Entity.CrewVesSubTypeID = value;
+                    RaisePropertyChanged(() => CrewVesSubTypeID);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.Costbasis"/>
+        /// </summary>
+        public CostBasis Costbasis
+        {
+            get { return Entity != null ? Entity.Costbasis : default(CostBasis); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Costbasis, value))
+                {
+                    Entity.Costbasis = value;
+                    RaisePropertyChanged(() => Costbasis);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.OfficerNationalityId"/>
+        /// </summary>
+        public string OfficerNationalityId
+        {
+            get { return Entity?.OfficerNationalityId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OfficerNationalityId, value))
+                {
+                    Entity.OfficerNationalityId = value;
+                    RaisePropertyChanged(() => OfficerNationalityId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.RatingNationalityId"/>
+        /// </summary>
+        public string RatingNationalityId
+        {
+            get { return Entity?.RatingNationalityId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RatingNationalityId, value))
+                {
+                    Entity.RatingNationalityId = value;
+                    RaisePropertyChanged(() => RatingNationalityId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.FlagId"/>
+        /// </summary>
+        public string FlagId
+        {
+            get { return Entity?.FlagId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FlagId, value))
+                {
+                    Entity.FlagId = value;
+                    RaisePropertyChanged(() => FlagId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.FromBudgetYear"/>
+        /// </summary>
+        public int FromBudgetYear
+        {
+            get { return Entity != null ? Entity.FromBudgetYear : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromBudgetYear, value))
+                {
+                    Entity.FromBudgetYear = value;
+                    RaisePropertyChanged(() => FromBudgetYear);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.ToBudgetYear"/>
+        /// </summary>
+        public int ToBudgetYear
+        {
+            get { return Entity != null ? Entity.ToBudgetYear : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToBudgetYear, value))
+                {
+                    Entity.ToBudgetYear = value;
+                    RaisePropertyChanged(() => ToBudgetYear);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.VictualingRate"/>
+        /// </summary>
+        public decimal VictualingRate
+        {
+            get { return Entity != null ? Entity.VictualingRate : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VictualingRate, value))
+                {
+                    Entity.VictualingRate = value;
+                    RaisePropertyChanged(() => VictualingRate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.CrewVesTypeID"/>
+        /// </summary>
+        public string CrewVesTypeID
+        {
+            get { return Entity?.CrewVesTypeID; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewVesTypeID, value))
+                {
+                    Entity.CrewVesTypeID = value;
+                    RaisePropertyChanged(() => CrewVesTypeID);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.TechnicalVesTypeIds"/>
+        /// </summary>
+        public string TechnicalVesTypeIds
+        {
+            get { return Entity?.TechnicalVesTypeIds; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TechnicalVesTypeIds, value))
+                {
+                    Entity.TechnicalVesTypeIds = value;
+                    RaisePropertyChanged(() => TechnicalVesTypeIds);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.TechnicalVesTypeDescription"/>
+        /// </summary>
+        public string TechnicalVesTypeDescription
+        {
+            get { return Entity?.TechnicalVesTypeDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TechnicalVesTypeDescription, value))
+                {
+                    Entity.TechnicalVesTypeDescription = value;
+                    RaisePropertyChanged(() => TechnicalVesTypeDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.TechnicalVesSubTypeIds"/>
+        /// </summary>
+        public string TechnicalVesSubTypeIds
+        {
+            get { return Entity?.TechnicalVesSubTypeIds; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TechnicalVesSubTypeIds, value))
+                {
+                    Entity.TechnicalVesSubTypeIds = value;
+                    RaisePropertyChanged(() => TechnicalVesSubTypeIds);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.TechnicalVesSubTypeDescription"/>
+        /// </summary>
+        public string TechnicalVesSubTypeDescription
+        {
+            get { return Entity?.TechnicalVesSubTypeDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TechnicalVesSubTypeDescription, value))
+                {
+                    Entity.TechnicalVesSubTypeDescription = value;
+                    RaisePropertyChanged(() => TechnicalVesSubTypeDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.WagesScaleTypeId"/>
+        /// </summary>
+        public string WagesScaleTypeId
+        {
+            get { return Entity?.WagesScaleTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WagesScaleTypeId, value))
+                {
+                    Entity.WagesScaleTypeId = value;
+                    RaisePropertyChanged(() => WagesScaleTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDefaultDetail.WageGroupId"/>
+        /// </summary>
+        public string WageGroupId
+        {
+            get { return Entity?.WageGroupId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WageGroupId, value))
+                {
+                    Entity.WageGroupId = value;
+                    RaisePropertyChanged(() => WageGroupId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

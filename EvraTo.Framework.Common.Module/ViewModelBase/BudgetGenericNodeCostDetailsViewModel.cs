@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A budget generic node cost details, as its views show and edit it.
+    /// </summary>
+    public class BudgetGenericNodeCostDetailsViewModel : BaseEntityWrapper<BudgetGenericNodeCostDetails>
+    {
+        #region Constructors
+
+        public BudgetGenericNodeCostDetailsViewModel(BudgetGenericNodeCostDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,163 @@
+using System;
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A budget header detail, as its views show and edit it.
+    /// </summary>
+    public class BudgetHeaderDetailViewModel : BaseEntityWrapper<BudgetHeaderDetail>
+    {
+        #region Constructors
+
+        public BudgetHeaderDetailViewModel(BudgetHeaderDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public BudgetHeaderDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new BudgetHeaderDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BudgetHeaderDetail.BudgetStatus"/>
+        /// </summary>
+        public string BudgetStatus
+        {
+            get { return Entity?.BudgetStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetStatus, value))
+                {
+                    Entity.BudgetStatus = value;
+                    RaisePropertyChanged(() => BudgetStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetHeaderDetail.BudgetId"/>
+        /// </summary>
+        public string BudgetId
+        {
+            get { return Entity?.BudgetId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetId, value))
+                {
+                    Entity.BudgetId = value;
+                    RaisePropertyChanged(() => BudgetId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetHeaderDetail.ManagementType"/>
+        /// </summary>
+        public string ManagementType
+        {
+            get { return Entity?.ManagementType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ManagementType, value))
+                {
+                    Entity.ManagementType = value;
+                    RaisePropertyChanged(() => ManagementType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetHeaderDetail.BidRequestStatus"/>
+        /// </summary>
+        public BidRequestStatus? BidRequestStatus
+        {
+            get { return Entity?.BidRequestStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidRequestStatus, value))
+                {
+                    Entity.BidRequestStatus = value;
+                    RaisePropertyChanged(() => BidRequestStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetHeaderDetail.ChartHeaderId"/>
+        /// </summary>
+        public string ChartHeaderId
+        {
+            get { return Entity?.ChartHeaderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartHeaderId, value))
+                {
+                    Entity.ChartHeaderId = value;
+                    RaisePropertyChanged(() => ChartHeaderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetHeaderDetail.BidRequestType"/>
+        /// </summary>
+        public BudgetBidRequestType BidRequestType
+        {
+            get { return Entity != null ? Entity.BidRequestType : default(BudgetBidRequestType); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidRequestType, value))
+                {
+                    Entity.BidRequestType = value;
+                    RaisePropertyChanged(() => BidRequestType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetHeaderDetail.Currency"/>
+        /// </summary>
+        public string Currency
+        {
+            get { return Entity?.Currency; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Currency, value))
+                {
+                    Entity.Currency = value;
+                    RaisePropertyChanged(() => Currency);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetHeaderDetail.ChartHeaderDescription"/>
+        /// </summary>
+        public string ChartHeaderDescription
+        {
+            get { return Entity?.ChartHeaderDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartHeaderDescription, value))
+                {
+                    Entity.ChartHeaderDescription = value;
+                    RaisePropertyChanged(() => ChartHeaderDescription);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,184 @@
+using System;
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A budget maintainer header detail, as its views show and edit it.
+    /// </summary>
+    public class BudgetMaintainerHeaderDetailViewModel : BaseEntityWrapper<BudgetMaintainerHeaderDetail>
+    {
+        #region Constructors
+
+        public BudgetMaintainerHeaderDetailViewModel(BudgetMaintainerHeaderDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public BudgetMaintainerHeaderDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new BudgetMaintainerHeaderDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public BudgetMaintainerHeaderDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BudgetMaintainerHeaderDetail.HeaderId"/>
+        /// </summary>
+        public string HeaderId
+        {
+            get { return Entity?.HeaderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HeaderId, value))
+                {
+                    Entity.HeaderId = value;
+                    RaisePropertyChanged(() => HeaderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetMaintainerHeaderDetail.EffectiveFrom"/>
+        /// </summary>
+        public DateTime? EffectiveFrom
+        {
+            get { return Entity?.EffectiveFrom; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EffectiveFrom, value))
+                {
+                    Entity.EffectiveFrom = value;
+                    RaisePropertyChanged(() => EffectiveFrom);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetMaintainerHeaderDetail.AuditLogEventType"/>
+        /// </summary>
+        public BudgetAuditLogEventType AuditLogEventType
+        {
+            get { return Entity != null ? Entity.AuditLogEventType : default(BudgetAuditLogEventType); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AuditLogEventType, value))
+                {
+                    Entity.AuditLogEventType = value;
+                    RaisePropertyChanged(() => AuditLogEventType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetMaintainerHeaderDetail.Name"/>
+        /// </summary>
+        public string Name
+        {
+            get { return Entity?.Name; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Name, value))
+                {
+                    Entity.Name = value;
+                    RaisePropertyChanged(() => Name);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetMaintainerHeaderDetail.IsActive"/>
+        /// </summary>
+        public bool IsActive
+        {
+            get { return Entity != null ? Entity.IsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetMaintainerHeaderDetail.Description"/>
+        /// </summary>
+        public string Description
+        {
+            get { return Entity?.Description; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetMaintainerHeaderDetail.IsCloning"/>
+        /// </summary>
+        public bool IsCloning
+        {
+            get { return Entity != null ? Entity.IsCloning : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCloning, value))
+                {
+                    Entity.IsCloning = value;
+                    RaisePropertyChanged(() => IsCloning);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetMaintainerHeaderDetail.CloneId"/>
+        /// </summary>
+        public string CloneId
+        {
+            get { return Entity?.CloneId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CloneId, value))
+                {
+                    Entity.CloneId = value;
+                    RaisePropertyChanged(() => CloneId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetMaintainerHeaderDetail.WageScaleTypeID"/>
+        /// </summary>
+        public string WageScaleTypeID
+        {
+            get { return Entity?.WageScaleTypeID; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WageScaleTypeID, value))
+                {
+                    Entity.WageScaleTypeID = value;
+                    RaisePropertyChanged(() => WageScaleTypeID);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

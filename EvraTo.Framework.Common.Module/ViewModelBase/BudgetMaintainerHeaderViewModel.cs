@@ -1,0 +1,90 @@
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A budget maintainer header, as its views show and edit it.
+    /// </summary>
+    public class BudgetMaintainerHeaderViewModel : BaseEntityWrapper<BudgetMaintainerHeader>
+    {
+        #region Constructors
+
+        public BudgetMaintainerHeaderViewModel(BudgetMaintainerHeader entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BudgetMaintainerHeader.HeaderId"/>
+        /// </summary>
+        public string HeaderId
+        {
+            get { return Entity?.HeaderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HeaderId, value))
+                {
+                    Entity.HeaderId = value;
+                    RaisePropertyChanged(() => HeaderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetMaintainerHeader.Name"/>
+        /// </summary>
+        public string Name
+        {
+            get { return Entity?.Name; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Name, value))
+                {
+                    Entity.Name = value;
+                    RaisePropertyChanged(() => Name);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetMaintainerHeader.DataType"/>
+        /// </summary>
+        public string DataType
+        {
+            get { return Entity?.DataType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DataType, value))
+                {
+                    Entity.DataType = value;
+                    RaisePropertyChanged(() => DataType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetMaintainerHeader.IsActive"/>
+        /// </summary>
+        public bool IsActive
+        {
+            get { return Entity != null ? Entity.IsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,27 @@
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A budget menu item, as its views show and edit it.
+    /// </summary>
+    public class BudgetMenuItemViewModel : BaseEntityWrapper<BudgetMenuItem>
+    {
+        #region Constructors
+
+        public BudgetMenuItemViewModel(BudgetMenuItem entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

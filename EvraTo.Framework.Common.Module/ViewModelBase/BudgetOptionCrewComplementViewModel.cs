@@ -1,0 +1,109 @@
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A budget option crew complement, as its views show and edit it.
+    /// </summary>
+    public class BudgetOptionCrewComplementViewModel : BaseEntityWrapper<BudgetOptionCrewComplement>
+    {
+        #region Constructors
+
+        public BudgetOptionCrewComplementViewModel(BudgetOptionCrewComplement entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        public BudgetOptionCrewComplementViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BudgetOptionCrewComplement.ContractLength"/>
+        /// </summary>
+        public int ContractLength
+        {
+            get { return Entity != null ? Entity.ContractLength : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLength, value))
+                {
+                    Entity.ContractLength = value;
+                    RaisePropertyChanged(() => ContractLength);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionCrewComplement.VesselSubTypeId"/>
+        /// </summary>
+        public string VesselSubTypeId
+        {
+            get { return Entity?.VesselSubTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselSubTypeId, value))
+                {
+                    Entity.VesselSubTypeId = value;
+                    RaisePropertyChanged(() => VesselSubTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionCrewComplement.BidId"/>
+        /// </summary>
+        public string BidId
+        {
+            get { return Entity?.BidId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidId, value))
+                {
+                    Entity.BidId = value;
+                    RaisePropertyChanged(() => BidId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionCrewComplement.BudgetFromYear"/>
+        /// </summary>
+        public int BudgetFromYear
+        {
+            get { return Entity != null ? Entity.BudgetFromYear : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetFromYear, value))
+                {
+                    Entity.BudgetFromYear = value;
+                    RaisePropertyChanged(() => BudgetFromYear);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionCrewComplement.OptionNumber"/>
+        /// </summary>
+        public string OptionNumber
+        {
+            get { return Entity?.OptionNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OptionNumber, value))
+                {
+                    Entity.OptionNumber = value;
+                    RaisePropertyChanged(() => OptionNumber);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

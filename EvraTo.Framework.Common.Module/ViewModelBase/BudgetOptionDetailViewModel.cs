@@ -1,0 +1,43 @@
+using System;
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A budget option detail, as its views show and edit it.
+    /// </summary>
+    public class BudgetOptionDetailViewModel : BaseEntityWrapper<BudgetOptionDetail>
+    {
+        #region Constructors
+
+        public BudgetOptionDetailViewModel(BudgetOptionDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BudgetOptionDetail.BudgetOptionId"/>
+        /// </summary>
+        public string BudgetOptionId
+        {
+            get { return Entity?.BudgetOptionId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetOptionId, value))
+                {
+                    Entity.BudgetOptionId = value;
+                    RaisePropertyChanged(() => BudgetOptionId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

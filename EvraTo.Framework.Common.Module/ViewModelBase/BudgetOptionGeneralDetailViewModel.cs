@@ -1,0 +1,255 @@
+using System;
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A budget option general detail, as its views show and edit it.
+    /// </summary>
+    public class BudgetOptionGeneralDetailViewModel : BaseEntityWrapper<BudgetOptionGeneralDetail>
+    {
+        #region Constructors
+
+        public BudgetOptionGeneralDetailViewModel(BudgetOptionGeneralDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        public BudgetOptionGeneralDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.BudgetOptionId"/>
+        /// </summary>
+        public string BudgetOptionId
+        {
+            get { return Entity?.BudgetOptionId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetOptionId, value))
+                {
+                    Entity.BudgetOptionId = value;
+                    RaisePropertyChanged(() => BudgetOptionId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.BudgetOptionName"/>
+        /// </summary>
+        public string BudgetOptionName
+        {
+            get { return Entity?.BudgetOptionName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetOptionName, value))
+                {
+                    Entity.BudgetOptionName = value;
+                    RaisePropertyChanged(() => BudgetOptionName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.BudgetOptionNotes"/>
+        /// </summary>
+        public string BudgetOptionNotes
+        {
+            get { return Entity?.BudgetOptionNotes; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetOptionNotes, value))
+                {
+                    Entity.BudgetOptionNotes = value;
+                    RaisePropertyChanged(() => BudgetOptionNotes);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.BudgetType"/>
+        /// </summary>
+        public string BudgetType
+        {
+            get { return Entity?.BudgetType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetType, value))
+                {
+                    Entity.BudgetType = value;
+                    RaisePropertyChanged(() => BudgetType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.BudgetTypeId"/>
+        /// </summary>
+        public string BudgetTypeId
+        {
+            get { return Entity?.BudgetTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetTypeId, value))
+                {
+                    Entity.BudgetTypeId = value;
+                    RaisePropertyChanged(() => BudgetTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.ChartOfAccount"/>
+        /// </summary>
+        public string ChartOfAccount
+        {
+            get { return Entity?.ChartOfAccount; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartOfAccount, value))
+                {
+                    Entity.ChartOfAccount = value;
+                    RaisePropertyChanged(() => ChartOfAccount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.ChartOfAccountId"/>
+        /// </summary>
+        public string ChartOfAccountId
+        {
+            get { return Entity?.ChartOfAccountId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartOfAccountId, value))
+                {
+                    Entity.ChartOfAccountId = value;
+                    RaisePropertyChanged(() => ChartOfAccountId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.IsCollectiveBargainingAggrement"/>
+        /// </summary>
+        public bool IsCollectiveBargainingAggrement
+        {
+            get { return Entity != null ? Entity.IsCollectiveBargainingAggrement : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCollectiveBargainingAggrement, value))
+                {
+                    Entity.IsCollectiveBargainingAggrement = value;
+                    RaisePropertyChanged(() => IsCollectiveBargainingAggrement);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.IsInternationalTransportFederationOption"/>
+        /// </summary>
+        public bool IsInternationalTransportFederationOption
+        {
+            get { return Entity != null ? Entity.IsInternationalTransportFederationOption : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsInternationalTransportFederationOption, value))
+                {
+                    Entity.IsInternationalTransportFederationOption = value;
+                    RaisePropertyChanged(() => IsInternationalTransportFederationOption);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.ProjectionYear"/>
+        /// </summary>
+        public int? ProjectionYear
+        {
+            get { return Entity?.ProjectionYear; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ProjectionYear, value))
+                {
+                    Entity.ProjectionYear = value;
+                    RaisePropertyChanged(() => ProjectionYear);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.WagesId"/>
+        /// </summary>
+        public string WagesId
+        {
+            get { return Entity?.WagesId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WagesId, value))
+                {
+                    Entity.WagesId = value;
+                    RaisePropertyChanged(() => WagesId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.WagesDescription"/>
+        /// </summary>
+        public string WagesDescription
+        {
+            get { return Entity?.WagesDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WagesDescription, value))
+                {
+                    Entity.WagesDescription = value;
+                    RaisePropertyChanged(() => WagesDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.CollectiveBargainingAggrementTypeId"/>
+        /// </summary>
+        public string CollectiveBargainingAggrementTypeId
+        {
+            get { return Entity?.CollectiveBargainingAggrementTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CollectiveBargainingAggrementTypeId, value))
+                {
+                    Entity.CollectiveBargainingAggrementTypeId = value;
+                    RaisePropertyChanged(() => CollectiveBargainingAggrementTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.CollectiveBargainingAggrementTypeDescription"/>
+        /// </summary>
+        public string CollectiveBargainingAggrementTypeDescription
+        {
+            get { return Entity?.CollectiveBargainingAggrementTypeDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CollectiveBargainingAggrementTypeDescription, value))
+                {
+                    Entity.CollectiveBargainingAggrementTypeDescription = value;
+                    RaisePropertyChanged(() => CollectiveBargainingAggrementTypeDescription);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,149 @@
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A budget other crew cost, as its views show and edit it.
+    /// </summary>
+    public class BudgetOtherCrewCostViewModel : BaseEntityWrapper<BudgetOtherCrewCost>
+    {
+        #region Constructors
+
+        public BudgetOtherCrewCostViewModel(BudgetOtherCrewCost entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public BudgetOtherCrewCostViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new BudgetOtherCrewCost(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public BudgetOtherCrewCostViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.MultiplierAmount"/>
+        /// </summary>
+        public decimal MultiplierAmount
+        {
+            get { return Entity != null ? Entity.MultiplierAmount : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MultiplierAmount, value))
+                {
+                    Entity.MultiplierAmount = value;
+                    RaisePropertyChanged(() => MultiplierAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.OtherCrewCost"/>
+        /// </summary>
+        public decimal? OtherCrewCost
+        {
+            get { return Entity?.OtherCrewCost; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OtherCrewCost, value))
+                {
+                    Entity.OtherCrewCost = value;
+                    RaisePropertyChanged(() => OtherCrewCost);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.Quantity"/>
+        /// </summary>
+        public int? Quantity
+        {
+            get { return Entity?.Quantity; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Quantity, value))
+                {
+                    Entity.Quantity = value;
+                    RaisePropertyChanged(() => Quantity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.ChartTemplateSliptUpId"/>
+        /// </summary>
+        public string ChartTemplateSliptUpId
+        {
+            get { return Entity?.ChartTemplateSliptUpId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartTemplateSliptUpId, value))
+                {
+                    Entity.ChartTemplateSliptUpId = value;
+                    RaisePropertyChanged(() => ChartTemplateSliptUpId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.Information"/>
+        /// </summary>
+        public string Information
+        {
+            get { return Entity?.Information; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Information, value))
+                {
+                    Entity.Information = value;
+                    RaisePropertyChanged(() => Information);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.IsTemplateIncluded"/>
+        /// </summary>
+        public bool IsTemplateIncluded
+        {
+            get { return Entity != null ? Entity.IsTemplateIncluded : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsTemplateIncluded, value))
+                {
+                    Entity.IsTemplateIncluded = value;
+                    RaisePropertyChanged(() => IsTemplateIncluded);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.IsMarkedForDelete"/>
+        /// </summary>
+        public bool IsMarkedForDelete
+        {
+            get { return Entity != null ? Entity.IsMarkedForDelete : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsMarkedForDelete, value))
+                {
+                    Entity.IsMarkedForDelete = value;
+                    RaisePropertyChanged(() => IsMarkedForDelete);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

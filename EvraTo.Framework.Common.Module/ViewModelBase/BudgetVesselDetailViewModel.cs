@@ -1,0 +1,27 @@
+using System;
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.DataServices.Shared;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A budget vessel detail, as its views show and edit it.
+    /// </summary>
+    public class BudgetVesselDetailViewModel : BaseEntityWrapper<BudgetVesselDetail>
+    {
+        #region Constructors
+
+        public BudgetVesselDetailViewModel(BudgetVesselDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

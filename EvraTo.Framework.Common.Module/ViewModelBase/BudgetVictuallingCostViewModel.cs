@@ -1,0 +1,107 @@
+using System;
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A budget victualling cost, as its views show and edit it.
+    /// </summary>
+    public class BudgetVictuallingCostViewModel : BaseEntityWrapper<BudgetVictuallingCost>
+    {
+        #region Constructors
+
+        public BudgetVictuallingCostViewModel(BudgetVictuallingCost entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BudgetVictuallingCost.OverlapPercentage"/>
+        /// </summary>
+        public decimal? OverlapPercentage
+        {
+            get { return Entity?.OverlapPercentage; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OverlapPercentage, value))
+                {
+                    Entity.OverlapPercentage = value;
+                    RaisePropertyChanged(() => OverlapPercentage);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetVictuallingCost.CrewComplement"/>
+        /// </summary>
+        public int? CrewComplement
+        {
+            get { return Entity?.CrewComplement; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewComplement, value))
+                {
+                    Entity.CrewComplement = value;
+                    RaisePropertyChanged(() => CrewComplement);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetVictuallingCost.NumberOfDays"/>
+        /// </summary>
+        public int? NumberOfDays
+        {
+            get { return Entity?.NumberOfDays; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NumberOfDays, value))
+                {
+                    Entity.NumberOfDays = value;
+                    RaisePropertyChanged(() => NumberOfDays);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetVictuallingCost.BudgetOptionId"/>
+        /// </summary>
+        public string BudgetOptionId
+        {
+            get { return Entity?.BudgetOptionId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetOptionId, value))
+                {
+                    Entity.BudgetOptionId = value;
+                    RaisePropertyChanged(() => BudgetOptionId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetVictuallingCost.VicItemType"/>
+        /// </summary>
+        public BudVictualingItemType VicItemType
+        {
+            get { return Entity != null ? Entity.VicItemType : default(BudVictualingItemType); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VicItemType, value))
+                {
+                    Entity.VicItemType = value;
+                    RaisePropertyChanged(() => VicItemType);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

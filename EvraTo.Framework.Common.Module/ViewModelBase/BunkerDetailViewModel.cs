@@ -1,0 +1,140 @@
+using System;
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A bunker detail, as its views show and edit it.
+    /// </summary>
+    public class BunkerDetailViewModel : BaseEntityWrapper<BunkerDetail>
+    {
+        #region Constructors
+
+        public BunkerDetailViewModel(BunkerDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BunkerDetail.EalIdStatus"/>
+        /// </summary>
+        public string EalIdStatus
+        {
+            get { return Entity?.EalIdStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EalIdStatus, value))
+                {
+                    Entity.EalIdStatus = value;
+                    RaisePropertyChanged(() => EalIdStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BunkerDetail.PbnId"/>
+        /// </summary>
+        public string PbnId
+        {
+            get { return Entity?.PbnId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PbnId, value))
+                {
+                    Entity.PbnId = value;
+                    RaisePropertyChanged(() => PbnId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BunkerDetail.PlkIdBunkerActivtyType"/>
+        /// </summary>
+        public string PlkIdBunkerActivtyType
+        {
+            get { return Entity?.PlkIdBunkerActivtyType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdBunkerActivtyType, value))
+                {
+                    Entity.PlkIdBunkerActivtyType = value;
+                    RaisePropertyChanged(() => PlkIdBunkerActivtyType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BunkerDetail.SupplyStarted"/>
+        /// </summary>
+        public DateTime? SupplyStarted
+        {
+            get { return Entity?.SupplyStarted; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplyStarted, value))
+                {
+                    Entity.SupplyStarted = value;
+                    RaisePropertyChanged(() => SupplyStarted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BunkerDetail.PbnDeleted"/>
+        /// </summary>
+        public bool? PbnDeleted
+        {
+            get { return Entity?.PbnDeleted; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PbnDeleted, value))
+                {
+                    Entity.PbnDeleted = value;
+                    RaisePropertyChanged(() => PbnDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BunkerDetail.UniqueIdentifier"/>
+        /// </summary>
+        public Guid UniqueIdentifier
+        {
+            get { return Entity != null ? Entity.UniqueIdentifier : default(Guid); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UniqueIdentifier, value))
+                {
+                    Entity.UniqueIdentifier = value;
+                    RaisePropertyChanged(() => UniqueIdentifier);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BunkerDetail.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity?.VesId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

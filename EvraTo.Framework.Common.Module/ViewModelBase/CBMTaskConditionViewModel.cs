@@ -1,0 +1,81 @@
+using EvraTo.Contracts.Custom.PlannedMaintenance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A CBM task condition, as its views show and edit it.
+    /// </summary>
+    public class CBMTaskConditionViewModel : BaseEntityWrapper<CBMTaskCondition>
+    {
+        #region Constructors
+
+        public CBMTaskConditionViewModel(CBMTaskCondition entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CBMTaskConditionViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CBMTaskCondition(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CBMTaskCondition.TcmDescription"/>
+        /// </summary>
+        public string TcmDescription
+        {
+            get { return Entity?.TcmDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TcmDescription, value))
+                {
+                    Entity.TcmDescription = value;
+                    RaisePropertyChanged(() => TcmDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CBMTaskCondition.ConditionColor"/>
+        /// </summary>
+        public string ConditionColor
+        {
+            get { return Entity?.ConditionColor; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ConditionColor, value))
+                {
+                    Entity.ConditionColor = value;
+                    RaisePropertyChanged(() => ConditionColor);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CBMTaskCondition.TcmId"/>
+        /// </summary>
+        public string TcmId
+        {
+            get { return Entity?.TcmId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TcmId, value))
+                {
+                    Entity.TcmId = value;
+                    RaisePropertyChanged(() => TcmId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

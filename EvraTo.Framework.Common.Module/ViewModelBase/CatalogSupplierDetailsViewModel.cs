@@ -1,0 +1,195 @@
+using System;
+using EvraTo.Contracts.Custom.Purchasing;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A catalog supplier details, as its views show and edit it.
+    /// </summary>
+    public class CatalogSupplierDetailsViewModel : BaseEntityWrapper<CatalogSupplierDetails>
+    {
+        #region Constructors
+
+        public CatalogSupplierDetailsViewModel(CatalogSupplierDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CatalogSupplierDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CatalogSupplierDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CatalogSupplierDetails.SparePartID"/>
+        /// </summary>
+        public string SparePartID
+        {
+            get { return Entity?.SparePartID; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SparePartID, value))
+                {
+                    Entity.SparePartID = value;
+                    RaisePropertyChanged(() => SparePartID);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogSupplierDetails.Currency"/>
+        /// </summary>
+        public string Currency
+        {
+            get { return Entity?.Currency; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Currency, value))
+                {
+                    Entity.Currency = value;
+                    RaisePropertyChanged(() => Currency);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogSupplierDetails.PortID"/>
+        /// </summary>
+        public string PortID
+        {
+            get { return Entity?.PortID; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortID, value))
+                {
+                    Entity.PortID = value;
+                    RaisePropertyChanged(() => PortID);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogSupplierDetails.CompanyId"/>
+        /// </summary>
+        public string CompanyId
+        {
+            get { return Entity?.CompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyId, value))
+                {
+                    Entity.CompanyId = value;
+                    RaisePropertyChanged(() => CompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogSupplierDetails.PatIdQuality"/>
+        /// </summary>
+        public string PatIdQuality
+        {
+            get { return Entity?.PatIdQuality; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PatIdQuality, value))
+                {
+                    Entity.PatIdQuality = value;
+                    RaisePropertyChanged(() => PatIdQuality);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogSupplierDetails.CatalogueId"/>
+        /// </summary>
+        public string CatalogueId
+        {
+            get { return Entity?.CatalogueId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogueId, value))
+                {
+                    Entity.CatalogueId = value;
+                    RaisePropertyChanged(() => CatalogueId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogSupplierDetails.CatalogSupplierId"/>
+        /// </summary>
+        public string CatalogSupplierId
+        {
+            get { return Entity?.CatalogSupplierId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogSupplierId, value))
+                {
+                    Entity.CatalogSupplierId = value;
+                    RaisePropertyChanged(() => CatalogSupplierId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogSupplierDetails.ExpiryDate"/>
+        /// </summary>
+        public DateTime? ExpiryDate
+        {
+            get { return Entity?.ExpiryDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExpiryDate, value))
+                {
+                    Entity.ExpiryDate = value;
+                    RaisePropertyChanged(() => ExpiryDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogSupplierDetails.StartDate"/>
+        /// </summary>
+        public DateTime? StartDate
+        {
+            get { return Entity?.StartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartDate, value))
+                {
+                    Entity.StartDate = value;
+                    RaisePropertyChanged(() => StartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogSupplierDetails.Country"/>
+        /// </summary>
+        public string Country
+        {
+            get { return Entity?.Country; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Country, value))
+                {
+                    Entity.Country = value;
+                    RaisePropertyChanged(() => Country);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

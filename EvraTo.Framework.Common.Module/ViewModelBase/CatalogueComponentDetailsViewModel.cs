@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A catalogue component details, as its views show and edit it.
+    /// </summary>
+    public class CatalogueComponentDetailsViewModel : BaseEntityWrapper<CatalogueComponentDetails>
+    {
+        #region Constructors
+
+        public CatalogueComponentDetailsViewModel(CatalogueComponentDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,57 @@
+using EvraTo.Contracts.Custom.Catalogue;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A catalogue details response, as its views show and edit it.
+    /// </summary>
+    public class CatalogueDetailsResponseViewModel : BaseEntityWrapper<CatalogueDetailsResponse>
+    {
+        #region Constructors
+
+        public CatalogueDetailsResponseViewModel(CatalogueDetailsResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CatalogueDetailsResponse.VivId"/>
+        /// </summary>
+        public string VivId
+        {
+            get { return Entity?.VivId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VivId, value))
+                {
+                    Entity.VivId = value;
+                    RaisePropertyChanged(() => VivId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueDetailsResponse.BelvitoProductId"/>
+        /// </summary>
+        public string BelvitoProductId
+        {
+            get { return Entity?.BelvitoProductId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BelvitoProductId, value))
+                {
+                    Entity.BelvitoProductId = value;
+                    RaisePropertyChanged(() => BelvitoProductId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

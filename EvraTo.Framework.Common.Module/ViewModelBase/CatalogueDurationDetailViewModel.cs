@@ -1,0 +1,90 @@
+using System;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A catalogue duration detail, as its views show and edit it.
+    /// </summary>
+    public class CatalogueDurationDetailViewModel : BaseEntityWrapper<CatalogueDurationDetail>
+    {
+        #region Constructors
+
+        public CatalogueDurationDetailViewModel(CatalogueDurationDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CatalogueDurationDetail.CduId"/>
+        /// </summary>
+        public string CduId
+        {
+            get { return Entity?.CduId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CduId, value))
+                {
+                    Entity.CduId = value;
+                    RaisePropertyChanged(() => CduId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueDurationDetail.StartDate"/>
+        /// </summary>
+        public DateTime? StartDate
+        {
+            get { return Entity?.StartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartDate, value))
+                {
+                    Entity.StartDate = value;
+                    RaisePropertyChanged(() => StartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueDurationDetail.ExpiryDate"/>
+        /// </summary>
+        public DateTime? ExpiryDate
+        {
+            get { return Entity?.ExpiryDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExpiryDate, value))
+                {
+                    Entity.ExpiryDate = value;
+                    RaisePropertyChanged(() => ExpiryDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueDurationDetail.CurId"/>
+        /// </summary>
+        public string CurId
+        {
+            get { return Entity?.CurId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurId, value))
+                {
+                    Entity.CurId = value;
+                    RaisePropertyChanged(() => CurId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

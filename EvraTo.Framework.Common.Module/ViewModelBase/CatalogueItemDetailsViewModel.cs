@@ -1,0 +1,481 @@
+using EvraTo.Contracts.Custom.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A catalogue item details, as its views show and edit it.
+    /// </summary>
+    public class CatalogueItemDetailsViewModel : BaseEntityWrapper<CatalogueItemDetails>
+    {
+        #region Constructors
+
+        public CatalogueItemDetailsViewModel(CatalogueItemDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CatalogueItemDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CatalogueItemDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.PartName"/>
+        /// </summary>
+        public string PartName
+        {
+            get { return Entity?.PartName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartName, value))
+                {
+                    Entity.PartName = value;
+                    RaisePropertyChanged(() => PartName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.MakersRef"/>
+        /// </summary>
+        public string MakersRef
+        {
+            get { return Entity?.MakersRef; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakersRef, value))
+                {
+                    Entity.MakersRef = value;
+                    RaisePropertyChanged(() => MakersRef);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.SubSectionName"/>
+        /// </summary>
+        public string SubSectionName
+        {
+            get { return Entity?.SubSectionName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SubSectionName, value))
+                {
+                    Entity.SubSectionName = value;
+                    RaisePropertyChanged(() => SubSectionName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.SectionName"/>
+        /// </summary>
+        public string SectionName
+        {
+            get { return Entity?.SectionName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SectionName, value))
+                {
+                    Entity.SectionName = value;
+                    RaisePropertyChanged(() => SectionName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.CgsId"/>
+        /// </summary>
+        public string CgsId
+        {
+            get { return Entity?.CgsId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CgsId, value))
+                {
+                    Entity.CgsId = value;
+                    RaisePropertyChanged(() => CgsId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.CatalogueItemId"/>
+        /// </summary>
+        public string CatalogueItemId
+        {
+            get { return Entity?.CatalogueItemId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogueItemId, value))
+                {
+                    Entity.CatalogueItemId = value;
+                    RaisePropertyChanged(() => CatalogueItemId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.HarmonizedWeight"/>
+        /// </summary>
+        public decimal? HarmonizedWeight
+        {
+            get { return Entity?.HarmonizedWeight; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HarmonizedWeight, value))
+                {
+                    Entity.HarmonizedWeight = value;
+                    RaisePropertyChanged(() => HarmonizedWeight);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.HarmonizedNumber"/>
+        /// </summary>
+        public string HarmonizedNumber
+        {
+            get { return Entity?.HarmonizedNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HarmonizedNumber, value))
+                {
+                    Entity.HarmonizedNumber = value;
+                    RaisePropertyChanged(() => HarmonizedNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.DangerousGoodDiscription"/>
+        /// </summary>
+        public string DangerousGoodDiscription
+        {
+            get { return Entity?.DangerousGoodDiscription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DangerousGoodDiscription, value))
+                {
+                    Entity.DangerousGoodDiscription = value;
+                    RaisePropertyChanged(() => DangerousGoodDiscription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.IsDangerousGoods"/>
+        /// </summary>
+        public bool? IsDangerousGoods
+        {
+            get { return Entity?.IsDangerousGoods; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDangerousGoods, value))
+                {
+                    Entity.IsDangerousGoods = value;
+                    RaisePropertyChanged(() => IsDangerousGoods);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.IsCertificateRequired"/>
+        /// </summary>
+        public bool? IsCertificateRequired
+        {
+            get { return Entity?.IsCertificateRequired; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCertificateRequired, value))
+                {
+                    Entity.IsCertificateRequired = value;
+                    RaisePropertyChanged(() => IsCertificateRequired);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.CertificateName"/>
+        /// </summary>
+        public string CertificateName
+        {
+            get { return Entity?.CertificateName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CertificateName, value))
+                {
+                    Entity.CertificateName = value;
+                    RaisePropertyChanged(() => CertificateName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.EquivalentNumber"/>
+        /// </summary>
+        public string EquivalentNumber
+        {
+            get { return Entity?.EquivalentNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EquivalentNumber, value))
+                {
+                    Entity.EquivalentNumber = value;
+                    RaisePropertyChanged(() => EquivalentNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.EquipmentPartDescription"/>
+        /// </summary>
+        public string EquipmentPartDescription
+        {
+            get { return Entity?.EquipmentPartDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EquipmentPartDescription, value))
+                {
+                    Entity.EquipmentPartDescription = value;
+                    RaisePropertyChanged(() => EquipmentPartDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.PlateSheetNumber"/>
+        /// </summary>
+        public string PlateSheetNumber
+        {
+            get { return Entity?.PlateSheetNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlateSheetNumber, value))
+                {
+                    Entity.PlateSheetNumber = value;
+                    RaisePropertyChanged(() => PlateSheetNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.DrawingPos"/>
+        /// </summary>
+        public string DrawingPos
+        {
+            get { return Entity?.DrawingPos; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DrawingPos, value))
+                {
+                    Entity.DrawingPos = value;
+                    RaisePropertyChanged(() => DrawingPos);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.InternalRefNumber"/>
+        /// </summary>
+        public string InternalRefNumber
+        {
+            get { return Entity?.InternalRefNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InternalRefNumber, value))
+                {
+                    Entity.InternalRefNumber = value;
+                    RaisePropertyChanged(() => InternalRefNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.ComponentName"/>
+        /// </summary>
+        public string ComponentName
+        {
+            get { return Entity?.ComponentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentName, value))
+                {
+                    Entity.ComponentName = value;
+                    RaisePropertyChanged(() => ComponentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.EANNumber"/>
+        /// </summary>
+        public string EANNumber
+        {
+            get { return Entity?.EANNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EANNumber, value))
+                {
+                    Entity.EANNumber = value;
+                    RaisePropertyChanged(() => EANNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.ImageUrl"/>
+        /// </summary>
+        public string ImageUrl
+        {
+            get { return Entity?.ImageUrl; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ImageUrl, value))
+                {
+                    Entity.ImageUrl = value;
+                    RaisePropertyChanged(() => ImageUrl);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.PackSize"/>
+        /// </summary>
+        public decimal? PackSize
+        {
+            get { return Entity?.PackSize; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PackSize, value))
+                {
+                    Entity.PackSize = value;
+                    RaisePropertyChanged(() => PackSize);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.Weight"/>
+        /// </summary>
+        public decimal? Weight
+        {
+            get { return Entity?.Weight; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Weight, value))
+                {
+                    Entity.Weight = value;
+                    RaisePropertyChanged(() => Weight);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.Volume"/>
+        /// </summary>
+        public decimal? Volume
+        {
+            get { return Entity?.Volume; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Volume, value))
+                {
+                    Entity.Volume = value;
+                    RaisePropertyChanged(() => Volume);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.Length"/>
+        /// </summary>
+        public decimal? Length
+        {
+            get { return Entity?.Length; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Length, value))
+                {
+                    Entity.Length = value;
+                    RaisePropertyChanged(() => Length);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.Width"/>
+        /// </summary>
+        public decimal? Width
+        {
+            get { return Entity?.Width; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Width, value))
+                {
+                    Entity.Width = value;
+                    RaisePropertyChanged(() => Width);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.Height"/>
+        /// </summary>
+        public decimal? Height
+        {
+            get { return Entity?.Height; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Height, value))
+                {
+                    Entity.Height = value;
+                    RaisePropertyChanged(() => Height);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.ShelfLifeDuration"/>
+        /// </summary>
+        public int? ShelfLifeDuration
+        {
+            get { return Entity?.ShelfLifeDuration; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ShelfLifeDuration, value))
+                {
+                    Entity.ShelfLifeDuration = value;
+                    RaisePropertyChanged(() => ShelfLifeDuration);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.Discontinued"/>
+        /// </summary>
+        public bool Discontinued
+        {
+            get { return Entity != null ? Entity.Discontinued : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Discontinued, value))
+                {
+                    Entity.Discontinued = value;
+                    RaisePropertyChanged(() => Discontinued);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Catalogue;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A catalogue vessel detail, as its views show and edit it.
+    /// </summary>
+    public class CatalogueVesselDetailViewModel : BaseEntityWrapper<CatalogueVesselDetail>
+    {
+        #region Constructors
+
+        public CatalogueVesselDetailViewModel(CatalogueVesselDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

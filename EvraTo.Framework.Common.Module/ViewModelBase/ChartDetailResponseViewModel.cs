@@ -1,0 +1,90 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A chart detail response, as its views show and edit it.
+    /// </summary>
+    public class ChartDetailResponseViewModel : BaseEntityWrapper<ChartDetailResponse>
+    {
+        #region Constructors
+
+        public ChartDetailResponseViewModel(ChartDetailResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ChartDetailResponse.AccountCode"/>
+        /// </summary>
+        public string AccountCode
+        {
+            get { return Entity?.AccountCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountCode, value))
+                {
+                    Entity.AccountCode = value;
+                    RaisePropertyChanged(() => AccountCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetailResponse.ChhId"/>
+        /// </summary>
+        public string ChhId
+        {
+            get { return Entity?.ChhId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChhId, value))
+                {
+                    Entity.ChhId = value;
+                    RaisePropertyChanged(() => ChhId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetailResponse.Description"/>
+        /// </summary>
+        public string Description
+        {
+            get { return Entity?.Description; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetailResponse.ChdLevel"/>
+        /// </summary>
+        public int? ChdLevel
+        {
+            get { return Entity?.ChdLevel; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdLevel, value))
+                {
+                    Entity.ChdLevel = value;
+                    RaisePropertyChanged(() => ChdLevel);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

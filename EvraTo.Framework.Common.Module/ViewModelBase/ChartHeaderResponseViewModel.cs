@@ -1,0 +1,105 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A chart header response, as its views show and edit it.
+    /// </summary>
+    public class ChartHeaderResponseViewModel : BaseEntityWrapper<ChartHeaderResponse>
+    {
+        #region Constructors
+
+        public ChartHeaderResponseViewModel(ChartHeaderResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ChartHeaderResponse.ChartHeaderId"/>
+        /// </summary>
+        public string ChartHeaderId
+        {
+            get { return Entity?.ChartHeaderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartHeaderId, value))
+                {
+                    Entity.ChartHeaderId = value;
+                    RaisePropertyChanged(() => ChartHeaderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartHeaderResponse.ChartHeaderDescription"/>
+        /// </summary>
+        public string ChartHeaderDescription
+        {
+            get { return Entity?.ChartHeaderDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartHeaderDescription, value))
+                {
+                    Entity.ChartHeaderDescription = value;
+                    RaisePropertyChanged(() => ChartHeaderDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartHeaderResponse.ChartTypeShortCode"/>
+        /// </summary>
+        public string ChartTypeShortCode
+        {
+            get { return Entity?.ChartTypeShortCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartTypeShortCode, value))
+                {
+                    Entity.ChartTypeShortCode = value;
+                    RaisePropertyChanged(() => ChartTypeShortCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartHeaderResponse.ChartHeaderDeleted"/>
+        /// </summary>
+        public bool ChartHeaderDeleted
+        {
+            get { return Entity != null ? Entity.ChartHeaderDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartHeaderDeleted, value))
+                {
+                    Entity.ChartHeaderDeleted = value;
+                    RaisePropertyChanged(() => ChartHeaderDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartHeaderResponse.ChartTypeDescription"/>
+        /// </summary>
+        public string ChartTypeDescription
+        {
+            get { return Entity?.ChartTypeDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartTypeDescription, value))
+                {
+                    Entity.ChartTypeDescription = value;
+                    RaisePropertyChanged(() => ChartTypeDescription);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,157 @@
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A chart master detail main, as its views show and edit it.
+    /// </summary>
+    public class ChartMasterDetailMainViewModel : BaseEntityWrapper<ChartMasterDetailMain>
+    {
+        #region Constructors
+
+        public ChartMasterDetailMainViewModel(ChartMasterDetailMain entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        public ChartMasterDetailMainViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ChartMasterDetailMain.AccId"/>
+        /// </summary>
+        public string AccId
+        {
+            get { return Entity?.AccId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccId, value))
+                {
+                    Entity.AccId = value;
+                    RaisePropertyChanged(() => AccId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartMasterDetailMain.ParentAccId"/>
+        /// </summary>
+        public string ParentAccId
+        {
+            get { return Entity?.ParentAccId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentAccId, value))
+                {
+                    Entity.ParentAccId = value;
+                    RaisePropertyChanged(() => ParentAccId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartMasterDetailMain.Level"/>
+        /// </summary>
+        public int? Level
+        {
+            get { return Entity?.Level; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Level, value))
+                {
+                    Entity.Level = value;
+                    RaisePropertyChanged(() => Level);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartMasterDetailMain.Posting"/>
+        /// </summary>
+        public string Posting
+        {
+            get { return Entity?.Posting; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Posting, value))
+                {
+                    Entity.Posting = value;
+                    RaisePropertyChanged(() => Posting);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartMasterDetailMain.CmhId"/>
+        /// </summary>
+        public string CmhId
+        {
+            get { return Entity?.CmhId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CmhId, value))
+                {
+                    Entity.CmhId = value;
+                    RaisePropertyChanged(() => CmhId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartMasterDetailMain.Inactive"/>
+        /// </summary>
+        public byte Inactive
+        {
+            get { return Entity != null ? Entity.Inactive : default(byte); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Inactive, value))
+                {
+                    Entity.Inactive = value;
+                    RaisePropertyChanged(() => Inactive);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartMasterDetailMain.CmdId"/>
+        /// </summary>
+        public string CmdId
+        {
+            get { return Entity?.CmdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CmdId, value))
+                {
+                    Entity.CmdId = value;
+                    RaisePropertyChanged(() => CmdId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartMasterDetailMain.AccountDescription"/>
+        /// </summary>
+        public string AccountDescription
+        {
+            get { return Entity?.AccountDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountDescription, value))
+                {
+                    Entity.AccountDescription = value;
+                    RaisePropertyChanged(() => AccountDescription);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

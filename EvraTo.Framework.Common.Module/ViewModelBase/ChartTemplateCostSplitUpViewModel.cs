@@ -1,0 +1,82 @@
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A chart template cost split up, as its views show and edit it.
+    /// </summary>
+    public class ChartTemplateCostSplitUpViewModel : BaseEntityWrapper<ChartTemplateCostSplitUp>
+    {
+        #region Constructors
+
+        public ChartTemplateCostSplitUpViewModel(ChartTemplateCostSplitUp entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public ChartTemplateCostSplitUpViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new ChartTemplateCostSplitUp(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ChartTemplateCostSplitUp.Description"/>
+        /// </summary>
+        public string Description
+        {
+            get { return Entity?.Description; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartTemplateCostSplitUp.CostSplitUpId"/>
+        /// </summary>
+        public string CostSplitUpId
+        {
+            get { return Entity?.CostSplitUpId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CostSplitUpId, value))
+                {
+                    Entity.CostSplitUpId = value;
+                    RaisePropertyChanged(() => CostSplitUpId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartTemplateCostSplitUp.CTSSequenceNumber"/>
+        /// </summary>
+        public decimal? CTSSequenceNumber
+        {
+            get { return Entity?.CTSSequenceNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CTSSequenceNumber, value))
+                {
+                    Entity.CTSSequenceNumber = value;
+                    RaisePropertyChanged(() => CTSSequenceNumber);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,89 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A client chart header response, as its views show and edit it.
+    /// </summary>
+    public class ClientChartHeaderResponseViewModel : BaseEntityWrapper<ClientChartHeaderResponse>
+    {
+        #region Constructors
+
+        public ClientChartHeaderResponseViewModel(ClientChartHeaderResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ClientChartHeaderResponse.ClientChartHeaderId"/>
+        /// </summary>
+        public string ClientChartHeaderId
+        {
+            get { return Entity?.ClientChartHeaderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClientChartHeaderId, value))
+                {
+                    Entity.ClientChartHeaderId = value;
+                    RaisePropertyChanged(() => ClientChartHeaderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ClientChartHeaderResponse.ClientChartHeaderDescription"/>
+        /// </summary>
+        public string ClientChartHeaderDescription
+        {
+            get { return Entity?.ClientChartHeaderDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClientChartHeaderDescription, value))
+                {
+                    Entity.ClientChartHeaderDescription = value;
+                    RaisePropertyChanged(() => ClientChartHeaderDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ClientChartHeaderResponse.ClientChartCoyType"/>
+        /// </summary>
+        public string ClientChartCoyType
+        {
+            get { return Entity?.ClientChartCoyType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClientChartCoyType, value))
+                {
+                    Entity.ClientChartCoyType = value;
+                    RaisePropertyChanged(() => ClientChartCoyType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ClientChartHeaderResponse.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

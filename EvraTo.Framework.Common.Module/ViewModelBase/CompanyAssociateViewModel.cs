@@ -1,0 +1,42 @@
+using System;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A company associate, as its views show and edit it.
+    /// </summary>
+    public class CompanyAssociateViewModel : BaseEntityWrapper<CompanyAssociate>
+    {
+        #region Constructors
+
+        public CompanyAssociateViewModel(CompanyAssociate entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CompanyAssociate.CgaId"/>
+        /// </summary>
+        public string CgaId
+        {
+            get { return Entity?.CgaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CgaId, value))
+                {
+                    Entity.CgaId = value;
+                    RaisePropertyChanged(() => CgaId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,147 @@
+using System;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.DataServices.Shared;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A company delivery address, as its views show and edit it.
+    /// </summary>
+    public class CompanyDeliveryAddressViewModel : BaseEntityWrapper<CompanyDeliveryAddress>
+    {
+        #region Constructors
+
+        public CompanyDeliveryAddressViewModel(CompanyDeliveryAddress entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CompanyDeliveryAddressViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CompanyDeliveryAddress(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CompanyDeliveryAddress.CntId"/>
+        /// </summary>
+        public string CntId
+        {
+            get { return Entity?.CntId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CntId, value))
+                {
+                    Entity.CntId = value;
+                    RaisePropertyChanged(() => CntId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyDeliveryAddress.DeaAddr"/>
+        /// </summary>
+        public string DeaAddr
+        {
+            get { return Entity?.DeaAddr; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeaAddr, value))
+                {
+                    Entity.DeaAddr = value;
+                    RaisePropertyChanged(() => DeaAddr);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyDeliveryAddress.DeaTown"/>
+        /// </summary>
+        public string DeaTown
+        {
+            get { return Entity?.DeaTown; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeaTown, value))
+                {
+                    Entity.DeaTown = value;
+                    RaisePropertyChanged(() => DeaTown);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyDeliveryAddress.DeaPostCode"/>
+        /// </summary>
+        public string DeaPostCode
+        {
+            get { return Entity?.DeaPostCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeaPostCode, value))
+                {
+                    Entity.DeaPostCode = value;
+                    RaisePropertyChanged(() => DeaPostCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyDeliveryAddress.DeaEmail"/>
+        /// </summary>
+        public string DeaEmail
+        {
+            get { return Entity?.DeaEmail; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeaEmail, value))
+                {
+                    Entity.DeaEmail = value;
+                    RaisePropertyChanged(() => DeaEmail);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyDeliveryAddress.DeaLatIndicator"/>
+        /// </summary>
+        public string DeaLatIndicator
+        {
+            get { return Entity?.DeaLatIndicator; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeaLatIndicator, value))
+                {
+                    Entity.DeaLatIndicator = value;
+                    RaisePropertyChanged(() => DeaLatIndicator);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyDeliveryAddress.DeaLongIndicator"/>
+        /// </summary>
+        public string DeaLongIndicator
+        {
+            get { return Entity?.DeaLongIndicator; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeaLongIndicator, value))
+                {
+                    Entity.DeaLongIndicator = value;
+                    RaisePropertyChanged(() => DeaLongIndicator);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,58 @@
+using EvraTo.Contracts.Custom.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A company early payment discount detail, as its views show and edit it.
+    /// </summary>
+    public class CompanyEarlyPaymentDiscountDetailViewModel : BaseEntityWrapper<CompanyEarlyPaymentDiscountDetail>
+    {
+        #region Constructors
+
+        public CompanyEarlyPaymentDiscountDetailViewModel(CompanyEarlyPaymentDiscountDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CompanyEarlyPaymentDiscountDetail.IsForAllOffice"/>
+        /// </summary>
+        public bool IsForAllOffice
+        {
+            get { return Entity != null ? Entity.IsForAllOffice : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsForAllOffice, value))
+                {
+                    Entity.IsForAllOffice = value;
+                    RaisePropertyChanged(() => IsForAllOffice);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyEarlyPaymentDiscountDetail.Discount"/>
+        /// </summary>
+        public decimal Discount
+        {
+            get { return Entity != null ? Entity.Discount : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Discount, value))
+                {
+                    Entity.Discount = value;
+                    RaisePropertyChanged(() => Discount);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.DataServices.Shared;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A company ports, as its views show and edit it.
+    /// </summary>
+    public class CompanyPortsViewModel : BaseEntityWrapper<CompanyPorts>
+    {
+        #region Constructors
+
+        public CompanyPortsViewModel(CompanyPorts entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A complement assumption detail, as its views show and edit it.
+    /// </summary>
+    public class ComplementAssumptionDetailViewModel : BaseEntityWrapper<ComplementAssumptionDetail>
+    {
+        #region Constructors
+
+        public ComplementAssumptionDetailViewModel(ComplementAssumptionDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.DataServices.Shared.Contracts.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A component detail, as its views show and edit it.
+    /// </summary>
+    public class ComponentDetailViewModel : BaseEntityWrapper<ComponentDetail>
+    {
+        #region Constructors
+
+        public ComponentDetailViewModel(ComponentDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A controller audit log detail, as its views show and edit it.
+    /// </summary>
+    public class ControllerAuditLogDetailViewModel : BaseEntityWrapper<ControllerAuditLogDetail>
+    {
+        #region Constructors
+
+        public ControllerAuditLogDetailViewModel(ControllerAuditLogDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

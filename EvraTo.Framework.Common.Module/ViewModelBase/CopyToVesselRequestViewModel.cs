@@ -1,0 +1,155 @@
+using System;
+using EvraTo.Contracts.Custom.PMSLibrary;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A copy to vessel request, as its views show and edit it.
+    /// </summary>
+    public class CopyToVesselRequestViewModel : BaseEntityWrapper<CopyToVesselRequest>
+    {
+        #region Constructors
+
+        public CopyToVesselRequestViewModel(CopyToVesselRequest entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CopyToVesselRequest.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopyToVesselRequest.EventsForecastAverage"/>
+        /// </summary>
+        public int? EventsForecastAverage
+        {
+            get { return Entity?.EventsForecastAverage; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EventsForecastAverage, value))
+                {
+                    Entity.EventsForecastAverage = value;
+                    RaisePropertyChanged(() => EventsForecastAverage);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopyToVesselRequest.RevolutionsForecastAverage"/>
+        /// </summary>
+        public int? RevolutionsForecastAverage
+        {
+            get { return Entity?.RevolutionsForecastAverage; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RevolutionsForecastAverage, value))
+                {
+                    Entity.RevolutionsForecastAverage = value;
+                    RaisePropertyChanged(() => RevolutionsForecastAverage);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopyToVesselRequest.RunningHoursForecastAverage"/>
+        /// </summary>
+        public int? RunningHoursForecastAverage
+        {
+            get { return Entity?.RunningHoursForecastAverage; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RunningHoursForecastAverage, value))
+                {
+                    Entity.RunningHoursForecastAverage = value;
+                    RaisePropertyChanged(() => RunningHoursForecastAverage);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopyToVesselRequest.CopyAllChildComponents"/>
+        /// </summary>
+        public bool CopyAllChildComponents
+        {
+            get { return Entity != null ? Entity.CopyAllChildComponents : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CopyAllChildComponents, value))
+                {
+                    Entity.CopyAllChildComponents = value;
+                    RaisePropertyChanged(() => CopyAllChildComponents);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopyToVesselRequest.CopyAllSpares"/>
+        /// </summary>
+        public bool CopyAllSpares
+        {
+            get { return Entity != null ? Entity.CopyAllSpares : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CopyAllSpares, value))
+                {
+                    Entity.CopyAllSpares = value;
+                    RaisePropertyChanged(() => CopyAllSpares);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopyToVesselRequest.CopyAllScheduleTask"/>
+        /// </summary>
+        public bool CopyAllScheduleTask
+        {
+            get { return Entity != null ? Entity.CopyAllScheduleTask : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CopyAllScheduleTask, value))
+                {
+                    Entity.CopyAllScheduleTask = value;
+                    RaisePropertyChanged(() => CopyAllScheduleTask);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopyToVesselRequest.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

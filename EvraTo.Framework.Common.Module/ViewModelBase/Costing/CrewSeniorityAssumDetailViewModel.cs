@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Costing
+{
+    /// <summary>
+    /// A crew seniority assum detail, as its views show and edit it.
+    /// </summary>
+    public class CrewSeniorityAssumDetailViewModel : BaseEntityWrapper<CrewSeniorityAssumDetail>
+    {
+        #region Constructors
+
+        public CrewSeniorityAssumDetailViewModel(CrewSeniorityAssumDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

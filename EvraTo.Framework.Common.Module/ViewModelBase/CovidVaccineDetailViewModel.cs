@@ -1,0 +1,98 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A covid vaccine detail, as its views show and edit it.
+    /// </summary>
+    public class CovidVaccineDetailViewModel : BaseEntityWrapper<CovidVaccineDetail>
+    {
+        #region Constructors
+
+        public CovidVaccineDetailViewModel(CovidVaccineDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CovidVaccineDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CovidVaccineDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CovidVaccineDetail.VaccineProviderId"/>
+        /// </summary>
+        public int? VaccineProviderId
+        {
+            get { return Entity?.VaccineProviderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VaccineProviderId, value))
+                {
+                    Entity.VaccineProviderId = value;
+                    RaisePropertyChanged(() => VaccineProviderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CovidVaccineDetail.VaccineTypeId"/>
+        /// </summary>
+        public int? VaccineTypeId
+        {
+            get { return Entity?.VaccineTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VaccineTypeId, value))
+                {
+                    Entity.VaccineTypeId = value;
+                    RaisePropertyChanged(() => VaccineTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CovidVaccineDetail.CrewDocumentId"/>
+        /// </summary>
+        public string CrewDocumentId
+        {
+            get { return Entity?.CrewDocumentId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewDocumentId, value))
+                {
+                    Entity.CrewDocumentId = value;
+                    RaisePropertyChanged(() => CrewDocumentId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CovidVaccineDetail.DocumentName"/>
+        /// </summary>
+        public string DocumentName
+        {
+            get { return Entity?.DocumentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocumentName, value))
+                {
+                    Entity.DocumentName = value;
+                    RaisePropertyChanged(() => DocumentName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,484 @@
+using System;
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A create budget option request, as its views show and edit it.
+    /// </summary>
+    public class CreateBudgetOptionRequestViewModel : BaseEntityWrapper<CreateBudgetOptionRequest>
+    {
+        #region Constructors
+
+        public CreateBudgetOptionRequestViewModel(CreateBudgetOptionRequest entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CreateBudgetOptionRequestViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CreateBudgetOptionRequest(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.CloneBudgetYear"/>
+        /// </summary>
+        public DateTime? CloneBudgetYear
+        {
+            get { return Entity?.CloneBudgetYear; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CloneBudgetYear, value))
+                {
+                    Entity.CloneBudgetYear = value;
+                    RaisePropertyChanged(() => CloneBudgetYear);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.Action"/>
+        /// </summary>
+        public string Action
+        {
+            get { return Entity?.Action; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Action, value))
+                {
+                    Entity.Action = value;
+                    RaisePropertyChanged(() => Action);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.BudgetVesselDetails"/>
+        /// </summary>
+        public CreateBudgetVesselDetails BudgetVesselDetails
+        {
+            get { return Entity != null ? Entity.BudgetVesselDetails : default(CreateBudgetVesselDetails); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetVesselDetails, value))
+                {
+                    Entity.BudgetVesselDetails = value;
+                    RaisePropertyChanged(() => BudgetVesselDetails);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.ActionType"/>
+        /// </summary>
+        public BudgetActionType? ActionType
+        {
+            get { return Entity?.ActionType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActionType, value))
+                {
+                    Entity.ActionType = value;
+                    RaisePropertyChanged(() => ActionType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.CopyDataOption"/>
+        /// </summary>
+        public BudgetCopyOption? CopyDataOption
+        {
+            get { return Entity?.CopyDataOption; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CopyDataOption, value))
+                {
+                    Entity.CopyDataOption = value;
+                    RaisePropertyChanged(() => CopyDataOption);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.ChartOfAccountId"/>
+        /// </summary>
+        public string ChartOfAccountId
+        {
+            get { return Entity?.ChartOfAccountId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartOfAccountId, value))
+                {
+                    Entity.ChartOfAccountId = value;
+                    RaisePropertyChanged(() => ChartOfAccountId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.BudgetOptionStatusId"/>
+        /// </summary>
+        public string BudgetOptionStatusId
+        {
+            get { return Entity?.BudgetOptionStatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetOptionStatusId, value))
+                {
+                    Entity.BudgetOptionStatusId = value;
+                    RaisePropertyChanged(() => BudgetOptionStatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.IsCopyTechnicalBudget"/>
+        /// </summary>
+        public Boolean IsCopyTechnicalBudget
+        {
+            get { return Entity != null ? Entity.IsCopyTechnicalBudget : default(Boolean); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCopyTechnicalBudget, value))
+                {
+                    Entity.IsCopyTechnicalBudget = value;
+                    RaisePropertyChanged(() => IsCopyTechnicalBudget);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.CloneBudgetOptionId"/>
+        /// </summary>
+        public string CloneBudgetOptionId
+        {
+            get { return Entity?.CloneBudgetOptionId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CloneBudgetOptionId, value))
+                {
+                    Entity.CloneBudgetOptionId = value;
+                    RaisePropertyChanged(() => CloneBudgetOptionId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.BudgetOptionId"/>
+        /// </summary>
+        public string BudgetOptionId
+        {
+            get { return Entity?.BudgetOptionId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetOptionId, value))
+                {
+                    Entity.BudgetOptionId = value;
+                    RaisePropertyChanged(() => BudgetOptionId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.IsCopyAssumptionData"/>
+        /// </summary>
+        public Boolean IsCopyAssumptionData
+        {
+            get { return Entity != null ? Entity.IsCopyAssumptionData : default(Boolean); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCopyAssumptionData, value))
+                {
+                    Entity.IsCopyAssumptionData = value;
+                    RaisePropertyChanged(() => IsCopyAssumptionData);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.IsCrewComplementChanged"/>
+        /// </summary>
+        public Boolean? IsCrewComplementChanged
+        {
+            get { return Entity?.IsCrewComplementChanged; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCrewComplementChanged, value))
+                {
+                    Entity.IsCrewComplementChanged = value;
+                    RaisePropertyChanged(() => IsCrewComplementChanged);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.CollectiveBargainingAggrementTypeId"/>
+        /// </summary>
+        public string CollectiveBargainingAggrementTypeId
+        {
+            get { return Entity?.CollectiveBargainingAggrementTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CollectiveBargainingAggrementTypeId, value))
+                {
+                    Entity.CollectiveBargainingAggrementTypeId = value;
+                    RaisePropertyChanged(() => CollectiveBargainingAggrementTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.OverlapOfficer"/>
+        /// </summary>
+        public decimal? OverlapOfficer
+        {
+            get { return Entity?.OverlapOfficer; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OverlapOfficer, value))
+                {
+                    Entity.OverlapOfficer = value;
+                    RaisePropertyChanged(() => OverlapOfficer);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.OverlapRating"/>
+        /// </summary>
+        public decimal? OverlapRating
+        {
+            get { return Entity?.OverlapRating; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OverlapRating, value))
+                {
+                    Entity.OverlapRating = value;
+                    RaisePropertyChanged(() => OverlapRating);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.BudgetName"/>
+        /// </summary>
+        public string BudgetName
+        {
+            get { return Entity?.BudgetName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetName, value))
+                {
+                    Entity.BudgetName = value;
+                    RaisePropertyChanged(() => BudgetName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.BudgetYear"/>
+        /// </summary>
+        public int BudgetYear
+        {
+            get { return Entity != null ? Entity.BudgetYear : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetYear, value))
+                {
+                    Entity.BudgetYear = value;
+                    RaisePropertyChanged(() => BudgetYear);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.TradingAreaId"/>
+        /// </summary>
+        public string TradingAreaId
+        {
+            get { return Entity?.TradingAreaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TradingAreaId, value))
+                {
+                    Entity.TradingAreaId = value;
+                    RaisePropertyChanged(() => TradingAreaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.BidRequestId"/>
+        /// </summary>
+        public string BidRequestId
+        {
+            get { return Entity?.BidRequestId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidRequestId, value))
+                {
+                    Entity.BidRequestId = value;
+                    RaisePropertyChanged(() => BidRequestId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.BudgetBidRequestType"/>
+        /// </summary>
+        public BudgetBidRequestType BudgetBidRequestType
+        {
+            get { return Entity != null ? Entity.BudgetBidRequestType : default(BudgetBidRequestType); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetBidRequestType, value))
+                {
+                    Entity.BudgetBidRequestType = value;
+                    RaisePropertyChanged(() => BudgetBidRequestType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.BudgetOptionNumber"/>
+        /// </summary>
+        public string BudgetOptionNumber
+        {
+            get { return Entity?.BudgetOptionNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetOptionNumber, value))
+                {
+                    Entity.BudgetOptionNumber = value;
+                    RaisePropertyChanged(() => BudgetOptionNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.CurrencyId"/>
+        /// </summary>
+        public string CurrencyId
+        {
+            get { return Entity?.CurrencyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrencyId, value))
+                {
+                    Entity.CurrencyId = value;
+                    RaisePropertyChanged(() => CurrencyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.BudgetMonth"/>
+        /// </summary>
+        public int BudgetMonth
+        {
+            get { return Entity != null ? Entity.BudgetMonth : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetMonth, value))
+                {
+                    Entity.BudgetMonth = value;
+                    RaisePropertyChanged(() => BudgetMonth);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.StartDate"/>
+        /// </summary>
+        public DateTime? StartDate
+        {
+            get { return Entity?.StartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartDate, value))
+                {
+                    Entity.StartDate = value;
+                    RaisePropertyChanged(() => StartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.EndDate"/>
+        /// </summary>
+        public DateTime? EndDate
+        {
+            get { return Entity?.EndDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndDate, value))
+                {
+                    Entity.EndDate = value;
+                    RaisePropertyChanged(() => EndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.BudgetSpecificationType"/>
+        /// </summary>
+        public int? BudgetSpecificationType
+        {
+            get { return Entity?.BudgetSpecificationType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetSpecificationType, value))
+                {
+                    Entity.BudgetSpecificationType = value;
+                    RaisePropertyChanged(() => BudgetSpecificationType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.WageGroupId"/>
+        /// </summary>
+        public string WageGroupId
+        {
+            get { return Entity?.WageGroupId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WageGroupId, value))
+                {
+                    Entity.WageGroupId = value;
+                    RaisePropertyChanged(() => WageGroupId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.WagesId"/>
+        /// </summary>
+        public string WagesId
+        {
+            get { return Entity?.WagesId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WagesId, value))
+                {
+                    Entity.WagesId = value;
+                    RaisePropertyChanged(() => WagesId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

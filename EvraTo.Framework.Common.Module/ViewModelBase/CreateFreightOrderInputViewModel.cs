@@ -1,0 +1,27 @@
+using System;
+using EvraTo.DataServices.Shared.Contracts.Purchasing;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A create freight order input, as its views show and edit it.
+    /// </summary>
+    public class CreateFreightOrderInputViewModel : BaseEntityWrapper<CreateFreightOrderInput>
+    {
+        #region Constructors
+
+        public CreateFreightOrderInputViewModel(CreateFreightOrderInput entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

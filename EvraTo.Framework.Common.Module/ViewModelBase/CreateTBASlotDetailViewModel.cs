@@ -1,0 +1,106 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A create TBA slot detail, as its views show and edit it.
+    /// </summary>
+    public class CreateTBASlotDetailViewModel : BaseEntityWrapper<CreateTBASlotDetail>
+    {
+        #region Constructors
+
+        public CreateTBASlotDetailViewModel(CreateTBASlotDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CreateTBASlotDetail.SlotStartDate"/>
+        /// </summary>
+        public DateTime? SlotStartDate
+        {
+            get { return Entity?.SlotStartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SlotStartDate, value))
+                {
+                    Entity.SlotStartDate = value;
+                    RaisePropertyChanged(() => SlotStartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateTBASlotDetail.SlotEndDate"/>
+        /// </summary>
+        public DateTime? SlotEndDate
+        {
+            get { return Entity?.SlotEndDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SlotEndDate, value))
+                {
+                    Entity.SlotEndDate = value;
+                    RaisePropertyChanged(() => SlotEndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateTBASlotDetail.SlotId"/>
+        /// </summary>
+        public string SlotId
+        {
+            get { return Entity?.SlotId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SlotId, value))
+                {
+                    Entity.SlotId = value;
+                    RaisePropertyChanged(() => SlotId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateTBASlotDetail.RelieverCrewId"/>
+        /// </summary>
+        public string RelieverCrewId
+        {
+            get { return Entity?.RelieverCrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverCrewId, value))
+                {
+                    Entity.RelieverCrewId = value;
+                    RaisePropertyChanged(() => RelieverCrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateTBASlotDetail.RelieverServiceId"/>
+        /// </summary>
+        public string RelieverServiceId
+        {
+            get { return Entity?.RelieverServiceId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverServiceId, value))
+                {
+                    Entity.RelieverServiceId = value;
+                    RaisePropertyChanged(() => RelieverServiceId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,322 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
+{
+    /// <summary>
+    /// A crew employment detail, as its views show and edit it.
+    /// </summary>
+    public class CrewEmploymentDetailViewModel : BaseEntityWrapper<CrewEmploymentDetail>
+    {
+        #region Constructors
+
+        public CrewEmploymentDetailViewModel(CrewEmploymentDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewEmploymentDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewEmploymentDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.ClientId"/>
+        /// </summary>
+        public string ClientId
+        {
+            get { return Entity?.ClientId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClientId, value))
+                {
+                    Entity.ClientId = value;
+                    RaisePropertyChanged(() => ClientId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.TotalPayPeriod"/>
+        /// </summary>
+        public int? TotalPayPeriod
+        {
+            get { return Entity?.TotalPayPeriod; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TotalPayPeriod, value))
+                {
+                    Entity.TotalPayPeriod = value;
+                    RaisePropertyChanged(() => TotalPayPeriod);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.ClientOwnerPoolId"/>
+        /// </summary>
+        public string ClientOwnerPoolId
+        {
+            get { return Entity?.ClientOwnerPoolId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClientOwnerPoolId, value))
+                {
+                    Entity.ClientOwnerPoolId = value;
+                    RaisePropertyChanged(() => ClientOwnerPoolId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.ClientLeaveFilter"/>
+        /// </summary>
+        public int ClientLeaveFilter
+        {
+            get { return Entity != null ? Entity.ClientLeaveFilter : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClientLeaveFilter, value))
+                {
+                    Entity.ClientLeaveFilter = value;
+                    RaisePropertyChanged(() => ClientLeaveFilter);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.IsContractActive"/>
+        /// </summary>
+        public bool? IsContractActive
+        {
+            get { return Entity?.IsContractActive; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsContractActive, value))
+                {
+                    Entity.IsContractActive = value;
+                    RaisePropertyChanged(() => IsContractActive);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.LeaveType"/>
+        /// </summary>
+        public int LeaveType
+        {
+            get { return Entity != null ? Entity.LeaveType : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LeaveType, value))
+                {
+                    Entity.LeaveType = value;
+                    RaisePropertyChanged(() => LeaveType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.BasicPayCurrency"/>
+        /// </summary>
+        public string BasicPayCurrency
+        {
+            get { return Entity?.BasicPayCurrency; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BasicPayCurrency, value))
+                {
+                    Entity.BasicPayCurrency = value;
+                    RaisePropertyChanged(() => BasicPayCurrency);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.TaxNumber"/>
+        /// </summary>
+        public string TaxNumber
+        {
+            get { return Entity?.TaxNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaxNumber, value))
+                {
+                    Entity.TaxNumber = value;
+                    RaisePropertyChanged(() => TaxNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.SocialSecurityNumber"/>
+        /// </summary>
+        public string SocialSecurityNumber
+        {
+            get { return Entity?.SocialSecurityNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SocialSecurityNumber, value))
+                {
+                    Entity.SocialSecurityNumber = value;
+                    RaisePropertyChanged(() => SocialSecurityNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.TaxCountryId"/>
+        /// </summary>
+        public string TaxCountryId
+        {
+            get { return Entity?.TaxCountryId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaxCountryId, value))
+                {
+                    Entity.TaxCountryId = value;
+                    RaisePropertyChanged(() => TaxCountryId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.SocialSecurityCountryId"/>
+        /// </summary>
+        public string SocialSecurityCountryId
+        {
+            get { return Entity?.SocialSecurityCountryId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SocialSecurityCountryId, value))
+                {
+                    Entity.SocialSecurityCountryId = value;
+                    RaisePropertyChanged(() => SocialSecurityCountryId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.PermEmploymentStartDate"/>
+        /// </summary>
+        public DateTime? PermEmploymentStartDate
+        {
+            get { return Entity?.PermEmploymentStartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PermEmploymentStartDate, value))
+                {
+                    Entity.PermEmploymentStartDate = value;
+                    RaisePropertyChanged(() => PermEmploymentStartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.PermEmploymentEndDate"/>
+        /// </summary>
+        public DateTime? PermEmploymentEndDate
+        {
+            get { return Entity?.PermEmploymentEndDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PermEmploymentEndDate, value))
+                {
+                    Entity.PermEmploymentEndDate = value;
+                    RaisePropertyChanged(() => PermEmploymentEndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.LeaveStartDate"/>
+        /// </summary>
+        public DateTime? LeaveStartDate
+        {
+            get { return Entity?.LeaveStartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LeaveStartDate, value))
+                {
+                    Entity.LeaveStartDate = value;
+                    RaisePropertyChanged(() => LeaveStartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.ClientName"/>
+        /// </summary>
+        public string ClientName
+        {
+            get { return Entity?.ClientName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClientName, value))
+                {
+                    Entity.ClientName = value;
+                    RaisePropertyChanged(() => ClientName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.BasicSalary"/>
+        /// </summary>
+        public decimal? BasicSalary
+        {
+            get { return Entity?.BasicSalary; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BasicSalary, value))
+                {
+                    Entity.BasicSalary = value;
+                    RaisePropertyChanged(() => BasicSalary);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEmploymentDetail.ContractId"/>
+        /// </summary>
+        public string ContractId
+        {
+            get { return Entity?.ContractId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractId, value))
+                {
+                    Entity.ContractId = value;
+                    RaisePropertyChanged(() => ContractId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

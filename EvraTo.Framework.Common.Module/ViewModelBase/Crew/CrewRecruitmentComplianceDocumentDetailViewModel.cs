@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Framework.Common.Model.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
+{
+    /// <summary>
+    /// A crew recruitment compliance document detail, as its views show and edit it.
+    /// </summary>
+    public class CrewRecruitmentComplianceDocumentDetailViewModel : BaseEntityWrapper<CrewRecruitmentComplianceDocumentDetail>
+    {
+        #region Constructors
+
+        public CrewRecruitmentComplianceDocumentDetailViewModel(CrewRecruitmentComplianceDocumentDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
+{
+    /// <summary>
+    /// A document expiry details, as its views show and edit it.
+    /// </summary>
+    public class DocumentExpiryDetailsViewModel : BaseEntityWrapper<DocumentExpiryDetails>
+    {
+        #region Constructors
+
+        public DocumentExpiryDetailsViewModel(DocumentExpiryDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.UserTask.DataTypes;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
+{
+    /// <summary>
+    /// An information, as its views show and edit it.
+    /// </summary>
+    public class InformationViewModel : BaseEntityWrapper<Information>
+    {
+        #region Constructors
+
+        public InformationViewModel(Information entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

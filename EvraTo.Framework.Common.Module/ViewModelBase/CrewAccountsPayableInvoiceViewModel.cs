@@ -1,0 +1,75 @@
+using System;
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew accounts payable invoice, as its views show and edit it.
+    /// </summary>
+    public class CrewAccountsPayableInvoiceViewModel : BaseEntityWrapper<CrewAccountsPayableInvoice>
+    {
+        #region Constructors
+
+        public CrewAccountsPayableInvoiceViewModel(CrewAccountsPayableInvoice entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewAccountsPayableInvoice.VoucherNumber"/>
+        /// </summary>
+        public string VoucherNumber
+        {
+            get { return Entity?.VoucherNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoucherNumber, value))
+                {
+                    Entity.VoucherNumber = value;
+                    RaisePropertyChanged(() => VoucherNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAccountsPayableInvoice.InvoiceHeaderId"/>
+        /// </summary>
+        public string InvoiceHeaderId
+        {
+            get { return Entity?.InvoiceHeaderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceHeaderId, value))
+                {
+                    Entity.InvoiceHeaderId = value;
+                    RaisePropertyChanged(() => InvoiceHeaderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAccountsPayableInvoice.AccountingCompanyID"/>
+        /// </summary>
+        public string AccountingCompanyID
+        {
+            get { return Entity?.AccountingCompanyID; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyID, value))
+                {
+                    Entity.AccountingCompanyID = value;
+                    RaisePropertyChanged(() => AccountingCompanyID);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,111 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew appraisal preview, as its views show and edit it.
+    /// </summary>
+    public class CrewAppraisalPreviewViewModel : BaseEntityWrapper<CrewAppraisalPreview>
+    {
+        #region Constructors
+
+        public CrewAppraisalPreviewViewModel(CrewAppraisalPreview entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        public CrewAppraisalPreviewViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewAppraisalPreview.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAppraisalPreview.OnboardAppraisalId"/>
+        /// </summary>
+        public string OnboardAppraisalId
+        {
+            get { return Entity?.OnboardAppraisalId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnboardAppraisalId, value))
+                {
+                    Entity.OnboardAppraisalId = value;
+                    RaisePropertyChanged(() => OnboardAppraisalId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAppraisalPreview.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAppraisalPreview.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAppraisalPreview.AppraisalId"/>
+        /// </summary>
+        public string AppraisalId
+        {
+            get { return Entity?.AppraisalId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AppraisalId, value))
+                {
+                    Entity.AppraisalId = value;
+                    RaisePropertyChanged(() => AppraisalId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using EvraTo.Contracts.Custom.AppraisalManagement;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew appraisal question answer response, as its views show and edit it.
+    /// </summary>
+    public class CrewAppraisalQuestionAnswerResponseViewModel : BaseEntityWrapper<CrewAppraisalQuestionAnswerResponse>
+    {
+        #region Constructors
+
+        public CrewAppraisalQuestionAnswerResponseViewModel(CrewAppraisalQuestionAnswerResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

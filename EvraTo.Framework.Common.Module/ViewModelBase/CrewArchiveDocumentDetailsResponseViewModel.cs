@@ -1,0 +1,118 @@
+using System;
+using EvraTo.Framework.Common.Model.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew archive document details response, as its views show and edit it.
+    /// </summary>
+    public class CrewArchiveDocumentDetailsResponseViewModel : BaseEntityWrapper<CrewArchiveDocumentDetailsResponse>
+    {
+        #region Constructors
+
+        public CrewArchiveDocumentDetailsResponseViewModel(CrewArchiveDocumentDetailsResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewArchiveDocumentDetailsResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewArchiveDocumentDetailsResponse(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public CrewArchiveDocumentDetailsResponseViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewArchiveDocumentDetailsResponse.CrewDocumentType"/>
+        /// </summary>
+        public CrewDocumentTypeDetails CrewDocumentType
+        {
+            get { return Entity != null ? Entity.CrewDocumentType : default(CrewDocumentTypeDetails); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewDocumentType, value))
+                {
+                    Entity.CrewDocumentType = value;
+                    RaisePropertyChanged(() => CrewDocumentType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewArchiveDocumentDetailsResponse.CrdId"/>
+        /// </summary>
+        public string CrdId
+        {
+            get { return Entity?.CrdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrdId, value))
+                {
+                    Entity.CrdId = value;
+                    RaisePropertyChanged(() => CrdId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewArchiveDocumentDetailsResponse.CrwId"/>
+        /// </summary>
+        public string CrwId
+        {
+            get { return Entity?.CrwId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwId, value))
+                {
+                    Entity.CrwId = value;
+                    RaisePropertyChanged(() => CrwId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewArchiveDocumentDetailsResponse.DocId"/>
+        /// </summary>
+        public string DocId
+        {
+            get { return Entity?.DocId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocId, value))
+                {
+                    Entity.DocId = value;
+                    RaisePropertyChanged(() => DocId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewArchiveDocumentDetailsResponse.CrdCanUnarchieve"/>
+        /// </summary>
+        public bool CrdCanUnarchieve
+        {
+            get { return Entity != null ? Entity.CrdCanUnarchieve : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrdCanUnarchieve, value))
+                {
+                    Entity.CrdCanUnarchieve = value;
+                    RaisePropertyChanged(() => CrdCanUnarchieve);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,154 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew awaiting acceptance details, as its views show and edit it.
+    /// </summary>
+    public class CrewAwaitingAcceptanceDetailsViewModel : BaseEntityWrapper<CrewAwaitingAcceptanceDetails>
+    {
+        #region Constructors
+
+        public CrewAwaitingAcceptanceDetailsViewModel(CrewAwaitingAcceptanceDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewAwaitingAcceptanceDetails.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAwaitingAcceptanceDetails.Rank"/>
+        /// </summary>
+        public string Rank
+        {
+            get { return Entity?.Rank; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Rank, value))
+                {
+                    Entity.Rank = value;
+                    RaisePropertyChanged(() => Rank);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAwaitingAcceptanceDetails.EstimatedSignOnDate"/>
+        /// </summary>
+        public DateTime? EstimatedSignOnDate
+        {
+            get { return Entity?.EstimatedSignOnDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EstimatedSignOnDate, value))
+                {
+                    Entity.EstimatedSignOnDate = value;
+                    RaisePropertyChanged(() => EstimatedSignOnDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAwaitingAcceptanceDetails.CrewPoolDescription"/>
+        /// </summary>
+        public string CrewPoolDescription
+        {
+            get { return Entity?.CrewPoolDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewPoolDescription, value))
+                {
+                    Entity.CrewPoolDescription = value;
+                    RaisePropertyChanged(() => CrewPoolDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAwaitingAcceptanceDetails.CrewPoolManager"/>
+        /// </summary>
+        public string CrewPoolManager
+        {
+            get { return Entity?.CrewPoolManager; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewPoolManager, value))
+                {
+                    Entity.CrewPoolManager = value;
+                    RaisePropertyChanged(() => CrewPoolManager);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAwaitingAcceptanceDetails.LineupName"/>
+        /// </summary>
+        public string LineupName
+        {
+            get { return Entity?.LineupName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LineupName, value))
+                {
+                    Entity.LineupName = value;
+                    RaisePropertyChanged(() => LineupName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAwaitingAcceptanceDetails.ContractUpdatedBy"/>
+        /// </summary>
+        public string ContractUpdatedBy
+        {
+            get { return Entity?.ContractUpdatedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractUpdatedBy, value))
+                {
+                    Entity.ContractUpdatedBy = value;
+                    RaisePropertyChanged(() => ContractUpdatedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAwaitingAcceptanceDetails.ContractUpdatedOn"/>
+        /// </summary>
+        public DateTime? ContractUpdatedOn
+        {
+            get { return Entity?.ContractUpdatedOn; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractUpdatedOn, value))
+                {
+                    Entity.ContractUpdatedOn = value;
+                    RaisePropertyChanged(() => ContractUpdatedOn);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

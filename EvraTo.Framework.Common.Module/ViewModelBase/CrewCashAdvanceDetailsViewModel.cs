@@ -1,0 +1,43 @@
+using System;
+using EvraTo.Contracts.Custom.CrewOnBoard;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew cash advance details, as its views show and edit it.
+    /// </summary>
+    public class CrewCashAdvanceDetailsViewModel : BaseEntityWrapper<CrewCashAdvanceDetails>
+    {
+        #region Constructors
+
+        public CrewCashAdvanceDetailsViewModel(CrewCashAdvanceDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewCashAdvanceDetails.TransactionAmount"/>
+        /// </summary>
+        public decimal? TransactionAmount
+        {
+            get { return Entity?.TransactionAmount; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransactionAmount, value))
+                {
+                    Entity.TransactionAmount = value;
+                    RaisePropertyChanged(() => TransactionAmount);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,146 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew compatibility detail, as its views show and edit it.
+    /// </summary>
+    public class CrewCompatibilityDetailViewModel : BaseEntityWrapper<CrewCompatibilityDetail>
+    {
+        #region Constructors
+
+        public CrewCompatibilityDetailViewModel(CrewCompatibilityDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewCompatibilityDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewCompatibilityDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewCompatibilityDetail.CompatibilityWithId"/>
+        /// </summary>
+        public string CompatibilityWithId
+        {
+            get { return Entity?.CompatibilityWithId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompatibilityWithId, value))
+                {
+                    Entity.CompatibilityWithId = value;
+                    RaisePropertyChanged(() => CompatibilityWithId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewCompatibilityDetail.CompatibilityTypeId"/>
+        /// </summary>
+        public string CompatibilityTypeId
+        {
+            get { return Entity?.CompatibilityTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompatibilityTypeId, value))
+                {
+                    Entity.CompatibilityTypeId = value;
+                    RaisePropertyChanged(() => CompatibilityTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewCompatibilityDetail.CompatibilityWithDesc"/>
+        /// </summary>
+        public string CompatibilityWithDesc
+        {
+            get { return Entity?.CompatibilityWithDesc; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompatibilityWithDesc, value))
+                {
+                    Entity.CompatibilityWithDesc = value;
+                    RaisePropertyChanged(() => CompatibilityWithDesc);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewCompatibilityDetail.CompatibilityId"/>
+        /// </summary>
+        public string CompatibilityId
+        {
+            get { return Entity?.CompatibilityId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompatibilityId, value))
+                {
+                    Entity.CompatibilityId = value;
+                    RaisePropertyChanged(() => CompatibilityId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewCompatibilityDetail.CompatibilityWithRank"/>
+        /// </summary>
+        public string CompatibilityWithRank
+        {
+            get { return Entity?.CompatibilityWithRank; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompatibilityWithRank, value))
+                {
+                    Entity.CompatibilityWithRank = value;
+                    RaisePropertyChanged(() => CompatibilityWithRank);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewCompatibilityDetail.CompatibilityWithRankDesc"/>
+        /// </summary>
+        public string CompatibilityWithRankDesc
+        {
+            get { return Entity?.CompatibilityWithRankDesc; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompatibilityWithRankDesc, value))
+                {
+                    Entity.CompatibilityWithRankDesc = value;
+                    RaisePropertyChanged(() => CompatibilityWithRankDesc);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewCompatibilityDetail.CompatibilityWithPCN"/>
+        /// </summary>
+        public string CompatibilityWithPCN
+        {
+            get { return Entity?.CompatibilityWithPCN; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompatibilityWithPCN, value))
+                {
+                    Entity.CompatibilityWithPCN = value;
+                    RaisePropertyChanged(() => CompatibilityWithPCN);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

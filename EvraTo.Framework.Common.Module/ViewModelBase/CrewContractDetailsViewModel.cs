@@ -1,0 +1,866 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew contract details, as its views show and edit it.
+    /// </summary>
+    public class CrewContractDetailsViewModel : BaseEntityWrapper<CrewContractDetails>
+    {
+        #region Constructors
+
+        public CrewContractDetailsViewModel(CrewContractDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewContractDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewContractDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.PayBasisContractTypeId"/>
+        /// </summary>
+        public string PayBasisContractTypeId
+        {
+            get { return Entity?.PayBasisContractTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayBasisContractTypeId, value))
+                {
+                    Entity.PayBasisContractTypeId = value;
+                    RaisePropertyChanged(() => PayBasisContractTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractStatusId"/>
+        /// </summary>
+        public string ContractStatusId
+        {
+            get { return Entity?.ContractStatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractStatusId, value))
+                {
+                    Entity.ContractStatusId = value;
+                    RaisePropertyChanged(() => ContractStatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractStartDate"/>
+        /// </summary>
+        public DateTime? ContractStartDate
+        {
+            get { return Entity?.ContractStartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractStartDate, value))
+                {
+                    Entity.ContractStartDate = value;
+                    RaisePropertyChanged(() => ContractStartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.IsNextSeniorityIncrement"/>
+        /// </summary>
+        public bool? IsNextSeniorityIncrement
+        {
+            get { return Entity?.IsNextSeniorityIncrement; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsNextSeniorityIncrement, value))
+                {
+                    Entity.IsNextSeniorityIncrement = value;
+                    RaisePropertyChanged(() => IsNextSeniorityIncrement);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.SigningCompanyId"/>
+        /// </summary>
+        public string SigningCompanyId
+        {
+            get { return Entity?.SigningCompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SigningCompanyId, value))
+                {
+                    Entity.SigningCompanyId = value;
+                    RaisePropertyChanged(() => SigningCompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractId"/>
+        /// </summary>
+        public string ContractId
+        {
+            get { return Entity?.ContractId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractId, value))
+                {
+                    Entity.ContractId = value;
+                    RaisePropertyChanged(() => ContractId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.AgentId"/>
+        /// </summary>
+        public string AgentId
+        {
+            get { return Entity?.AgentId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AgentId, value))
+                {
+                    Entity.AgentId = value;
+                    RaisePropertyChanged(() => AgentId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.WageStart"/>
+        /// </summary>
+        public DateTime? WageStart
+        {
+            get { return Entity?.WageStart; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WageStart, value))
+                {
+                    Entity.WageStart = value;
+                    RaisePropertyChanged(() => WageStart);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.SigningManagerId"/>
+        /// </summary>
+        public string SigningManagerId
+        {
+            get { return Entity?.SigningManagerId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SigningManagerId, value))
+                {
+                    Entity.SigningManagerId = value;
+                    RaisePropertyChanged(() => SigningManagerId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractTemplateId"/>
+        /// </summary>
+        public string ContractTemplateId
+        {
+            get { return Entity?.ContractTemplateId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractTemplateId, value))
+                {
+                    Entity.ContractTemplateId = value;
+                    RaisePropertyChanged(() => ContractTemplateId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.PortId"/>
+        /// </summary>
+        public string PortId
+        {
+            get { return Entity?.PortId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortId, value))
+                {
+                    Entity.PortId = value;
+                    RaisePropertyChanged(() => PortId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractTypeId"/>
+        /// </summary>
+        public string ContractTypeId
+        {
+            get { return Entity?.ContractTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractTypeId, value))
+                {
+                    Entity.ContractTypeId = value;
+                    RaisePropertyChanged(() => ContractTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.SeniorityPayType"/>
+        /// </summary>
+        public int? SeniorityPayType
+        {
+            get { return Entity?.SeniorityPayType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SeniorityPayType, value))
+                {
+                    Entity.SeniorityPayType = value;
+                    RaisePropertyChanged(() => SeniorityPayType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractEndDate"/>
+        /// </summary>
+        public DateTime? ContractEndDate
+        {
+            get { return Entity?.ContractEndDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractEndDate, value))
+                {
+                    Entity.ContractEndDate = value;
+                    RaisePropertyChanged(() => ContractEndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.PayCenterId"/>
+        /// </summary>
+        public string PayCenterId
+        {
+            get { return Entity?.PayCenterId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayCenterId, value))
+                {
+                    Entity.PayCenterId = value;
+                    RaisePropertyChanged(() => PayCenterId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.PayScaleWageId"/>
+        /// </summary>
+        public string PayScaleWageId
+        {
+            get { return Entity?.PayScaleWageId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayScaleWageId, value))
+                {
+                    Entity.PayScaleWageId = value;
+                    RaisePropertyChanged(() => PayScaleWageId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.OwningCompanyId"/>
+        /// </summary>
+        public string OwningCompanyId
+        {
+            get { return Entity?.OwningCompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OwningCompanyId, value))
+                {
+                    Entity.OwningCompanyId = value;
+                    RaisePropertyChanged(() => OwningCompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.JoiningDate"/>
+        /// </summary>
+        public DateTime? JoiningDate
+        {
+            get { return Entity?.JoiningDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JoiningDate, value))
+                {
+                    Entity.JoiningDate = value;
+                    RaisePropertyChanged(() => JoiningDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ConditionOfServiceId"/>
+        /// </summary>
+        public string ConditionOfServiceId
+        {
+            get { return Entity?.ConditionOfServiceId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ConditionOfServiceId, value))
+                {
+                    Entity.ConditionOfServiceId = value;
+                    RaisePropertyChanged(() => ConditionOfServiceId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.PortName"/>
+        /// </summary>
+        public string PortName
+        {
+            get { return Entity?.PortName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortName, value))
+                {
+                    Entity.PortName = value;
+                    RaisePropertyChanged(() => PortName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractType"/>
+        /// </summary>
+        public string ContractType
+        {
+            get { return Entity?.ContractType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractType, value))
+                {
+                    Entity.ContractType = value;
+                    RaisePropertyChanged(() => ContractType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.NextSeniority"/>
+        /// </summary>
+        public DateTime? NextSeniority
+        {
+            get { return Entity?.NextSeniority; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NextSeniority, value))
+                {
+                    Entity.NextSeniority = value;
+                    RaisePropertyChanged(() => NextSeniority);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.LineupId"/>
+        /// </summary>
+        public string LineupId
+        {
+            get { return Entity?.LineupId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LineupId, value))
+                {
+                    Entity.LineupId = value;
+                    RaisePropertyChanged(() => LineupId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractVariationDuration"/>
+        /// </summary>
+        public int? ContractVariationDuration
+        {
+            get { return Entity?.ContractVariationDuration; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractVariationDuration, value))
+                {
+                    Entity.ContractVariationDuration = value;
+                    RaisePropertyChanged(() => ContractVariationDuration);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.TravelPayId"/>
+        /// </summary>
+        public string TravelPayId
+        {
+            get { return Entity?.TravelPayId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TravelPayId, value))
+                {
+                    Entity.TravelPayId = value;
+                    RaisePropertyChanged(() => TravelPayId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.NextSeniorityDate"/>
+        /// </summary>
+        public DateTime? NextSeniorityDate
+        {
+            get { return Entity?.NextSeniorityDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NextSeniorityDate, value))
+                {
+                    Entity.NextSeniorityDate = value;
+                    RaisePropertyChanged(() => NextSeniorityDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractLOCUnit"/>
+        /// </summary>
+        public string ContractLOCUnit
+        {
+            get { return Entity?.ContractLOCUnit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLOCUnit, value))
+                {
+                    Entity.ContractLOCUnit = value;
+                    RaisePropertyChanged(() => ContractLOCUnit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractLeavePeriodUnit"/>
+        /// </summary>
+        public string ContractLeavePeriodUnit
+        {
+            get { return Entity?.ContractLeavePeriodUnit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLeavePeriodUnit, value))
+                {
+                    Entity.ContractLeavePeriodUnit = value;
+                    RaisePropertyChanged(() => ContractLeavePeriodUnit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.CloudEntityScannedId"/>
+        /// </summary>
+        public string CloudEntityScannedId
+        {
+            get { return Entity?.CloudEntityScannedId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CloudEntityScannedId, value))
+                {
+                    Entity.CloudEntityScannedId = value;
+                    RaisePropertyChanged(() => CloudEntityScannedId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractLength"/>
+        /// </summary>
+        public int? ContractLength
+        {
+            get { return Entity?.ContractLength; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLength, value))
+                {
+                    Entity.ContractLength = value;
+                    RaisePropertyChanged(() => ContractLength);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractLengthUnits"/>
+        /// </summary>
+        public string ContractLengthUnits
+        {
+            get { return Entity?.ContractLengthUnits; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLengthUnits, value))
+                {
+                    Entity.ContractLengthUnits = value;
+                    RaisePropertyChanged(() => ContractLengthUnits);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.FileName"/>
+        /// </summary>
+        public string FileName
+        {
+            get { return Entity?.FileName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FileName, value))
+                {
+                    Entity.FileName = value;
+                    RaisePropertyChanged(() => FileName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.EmployerCompanyId"/>
+        /// </summary>
+        public string EmployerCompanyId
+        {
+            get { return Entity?.EmployerCompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EmployerCompanyId, value))
+                {
+                    Entity.EmployerCompanyId = value;
+                    RaisePropertyChanged(() => EmployerCompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.MLCOwnerId"/>
+        /// </summary>
+        public string MLCOwnerId
+        {
+            get { return Entity?.MLCOwnerId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MLCOwnerId, value))
+                {
+                    Entity.MLCOwnerId = value;
+                    RaisePropertyChanged(() => MLCOwnerId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.PrincipalCompanyId"/>
+        /// </summary>
+        public string PrincipalCompanyId
+        {
+            get { return Entity?.PrincipalCompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PrincipalCompanyId, value))
+                {
+                    Entity.PrincipalCompanyId = value;
+                    RaisePropertyChanged(() => PrincipalCompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.RegisteredOwnerId"/>
+        /// </summary>
+        public string RegisteredOwnerId
+        {
+            get { return Entity?.RegisteredOwnerId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RegisteredOwnerId, value))
+                {
+                    Entity.RegisteredOwnerId = value;
+                    RaisePropertyChanged(() => RegisteredOwnerId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractVariationDurationUnits"/>
+        /// </summary>
+        public string ContractVariationDurationUnits
+        {
+            get { return Entity?.ContractVariationDurationUnits; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractVariationDurationUnits, value))
+                {
+                    Entity.ContractVariationDurationUnits = value;
+                    RaisePropertyChanged(() => ContractVariationDurationUnits);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.NextSeniorityYear"/>
+        /// </summary>
+        public int? NextSeniorityYear
+        {
+            get { return Entity?.NextSeniorityYear; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NextSeniorityYear, value))
+                {
+                    Entity.NextSeniorityYear = value;
+                    RaisePropertyChanged(() => NextSeniorityYear);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.SeniorityYear"/>
+        /// </summary>
+        public int? SeniorityYear
+        {
+            get { return Entity?.SeniorityYear; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SeniorityYear, value))
+                {
+                    Entity.SeniorityYear = value;
+                    RaisePropertyChanged(() => SeniorityYear);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractLOC"/>
+        /// </summary>
+        public int? ContractLOC
+        {
+            get { return Entity?.ContractLOC; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLOC, value))
+                {
+                    Entity.ContractLOC = value;
+                    RaisePropertyChanged(() => ContractLOC);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractLeavePeriod"/>
+        /// </summary>
+        public int? ContractLeavePeriod
+        {
+            get { return Entity?.ContractLeavePeriod; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLeavePeriod, value))
+                {
+                    Entity.ContractLeavePeriod = value;
+                    RaisePropertyChanged(() => ContractLeavePeriod);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.AgentName"/>
+        /// </summary>
+        public string AgentName
+        {
+            get { return Entity?.AgentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AgentName, value))
+                {
+                    Entity.AgentName = value;
+                    RaisePropertyChanged(() => AgentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.SigningManager"/>
+        /// </summary>
+        public string SigningManager
+        {
+            get { return Entity?.SigningManager; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SigningManager, value))
+                {
+                    Entity.SigningManager = value;
+                    RaisePropertyChanged(() => SigningManager);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.EngagementPlace"/>
+        /// </summary>
+        public string EngagementPlace
+        {
+            get { return Entity?.EngagementPlace; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EngagementPlace, value))
+                {
+                    Entity.EngagementPlace = value;
+                    RaisePropertyChanged(() => EngagementPlace);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.OwningCompany"/>
+        /// </summary>
+        public string OwningCompany
+        {
+            get { return Entity?.OwningCompany; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OwningCompany, value))
+                {
+                    Entity.OwningCompany = value;
+                    RaisePropertyChanged(() => OwningCompany);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.RegisteredOwner"/>
+        /// </summary>
+        public string RegisteredOwner
+        {
+            get { return Entity?.RegisteredOwner; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RegisteredOwner, value))
+                {
+                    Entity.RegisteredOwner = value;
+                    RaisePropertyChanged(() => RegisteredOwner);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.MLCOwner"/>
+        /// </summary>
+        public string MLCOwner
+        {
+            get { return Entity?.MLCOwner; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MLCOwner, value))
+                {
+                    Entity.MLCOwner = value;
+                    RaisePropertyChanged(() => MLCOwner);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.PrincipalCompany"/>
+        /// </summary>
+        public string PrincipalCompany
+        {
+            get { return Entity?.PrincipalCompany; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PrincipalCompany, value))
+                {
+                    Entity.PrincipalCompany = value;
+                    RaisePropertyChanged(() => PrincipalCompany);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractStatus"/>
+        /// </summary>
+        public string ContractStatus
+        {
+            get { return Entity?.ContractStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractStatus, value))
+                {
+                    Entity.ContractStatus = value;
+                    RaisePropertyChanged(() => ContractStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.IsContractAttachmentOldSystem"/>
+        /// </summary>
+        public bool IsContractAttachmentOldSystem
+        {
+            get { return Entity != null ? Entity.IsContractAttachmentOldSystem : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsContractAttachmentOldSystem, value))
+                {
+                    Entity.IsContractAttachmentOldSystem = value;
+                    RaisePropertyChanged(() => IsContractAttachmentOldSystem);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.WageScaleHeaderDescription"/>
+        /// </summary>
+        public string WageScaleHeaderDescription
+        {
+            get { return Entity?.WageScaleHeaderDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WageScaleHeaderDescription, value))
+                {
+                    Entity.WageScaleHeaderDescription = value;
+                    RaisePropertyChanged(() => WageScaleHeaderDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.EmployerCompanyName"/>
+        /// </summary>
+        public string EmployerCompanyName
+        {
+            get { return Entity?.EmployerCompanyName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EmployerCompanyName, value))
+                {
+                    Entity.EmployerCompanyName = value;
+                    RaisePropertyChanged(() => EmployerCompanyName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

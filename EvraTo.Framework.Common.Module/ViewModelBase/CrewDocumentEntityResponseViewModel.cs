@@ -1,0 +1,215 @@
+using System;
+using EvraTo.Framework.Common.Model.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew document entity response, as its views show and edit it.
+    /// </summary>
+    public class CrewDocumentEntityResponseViewModel : BaseEntityWrapper<CrewDocumentEntityResponse>
+    {
+        #region Constructors
+
+        public CrewDocumentEntityResponseViewModel(CrewDocumentEntityResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewDocumentEntityResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewDocumentEntityResponse(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public CrewDocumentEntityResponseViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewDocumentEntityResponse.DocId"/>
+        /// </summary>
+        public string DocId
+        {
+            get { return Entity?.DocId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocId, value))
+                {
+                    Entity.DocId = value;
+                    RaisePropertyChanged(() => DocId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentEntityResponse.CrwId"/>
+        /// </summary>
+        public string CrwId
+        {
+            get { return Entity?.CrwId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwId, value))
+                {
+                    Entity.CrwId = value;
+                    RaisePropertyChanged(() => CrwId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentEntityResponse.CrdId"/>
+        /// </summary>
+        public string CrdId
+        {
+            get { return Entity?.CrdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrdId, value))
+                {
+                    Entity.CrdId = value;
+                    RaisePropertyChanged(() => CrdId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentEntityResponse.CrewDocumentType"/>
+        /// </summary>
+        public CrewDocumentTypeDetails CrewDocumentType
+        {
+            get { return Entity != null ? Entity.CrewDocumentType : default(CrewDocumentTypeDetails); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewDocumentType, value))
+                {
+                    Entity.CrewDocumentType = value;
+                    RaisePropertyChanged(() => CrewDocumentType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentEntityResponse.CrdCountry"/>
+        /// </summary>
+        public string CrdCountry
+        {
+            get { return Entity?.CrdCountry; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrdCountry, value))
+                {
+                    Entity.CrdCountry = value;
+                    RaisePropertyChanged(() => CrdCountry);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentEntityResponse.CrdNumber"/>
+        /// </summary>
+        public string CrdNumber
+        {
+            get { return Entity?.CrdNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrdNumber, value))
+                {
+                    Entity.CrdNumber = value;
+                    RaisePropertyChanged(() => CrdNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentEntityResponse.FTCrdId"/>
+        /// </summary>
+        public string FTCrdId
+        {
+            get { return Entity?.FTCrdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FTCrdId, value))
+                {
+                    Entity.FTCrdId = value;
+                    RaisePropertyChanged(() => FTCrdId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentEntityResponse.CrdExpiry"/>
+        /// </summary>
+        public DateTime? CrdExpiry
+        {
+            get { return Entity?.CrdExpiry; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrdExpiry, value))
+                {
+                    Entity.CrdExpiry = value;
+                    RaisePropertyChanged(() => CrdExpiry);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentEntityResponse.CrdIssued"/>
+        /// </summary>
+        public DateTime? CrdIssued
+        {
+            get { return Entity?.CrdIssued; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrdIssued, value))
+                {
+                    Entity.CrdIssued = value;
+                    RaisePropertyChanged(() => CrdIssued);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentEntityResponse.CrdIsPrimaryDocument"/>
+        /// </summary>
+        public bool CrdIsPrimaryDocument
+        {
+            get { return Entity != null ? Entity.CrdIsPrimaryDocument : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrdIsPrimaryDocument, value))
+                {
+                    Entity.CrdIsPrimaryDocument = value;
+                    RaisePropertyChanged(() => CrdIsPrimaryDocument);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentEntityResponse.DstId"/>
+        /// </summary>
+        public string DstId
+        {
+            get { return Entity?.DstId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DstId, value))
+                {
+                    Entity.DstId = value;
+                    RaisePropertyChanged(() => DstId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,145 @@
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew document marlins main, as its views show and edit it.
+    /// </summary>
+    public class CrewDocumentMarlinsMainViewModel : BaseEntityWrapper<CrewDocumentMarlinsMain>
+    {
+        #region Constructors
+
+        public CrewDocumentMarlinsMainViewModel(CrewDocumentMarlinsMain entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewDocumentMarlinsMainViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewDocumentMarlinsMain(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewDocumentMarlinsMain.TestTimeTaken"/>
+        /// </summary>
+        public string TestTimeTaken
+        {
+            get { return Entity?.TestTimeTaken; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TestTimeTaken, value))
+                {
+                    Entity.TestTimeTaken = value;
+                    RaisePropertyChanged(() => TestTimeTaken);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentMarlinsMain.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity?.RankId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentMarlinsMain.InterviewerId"/>
+        /// </summary>
+        public string InterviewerId
+        {
+            get { return Entity?.InterviewerId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InterviewerId, value))
+                {
+                    Entity.InterviewerId = value;
+                    RaisePropertyChanged(() => InterviewerId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentMarlinsMain.Comments"/>
+        /// </summary>
+        public string Comments
+        {
+            get { return Entity?.Comments; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Comments, value))
+                {
+                    Entity.Comments = value;
+                    RaisePropertyChanged(() => Comments);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentMarlinsMain.RankDescription"/>
+        /// </summary>
+        public string RankDescription
+        {
+            get { return Entity?.RankDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankDescription, value))
+                {
+                    Entity.RankDescription = value;
+                    RaisePropertyChanged(() => RankDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentMarlinsMain.InterviewerLastName"/>
+        /// </summary>
+        public string InterviewerLastName
+        {
+            get { return Entity?.InterviewerLastName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InterviewerLastName, value))
+                {
+                    Entity.InterviewerLastName = value;
+                    RaisePropertyChanged(() => InterviewerLastName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentMarlinsMain.InterviewerFirstName"/>
+        /// </summary>
+        public string InterviewerFirstName
+        {
+            get { return Entity?.InterviewerFirstName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InterviewerFirstName, value))
+                {
+                    Entity.InterviewerFirstName = value;
+                    RaisePropertyChanged(() => InterviewerFirstName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

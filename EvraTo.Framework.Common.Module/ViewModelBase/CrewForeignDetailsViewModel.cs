@@ -1,0 +1,53 @@
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew foreign details, as its views show and edit it.
+    /// </summary>
+    public class CrewForeignDetailsViewModel : BaseEntityWrapper<CrewForeignDetails>
+    {
+        #region Constructors
+
+        public CrewForeignDetailsViewModel(CrewForeignDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewForeignDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewForeignDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public CrewForeignDetailsViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewForeignDetails.CrewForeignId"/>
+        /// </summary>
+        public string CrewForeignId
+        {
+            get { return Entity?.CrewForeignId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewForeignId, value))
+                {
+                    Entity.CrewForeignId = value;
+                    RaisePropertyChanged(() => CrewForeignId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Framework.Common.Model.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew form template summary, as its views show and edit it.
+    /// </summary>
+    public class CrewFormTemplateSummaryViewModel : BaseEntityWrapper<CrewFormTemplateSummary>
+    {
+        #region Constructors
+
+        public CrewFormTemplateSummaryViewModel(CrewFormTemplateSummary entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,172 @@
+using System;
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew invoice beneficiary detail, as its views show and edit it.
+    /// </summary>
+    public class CrewInvoiceBeneficiaryDetailViewModel : BaseEntityWrapper<CrewInvoiceBeneficiaryDetail>
+    {
+        #region Constructors
+
+        public CrewInvoiceBeneficiaryDetailViewModel(CrewInvoiceBeneficiaryDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.PaymentDate"/>
+        /// </summary>
+        public DateTime? PaymentDate
+        {
+            get { return Entity?.PaymentDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PaymentDate, value))
+                {
+                    Entity.PaymentDate = value;
+                    RaisePropertyChanged(() => PaymentDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.BankAccountNumber"/>
+        /// </summary>
+        public string BankAccountNumber
+        {
+            get { return Entity?.BankAccountNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankAccountNumber, value))
+                {
+                    Entity.BankAccountNumber = value;
+                    RaisePropertyChanged(() => BankAccountNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.PayRunNumber"/>
+        /// </summary>
+        public string PayRunNumber
+        {
+            get { return Entity?.PayRunNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayRunNumber, value))
+                {
+                    Entity.PayRunNumber = value;
+                    RaisePropertyChanged(() => PayRunNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.CompanyId"/>
+        /// </summary>
+        public string CompanyId
+        {
+            get { return Entity?.CompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyId, value))
+                {
+                    Entity.CompanyId = value;
+                    RaisePropertyChanged(() => CompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.PaymentCurrency"/>
+        /// </summary>
+        public string PaymentCurrency
+        {
+            get { return Entity?.PaymentCurrency; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PaymentCurrency, value))
+                {
+                    Entity.PaymentCurrency = value;
+                    RaisePropertyChanged(() => PaymentCurrency);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.PayNoteNumber"/>
+        /// </summary>
+        public string PayNoteNumber
+        {
+            get { return Entity?.PayNoteNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayNoteNumber, value))
+                {
+                    Entity.PayNoteNumber = value;
+                    RaisePropertyChanged(() => PayNoteNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.PtaId"/>
+        /// </summary>
+        public string PtaId
+        {
+            get { return Entity?.PtaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PtaId, value))
+                {
+                    Entity.PtaId = value;
+                    RaisePropertyChanged(() => PtaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.SelectedForPaymentDate"/>
+        /// </summary>
+        public DateTime? SelectedForPaymentDate
+        {
+            get { return Entity?.SelectedForPaymentDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SelectedForPaymentDate, value))
+                {
+                    Entity.SelectedForPaymentDate = value;
+                    RaisePropertyChanged(() => SelectedForPaymentDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.BankCurrency"/>
+        /// </summary>
+        public string BankCurrency
+        {
+            get { return Entity?.BankCurrency; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankCurrency, value))
+                {
+                    Entity.BankCurrency = value;
+                    RaisePropertyChanged(() => BankCurrency);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew LMS course details, as its views show and edit it.
+    /// </summary>
+    public class CrewLMSCourseDetailsViewModel : BaseEntityWrapper<CrewLMSCourseDetails>
+    {
+        #region Constructors
+
+        public CrewLMSCourseDetailsViewModel(CrewLMSCourseDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using EvraTo.Contracts.Custom.AppraisalManagement;
+using EvraTo.Contracts.Custom.Maintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.CrewMaintenance
+{
+    /// <summary>
+    /// An appraisal maintainer form detail, as its views show and edit it.
+    /// </summary>
+    public class AppraisalMaintainerFormDetailViewModel : BaseEntityWrapper<AppraisalMaintainerFormDetail>
+    {
+        #region Constructors
+
+        public AppraisalMaintainerFormDetailViewModel(AppraisalMaintainerFormDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

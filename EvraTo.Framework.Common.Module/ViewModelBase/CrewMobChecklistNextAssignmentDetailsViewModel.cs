@@ -1,0 +1,234 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew mob checklist next assignment details, as its views show and edit it.
+    /// </summary>
+    public class CrewMobChecklistNextAssignmentDetailsViewModel : BaseEntityWrapper<CrewMobChecklistNextAssignmentDetails>
+    {
+        #region Constructors
+
+        public CrewMobChecklistNextAssignmentDetailsViewModel(CrewMobChecklistNextAssignmentDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.AttachmentCount"/>
+        /// </summary>
+        public int AttachmentCount
+        {
+            get { return Entity != null ? Entity.AttachmentCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttachmentCount, value))
+                {
+                    Entity.AttachmentCount = value;
+                    RaisePropertyChanged(() => AttachmentCount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.PlanToJoin"/>
+        /// </summary>
+        public DateTime? PlanToJoin
+        {
+            get { return Entity?.PlanToJoin; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlanToJoin, value))
+                {
+                    Entity.PlanToJoin = value;
+                    RaisePropertyChanged(() => PlanToJoin);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.HeaderId"/>
+        /// </summary>
+        public string? HeaderId
+        {
+            get { return Entity?.HeaderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HeaderId, value))
+                {
+                    Entity.HeaderId = value;
+                    RaisePropertyChanged(() => HeaderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.CompletedOn"/>
+        /// </summary>
+        public DateTime? CompletedOn
+        {
+            get { return Entity?.CompletedOn; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompletedOn, value))
+                {
+                    Entity.CompletedOn = value;
+                    RaisePropertyChanged(() => CompletedOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.CsaId"/>
+        /// </summary>
+        public string? CsaId
+        {
+            get { return Entity?.CsaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CsaId, value))
+                {
+                    Entity.CsaId = value;
+                    RaisePropertyChanged(() => CsaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.SetId"/>
+        /// </summary>
+        public string SetId
+        {
+            get { return Entity?.SetId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetId, value))
+                {
+                    Entity.SetId = value;
+                    RaisePropertyChanged(() => SetId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.MobilisedByUsrId"/>
+        /// </summary>
+        public string? MobilisedByUsrId
+        {
+            get { return Entity?.MobilisedByUsrId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MobilisedByUsrId, value))
+                {
+                    Entity.MobilisedByUsrId = value;
+                    RaisePropertyChanged(() => MobilisedByUsrId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.EstReadiness"/>
+        /// </summary>
+        public DateTime? EstReadiness
+        {
+            get { return Entity?.EstReadiness; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EstReadiness, value))
+                {
+                    Entity.EstReadiness = value;
+                    RaisePropertyChanged(() => EstReadiness);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.MobilisationCellId"/>
+        /// </summary>
+        public string MobilisationCellId
+        {
+            get { return Entity?.MobilisationCellId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MobilisationCellId, value))
+                {
+                    Entity.MobilisationCellId = value;
+                    RaisePropertyChanged(() => MobilisationCellId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.ExtId"/>
+        /// </summary>
+        public string? ExtId
+        {
+            get { return Entity?.ExtId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExtId, value))
+                {
+                    Entity.ExtId = value;
+                    RaisePropertyChanged(() => ExtId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.VesId"/>
+        /// </summary>
+        public string? VesId
+        {
+            get { return Entity?.VesId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew objectives preview, as its views show and edit it.
+    /// </summary>
+    public class CrewObjectivesPreviewViewModel : BaseEntityWrapper<CrewObjectivesPreview>
+    {
+        #region Constructors
+
+        public CrewObjectivesPreviewViewModel(CrewObjectivesPreview entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,82 @@
+using System;
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew payment run detail, as its views show and edit it.
+    /// </summary>
+    public class CrewPaymentRunDetailViewModel : BaseEntityWrapper<CrewPaymentRunDetail>
+    {
+        #region Constructors
+
+        public CrewPaymentRunDetailViewModel(CrewPaymentRunDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewPaymentRunDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewPaymentRunDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewPaymentRunDetail.DocumentEttId"/>
+        /// </summary>
+        public string DocumentEttId
+        {
+            get { return Entity?.DocumentEttId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocumentEttId, value))
+                {
+                    Entity.DocumentEttId = value;
+                    RaisePropertyChanged(() => DocumentEttId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentRunDetail.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity?.AccountingCompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentRunDetail.VoucherNumber"/>
+        /// </summary>
+        public string VoucherNumber
+        {
+            get { return Entity?.VoucherNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoucherNumber, value))
+                {
+                    Entity.VoucherNumber = value;
+                    RaisePropertyChanged(() => VoucherNumber);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

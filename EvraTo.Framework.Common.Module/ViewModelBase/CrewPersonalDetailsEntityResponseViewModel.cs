@@ -1,0 +1,489 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Contracts.Custom.OfficeSafetyAnalysis;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Contracts.Crew;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.Framework.Common.Model.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew personal details entity response, as its views show and edit it.
+    /// </summary>
+    public class CrewPersonalDetailsEntityResponseViewModel : BaseEntityWrapper<CrewPersonalDetailsEntityResponse>
+    {
+        #region Constructors
+
+        public CrewPersonalDetailsEntityResponseViewModel(CrewPersonalDetailsEntityResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewPersonalDetailsEntityResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewPersonalDetailsEntityResponse(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwCityBirth"/>
+        /// </summary>
+        public string CrwCityBirth
+        {
+            get { return Entity?.CrwCityBirth; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwCityBirth, value))
+                {
+                    Entity.CrwCityBirth = value;
+                    RaisePropertyChanged(() => CrwCityBirth);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwDob"/>
+        /// </summary>
+        public DateTime? CrwDob
+        {
+            get { return Entity?.CrwDob; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwDob, value))
+                {
+                    Entity.CrwDob = value;
+                    RaisePropertyChanged(() => CrwDob);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwOriginCountry"/>
+        /// </summary>
+        public string CrwOriginCountry
+        {
+            get { return Entity?.CrwOriginCountry; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwOriginCountry, value))
+                {
+                    Entity.CrwOriginCountry = value;
+                    RaisePropertyChanged(() => CrwOriginCountry);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwSourceId"/>
+        /// </summary>
+        public string CrwSourceId
+        {
+            get { return Entity?.CrwSourceId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwSourceId, value))
+                {
+                    Entity.CrwSourceId = value;
+                    RaisePropertyChanged(() => CrwSourceId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwMiddleNames"/>
+        /// </summary>
+        public string CrwMiddleNames
+        {
+            get { return Entity?.CrwMiddleNames; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwMiddleNames, value))
+                {
+                    Entity.CrwMiddleNames = value;
+                    RaisePropertyChanged(() => CrwMiddleNames);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.RecruitmentStatusId"/>
+        /// </summary>
+        public int? RecruitmentStatusId
+        {
+            get { return Entity?.RecruitmentStatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RecruitmentStatusId, value))
+                {
+                    Entity.RecruitmentStatusId = value;
+                    RaisePropertyChanged(() => RecruitmentStatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwEmailAdd"/>
+        /// </summary>
+        public string CrwEmailAdd
+        {
+            get { return Entity?.CrwEmailAdd; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwEmailAdd, value))
+                {
+                    Entity.CrwEmailAdd = value;
+                    RaisePropertyChanged(() => CrwEmailAdd);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwPlanningRestricted"/>
+        /// </summary>
+        public bool? CrwPlanningRestricted
+        {
+            get { return Entity?.CrwPlanningRestricted; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwPlanningRestricted, value))
+                {
+                    Entity.CrwPlanningRestricted = value;
+                    RaisePropertyChanged(() => CrwPlanningRestricted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwExpectedWage"/>
+        /// </summary>
+        public decimal? CrwExpectedWage
+        {
+            get { return Entity?.CrwExpectedWage; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwExpectedWage, value))
+                {
+                    Entity.CrwExpectedWage = value;
+                    RaisePropertyChanged(() => CrwExpectedWage);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwId"/>
+        /// </summary>
+        public string CrwId
+        {
+            get { return Entity?.CrwId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwId, value))
+                {
+                    Entity.CrwId = value;
+                    RaisePropertyChanged(() => CrwId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwSeniorityDate"/>
+        /// </summary>
+        public DateTime? CrwSeniorityDate
+        {
+            get { return Entity?.CrwSeniorityDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwSeniorityDate, value))
+                {
+                    Entity.CrwSeniorityDate = value;
+                    RaisePropertyChanged(() => CrwSeniorityDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwSurname"/>
+        /// </summary>
+        public string CrwSurname
+        {
+            get { return Entity?.CrwSurname; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwSurname, value))
+                {
+                    Entity.CrwSurname = value;
+                    RaisePropertyChanged(() => CrwSurname);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwForeName"/>
+        /// </summary>
+        public string CrwForeName
+        {
+            get { return Entity?.CrwForeName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwForeName, value))
+                {
+                    Entity.CrwForeName = value;
+                    RaisePropertyChanged(() => CrwForeName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.NatId"/>
+        /// </summary>
+        public string NatId
+        {
+            get { return Entity?.NatId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NatId, value))
+                {
+                    Entity.NatId = value;
+                    RaisePropertyChanged(() => NatId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwEmploymentType"/>
+        /// </summary>
+        public string CrwEmploymentType
+        {
+            get { return Entity?.CrwEmploymentType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwEmploymentType, value))
+                {
+                    Entity.CrwEmploymentType = value;
+                    RaisePropertyChanged(() => CrwEmploymentType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwOwnerPool"/>
+        /// </summary>
+        public string CrwOwnerPool
+        {
+            get { return Entity?.CrwOwnerPool; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwOwnerPool, value))
+                {
+                    Entity.CrwOwnerPool = value;
+                    RaisePropertyChanged(() => CrwOwnerPool);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CplIdRecruiter"/>
+        /// </summary>
+        public string CplIdRecruiter
+        {
+            get { return Entity?.CplIdRecruiter; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CplIdRecruiter, value))
+                {
+                    Entity.CplIdRecruiter = value;
+                    RaisePropertyChanged(() => CplIdRecruiter);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwExpectedWageCur"/>
+        /// </summary>
+        public string CrwExpectedWageCur
+        {
+            get { return Entity?.CrwExpectedWageCur; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwExpectedWageCur, value))
+                {
+                    Entity.CrwExpectedWageCur = value;
+                    RaisePropertyChanged(() => CrwExpectedWageCur);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrewRank"/>
+        /// </summary>
+        public CrewRankDetails CrewRank
+        {
+            get { return Entity != null ? Entity.CrewRank : default(CrewRankDetails); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewRank, value))
+                {
+                    Entity.CrewRank = value;
+                    RaisePropertyChanged(() => CrewRank);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwEmploymentEntity"/>
+        /// </summary>
+        public string CrwEmploymentEntity
+        {
+            get { return Entity?.CrwEmploymentEntity; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwEmploymentEntity, value))
+                {
+                    Entity.CrwEmploymentEntity = value;
+                    RaisePropertyChanged(() => CrwEmploymentEntity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwCrewSupplyOffice"/>
+        /// </summary>
+        public string CrwCrewSupplyOffice
+        {
+            get { return Entity?.CrwCrewSupplyOffice; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwCrewSupplyOffice, value))
+                {
+                    Entity.CrwCrewSupplyOffice = value;
+                    RaisePropertyChanged(() => CrwCrewSupplyOffice);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwGender"/>
+        /// </summary>
+        public string CrwGender
+        {
+            get { return Entity?.CrwGender; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwGender, value))
+                {
+                    Entity.CrwGender = value;
+                    RaisePropertyChanged(() => CrwGender);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwMobileNo"/>
+        /// </summary>
+        public string CrwMobileNo
+        {
+            get { return Entity?.CrwMobileNo; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwMobileNo, value))
+                {
+                    Entity.CrwMobileNo = value;
+                    RaisePropertyChanged(() => CrwMobileNo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwCrewManagementOff"/>
+        /// </summary>
+        public string CrwCrewManagementOff
+        {
+            get { return Entity?.CrwCrewManagementOff; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwCrewManagementOff, value))
+                {
+                    Entity.CrwCrewManagementOff = value;
+                    RaisePropertyChanged(() => CrwCrewManagementOff);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.Crw3rdPartyAgent"/>
+        /// </summary>
+        public string Crw3rdPartyAgent
+        {
+            get { return Entity?.Crw3rdPartyAgent; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Crw3rdPartyAgent, value))
+                {
+                    Entity.Crw3rdPartyAgent = value;
+                    RaisePropertyChanged(() => Crw3rdPartyAgent);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwOwnerSeafarer"/>
+        /// </summary>
+        public bool CrwOwnerSeafarer
+        {
+            get { return Entity != null ? Entity.CrwOwnerSeafarer : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwOwnerSeafarer, value))
+                {
+                    Entity.CrwOwnerSeafarer = value;
+                    RaisePropertyChanged(() => CrwOwnerSeafarer);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.RecruiterId"/>
+        /// </summary>
+        public string RecruiterId
+        {
+            get { return Entity?.RecruiterId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RecruiterId, value))
+                {
+                    Entity.RecruiterId = value;
+                    RaisePropertyChanged(() => RecruiterId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.RecruitmentTrackingMemoNotes"/>
+        /// </summary>
+        public string RecruitmentTrackingMemoNotes
+        {
+            get { return Entity?.RecruitmentTrackingMemoNotes; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RecruitmentTrackingMemoNotes, value))
+                {
+                    Entity.RecruitmentTrackingMemoNotes = value;
+                    RaisePropertyChanged(() => RecruitmentTrackingMemoNotes);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew personal header detaisl response, as its views show and edit it.
+    /// </summary>
+    public class CrewPersonalHeaderDetaislResponseViewModel : BaseEntityWrapper<CrewPersonalHeaderDetaislResponse>
+    {
+        #region Constructors
+
+        public CrewPersonalHeaderDetaislResponseViewModel(CrewPersonalHeaderDetaislResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewPersonalHeaderDetaislResponse.PersonalRankDesc"/>
+        /// </summary>
+        public string PersonalRankDesc
+        {
+            get { return Entity?.PersonalRankDesc; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PersonalRankDesc, value))
+                {
+                    Entity.PersonalRankDesc = value;
+                    RaisePropertyChanged(() => PersonalRankDesc);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalHeaderDetaislResponse.CrewCityBirth"/>
+        /// </summary>
+        public string CrewCityBirth
+        {
+            get { return Entity?.CrewCityBirth; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewCityBirth, value))
+                {
+                    Entity.CrewCityBirth = value;
+                    RaisePropertyChanged(() => CrewCityBirth);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalHeaderDetaislResponse.CrewPermanentContractId"/>
+        /// </summary>
+        public string CrewPermanentContractId
+        {
+            get { return Entity?.CrewPermanentContractId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewPermanentContractId, value))
+                {
+                    Entity.CrewPermanentContractId = value;
+                    RaisePropertyChanged(() => CrewPermanentContractId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew planning details, as its views show and edit it.
+    /// </summary>
+    public class CrewPlanningDetailsViewModel : BaseEntityWrapper<CrewPlanningDetails>
+    {
+        #region Constructors
+
+        public CrewPlanningDetailsViewModel(CrewPlanningDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

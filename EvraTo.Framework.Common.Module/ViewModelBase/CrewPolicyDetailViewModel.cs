@@ -1,0 +1,42 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew policy detail, as its views show and edit it.
+    /// </summary>
+    public class CrewPolicyDetailViewModel : BaseEntityWrapper<CrewPolicyDetail>
+    {
+        #region Constructors
+
+        public CrewPolicyDetailViewModel(CrewPolicyDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewPolicyDetail.PolicyCategoryName"/>
+        /// </summary>
+        public string PolicyCategoryName
+        {
+            get { return Entity?.PolicyCategoryName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PolicyCategoryName, value))
+                {
+                    Entity.PolicyCategoryName = value;
+                    RaisePropertyChanged(() => PolicyCategoryName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

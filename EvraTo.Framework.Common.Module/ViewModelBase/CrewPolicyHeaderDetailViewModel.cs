@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew policy header detail, as its views show and edit it.
+    /// </summary>
+    public class CrewPolicyHeaderDetailViewModel : BaseEntityWrapper<CrewPolicyHeaderDetail>
+    {
+        #region Constructors
+
+        public CrewPolicyHeaderDetailViewModel(CrewPolicyHeaderDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew pool summary, as its views show and edit it.
+    /// </summary>
+    public class CrewPoolSummaryViewModel : BaseEntityWrapper<CrewPoolSummary>
+    {
+        #region Constructors
+
+        public CrewPoolSummaryViewModel(CrewPoolSummary entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew promotion search response, as its views show and edit it.
+    /// </summary>
+    public class CrewPromotionSearchResponseViewModel : BaseEntityWrapper<CrewPromotionSearchResponse>
+    {
+        #region Constructors
+
+        public CrewPromotionSearchResponseViewModel(CrewPromotionSearchResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewPromotionSearchResponse.PromotionDetailId"/>
+        /// </summary>
+        public string PromotionDetailId
+        {
+            get { return Entity?.PromotionDetailId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PromotionDetailId, value))
+                {
+                    Entity.PromotionDetailId = value;
+                    RaisePropertyChanged(() => PromotionDetailId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPromotionSearchResponse.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.DataServices.Shared.Contracts.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew service detail preview, as its views show and edit it.
+    /// </summary>
+    public class CrewServiceDetailPreviewViewModel : BaseEntityWrapper<CrewServiceDetailPreview>
+    {
+        #region Constructors
+
+        public CrewServiceDetailPreviewViewModel(CrewServiceDetailPreview entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,226 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew service event detail, as its views show and edit it.
+    /// </summary>
+    public class CrewServiceEventDetailViewModel : BaseEntityWrapper<CrewServiceEventDetail>
+    {
+        #region Constructors
+
+        public CrewServiceEventDetailViewModel(CrewServiceEventDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewServiceEventDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewServiceEventDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewServiceEventDetail.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceEventDetail.TechnicalOffice"/>
+        /// </summary>
+        public string TechnicalOffice
+        {
+            get { return Entity?.TechnicalOffice; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TechnicalOffice, value))
+                {
+                    Entity.TechnicalOffice = value;
+                    RaisePropertyChanged(() => TechnicalOffice);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceEventDetail.RankDescription"/>
+        /// </summary>
+        public string RankDescription
+        {
+            get { return Entity?.RankDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankDescription, value))
+                {
+                    Entity.RankDescription = value;
+                    RaisePropertyChanged(() => RankDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceEventDetail.Owner"/>
+        /// </summary>
+        public string Owner
+        {
+            get { return Entity?.Owner; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Owner, value))
+                {
+                    Entity.Owner = value;
+                    RaisePropertyChanged(() => Owner);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceEventDetail.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceEventDetail.ServiceId"/>
+        /// </summary>
+        public string ServiceId
+        {
+            get { return Entity?.ServiceId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceId, value))
+                {
+                    Entity.ServiceId = value;
+                    RaisePropertyChanged(() => ServiceId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceEventDetail.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity?.RankId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceEventDetail.StsId"/>
+        /// </summary>
+        public string StsId
+        {
+            get { return Entity?.StsId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StsId, value))
+                {
+                    Entity.StsId = value;
+                    RaisePropertyChanged(() => StsId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceEventDetail.ServiceStartDate"/>
+        /// </summary>
+        public DateTime? ServiceStartDate
+        {
+            get { return Entity?.ServiceStartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceStartDate, value))
+                {
+                    Entity.ServiceStartDate = value;
+                    RaisePropertyChanged(() => ServiceStartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceEventDetail.ServiceEndDate"/>
+        /// </summary>
+        public DateTime? ServiceEndDate
+        {
+            get { return Entity?.ServiceEndDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceEndDate, value))
+                {
+                    Entity.ServiceEndDate = value;
+                    RaisePropertyChanged(() => ServiceEndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceEventDetail.EventDate"/>
+        /// </summary>
+        public DateTime EventDate
+        {
+            get { return Entity != null ? Entity.EventDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EventDate, value))
+                {
+                    Entity.EventDate = value;
+                    RaisePropertyChanged(() => EventDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceEventDetail.Notes"/>
+        /// </summary>
+        public string Notes
+        {
+            get { return Entity?.Notes; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Notes, value))
+                {
+                    Entity.Notes = value;
+                    RaisePropertyChanged(() => Notes);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

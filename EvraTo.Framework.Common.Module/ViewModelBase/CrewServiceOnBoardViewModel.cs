@@ -1,0 +1,74 @@
+using System;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew service on board, as its views show and edit it.
+    /// </summary>
+    public class CrewServiceOnBoardViewModel : BaseEntityWrapper<CrewServiceOnBoard>
+    {
+        #region Constructors
+
+        public CrewServiceOnBoardViewModel(CrewServiceOnBoard entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewServiceOnBoard.SignOffDate"/>
+        /// </summary>
+        public DateTime? SignOffDate
+        {
+            get { return Entity?.SignOffDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SignOffDate, value))
+                {
+                    Entity.SignOffDate = value;
+                    RaisePropertyChanged(() => SignOffDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceOnBoard.ContractCompany"/>
+        /// </summary>
+        public string ContractCompany
+        {
+            get { return Entity?.ContractCompany; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractCompany, value))
+                {
+                    Entity.ContractCompany = value;
+                    RaisePropertyChanged(() => ContractCompany);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceOnBoard.ContractType"/>
+        /// </summary>
+        public string ContractType
+        {
+            get { return Entity?.ContractType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractType, value))
+                {
+                    Entity.ContractType = value;
+                    RaisePropertyChanged(() => ContractType);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Model.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew summary doc details, as its views show and edit it.
+    /// </summary>
+    public class CrewSummaryDocDetailsViewModel : BaseEntityWrapper<CrewSummaryDocDetails>
+    {
+        #region Constructors
+
+        public CrewSummaryDocDetailsViewModel(CrewSummaryDocDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

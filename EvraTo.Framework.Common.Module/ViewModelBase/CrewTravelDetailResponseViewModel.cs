@@ -1,0 +1,274 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew travel detail response, as its views show and edit it.
+    /// </summary>
+    public class CrewTravelDetailResponseViewModel : BaseEntityWrapper<CrewTravelDetailResponse>
+    {
+        #region Constructors
+
+        public CrewTravelDetailResponseViewModel(CrewTravelDetailResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewTravelDetailResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewTravelDetailResponse(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.FromDate"/>
+        /// </summary>
+        public DateTime? FromDate
+        {
+            get { return Entity?.FromDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromDate, value))
+                {
+                    Entity.FromDate = value;
+                    RaisePropertyChanged(() => FromDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.LinkToVesselId"/>
+        /// </summary>
+        public string LinkToVesselId
+        {
+            get { return Entity?.LinkToVesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LinkToVesselId, value))
+                {
+                    Entity.LinkToVesselId = value;
+                    RaisePropertyChanged(() => LinkToVesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.LinkToClientId"/>
+        /// </summary>
+        public string LinkToClientId
+        {
+            get { return Entity?.LinkToClientId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LinkToClientId, value))
+                {
+                    Entity.LinkToClientId = value;
+                    RaisePropertyChanged(() => LinkToClientId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.ToDate"/>
+        /// </summary>
+        public DateTime? ToDate
+        {
+            get { return Entity?.ToDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToDate, value))
+                {
+                    Entity.ToDate = value;
+                    RaisePropertyChanged(() => ToDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.CostCode"/>
+        /// </summary>
+        public string CostCode
+        {
+            get { return Entity?.CostCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CostCode, value))
+                {
+                    Entity.CostCode = value;
+                    RaisePropertyChanged(() => CostCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.LocatorCode"/>
+        /// </summary>
+        public string LocatorCode
+        {
+            get { return Entity?.LocatorCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LocatorCode, value))
+                {
+                    Entity.LocatorCode = value;
+                    RaisePropertyChanged(() => LocatorCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.Notes"/>
+        /// </summary>
+        public string Notes
+        {
+            get { return Entity?.Notes; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Notes, value))
+                {
+                    Entity.Notes = value;
+                    RaisePropertyChanged(() => Notes);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.CtkId"/>
+        /// </summary>
+        public string CtkId
+        {
+            get { return Entity?.CtkId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CtkId, value))
+                {
+                    Entity.CtkId = value;
+                    RaisePropertyChanged(() => CtkId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.FlightType"/>
+        /// </summary>
+        public string FlightType
+        {
+            get { return Entity?.FlightType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FlightType, value))
+                {
+                    Entity.FlightType = value;
+                    RaisePropertyChanged(() => FlightType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.ClientName"/>
+        /// </summary>
+        public string ClientName
+        {
+            get { return Entity?.ClientName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClientName, value))
+                {
+                    Entity.ClientName = value;
+                    RaisePropertyChanged(() => ClientName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.SetStartDate"/>
+        /// </summary>
+        public DateTime? SetStartDate
+        {
+            get { return Entity?.SetStartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetStartDate, value))
+                {
+                    Entity.SetStartDate = value;
+                    RaisePropertyChanged(() => SetStartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.SetEndDate"/>
+        /// </summary>
+        public DateTime? SetEndDate
+        {
+            get { return Entity?.SetEndDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetEndDate, value))
+                {
+                    Entity.SetEndDate = value;
+                    RaisePropertyChanged(() => SetEndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.SetId"/>
+        /// </summary>
+        public string SetId
+        {
+            get { return Entity?.SetId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetId, value))
+                {
+                    Entity.SetId = value;
+                    RaisePropertyChanged(() => SetId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

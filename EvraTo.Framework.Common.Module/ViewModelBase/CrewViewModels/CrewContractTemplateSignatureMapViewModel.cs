@@ -1,0 +1,25 @@
+using EvraTo.Contracts.DtoClasses.CrewContractTemplateMainTypes;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.CrewViewModels
+{
+    /// <summary>
+    /// A crew contract template signature map, as its views show and edit it.
+    /// </summary>
+    public class CrewContractTemplateSignatureMapViewModel : BaseEntityWrapper<CrewContractTemplateSignatureMap>
+    {
+        #region Constructors
+
+        public CrewContractTemplateSignatureMapViewModel(CrewContractTemplateSignatureMap entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,307 @@
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew wages details, as its views show and edit it.
+    /// </summary>
+    public class CrewWagesDetailsViewModel : BaseEntityWrapper<CrewWagesDetails>
+    {
+        #region Constructors
+
+        public CrewWagesDetailsViewModel(CrewWagesDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewWagesDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewWagesDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.CtsCode"/>
+        /// </summary>
+        public CostSplitupCode? CtsCode
+        {
+            get { return Entity?.CtsCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CtsCode, value))
+                {
+                    Entity.CtsCode = value;
+                    RaisePropertyChanged(() => CtsCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.CostSplitupId"/>
+        /// </summary>
+        public string CostSplitupId
+        {
+            get { return Entity?.CostSplitupId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CostSplitupId, value))
+                {
+                    Entity.CostSplitupId = value;
+                    RaisePropertyChanged(() => CostSplitupId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.ChartTemplateSplitupDesc"/>
+        /// </summary>
+        public string ChartTemplateSplitupDesc
+        {
+            get { return Entity?.ChartTemplateSplitupDesc; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartTemplateSplitupDesc, value))
+                {
+                    Entity.ChartTemplateSplitupDesc = value;
+                    RaisePropertyChanged(() => ChartTemplateSplitupDesc);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.BudgetCrewComplementId"/>
+        /// </summary>
+        public string BudgetCrewComplementId
+        {
+            get { return Entity?.BudgetCrewComplementId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetCrewComplementId, value))
+                {
+                    Entity.BudgetCrewComplementId = value;
+                    RaisePropertyChanged(() => BudgetCrewComplementId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.AccountId"/>
+        /// </summary>
+        public string AccountId
+        {
+            get { return Entity?.AccountId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountId, value))
+                {
+                    Entity.AccountId = value;
+                    RaisePropertyChanged(() => AccountId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.SenorityId"/>
+        /// </summary>
+        public string SenorityId
+        {
+            get { return Entity?.SenorityId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SenorityId, value))
+                {
+                    Entity.SenorityId = value;
+                    RaisePropertyChanged(() => SenorityId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.SenorityYear"/>
+        /// </summary>
+        public string SenorityYear
+        {
+            get { return Entity?.SenorityYear; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SenorityYear, value))
+                {
+                    Entity.SenorityYear = value;
+                    RaisePropertyChanged(() => SenorityYear);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity?.RankId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.NationalityId"/>
+        /// </summary>
+        public string NationalityId
+        {
+            get { return Entity?.NationalityId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NationalityId, value))
+                {
+                    Entity.NationalityId = value;
+                    RaisePropertyChanged(() => NationalityId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.RankDescription"/>
+        /// </summary>
+        public string RankDescription
+        {
+            get { return Entity?.RankDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankDescription, value))
+                {
+                    Entity.RankDescription = value;
+                    RaisePropertyChanged(() => RankDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.NatDescription"/>
+        /// </summary>
+        public string NatDescription
+        {
+            get { return Entity?.NatDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NatDescription, value))
+                {
+                    Entity.NatDescription = value;
+                    RaisePropertyChanged(() => NatDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.ContractLength"/>
+        /// </summary>
+        public int? ContractLength
+        {
+            get { return Entity?.ContractLength; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLength, value))
+                {
+                    Entity.ContractLength = value;
+                    RaisePropertyChanged(() => ContractLength);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.RankShortCode"/>
+        /// </summary>
+        public string RankShortCode
+        {
+            get { return Entity?.RankShortCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankShortCode, value))
+                {
+                    Entity.RankShortCode = value;
+                    RaisePropertyChanged(() => RankShortCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.IsTemplateIncluded"/>
+        /// </summary>
+        public bool IsTemplateIncluded
+        {
+            get { return Entity != null ? Entity.IsTemplateIncluded : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsTemplateIncluded, value))
+                {
+                    Entity.IsTemplateIncluded = value;
+                    RaisePropertyChanged(() => IsTemplateIncluded);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.ChartTempSplitupSequenceNo"/>
+        /// </summary>
+        public decimal? ChartTempSplitupSequenceNo
+        {
+            get { return Entity?.ChartTempSplitupSequenceNo; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartTempSplitupSequenceNo, value))
+                {
+                    Entity.ChartTempSplitupSequenceNo = value;
+                    RaisePropertyChanged(() => ChartTempSplitupSequenceNo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.CtsIsAfterOverlapPercentage"/>
+        /// </summary>
+        public bool CtsIsAfterOverlapPercentage
+        {
+            get { return Entity != null ? Entity.CtsIsAfterOverlapPercentage : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CtsIsAfterOverlapPercentage, value))
+                {
+                    Entity.CtsIsAfterOverlapPercentage = value;
+                    RaisePropertyChanged(() => CtsIsAfterOverlapPercentage);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.ChartTemplateDesc"/>
+        /// </summary>
+        public string ChartTemplateDesc
+        {
+            get { return Entity?.ChartTemplateDesc; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartTemplateDesc, value))
+                {
+                    Entity.ChartTemplateDesc = value;
+                    RaisePropertyChanged(() => ChartTemplateDesc);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,99 @@
+using System;
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A currency history detail, as its views show and edit it.
+    /// </summary>
+    public class CurrencyHistoryDetailViewModel : BaseEntityWrapper<CurrencyHistoryDetail>
+    {
+        #region Constructors
+
+        public CurrencyHistoryDetailViewModel(CurrencyHistoryDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CurrencyHistoryDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CurrencyHistoryDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CurrencyHistoryDetail.CrhRate"/>
+        /// </summary>
+        public System.Nullable<float> CrhRate
+        {
+            get { return Entity != null ? Entity.CrhRate : default(System.Nullable<float>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrhRate, value))
+                {
+                    Entity.CrhRate = value;
+                    RaisePropertyChanged(() => CrhRate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CurrencyHistoryDetail.CrhAuthorised"/>
+        /// </summary>
+        public System.Nullable<bool> CrhAuthorised
+        {
+            get { return Entity != null ? Entity.CrhAuthorised : default(System.Nullable<bool>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrhAuthorised, value))
+                {
+                    Entity.CrhAuthorised = value;
+                    RaisePropertyChanged(() => CrhAuthorised);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CurrencyHistoryDetail.CrhDateEffective"/>
+        /// </summary>
+        public System.DateTime CrhDateEffective
+        {
+            get { return Entity != null ? Entity.CrhDateEffective : default(System.DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrhDateEffective, value))
+                {
+                    Entity.CrhDateEffective = value;
+                    RaisePropertyChanged(() => CrhDateEffective);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CurrencyHistoryDetail.CurId"/>
+        /// </summary>
+        public string CurId
+        {
+            get { return Entity?.CurId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurId, value))
+                {
+                    Entity.CurId = value;
+                    RaisePropertyChanged(() => CurId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

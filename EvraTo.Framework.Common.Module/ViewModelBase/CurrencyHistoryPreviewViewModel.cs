@@ -1,0 +1,26 @@
+using System;
+using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A currency history preview, as its views show and edit it.
+    /// </summary>
+    public class CurrencyHistoryPreviewViewModel : BaseEntityWrapper<CurrencyHistoryPreview>
+    {
+        #region Constructors
+
+        public CurrencyHistoryPreviewViewModel(CurrencyHistoryPreview entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

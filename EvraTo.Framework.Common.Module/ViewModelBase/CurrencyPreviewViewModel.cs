@@ -1,0 +1,58 @@
+using System;
+using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A currency preview, as its views show and edit it.
+    /// </summary>
+    public class CurrencyPreviewViewModel : BaseEntityWrapper<CurrencyPreview>
+    {
+        #region Constructors
+
+        public CurrencyPreviewViewModel(CurrencyPreview entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CurrencyPreview.EffectiveDate"/>
+        /// </summary>
+        public DateTime? EffectiveDate
+        {
+            get { return Entity?.EffectiveDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EffectiveDate, value))
+                {
+                    Entity.EffectiveDate = value;
+                    RaisePropertyChanged(() => EffectiveDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CurrencyPreview.Rate"/>
+        /// </summary>
+        public decimal? Rate
+        {
+            get { return Entity?.Rate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Rate, value))
+                {
+                    Entity.Rate = value;
+                    RaisePropertyChanged(() => Rate);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

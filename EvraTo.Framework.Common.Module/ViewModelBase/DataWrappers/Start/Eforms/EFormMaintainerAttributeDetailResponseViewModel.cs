@@ -1,0 +1,74 @@
+using System;
+using EvraTo.DataServices.Shared.Contracts.Common.EFormMaintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.DataWrappers.Start.Eforms
+{
+    /// <summary>
+    /// An e form maintainer attribute detail response, as its views show and edit it.
+    /// </summary>
+    public class EFormMaintainerAttributeDetailResponseViewModel : BaseEntityWrapper<EFormMaintainerAttributeDetailResponse>
+    {
+        #region Constructors
+
+        public EFormMaintainerAttributeDetailResponseViewModel(EFormMaintainerAttributeDetailResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EFormMaintainerAttributeDetailResponse.EtaAttributeValueBit"/>
+        /// </summary>
+        public bool EtaAttributeValueBit
+        {
+            get { return Entity != null ? Entity.EtaAttributeValueBit : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EtaAttributeValueBit, value))
+                {
+                    Entity.EtaAttributeValueBit = value;
+                    RaisePropertyChanged(() => EtaAttributeValueBit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EFormMaintainerAttributeDetailResponse.EtaId"/>
+        /// </summary>
+        public string EtaId
+        {
+            get { return Entity?.EtaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EtaId, value))
+                {
+                    Entity.EtaId = value;
+                    RaisePropertyChanged(() => EtaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EFormMaintainerAttributeDetailResponse.EtpId"/>
+        /// </summary>
+        public string EtpId
+        {
+            get { return Entity?.EtpId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EtpId, value))
+                {
+                    Entity.EtpId = value;
+                    RaisePropertyChanged(() => EtpId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Contracts.Custom.DefectManager;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A defect document, as its views show and edit it.
+    /// </summary>
+    public class DefectDocumentViewModel : BaseEntityWrapper<DefectDocument>
+    {
+        #region Constructors
+
+        public DefectDocumentViewModel(DefectDocument entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using EvraTo.DataServices.Shared.Contracts.Purchasing;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A dispatch direct request, as its views show and edit it.
+    /// </summary>
+    public class DispatchDirectRequestViewModel : BaseEntityWrapper<DispatchDirectRequest>
+    {
+        #region Constructors
+
+        public DispatchDirectRequestViewModel(DispatchDirectRequest entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

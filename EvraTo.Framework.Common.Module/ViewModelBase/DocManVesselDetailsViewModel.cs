@@ -1,0 +1,27 @@
+using System;
+using EvraTo.Contracts.Custom.DocumentManager;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A doc man vessel details, as its views show and edit it.
+    /// </summary>
+    public class DocManVesselDetailsViewModel : BaseEntityWrapper<DocManVesselDetails>
+    {
+        #region Constructors
+
+        public DocManVesselDetailsViewModel(DocManVesselDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

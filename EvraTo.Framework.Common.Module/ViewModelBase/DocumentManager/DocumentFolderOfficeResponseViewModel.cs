@@ -1,0 +1,26 @@
+using EvraTo.Framework.Common.Model.DocumentManager;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
+{
+    /// <summary>
+    /// A document folder office response, as its views show and edit it.
+    /// </summary>
+    public class DocumentFolderOfficeResponseViewModel : BaseEntityWrapper<DocumentFolderOfficeResponse>
+    {
+        #region Constructors
+
+        public DocumentFolderOfficeResponseViewModel(DocumentFolderOfficeResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,233 @@
+using EvraTo.Framework.Common.Model.DocumentManager;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
+{
+    /// <summary>
+    /// A document manager folder details response, as its views show and edit it.
+    /// </summary>
+    public class DocumentManagerFolderDetailsResponseViewModel : BaseEntityWrapper<DocumentManagerFolderDetailsResponse>
+    {
+        #region Constructors
+
+        public DocumentManagerFolderDetailsResponseViewModel(DocumentManagerFolderDetailsResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="DocumentManagerFolderDetailsResponse.InheritParentFolderSettings"/>
+        /// </summary>
+        public bool InheritParentFolderSettings
+        {
+            get { return Entity != null ? Entity.InheritParentFolderSettings : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InheritParentFolderSettings, value))
+                {
+                    Entity.InheritParentFolderSettings = value;
+                    RaisePropertyChanged(() => InheritParentFolderSettings);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DocumentManagerFolderDetailsResponse.IsApplicableForAllOfficeUsers"/>
+        /// </summary>
+        public bool? IsApplicableForAllOfficeUsers
+        {
+            get { return Entity?.IsApplicableForAllOfficeUsers; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsApplicableForAllOfficeUsers, value))
+                {
+                    Entity.IsApplicableForAllOfficeUsers = value;
+                    RaisePropertyChanged(() => IsApplicableForAllOfficeUsers);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DocumentManagerFolderDetailsResponse.IsAutoDownload"/>
+        /// </summary>
+        public bool IsAutoDownload
+        {
+            get { return Entity != null ? Entity.IsAutoDownload : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAutoDownload, value))
+                {
+                    Entity.IsAutoDownload = value;
+                    RaisePropertyChanged(() => IsAutoDownload);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DocumentManagerFolderDetailsResponse.IsApplicableToAllVessels"/>
+        /// </summary>
+        public bool IsApplicableToAllVessels
+        {
+            get { return Entity != null ? Entity.IsApplicableToAllVessels : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsApplicableToAllVessels, value))
+                {
+                    Entity.IsApplicableToAllVessels = value;
+                    RaisePropertyChanged(() => IsApplicableToAllVessels);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DocumentManagerFolderDetailsResponse.ChangesAffectInSubFolders"/>
+        /// </summary>
+        public bool ChangesAffectInSubFolders
+        {
+            get { return Entity != null ? Entity.ChangesAffectInSubFolders : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChangesAffectInSubFolders, value))
+                {
+                    Entity.ChangesAffectInSubFolders = value;
+                    RaisePropertyChanged(() => ChangesAffectInSubFolders);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DocumentManagerFolderDetailsResponse.ParentFolderId"/>
+        /// </summary>
+        public string ParentFolderId
+        {
+            get { return Entity?.ParentFolderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentFolderId, value))
+                {
+                    Entity.ParentFolderId = value;
+                    RaisePropertyChanged(() => ParentFolderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DocumentManagerFolderDetailsResponse.FolderName"/>
+        /// </summary>
+        public string FolderName
+        {
+            get { return Entity?.FolderName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FolderName, value))
+                {
+                    Entity.FolderName = value;
+                    RaisePropertyChanged(() => FolderName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DocumentManagerFolderDetailsResponse.BreadCrumb"/>
+        /// </summary>
+        public string BreadCrumb
+        {
+            get { return Entity?.BreadCrumb; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BreadCrumb, value))
+                {
+                    Entity.BreadCrumb = value;
+                    RaisePropertyChanged(() => BreadCrumb);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DocumentManagerFolderDetailsResponse.HasChildFolders"/>
+        /// </summary>
+        public bool HasChildFolders
+        {
+            get { return Entity != null ? Entity.HasChildFolders : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HasChildFolders, value))
+                {
+                    Entity.HasChildFolders = value;
+                    RaisePropertyChanged(() => HasChildFolders);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DocumentManagerFolderDetailsResponse.IsOfficeOnly"/>
+        /// </summary>
+        public bool IsOfficeOnly
+        {
+            get { return Entity != null ? Entity.IsOfficeOnly : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsOfficeOnly, value))
+                {
+                    Entity.IsOfficeOnly = value;
+                    RaisePropertyChanged(() => IsOfficeOnly);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DocumentManagerFolderDetailsResponse.FolderId"/>
+        /// </summary>
+        public string FolderId
+        {
+            get { return Entity?.FolderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FolderId, value))
+                {
+                    Entity.FolderId = value;
+                    RaisePropertyChanged(() => FolderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DocumentManagerFolderDetailsResponse.IsControlledFolder"/>
+        /// </summary>
+        public bool IsControlledFolder
+        {
+            get { return Entity != null ? Entity.IsControlledFolder : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsControlledFolder, value))
+                {
+                    Entity.IsControlledFolder = value;
+                    RaisePropertyChanged(() => IsControlledFolder);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DocumentManagerFolderDetailsResponse.DmLabelTypeId"/>
+        /// </summary>
+        public int? DmLabelTypeId
+        {
+            get { return Entity?.DmLabelTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DmLabelTypeId, value))
+                {
+                    Entity.DmLabelTypeId = value;
+                    RaisePropertyChanged(() => DmLabelTypeId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using EvraTo.Contracts.Custom.DrillCampaign;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A drill campaign vessel tracker response, as its views show and edit it.
+    /// </summary>
+    public class DrillCampaignVesselTrackerResponseViewModel : BaseEntityWrapper<DrillCampaignVesselTrackerResponse>
+    {
+        #region Constructors
+
+        public DrillCampaignVesselTrackerResponseViewModel(DrillCampaignVesselTrackerResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="DrillCampaignVesselTrackerResponse.VesselId"/>
+        /// </summary>
+        public string? VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignVesselTrackerResponse.VDCId"/>
+        /// </summary>
+        public string? VDCId
+        {
+            get { return Entity?.VDCId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VDCId, value))
+                {
+                    Entity.VDCId = value;
+                    RaisePropertyChanged(() => VDCId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

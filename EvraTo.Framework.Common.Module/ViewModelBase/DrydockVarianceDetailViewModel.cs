@@ -1,0 +1,34 @@
+using System;
+using EvraTo.Contracts.Custom.Drydock;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A drydock variance detail, as its views show and edit it.
+    /// </summary>
+    public class DrydockVarianceDetailViewModel : BaseEntityWrapper<DrydockVarianceDetail>
+    {
+        #region Constructors
+
+        public DrydockVarianceDetailViewModel(DrydockVarianceDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public DrydockVarianceDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new DrydockVarianceDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.DataServices.Shared.Contracts.Common.EFormMaintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An e form template vessel mapping, as its views show and edit it.
+    /// </summary>
+    public class EFormTemplateVesselMappingViewModel : BaseEntityWrapper<EFormTemplateVesselMapping>
+    {
+        #region Constructors
+
+        public EFormTemplateVesselMappingViewModel(EFormTemplateVesselMapping entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

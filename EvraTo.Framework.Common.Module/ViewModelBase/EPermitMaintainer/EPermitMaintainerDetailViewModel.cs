@@ -1,0 +1,82 @@
+using EvraTo.Framework.Common.Model.Marine.EPermitMaintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
+{
+    /// <summary>
+    /// An e permit maintainer detail, as its views show and edit it.
+    /// </summary>
+    public class EPermitMaintainerDetailViewModel : BaseEntityWrapper<EPermitMaintainerDetail>
+    {
+        #region Constructors
+
+        public EPermitMaintainerDetailViewModel(EPermitMaintainerDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public EPermitMaintainerDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new EPermitMaintainerDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EPermitMaintainerDetail.Version"/>
+        /// </summary>
+        public string Version
+        {
+            get { return Entity?.Version; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Version, value))
+                {
+                    Entity.Version = value;
+                    RaisePropertyChanged(() => Version);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EPermitMaintainerDetail.EpmId"/>
+        /// </summary>
+        public string EpmId
+        {
+            get { return Entity?.EpmId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EpmId, value))
+                {
+                    Entity.EpmId = value;
+                    RaisePropertyChanged(() => EpmId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EPermitMaintainerDetail.EpmName"/>
+        /// </summary>
+        public string EpmName
+        {
+            get { return Entity?.EpmName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EpmName, value))
+                {
+                    Entity.EpmName = value;
+                    RaisePropertyChanged(() => EpmName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

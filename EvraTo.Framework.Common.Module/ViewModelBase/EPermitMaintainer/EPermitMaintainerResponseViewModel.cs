@@ -1,0 +1,42 @@
+using EvraTo.Framework.Common.Model.Marine.EPermitMaintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
+{
+    /// <summary>
+    /// An e permit maintainer response, as its views show and edit it.
+    /// </summary>
+    public class EPermitMaintainerResponseViewModel : BaseEntityWrapper<EPermitMaintainerResponse>
+    {
+        #region Constructors
+
+        public EPermitMaintainerResponseViewModel(EPermitMaintainerResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EPermitMaintainerResponse.EpmId"/>
+        /// </summary>
+        public string EpmId
+        {
+            get { return Entity?.EpmId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EpmId, value))
+                {
+                    Entity.EpmId = value;
+                    RaisePropertyChanged(() => EpmId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.DataServices.Shared.Contracts.Common.EFormMaintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
+{
+    /// <summary>
+    /// An e permit version history detail, as its views show and edit it.
+    /// </summary>
+    public class EPermitVersionHistoryDetailViewModel : BaseEntityWrapper<EPermitVersionHistoryDetail>
+    {
+        #region Constructors
+
+        public EPermitVersionHistoryDetailViewModel(EPermitVersionHistoryDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,57 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An electronic payments merge XML response, as its views show and edit it.
+    /// </summary>
+    public class ElectronicPaymentsMergeXMLResponseViewModel : BaseEntityWrapper<ElectronicPaymentsMergeXMLResponse>
+    {
+        #region Constructors
+
+        public ElectronicPaymentsMergeXMLResponseViewModel(ElectronicPaymentsMergeXMLResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ElectronicPaymentsMergeXMLResponse.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity?.CoyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ElectronicPaymentsMergeXMLResponse.PayRunNumber"/>
+        /// </summary>
+        public string PayRunNumber
+        {
+            get { return Entity?.PayRunNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayRunNumber, value))
+                {
+                    Entity.PayRunNumber = value;
+                    RaisePropertyChanged(() => PayRunNumber);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.EntityCatalogue;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An ent catalogue map search response, as its views show and edit it.
+    /// </summary>
+    public class EntCatalogueMapSearchResponseViewModel : BaseEntityWrapper<EntCatalogueMapSearchResponse>
+    {
+        #region Constructors
+
+        public EntCatalogueMapSearchResponseViewModel(EntCatalogueMapSearchResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,57 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity accrual invoice detail, as its views show and edit it.
+    /// </summary>
+    public class EntityAccrualInvoiceDetailViewModel : BaseEntityWrapper<EntityAccrualInvoiceDetail>
+    {
+        #region Constructors
+
+        public EntityAccrualInvoiceDetailViewModel(EntityAccrualInvoiceDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EntityAccrualInvoiceDetail.Voucher"/>
+        /// </summary>
+        public string Voucher
+        {
+            get { return Entity?.Voucher; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Voucher, value))
+                {
+                    Entity.Voucher = value;
+                    RaisePropertyChanged(() => Voucher);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityAccrualInvoiceDetail.InvoiceHeaderId"/>
+        /// </summary>
+        public string InvoiceHeaderId
+        {
+            get { return Entity?.InvoiceHeaderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceHeaderId, value))
+                {
+                    Entity.InvoiceHeaderId = value;
+                    RaisePropertyChanged(() => InvoiceHeaderId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

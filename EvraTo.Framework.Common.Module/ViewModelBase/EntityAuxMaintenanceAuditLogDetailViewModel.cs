@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity aux maintenance audit log detail, as its views show and edit it.
+    /// </summary>
+    public class EntityAuxMaintenanceAuditLogDetailViewModel : BaseEntityWrapper<EntityAuxMaintenanceAuditLogDetail>
+    {
+        #region Constructors
+
+        public EntityAuxMaintenanceAuditLogDetailViewModel(EntityAuxMaintenanceAuditLogDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

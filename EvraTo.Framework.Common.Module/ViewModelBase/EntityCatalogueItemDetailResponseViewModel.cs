@@ -1,0 +1,73 @@
+using EvraTo.Contracts.Custom.EntityCatalogue;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity catalogue item detail response, as its views show and edit it.
+    /// </summary>
+    public class EntityCatalogueItemDetailResponseViewModel : BaseEntityWrapper<EntityCatalogueItemDetailResponse>
+    {
+        #region Constructors
+
+        public EntityCatalogueItemDetailResponseViewModel(EntityCatalogueItemDetailResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EntityCatalogueItemDetailResponse.EciId"/>
+        /// </summary>
+        public string EciId
+        {
+            get { return Entity?.EciId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EciId, value))
+                {
+                    Entity.EciId = value;
+                    RaisePropertyChanged(() => EciId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityCatalogueItemDetailResponse.PartName"/>
+        /// </summary>
+        public string? PartName
+        {
+            get { return Entity?.PartName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartName, value))
+                {
+                    Entity.PartName = value;
+                    RaisePropertyChanged(() => PartName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityCatalogueItemDetailResponse.EttId"/>
+        /// </summary>
+        public string EttId
+        {
+            get { return Entity?.EttId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EttId, value))
+                {
+                    Entity.EttId = value;
+                    RaisePropertyChanged(() => EttId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

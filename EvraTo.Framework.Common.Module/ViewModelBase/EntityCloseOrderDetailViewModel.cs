@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity close order detail, as its views show and edit it.
+    /// </summary>
+    public class EntityCloseOrderDetailViewModel : BaseEntityWrapper<EntityCloseOrderDetail>
+    {
+        #region Constructors
+
+        public EntityCloseOrderDetailViewModel(EntityCloseOrderDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,265 @@
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity component search response, as its views show and edit it.
+    /// </summary>
+    public class EntityComponentSearchResponseViewModel : BaseEntityWrapper<EntityComponentSearchResponse>
+    {
+        #region Constructors
+
+        public EntityComponentSearchResponseViewModel(EntityComponentSearchResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EntityComponentSearchResponse.EppId"/>
+        /// </summary>
+        public string EppId
+        {
+            get { return Entity?.EppId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EppId, value))
+                {
+                    Entity.EppId = value;
+                    RaisePropertyChanged(() => EppId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityComponentSearchResponse.ComponentName"/>
+        /// </summary>
+        public string ComponentName
+        {
+            get { return Entity?.ComponentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentName, value))
+                {
+                    Entity.ComponentName = value;
+                    RaisePropertyChanged(() => ComponentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityComponentSearchResponse.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity?.AccountingCompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityComponentSearchResponse.ClassCode"/>
+        /// </summary>
+        public string ClassCode
+        {
+            get { return Entity?.ClassCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClassCode, value))
+                {
+                    Entity.ClassCode = value;
+                    RaisePropertyChanged(() => ClassCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityComponentSearchResponse.ComponentNotes"/>
+        /// </summary>
+        public string ComponentNotes
+        {
+            get { return Entity?.ComponentNotes; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentNotes, value))
+                {
+                    Entity.ComponentNotes = value;
+                    RaisePropertyChanged(() => ComponentNotes);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityComponentSearchResponse.ComponentType"/>
+        /// </summary>
+        public string ComponentType
+        {
+            get { return Entity?.ComponentType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentType, value))
+                {
+                    Entity.ComponentType = value;
+                    RaisePropertyChanged(() => ComponentType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityComponentSearchResponse.Department"/>
+        /// </summary>
+        public string Department
+        {
+            get { return Entity?.Department; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Department, value))
+                {
+                    Entity.Department = value;
+                    RaisePropertyChanged(() => Department);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityComponentSearchResponse.DesignType"/>
+        /// </summary>
+        public string DesignType
+        {
+            get { return Entity?.DesignType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DesignType, value))
+                {
+                    Entity.DesignType = value;
+                    RaisePropertyChanged(() => DesignType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityComponentSearchResponse.IsActiveComponent"/>
+        /// </summary>
+        public bool IsActiveComponent
+        {
+            get { return Entity != null ? Entity.IsActiveComponent : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActiveComponent, value))
+                {
+                    Entity.IsActiveComponent = value;
+                    RaisePropertyChanged(() => IsActiveComponent);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityComponentSearchResponse.IsCriticalComponent"/>
+        /// </summary>
+        public bool IsCriticalComponent
+        {
+            get { return Entity != null ? Entity.IsCriticalComponent : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCriticalComponent, value))
+                {
+                    Entity.IsCriticalComponent = value;
+                    RaisePropertyChanged(() => IsCriticalComponent);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityComponentSearchResponse.Maker"/>
+        /// </summary>
+        public string Maker
+        {
+            get { return Entity?.Maker; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Maker, value))
+                {
+                    Entity.Maker = value;
+                    RaisePropertyChanged(() => Maker);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityComponentSearchResponse.Model"/>
+        /// </summary>
+        public string Model
+        {
+            get { return Entity?.Model; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Model, value))
+                {
+                    Entity.Model = value;
+                    RaisePropertyChanged(() => Model);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityComponentSearchResponse.ParentEppId"/>
+        /// </summary>
+        public string ParentEppId
+        {
+            get { return Entity?.ParentEppId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentEppId, value))
+                {
+                    Entity.ParentEppId = value;
+                    RaisePropertyChanged(() => ParentEppId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityComponentSearchResponse.Position"/>
+        /// </summary>
+        public string Position
+        {
+            get { return Entity?.Position; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Position, value))
+                {
+                    Entity.Position = value;
+                    RaisePropertyChanged(() => Position);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityComponentSearchResponse.SerialNumber"/>
+        /// </summary>
+        public string SerialNumber
+        {
+            get { return Entity?.SerialNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SerialNumber, value))
+                {
+                    Entity.SerialNumber = value;
+                    RaisePropertyChanged(() => SerialNumber);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,61 @@
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity component tree response, as its views show and edit it.
+    /// </summary>
+    public class EntityComponentTreeResponseViewModel : BaseEntityWrapper<EntityComponentTreeResponse>
+    {
+        #region Constructors
+
+        public EntityComponentTreeResponseViewModel(EntityComponentTreeResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        public EntityComponentTreeResponseViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EntityComponentTreeResponse.EppId"/>
+        /// </summary>
+        public string EppId
+        {
+            get { return Entity?.EppId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EppId, value))
+                {
+                    Entity.EppId = value;
+                    RaisePropertyChanged(() => EppId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityComponentTreeResponse.AccountingCompayId"/>
+        /// </summary>
+        public string AccountingCompayId
+        {
+            get { return Entity?.AccountingCompayId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompayId, value))
+                {
+                    Entity.AccountingCompayId = value;
+                    RaisePropertyChanged(() => AccountingCompayId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

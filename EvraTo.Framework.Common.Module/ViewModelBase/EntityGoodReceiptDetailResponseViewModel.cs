@@ -1,0 +1,202 @@
+using System;
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity good receipt detail response, as its views show and edit it.
+    /// </summary>
+    public class EntityGoodReceiptDetailResponseViewModel : BaseEntityWrapper<EntityGoodReceiptDetailResponse>
+    {
+        #region Constructors
+
+        public EntityGoodReceiptDetailResponseViewModel(EntityGoodReceiptDetailResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.PsoId"/>
+        /// </summary>
+        public string PsoId
+        {
+            get { return Entity?.PsoId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsoId, value))
+                {
+                    Entity.PsoId = value;
+                    RaisePropertyChanged(() => PsoId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.PreviouslyReceivedUnitPrice"/>
+        /// </summary>
+        public decimal? PreviouslyReceivedUnitPrice
+        {
+            get { return Entity?.PreviouslyReceivedUnitPrice; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PreviouslyReceivedUnitPrice, value))
+                {
+                    Entity.PreviouslyReceivedUnitPrice = value;
+                    RaisePropertyChanged(() => PreviouslyReceivedUnitPrice);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.QuantityOrdered"/>
+        /// </summary>
+        public int QuantityOrdered
+        {
+            get { return Entity != null ? Entity.QuantityOrdered : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.QuantityOrdered, value))
+                {
+                    Entity.QuantityOrdered = value;
+                    RaisePropertyChanged(() => QuantityOrdered);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.ReceivedDate"/>
+        /// </summary>
+        public System.DateTime? ReceivedDate
+        {
+            get { return Entity?.ReceivedDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReceivedDate, value))
+                {
+                    Entity.ReceivedDate = value;
+                    RaisePropertyChanged(() => ReceivedDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.ReceivedQty"/>
+        /// </summary>
+        public int? ReceivedQty
+        {
+            get { return Entity?.ReceivedQty; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReceivedQty, value))
+                {
+                    Entity.ReceivedQty = value;
+                    RaisePropertyChanged(() => ReceivedQty);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.CertificateReceived"/>
+        /// </summary>
+        public bool? CertificateReceived
+        {
+            get { return Entity?.CertificateReceived; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CertificateReceived, value))
+                {
+                    Entity.CertificateReceived = value;
+                    RaisePropertyChanged(() => CertificateReceived);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.PackingQuality"/>
+        /// </summary>
+        public int? PackingQuality
+        {
+            get { return Entity?.PackingQuality; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PackingQuality, value))
+                {
+                    Entity.PackingQuality = value;
+                    RaisePropertyChanged(() => PackingQuality);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.PoorQuality"/>
+        /// </summary>
+        public bool PoorQuality
+        {
+            get { return Entity != null ? Entity.PoorQuality : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PoorQuality, value))
+                {
+                    Entity.PoorQuality = value;
+                    RaisePropertyChanged(() => PoorQuality);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.IncorrectItem"/>
+        /// </summary>
+        public bool IncorrectItem
+        {
+            get { return Entity != null ? Entity.IncorrectItem : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IncorrectItem, value))
+                {
+                    Entity.IncorrectItem = value;
+                    RaisePropertyChanged(() => IncorrectItem);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.DamagedQuantity"/>
+        /// </summary>
+        public int? DamagedQuantity
+        {
+            get { return Entity?.DamagedQuantity; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DamagedQuantity, value))
+                {
+                    Entity.DamagedQuantity = value;
+                    RaisePropertyChanged(() => DamagedQuantity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.RemarkForDamagedQuantity"/>
+        /// </summary>
+        public string RemarkForDamagedQuantity
+        {
+            get { return Entity?.RemarkForDamagedQuantity; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RemarkForDamagedQuantity, value))
+                {
+                    Entity.RemarkForDamagedQuantity = value;
+                    RaisePropertyChanged(() => RemarkForDamagedQuantity);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

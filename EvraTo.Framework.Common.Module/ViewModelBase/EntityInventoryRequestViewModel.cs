@@ -1,0 +1,65 @@
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity inventory request, as its views show and edit it.
+    /// </summary>
+    public class EntityInventoryRequestViewModel : BaseEntityWrapper<EntityInventoryRequest>
+    {
+        #region Constructors
+
+        public EntityInventoryRequestViewModel(EntityInventoryRequest entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public EntityInventoryRequestViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new EntityInventoryRequest(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EntityInventoryRequest.PartName"/>
+        /// </summary>
+        public string PartName
+        {
+            get { return Entity?.PartName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartName, value))
+                {
+                    Entity.PartName = value;
+                    RaisePropertyChanged(() => PartName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityInventoryRequest.MakerReferenceNumber"/>
+        /// </summary>
+        public string MakerReferenceNumber
+        {
+            get { return Entity?.MakerReferenceNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerReferenceNumber, value))
+                {
+                    Entity.MakerReferenceNumber = value;
+                    RaisePropertyChanged(() => MakerReferenceNumber);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

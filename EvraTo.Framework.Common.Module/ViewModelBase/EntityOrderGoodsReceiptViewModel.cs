@@ -1,0 +1,27 @@
+using System;
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity order goods receipt, as its views show and edit it.
+    /// </summary>
+    public class EntityOrderGoodsReceiptViewModel : BaseEntityWrapper<EntityOrderGoodsReceipt>
+    {
+        #region Constructors
+
+        public EntityOrderGoodsReceiptViewModel(EntityOrderGoodsReceipt entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

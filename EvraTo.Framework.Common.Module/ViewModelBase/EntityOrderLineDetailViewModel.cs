@@ -1,0 +1,108 @@
+using System;
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity order line detail, as its views show and edit it.
+    /// </summary>
+    public class EntityOrderLineDetailViewModel : BaseEntityWrapper<EntityOrderLineDetail>
+    {
+        #region Constructors
+
+        public EntityOrderLineDetailViewModel(EntityOrderLineDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EntityOrderLineDetail.PartName"/>
+        /// </summary>
+        public string PartName
+        {
+            get { return Entity?.PartName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartName, value))
+                {
+                    Entity.PartName = value;
+                    RaisePropertyChanged(() => PartName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityOrderLineDetail.MakerRefNumber"/>
+        /// </summary>
+        public string MakerRefNumber
+        {
+            get { return Entity?.MakerRefNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerRefNumber, value))
+                {
+                    Entity.MakerRefNumber = value;
+                    RaisePropertyChanged(() => MakerRefNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityOrderLineDetail.DrawingPosition"/>
+        /// </summary>
+        public string DrawingPosition
+        {
+            get { return Entity?.DrawingPosition; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DrawingPosition, value))
+                {
+                    Entity.DrawingPosition = value;
+                    RaisePropertyChanged(() => DrawingPosition);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityOrderLineDetail.MunId"/>
+        /// </summary>
+        public string MunId
+        {
+            get { return Entity?.MunId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MunId, value))
+                {
+                    Entity.MunId = value;
+                    RaisePropertyChanged(() => MunId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityOrderLineDetail.RemainingOnBoard"/>
+        /// </summary>
+        public int RemainingOnBoard
+        {
+            get { return Entity != null ? Entity.RemainingOnBoard : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RemainingOnBoard, value))
+                {
+                    Entity.RemainingOnBoard = value;
+                    RaisePropertyChanged(() => RemainingOnBoard);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity order line receipt detail, as its views show and edit it.
+    /// </summary>
+    public class EntityOrderLineReceiptDetailViewModel : BaseEntityWrapper<EntityOrderLineReceiptDetail>
+    {
+        #region Constructors
+
+        public EntityOrderLineReceiptDetailViewModel(EntityOrderLineReceiptDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity purchase order status detail, as its views show and edit it.
+    /// </summary>
+    public class EntityPurchaseOrderStatusDetailViewModel : BaseEntityWrapper<EntityPurchaseOrderStatusDetail>
+    {
+        #region Constructors
+
+        public EntityPurchaseOrderStatusDetailViewModel(EntityPurchaseOrderStatusDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity purchasing landing order response, as its views show and edit it.
+    /// </summary>
+    public class EntityPurchasingLandingOrderResponseViewModel : BaseEntityWrapper<EntityPurchasingLandingOrderResponse>
+    {
+        #region Constructors
+
+        public EntityPurchasingLandingOrderResponseViewModel(EntityPurchasingLandingOrderResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity requisition order line detail, as its views show and edit it.
+    /// </summary>
+    public class EntityRequisitionOrderLineDetailViewModel : BaseEntityWrapper<EntityRequisitionOrderLineDetail>
+    {
+        #region Constructors
+
+        public EntityRequisitionOrderLineDetailViewModel(EntityRequisitionOrderLineDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EntityRequisitionOrderLineDetail.EolId"/>
+        /// </summary>
+        public string EolId
+        {
+            get { return Entity?.EolId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EolId, value))
+                {
+                    Entity.EolId = value;
+                    RaisePropertyChanged(() => EolId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityRequisitionOrderLineDetail.ReqestedQuantity"/>
+        /// </summary>
+        public Nullable<int> ReqestedQuantity
+        {
+            get { return Entity != null ? Entity.ReqestedQuantity : default(Nullable<int>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReqestedQuantity, value))
+                {
+                    Entity.ReqestedQuantity = value;
+                    RaisePropertyChanged(() => ReqestedQuantity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityRequisitionOrderLineDetail.UnitCost"/>
+        /// </summary>
+        public Nullable<decimal> UnitCost
+        {
+            get { return Entity != null ? Entity.UnitCost : default(Nullable<decimal>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UnitCost, value))
+                {
+                    Entity.UnitCost = value;
+                    RaisePropertyChanged(() => UnitCost);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityRequisitionOrderLineDetail.AccId"/>
+        /// </summary>
+        public string AccId
+        {
+            get { return Entity?.AccId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccId, value))
+                {
+                    Entity.AccId = value;
+                    RaisePropertyChanged(() => AccId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityRequisitionOrderLineDetail.AuxiliaryDetail"/>
+        /// </summary>
+        public AuxiliaryDetail AuxiliaryDetail
+        {
+            get { return Entity != null ? Entity.AuxiliaryDetail : default(AuxiliaryDetail); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AuxiliaryDetail, value))
+                {
+                    Entity.AuxiliaryDetail = value;
+                    RaisePropertyChanged(() => AuxiliaryDetail);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

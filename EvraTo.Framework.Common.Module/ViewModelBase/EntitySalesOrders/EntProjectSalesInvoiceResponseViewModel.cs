@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Framework.Common.Model.SalesOrder;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.EntitySalesOrders
+{
+    /// <summary>
+    /// An ent project sales invoice response, as its views show and edit it.
+    /// </summary>
+    public class EntProjectSalesInvoiceResponseViewModel : BaseEntityWrapper<EntProjectSalesInvoiceResponse>
+    {
+        #region Constructors
+
+        public EntProjectSalesInvoiceResponseViewModel(EntProjectSalesInvoiceResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,45 @@
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity supplier order detail, as its views show and edit it.
+    /// </summary>
+    public class EntitySupplierOrderDetailViewModel : BaseEntityWrapper<EntitySupplierOrderDetail>
+    {
+        #region Constructors
+
+        public EntitySupplierOrderDetailViewModel(EntitySupplierOrderDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        public EntitySupplierOrderDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderDetail.SupplierOrderId"/>
+        /// </summary>
+        public string SupplierOrderId
+        {
+            get { return Entity?.SupplierOrderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierOrderId, value))
+                {
+                    Entity.SupplierOrderId = value;
+                    RaisePropertyChanged(() => SupplierOrderId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,45 @@
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity supplier order details, as its views show and edit it.
+    /// </summary>
+    public class EntitySupplierOrderDetailsViewModel : BaseEntityWrapper<EntitySupplierOrderDetails>
+    {
+        #region Constructors
+
+        public EntitySupplierOrderDetailsViewModel(EntitySupplierOrderDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        public EntitySupplierOrderDetailsViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderDetails.SupplierCompanyId"/>
+        /// </summary>
+        public string SupplierCompanyId
+        {
+            get { return Entity?.SupplierCompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierCompanyId, value))
+                {
+                    Entity.SupplierCompanyId = value;
+                    RaisePropertyChanged(() => SupplierCompanyId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

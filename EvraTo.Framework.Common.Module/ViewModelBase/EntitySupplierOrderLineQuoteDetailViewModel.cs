@@ -1,0 +1,33 @@
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity supplier order line quote detail, as its views show and edit it.
+    /// </summary>
+    public class EntitySupplierOrderLineQuoteDetailViewModel : BaseEntityWrapper<EntitySupplierOrderLineQuoteDetail>
+    {
+        #region Constructors
+
+        public EntitySupplierOrderLineQuoteDetailViewModel(EntitySupplierOrderLineQuoteDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public EntitySupplierOrderLineQuoteDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new EntitySupplierOrderLineQuoteDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,91 @@
+using System;
+using EvraTo.Contracts.Custom.EnvironmentalManagement;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An environment additional detail event mapping response, as its views show and edit it.
+    /// </summary>
+    public class EnvironmentAdditionalDetailEventMappingResponseViewModel : BaseEntityWrapper<EnvironmentAdditionalDetailEventMappingResponse>
+    {
+        #region Constructors
+
+        public EnvironmentAdditionalDetailEventMappingResponseViewModel(EnvironmentAdditionalDetailEventMappingResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EnvironmentAdditionalDetailEventMappingResponse.EalIdAnswerType"/>
+        /// </summary>
+        public string EalIdAnswerType
+        {
+            get { return Entity?.EalIdAnswerType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EalIdAnswerType, value))
+                {
+                    Entity.EalIdAnswerType = value;
+                    RaisePropertyChanged(() => EalIdAnswerType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvironmentAdditionalDetailEventMappingResponse.AttributeName"/>
+        /// </summary>
+        public string AttributeName
+        {
+            get { return Entity?.AttributeName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeName, value))
+                {
+                    Entity.AttributeName = value;
+                    RaisePropertyChanged(() => AttributeName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvironmentAdditionalDetailEventMappingResponse.AnswerTypeName"/>
+        /// </summary>
+        public string AnswerTypeName
+        {
+            get { return Entity?.AnswerTypeName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AnswerTypeName, value))
+                {
+                    Entity.AnswerTypeName = value;
+                    RaisePropertyChanged(() => AnswerTypeName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvironmentAdditionalDetailEventMappingResponse.EadIdAttribute"/>
+        /// </summary>
+        public string EadIdAttribute
+        {
+            get { return Entity?.EadIdAttribute; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EadIdAttribute, value))
+                {
+                    Entity.EadIdAttribute = value;
+                    RaisePropertyChanged(() => EadIdAttribute);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

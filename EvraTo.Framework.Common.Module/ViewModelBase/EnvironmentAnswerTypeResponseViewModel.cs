@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.EnvironmentalManagement.ORB_Maintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An environment answer type response, as its views show and edit it.
+    /// </summary>
+    public class EnvironmentAnswerTypeResponseViewModel : BaseEntityWrapper<EnvironmentAnswerTypeResponse>
+    {
+        #region Constructors
+
+        public EnvironmentAnswerTypeResponseViewModel(EnvironmentAnswerTypeResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

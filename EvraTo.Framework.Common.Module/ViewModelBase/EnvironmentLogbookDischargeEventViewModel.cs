@@ -1,0 +1,45 @@
+using System;
+using EvraTo.Contracts.Custom.EnvironmentalManagement;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An environment logbook discharge event, as its views show and edit it.
+    /// </summary>
+    public class EnvironmentLogbookDischargeEventViewModel : BaseEntityWrapper<EnvironmentLogbookDischargeEvent>
+    {
+        #region Constructors
+
+        public EnvironmentLogbookDischargeEventViewModel(EnvironmentLogbookDischargeEvent entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EnvironmentLogbookDischargeEvent.DischargeEventId"/>
+        /// </summary>
+        public string DischargeEventId
+        {
+            get { return Entity?.DischargeEventId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DischargeEventId, value))
+                {
+                    Entity.DischargeEventId = value;
+                    RaisePropertyChanged(() => DischargeEventId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

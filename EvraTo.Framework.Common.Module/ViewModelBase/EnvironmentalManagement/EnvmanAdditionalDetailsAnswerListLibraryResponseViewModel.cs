@@ -1,0 +1,82 @@
+using EvraTo.Framework.Common.DataServiceContracts.EnvironmentalManagement;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.EnvironmentalManagement
+{
+    /// <summary>
+    /// An envman additional details answer list library response, as its views show and edit it.
+    /// </summary>
+    public class EnvmanAdditionalDetailsAnswerListLibraryResponseViewModel : BaseEntityWrapper<EnvmanAdditionalDetailsAnswerListLibraryResponse>
+    {
+        #region Constructors
+
+        public EnvmanAdditionalDetailsAnswerListLibraryResponseViewModel(EnvmanAdditionalDetailsAnswerListLibraryResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public EnvmanAdditionalDetailsAnswerListLibraryResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new EnvmanAdditionalDetailsAnswerListLibraryResponse(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EnvmanAdditionalDetailsAnswerListLibraryResponse.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvmanAdditionalDetailsAnswerListLibraryResponse.EllName"/>
+        /// </summary>
+        public string EllName
+        {
+            get { return Entity?.EllName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EllName, value))
+                {
+                    Entity.EllName = value;
+                    RaisePropertyChanged(() => EllName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvmanAdditionalDetailsAnswerListLibraryResponse.Sequence"/>
+        /// </summary>
+        public int? Sequence
+        {
+            get { return Entity?.Sequence; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Sequence, value))
+                {
+                    Entity.Sequence = value;
+                    RaisePropertyChanged(() => Sequence);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

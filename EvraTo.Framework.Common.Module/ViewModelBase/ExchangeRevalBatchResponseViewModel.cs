@@ -1,0 +1,93 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An exchange reval batch response, as its views show and edit it.
+    /// </summary>
+    public class ExchangeRevalBatchResponseViewModel : BaseEntityWrapper<ExchangeRevalBatchResponse>
+    {
+        #region Constructors
+
+        public ExchangeRevalBatchResponseViewModel(ExchangeRevalBatchResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        public ExchangeRevalBatchResponseViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ExchangeRevalBatchResponse.BatchRequestId"/>
+        /// </summary>
+        public string BatchRequestId
+        {
+            get { return Entity?.BatchRequestId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BatchRequestId, value))
+                {
+                    Entity.BatchRequestId = value;
+                    RaisePropertyChanged(() => BatchRequestId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ExchangeRevalBatchResponse.IsCommit"/>
+        /// </summary>
+        public byte IsCommit
+        {
+            get { return Entity != null ? Entity.IsCommit : default(byte); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCommit, value))
+                {
+                    Entity.IsCommit = value;
+                    RaisePropertyChanged(() => IsCommit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ExchangeRevalBatchResponse.TotalCount"/>
+        /// </summary>
+        public int TotalCount
+        {
+            get { return Entity != null ? Entity.TotalCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TotalCount, value))
+                {
+                    Entity.TotalCount = value;
+                    RaisePropertyChanged(() => TotalCount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ExchangeRevalBatchResponse.BatchStatus"/>
+        /// </summary>
+        public string BatchStatus
+        {
+            get { return Entity?.BatchStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BatchStatus, value))
+                {
+                    Entity.BatchStatus = value;
+                    RaisePropertyChanged(() => BatchStatus);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

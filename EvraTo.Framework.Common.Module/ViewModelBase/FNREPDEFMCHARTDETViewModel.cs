@@ -1,0 +1,274 @@
+using System;
+using EvraTo.Contracts.DtoClasses.ReportDefinitionMasterChartMainTypes;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A FNREPDEFMCHARTDET, as its views show and edit it.
+    /// </summary>
+    public class FNREPDEFMCHARTDETViewModel : BaseEntityWrapper<FNREPDEFMCHARTDET>
+    {
+        #region Constructors
+
+        public FNREPDEFMCHARTDETViewModel(FNREPDEFMCHARTDET entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public FNREPDEFMCHARTDETViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new FNREPDEFMCHARTDET(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmdLineType"/>
+        /// </summary>
+        public String RmdLineType
+        {
+            get { return Entity != null ? Entity.RmdLineType : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmdLineType, value))
+                {
+                    Entity.RmdLineType = value;
+                    RaisePropertyChanged(() => RmdLineType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.AccId"/>
+        /// </summary>
+        public String AccId
+        {
+            get { return Entity != null ? Entity.AccId : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccId, value))
+                {
+                    Entity.AccId = value;
+                    RaisePropertyChanged(() => AccId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmdLevel"/>
+        /// </summary>
+        public Int32? RmdLevel
+        {
+            get { return Entity?.RmdLevel; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmdLevel, value))
+                {
+                    Entity.RmdLevel = value;
+                    RaisePropertyChanged(() => RmdLevel);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmdLineBefore"/>
+        /// </summary>
+        public String RmdLineBefore
+        {
+            get { return Entity != null ? Entity.RmdLineBefore : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmdLineBefore, value))
+                {
+                    Entity.RmdLineBefore = value;
+                    RaisePropertyChanged(() => RmdLineBefore);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmdLineAfter"/>
+        /// </summary>
+        public String RmdLineAfter
+        {
+            get { return Entity != null ? Entity.RmdLineAfter : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmdLineAfter, value))
+                {
+                    Entity.RmdLineAfter = value;
+                    RaisePropertyChanged(() => RmdLineAfter);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmdYtdprofitCol"/>
+        /// </summary>
+        public String RmdYtdprofitCol
+        {
+            get { return Entity != null ? Entity.RmdYtdprofitCol : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmdYtdprofitCol, value))
+                {
+                    Entity.RmdYtdprofitCol = value;
+                    RaisePropertyChanged(() => RmdYtdprofitCol);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmdDrcr"/>
+        /// </summary>
+        public String RmdDrcr
+        {
+            get { return Entity != null ? Entity.RmdDrcr : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmdDrcr, value))
+                {
+                    Entity.RmdDrcr = value;
+                    RaisePropertyChanged(() => RmdDrcr);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmdDlineAfter"/>
+        /// </summary>
+        public String RmdDlineAfter
+        {
+            get { return Entity != null ? Entity.RmdDlineAfter : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmdDlineAfter, value))
+                {
+                    Entity.RmdDlineAfter = value;
+                    RaisePropertyChanged(() => RmdDlineAfter);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmdDesc"/>
+        /// </summary>
+        public String RmdDesc
+        {
+            get { return Entity != null ? Entity.RmdDesc : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmdDesc, value))
+                {
+                    Entity.RmdDesc = value;
+                    RaisePropertyChanged(() => RmdDesc);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmdRepAccNo"/>
+        /// </summary>
+        public String RmdRepAccNo
+        {
+            get { return Entity != null ? Entity.RmdRepAccNo : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmdRepAccNo, value))
+                {
+                    Entity.RmdRepAccNo = value;
+                    RaisePropertyChanged(() => RmdRepAccNo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmdSpaceBefore"/>
+        /// </summary>
+        public Byte? RmdSpaceBefore
+        {
+            get { return Entity?.RmdSpaceBefore; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmdSpaceBefore, value))
+                {
+                    Entity.RmdSpaceBefore = value;
+                    RaisePropertyChanged(() => RmdSpaceBefore);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmdSpaceAfter"/>
+        /// </summary>
+        public Byte? RmdSpaceAfter
+        {
+            get { return Entity?.RmdSpaceAfter; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmdSpaceAfter, value))
+                {
+                    Entity.RmdSpaceAfter = value;
+                    RaisePropertyChanged(() => RmdSpaceAfter);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmdPageBefore"/>
+        /// </summary>
+        public Byte RmdPageBefore
+        {
+            get { return Entity != null ? Entity.RmdPageBefore : default(Byte); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmdPageBefore, value))
+                {
+                    Entity.RmdPageBefore = value;
+                    RaisePropertyChanged(() => RmdPageBefore);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmdPageAfter"/>
+        /// </summary>
+        public Byte RmdPageAfter
+        {
+            get { return Entity != null ? Entity.RmdPageAfter : default(Byte); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmdPageAfter, value))
+                {
+                    Entity.RmdPageAfter = value;
+                    RaisePropertyChanged(() => RmdPageAfter);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmdYtdprofit"/>
+        /// </summary>
+        public Byte RmdYtdprofit
+        {
+            get { return Entity != null ? Entity.RmdYtdprofit : default(Byte); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmdYtdprofit, value))
+                {
+                    Entity.RmdYtdprofit = value;
+                    RaisePropertyChanged(() => RmdYtdprofit);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,65 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A fin pos stmnt mapp account, as its views show and edit it.
+    /// </summary>
+    public class FinPosStmntMappAccountViewModel : BaseEntityWrapper<FinPosStmntMappAccount>
+    {
+        #region Constructors
+
+        public FinPosStmntMappAccountViewModel(FinPosStmntMappAccount entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public FinPosStmntMappAccountViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new FinPosStmntMappAccount(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FinPosStmntMappAccount.AccId"/>
+        /// </summary>
+        public string AccId
+        {
+            get { return Entity?.AccId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccId, value))
+                {
+                    Entity.AccId = value;
+                    RaisePropertyChanged(() => AccId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FinPosStmntMappAccount.FgsId"/>
+        /// </summary>
+        public string FgsId
+        {
+            get { return Entity?.FgsId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FgsId, value))
+                {
+                    Entity.FgsId = value;
+                    RaisePropertyChanged(() => FgsId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,57 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A fixed asset project code response, as its views show and edit it.
+    /// </summary>
+    public class FixedAssetProjectCodeResponseViewModel : BaseEntityWrapper<FixedAssetProjectCodeResponse>
+    {
+        #region Constructors
+
+        public FixedAssetProjectCodeResponseViewModel(FixedAssetProjectCodeResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FixedAssetProjectCodeResponse.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity?.CoyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetProjectCodeResponse.CoyName"/>
+        /// </summary>
+        public string CoyName
+        {
+            get { return Entity?.CoyName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyName, value))
+                {
+                    Entity.CoyName = value;
+                    RaisePropertyChanged(() => CoyName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,406 @@
+using System;
+using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A fixed assets detail response, as its views show and edit it.
+    /// </summary>
+    public class FixedAssetsDetailResponseViewModel : BaseEntityWrapper<FixedAssetsDetailResponse>
+    {
+        #region Constructors
+
+        public FixedAssetsDetailResponseViewModel(FixedAssetsDetailResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public FixedAssetsDetailResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new FixedAssetsDetailResponse(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public FixedAssetsDetailResponseViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.FixedAssetDetailId"/>
+        /// </summary>
+        public string FixedAssetDetailId
+        {
+            get { return Entity?.FixedAssetDetailId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FixedAssetDetailId, value))
+                {
+                    Entity.FixedAssetDetailId = value;
+                    RaisePropertyChanged(() => FixedAssetDetailId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.IsImpairment"/>
+        /// </summary>
+        public bool IsImpairment
+        {
+            get { return Entity != null ? Entity.IsImpairment : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsImpairment, value))
+                {
+                    Entity.IsImpairment = value;
+                    RaisePropertyChanged(() => IsImpairment);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.TransferredToCoy"/>
+        /// </summary>
+        public string TransferredToCoy
+        {
+            get { return Entity?.TransferredToCoy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransferredToCoy, value))
+                {
+                    Entity.TransferredToCoy = value;
+                    RaisePropertyChanged(() => TransferredToCoy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.ImpairmentValue"/>
+        /// </summary>
+        public decimal? ImpairmentValue
+        {
+            get { return Entity?.ImpairmentValue; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ImpairmentValue, value))
+                {
+                    Entity.ImpairmentValue = value;
+                    RaisePropertyChanged(() => ImpairmentValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.Status"/>
+        /// </summary>
+        public string Status
+        {
+            get { return Entity?.Status; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Status, value))
+                {
+                    Entity.Status = value;
+                    RaisePropertyChanged(() => Status);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.TransferredToCoyName"/>
+        /// </summary>
+        public string TransferredToCoyName
+        {
+            get { return Entity?.TransferredToCoyName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransferredToCoyName, value))
+                {
+                    Entity.TransferredToCoyName = value;
+                    RaisePropertyChanged(() => TransferredToCoyName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.ResidualValue"/>
+        /// </summary>
+        public decimal? ResidualValue
+        {
+            get { return Entity?.ResidualValue; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ResidualValue, value))
+                {
+                    Entity.ResidualValue = value;
+                    RaisePropertyChanged(() => ResidualValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.DepreciationAmount"/>
+        /// </summary>
+        public decimal? DepreciationAmount
+        {
+            get { return Entity?.DepreciationAmount; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepreciationAmount, value))
+                {
+                    Entity.DepreciationAmount = value;
+                    RaisePropertyChanged(() => DepreciationAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.FahId"/>
+        /// </summary>
+        public string FahId
+        {
+            get { return Entity?.FahId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FahId, value))
+                {
+                    Entity.FahId = value;
+                    RaisePropertyChanged(() => FahId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.CreditAmount"/>
+        /// </summary>
+        public decimal? CreditAmount
+        {
+            get { return Entity?.CreditAmount; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CreditAmount, value))
+                {
+                    Entity.CreditAmount = value;
+                    RaisePropertyChanged(() => CreditAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.InhVoucher"/>
+        /// </summary>
+        public string InhVoucher
+        {
+            get { return Entity?.InhVoucher; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InhVoucher, value))
+                {
+                    Entity.InhVoucher = value;
+                    RaisePropertyChanged(() => InhVoucher);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.AssetDescription"/>
+        /// </summary>
+        public string AssetDescription
+        {
+            get { return Entity?.AssetDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AssetDescription, value))
+                {
+                    Entity.AssetDescription = value;
+                    RaisePropertyChanged(() => AssetDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.Location"/>
+        /// </summary>
+        public string Location
+        {
+            get { return Entity?.Location; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Location, value))
+                {
+                    Entity.Location = value;
+                    RaisePropertyChanged(() => Location);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.SerialNo"/>
+        /// </summary>
+        public string SerialNo
+        {
+            get { return Entity?.SerialNo; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SerialNo, value))
+                {
+                    Entity.SerialNo = value;
+                    RaisePropertyChanged(() => SerialNo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.AssetTag"/>
+        /// </summary>
+        public string AssetTag
+        {
+            get { return Entity?.AssetTag; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AssetTag, value))
+                {
+                    Entity.AssetTag = value;
+                    RaisePropertyChanged(() => AssetTag);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.DisposalDate"/>
+        /// </summary>
+        public DateTime? DisposalDate
+        {
+            get { return Entity?.DisposalDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DisposalDate, value))
+                {
+                    Entity.DisposalDate = value;
+                    RaisePropertyChanged(() => DisposalDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.SalesProceedsAmount"/>
+        /// </summary>
+        public decimal? SalesProceedsAmount
+        {
+            get { return Entity?.SalesProceedsAmount; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SalesProceedsAmount, value))
+                {
+                    Entity.SalesProceedsAmount = value;
+                    RaisePropertyChanged(() => SalesProceedsAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.Comments"/>
+        /// </summary>
+        public string Comments
+        {
+            get { return Entity?.Comments; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Comments, value))
+                {
+                    Entity.Comments = value;
+                    RaisePropertyChanged(() => Comments);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.ImpairmentDate"/>
+        /// </summary>
+        public DateTime? ImpairmentDate
+        {
+            get { return Entity?.ImpairmentDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ImpairmentDate, value))
+                {
+                    Entity.ImpairmentDate = value;
+                    RaisePropertyChanged(() => ImpairmentDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.DepreciationStartDate"/>
+        /// </summary>
+        public DateTime? DepreciationStartDate
+        {
+            get { return Entity?.DepreciationStartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepreciationStartDate, value))
+                {
+                    Entity.DepreciationStartDate = value;
+                    RaisePropertyChanged(() => DepreciationStartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.Date"/>
+        /// </summary>
+        public DateTime? Date
+        {
+            get { return Entity?.Date; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Date, value))
+                {
+                    Entity.Date = value;
+                    RaisePropertyChanged(() => Date);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.PurchasingReceivedDate"/>
+        /// </summary>
+        public DateTime? PurchasingReceivedDate
+        {
+            get { return Entity?.PurchasingReceivedDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PurchasingReceivedDate, value))
+                {
+                    Entity.PurchasingReceivedDate = value;
+                    RaisePropertyChanged(() => PurchasingReceivedDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.PurchaseAmount"/>
+        /// </summary>
+        public decimal? PurchaseAmount
+        {
+            get { return Entity?.PurchaseAmount; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PurchaseAmount, value))
+                {
+                    Entity.PurchaseAmount = value;
+                    RaisePropertyChanged(() => PurchaseAmount);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,284 @@
+using System;
+using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A fixed assets header response, as its views show and edit it.
+    /// </summary>
+    public class FixedAssetsHeaderResponseViewModel : BaseEntityWrapper<FixedAssetsHeaderResponse>
+    {
+        #region Constructors
+
+        public FixedAssetsHeaderResponseViewModel(FixedAssetsHeaderResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.Voucher"/>
+        /// </summary>
+        public string Voucher
+        {
+            get { return Entity?.Voucher; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Voucher, value))
+                {
+                    Entity.Voucher = value;
+                    RaisePropertyChanged(() => Voucher);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.CompanyId"/>
+        /// </summary>
+        public string CompanyId
+        {
+            get { return Entity?.CompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyId, value))
+                {
+                    Entity.CompanyId = value;
+                    RaisePropertyChanged(() => CompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.AssetClassId"/>
+        /// </summary>
+        public string AssetClassId
+        {
+            get { return Entity?.AssetClassId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AssetClassId, value))
+                {
+                    Entity.AssetClassId = value;
+                    RaisePropertyChanged(() => AssetClassId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.InvoiceCreditNoteVouchers"/>
+        /// </summary>
+        public string InvoiceCreditNoteVouchers
+        {
+            get { return Entity?.InvoiceCreditNoteVouchers; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceCreditNoteVouchers, value))
+                {
+                    Entity.InvoiceCreditNoteVouchers = value;
+                    RaisePropertyChanged(() => InvoiceCreditNoteVouchers);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.Supplier"/>
+        /// </summary>
+        public string Supplier
+        {
+            get { return Entity?.Supplier; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Supplier, value))
+                {
+                    Entity.Supplier = value;
+                    RaisePropertyChanged(() => Supplier);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.AssetProjectId"/>
+        /// </summary>
+        public string AssetProjectId
+        {
+            get { return Entity?.AssetProjectId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AssetProjectId, value))
+                {
+                    Entity.AssetProjectId = value;
+                    RaisePropertyChanged(() => AssetProjectId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.GLLinkedVoucher"/>
+        /// </summary>
+        public string GLLinkedVoucher
+        {
+            get { return Entity?.GLLinkedVoucher; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GLLinkedVoucher, value))
+                {
+                    Entity.GLLinkedVoucher = value;
+                    RaisePropertyChanged(() => GLLinkedVoucher);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.JrnType"/>
+        /// </summary>
+        public string JrnType
+        {
+            get { return Entity?.JrnType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JrnType, value))
+                {
+                    Entity.JrnType = value;
+                    RaisePropertyChanged(() => JrnType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.CreditAmount"/>
+        /// </summary>
+        public decimal? CreditAmount
+        {
+            get { return Entity?.CreditAmount; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CreditAmount, value))
+                {
+                    Entity.CreditAmount = value;
+                    RaisePropertyChanged(() => CreditAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.GLLinkedJrnType"/>
+        /// </summary>
+        public string GLLinkedJrnType
+        {
+            get { return Entity?.GLLinkedJrnType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GLLinkedJrnType, value))
+                {
+                    Entity.GLLinkedJrnType = value;
+                    RaisePropertyChanged(() => GLLinkedJrnType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.DocumentEttId"/>
+        /// </summary>
+        public string DocumentEttId
+        {
+            get { return Entity?.DocumentEttId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocumentEttId, value))
+                {
+                    Entity.DocumentEttId = value;
+                    RaisePropertyChanged(() => DocumentEttId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.AssetsDescription"/>
+        /// </summary>
+        public string AssetsDescription
+        {
+            get { return Entity?.AssetsDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AssetsDescription, value))
+                {
+                    Entity.AssetsDescription = value;
+                    RaisePropertyChanged(() => AssetsDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.UsefulLifeInMonth"/>
+        /// </summary>
+        public int? UsefulLifeInMonth
+        {
+            get { return Entity?.UsefulLifeInMonth; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UsefulLifeInMonth, value))
+                {
+                    Entity.UsefulLifeInMonth = value;
+                    RaisePropertyChanged(() => UsefulLifeInMonth);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.AssetSubclassId"/>
+        /// </summary>
+        public string AssetSubclassId
+        {
+            get { return Entity?.AssetSubclassId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AssetSubclassId, value))
+                {
+                    Entity.AssetSubclassId = value;
+                    RaisePropertyChanged(() => AssetSubclassId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.AssetProjectDescription"/>
+        /// </summary>
+        public string AssetProjectDescription
+        {
+            get { return Entity?.AssetProjectDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AssetProjectDescription, value))
+                {
+                    Entity.AssetProjectDescription = value;
+                    RaisePropertyChanged(() => AssetProjectDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.AssetProjectShortCode"/>
+        /// </summary>
+        public string AssetProjectShortCode
+        {
+            get { return Entity?.AssetProjectShortCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AssetProjectShortCode, value))
+                {
+                    Entity.AssetProjectShortCode = value;
+                    RaisePropertyChanged(() => AssetProjectShortCode);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

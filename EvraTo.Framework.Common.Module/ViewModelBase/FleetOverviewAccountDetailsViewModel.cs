@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Contracts.Custom.CrewOnBoard;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A fleet overview account details, as its views show and edit it.
+    /// </summary>
+    public class FleetOverviewAccountDetailsViewModel : BaseEntityWrapper<FleetOverviewAccountDetails>
+    {
+        #region Constructors
+
+        public FleetOverviewAccountDetailsViewModel(FleetOverviewAccountDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A form template overview, as its views show and edit it.
+    /// </summary>
+    public class FormTemplateOverviewViewModel : BaseEntityWrapper<FormTemplateOverview>
+    {
+        #region Constructors
+
+        public FormTemplateOverviewViewModel(FormTemplateOverview entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Common;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A form vessel allocation detail, as its views show and edit it.
+    /// </summary>
+    public class FormVesselAllocationDetailViewModel : BaseEntityWrapper<FormVesselAllocationDetail>
+    {
+        #region Constructors
+
+        public FormVesselAllocationDetailViewModel(FormVesselAllocationDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
+{
+    /// <summary>
+    /// A FR external and client contact details, as its views show and edit it.
+    /// </summary>
+    public class FRExternalAndClientContactDetailsViewModel : BaseEntityWrapper<FRExternalAndClientContactDetails>
+    {
+        #region Constructors
+
+        public FRExternalAndClientContactDetailsViewModel(FRExternalAndClientContactDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public FRExternalAndClientContactDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new FRExternalAndClientContactDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FRExternalAndClientContactDetails.FccName"/>
+        /// </summary>
+        public string FccName
+        {
+            get { return Entity?.FccName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FccName, value))
+                {
+                    Entity.FccName = value;
+                    RaisePropertyChanged(() => FccName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
+{
+    /// <summary>
+    /// A FR inv balance details, as its views show and edit it.
+    /// </summary>
+    public class FRInvBalanceDetailsViewModel : BaseEntityWrapper<FRInvBalanceDetails>
+    {
+        #region Constructors
+
+        public FRInvBalanceDetailsViewModel(FRInvBalanceDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FRInvBalanceDetails.Amount"/>
+        /// </summary>
+        public decimal? Amount
+        {
+            get { return Entity?.Amount; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Amount, value))
+                {
+                    Entity.Amount = value;
+                    RaisePropertyChanged(() => Amount);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

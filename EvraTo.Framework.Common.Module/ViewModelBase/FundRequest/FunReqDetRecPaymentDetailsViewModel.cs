@@ -1,0 +1,35 @@
+using System;
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
+{
+    /// <summary>
+    /// A fun req det rec payment details, as its views show and edit it.
+    /// </summary>
+    public class FunReqDetRecPaymentDetailsViewModel : BaseEntityWrapper<FunReqDetRecPaymentDetails>
+    {
+        #region Constructors
+
+        public FunReqDetRecPaymentDetailsViewModel(FunReqDetRecPaymentDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public FunReqDetRecPaymentDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new FunReqDetRecPaymentDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

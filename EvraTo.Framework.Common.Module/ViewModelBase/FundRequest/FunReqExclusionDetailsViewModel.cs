@@ -1,0 +1,58 @@
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
+{
+    /// <summary>
+    /// A fun req exclusion details, as its views show and edit it.
+    /// </summary>
+    public class FunReqExclusionDetailsViewModel : BaseEntityWrapper<FunReqExclusionDetails>
+    {
+        #region Constructors
+
+        public FunReqExclusionDetailsViewModel(FunReqExclusionDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FunReqExclusionDetails.AccountIds"/>
+        /// </summary>
+        public List<string> AccountIds
+        {
+            get { return Entity?.AccountIds; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountIds, value))
+                {
+                    Entity.AccountIds = value;
+                    RaisePropertyChanged(() => AccountIds);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FunReqExclusionDetails.ToBeLoggedAccounts"/>
+        /// </summary>
+        public List<string> ToBeLoggedAccounts
+        {
+            get { return Entity?.ToBeLoggedAccounts; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToBeLoggedAccounts, value))
+                {
+                    Entity.ToBeLoggedAccounts = value;
+                    RaisePropertyChanged(() => ToBeLoggedAccounts);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
+{
+    /// <summary>
+    /// A fund det analysis res, as its views show and edit it.
+    /// </summary>
+    public class FundDetAnalysisResViewModel : BaseEntityWrapper<FundDetAnalysisRes>
+    {
+        #region Constructors
+
+        public FundDetAnalysisResViewModel(FundDetAnalysisRes entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

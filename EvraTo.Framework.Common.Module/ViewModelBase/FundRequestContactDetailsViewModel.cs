@@ -1,0 +1,42 @@
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A fund request contact details, as its views show and edit it.
+    /// </summary>
+    public class FundRequestContactDetailsViewModel : BaseEntityWrapper<FundRequestContactDetails>
+    {
+        #region Constructors
+
+        public FundRequestContactDetailsViewModel(FundRequestContactDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FundRequestContactDetails.UsrId"/>
+        /// </summary>
+        public string UsrId
+        {
+            get { return Entity?.UsrId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UsrId, value))
+                {
+                    Entity.UsrId = value;
+                    RaisePropertyChanged(() => UsrId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

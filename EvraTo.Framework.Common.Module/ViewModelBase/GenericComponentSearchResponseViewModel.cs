@@ -1,0 +1,105 @@
+using EvraTo.Contracts.Custom.ComponentMaintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A generic component search response, as its views show and edit it.
+    /// </summary>
+    public class GenericComponentSearchResponseViewModel : BaseEntityWrapper<GenericComponentSearchResponse>
+    {
+        #region Constructors
+
+        public GenericComponentSearchResponseViewModel(GenericComponentSearchResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="GenericComponentSearchResponse.PtrId"/>
+        /// </summary>
+        public string PtrId
+        {
+            get { return Entity?.PtrId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PtrId, value))
+                {
+                    Entity.PtrId = value;
+                    RaisePropertyChanged(() => PtrId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericComponentSearchResponse.SystemAreaId"/>
+        /// </summary>
+        public string SystemAreaId
+        {
+            get { return Entity?.SystemAreaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SystemAreaId, value))
+                {
+                    Entity.SystemAreaId = value;
+                    RaisePropertyChanged(() => SystemAreaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericComponentSearchResponse.ComponentName"/>
+        /// </summary>
+        public string ComponentName
+        {
+            get { return Entity?.ComponentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentName, value))
+                {
+                    Entity.ComponentName = value;
+                    RaisePropertyChanged(() => ComponentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericComponentSearchResponse.MakerName"/>
+        /// </summary>
+        public string MakerName
+        {
+            get { return Entity?.MakerName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerName, value))
+                {
+                    Entity.MakerName = value;
+                    RaisePropertyChanged(() => MakerName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericComponentSearchResponse.DepartmentId"/>
+        /// </summary>
+        public string DepartmentId
+        {
+            get { return Entity?.DepartmentId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartmentId, value))
+                {
+                    Entity.DepartmentId = value;
+                    RaisePropertyChanged(() => DepartmentId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,58 @@
+using EvraTo.Contracts.Custom.PMSLibrary;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A generic job description response, as its views show and edit it.
+    /// </summary>
+    public class GenericJobDescriptionResponseViewModel : BaseEntityWrapper<GenericJobDescriptionResponse>
+    {
+        #region Constructors
+
+        public GenericJobDescriptionResponseViewModel(GenericJobDescriptionResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="GenericJobDescriptionResponse.JobDescription"/>
+        /// </summary>
+        public string JobDescription
+        {
+            get { return Entity?.JobDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JobDescription, value))
+                {
+                    Entity.JobDescription = value;
+                    RaisePropertyChanged(() => JobDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericJobDescriptionResponse.JobGuidelineTemplateId"/>
+        /// </summary>
+        public string JobGuidelineTemplateId
+        {
+            get { return Entity?.JobGuidelineTemplateId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JobGuidelineTemplateId, value))
+                {
+                    Entity.JobGuidelineTemplateId = value;
+                    RaisePropertyChanged(() => JobGuidelineTemplateId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

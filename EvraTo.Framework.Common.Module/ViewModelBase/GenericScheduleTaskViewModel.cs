@@ -1,0 +1,235 @@
+using EvraTo.Contracts.Custom.PMSLibrary;
+using EvraTo.Contracts.Custom.PlannedMaintenance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A generic schedule task, as its views show and edit it.
+    /// </summary>
+    public class GenericScheduleTaskViewModel : BaseEntityWrapper<GenericScheduleTask>
+    {
+        #region Constructors
+
+        public GenericScheduleTaskViewModel(GenericScheduleTask entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="GenericScheduleTask.JobIntervalTypeId"/>
+        /// </summary>
+        public string JobIntervalTypeId
+        {
+            get { return Entity?.JobIntervalTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JobIntervalTypeId, value))
+                {
+                    Entity.JobIntervalTypeId = value;
+                    RaisePropertyChanged(() => JobIntervalTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericScheduleTask.PtrId"/>
+        /// </summary>
+        public string PtrId
+        {
+            get { return Entity?.PtrId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PtrId, value))
+                {
+                    Entity.PtrId = value;
+                    RaisePropertyChanged(() => PtrId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericScheduleTask.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericScheduleTask.ComponentName"/>
+        /// </summary>
+        public string ComponentName
+        {
+            get { return Entity?.ComponentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentName, value))
+                {
+                    Entity.ComponentName = value;
+                    RaisePropertyChanged(() => ComponentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericScheduleTask.MakerName"/>
+        /// </summary>
+        public string MakerName
+        {
+            get { return Entity?.MakerName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerName, value))
+                {
+                    Entity.MakerName = value;
+                    RaisePropertyChanged(() => MakerName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericScheduleTask.ResponsibleDepartment"/>
+        /// </summary>
+        public string ResponsibleDepartment
+        {
+            get { return Entity?.ResponsibleDepartment; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ResponsibleDepartment, value))
+                {
+                    Entity.ResponsibleDepartment = value;
+                    RaisePropertyChanged(() => ResponsibleDepartment);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericScheduleTask.ResponsibleDepartmentId"/>
+        /// </summary>
+        public string ResponsibleDepartmentId
+        {
+            get { return Entity?.ResponsibleDepartmentId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ResponsibleDepartmentId, value))
+                {
+                    Entity.ResponsibleDepartmentId = value;
+                    RaisePropertyChanged(() => ResponsibleDepartmentId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericScheduleTask.ResponsibleRank"/>
+        /// </summary>
+        public string ResponsibleRank
+        {
+            get { return Entity?.ResponsibleRank; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ResponsibleRank, value))
+                {
+                    Entity.ResponsibleRank = value;
+                    RaisePropertyChanged(() => ResponsibleRank);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericScheduleTask.ResponsibleRankId"/>
+        /// </summary>
+        public string ResponsibleRankId
+        {
+            get { return Entity?.ResponsibleRankId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ResponsibleRankId, value))
+                {
+                    Entity.ResponsibleRankId = value;
+                    RaisePropertyChanged(() => ResponsibleRankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericScheduleTask.ResponsibleRankShortCode"/>
+        /// </summary>
+        public string ResponsibleRankShortCode
+        {
+            get { return Entity?.ResponsibleRankShortCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ResponsibleRankShortCode, value))
+                {
+                    Entity.ResponsibleRankShortCode = value;
+                    RaisePropertyChanged(() => ResponsibleRankShortCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericScheduleTask.ApproverRank"/>
+        /// </summary>
+        public string ApproverRank
+        {
+            get { return Entity?.ApproverRank; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ApproverRank, value))
+                {
+                    Entity.ApproverRank = value;
+                    RaisePropertyChanged(() => ApproverRank);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericScheduleTask.ApproverRankId"/>
+        /// </summary>
+        public string ApproverRankId
+        {
+            get { return Entity?.ApproverRankId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ApproverRankId, value))
+                {
+                    Entity.ApproverRankId = value;
+                    RaisePropertyChanged(() => ApproverRankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericScheduleTask.ApproverRankShortCode"/>
+        /// </summary>
+        public string ApproverRankShortCode
+        {
+            get { return Entity?.ApproverRankShortCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ApproverRankShortCode, value))
+                {
+                    Entity.ApproverRankShortCode = value;
+                    RaisePropertyChanged(() => ApproverRankShortCode);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,89 @@
+using EvraTo.Contracts.Custom.PMSLibrary;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A generic search job response, as its views show and edit it.
+    /// </summary>
+    public class GenericSearchJobResponseViewModel : BaseEntityWrapper<GenericSearchJobResponse>
+    {
+        #region Constructors
+
+        public GenericSearchJobResponseViewModel(GenericSearchJobResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="GenericSearchJobResponse.JobId"/>
+        /// </summary>
+        public string JobId
+        {
+            get { return Entity?.JobId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JobId, value))
+                {
+                    Entity.JobId = value;
+                    RaisePropertyChanged(() => JobId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSearchJobResponse.SystemAreaId"/>
+        /// </summary>
+        public string SystemAreaId
+        {
+            get { return Entity?.SystemAreaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SystemAreaId, value))
+                {
+                    Entity.SystemAreaId = value;
+                    RaisePropertyChanged(() => SystemAreaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSearchJobResponse.JobIntervalType"/>
+        /// </summary>
+        public string JobIntervalType
+        {
+            get { return Entity?.JobIntervalType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JobIntervalType, value))
+                {
+                    Entity.JobIntervalType = value;
+                    RaisePropertyChanged(() => JobIntervalType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSearchJobResponse.JobName"/>
+        /// </summary>
+        public string JobName
+        {
+            get { return Entity?.JobName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JobName, value))
+                {
+                    Entity.JobName = value;
+                    RaisePropertyChanged(() => JobName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,41 @@
+using EvraTo.Contracts.Custom.SpareMaintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A generic spare alternative part number, as its views show and edit it.
+    /// </summary>
+    public class GenericSpareAlternativePartNumberViewModel : BaseEntityWrapper<GenericSpareAlternativePartNumber>
+    {
+        #region Constructors
+
+        public GenericSpareAlternativePartNumberViewModel(GenericSpareAlternativePartNumber entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="GenericSpareAlternativePartNumber.MlaId"/>
+        /// </summary>
+        public string MlaId
+        {
+            get { return Entity?.MlaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MlaId, value))
+                {
+                    Entity.MlaId = value;
+                    RaisePropertyChanged(() => MlaId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

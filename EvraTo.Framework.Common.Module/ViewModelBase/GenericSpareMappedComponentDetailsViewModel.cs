@@ -1,0 +1,81 @@
+using EvraTo.Contracts.Custom.SpareMaintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A generic spare mapped component details, as its views show and edit it.
+    /// </summary>
+    public class GenericSpareMappedComponentDetailsViewModel : BaseEntityWrapper<GenericSpareMappedComponentDetails>
+    {
+        #region Constructors
+
+        public GenericSpareMappedComponentDetailsViewModel(GenericSpareMappedComponentDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public GenericSpareMappedComponentDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new GenericSpareMappedComponentDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="GenericSpareMappedComponentDetails.ComponentName"/>
+        /// </summary>
+        public string ComponentName
+        {
+            get { return Entity?.ComponentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentName, value))
+                {
+                    Entity.ComponentName = value;
+                    RaisePropertyChanged(() => ComponentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSpareMappedComponentDetails.PtrId"/>
+        /// </summary>
+        public string PtrId
+        {
+            get { return Entity?.PtrId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PtrId, value))
+                {
+                    Entity.PtrId = value;
+                    RaisePropertyChanged(() => PtrId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSpareMappedComponentDetails.NumberFitted"/>
+        /// </summary>
+        public int? NumberFitted
+        {
+            get { return Entity?.NumberFitted; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NumberFitted, value))
+                {
+                    Entity.NumberFitted = value;
+                    RaisePropertyChanged(() => NumberFitted);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

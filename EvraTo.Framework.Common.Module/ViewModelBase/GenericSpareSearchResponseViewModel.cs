@@ -1,0 +1,193 @@
+using EvraTo.Contracts.Custom.SpareMaintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A generic spare search response, as its views show and edit it.
+    /// </summary>
+    public class GenericSpareSearchResponseViewModel : BaseEntityWrapper<GenericSpareSearchResponse>
+    {
+        #region Constructors
+
+        public GenericSpareSearchResponseViewModel(GenericSpareSearchResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public GenericSpareSearchResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new GenericSpareSearchResponse(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.SpareId"/>
+        /// </summary>
+        public string SpareId
+        {
+            get { return Entity?.SpareId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpareId, value))
+                {
+                    Entity.SpareId = value;
+                    RaisePropertyChanged(() => SpareId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.VesselInventoryName"/>
+        /// </summary>
+        public string VesselInventoryName
+        {
+            get { return Entity?.VesselInventoryName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselInventoryName, value))
+                {
+                    Entity.VesselInventoryName = value;
+                    RaisePropertyChanged(() => VesselInventoryName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.DrawingPosition"/>
+        /// </summary>
+        public string DrawingPosition
+        {
+            get { return Entity?.DrawingPosition; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DrawingPosition, value))
+                {
+                    Entity.DrawingPosition = value;
+                    RaisePropertyChanged(() => DrawingPosition);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.MakerReferenceNumber"/>
+        /// </summary>
+        public string MakerReferenceNumber
+        {
+            get { return Entity?.MakerReferenceNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerReferenceNumber, value))
+                {
+                    Entity.MakerReferenceNumber = value;
+                    RaisePropertyChanged(() => MakerReferenceNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.PlateSheetNumber"/>
+        /// </summary>
+        public string PlateSheetNumber
+        {
+            get { return Entity?.PlateSheetNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlateSheetNumber, value))
+                {
+                    Entity.PlateSheetNumber = value;
+                    RaisePropertyChanged(() => PlateSheetNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.ParId"/>
+        /// </summary>
+        public string ParId
+        {
+            get { return Entity?.ParId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParId, value))
+                {
+                    Entity.ParId = value;
+                    RaisePropertyChanged(() => ParId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.MeasurementUnit"/>
+        /// </summary>
+        public string MeasurementUnit
+        {
+            get { return Entity?.MeasurementUnit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MeasurementUnit, value))
+                {
+                    Entity.MeasurementUnit = value;
+                    RaisePropertyChanged(() => MeasurementUnit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.IsCritical"/>
+        /// </summary>
+        public bool IsCritical
+        {
+            get { return Entity != null ? Entity.IsCritical : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCritical, value))
+                {
+                    Entity.IsCritical = value;
+                    RaisePropertyChanged(() => IsCritical);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.IsOperationalCritical"/>
+        /// </summary>
+        public bool IsOperationalCritical
+        {
+            get { return Entity != null ? Entity.IsOperationalCritical : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsOperationalCritical, value))
+                {
+                    Entity.IsOperationalCritical = value;
+                    RaisePropertyChanged(() => IsOperationalCritical);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.IsTechnicalCritical"/>
+        /// </summary>
+        public bool IsTechnicalCritical
+        {
+            get { return Entity != null ? Entity.IsTechnicalCritical : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsTechnicalCritical, value))
+                {
+                    Entity.IsTechnicalCritical = value;
+                    RaisePropertyChanged(() => IsTechnicalCritical);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.HazardousOccurrences;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A haz occ defect details, as its views show and edit it.
+    /// </summary>
+    public class HazOccDefectDetailsViewModel : BaseEntityWrapper<HazOccDefectDetails>
+    {
+        #region Constructors
+
+        public HazOccDefectDetailsViewModel(HazOccDefectDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

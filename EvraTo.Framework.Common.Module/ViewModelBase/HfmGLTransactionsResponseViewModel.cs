@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A hfm GL transactions response, as its views show and edit it.
+    /// </summary>
+    public class HfmGLTransactionsResponseViewModel : BaseEntityWrapper<HfmGLTransactionsResponse>
+    {
+        #region Constructors
+
+        public HfmGLTransactionsResponseViewModel(HfmGLTransactionsResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

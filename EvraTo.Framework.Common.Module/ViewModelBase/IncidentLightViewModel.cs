@@ -1,0 +1,132 @@
+using System;
+using EvraTo.Contracts.Custom.Common;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An incident light, as its views show and edit it.
+    /// </summary>
+    public class IncidentLightViewModel : BaseEntityWrapper<IncidentLight>
+    {
+        #region Constructors
+
+        public IncidentLightViewModel(IncidentLight entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public IncidentLightViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new IncidentLight(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="IncidentLight.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="IncidentLight.ReportTypeId"/>
+        /// </summary>
+        public string ReportTypeId
+        {
+            get { return Entity?.ReportTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReportTypeId, value))
+                {
+                    Entity.ReportTypeId = value;
+                    RaisePropertyChanged(() => ReportTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="IncidentLight.ClassificationId"/>
+        /// </summary>
+        public string ClassificationId
+        {
+            get { return Entity?.ClassificationId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClassificationId, value))
+                {
+                    Entity.ClassificationId = value;
+                    RaisePropertyChanged(() => ClassificationId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="IncidentLight.Description"/>
+        /// </summary>
+        public string Description
+        {
+            get { return Entity?.Description; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="IncidentLight.ReportDate"/>
+        /// </summary>
+        public DateTime ReportDate
+        {
+            get { return Entity != null ? Entity.ReportDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReportDate, value))
+                {
+                    Entity.ReportDate = value;
+                    RaisePropertyChanged(() => ReportDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="IncidentLight.ImrId"/>
+        /// </summary>
+        public string ImrId
+        {
+            get { return Entity?.ImrId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ImrId, value))
+                {
+                    Entity.ImrId = value;
+                    RaisePropertyChanged(() => ImrId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An incident recommendation, as its views show and edit it.
+    /// </summary>
+    public class IncidentRecommendationViewModel : BaseEntityWrapper<IncidentRecommendation>
+    {
+        #region Constructors
+
+        public IncidentRecommendationViewModel(IncidentRecommendation entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

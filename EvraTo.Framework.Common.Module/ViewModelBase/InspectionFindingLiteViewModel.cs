@@ -1,0 +1,236 @@
+using System;
+using EvraTo.Contracts.Custom.Common;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An inspection finding lite, as its views show and edit it.
+    /// </summary>
+    public class InspectionFindingLiteViewModel : BaseEntityWrapper<InspectionFindingLite>
+    {
+        #region Constructors
+
+        public InspectionFindingLiteViewModel(InspectionFindingLite entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="InspectionFindingLite.DefId"/>
+        /// </summary>
+        public string DefId
+        {
+            get { return Entity?.DefId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DefId, value))
+                {
+                    Entity.DefId = value;
+                    RaisePropertyChanged(() => DefId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionFindingLite.DateCleared"/>
+        /// </summary>
+        public DateTime? DateCleared
+        {
+            get { return Entity?.DateCleared; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DateCleared, value))
+                {
+                    Entity.DateCleared = value;
+                    RaisePropertyChanged(() => DateCleared);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionFindingLite.DwoId"/>
+        /// </summary>
+        public string DwoId
+        {
+            get { return Entity?.DwoId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DwoId, value))
+                {
+                    Entity.DwoId = value;
+                    RaisePropertyChanged(() => DwoId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionFindingLite.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionFindingLite.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionFindingLite.VesselReferenceNo"/>
+        /// </summary>
+        public string VesselReferenceNo
+        {
+            get { return Entity?.VesselReferenceNo; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselReferenceNo, value))
+                {
+                    Entity.VesselReferenceNo = value;
+                    RaisePropertyChanged(() => VesselReferenceNo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionFindingLite.InspectionId"/>
+        /// </summary>
+        public string InspectionId
+        {
+            get { return Entity?.InspectionId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InspectionId, value))
+                {
+                    Entity.InspectionId = value;
+                    RaisePropertyChanged(() => InspectionId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionFindingLite.Description"/>
+        /// </summary>
+        public string Description
+        {
+            get { return Entity?.Description; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionFindingLite.Rank"/>
+        /// </summary>
+        public string Rank
+        {
+            get { return Entity?.Rank; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Rank, value))
+                {
+                    Entity.Rank = value;
+                    RaisePropertyChanged(() => Rank);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionFindingLite.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity?.RankId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionFindingLite.RiskAssessmentCategoryId"/>
+        /// </summary>
+        public string RiskAssessmentCategoryId
+        {
+            get { return Entity?.RiskAssessmentCategoryId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RiskAssessmentCategoryId, value))
+                {
+                    Entity.RiskAssessmentCategoryId = value;
+                    RaisePropertyChanged(() => RiskAssessmentCategoryId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionFindingLite.DateIssued"/>
+        /// </summary>
+        public DateTime? DateIssued
+        {
+            get { return Entity?.DateIssued; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DateIssued, value))
+                {
+                    Entity.DateIssued = value;
+                    RaisePropertyChanged(() => DateIssued);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionFindingLite.DateDue"/>
+        /// </summary>
+        public DateTime? DateDue
+        {
+            get { return Entity?.DateDue; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DateDue, value))
+                {
+                    Entity.DateDue = value;
+                    RaisePropertyChanged(() => DateDue);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

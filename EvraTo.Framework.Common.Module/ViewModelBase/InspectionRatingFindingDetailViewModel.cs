@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Inspections;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An inspection rating finding detail, as its views show and edit it.
+    /// </summary>
+    public class InspectionRatingFindingDetailViewModel : BaseEntityWrapper<InspectionRatingFindingDetail>
+    {
+        #region Constructors
+
+        public InspectionRatingFindingDetailViewModel(InspectionRatingFindingDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using EvraTo.Contracts.Custom.Inspections;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An inspection report rating detail, as its views show and edit it.
+    /// </summary>
+    public class InspectionReportRatingDetailViewModel : BaseEntityWrapper<InspectionReportRatingDetail>
+    {
+        #region Constructors
+
+        public InspectionReportRatingDetailViewModel(InspectionReportRatingDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

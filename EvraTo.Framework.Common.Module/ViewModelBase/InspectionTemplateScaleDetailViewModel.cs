@@ -1,0 +1,145 @@
+using EvraTo.Contracts.Custom.Maintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An inspection template scale detail, as its views show and edit it.
+    /// </summary>
+    public class InspectionTemplateScaleDetailViewModel : BaseEntityWrapper<InspectionTemplateScaleDetail>
+    {
+        #region Constructors
+
+        public InspectionTemplateScaleDetailViewModel(InspectionTemplateScaleDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public InspectionTemplateScaleDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new InspectionTemplateScaleDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="InspectionTemplateScaleDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateScaleDetail.ScaleFromValue"/>
+        /// </summary>
+        public decimal? ScaleFromValue
+        {
+            get { return Entity?.ScaleFromValue; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ScaleFromValue, value))
+                {
+                    Entity.ScaleFromValue = value;
+                    RaisePropertyChanged(() => ScaleFromValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateScaleDetail.ScaleToValue"/>
+        /// </summary>
+        public decimal? ScaleToValue
+        {
+            get { return Entity?.ScaleToValue; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ScaleToValue, value))
+                {
+                    Entity.ScaleToValue = value;
+                    RaisePropertyChanged(() => ScaleToValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateScaleDetail.IALGradingScaleType"/>
+        /// </summary>
+        public string IALGradingScaleType
+        {
+            get { return Entity?.IALGradingScaleType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IALGradingScaleType, value))
+                {
+                    Entity.IALGradingScaleType = value;
+                    RaisePropertyChanged(() => IALGradingScaleType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateScaleDetail.ScaleValue"/>
+        /// </summary>
+        public int? ScaleValue
+        {
+            get { return Entity?.ScaleValue; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ScaleValue, value))
+                {
+                    Entity.ScaleValue = value;
+                    RaisePropertyChanged(() => ScaleValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateScaleDetail.ScaleSequence"/>
+        /// </summary>
+        public decimal? ScaleSequence
+        {
+            get { return Entity?.ScaleSequence; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ScaleSequence, value))
+                {
+                    Entity.ScaleSequence = value;
+                    RaisePropertyChanged(() => ScaleSequence);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateScaleDetail.ColorId"/>
+        /// </summary>
+        public string ColorId
+        {
+            get { return Entity?.ColorId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ColorId, value))
+                {
+                    Entity.ColorId = value;
+                    RaisePropertyChanged(() => ColorId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,311 @@
+using EvraTo.Contracts.Custom.InspectionComponent;
+using EvraTo.Contracts.Custom.Maintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An inspection template section detail, as its views show and edit it.
+    /// </summary>
+    public class InspectionTemplateSectionDetailViewModel : BaseEntityWrapper<InspectionTemplateSectionDetail>
+    {
+        #region Constructors
+
+        public InspectionTemplateSectionDetailViewModel(InspectionTemplateSectionDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public InspectionTemplateSectionDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new InspectionTemplateSectionDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public InspectionTemplateSectionDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="InspectionTemplateSectionDetail.ChildSections"/>
+        /// </summary>
+        public List<InspectionTemplateSectionDetail> ChildSections
+        {
+            get { return Entity?.ChildSections; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChildSections, value))
+                {
+                    Entity.ChildSections = value;
+                    RaisePropertyChanged(() => ChildSections);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateSectionDetail.IalIdConductInspection"/>
+        /// </summary>
+        public string IalIdConductInspection
+        {
+            get { return Entity?.IalIdConductInspection; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IalIdConductInspection, value))
+                {
+                    Entity.IalIdConductInspection = value;
+                    RaisePropertyChanged(() => IalIdConductInspection);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateSectionDetail.SecId"/>
+        /// </summary>
+        public string SecId
+        {
+            get { return Entity?.SecId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SecId, value))
+                {
+                    Entity.SecId = value;
+                    RaisePropertyChanged(() => SecId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateSectionDetail.ConductInspectionDescription"/>
+        /// </summary>
+        public string ConductInspectionDescription
+        {
+            get { return Entity?.ConductInspectionDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ConductInspectionDescription, value))
+                {
+                    Entity.ConductInspectionDescription = value;
+                    RaisePropertyChanged(() => ConductInspectionDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateSectionDetail.StandardScale"/>
+        /// </summary>
+        public decimal? StandardScale
+        {
+            get { return Entity?.StandardScale; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StandardScale, value))
+                {
+                    Entity.StandardScale = value;
+                    RaisePropertyChanged(() => StandardScale);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateSectionDetail.SecIdParent"/>
+        /// </summary>
+        public string SecIdParent
+        {
+            get { return Entity?.SecIdParent; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SecIdParent, value))
+                {
+                    Entity.SecIdParent = value;
+                    RaisePropertyChanged(() => SecIdParent);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateSectionDetail.SectionName"/>
+        /// </summary>
+        public string SectionName
+        {
+            get { return Entity?.SectionName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SectionName, value))
+                {
+                    Entity.SectionName = value;
+                    RaisePropertyChanged(() => SectionName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateSectionDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateSectionDetail.PgrId"/>
+        /// </summary>
+        public string PgrId
+        {
+            get { return Entity?.PgrId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PgrId, value))
+                {
+                    Entity.PgrId = value;
+                    RaisePropertyChanged(() => PgrId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateSectionDetail.IalIdProfile"/>
+        /// </summary>
+        public string IalIdProfile
+        {
+            get { return Entity?.IalIdProfile; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IalIdProfile, value))
+                {
+                    Entity.IalIdProfile = value;
+                    RaisePropertyChanged(() => IalIdProfile);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateSectionDetail.SectionCode"/>
+        /// </summary>
+        public string SectionCode
+        {
+            get { return Entity?.SectionCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SectionCode, value))
+                {
+                    Entity.SectionCode = value;
+                    RaisePropertyChanged(() => SectionCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateSectionDetail.SectionSequenceNumber"/>
+        /// </summary>
+        public decimal? SectionSequenceNumber
+        {
+            get { return Entity?.SectionSequenceNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SectionSequenceNumber, value))
+                {
+                    Entity.SectionSequenceNumber = value;
+                    RaisePropertyChanged(() => SectionSequenceNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateSectionDetail.SectionDescription"/>
+        /// </summary>
+        public string SectionDescription
+        {
+            get { return Entity?.SectionDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SectionDescription, value))
+                {
+                    Entity.SectionDescription = value;
+                    RaisePropertyChanged(() => SectionDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateSectionDetail.IsChaperReferenceRequired"/>
+        /// </summary>
+        public bool IsChaperReferenceRequired
+        {
+            get { return Entity != null ? Entity.IsChaperReferenceRequired : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsChaperReferenceRequired, value))
+                {
+                    Entity.IsChaperReferenceRequired = value;
+                    RaisePropertyChanged(() => IsChaperReferenceRequired);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateSectionDetail.IsUserDefinedSubSection"/>
+        /// </summary>
+        public bool IsUserDefinedSubSection
+        {
+            get { return Entity != null ? Entity.IsUserDefinedSubSection : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsUserDefinedSubSection, value))
+                {
+                    Entity.IsUserDefinedSubSection = value;
+                    RaisePropertyChanged(() => IsUserDefinedSubSection);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateSectionDetail.InspectionInterval"/>
+        /// </summary>
+        public int? InspectionInterval
+        {
+            get { return Entity?.InspectionInterval; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InspectionInterval, value))
+                {
+                    Entity.InspectionInterval = value;
+                    RaisePropertyChanged(() => InspectionInterval);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateSectionDetail.SyaId"/>
+        /// </summary>
+        public string SyaId
+        {
+            get { return Entity?.SyaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SyaId, value))
+                {
+                    Entity.SyaId = value;
+                    RaisePropertyChanged(() => SyaId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

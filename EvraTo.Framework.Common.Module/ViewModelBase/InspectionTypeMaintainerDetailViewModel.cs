@@ -1,0 +1,307 @@
+using System;
+using EvraTo.Contracts.Custom.Inspections;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An inspection type maintainer detail, as its views show and edit it.
+    /// </summary>
+    public class InspectionTypeMaintainerDetailViewModel : BaseEntityWrapper<InspectionTypeMaintainerDetail>
+    {
+        #region Constructors
+
+        public InspectionTypeMaintainerDetailViewModel(InspectionTypeMaintainerDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public InspectionTypeMaintainerDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new InspectionTypeMaintainerDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="InspectionTypeMaintainerDetail.VrpId"/>
+        /// </summary>
+        public string VrpId
+        {
+            get { return Entity?.VrpId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VrpId, value))
+                {
+                    Entity.VrpId = value;
+                    RaisePropertyChanged(() => VrpId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTypeMaintainerDetail.NewVrpId"/>
+        /// </summary>
+        public string NewVrpId
+        {
+            get { return Entity?.NewVrpId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NewVrpId, value))
+                {
+                    Entity.NewVrpId = value;
+                    RaisePropertyChanged(() => NewVrpId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTypeMaintainerDetail.IsApplicableForAllRoles"/>
+        /// </summary>
+        public bool? IsApplicableForAllRoles
+        {
+            get { return Entity?.IsApplicableForAllRoles; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsApplicableForAllRoles, value))
+                {
+                    Entity.IsApplicableForAllRoles = value;
+                    RaisePropertyChanged(() => IsApplicableForAllRoles);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTypeMaintainerDetail.DefIntervalUnit"/>
+        /// </summary>
+        public string DefIntervalUnit
+        {
+            get { return Entity?.DefIntervalUnit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DefIntervalUnit, value))
+                {
+                    Entity.DefIntervalUnit = value;
+                    RaisePropertyChanged(() => DefIntervalUnit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTypeMaintainerDetail.InitialIntervalUnit"/>
+        /// </summary>
+        public string InitialIntervalUnit
+        {
+            get { return Entity?.InitialIntervalUnit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InitialIntervalUnit, value))
+                {
+                    Entity.InitialIntervalUnit = value;
+                    RaisePropertyChanged(() => InitialIntervalUnit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTypeMaintainerDetail.IsApplicableForAllRanks"/>
+        /// </summary>
+        public bool? IsApplicableForAllRanks
+        {
+            get { return Entity?.IsApplicableForAllRanks; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsApplicableForAllRanks, value))
+                {
+                    Entity.IsApplicableForAllRanks = value;
+                    RaisePropertyChanged(() => IsApplicableForAllRanks);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTypeMaintainerDetail.VrpApplicableFor"/>
+        /// </summary>
+        public string VrpApplicableFor
+        {
+            get { return Entity?.VrpApplicableFor; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VrpApplicableFor, value))
+                {
+                    Entity.VrpApplicableFor = value;
+                    RaisePropertyChanged(() => VrpApplicableFor);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTypeMaintainerDetail.IalIdInspectionRequiredDateType"/>
+        /// </summary>
+        public string IalIdInspectionRequiredDateType
+        {
+            get { return Entity?.IalIdInspectionRequiredDateType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IalIdInspectionRequiredDateType, value))
+                {
+                    Entity.IalIdInspectionRequiredDateType = value;
+                    RaisePropertyChanged(() => IalIdInspectionRequiredDateType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTypeMaintainerDetail.IsRequiredNextDueDate"/>
+        /// </summary>
+        public bool IsRequiredNextDueDate
+        {
+            get { return Entity != null ? Entity.IsRequiredNextDueDate : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsRequiredNextDueDate, value))
+                {
+                    Entity.IsRequiredNextDueDate = value;
+                    RaisePropertyChanged(() => IsRequiredNextDueDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTypeMaintainerDetail.ApplicableForId"/>
+        /// </summary>
+        public string ApplicableForId
+        {
+            get { return Entity?.ApplicableForId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ApplicableForId, value))
+                {
+                    Entity.ApplicableForId = value;
+                    RaisePropertyChanged(() => ApplicableForId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTypeMaintainerDetail.CategoryId"/>
+        /// </summary>
+        public int CategoryId
+        {
+            get { return Entity != null ? Entity.CategoryId : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CategoryId, value))
+                {
+                    Entity.CategoryId = value;
+                    RaisePropertyChanged(() => CategoryId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTypeMaintainerDetail.TypeId"/>
+        /// </summary>
+        public int TypeId
+        {
+            get { return Entity != null ? Entity.TypeId : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TypeId, value))
+                {
+                    Entity.TypeId = value;
+                    RaisePropertyChanged(() => TypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTypeMaintainerDetail.DefaultInterval"/>
+        /// </summary>
+        public int? DefaultInterval
+        {
+            get { return Entity?.DefaultInterval; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DefaultInterval, value))
+                {
+                    Entity.DefaultInterval = value;
+                    RaisePropertyChanged(() => DefaultInterval);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTypeMaintainerDetail.IntervalMonths"/>
+        /// </summary>
+        public int? IntervalMonths
+        {
+            get { return Entity?.IntervalMonths; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IntervalMonths, value))
+                {
+                    Entity.IntervalMonths = value;
+                    RaisePropertyChanged(() => IntervalMonths);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTypeMaintainerDetail.IsNextDueDateEditable"/>
+        /// </summary>
+        public bool IsNextDueDateEditable
+        {
+            get { return Entity != null ? Entity.IsNextDueDateEditable : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsNextDueDateEditable, value))
+                {
+                    Entity.IsNextDueDateEditable = value;
+                    RaisePropertyChanged(() => IsNextDueDateEditable);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTypeMaintainerDetail.ConductByOfficeOrThirdParty"/>
+        /// </summary>
+        public bool ConductByOfficeOrThirdParty
+        {
+            get { return Entity != null ? Entity.ConductByOfficeOrThirdParty : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ConductByOfficeOrThirdParty, value))
+                {
+                    Entity.ConductByOfficeOrThirdParty = value;
+                    RaisePropertyChanged(() => ConductByOfficeOrThirdParty);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTypeMaintainerDetail.ApplicableForShipStaff"/>
+        /// </summary>
+        public bool ApplicableForShipStaff
+        {
+            get { return Entity != null ? Entity.ApplicableForShipStaff : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ApplicableForShipStaff, value))
+                {
+                    Entity.ApplicableForShipStaff = value;
+                    RaisePropertyChanged(() => ApplicableForShipStaff);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

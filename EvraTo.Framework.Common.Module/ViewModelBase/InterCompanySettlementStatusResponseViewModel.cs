@@ -1,0 +1,74 @@
+using System;
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An inter company settlement status response, as its views show and edit it.
+    /// </summary>
+    public class InterCompanySettlementStatusResponseViewModel : BaseEntityWrapper<InterCompanySettlementStatusResponse>
+    {
+        #region Constructors
+
+        public InterCompanySettlementStatusResponseViewModel(InterCompanySettlementStatusResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="InterCompanySettlementStatusResponse.SettlementRequestId"/>
+        /// </summary>
+        public string SettlementRequestId
+        {
+            get { return Entity?.SettlementRequestId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SettlementRequestId, value))
+                {
+                    Entity.SettlementRequestId = value;
+                    RaisePropertyChanged(() => SettlementRequestId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InterCompanySettlementStatusResponse.SessionId"/>
+        /// </summary>
+        public string SessionId
+        {
+            get { return Entity?.SessionId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SessionId, value))
+                {
+                    Entity.SessionId = value;
+                    RaisePropertyChanged(() => SessionId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InterCompanySettlementStatusResponse.SettlementDate"/>
+        /// </summary>
+        public DateTime SettlementDate
+        {
+            get { return Entity != null ? Entity.SettlementDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SettlementDate, value))
+                {
+                    Entity.SettlementDate = value;
+                    RaisePropertyChanged(() => SettlementDate);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An invoice header details response, as its views show and edit it.
+    /// </summary>
+    public class InvoiceHeaderDetailsResponseViewModel : BaseEntityWrapper<InvoiceHeaderDetailsResponse>
+    {
+        #region Constructors
+
+        public InvoiceHeaderDetailsResponseViewModel(InvoiceHeaderDetailsResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

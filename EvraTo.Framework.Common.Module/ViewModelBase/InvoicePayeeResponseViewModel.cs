@@ -1,0 +1,25 @@
+using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An invoice payee response, as its views show and edit it.
+    /// </summary>
+    public class InvoicePayeeResponseViewModel : BaseEntityWrapper<InvoicePayeeResponse>
+    {
+        #region Constructors
+
+        public InvoicePayeeResponseViewModel(InvoicePayeeResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

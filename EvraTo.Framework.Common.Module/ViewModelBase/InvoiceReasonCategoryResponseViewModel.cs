@@ -1,0 +1,66 @@
+using System;
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An invoice reason category response, as its views show and edit it.
+    /// </summary>
+    public class InvoiceReasonCategoryResponseViewModel : BaseEntityWrapper<InvoiceReasonCategoryResponse>
+    {
+        #region Constructors
+
+        public InvoiceReasonCategoryResponseViewModel(InvoiceReasonCategoryResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public InvoiceReasonCategoryResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new InvoiceReasonCategoryResponse(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="InvoiceReasonCategoryResponse.ReasonCategoryId"/>
+        /// </summary>
+        public string ReasonCategoryId
+        {
+            get { return Entity?.ReasonCategoryId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReasonCategoryId, value))
+                {
+                    Entity.ReasonCategoryId = value;
+                    RaisePropertyChanged(() => ReasonCategoryId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceReasonCategoryResponse.ReasonCategoryName"/>
+        /// </summary>
+        public string ReasonCategoryName
+        {
+            get { return Entity?.ReasonCategoryName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReasonCategoryName, value))
+                {
+                    Entity.ReasonCategoryName = value;
+                    RaisePropertyChanged(() => ReasonCategoryName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An invoice summary details, as its views show and edit it.
+    /// </summary>
+    public class InvoiceSummaryDetailsViewModel : BaseEntityWrapper<InvoiceSummaryDetails>
+    {
+        #region Constructors
+
+        public InvoiceSummaryDetailsViewModel(InvoiceSummaryDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,49 @@
+using EvraTo.Contracts.Custom.JSALibrary;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A JSA library task breakdown detail, as its views show and edit it.
+    /// </summary>
+    public class JSALibraryTaskBreakdownDetailViewModel : BaseEntityWrapper<JSALibraryTaskBreakdownDetail>
+    {
+        #region Constructors
+
+        public JSALibraryTaskBreakdownDetailViewModel(JSALibraryTaskBreakdownDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public JSALibraryTaskBreakdownDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new JSALibraryTaskBreakdownDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="JSALibraryTaskBreakdownDetail.SequenceNo"/>
+        /// </summary>
+        public int SequenceNo
+        {
+            get { return Entity != null ? Entity.SequenceNo : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SequenceNo, value))
+                {
+                    Entity.SequenceNo = value;
+                    RaisePropertyChanged(() => SequenceNo);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

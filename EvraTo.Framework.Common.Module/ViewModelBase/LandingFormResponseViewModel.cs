@@ -1,0 +1,58 @@
+using System;
+using EvraTo.Contracts.Custom.LandingForm;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A landing form response, as its views show and edit it.
+    /// </summary>
+    public class LandingFormResponseViewModel : BaseEntityWrapper<LandingFormResponse>
+    {
+        #region Constructors
+
+        public LandingFormResponseViewModel(LandingFormResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="LandingFormResponse.LfdId"/>
+        /// </summary>
+        public string LfdId
+        {
+            get { return Entity?.LfdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LfdId, value))
+                {
+                    Entity.LfdId = value;
+                    RaisePropertyChanged(() => LfdId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LandingFormResponse.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity?.VesId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using EvraTo.Contracts.Custom.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A leaving mgmt dash board details, as its views show and edit it.
+    /// </summary>
+    public class LeavingMgmtDashBoardDetailsViewModel : BaseEntityWrapper<LeavingMgmtDashBoardDetails>
+    {
+        #region Constructors
+
+        public LeavingMgmtDashBoardDetailsViewModel(LeavingMgmtDashBoardDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="LeavingMgmtDashBoardDetails.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

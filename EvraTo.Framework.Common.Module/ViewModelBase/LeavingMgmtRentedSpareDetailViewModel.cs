@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A leaving mgmt rented spare detail, as its views show and edit it.
+    /// </summary>
+    public class LeavingMgmtRentedSpareDetailViewModel : BaseEntityWrapper<LeavingMgmtRentedSpareDetail>
+    {
+        #region Constructors
+
+        public LeavingMgmtRentedSpareDetailViewModel(LeavingMgmtRentedSpareDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Contracts.Custom.DefectManager;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A linked defect, as its views show and edit it.
+    /// </summary>
+    public class LinkedDefectViewModel : BaseEntityWrapper<LinkedDefect>
+    {
+        #region Constructors
+
+        public LinkedDefectViewModel(LinkedDefect entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Framework.Common.Model.AlertMaintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance.AlertMaintainer
+{
+    /// <summary>
+    /// An alert acknowledgement rank response, as its views show and edit it.
+    /// </summary>
+    public class AlertAcknowledgementRankResponseViewModel : BaseEntityWrapper<AlertAcknowledgementRankResponse>
+    {
+        #region Constructors
+
+        public AlertAcknowledgementRankResponseViewModel(AlertAcknowledgementRankResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

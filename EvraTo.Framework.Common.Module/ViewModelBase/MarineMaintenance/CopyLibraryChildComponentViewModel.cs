@@ -1,0 +1,65 @@
+using EvraTo.Framework.Common.Model.Marine.PMSComponent;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
+{
+    /// <summary>
+    /// A copy library child component, as its views show and edit it.
+    /// </summary>
+    public class CopyLibraryChildComponentViewModel : BaseEntityWrapper<CopyLibraryChildComponent>
+    {
+        #region Constructors
+
+        public CopyLibraryChildComponentViewModel(CopyLibraryChildComponent entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CopyLibraryChildComponentViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CopyLibraryChildComponent(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CopyLibraryChildComponent.ComponentName"/>
+        /// </summary>
+        public string ComponentName
+        {
+            get { return Entity?.ComponentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentName, value))
+                {
+                    Entity.ComponentName = value;
+                    RaisePropertyChanged(() => ComponentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopyLibraryChildComponent.ReferencePtrId"/>
+        /// </summary>
+        public string ReferencePtrId
+        {
+            get { return Entity?.ReferencePtrId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReferencePtrId, value))
+                {
+                    Entity.ReferencePtrId = value;
+                    RaisePropertyChanged(() => ReferencePtrId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

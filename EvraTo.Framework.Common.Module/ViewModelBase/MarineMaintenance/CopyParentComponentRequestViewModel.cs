@@ -1,0 +1,59 @@
+using System;
+using EvraTo.Framework.Common.Model.Marine.PMSComponent;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
+{
+    /// <summary>
+    /// A copy parent component request, as its views show and edit it.
+    /// </summary>
+    public class CopyParentComponentRequestViewModel : BaseEntityWrapper<CopyParentComponentRequest>
+    {
+        #region Constructors
+
+        public CopyParentComponentRequestViewModel(CopyParentComponentRequest entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CopyParentComponentRequest.CopyChildComponents"/>
+        /// </summary>
+        public bool CopyChildComponents
+        {
+            get { return Entity != null ? Entity.CopyChildComponents : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CopyChildComponents, value))
+                {
+                    Entity.CopyChildComponents = value;
+                    RaisePropertyChanged(() => CopyChildComponents);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopyParentComponentRequest.NewComponentName"/>
+        /// </summary>
+        public string NewComponentName
+        {
+            get { return Entity?.NewComponentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NewComponentName, value))
+                {
+                    Entity.NewComponentName = value;
+                    RaisePropertyChanged(() => NewComponentName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,41 @@
+using EvraTo.Contracts.Custom.PMSLibrary;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
+{
+    /// <summary>
+    /// A generic component alternate detail, as its views show and edit it.
+    /// </summary>
+    public class GenericComponentAlternateDetailViewModel : BaseEntityWrapper<GenericComponentAlternateDetail>
+    {
+        #region Constructors
+
+        public GenericComponentAlternateDetailViewModel(GenericComponentAlternateDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="GenericComponentAlternateDetail.MlaIdAlternativeNumber"/>
+        /// </summary>
+        public string MlaIdAlternativeNumber
+        {
+            get { return Entity?.MlaIdAlternativeNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MlaIdAlternativeNumber, value))
+                {
+                    Entity.MlaIdAlternativeNumber = value;
+                    RaisePropertyChanged(() => MlaIdAlternativeNumber);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

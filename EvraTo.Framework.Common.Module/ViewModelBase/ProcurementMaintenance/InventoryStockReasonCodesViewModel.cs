@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Framework.Common.Model.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.ProcurementMaintenance
+{
+    /// <summary>
+    /// An inventory stock reason codes, as its views show and edit it.
+    /// </summary>
+    public class InventoryStockReasonCodesViewModel : BaseEntityWrapper<InventoryStockReasonCodes>
+    {
+        #region Constructors
+
+        public InventoryStockReasonCodesViewModel(InventoryStockReasonCodes entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

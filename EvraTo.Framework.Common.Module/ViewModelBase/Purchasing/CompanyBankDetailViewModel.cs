@@ -1,0 +1,62 @@
+using System;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
+{
+    /// <summary>
+    /// A company bank detail, as its views show and edit it.
+    /// </summary>
+    public class CompanyBankDetailViewModel : BaseEntityWrapper<CompanyBankDetail>
+    {
+        #region Constructors
+
+        public CompanyBankDetailViewModel(CompanyBankDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        public CompanyBankDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CompanyBankDetail.BankDetail"/>
+        /// </summary>
+        public EvraTo.Contracts.DtoClasses.CompanyBankDetailTypes.BankDetail BankDetail
+        {
+            get { return Entity != null ? Entity.BankDetail : default(EvraTo.Contracts.DtoClasses.CompanyBankDetailTypes.BankDetail); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankDetail, value))
+                {
+                    Entity.BankDetail = value;
+                    RaisePropertyChanged(() => BankDetail);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyBankDetail.DefaultBank"/>
+        /// </summary>
+        public byte DefaultBank
+        {
+            get { return Entity != null ? Entity.DefaultBank : default(byte); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DefaultBank, value))
+                {
+                    Entity.DefaultBank = value;
+                    RaisePropertyChanged(() => DefaultBank);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

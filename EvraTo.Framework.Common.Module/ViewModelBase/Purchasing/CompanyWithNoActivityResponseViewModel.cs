@@ -1,0 +1,28 @@
+using System;
+using EvraTo.DataServices.Shared.Model;
+using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
+{
+    /// <summary>
+    /// A company with no activity response, as its views show and edit it.
+    /// </summary>
+    public class CompanyWithNoActivityResponseViewModel : BaseEntityWrapper<CompanyWithNoActivityResponse>
+    {
+        #region Constructors
+
+        public CompanyWithNoActivityResponseViewModel(CompanyWithNoActivityResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

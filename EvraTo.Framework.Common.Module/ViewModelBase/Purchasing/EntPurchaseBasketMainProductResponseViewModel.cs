@@ -1,0 +1,25 @@
+using EvraTo.Framework.Common.Model.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
+{
+    /// <summary>
+    /// An ent purchase basket main product response, as its views show and edit it.
+    /// </summary>
+    public class EntPurchaseBasketMainProductResponseViewModel : BaseEntityWrapper<EntPurchaseBasketMainProductResponse>
+    {
+        #region Constructors
+
+        public EntPurchaseBasketMainProductResponseViewModel(EntPurchaseBasketMainProductResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Framework.Common.Model.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
+{
+    /// <summary>
+    /// A get outstanding overdue po response, as its views show and edit it.
+    /// </summary>
+    public class GetOutstandingOverduePoResponseViewModel : BaseEntityWrapper<GetOutstandingOverduePoResponse>
+    {
+        #region Constructors
+
+        public GetOutstandingOverduePoResponseViewModel(GetOutstandingOverduePoResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,91 @@
+using System;
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Report
+{
+    /// <summary>
+    /// A fund req dashboard details, as its views show and edit it.
+    /// </summary>
+    public class FundReqDashboardDetailsViewModel : BaseEntityWrapper<FundReqDashboardDetails>
+    {
+        #region Constructors
+
+        public FundReqDashboardDetailsViewModel(FundReqDashboardDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FundReqDashboardDetails.CurrId"/>
+        /// </summary>
+        public string CurrId
+        {
+            get { return Entity?.CurrId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrId, value))
+                {
+                    Entity.CurrId = value;
+                    RaisePropertyChanged(() => CurrId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FundReqDashboardDetails.FrdId"/>
+        /// </summary>
+        public string FrdId
+        {
+            get { return Entity?.FrdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FrdId, value))
+                {
+                    Entity.FrdId = value;
+                    RaisePropertyChanged(() => FrdId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FundReqDashboardDetails.SumOfFundReq"/>
+        /// </summary>
+        public decimal? SumOfFundReq
+        {
+            get { return Entity?.SumOfFundReq; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SumOfFundReq, value))
+                {
+                    Entity.SumOfFundReq = value;
+                    RaisePropertyChanged(() => SumOfFundReq);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FundReqDashboardDetails.StartPeriod"/>
+        /// </summary>
+        public DateTime? StartPeriod
+        {
+            get { return Entity?.StartPeriod; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartPeriod, value))
+                {
+                    Entity.StartPeriod = value;
+                    RaisePropertyChanged(() => StartPeriod);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

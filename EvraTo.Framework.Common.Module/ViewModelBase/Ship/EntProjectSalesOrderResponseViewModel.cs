@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Framework.Common.Model.SalesOrder;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Ship
+{
+    /// <summary>
+    /// An ent project sales order response, as its views show and edit it.
+    /// </summary>
+    public class EntProjectSalesOrderResponseViewModel : BaseEntityWrapper<EntProjectSalesOrderResponse>
+    {
+        #region Constructors
+
+        public EntProjectSalesOrderResponseViewModel(EntProjectSalesOrderResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using EvraTo.DataServices.Shared.Model;
+using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.ShipsureMaintainer
+{
+    /// <summary>
+    /// A credit control details, as its views show and edit it.
+    /// </summary>
+    public class CreditControlDetailsViewModel : BaseEntityWrapper<CreditControlDetails>
+    {
+        #region Constructors
+
+        public CreditControlDetailsViewModel(CreditControlDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CreditControlDetails.CompanyId"/>
+        /// </summary>
+        public string CompanyId
+        {
+            get { return Entity?.CompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyId, value))
+                {
+                    Entity.CompanyId = value;
+                    RaisePropertyChanged(() => CompanyId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

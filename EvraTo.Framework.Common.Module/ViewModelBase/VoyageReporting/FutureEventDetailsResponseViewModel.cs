@@ -1,0 +1,27 @@
+using System;
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
+{
+    /// <summary>
+    /// A future event details response, as its views show and edit it.
+    /// </summary>
+    public class FutureEventDetailsResponseViewModel : BaseEntityWrapper<FutureEventDetailsResponse>
+    {
+        #region Constructors
+
+        public FutureEventDetailsResponseViewModel(FutureEventDetailsResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}
