@@ -14,8 +14,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public AccountCompanyDetailViewModel(AccountCompanyDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public AccountCompanyDetailViewModel(AccountCompanyDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public AccountCompanyDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new AccountCompanyDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public AccountCompanyDetailViewModel()
         {
         }
 

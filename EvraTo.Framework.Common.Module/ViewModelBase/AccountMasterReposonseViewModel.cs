@@ -13,8 +13,12 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public AccountMasterReposonseViewModel(AccountMasterReposonse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public AccountMasterReposonseViewModel(AccountMasterReposonse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public AccountMasterReposonseViewModel()
         {
         }
 

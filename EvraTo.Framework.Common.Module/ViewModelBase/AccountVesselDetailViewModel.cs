@@ -13,8 +13,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public AccountVesselDetailViewModel(AccountVesselDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public AccountVesselDetailViewModel(AccountVesselDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public AccountVesselDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new AccountVesselDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
 

@@ -12,8 +12,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public BudgetDocumentViewModel(BudgetDocument entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public BudgetDocumentViewModel(BudgetDocument entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public BudgetDocumentViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new BudgetDocument(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
 

@@ -13,8 +13,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public BudgetOptionDetailViewModel(BudgetOptionDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public BudgetOptionDetailViewModel(BudgetOptionDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public BudgetOptionDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new BudgetOptionDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
 

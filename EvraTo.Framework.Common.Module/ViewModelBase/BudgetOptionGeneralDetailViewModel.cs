@@ -13,8 +13,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public BudgetOptionGeneralDetailViewModel(BudgetOptionGeneralDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public BudgetOptionGeneralDetailViewModel(BudgetOptionGeneralDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public BudgetOptionGeneralDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new BudgetOptionGeneralDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
 

@@ -14,16 +14,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public BudgetedCrewListDetailViewModel(BudgetedCrewListDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public BudgetedCrewListDetailViewModel(BudgetedCrewListDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 
         /// <summary>
         /// A new record; the entity starts empty.
         /// </summary>
-        public BudgetedCrewListDetailViewModel(INavigationContext navigationContext, bool isNew = true)
-            : base(new BudgetedCrewListDetail(), navigationContext, isNew)
+        public BudgetedCrewListDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true, bool isNew = true)
+            : base(new BudgetedCrewListDetail(), navigationContext, isNew, isStartMarkingDirty, true)
         {
         }
 

@@ -14,8 +14,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public ChartDetailViewModel(ChartDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public ChartDetailViewModel(ChartDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public ChartDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new ChartDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
 

@@ -12,8 +12,12 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public ChartHeaderViewModel(ChartHeader entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public ChartHeaderViewModel(ChartHeader entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public ChartHeaderViewModel()
         {
         }
 

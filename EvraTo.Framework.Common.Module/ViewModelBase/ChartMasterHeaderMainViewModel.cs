@@ -11,8 +11,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public ChartMasterHeaderMainViewModel(ChartMasterHeaderMain entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public ChartMasterHeaderMainViewModel(ChartMasterHeaderMain entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 

@@ -23,8 +23,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
-        public CloudDocumentSearchResponseViewModel(CloudDocumentSearchResponse entity, INavigationContext navigationContext, bool isNew, bool showDeleteConfirmation)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public CloudDocumentSearchResponseViewModel(CloudDocumentSearchResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty, bool showDeleteConfirmation)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 

@@ -15,7 +15,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Fields
 
         private SpecialisedObservableCollection<ComponentCategoryTreeResponseViewModel> _childCategoryComponent;
-        private readonly bool _isRootNode;
         private ComponentCategoryTreeParameters _parameters;
 
         /// <summary>
@@ -32,18 +31,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
-        /// <summary>
-        /// isRootNode: the node that stands for the whole tree (e.g. "All" or the vessel).
-        /// </summary>
-        public ComponentCategoryTreeResponseViewModel(ComponentCategoryTreeResponse entity, INavigationContext navigationContext, bool isRootNode)
-            : base(entity, navigationContext, false)
+        public ComponentCategoryTreeResponseViewModel(ComponentCategoryTreeResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty)
+            : base(entity, navigationContext, false, isStartMarkingDirty, true)
         {
-            _isRootNode = isRootNode;
             _childCategoryComponent = new SpecialisedObservableCollection<ComponentCategoryTreeResponseViewModel>(navigationContext);
         }
 
         public ComponentCategoryTreeResponseViewModel(ComponentCategoryTreeResponse entity, INavigationContext navigationContext, ComponentCategoryTreeParameters parameters)
-            : this(entity, navigationContext, true)
+            : this(entity, navigationContext)
         {
             _parameters = parameters;
         }
@@ -52,7 +47,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// A root node without a name of its own.
         /// </summary>
         public ComponentCategoryTreeResponseViewModel(INavigationContext navigationContext)
-            : this(new ComponentCategoryTreeResponse(), navigationContext, true)
+            : this(new ComponentCategoryTreeResponse(), navigationContext)
         {
         }
 
@@ -147,14 +142,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public bool IsComponent
         {
             get { return !string.IsNullOrWhiteSpace(ComponentId); }
-        }
-
-        /// <summary>
-        /// True for the node that stands for the whole tree.
-        /// </summary>
-        public bool IsRootNode
-        {
-            get { return _isRootNode; }
         }
 
         /// <summary>

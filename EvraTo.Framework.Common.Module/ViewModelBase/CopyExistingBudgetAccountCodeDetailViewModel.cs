@@ -11,8 +11,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public CopyExistingBudgetAccountCodeDetailViewModel(CopyExistingBudgetAccountCodeDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public CopyExistingBudgetAccountCodeDetailViewModel(CopyExistingBudgetAccountCodeDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CopyExistingBudgetAccountCodeDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CopyExistingBudgetAccountCodeDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public CopyExistingBudgetAccountCodeDetailViewModel()
         {
         }
 

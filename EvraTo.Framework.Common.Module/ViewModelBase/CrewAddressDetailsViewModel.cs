@@ -13,8 +13,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public CrewAddressDetailsViewModel(CrewAddressDetails entity, INavigationContext navigationContext, bool readOnly = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, false, showDeleteConfirmation)
+        public CrewAddressDetailsViewModel(CrewAddressDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true, bool readOnly = false)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
             _readOnly = readOnly;
         }

@@ -13,8 +13,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public CrewAppraisalPreviewViewModel(CrewAppraisalPreview entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public CrewAppraisalPreviewViewModel(CrewAppraisalPreview entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public CrewAppraisalPreviewViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewAppraisalPreview(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
 

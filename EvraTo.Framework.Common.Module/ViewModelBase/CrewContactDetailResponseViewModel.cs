@@ -13,8 +13,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public CrewContactDetailResponseViewModel(CrewContactDetailResponse entity, INavigationContext navigationContext, bool readOnly = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, false, showDeleteConfirmation)
+        public CrewContactDetailResponseViewModel(CrewContactDetailResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true, bool readOnly = false)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
             _readOnly = readOnly;
         }
@@ -31,7 +31,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// A contact of the given type; isContactValueReadonly keeps its value from being edited.
         /// </summary>
         public CrewContactDetailResponseViewModel(INavigationContext navigationContext, CrewContactDetailResponse entity, Lookup contactType, bool isContactValueReadonly)
-            : this(entity, navigationContext, false)
+            : this(entity, navigationContext)
         {
             _contactType = contactType;
             _isContactValueReadonly = isContactValueReadonly;

@@ -12,8 +12,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public CrewLOIDetailViewModel(CrewLOIDetail entity, INavigationContext navigationContext, bool isNewLOI = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNewLOI, showDeleteConfirmation)
+        /// <summary>
+        /// isNewLOI: a letter not sent yet.
+        /// </summary>
+        public CrewLOIDetailViewModel(CrewLOIDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true, bool isNewLOI = false)
+            : base(entity, navigationContext, isNewLOI, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 

@@ -19,8 +19,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public CrewNextOfKinDetailsResponseViewModel(CrewNextOfKinDetailsResponse entity, INavigationContext navigationContext, bool readOnly = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, false, showDeleteConfirmation)
+        public CrewNextOfKinDetailsResponseViewModel(CrewNextOfKinDetailsResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true, bool readOnly = false)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
             _readOnly = readOnly;
         }
@@ -28,8 +28,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// A new record; the entity starts empty.
         /// </summary>
-        public CrewNextOfKinDetailsResponseViewModel(INavigationContext navigationContext, bool readOnly = false)
-            : base(new CrewNextOfKinDetailsResponse(), navigationContext, true)
+        public CrewNextOfKinDetailsResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true, bool readOnly = false)
+            : base(new CrewNextOfKinDetailsResponse(), navigationContext, true, isStartMarkingDirty, true)
         {
             _readOnly = readOnly;
         }
@@ -61,7 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             {
                 if (_addressMaster == null && Entity != null && Entity.AddressMaster != null)
                 {
-                    _addressMaster = new CrewAddressDetailsViewModel(Entity.AddressMaster, NavigationContext, IsReadOnly);
+                    _addressMaster = new CrewAddressDetailsViewModel(Entity.AddressMaster, NavigationContext, readOnly: IsReadOnly);
                 }
                 return _addressMaster;
             }

@@ -13,8 +13,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public CrewWagesDetailsViewModel(CrewWagesDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public CrewWagesDetailsViewModel(CrewWagesDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 
@@ -23,6 +23,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public CrewWagesDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new CrewWagesDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public CrewWagesDetailsViewModel()
         {
         }
 

@@ -13,8 +13,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public CurrencyHistoryDetailViewModel(CurrencyHistoryDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public CurrencyHistoryDetailViewModel(CurrencyHistoryDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 
@@ -23,6 +23,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public CurrencyHistoryDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new CurrencyHistoryDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public CurrencyHistoryDetailViewModel()
         {
         }
 

@@ -11,8 +11,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public FinaliseInvoiceRequestViewModel(FinaliseInvoiceRequest entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public FinaliseInvoiceRequestViewModel(FinaliseInvoiceRequest entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public FinaliseInvoiceRequestViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new FinaliseInvoiceRequest(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
 

@@ -11,8 +11,12 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public InterCompanySettlementValidationErrorsResponseViewModel(InterCompanySettlementValidationErrorsResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public InterCompanySettlementValidationErrorsResponseViewModel(InterCompanySettlementValidationErrorsResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public InterCompanySettlementValidationErrorsResponseViewModel()
         {
         }
 

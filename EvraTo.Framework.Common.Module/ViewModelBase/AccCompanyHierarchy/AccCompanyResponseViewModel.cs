@@ -11,8 +11,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccCompanyHierarchy
     {
         #region Constructors
 
-        public AccCompanyResponseViewModel(AccCompanyResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public AccCompanyResponseViewModel(AccCompanyResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 

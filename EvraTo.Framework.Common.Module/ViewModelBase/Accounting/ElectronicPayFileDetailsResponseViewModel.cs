@@ -12,8 +12,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
     {
         #region Constructors
 
-        public ElectronicPayFileDetailsResponseViewModel(ElectronicPayFileDetailsResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public ElectronicPayFileDetailsResponseViewModel(ElectronicPayFileDetailsResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 

@@ -15,8 +15,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
     {
         #region Constructors
 
-        public LedgerClosingAutoScheduleNotificationDetailResponseViewModel(LedgerClosingAutoScheduleNotificationDetailResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public LedgerClosingAutoScheduleNotificationDetailResponseViewModel(LedgerClosingAutoScheduleNotificationDetailResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 

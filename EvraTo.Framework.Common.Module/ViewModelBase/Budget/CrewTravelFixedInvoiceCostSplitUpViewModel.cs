@@ -13,8 +13,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
     {
         #region Constructors
 
-        public CrewTravelFixedInvoiceCostSplitUpViewModel(CrewTravelFixedInvoiceCostSplitUp entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public CrewTravelFixedInvoiceCostSplitUpViewModel(CrewTravelFixedInvoiceCostSplitUp entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 
@@ -23,6 +23,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
         /// </summary>
         public CrewTravelFixedInvoiceCostSplitUpViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new CrewTravelFixedInvoiceCostSplitUp(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public CrewTravelFixedInvoiceCostSplitUpViewModel()
         {
         }
 

@@ -11,8 +11,12 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
     {
         #region Constructors
 
-        public LOAnalysisDetailViewModel(LOAnalysisDetail entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public LOAnalysisDetailViewModel(LOAnalysisDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public LOAnalysisDetailViewModel()
         {
         }
 

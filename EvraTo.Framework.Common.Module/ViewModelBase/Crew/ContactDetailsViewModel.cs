@@ -11,8 +11,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
     {
         #region Constructors
 
-        public ContactDetailsViewModel(ContactDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public ContactDetailsViewModel(ContactDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 

@@ -13,8 +13,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DrillsAndCampaigns
     {
         #region Constructors
 
-        public DrillCampaignDashboardResponseViewModel(DrillCampaignDashboardResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public DrillCampaignDashboardResponseViewModel(DrillCampaignDashboardResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 

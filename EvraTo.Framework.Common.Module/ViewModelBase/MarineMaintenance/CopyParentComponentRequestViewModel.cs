@@ -13,8 +13,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
     {
         #region Constructors
 
-        public CopyParentComponentRequestViewModel(CopyParentComponentRequest entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public CopyParentComponentRequestViewModel(CopyParentComponentRequest entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 

@@ -16,8 +16,12 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
     {
         #region Constructors
 
-        public CreateRequisitionRequestViewModel(CreateRequisitionRequest entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public CreateRequisitionRequestViewModel(CreateRequisitionRequest entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public CreateRequisitionRequestViewModel()
         {
         }
 

@@ -13,8 +13,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
     {
         #region Constructors
 
-        public FutureEventDetailsResponseViewModel(FutureEventDetailsResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public FutureEventDetailsResponseViewModel(FutureEventDetailsResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 

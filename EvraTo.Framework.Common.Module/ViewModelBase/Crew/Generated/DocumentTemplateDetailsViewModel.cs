@@ -14,8 +14,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated
     {
         #region Constructors
 
-        public DocumentTemplateDetailsViewModel(DocumentTemplateDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public DocumentTemplateDetailsViewModel(DocumentTemplateDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 

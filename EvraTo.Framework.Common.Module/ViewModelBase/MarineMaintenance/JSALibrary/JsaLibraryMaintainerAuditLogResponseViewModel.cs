@@ -12,8 +12,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance.JSALibr
     {
         #region Constructors
 
-        public JsaLibraryMaintainerAuditLogResponseViewModel(JsaLibraryMaintainerAuditLogResponse entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public JsaLibraryMaintainerAuditLogResponseViewModel(JsaLibraryMaintainerAuditLogResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 

@@ -15,8 +15,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated
     {
         #region Constructors
 
-        public DeliveryAddressDetailsViewModel(DeliveryAddressDetails entity, INavigationContext navigationContext, bool isNew = false, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, isNew, showDeleteConfirmation)
+        public DeliveryAddressDetailsViewModel(DeliveryAddressDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public DeliveryAddressDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new DeliveryAddressDetails(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
 
