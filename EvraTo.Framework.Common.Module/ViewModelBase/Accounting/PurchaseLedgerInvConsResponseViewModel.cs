@@ -1,0 +1,107 @@
+using System;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
+{
+    /// <summary>
+    /// A purchase ledger inv cons response, as its views show and edit it.
+    /// </summary>
+    public class PurchaseLedgerInvConsResponseViewModel : BaseEntityWrapper<PurchaseLedgerInvConsResponse>
+    {
+        #region Constructors
+
+        public PurchaseLedgerInvConsResponseViewModel(PurchaseLedgerInvConsResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PurchaseLedgerInvConsResponse.AccountingCompanyID"/>
+        /// </summary>
+        public string AccountingCompanyID
+        {
+            get { return Entity?.AccountingCompanyID; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyID, value))
+                {
+                    Entity.AccountingCompanyID = value;
+                    RaisePropertyChanged(() => AccountingCompanyID);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PurchaseLedgerInvConsResponse.VoucherNumber"/>
+        /// </summary>
+        public string VoucherNumber
+        {
+            get { return Entity?.VoucherNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoucherNumber, value))
+                {
+                    Entity.VoucherNumber = value;
+                    RaisePropertyChanged(() => VoucherNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PurchaseLedgerInvConsResponse.InvoiceHeaderId"/>
+        /// </summary>
+        public string InvoiceHeaderId
+        {
+            get { return Entity?.InvoiceHeaderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceHeaderId, value))
+                {
+                    Entity.InvoiceHeaderId = value;
+                    RaisePropertyChanged(() => InvoiceHeaderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PurchaseLedgerInvConsResponse.DocumentEttId"/>
+        /// </summary>
+        public string DocumentEttId
+        {
+            get { return Entity?.DocumentEttId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocumentEttId, value))
+                {
+                    Entity.DocumentEttId = value;
+                    RaisePropertyChanged(() => DocumentEttId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PurchaseLedgerInvConsResponse.RemittanceAdviceDocumentId"/>
+        /// </summary>
+        public string RemittanceAdviceDocumentId
+        {
+            get { return Entity?.RemittanceAdviceDocumentId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RemittanceAdviceDocumentId, value))
+                {
+                    Entity.RemittanceAdviceDocumentId = value;
+                    RaisePropertyChanged(() => RemittanceAdviceDocumentId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

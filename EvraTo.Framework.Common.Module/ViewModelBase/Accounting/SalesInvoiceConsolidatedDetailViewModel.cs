@@ -1,0 +1,106 @@
+using System;
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
+{
+    /// <summary>
+    /// A sales invoice consolidated detail, as its views show and edit it.
+    /// </summary>
+    public class SalesInvoiceConsolidatedDetailViewModel : BaseEntityWrapper<SalesInvoiceConsolidatedDetail>
+    {
+        #region Constructors
+
+        public SalesInvoiceConsolidatedDetailViewModel(SalesInvoiceConsolidatedDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="SalesInvoiceConsolidatedDetail.VoucherNumber"/>
+        /// </summary>
+        public string VoucherNumber
+        {
+            get { return Entity?.VoucherNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoucherNumber, value))
+                {
+                    Entity.VoucherNumber = value;
+                    RaisePropertyChanged(() => VoucherNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SalesInvoiceConsolidatedDetail.InvoiceHeaderId"/>
+        /// </summary>
+        public string InvoiceHeaderId
+        {
+            get { return Entity?.InvoiceHeaderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceHeaderId, value))
+                {
+                    Entity.InvoiceHeaderId = value;
+                    RaisePropertyChanged(() => InvoiceHeaderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SalesInvoiceConsolidatedDetail.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity?.CoyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SalesInvoiceConsolidatedDetail.DocumentEttId"/>
+        /// </summary>
+        public string DocumentEttId
+        {
+            get { return Entity?.DocumentEttId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocumentEttId, value))
+                {
+                    Entity.DocumentEttId = value;
+                    RaisePropertyChanged(() => DocumentEttId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SalesInvoiceConsolidatedDetail.DocumentId"/>
+        /// </summary>
+        public string DocumentId
+        {
+            get { return Entity?.DocumentId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocumentId, value))
+                {
+                    Entity.DocumentId = value;
+                    RaisePropertyChanged(() => DocumentId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

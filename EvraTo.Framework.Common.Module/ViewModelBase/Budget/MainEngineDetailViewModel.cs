@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
+{
+    /// <summary>
+    /// A main engine detail, as its views show and edit it.
+    /// </summary>
+    public class MainEngineDetailViewModel : BaseEntityWrapper<MainEngineDetail>
+    {
+        #region Constructors
+
+        public MainEngineDetailViewModel(MainEngineDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,106 @@
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
+{
+    /// <summary>
+    /// A vessel optimisation detail, as its views show and edit it.
+    /// </summary>
+    public class VesselOptimisationDetailViewModel : BaseEntityWrapper<VesselOptimisationDetail>
+    {
+        #region Constructors
+
+        public VesselOptimisationDetailViewModel(VesselOptimisationDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VesselOptimisationDetail.IsOptimsationEnabled"/>
+        /// </summary>
+        public bool IsOptimsationEnabled
+        {
+            get { return Entity != null ? Entity.IsOptimsationEnabled : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsOptimsationEnabled, value))
+                {
+                    Entity.IsOptimsationEnabled = value;
+                    RaisePropertyChanged(() => IsOptimsationEnabled);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselOptimisationDetail.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselOptimisationDetail.ReliefRuleTemplateId"/>
+        /// </summary>
+        public string ReliefRuleTemplateId
+        {
+            get { return Entity?.ReliefRuleTemplateId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReliefRuleTemplateId, value))
+                {
+                    Entity.ReliefRuleTemplateId = value;
+                    RaisePropertyChanged(() => ReliefRuleTemplateId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselOptimisationDetail.CombinedExperienceTemplateId"/>
+        /// </summary>
+        public string CombinedExperienceTemplateId
+        {
+            get { return Entity?.CombinedExperienceTemplateId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CombinedExperienceTemplateId, value))
+                {
+                    Entity.CombinedExperienceTemplateId = value;
+                    RaisePropertyChanged(() => CombinedExperienceTemplateId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselOptimisationDetail.ExperienceMatrixTypeId"/>
+        /// </summary>
+        public string ExperienceMatrixTypeId
+        {
+            get { return Entity?.ExperienceMatrixTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExperienceMatrixTypeId, value))
+                {
+                    Entity.ExperienceMatrixTypeId = value;
+                    RaisePropertyChanged(() => ExperienceMatrixTypeId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

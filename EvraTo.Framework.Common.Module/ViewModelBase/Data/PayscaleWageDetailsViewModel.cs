@@ -1,0 +1,57 @@
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
+{
+    /// <summary>
+    /// A payscale wage details, as its views show and edit it.
+    /// </summary>
+    public class PayscaleWageDetailsViewModel : BaseEntityWrapper<PayscaleWageDetails>
+    {
+        #region Constructors
+
+        public PayscaleWageDetailsViewModel(PayscaleWageDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PayscaleWageDetails.PayscaleWageId"/>
+        /// </summary>
+        public string PayscaleWageId
+        {
+            get { return Entity?.PayscaleWageId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayscaleWageId, value))
+                {
+                    Entity.PayscaleWageId = value;
+                    RaisePropertyChanged(() => PayscaleWageId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayscaleWageDetails.WageScaleHeaderDescription"/>
+        /// </summary>
+        public string WageScaleHeaderDescription
+        {
+            get { return Entity?.WageScaleHeaderDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WageScaleHeaderDescription, value))
+                {
+                    Entity.WageScaleHeaderDescription = value;
+                    RaisePropertyChanged(() => WageScaleHeaderDescription);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using EvraTo.Framework.Common.Model.Marine.NodeJs.DocumentManager;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
+{
+    /// <summary>
+    /// A search label response dto, as its views show and edit it.
+    /// </summary>
+    public class SearchLabelResponseDtoViewModel : BaseEntityWrapper<SearchLabelResponseDto>
+    {
+        #region Constructors
+
+        public SearchLabelResponseDtoViewModel(SearchLabelResponseDto entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

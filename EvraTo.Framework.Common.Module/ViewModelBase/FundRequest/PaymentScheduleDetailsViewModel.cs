@@ -1,0 +1,73 @@
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
+{
+    /// <summary>
+    /// A payment schedule details, as its views show and edit it.
+    /// </summary>
+    public class PaymentScheduleDetailsViewModel : BaseEntityWrapper<PaymentScheduleDetails>
+    {
+        #region Constructors
+
+        public PaymentScheduleDetailsViewModel(PaymentScheduleDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PaymentScheduleDetails.Days"/>
+        /// </summary>
+        public int? Days
+        {
+            get { return Entity?.Days; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Days, value))
+                {
+                    Entity.Days = value;
+                    RaisePropertyChanged(() => Days);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PaymentScheduleDetails.Amount"/>
+        /// </summary>
+        public decimal? Amount
+        {
+            get { return Entity?.Amount; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Amount, value))
+                {
+                    Entity.Amount = value;
+                    RaisePropertyChanged(() => Amount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PaymentScheduleDetails.Percent"/>
+        /// </summary>
+        public decimal? Percent
+        {
+            get { return Entity?.Percent; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Percent, value))
+                {
+                    Entity.Percent = value;
+                    RaisePropertyChanged(() => Percent);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,180 @@
+using System;
+using EvraTo.Contracts.Custom.LandingForm;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A landing form detail, as its views show and edit it.
+    /// </summary>
+    public class LandingFormDetailViewModel : BaseEntityWrapper<LandingFormDetail>
+    {
+        #region Constructors
+
+        public LandingFormDetailViewModel(LandingFormDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public LandingFormDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new LandingFormDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="LandingFormDetail.SupplierAgentCmpId"/>
+        /// </summary>
+        public string SupplierAgentCmpId
+        {
+            get { return Entity?.SupplierAgentCmpId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierAgentCmpId, value))
+                {
+                    Entity.SupplierAgentCmpId = value;
+                    RaisePropertyChanged(() => SupplierAgentCmpId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LandingFormDetail.SupplierAgentCompanyName"/>
+        /// </summary>
+        public string SupplierAgentCompanyName
+        {
+            get { return Entity?.SupplierAgentCompanyName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierAgentCompanyName, value))
+                {
+                    Entity.SupplierAgentCompanyName = value;
+                    RaisePropertyChanged(() => SupplierAgentCompanyName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LandingFormDetail.LandedWithAgentCmpId"/>
+        /// </summary>
+        public string LandedWithAgentCmpId
+        {
+            get { return Entity?.LandedWithAgentCmpId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LandedWithAgentCmpId, value))
+                {
+                    Entity.LandedWithAgentCmpId = value;
+                    RaisePropertyChanged(() => LandedWithAgentCmpId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LandingFormDetail.ForwardingAgentCmpId"/>
+        /// </summary>
+        public string ForwardingAgentCmpId
+        {
+            get { return Entity?.ForwardingAgentCmpId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ForwardingAgentCmpId, value))
+                {
+                    Entity.ForwardingAgentCmpId = value;
+                    RaisePropertyChanged(() => ForwardingAgentCmpId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LandingFormDetail.LandedWithAgentCompanyName"/>
+        /// </summary>
+        public string LandedWithAgentCompanyName
+        {
+            get { return Entity?.LandedWithAgentCompanyName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LandedWithAgentCompanyName, value))
+                {
+                    Entity.LandedWithAgentCompanyName = value;
+                    RaisePropertyChanged(() => LandedWithAgentCompanyName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LandingFormDetail.ForwardingAgentCompanyName"/>
+        /// </summary>
+        public string ForwardingAgentCompanyName
+        {
+            get { return Entity?.ForwardingAgentCompanyName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ForwardingAgentCompanyName, value))
+                {
+                    Entity.ForwardingAgentCompanyName = value;
+                    RaisePropertyChanged(() => ForwardingAgentCompanyName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LandingFormDetail.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity?.VesId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LandingFormDetail.LfdId"/>
+        /// </summary>
+        public string LfdId
+        {
+            get { return Entity?.LfdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LfdId, value))
+                {
+                    Entity.LfdId = value;
+                    RaisePropertyChanged(() => LfdId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LandingFormDetail.MlaIdLandingType"/>
+        /// </summary>
+        public string MlaIdLandingType
+        {
+            get { return Entity?.MlaIdLandingType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MlaIdLandingType, value))
+                {
+                    Entity.MlaIdLandingType = value;
+                    RaisePropertyChanged(() => MlaIdLandingType);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using EvraTo.Contracts.Custom.Common;
+using EvraTo.DataServices.Shared.Enumerations.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An order or requisition linked to a record.
+    /// </summary>
+    public class LinkedOrderRequisitionDetailViewModel : BaseEntityWrapper<LinkedOrderRequisitionDetail>
+    {
+        #region Constructors
+
+        public LinkedOrderRequisitionDetailViewModel(LinkedOrderRequisitionDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="LinkedOrderRequisitionDetail.VmaId"/>
+        /// </summary>
+        public string VmaId
+        {
+            get { return Entity?.VmaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VmaId, value))
+                {
+                    Entity.VmaId = value;
+                    RaisePropertyChanged(() => VmaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LinkedOrderRequisitionDetail.OrderId"/>
+        /// </summary>
+        public string OrderId
+        {
+            get { return Entity?.OrderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderId, value))
+                {
+                    Entity.OrderId = value;
+                    RaisePropertyChanged(() => OrderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LinkedOrderRequisitionDetail.SourceId"/>
+        /// </summary>
+        public string SourceId
+        {
+            get { return Entity?.SourceId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SourceId, value))
+                {
+                    Entity.SourceId = value;
+                    RaisePropertyChanged(() => SourceId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LinkedOrderRequisitionDetail.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity?.CoyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LinkedOrderRequisitionDetail.OrderNumber"/>
+        /// </summary>
+        public string OrderNumber
+        {
+            get { return Entity?.OrderNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNumber, value))
+                {
+                    Entity.OrderNumber = value;
+                    RaisePropertyChanged(() => OrderNumber);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

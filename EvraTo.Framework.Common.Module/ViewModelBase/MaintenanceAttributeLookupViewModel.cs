@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.PlannedMaintenance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A maintenance attribute lookup, as its views show and edit it.
+    /// </summary>
+    public class MaintenanceAttributeLookupViewModel : BaseEntityWrapper<MaintenanceAttributeLookup>
+    {
+        #region Constructors
+
+        public MaintenanceAttributeLookupViewModel(MaintenanceAttributeLookup entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

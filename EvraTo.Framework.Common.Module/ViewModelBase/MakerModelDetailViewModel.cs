@@ -1,0 +1,89 @@
+using EvraTo.Contracts.Custom.MakerMaintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A maker model detail, as its views show and edit it.
+    /// </summary>
+    public class MakerModelDetailViewModel : BaseEntityWrapper<MakerModelDetail>
+    {
+        #region Constructors
+
+        public MakerModelDetailViewModel(MakerModelDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="MakerModelDetail.MakerId"/>
+        /// </summary>
+        public string MakerId
+        {
+            get { return Entity?.MakerId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerId, value))
+                {
+                    Entity.MakerId = value;
+                    RaisePropertyChanged(() => MakerId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MakerModelDetail.ModelId"/>
+        /// </summary>
+        public string ModelId
+        {
+            get { return Entity?.ModelId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ModelId, value))
+                {
+                    Entity.ModelId = value;
+                    RaisePropertyChanged(() => ModelId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MakerModelDetail.ModelName"/>
+        /// </summary>
+        public string ModelName
+        {
+            get { return Entity?.ModelName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ModelName, value))
+                {
+                    Entity.ModelName = value;
+                    RaisePropertyChanged(() => ModelName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MakerModelDetail.IsActive"/>
+        /// </summary>
+        public bool IsActive
+        {
+            get { return Entity != null ? Entity.IsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

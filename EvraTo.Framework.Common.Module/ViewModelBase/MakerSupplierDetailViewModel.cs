@@ -1,0 +1,57 @@
+using EvraTo.Contracts.Custom.MakerMaintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A maker supplier detail, as its views show and edit it.
+    /// </summary>
+    public class MakerSupplierDetailViewModel : BaseEntityWrapper<MakerSupplierDetail>
+    {
+        #region Constructors
+
+        public MakerSupplierDetailViewModel(MakerSupplierDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="MakerSupplierDetail.MakerId"/>
+        /// </summary>
+        public string MakerId
+        {
+            get { return Entity?.MakerId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerId, value))
+                {
+                    Entity.MakerId = value;
+                    RaisePropertyChanged(() => MakerId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MakerSupplierDetail.SupplierId"/>
+        /// </summary>
+        public string SupplierId
+        {
+            get { return Entity?.SupplierId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierId, value))
+                {
+                    Entity.SupplierId = value;
+                    RaisePropertyChanged(() => SupplierId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

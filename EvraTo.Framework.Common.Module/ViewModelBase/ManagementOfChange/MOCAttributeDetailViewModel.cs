@@ -1,0 +1,29 @@
+using System;
+using EvraTo.Contracts.Custom.Common;
+using EvraTo.Contracts.Custom.ManagementOfChange;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
+{
+    /// <summary>
+    /// A MOC attribute detail, as its views show and edit it.
+    /// </summary>
+    public class MOCAttributeDetailViewModel : BaseEntityWrapper<MOCAttributeDetail>
+    {
+        #region Constructors
+
+        public MOCAttributeDetailViewModel(MOCAttributeDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A mapped bank accounts main, as its views show and edit it.
+    /// </summary>
+    public class MappedBankAccountsMainViewModel : BaseEntityWrapper<MappedBankAccountsMain>
+    {
+        #region Constructors
+
+        public MappedBankAccountsMainViewModel(MappedBankAccountsMain entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public MappedBankAccountsMainViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new MappedBankAccountsMain(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.AccountCompanyId"/>
+        /// </summary>
+        public string AccountCompanyId
+        {
+            get { return Entity?.AccountCompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountCompanyId, value))
+                {
+                    Entity.AccountCompanyId = value;
+                    RaisePropertyChanged(() => AccountCompanyId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

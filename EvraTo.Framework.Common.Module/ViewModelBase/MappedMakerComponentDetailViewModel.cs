@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.MakerMaintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A mapped maker component detail, as its views show and edit it.
+    /// </summary>
+    public class MappedMakerComponentDetailViewModel : BaseEntityWrapper<MappedMakerComponentDetail>
+    {
+        #region Constructors
+
+        public MappedMakerComponentDetailViewModel(MappedMakerComponentDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

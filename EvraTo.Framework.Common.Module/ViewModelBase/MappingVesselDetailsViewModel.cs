@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Contracts.Custom.PMSLibrary;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A mapping vessel details, as its views show and edit it.
+    /// </summary>
+    public class MappingVesselDetailsViewModel : BaseEntityWrapper<MappingVesselDetails>
+    {
+        #region Constructors
+
+        public MappingVesselDetailsViewModel(MappingVesselDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,38 @@
+using EvraTo.DataServices.Shared.Contracts.Vessel;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A master certificate preview, as its views show and edit it.
+    /// </summary>
+    public class MasterCertificatePreviewViewModel : BaseEntityWrapper<MasterCertificatePreview>
+    {
+        #region Constructors
+
+        public MasterCertificatePreviewViewModel(MasterCertificatePreview entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public MasterCertificatePreviewViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new MasterCertificatePreview(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public MasterCertificatePreviewViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

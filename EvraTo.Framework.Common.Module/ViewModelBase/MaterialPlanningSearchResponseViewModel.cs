@@ -1,0 +1,153 @@
+using EvraTo.Contracts.Custom.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A material planning search response, as its views show and edit it.
+    /// </summary>
+    public class MaterialPlanningSearchResponseViewModel : BaseEntityWrapper<MaterialPlanningSearchResponse>
+    {
+        #region Constructors
+
+        public MaterialPlanningSearchResponseViewModel(MaterialPlanningSearchResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="MaterialPlanningSearchResponse.VesselInventoryId"/>
+        /// </summary>
+        public string VesselInventoryId
+        {
+            get { return Entity?.VesselInventoryId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselInventoryId, value))
+                {
+                    Entity.VesselInventoryId = value;
+                    RaisePropertyChanged(() => VesselInventoryId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MaterialPlanningSearchResponse.MakerId"/>
+        /// </summary>
+        public string MakerId
+        {
+            get { return Entity?.MakerId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerId, value))
+                {
+                    Entity.MakerId = value;
+                    RaisePropertyChanged(() => MakerId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MaterialPlanningSearchResponse.VesselInventoryName"/>
+        /// </summary>
+        public string VesselInventoryName
+        {
+            get { return Entity?.VesselInventoryName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselInventoryName, value))
+                {
+                    Entity.VesselInventoryName = value;
+                    RaisePropertyChanged(() => VesselInventoryName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MaterialPlanningSearchResponse.ComponentId"/>
+        /// </summary>
+        public string ComponentId
+        {
+            get { return Entity?.ComponentId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentId, value))
+                {
+                    Entity.ComponentId = value;
+                    RaisePropertyChanged(() => ComponentId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MaterialPlanningSearchResponse.ComponentName"/>
+        /// </summary>
+        public string ComponentName
+        {
+            get { return Entity?.ComponentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentName, value))
+                {
+                    Entity.ComponentName = value;
+                    RaisePropertyChanged(() => ComponentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MaterialPlanningSearchResponse.MakerReferenceNumber"/>
+        /// </summary>
+        public string MakerReferenceNumber
+        {
+            get { return Entity?.MakerReferenceNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerReferenceNumber, value))
+                {
+                    Entity.MakerReferenceNumber = value;
+                    RaisePropertyChanged(() => MakerReferenceNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MaterialPlanningSearchResponse.RemainingOnBoard"/>
+        /// </summary>
+        public int? RemainingOnBoard
+        {
+            get { return Entity?.RemainingOnBoard; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RemainingOnBoard, value))
+                {
+                    Entity.RemainingOnBoard = value;
+                    RaisePropertyChanged(() => RemainingOnBoard);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MaterialPlanningSearchResponse.IsCritical"/>
+        /// </summary>
+        public bool? IsCritical
+        {
+            get { return Entity?.IsCritical; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCritical, value))
+                {
+                    Entity.IsCritical = value;
+                    RaisePropertyChanged(() => IsCritical);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

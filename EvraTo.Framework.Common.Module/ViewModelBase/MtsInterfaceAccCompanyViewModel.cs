@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A mts interface acc company, as its views show and edit it.
+    /// </summary>
+    public class MtsInterfaceAccCompanyViewModel : BaseEntityWrapper<MtsInterfaceAccCompany>
+    {
+        #region Constructors
+
+        public MtsInterfaceAccCompanyViewModel(MtsInterfaceAccCompany entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A noon report24 hweather, as its views show and edit it.
+    /// </summary>
+    public class NoonReport24HweatherViewModel : BaseEntityWrapper<NoonReport24Hweather>
+    {
+        #region Constructors
+
+        public NoonReport24HweatherViewModel(NoonReport24Hweather entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="NoonReport24Hweather.PhwWindForce"/>
+        /// </summary>
+        public string PhwWindForce
+        {
+            get { return Entity?.PhwWindForce; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PhwWindForce, value))
+                {
+                    Entity.PhwWindForce = value;
+                    RaisePropertyChanged(() => PhwWindForce);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReport24Hweather.PhwWindSpeed"/>
+        /// </summary>
+        public string PhwWindSpeed
+        {
+            get { return Entity?.PhwWindSpeed; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PhwWindSpeed, value))
+                {
+                    Entity.PhwWindSpeed = value;
+                    RaisePropertyChanged(() => PhwWindSpeed);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,113 @@
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A noon report comment, as its views show and edit it.
+    /// </summary>
+    public class NoonReportCommentViewModel : BaseEntityWrapper<NoonReportComment>
+    {
+        #region Constructors
+
+        public NoonReportCommentViewModel(NoonReportComment entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public NoonReportCommentViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new NoonReportComment(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="NoonReportComment.PlkIdCommentCategory"/>
+        /// </summary>
+        public string PlkIdCommentCategory
+        {
+            get { return Entity?.PlkIdCommentCategory; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdCommentCategory, value))
+                {
+                    Entity.PlkIdCommentCategory = value;
+                    RaisePropertyChanged(() => PlkIdCommentCategory);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportComment.NcrId"/>
+        /// </summary>
+        public string NcrId
+        {
+            get { return Entity?.NcrId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NcrId, value))
+                {
+                    Entity.NcrId = value;
+                    RaisePropertyChanged(() => NcrId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportComment.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity?.VesId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportComment.PosId"/>
+        /// </summary>
+        public string PosId
+        {
+            get { return Entity?.PosId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosId, value))
+                {
+                    Entity.PosId = value;
+                    RaisePropertyChanged(() => PosId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportComment.SpaId"/>
+        /// </summary>
+        public string SpaId
+        {
+            get { return Entity?.SpaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaId, value))
+                {
+                    Entity.SpaId = value;
+                    RaisePropertyChanged(() => SpaId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

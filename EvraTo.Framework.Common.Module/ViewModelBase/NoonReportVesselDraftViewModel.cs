@@ -1,0 +1,49 @@
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A noon report vessel draft, as its views show and edit it.
+    /// </summary>
+    public class NoonReportVesselDraftViewModel : BaseEntityWrapper<NoonReportVesselDraft>
+    {
+        #region Constructors
+
+        public NoonReportVesselDraftViewModel(NoonReportVesselDraft entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public NoonReportVesselDraftViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new NoonReportVesselDraft(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="NoonReportVesselDraft.PlaId"/>
+        /// </summary>
+        public string PlaId
+        {
+            get { return Entity?.PlaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlaId, value))
+                {
+                    Entity.PlaId = value;
+                    RaisePropertyChanged(() => PlaId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

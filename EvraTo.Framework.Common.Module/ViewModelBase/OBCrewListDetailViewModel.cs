@@ -1,0 +1,467 @@
+using System;
+using EvraTo.Contracts.Custom.CrewOnBoard;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An OB crew list detail, as its views show and edit it.
+    /// </summary>
+    public class OBCrewListDetailViewModel : BaseEntityWrapper<OBCrewListDetail>
+    {
+        #region Constructors
+
+        public OBCrewListDetailViewModel(OBCrewListDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public OBCrewListDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new OBCrewListDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.OblIdSupplyType"/>
+        /// </summary>
+        public string OblIdSupplyType
+        {
+            get { return Entity?.OblIdSupplyType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OblIdSupplyType, value))
+                {
+                    Entity.OblIdSupplyType = value;
+                    RaisePropertyChanged(() => OblIdSupplyType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.IsAccessToShipsure"/>
+        /// </summary>
+        public bool IsAccessToShipsure
+        {
+            get { return Entity != null ? Entity.IsAccessToShipsure : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAccessToShipsure, value))
+                {
+                    Entity.IsAccessToShipsure = value;
+                    RaisePropertyChanged(() => IsAccessToShipsure);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.IsActiveInWorkAndRest"/>
+        /// </summary>
+        public bool IsActiveInWorkAndRest
+        {
+            get { return Entity != null ? Entity.IsActiveInWorkAndRest : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActiveInWorkAndRest, value))
+                {
+                    Entity.IsActiveInWorkAndRest = value;
+                    RaisePropertyChanged(() => IsActiveInWorkAndRest);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.Gender"/>
+        /// </summary>
+        public string Gender
+        {
+            get { return Entity?.Gender; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Gender, value))
+                {
+                    Entity.Gender = value;
+                    RaisePropertyChanged(() => Gender);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.EmailAddress"/>
+        /// </summary>
+        public string EmailAddress
+        {
+            get { return Entity?.EmailAddress; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EmailAddress, value))
+                {
+                    Entity.EmailAddress = value;
+                    RaisePropertyChanged(() => EmailAddress);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity?.RankId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.PcnNumber"/>
+        /// </summary>
+        public string PcnNumber
+        {
+            get { return Entity?.PcnNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PcnNumber, value))
+                {
+                    Entity.PcnNumber = value;
+                    RaisePropertyChanged(() => PcnNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.Nationality"/>
+        /// </summary>
+        public string Nationality
+        {
+            get { return Entity?.Nationality; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Nationality, value))
+                {
+                    Entity.Nationality = value;
+                    RaisePropertyChanged(() => Nationality);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.DepartmentName"/>
+        /// </summary>
+        public string DepartmentName
+        {
+            get { return Entity?.DepartmentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartmentName, value))
+                {
+                    Entity.DepartmentName = value;
+                    RaisePropertyChanged(() => DepartmentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.RoleIdentifier"/>
+        /// </summary>
+        public string RoleIdentifier
+        {
+            get { return Entity?.RoleIdentifier; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RoleIdentifier, value))
+                {
+                    Entity.RoleIdentifier = value;
+                    RaisePropertyChanged(() => RoleIdentifier);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.RankDescription"/>
+        /// </summary>
+        public string RankDescription
+        {
+            get { return Entity?.RankDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankDescription, value))
+                {
+                    Entity.RankDescription = value;
+                    RaisePropertyChanged(() => RankDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.IsEmailUseForLogin"/>
+        /// </summary>
+        public bool IsEmailUseForLogin
+        {
+            get { return Entity != null ? Entity.IsEmailUseForLogin : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsEmailUseForLogin, value))
+                {
+                    Entity.IsEmailUseForLogin = value;
+                    RaisePropertyChanged(() => IsEmailUseForLogin);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.CrewLastName"/>
+        /// </summary>
+        public string CrewLastName
+        {
+            get { return Entity?.CrewLastName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewLastName, value))
+                {
+                    Entity.CrewLastName = value;
+                    RaisePropertyChanged(() => CrewLastName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.CrewFirstName"/>
+        /// </summary>
+        public string CrewFirstName
+        {
+            get { return Entity?.CrewFirstName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewFirstName, value))
+                {
+                    Entity.CrewFirstName = value;
+                    RaisePropertyChanged(() => CrewFirstName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.CrwIdTp"/>
+        /// </summary>
+        public string CrwIdTp
+        {
+            get { return Entity?.CrwIdTp; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwIdTp, value))
+                {
+                    Entity.CrwIdTp = value;
+                    RaisePropertyChanged(() => CrwIdTp);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.CrewMiddleName"/>
+        /// </summary>
+        public string CrewMiddleName
+        {
+            get { return Entity?.CrewMiddleName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewMiddleName, value))
+                {
+                    Entity.CrewMiddleName = value;
+                    RaisePropertyChanged(() => CrewMiddleName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.DateOfBirth"/>
+        /// </summary>
+        public DateTime? DateOfBirth
+        {
+            get { return Entity?.DateOfBirth; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DateOfBirth, value))
+                {
+                    Entity.DateOfBirth = value;
+                    RaisePropertyChanged(() => DateOfBirth);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.PortId"/>
+        /// </summary>
+        public string PortId
+        {
+            get { return Entity?.PortId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortId, value))
+                {
+                    Entity.PortId = value;
+                    RaisePropertyChanged(() => PortId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.IsIncludeInIMOCrewList"/>
+        /// </summary>
+        public bool IsIncludeInIMOCrewList
+        {
+            get { return Entity != null ? Entity.IsIncludeInIMOCrewList : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsIncludeInIMOCrewList, value))
+                {
+                    Entity.IsIncludeInIMOCrewList = value;
+                    RaisePropertyChanged(() => IsIncludeInIMOCrewList);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.IsActive"/>
+        /// </summary>
+        public bool IsActive
+        {
+            get { return Entity != null ? Entity.IsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.ShipsureRole"/>
+        /// </summary>
+        public string ShipsureRole
+        {
+            get { return Entity?.ShipsureRole; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ShipsureRole, value))
+                {
+                    Entity.ShipsureRole = value;
+                    RaisePropertyChanged(() => ShipsureRole);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.CrewSignOn"/>
+        /// </summary>
+        public DateTime? CrewSignOn
+        {
+            get { return Entity?.CrewSignOn; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewSignOn, value))
+                {
+                    Entity.CrewSignOn = value;
+                    RaisePropertyChanged(() => CrewSignOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.PlanningStatusId"/>
+        /// </summary>
+        public string PlanningStatusId
+        {
+            get { return Entity?.PlanningStatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlanningStatusId, value))
+                {
+                    Entity.PlanningStatusId = value;
+                    RaisePropertyChanged(() => PlanningStatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.CrewDueRelief"/>
+        /// </summary>
+        public DateTime? CrewDueRelief
+        {
+            get { return Entity?.CrewDueRelief; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewDueRelief, value))
+                {
+                    Entity.CrewDueRelief = value;
+                    RaisePropertyChanged(() => CrewDueRelief);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.SetId"/>
+        /// </summary>
+        public string SetId
+        {
+            get { return Entity?.SetId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetId, value))
+                {
+                    Entity.SetId = value;
+                    RaisePropertyChanged(() => SetId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.SvlId"/>
+        /// </summary>
+        public string SvlId
+        {
+            get { return Entity?.SvlId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SvlId, value))
+                {
+                    Entity.SvlId = value;
+                    RaisePropertyChanged(() => SvlId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,83 @@
+using System;
+using EvraTo.Contracts.Custom.CrewOnBoard;
+using EvraTo.DataServices.Shared.Enumerations.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An OB user task detail, as its views show and edit it.
+    /// </summary>
+    public class OBUserTaskDetailViewModel : BaseEntityWrapper<OBUserTaskDetail>
+    {
+        #region Constructors
+
+        public OBUserTaskDetailViewModel(OBUserTaskDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public OBUserTaskDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new OBUserTaskDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OBUserTaskDetail.AvailableFrom"/>
+        /// </summary>
+        public DateTime? AvailableFrom
+        {
+            get { return Entity?.AvailableFrom; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AvailableFrom, value))
+                {
+                    Entity.AvailableFrom = value;
+                    RaisePropertyChanged(() => AvailableFrom);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBUserTaskDetail.PrefferedOnboard"/>
+        /// </summary>
+        public DateTime? PrefferedOnboard
+        {
+            get { return Entity?.PrefferedOnboard; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PrefferedOnboard, value))
+                {
+                    Entity.PrefferedOnboard = value;
+                    RaisePropertyChanged(() => PrefferedOnboard);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBUserTaskDetail.LenghtOfContract"/>
+        /// </summary>
+        public int? LenghtOfContract
+        {
+            get { return Entity?.LenghtOfContract; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LenghtOfContract, value))
+                {
+                    Entity.LenghtOfContract = value;
+                    RaisePropertyChanged(() => LenghtOfContract);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using EvraTo.Contracts.Custom.OfficeManagementOfChange;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An office escalation awaiting approval response, as its views show and edit it.
+    /// </summary>
+    public class OfficeEscalationAwaitingApprovalResponseViewModel : BaseEntityWrapper<OfficeEscalationAwaitingApprovalResponse>
+    {
+        #region Constructors
+
+        public OfficeEscalationAwaitingApprovalResponseViewModel(OfficeEscalationAwaitingApprovalResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OfficeEscalationAwaitingApprovalResponse.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeEscalationAwaitingApprovalResponse.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeEscalationAwaitingApprovalResponse.ModId"/>
+        /// </summary>
+        public string ModId
+        {
+            get { return Entity?.ModId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ModId, value))
+                {
+                    Entity.ModId = value;
+                    RaisePropertyChanged(() => ModId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using EvraTo.Contracts.Custom.OfficeManagementOfChange;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An office MOC landing detail response, as its views show and edit it.
+    /// </summary>
+    public class OfficeMOCLandingDetailResponseViewModel : BaseEntityWrapper<OfficeMOCLandingDetailResponse>
+    {
+        #region Constructors
+
+        public OfficeMOCLandingDetailResponseViewModel(OfficeMOCLandingDetailResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OfficeMOCLandingDetailResponse.ModId"/>
+        /// </summary>
+        public string ModId
+        {
+            get { return Entity?.ModId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ModId, value))
+                {
+                    Entity.ModId = value;
+                    RaisePropertyChanged(() => ModId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCLandingDetailResponse.StatusId"/>
+        /// </summary>
+        public string StatusId
+        {
+            get { return Entity?.StatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusId, value))
+                {
+                    Entity.StatusId = value;
+                    RaisePropertyChanged(() => StatusId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

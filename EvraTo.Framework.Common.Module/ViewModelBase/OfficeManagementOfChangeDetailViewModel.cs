@@ -1,0 +1,244 @@
+using System;
+using EvraTo.Contracts.Custom.Common;
+using EvraTo.Contracts.Custom.OfficeManagementOfChange;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An office management of change detail, as its views show and edit it.
+    /// </summary>
+    public class OfficeManagementOfChangeDetailViewModel : BaseEntityWrapper<OfficeManagementOfChangeDetail>
+    {
+        #region Constructors
+
+        public OfficeManagementOfChangeDetailViewModel(OfficeManagementOfChangeDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public OfficeManagementOfChangeDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new OfficeManagementOfChangeDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OfficeManagementOfChangeDetail.ModId"/>
+        /// </summary>
+        public string ModId
+        {
+            get { return Entity?.ModId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ModId, value))
+                {
+                    Entity.ModId = value;
+                    RaisePropertyChanged(() => ModId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeManagementOfChangeDetail.TaskBreakdownList"/>
+        /// </summary>
+        public List<OfficeMOCTaskBreakDownDetail> TaskBreakdownList
+        {
+            get { return Entity?.TaskBreakdownList; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaskBreakdownList, value))
+                {
+                    Entity.TaskBreakdownList = value;
+                    RaisePropertyChanged(() => TaskBreakdownList);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeManagementOfChangeDetail.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeManagementOfChangeDetail.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeManagementOfChangeDetail.MoaIdType"/>
+        /// </summary>
+        public string MoaIdType
+        {
+            get { return Entity?.MoaIdType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MoaIdType, value))
+                {
+                    Entity.MoaIdType = value;
+                    RaisePropertyChanged(() => MoaIdType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeManagementOfChangeDetail.PreviousModId"/>
+        /// </summary>
+        public string PreviousModId
+        {
+            get { return Entity?.PreviousModId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PreviousModId, value))
+                {
+                    Entity.PreviousModId = value;
+                    RaisePropertyChanged(() => PreviousModId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeManagementOfChangeDetail.RequestDate"/>
+        /// </summary>
+        public DateTime? RequestDate
+        {
+            get { return Entity?.RequestDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RequestDate, value))
+                {
+                    Entity.RequestDate = value;
+                    RaisePropertyChanged(() => RequestDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeManagementOfChangeDetail.StatusId"/>
+        /// </summary>
+        public string StatusId
+        {
+            get { return Entity?.StatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusId, value))
+                {
+                    Entity.StatusId = value;
+                    RaisePropertyChanged(() => StatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeManagementOfChangeDetail.IsCopyRA"/>
+        /// </summary>
+        public bool IsCopyRA
+        {
+            get { return Entity != null ? Entity.IsCopyRA : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCopyRA, value))
+                {
+                    Entity.IsCopyRA = value;
+                    RaisePropertyChanged(() => IsCopyRA);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeManagementOfChangeDetail.IsTemporary"/>
+        /// </summary>
+        public bool IsTemporary
+        {
+            get { return Entity != null ? Entity.IsTemporary : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsTemporary, value))
+                {
+                    Entity.IsTemporary = value;
+                    RaisePropertyChanged(() => IsTemporary);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeManagementOfChangeDetail.NextReviewDate"/>
+        /// </summary>
+        public DateTime? NextReviewDate
+        {
+            get { return Entity?.NextReviewDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NextReviewDate, value))
+                {
+                    Entity.NextReviewDate = value;
+                    RaisePropertyChanged(() => NextReviewDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeManagementOfChangeDetail.InitiatedBy"/>
+        /// </summary>
+        public string InitiatedBy
+        {
+            get { return Entity?.InitiatedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InitiatedBy, value))
+                {
+                    Entity.InitiatedBy = value;
+                    RaisePropertyChanged(() => InitiatedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeManagementOfChangeDetail.ParentModId"/>
+        /// </summary>
+        public string ParentModId
+        {
+            get { return Entity?.ParentModId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentModId, value))
+                {
+                    Entity.ParentModId = value;
+                    RaisePropertyChanged(() => ParentModId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,122 @@
+using System;
+using EvraTo.Contracts.Custom.OfficeManagementOfChange;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An office moc task action, as its views show and edit it.
+    /// </summary>
+    public class OfficeMocTaskActionViewModel : BaseEntityWrapper<OfficeMocTaskAction>
+    {
+        #region Constructors
+
+        public OfficeMocTaskActionViewModel(OfficeMocTaskAction entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OfficeMocTaskAction.ActionDate"/>
+        /// </summary>
+        public DateTime? ActionDate
+        {
+            get { return Entity?.ActionDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActionDate, value))
+                {
+                    Entity.ActionDate = value;
+                    RaisePropertyChanged(() => ActionDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocTaskAction.ReportedByUserId"/>
+        /// </summary>
+        public string ReportedByUserId
+        {
+            get { return Entity?.ReportedByUserId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReportedByUserId, value))
+                {
+                    Entity.ReportedByUserId = value;
+                    RaisePropertyChanged(() => ReportedByUserId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocTaskAction.MtaId"/>
+        /// </summary>
+        public string MtaId
+        {
+            get { return Entity?.MtaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MtaId, value))
+                {
+                    Entity.MtaId = value;
+                    RaisePropertyChanged(() => MtaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocTaskAction.IsCleared"/>
+        /// </summary>
+        public bool IsCleared
+        {
+            get { return Entity != null ? Entity.IsCleared : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCleared, value))
+                {
+                    Entity.IsCleared = value;
+                    RaisePropertyChanged(() => IsCleared);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocTaskAction.ClearTask"/>
+        /// </summary>
+        public bool ClearTask
+        {
+            get { return Entity != null ? Entity.ClearTask : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClearTask, value))
+                {
+                    Entity.ClearTask = value;
+                    RaisePropertyChanged(() => ClearTask);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocTaskAction.MtdId"/>
+        /// </summary>
+        public string MtdId
+        {
+            get { return Entity?.MtdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MtdId, value))
+                {
+                    Entity.MtdId = value;
+                    RaisePropertyChanged(() => MtdId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

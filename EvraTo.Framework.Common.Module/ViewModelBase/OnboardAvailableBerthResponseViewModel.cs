@@ -1,0 +1,122 @@
+using System;
+using EvraTo.Contracts.Custom.CrewOBTeamStructure;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An onboard available berth response, as its views show and edit it.
+    /// </summary>
+    public class OnboardAvailableBerthResponseViewModel : BaseEntityWrapper<OnboardAvailableBerthResponse>
+    {
+        #region Constructors
+
+        public OnboardAvailableBerthResponseViewModel(OnboardAvailableBerthResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.SvlId"/>
+        /// </summary>
+        public string SvlId
+        {
+            get { return Entity?.SvlId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SvlId, value))
+                {
+                    Entity.SvlId = value;
+                    RaisePropertyChanged(() => SvlId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.IsAppraiser"/>
+        /// </summary>
+        public bool IsAppraiser
+        {
+            get { return Entity != null ? Entity.IsAppraiser : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAppraiser, value))
+                {
+                    Entity.IsAppraiser = value;
+                    RaisePropertyChanged(() => IsAppraiser);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.IsApprover"/>
+        /// </summary>
+        public bool IsApprover
+        {
+            get { return Entity != null ? Entity.IsApprover : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsApprover, value))
+                {
+                    Entity.IsApprover = value;
+                    RaisePropertyChanged(() => IsApprover);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.IsSignOff"/>
+        /// </summary>
+        public bool IsSignOff
+        {
+            get { return Entity != null ? Entity.IsSignOff : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSignOff, value))
+                {
+                    Entity.IsSignOff = value;
+                    RaisePropertyChanged(() => IsSignOff);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.IsWKRApprover"/>
+        /// </summary>
+        public bool IsWKRApprover
+        {
+            get { return Entity != null ? Entity.IsWKRApprover : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsWKRApprover, value))
+                {
+                    Entity.IsWKRApprover = value;
+                    RaisePropertyChanged(() => IsWKRApprover);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.IsWKRDataAdmin"/>
+        /// </summary>
+        public bool IsWKRDataAdmin
+        {
+            get { return Entity != null ? Entity.IsWKRDataAdmin : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsWKRDataAdmin, value))
+                {
+                    Entity.IsWKRDataAdmin = value;
+                    RaisePropertyChanged(() => IsWKRDataAdmin);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

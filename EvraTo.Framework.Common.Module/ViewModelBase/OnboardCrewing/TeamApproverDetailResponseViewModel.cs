@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Contracts.Custom.CrewOBTeamStructure;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.OnboardCrewing
+{
+    /// <summary>
+    /// A team approver detail response, as its views show and edit it.
+    /// </summary>
+    public class TeamApproverDetailResponseViewModel : BaseEntityWrapper<TeamApproverDetailResponse>
+    {
+        #region Constructors
+
+        public TeamApproverDetailResponseViewModel(TeamApproverDetailResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

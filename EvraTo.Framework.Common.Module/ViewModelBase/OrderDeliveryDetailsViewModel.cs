@@ -1,0 +1,57 @@
+using EvraTo.DataServices.Shared.Contracts.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An order delivery details, as its views show and edit it.
+    /// </summary>
+    public class OrderDeliveryDetailsViewModel : BaseEntityWrapper<OrderDeliveryDetails>
+    {
+        #region Constructors
+
+        public OrderDeliveryDetailsViewModel(OrderDeliveryDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OrderDeliveryDetails.CompanyType"/>
+        /// </summary>
+        public string CompanyType
+        {
+            get { return Entity?.CompanyType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyType, value))
+                {
+                    Entity.CompanyType = value;
+                    RaisePropertyChanged(() => CompanyType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderDeliveryDetails.Email"/>
+        /// </summary>
+        public string Email
+        {
+            get { return Entity?.Email; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Email, value))
+                {
+                    Entity.Email = value;
+                    RaisePropertyChanged(() => Email);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,210 @@
+using EvraTo.Contracts.Custom.SpareMaintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
+{
+    /// <summary>
+    /// A PMS library parts consumables, as its views show and edit it.
+    /// </summary>
+    public class PMSLibraryPartsConsumablesViewModel : BaseEntityWrapper<PMSLibraryPartsConsumables>
+    {
+        #region Constructors
+
+        public PMSLibraryPartsConsumablesViewModel(PMSLibraryPartsConsumables entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public PMSLibraryPartsConsumablesViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new PMSLibraryPartsConsumables(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PMSLibraryPartsConsumables.PartName"/>
+        /// </summary>
+        public string PartName
+        {
+            get { return Entity?.PartName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartName, value))
+                {
+                    Entity.PartName = value;
+                    RaisePropertyChanged(() => PartName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PMSLibraryPartsConsumables.MakerReferenceNumber"/>
+        /// </summary>
+        public string MakerReferenceNumber
+        {
+            get { return Entity?.MakerReferenceNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerReferenceNumber, value))
+                {
+                    Entity.MakerReferenceNumber = value;
+                    RaisePropertyChanged(() => MakerReferenceNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PMSLibraryPartsConsumables.PlateSheetNumber"/>
+        /// </summary>
+        public string PlateSheetNumber
+        {
+            get { return Entity?.PlateSheetNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlateSheetNumber, value))
+                {
+                    Entity.PlateSheetNumber = value;
+                    RaisePropertyChanged(() => PlateSheetNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PMSLibraryPartsConsumables.DrawingPosition"/>
+        /// </summary>
+        public string DrawingPosition
+        {
+            get { return Entity?.DrawingPosition; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DrawingPosition, value))
+                {
+                    Entity.DrawingPosition = value;
+                    RaisePropertyChanged(() => DrawingPosition);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PMSLibraryPartsConsumables.OperationalMinimumStock"/>
+        /// </summary>
+        public int? OperationalMinimumStock
+        {
+            get { return Entity?.OperationalMinimumStock; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OperationalMinimumStock, value))
+                {
+                    Entity.OperationalMinimumStock = value;
+                    RaisePropertyChanged(() => OperationalMinimumStock);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PMSLibraryPartsConsumables.TechnicalMinimumStock"/>
+        /// </summary>
+        public int? TechnicalMinimumStock
+        {
+            get { return Entity?.TechnicalMinimumStock; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TechnicalMinimumStock, value))
+                {
+                    Entity.TechnicalMinimumStock = value;
+                    RaisePropertyChanged(() => TechnicalMinimumStock);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PMSLibraryPartsConsumables.IsTechnicalCritical"/>
+        /// </summary>
+        public bool IsTechnicalCritical
+        {
+            get { return Entity != null ? Entity.IsTechnicalCritical : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsTechnicalCritical, value))
+                {
+                    Entity.IsTechnicalCritical = value;
+                    RaisePropertyChanged(() => IsTechnicalCritical);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PMSLibraryPartsConsumables.IsOperationalCritical"/>
+        /// </summary>
+        public bool IsOperationalCritical
+        {
+            get { return Entity != null ? Entity.IsOperationalCritical : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsOperationalCritical, value))
+                {
+                    Entity.IsOperationalCritical = value;
+                    RaisePropertyChanged(() => IsOperationalCritical);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PMSLibraryPartsConsumables.MinimumStock"/>
+        /// </summary>
+        public int? MinimumStock
+        {
+            get { return Entity?.MinimumStock; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MinimumStock, value))
+                {
+                    Entity.MinimumStock = value;
+                    RaisePropertyChanged(() => MinimumStock);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PMSLibraryPartsConsumables.MinimumReorderLevel"/>
+        /// </summary>
+        public int? MinimumReorderLevel
+        {
+            get { return Entity?.MinimumReorderLevel; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MinimumReorderLevel, value))
+                {
+                    Entity.MinimumReorderLevel = value;
+                    RaisePropertyChanged(() => MinimumReorderLevel);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PMSLibraryPartsConsumables.Comments"/>
+        /// </summary>
+        public string Comments
+        {
+            get { return Entity?.Comments; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Comments, value))
+                {
+                    Entity.Comments = value;
+                    RaisePropertyChanged(() => Comments);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

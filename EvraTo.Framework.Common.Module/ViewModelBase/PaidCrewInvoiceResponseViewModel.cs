@@ -1,0 +1,57 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A paid crew invoice response, as its views show and edit it.
+    /// </summary>
+    public class PaidCrewInvoiceResponseViewModel : BaseEntityWrapper<PaidCrewInvoiceResponse>
+    {
+        #region Constructors
+
+        public PaidCrewInvoiceResponseViewModel(PaidCrewInvoiceResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PaidCrewInvoiceResponse.InvoiceCurId"/>
+        /// </summary>
+        public string InvoiceCurId
+        {
+            get { return Entity?.InvoiceCurId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceCurId, value))
+                {
+                    Entity.InvoiceCurId = value;
+                    RaisePropertyChanged(() => InvoiceCurId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PaidCrewInvoiceResponse.Crw_Id"/>
+        /// </summary>
+        public string Crw_Id
+        {
+            get { return Entity?.Crw_Id; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Crw_Id, value))
+                {
+                    Entity.Crw_Id = value;
+                    RaisePropertyChanged(() => Crw_Id);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

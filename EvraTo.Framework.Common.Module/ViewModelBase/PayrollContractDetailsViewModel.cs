@@ -1,0 +1,34 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A payroll contract details, as its views show and edit it.
+    /// </summary>
+    public class PayrollContractDetailsViewModel : BaseEntityWrapper<PayrollContractDetails>
+    {
+        #region Constructors
+
+        public PayrollContractDetailsViewModel(PayrollContractDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public PayrollContractDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new PayrollContractDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A payscale header detail, as its views show and edit it.
+    /// </summary>
+    public class PayscaleHeaderDetailViewModel : BaseEntityWrapper<PayscaleHeaderDetail>
+    {
+        #region Constructors
+
+        public PayscaleHeaderDetailViewModel(PayscaleHeaderDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

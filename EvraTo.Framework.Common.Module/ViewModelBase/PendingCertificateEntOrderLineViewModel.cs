@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A pending certificate ent order line, as its views show and edit it.
+    /// </summary>
+    public class PendingCertificateEntOrderLineViewModel : BaseEntityWrapper<PendingCertificateEntOrderLine>
+    {
+        #region Constructors
+
+        public PendingCertificateEntOrderLineViewModel(PendingCertificateEntOrderLine entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

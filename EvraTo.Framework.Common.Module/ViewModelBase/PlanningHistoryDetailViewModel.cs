@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A planning history detail, as its views show and edit it.
+    /// </summary>
+    public class PlanningHistoryDetailViewModel : BaseEntityWrapper<PlanningHistoryDetail>
+    {
+        #region Constructors
+
+        public PlanningHistoryDetailViewModel(PlanningHistoryDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

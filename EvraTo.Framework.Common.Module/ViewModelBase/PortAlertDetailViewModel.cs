@@ -1,0 +1,242 @@
+using System;
+using EvraTo.Contracts.Custom.Maintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A port alert detail, as its views show and edit it.
+    /// </summary>
+    public class PortAlertDetailViewModel : BaseEntityWrapper<PortAlertDetail>
+    {
+        #region Constructors
+
+        public PortAlertDetailViewModel(PortAlertDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public PortAlertDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new PortAlertDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PortAlertDetail.IsAcknowledged"/>
+        /// </summary>
+        public bool IsAcknowledged
+        {
+            get { return Entity != null ? Entity.IsAcknowledged : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAcknowledged, value))
+                {
+                    Entity.IsAcknowledged = value;
+                    RaisePropertyChanged(() => IsAcknowledged);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortAlertDetail.PatId"/>
+        /// </summary>
+        public string PatId
+        {
+            get { return Entity?.PatId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PatId, value))
+                {
+                    Entity.PatId = value;
+                    RaisePropertyChanged(() => PatId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortAlertDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortAlertDetail.AcknowledgeDate"/>
+        /// </summary>
+        public DateTime? AcknowledgeDate
+        {
+            get { return Entity?.AcknowledgeDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcknowledgeDate, value))
+                {
+                    Entity.AcknowledgeDate = value;
+                    RaisePropertyChanged(() => AcknowledgeDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortAlertDetail.AcknowledgeUserId"/>
+        /// </summary>
+        public string AcknowledgeUserId
+        {
+            get { return Entity?.AcknowledgeUserId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcknowledgeUserId, value))
+                {
+                    Entity.AcknowledgeUserId = value;
+                    RaisePropertyChanged(() => AcknowledgeUserId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortAlertDetail.AcknowledgeUserName"/>
+        /// </summary>
+        public string AcknowledgeUserName
+        {
+            get { return Entity?.AcknowledgeUserName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcknowledgeUserName, value))
+                {
+                    Entity.AcknowledgeUserName = value;
+                    RaisePropertyChanged(() => AcknowledgeUserName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortAlertDetail.AcknowledgeUserRank"/>
+        /// </summary>
+        public string AcknowledgeUserRank
+        {
+            get { return Entity?.AcknowledgeUserRank; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcknowledgeUserRank, value))
+                {
+                    Entity.AcknowledgeUserRank = value;
+                    RaisePropertyChanged(() => AcknowledgeUserRank);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortAlertDetail.Description"/>
+        /// </summary>
+        public string Description
+        {
+            get { return Entity?.Description; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortAlertDetail.IsActive"/>
+        /// </summary>
+        public bool IsActive
+        {
+            get { return Entity != null ? Entity.IsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortAlertDetail.PrtId"/>
+        /// </summary>
+        public string PrtId
+        {
+            get { return Entity?.PrtId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PrtId, value))
+                {
+                    Entity.PrtId = value;
+                    RaisePropertyChanged(() => PrtId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortAlertDetail.RowIdentifier"/>
+        /// </summary>
+        public Guid? RowIdentifier
+        {
+            get { return Entity?.RowIdentifier; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RowIdentifier, value))
+                {
+                    Entity.RowIdentifier = value;
+                    RaisePropertyChanged(() => RowIdentifier);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortAlertDetail.Title"/>
+        /// </summary>
+        public string Title
+        {
+            get { return Entity?.Title; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Title, value))
+                {
+                    Entity.Title = value;
+                    RaisePropertyChanged(() => Title);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortAlertDetail.PatIsHighAlert"/>
+        /// </summary>
+        public bool PatIsHighAlert
+        {
+            get { return Entity != null ? Entity.PatIsHighAlert : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PatIsHighAlert, value))
+                {
+                    Entity.PatIsHighAlert = value;
+                    RaisePropertyChanged(() => PatIsHighAlert);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Maintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A port available service, as its views show and edit it.
+    /// </summary>
+    public class PortAvailableServiceViewModel : BaseEntityWrapper<PortAvailableService>
+    {
+        #region Constructors
+
+        public PortAvailableServiceViewModel(PortAvailableService entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

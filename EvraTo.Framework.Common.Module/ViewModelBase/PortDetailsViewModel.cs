@@ -1,0 +1,259 @@
+using System;
+using EvraTo.Contracts.Custom.Maintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A port details, as its views show and edit it.
+    /// </summary>
+    public class PortDetailsViewModel : BaseEntityWrapper<PortDetails>
+    {
+        #region Constructors
+
+        public PortDetailsViewModel(PortDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public PortDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new PortDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PortDetails.PortIdentifier"/>
+        /// </summary>
+        public string PortIdentifier
+        {
+            get { return Entity?.PortIdentifier; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortIdentifier, value))
+                {
+                    Entity.PortIdentifier = value;
+                    RaisePropertyChanged(() => PortIdentifier);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortDetails.PlaIdLocationType"/>
+        /// </summary>
+        public string PlaIdLocationType
+        {
+            get { return Entity?.PlaIdLocationType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlaIdLocationType, value))
+                {
+                    Entity.PlaIdLocationType = value;
+                    RaisePropertyChanged(() => PlaIdLocationType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortDetails.StartDate"/>
+        /// </summary>
+        public DateTime? StartDate
+        {
+            get { return Entity?.StartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartDate, value))
+                {
+                    Entity.StartDate = value;
+                    RaisePropertyChanged(() => StartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortDetails.EndDate"/>
+        /// </summary>
+        public DateTime? EndDate
+        {
+            get { return Entity?.EndDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndDate, value))
+                {
+                    Entity.EndDate = value;
+                    RaisePropertyChanged(() => EndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortDetails.UNLocode"/>
+        /// </summary>
+        public string UNLocode
+        {
+            get { return Entity?.UNLocode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UNLocode, value))
+                {
+                    Entity.UNLocode = value;
+                    RaisePropertyChanged(() => UNLocode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortDetails.CountryCode"/>
+        /// </summary>
+        public string CountryCode
+        {
+            get { return Entity?.CountryCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CountryCode, value))
+                {
+                    Entity.CountryCode = value;
+                    RaisePropertyChanged(() => CountryCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortDetails.LatDegree"/>
+        /// </summary>
+        public decimal? LatDegree
+        {
+            get { return Entity?.LatDegree; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LatDegree, value))
+                {
+                    Entity.LatDegree = value;
+                    RaisePropertyChanged(() => LatDegree);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortDetails.LongDegree"/>
+        /// </summary>
+        public decimal? LongDegree
+        {
+            get { return Entity?.LongDegree; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LongDegree, value))
+                {
+                    Entity.LongDegree = value;
+                    RaisePropertyChanged(() => LongDegree);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortDetails.LatIndicator"/>
+        /// </summary>
+        public string LatIndicator
+        {
+            get { return Entity?.LatIndicator; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LatIndicator, value))
+                {
+                    Entity.LatIndicator = value;
+                    RaisePropertyChanged(() => LatIndicator);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortDetails.LongIndicator"/>
+        /// </summary>
+        public string LongIndicator
+        {
+            get { return Entity?.LongIndicator; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LongIndicator, value))
+                {
+                    Entity.LongIndicator = value;
+                    RaisePropertyChanged(() => LongIndicator);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortDetails.LatMin"/>
+        /// </summary>
+        public decimal? LatMin
+        {
+            get { return Entity?.LatMin; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LatMin, value))
+                {
+                    Entity.LatMin = value;
+                    RaisePropertyChanged(() => LatMin);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortDetails.LongMin"/>
+        /// </summary>
+        public decimal? LongMin
+        {
+            get { return Entity?.LongMin; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LongMin, value))
+                {
+                    Entity.LongMin = value;
+                    RaisePropertyChanged(() => LongMin);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortDetails.PortName"/>
+        /// </summary>
+        public string PortName
+        {
+            get { return Entity?.PortName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortName, value))
+                {
+                    Entity.PortName = value;
+                    RaisePropertyChanged(() => PortName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortDetails.LocationType"/>
+        /// </summary>
+        public string LocationType
+        {
+            get { return Entity?.LocationType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LocationType, value))
+                {
+                    Entity.LocationType = value;
+                    RaisePropertyChanged(() => LocationType);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

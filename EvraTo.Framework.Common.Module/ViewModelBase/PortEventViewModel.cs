@@ -1,0 +1,259 @@
+using System;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Contracts.DtoClasses.PortEventTypes;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A port event, as its views show and edit it.
+    /// </summary>
+    public class PortEventViewModel : BaseEntityWrapper<PortEvent>
+    {
+        #region Constructors
+
+        public PortEventViewModel(PortEvent entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public PortEventViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new PortEvent(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PortEvent.CrwId"/>
+        /// </summary>
+        public string CrwId
+        {
+            get { return Entity?.CrwId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwId, value))
+                {
+                    Entity.CrwId = value;
+                    RaisePropertyChanged(() => CrwId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEvent.CrwIdTp"/>
+        /// </summary>
+        public string CrwIdTp
+        {
+            get { return Entity?.CrwIdTp; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwIdTp, value))
+                {
+                    Entity.CrwIdTp = value;
+                    RaisePropertyChanged(() => CrwIdTp);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEvent.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity?.RankId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEvent.IsCargoAddedFromService"/>
+        /// </summary>
+        public bool IsCargoAddedFromService
+        {
+            get { return Entity != null ? Entity.IsCargoAddedFromService : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCargoAddedFromService, value))
+                {
+                    Entity.IsCargoAddedFromService = value;
+                    RaisePropertyChanged(() => IsCargoAddedFromService);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEvent.PsfId"/>
+        /// </summary>
+        public string PsfId
+        {
+            get { return Entity?.PsfId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsfId, value))
+                {
+                    Entity.PsfId = value;
+                    RaisePropertyChanged(() => PsfId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEvent.CrewSurName"/>
+        /// </summary>
+        public string CrewSurName
+        {
+            get { return Entity?.CrewSurName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewSurName, value))
+                {
+                    Entity.CrewSurName = value;
+                    RaisePropertyChanged(() => CrewSurName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEvent.CrewForeName"/>
+        /// </summary>
+        public string CrewForeName
+        {
+            get { return Entity?.CrewForeName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewForeName, value))
+                {
+                    Entity.CrewForeName = value;
+                    RaisePropertyChanged(() => CrewForeName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEvent.CrewMiddleName"/>
+        /// </summary>
+        public string CrewMiddleName
+        {
+            get { return Entity?.CrewMiddleName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewMiddleName, value))
+                {
+                    Entity.CrewMiddleName = value;
+                    RaisePropertyChanged(() => CrewMiddleName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEvent.PsfFrom"/>
+        /// </summary>
+        public DateTime? PsfFrom
+        {
+            get { return Entity?.PsfFrom; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsfFrom, value))
+                {
+                    Entity.PsfFrom = value;
+                    RaisePropertyChanged(() => PsfFrom);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEvent.PsfTo"/>
+        /// </summary>
+        public DateTime? PsfTo
+        {
+            get { return Entity?.PsfTo; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsfTo, value))
+                {
+                    Entity.PsfTo = value;
+                    RaisePropertyChanged(() => PsfTo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEvent.PsfDistance"/>
+        /// </summary>
+        public decimal? PsfDistance
+        {
+            get { return Entity?.PsfDistance; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsfDistance, value))
+                {
+                    Entity.PsfDistance = value;
+                    RaisePropertyChanged(() => PsfDistance);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEvent.PsfComment"/>
+        /// </summary>
+        public string PsfComment
+        {
+            get { return Entity?.PsfComment; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsfComment, value))
+                {
+                    Entity.PsfComment = value;
+                    RaisePropertyChanged(() => PsfComment);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEvent.PsfIsInBound"/>
+        /// </summary>
+        public bool? PsfIsInBound
+        {
+            get { return Entity?.PsfIsInBound; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsfIsInBound, value))
+                {
+                    Entity.PsfIsInBound = value;
+                    RaisePropertyChanged(() => PsfIsInBound);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEvent.PsfSecurity"/>
+        /// </summary>
+        public string PsfSecurity
+        {
+            get { return Entity?.PsfSecurity; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsfSecurity, value))
+                {
+                    Entity.PsfSecurity = value;
+                    RaisePropertyChanged(() => PsfSecurity);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,307 @@
+using System;
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A pos event fuel correction detail, as its views show and edit it.
+    /// </summary>
+    public class PosEventFuelCorrectionDetailViewModel : BaseEntityWrapper<PosEventFuelCorrectionDetail>
+    {
+        #region Constructors
+
+        public PosEventFuelCorrectionDetailViewModel(PosEventFuelCorrectionDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public PosEventFuelCorrectionDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new PosEventFuelCorrectionDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.FcdId"/>
+        /// </summary>
+        public string FcdId
+        {
+            get { return Entity?.FcdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FcdId, value))
+                {
+                    Entity.FcdId = value;
+                    RaisePropertyChanged(() => FcdId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.FcaId"/>
+        /// </summary>
+        public string FcaId
+        {
+            get { return Entity?.FcaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FcaId, value))
+                {
+                    Entity.FcaId = value;
+                    RaisePropertyChanged(() => FcaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.AttributeDetails"/>
+        /// </summary>
+        public List<PosEventFuelCorrectionAttributeDetail> AttributeDetails
+        {
+            get { return Entity?.AttributeDetails; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeDetails, value))
+                {
+                    Entity.AttributeDetails = value;
+                    RaisePropertyChanged(() => AttributeDetails);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.PlkIdFuelCorrectionType"/>
+        /// </summary>
+        public string PlkIdFuelCorrectionType
+        {
+            get { return Entity?.PlkIdFuelCorrectionType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdFuelCorrectionType, value))
+                {
+                    Entity.PlkIdFuelCorrectionType = value;
+                    RaisePropertyChanged(() => PlkIdFuelCorrectionType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.SpaId"/>
+        /// </summary>
+        public string SpaId
+        {
+            get { return Entity?.SpaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaId, value))
+                {
+                    Entity.SpaId = value;
+                    RaisePropertyChanged(() => SpaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.UniqueIdenifier"/>
+        /// </summary>
+        public Guid UniqueIdenifier
+        {
+            get { return Entity != null ? Entity.UniqueIdenifier : default(Guid); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UniqueIdenifier, value))
+                {
+                    Entity.UniqueIdenifier = value;
+                    RaisePropertyChanged(() => UniqueIdenifier);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity?.VesId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.CategoryName"/>
+        /// </summary>
+        public string CategoryName
+        {
+            get { return Entity?.CategoryName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CategoryName, value))
+                {
+                    Entity.CategoryName = value;
+                    RaisePropertyChanged(() => CategoryName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.FcdDistance"/>
+        /// </summary>
+        public decimal? FcdDistance
+        {
+            get { return Entity?.FcdDistance; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FcdDistance, value))
+                {
+                    Entity.FcdDistance = value;
+                    RaisePropertyChanged(() => FcdDistance);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.PosId"/>
+        /// </summary>
+        public string PosId
+        {
+            get { return Entity?.PosId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosId, value))
+                {
+                    Entity.PosId = value;
+                    RaisePropertyChanged(() => PosId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.PlaId"/>
+        /// </summary>
+        public string PlaId
+        {
+            get { return Entity?.PlaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlaId, value))
+                {
+                    Entity.PlaId = value;
+                    RaisePropertyChanged(() => PlaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.ConsiderForCII"/>
+        /// </summary>
+        public bool ConsiderForCII
+        {
+            get { return Entity != null ? Entity.ConsiderForCII : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ConsiderForCII, value))
+                {
+                    Entity.ConsiderForCII = value;
+                    RaisePropertyChanged(() => ConsiderForCII);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.RemoveFromCorrectionReason"/>
+        /// </summary>
+        public string RemoveFromCorrectionReason
+        {
+            get { return Entity?.RemoveFromCorrectionReason; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RemoveFromCorrectionReason, value))
+                {
+                    Entity.RemoveFromCorrectionReason = value;
+                    RaisePropertyChanged(() => RemoveFromCorrectionReason);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.UserName"/>
+        /// </summary>
+        public string UserName
+        {
+            get { return Entity?.UserName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UserName, value))
+                {
+                    Entity.UserName = value;
+                    RaisePropertyChanged(() => UserName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.UserRole"/>
+        /// </summary>
+        public string UserRole
+        {
+            get { return Entity?.UserRole; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UserRole, value))
+                {
+                    Entity.UserRole = value;
+                    RaisePropertyChanged(() => UserRole);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.UpdatedDate"/>
+        /// </summary>
+        public DateTime UpdatedDate
+        {
+            get { return Entity != null ? Entity.UpdatedDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedDate, value))
+                {
+                    Entity.UpdatedDate = value;
+                    RaisePropertyChanged(() => UpdatedDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.AttachmentCount"/>
+        /// </summary>
+        public int AttachmentCount
+        {
+            get { return Entity != null ? Entity.AttachmentCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttachmentCount, value))
+                {
+                    Entity.AttachmentCount = value;
+                    RaisePropertyChanged(() => AttachmentCount);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using EvraTo.DataServices.Shared.Enumerations.Purchasing;
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A purch ord accrual consolidated res, as its views show and edit it.
+    /// </summary>
+    public class PurchOrdAccrualConsolidatedResViewModel : BaseEntityWrapper<PurchOrdAccrualConsolidatedRes>
+    {
+        #region Constructors
+
+        public PurchOrdAccrualConsolidatedResViewModel(PurchOrdAccrualConsolidatedRes entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PurchOrdAccrualConsolidatedRes.OrderNumber"/>
+        /// </summary>
+        public string OrderNumber
+        {
+            get { return Entity?.OrderNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNumber, value))
+                {
+                    Entity.OrderNumber = value;
+                    RaisePropertyChanged(() => OrderNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PurchOrdAccrualConsolidatedRes.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity?.AccountingCompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

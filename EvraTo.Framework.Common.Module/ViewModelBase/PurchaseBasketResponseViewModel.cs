@@ -1,0 +1,34 @@
+using System;
+using EvraTo.Contracts.Custom.PlannedMaintenance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A purchase basket response, as its views show and edit it.
+    /// </summary>
+    public class PurchaseBasketResponseViewModel : BaseEntityWrapper<PurchaseBasketResponse>
+    {
+        #region Constructors
+
+        public PurchaseBasketResponseViewModel(PurchaseBasketResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public PurchaseBasketResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new PurchaseBasketResponse(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using EvraTo.Framework.Common.Model.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
+{
+    /// <summary>
+    /// An order flight entity details, as its views show and edit it.
+    /// </summary>
+    public class OrderFlightEntityDetailsViewModel : BaseEntityWrapper<OrderFlightEntityDetails>
+    {
+        #region Constructors
+
+        public OrderFlightEntityDetailsViewModel(OrderFlightEntityDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public OrderFlightEntityDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new OrderFlightEntityDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OrderFlightEntityDetails.OfdId"/>
+        /// </summary>
+        public string OfdId
+        {
+            get { return Entity?.OfdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OfdId, value))
+                {
+                    Entity.OfdId = value;
+                    RaisePropertyChanged(() => OfdId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Framework.Common.Model.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
+{
+    /// <summary>
+    /// A purch overview contract response, as its views show and edit it.
+    /// </summary>
+    public class PurchOverviewContractResponseViewModel : BaseEntityWrapper<PurchOverviewContractResponse>
+    {
+        #region Constructors
+
+        public PurchOverviewContractResponseViewModel(PurchOverviewContractResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

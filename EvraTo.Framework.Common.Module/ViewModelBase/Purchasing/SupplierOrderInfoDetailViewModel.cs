@@ -1,0 +1,128 @@
+using System;
+using EvraTo.DataServices.Shared.Enumerations.Purchasing;
+using EvraTo.Framework.Common.Model.Marine.CertificateManager;
+using EvraTo.Framework.Common.Model.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
+{
+    /// <summary>
+    /// A supplier order info detail, as its views show and edit it.
+    /// </summary>
+    public class SupplierOrderInfoDetailViewModel : BaseEntityWrapper<SupplierOrderInfoDetail>
+    {
+        #region Constructors
+
+        public SupplierOrderInfoDetailViewModel(SupplierOrderInfoDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public SupplierOrderInfoDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="SupplierOrderInfoDetail.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity?.CoyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderInfoDetail.OrdOrderNo"/>
+        /// </summary>
+        public string OrdOrderNo
+        {
+            get { return Entity?.OrdOrderNo; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrdOrderNo, value))
+                {
+                    Entity.OrdOrderNo = value;
+                    RaisePropertyChanged(() => OrdOrderNo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderInfoDetail.Company"/>
+        /// </summary>
+        public CompanyInfoDetail Company
+        {
+            get { return Entity != null ? Entity.Company : default(CompanyInfoDetail); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Company, value))
+                {
+                    Entity.Company = value;
+                    RaisePropertyChanged(() => Company);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderInfoDetail.RspComments"/>
+        /// </summary>
+        public string RspComments
+        {
+            get { return Entity?.RspComments; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RspComments, value))
+                {
+                    Entity.RspComments = value;
+                    RaisePropertyChanged(() => RspComments);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderInfoDetail.CmpId"/>
+        /// </summary>
+        public string CmpId
+        {
+            get { return Entity?.CmpId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CmpId, value))
+                {
+                    Entity.CmpId = value;
+                    RaisePropertyChanged(() => CmpId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderInfoDetail.RspExWorks"/>
+        /// </summary>
+        public int? RspExWorks
+        {
+            get { return Entity?.RspExWorks; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RspExWorks, value))
+                {
+                    Entity.RspExWorks = value;
+                    RaisePropertyChanged(() => RspExWorks);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

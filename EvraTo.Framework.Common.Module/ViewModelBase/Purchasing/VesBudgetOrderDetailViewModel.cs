@@ -1,0 +1,59 @@
+using System;
+using EvraTo.DataServices.Shared.Enumerations.Purchasing;
+using EvraTo.Framework.Common.Model.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
+{
+    /// <summary>
+    /// A ves budget order detail, as its views show and edit it.
+    /// </summary>
+    public class VesBudgetOrderDetailViewModel : BaseEntityWrapper<VesBudgetOrderDetail>
+    {
+        #region Constructors
+
+        public VesBudgetOrderDetailViewModel(VesBudgetOrderDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VesBudgetOrderDetail.OrderNumber"/>
+        /// </summary>
+        public string OrderNumber
+        {
+            get { return Entity?.OrderNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNumber, value))
+                {
+                    Entity.OrderNumber = value;
+                    RaisePropertyChanged(() => OrderNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesBudgetOrderDetail.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity?.CoyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,169 @@
+using EvraTo.Framework.Common.Model.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
+{
+    /// <summary>
+    /// A warehouse mgmt part response, as its views show and edit it.
+    /// </summary>
+    public class WarehouseMgmtPartResponseViewModel : BaseEntityWrapper<WarehouseMgmtPartResponse>
+    {
+        #region Constructors
+
+        public WarehouseMgmtPartResponseViewModel(WarehouseMgmtPartResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="WarehouseMgmtPartResponse.PartId"/>
+        /// </summary>
+        public string PartId
+        {
+            get { return Entity?.PartId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartId, value))
+                {
+                    Entity.PartId = value;
+                    RaisePropertyChanged(() => PartId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseMgmtPartResponse.PartName"/>
+        /// </summary>
+        public string PartName
+        {
+            get { return Entity?.PartName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartName, value))
+                {
+                    Entity.PartName = value;
+                    RaisePropertyChanged(() => PartName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseMgmtPartResponse.MakersRefNo"/>
+        /// </summary>
+        public string MakersRefNo
+        {
+            get { return Entity?.MakersRefNo; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakersRefNo, value))
+                {
+                    Entity.MakersRefNo = value;
+                    RaisePropertyChanged(() => MakersRefNo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseMgmtPartResponse.LocationDesc"/>
+        /// </summary>
+        public string LocationDesc
+        {
+            get { return Entity?.LocationDesc; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LocationDesc, value))
+                {
+                    Entity.LocationDesc = value;
+                    RaisePropertyChanged(() => LocationDesc);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseMgmtPartResponse.ComponentId"/>
+        /// </summary>
+        public string ComponentId
+        {
+            get { return Entity?.ComponentId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentId, value))
+                {
+                    Entity.ComponentId = value;
+                    RaisePropertyChanged(() => ComponentId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseMgmtPartResponse.ComponentName"/>
+        /// </summary>
+        public string ComponentName
+        {
+            get { return Entity?.ComponentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentName, value))
+                {
+                    Entity.ComponentName = value;
+                    RaisePropertyChanged(() => ComponentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseMgmtPartResponse.Unit"/>
+        /// </summary>
+        public string Unit
+        {
+            get { return Entity?.Unit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Unit, value))
+                {
+                    Entity.Unit = value;
+                    RaisePropertyChanged(() => Unit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseMgmtPartResponse.ROB"/>
+        /// </summary>
+        public int? ROB
+        {
+            get { return Entity?.ROB; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ROB, value))
+                {
+                    Entity.ROB = value;
+                    RaisePropertyChanged(() => ROB);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseMgmtPartResponse.VivCritical"/>
+        /// </summary>
+        public bool? VivCritical
+        {
+            get { return Entity?.VivCritical; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VivCritical, value))
+                {
+                    Entity.VivCritical = value;
+                    RaisePropertyChanged(() => VivCritical);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.Replication;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A replication room fleet list, as its views show and edit it.
+    /// </summary>
+    public class ReplicationRoomFleetListViewModel : BaseEntityWrapper<ReplicationRoomFleetList>
+    {
+        #region Constructors
+
+        public ReplicationRoomFleetListViewModel(ReplicationRoomFleetList entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

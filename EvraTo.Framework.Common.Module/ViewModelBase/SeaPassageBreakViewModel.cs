@@ -1,0 +1,306 @@
+using System;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A sea passage break, as its views show and edit it.
+    /// </summary>
+    public class SeaPassageBreakViewModel : BaseEntityWrapper<SeaPassageBreak>
+    {
+        #region Constructors
+
+        public SeaPassageBreakViewModel(SeaPassageBreak entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public SeaPassageBreakViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new SeaPassageBreak(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.ActiveLink"/>
+        /// </summary>
+        public string ActiveLink
+        {
+            get { return Entity?.ActiveLink; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActiveLink, value))
+                {
+                    Entity.ActiveLink = value;
+                    RaisePropertyChanged(() => ActiveLink);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.From"/>
+        /// </summary>
+        public DateTime From
+        {
+            get { return Entity != null ? Entity.From : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.From, value))
+                {
+                    Entity.From = value;
+                    RaisePropertyChanged(() => From);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.To"/>
+        /// </summary>
+        public DateTime To
+        {
+            get { return Entity != null ? Entity.To : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.To, value))
+                {
+                    Entity.To = value;
+                    RaisePropertyChanged(() => To);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.PlkIdBreakInPassageType"/>
+        /// </summary>
+        public string PlkIdBreakInPassageType
+        {
+            get { return Entity?.PlkIdBreakInPassageType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdBreakInPassageType, value))
+                {
+                    Entity.PlkIdBreakInPassageType = value;
+                    RaisePropertyChanged(() => PlkIdBreakInPassageType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.BreakTime"/>
+        /// </summary>
+        public DateTime BreakTime
+        {
+            get { return Entity != null ? Entity.BreakTime : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BreakTime, value))
+                {
+                    Entity.BreakTime = value;
+                    RaisePropertyChanged(() => BreakTime);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.SpaId"/>
+        /// </summary>
+        public string SpaId
+        {
+            get { return Entity?.SpaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaId, value))
+                {
+                    Entity.SpaId = value;
+                    RaisePropertyChanged(() => SpaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.PlkIdOffHireType"/>
+        /// </summary>
+        public string PlkIdOffHireType
+        {
+            get { return Entity?.PlkIdOffHireType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdOffHireType, value))
+                {
+                    Entity.PlkIdOffHireType = value;
+                    RaisePropertyChanged(() => PlkIdOffHireType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.PosId"/>
+        /// </summary>
+        public string PosId
+        {
+            get { return Entity?.PosId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosId, value))
+                {
+                    Entity.PosId = value;
+                    RaisePropertyChanged(() => PosId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.SpbId"/>
+        /// </summary>
+        public string SpbId
+        {
+            get { return Entity?.SpbId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpbId, value))
+                {
+                    Entity.SpbId = value;
+                    RaisePropertyChanged(() => SpbId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.BreakGuid"/>
+        /// </summary>
+        public Guid BreakGuid
+        {
+            get { return Entity != null ? Entity.BreakGuid : default(Guid); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BreakGuid, value))
+                {
+                    Entity.BreakGuid = value;
+                    RaisePropertyChanged(() => BreakGuid);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.PlaId"/>
+        /// </summary>
+        public string PlaId
+        {
+            get { return Entity?.PlaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlaId, value))
+                {
+                    Entity.PlaId = value;
+                    RaisePropertyChanged(() => PlaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.IsOutOfService"/>
+        /// </summary>
+        public int IsOutOfService
+        {
+            get { return Entity != null ? Entity.IsOutOfService : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsOutOfService, value))
+                {
+                    Entity.IsOutOfService = value;
+                    RaisePropertyChanged(() => IsOutOfService);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.OutDistance"/>
+        /// </summary>
+        public float? OutDistance
+        {
+            get { return Entity?.OutDistance; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OutDistance, value))
+                {
+                    Entity.OutDistance = value;
+                    RaisePropertyChanged(() => OutDistance);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.Comments"/>
+        /// </summary>
+        public string Comments
+        {
+            get { return Entity?.Comments; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Comments, value))
+                {
+                    Entity.Comments = value;
+                    RaisePropertyChanged(() => Comments);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity?.VesId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.ActivityTypeName"/>
+        /// </summary>
+        public string ActivityTypeName
+        {
+            get { return Entity?.ActivityTypeName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActivityTypeName, value))
+                {
+                    Entity.ActivityTypeName = value;
+                    RaisePropertyChanged(() => ActivityTypeName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

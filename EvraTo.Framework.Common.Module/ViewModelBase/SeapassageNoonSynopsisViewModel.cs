@@ -1,0 +1,50 @@
+using System;
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A seapassage noon synopsis, as its views show and edit it.
+    /// </summary>
+    public class SeapassageNoonSynopsisViewModel : BaseEntityWrapper<SeapassageNoonSynopsis>
+    {
+        #region Constructors
+
+        public SeapassageNoonSynopsisViewModel(SeapassageNoonSynopsis entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public SeapassageNoonSynopsisViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new SeapassageNoonSynopsis(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="SeapassageNoonSynopsis.UpdatedBy"/>
+        /// </summary>
+        public string UpdatedBy
+        {
+            get { return Entity?.UpdatedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedBy, value))
+                {
+                    Entity.UpdatedBy = value;
+                    RaisePropertyChanged(() => UpdatedBy);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,169 @@
+using EvraTo.Contracts.Custom.PlannedMaintenance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A search part response, as its views show and edit it.
+    /// </summary>
+    public class SearchPartResponseViewModel : BaseEntityWrapper<SearchPartResponse>
+    {
+        #region Constructors
+
+        public SearchPartResponseViewModel(SearchPartResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="SearchPartResponse.PartId"/>
+        /// </summary>
+        public string PartId
+        {
+            get { return Entity?.PartId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartId, value))
+                {
+                    Entity.PartId = value;
+                    RaisePropertyChanged(() => PartId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchPartResponse.VesselInventoryId"/>
+        /// </summary>
+        public string VesselInventoryId
+        {
+            get { return Entity?.VesselInventoryId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselInventoryId, value))
+                {
+                    Entity.VesselInventoryId = value;
+                    RaisePropertyChanged(() => VesselInventoryId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchPartResponse.PtsId"/>
+        /// </summary>
+        public string PtsId
+        {
+            get { return Entity?.PtsId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PtsId, value))
+                {
+                    Entity.PtsId = value;
+                    RaisePropertyChanged(() => PtsId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchPartResponse.PartName"/>
+        /// </summary>
+        public string PartName
+        {
+            get { return Entity?.PartName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartName, value))
+                {
+                    Entity.PartName = value;
+                    RaisePropertyChanged(() => PartName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchPartResponse.MakerReferenceNumber"/>
+        /// </summary>
+        public string MakerReferenceNumber
+        {
+            get { return Entity?.MakerReferenceNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerReferenceNumber, value))
+                {
+                    Entity.MakerReferenceNumber = value;
+                    RaisePropertyChanged(() => MakerReferenceNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchPartResponse.DrawingPosition"/>
+        /// </summary>
+        public string DrawingPosition
+        {
+            get { return Entity?.DrawingPosition; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DrawingPosition, value))
+                {
+                    Entity.DrawingPosition = value;
+                    RaisePropertyChanged(() => DrawingPosition);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchPartResponse.MeasurUnit"/>
+        /// </summary>
+        public string MeasurUnit
+        {
+            get { return Entity?.MeasurUnit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MeasurUnit, value))
+                {
+                    Entity.MeasurUnit = value;
+                    RaisePropertyChanged(() => MeasurUnit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchPartResponse.NumberFitted"/>
+        /// </summary>
+        public int? NumberFitted
+        {
+            get { return Entity?.NumberFitted; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NumberFitted, value))
+                {
+                    Entity.NumberFitted = value;
+                    RaisePropertyChanged(() => NumberFitted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchPartResponse.QuantityRequired"/>
+        /// </summary>
+        public int? QuantityRequired
+        {
+            get { return Entity?.QuantityRequired; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.QuantityRequired, value))
+                {
+                    Entity.QuantityRequired = value;
+                    RaisePropertyChanged(() => QuantityRequired);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,178 @@
+using EvraTo.Framework.Common.Model.BaseContracts;
+using EvraTo.Framework.Common.Model.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Shared
+{
+    /// <summary>
+    /// A search component req, as its views show and edit it.
+    /// </summary>
+    public class SearchComponentReqViewModel : BaseEntityWrapper<SearchComponentReq>
+    {
+        #region Constructors
+
+        public SearchComponentReqViewModel(SearchComponentReq entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public SearchComponentReqViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new SearchComponentReq(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="SearchComponentReq.ComponentName"/>
+        /// </summary>
+        public string ComponentName
+        {
+            get { return Entity?.ComponentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentName, value))
+                {
+                    Entity.ComponentName = value;
+                    RaisePropertyChanged(() => ComponentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchComponentReq.MakerId"/>
+        /// </summary>
+        public string MakerId
+        {
+            get { return Entity?.MakerId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerId, value))
+                {
+                    Entity.MakerId = value;
+                    RaisePropertyChanged(() => MakerId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchComponentReq.ClassCode"/>
+        /// </summary>
+        public string ClassCode
+        {
+            get { return Entity?.ClassCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClassCode, value))
+                {
+                    Entity.ClassCode = value;
+                    RaisePropertyChanged(() => ClassCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchComponentReq.AlternateName"/>
+        /// </summary>
+        public string AlternateName
+        {
+            get { return Entity?.AlternateName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AlternateName, value))
+                {
+                    Entity.AlternateName = value;
+                    RaisePropertyChanged(() => AlternateName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchComponentReq.AlternativeNumber"/>
+        /// </summary>
+        public string AlternativeNumber
+        {
+            get { return Entity?.AlternativeNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AlternativeNumber, value))
+                {
+                    Entity.AlternativeNumber = value;
+                    RaisePropertyChanged(() => AlternativeNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchComponentReq.ModelId"/>
+        /// </summary>
+        public string ModelId
+        {
+            get { return Entity?.ModelId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ModelId, value))
+                {
+                    Entity.ModelId = value;
+                    RaisePropertyChanged(() => ModelId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchComponentReq.DesignerId"/>
+        /// </summary>
+        public string DesignerId
+        {
+            get { return Entity?.DesignerId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DesignerId, value))
+                {
+                    Entity.DesignerId = value;
+                    RaisePropertyChanged(() => DesignerId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchComponentReq.IsCritical"/>
+        /// </summary>
+        public bool? IsCritical
+        {
+            get { return Entity?.IsCritical; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCritical, value))
+                {
+                    Entity.IsCritical = value;
+                    RaisePropertyChanged(() => IsCritical);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchComponentReq.IsAssigned"/>
+        /// </summary>
+        public bool? IsAssigned
+        {
+            get { return Entity?.IsAssigned; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAssigned, value))
+                {
+                    Entity.IsAssigned = value;
+                    RaisePropertyChanged(() => IsAssigned);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,61 @@
+using EvraTo.DataServices.Shared.Contracts.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A summary purchase order freight cargo, as its views show and edit it.
+    /// </summary>
+    public class SummaryPurchaseOrderFreightCargoViewModel : BaseEntityWrapper<SummaryPurchaseOrderFreightCargo>
+    {
+        #region Constructors
+
+        public SummaryPurchaseOrderFreightCargoViewModel(SummaryPurchaseOrderFreightCargo entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public SummaryPurchaseOrderFreightCargoViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="SummaryPurchaseOrderFreightCargo.FreightOrderNumber"/>
+        /// </summary>
+        public string FreightOrderNumber
+        {
+            get { return Entity?.FreightOrderNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FreightOrderNumber, value))
+                {
+                    Entity.FreightOrderNumber = value;
+                    RaisePropertyChanged(() => FreightOrderNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SummaryPurchaseOrderFreightCargo.FreightCoyId"/>
+        /// </summary>
+        public string FreightCoyId
+        {
+            get { return Entity?.FreightCoyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FreightCoyId, value))
+                {
+                    Entity.FreightCoyId = value;
+                    RaisePropertyChanged(() => FreightCoyId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

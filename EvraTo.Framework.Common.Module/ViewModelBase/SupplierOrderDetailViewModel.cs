@@ -1,0 +1,29 @@
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A supplier order detail, as its views show and edit it.
+    /// </summary>
+    public class SupplierOrderDetailViewModel : BaseEntityWrapper<SupplierOrderDetail>
+    {
+        #region Constructors
+
+        public SupplierOrderDetailViewModel(SupplierOrderDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public SupplierOrderDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,239 @@
+using System;
+using EvraTo.DataServices.Shared.Contracts.Purchasing;
+using EvraTo.DataServices.Shared.Enumerations.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A supplier order quote detail, as its views show and edit it.
+    /// </summary>
+    public class SupplierOrderQuoteDetailViewModel : BaseEntityWrapper<SupplierOrderQuoteDetail>
+    {
+        #region Constructors
+
+        public SupplierOrderQuoteDetailViewModel(SupplierOrderQuoteDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public SupplierOrderQuoteDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.MaxExWorkDays"/>
+        /// </summary>
+        public int? MaxExWorkDays
+        {
+            get { return Entity?.MaxExWorkDays; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MaxExWorkDays, value))
+                {
+                    Entity.MaxExWorkDays = value;
+                    RaisePropertyChanged(() => MaxExWorkDays);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.DiscountPercent"/>
+        /// </summary>
+        public decimal? DiscountPercent
+        {
+            get { return Entity?.DiscountPercent; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DiscountPercent, value))
+                {
+                    Entity.DiscountPercent = value;
+                    RaisePropertyChanged(() => DiscountPercent);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.DeliveryCost"/>
+        /// </summary>
+        public decimal? DeliveryCost
+        {
+            get { return Entity?.DeliveryCost; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeliveryCost, value))
+                {
+                    Entity.DeliveryCost = value;
+                    RaisePropertyChanged(() => DeliveryCost);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.DateReceived"/>
+        /// </summary>
+        public DateTime? DateReceived
+        {
+            get { return Entity?.DateReceived; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DateReceived, value))
+                {
+                    Entity.DateReceived = value;
+                    RaisePropertyChanged(() => DateReceived);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.SupplierOrderPortId"/>
+        /// </summary>
+        public string SupplierOrderPortId
+        {
+            get { return Entity?.SupplierOrderPortId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierOrderPortId, value))
+                {
+                    Entity.SupplierOrderPortId = value;
+                    RaisePropertyChanged(() => SupplierOrderPortId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.ExWorkLocation"/>
+        /// </summary>
+        public string ExWorkLocation
+        {
+            get { return Entity?.ExWorkLocation; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExWorkLocation, value))
+                {
+                    Entity.ExWorkLocation = value;
+                    RaisePropertyChanged(() => ExWorkLocation);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.ExWorkCountryId"/>
+        /// </summary>
+        public string ExWorkCountryId
+        {
+            get { return Entity?.ExWorkCountryId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExWorkCountryId, value))
+                {
+                    Entity.ExWorkCountryId = value;
+                    RaisePropertyChanged(() => ExWorkCountryId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.PackagingCost"/>
+        /// </summary>
+        public decimal? PackagingCost
+        {
+            get { return Entity?.PackagingCost; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PackagingCost, value))
+                {
+                    Entity.PackagingCost = value;
+                    RaisePropertyChanged(() => PackagingCost);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.TotalCost"/>
+        /// </summary>
+        public decimal? TotalCost
+        {
+            get { return Entity?.TotalCost; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TotalCost, value))
+                {
+                    Entity.TotalCost = value;
+                    RaisePropertyChanged(() => TotalCost);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.SupplierReference"/>
+        /// </summary>
+        public string SupplierReference
+        {
+            get { return Entity?.SupplierReference; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierReference, value))
+                {
+                    Entity.SupplierReference = value;
+                    RaisePropertyChanged(() => SupplierReference);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.CurrencyId"/>
+        /// </summary>
+        public string CurrencyId
+        {
+            get { return Entity?.CurrencyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrencyId, value))
+                {
+                    Entity.CurrencyId = value;
+                    RaisePropertyChanged(() => CurrencyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.SupplierOrderStatus"/>
+        /// </summary>
+        public PurchaseOrderStatus? SupplierOrderStatus
+        {
+            get { return Entity?.SupplierOrderStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierOrderStatus, value))
+                {
+                    Entity.SupplierOrderStatus = value;
+                    RaisePropertyChanged(() => SupplierOrderStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.IsHazardousGoods"/>
+        /// </summary>
+        public bool? IsHazardousGoods
+        {
+            get { return Entity?.IsHazardousGoods; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsHazardousGoods, value))
+                {
+                    Entity.IsHazardousGoods = value;
+                    RaisePropertyChanged(() => IsHazardousGoods);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

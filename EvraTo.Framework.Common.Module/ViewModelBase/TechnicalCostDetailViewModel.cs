@@ -1,0 +1,82 @@
+using System;
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A technical cost detail, as its views show and edit it.
+    /// </summary>
+    public class TechnicalCostDetailViewModel : BaseEntityWrapper<TechnicalCostDetail>
+    {
+        #region Constructors
+
+        public TechnicalCostDetailViewModel(TechnicalCostDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public TechnicalCostDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new TechnicalCostDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="TechnicalCostDetail.BidBudgetYear"/>
+        /// </summary>
+        public int? BidBudgetYear
+        {
+            get { return Entity?.BidBudgetYear; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidBudgetYear, value))
+                {
+                    Entity.BidBudgetYear = value;
+                    RaisePropertyChanged(() => BidBudgetYear);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="TechnicalCostDetail.PrevBudgetStartDate"/>
+        /// </summary>
+        public DateTime? PrevBudgetStartDate
+        {
+            get { return Entity?.PrevBudgetStartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PrevBudgetStartDate, value))
+                {
+                    Entity.PrevBudgetStartDate = value;
+                    RaisePropertyChanged(() => PrevBudgetStartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="TechnicalCostDetail.PrevBudgetEndDate"/>
+        /// </summary>
+        public DateTime? PrevBudgetEndDate
+        {
+            get { return Entity?.PrevBudgetEndDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PrevBudgetEndDate, value))
+                {
+                    Entity.PrevBudgetEndDate = value;
+                    RaisePropertyChanged(() => PrevBudgetEndDate);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

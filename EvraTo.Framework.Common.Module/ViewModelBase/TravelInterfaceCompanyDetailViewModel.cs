@@ -1,0 +1,89 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A travel interface company detail, as its views show and edit it.
+    /// </summary>
+    public class TravelInterfaceCompanyDetailViewModel : BaseEntityWrapper<TravelInterfaceCompanyDetail>
+    {
+        #region Constructors
+
+        public TravelInterfaceCompanyDetailViewModel(TravelInterfaceCompanyDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="TravelInterfaceCompanyDetail.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity?.AccountingCompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="TravelInterfaceCompanyDetail.CountryId"/>
+        /// </summary>
+        public string CountryId
+        {
+            get { return Entity?.CountryId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CountryId, value))
+                {
+                    Entity.CountryId = value;
+                    RaisePropertyChanged(() => CountryId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="TravelInterfaceCompanyDetail.CompanyName"/>
+        /// </summary>
+        public string CompanyName
+        {
+            get { return Entity?.CompanyName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyName, value))
+                {
+                    Entity.CompanyName = value;
+                    RaisePropertyChanged(() => CompanyName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="TravelInterfaceCompanyDetail.AccountingCompanyName"/>
+        /// </summary>
+        public string AccountingCompanyName
+        {
+            get { return Entity?.AccountingCompanyName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyName, value))
+                {
+                    Entity.AccountingCompanyName = value;
+                    RaisePropertyChanged(() => AccountingCompanyName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,267 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.DataServices.Shared.Enumerations.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An user task details, as its views show and edit it.
+    /// </summary>
+    public class UserTaskDetailsViewModel : BaseEntityWrapper<UserTaskDetails>
+    {
+        #region Constructors
+
+        public UserTaskDetailsViewModel(UserTaskDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="UserTaskDetails.TaskId"/>
+        /// </summary>
+        public string TaskId
+        {
+            get { return Entity?.TaskId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaskId, value))
+                {
+                    Entity.TaskId = value;
+                    RaisePropertyChanged(() => TaskId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskDetails.TaskDueBy"/>
+        /// </summary>
+        public DateTime? TaskDueBy
+        {
+            get { return Entity?.TaskDueBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaskDueBy, value))
+                {
+                    Entity.TaskDueBy = value;
+                    RaisePropertyChanged(() => TaskDueBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskDetails.TaskTypeTitle"/>
+        /// </summary>
+        public string TaskTypeTitle
+        {
+            get { return Entity?.TaskTypeTitle; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaskTypeTitle, value))
+                {
+                    Entity.TaskTypeTitle = value;
+                    RaisePropertyChanged(() => TaskTypeTitle);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskDetails.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskDetails.TaskPriorityId"/>
+        /// </summary>
+        public int TaskPriorityId
+        {
+            get { return Entity != null ? Entity.TaskPriorityId : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaskPriorityId, value))
+                {
+                    Entity.TaskPriorityId = value;
+                    RaisePropertyChanged(() => TaskPriorityId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskDetails.TaskTypeDescription"/>
+        /// </summary>
+        public string TaskTypeDescription
+        {
+            get { return Entity?.TaskTypeDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaskTypeDescription, value))
+                {
+                    Entity.TaskTypeDescription = value;
+                    RaisePropertyChanged(() => TaskTypeDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskDetails.AdditionalDataCount"/>
+        /// </summary>
+        public int AdditionalDataCount
+        {
+            get { return Entity != null ? Entity.AdditionalDataCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AdditionalDataCount, value))
+                {
+                    Entity.AdditionalDataCount = value;
+                    RaisePropertyChanged(() => AdditionalDataCount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskDetails.TaskStatusId"/>
+        /// </summary>
+        public int? TaskStatusId
+        {
+            get { return Entity?.TaskStatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaskStatusId, value))
+                {
+                    Entity.TaskStatusId = value;
+                    RaisePropertyChanged(() => TaskStatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskDetails.TaskStatusDescription"/>
+        /// </summary>
+        public string TaskStatusDescription
+        {
+            get { return Entity?.TaskStatusDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaskStatusDescription, value))
+                {
+                    Entity.TaskStatusDescription = value;
+                    RaisePropertyChanged(() => TaskStatusDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskDetails.OutcomeDocumentName"/>
+        /// </summary>
+        public string OutcomeDocumentName
+        {
+            get { return Entity?.OutcomeDocumentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OutcomeDocumentName, value))
+                {
+                    Entity.OutcomeDocumentName = value;
+                    RaisePropertyChanged(() => OutcomeDocumentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskDetails.UserTaskNoteCount"/>
+        /// </summary>
+        public int UserTaskNoteCount
+        {
+            get { return Entity != null ? Entity.UserTaskNoteCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UserTaskNoteCount, value))
+                {
+                    Entity.UserTaskNoteCount = value;
+                    RaisePropertyChanged(() => UserTaskNoteCount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskDetails.TaskPriorityDescription"/>
+        /// </summary>
+        public string TaskPriorityDescription
+        {
+            get { return Entity?.TaskPriorityDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaskPriorityDescription, value))
+                {
+                    Entity.TaskPriorityDescription = value;
+                    RaisePropertyChanged(() => TaskPriorityDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskDetails.APIClientUserId"/>
+        /// </summary>
+        public string APIClientUserId
+        {
+            get { return Entity?.APIClientUserId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.APIClientUserId, value))
+                {
+                    Entity.APIClientUserId = value;
+                    RaisePropertyChanged(() => APIClientUserId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskDetails.ServiceId"/>
+        /// </summary>
+        public string ServiceId
+        {
+            get { return Entity?.ServiceId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceId, value))
+                {
+                    Entity.ServiceId = value;
+                    RaisePropertyChanged(() => ServiceId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskDetails.UserAssigneeType"/>
+        /// </summary>
+        public AssigneeType? UserAssigneeType
+        {
+            get { return Entity?.UserAssigneeType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UserAssigneeType, value))
+                {
+                    Entity.UserAssigneeType = value;
+                    RaisePropertyChanged(() => UserAssigneeType);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

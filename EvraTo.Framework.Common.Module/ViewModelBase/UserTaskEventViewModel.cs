@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An user task event, as its views show and edit it.
+    /// </summary>
+    public class UserTaskEventViewModel : BaseEntityWrapper<UserTaskEvent>
+    {
+        #region Constructors
+
+        public UserTaskEventViewModel(UserTaskEvent entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An user task recipient note detail, as its views show and edit it.
+    /// </summary>
+    public class UserTaskRecipientNoteDetailViewModel : BaseEntityWrapper<UserTaskRecipientNoteDetail>
+    {
+        #region Constructors
+
+        public UserTaskRecipientNoteDetailViewModel(UserTaskRecipientNoteDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public UserTaskRecipientNoteDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new UserTaskRecipientNoteDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public UserTaskRecipientNoteDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="UserTaskRecipientNoteDetail.RecipientId"/>
+        /// </summary>
+        public string RecipientId
+        {
+            get { return Entity?.RecipientId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RecipientId, value))
+                {
+                    Entity.RecipientId = value;
+                    RaisePropertyChanged(() => RecipientId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,153 @@
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An user task type detail, as its views show and edit it.
+    /// </summary>
+    public class UserTaskTypeDetailViewModel : BaseEntityWrapper<UserTaskTypeDetail>
+    {
+        #region Constructors
+
+        public UserTaskTypeDetailViewModel(UserTaskTypeDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="UserTaskTypeDetail.ToBeCompletedIn"/>
+        /// </summary>
+        public int? ToBeCompletedIn
+        {
+            get { return Entity?.ToBeCompletedIn; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToBeCompletedIn, value))
+                {
+                    Entity.ToBeCompletedIn = value;
+                    RaisePropertyChanged(() => ToBeCompletedIn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskTypeDetail.Description"/>
+        /// </summary>
+        public string Description
+        {
+            get { return Entity?.Description; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskTypeDetail.ResponseDataTypeId"/>
+        /// </summary>
+        public int? ResponseDataTypeId
+        {
+            get { return Entity?.ResponseDataTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ResponseDataTypeId, value))
+                {
+                    Entity.ResponseDataTypeId = value;
+                    RaisePropertyChanged(() => ResponseDataTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskTypeDetail.TypeId"/>
+        /// </summary>
+        public int TypeId
+        {
+            get { return Entity != null ? Entity.TypeId : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TypeId, value))
+                {
+                    Entity.TypeId = value;
+                    RaisePropertyChanged(() => TypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskTypeDetail.Title"/>
+        /// </summary>
+        public string Title
+        {
+            get { return Entity?.Title; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Title, value))
+                {
+                    Entity.Title = value;
+                    RaisePropertyChanged(() => Title);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskTypeDetail.UTTIdentifier"/>
+        /// </summary>
+        public string UTTIdentifier
+        {
+            get { return Entity?.UTTIdentifier; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UTTIdentifier, value))
+                {
+                    Entity.UTTIdentifier = value;
+                    RaisePropertyChanged(() => UTTIdentifier);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskTypeDetail.OutcomeType"/>
+        /// </summary>
+        public int OutcomeType
+        {
+            get { return Entity != null ? Entity.OutcomeType : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OutcomeType, value))
+                {
+                    Entity.OutcomeType = value;
+                    RaisePropertyChanged(() => OutcomeType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskTypeDetail.CanTaskBeMarkedCompletedByUser"/>
+        /// </summary>
+        public bool CanTaskBeMarkedCompletedByUser
+        {
+            get { return Entity != null ? Entity.CanTaskBeMarkedCompletedByUser : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CanTaskBeMarkedCompletedByUser, value))
+                {
+                    Entity.CanTaskBeMarkedCompletedByUser = value;
+                    RaisePropertyChanged(() => CanTaskBeMarkedCompletedByUser);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

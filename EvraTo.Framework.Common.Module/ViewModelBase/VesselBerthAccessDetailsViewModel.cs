@@ -1,0 +1,65 @@
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A vessel berth access details, as its views show and edit it.
+    /// </summary>
+    public class VesselBerthAccessDetailsViewModel : BaseEntityWrapper<VesselBerthAccessDetails>
+    {
+        #region Constructors
+
+        public VesselBerthAccessDetailsViewModel(VesselBerthAccessDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public VesselBerthAccessDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new VesselBerthAccessDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VesselBerthAccessDetails.IsCancelled"/>
+        /// </summary>
+        public bool IsCancelled
+        {
+            get { return Entity != null ? Entity.IsCancelled : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCancelled, value))
+                {
+                    Entity.IsCancelled = value;
+                    RaisePropertyChanged(() => IsCancelled);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselBerthAccessDetails.CompanyId"/>
+        /// </summary>
+        public string CompanyId
+        {
+            get { return Entity?.CompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyId, value))
+                {
+                    Entity.CompanyId = value;
+                    RaisePropertyChanged(() => CompanyId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,143 @@
+using System;
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A vessel cost report header response main, as its views show and edit it.
+    /// </summary>
+    public class VesselCostReportHeaderResponseMainViewModel : BaseEntityWrapper<VesselCostReportHeaderResponseMain>
+    {
+        #region Constructors
+
+        public VesselCostReportHeaderResponseMainViewModel(VesselCostReportHeaderResponseMain entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public VesselCostReportHeaderResponseMainViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VesselCostReportHeaderResponseMain.RdhId"/>
+        /// </summary>
+        public string RdhId
+        {
+            get { return Entity?.RdhId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RdhId, value))
+                {
+                    Entity.RdhId = value;
+                    RaisePropertyChanged(() => RdhId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselCostReportHeaderResponseMain.RdhChartId"/>
+        /// </summary>
+        public string RdhChartId
+        {
+            get { return Entity?.RdhChartId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RdhChartId, value))
+                {
+                    Entity.RdhChartId = value;
+                    RaisePropertyChanged(() => RdhChartId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselCostReportHeaderResponseMain.ChartType"/>
+        /// </summary>
+        public ReportDefinitionType ChartType
+        {
+            get { return Entity != null ? Entity.ChartType : default(ReportDefinitionType); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartType, value))
+                {
+                    Entity.ChartType = value;
+                    RaisePropertyChanged(() => ChartType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselCostReportHeaderResponseMain.RdmId"/>
+        /// </summary>
+        public string RdmId
+        {
+            get { return Entity?.RdmId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RdmId, value))
+                {
+                    Entity.RdmId = value;
+                    RaisePropertyChanged(() => RdmId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselCostReportHeaderResponseMain.RdmReportType"/>
+        /// </summary>
+        public string RdmReportType
+        {
+            get { return Entity?.RdmReportType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RdmReportType, value))
+                {
+                    Entity.RdmReportType = value;
+                    RaisePropertyChanged(() => RdmReportType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselCostReportHeaderResponseMain.RdmDescription"/>
+        /// </summary>
+        public string RdmDescription
+        {
+            get { return Entity?.RdmDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RdmDescription, value))
+                {
+                    Entity.RdmDescription = value;
+                    RaisePropertyChanged(() => RdmDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselCostReportHeaderResponseMain.RdhDescription"/>
+        /// </summary>
+        public string RdhDescription
+        {
+            get { return Entity?.RdhDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RdhDescription, value))
+                {
+                    Entity.RdhDescription = value;
+                    RaisePropertyChanged(() => RdhDescription);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

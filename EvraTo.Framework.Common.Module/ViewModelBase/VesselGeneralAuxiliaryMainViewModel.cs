@@ -1,0 +1,42 @@
+using System;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A vessel general auxiliary main, as its views show and edit it.
+    /// </summary>
+    public class VesselGeneralAuxiliaryMainViewModel : BaseEntityWrapper<VesselGeneralAuxiliaryMain>
+    {
+        #region Constructors
+
+        public VesselGeneralAuxiliaryMainViewModel(VesselGeneralAuxiliaryMain entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VesselGeneralAuxiliaryMain.CodeType"/>
+        /// </summary>
+        public string CodeType
+        {
+            get { return Entity?.CodeType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CodeType, value))
+                {
+                    Entity.CodeType = value;
+                    RaisePropertyChanged(() => CodeType);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

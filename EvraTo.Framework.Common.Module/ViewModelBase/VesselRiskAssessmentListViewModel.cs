@@ -1,0 +1,137 @@
+using EvraTo.Contracts.Custom.Risk_Assessment;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A vessel risk assessment list, as its views show and edit it.
+    /// </summary>
+    public class VesselRiskAssessmentListViewModel : BaseEntityWrapper<VesselRiskAssessmentList>
+    {
+        #region Constructors
+
+        public VesselRiskAssessmentListViewModel(VesselRiskAssessmentList entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VesselRiskAssessmentList.RiskAssessmentVesselId"/>
+        /// </summary>
+        public string RiskAssessmentVesselId
+        {
+            get { return Entity?.RiskAssessmentVesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RiskAssessmentVesselId, value))
+                {
+                    Entity.RiskAssessmentVesselId = value;
+                    RaisePropertyChanged(() => RiskAssessmentVesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselRiskAssessmentList.MaxResidualRisk"/>
+        /// </summary>
+        public int MaxResidualRisk
+        {
+            get { return Entity != null ? Entity.MaxResidualRisk : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MaxResidualRisk, value))
+                {
+                    Entity.MaxResidualRisk = value;
+                    RaisePropertyChanged(() => MaxResidualRisk);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselRiskAssessmentList.AverageResidualRisk"/>
+        /// </summary>
+        public decimal AverageResidualRisk
+        {
+            get { return Entity != null ? Entity.AverageResidualRisk : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AverageResidualRisk, value))
+                {
+                    Entity.AverageResidualRisk = value;
+                    RaisePropertyChanged(() => AverageResidualRisk);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselRiskAssessmentList.Originator"/>
+        /// </summary>
+        public string Originator
+        {
+            get { return Entity?.Originator; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Originator, value))
+                {
+                    Entity.Originator = value;
+                    RaisePropertyChanged(() => Originator);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselRiskAssessmentList.HazardNo"/>
+        /// </summary>
+        public int HazardNo
+        {
+            get { return Entity != null ? Entity.HazardNo : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HazardNo, value))
+                {
+                    Entity.HazardNo = value;
+                    RaisePropertyChanged(() => HazardNo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselRiskAssessmentList.WorkActivityDescription"/>
+        /// </summary>
+        public string WorkActivityDescription
+        {
+            get { return Entity?.WorkActivityDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WorkActivityDescription, value))
+                {
+                    Entity.WorkActivityDescription = value;
+                    RaisePropertyChanged(() => WorkActivityDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselRiskAssessmentList.SystemArea"/>
+        /// </summary>
+        public string SystemArea
+        {
+            get { return Entity?.SystemArea; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SystemArea, value))
+                {
+                    Entity.SystemArea = value;
+                    RaisePropertyChanged(() => SystemArea);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,41 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A view posted budget detail, as its views show and edit it.
+    /// </summary>
+    public class ViewPostedBudgetDetailViewModel : BaseEntityWrapper<ViewPostedBudgetDetail>
+    {
+        #region Constructors
+
+        public ViewPostedBudgetDetailViewModel(ViewPostedBudgetDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ViewPostedBudgetDetail.ParentID"/>
+        /// </summary>
+        public string ParentID
+        {
+            get { return Entity?.ParentID; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentID, value))
+                {
+                    Entity.ParentID = value;
+                    RaisePropertyChanged(() => ParentID);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

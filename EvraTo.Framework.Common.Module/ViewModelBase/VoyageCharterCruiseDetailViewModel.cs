@@ -1,0 +1,58 @@
+using System;
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A voyage charter cruise detail, as its views show and edit it.
+    /// </summary>
+    public class VoyageCharterCruiseDetailViewModel : BaseEntityWrapper<VoyageCharterCruiseDetail>
+    {
+        #region Constructors
+
+        public VoyageCharterCruiseDetailViewModel(VoyageCharterCruiseDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VoyageCharterCruiseDetail.ChtId"/>
+        /// </summary>
+        public string ChtId
+        {
+            get { return Entity?.ChtId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChtId, value))
+                {
+                    Entity.ChtId = value;
+                    RaisePropertyChanged(() => ChtId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageCharterCruiseDetail.StartDate"/>
+        /// </summary>
+        public DateTime? StartDate
+        {
+            get { return Entity?.StartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartDate, value))
+                {
+                    Entity.StartDate = value;
+                    RaisePropertyChanged(() => StartDate);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

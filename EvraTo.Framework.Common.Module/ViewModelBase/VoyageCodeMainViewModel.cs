@@ -1,0 +1,74 @@
+using System;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A voyage code main, as its views show and edit it.
+    /// </summary>
+    public class VoyageCodeMainViewModel : BaseEntityWrapper<VoyageCodeMain>
+    {
+        #region Constructors
+
+        public VoyageCodeMainViewModel(VoyageCodeMain entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VoyageCodeMain.VoyDateStart"/>
+        /// </summary>
+        public System.DateTime VoyDateStart
+        {
+            get { return Entity != null ? Entity.VoyDateStart : default(System.DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoyDateStart, value))
+                {
+                    Entity.VoyDateStart = value;
+                    RaisePropertyChanged(() => VoyDateStart);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageCodeMain.VoyDateEnd"/>
+        /// </summary>
+        public System.DateTime? VoyDateEnd
+        {
+            get { return Entity?.VoyDateEnd; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoyDateEnd, value))
+                {
+                    Entity.VoyDateEnd = value;
+                    RaisePropertyChanged(() => VoyDateEnd);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageCodeMain.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity?.CoyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

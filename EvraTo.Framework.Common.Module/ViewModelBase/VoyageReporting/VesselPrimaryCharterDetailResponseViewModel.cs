@@ -1,0 +1,26 @@
+using System;
+using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
+{
+    /// <summary>
+    /// A vessel primary charter detail response, as its views show and edit it.
+    /// </summary>
+    public class VesselPrimaryCharterDetailResponseViewModel : BaseEntityWrapper<VesselPrimaryCharterDetailResponse>
+    {
+        #region Constructors
+
+        public VesselPrimaryCharterDetailResponseViewModel(VesselPrimaryCharterDetailResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,65 @@
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
+{
+    /// <summary>
+    /// A voyage daily order fuel cons response, as its views show and edit it.
+    /// </summary>
+    public class VoyageDailyOrderFuelConsResponseViewModel : BaseEntityWrapper<VoyageDailyOrderFuelConsResponse>
+    {
+        #region Constructors
+
+        public VoyageDailyOrderFuelConsResponseViewModel(VoyageDailyOrderFuelConsResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public VoyageDailyOrderFuelConsResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new VoyageDailyOrderFuelConsResponse(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VoyageDailyOrderFuelConsResponse.PLK_ID_FuelType"/>
+        /// </summary>
+        public string PLK_ID_FuelType
+        {
+            get { return Entity?.PLK_ID_FuelType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PLK_ID_FuelType, value))
+                {
+                    Entity.PLK_ID_FuelType = value;
+                    RaisePropertyChanged(() => PLK_ID_FuelType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageDailyOrderFuelConsResponse.VocValue"/>
+        /// </summary>
+        public decimal? VocValue
+        {
+            get { return Entity?.VocValue; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VocValue, value))
+                {
+                    Entity.VocValue = value;
+                    RaisePropertyChanged(() => VocValue);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,89 @@
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A voyage running hour, as its views show and edit it.
+    /// </summary>
+    public class VoyageRunningHourViewModel : BaseEntityWrapper<VoyageRunningHour>
+    {
+        #region Constructors
+
+        public VoyageRunningHourViewModel(VoyageRunningHour entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VoyageRunningHour.PartName"/>
+        /// </summary>
+        public string PartName
+        {
+            get { return Entity?.PartName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartName, value))
+                {
+                    Entity.PartName = value;
+                    RaisePropertyChanged(() => PartName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageRunningHour.Previous"/>
+        /// </summary>
+        public int Previous
+        {
+            get { return Entity != null ? Entity.Previous : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Previous, value))
+                {
+                    Entity.Previous = value;
+                    RaisePropertyChanged(() => Previous);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageRunningHour.Daily"/>
+        /// </summary>
+        public string Daily
+        {
+            get { return Entity?.Daily; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Daily, value))
+                {
+                    Entity.Daily = value;
+                    RaisePropertyChanged(() => Daily);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageRunningHour.Total"/>
+        /// </summary>
+        public int Total
+        {
+            get { return Entity != null ? Entity.Total : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Total, value))
+                {
+                    Entity.Total = value;
+                    RaisePropertyChanged(() => Total);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,58 @@
+using EvraTo.Contracts.Custom.WorkFlowMaintainer;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A work flow step detail, as its views show and edit it.
+    /// </summary>
+    public class WorkFlowStepDetailViewModel : BaseEntityWrapper<WorkFlowStepDetail>
+    {
+        #region Constructors
+
+        public WorkFlowStepDetailViewModel(WorkFlowStepDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="WorkFlowStepDetail.RoleList"/>
+        /// </summary>
+        public List<WorkFlowRoleDetail> RoleList
+        {
+            get { return Entity?.RoleList; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RoleList, value))
+                {
+                    Entity.RoleList = value;
+                    RaisePropertyChanged(() => RoleList);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WorkFlowStepDetail.StatusId"/>
+        /// </summary>
+        public string StatusId
+        {
+            get { return Entity?.StatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusId, value))
+                {
+                    Entity.StatusId = value;
+                    RaisePropertyChanged(() => StatusId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}
