@@ -1,0 +1,107 @@
+using System;
+using EvraTo.Contracts.Custom.OfficeManagementOfChange;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An office moc status detail, as its views show and edit it.
+    /// </summary>
+    public class OfficeMocStatusDetailViewModel : BaseEntityWrapper<OfficeMocStatusDetail>
+    {
+        #region Constructors
+
+        public OfficeMocStatusDetailViewModel(OfficeMocStatusDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OfficeMocStatusDetail.UserDisplayName"/>
+        /// </summary>
+        public string UserDisplayName
+        {
+            get { return Entity?.UserDisplayName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UserDisplayName, value))
+                {
+                    Entity.UserDisplayName = value;
+                    RaisePropertyChanged(() => UserDisplayName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocStatusDetail.Role"/>
+        /// </summary>
+        public string Role
+        {
+            get { return Entity?.Role; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Role, value))
+                {
+                    Entity.Role = value;
+                    RaisePropertyChanged(() => Role);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocStatusDetail.UpdatedDate"/>
+        /// </summary>
+        public DateTime UpdatedDate
+        {
+            get { return Entity != null ? Entity.UpdatedDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedDate, value))
+                {
+                    Entity.UpdatedDate = value;
+                    RaisePropertyChanged(() => UpdatedDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocStatusDetail.StatusDescription"/>
+        /// </summary>
+        public string StatusDescription
+        {
+            get { return Entity?.StatusDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusDescription, value))
+                {
+                    Entity.StatusDescription = value;
+                    RaisePropertyChanged(() => StatusDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMocStatusDetail.IsMocEscalated"/>
+        /// </summary>
+        public bool IsMocEscalated
+        {
+            get { return Entity != null ? Entity.IsMocEscalated : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsMocEscalated, value))
+                {
+                    Entity.IsMocEscalated = value;
+                    RaisePropertyChanged(() => IsMocEscalated);
+                }
+            }
+        }
+
+        #endregion
+    }
+}
