@@ -1,0 +1,25 @@
+using EvraTo.DataServices.Shared.Contracts.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A buyer vessels order summary, as its views show and edit it.
+    /// </summary>
+    public class BuyerVesselsOrderSummaryViewModel : BaseEntityWrapper<BuyerVesselsOrderSummary>
+    {
+        #region Constructors
+
+        public BuyerVesselsOrderSummaryViewModel(BuyerVesselsOrderSummary entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}
