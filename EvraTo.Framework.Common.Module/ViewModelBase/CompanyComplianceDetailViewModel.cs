@@ -15,6 +15,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public CompanyComplianceDetailViewModel(CompanyComplianceDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            AfterInitialised();
         }
 
         /// <summary>
@@ -23,11 +24,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public CompanyComplianceDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new CompanyComplianceDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
+            AfterInitialised();
         }
 
         #endregion
 
         #region Properties
+
+        #endregion
+
+        #region Hooks
+
+        /// <summary>
+        /// Called once the view model is built.
+        /// </summary>
+        protected virtual void AfterInitialised()
+        {
+        }
 
         #endregion
     }

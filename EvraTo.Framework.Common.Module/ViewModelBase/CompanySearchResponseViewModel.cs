@@ -132,6 +132,45 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private bool _isSelected;
+
+        /// <summary>
+        /// True while the row is picked; a change calls OnSelection.
+        /// </summary>
+        public bool IsSelected
+        {
+            get { return _isSelected; }
+            set
+            {
+                if (Set(() => IsSelected, ref _isSelected, value))
+                {
+                    OnSelection();
+                }
+            }
+        }
+
+        private bool _isSelectionEnable;
+
+        /// <summary>
+        /// True where the row may be picked.
+        /// </summary>
+        public bool IsSelectionEnable
+        {
+            get { return _isSelectionEnable; }
+            set { Set(() => IsSelectionEnable, ref _isSelectionEnable, value); }
+        }
+
+        #endregion
+
+        #region Hooks
+
+        /// <summary>
+        /// Called when IsSelected changes.
+        /// </summary>
+        protected virtual void OnSelection()
+        {
+        }
+
         #endregion
     }
 }

@@ -16,6 +16,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public CurrencyHistoryDetailViewModel(CurrencyHistoryDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            AfterInitialised();
         }
 
         /// <summary>
@@ -24,6 +25,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public CurrencyHistoryDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new CurrencyHistoryDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
+            AfterInitialised();
         }
 
         public CurrencyHistoryDetailViewModel()
@@ -96,6 +98,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     RaisePropertyChanged(() => CurId);
                 }
             }
+        }
+
+        #endregion
+
+        #region Hooks
+
+        /// <summary>
+        /// Called once the view model is built.
+        /// </summary>
+        protected virtual void AfterInitialised()
+        {
         }
 
         #endregion

@@ -16,6 +16,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public InspectionTypeRestrictionViewModel(InspectionTypeRestriction entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            CreateValidation();
         }
 
         public InspectionTypeRestrictionViewModel()
@@ -25,6 +26,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Properties
+
+        #endregion
+
+        #region Hooks
+
+        /// <summary>
+        /// Adds the validation rules of the record; called once the view model is built.
+        /// </summary>
+        protected virtual void CreateValidation()
+        {
+        }
 
         #endregion
     }

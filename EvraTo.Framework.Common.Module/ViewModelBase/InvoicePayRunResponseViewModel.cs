@@ -20,6 +20,34 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        private bool _isSelected;
+
+        /// <summary>
+        /// True while the row is picked; a change calls OnSelection.
+        /// </summary>
+        public bool IsSelected
+        {
+            get { return _isSelected; }
+            set
+            {
+                if (Set(() => IsSelected, ref _isSelected, value))
+                {
+                    OnSelection();
+                }
+            }
+        }
+
+        #endregion
+
+        #region Hooks
+
+        /// <summary>
+        /// Called when IsSelected changes.
+        /// </summary>
+        protected virtual void OnSelection()
+        {
+        }
+
         #endregion
     }
 }
