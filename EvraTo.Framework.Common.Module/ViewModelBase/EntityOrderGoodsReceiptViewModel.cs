@@ -18,6 +18,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public EntityOrderGoodsReceiptViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new EntityOrderGoodsReceipt(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
         #endregion
 
         #region Properties

@@ -18,6 +18,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public EntityTechnicalDocumentViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new EntityTechnicalDocument(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
         #endregion
 
         #region Properties

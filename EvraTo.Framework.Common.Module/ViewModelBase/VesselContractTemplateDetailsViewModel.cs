@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -16,9 +17,41 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// onDefaultChanged is called with this template when it is made the default.
+        /// </summary>
+        public VesselContractTemplateDetailsViewModel(VesselContractTemplateDetails entity, INavigationContext navigationContext, Action<VesselContractTemplateDetailsViewModel> onDefaultChanged)
+            : this(entity, navigationContext)
+        {
+            _onDefaultChanged = onDefaultChanged;
+        }
+
         #endregion
 
         #region Properties
+
+        private Action<VesselContractTemplateDetailsViewModel> _onDefaultChanged;
+
+        /// <summary>
+        /// <see cref="VesselContractTemplateDetails.IsDefault"/>; making a template the default tells
+        /// the list, which clears the flag on the others.
+        /// </summary>
+        public bool IsDefault
+        {
+            get { return Entity != null && Entity.IsDefault; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDefault, value))
+                {
+                    Entity.IsDefault = value;
+                    RaisePropertyChanged(() => IsDefault);
+                    if (value && _onDefaultChanged != null)
+                    {
+                        _onDefaultChanged(this);
+                    }
+                }
+            }
+        }
 
         /// <summary>
         /// <see cref="VesselContractTemplateDetails.TmpId"/>
@@ -37,5 +70,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        public override void Cleanup()
+        {
+            _onDefaultChanged = null;
+            base.Cleanup();
+        }
     }
 }

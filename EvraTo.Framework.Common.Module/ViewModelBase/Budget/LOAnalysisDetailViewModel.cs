@@ -11,8 +11,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
     {
         #region Constructors
 
-        public LOAnalysisDetailViewModel(LOAnalysisDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        public LOAnalysisDetailViewModel(LOAnalysisDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true, bool isNew = false)
+            : base(entity, navigationContext, isNew, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 

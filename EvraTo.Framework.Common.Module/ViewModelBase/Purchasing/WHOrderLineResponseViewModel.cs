@@ -18,6 +18,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
         {
         }
 
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public WHOrderLineResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new WHOrderLineResponse(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
         #endregion
 
         #region Properties
