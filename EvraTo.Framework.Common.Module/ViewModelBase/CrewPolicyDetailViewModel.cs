@@ -12,14 +12,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public CrewPolicyDetailViewModel(CrewPolicyDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+        public CrewPolicyDetailViewModel(CrewPolicyDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true, bool isHeaderSelected = false)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            IsHeaderSelected = isHeaderSelected;
         }
 
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// The isHeaderSelected flag the view model was built with.
+        /// </summary>
+        public bool IsHeaderSelected { get; }
 
         /// <summary>
         /// <see cref="CrewPolicyDetail.PolicyCategoryName"/>

@@ -12,9 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public CrewRecruitmentTrackingDetailsViewModel(CrewRecruitmentTrackingDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+        public CrewRecruitmentTrackingDetailsViewModel(CrewRecruitmentTrackingDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true, bool isReadOnly = false)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            IsReadOnly = isReadOnly;
         }
 
         /// <summary>
@@ -28,6 +29,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// The isReadOnly flag the view model was built with.
+        /// </summary>
+        public bool IsReadOnly { get; }
 
         /// <summary>
         /// <see cref="CrewRecruitmentTrackingDetails.RecruiterId"/>

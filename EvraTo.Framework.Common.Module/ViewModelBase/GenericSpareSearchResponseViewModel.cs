@@ -11,9 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public GenericSpareSearchResponseViewModel(GenericSpareSearchResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+        public GenericSpareSearchResponseViewModel(GenericSpareSearchResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true, bool inventoryView = false)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            InventoryView = inventoryView;
         }
 
         /// <summary>
@@ -27,6 +28,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// The inventoryView flag the view model was built with.
+        /// </summary>
+        public bool InventoryView { get; }
 
         /// <summary>
         /// <see cref="GenericSpareSearchResponse.SpareId"/>

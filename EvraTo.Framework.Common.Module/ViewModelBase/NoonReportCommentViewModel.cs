@@ -19,14 +19,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// A new record; the entity starts empty.
         /// </summary>
-        public NoonReportCommentViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+        public NoonReportCommentViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true, bool isCollectionItem = false)
             : base(new NoonReportComment(), navigationContext, true, isStartMarkingDirty, true)
         {
+            IsCollectionItem = isCollectionItem;
         }
 
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// The isCollectionItem flag the view model was built with.
+        /// </summary>
+        public bool IsCollectionItem { get; }
 
         /// <summary>
         /// <see cref="NoonReportComment.PlkIdCommentCategory"/>

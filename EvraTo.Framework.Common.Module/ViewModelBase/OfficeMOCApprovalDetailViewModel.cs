@@ -20,14 +20,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// A new record; the entity starts empty.
         /// </summary>
-        public OfficeMOCApprovalDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+        public OfficeMOCApprovalDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true, bool createNew = false)
             : base(new OfficeMOCApprovalDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
+            CreateNew = createNew;
         }
 
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// The createNew flag the view model was built with.
+        /// </summary>
+        public bool CreateNew { get; }
 
         /// <summary>
         /// <see cref="OfficeMOCApprovalDetail.StatusId"/>

@@ -20,14 +20,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// A new record; the entity starts empty.
         /// </summary>
-        public SeapassageNoonSynopsisViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+        public SeapassageNoonSynopsisViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true, bool isCollectionItem = false)
             : base(new SeapassageNoonSynopsis(), navigationContext, true, isStartMarkingDirty, true)
         {
+            IsCollectionItem = isCollectionItem;
         }
 
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// The isCollectionItem flag the view model was built with.
+        /// </summary>
+        public bool IsCollectionItem { get; }
 
         /// <summary>
         /// <see cref="SeapassageNoonSynopsis.UpdatedBy"/>

@@ -11,14 +11,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public VoyageRunningHourViewModel(VoyageRunningHour entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+        public VoyageRunningHourViewModel(VoyageRunningHour entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true, bool isBulkLoad = false)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            IsBulkLoad = isBulkLoad;
         }
 
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// The isBulkLoad flag the view model was built with.
+        /// </summary>
+        public bool IsBulkLoad { get; }
 
         /// <summary>
         /// <see cref="VoyageRunningHour.PartName"/>

@@ -12,14 +12,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
     {
         #region Constructors
 
-        public SeaPassageActivityViewModel(SeaPassageActivity entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+        public SeaPassageActivityViewModel(SeaPassageActivity entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true, bool parameterSupport = false)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            ParameterSupport = parameterSupport;
         }
 
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// The parameterSupport flag the view model was built with.
+        /// </summary>
+        public bool ParameterSupport { get; }
 
         /// <summary>
         /// <see cref="SeaPassageActivity.ActivityDetails"/>
