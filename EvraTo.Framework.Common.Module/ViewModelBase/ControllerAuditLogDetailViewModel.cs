@@ -16,6 +16,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public ControllerAuditLogDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new ControllerAuditLogDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
         #endregion
 
         #region Properties

@@ -18,6 +18,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public EnvironmentAdditionalDetailEventMappingResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new EnvironmentAdditionalDetailEventMappingResponse(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
         #endregion
 
         #region Properties

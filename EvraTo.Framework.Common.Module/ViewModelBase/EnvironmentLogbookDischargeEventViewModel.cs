@@ -20,6 +20,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public EnvironmentLogbookDischargeEventViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new EnvironmentLogbookDischargeEvent(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
         #endregion
 
         #region Properties

@@ -17,6 +17,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public ExistingBudgetHeaderDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new ExistingBudgetHeaderDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
         #endregion
 
         #region Properties

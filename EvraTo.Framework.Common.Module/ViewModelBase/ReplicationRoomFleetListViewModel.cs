@@ -16,6 +16,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        public ReplicationRoomFleetListViewModel(ReplicationRoomFleetList entity)
+            : this(entity, null)
+        {
+        }
+
         #endregion
 
         #region Properties

@@ -18,6 +18,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public SupplierOrderQuoteDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new SupplierOrderQuoteDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
         public SupplierOrderQuoteDetailViewModel()
         {
         }

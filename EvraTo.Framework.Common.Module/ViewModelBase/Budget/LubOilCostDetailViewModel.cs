@@ -17,6 +17,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
         {
         }
 
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public LubOilCostDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new LubOilCostDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
         #endregion
 
         #region Properties

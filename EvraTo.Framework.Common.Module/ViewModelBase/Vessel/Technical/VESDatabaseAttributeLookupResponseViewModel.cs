@@ -16,6 +16,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Vessel.Technical
         {
         }
 
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public VESDatabaseAttributeLookupResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new VESDatabaseAttributeLookupResponse(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
         #endregion
 
         #region Properties
