@@ -25,6 +25,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="AccountCodeMappingResponse.OperationalAccountId"/>
+        /// </summary>
+        public string OperationalAccountId
+        {
+            get { return Entity?.OperationalAccountId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OperationalAccountId, value))
+                {
+                    Entity.OperationalAccountId = value;
+                    RaisePropertyChanged(() => OperationalAccountId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountCodeMappingResponse.OperationalCost"/>
+        /// </summary>
+        public decimal? OperationalCost
+        {
+            get { return Entity?.OperationalCost; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OperationalCost, value))
+                {
+                    Entity.OperationalCost = value;
+                    RaisePropertyChanged(() => OperationalCost);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountCodeMappingResponse.OperationalAccountDescription"/>
+        /// </summary>
+        public string OperationalAccountDescription
+        {
+            get { return Entity?.OperationalAccountDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OperationalAccountDescription, value))
+                {
+                    Entity.OperationalAccountDescription = value;
+                    RaisePropertyChanged(() => OperationalAccountDescription);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -45,6 +45,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="AccountMasterMain.AccDesc"/>
+        /// </summary>
+        public String AccDesc
+        {
+            get { return Entity != null ? Entity.AccDesc : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccDesc, value))
+                {
+                    Entity.AccDesc = value;
+                    RaisePropertyChanged(() => AccDesc);
+                }
+            }
+        }
+
         #endregion
     }
 }

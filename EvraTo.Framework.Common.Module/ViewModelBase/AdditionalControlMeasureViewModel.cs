@@ -21,6 +21,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="AdditionalControlMeasure.FurtherRisk"/>
+        /// </summary>
+        public string FurtherRisk
+        {
+            get { return Entity?.FurtherRisk; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FurtherRisk, value))
+                {
+                    Entity.FurtherRisk = value;
+                    RaisePropertyChanged(() => FurtherRisk);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -29,6 +29,102 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="AuditLogDetail.Action"/>
+        /// </summary>
+        public string Action
+        {
+            get { return Entity?.Action; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Action, value))
+                {
+                    Entity.Action = value;
+                    RaisePropertyChanged(() => Action);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AuditLogDetail.Event"/>
+        /// </summary>
+        public string Event
+        {
+            get { return Entity?.Event; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Event, value))
+                {
+                    Entity.Event = value;
+                    RaisePropertyChanged(() => Event);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AuditLogDetail.LogDateLocal"/>
+        /// </summary>
+        public DateTime? LogDateLocal
+        {
+            get { return Entity?.LogDateLocal; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LogDateLocal, value))
+                {
+                    Entity.LogDateLocal = value;
+                    RaisePropertyChanged(() => LogDateLocal);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AuditLogDetail.LogDateUTC"/>
+        /// </summary>
+        public DateTime? LogDateUTC
+        {
+            get { return Entity?.LogDateUTC; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LogDateUTC, value))
+                {
+                    Entity.LogDateUTC = value;
+                    RaisePropertyChanged(() => LogDateUTC);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AuditLogDetail.UpdatedByName"/>
+        /// </summary>
+        public string UpdatedByName
+        {
+            get { return Entity?.UpdatedByName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedByName, value))
+                {
+                    Entity.UpdatedByName = value;
+                    RaisePropertyChanged(() => UpdatedByName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AuditLogDetail.UserRole"/>
+        /// </summary>
+        public string UserRole
+        {
+            get { return Entity?.UserRole; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UserRole, value))
+                {
+                    Entity.UserRole = value;
+                    RaisePropertyChanged(() => UserRole);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -24,6 +24,102 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="BankGroupResponse.BankName"/>
+        /// </summary>
+        public string BankName
+        {
+            get { return Entity?.BankName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankName, value))
+                {
+                    Entity.BankName = value;
+                    RaisePropertyChanged(() => BankName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BankGroupResponse.PaymentMethod"/>
+        /// </summary>
+        public string PaymentMethod
+        {
+            get { return Entity?.PaymentMethod; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PaymentMethod, value))
+                {
+                    Entity.PaymentMethod = value;
+                    RaisePropertyChanged(() => PaymentMethod);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BankGroupResponse.SwiftIdentifierFirstFour"/>
+        /// </summary>
+        public string SwiftIdentifierFirstFour
+        {
+            get { return Entity?.SwiftIdentifierFirstFour; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SwiftIdentifierFirstFour, value))
+                {
+                    Entity.SwiftIdentifierFirstFour = value;
+                    RaisePropertyChanged(() => SwiftIdentifierFirstFour);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BankGroupResponse.SwiftIdentifierFiveAndSix"/>
+        /// </summary>
+        public string SwiftIdentifierFiveAndSix
+        {
+            get { return Entity?.SwiftIdentifierFiveAndSix; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SwiftIdentifierFiveAndSix, value))
+                {
+                    Entity.SwiftIdentifierFiveAndSix = value;
+                    RaisePropertyChanged(() => SwiftIdentifierFiveAndSix);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BankGroupResponse.PaymentDirectory"/>
+        /// </summary>
+        public string PaymentDirectory
+        {
+            get { return Entity?.PaymentDirectory; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PaymentDirectory, value))
+                {
+                    Entity.PaymentDirectory = value;
+                    RaisePropertyChanged(() => PaymentDirectory);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BankGroupResponse.UploadFileWebsite"/>
+        /// </summary>
+        public string UploadFileWebsite
+        {
+            get { return Entity?.UploadFileWebsite; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UploadFileWebsite, value))
+                {
+                    Entity.UploadFileWebsite = value;
+                    RaisePropertyChanged(() => UploadFileWebsite);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -32,6 +32,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="BelvitoProductSupplierQuote.VivId"/>
+        /// </summary>
+        public string VivId
+        {
+            get { return Entity?.VivId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VivId, value))
+                {
+                    Entity.VivId = value;
+                    RaisePropertyChanged(() => VivId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BelvitoProductSupplierQuote.SupplierLocalCurrencyUnitCost"/>
+        /// </summary>
+        public decimal? SupplierLocalCurrencyUnitCost
+        {
+            get { return Entity?.SupplierLocalCurrencyUnitCost; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierLocalCurrencyUnitCost, value))
+                {
+                    Entity.SupplierLocalCurrencyUnitCost = value;
+                    RaisePropertyChanged(() => SupplierLocalCurrencyUnitCost);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -74,6 +74,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BelvitoSupplierDetail.SupplierCurrency"/>
+        /// </summary>
+        public string SupplierCurrency
+        {
+            get { return Entity?.SupplierCurrency; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierCurrency, value))
+                {
+                    Entity.SupplierCurrency = value;
+                    RaisePropertyChanged(() => SupplierCurrency);
+                }
+            }
+        }
+
         #endregion
     }
 }

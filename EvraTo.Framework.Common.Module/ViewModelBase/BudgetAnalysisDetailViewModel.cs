@@ -24,6 +24,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="BudgetAnalysisDetail.BudgetAmount"/>
+        /// </summary>
+        public decimal? BudgetAmount
+        {
+            get { return Entity?.BudgetAmount; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetAmount, value))
+                {
+                    Entity.BudgetAmount = value;
+                    RaisePropertyChanged(() => BudgetAmount);
+                }
+            }
+        }
+
         #endregion
     }
 }

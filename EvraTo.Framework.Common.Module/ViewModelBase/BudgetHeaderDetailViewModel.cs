@@ -158,6 +158,102 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BudgetHeaderDetail.BidRequestNumber"/>
+        /// </summary>
+        public string BidRequestNumber
+        {
+            get { return Entity?.BidRequestNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidRequestNumber, value))
+                {
+                    Entity.BidRequestNumber = value;
+                    RaisePropertyChanged(() => BidRequestNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetHeaderDetail.BudgetName"/>
+        /// </summary>
+        public string BudgetName
+        {
+            get { return Entity?.BudgetName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetName, value))
+                {
+                    Entity.BudgetName = value;
+                    RaisePropertyChanged(() => BudgetName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetHeaderDetail.BudgetType"/>
+        /// </summary>
+        public string BudgetType
+        {
+            get { return Entity?.BudgetType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetType, value))
+                {
+                    Entity.BudgetType = value;
+                    RaisePropertyChanged(() => BudgetType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetHeaderDetail.ClientName"/>
+        /// </summary>
+        public string ClientName
+        {
+            get { return Entity?.ClientName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClientName, value))
+                {
+                    Entity.ClientName = value;
+                    RaisePropertyChanged(() => ClientName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetHeaderDetail.TradingArea"/>
+        /// </summary>
+        public string TradingArea
+        {
+            get { return Entity?.TradingArea; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TradingArea, value))
+                {
+                    Entity.TradingArea = value;
+                    RaisePropertyChanged(() => TradingArea);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetHeaderDetail.VesselSubType"/>
+        /// </summary>
+        public string VesselSubType
+        {
+            get { return Entity?.VesselSubType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselSubType, value))
+                {
+                    Entity.VesselSubType = value;
+                    RaisePropertyChanged(() => VesselSubType);
+                }
+            }
+        }
+
         #endregion
     }
 }

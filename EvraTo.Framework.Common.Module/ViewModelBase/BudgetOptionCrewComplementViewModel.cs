@@ -112,6 +112,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BudgetOptionCrewComplement.CrewComplementId"/>
+        /// </summary>
+        public string CrewComplementId
+        {
+            get { return Entity?.CrewComplementId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewComplementId, value))
+                {
+                    Entity.CrewComplementId = value;
+                    RaisePropertyChanged(() => CrewComplementId);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -144,6 +144,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.ScopeId"/>
+        /// </summary>
+        public string ScopeId
+        {
+            get { return Entity?.ScopeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ScopeId, value))
+                {
+                    Entity.ScopeId = value;
+                    RaisePropertyChanged(() => ScopeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.Remarks"/>
+        /// </summary>
+        public string Remarks
+        {
+            get { return Entity?.Remarks; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Remarks, value))
+                {
+                    Entity.Remarks = value;
+                    RaisePropertyChanged(() => Remarks);
+                }
+            }
+        }
+
         #endregion
     }
 }

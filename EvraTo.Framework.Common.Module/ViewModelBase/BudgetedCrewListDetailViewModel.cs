@@ -339,6 +339,86 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.Notes"/>
+        /// </summary>
+        public string Notes
+        {
+            get { return Entity?.Notes; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Notes, value))
+                {
+                    Entity.Notes = value;
+                    RaisePropertyChanged(() => Notes);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.BerthTypeId"/>
+        /// </summary>
+        public string BerthTypeId
+        {
+            get { return Entity?.BerthTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BerthTypeId, value))
+                {
+                    Entity.BerthTypeId = value;
+                    RaisePropertyChanged(() => BerthTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.BerthTypeDescription"/>
+        /// </summary>
+        public string BerthTypeDescription
+        {
+            get { return Entity?.BerthTypeDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BerthTypeDescription, value))
+                {
+                    Entity.BerthTypeDescription = value;
+                    RaisePropertyChanged(() => BerthTypeDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.SafeManning"/>
+        /// </summary>
+        public bool SafeManning
+        {
+            get { return Entity != null ? Entity.SafeManning : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SafeManning, value))
+                {
+                    Entity.SafeManning = value;
+                    RaisePropertyChanged(() => SafeManning);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.IsExternalRecruitement"/>
+        /// </summary>
+        public bool IsExternalRecruitement
+        {
+            get { return Entity != null ? Entity.IsExternalRecruitement : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsExternalRecruitement, value))
+                {
+                    Entity.IsExternalRecruitement = value;
+                    RaisePropertyChanged(() => IsExternalRecruitement);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -24,6 +24,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="BuyerVessel.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity?.AccountingCompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BuyerVessel.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
         #endregion
     }
 }

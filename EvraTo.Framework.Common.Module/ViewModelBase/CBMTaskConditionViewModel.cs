@@ -76,6 +76,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CBMTaskCondition.FromValue"/>
+        /// </summary>
+        public decimal? FromValue
+        {
+            get { return Entity?.FromValue; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromValue, value))
+                {
+                    Entity.FromValue = value;
+                    RaisePropertyChanged(() => FromValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CBMTaskCondition.ToValue"/>
+        /// </summary>
+        public decimal? ToValue
+        {
+            get { return Entity?.ToValue; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToValue, value))
+                {
+                    Entity.ToValue = value;
+                    RaisePropertyChanged(() => ToValue);
+                }
+            }
+        }
+
         #endregion
     }
 }

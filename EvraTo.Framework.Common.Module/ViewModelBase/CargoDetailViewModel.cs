@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -77,6 +78,342 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartererName = value;
                     RaisePropertyChanged(() => ChartererName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.ShipFigure"/>
+        /// </summary>
+        public float? ShipFigure
+        {
+            get { return Entity?.ShipFigure; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ShipFigure, value))
+                {
+                    Entity.ShipFigure = value;
+                    RaisePropertyChanged(() => ShipFigure);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.ShipBolFigure"/>
+        /// </summary>
+        public float? ShipBolFigure
+        {
+            get { return Entity?.ShipBolFigure; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ShipBolFigure, value))
+                {
+                    Entity.ShipBolFigure = value;
+                    RaisePropertyChanged(() => ShipBolFigure);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.CompartmentName"/>
+        /// </summary>
+        public string CompartmentName
+        {
+            get { return Entity?.CompartmentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompartmentName, value))
+                {
+                    Entity.CompartmentName = value;
+                    RaisePropertyChanged(() => CompartmentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.CargoId"/>
+        /// </summary>
+        public string CargoId
+        {
+            get { return Entity?.CargoId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CargoId, value))
+                {
+                    Entity.CargoId = value;
+                    RaisePropertyChanged(() => CargoId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.Quantity"/>
+        /// </summary>
+        public decimal? Quantity
+        {
+            get { return Entity?.Quantity; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Quantity, value))
+                {
+                    Entity.Quantity = value;
+                    RaisePropertyChanged(() => Quantity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.ShoreFigure"/>
+        /// </summary>
+        public float? ShoreFigure
+        {
+            get { return Entity?.ShoreFigure; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ShoreFigure, value))
+                {
+                    Entity.ShoreFigure = value;
+                    RaisePropertyChanged(() => ShoreFigure);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.CompartmentId"/>
+        /// </summary>
+        public string CompartmentId
+        {
+            get { return Entity?.CompartmentId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompartmentId, value))
+                {
+                    Entity.CompartmentId = value;
+                    RaisePropertyChanged(() => CompartmentId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.IsDefaultTank"/>
+        /// </summary>
+        public bool? IsDefaultTank
+        {
+            get { return Entity?.IsDefaultTank; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDefaultTank, value))
+                {
+                    Entity.IsDefaultTank = value;
+                    RaisePropertyChanged(() => IsDefaultTank);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.CargoTypeId"/>
+        /// </summary>
+        public string CargoTypeId
+        {
+            get { return Entity?.CargoTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CargoTypeId, value))
+                {
+                    Entity.CargoTypeId = value;
+                    RaisePropertyChanged(() => CargoTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.CargoTypeName"/>
+        /// </summary>
+        public string CargoTypeName
+        {
+            get { return Entity?.CargoTypeName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CargoTypeName, value))
+                {
+                    Entity.CargoTypeName = value;
+                    RaisePropertyChanged(() => CargoTypeName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.ChartererId"/>
+        /// </summary>
+        public string ChartererId
+        {
+            get { return Entity?.ChartererId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartererId, value))
+                {
+                    Entity.ChartererId = value;
+                    RaisePropertyChanged(() => ChartererId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.Consign"/>
+        /// </summary>
+        public string Consign
+        {
+            get { return Entity?.Consign; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Consign, value))
+                {
+                    Entity.Consign = value;
+                    RaisePropertyChanged(() => Consign);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.CrgArrDep"/>
+        /// </summary>
+        public string CrgArrDep
+        {
+            get { return Entity?.CrgArrDep; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrgArrDep, value))
+                {
+                    Entity.CrgArrDep = value;
+                    RaisePropertyChanged(() => CrgArrDep);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.Shipper"/>
+        /// </summary>
+        public string Shipper
+        {
+            get { return Entity?.Shipper; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Shipper, value))
+                {
+                    Entity.Shipper = value;
+                    RaisePropertyChanged(() => Shipper);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.ShipperReceiver"/>
+        /// </summary>
+        public string ShipperReceiver
+        {
+            get { return Entity?.ShipperReceiver; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ShipperReceiver, value))
+                {
+                    Entity.ShipperReceiver = value;
+                    RaisePropertyChanged(() => ShipperReceiver);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.PortId"/>
+        /// </summary>
+        public string PortId
+        {
+            get { return Entity?.PortId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortId, value))
+                {
+                    Entity.PortId = value;
+                    RaisePropertyChanged(() => PortId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.PortName"/>
+        /// </summary>
+        public string PortName
+        {
+            get { return Entity?.PortName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortName, value))
+                {
+                    Entity.PortName = value;
+                    RaisePropertyChanged(() => PortName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.LetterOfProtest"/>
+        /// </summary>
+        public string LetterOfProtest
+        {
+            get { return Entity?.LetterOfProtest; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LetterOfProtest, value))
+                {
+                    Entity.LetterOfProtest = value;
+                    RaisePropertyChanged(() => LetterOfProtest);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.CrgBerth"/>
+        /// </summary>
+        public string CrgBerth
+        {
+            get { return Entity?.CrgBerth; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrgBerth, value))
+                {
+                    Entity.CrgBerth = value;
+                    RaisePropertyChanged(() => CrgBerth);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.CrgBlCode"/>
+        /// </summary>
+        public string CrgBlCode
+        {
+            get { return Entity?.CrgBlCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrgBlCode, value))
+                {
+                    Entity.CrgBlCode = value;
+                    RaisePropertyChanged(() => CrgBlCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.CrgDate"/>
+        /// </summary>
+        public System.DateTime? CrgDate
+        {
+            get { return Entity?.CrgDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrgDate, value))
+                {
+                    Entity.CrgDate = value;
+                    RaisePropertyChanged(() => CrgDate);
                 }
             }
         }

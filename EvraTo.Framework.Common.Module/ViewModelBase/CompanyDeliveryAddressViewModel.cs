@@ -142,6 +142,70 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CompanyDeliveryAddress.CmpId"/>
+        /// </summary>
+        public string CmpId
+        {
+            get { return Entity?.CmpId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CmpId, value))
+                {
+                    Entity.CmpId = value;
+                    RaisePropertyChanged(() => CmpId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyDeliveryAddress.DeaTelephone"/>
+        /// </summary>
+        public string DeaTelephone
+        {
+            get { return Entity?.DeaTelephone; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeaTelephone, value))
+                {
+                    Entity.DeaTelephone = value;
+                    RaisePropertyChanged(() => DeaTelephone);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyDeliveryAddress.DeaFax"/>
+        /// </summary>
+        public string DeaFax
+        {
+            get { return Entity?.DeaFax; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeaFax, value))
+                {
+                    Entity.DeaFax = value;
+                    RaisePropertyChanged(() => DeaFax);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyDeliveryAddress.DeaTelex"/>
+        /// </summary>
+        public string DeaTelex
+        {
+            get { return Entity?.DeaTelex; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeaTelex, value))
+                {
+                    Entity.DeaTelex = value;
+                    RaisePropertyChanged(() => DeaTelex);
+                }
+            }
+        }
+
         #endregion
     }
 }

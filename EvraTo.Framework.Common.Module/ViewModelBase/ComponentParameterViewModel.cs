@@ -29,6 +29,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="ComponentParameter.ParameterId"/>
+        /// </summary>
+        public string ParameterId
+        {
+            get { return Entity?.ParameterId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParameterId, value))
+                {
+                    Entity.ParameterId = value;
+                    RaisePropertyChanged(() => ParameterId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ComponentParameter.ParameterName"/>
+        /// </summary>
+        public string ParameterName
+        {
+            get { return Entity?.ParameterName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParameterName, value))
+                {
+                    Entity.ParameterName = value;
+                    RaisePropertyChanged(() => ParameterName);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -51,6 +51,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CreateEntityRequisitionDetail.DepId"/>
+        /// </summary>
+        public string DepId
+        {
+            get { return Entity?.DepId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepId, value))
+                {
+                    Entity.DepId = value;
+                    RaisePropertyChanged(() => DepId);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -113,6 +113,102 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewArchiveDocumentDetailsResponse.CrdApprovedBy"/>
+        /// </summary>
+        public string CrdApprovedBy
+        {
+            get { return Entity?.CrdApprovedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrdApprovedBy, value))
+                {
+                    Entity.CrdApprovedBy = value;
+                    RaisePropertyChanged(() => CrdApprovedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewArchiveDocumentDetailsResponse.CrdExpiry"/>
+        /// </summary>
+        public DateTime? CrdExpiry
+        {
+            get { return Entity?.CrdExpiry; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrdExpiry, value))
+                {
+                    Entity.CrdExpiry = value;
+                    RaisePropertyChanged(() => CrdExpiry);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewArchiveDocumentDetailsResponse.CrdNumber"/>
+        /// </summary>
+        public string CrdNumber
+        {
+            get { return Entity?.CrdNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrdNumber, value))
+                {
+                    Entity.CrdNumber = value;
+                    RaisePropertyChanged(() => CrdNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewArchiveDocumentDetailsResponse.CrdCountry"/>
+        /// </summary>
+        public string CrdCountry
+        {
+            get { return Entity?.CrdCountry; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrdCountry, value))
+                {
+                    Entity.CrdCountry = value;
+                    RaisePropertyChanged(() => CrdCountry);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewArchiveDocumentDetailsResponse.CrdIssued"/>
+        /// </summary>
+        public DateTime? CrdIssued
+        {
+            get { return Entity?.CrdIssued; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrdIssued, value))
+                {
+                    Entity.CrdIssued = value;
+                    RaisePropertyChanged(() => CrdIssued);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewArchiveDocumentDetailsResponse.CrewDocumentStatu"/>
+        /// </summary>
+        public CrewDocumentStatusDetials CrewDocumentStatu
+        {
+            get { return Entity != null ? Entity.CrewDocumentStatu : default(CrewDocumentStatusDetials); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewDocumentStatu, value))
+                {
+                    Entity.CrewDocumentStatu = value;
+                    RaisePropertyChanged(() => CrewDocumentStatu);
+                }
+            }
+        }
+
         #endregion
     }
 }

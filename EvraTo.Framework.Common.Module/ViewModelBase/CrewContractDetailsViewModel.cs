@@ -861,6 +861,102 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewContractDetails.ConditionOfServiceDescription"/>
+        /// </summary>
+        public string ConditionOfServiceDescription
+        {
+            get { return Entity?.ConditionOfServiceDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ConditionOfServiceDescription, value))
+                {
+                    Entity.ConditionOfServiceDescription = value;
+                    RaisePropertyChanged(() => ConditionOfServiceDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.CurrentVersion"/>
+        /// </summary>
+        public int? CurrentVersion
+        {
+            get { return Entity?.CurrentVersion; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrentVersion, value))
+                {
+                    Entity.CurrentVersion = value;
+                    RaisePropertyChanged(() => CurrentVersion);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.LastUpdatedOn"/>
+        /// </summary>
+        public DateTime? LastUpdatedOn
+        {
+            get { return Entity?.LastUpdatedOn; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastUpdatedOn, value))
+                {
+                    Entity.LastUpdatedOn = value;
+                    RaisePropertyChanged(() => LastUpdatedOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.LastUpdatedBy"/>
+        /// </summary>
+        public string LastUpdatedBy
+        {
+            get { return Entity?.LastUpdatedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastUpdatedBy, value))
+                {
+                    Entity.LastUpdatedBy = value;
+                    RaisePropertyChanged(() => LastUpdatedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.LineupName"/>
+        /// </summary>
+        public string LineupName
+        {
+            get { return Entity?.LineupName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LineupName, value))
+                {
+                    Entity.LineupName = value;
+                    RaisePropertyChanged(() => LineupName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractNote"/>
+        /// </summary>
+        public string ContractNote
+        {
+            get { return Entity?.ContractNote; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractNote, value))
+                {
+                    Entity.ContractNote = value;
+                    RaisePropertyChanged(() => ContractNote);
+                }
+            }
+        }
+
         #endregion
     }
 }

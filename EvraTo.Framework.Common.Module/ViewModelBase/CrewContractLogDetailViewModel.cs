@@ -29,6 +29,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CrewContractLogDetail.ContractStatus"/>
+        /// </summary>
+        public string ContractStatus
+        {
+            get { return Entity?.ContractStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractStatus, value))
+                {
+                    Entity.ContractStatus = value;
+                    RaisePropertyChanged(() => ContractStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractLogDetail.UpdatedOn"/>
+        /// </summary>
+        public DateTime UpdatedOn
+        {
+            get { return Entity != null ? Entity.UpdatedOn : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedOn, value))
+                {
+                    Entity.UpdatedOn = value;
+                    RaisePropertyChanged(() => UpdatedOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractLogDetail.UpdatedBy"/>
+        /// </summary>
+        public string UpdatedBy
+        {
+            get { return Entity?.UpdatedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedBy, value))
+                {
+                    Entity.UpdatedBy = value;
+                    RaisePropertyChanged(() => UpdatedBy);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -167,6 +167,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.BeneficiaryName"/>
+        /// </summary>
+        public string BeneficiaryName
+        {
+            get { return Entity?.BeneficiaryName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BeneficiaryName, value))
+                {
+                    Entity.BeneficiaryName = value;
+                    RaisePropertyChanged(() => BeneficiaryName);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -185,6 +185,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewObjectiveReview.ReviewDate"/>
+        /// </summary>
+        public DateTime? ReviewDate
+        {
+            get { return Entity?.ReviewDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReviewDate, value))
+                {
+                    Entity.ReviewDate = value;
+                    RaisePropertyChanged(() => ReviewDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveReview.ReviewedBy"/>
+        /// </summary>
+        public string ReviewedBy
+        {
+            get { return Entity?.ReviewedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReviewedBy, value))
+                {
+                    Entity.ReviewedBy = value;
+                    RaisePropertyChanged(() => ReviewedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveReview.ReviewNotes"/>
+        /// </summary>
+        public string ReviewNotes
+        {
+            get { return Entity?.ReviewNotes; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReviewNotes, value))
+                {
+                    Entity.ReviewNotes = value;
+                    RaisePropertyChanged(() => ReviewNotes);
+                }
+            }
+        }
+
         #endregion
     }
 }

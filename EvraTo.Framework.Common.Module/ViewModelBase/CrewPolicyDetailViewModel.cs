@@ -43,6 +43,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewPolicyDetail.IsPolicyAgreed"/>
+        /// </summary>
+        public bool? IsPolicyAgreed
+        {
+            get { return Entity?.IsPolicyAgreed; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPolicyAgreed, value))
+                {
+                    Entity.IsPolicyAgreed = value;
+                    RaisePropertyChanged(() => IsPolicyAgreed);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -29,6 +29,134 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CrewRecruitmentDetails.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewRecruitmentDetails.CrewLastName"/>
+        /// </summary>
+        public string CrewLastName
+        {
+            get { return Entity?.CrewLastName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewLastName, value))
+                {
+                    Entity.CrewLastName = value;
+                    RaisePropertyChanged(() => CrewLastName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewRecruitmentDetails.CrewFirstName"/>
+        /// </summary>
+        public string CrewFirstName
+        {
+            get { return Entity?.CrewFirstName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewFirstName, value))
+                {
+                    Entity.CrewFirstName = value;
+                    RaisePropertyChanged(() => CrewFirstName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewRecruitmentDetails.CrewMiddleName"/>
+        /// </summary>
+        public string CrewMiddleName
+        {
+            get { return Entity?.CrewMiddleName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewMiddleName, value))
+                {
+                    Entity.CrewMiddleName = value;
+                    RaisePropertyChanged(() => CrewMiddleName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewRecruitmentDetails.RccId"/>
+        /// </summary>
+        public string RccId
+        {
+            get { return Entity?.RccId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RccId, value))
+                {
+                    Entity.RccId = value;
+                    RaisePropertyChanged(() => RccId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewRecruitmentDetails.RccReasonNotes"/>
+        /// </summary>
+        public string RccReasonNotes
+        {
+            get { return Entity?.RccReasonNotes; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RccReasonNotes, value))
+                {
+                    Entity.RccReasonNotes = value;
+                    RaisePropertyChanged(() => RccReasonNotes);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewRecruitmentDetails.RccRejectionReasonId"/>
+        /// </summary>
+        public int? RccRejectionReasonId
+        {
+            get { return Entity?.RccRejectionReasonId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RccRejectionReasonId, value))
+                {
+                    Entity.RccRejectionReasonId = value;
+                    RaisePropertyChanged(() => RccRejectionReasonId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewRecruitmentDetails.RecruitmentStatusId"/>
+        /// </summary>
+        public string RecruitmentStatusId
+        {
+            get { return Entity?.RecruitmentStatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RecruitmentStatusId, value))
+                {
+                    Entity.RecruitmentStatusId = value;
+                    RaisePropertyChanged(() => RecruitmentStatusId);
+                }
+            }
+        }
+
         #endregion
     }
 }

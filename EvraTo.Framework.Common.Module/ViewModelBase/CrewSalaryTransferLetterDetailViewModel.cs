@@ -253,6 +253,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewSalaryTransferLetterDetail.Status"/>
+        /// </summary>
+        public int? Status
+        {
+            get { return Entity?.Status; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Status, value))
+                {
+                    Entity.Status = value;
+                    RaisePropertyChanged(() => Status);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -193,6 +193,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewServiceRecord.BackgroundColor"/>
+        /// </summary>
+        public string BackgroundColor
+        {
+            get { return Entity?.BackgroundColor; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BackgroundColor, value))
+                {
+                    Entity.BackgroundColor = value;
+                    RaisePropertyChanged(() => BackgroundColor);
+                }
+            }
+        }
+
         #endregion
     }
 }

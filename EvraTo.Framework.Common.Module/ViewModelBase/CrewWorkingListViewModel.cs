@@ -190,6 +190,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => TrainingBookingList, ref _trainingBookingList, value); }
         }
 
+        /// <summary>
+        /// <see cref="CrewWorkingList.CrewNationalityId"/>
+        /// </summary>
+        public string CrewNationalityId
+        {
+            get { return Entity?.CrewNationalityId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewNationalityId, value))
+                {
+                    Entity.CrewNationalityId = value;
+                    RaisePropertyChanged(() => CrewNationalityId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWorkingList.ContractId"/>
+        /// </summary>
+        public string ContractId
+        {
+            get { return Entity?.ContractId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractId, value))
+                {
+                    Entity.ContractId = value;
+                    RaisePropertyChanged(() => ContractId);
+                }
+            }
+        }
+
         #endregion
 
         public override void Cleanup()

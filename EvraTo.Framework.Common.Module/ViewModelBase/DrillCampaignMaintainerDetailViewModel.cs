@@ -84,6 +84,118 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainerDetail.Title"/>
+        /// </summary>
+        public string? Title
+        {
+            get { return Entity?.Title; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Title, value))
+                {
+                    Entity.Title = value;
+                    RaisePropertyChanged(() => Title);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainerDetail.RecommendedInterval"/>
+        /// </summary>
+        public string? RecommendedInterval
+        {
+            get { return Entity?.RecommendedInterval; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RecommendedInterval, value))
+                {
+                    Entity.RecommendedInterval = value;
+                    RaisePropertyChanged(() => RecommendedInterval);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainerDetail.RefNo"/>
+        /// </summary>
+        public string? RefNo
+        {
+            get { return Entity?.RefNo; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RefNo, value))
+                {
+                    Entity.RefNo = value;
+                    RaisePropertyChanged(() => RefNo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainerDetail.GroupName"/>
+        /// </summary>
+        public string? GroupName
+        {
+            get { return Entity?.GroupName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GroupName, value))
+                {
+                    Entity.GroupName = value;
+                    RaisePropertyChanged(() => GroupName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainerDetail.UpdatedOn"/>
+        /// </summary>
+        public DateTime UpdatedOn
+        {
+            get { return Entity != null ? Entity.UpdatedOn : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedOn, value))
+                {
+                    Entity.UpdatedOn = value;
+                    RaisePropertyChanged(() => UpdatedOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainerDetail.UpdatedBy"/>
+        /// </summary>
+        public string? UpdatedBy
+        {
+            get { return Entity?.UpdatedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedBy, value))
+                {
+                    Entity.UpdatedBy = value;
+                    RaisePropertyChanged(() => UpdatedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainerDetail.IsCritical"/>
+        /// </summary>
+        public bool IsCritical
+        {
+            get { return Entity != null ? Entity.IsCritical : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCritical, value))
+                {
+                    Entity.IsCritical = value;
+                    RaisePropertyChanged(() => IsCritical);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -286,6 +286,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainer.DcdDescription"/>
+        /// </summary>
+        public string? DcdDescription
+        {
+            get { return Entity?.DcdDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DcdDescription, value))
+                {
+                    Entity.DcdDescription = value;
+                    RaisePropertyChanged(() => DcdDescription);
+                }
+            }
+        }
+
         #endregion
     }
 }

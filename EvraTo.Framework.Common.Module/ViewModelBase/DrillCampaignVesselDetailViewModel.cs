@@ -176,6 +176,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="DrillCampaignVesselDetail.VesId"/>
+        /// </summary>
+        public string? VesId
+        {
+            get { return Entity?.VesId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
         #endregion
     }
 }

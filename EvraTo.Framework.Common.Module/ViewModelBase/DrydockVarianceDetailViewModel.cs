@@ -29,6 +29,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="DrydockVarianceDetail.VdiId"/>
+        /// </summary>
+        public string VdiId
+        {
+            get { return Entity?.VdiId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VdiId, value))
+                {
+                    Entity.VdiId = value;
+                    RaisePropertyChanged(() => VdiId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrydockVarianceDetail.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity?.VesId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -56,6 +56,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="EntityComponentTreeResponse.EppName"/>
+        /// </summary>
+        public string EppName
+        {
+            get { return Entity?.EppName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EppName, value))
+                {
+                    Entity.EppName = value;
+                    RaisePropertyChanged(() => EppName);
+                }
+            }
+        }
+
         #endregion
     }
 }

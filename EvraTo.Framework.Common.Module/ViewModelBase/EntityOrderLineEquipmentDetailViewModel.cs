@@ -33,6 +33,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="EntityOrderLineEquipmentDetail.EppId"/>
+        /// </summary>
+        public string EppId
+        {
+            get { return Entity?.EppId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EppId, value))
+                {
+                    Entity.EppId = value;
+                    RaisePropertyChanged(() => EppId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityOrderLineEquipmentDetail.ComponentName"/>
+        /// </summary>
+        public string ComponentName
+        {
+            get { return Entity?.ComponentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentName, value))
+                {
+                    Entity.ComponentName = value;
+                    RaisePropertyChanged(() => ComponentName);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -94,6 +94,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="EnvironmentAdditionalDetailEventMappingResponse.EadIsActive"/>
+        /// </summary>
+        public bool EadIsActive
+        {
+            get { return Entity != null ? Entity.EadIsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EadIsActive, value))
+                {
+                    Entity.EadIsActive = value;
+                    RaisePropertyChanged(() => EadIsActive);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvironmentAdditionalDetailEventMappingResponse.AttributeDescription"/>
+        /// </summary>
+        public string AttributeDescription
+        {
+            get { return Entity?.AttributeDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeDescription, value))
+                {
+                    Entity.AttributeDescription = value;
+                    RaisePropertyChanged(() => AttributeDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvironmentAdditionalDetailEventMappingResponse.MappedEventCount"/>
+        /// </summary>
+        public int MappedEventCount
+        {
+            get { return Entity != null ? Entity.MappedEventCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MappedEventCount, value))
+                {
+                    Entity.MappedEventCount = value;
+                    RaisePropertyChanged(() => MappedEventCount);
+                }
+            }
+        }
+
         #endregion
     }
 }

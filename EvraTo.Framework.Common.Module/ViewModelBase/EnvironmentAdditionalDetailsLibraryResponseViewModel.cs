@@ -62,6 +62,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="EnvironmentAdditionalDetailsLibraryResponse.AttributeName"/>
+        /// </summary>
+        public string AttributeName
+        {
+            get { return Entity?.AttributeName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeName, value))
+                {
+                    Entity.AttributeName = value;
+                    RaisePropertyChanged(() => AttributeName);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -28,6 +28,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="EnvironmentAnswerTypeResponse.AnswerTypeName"/>
+        /// </summary>
+        public string? AnswerTypeName
+        {
+            get { return Entity?.AnswerTypeName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AnswerTypeName, value))
+                {
+                    Entity.AnswerTypeName = value;
+                    RaisePropertyChanged(() => AnswerTypeName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvironmentAnswerTypeResponse.Description"/>
+        /// </summary>
+        public string? Description
+        {
+            get { return Entity?.Description; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvironmentAnswerTypeResponse.MappedAdditionalDetailsCount"/>
+        /// </summary>
+        public int MappedAdditionalDetailsCount
+        {
+            get { return Entity != null ? Entity.MappedAdditionalDetailsCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MappedAdditionalDetailsCount, value))
+                {
+                    Entity.MappedAdditionalDetailsCount = value;
+                    RaisePropertyChanged(() => MappedAdditionalDetailsCount);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -48,6 +48,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="EnvironmentLogbookDischargeEvent.DischargeEventName"/>
+        /// </summary>
+        public string DischargeEventName
+        {
+            get { return Entity?.DischargeEventName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DischargeEventName, value))
+                {
+                    Entity.DischargeEventName = value;
+                    RaisePropertyChanged(() => DischargeEventName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvironmentLogbookDischargeEvent.LogbookTypeName"/>
+        /// </summary>
+        public string LogbookTypeName
+        {
+            get { return Entity?.LogbookTypeName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LogbookTypeName, value))
+                {
+                    Entity.LogbookTypeName = value;
+                    RaisePropertyChanged(() => LogbookTypeName);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -84,6 +85,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BatchStatus = value;
                     RaisePropertyChanged(() => BatchStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ExchangeRevalBatchResponse.BatchCreationDate"/>
+        /// </summary>
+        public DateTime BatchCreationDate
+        {
+            get { return Entity != null ? Entity.BatchCreationDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BatchCreationDate, value))
+                {
+                    Entity.BatchCreationDate = value;
+                    RaisePropertyChanged(() => BatchCreationDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ExchangeRevalBatchResponse.CreatedBy"/>
+        /// </summary>
+        public string CreatedBy
+        {
+            get { return Entity?.CreatedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CreatedBy, value))
+                {
+                    Entity.CreatedBy = value;
+                    RaisePropertyChanged(() => CreatedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ExchangeRevalBatchResponse.LastRevaluationDate"/>
+        /// </summary>
+        public DateTime LastRevaluationDate
+        {
+            get { return Entity != null ? Entity.LastRevaluationDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastRevaluationDate, value))
+                {
+                    Entity.LastRevaluationDate = value;
+                    RaisePropertyChanged(() => LastRevaluationDate);
                 }
             }
         }

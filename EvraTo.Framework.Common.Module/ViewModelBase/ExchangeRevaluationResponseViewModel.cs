@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -23,6 +24,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// <see cref="ExchangeRevaluationResponse.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity?.AccountingCompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ExchangeRevaluationResponse.CompanyName"/>
+        /// </summary>
+        public string CompanyName
+        {
+            get { return Entity?.CompanyName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyName, value))
+                {
+                    Entity.CompanyName = value;
+                    RaisePropertyChanged(() => CompanyName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ExchangeRevaluationResponse.LastRevaluationDate"/>
+        /// </summary>
+        public Nullable<System.DateTime> LastRevaluationDate
+        {
+            get { return Entity != null ? Entity.LastRevaluationDate : default(Nullable<System.DateTime>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastRevaluationDate, value))
+                {
+                    Entity.LastRevaluationDate = value;
+                    RaisePropertyChanged(() => LastRevaluationDate);
+                }
+            }
+        }
 
         #endregion
     }

@@ -221,6 +221,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="ExistingBudgetHeaderDetail.BudgetType"/>
+        /// </summary>
+        public string BudgetType
+        {
+            get { return Entity?.BudgetType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetType, value))
+                {
+                    Entity.BudgetType = value;
+                    RaisePropertyChanged(() => BudgetType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ExistingBudgetHeaderDetail.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -269,6 +269,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmdLine"/>
+        /// </summary>
+        public Int32 RmdLine
+        {
+            get { return Entity != null ? Entity.RmdLine : default(Int32); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmdLine, value))
+                {
+                    Entity.RmdLine = value;
+                    RaisePropertyChanged(() => RmdLine);
+                }
+            }
+        }
+
         #endregion
     }
 }

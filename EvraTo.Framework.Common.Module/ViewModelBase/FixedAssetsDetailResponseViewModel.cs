@@ -401,6 +401,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.AssetNumber"/>
+        /// </summary>
+        public int? AssetNumber
+        {
+            get { return Entity?.AssetNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AssetNumber, value))
+                {
+                    Entity.AssetNumber = value;
+                    RaisePropertyChanged(() => AssetNumber);
+                }
+            }
+        }
+
         #endregion
     }
 }

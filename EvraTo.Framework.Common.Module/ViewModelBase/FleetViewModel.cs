@@ -51,6 +51,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="Fleet.FltActive"/>
+        /// </summary>
+        public bool FltActive
+        {
+            get { return Entity != null ? Entity.FltActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FltActive, value))
+                {
+                    Entity.FltActive = value;
+                    RaisePropertyChanged(() => FltActive);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -24,6 +24,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="GeneralAuxiliaryResponse.AuxiliaryDescription"/>
+        /// </summary>
+        public string AuxiliaryDescription
+        {
+            get { return Entity?.AuxiliaryDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AuxiliaryDescription, value))
+                {
+                    Entity.AuxiliaryDescription = value;
+                    RaisePropertyChanged(() => AuxiliaryDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GeneralAuxiliaryResponse.CodeTypeDescription"/>
+        /// </summary>
+        public string CodeTypeDescription
+        {
+            get { return Entity?.CodeTypeDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CodeTypeDescription, value))
+                {
+                    Entity.CodeTypeDescription = value;
+                    RaisePropertyChanged(() => CodeTypeDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GeneralAuxiliaryResponse.ShortCode"/>
+        /// </summary>
+        public string ShortCode
+        {
+            get { return Entity?.ShortCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ShortCode, value))
+                {
+                    Entity.ShortCode = value;
+                    RaisePropertyChanged(() => ShortCode);
+                }
+            }
+        }
+
         #endregion
     }
 }

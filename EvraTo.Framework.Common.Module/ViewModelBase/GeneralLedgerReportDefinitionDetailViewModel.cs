@@ -386,6 +386,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="GeneralLedgerReportDefinitionDetail.RddLine"/>
+        /// </summary>
+        public int RddLine
+        {
+            get { return Entity != null ? Entity.RddLine : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RddLine, value))
+                {
+                    Entity.RddLine = value;
+                    RaisePropertyChanged(() => RddLine);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -30,6 +30,86 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="GenericHazardsDetail.RghControls"/>
+        /// </summary>
+        public string RghControls
+        {
+            get { return Entity?.RghControls; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghControls, value))
+                {
+                    Entity.RghControls = value;
+                    RaisePropertyChanged(() => RghControls);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericHazardsDetail.RghDescription"/>
+        /// </summary>
+        public string RghDescription
+        {
+            get { return Entity?.RghDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghDescription, value))
+                {
+                    Entity.RghDescription = value;
+                    RaisePropertyChanged(() => RghDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericHazardsDetail.RghConsequences"/>
+        /// </summary>
+        public string RghConsequences
+        {
+            get { return Entity?.RghConsequences; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghConsequences, value))
+                {
+                    Entity.RghConsequences = value;
+                    RaisePropertyChanged(() => RghConsequences);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericHazardsDetail.RghRiskFactor"/>
+        /// </summary>
+        public string RghRiskFactor
+        {
+            get { return Entity?.RghRiskFactor; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghRiskFactor, value))
+                {
+                    Entity.RghRiskFactor = value;
+                    RaisePropertyChanged(() => RghRiskFactor);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericHazardsDetail.RghUpdatedOn"/>
+        /// </summary>
+        public DateTime RghUpdatedOn
+        {
+            get { return Entity != null ? Entity.RghUpdatedOn : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghUpdatedOn, value))
+                {
+                    Entity.RghUpdatedOn = value;
+                    RaisePropertyChanged(() => RghUpdatedOn);
+                }
+            }
+        }
+
         #endregion
     }
 }

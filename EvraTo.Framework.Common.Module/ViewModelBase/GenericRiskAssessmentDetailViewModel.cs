@@ -53,6 +53,134 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="GenericRiskAssessmentDetail.RagActivity"/>
+        /// </summary>
+        public string RagActivity
+        {
+            get { return Entity?.RagActivity; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RagActivity, value))
+                {
+                    Entity.RagActivity = value;
+                    RaisePropertyChanged(() => RagActivity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericRiskAssessmentDetail.RagInterval"/>
+        /// </summary>
+        public int RagInterval
+        {
+            get { return Entity != null ? Entity.RagInterval : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RagInterval, value))
+                {
+                    Entity.RagInterval = value;
+                    RaisePropertyChanged(() => RagInterval);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericRiskAssessmentDetail.RagResidualRisk"/>
+        /// </summary>
+        public string RagResidualRisk
+        {
+            get { return Entity?.RagResidualRisk; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RagResidualRisk, value))
+                {
+                    Entity.RagResidualRisk = value;
+                    RaisePropertyChanged(() => RagResidualRisk);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericRiskAssessmentDetail.RagLastUpdatedOn"/>
+        /// </summary>
+        public DateTime RagLastUpdatedOn
+        {
+            get { return Entity != null ? Entity.RagLastUpdatedOn : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RagLastUpdatedOn, value))
+                {
+                    Entity.RagLastUpdatedOn = value;
+                    RaisePropertyChanged(() => RagLastUpdatedOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericRiskAssessmentDetail.RagUpdatedBy"/>
+        /// </summary>
+        public string RagUpdatedBy
+        {
+            get { return Entity?.RagUpdatedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RagUpdatedBy, value))
+                {
+                    Entity.RagUpdatedBy = value;
+                    RaisePropertyChanged(() => RagUpdatedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericRiskAssessmentDetail.RagIsCargoVessel"/>
+        /// </summary>
+        public bool RagIsCargoVessel
+        {
+            get { return Entity != null ? Entity.RagIsCargoVessel : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RagIsCargoVessel, value))
+                {
+                    Entity.RagIsCargoVessel = value;
+                    RaisePropertyChanged(() => RagIsCargoVessel);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericRiskAssessmentDetail.RagIsLeisureVessel"/>
+        /// </summary>
+        public bool RagIsLeisureVessel
+        {
+            get { return Entity != null ? Entity.RagIsLeisureVessel : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RagIsLeisureVessel, value))
+                {
+                    Entity.RagIsLeisureVessel = value;
+                    RaisePropertyChanged(() => RagIsLeisureVessel);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericRiskAssessmentDetail.RagIsAllVessel"/>
+        /// </summary>
+        public bool RagIsAllVessel
+        {
+            get { return Entity != null ? Entity.RagIsAllVessel : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RagIsAllVessel, value))
+                {
+                    Entity.RagIsAllVessel = value;
+                    RaisePropertyChanged(() => RagIsAllVessel);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -230,6 +230,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="GenericScheduleTask.PgrId"/>
+        /// </summary>
+        public string PgrId
+        {
+            get { return Entity?.PgrId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PgrId, value))
+                {
+                    Entity.PgrId = value;
+                    RaisePropertyChanged(() => PgrId);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -76,6 +76,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="GenericSpareMappedComponentDetails.SystemAreaName"/>
+        /// </summary>
+        public string SystemAreaName
+        {
+            get { return Entity?.SystemAreaName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SystemAreaName, value))
+                {
+                    Entity.SystemAreaName = value;
+                    RaisePropertyChanged(() => SystemAreaName);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -64,6 +64,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="IncomeStmntDet.IsAccountCodeLine"/>
+        /// </summary>
+        public bool IsAccountCodeLine
+        {
+            get { return Entity != null ? Entity.IsAccountCodeLine : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAccountCodeLine, value))
+                {
+                    Entity.IsAccountCodeLine = value;
+                    RaisePropertyChanged(() => IsAccountCodeLine);
+                }
+            }
+        }
+
         #endregion
     }
 }

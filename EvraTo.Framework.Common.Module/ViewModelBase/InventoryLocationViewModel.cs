@@ -45,6 +45,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="InventoryLocation.LocationName"/>
+        /// </summary>
+        public string LocationName
+        {
+            get { return Entity?.LocationName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LocationName, value))
+                {
+                    Entity.LocationName = value;
+                    RaisePropertyChanged(() => LocationName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InventoryLocation.Quantity"/>
+        /// </summary>
+        public int Quantity
+        {
+            get { return Entity != null ? Entity.Quantity : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Quantity, value))
+                {
+                    Entity.Quantity = value;
+                    RaisePropertyChanged(() => Quantity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InventoryLocation.VivId"/>
+        /// </summary>
+        public string VivId
+        {
+            get { return Entity?.VivId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VivId, value))
+                {
+                    Entity.VivId = value;
+                    RaisePropertyChanged(() => VivId);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -41,6 +41,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="InvoiceLookupResponse.InvoiceNumber"/>
+        /// </summary>
+        public string InvoiceNumber
+        {
+            get { return Entity?.InvoiceNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceNumber, value))
+                {
+                    Entity.InvoiceNumber = value;
+                    RaisePropertyChanged(() => InvoiceNumber);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -61,6 +61,86 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="InvoiceReasonCategoryResponse.IsActive"/>
+        /// </summary>
+        public bool IsActive
+        {
+            get { return Entity != null ? Entity.IsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceReasonCategoryResponse.CreatedOn"/>
+        /// </summary>
+        public DateTime? CreatedOn
+        {
+            get { return Entity?.CreatedOn; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CreatedOn, value))
+                {
+                    Entity.CreatedOn = value;
+                    RaisePropertyChanged(() => CreatedOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceReasonCategoryResponse.CreatedBy"/>
+        /// </summary>
+        public string CreatedBy
+        {
+            get { return Entity?.CreatedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CreatedBy, value))
+                {
+                    Entity.CreatedBy = value;
+                    RaisePropertyChanged(() => CreatedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceReasonCategoryResponse.UpdatedBy"/>
+        /// </summary>
+        public string UpdatedBy
+        {
+            get { return Entity?.UpdatedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedBy, value))
+                {
+                    Entity.UpdatedBy = value;
+                    RaisePropertyChanged(() => UpdatedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceReasonCategoryResponse.UpdatedOn"/>
+        /// </summary>
+        public DateTime? UpdatedOn
+        {
+            get { return Entity?.UpdatedOn; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedOn, value))
+                {
+                    Entity.UpdatedOn = value;
+                    RaisePropertyChanged(() => UpdatedOn);
+                }
+            }
+        }
+
         #endregion
     }
 }

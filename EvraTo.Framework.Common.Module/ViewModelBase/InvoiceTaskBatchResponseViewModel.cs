@@ -89,6 +89,70 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="InvoiceTaskBatchResponse.BatchCreationTime"/>
+        /// </summary>
+        public DateTime BatchCreationTime
+        {
+            get { return Entity != null ? Entity.BatchCreationTime : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BatchCreationTime, value))
+                {
+                    Entity.BatchCreationTime = value;
+                    RaisePropertyChanged(() => BatchCreationTime);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceTaskBatchResponse.BatchStatus"/>
+        /// </summary>
+        public string BatchStatus
+        {
+            get { return Entity?.BatchStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BatchStatus, value))
+                {
+                    Entity.BatchStatus = value;
+                    RaisePropertyChanged(() => BatchStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceTaskBatchResponse.BatchProcessRequestedBy"/>
+        /// </summary>
+        public string BatchProcessRequestedBy
+        {
+            get { return Entity?.BatchProcessRequestedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BatchProcessRequestedBy, value))
+                {
+                    Entity.BatchProcessRequestedBy = value;
+                    RaisePropertyChanged(() => BatchProcessRequestedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceTaskBatchResponse.BatchProcessFailedReason"/>
+        /// </summary>
+        public string BatchProcessFailedReason
+        {
+            get { return Entity?.BatchProcessFailedReason; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BatchProcessFailedReason, value))
+                {
+                    Entity.BatchProcessFailedReason = value;
+                    RaisePropertyChanged(() => BatchProcessFailedReason);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -78,6 +78,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="JoiningBriefingRequest.IsAddedByOffice"/>
+        /// </summary>
+        public bool IsAddedByOffice
+        {
+            get { return Entity != null ? Entity.IsAddedByOffice : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAddedByOffice, value))
+                {
+                    Entity.IsAddedByOffice = value;
+                    RaisePropertyChanged(() => IsAddedByOffice);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JoiningBriefingRequest.BriefingTypeId"/>
+        /// </summary>
+        public int? BriefingTypeId
+        {
+            get { return Entity?.BriefingTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BriefingTypeId, value))
+                {
+                    Entity.BriefingTypeId = value;
+                    RaisePropertyChanged(() => BriefingTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JoiningBriefingRequest.BriefingAttendanceType"/>
+        /// </summary>
+        public int? BriefingAttendanceType
+        {
+            get { return Entity?.BriefingAttendanceType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BriefingAttendanceType, value))
+                {
+                    Entity.BriefingAttendanceType = value;
+                    RaisePropertyChanged(() => BriefingAttendanceType);
+                }
+            }
+        }
+
         #endregion
     }
 }

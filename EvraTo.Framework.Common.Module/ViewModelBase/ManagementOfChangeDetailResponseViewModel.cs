@@ -230,6 +230,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="ManagementOfChangeDetailResponse.Originator"/>
+        /// </summary>
+        public string Originator
+        {
+            get { return Entity?.Originator; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Originator, value))
+                {
+                    Entity.Originator = value;
+                    RaisePropertyChanged(() => Originator);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ManagementOfChangeDetailResponse.ReferenceNumber"/>
+        /// </summary>
+        public int ReferenceNumber
+        {
+            get { return Entity != null ? Entity.ReferenceNumber : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReferenceNumber, value))
+                {
+                    Entity.ReferenceNumber = value;
+                    RaisePropertyChanged(() => ReferenceNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ManagementOfChangeDetailResponse.ObjectOfChange"/>
+        /// </summary>
+        public string ObjectOfChange
+        {
+            get { return Entity?.ObjectOfChange; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ObjectOfChange, value))
+                {
+                    Entity.ObjectOfChange = value;
+                    RaisePropertyChanged(() => ObjectOfChange);
+                }
+            }
+        }
+
         #endregion
     }
 }

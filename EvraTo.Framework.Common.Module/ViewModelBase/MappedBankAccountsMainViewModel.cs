@@ -45,6 +45,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.CurrencyId"/>
+        /// </summary>
+        public string CurrencyId
+        {
+            get { return Entity?.CurrencyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrencyId, value))
+                {
+                    Entity.CurrencyId = value;
+                    RaisePropertyChanged(() => CurrencyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.ChartDescription"/>
+        /// </summary>
+        public string ChartDescription
+        {
+            get { return Entity?.ChartDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartDescription, value))
+                {
+                    Entity.ChartDescription = value;
+                    RaisePropertyChanged(() => ChartDescription);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -46,6 +46,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="MasterTableMappingResponse.Identifier"/>
+        /// </summary>
+        public string Identifier
+        {
+            get { return Entity?.Identifier; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Identifier, value))
+                {
+                    Entity.Identifier = value;
+                    RaisePropertyChanged(() => Identifier);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -36,6 +36,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="MocCheckListDetail.QuestionText"/>
+        /// </summary>
+        public string QuestionText
+        {
+            get { return Entity?.QuestionText; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.QuestionText, value))
+                {
+                    Entity.QuestionText = value;
+                    RaisePropertyChanged(() => QuestionText);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MocCheckListDetail.IsChecked"/>
+        /// </summary>
+        public bool? IsChecked
+        {
+            get { return Entity?.IsChecked; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsChecked, value))
+                {
+                    Entity.IsChecked = value;
+                    RaisePropertyChanged(() => IsChecked);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MocCheckListDetail.Remarks"/>
+        /// </summary>
+        public string Remarks
+        {
+            get { return Entity?.Remarks; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Remarks, value))
+                {
+                    Entity.Remarks = value;
+                    RaisePropertyChanged(() => Remarks);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -27,6 +27,134 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="NextAssignmentNotificationDetail.CrewLastName"/>
+        /// </summary>
+        public string CrewLastName
+        {
+            get { return Entity?.CrewLastName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewLastName, value))
+                {
+                    Entity.CrewLastName = value;
+                    RaisePropertyChanged(() => CrewLastName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NextAssignmentNotificationDetail.CrewFirstName"/>
+        /// </summary>
+        public string CrewFirstName
+        {
+            get { return Entity?.CrewFirstName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewFirstName, value))
+                {
+                    Entity.CrewFirstName = value;
+                    RaisePropertyChanged(() => CrewFirstName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NextAssignmentNotificationDetail.NationalityCode"/>
+        /// </summary>
+        public string NationalityCode
+        {
+            get { return Entity?.NationalityCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NationalityCode, value))
+                {
+                    Entity.NationalityCode = value;
+                    RaisePropertyChanged(() => NationalityCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NextAssignmentNotificationDetail.AssignmentDetail"/>
+        /// </summary>
+        public NANAssignmentDetail AssignmentDetail
+        {
+            get { return Entity != null ? Entity.AssignmentDetail : default(NANAssignmentDetail); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AssignmentDetail, value))
+                {
+                    Entity.AssignmentDetail = value;
+                    RaisePropertyChanged(() => AssignmentDetail);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NextAssignmentNotificationDetail.CrewNanExpiryDate"/>
+        /// </summary>
+        public DateTime? CrewNanExpiryDate
+        {
+            get { return Entity?.CrewNanExpiryDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewNanExpiryDate, value))
+                {
+                    Entity.CrewNanExpiryDate = value;
+                    RaisePropertyChanged(() => CrewNanExpiryDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NextAssignmentNotificationDetail.RejectReasonDescription"/>
+        /// </summary>
+        public string RejectReasonDescription
+        {
+            get { return Entity?.RejectReasonDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RejectReasonDescription, value))
+                {
+                    Entity.RejectReasonDescription = value;
+                    RaisePropertyChanged(() => RejectReasonDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NextAssignmentNotificationDetail.Status"/>
+        /// </summary>
+        public CrewLOIStatus? Status
+        {
+            get { return Entity?.Status; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Status, value))
+                {
+                    Entity.Status = value;
+                    RaisePropertyChanged(() => Status);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NextAssignmentNotificationDetail.RejectionNote"/>
+        /// </summary>
+        public string RejectionNote
+        {
+            get { return Entity?.RejectionNote; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RejectionNote, value))
+                {
+                    Entity.RejectionNote = value;
+                    RaisePropertyChanged(() => RejectionNote);
+                }
+            }
+        }
+
         #endregion
     }
 }

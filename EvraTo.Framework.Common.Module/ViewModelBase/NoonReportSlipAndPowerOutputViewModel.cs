@@ -44,6 +44,166 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="NoonReportSlipAndPowerOutput.CounterRolloverAt"/>
+        /// </summary>
+        public string CounterRolloverAt
+        {
+            get { return Entity?.CounterRolloverAt; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CounterRolloverAt, value))
+                {
+                    Entity.CounterRolloverAt = value;
+                    RaisePropertyChanged(() => CounterRolloverAt);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportSlipAndPowerOutput.TotRev2"/>
+        /// </summary>
+        public string TotRev2
+        {
+            get { return Entity?.TotRev2; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TotRev2, value))
+                {
+                    Entity.TotRev2 = value;
+                    RaisePropertyChanged(() => TotRev2);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportSlipAndPowerOutput.TrueSlip"/>
+        /// </summary>
+        public float? TrueSlip
+        {
+            get { return Entity?.TrueSlip; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TrueSlip, value))
+                {
+                    Entity.TrueSlip = value;
+                    RaisePropertyChanged(() => TrueSlip);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportSlipAndPowerOutput.ObsSlip"/>
+        /// </summary>
+        public string ObsSlip
+        {
+            get { return Entity?.ObsSlip; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ObsSlip, value))
+                {
+                    Entity.ObsSlip = value;
+                    RaisePropertyChanged(() => ObsSlip);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportSlipAndPowerOutput.Rpm"/>
+        /// </summary>
+        public decimal? Rpm
+        {
+            get { return Entity?.Rpm; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Rpm, value))
+                {
+                    Entity.Rpm = value;
+                    RaisePropertyChanged(() => Rpm);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportSlipAndPowerOutput.PowerOutputMe"/>
+        /// </summary>
+        public string PowerOutputMe
+        {
+            get { return Entity?.PowerOutputMe; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PowerOutputMe, value))
+                {
+                    Entity.PowerOutputMe = value;
+                    RaisePropertyChanged(() => PowerOutputMe);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportSlipAndPowerOutput.PowerOutputDieselEng"/>
+        /// </summary>
+        public string PowerOutputDieselEng
+        {
+            get { return Entity?.PowerOutputDieselEng; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PowerOutputDieselEng, value))
+                {
+                    Entity.PowerOutputDieselEng = value;
+                    RaisePropertyChanged(() => PowerOutputDieselEng);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportSlipAndPowerOutput.PowerOutputTurbGen"/>
+        /// </summary>
+        public string PowerOutputTurbGen
+        {
+            get { return Entity?.PowerOutputTurbGen; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PowerOutputTurbGen, value))
+                {
+                    Entity.PowerOutputTurbGen = value;
+                    RaisePropertyChanged(() => PowerOutputTurbGen);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportSlipAndPowerOutput.PowerOutputShaftGen"/>
+        /// </summary>
+        public string PowerOutputShaftGen
+        {
+            get { return Entity?.PowerOutputShaftGen; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PowerOutputShaftGen, value))
+                {
+                    Entity.PowerOutputShaftGen = value;
+                    RaisePropertyChanged(() => PowerOutputShaftGen);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportSlipAndPowerOutput.VesCountFit"/>
+        /// </summary>
+        public int VesCountFit
+        {
+            get { return Entity != null ? Entity.VesCountFit : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesCountFit, value))
+                {
+                    Entity.VesCountFit = value;
+                    RaisePropertyChanged(() => VesCountFit);
+                }
+            }
+        }
+
         #endregion
     }
 }

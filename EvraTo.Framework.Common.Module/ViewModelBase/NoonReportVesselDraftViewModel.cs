@@ -44,6 +44,70 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="NoonReportVesselDraft.SpaDrftFwdD"/>
+        /// </summary>
+        public float? SpaDrftFwdD
+        {
+            get { return Entity?.SpaDrftFwdD; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaDrftFwdD, value))
+                {
+                    Entity.SpaDrftFwdD = value;
+                    RaisePropertyChanged(() => SpaDrftFwdD);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportVesselDraft.SpaDraftMidD"/>
+        /// </summary>
+        public string SpaDraftMidD
+        {
+            get { return Entity?.SpaDraftMidD; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaDraftMidD, value))
+                {
+                    Entity.SpaDraftMidD = value;
+                    RaisePropertyChanged(() => SpaDraftMidD);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportVesselDraft.SpaDrftAftD"/>
+        /// </summary>
+        public float? SpaDrftAftD
+        {
+            get { return Entity?.SpaDrftAftD; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaDrftAftD, value))
+                {
+                    Entity.SpaDrftAftD = value;
+                    RaisePropertyChanged(() => SpaDrftAftD);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportVesselDraft.SpaDraftMeanD"/>
+        /// </summary>
+        public string SpaDraftMeanD
+        {
+            get { return Entity?.SpaDraftMeanD; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaDraftMeanD, value))
+                {
+                    Entity.SpaDraftMeanD = value;
+                    RaisePropertyChanged(() => SpaDraftMeanD);
+                }
+            }
+        }
+
         #endregion
     }
 }

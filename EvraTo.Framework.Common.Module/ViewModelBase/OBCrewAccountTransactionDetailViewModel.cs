@@ -190,6 +190,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="OBCrewAccountTransactionDetail.TransactionDetails"/>
+        /// </summary>
+        public string TransactionDetails
+        {
+            get { return Entity?.TransactionDetails; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransactionDetails, value))
+                {
+                    Entity.TransactionDetails = value;
+                    RaisePropertyChanged(() => TransactionDetails);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -42,6 +42,198 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.FirstName"/>
+        /// </summary>
+        public string FirstName
+        {
+            get { return Entity?.FirstName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FirstName, value))
+                {
+                    Entity.FirstName = value;
+                    RaisePropertyChanged(() => FirstName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.SurName"/>
+        /// </summary>
+        public string SurName
+        {
+            get { return Entity?.SurName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SurName, value))
+                {
+                    Entity.SurName = value;
+                    RaisePropertyChanged(() => SurName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.RankDescription"/>
+        /// </summary>
+        public string RankDescription
+        {
+            get { return Entity?.RankDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankDescription, value))
+                {
+                    Entity.RankDescription = value;
+                    RaisePropertyChanged(() => RankDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.DepartmentName"/>
+        /// </summary>
+        public string DepartmentName
+        {
+            get { return Entity?.DepartmentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartmentName, value))
+                {
+                    Entity.DepartmentName = value;
+                    RaisePropertyChanged(() => DepartmentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.LastUpdated"/>
+        /// </summary>
+        public DateTime? LastUpdated
+        {
+            get { return Entity?.LastUpdated; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastUpdated, value))
+                {
+                    Entity.LastUpdated = value;
+                    RaisePropertyChanged(() => LastUpdated);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.LastRunning"/>
+        /// </summary>
+        public decimal? LastRunning
+        {
+            get { return Entity?.LastRunning; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastRunning, value))
+                {
+                    Entity.LastRunning = value;
+                    RaisePropertyChanged(() => LastRunning);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.MiddleName"/>
+        /// </summary>
+        public string MiddleName
+        {
+            get { return Entity?.MiddleName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MiddleName, value))
+                {
+                    Entity.MiddleName = value;
+                    RaisePropertyChanged(() => MiddleName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.TransactionTypeId"/>
+        /// </summary>
+        public string TransactionTypeId
+        {
+            get { return Entity?.TransactionTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransactionTypeId, value))
+                {
+                    Entity.TransactionTypeId = value;
+                    RaisePropertyChanged(() => TransactionTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.TransactionNameCrewPayScaleItem"/>
+        /// </summary>
+        public string TransactionNameCrewPayScaleItem
+        {
+            get { return Entity?.TransactionNameCrewPayScaleItem; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransactionNameCrewPayScaleItem, value))
+                {
+                    Entity.TransactionNameCrewPayScaleItem = value;
+                    RaisePropertyChanged(() => TransactionNameCrewPayScaleItem);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.AccountCurrencyId"/>
+        /// </summary>
+        public string AccountCurrencyId
+        {
+            get { return Entity?.AccountCurrencyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountCurrencyId, value))
+                {
+                    Entity.AccountCurrencyId = value;
+                    RaisePropertyChanged(() => AccountCurrencyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.InputCurrencyId"/>
+        /// </summary>
+        public string InputCurrencyId
+        {
+            get { return Entity?.InputCurrencyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InputCurrencyId, value))
+                {
+                    Entity.InputCurrencyId = value;
+                    RaisePropertyChanged(() => InputCurrencyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.AccountType"/>
+        /// </summary>
+        public OBAccountType AccountType
+        {
+            get { return Entity != null ? Entity.AccountType : default(OBAccountType); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountType, value))
+                {
+                    Entity.AccountType = value;
+                    RaisePropertyChanged(() => AccountType);
+                }
+            }
+        }
+
         #endregion
     }
 }

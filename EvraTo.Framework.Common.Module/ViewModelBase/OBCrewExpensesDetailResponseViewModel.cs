@@ -130,6 +130,198 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.FirstName"/>
+        /// </summary>
+        public string FirstName
+        {
+            get { return Entity?.FirstName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FirstName, value))
+                {
+                    Entity.FirstName = value;
+                    RaisePropertyChanged(() => FirstName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.SurName"/>
+        /// </summary>
+        public string SurName
+        {
+            get { return Entity?.SurName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SurName, value))
+                {
+                    Entity.SurName = value;
+                    RaisePropertyChanged(() => SurName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.RankDescription"/>
+        /// </summary>
+        public string RankDescription
+        {
+            get { return Entity?.RankDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankDescription, value))
+                {
+                    Entity.RankDescription = value;
+                    RaisePropertyChanged(() => RankDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.DepartmentName"/>
+        /// </summary>
+        public string DepartmentName
+        {
+            get { return Entity?.DepartmentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartmentName, value))
+                {
+                    Entity.DepartmentName = value;
+                    RaisePropertyChanged(() => DepartmentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.LastUpdated"/>
+        /// </summary>
+        public DateTime? LastUpdated
+        {
+            get { return Entity?.LastUpdated; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastUpdated, value))
+                {
+                    Entity.LastUpdated = value;
+                    RaisePropertyChanged(() => LastUpdated);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.LastRunning"/>
+        /// </summary>
+        public decimal? LastRunning
+        {
+            get { return Entity?.LastRunning; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastRunning, value))
+                {
+                    Entity.LastRunning = value;
+                    RaisePropertyChanged(() => LastRunning);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.ExpenseAccountCurrencyId"/>
+        /// </summary>
+        public string ExpenseAccountCurrencyId
+        {
+            get { return Entity?.ExpenseAccountCurrencyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExpenseAccountCurrencyId, value))
+                {
+                    Entity.ExpenseAccountCurrencyId = value;
+                    RaisePropertyChanged(() => ExpenseAccountCurrencyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.AccountType"/>
+        /// </summary>
+        public OBAccountType AccountType
+        {
+            get { return Entity != null ? Entity.AccountType : default(OBAccountType); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountType, value))
+                {
+                    Entity.AccountType = value;
+                    RaisePropertyChanged(() => AccountType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.PsnId"/>
+        /// </summary>
+        public string PsnId
+        {
+            get { return Entity?.PsnId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsnId, value))
+                {
+                    Entity.PsnId = value;
+                    RaisePropertyChanged(() => PsnId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.TransactionNameCrewPayScaleItem"/>
+        /// </summary>
+        public string TransactionNameCrewPayScaleItem
+        {
+            get { return Entity?.TransactionNameCrewPayScaleItem; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransactionNameCrewPayScaleItem, value))
+                {
+                    Entity.TransactionNameCrewPayScaleItem = value;
+                    RaisePropertyChanged(() => TransactionNameCrewPayScaleItem);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.MiddleName"/>
+        /// </summary>
+        public string MiddleName
+        {
+            get { return Entity?.MiddleName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MiddleName, value))
+                {
+                    Entity.MiddleName = value;
+                    RaisePropertyChanged(() => MiddleName);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -462,6 +462,102 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="OBCrewListDetail.SafeManning"/>
+        /// </summary>
+        public bool SafeManning
+        {
+            get { return Entity != null ? Entity.SafeManning : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SafeManning, value))
+                {
+                    Entity.SafeManning = value;
+                    RaisePropertyChanged(() => SafeManning);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.CrewStatus"/>
+        /// </summary>
+        public string CrewStatus
+        {
+            get { return Entity?.CrewStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewStatus, value))
+                {
+                    Entity.CrewStatus = value;
+                    RaisePropertyChanged(() => CrewStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.CabinName"/>
+        /// </summary>
+        public string CabinName
+        {
+            get { return Entity?.CabinName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CabinName, value))
+                {
+                    Entity.CabinName = value;
+                    RaisePropertyChanged(() => CabinName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.RelieverFirstName"/>
+        /// </summary>
+        public string RelieverFirstName
+        {
+            get { return Entity?.RelieverFirstName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverFirstName, value))
+                {
+                    Entity.RelieverFirstName = value;
+                    RaisePropertyChanged(() => RelieverFirstName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.RelieverMiddleName"/>
+        /// </summary>
+        public string RelieverMiddleName
+        {
+            get { return Entity?.RelieverMiddleName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverMiddleName, value))
+                {
+                    Entity.RelieverMiddleName = value;
+                    RaisePropertyChanged(() => RelieverMiddleName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.RelieverLastName"/>
+        /// </summary>
+        public string RelieverLastName
+        {
+            get { return Entity?.RelieverLastName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverLastName, value))
+                {
+                    Entity.RelieverLastName = value;
+                    RaisePropertyChanged(() => RelieverLastName);
+                }
+            }
+        }
+
         #endregion
     }
 }

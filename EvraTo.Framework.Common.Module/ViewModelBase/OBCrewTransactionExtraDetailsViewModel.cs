@@ -29,6 +29,134 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="OBCrewTransactionExtraDetails.TransactionDate"/>
+        /// </summary>
+        public DateTime? TransactionDate
+        {
+            get { return Entity?.TransactionDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransactionDate, value))
+                {
+                    Entity.TransactionDate = value;
+                    RaisePropertyChanged(() => TransactionDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewTransactionExtraDetails.PortDescription"/>
+        /// </summary>
+        public string PortDescription
+        {
+            get { return Entity?.PortDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortDescription, value))
+                {
+                    Entity.PortDescription = value;
+                    RaisePropertyChanged(() => PortDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewTransactionExtraDetails.InputAmount"/>
+        /// </summary>
+        public decimal? InputAmount
+        {
+            get { return Entity?.InputAmount; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InputAmount, value))
+                {
+                    Entity.InputAmount = value;
+                    RaisePropertyChanged(() => InputAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewTransactionExtraDetails.AccountCurrency"/>
+        /// </summary>
+        public string AccountCurrency
+        {
+            get { return Entity?.AccountCurrency; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountCurrency, value))
+                {
+                    Entity.AccountCurrency = value;
+                    RaisePropertyChanged(() => AccountCurrency);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewTransactionExtraDetails.ExRateInputToAmount"/>
+        /// </summary>
+        public decimal? ExRateInputToAmount
+        {
+            get { return Entity?.ExRateInputToAmount; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExRateInputToAmount, value))
+                {
+                    Entity.ExRateInputToAmount = value;
+                    RaisePropertyChanged(() => ExRateInputToAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewTransactionExtraDetails.DebitAmount"/>
+        /// </summary>
+        public decimal? DebitAmount
+        {
+            get { return Entity?.DebitAmount; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DebitAmount, value))
+                {
+                    Entity.DebitAmount = value;
+                    RaisePropertyChanged(() => DebitAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewTransactionExtraDetails.InputCurrency"/>
+        /// </summary>
+        public string InputCurrency
+        {
+            get { return Entity?.InputCurrency; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InputCurrency, value))
+                {
+                    Entity.InputCurrency = value;
+                    RaisePropertyChanged(() => InputCurrency);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewTransactionExtraDetails.CreditAmount"/>
+        /// </summary>
+        public decimal? CreditAmount
+        {
+            get { return Entity?.CreditAmount; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CreditAmount, value))
+                {
+                    Entity.CreditAmount = value;
+                    RaisePropertyChanged(() => CreditAmount);
+                }
+            }
+        }
+
         #endregion
     }
 }

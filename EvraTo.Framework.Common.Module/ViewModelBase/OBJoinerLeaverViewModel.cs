@@ -51,6 +51,118 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.Rank"/>
+        /// </summary>
+        public string Rank
+        {
+            get { return Entity?.Rank; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Rank, value))
+                {
+                    Entity.Rank = value;
+                    RaisePropertyChanged(() => Rank);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.CabinName"/>
+        /// </summary>
+        public string CabinName
+        {
+            get { return Entity?.CabinName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CabinName, value))
+                {
+                    Entity.CabinName = value;
+                    RaisePropertyChanged(() => CabinName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.ContractLength"/>
+        /// </summary>
+        public int? ContractLength
+        {
+            get { return Entity?.ContractLength; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLength, value))
+                {
+                    Entity.ContractLength = value;
+                    RaisePropertyChanged(() => ContractLength);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.DepartmentName"/>
+        /// </summary>
+        public string DepartmentName
+        {
+            get { return Entity?.DepartmentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartmentName, value))
+                {
+                    Entity.DepartmentName = value;
+                    RaisePropertyChanged(() => DepartmentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.OffSignerCrewDueRelief"/>
+        /// </summary>
+        public DateTime? OffSignerCrewDueRelief
+        {
+            get { return Entity?.OffSignerCrewDueRelief; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerCrewDueRelief, value))
+                {
+                    Entity.OffSignerCrewDueRelief = value;
+                    RaisePropertyChanged(() => OffSignerCrewDueRelief);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.OverLapDays"/>
+        /// </summary>
+        public int? OverLapDays
+        {
+            get { return Entity?.OverLapDays; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OverLapDays, value))
+                {
+                    Entity.OverLapDays = value;
+                    RaisePropertyChanged(() => OverLapDays);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.LineUp"/>
+        /// </summary>
+        public string LineUp
+        {
+            get { return Entity?.LineUp; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LineUp, value))
+                {
+                    Entity.LineUp = value;
+                    RaisePropertyChanged(() => LineUp);
+                }
+            }
+        }
+
         #endregion
     }
 }

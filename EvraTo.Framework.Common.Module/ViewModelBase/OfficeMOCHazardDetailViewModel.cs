@@ -369,6 +369,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="OfficeMOCHazardDetail.IsAdditionalHazard"/>
+        /// </summary>
+        public string IsAdditionalHazard
+        {
+            get { return Entity?.IsAdditionalHazard; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAdditionalHazard, value))
+                {
+                    Entity.IsAdditionalHazard = value;
+                    RaisePropertyChanged(() => IsAdditionalHazard);
+                }
+            }
+        }
+
         #endregion
     }
 }

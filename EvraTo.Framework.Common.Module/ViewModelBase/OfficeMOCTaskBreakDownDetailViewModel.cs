@@ -324,6 +324,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.StepDescription"/>
+        /// </summary>
+        public string StepDescription
+        {
+            get { return Entity?.StepDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StepDescription, value))
+                {
+                    Entity.StepDescription = value;
+                    RaisePropertyChanged(() => StepDescription);
+                }
+            }
+        }
+
         #endregion
     }
 }

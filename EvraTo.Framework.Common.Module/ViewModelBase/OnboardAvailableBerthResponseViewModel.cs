@@ -117,6 +117,86 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.CthId"/>
+        /// </summary>
+        public string CthId
+        {
+            get { return Entity?.CthId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CthId, value))
+                {
+                    Entity.CthId = value;
+                    RaisePropertyChanged(() => CthId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.ParentCthId"/>
+        /// </summary>
+        public string ParentCthId
+        {
+            get { return Entity?.ParentCthId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentCthId, value))
+                {
+                    Entity.ParentCthId = value;
+                    RaisePropertyChanged(() => ParentCthId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.CtdId"/>
+        /// </summary>
+        public string CtdId
+        {
+            get { return Entity?.CtdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CtdId, value))
+                {
+                    Entity.CtdId = value;
+                    RaisePropertyChanged(() => CtdId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.TcdId"/>
+        /// </summary>
+        public string TcdId
+        {
+            get { return Entity?.TcdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TcdId, value))
+                {
+                    Entity.TcdId = value;
+                    RaisePropertyChanged(() => TcdId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.IsCrewMemberActive"/>
+        /// </summary>
+        public bool IsCrewMemberActive
+        {
+            get { return Entity != null ? Entity.IsCrewMemberActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCrewMemberActive, value))
+                {
+                    Entity.IsCrewMemberActive = value;
+                    RaisePropertyChanged(() => IsCrewMemberActive);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -105,6 +105,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="OperationalBudgetDetail.BudgetAmount"/>
+        /// </summary>
+        public decimal? BudgetAmount
+        {
+            get { return Entity?.BudgetAmount; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetAmount, value))
+                {
+                    Entity.BudgetAmount = value;
+                    RaisePropertyChanged(() => BudgetAmount);
+                }
+            }
+        }
+
         #endregion
     }
 }

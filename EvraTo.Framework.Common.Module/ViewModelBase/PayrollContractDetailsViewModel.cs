@@ -29,6 +29,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="PayrollContractDetails.DateIssued"/>
+        /// </summary>
+        public DateTime DateIssued
+        {
+            get { return Entity != null ? Entity.DateIssued : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DateIssued, value))
+                {
+                    Entity.DateIssued = value;
+                    RaisePropertyChanged(() => DateIssued);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollContractDetails.ContractItemName"/>
+        /// </summary>
+        public string ContractItemName
+        {
+            get { return Entity?.ContractItemName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractItemName, value))
+                {
+                    Entity.ContractItemName = value;
+                    RaisePropertyChanged(() => ContractItemName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollContractDetails.ContractLineValue"/>
+        /// </summary>
+        public string ContractLineValue
+        {
+            get { return Entity?.ContractLineValue; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLineValue, value))
+                {
+                    Entity.ContractLineValue = value;
+                    RaisePropertyChanged(() => ContractLineValue);
+                }
+            }
+        }
+
         #endregion
     }
 }

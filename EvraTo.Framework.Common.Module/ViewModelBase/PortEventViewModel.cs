@@ -254,6 +254,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="PortEvent.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity?.VesId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEvent.PpfId"/>
+        /// </summary>
+        public string PpfId
+        {
+            get { return Entity?.PpfId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PpfId, value))
+                {
+                    Entity.PpfId = value;
+                    RaisePropertyChanged(() => PpfId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEvent.PosId"/>
+        /// </summary>
+        public string PosId
+        {
+            get { return Entity?.PosId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosId, value))
+                {
+                    Entity.PosId = value;
+                    RaisePropertyChanged(() => PosId);
+                }
+            }
+        }
+
         #endregion
     }
 }

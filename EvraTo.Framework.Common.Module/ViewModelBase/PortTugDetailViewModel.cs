@@ -45,6 +45,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="PortTugDetail.FromDate"/>
+        /// </summary>
+        public DateTime? FromDate
+        {
+            get { return Entity?.FromDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromDate, value))
+                {
+                    Entity.FromDate = value;
+                    RaisePropertyChanged(() => FromDate);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -302,6 +302,150 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.UnitName"/>
+        /// </summary>
+        public string UnitName
+        {
+            get { return Entity?.UnitName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UnitName, value))
+                {
+                    Entity.UnitName = value;
+                    RaisePropertyChanged(() => UnitName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.PlkIdUnit"/>
+        /// </summary>
+        public string PlkIdUnit
+        {
+            get { return Entity?.PlkIdUnit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdUnit, value))
+                {
+                    Entity.PlkIdUnit = value;
+                    RaisePropertyChanged(() => PlkIdUnit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.StartDate"/>
+        /// </summary>
+        public DateTime? StartDate
+        {
+            get { return Entity?.StartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartDate, value))
+                {
+                    Entity.StartDate = value;
+                    RaisePropertyChanged(() => StartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.EndDate"/>
+        /// </summary>
+        public DateTime? EndDate
+        {
+            get { return Entity?.EndDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndDate, value))
+                {
+                    Entity.EndDate = value;
+                    RaisePropertyChanged(() => EndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.ActivityName"/>
+        /// </summary>
+        public string ActivityName
+        {
+            get { return Entity?.ActivityName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActivityName, value))
+                {
+                    Entity.ActivityName = value;
+                    RaisePropertyChanged(() => ActivityName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.FcdStartReading"/>
+        /// </summary>
+        public decimal? FcdStartReading
+        {
+            get { return Entity?.FcdStartReading; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FcdStartReading, value))
+                {
+                    Entity.FcdStartReading = value;
+                    RaisePropertyChanged(() => FcdStartReading);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.FcdEndReading"/>
+        /// </summary>
+        public decimal? FcdEndReading
+        {
+            get { return Entity?.FcdEndReading; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FcdEndReading, value))
+                {
+                    Entity.FcdEndReading = value;
+                    RaisePropertyChanged(() => FcdEndReading);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.Remark"/>
+        /// </summary>
+        public string Remark
+        {
+            get { return Entity?.Remark; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Remark, value))
+                {
+                    Entity.Remark = value;
+                    RaisePropertyChanged(() => Remark);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -110,6 +110,134 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="SaveCatalogueRequest.SerialNumber"/>
+        /// </summary>
+        public string SerialNumber
+        {
+            get { return Entity?.SerialNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SerialNumber, value))
+                {
+                    Entity.SerialNumber = value;
+                    RaisePropertyChanged(() => SerialNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SaveCatalogueRequest.Model"/>
+        /// </summary>
+        public string Model
+        {
+            get { return Entity?.Model; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Model, value))
+                {
+                    Entity.Model = value;
+                    RaisePropertyChanged(() => Model);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SaveCatalogueRequest.IsReplicateToAllVes"/>
+        /// </summary>
+        public bool IsReplicateToAllVes
+        {
+            get { return Entity != null ? Entity.IsReplicateToAllVes : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsReplicateToAllVes, value))
+                {
+                    Entity.IsReplicateToAllVes = value;
+                    RaisePropertyChanged(() => IsReplicateToAllVes);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SaveCatalogueRequest.IsActive"/>
+        /// </summary>
+        public bool IsActive
+        {
+            get { return Entity != null ? Entity.IsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SaveCatalogueRequest.CatalogueId"/>
+        /// </summary>
+        public string CatalogueId
+        {
+            get { return Entity?.CatalogueId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogueId, value))
+                {
+                    Entity.CatalogueId = value;
+                    RaisePropertyChanged(() => CatalogueId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SaveCatalogueRequest.CatalogueUrl"/>
+        /// </summary>
+        public string CatalogueUrl
+        {
+            get { return Entity?.CatalogueUrl; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogueUrl, value))
+                {
+                    Entity.CatalogueUrl = value;
+                    RaisePropertyChanged(() => CatalogueUrl);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SaveCatalogueRequest.CatalogueEquipmentName"/>
+        /// </summary>
+        public string CatalogueEquipmentName
+        {
+            get { return Entity?.CatalogueEquipmentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogueEquipmentName, value))
+                {
+                    Entity.CatalogueEquipmentName = value;
+                    RaisePropertyChanged(() => CatalogueEquipmentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SaveCatalogueRequest.GotoMarketPlace"/>
+        /// </summary>
+        public bool? GotoMarketPlace
+        {
+            get { return Entity?.GotoMarketPlace; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GotoMarketPlace, value))
+                {
+                    Entity.GotoMarketPlace = value;
+                    RaisePropertyChanged(() => GotoMarketPlace);
+                }
+            }
+        }
+
         #endregion
     }
 }

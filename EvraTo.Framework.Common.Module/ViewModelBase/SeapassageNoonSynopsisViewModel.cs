@@ -51,6 +51,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="SeapassageNoonSynopsis.PosId"/>
+        /// </summary>
+        public string PosId
+        {
+            get { return Entity?.PosId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosId, value))
+                {
+                    Entity.PosId = value;
+                    RaisePropertyChanged(() => PosId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeapassageNoonSynopsis.SpaId"/>
+        /// </summary>
+        public string SpaId
+        {
+            get { return Entity?.SpaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaId, value))
+                {
+                    Entity.SpaId = value;
+                    RaisePropertyChanged(() => SpaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeapassageNoonSynopsis.FromDate"/>
+        /// </summary>
+        public DateTime FromDate
+        {
+            get { return Entity != null ? Entity.FromDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromDate, value))
+                {
+                    Entity.FromDate = value;
+                    RaisePropertyChanged(() => FromDate);
+                }
+            }
+        }
+
         #endregion
     }
 }

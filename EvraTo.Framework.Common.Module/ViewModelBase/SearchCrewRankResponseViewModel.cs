@@ -20,6 +20,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="SearchCrewRankResponse.RankDescription"/>
+        /// </summary>
+        public string RankDescription
+        {
+            get { return Entity?.RankDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankDescription, value))
+                {
+                    Entity.RankDescription = value;
+                    RaisePropertyChanged(() => RankDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchCrewRankResponse.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity?.RankId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                }
+            }
+        }
+
         #endregion
     }
 }

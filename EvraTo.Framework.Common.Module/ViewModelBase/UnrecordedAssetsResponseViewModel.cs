@@ -153,6 +153,118 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="UnrecordedAssetsResponse.Supplier"/>
+        /// </summary>
+        public string Supplier
+        {
+            get { return Entity?.Supplier; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Supplier, value))
+                {
+                    Entity.Supplier = value;
+                    RaisePropertyChanged(() => Supplier);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UnrecordedAssetsResponse.Text"/>
+        /// </summary>
+        public string Text
+        {
+            get { return Entity?.Text; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Text, value))
+                {
+                    Entity.Text = value;
+                    RaisePropertyChanged(() => Text);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UnrecordedAssetsResponse.Currency"/>
+        /// </summary>
+        public string Currency
+        {
+            get { return Entity?.Currency; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Currency, value))
+                {
+                    Entity.Currency = value;
+                    RaisePropertyChanged(() => Currency);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UnrecordedAssetsResponse.Amount"/>
+        /// </summary>
+        public decimal? Amount
+        {
+            get { return Entity?.Amount; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Amount, value))
+                {
+                    Entity.Amount = value;
+                    RaisePropertyChanged(() => Amount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UnrecordedAssetsResponse.Status"/>
+        /// </summary>
+        public int Status
+        {
+            get { return Entity != null ? Entity.Status : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Status, value))
+                {
+                    Entity.Status = value;
+                    RaisePropertyChanged(() => Status);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UnrecordedAssetsResponse.PostDate"/>
+        /// </summary>
+        public DateTime? PostDate
+        {
+            get { return Entity?.PostDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PostDate, value))
+                {
+                    Entity.PostDate = value;
+                    RaisePropertyChanged(() => PostDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UnrecordedAssetsResponse.AccountDescription"/>
+        /// </summary>
+        public string AccountDescription
+        {
+            get { return Entity?.AccountDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountDescription, value))
+                {
+                    Entity.AccountDescription = value;
+                    RaisePropertyChanged(() => AccountDescription);
+                }
+            }
+        }
+
         #endregion
     }
 }

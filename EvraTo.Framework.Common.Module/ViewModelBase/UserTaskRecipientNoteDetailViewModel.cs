@@ -49,6 +49,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="UserTaskRecipientNoteDetail.CreatedDate"/>
+        /// </summary>
+        public DateTime? CreatedDate
+        {
+            get { return Entity?.CreatedDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CreatedDate, value))
+                {
+                    Entity.CreatedDate = value;
+                    RaisePropertyChanged(() => CreatedDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskRecipientNoteDetail.Content"/>
+        /// </summary>
+        public string Content
+        {
+            get { return Entity?.Content; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Content, value))
+                {
+                    Entity.Content = value;
+                    RaisePropertyChanged(() => Content);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskRecipientNoteDetail.CreatedByUserName"/>
+        /// </summary>
+        public string CreatedByUserName
+        {
+            get { return Entity?.CreatedByUserName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CreatedByUserName, value))
+                {
+                    Entity.CreatedByUserName = value;
+                    RaisePropertyChanged(() => CreatedByUserName);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -60,6 +60,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="VesselBerthAccessDetails.IsTPA"/>
+        /// </summary>
+        public bool IsTPA
+        {
+            get { return Entity != null ? Entity.IsTPA : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsTPA, value))
+                {
+                    Entity.IsTPA = value;
+                    RaisePropertyChanged(() => IsTPA);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -138,6 +138,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="VesselCostReportHeaderResponseMain.RdhReportType"/>
+        /// </summary>
+        public string RdhReportType
+        {
+            get { return Entity?.RdhReportType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RdhReportType, value))
+                {
+                    Entity.RdhReportType = value;
+                    RaisePropertyChanged(() => RdhReportType);
+                }
+            }
+        }
+
         #endregion
     }
 }

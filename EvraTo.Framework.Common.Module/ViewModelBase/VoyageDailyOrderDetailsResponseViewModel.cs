@@ -190,6 +190,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="VoyageDailyOrderDetailsResponse.CreatedBy"/>
+        /// </summary>
+        public string CreatedBy
+        {
+            get { return Entity?.CreatedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CreatedBy, value))
+                {
+                    Entity.CreatedBy = value;
+                    RaisePropertyChanged(() => CreatedBy);
+                }
+            }
+        }
+
         #endregion
     }
 }

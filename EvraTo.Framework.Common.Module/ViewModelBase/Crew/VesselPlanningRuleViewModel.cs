@@ -22,6 +22,70 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="VesselPlanningRule.RuleType"/>
+        /// </summary>
+        public int? RuleType
+        {
+            get { return Entity?.RuleType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RuleType, value))
+                {
+                    Entity.RuleType = value;
+                    RaisePropertyChanged(() => RuleType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselPlanningRule.ActiveFrom"/>
+        /// </summary>
+        public DateTime? ActiveFrom
+        {
+            get { return Entity?.ActiveFrom; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActiveFrom, value))
+                {
+                    Entity.ActiveFrom = value;
+                    RaisePropertyChanged(() => ActiveFrom);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselPlanningRule.ApprovalType"/>
+        /// </summary>
+        public int? ApprovalType
+        {
+            get { return Entity?.ApprovalType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ApprovalType, value))
+                {
+                    Entity.ApprovalType = value;
+                    RaisePropertyChanged(() => ApprovalType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselPlanningRule.IsEnabled"/>
+        /// </summary>
+        public bool? IsEnabled
+        {
+            get { return Entity?.IsEnabled; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsEnabled, value))
+                {
+                    Entity.IsEnabled = value;
+                    RaisePropertyChanged(() => IsEnabled);
+                }
+            }
+        }
+
         #endregion
     }
 }

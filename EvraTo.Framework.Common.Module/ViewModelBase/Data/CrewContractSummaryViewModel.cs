@@ -173,6 +173,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewContractSummary.TemplateDescription"/>
+        /// </summary>
+        public string TemplateDescription
+        {
+            get { return Entity?.TemplateDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TemplateDescription, value))
+                {
+                    Entity.TemplateDescription = value;
+                    RaisePropertyChanged(() => TemplateDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractSummary.ContractType"/>
+        /// </summary>
+        public string ContractType
+        {
+            get { return Entity?.ContractType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractType, value))
+                {
+                    Entity.ContractType = value;
+                    RaisePropertyChanged(() => ContractType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractSummary.ContractStatus"/>
+        /// </summary>
+        public string ContractStatus
+        {
+            get { return Entity?.ContractStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractStatus, value))
+                {
+                    Entity.ContractStatus = value;
+                    RaisePropertyChanged(() => ContractStatus);
+                }
+            }
+        }
+
         #endregion
     }
 }

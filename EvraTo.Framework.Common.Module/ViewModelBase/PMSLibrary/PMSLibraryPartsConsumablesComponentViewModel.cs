@@ -29,6 +29,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="PMSLibraryPartsConsumablesComponent.PtrId"/>
+        /// </summary>
+        public string PtrId
+        {
+            get { return Entity?.PtrId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PtrId, value))
+                {
+                    Entity.PtrId = value;
+                    RaisePropertyChanged(() => PtrId);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -57,6 +57,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
             }
         }
 
+        /// <summary>
+        /// <see cref="CompanyBankDetail.CompanyId"/>
+        /// </summary>
+        public string CompanyId
+        {
+            get { return Entity?.CompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyId, value))
+                {
+                    Entity.CompanyId = value;
+                    RaisePropertyChanged(() => CompanyId);
+                }
+            }
+        }
+
         #endregion
     }
 }

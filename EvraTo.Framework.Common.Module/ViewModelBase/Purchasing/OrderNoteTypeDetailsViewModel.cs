@@ -41,6 +41,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
             }
         }
 
+        /// <summary>
+        /// <see cref="OrderNoteTypeDetails.OntName"/>
+        /// </summary>
+        public string OntName
+        {
+            get { return Entity?.OntName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OntName, value))
+                {
+                    Entity.OntName = value;
+                    RaisePropertyChanged(() => OntName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderNoteTypeDetails.OntReplyRequested"/>
+        /// </summary>
+        public Int32? OntReplyRequested
+        {
+            get { return Entity?.OntReplyRequested; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OntReplyRequested, value))
+                {
+                    Entity.OntReplyRequested = value;
+                    RaisePropertyChanged(() => OntReplyRequested);
+                }
+            }
+        }
+
         #endregion
     }
 }

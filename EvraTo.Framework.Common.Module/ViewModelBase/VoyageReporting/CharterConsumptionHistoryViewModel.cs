@@ -28,6 +28,86 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CharterConsumptionHistory.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity?.VesId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CharterConsumptionHistory.HccValue"/>
+        /// </summary>
+        public decimal? HccValue
+        {
+            get { return Entity?.HccValue; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HccValue, value))
+                {
+                    Entity.HccValue = value;
+                    RaisePropertyChanged(() => HccValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CharterConsumptionHistory.PlkIdFuelType"/>
+        /// </summary>
+        public string PlkIdFuelType
+        {
+            get { return Entity?.PlkIdFuelType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdFuelType, value))
+                {
+                    Entity.PlkIdFuelType = value;
+                    RaisePropertyChanged(() => PlkIdFuelType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CharterConsumptionHistory.FuelTypeDescription"/>
+        /// </summary>
+        public string FuelTypeDescription
+        {
+            get { return Entity?.FuelTypeDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FuelTypeDescription, value))
+                {
+                    Entity.FuelTypeDescription = value;
+                    RaisePropertyChanged(() => FuelTypeDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CharterConsumptionHistory.HchId"/>
+        /// </summary>
+        public string HchId
+        {
+            get { return Entity?.HchId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HchId, value))
+                {
+                    Entity.HchId = value;
+                    RaisePropertyChanged(() => HchId);
+                }
+            }
+        }
+
         #endregion
     }
 }

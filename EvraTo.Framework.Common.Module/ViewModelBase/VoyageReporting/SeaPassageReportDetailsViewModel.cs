@@ -81,6 +81,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
             }
         }
 
+        /// <summary>
+        /// <see cref="SeaPassageReportDetails.Activity"/>
+        /// </summary>
+        public string Activity
+        {
+            get { return Entity?.Activity; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Activity, value))
+                {
+                    Entity.Activity = value;
+                    RaisePropertyChanged(() => Activity);
+                }
+            }
+        }
+
         #endregion
     }
 }

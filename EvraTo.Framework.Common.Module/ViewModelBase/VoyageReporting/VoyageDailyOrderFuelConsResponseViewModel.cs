@@ -60,6 +60,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
             }
         }
 
+        /// <summary>
+        /// <see cref="VoyageDailyOrderFuelConsResponse.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity?.VesId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageDailyOrderFuelConsResponse.FuelTypeDescription"/>
+        /// </summary>
+        public string FuelTypeDescription
+        {
+            get { return Entity?.FuelTypeDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FuelTypeDescription, value))
+                {
+                    Entity.FuelTypeDescription = value;
+                    RaisePropertyChanged(() => FuelTypeDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageDailyOrderFuelConsResponse.VodId"/>
+        /// </summary>
+        public string VodId
+        {
+            get { return Entity?.VodId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VodId, value))
+                {
+                    Entity.VodId = value;
+                    RaisePropertyChanged(() => VodId);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -93,6 +93,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewVesselStateMappingDetails.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
         #endregion
     }
 }
