@@ -56,7 +56,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewInterviewPreviewDetail.RankDescription"/>
         /// </summary>
-        public string? RankDescription
+        public string RankDescription
         {
             get { return Entity?.RankDescription; }
             set

@@ -59,7 +59,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewLOIDetail.SetExternalRecordId"/>
         /// </summary>
-        public string? SetExternalRecordId
+        public string SetExternalRecordId
         {
             get { return Entity?.SetExternalRecordId; }
             set
@@ -107,7 +107,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewLOIDetail.ServiceRankId"/>
         /// </summary>
-        public string? ServiceRankId
+        public string ServiceRankId
         {
             get { return Entity?.ServiceRankId; }
             set
@@ -123,7 +123,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewLOIDetail.VesselId"/>
         /// </summary>
-        public string? VesselId
+        public string VesselId
         {
             get { return Entity?.VesselId; }
             set
@@ -139,7 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewLOIDetail.AssignmentNotificationId"/>
         /// </summary>
-        public string? AssignmentNotificationId
+        public string AssignmentNotificationId
         {
             get { return Entity?.AssignmentNotificationId; }
             set
@@ -155,7 +155,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewLOIDetail.RejectReasonId"/>
         /// </summary>
-        public string? RejectReasonId
+        public string RejectReasonId
         {
             get { return Entity?.RejectReasonId; }
             set
@@ -171,7 +171,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewLOIDetail.AssignmentNotificationNotes"/>
         /// </summary>
-        public string? AssignmentNotificationNotes
+        public string AssignmentNotificationNotes
         {
             get { return Entity?.AssignmentNotificationNotes; }
             set
@@ -187,7 +187,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewLOIDetail.ServiceId"/>
         /// </summary>
-        public string? ServiceId
+        public string ServiceId
         {
             get { return Entity?.ServiceId; }
             set
@@ -203,7 +203,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewLOIDetail.ServiceRankDescription"/>
         /// </summary>
-        public string? ServiceRankDescription
+        public string ServiceRankDescription
         {
             get { return Entity?.ServiceRankDescription; }
             set
@@ -235,7 +235,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewLOIDetail.ContractLengthUnit"/>
         /// </summary>
-        public string? ContractLengthUnit
+        public string ContractLengthUnit
         {
             get { return Entity?.ContractLengthUnit; }
             set

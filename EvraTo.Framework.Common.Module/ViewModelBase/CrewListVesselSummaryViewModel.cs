@@ -136,7 +136,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewListVesselSummary.InternationalMaritimeOrganizationNumber"/>
         /// </summary>
-        public string? InternationalMaritimeOrganizationNumber
+        public string InternationalMaritimeOrganizationNumber
         {
             get { return Entity?.InternationalMaritimeOrganizationNumber; }
             set
@@ -152,7 +152,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewListVesselSummary.CountryId"/>
         /// </summary>
-        public string? CountryId
+        public string CountryId
         {
             get { return Entity?.CountryId; }
             set
@@ -168,7 +168,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewListVesselSummary.CountryName"/>
         /// </summary>
-        public string? CountryName
+        public string CountryName
         {
             get { return Entity?.CountryName; }
             set
@@ -184,7 +184,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewListVesselSummary.CoyId"/>
         /// </summary>
-        public string? CoyId
+        public string CoyId
         {
             get { return Entity?.CoyId; }
             set

@@ -56,7 +56,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewMobChecklistNextAssignmentDetails.HeaderId"/>
         /// </summary>
-        public string? HeaderId
+        public string HeaderId
         {
             get { return Entity?.HeaderId; }
             set
@@ -88,7 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewMobChecklistNextAssignmentDetails.CsaId"/>
         /// </summary>
-        public string? CsaId
+        public string CsaId
         {
             get { return Entity?.CsaId; }
             set
@@ -136,7 +136,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewMobChecklistNextAssignmentDetails.MobilisedByUsrId"/>
         /// </summary>
-        public string? MobilisedByUsrId
+        public string MobilisedByUsrId
         {
             get { return Entity?.MobilisedByUsrId; }
             set
@@ -184,7 +184,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewMobChecklistNextAssignmentDetails.ExtId"/>
         /// </summary>
-        public string? ExtId
+        public string ExtId
         {
             get { return Entity?.ExtId; }
             set
@@ -200,7 +200,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewMobChecklistNextAssignmentDetails.VesId"/>
         /// </summary>
-        public string? VesId
+        public string VesId
         {
             get { return Entity?.VesId; }
             set

@@ -50,7 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DesignerDetailResponse.EdtId"/>
         /// </summary>
-        public string? EdtId
+        public string EdtId
         {
             get { return Entity?.EdtId; }
             set
@@ -66,7 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DesignerDetailResponse.DesignerName"/>
         /// </summary>
-        public string? DesignerName
+        public string DesignerName
         {
             get { return Entity?.DesignerName; }
             set

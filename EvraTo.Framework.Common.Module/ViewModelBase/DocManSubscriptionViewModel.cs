@@ -33,7 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DocManSubscription.DmId"/>
         /// </summary>
-        public string? DmId
+        public string DmId
         {
             get { return Entity?.DmId; }
             set

@@ -33,7 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignHistoryDetail.CategoryId"/>
         /// </summary>
-        public string? CategoryId
+        public string CategoryId
         {
             get { return Entity?.CategoryId; }
             set
@@ -113,7 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignHistoryDetail.Remarks"/>
         /// </summary>
-        public string? Remarks
+        public string Remarks
         {
             get { return Entity?.Remarks; }
             set
@@ -129,7 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignHistoryDetail.RefrenceNumber"/>
         /// </summary>
-        public string? RefrenceNumber
+        public string RefrenceNumber
         {
             get { return Entity?.RefrenceNumber; }
             set
@@ -145,7 +145,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignHistoryDetail.Title"/>
         /// </summary>
-        public string? Title
+        public string Title
         {
             get { return Entity?.Title; }
             set
@@ -209,7 +209,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignHistoryDetail.IntervalType"/>
         /// </summary>
-        public string? IntervalType
+        public string IntervalType
         {
             get { return Entity?.IntervalType; }
             set
@@ -225,7 +225,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignHistoryDetail.ResponsibilityDesc"/>
         /// </summary>
-        public string? ResponsibilityDesc
+        public string ResponsibilityDesc
         {
             get { return Entity?.ResponsibilityDesc; }
             set
@@ -257,7 +257,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignHistoryDetail.GroupId"/>
         /// </summary>
-        public string? GroupId
+        public string GroupId
         {
             get { return Entity?.GroupId; }
             set
@@ -273,7 +273,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignHistoryDetail.GroupName"/>
         /// </summary>
-        public string? GroupName
+        public string GroupName
         {
             get { return Entity?.GroupName; }
             set
@@ -289,7 +289,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignHistoryDetail.CategoryName"/>
         /// </summary>
-        public string? CategoryName
+        public string CategoryName
         {
             get { return Entity?.CategoryName; }
             set
@@ -305,7 +305,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignHistoryDetail.Description"/>
         /// </summary>
-        public string? Description
+        public string Description
         {
             get { return Entity?.Description; }
             set
@@ -321,7 +321,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignHistoryDetail.Purpose"/>
         /// </summary>
-        public string? Purpose
+        public string Purpose
         {
             get { return Entity?.Purpose; }
             set
@@ -337,7 +337,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignHistoryDetail.ComponentName"/>
         /// </summary>
-        public string? ComponentName
+        public string ComponentName
         {
             get { return Entity?.ComponentName; }
             set
@@ -353,7 +353,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignHistoryDetail.PtrId"/>
         /// </summary>
-        public string? PtrId
+        public string PtrId
         {
             get { return Entity?.PtrId; }
             set
@@ -369,7 +369,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignHistoryDetail.DclIdResult"/>
         /// </summary>
-        public string? DclIdResult
+        public string DclIdResult
         {
             get { return Entity?.DclIdResult; }
             set
@@ -385,7 +385,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignHistoryDetail.DcdId"/>
         /// </summary>
-        public string? DcdId
+        public string DcdId
         {
             get { return Entity?.DcdId; }
             set
@@ -401,7 +401,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignHistoryDetail.DclIdScheduleBasedOn"/>
         /// </summary>
-        public string? DclIdScheduleBasedOn
+        public string DclIdScheduleBasedOn
         {
             get { return Entity?.DclIdScheduleBasedOn; }
             set

@@ -39,7 +39,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainerDetail.DcdId"/>
         /// </summary>
-        public string? DcdId
+        public string DcdId
         {
             get { return Entity?.DcdId; }
             set
@@ -55,7 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainerDetail.Description"/>
         /// </summary>
-        public string? Description
+        public string Description
         {
             get { return Entity?.Description; }
             set
@@ -87,7 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainerDetail.Title"/>
         /// </summary>
-        public string? Title
+        public string Title
         {
             get { return Entity?.Title; }
             set
@@ -103,7 +103,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainerDetail.RecommendedInterval"/>
         /// </summary>
-        public string? RecommendedInterval
+        public string RecommendedInterval
         {
             get { return Entity?.RecommendedInterval; }
             set
@@ -119,7 +119,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainerDetail.RefNo"/>
         /// </summary>
-        public string? RefNo
+        public string RefNo
         {
             get { return Entity?.RefNo; }
             set
@@ -135,7 +135,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainerDetail.GroupName"/>
         /// </summary>
-        public string? GroupName
+        public string GroupName
         {
             get { return Entity?.GroupName; }
             set
@@ -167,7 +167,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainerDetail.UpdatedBy"/>
         /// </summary>
-        public string? UpdatedBy
+        public string UpdatedBy
         {
             get { return Entity?.UpdatedBy; }
             set

@@ -49,7 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainerHeaderDetail.Status"/>
         /// </summary>
-        public string? Status
+        public string Status
         {
             get { return Entity?.Status; }
             set
@@ -65,7 +65,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainerHeaderDetail.Title"/>
         /// </summary>
-        public string? Title
+        public string Title
         {
             get { return Entity?.Title; }
             set
@@ -81,7 +81,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainerHeaderDetail.Group"/>
         /// </summary>
-        public string? Group
+        public string Group
         {
             get { return Entity?.Group; }
             set
@@ -97,7 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainerHeaderDetail.Category"/>
         /// </summary>
-        public string? Category
+        public string Category
         {
             get { return Entity?.Category; }
             set
@@ -113,7 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainerHeaderDetail.Subcategory"/>
         /// </summary>
-        public string? Subcategory
+        public string Subcategory
         {
             get { return Entity?.Subcategory; }
             set
@@ -129,7 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainerHeaderDetail.Responsibility"/>
         /// </summary>
-        public string? Responsibility
+        public string Responsibility
         {
             get { return Entity?.Responsibility; }
             set
@@ -145,7 +145,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainerHeaderDetail.IntervalTypeShortCode"/>
         /// </summary>
-        public string? IntervalTypeShortCode
+        public string IntervalTypeShortCode
         {
             get { return Entity?.IntervalTypeShortCode; }
             set

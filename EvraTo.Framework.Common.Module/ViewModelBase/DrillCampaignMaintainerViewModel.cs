@@ -33,7 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainer.DcdId"/>
         /// </summary>
-        public string? DcdId
+        public string DcdId
         {
             get { return Entity?.DcdId; }
             set
@@ -49,7 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainer.RnkIdResponsibility"/>
         /// </summary>
-        public string? RnkIdResponsibility
+        public string RnkIdResponsibility
         {
             get { return Entity?.RnkIdResponsibility; }
             set
@@ -97,7 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainer.DclIdGroup"/>
         /// </summary>
-        public string? DclIdGroup
+        public string DclIdGroup
         {
             get { return Entity?.DclIdGroup; }
             set
@@ -129,7 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainer.PjiIdIntervaltype"/>
         /// </summary>
-        public string? PjiIdIntervaltype
+        public string PjiIdIntervaltype
         {
             get { return Entity?.PjiIdIntervaltype; }
             set
@@ -145,7 +145,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainer.DclIdCategory"/>
         /// </summary>
-        public string? DclIdCategory
+        public string DclIdCategory
         {
             get { return Entity?.DclIdCategory; }
             set
@@ -161,7 +161,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainer.StatusId"/>
         /// </summary>
-        public string? StatusId
+        public string StatusId
         {
             get { return Entity?.StatusId; }
             set
@@ -177,7 +177,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainer.TypeId"/>
         /// </summary>
-        public string? TypeId
+        public string TypeId
         {
             get { return Entity?.TypeId; }
             set
@@ -193,7 +193,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainer.RankName"/>
         /// </summary>
-        public string? RankName
+        public string RankName
         {
             get { return Entity?.RankName; }
             set
@@ -257,7 +257,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainer.DcdCampaignRefNo"/>
         /// </summary>
-        public string? DcdCampaignRefNo
+        public string DcdCampaignRefNo
         {
             get { return Entity?.DcdCampaignRefNo; }
             set
@@ -273,7 +273,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainer.DcdTitle"/>
         /// </summary>
-        public string? DcdTitle
+        public string DcdTitle
         {
             get { return Entity?.DcdTitle; }
             set
@@ -289,7 +289,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignMaintainer.DcdDescription"/>
         /// </summary>
-        public string? DcdDescription
+        public string DcdDescription
         {
             get { return Entity?.DcdDescription; }
             set

@@ -35,7 +35,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignVesselDetail.DcdId"/>
         /// </summary>
-        public string? DcdId
+        public string DcdId
         {
             get { return Entity?.DcdId; }
             set
@@ -51,7 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignVesselDetail.DclIdCategory"/>
         /// </summary>
-        public string? DclIdCategory
+        public string DclIdCategory
         {
             get { return Entity?.DclIdCategory; }
             set
@@ -67,7 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignVesselDetail.VdcId"/>
         /// </summary>
-        public string? VdcId
+        public string VdcId
         {
             get { return Entity?.VdcId; }
             set
@@ -83,7 +83,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignVesselDetail.DclIDGroup"/>
         /// </summary>
-        public string? DclIDGroup
+        public string DclIDGroup
         {
             get { return Entity?.DclIDGroup; }
             set
@@ -115,7 +115,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignVesselDetail.PjiIntervalType"/>
         /// </summary>
-        public string? PjiIntervalType
+        public string PjiIntervalType
         {
             get { return Entity?.PjiIntervalType; }
             set
@@ -131,7 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignVesselDetail.RnkIDResponsibility"/>
         /// </summary>
-        public string? RnkIDResponsibility
+        public string RnkIDResponsibility
         {
             get { return Entity?.RnkIDResponsibility; }
             set
@@ -147,7 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignVesselDetail.DclIdType"/>
         /// </summary>
-        public string? DclIdType
+        public string DclIdType
         {
             get { return Entity?.DclIdType; }
             set
@@ -163,7 +163,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignVesselDetail.CategoryName"/>
         /// </summary>
-        public string? CategoryName
+        public string CategoryName
         {
             get { return Entity?.CategoryName; }
             set
@@ -179,7 +179,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignVesselDetail.VesId"/>
         /// </summary>
-        public string? VesId
+        public string VesId
         {
             get { return Entity?.VesId; }
             set

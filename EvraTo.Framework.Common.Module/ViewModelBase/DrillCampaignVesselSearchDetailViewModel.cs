@@ -35,7 +35,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignVesselSearchDetail.VdcId"/>
         /// </summary>
-        public string? VdcId
+        public string VdcId
         {
             get { return Entity?.VdcId; }
             set
@@ -99,7 +99,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignVesselSearchDetail.IntervalTypeShortCode"/>
         /// </summary>
-        public string? IntervalTypeShortCode
+        public string IntervalTypeShortCode
         {
             get { return Entity?.IntervalTypeShortCode; }
             set
@@ -115,7 +115,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignVesselSearchDetail.CategoryName"/>
         /// </summary>
-        public string? CategoryName
+        public string CategoryName
         {
             get { return Entity?.CategoryName; }
             set
@@ -131,7 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignVesselSearchDetail.GroupId"/>
         /// </summary>
-        public string? GroupId
+        public string GroupId
         {
             get { return Entity?.GroupId; }
             set

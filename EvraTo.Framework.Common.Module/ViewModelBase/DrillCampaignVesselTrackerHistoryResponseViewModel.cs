@@ -34,7 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignVesselTrackerHistoryResponse.VdhId"/>
         /// </summary>
-        public string? VdhId
+        public string VdhId
         {
             get { return Entity?.VdhId; }
             set

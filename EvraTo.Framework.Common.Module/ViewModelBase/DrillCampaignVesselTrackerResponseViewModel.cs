@@ -26,7 +26,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignVesselTrackerResponse.VesselId"/>
         /// </summary>
-        public string? VesselId
+        public string VesselId
         {
             get { return Entity?.VesselId; }
             set
@@ -42,7 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="DrillCampaignVesselTrackerResponse.VDCId"/>
         /// </summary>
-        public string? VDCId
+        public string VDCId
         {
             get { return Entity?.VDCId; }
             set

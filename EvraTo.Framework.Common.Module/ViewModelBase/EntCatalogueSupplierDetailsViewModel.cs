@@ -33,7 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="EntCatalogueSupplierDetails.Currency"/>
         /// </summary>
-        public string? Currency
+        public string Currency
         {
             get { return Entity?.Currency; }
             set
@@ -49,7 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="EntCatalogueSupplierDetails.SparePartTypeID"/>
         /// </summary>
-        public string? SparePartTypeID
+        public string SparePartTypeID
         {
             get { return Entity?.SparePartTypeID; }
             set
@@ -97,7 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="EntCatalogueSupplierDetails.CompanyId"/>
         /// </summary>
-        public string? CompanyId
+        public string CompanyId
         {
             get { return Entity?.CompanyId; }
             set
@@ -113,7 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="EntCatalogueSupplierDetails.Country"/>
         /// </summary>
-        public string? Country
+        public string Country
         {
             get { return Entity?.Country; }
             set
@@ -129,7 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="EntCatalogueSupplierDetails.PatIdQuality"/>
         /// </summary>
-        public string? PatIdQuality
+        public string PatIdQuality
         {
             get { return Entity?.PatIdQuality; }
             set

@@ -39,7 +39,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="EntityCatalogueItemDetailResponse.PartName"/>
         /// </summary>
-        public string? PartName
+        public string PartName
         {
             get { return Entity?.PartName; }
             set

@@ -23,7 +23,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="EnvironmentAdditionalAttributeResponse.EventName"/>
         /// </summary>
-        public string? EventName
+        public string EventName
         {
             get { return Entity?.EventName; }
             set
@@ -39,7 +39,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="EnvironmentAdditionalAttributeResponse.LogbookTypeName"/>
         /// </summary>
-        public string? LogbookTypeName
+        public string LogbookTypeName
         {
             get { return Entity?.LogbookTypeName; }
             set
@@ -55,7 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="EnvironmentAdditionalAttributeResponse.EntId"/>
         /// </summary>
-        public string? EntId
+        public string EntId
         {
             get { return Entity?.EntId; }
             set

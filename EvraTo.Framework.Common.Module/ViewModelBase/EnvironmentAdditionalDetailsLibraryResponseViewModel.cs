@@ -49,7 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="EnvironmentAdditionalDetailsLibraryResponse.AnswerTypeName"/>
         /// </summary>
-        public string? AnswerTypeName
+        public string AnswerTypeName
         {
             get { return Entity?.AnswerTypeName; }
             set

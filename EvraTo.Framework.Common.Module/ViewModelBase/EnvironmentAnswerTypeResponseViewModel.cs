@@ -31,7 +31,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="EnvironmentAnswerTypeResponse.AnswerTypeName"/>
         /// </summary>
-        public string? AnswerTypeName
+        public string AnswerTypeName
         {
             get { return Entity?.AnswerTypeName; }
             set
@@ -47,7 +47,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="EnvironmentAnswerTypeResponse.Description"/>
         /// </summary>
-        public string? Description
+        public string Description
         {
             get { return Entity?.Description; }
             set

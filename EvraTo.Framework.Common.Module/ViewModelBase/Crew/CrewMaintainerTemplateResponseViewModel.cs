@@ -28,7 +28,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
         /// <summary>
         /// <see cref="CrewMaintainerTemplateResponse.TemplateId"/>
         /// </summary>
-        public string? TemplateId
+        public string TemplateId
         {
             get { return Entity?.TemplateId; }
             set

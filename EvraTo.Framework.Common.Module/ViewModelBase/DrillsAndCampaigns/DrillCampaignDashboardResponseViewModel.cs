@@ -25,7 +25,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DrillsAndCampaigns
         /// <summary>
         /// <see cref="DrillCampaignDashboardResponse.VesselId"/>
         /// </summary>
-        public string? VesselId
+        public string VesselId
         {
             get { return Entity?.VesselId; }
             set
@@ -41,7 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DrillsAndCampaigns
         /// <summary>
         /// <see cref="DrillCampaignDashboardResponse.VesselName"/>
         /// </summary>
-        public string? VesselName
+        public string VesselName
         {
             get { return Entity?.VesselName; }
             set

@@ -23,7 +23,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
         /// <summary>
         /// <see cref="ExtraordinaryItemDetails.Description"/>
         /// </summary>
-        public string? Description
+        public string Description
         {
             get { return Entity?.Description; }
             set
