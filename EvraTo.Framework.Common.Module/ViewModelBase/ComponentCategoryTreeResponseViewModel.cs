@@ -55,6 +55,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        private bool _isSelected;
+
+        /// <summary>
+        /// True while the node is the one picked in the tree.
+        /// </summary>
+        public bool IsSelected
+        {
+            get { return _isSelected; }
+            set { Set(() => IsSelected, ref _isSelected, value); }
+        }
+
         /// <summary>
         /// <see cref="ComponentCategoryTreeResponse.Name"/>
         /// </summary>

@@ -29,6 +29,28 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        private SpecialisedObservableCollection<EntityCatalogItemSectionDetailViewModel> _childSectionItems;
+
+        /// <summary>
+        /// The sub-sections of this section.
+        /// </summary>
+        public SpecialisedObservableCollection<EntityCatalogItemSectionDetailViewModel> ChildSectionItems
+        {
+            get { return _childSectionItems; }
+            set { Set(() => ChildSectionItems, ref _childSectionItems, value); }
+        }
+
+        private bool _isSelected;
+
+        /// <summary>
+        /// True while the section is the one picked in the section tree.
+        /// </summary>
+        public bool IsSelected
+        {
+            get { return _isSelected; }
+            set { Set(() => IsSelected, ref _isSelected, value); }
+        }
+
         /// <summary>
         /// <see cref="EntityCatalogItemSectionDetail.EcsId"/>
         /// </summary>
@@ -94,5 +116,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        public override void Cleanup()
+        {
+            if (_childSectionItems != null)
+            {
+                _childSectionItems.CleanupItems();
+                _childSectionItems.Cleanup();
+                _childSectionItems = null;
+            }
+
+            base.Cleanup();
+        }
     }
 }
