@@ -1,0 +1,64 @@
+using System;
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew policy detail, as its views show and edit it.
+    /// </summary>
+    public class CrewPolicyDetailViewModel : BaseEntityWrapper<CrewPolicyDetail>
+    {
+        #region Constructors
+
+        public CrewPolicyDetailViewModel(CrewPolicyDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true, bool isHeaderSelected = false)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+            IsHeaderSelected = isHeaderSelected;
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// The isHeaderSelected flag the view model was built with.
+        /// </summary>
+        public bool IsHeaderSelected { get; }
+
+        /// <summary>
+        /// <see cref="CrewPolicyDetail.PolicyCategoryName"/>
+        /// </summary>
+        public string PolicyCategoryName
+        {
+            get { return Entity?.PolicyCategoryName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PolicyCategoryName, value))
+                {
+                    Entity.PolicyCategoryName = value;
+                    RaisePropertyChanged(() => PolicyCategoryName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPolicyDetail.IsPolicyAgreed"/>
+        /// </summary>
+        public bool? IsPolicyAgreed
+        {
+            get { return Entity?.IsPolicyAgreed; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPolicyAgreed, value))
+                {
+                    Entity.IsPolicyAgreed = value;
+                    RaisePropertyChanged(() => IsPolicyAgreed);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

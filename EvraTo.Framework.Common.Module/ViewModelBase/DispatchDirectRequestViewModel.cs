@@ -1,0 +1,31 @@
+using System;
+using EvraTo.DataServices.Shared.Contracts.Purchasing;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A dispatch direct request, as its views show and edit it.
+    /// </summary>
+    public class DispatchDirectRequestViewModel : BaseEntityWrapper<DispatchDirectRequest>
+    {
+        #region Constructors
+
+        public DispatchDirectRequestViewModel(DispatchDirectRequest entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public DispatchDirectRequestViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,115 @@
+using System;
+using EvraTo.Contracts.Custom.Risk_Assessment;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A hazard of the generic hazard library.
+    /// </summary>
+    public class GenericHazardsDetailViewModel : BaseEntityWrapper<GenericHazardsDetail>
+    {
+        #region Constructors
+
+        public GenericHazardsDetailViewModel(GenericHazardsDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public GenericHazardsDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new GenericHazardsDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="GenericHazardsDetail.RghControls"/>
+        /// </summary>
+        public string RghControls
+        {
+            get { return Entity?.RghControls; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghControls, value))
+                {
+                    Entity.RghControls = value;
+                    RaisePropertyChanged(() => RghControls);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericHazardsDetail.RghDescription"/>
+        /// </summary>
+        public string RghDescription
+        {
+            get { return Entity?.RghDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghDescription, value))
+                {
+                    Entity.RghDescription = value;
+                    RaisePropertyChanged(() => RghDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericHazardsDetail.RghConsequences"/>
+        /// </summary>
+        public string RghConsequences
+        {
+            get { return Entity?.RghConsequences; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghConsequences, value))
+                {
+                    Entity.RghConsequences = value;
+                    RaisePropertyChanged(() => RghConsequences);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericHazardsDetail.RghRiskFactor"/>
+        /// </summary>
+        public string RghRiskFactor
+        {
+            get { return Entity?.RghRiskFactor; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghRiskFactor, value))
+                {
+                    Entity.RghRiskFactor = value;
+                    RaisePropertyChanged(() => RghRiskFactor);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericHazardsDetail.RghUpdatedOn"/>
+        /// </summary>
+        public DateTime RghUpdatedOn
+        {
+            get { return Entity != null ? Entity.RghUpdatedOn : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghUpdatedOn, value))
+                {
+                    Entity.RghUpdatedOn = value;
+                    RaisePropertyChanged(() => RghUpdatedOn);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

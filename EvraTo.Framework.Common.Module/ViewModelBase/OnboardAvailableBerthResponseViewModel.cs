@@ -1,0 +1,202 @@
+using System;
+using EvraTo.Contracts.Custom.CrewOBTeamStructure;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An onboard available berth response, as its views show and edit it.
+    /// </summary>
+    public class OnboardAvailableBerthResponseViewModel : BaseEntityWrapper<OnboardAvailableBerthResponse>
+    {
+        #region Constructors
+
+        public OnboardAvailableBerthResponseViewModel(OnboardAvailableBerthResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.SvlId"/>
+        /// </summary>
+        public string SvlId
+        {
+            get { return Entity?.SvlId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SvlId, value))
+                {
+                    Entity.SvlId = value;
+                    RaisePropertyChanged(() => SvlId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.IsAppraiser"/>
+        /// </summary>
+        public bool IsAppraiser
+        {
+            get { return Entity != null ? Entity.IsAppraiser : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAppraiser, value))
+                {
+                    Entity.IsAppraiser = value;
+                    RaisePropertyChanged(() => IsAppraiser);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.IsApprover"/>
+        /// </summary>
+        public bool IsApprover
+        {
+            get { return Entity != null ? Entity.IsApprover : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsApprover, value))
+                {
+                    Entity.IsApprover = value;
+                    RaisePropertyChanged(() => IsApprover);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.IsSignOff"/>
+        /// </summary>
+        public bool IsSignOff
+        {
+            get { return Entity != null ? Entity.IsSignOff : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSignOff, value))
+                {
+                    Entity.IsSignOff = value;
+                    RaisePropertyChanged(() => IsSignOff);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.IsWKRApprover"/>
+        /// </summary>
+        public bool IsWKRApprover
+        {
+            get { return Entity != null ? Entity.IsWKRApprover : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsWKRApprover, value))
+                {
+                    Entity.IsWKRApprover = value;
+                    RaisePropertyChanged(() => IsWKRApprover);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.IsWKRDataAdmin"/>
+        /// </summary>
+        public bool IsWKRDataAdmin
+        {
+            get { return Entity != null ? Entity.IsWKRDataAdmin : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsWKRDataAdmin, value))
+                {
+                    Entity.IsWKRDataAdmin = value;
+                    RaisePropertyChanged(() => IsWKRDataAdmin);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.CthId"/>
+        /// </summary>
+        public string CthId
+        {
+            get { return Entity?.CthId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CthId, value))
+                {
+                    Entity.CthId = value;
+                    RaisePropertyChanged(() => CthId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.ParentCthId"/>
+        /// </summary>
+        public string ParentCthId
+        {
+            get { return Entity?.ParentCthId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentCthId, value))
+                {
+                    Entity.ParentCthId = value;
+                    RaisePropertyChanged(() => ParentCthId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.CtdId"/>
+        /// </summary>
+        public string CtdId
+        {
+            get { return Entity?.CtdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CtdId, value))
+                {
+                    Entity.CtdId = value;
+                    RaisePropertyChanged(() => CtdId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.TcdId"/>
+        /// </summary>
+        public string TcdId
+        {
+            get { return Entity?.TcdId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TcdId, value))
+                {
+                    Entity.TcdId = value;
+                    RaisePropertyChanged(() => TcdId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.IsCrewMemberActive"/>
+        /// </summary>
+        public bool IsCrewMemberActive
+        {
+            get { return Entity != null ? Entity.IsCrewMemberActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCrewMemberActive, value))
+                {
+                    Entity.IsCrewMemberActive = value;
+                    RaisePropertyChanged(() => IsCrewMemberActive);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
+{
+    /// <summary>
+    /// A company bank detail, as its views show and edit it.
+    /// </summary>
+    public class CompanyBankDetailViewModel : BaseEntityWrapper<CompanyBankDetail>
+    {
+        #region Constructors
+
+        public CompanyBankDetailViewModel(CompanyBankDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public CompanyBankDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CompanyBankDetail.BankDetail"/>
+        /// </summary>
+        public EvraTo.Contracts.DtoClasses.CompanyBankDetailTypes.BankDetail BankDetail
+        {
+            get { return Entity != null ? Entity.BankDetail : default(EvraTo.Contracts.DtoClasses.CompanyBankDetailTypes.BankDetail); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankDetail, value))
+                {
+                    Entity.BankDetail = value;
+                    RaisePropertyChanged(() => BankDetail);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyBankDetail.DefaultBank"/>
+        /// </summary>
+        public byte DefaultBank
+        {
+            get { return Entity != null ? Entity.DefaultBank : default(byte); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DefaultBank, value))
+                {
+                    Entity.DefaultBank = value;
+                    RaisePropertyChanged(() => DefaultBank);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyBankDetail.CompanyId"/>
+        /// </summary>
+        public string CompanyId
+        {
+            get { return Entity?.CompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyId, value))
+                {
+                    Entity.CompanyId = value;
+                    RaisePropertyChanged(() => CompanyId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}
