@@ -1,5 +1,4 @@
 using EvraTo.Contracts;
-using EvraTo.DataServices.Shared.ViewModel;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ViewModel;

@@ -22,7 +22,6 @@ using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.PcInventory;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.VChat;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Chromium;
@@ -80,7 +79,7 @@ namespace EvraTo.Framework.Shell.ViewModel
         }
 
         private int? _scanPcTimeSpan;
-        private SiteInfo _siteInfo;
+        private EvraTo.Framework.Common.Model.SharedAPI.SiteInfo _siteInfo;
         private string _autoPCScanMessage;
         private PcInventoryDetails _detail;
         private string _pcInventoryId;

@@ -87,7 +87,7 @@ namespace EvraTo.Framework.Shell.ViewModel
             {
                 sourceURL = SourceURL,
             };
-            VHelpResponse vHelpResponse = await VMService.DataService.VHelpAPI.GetHelpURL(vHelpRequest);
+            VHelpResponse vHelpResponse = await VMService.DataService.VHelpAPI.GetHelpURL(vHelpRequest, System.Threading.CancellationToken.None);
             // The stored link is taken only when the reply is for this exact page URL and carries
             // a non-blank help URL; otherwise the dialog opens empty and saving adds a new link.
             if (vHelpResponse != null && !string.IsNullOrWhiteSpace(vHelpResponse.sourceURL) && vHelpResponse.sourceURL == SourceURL && !string.IsNullOrWhiteSpace(vHelpResponse.helpURL))
@@ -134,7 +134,7 @@ namespace EvraTo.Framework.Shell.ViewModel
                         helpId = _helpId,
                         tags = tags,
                     };
-                    isMapped = await VMService.DataService.VHelpAPI.UpdateHelpURL(requestToMap);
+                    isMapped = await VMService.DataService.VHelpAPI.UpdateHelpURL(requestToMap, System.Threading.CancellationToken.None);
                 }
                 else
                 {
@@ -145,7 +145,7 @@ namespace EvraTo.Framework.Shell.ViewModel
                         helpURL = LinkToMap,
                         tags = tags
                     };
-                    isMapped = await VMService.DataService.VHelpAPI.MapHelpURL(requestToMap);
+                    isMapped = await VMService.DataService.VHelpAPI.MapHelpURL(requestToMap, System.Threading.CancellationToken.None);
                 }
                 if (isMapped)
                 {

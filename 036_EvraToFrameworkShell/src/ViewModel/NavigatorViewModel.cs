@@ -13,6 +13,7 @@ using System.Collections.ObjectModel;
 using System.Threading;
 using System.Windows.Data;
 using EvraTo.Framework.Common.Model.SharedAPI;
+using MenuDetail = EvraTo.Framework.Common.Model.SharedAPI.MenuDetail;
 
 namespace EvraTo.Framework.Shell.ViewModel
 {

@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.Model;
 using System.Windows.Controls;
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.Framework.Common.Commanding;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Framework.Common.Model.Icons;

@@ -12,6 +12,14 @@ namespace EvraTo.Framework.Shell.ViewModel.Data
             Url = url;
         }
 
-        public string Url { get; }
+        public string Url { get; private set; }
+
+        /// <summary>
+        /// The header drops its V.MS menu on cleanup; each entry forgets its address.
+        /// </summary>
+        public void Cleanup()
+        {
+            Url = null;
+        }
     }
 }
