@@ -1,0 +1,42 @@
+using System;
+using EvraTo.Contracts.Custom.Risk_Assessment;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An additional control measure of a hazard.
+    /// </summary>
+    public class AdditionalControlMeasureViewModel : BaseEntityWrapper<AdditionalControlMeasure>
+    {
+        #region Constructors
+
+        public AdditionalControlMeasureViewModel(AdditionalControlMeasure entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AdditionalControlMeasure.FurtherRisk"/>
+        /// </summary>
+        public string FurtherRisk
+        {
+            get { return Entity?.FurtherRisk; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FurtherRisk, value))
+                {
+                    Entity.FurtherRisk = value;
+                    RaisePropertyChanged(() => FurtherRisk);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,132 @@
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A section of an entity catalogue, with its child sections.
+    /// </summary>
+    public class EntityCatalogItemSectionDetailViewModel : BaseEntityWrapper<EntityCatalogItemSectionDetail>
+    {
+        #region Constructors
+
+        public EntityCatalogItemSectionDetailViewModel(EntityCatalogItemSectionDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public EntityCatalogItemSectionDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new EntityCatalogItemSectionDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        private SpecialisedObservableCollection<EntityCatalogItemSectionDetailViewModel> _childSectionItems;
+
+        /// <summary>
+        /// The sub-sections of this section.
+        /// </summary>
+        public SpecialisedObservableCollection<EntityCatalogItemSectionDetailViewModel> ChildSectionItems
+        {
+            get { return _childSectionItems; }
+            set { Set(() => ChildSectionItems, ref _childSectionItems, value); }
+        }
+
+        private bool _isSelected;
+
+        /// <summary>
+        /// True while the section is the one picked in the section tree.
+        /// </summary>
+        public bool IsSelected
+        {
+            get { return _isSelected; }
+            set { Set(() => IsSelected, ref _isSelected, value); }
+        }
+
+        /// <summary>
+        /// <see cref="EntityCatalogItemSectionDetail.EcsId"/>
+        /// </summary>
+        public string EcsId
+        {
+            get { return Entity?.EcsId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EcsId, value))
+                {
+                    Entity.EcsId = value;
+                    RaisePropertyChanged(() => EcsId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityCatalogItemSectionDetail.SectionDescription"/>
+        /// </summary>
+        public string SectionDescription
+        {
+            get { return Entity?.SectionDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SectionDescription, value))
+                {
+                    Entity.SectionDescription = value;
+                    RaisePropertyChanged(() => SectionDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityCatalogItemSectionDetail.EcsParentId"/>
+        /// </summary>
+        public string EcsParentId
+        {
+            get { return Entity?.EcsParentId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EcsParentId, value))
+                {
+                    Entity.EcsParentId = value;
+                    RaisePropertyChanged(() => EcsParentId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityCatalogItemSectionDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        #endregion
+
+        public override void Cleanup()
+        {
+            if (_childSectionItems != null)
+            {
+                _childSectionItems.CleanupItems();
+                _childSectionItems.Cleanup();
+                _childSectionItems = null;
+            }
+
+            base.Cleanup();
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.DataServices.Shared.Enumerations.Document;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An entity technical document, as its views show and edit it.
+    /// </summary>
+    public class EntityTechnicalDocumentViewModel : BaseEntityWrapper<EntityTechnicalDocument>
+    {
+        #region Constructors
+
+        public EntityTechnicalDocumentViewModel(EntityTechnicalDocument entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public EntityTechnicalDocumentViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new EntityTechnicalDocument(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

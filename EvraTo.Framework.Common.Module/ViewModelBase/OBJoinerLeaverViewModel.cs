@@ -1,0 +1,168 @@
+using System;
+using EvraTo.Contracts.Custom.CrewOnBoard;
+using EvraTo.DataServices.Shared.Enumerations.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An OB joiner leaver, as its views show and edit it.
+    /// </summary>
+    public class OBJoinerLeaverViewModel : BaseEntityWrapper<OBJoinerLeaver>
+    {
+        #region Constructors
+
+        public OBJoinerLeaverViewModel(OBJoinerLeaver entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public OBJoinerLeaverViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new OBJoinerLeaver(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public OBJoinerLeaverViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.OnSignerCrewSignOn"/>
+        /// </summary>
+        public DateTime? OnSignerCrewSignOn
+        {
+            get { return Entity?.OnSignerCrewSignOn; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnSignerCrewSignOn, value))
+                {
+                    Entity.OnSignerCrewSignOn = value;
+                    RaisePropertyChanged(() => OnSignerCrewSignOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.Rank"/>
+        /// </summary>
+        public string Rank
+        {
+            get { return Entity?.Rank; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Rank, value))
+                {
+                    Entity.Rank = value;
+                    RaisePropertyChanged(() => Rank);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.CabinName"/>
+        /// </summary>
+        public string CabinName
+        {
+            get { return Entity?.CabinName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CabinName, value))
+                {
+                    Entity.CabinName = value;
+                    RaisePropertyChanged(() => CabinName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.ContractLength"/>
+        /// </summary>
+        public int? ContractLength
+        {
+            get { return Entity?.ContractLength; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLength, value))
+                {
+                    Entity.ContractLength = value;
+                    RaisePropertyChanged(() => ContractLength);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.DepartmentName"/>
+        /// </summary>
+        public string DepartmentName
+        {
+            get { return Entity?.DepartmentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartmentName, value))
+                {
+                    Entity.DepartmentName = value;
+                    RaisePropertyChanged(() => DepartmentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.OffSignerCrewDueRelief"/>
+        /// </summary>
+        public DateTime? OffSignerCrewDueRelief
+        {
+            get { return Entity?.OffSignerCrewDueRelief; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerCrewDueRelief, value))
+                {
+                    Entity.OffSignerCrewDueRelief = value;
+                    RaisePropertyChanged(() => OffSignerCrewDueRelief);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.OverLapDays"/>
+        /// </summary>
+        public int? OverLapDays
+        {
+            get { return Entity?.OverLapDays; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OverLapDays, value))
+                {
+                    Entity.OverLapDays = value;
+                    RaisePropertyChanged(() => OverLapDays);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.LineUp"/>
+        /// </summary>
+        public string LineUp
+        {
+            get { return Entity?.LineUp; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LineUp, value))
+                {
+                    Entity.LineUp = value;
+                    RaisePropertyChanged(() => LineUp);
+                }
+            }
+        }
+
+        #endregion
+    }
+}
