@@ -22,7 +22,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         private string _payCentreId;
         private bool? _isInAPS;
         private string _payCentre;
-        private bool _isSelected;
         private bool _isCrewSelectionEnable = true;
 
         #endregion
@@ -410,14 +409,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// The tick in a pick list; a change by the user is reported through <see cref="IsSelctionChange"/>.
         /// </summary>
-        public bool IsSelected
+        public new bool IsSelected
         {
-            get { return _isSelected; }
+            get { return base.IsSelected; }
             set
             {
-                if (Set(() => IsSelected, ref _isSelected, value) && IsSelctionChange != null)
+                if (base.IsSelected != value)
                 {
-                    IsSelctionChange();
+                    base.IsSelected = value;
+                    IsSelctionChange?.Invoke();
                 }
             }
         }
@@ -431,8 +431,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public void SetIsSelectedInternally(bool isSelected)
         {
-            _isSelected = isSelected;
-            RaisePropertyChanged(() => IsSelected);
+            base.IsSelected = isSelected;
         }
 
         private string JoinNames()

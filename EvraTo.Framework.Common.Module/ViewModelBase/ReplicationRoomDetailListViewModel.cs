@@ -111,18 +111,18 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Selection
 
-        private bool _isSelected;
 
         /// <summary>
         /// The tick in the vessel grid; a change is sent with the token "TokenForGridSelection".
         /// </summary>
-        public bool IsSelected
+        public new bool IsSelected
         {
-            get { return _isSelected; }
+            get { return base.IsSelected; }
             set
             {
-                if (Set(() => IsSelected, ref _isSelected, value))
+                if (base.IsSelected != value)
                 {
+                    base.IsSelected = value;
                     Messenger.Default.Send(value, "TokenForGridSelection");
                 }
             }

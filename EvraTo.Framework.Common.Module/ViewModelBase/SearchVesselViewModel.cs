@@ -45,17 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Selection
 
-        private bool _isSelected;
         private bool _isEnabled = true;
-
-        /// <summary>
-        /// The tick in a vessel pick list.
-        /// </summary>
-        public bool IsSelected
-        {
-            get { return _isSelected; }
-            set { Set(() => IsSelected, ref _isSelected, value); }
-        }
 
         /// <summary>
         /// False for a vessel that cannot be picked (it already holds what is being copied); such a

@@ -85,7 +85,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Selection
 
-        private bool _isSelected;
 
         /// <summary>
         /// Called after the row is ticked or unticked.
@@ -96,13 +95,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// Whether the attribute's bit is part of the value; a change marks the row dirty when
         /// dirty marking is on.
         /// </summary>
-        public bool IsSelected
+        public new bool IsSelected
         {
-            get { return _isSelected; }
+            get { return base.IsSelected; }
             set
             {
-                if (Set(() => IsSelected, ref _isSelected, value))
+                if (base.IsSelected != value)
                 {
+                    base.IsSelected = value;
                     AddConditionalIsDirty();
                     IsSelectedChanged?.Invoke(this);
                 }

@@ -90,20 +90,5 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
-
-        #region Selection
-
-        private bool _isSelected;
-
-        /// <summary>
-        /// The tick in the company list.
-        /// </summary>
-        public bool IsSelected
-        {
-            get { return _isSelected; }
-            set { Set(() => IsSelected, ref _isSelected, value); }
-        }
-
-        #endregion
     }
 }

@@ -51,7 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
         /// True while the company row is expanded. Collapsing it unticks every child, so hidden
         /// rows are never acted on.
         /// </summary>
-        public bool IsSelected
+        public new bool IsSelected
         {
             get { return _isSelected; }
             set
