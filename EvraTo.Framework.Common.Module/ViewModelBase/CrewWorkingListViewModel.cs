@@ -1,3 +1,4 @@
+using System;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
@@ -187,6 +188,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _trainingBookingList; }
             set { Set(() => TrainingBookingList, ref _trainingBookingList, value); }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWorkingList.CrewNationalityId"/>
+        /// </summary>
+        public string CrewNationalityId
+        {
+            get { return Entity?.CrewNationalityId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewNationalityId, value))
+                {
+                    Entity.CrewNationalityId = value;
+                    RaisePropertyChanged(() => CrewNationalityId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWorkingList.ContractId"/>
+        /// </summary>
+        public string ContractId
+        {
+            get { return Entity?.ContractId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractId, value))
+                {
+                    Entity.ContractId = value;
+                    RaisePropertyChanged(() => ContractId);
+                }
+            }
         }
 
         #endregion

@@ -1,0 +1,26 @@
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A break or spell of bad weather in a voyage report.
+    /// </summary>
+    public class BreaksAndBadWeatherDetailViewModel : BaseEntityWrapper<BreaksAndBadWeatherDetail>
+    {
+        #region Constructors
+
+        public BreaksAndBadWeatherDetailViewModel(BreaksAndBadWeatherDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

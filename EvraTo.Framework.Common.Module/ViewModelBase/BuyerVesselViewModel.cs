@@ -1,0 +1,61 @@
+using EvraTo.Contracts.Custom.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A buyer vessel, as its views show and edit it.
+    /// </summary>
+    public class BuyerVesselViewModel : BaseEntityWrapper<BuyerVessel>
+    {
+        #region Constructors
+
+        public BuyerVesselViewModel(BuyerVessel entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public BuyerVesselViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BuyerVessel.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity?.AccountingCompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BuyerVessel.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

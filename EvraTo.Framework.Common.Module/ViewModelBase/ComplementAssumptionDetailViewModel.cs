@@ -1,0 +1,37 @@
+using EvraTo.Contracts.Custom.Budget;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A complement assumption detail, as its views show and edit it.
+    /// </summary>
+    public class ComplementAssumptionDetailViewModel : BaseEntityWrapper<ComplementAssumptionDetail>
+    {
+        #region Constructors
+
+        public ComplementAssumptionDetailViewModel(ComplementAssumptionDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public ComplementAssumptionDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new ComplementAssumptionDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public ComplementAssumptionDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        #endregion
+    }
+}

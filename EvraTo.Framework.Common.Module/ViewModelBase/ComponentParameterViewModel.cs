@@ -1,0 +1,66 @@
+using EvraTo.Contracts.Custom.PlannedMaintenance;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A component parameter, as its views show and edit it.
+    /// </summary>
+    public class ComponentParameterViewModel : BaseEntityWrapper<ComponentParameter>
+    {
+        #region Constructors
+
+        public ComponentParameterViewModel(ComponentParameter entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public ComponentParameterViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new ComponentParameter(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ComponentParameter.ParameterId"/>
+        /// </summary>
+        public string ParameterId
+        {
+            get { return Entity?.ParameterId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParameterId, value))
+                {
+                    Entity.ParameterId = value;
+                    RaisePropertyChanged(() => ParameterId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ComponentParameter.ParameterName"/>
+        /// </summary>
+        public string ParameterName
+        {
+            get { return Entity?.ParameterName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParameterName, value))
+                {
+                    Entity.ParameterName = value;
+                    RaisePropertyChanged(() => ParameterName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

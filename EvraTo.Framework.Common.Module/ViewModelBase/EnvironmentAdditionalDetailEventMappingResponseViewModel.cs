@@ -1,0 +1,147 @@
+using System;
+using EvraTo.Contracts.Custom.EnvironmentalManagement;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An environment additional detail event mapping response, as its views show and edit it.
+    /// </summary>
+    public class EnvironmentAdditionalDetailEventMappingResponseViewModel : BaseEntityWrapper<EnvironmentAdditionalDetailEventMappingResponse>
+    {
+        #region Constructors
+
+        public EnvironmentAdditionalDetailEventMappingResponseViewModel(EnvironmentAdditionalDetailEventMappingResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public EnvironmentAdditionalDetailEventMappingResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new EnvironmentAdditionalDetailEventMappingResponse(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EnvironmentAdditionalDetailEventMappingResponse.EalIdAnswerType"/>
+        /// </summary>
+        public string EalIdAnswerType
+        {
+            get { return Entity?.EalIdAnswerType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EalIdAnswerType, value))
+                {
+                    Entity.EalIdAnswerType = value;
+                    RaisePropertyChanged(() => EalIdAnswerType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvironmentAdditionalDetailEventMappingResponse.AttributeName"/>
+        /// </summary>
+        public string AttributeName
+        {
+            get { return Entity?.AttributeName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeName, value))
+                {
+                    Entity.AttributeName = value;
+                    RaisePropertyChanged(() => AttributeName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvironmentAdditionalDetailEventMappingResponse.AnswerTypeName"/>
+        /// </summary>
+        public string AnswerTypeName
+        {
+            get { return Entity?.AnswerTypeName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AnswerTypeName, value))
+                {
+                    Entity.AnswerTypeName = value;
+                    RaisePropertyChanged(() => AnswerTypeName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvironmentAdditionalDetailEventMappingResponse.EadIdAttribute"/>
+        /// </summary>
+        public string EadIdAttribute
+        {
+            get { return Entity?.EadIdAttribute; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EadIdAttribute, value))
+                {
+                    Entity.EadIdAttribute = value;
+                    RaisePropertyChanged(() => EadIdAttribute);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvironmentAdditionalDetailEventMappingResponse.EadIsActive"/>
+        /// </summary>
+        public bool EadIsActive
+        {
+            get { return Entity != null ? Entity.EadIsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EadIsActive, value))
+                {
+                    Entity.EadIsActive = value;
+                    RaisePropertyChanged(() => EadIsActive);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvironmentAdditionalDetailEventMappingResponse.AttributeDescription"/>
+        /// </summary>
+        public string AttributeDescription
+        {
+            get { return Entity?.AttributeDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeDescription, value))
+                {
+                    Entity.AttributeDescription = value;
+                    RaisePropertyChanged(() => AttributeDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvironmentAdditionalDetailEventMappingResponse.MappedEventCount"/>
+        /// </summary>
+        public int MappedEventCount
+        {
+            get { return Entity != null ? Entity.MappedEventCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MappedEventCount, value))
+                {
+                    Entity.MappedEventCount = value;
+                    RaisePropertyChanged(() => MappedEventCount);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

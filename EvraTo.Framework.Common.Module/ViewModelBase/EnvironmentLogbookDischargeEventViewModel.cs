@@ -1,0 +1,85 @@
+using System;
+using EvraTo.Contracts.Custom.EnvironmentalManagement;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// An environment logbook discharge event, as its views show and edit it.
+    /// </summary>
+    public class EnvironmentLogbookDischargeEventViewModel : BaseEntityWrapper<EnvironmentLogbookDischargeEvent>
+    {
+        #region Constructors
+
+        public EnvironmentLogbookDischargeEventViewModel(EnvironmentLogbookDischargeEvent entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public EnvironmentLogbookDischargeEventViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new EnvironmentLogbookDischargeEvent(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EnvironmentLogbookDischargeEvent.DischargeEventId"/>
+        /// </summary>
+        public string DischargeEventId
+        {
+            get { return Entity?.DischargeEventId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DischargeEventId, value))
+                {
+                    Entity.DischargeEventId = value;
+                    RaisePropertyChanged(() => DischargeEventId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvironmentLogbookDischargeEvent.DischargeEventName"/>
+        /// </summary>
+        public string DischargeEventName
+        {
+            get { return Entity?.DischargeEventName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DischargeEventName, value))
+                {
+                    Entity.DischargeEventName = value;
+                    RaisePropertyChanged(() => DischargeEventName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvironmentLogbookDischargeEvent.LogbookTypeName"/>
+        /// </summary>
+        public string LogbookTypeName
+        {
+            get { return Entity?.LogbookTypeName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LogbookTypeName, value))
+                {
+                    Entity.LogbookTypeName = value;
+                    RaisePropertyChanged(() => LogbookTypeName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

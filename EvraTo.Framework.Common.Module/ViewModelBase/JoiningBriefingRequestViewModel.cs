@@ -1,0 +1,131 @@
+using System;
+using EvraTo.Contracts.Custom.AppraisalManagement;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A joining briefing of a crew member.
+    /// </summary>
+    public class JoiningBriefingRequestViewModel : BaseEntityWrapper<JoiningBriefingRequest>
+    {
+        #region Constructors
+
+        public JoiningBriefingRequestViewModel(JoiningBriefingRequest entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public JoiningBriefingRequestViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new JoiningBriefingRequest(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="JoiningBriefingRequest.ReviewedById"/>
+        /// </summary>
+        public string ReviewedById
+        {
+            get { return Entity?.ReviewedById; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReviewedById, value))
+                {
+                    Entity.ReviewedById = value;
+                    RaisePropertyChanged(() => ReviewedById);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JoiningBriefingRequest.IsVCMSDiscussed"/>
+        /// </summary>
+        public bool? IsVCMSDiscussed
+        {
+            get { return Entity?.IsVCMSDiscussed; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsVCMSDiscussed, value))
+                {
+                    Entity.IsVCMSDiscussed = value;
+                    RaisePropertyChanged(() => IsVCMSDiscussed);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JoiningBriefingRequest.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JoiningBriefingRequest.IsAddedByOffice"/>
+        /// </summary>
+        public bool IsAddedByOffice
+        {
+            get { return Entity != null ? Entity.IsAddedByOffice : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAddedByOffice, value))
+                {
+                    Entity.IsAddedByOffice = value;
+                    RaisePropertyChanged(() => IsAddedByOffice);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JoiningBriefingRequest.BriefingTypeId"/>
+        /// </summary>
+        public int? BriefingTypeId
+        {
+            get { return Entity?.BriefingTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BriefingTypeId, value))
+                {
+                    Entity.BriefingTypeId = value;
+                    RaisePropertyChanged(() => BriefingTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JoiningBriefingRequest.BriefingAttendanceType"/>
+        /// </summary>
+        public int? BriefingAttendanceType
+        {
+            get { return Entity?.BriefingAttendanceType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BriefingAttendanceType, value))
+                {
+                    Entity.BriefingAttendanceType = value;
+                    RaisePropertyChanged(() => BriefingAttendanceType);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

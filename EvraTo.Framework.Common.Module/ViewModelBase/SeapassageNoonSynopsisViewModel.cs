@@ -1,0 +1,104 @@
+using System;
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A seapassage noon synopsis, as its views show and edit it.
+    /// </summary>
+    public class SeapassageNoonSynopsisViewModel : BaseEntityWrapper<SeapassageNoonSynopsis>
+    {
+        #region Constructors
+
+        public SeapassageNoonSynopsisViewModel(SeapassageNoonSynopsis entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public SeapassageNoonSynopsisViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true, bool isCollectionItem = false)
+            : base(new SeapassageNoonSynopsis(), navigationContext, true, isStartMarkingDirty, true)
+        {
+            IsCollectionItem = isCollectionItem;
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// The isCollectionItem flag the view model was built with.
+        /// </summary>
+        public bool IsCollectionItem { get; }
+
+        /// <summary>
+        /// <see cref="SeapassageNoonSynopsis.UpdatedBy"/>
+        /// </summary>
+        public string UpdatedBy
+        {
+            get { return Entity?.UpdatedBy; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedBy, value))
+                {
+                    Entity.UpdatedBy = value;
+                    RaisePropertyChanged(() => UpdatedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeapassageNoonSynopsis.PosId"/>
+        /// </summary>
+        public string PosId
+        {
+            get { return Entity?.PosId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosId, value))
+                {
+                    Entity.PosId = value;
+                    RaisePropertyChanged(() => PosId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeapassageNoonSynopsis.SpaId"/>
+        /// </summary>
+        public string SpaId
+        {
+            get { return Entity?.SpaId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaId, value))
+                {
+                    Entity.SpaId = value;
+                    RaisePropertyChanged(() => SpaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeapassageNoonSynopsis.FromDate"/>
+        /// </summary>
+        public DateTime FromDate
+        {
+            get { return Entity != null ? Entity.FromDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromDate, value))
+                {
+                    Entity.FromDate = value;
+                    RaisePropertyChanged(() => FromDate);
+                }
+            }
+        }
+
+        #endregion
+    }
+}
