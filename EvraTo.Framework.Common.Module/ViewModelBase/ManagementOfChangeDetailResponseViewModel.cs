@@ -4,6 +4,7 @@ using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.Module.ViewModel.PMSWorkBasket;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -388,11 +389,25 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private SpecialisedObservableCollection<RescheduleViaMocAssociatedJobsResponseViewModel> _associatedJobsToReschedule;
+
+        /// <summary>
+        /// The work orders whose due dates the change reschedules (when
+        /// <see cref="HasRescheduleWorkOrderViaMocLinked"/>); the start page fills it and the
+        /// summary and implementation tabs read it.
+        /// </summary>
+        public SpecialisedObservableCollection<RescheduleViaMocAssociatedJobsResponseViewModel> AssociatedJobsToReschedule
+        {
+            get { return _associatedJobsToReschedule; }
+            set { Set(() => AssociatedJobsToReschedule, ref _associatedJobsToReschedule, value); }
+        }
+
         public override void Cleanup()
         {
             CloseAndNavigateToInvolvement = null;
             CloseAndNavigateToTaskTab = null;
             RefreshTaskTab = null;
+            _associatedJobsToReschedule = null;
             base.Cleanup();
         }
 
