@@ -1,6 +1,7 @@
 using System;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
+using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -146,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskStatusId = value;
                     RaisePropertyChanged(() => TaskStatusId);
+                    RaisePropertyChanged(() => IsTaskUnassigned);
                 }
             }
         }
@@ -260,6 +262,46 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     RaisePropertyChanged(() => UserAssigneeType);
                 }
             }
+        }
+
+        #endregion
+
+        #region Status Display
+
+        /// <summary>
+        /// The key of the Unassigned task status.
+        /// </summary>
+        private const int UnassignedTaskStatusId = 50;
+
+        private string _taskStatusShortCode;
+        private KPI _taskStatusColor;
+        private KPI _taskPriorityColor;
+
+        /// <summary>
+        /// True while nobody is assigned the task (its status is Unassigned); such a task cannot be
+        /// worked on from the list.
+        /// </summary>
+        public bool IsTaskUnassigned => TaskStatusId == UnassignedTaskStatusId;
+
+        /// <summary>
+        /// The status's short code in the list (O, C, X ...), as the task's detail sets it.
+        /// </summary>
+        public string TaskStatusShortCode
+        {
+            get { return _taskStatusShortCode; }
+            set { Set(() => TaskStatusShortCode, ref _taskStatusShortCode, value); }
+        }
+
+        public KPI TaskStatusColor
+        {
+            get { return _taskStatusColor; }
+            set { Set(() => TaskStatusColor, ref _taskStatusColor, value); }
+        }
+
+        public KPI TaskPriorityColor
+        {
+            get { return _taskPriorityColor; }
+            set { Set(() => TaskPriorityColor, ref _taskPriorityColor, value); }
         }
 
         #endregion
