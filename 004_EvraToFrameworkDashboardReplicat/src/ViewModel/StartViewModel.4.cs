@@ -13,7 +13,7 @@ namespace EvraTo.Framework.Dashboard.Replication.ViewModel
     /// collections are all derived from a single ReplicationRoomDetail fetched for the selected
     /// office.
     /// </summary>
-    public class StartViewModel : BaseNavigationViewModel
+    public partial class StartViewModel : BaseNavigationViewModel
     {
         /// <summary>
         /// The office selection drives the company id sent with each load. It may be null, in which
