@@ -19,7 +19,7 @@ using EvraTo.Framework.Common.Module.ViewModel.VesselAccountingCompanyList;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Dashboard.Finance.Data.Enumerations;
+using static EvraTo.Framework.Dashboard.Finance.Data.Enumerations;
 
 namespace EvraTo.Framework.Dashboard.Finance.ViewModel
 {
