@@ -2,8 +2,6 @@ using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using System.Windows.Controls;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Dashboard.EntityR2R.Models;
-using EvraTo.Framework.Common.Extension;
 
 
 namespace EvraTo.Framework.Dashboard.EntityR2R.View

@@ -1,6 +1,4 @@
 using System.Windows.Controls;
-using EvraTo.Framework.Dashboard.EntityR2R.Models;
-using EvraTo.Framework.Common.Devices;
 
 namespace EvraTo.Framework.Dashboard.EntityR2R.View
 {

@@ -2,10 +2,7 @@ using System.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Controls;
 using System.Windows;
-using EvraTo.Framework.Dashboard.EntityR2R.Models;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Extension;
-using EvraTo.Framework.Common.Devices;
 
 
 namespace EvraTo.Framework.Dashboard.EntityR2R.View
