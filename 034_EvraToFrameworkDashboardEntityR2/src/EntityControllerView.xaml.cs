@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using EvraTo.Framework.Dashboard.EntityR2R.ViewModel;
-using EvraTo.Framework.Dashboard.EntityR2R.Models;
 using EvraTo.Framework.Resource;
 
 namespace EvraTo.Framework.Dashboard.EntityR2R.View
