@@ -1,5 +1,4 @@
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.ADO;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Model.Icons;
@@ -7,7 +6,6 @@ using EvraTo.Framework.Common.ViewModel;
 
 using EvraTo.Framework.Dashboard.EntityR2R.View;
 using EvraTo.Framework.Dashboard.EntityR2R.ViewModel;
-using EvraTo.Framework.Dashboard.EntityR2R.Models;
 
 namespace EvraTo.Framework.Dashboard.EntityR2R
 {
