@@ -70,7 +70,7 @@ namespace EvraTo.Framework.Dashboard.Finance.ViewModel
         /// Any earlier in-flight load is cancelled first, so only the latest request can fill the
         /// list.
         /// </summary>
-        public override async Task RefreshAsync(object parameter)
+        public override async Task RefreshAsync(object parameter = null)
         {
             // A cancelled call leaves this empty list in place, so the existing collection is kept
             // rather than cleared.

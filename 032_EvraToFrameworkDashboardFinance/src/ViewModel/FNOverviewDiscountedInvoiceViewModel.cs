@@ -111,7 +111,7 @@ namespace EvraTo.Framework.Dashboard.Finance.ViewModel
             IsNavigateToAccountsPayableVisible = VMService.ModuleService.GetSecurityKey("FinanceDashboard", "018B60F4-E9A5-4823-B8A9-B8EA8E1A3DE2").Permission;
         }
 
-        public override async Task RefreshAsync(object parameter)
+        public override async Task RefreshAsync(object parameter = null)
         {
             // A new empty collection is created on every refresh, so a failed or empty load shows
             // an empty list rather than stale rows.

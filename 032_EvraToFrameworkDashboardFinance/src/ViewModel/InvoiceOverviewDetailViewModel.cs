@@ -193,7 +193,7 @@ namespace EvraTo.Framework.Dashboard.Finance.ViewModel
 		/// Each refresh starts from a new empty collection, so a failed, cancelled or empty load
 		/// leaves an empty list rather than the previous rows.
 		/// </summary>
-		public async override Task RefreshAsync(dynamic parameter)
+		public async override Task RefreshAsync(dynamic parameter = null)
 		{
 			List<InvoiceDetailsOverviewModel> result = new List<InvoiceDetailsOverviewModel>();
 

@@ -74,7 +74,7 @@ namespace EvraTo.Framework.Dashboard.Finance.ViewModel
         /// No cancellation token is passed here, so a load runs to completion; the catch only
         /// covers cancellation raised by the service itself.
         /// </summary>
-        public async override Task RefreshAsync(dynamic parameter)
+        public async override Task RefreshAsync(dynamic parameter = null)
         {
             List<ProformaAuthPendingDetailResponse> result = new List<ProformaAuthPendingDetailResponse>();
             this.AddIsBusy();
