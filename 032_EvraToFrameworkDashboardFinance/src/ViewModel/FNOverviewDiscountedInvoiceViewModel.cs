@@ -7,10 +7,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.Finance.Data;
 using EvraTo.Framework.Common.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
-using EvraTo.Framework.Common.Model.System;
 using EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard;
-using EvraTo.Framework.Common.Model.Data;
-using EvraTo.Framework.Common.Model.Documents;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
@@ -114,7 +111,7 @@ namespace EvraTo.Framework.Dashboard.Finance.ViewModel
             IsNavigateToAccountsPayableVisible = VMService.ModuleService.GetSecurityKey("FinanceDashboard", "018B60F4-E9A5-4823-B8A9-B8EA8E1A3DE2").Permission;
         }
 
-        public override async Task RefreshAsync(object parameter)
+        public override async Task RefreshAsync(object parameter = null)
         {
             // A new empty collection is created on every refresh, so a failed or empty load shows
             // an empty list rather than stale rows.
