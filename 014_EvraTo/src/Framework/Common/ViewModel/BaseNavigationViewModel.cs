@@ -95,7 +95,7 @@ namespace EvraTo.Framework.Common.ViewModel
             set => Set(() => ChatDetails, ref _chatDetails, value);
         }
 
-        protected BaseNavigationViewModel(string title, string description = null, BaseIconViewModel icon = null)
+        protected BaseNavigationViewModel(string title = null, string description = null, BaseIconViewModel icon = null)
         {
             _title = title;
             _description = description;
