@@ -1,4 +1,3 @@
-using System;
 using System.Windows;
 using EvraTo.Framework.Common.Module.Helper.Data.Interface.GridView;
 using EvraTo.Framework.Common.Services;
@@ -7,14 +6,13 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Common.Module.Helper.Data.GridView
 {
     /// <summary>
-    /// A grid column built at run time. Every column gets its own ID, the key of its cell in each
-    /// row; the static resource keys name the styles and templates the view uses for it.
+    /// A grid column built at run time. Its ID (the view model's own) is the key of its cell in
+    /// each row; the static resource keys name the styles and templates the view uses for it.
     /// </summary>
     public class DataColumnViewModel<TEntity> : BaseViewModel, IDataColumn<TEntity>
     {
         #region Fields
 
-        private readonly string _id = Guid.NewGuid().ToString();
         private TEntity _entity;
         private object _header;
         private object _headerGroup;
@@ -42,8 +40,6 @@ namespace EvraTo.Framework.Common.Module.Helper.Data.GridView
         #endregion
 
         #region Properties
-
-        public string ID => _id;
 
         public TEntity Entity
         {
