@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.DataServices.Shared.Enumerations.MasterData;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard;
 using EvraTo.Framework.Common.Module.ViewModelBase;
@@ -194,7 +193,7 @@ namespace EvraTo.Framework.Dashboard.Finance.ViewModel
 		/// Each refresh starts from a new empty collection, so a failed, cancelled or empty load
 		/// leaves an empty list rather than the previous rows.
 		/// </summary>
-		public async override Task RefreshAsync(dynamic parameter)
+		public async override Task RefreshAsync(dynamic parameter = null)
 		{
 			List<InvoiceDetailsOverviewModel> result = new List<InvoiceDetailsOverviewModel>();
 
