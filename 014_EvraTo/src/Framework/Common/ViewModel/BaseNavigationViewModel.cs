@@ -170,6 +170,10 @@ namespace EvraTo.Framework.Common.ViewModel
                 RaisePropertyChanged(() => IsDialog);
 
                 HookContext(info.Context);
+                if (info.Context != null)
+                {
+                    info.Context.IsDirtyChanged += NavigationContextOnIsDirtyChanged;
+                }
                 RaisePropertyChanged(() => NavigationContext);
                 RaiseCommandChanges();
                 Initialise();
@@ -345,6 +349,18 @@ namespace EvraTo.Framework.Common.ViewModel
             base.OnIsBusyChanged();
         }
 
+        private void NavigationContextOnIsDirtyChanged(object sender, System.EventArgs e)
+        {
+            OnIsDirtyChanged();
+        }
+
+        /// <summary>
+        /// Runs each time the view's context gains or loses unsaved changes.
+        /// </summary>
+        protected virtual void OnIsDirtyChanged()
+        {
+        }
+
         public virtual void RaiseCommandChanges()
         {
             // Only commands that were already created are notified, so this does not build the
@@ -391,6 +407,11 @@ namespace EvraTo.Framework.Common.ViewModel
             {
                 _chatDetails.Cleanup();
                 _chatDetails = null;
+            }
+
+            if (NavigationContext != null)
+            {
+                NavigationContext.IsDirtyChanged -= NavigationContextOnIsDirtyChanged;
             }
 
             base.Cleanup();
