@@ -1,5 +1,4 @@
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Resource.Controls.SpeedGauge.Model;
 
 namespace EvraTo.Framework.AutoLog
 {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using EvraTo.Framework.AutoLog.ViewModels.Start;
-using EvraTo.Framework.AutoLog.ViewModels.Start.VesselListing.ChildItems;
 using EvraTo.Framework.AutoLog.ViewModels.Start.VesselListing;
 using EvraTo.Framework.Common.ViewModel;
 

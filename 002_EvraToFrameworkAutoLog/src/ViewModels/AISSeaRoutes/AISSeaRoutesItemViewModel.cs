@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.AutoLog.ViewModels.AISSeaRoutes.Plot;
 using EvraTo.Framework.AutoLog.ViewModels.Data;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;

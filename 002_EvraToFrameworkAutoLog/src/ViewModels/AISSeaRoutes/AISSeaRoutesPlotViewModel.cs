@@ -563,7 +563,7 @@ namespace EvraTo.Framework.AutoLog.ViewModels.AISSeaRoutes
                 new Lookup
                 {
                     Description = "Wind",
-                    Identifier  = WeatherTypeOpenWeather.Wind.ToString()
+                    Identifier  = WeatherTypeOpenWeather.WND.ToString()
                 }
             };
 

@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
-using EvraTo.Framework.Common.Module.Services;
 using EvraTo.Framework.Common.Model.Common;
 using static EvraTo.Framework.Common.Services.Default.NavigationContext;
 

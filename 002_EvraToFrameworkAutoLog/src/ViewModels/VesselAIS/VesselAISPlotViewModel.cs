@@ -9,7 +9,6 @@ using EvraTo.Framework.AutoLog.ViewModels.Start.VesselListing;
 using EvraTo.Framework.AutoLog.Model;
 using EvraTo.Framework.AutoLog.Service;
 using EvraTo.Framework.Common.Helpers;
-using EvraTo.Framework.Common.Module.Model.VesselDetails;
 using EvraTo.Framework.Common.Module.ViewModel.Vessel;
 using EvraTo.Framework.Common.ViewModel;
 using System;

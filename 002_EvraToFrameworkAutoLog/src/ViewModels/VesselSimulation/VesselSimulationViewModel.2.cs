@@ -5,12 +5,10 @@ using System.Threading.Tasks;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Map;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Command;
 using EvraTo.Framework.Common.Model.Marine.VesselDetails;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using System.Linq;
 using GalaSoft.MvvmLight.Command;
-using Utilities = EvraTo.Framework.Common.Utilities.Utilities;
 
 namespace EvraTo.Framework.AutoLog.ViewModels.VesselSimulation
 {

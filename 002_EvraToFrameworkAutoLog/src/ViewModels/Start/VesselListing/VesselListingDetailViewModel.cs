@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.Framework.Common.Messaging;
-using EvraTo.Framework.Common.Model.DI;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel.Filters;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
