@@ -58,7 +58,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager
 
     namespace Enumerations
     {
-        using global::Contracts.Enums.DataAttributes;
+        using global::EvraTo.DataServices.Shared.DataAttributes;
 
         /// <summary>
         /// The explicit numbers fix each member's integer value, so reordering or inserting members

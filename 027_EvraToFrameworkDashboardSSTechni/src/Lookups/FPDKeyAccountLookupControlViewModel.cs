@@ -1,4 +1,4 @@
-using Contracts.Enums;
+using EvraTo.DataServices.Shared.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Contracts.Common;
 using GalaSoft.MvvmLight.Command;
 using System;
 using System.Collections.Generic;
@@ -98,7 +99,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                 }
                 else
                 {
-                    VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Sucess, "Data saved successfully.");
+                    VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Success, "Data saved successfully.");
                     CloseAfterSave();
                 }
             }
@@ -131,7 +132,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
             }
             if (result > 0)
             {
-                VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Sucess, "Data saved successfully.");
+                VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Success, "Data saved successfully.");
             }
             else
             {

@@ -7,11 +7,8 @@ using System.Threading.Tasks;
 using Telerik.Windows.Documents.Fixed;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.CallLogs;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Model.Enums;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.Voyages;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
 using GalaSoft.MvvmLight.Command;
@@ -195,7 +192,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                 // An empty path means the download did not finish or was cancelled.
                 if (!string.IsNullOrEmpty(downloadPath))
                 {
-                    VMService.DialogService.AlertOnUI(MessageType.Sucess, "File downloaded successfully.");
+                    VMService.DialogService.AlertOnUI(MessageType.Success, "File downloaded successfully.");
                     // Opens the saved file with the program the shell associates with it.
                     var ps = Process.Start(downloadPath);
                 }

@@ -1,4 +1,5 @@
-using Contracts.Enums;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Enumerations;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
@@ -217,7 +218,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
             try
             {
                 historicDateDetails = await VMService.DataService.SSTechnicalManagerDashboardService
-                  .GetHistoricDateDetails(Convert.ToInt32(global::Contracts.Enums.EnumsHelper.GetKeyValue<Enumeration.ReportType>(Enumeration.ReportType.GHGRatingReport)), token);
+                  .GetHistoricDateDetails(Convert.ToInt32(global::EvraTo.DataServices.Shared.Enumerations.EnumsHelper.GetKeyValue<Enumeration.ReportType>(Enumeration.ReportType.GHGRatingReport)), token);
             }
             catch (OperationCanceledException) { }
             finally { RemoveIsBusy(); }

@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Contracts.Common;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
@@ -15,7 +16,7 @@ using EvraTo.Framework.Dashboard.SSTechnicalManager.Enumerations;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Enumerations;
-using Contracts.Enums;
+using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Messaging;
 
 namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
@@ -197,7 +198,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
             {
                 // A cancelled load is swallowed, leaving the empty list, so the else branch clears
                 // the selection.
-                historicDateDetails = await base.VMService.DataService.SSTechnicalManagerDashboardService.GetHistoricDateDetails(Convert.ToInt32(global::Contracts.Enums.EnumsHelper.GetKeyValue(Enumeration.ReportType.KPIReports)), base.CreateCurrentCancelationToken());
+                historicDateDetails = await base.VMService.DataService.SSTechnicalManagerDashboardService.GetHistoricDateDetails(Convert.ToInt32(global::EvraTo.DataServices.Shared.Enumerations.EnumsHelper.GetKeyValue(Enumeration.ReportType.KPIReports)), base.CreateCurrentCancelationToken());
             }
             catch (OperationCanceledException) { }
             finally

@@ -1,4 +1,5 @@
-using Contracts.Enums;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Enumerations;
 using GalaSoft.MvvmLight.Command;
 using System;
 using System.Collections.Generic;

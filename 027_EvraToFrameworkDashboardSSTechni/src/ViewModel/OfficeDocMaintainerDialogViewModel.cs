@@ -1,15 +1,15 @@
+using EvraTo.DataServices.Shared.Contracts.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager;
-using EvraTo.Framework.Common.Module.ViewModel.Management.NavigationPane;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Dashboard.SSTechnicalManager.Enumerations;
-using Contracts.Enums;
+using EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
 {

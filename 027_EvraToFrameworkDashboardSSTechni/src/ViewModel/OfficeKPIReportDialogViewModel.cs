@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Contracts.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,7 +17,7 @@ using EvraTo.Framework.Common.ExportFileName;
 using EvraTo.Framework.Common.Messaging;
 using System.Threading.Tasks;
 using EvraTo.Contracts.DtoClasses.ReportLightTypes;
-using Contracts.Enums;
+using EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
 {
@@ -166,7 +167,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
             this.AddIsBusy();
             try
             {
-                historicDateDetails = await this.VMService.DataService.SSTechnicalManagerDashboardService.GetHistoricDateDetails(Convert.ToInt32(global::Contracts.Enums.EnumsHelper.GetKeyValue(Enumeration.ReportType.KPIReports)),
+                historicDateDetails = await this.VMService.DataService.SSTechnicalManagerDashboardService.GetHistoricDateDetails(Convert.ToInt32(global::EvraTo.DataServices.Shared.Enumerations.EnumsHelper.GetKeyValue(Enumeration.ReportType.KPIReports)),
                                                                                                                     this.CreateCurrentCancelationToken());
             }
             catch (OperationCanceledException)

@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Contracts.Common;
 using GalaSoft.MvvmLight.Command;
 using System;
 using System.Collections.Generic;

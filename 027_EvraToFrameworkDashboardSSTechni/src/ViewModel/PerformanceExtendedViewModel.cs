@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Contracts.Common;
 using System;
 using EvraTo.Framework.Common.Services;
 using System.Windows;

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.ViewModel.Items;
 using EvraTo.Framework.Dashboard.SSTechnicalManager.Model;
 using Microsoft.Practices.Prism.PubSubEvents;
 

@@ -1,7 +1,7 @@
 using Microsoft.Practices.Prism.PubSubEvents;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.SSTechnicalManager.Shared.Events;
-using Sdcontracts.DtoClasses;
+using EvraTo.Contracts.DtoClasses;
 using System.Linq;
 using GalaSoft.MvvmLight;
 using System.Threading.Tasks;

@@ -1,4 +1,4 @@
-using Sdcontracts.DtoClasses;
+using EvraTo.Contracts.DtoClasses.VesselTypes.VesselManagementDetailTypes;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.ViewModel;
 

@@ -1,5 +1,6 @@
 #region NameSpaces
 
+using EvraTo.DataServices.Shared.Contracts.Common;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;

@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Contracts.Common;
 using GalaSoft.MvvmLight;
 
 using GalaSoft.MvvmLight.Command;
@@ -6,8 +7,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.Framework.Common.Base.Interfaces;
-using EvraTo.Framework.Common.Misc;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

@@ -1,4 +1,5 @@
-using Contracts.Enums;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Enumerations;
 using GalaSoft.MvvmLight;
 using System;
 using System.Linq;
@@ -96,7 +97,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data
             {
                 // The lookup list holds a single code, so only dashboard attribute entries come
                 // back.
-                List<string> lookupCode = new List<string>() { global::Contracts.Enums.EnumsHelper.GetKeyValue(Enumeration.AttributeLookupCode.Dashboard) };
+                List<string> lookupCode = new List<string>() { global::EvraTo.DataServices.Shared.Enumerations.EnumsHelper.GetKeyValue(Enumeration.AttributeLookupCode.Dashboard) };
                 dashboardResponse = await VMService.DataService.SSTechnicalManagerDashboardService.GetAttributeDetailByLookupCode(lookupCode, token);
             }
             catch (OperationCanceledException) { }

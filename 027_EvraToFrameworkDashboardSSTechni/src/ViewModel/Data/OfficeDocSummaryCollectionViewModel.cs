@@ -1,14 +1,12 @@
+using EvraTo.DataServices.Shared.Contracts.Common;
 using GalaSoft.MvvmLight;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager;
-using EvraTo.Framework.Common.Module.Services.Home;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Contracts;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -47,7 +45,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data
         }
 
         public OfficeDocSummaryCollectionViewModel()
-                : base(NavigationContext.DesignContext())
+                : base(Common.Services.Default.NavigationContext.DesignContext())
         {
         }
 

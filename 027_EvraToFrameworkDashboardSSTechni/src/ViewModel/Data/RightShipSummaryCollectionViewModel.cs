@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Contracts.Common;
 using GalaSoft.MvvmLight;
 using System;
 using System.Collections.Generic;
@@ -57,7 +58,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data
         }
 
         public RightShipSummaryCollectionViewModel()
-                : base(NavigationContext.DesignContext())
+                : base(Common.Services.Default.NavigationContext.DesignContext())
         {
         }
 

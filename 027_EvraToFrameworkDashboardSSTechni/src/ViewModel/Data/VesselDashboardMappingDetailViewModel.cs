@@ -1,11 +1,11 @@
 namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data
 {
+    using EvraTo.DataServices.Shared.Contracts.Common;
     using System;
     using System.Linq.Expressions;
     
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.Validation;
     using EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager;
     
     public partial class VesselDashboardMappingDetailViewModel : BaseEntityWrapper<VesselDashboardMappingDetail>

@@ -1,5 +1,6 @@
 namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data
 {
+    using EvraTo.DataServices.Shared.Contracts.Common;
     using System;
     using System.Linq;
     using System.Threading;
