@@ -266,6 +266,14 @@ namespace EvraTo.Framework.Common.ViewModel
         }
 
         /// <summary>
+        /// Removes every item, with one notification that names them.
+        /// </summary>
+        public int RemoveAll()
+        {
+            return RemoveAll(x => true);
+        }
+
+        /// <summary>
         /// Empties the collection with one notification.
         /// </summary>
         public virtual void Reset()
