@@ -27,6 +27,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// A header from the vessel preview as the marine and vessel services' dashboard calls
+        /// return it (the same vessel header, in Framework.Common's model).
+        /// </summary>
+        public VesselPreviewViewModel(Common.Model.Marine.VesselDashboard.VesselPreview preview, INavigationContext navigationContext)
+            : this(preview != null ? new VesselPreview
+            {
+                Id = preview.Id,
+                Name = preview.Name,
+                Type = preview.Type,
+                Imo = preview.Imo,
+                VesselBuiltDate = preview.VesselBuiltDate,
+                MangagementStart = preview.MangagementStart,
+                MangagementEnd = preview.MangagementEnd,
+                VgtId = preview.VgtId,
+                VtyId = preview.VtyId
+            } : null, navigationContext)
+        {
+        }
+
+        /// <summary>
         /// An empty header, for a page whose vessel has no data.
         /// </summary>
         public VesselPreviewViewModel(INavigationContext navigationContext)
