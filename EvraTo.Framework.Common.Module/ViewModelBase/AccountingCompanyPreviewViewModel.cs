@@ -139,6 +139,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// <see cref="AccountingCompanyPreview.VesselName"/>
+        /// </summary>
+        public string VesselName => Entity?.VesselName;
+
+        /// <summary>
         /// <see cref="AccountingCompanyPreview.FinancialYearStartDate"/>
         /// </summary>
         public DateTime? FinancialYearStartDate
