@@ -1,5 +1,8 @@
 using System;
+using System.Threading;
+using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Drydock;
+using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -59,6 +62,51 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     RaisePropertyChanged(() => VesId);
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="DrydockVarianceDetail.DvdId"/>
+        /// </summary>
+        public string DvdId
+        {
+            get { return Entity?.DvdId; }
+        }
+
+        /// <summary>
+        /// <see cref="DrydockVarianceDetail.IsDeleted"/>; set before Delete, which saves the
+        /// variance order marked deleted.
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null && Entity.IsDeleted; }
+            set
+            {
+                if (Entity != null && Entity.IsDeleted != value)
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        #endregion
+
+        #region Save and Delete
+
+        /// <summary>
+        /// A new or changed variance order is saved through the drydock service.
+        /// </summary>
+        protected override Task<UpdateResponse<DrydockVarianceDetail>> ExecuteSave(DrydockVarianceDetail entity, CancellationToken token)
+        {
+            return VMService.DataService.DrydockServiceAPI.SaveDrydockVarianceDetail(entity, token);
+        }
+
+        /// <summary>
+        /// A variance order is deleted by saving it with IsDeleted set.
+        /// </summary>
+        protected override Task<UpdateResponse<DrydockVarianceDetail>> ExecuteDelete(DrydockVarianceDetail entity, CancellationToken token)
+        {
+            return VMService.DataService.DrydockServiceAPI.SaveDrydockVarianceDetail(entity, token);
         }
 
         #endregion

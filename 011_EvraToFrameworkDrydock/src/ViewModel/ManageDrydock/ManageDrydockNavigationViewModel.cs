@@ -162,7 +162,7 @@ namespace EvraTo.Framework.Drydock.ViewModel.ManageDrydock
         {
             // Order matters: identifiers must be taken from the parameter before the side filter
             // is built, because a new filter is seeded with _selectedVessel.
-            var navigationParameter = await ViewModelLocator.ParameterTransform.Transform<DrydockNavigationParameter>(parameter);
+            var navigationParameter = await ViewModelLocator.ParameterTransform.Transform(parameter);
             ExtractParameters(navigationParameter);
             // Awaited before the filter so the module commands see the permission flags when
             // CanExecute is next queried.

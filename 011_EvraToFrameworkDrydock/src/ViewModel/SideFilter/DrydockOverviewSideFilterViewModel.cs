@@ -7,6 +7,7 @@ using Telerik.Windows.Controls.GridView;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Events;
+using IFilterItem = EvraTo.Framework.Common.Model.IFilterItem;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Module.ViewModel.Filters;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
@@ -140,7 +141,7 @@ namespace EvraTo.Framework.Drydock.ViewModel.SideFilter
         /// Design-time constructor; outside design mode it leaves the tree and lookup null, so the
         /// other members can only be used with instances built by the main constructor.
         /// </summary>
-        public DrydockOverviewSideFilterViewModel() : base(NavigationContext.DesignContext())
+        public DrydockOverviewSideFilterViewModel() : base(Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {
