@@ -1,6 +1,5 @@
 namespace EvraTo.Framework.SentinelDashboard.View
 {
-    using EvraTo.Framework.Common.Interfaces;
 
     public partial class SentinelDashboardStartView : System.Windows.Controls.UserControl
     {

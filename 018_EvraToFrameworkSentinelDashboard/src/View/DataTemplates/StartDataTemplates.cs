@@ -7,7 +7,6 @@ namespace EvraTo.Framework.SentinelDashboard.View.DataTemplates
     using Telerik.Windows.Controls;
 
     using EvraTo.Framework.Resource.Helpers;
-    using EvraTo.Framework.SentinelDashboard.ViewModel.ModelScorecardVessel;
 
 
     /// <summary>

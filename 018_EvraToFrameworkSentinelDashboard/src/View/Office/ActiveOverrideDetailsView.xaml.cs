@@ -1,6 +1,5 @@
 namespace EvraTo.Framework.SentinelDashboard.View.Office
 {
-    using EvraTo.Framework.Common.Interfaces;
 
     public partial class ActiveOverrideDetailsView : System.Windows.Controls.UserControl
     {

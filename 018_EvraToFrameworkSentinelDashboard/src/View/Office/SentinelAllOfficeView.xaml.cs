@@ -2,7 +2,6 @@ namespace EvraTo.Framework.SentinelDashboard.View.Office
 {
     using System.Windows;
     using System.Windows.Controls;
-    using EvraTo.Framework.Common.Interfaces;
 
     public partial class SentinelAllOfficeView : UserControl
     {

@@ -3,7 +3,6 @@ namespace EvraTo.Framework.SentinelDashboard.View.Office
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;
-    using EvraTo.Framework.Common.Interfaces;
 
     public partial class SentinelOfficeView : UserControl
     {

@@ -1,6 +1,5 @@
 namespace EvraTo.Framework.SentinelDashboard.View.SideFilter
 {
-    using EvraTo.Framework.Common.Interfaces;
 
     public partial class SentinelDashboardSideFilter : System.Windows.Controls.UserControl
     {

@@ -170,7 +170,7 @@ namespace EvraTo.Framework.SentinelDashboard.ViewModel.ActiveOverride
 
             if (dialog != null && !string.IsNullOrEmpty(dialog.FileName))
             {
-                VMService.DialogService.AlertOnUI(MessageType.INFO, "Data exported succesfully");
+                VMService.DialogService.AlertOnUI(MessageType.Information, "Data exported succesfully");
                 // Opens the saved workbook with whatever application the shell associates with its
                 // extension.
                 Process.Start(dialog.FileName);

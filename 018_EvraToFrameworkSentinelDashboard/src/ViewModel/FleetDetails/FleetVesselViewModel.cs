@@ -13,24 +13,16 @@ using Telerik.Windows.Documents.Spreadsheet.Model;
 using Telerik.Windows.Documents.Spreadsheet.Model.Shapes;
 using Telerik.Windows.Documents.Spreadsheet.Utilities;
 using EvraTo.Contracts;
-using EvraTo.DataServices.Shared.Constants;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Http;
 using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
-using EvraTo.Framework.Common.ModuleNavigation.HSEQManager;
 using EvraTo.Framework.Common.ModuleNavigation.SentinelDashboard;
-using EvraTo.Framework.Common.Resource;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.HSEQManager;
-using EvraTo.Framework.Common.ViewModel.SentinelDashboard;
-using EvraTo.Framework.Common.ViewModel.SentinelDashboard.Item;
 using EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard;
-using EvraTo.Framework.SentinelDashboard.ViewModel.HSEQManager.Item;
 
 namespace EvraTo.Framework.SentinelDashboard.ViewModel.FleetDetails
 {

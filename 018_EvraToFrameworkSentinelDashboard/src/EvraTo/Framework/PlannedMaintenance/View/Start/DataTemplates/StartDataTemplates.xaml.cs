@@ -1,6 +1,5 @@
 namespace EvraTo.Framework.PlannedMaintenance.View.Start.DataTemplates
 {
-    using EvraTo.Framework.Common.Interfaces;
 
     public partial class StartDataTemplates : System.Windows.ResourceDictionary
     {
