@@ -1,6 +1,8 @@
 using System.Linq;
+using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.ModuleNavigation.SentinelDashboard;
 using EvraTo.Framework.Common.ViewModel;
 using GalaSoft.MvvmLight;
 
@@ -151,9 +153,9 @@ namespace EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard
             var colors = VesselHealthData == null
                 ? new string[0]
                 : VesselHealthData.Select(x => x.VesselModelTotalValueColor).ToArray();
-            HasVesselsWithRed = colors.Contains("Red");
-            HasVesselsWithAmber = colors.Contains("Amber");
-            HasVesselsWithGreen = colors.Contains("Green");
+            HasVesselsWithRed = colors.Contains(SentinelDashboardColor.Red.GetKeyValue());
+            HasVesselsWithAmber = colors.Contains(SentinelDashboardColor.Amber.GetKeyValue());
+            HasVesselsWithGreen = colors.Contains(SentinelDashboardColor.Green.GetKeyValue());
         }
 
         #endregion

@@ -34,6 +34,17 @@ namespace EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard
             set { if (Entity != null) { Entity.OfficeId = value; RaisePropertyChanged(() => OfficeId); } }
         }
 
+        private SpecialisedObservableCollection<SentinelDashboardOfficeViewColorVesselCountViewModel> _vesselCountPerSentinelColor;
+
+        /// <summary>
+        /// How many of the office's vessels have each sentinel colour.
+        /// </summary>
+        public SpecialisedObservableCollection<SentinelDashboardOfficeViewColorVesselCountViewModel> VesselCountPerSentinelColor
+        {
+            get { return _vesselCountPerSentinelColor; }
+            set { Set(() => VesselCountPerSentinelColor, ref _vesselCountPerSentinelColor, value); }
+        }
+
         #endregion
     }
 }
