@@ -8,17 +8,13 @@ using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Data;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.Enumerations.Documents;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard;
-using EvraTo.Framework.Common.Model.Data;
-using EvraTo.Framework.Common.Model.System;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Data;
 using EvraTo.Framework.Dashboard.Finance.Data;
@@ -74,7 +70,7 @@ namespace EvraTo.Framework.Dashboard.Finance.ViewModel
         /// Any earlier in-flight load is cancelled first, so only the latest request can fill the
         /// list.
         /// </summary>
-        public override async Task RefreshAsync(object parameter)
+        public override async Task RefreshAsync(object parameter = null)
         {
             // A cancelled call leaves this empty list in place, so the existing collection is kept
             // rather than cleared.
