@@ -330,7 +330,7 @@ namespace EvraTo.Framework.Drydock.ViewModel.VarianceOrders
                 try
                 {
                     await VarianceAttachments.UploadAttachments(vesselId: _vesselId, sourceId: _dryDockVarianceId,
-                        overrideDefaultCategory: DocumentCategory.DryDockVarianceOrder);
+                        category: DocumentCategory.DryDockVarianceOrder);
                 }
                 catch (OperationCanceledException) { }
                 finally
