@@ -98,6 +98,11 @@ namespace EvraTo.Framework.Common.ViewModel
         /// </summary>
         public int ItemsCount => Count;
 
+        /// <summary>
+        /// This collection's own id, a GUID, under which it marks its context busy or dirty.
+        /// </summary>
+        public string ID => _id;
+
         public T SelectedItem
         {
             get { return _selectedItem; }
