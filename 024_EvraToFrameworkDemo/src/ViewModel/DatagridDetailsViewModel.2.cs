@@ -6,16 +6,8 @@ using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Demo.ViewModel
 {
-    public class DatagridDetailsViewModel : TabItemViewModel
+    public partial class DatagridDetailsViewModel : TabItemViewModel
     {
-        public SpecialisedObservableCollection<ComponentCategoryTreeResponse1> VesselComponents { get; set; }
-
-		public ComponentCategoryTreeResponseViewModel SelectedCategoryComponent { get; set; }
-
-		public SpecialisedObservableCollection<ComponentCategoryTreeResponse1> VesselComponentsList { get; set; }
-
-		public SpecialisedObservableCollection<ComponentCategoryTreeResponseViewModel> ChildCategoryComponent { get; set; }
-
 		/// <summary>
 		/// Each collection and the selected category is cleaned up only when set, and the base
 		/// cleanup runs last.

@@ -1,3 +1,4 @@
+using System.Linq;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
@@ -46,7 +47,7 @@ namespace EvraTo.Framework.Demo.ViewModel
         /// This parameterless constructor uses the design context and loads data only in design
         /// mode. Outside the designer it leaves the tree unset.
         /// </summary>
-        public DatagridDetailsViewModel() : base(NavigationContext.DesignContext(), "", false)
+        public DatagridDetailsViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "", false)
         {
             if (IsInDesignMode)
             {
@@ -68,6 +69,32 @@ namespace EvraTo.Framework.Demo.ViewModel
             item.ChildCategoryComponent = this.VesselComponentsList;
 
             VesselComponents.Add(item);           
+        }
+
+        /// <summary>
+        /// Builds the sample component tree: the flat list is linked by ParentId and only the
+        /// top-level components (no parent) go into VesselComponentsList.
+        /// </summary>
+        public void GetTreeData()
+        {
+            var components = new SpecialisedObservableCollection<ComponentCategoryTreeResponse1>();
+            for (int i = 1; i <= 3; i++)
+            {
+                string parentId = $"C{i}";
+                components.Add(new ComponentCategoryTreeResponse1() { ComponentId = parentId, CategoryId = parentId, Name = $"Component {i}", Maker = $"Maker {i}", Type = "System", Active = "Y" });
+                for (int j = 1; j <= 2; j++)
+                {
+                    components.Add(new ComponentCategoryTreeResponse1() { ComponentId = $"{parentId}.{j}", CategoryId = parentId, ParentId = parentId, Name = $"Component {i}.{j}", SerialNo = $"SN{i}{j}", Maker = $"Maker {i}", Type = "Part", Active = "Y" });
+                }
+            }
+
+            var roots = components.Where(x => string.IsNullOrEmpty(x.ParentId)).ToList();
+            foreach (var root in roots)
+            {
+                root.GetChildComponents(root.ComponentId, components);
+            }
+
+            VesselComponentsList = new SpecialisedObservableCollection<ComponentCategoryTreeResponse1>(roots);
         }
         #endregion
     }

@@ -5,12 +5,10 @@ using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.UserSettings;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Filters;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Demo.ViewModel.SaleOrderExample;
 
 using EvraTo.Framework.Common.Services;
 

@@ -4,7 +4,6 @@ using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Demo.ViewModel.PatternExample.ListDetail;
 using EvraTo.Framework.Demo.ViewModel.PatternExample.Wizard;
-using EvraTo.Framework.Demo.ViewModel.SaleOrderExample;
 
 namespace EvraTo.Framework.Demo.ViewModel
 {

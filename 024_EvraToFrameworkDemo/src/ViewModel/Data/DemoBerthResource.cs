@@ -7,7 +7,7 @@ namespace EvraTo.Framework.Demo.ViewModel.Data
     /// These auto-properties raise no change notification, so values should be set before the row
     /// is bound.
     /// </summary>
-    public class DemoBerthResource : Resource
+    public class DemoBerthResource : Telerik.Windows.Controls.Resource
     {
         public string BerthTypeShortCode { get; set; }
 

@@ -5,7 +5,6 @@ using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Resource.Loc;
 
 namespace EvraTo.Framework.Demo.ViewModel.Data
 {

@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Collections.Generic;
 using Telerik.Windows.Controls.ScheduleView;
-using EvraTo.Framework.Resource.Loc;
 using EvraTo.Framework.Common.Services;
 using GalaSoft.MvvmLight.Ioc;
 
