@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
-using EvraTo.Framework.Common.Module.ViewModel.Dashboard;
 using EvraTo.Framework.Common.Model.Marine.VesselDashboard;
 using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Homepage.ViewModel.Vessel;

@@ -10,7 +10,6 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.ViewModel.Dashboard;
 using EvraTo.Framework.Common.ModuleNavigation.Invoicing;
 using EvraTo.Framework.Common.ModuleNavigation.Purchasing;
 using EvraTo.Framework.Common.Services.Default;

@@ -1,6 +1,5 @@
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewResources.Extensions;
 
 namespace EvraTo.Framework.Homepage.ViewModel.Base
 {

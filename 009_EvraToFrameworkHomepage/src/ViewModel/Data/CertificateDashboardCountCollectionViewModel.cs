@@ -7,7 +7,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager;
 using EvraTo.Framework.Common.ModuleNavigation.Certificates;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
-using EvraTo.Framework.Common.Model.Marine.Enumerations;
+using static EvraTo.Framework.Common.Model.Marine.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.Homepage.ViewModel.Data

@@ -3,7 +3,7 @@ using EvraTo.Framework.Common.ViewModel;
 using System.Linq;
 using EvraTo.Framework.Common.Services;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Model.Marine.Enumerations;
+using static EvraTo.Framework.Common.Model.Marine.Enumerations;
 using EvraTo.Framework.Common.Model.Marine.VesselDashboard;
 namespace EvraTo.Framework.Homepage.ViewModel.Data
 {

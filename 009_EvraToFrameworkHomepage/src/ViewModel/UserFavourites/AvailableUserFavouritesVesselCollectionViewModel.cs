@@ -16,7 +16,6 @@ namespace EvraTo.Framework.Homepage.ViewModel.UserFavourites
     using EvraTo.Framework.Common.Model.Common;
 
     using EvraTo.Framework.Common.Module.ViewModelBase;
-    using EvraTo.Framework.Common.Module.ViewModel.UserFleetManagement;
 
 
     /// <summary>

@@ -7,36 +7,22 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.ViewModel;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Common;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.DataService;
-using EvraTo.DataServices.Shared.Services.Interfaces;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.Module.Services.Interfaces;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Enumerations.Modules.Security;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Module.ViewModel.VesselDashboard;
-using EvraTo.Framework.Common.Services.PermissionService;
-using EvraTo.DataServices.Shared.Services.Queries.Marine;
 using EvraTo.Contracts.Custom.VesselDashboard;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.Framework.Resource.IconResource;
 using EvraTo.Framework.Homepage.ViewModel.Data;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Resource.Session;
-using EvraTo.DataServices.Shared.Contracts.Marine;
-using EvraTo.DataServices.Shared.Contracts.Sentinel;
 using EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
-using EvraTo.Framework.Common.Module.ViewModel.Marine.DaughterCraft;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
-using EvraTo.Framework.Common.Module.ViewModel.WorkPlanning;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification;
 using EvraTo.Framework.Common.Model.Marine.VesselDashboard;
-using EvraTo.Contracts.ServiceDescription;
 
 namespace EvraTo.Framework.Homepage.ViewModel.Vessel
 {

@@ -12,18 +12,12 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model.Marine.EnvironmentManager;
 using EvraTo.Framework.Common.Model.Marine.VesselDashboard;
-using EvraTo.Framework.Common.Model.ModuleBase.Enumerations.HomePage;
-using EvraTo.Framework.Common.Module.Enumerations.ShipSure;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.EnvironmentalManagement;
-using EvraTo.Framework.Common.Module.ViewModelBase.EnvironmentalManagement.Enumerations;
-using EvraTo.Framework.Common.Module.ViewModelBase.ShipSure;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
-using EvraTo.Framework.Common.Module.ViewModel.General;
 using EvraTo.Framework.Common.Module.ViewModel.VesselDashboard;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Homepage.ViewModel.Data;
-using EvraTo.Framework.Common.Module.ViewModel.Homepage;
 
 
 namespace EvraTo.Framework.Homepage.ViewModel.Vessel

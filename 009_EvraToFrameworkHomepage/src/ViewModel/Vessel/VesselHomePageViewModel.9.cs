@@ -13,16 +13,12 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
     using GalaSoft.MvvmLight.Command;
     using GalaSoft.MvvmLight.Messaging;
 
-    using EvraTo.Common.Config;
     using EvraTo.Framework.Common;
     using EvraTo.Framework.Common.Model;
-    using EvraTo.Framework.Common.Utility;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.Constants;
     using EvraTo.Framework.Common.Messaging;
     using EvraTo.Framework.Common.Model.Marine;
-    using EvraTo.Framework.Common.Helpers.Environments;
 
     using EvraTo.Framework.Common.ModuleNavigation.Home;
     using EvraTo.Framework.Common.ModuleNavigation.EngineLogBook;
@@ -30,13 +26,10 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
 
     using EvraTo.Framework.Common.Module.ViewModel;
     using EvraTo.Framework.Common.Module.ViewModel.DaughterCraft;
-    using EvraTo.Framework.Common.Module.ViewModel.UserViewModel;
-    using EvraTo.Framework.Common.Module.ViewModel.Marine.DaughterCraft;
 
     using ModuleViewModel = EvraTo.Framework.Common.Module.ViewModel.Marine.DaughterCraft;
     using EvraTo.Framework.Common.Model.Marine.VesselDashboard;
     using EvraTo.Contracts.Custom.VoyageReporting;
-    using EvraTo.Framework.Common.Model.CostManagement;
     using EvraTo.Framework.Common.Model.Marine.DaughterCraft;
     using EvraTo.DataServices.Shared.Contracts.Common;
 

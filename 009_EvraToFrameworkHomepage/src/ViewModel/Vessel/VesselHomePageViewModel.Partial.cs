@@ -12,23 +12,17 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
     using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Common.Module.ViewModel.VesselDashboard;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Homepage.Helper;
     using EvraTo.Framework.Homepage.ViewModel.Data;
-    using EvraTo.Framework.Resource.Localization.Dashboard;
     using EvraTo.DataServices.Shared;
     using EvraTo.DataServices.Shared.Contracts.Common;
-    using EvraTo.DataServices.Shared.DataServices.Marine.RouteManagement;
     using EvraTo.DataServices.Shared.Enumerations;
-    using EvraTo.DataServices.Shared.Utility.OpenXml;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Marine;
     using EvraTo.Framework.Common.Module.ViewModel;
-    using EvraTo.Framework.Homepage.ViewModel.CertificateDashboard;
     using EvraTo.DataServices.Shared.Enumerations.Vessel;
     using EvraTo.Framework.Common.ModuleNavigation.Certificates;
     using EvraTo.Framework.Common.ModuleNavigation.PlannedMaintenance;
     using EvraTo.DataServices.Shared.Enumerations.Common;
-    using EvraTo.Framework.Common.ModuleNavigation.ComponentTracking;
 
     /// <summary>
     /// VesselHomePageViewModel

@@ -7,12 +7,8 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
 
     using Microsoft.Practices.Unity;
 
-    using EvraTo.Common.Config;
     using EvraTo.Framework.Common;
-    using EvraTo.Framework.Common.Utility;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.Constants;
-    using EvraTo.Framework.Common.Services.ApplicationSettings;
 
     using EvraTo.Framework.Common.Module.ViewModel.Marine;
 
@@ -22,10 +18,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
     using EvraTo.Framework.Common.Helpers;
     using EvraTo.Framework.Common.Model.Icons;
     using EvraTo.Framework.Common.Model.Common;
-    using EvraTo.Framework.Common.Model.Marine.VesselDashboardAdditionalStats;
 
-    using EvraTo.Framework.Homepage.ViewModel.Administration;
-    using EvraTo.Framework.Common.Helpers.Environments;
 
     public class VesselOverviewViewModel : BaseNavigationViewModel
     {

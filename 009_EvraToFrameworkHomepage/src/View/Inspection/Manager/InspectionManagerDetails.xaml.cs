@@ -1,10 +1,6 @@
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Resource.Behaviors;
-using EvraTo.DataServices.ShipSure.DAL.TypedListClasses;
 using EvraTo.Framework.Common;
-using EvraTo.Contracts.Base;
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Practices.ServiceLocation;

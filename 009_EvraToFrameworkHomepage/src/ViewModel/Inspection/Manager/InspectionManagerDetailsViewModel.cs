@@ -2,7 +2,6 @@ using System;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.Default.Attributes;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Homepage.ViewModel.Inspection.Data;
 namespace EvraTo.Framework.Homepage.ViewModel.Inspection.Manager
@@ -29,7 +28,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Inspection.Manager
         /// <summary>
         /// To support Visual Studio - binding at design time
         /// </summary>
-        public InspectionManagerDetailsViewModel() : this(NavigationContext.DesignContext())
+        public InspectionManagerDetailsViewModel() : this(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {

@@ -4,7 +4,6 @@ using System.Linq;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Default.Attributes;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Homepage.ViewModel.Inspection.Data;
 
@@ -27,7 +26,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Inspection.Manager
         /// <summary>
         /// To support Visual Studio - binding at design time
         /// </summary>
-        public InspectionManagerItemsViewModel() : this(NavigationContext.DesignContext())
+        public InspectionManagerItemsViewModel() : this(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             // At design time the data is loaded straight away, because no navigation will trigger
             // a refresh.

@@ -12,7 +12,6 @@ using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Homepage.Interface;
 using EvraTo.Framework.Homepage.ViewModel.Purchasing.Data;
 
 namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Buyer

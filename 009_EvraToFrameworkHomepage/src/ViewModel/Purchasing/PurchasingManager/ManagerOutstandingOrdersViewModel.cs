@@ -8,7 +8,6 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.DataServices.Shared.ServiceContract;
 using System.Linq;
 using System.Collections.ObjectModel;
 using EvraTo.Framework.Homepage.ViewModel.Purchasing.Data;

@@ -4,11 +4,8 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Model.Reporting;
-using EvraTo.Framework.Common.Module.Enumeration;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.WidgetViewModels;
 using AcctSource = EvraTo.DataServices.Shared.Enumerations.Accounts;
 using PurchasingSource = EvraTo.DataServices.Shared.Enumerations.Purchasing;
 

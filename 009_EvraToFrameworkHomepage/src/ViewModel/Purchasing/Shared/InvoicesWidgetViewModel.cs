@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.ModuleNavigation.Invoicing;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.WidgetViewModels;
 
 namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Shared
 {

@@ -2,7 +2,6 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Shared
 {
     #region IMPORT
 
-    using EvraTo.DataServices.Shared.Common;
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.DataServices.Shared.Contracts.Purchasing;
     using EvraTo.DataServices.Shared.Contracts.Vessel;
@@ -10,7 +9,6 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Shared
     using EvraTo.DataServices.Shared.Enumerations.Common;
     using EvraTo.DataServices.Shared.Enumerations.Purchasing;
     using EvraTo.Framework.Common.DataServices.CoreApiServices;
-    using EvraTo.Framework.Common.Localisation;
     using EvraTo.Framework.Common.Model.Purchasing;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ViewModel;

@@ -11,7 +11,6 @@ using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Model.VesselRoutingInfo;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.VMService;
 using EvraTo.Framework.Homepage.ViewModel.Purchasing.Data;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using System;

@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.VMService;
 using EvraTo.DataServices.Shared.Contracts;
 
 namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Shared

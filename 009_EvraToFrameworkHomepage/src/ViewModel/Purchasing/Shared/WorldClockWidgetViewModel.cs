@@ -1,7 +1,6 @@
 using GalaSoft.MvvmLight;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.VMService;
 using EvraTo.Framework.Homepage.ViewModel.Purchasing.Data;
 using System;
 using System.Linq;

@@ -11,7 +11,6 @@ using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.WidgetViewModels;
 using EvraTo.Framework.Homepage.ViewModel.Purchasing.Data;
 
 namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Superintendent
