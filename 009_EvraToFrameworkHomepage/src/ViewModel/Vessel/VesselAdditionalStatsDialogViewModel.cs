@@ -7,6 +7,7 @@ using Microsoft.Practices.ObjectBuilder2;
 using EvraTo.Contracts.Custom.DefectManager;
 using EvraTo.Contracts.Custom.DrillCampaign;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
+using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations;

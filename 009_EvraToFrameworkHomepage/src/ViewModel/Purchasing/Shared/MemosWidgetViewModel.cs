@@ -46,8 +46,8 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Shared
 
 		#region Constructors
 
-		public MemosWidgetViewModel() : base(id: "F1E34971-F30A-4099-99AD-22DD0C4A7AF2",
-			name: "Memos")
+		public MemosWidgetViewModel() : base(widgetId: "F1E34971-F30A-4099-99AD-22DD0C4A7AF2",
+			title: "Memos")
 		{
 			Refresh();
 		}
@@ -68,7 +68,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Shared
 			{
 				// Newest first by MorDate, so the first item is the latest memo.
 				Memos = new SpecialisedObservableCollection<OrderNoteViewModel>(
-					collection: memos.OrderByDescending(x => x.MorDate).Select(x => new OrderNoteViewModel(x)));
+					items: memos.OrderByDescending(x => x.MorDate).Select(x => new OrderNoteViewModel(x)));
 
 				// Selecting through the property fires OnSelectedMemoChanged, which loads that
 				// memo.
