@@ -7,6 +7,7 @@ using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model.BaseContracts;
 using EvraTo.Framework.Common.Model.Marine.InspectionManager;
+using EvraTo.Framework.Common.Module.ViewModel.InspectionManager;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
@@ -29,7 +30,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Data
             AutoPage = true;
         }
 
-        public DueFindingsScrollCollection() : base(NavigationContext.DesignContext(), autoLoad: false)
+        public DueFindingsScrollCollection() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), autoLoad: false)
         {
             if (IsInDesignMode)
             {
@@ -54,7 +55,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Data
                 {
                     // A cancelled load leaves findings null and falls through to the empty result
                     // rather than throwing.
-                    findings = await VMService.DataService.VesselServiceCoreAPI.GetOutstandingFindings(_searchRequest, token);
+                    findings = await VMService.DataService.SSVesselInspectionManagerAPI.GetOutstandingFindings(_searchRequest, token);
                 }
                 catch (OperationCanceledException) { }
                 finally
