@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using EvraTo.DataServices.Shared.Common;
 
 namespace EvraTo.Framework.RiskManager
 {

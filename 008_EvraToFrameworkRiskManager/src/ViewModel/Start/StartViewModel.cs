@@ -472,11 +472,11 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start
                         }
                         if (reportParameter.ParameterName.Contains("@RA_Filters"))
                         {
-                            if (SideView.RiskAssesmentType == RiskAssessment.MediumOrHigher)
+                            if (SideView.RiskAssesmentType == EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment.MediumOrHigher)
                             {
                                 reportParameter.ValueToSet = new List<object>() { "Low" };
                             }
-                            else if (SideView.RiskAssesmentType == RiskAssessment.Low)
+                            else if (SideView.RiskAssesmentType == EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment.Low)
                             {
                                 reportParameter.ValueToSet = new List<object>() { "MediumOrHigher" };
                             }

@@ -17,7 +17,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.Data
         /// <summary>
         /// Nullable, so "no type chosen" is different from any enum value.
         /// </summary>
-        private RiskAssessment? _riskAssessmentType;
+        private EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment? _riskAssessmentType;
         private UserMenuItem _selectedVessel;
         private bool isVesselClicked;
         #endregion Private properties
@@ -29,7 +29,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.Data
             set => Set(() => SelectedRAId, ref _selectedRAId, value);
         }
 
-        public RiskAssessment? RiskAssessmentType
+        public EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment? RiskAssessmentType
         {
             get => _riskAssessmentType;
             set => Set(() => RiskAssessmentType, ref _riskAssessmentType, value);

@@ -8,7 +8,6 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
     using System.Threading;
     using System.Threading.Tasks;
     using EvraTo.DataServices.Shared.Enumerations.Common;
-    using EvraTo.DataServices.Shared.Model.Vessel;
     using EvraTo.Framework.Common.DataServices;
     using EvraTo.Framework.Common.Extensions;
     using EvraTo.Framework.Common.Model;
@@ -22,7 +21,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
     using EvraTo.Framework.Common.Services.Default;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.RiskManager.ViewModel.Start.Data;
-    using EvraTo.Framework.RiskManager.ViewModel.Start.Data.Enumerations;
+    using static EvraTo.Framework.RiskManager.ViewModel.Start.Data.Enumerations;
     #endregion
 
     /// <summary>
@@ -151,7 +150,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
         /// Initializes a new instance of the <see cref="RiskAssessmentStartItemViewModel" /> class.
         /// </summary>
         public RiskAssessmentStartItemViewModel()
-            : base(NavigationContext.DesignContext())
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             // Create Design time data;
             if (this.IsInDesignMode)

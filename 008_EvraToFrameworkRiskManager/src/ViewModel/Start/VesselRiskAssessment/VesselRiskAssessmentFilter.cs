@@ -10,9 +10,9 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.VesselRiskAssessment
 /// </summary>
 public class VesselRiskAssessmentFilter : MenuItemToggleButton
     {
-        private readonly RiskAssessment _status;
+        private readonly EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment _status;
 
-        public RiskAssessment Status
+        public EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment Status
         {
             get
             {
@@ -20,7 +20,7 @@ public class VesselRiskAssessmentFilter : MenuItemToggleButton
             }
         }
 
-        public VesselRiskAssessmentFilter(string label, RiskAssessment status, Action<MenuItem, bool> isCheckedAction)
+        public VesselRiskAssessmentFilter(string label, EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment status, Action<MenuItem, bool> isCheckedAction)
             : base(label, GetStageIcon(status), isCheckedAction)
         {
             _status = status;
@@ -29,17 +29,17 @@ public class VesselRiskAssessmentFilter : MenuItemToggleButton
             CanUnCheck = false;
         }
 
-        private static string GetStageIcon(RiskAssessment stage)
+        private static string GetStageIcon(EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment stage)
         {
             switch (stage)
             {
-                case RiskAssessment.All:
+                case EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment.All:
                     return "AllRiskAssesmentGeometry";
-                case RiskAssessment.MediumHigh:
+                case EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment.MediumHigh:
                     return "MediumHighRiskAssesmentGeometry";
-                case RiskAssessment.NoControl:
+                case EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment.NoControl:
                     return "NoControlRiskAssesmentGeometry";
-                case RiskAssessment.Average:
+                case EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment.Average:
                     return "AverageRiskAssesmentGeometry";
                 default:
                     // Only the four listed levels have an icon. Any other value fails at

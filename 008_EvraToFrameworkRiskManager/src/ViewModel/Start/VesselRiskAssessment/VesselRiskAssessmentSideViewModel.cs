@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using System.ComponentModel;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.DataServices.Shared.Data;
 using EvraTo.DataServices.Shared.DataAttributes;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
@@ -19,13 +18,11 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Filters;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
-using EvraTo.Framework.Common.Module.ViewModel.Lookups.Helpers;
 using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Common.ViewModel.Menu.Interface;
 
 namespace EvraTo.Framework.RiskManager.ViewModel.Start.VesselRiskAssessment
 {
@@ -73,9 +70,9 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.VesselRiskAssessment
       set { Set(() => VesselId, ref _vesselId, value); }
     }
 
-    private RiskAssessment _riskAssesmentType;
+    private EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment _riskAssesmentType;
 
-    public RiskAssessment RiskAssesmentType
+    public EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment RiskAssesmentType
     {
       get { return _riskAssesmentType; }
       set { Set(() => RiskAssesmentType, ref _riskAssesmentType, value); }
@@ -228,11 +225,11 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.VesselRiskAssessment
     /// Parameterless constructor for the designer; outside design mode it leaves every filter group
     /// null.
     /// </summary>
-    public VesselRiskAssessmentSideViewModel() : base(NavigationContext.DesignContext())
+    public VesselRiskAssessmentSideViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
     {
       if (IsInDesignMode)
       {
-        _vessels = new VesselFilters(NavigationContext.DesignContext(), true);
+        _vessels = new VesselFilters(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), true);
         _vessels.Initialise();
       }
     }
@@ -373,7 +370,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.VesselRiskAssessment
             {
               // The "All" level (Total) is sent as null so the report applies no risk level
               // filter.
-              reportParameter.ValueToSet = new List<object> { RiskAssesmentType == RiskAssessment.Total ? null : EnumsHelper.GetKeyValue(RiskAssesmentType) };
+              reportParameter.ValueToSet = new List<object> { RiskAssesmentType == EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment.Total ? null : EnumsHelper.GetKeyValue(RiskAssesmentType) };
             }
             if (reportParameter.ParameterName.Contains("@IsOverdue"))
             {
@@ -723,12 +720,12 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.VesselRiskAssessment
     {
       _statusFilter = new MenuItemGroup("STATUS");
       MenuItemGroup tempStatus = new MenuItemGroup("STATUS");
-      foreach (RiskAssessment ra in Enum.GetValues(typeof(RiskAssessment)).OfType<RiskAssessment>())
+      foreach (EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment ra in Enum.GetValues(typeof(EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment)).OfType<EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment>())
       {
         bool isStatus = true;
-        RiskAssessment dr = ra;
+        EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment dr = ra;
         string title = string.Empty;
-        EnumValueDataAttribute enumValueDataAttribute = EnumsHelper.GetEnumMetadata<RiskAssessment, EnumValueDataAttribute>(dr);
+        EnumValueDataAttribute enumValueDataAttribute = EnumsHelper.GetEnumMetadata<EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment, EnumValueDataAttribute>(dr);
         switch (enumValueDataAttribute.KeyValue)
         {
           case @"Total":

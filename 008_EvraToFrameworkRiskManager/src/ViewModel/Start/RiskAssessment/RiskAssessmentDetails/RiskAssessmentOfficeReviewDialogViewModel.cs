@@ -5,11 +5,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-using EvraTo.Contracts.Base;
 using EvraTo.Contracts.Custom.Risk_Assessment;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.BusyState;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

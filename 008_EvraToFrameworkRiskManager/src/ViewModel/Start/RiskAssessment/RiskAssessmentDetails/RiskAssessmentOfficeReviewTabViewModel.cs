@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.RiskManager.ViewModel.Start.Data;
-using EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment.Common;
 
 namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment.RiskAssessmentDetails
 {
@@ -44,17 +43,17 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment.RiskAssess
         /// Default Constructor
         /// </summary>
         public RiskAssessmentOfficeReviewTabViewModel()
-            : base(NavigationContext.DesignContext(), "OFFICE REVIEW", false)
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "OFFICE REVIEW", false)
         {
             if (IsInDesignMode)
             {
                 if (OfficeReviews == null)
                 {
-                    OfficeReviews = new RiskAssessmentOfficeReviewCollectionViewModel(NavigationContext.DesignContext());
+                    OfficeReviews = new RiskAssessmentOfficeReviewCollectionViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
                 }
 
                 OfficeReviews.Add(
-                    new RiskAssessmentOfficeReviewViewModel(NavigationContext.DesignContext())
+                    new RiskAssessmentOfficeReviewViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
                     {
                         SerialNumber = 1,
                         UpdatedBy = "Office",
