@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using EvraTo.Framework.Common.View;
 
 namespace EvraTo.Framework.Dashboard.PlanningManager.View.Start
 {

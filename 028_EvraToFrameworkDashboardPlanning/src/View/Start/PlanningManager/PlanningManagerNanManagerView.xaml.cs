@@ -1,30 +1,12 @@
 namespace EvraTo.Framework.Dashboard.PlanningManager.View.Start.PlanningManager
 {
-    using EvraTo.Converter;
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Controls.Primitives;
     using System.Windows.Media.Animation;
     using Telerik.Windows.Controls;
     using Telerik.Windows.Documents.Spreadsheet.Model;
-    using EvraTo.Framework.Common.Module.Communicator.EventAggregator.Events.Reports;
-    using EvraTo.Framework.Common.Module.CustomModuleEvent.Reports;
-    using EvraTo.DataServices.Common;
-    using EvraTo.Framework.Common.Module.Resources;
-    using EvraTo.Framework.Common.Module.Services.Support.Logging;
-    using EvraTo.Framework.Common.Module.Services.VGridService;
-    using EvraTo.Framework.Common.Module.Support.PlanningManager;
-    using EvraTo.Framework.Common.Module.Tools.AppLinkSerivce;
-    using EvraTo.Framework.Common.Module.ViewModel.Base.Reports.PlanningManager;
-    using EvraTo.Framework.Common.Module.ViewModel.Base.Reports.PlanningManager.NanManager;
-    using EvraTo.Framework.Resource.ViewModel.Base.Support;
-    using EvraTo.Framework.Resource.Controls.Settings;
     using EvraTo.Framework.Resource.Controls;
-    using EvraTo.Framework.Resource.ViewModel.Base;
-    using EvraTo.Framework.Resource.ViewModel.Base.Reports.PlanningManager;
-    using EvraTo.Framework.Resource.ViewModel.Base.Reports.PlanningManager.NanManager;
-    using Model.Base.Reports.PlanningManager;
-    using EvraTo.Framework.Common.Module.CustomModuleEvent.Message;
 
 
 

@@ -1,5 +1,4 @@
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Resource;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;

@@ -3,10 +3,8 @@ using System.Windows.Controls;
 using Telerik.Windows.Data;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using EvraTo.DataServices.Shared.PlanningManagerServices;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.View;
 
 namespace EvraTo.Framework.Dashboard.PlanningManager.View.Start.PlanningManager
 {

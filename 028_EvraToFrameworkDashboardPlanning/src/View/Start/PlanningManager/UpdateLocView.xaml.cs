@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.View;
 
 namespace EvraTo.Framework.Dashboard.PlanningManager.View.Start.PlanningManager
 {

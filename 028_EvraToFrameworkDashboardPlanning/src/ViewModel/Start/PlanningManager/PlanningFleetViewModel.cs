@@ -8,10 +8,8 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
     using EvraTo.DataServices.Shared.Enumerations.Crew;
     using EvraTo.Framework.Common;
     using EvraTo.Framework.Common.Module.ViewModelBase;
-    using EvraTo.Framework.Common.NavigationServices;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.ViewModel.ViewModelBase;
 
     /// <summary>
     /// Shows two vessel planning summaries side by side, with a group header name and the number of
