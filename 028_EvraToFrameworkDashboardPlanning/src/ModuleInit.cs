@@ -2,6 +2,7 @@ using EvraTo.Framework.Common.Services;
 using Microsoft.Practices.Unity;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
+using EvraTo.Framework.Common.Module.Common;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.PlanningManager.View.Start;
 using EvraTo.Framework.Dashboard.PlanningManager.View.Start.PlanningManager;
@@ -19,9 +20,9 @@ namespace EvraTo.Framework.Dashboard.PlanningManager
         {
             // mustInitialize is false, so the module does not require initialization at startup.
             return new ModuleInfo(
-                moduleName: "PlanningManagerDashboard",
-                iconModel: new ResourceIcon("CrewGeometry"),
-                mustInitialize: false
+                name: "PlanningManagerDashboard",
+                icon: new ResourceIcon("CrewGeometry"),
+                isRequired: false
             );
         }
 
