@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data;
     using static EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data.Enumerations;
+    using TravelSummaryFilterDays = EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data.Enumerations.TravelSummaryFilterDays;
     using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.EntityWrapper;
     using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.States.PlanningManager;
     using GalaSoft.MvvmLight.Messaging;
@@ -134,7 +135,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
         /// Initializes a new instance of the dashboard overview tab view model
         /// </summary>
         public PlanningManagerOverViewTabViewModel()
-            : base(NavigationContext.DesignContext(), "Overview", true)
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "Overview", true)
         {
             // The design-time constructor does no loading and no messenger registration.
             if (IsInDesignMode)

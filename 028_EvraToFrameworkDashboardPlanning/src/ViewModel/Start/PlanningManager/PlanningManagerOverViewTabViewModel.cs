@@ -31,6 +31,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.PlanningManager.Infrastructure.Services;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data;
 using static EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data.Enumerations;
+using TravelSummaryFilterDays = EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data.Enumerations.TravelSummaryFilterDays;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Entitlements;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.EntityWrapper;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.PlanninManager.PlanningManager.Data;
