@@ -20,9 +20,9 @@ namespace EvraTo.Framework.Dashboard.PlanningManager
         {
             // mustInitialize is false, so the module does not require initialization at startup.
             return new ModuleInfo(
-                moduleName: "PlanningManagerDashboard",
-                iconModel: new ResourceIcon("CrewGeometry"),
-                mustInitialize: false
+                name: "PlanningManagerDashboard",
+                icon: new ResourceIcon("CrewGeometry"),
+                isRequired: false
             );
         }
 

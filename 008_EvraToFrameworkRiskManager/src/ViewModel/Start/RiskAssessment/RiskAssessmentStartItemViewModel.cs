@@ -22,7 +22,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
     using EvraTo.Framework.Common.Services.Default;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.RiskManager.ViewModel.Start.Data;
-    using EvraTo.Framework.RiskManager.ViewModel.Start.Data.Enumerations;
+    using static EvraTo.Framework.RiskManager.ViewModel.Start.Data.Enumerations;
     #endregion
 
     /// <summary>
@@ -151,7 +151,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
         /// Initializes a new instance of the <see cref="RiskAssessmentStartItemViewModel" /> class.
         /// </summary>
         public RiskAssessmentStartItemViewModel()
-            : base(NavigationContext.DesignContext())
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             // Create Design time data;
             if (this.IsInDesignMode)

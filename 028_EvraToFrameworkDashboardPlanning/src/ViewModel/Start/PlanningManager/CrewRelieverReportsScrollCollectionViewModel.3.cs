@@ -16,7 +16,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Navigation;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data;
-using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Model;
 using EvraTo.Framework.Resource.Helpers;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders;

@@ -20,7 +20,7 @@ using EvraTo.Framework.Common.Module.Helper.Data.Interface.ContextMenu;
 using EvraTo.Framework.Common.Module.Helper.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data.Enumerations;
 using EvraTo.Contracts.Custom.Crew;
 using System.Threading;
 using EvraTo.Framework.Common.Helper;

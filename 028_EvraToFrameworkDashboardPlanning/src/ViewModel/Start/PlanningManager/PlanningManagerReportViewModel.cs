@@ -26,7 +26,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Dashboard.PlanningManager.Extensions;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data;
-using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data.Enumerations;
 using EvraTo.Contracts;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew.Optimiser;
