@@ -3,7 +3,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.Common.Model.Finance.Management;
 
 namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data
 {

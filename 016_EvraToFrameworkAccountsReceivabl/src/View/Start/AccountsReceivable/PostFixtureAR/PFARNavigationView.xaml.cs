@@ -1,7 +1,5 @@
 using EvraTo.Framework.Common;
 using System.Windows.Controls;
-using EvraTo.Framework.Common.Input;
-using EvraTo.Framework.Common.Shell;
 
 
 namespace EvraTo.Framework.AccountsReceivable.View.Start.AccountsReceivable.PostFixtureAR

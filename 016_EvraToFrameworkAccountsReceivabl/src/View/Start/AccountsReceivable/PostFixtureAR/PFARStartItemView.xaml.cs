@@ -1,7 +1,5 @@
 using System.Windows.Controls;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Shell;
-using EvraTo.Framework.Common.Input;
 using EvraTo.Framework.Resource.Controls;
 using Telerik.Windows.Controls.Input;
 using EvraTo.Contracts;
