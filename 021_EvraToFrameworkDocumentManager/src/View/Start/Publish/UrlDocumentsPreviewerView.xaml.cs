@@ -1,6 +1,5 @@
 namespace EvraTo.Framework.DocumentManager.View.Start.Publish
 {
-    using Helper;
     using Microsoft.Practices.Unity;
     using Telerik.Windows.Controls;
     using System.Windows.Controls;
