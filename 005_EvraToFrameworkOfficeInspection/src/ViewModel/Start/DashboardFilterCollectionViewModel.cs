@@ -5,7 +5,6 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start
     using System;
     using System.Threading;
     using EvraTo.Framework.Common.Events;
-    using EvraTo.Framework.Common.Module.Factories.InformationPool;
     using EvraTo.Framework.Common.Module.Model;
     using EvraTo.Framework.Common.Module.ViewModel.Filters;
     using EvraTo.Framework.Common.Services;

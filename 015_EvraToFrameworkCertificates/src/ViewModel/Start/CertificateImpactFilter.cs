@@ -1,5 +1,4 @@
 using System;
-using EvraTo.Framework.Common.Module.ModelBase;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 

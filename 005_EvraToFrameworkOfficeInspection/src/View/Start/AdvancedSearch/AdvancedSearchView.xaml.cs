@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls.Docking;
-using EvraTo.Framework.OfficeInspection.ViewModel.Start.AdvancedSearch;
 
 namespace EvraTo.Framework.OfficeInspection.View.Start.AdvancedSearch
 {

@@ -1,14 +1,11 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using EvraTo.Framework.Common.Service;
 using EvraTo.Framework.OfficeInspection.ViewModel;
 using Microsoft.Practices.Unity;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Resource.Properties;
-using EvraTo.Framework.Resource.Util;
 using EvraTo.Framework.Resource.Controls;
 
 namespace EvraTo.Framework.OfficeInspection.View.Start.Logs

@@ -1,16 +1,12 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using EvraTo.Framework.Common.Service;
 using EvraTo.Framework.OfficeInspection.ViewModel;
 using Microsoft.Practices.Unity;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Constants;
 using System.Windows.Resources;
 using System.Windows.Threading;
-using EvraTo.Framework.Common.Security;
-using EvraTo.Framework.Resource.Util;
 using Telerik.Windows.Controls;
 
 namespace EvraTo.Framework.OfficeInspection.View.Start.Overview

@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.OfficeInspection.ViewModel.Start.SubViews;
 
 namespace EvraTo.Framework.OfficeInspection.View.Start.SubViews
 {

@@ -3,11 +3,9 @@ using System.Linq;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.ModuleCommunication;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeInspection;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.OfficeInspection.Common;
 
 namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Logs
 {

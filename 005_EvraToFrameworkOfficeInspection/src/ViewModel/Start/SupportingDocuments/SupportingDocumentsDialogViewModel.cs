@@ -6,7 +6,6 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.DialogViews;
 #endregion
 
 namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.SupportingDocuments

@@ -3,7 +3,6 @@ namespace EvraTo.Framework.Certificates.View.Start.AddCertificates
     using System.Windows;
     using System.Windows.Controls;
     using EvraTo.Framework.Resource.Controls;
-    using EvraTo.Framework.Resource.EventArgs;
 
     /// <summary>
     /// Interaction logic for AddCertificatesSummaryView.xaml

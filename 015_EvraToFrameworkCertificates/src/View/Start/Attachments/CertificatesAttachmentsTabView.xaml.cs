@@ -4,7 +4,6 @@ namespace EvraTo.Framework.Certificates.View.Start.Attachments
     using System.Windows.Controls;
     using ViewModel.Start.Attachments;
     using EvraTo.Framework.Resource.Controls;
-    using EvraTo.Framework.Resource.EventArgs;
 
     /// <summary>
     /// Interaction logic for CertificatesAttachmentsTabView.xaml

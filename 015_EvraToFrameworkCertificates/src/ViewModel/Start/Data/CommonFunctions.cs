@@ -1,6 +1,5 @@
 using EvraTo.Framework.Common;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
-using EvraTo.Framework.Common.Enums.Common;
 using System;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Data
