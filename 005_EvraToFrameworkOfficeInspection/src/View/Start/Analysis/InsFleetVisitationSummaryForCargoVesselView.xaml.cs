@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
-using EvraTo.Framework.OfficeInspection.ViewModel.Start.Analysis;
 
 namespace EvraTo.Framework.OfficeInspection.View.Start.Analysis
 {
