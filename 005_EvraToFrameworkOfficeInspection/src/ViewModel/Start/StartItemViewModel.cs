@@ -151,7 +151,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start
         /// Returns null while nothing is selected, so Items stays null and every caller must check
         /// for that.
         /// </summary>
-        protected override INavigationChildCollection InitialiseItems()
+        protected override EvraTo.Framework.Common.Module.Patterns.INavigationChildCollection InitialiseItems()
         {
             if (SelectedItem != null)
             {

@@ -52,7 +52,7 @@ using GalaSoft.MvvmLight.Command;
 namespace EvraTo.Framework.OfficeInspection.ViewModel.Start
 {
     public sealed class StartItemsViewModel :
-        ListDetailView.SideListViewModel<OfficeInspectionItemViewModel>
+        EvraTo.Framework.Common.Module.Patterns.ListDetailView.SideListViewModel<OfficeInspectionItemViewModel>
     {
         #region Fields
 
