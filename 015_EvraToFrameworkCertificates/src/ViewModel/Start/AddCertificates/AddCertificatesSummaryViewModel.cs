@@ -48,7 +48,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.AddCertificates
             // CheckedCertificates null.
             if (IsInDesignMode)
             {
-                CheckedCertificates = new SpecialisedObservableCollection<CertificateViewModel>(Default.NavigationContext.DesignContext());
+                CheckedCertificates = new SpecialisedObservableCollection<CertificateViewModel>(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
                 var certificates = new System.Collections.Generic.List<CertificateViewModel>();
                 certificates.Add(new CertificateViewModel(NavigationContext, new VesselCertificateDetail())
                 {
