@@ -1,5 +1,3 @@
-using EvraTo.Framework.OfficeInspection.Common;
-using EvraTo.Framework.Common.ModuleCommunication;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeInspection;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;

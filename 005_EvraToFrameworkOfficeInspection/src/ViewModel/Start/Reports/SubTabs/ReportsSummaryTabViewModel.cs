@@ -1,5 +1,3 @@
-using EvraTo.Framework.OfficeInspection.Common;
-using EvraTo.Framework.Common.ModuleCommunication;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeInspection;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
@@ -74,7 +72,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Reports.SubTabs
 			// Each list is created only once and reused on later refreshes.
 			if (_summaryList == null)
 			{
-				SummaryList = new ReportSummaryCollectionViewModel(NavigationContext);
+				SummaryList = new ReportSummaryCollectionViewModel(NavigationContext, null);
 			}
 		}
 
@@ -82,7 +80,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Reports.SubTabs
 		{
 			if (_ratingDetailsList == null)
 			{
-				RatingDetailsList = new ReportRatingCollectionViewModel(NavigationContext);
+				RatingDetailsList = new ReportRatingCollectionViewModel(NavigationContext, null);
 			}
 		}
 
