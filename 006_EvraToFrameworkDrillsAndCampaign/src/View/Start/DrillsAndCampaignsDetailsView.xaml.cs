@@ -1,4 +1,3 @@
-using EvraTo.Framework.DrillsAndCampaigns.Contracts;
 using EvraTo.Framework.Resource.Controls;
 
 namespace EvraTo.Framework.DrillsAndCampaigns.View.Start

@@ -1,4 +1,3 @@
-using EvraTo.Framework.DrillsAndCampaigns.Contracts;
 using Telerik.Windows.Controls;
 using System.Windows;
 

@@ -1,5 +1,4 @@
 using Telerik.Windows.Controls;
-using EvraTo.Framework.DrillsAndCampaigns.Contracts;
 using EvraTo.Framework.Resource.Controls;
 using System.Windows;
 

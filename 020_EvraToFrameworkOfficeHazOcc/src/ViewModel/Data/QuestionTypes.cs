@@ -1,4 +1,3 @@
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.DataServices.Shared.DataAttributes;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Data

@@ -4,7 +4,6 @@ namespace EvraTo.Framework.OfficeHazOcc.View.AddHazOcc.Accident
     using System.Windows.Controls;
     using Microsoft.Practices.Unity;
     using Telerik.Windows.Controls;
-    using EvraTo.Framework.Resource.Utility;
     using System.Windows.Threading;
 
     /// <summary>

@@ -3,10 +3,8 @@ using GalaSoft.MvvmLight;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.MVVM;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.IServices;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.AddEdit
@@ -61,7 +59,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.AddEd
         /// Parameterless constructor for the designer, using a design navigation context.
         /// </summary>
         public AddDrillDescriptionTabViewModel() :
-            base(NavigationContext.DesignContext(), "PURPOSE & DESCRIPTION", true, false)
+            base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "PURPOSE & DESCRIPTION", true, false)
         {
             if (base.IsInDesignMode)
             {

@@ -45,7 +45,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.Drill
         }
 
         public DrillMaintainerDescriptionTabViewModel()
-            : base(NavigationContext.DesignContext(), "PURPOSE & DESCRIPTION", true, false)
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "PURPOSE & DESCRIPTION", true, false)
         {
             if (IsInDesignMode)
             {
