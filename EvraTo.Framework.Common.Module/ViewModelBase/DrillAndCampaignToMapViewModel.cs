@@ -18,6 +18,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        public DrillAndCampaignToMapViewModel()
+        {
+        }
+
         #endregion
 
         #region Properties
