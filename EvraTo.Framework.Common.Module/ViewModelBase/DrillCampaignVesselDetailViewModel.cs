@@ -5,6 +5,9 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -13,6 +16,30 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     /// </summary>
     public class DrillCampaignVesselDetailViewModel : BaseEntityWrapper<DrillCampaignVesselDetail>
     {
+        #region Events
+
+        /// <summary>
+        /// Raised when the drill's category changes.
+        /// </summary>
+        public event EventHandler CategoryChanged;
+
+        /// <summary>
+        /// Raised when the interval value changes.
+        /// </summary>
+        public event EventHandler VdcIntervalValueChanged;
+
+        /// <summary>
+        /// Raised when the interval type changes.
+        /// </summary>
+        public event EventHandler PjiIntervalTypeChanged;
+
+        /// <summary>
+        /// Asked for the label of a group id (the page that holds the group lookups answers it).
+        /// </summary>
+        public event Func<string, string> GroupLabelRequested;
+
+        #endregion
+
         #region Constructors
 
         public DrillCampaignVesselDetailViewModel(DrillCampaignVesselDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
@@ -60,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DclIdCategory = value;
                     RaisePropertyChanged(() => DclIdCategory);
+                    CategoryChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -92,6 +120,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DclIDGroup = value;
                     RaisePropertyChanged(() => DclIDGroup);
+                    RaisePropertyChanged(() => GroupLabel);
                 }
             }
         }
@@ -108,6 +137,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VdcIntervalValue = value;
                     RaisePropertyChanged(() => VdcIntervalValue);
+                    VdcIntervalValueChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -124,6 +154,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PjiIntervalType = value;
                     RaisePropertyChanged(() => PjiIntervalType);
+                    PjiIntervalTypeChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -190,6 +221,60 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     RaisePropertyChanged(() => VesId);
                 }
             }
+        }
+
+        private string _vesselName;
+
+        /// <summary>
+        /// The name of the vessel the drill is for, as the page that opens it gives it.
+        /// </summary>
+        public string VesselName
+        {
+            get { return _vesselName; }
+            set { Set(() => VesselName, ref _vesselName, value); }
+        }
+
+        /// <summary>
+        /// The label of the drill's group (<see cref="DclIDGroup"/>), as the page answers <see cref="GroupLabelRequested"/>.
+        /// </summary>
+        public string GroupLabel
+        {
+            get { return GroupLabelRequested?.Invoke(DclIDGroup); }
+        }
+
+        private bool _isInChangeResponsibilityMode;
+
+        /// <summary>
+        /// The drill is opened only to change its responsibility.
+        /// </summary>
+        public bool IsInChangeResponsibilityMode
+        {
+            get { return _isInChangeResponsibilityMode; }
+            set { Set(() => IsInChangeResponsibilityMode, ref _isInChangeResponsibilityMode, value); }
+        }
+
+        private bool _canModifyAllDetails;
+
+        /// <summary>
+        /// Every detail of the drill may be changed: set by the page that opens it for a drill of the vessel's own
+        /// (no maintainer drill behind it) that is not done yet.
+        /// </summary>
+        public bool CanModifyAllDetails
+        {
+            get { return _canModifyAllDetails; }
+            set { Set(() => CanModifyAllDetails, ref _canModifyAllDetails, value); }
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Saves the vessel's drill or campaign and takes back the stored record.
+        /// </summary>
+        protected override Task<UpdateResponse<DrillCampaignVesselDetail>> ExecuteSave(DrillCampaignVesselDetail entity, CancellationToken token)
+        {
+            return VMService.DataService.VesselDrillAndCampaignServiceCoreAPI.AddEditDrillCampaignDetail(entity, true, token);
         }
 
         #endregion
