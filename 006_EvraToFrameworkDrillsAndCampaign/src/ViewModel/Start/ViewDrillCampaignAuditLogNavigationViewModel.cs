@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.DrillCampaign;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.ShipNavigator;
 using EvraTo.Framework.Common.ModuleNavigation.DrillsAndCampaigns;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
