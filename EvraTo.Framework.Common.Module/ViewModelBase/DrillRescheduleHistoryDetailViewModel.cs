@@ -21,6 +21,30 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="DrillRescheduleHistoryDetail.RequestedDueDate"/>
+        /// </summary>
+        public DateTime? RequestedDueDate
+        {
+            get { return Entity?.RequestedDueDate; }
+        }
+
+        /// <summary>
+        /// <see cref="DrillRescheduleHistoryDetail.RequesterComment"/>
+        /// </summary>
+        public string RequesterComment
+        {
+            get { return Entity?.RequesterComment; }
+        }
+
+        /// <summary>
+        /// <see cref="DrillRescheduleHistoryDetail.StatusShortCode"/>
+        /// </summary>
+        public string StatusShortCode
+        {
+            get { return Entity?.StatusShortCode; }
+        }
+
         #endregion
     }
 }
