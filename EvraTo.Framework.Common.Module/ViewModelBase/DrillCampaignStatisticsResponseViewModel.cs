@@ -2,13 +2,12 @@ using System;
 using EvraTo.Contracts.Custom.DrillCampaign;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using GalaSoft.MvvmLight.Command;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
     /// <summary>
-    /// One drill category's statistics tile (due, overdue, not planned counts) on the drills and campaigns browse page.
-    /// Choosing the tile, or one of its counts, hands the tile to the page's filter action.
+    /// One drill category's statistics tile (due, overdue, not planned counts) on the drills and campaigns browse page;
+    /// it keeps the page's filter action for the tile.
     /// </summary>
     public class DrillCampaignStatisticsResponseViewModel : BaseEntityWrapper<DrillCampaignStatisticsResponse>
     {
@@ -19,8 +18,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         private int _selectedType;
 
         private bool _isCategorySelected;
-
-        private RelayCommand<int> _selectCommand;
 
         #endregion
 
@@ -69,21 +66,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _isCategorySelected; }
             set { Set(() => IsCategorySelected, ref _isCategorySelected, value); }
-        }
-
-        /// <summary>
-        /// Chooses the count given as parameter (1 all, 2 due, 3 overdue) and hands the tile to the page's filter action.
-        /// </summary>
-        public RelayCommand<int> SelectCommand
-        {
-            get
-            {
-                return _selectCommand ?? (_selectCommand = new RelayCommand<int>(selectedType =>
-                {
-                    SelectedType = selectedType;
-                    _selectAction?.Invoke(this);
-                }));
-            }
         }
 
         #endregion
