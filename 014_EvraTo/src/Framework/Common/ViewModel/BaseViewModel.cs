@@ -288,9 +288,9 @@ namespace EvraTo.Framework.Common.ViewModel
             _propertyErrors.Clear();
         }
 
-        public string Error => string.Join(Environment.NewLine, _propertyErrors.Values);
+        public virtual string Error => string.Join(Environment.NewLine, _propertyErrors.Values);
 
-        public string this[string columnName]
+        public virtual string this[string columnName]
         {
             get
             {
