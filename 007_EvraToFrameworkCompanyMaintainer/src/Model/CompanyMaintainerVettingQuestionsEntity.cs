@@ -8,7 +8,7 @@ using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.CompanyMaintainer.ViewModel.Data.Enumerations;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation;
 using EvraTo.Framework.Common.Model;
 

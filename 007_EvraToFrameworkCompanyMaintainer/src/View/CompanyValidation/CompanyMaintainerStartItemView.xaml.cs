@@ -1,10 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using EvraTo.Framework.CompanyMaintainer.Resources;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Resource.Contracts;
-using EvraTo.Framework.CompanyMaintainer.Common.Messenger;
 
 namespace EvraTo.Framework.CompanyMaintainer.View.CompanyValidation
 {

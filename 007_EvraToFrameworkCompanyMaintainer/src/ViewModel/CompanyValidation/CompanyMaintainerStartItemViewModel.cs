@@ -15,26 +15,14 @@ using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.AssociateSupplier;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.AuditLog;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.Contacts;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.CoveredPorts;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.CurrencyAndServices;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.Accounts;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.DeliveryAddress;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.Details;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.Documents;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.Procurement;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.Note;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.RelatedCompanies;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Compliance;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.CreditControl;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.Data.Enumerations;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.ShipPortalValidation.Approve;
+using EvraTo.DataServices.Shared.Model;
+using static EvraTo.Framework.CompanyMaintainer.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation
 {

@@ -6,6 +6,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Data
     using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
     using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Common.ViewModel;
+    using EvraTo.DataServices.Shared.Contracts.Common;
 
     public class VettingApproverRefreshParameter
     {

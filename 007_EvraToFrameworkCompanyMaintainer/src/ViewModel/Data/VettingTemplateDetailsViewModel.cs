@@ -5,6 +5,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Data
     using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
+    using EvraTo.DataServices.Shared.Contracts.Common;
 
     public class VettingTemplateDetailsViewModel : VettingTemplateDetails
     {

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using EvraTo.Framework.CompanyMaintainer.Resources;
-using EvraTo.Framework.CompanyMaintainer.Common.Messenger;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Resource.Common;
 

@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using EvraTo.Framework.Common;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Resource.Dialog;
 
 namespace EvraTo.Framework.CompanyMaintainer.View.Start.MDMValidator
 {

@@ -5,7 +5,7 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.CompanyMaintainer.Model;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.CompanyMaintainer.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.DocumentAPI;

@@ -17,6 +17,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.CompanyMaintainer.Model;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Compliance
 {

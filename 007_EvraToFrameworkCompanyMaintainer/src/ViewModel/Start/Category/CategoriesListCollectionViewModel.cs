@@ -5,14 +5,13 @@ using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
-using EvraTo.Framework.Common.Model.ShipsureMaintainer.VesselMaintainer;
 using EvraTo.Framework.Common.Module.Model;
-using EvraTo.Framework.Common.Module.Resources;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using GalaSoft.MvvmLight.Command;
 using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.Category

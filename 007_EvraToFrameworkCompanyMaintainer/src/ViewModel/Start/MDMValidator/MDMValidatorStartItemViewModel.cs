@@ -6,22 +6,12 @@ using GalaSoft.MvvmLight.Command;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
-using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMapping;
-using EvraTo.Framework.Common.Module.Definitions;
-using EvraTo.Framework.Common.Module.Loader.Parameters;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.NavHelper.Dialog.DialogParamters;
-using EvraTo.Framework.Common.Selectors;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.ViewModel.CompanyMaintainer.Layouts;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.DialogWindow.ConfirmationDialog.StatusReason;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.DialogWindow.ConfirmationDialog.StatusReason.SupportGuidance;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.DialogWindow.ConfirmationDialog.StatusReason.UserGuidance;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.Helpers;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Accounts;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.CompanyHierarchy;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.CurrenciesAndServices;
@@ -31,8 +21,8 @@ using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Documents;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Log;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Notes;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Contacts;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Approval;
 using System.Diagnostics;
+using EvraTo.DataServices.Shared.Model;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator
 {

@@ -12,12 +12,13 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.ValidationTemplate
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.ViewModel.Menu;
-    using EvraTo.Framework.CompanyMaintainer.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.CompanyMaintainer.ViewModel.Data.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations;
 
     using GalaSoft.MvvmLight.Command;
     using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
     using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
+    using EvraTo.DataServices.Shared.Contracts.Common;
 
     /// <summary>
     /// ValidationTemplateCollectionViewModel

@@ -2,7 +2,6 @@ using EvraTo.Framework.Common.Model;
 using System.Windows.Controls;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Data;
 
 namespace EvraTo.Framework.CompanyMaintainer.View.Start.MDMValidator.Notes
 {

@@ -7,6 +7,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.CompanyMaintainer.Model;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using ImageSource = System.Windows.Media.ImageSource;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Details

@@ -1,7 +1,6 @@
 using System.Configuration;
 using EvraTo.Framework.Common.Chromium;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Utility.Services;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using CefSharp.Wpf;

@@ -26,6 +26,7 @@ using EvraTo.Framework.Resource.Controls;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Text.RegularExpressions;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Log
 {
