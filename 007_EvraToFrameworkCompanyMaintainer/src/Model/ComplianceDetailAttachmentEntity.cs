@@ -13,6 +13,7 @@ using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Resource.Resources;
 using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.CompanyMaintainer.Model

@@ -10,6 +10,8 @@ using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Purchasing;
+using EvraTo.Framework.Common.Module.Extensions;
+using EvraTo.Framework.Common.Module.Interface;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase.ShipsureMaintainer;

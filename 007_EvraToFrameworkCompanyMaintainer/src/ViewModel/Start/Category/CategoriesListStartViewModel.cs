@@ -1,4 +1,5 @@
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.Category;
+using EvraTo.Framework.Common.Module.Resources;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Threading;
 using VSCommon = EvraTo.Framework.Common;
+using VTCModel = EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer;
 using VSMableData = EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
 using VSSharedContracts = EvraTo.DataServices.Shared.Contracts.Common;
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
+using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.Documents;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.ViewModel.Data;
 using EvraTo.Framework.Common.Services;
