@@ -26,7 +26,7 @@ using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.CompanyMaintainer.ViewModel.Data.Enumerations;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 

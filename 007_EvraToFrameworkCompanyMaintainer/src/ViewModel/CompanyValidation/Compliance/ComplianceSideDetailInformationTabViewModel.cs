@@ -6,6 +6,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Compliance
 {
@@ -81,7 +82,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
         /// <summary>
         /// Initializes a new instance of the <see cref="ComplianceSideDetailInformationTabViewModel" /> class.
         /// </summary>
-        public ComplianceSideDetailInformationTabViewModel() : base(NavigationContext.DesignContext(), "", false)
+        public ComplianceSideDetailInformationTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "", false)
         {
         }
         #endregion

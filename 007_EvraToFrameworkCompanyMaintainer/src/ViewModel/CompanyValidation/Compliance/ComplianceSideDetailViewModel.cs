@@ -17,6 +17,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.CompanyMaintainer.Model;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Compliance
 {
@@ -102,7 +103,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
         /// <summary>
         /// Initializes a new instance of the <see cref="ComplianceSideDetailViewModel"/> class.
         /// </summary>
-        public ComplianceSideDetailViewModel() : base(NavigationContext.DesignContext())
+        public ComplianceSideDetailViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
         }
 

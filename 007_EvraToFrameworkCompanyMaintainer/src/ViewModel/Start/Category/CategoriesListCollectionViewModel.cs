@@ -13,6 +13,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using GalaSoft.MvvmLight.Command;
 using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.Category

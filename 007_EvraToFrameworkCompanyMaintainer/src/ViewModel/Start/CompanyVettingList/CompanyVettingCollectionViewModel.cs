@@ -18,6 +18,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.CompanyVettingList
 {
 	using EvraTo.Framework.Common.ViewModel.Current;
 	using EvraTo.Framework.Common.Chromium;
+	using EvraTo.DataServices.Shared.Contracts.Common;
 
 	/// <summary>
 	/// Vetting list rows; loads either the renewal list or the list awaiting vetting depending on

@@ -19,6 +19,7 @@ using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.CompanyVettingDocument;
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.CompanyVettingList
 {
 	using EvraTo.Framework.Common.Chromium;
+	using EvraTo.DataServices.Shared.Contracts.Common;
 
 	/// <summary>
 	/// Details pane for a vetting list row; loads the full company request behind the selected row.

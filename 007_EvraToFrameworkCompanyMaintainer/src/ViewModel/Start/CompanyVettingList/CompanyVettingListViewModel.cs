@@ -18,7 +18,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Common;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.CompanyMaintainer.ViewModel.Data.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Resource.Controls;

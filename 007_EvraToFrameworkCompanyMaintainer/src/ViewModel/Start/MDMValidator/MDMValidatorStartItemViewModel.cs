@@ -33,6 +33,7 @@ using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Notes;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Contacts;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Approval;
 using System.Diagnostics;
+using EvraTo.DataServices.Shared.Model;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator
 {

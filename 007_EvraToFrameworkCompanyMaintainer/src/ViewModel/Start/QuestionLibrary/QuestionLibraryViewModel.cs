@@ -12,6 +12,7 @@ using EvraTo.Framework.Common.Resource;
 using CMResource = EvraTo.Framework.ModuleResource.CompanyMaintainerModule;
 using System.Windows;
 using Telerik.Windows.Controls;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using CMClassLibrary = EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.QuestionLibrary
