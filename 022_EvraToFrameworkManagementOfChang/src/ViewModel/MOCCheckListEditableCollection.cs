@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.ManagementOfChange;
-using EvraTo.Framework.Common.Module.Messaging;
 using EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

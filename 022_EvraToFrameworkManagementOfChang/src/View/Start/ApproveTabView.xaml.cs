@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Start;
-using EvraTo.Common.Constant;
 using System.Windows.Markup;
 
 namespace EvraTo.Framework.ManagementOfChange.View.Start

@@ -3,12 +3,8 @@ using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using EvraTo.DataServices.ShipSure.DAL.TypedListClasses;
 using EvraTo.Framework.ManagementOfChange.ViewModel;
-using EvraTo.Framework.ManagementOfChange.ViewModel.HelperClasses;
-using EvraTo.Framework.Resource.Classes;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Views;
 
 namespace EvraTo.Framework.ManagementOfChange.View.Start
 {

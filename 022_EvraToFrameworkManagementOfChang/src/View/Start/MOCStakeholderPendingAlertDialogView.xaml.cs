@@ -1,12 +1,7 @@
 using Telerik.Windows.Controls;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Start.MOCStartTab;
 using System.Windows;
 using EvraTo.Framework.ManagementOfChange.ViewModel;
-using EvraTo.Framework.Resource.Classes;
-using EvraTo.Framework.ManagementOfChange.Classes;
 using Telerik.Windows.Controls.GridView;
-using EvraTo.DataServices.ShipSure.DAL.TypedListClasses;
-using EvraTo.Framework.Resource.Views;
 using System.Runtime.CompilerServices;
 using System.Windows.Controls;
 

@@ -4,7 +4,6 @@ using Microsoft.Practices.ServiceLocation;
 using Telerik.Windows.Controls;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 using EvraTo.Framework.ManagementOfChange.ViewModel;
-using EvraTo.Framework.Resource.Classes;
 
 namespace EvraTo.Framework.ManagementOfChange.View.Start
 {

@@ -1,9 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using EvraTo.Framework.ManagementOfChange.ViewModel;
-using EvraTo.Framework.Resource.Classes;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.DataServices.ShipSure.DAL.TypedListClasses;
 using Telerik.Windows.Controls.GridView;
 using System.Runtime.CompilerServices;
 

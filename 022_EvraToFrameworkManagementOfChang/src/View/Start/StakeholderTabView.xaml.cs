@@ -1,17 +1,12 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.DataServices.ShipSure.DAL.TypedListClasses;
 using EvraTo.Framework.ManagementOfChange.ViewModel;
-using EvraTo.Framework.Resource.Classes;
-using EvraTo.Framework.Common.Classes;
 using System.Windows.Controls.Primitives;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Data;
 using TableStyleColumn = EvraTo.Framework.Resource.Classes.TableStyleColumn;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Start.MOCStartTab;
 using System.Runtime.CompilerServices;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.ManagementOfChange.Classes;
 
 namespace EvraTo.Framework.ManagementOfChange.View.Start
 {

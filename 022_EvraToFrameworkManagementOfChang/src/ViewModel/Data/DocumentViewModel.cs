@@ -4,7 +4,6 @@ using System.IO;
 using System.Dynamic;
 using System.ComponentModel;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.DataServices.Shared.Contracts.Response;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;

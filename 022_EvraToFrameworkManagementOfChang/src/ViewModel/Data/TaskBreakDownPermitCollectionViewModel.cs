@@ -9,17 +9,12 @@ using Telerik.Windows.Controls.GridView;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Controller;
 using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Common.Model.Icons;
 
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts;
-using EvraTo.Framework.Common.ViewModel.Validation;
-using EvraTo.Framework.Common.Module.Events;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Entries;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Lookups;
 
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data

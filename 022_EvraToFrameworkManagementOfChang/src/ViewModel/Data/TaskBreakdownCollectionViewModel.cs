@@ -12,11 +12,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Controller;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Common.ViewModel.Validation;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Entries;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Lookups;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
 {

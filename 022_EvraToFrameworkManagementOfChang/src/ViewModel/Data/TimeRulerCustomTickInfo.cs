@@ -2,7 +2,6 @@ using System.Windows.Controls;
 using Telerik.Windows.Rendering;
 using Telerik.Windows.Controls.Scheduling;
 using Telerik.Windows.Core;
-using EvraTo.DataServices.Shared.Contracts.Risk_Assessment;
 using EvraTo.Framework.Common.Module.ViewModel.Vessel;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data

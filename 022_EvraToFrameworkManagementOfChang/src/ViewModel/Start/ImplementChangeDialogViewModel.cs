@@ -7,16 +7,12 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Enumerations.Common;
-using EvraTo.Framework.Common.Extensions.Texts;
-using EvraTo.Framework.Common.Model.ManagementOfChange;
 using EvraTo.Framework.Common.Model.Marine.PMSWorkBasket;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.PMSWorkBasket;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Manager.Module.Common.Dialog;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
 {

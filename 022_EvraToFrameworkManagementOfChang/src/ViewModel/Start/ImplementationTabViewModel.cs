@@ -7,7 +7,7 @@ using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Document;
-using EvraTo.DataServices.Shared.Enumerations.EnumsHelper;
+using static EvraTo.DataServices.Shared.Enumerations.EnumsHelper;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
@@ -18,7 +18,6 @@ using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Data.Enumeration;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start;
 

@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.Module.ViewModel.PMSWorkBasket;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Model.Marine.PMSWorkBasket;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Enumerations.Marine;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
 using EvraTo.DataServices.Shared.Contracts.Common;
 

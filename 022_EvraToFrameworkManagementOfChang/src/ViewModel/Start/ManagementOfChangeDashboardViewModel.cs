@@ -25,7 +25,6 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
     using EvraTo.Framework.Common.Services;
-    using EvraTo.Framework.Common.Utilities;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.ViewModel.Menu;
     using EvraTo.Framework.ManagementOfChange.ViewModel.Data;

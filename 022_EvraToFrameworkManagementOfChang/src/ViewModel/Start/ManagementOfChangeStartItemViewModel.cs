@@ -8,7 +8,6 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Common.Integration.VesselService;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
@@ -27,7 +26,6 @@ using EvraTo.Framework.ManagementOfChange.ViewModel.Start.Logs;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Start.RiskAssessment;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Start.Summary;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Start.TaskDetails;
-using EvraTo.Framework.Resource.Language;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
 {

@@ -10,14 +10,11 @@ using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using System.Windows.Controls;
 using EvraTo.Contracts;
-using EvraTo.DataServices.Shared.Enumerations.PlannedJobMaintenance;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Resource.Helper;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model.Marine.PMSWorkBasket;
 using EvraTo.Framework.Common.Module.ViewModel.PMSWorkBasket;
-using EvraTo.Framework.Common.ViewModel.Error;
 using EvraTo.Framework.Common.ViewModel;
 
 #endregion Using Directives

@@ -11,10 +11,6 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Enumerations;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.EvraToWikiPwa;
-using EvraTo.Framework.Common.Model.EvraToWikiPwa.ManagementOfChange;
-using EvraTo.Framework.Common.Module.CommonFunctionLibrary.Navigation;
-using EvraTo.Framework.Common.Module.Model.Document;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
@@ -22,7 +18,6 @@ using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Resource;
-using EvraTo.DataServices.Shared.ServiceCaller.Common;
 using EvraTo.Contracts.Custom.Vessel;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start

@@ -7,16 +7,9 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.Enumerations.JobManagement;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.DataServices.Shared.ShipSure.BLL;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.IDataServices;
-using EvraTo.Framework.Common.Model.Marine.LinkedParameter;
-using EvraTo.Framework.Common.Model.Marine.Module;
 using EvraTo.Framework.Common.Model.Marine.PMSWorkBasket;
-using EvraTo.Framework.Common.Model.Marine.RA;
-using EvraTo.Framework.Common.Module.Helper.Extensions;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
@@ -24,15 +17,11 @@ using EvraTo.Framework.Common.Module.ViewModel.ManagementOfChange;
 using EvraTo.Framework.Common.Module.ViewModel.PMSWorkBasket;
 using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModels.ManagementOfChange;
-using EvraTo.Framework.Common.Module.WorkFlow;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
-using EvraTo.Framework.Common.ModuleNavigation.WorkBasket;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Validations;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
 {

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Common.PmsWorkBasket;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;

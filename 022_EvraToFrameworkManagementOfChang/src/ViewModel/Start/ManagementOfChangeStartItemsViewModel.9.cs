@@ -3,15 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight;
-using EvraTo.Contracts.Custom.Permission;
 using System.Threading;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.DataServices.Shared.Service;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
-using EvraTo.Contracts.ModelClasses;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.Resource.Localization;
 using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.DataServices.Shared.Contracts;
@@ -23,8 +19,6 @@ using EvraTo.Contracts.DtoClasses.ReportLightTypes;
 using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.ViewModel.Custom;
-using EvraTo.Contracts.Custom.Vessel.MOC;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
 {

@@ -1,7 +1,6 @@
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Practices.Unity;
 using System.Windows;
-using EvraTo.Framework.Common.Integration.Navigation;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
 using EvraTo.Framework.Common.Services;

@@ -1,6 +1,5 @@
 using System.Threading;
 using System.Threading.Tasks;
-using EvraTo.DataServices.Shared.ErrorHandling;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;

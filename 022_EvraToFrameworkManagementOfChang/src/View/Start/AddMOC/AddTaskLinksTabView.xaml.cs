@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Utilities;
 
 namespace EvraTo.Framework.ManagementOfChange.View.Start.AddMOC
 {

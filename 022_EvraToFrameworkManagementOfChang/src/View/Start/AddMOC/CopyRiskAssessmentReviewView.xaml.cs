@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Utilities;
 
 namespace EvraTo.Framework.ManagementOfChange.View.Start.AddMOC
 {

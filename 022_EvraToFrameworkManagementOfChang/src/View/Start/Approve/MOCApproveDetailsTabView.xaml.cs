@@ -4,7 +4,6 @@ namespace EvraTo.Framework.ManagementOfChange.View.Start.Approve
     using System.Windows.Controls.Primitives;
     using Telerik.Windows.Controls;
     using EvraTo.Framework.Common;
-    using EvraTo.Framework.Common.Helper;
     using EvraTo.Framework.ManagementOfChange.ViewModel.Start.Approve;
 
     /// <summary> 

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.Common;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Start;
 using EvraTo.Framework.Resource.Common;
 using EvraTo.Framework.Resource.Converter;

@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-using EvraTo.Framework.Common.Events.NavigationEvents;
-using EvraTo.Framework.Common.Events.Shell;
 
 namespace EvraTo.Framework.ManagementOfChange.View.Start.RecordImplementation
 {

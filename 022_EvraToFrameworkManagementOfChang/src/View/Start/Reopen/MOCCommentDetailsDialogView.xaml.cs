@@ -1,9 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.Constants;
-using EvraTo.Framework.Common.Events.NavigationEvents;
-using EvraTo.Framework.Common.Events.Shell;
 
 namespace EvraTo.Framework.ManagementOfChange.View.Start.Reopen
 {

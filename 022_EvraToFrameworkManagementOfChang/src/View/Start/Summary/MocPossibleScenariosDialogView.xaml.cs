@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using EvraTo.Framework.Resource.Interface.Control;
 
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;

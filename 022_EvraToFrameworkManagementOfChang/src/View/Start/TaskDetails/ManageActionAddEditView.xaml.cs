@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.ManagementOfChange.ViewModel;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Start.TaskDetails;
-using EvraTo.Framework.Resource.Classes;
 
 namespace EvraTo.Framework.ManagementOfChange.View.Start.TaskDetails
 {

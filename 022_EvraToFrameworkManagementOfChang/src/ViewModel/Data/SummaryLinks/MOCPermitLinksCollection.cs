@@ -15,17 +15,14 @@ using EvraTo.Framework.Common.Model.Marine;
 using EvraTo.Framework.Common.Model.Marine.Common;
 using EvraTo.Framework.Common.Model.Marine.ManagementOfChange;
 using EvraTo.Framework.Common.Model.Marine.VesselEPermit;
-using EvraTo.Framework.Common.Model.VesselJRA;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.VesselEPermit;
-using EvraTo.Framework.Common.Module.ViewModel.ViewInterface.VesselMaintenance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Resource;
 using Task = System.Threading.Tasks.Task;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.Event;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using Enums = EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 

@@ -17,7 +17,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.Common;
-using EvraTo.DataServices.Shared.Enumerations.Marine.PmsMap;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
 using EvraTo.DataServices.Shared.Enumerations;

@@ -3,8 +3,6 @@ using GalaSoft.MvvmLight.Messaging;
 using System;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.ConnectedServices.CollectionDefinitions;
-using EvraTo.Framework.Common.Module.Patterns.Collections;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC

@@ -8,12 +8,9 @@ using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.Contracts.Custom.VesselMOC;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.ConnectedServices.CollectionDefinitions;
-using EvraTo.Framework.Common.Module.Patterns.Collections;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.ManagementOfChange.Enums;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
 
 

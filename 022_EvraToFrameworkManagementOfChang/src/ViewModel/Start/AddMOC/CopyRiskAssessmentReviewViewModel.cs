@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Resource.Dictionary;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Start.MapRA;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC

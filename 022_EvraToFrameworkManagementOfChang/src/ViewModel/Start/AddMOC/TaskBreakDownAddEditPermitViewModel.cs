@@ -10,7 +10,6 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Interfaces;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
 {

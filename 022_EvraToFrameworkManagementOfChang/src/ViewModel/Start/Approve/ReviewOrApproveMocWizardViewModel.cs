@@ -8,13 +8,9 @@ using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.ManagementOfChange;
-using EvraTo.Framework.Common.Model.MaritimeCode;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
-using EvraTo.Framework.Common.Module.ViewModel.Marine.MaritimeCode;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.ViewModel.DateTimeOffSets;
-using EvraTo.Framework.Common.ViewModel.Marine.MaritimeCode;
 using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Approve

@@ -30,13 +30,10 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.CompleteTask
     using EvraTo.Framework.Common.ModuleNavigation;
     using EvraTo.Framework.Common.ModuleNavigation.Common;
     using EvraTo.Framework.Common.ModuleNavigation.JobSafetyAnalysis;
-    using EvraTo.Framework.Common.Services.DataService;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.ViewModel.Data;
-    using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
-    using EvraTo.Framework.Common.ViewModel.Validation.Rules;
+    using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
     using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
-    using EvraTo.Framework.ManagementOfChange.ViewModel.Data.Enumeration;
 
     /// <summary>
     /// View model for completing a change-management task: loads the task's completion fields,

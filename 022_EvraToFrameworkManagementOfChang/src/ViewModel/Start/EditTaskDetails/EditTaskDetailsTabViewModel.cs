@@ -19,13 +19,10 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange;
-using EvraTo.Framework.Common.Module.ViewModelBase.UserManagement;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Validation;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Start.EditMocListView;
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.EditTaskDetails
 {
     /// <summary>

@@ -1,12 +1,10 @@
 using GalaSoft.MvvmLight.Command;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Contracts.ManagementOfChange;
 using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Contracts.Custom.ManagementOfChange;
-using EvraTo.DataServices.Shared.API;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;

@@ -17,7 +17,6 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
-using EvraTo.DataServices.Shared.API;
 
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate

@@ -7,19 +7,14 @@ using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Wrapper;
 using EvraTo.DataServices;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Contracts.Custom.ManagementOfChange;
-using EvraTo.DataServices.Shared.Enumerations.ShipSure;
 using EvraTo.Contracts;
-using EvraTo.Framework.Common.Services.Navigation;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
-using EvraTo.Framework.Common.Module.ViewModel.Popup;
-using EvraTo.Framework.Common.Module.Patterns.Popup;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate
 {

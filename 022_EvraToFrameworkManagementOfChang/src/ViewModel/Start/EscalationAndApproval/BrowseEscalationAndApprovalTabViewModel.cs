@@ -11,16 +11,11 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.EscalationAndAppro
     using EvraTo.Contracts.Custom.ManagementOfChange;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Vessel;
-    using EvraTo.DataServices.Shared.Enumerations.VesselService;
-    using EvraTo.Framework.Common.Module.Patterns.Masters;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
-    using EvraTo.Framework.ManagementOfChange.ViewModel.Data.Enumeration;
-    using EvraTo.Framework.ManagementOfChange.ViewModel.Helper;
-    using DataServices.Shared.Enumerations.VesselMOCService;
     using EvraTo.Framework.Common.Module.Patterns;
     using System.Windows;
 

@@ -12,8 +12,6 @@ using EvraTo.Contracts.Custom.Risk_Assessment;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.Resource;
-using EvraTo.Framework.Common.Model.Widgets.Dialog;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
 using EvraTo.Framework.Common.ViewModel;
@@ -21,9 +19,6 @@ using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Common.Module.Navigation;
-using EvraTo.Framework.Common.Service;
-using EvraTo.Contracts.Custom.Api_Response;
 using System.Windows;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.MapRA

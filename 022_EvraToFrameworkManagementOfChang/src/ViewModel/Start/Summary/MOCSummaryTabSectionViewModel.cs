@@ -1,23 +1,17 @@
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.DataServices.Shared.Entities.AuthenticationAuthorization;
-using EvraTo.DataServices.Shared.Entities.Support;
-using EvraTo.DataServices.Shared.Entities.Vessel;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Module.ViewModel.Data.ManagementOfChange;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Structs;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Extensions;
 using Telerik.Windows.Controls;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Summary
