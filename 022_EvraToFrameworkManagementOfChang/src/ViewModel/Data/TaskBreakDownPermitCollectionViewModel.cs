@@ -15,6 +15,8 @@ using EvraTo.Framework.Common.Model.Icons;
 
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts;
+using EvraTo.Framework.ManagementOfChange.ViewModel.Entries;
+using EvraTo.Framework.ManagementOfChange.ViewModel.Lookups;
 
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
@@ -41,7 +43,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
             Messenger.Default.Register<MOCTaskPermitViewModel>(this, this.ID, AddPermit);
         }
         public TaskBreakDownPermitCollectionViewModel()
-            : base(NavigationContext.DesignContext())
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
 
             if (IsInDesignMode)

@@ -13,6 +13,8 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
+using EvraTo.Framework.ManagementOfChange.ViewModel.Entries;
+using EvraTo.Framework.ManagementOfChange.ViewModel.Lookups;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
 {
@@ -65,7 +67,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
             Initialize(_managementOfChangeDetail);
         }
         public TaskBreakdownCollectionViewModel()
-            : base(NavigationContext.DesignContext())
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             // The numbered sample steps are built only for the designer. At runtime this
             // constructor leaves the list empty.

@@ -65,7 +65,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.ChangeDetails
         {
             if (IsInDesignMode)
             {
-                INavigationContext context = NavigationContext.DesignContext();
+                INavigationContext context = EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext();
                 MOCApprovalDetail = new MOCApprovalDetailViewModel(context);
                 MOCApprovalDetail.Reason = "Reason";
                 CheckList = new List<MocCheckListDetailViewModel>()

@@ -15,6 +15,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
+using EvraTo.Framework.ManagementOfChange.ViewModel.Data.Enumeration;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.ChangeDetails
 {
@@ -78,7 +79,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.ChangeDetails
         #region Constructor
         public BrowseChangeDetailsTabViewModel(INavigationContext context) : base(context, "CHANGE DETAILS", true, false)
         { }
-        public BrowseChangeDetailsTabViewModel() : base(NavigationContext.DesignContext(), "CHANGE DETAILS", true, false)
+        public BrowseChangeDetailsTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "CHANGE DETAILS", true, false)
         {
             if (IsInDesignMode)
             {
@@ -92,7 +93,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.ChangeDetails
                     ProposedStartDate = DateTime.Now.AddDays(1),
                     EstimatedEndDate = DateTime.Now.AddDays(15),
                     InitiatedBy = "VESSEL"
-                }, NavigationContext.DesignContext());
+                }, EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
                 TaskBreakdownItems = new TaskBreakdownCollectionViewModel();
             }
         }
