@@ -11,6 +11,7 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Marine.ManagementOfChange;
+using MOCTaskBreakDownDetail = EvraTo.Contracts.Custom.ManagementOfChange.MOCTaskBreakDownDetail;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.PMSWorkBasket;
