@@ -1,9 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.DataServices.ShipSure.DAL.TypedListClasses;
 using EvraTo.Framework.ManagementOfChange.ViewModel;
-using EvraTo.Framework.Resource.Classes;
-using EvraTo.Framework.Common.Classes;
 using System.Windows.Controls.Primitives;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Data;

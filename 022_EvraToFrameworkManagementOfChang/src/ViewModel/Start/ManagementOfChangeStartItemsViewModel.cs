@@ -10,23 +10,18 @@ using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.DataServices.Shared.Perspective;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.ManagementOfChange;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.Interface;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
-using EvraTo.Framework.Common.ModuleNavigation.Report;
 using EvraTo.Framework.Common.ModuleNavigation.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.Enums;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Control;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.ManagementOfChange.Resources;
 using EvraTo.Framework.ManagementOfChange.View;
@@ -513,7 +508,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
         /// The parameterless constructor exists for the XAML designer. It uses the design-time
         /// navigation context and registers no messages.
         /// </summary>
-        public ManagementOfChangeStartItemsViewModel() : base(NavigationContext.DesignContext(), "Management Of Change Detail")
+        public ManagementOfChangeStartItemsViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "Management Of Change Detail")
         {
             // Sample rows and counts are added only in the designer, never at run time.
             if (IsInDesignMode)

@@ -8,8 +8,6 @@ using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.Contracts.Custom.VesselMOC;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.ConnectedServices.CollectionDefinitions;
-using EvraTo.Framework.Common.Module.Patterns.Collections;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;

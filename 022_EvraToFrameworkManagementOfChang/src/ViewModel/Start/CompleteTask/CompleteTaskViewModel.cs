@@ -30,11 +30,9 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.CompleteTask
     using EvraTo.Framework.Common.ModuleNavigation;
     using EvraTo.Framework.Common.ModuleNavigation.Common;
     using EvraTo.Framework.Common.ModuleNavigation.JobSafetyAnalysis;
-    using EvraTo.Framework.Common.Services.DataService;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.ViewModel.Data;
-    using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
-    using EvraTo.Framework.Common.ViewModel.Validation.Rules;
+    using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
     using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
     using EvraTo.Framework.ManagementOfChange.ViewModel.Data.Enumeration;
 
