@@ -1,4 +1,3 @@
-using EvraTo.Framework.Common.Constants;
 
 namespace EvraTo.Framework.OfficeManagementOfChange
 {

@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.Custom.OfficeManagementOfChange;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

@@ -14,8 +14,8 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data
         /// TrackerStatus and CurrentStatus both start at NotStarted and are stored separately, so
         /// one can change without the other.
         /// </summary>
-        private Common.ViewModel.Enumeration.TrackerStatus _trackerStatus = Common.ViewModel.Enumeration.TrackerStatus.NotStarted;
-        private Common.ViewModel.Enumeration.TrackerStatus _currentStatus = Common.ViewModel.Enumeration.TrackerStatus.NotStarted;
+        private Enumeration.TrackerStatus _trackerStatus = Enumeration.TrackerStatus.NotStarted;
+        private Enumeration.TrackerStatus _currentStatus = Enumeration.TrackerStatus.NotStarted;
         /// <summary>
         /// Entries are visible by default; set IsVisible false to hide one without removing it.
         /// </summary>
@@ -84,13 +84,13 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data
             set { Set(() => ResponsibleRole, ref _responsibleRole, value); }
         }
 
-        public Common.ViewModel.Enumeration.TrackerStatus TrackerStatus
+        public Enumeration.TrackerStatus TrackerStatus
         {
             get { return _trackerStatus; }
             set { Set(() => TrackerStatus, ref _trackerStatus, value); }
         }
 
-        public Common.ViewModel.Enumeration.TrackerStatus CurrentStatus
+        public Enumeration.TrackerStatus CurrentStatus
         {
             get { return _currentStatus; }
             set { Set(() => CurrentStatus, ref _currentStatus, value); }

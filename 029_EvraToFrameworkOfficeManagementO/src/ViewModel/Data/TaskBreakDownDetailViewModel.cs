@@ -6,8 +6,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Collections;
-using EvraTo.Framework.Common.ViewModel.Lookups;
 using EvraTo.Framework.Common.ViewModel.Menu;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data

@@ -8,19 +8,16 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.OfficeManagementOfChange;
-using EvraTo.DataServices.Shared.Collections;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.DataServices.Shared.Implementation.Custom.OfficeManagementOfChange;
 using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.IViewModel;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data;
-using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Enumeration;
+using static EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Enumeration;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
 {

@@ -18,7 +18,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data;
-using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Enumeration;
+using static EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Enumeration;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
 {

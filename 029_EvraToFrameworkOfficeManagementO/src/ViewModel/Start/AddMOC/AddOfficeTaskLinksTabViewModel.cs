@@ -13,7 +13,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data;
-using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Enumeration;
+using static EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Enumeration;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Document;

@@ -22,7 +22,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase.OfficeManagementOfChange;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data;
-using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Enumeration;
+using static EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Enumeration;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.CompleteTask
 {

@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.ViewModel.Service;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.View.Start.AddMOC.Checklist
