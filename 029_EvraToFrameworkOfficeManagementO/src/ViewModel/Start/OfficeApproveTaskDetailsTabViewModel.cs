@@ -60,7 +60,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
         }
 
         public OfficeApproveTaskDetailsTabViewModel()
-            : base(NavigationContext.DesignContext(), "TASK DETAILS", false)
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "TASK DETAILS", false)
         {
             if (IsInDesignMode)
             {

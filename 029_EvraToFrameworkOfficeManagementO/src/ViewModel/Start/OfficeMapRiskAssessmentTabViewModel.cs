@@ -154,7 +154,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
         /// design mode.
         /// </summary>
         public OfficeMapRiskAssessmentTabViewModel()
-            : base(NavigationContext.DesignContext(), "RISK ASSESSMENT", true, false)
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "RISK ASSESSMENT", true, false)
         {
             if (IsInDesignMode)
             {

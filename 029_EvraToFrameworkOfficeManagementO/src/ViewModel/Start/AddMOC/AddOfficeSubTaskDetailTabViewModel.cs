@@ -228,11 +228,11 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
         /// <summary>
         /// For Xaml designer support only.
         /// </summary>
-        public AddOfficeSubTaskDetailTabViewModel() : base(NavigationContext.DesignContext(), "DETAILS", false)
+        public AddOfficeSubTaskDetailTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "DETAILS", false)
         {
             if (IsInDesignMode)
             {
-                var context = NavigationContext.DesignContext();
+                var context = EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext();
                 Attachments = new DocumentDetailCollectionViewModel();
                 CheckList = new CommonOfficeMOCCheckListEditableCollection();
                 _estimateEndDate = DateTime.Now.AddMonths(1);

@@ -167,7 +167,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.ChangeDetail
         /// <summary>
         /// Initializes a new instance of the <see cref="BrowseOfficeChangeDetailsTabViewModel"/> class.
         /// </summary>
-        public BrowseOfficeChangeDetailsTabViewModel() : base(NavigationContext.DesignContext(), "CHANGE DETAILS", true, false)
+        public BrowseOfficeChangeDetailsTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "CHANGE DETAILS", true, false)
         {
             // Sample data for the designer only. The parameterless constructor otherwise leaves
             // every property unset.
@@ -183,7 +183,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.ChangeDetail
                     ProposedStartDate = System.DateTime.Now.AddDays(1),
                     EstimatedEndDate = System.DateTime.Now.AddDays(15),
                     InitiatedBy = "VESSEL"
-                }, NavigationContext.DesignContext());
+                }, EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
                 TaskBreakdownItems = new TaskBreakdownCollectionViewModel();
             }
         }

@@ -76,7 +76,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.EditTaskDeta
                 _linksTab = new EditOfficeTaskLinksTabViewModel();
 
                 TabItems = new TabCollectionViewModel(
-                    NavigationContext.DesignContext(),
+                    EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(),
                     _detailsTab, _linksTab);
             }
         }

@@ -131,7 +131,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.EscalationAn
         }
 
         public BrowseOfficeEscalationAndApprovalTabViewModel()
-            : base(NavigationContext.DesignContext(), Constant.EscalationAndApprovalTab, true, false)
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), Constant.EscalationAndApprovalTab, true, false)
         {
             if (this.IsInDesignMode)
             {
