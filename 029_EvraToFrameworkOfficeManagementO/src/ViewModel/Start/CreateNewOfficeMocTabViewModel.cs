@@ -4,11 +4,8 @@ using GalaSoft.MvvmLight.Messaging;
 using System;
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.OfficeManagementOfChange;
-using EvraTo.DataServices.Shared.Collections;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.DataServices.Shared.Implementation.Custom.OfficeManagementOfChange;
-using EvraTo.DataServices.Shared.Implementation.Custom.VesselManagementOfChange;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
@@ -28,6 +25,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
 
         private bool _intendToCreate;
         private string _savedImoNo;
+        private bool _isCreateEditEnabled;
         public Action PropertyChange;
         
         #endregion Fields
@@ -37,6 +35,12 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
         {
             get { return _intendToCreate; }
             set { Set(() => IntendToCreate, ref _intendToCreate, value); }
+        }
+
+        public bool IsCreateEditEnabled
+        {
+            get { return _isCreateEditEnabled; }
+            set { Set(() => IsCreateEditEnabled, ref _isCreateEditEnabled, value); }
         }
         #endregion Properties
 

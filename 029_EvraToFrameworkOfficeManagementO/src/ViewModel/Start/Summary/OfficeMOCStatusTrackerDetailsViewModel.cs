@@ -14,7 +14,7 @@ using static EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Enumeratio
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using Constant = EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Constants;
+using Constant = EvraTo.Framework.OfficeManagementOfChange.Constant;
 using StatusTracker = EvraTo.Framework.Common.Model.Marine.OfficeMoc.OfficeMocStatusDetail;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Contracts.Custom.OfficeManagementOfChange;
