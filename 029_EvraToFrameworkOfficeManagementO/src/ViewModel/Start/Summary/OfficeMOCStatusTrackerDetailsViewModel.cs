@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model.Marine.OfficeMoc;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.Module.ViewModel.Model.MocModuleType;
 using EvraTo.Framework.Common.Module.ViewModel.OfficeManagementOfChange;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
