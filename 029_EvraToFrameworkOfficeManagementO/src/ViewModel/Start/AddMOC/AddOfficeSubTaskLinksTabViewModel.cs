@@ -18,7 +18,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data;
-using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Enumeration;
+using static EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Enumeration;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
 {
@@ -76,7 +76,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
         }
 
         public AddOfficeSubTaskLinksTabViewModel()
-            : base(NavigationContext.DesignContext(), "LINKS & PERMITS", true, false)
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "LINKS & PERMITS", true, false)
         {
         }
 

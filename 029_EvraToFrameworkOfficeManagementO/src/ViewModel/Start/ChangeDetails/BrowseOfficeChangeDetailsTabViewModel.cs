@@ -15,7 +15,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data;
-using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Enumeration;
+using static EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Enumeration;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.ChangeDetails
 {
@@ -168,7 +168,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.ChangeDetail
         /// <summary>
         /// Initializes a new instance of the <see cref="BrowseOfficeChangeDetailsTabViewModel"/> class.
         /// </summary>
-        public BrowseOfficeChangeDetailsTabViewModel() : base(NavigationContext.DesignContext(), "CHANGE DETAILS", true, false)
+        public BrowseOfficeChangeDetailsTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "CHANGE DETAILS", true, false)
         {
             // Sample data for the designer only. The parameterless constructor otherwise leaves
             // every property unset.
@@ -184,7 +184,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.ChangeDetail
                     ProposedStartDate = System.DateTime.Now.AddDays(1),
                     EstimatedEndDate = System.DateTime.Now.AddDays(15),
                     InitiatedBy = "VESSEL"
-                }, NavigationContext.DesignContext());
+                }, EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
                 TaskBreakdownItems = new TaskBreakdownCollectionViewModel();
             }
         }

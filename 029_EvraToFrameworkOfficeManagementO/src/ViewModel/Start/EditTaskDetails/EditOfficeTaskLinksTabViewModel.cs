@@ -5,7 +5,7 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.Custom.OfficeManagementOfChange;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Extensions;
-using EvraTo.Framework.Common.Messages;
+using static EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
@@ -80,7 +80,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.EditTaskDeta
         }
 
         public EditOfficeTaskLinksTabViewModel()
-            : base(NavigationContext.DesignContext(), "LINKS & PERMITS", hideCloseButton: true)
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "LINKS & PERMITS", hideCloseButton: true)
         {
             if (IsInDesignMode)
             {

@@ -29,7 +29,7 @@ using EvraTo.Contracts.Custom.OfficeManagementOfChange;
 using EvraTo.Contracts;
 using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Enumeration;
+using static EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Enumeration;
 using EvraTo.Framework.Common.Module.SharedWireups.Constants;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange;
 using System.Threading;
