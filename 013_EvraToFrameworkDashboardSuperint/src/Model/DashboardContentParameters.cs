@@ -39,7 +39,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.Model
         /// <summary>
         /// Gets or sets parameter type.
         /// </summary>
-        public Sdcontracts.Enums.Common.QueryParameterType ParameterType { get; set; }
+        public EvraTo.Contracts.Enums.Common.QueryParameterType ParameterType { get; set; }
 
         /// <summary>
         /// Gets or sets selected tab.

@@ -12,9 +12,9 @@ using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
 using EvraTo.Framework.Dashboard.Superintendent.Model;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Enumerations;
 
-using Contracts.Enums;
-using Contracts.Enums.HazOcs;
-using Sdcontracts.Enums.Common;
+using EvraTo.Contracts.Enums;
+using EvraTo.Contracts.Enums.HazOcs;
+using EvraTo.Contracts.Enums.Common;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel
 {
@@ -33,9 +33,9 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel
 
         private List<HazOcsCategoryDetail> _hazOcsVesselData;
 
-        private SpecialisedObservableCollection<Sdcontracts.DtoClasses.HazOcsReport> _hazOcsDetails;
+        private SpecialisedObservableCollection<EvraTo.Contracts.DtoClasses.HazOcsReport> _hazOcsDetails;
 
-        private Sdcontracts.DtoClasses.HazOcsReport _selectedReportItem;
+        private EvraTo.Contracts.DtoClasses.HazOcsReport _selectedReportItem;
 
         private int _chartInterval;
 
@@ -64,13 +64,13 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel
             set { Set(() => HazOcsVesselData, ref _hazOcsVesselData, value); }
         }
 
-        public SpecialisedObservableCollection<Sdcontracts.DtoClasses.HazOcsReport> HazOcsDetails
+        public SpecialisedObservableCollection<EvraTo.Contracts.DtoClasses.HazOcsReport> HazOcsDetails
         {
             get { return _hazOcsDetails; }
             set { Set(() => HazOcsDetails, ref _hazOcsDetails, value); }
         }
 
-        public Sdcontracts.DtoClasses.HazOcsReport SelectedReportItem
+        public EvraTo.Contracts.DtoClasses.HazOcsReport SelectedReportItem
         {
             get { return _selectedReportItem; }
             set { Set(() => SelectedReportItem, ref _selectedReportItem, value); }
@@ -323,7 +323,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel
             }
 
             // The grid shows the newest incident first.
-            HazOcsDetails = new SpecialisedObservableCollection<Sdcontracts.DtoClasses.HazOcsReport>(result.OrderByDescending(x => x.IncidentDate));
+            HazOcsDetails = new SpecialisedObservableCollection<EvraTo.Contracts.DtoClasses.HazOcsReport>(result.OrderByDescending(x => x.IncidentDate));
 
             // ChartInterval keeps its previous value when the filtered list is empty.
             if(HazOcsDetails != null && HazOcsDetails.Any())
@@ -340,9 +340,9 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel
             }
         }
 
-        private SpecialisedObservableCollection<Sdcontracts.DtoClasses.HazOcsReport> FilterHazOcs(List<Sdcontracts.DtoClasses.HazOcsReport> result)
+        private SpecialisedObservableCollection<EvraTo.Contracts.DtoClasses.HazOcsReport> FilterHazOcs(List<EvraTo.Contracts.DtoClasses.HazOcsReport> result)
         {
-            return new SpecialisedObservableCollection<Sdcontracts.DtoClasses.HazOcsReport>(result.OrderByDescending(x => x.ReportDate));
+            return new SpecialisedObservableCollection<EvraTo.Contracts.DtoClasses.HazOcsReport>(result.OrderByDescending(x => x.ReportDate));
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Framework.Dashboard.Superintendent.Model;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
-using Contracts.Custom;
+using EvraTo.Contracts.Custom;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel
 { 

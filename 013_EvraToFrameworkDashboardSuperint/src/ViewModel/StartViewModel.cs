@@ -4,7 +4,7 @@ using Microsoft.Practices.ObjectBuilder2;
 using Microsoft.Practices.Prism.PubSubEvents;
 using Microsoft.Practices.Prism.Regions;
 using Microsoft.Practices.Unity;
-using Sdcontracts.Enums.Common;
+using EvraTo.Contracts.Enums.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;

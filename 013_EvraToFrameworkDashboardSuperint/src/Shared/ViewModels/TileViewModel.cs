@@ -3,8 +3,8 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.Base.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.Superintendent.Model;
-using Sdcontracts.DtoClasses;
-using Sdcontracts.Enums.Common;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Contracts.Enums.Common;
 using System.Linq;
 using Microsoft.Practices.Prism.PubSubEvents;
 

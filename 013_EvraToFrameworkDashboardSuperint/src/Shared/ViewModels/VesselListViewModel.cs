@@ -1,4 +1,4 @@
-using Sdcontracts.DtoClasses;
+using EvraTo.Contracts.DtoClasses;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Services;

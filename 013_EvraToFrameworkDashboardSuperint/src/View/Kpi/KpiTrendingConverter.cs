@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Data;
-using Contracts.Enums;
+using EvraTo.Contracts.Enums;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.Converters;
 using EvraTo.Framework.Dashboard.Superintendent.Common.Controls.Kpi;
 

@@ -1,4 +1,4 @@
-using Sdcontracts.Enums.Activities;
+using EvraTo.Contracts.Enums.Activities;
 using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;

@@ -1,7 +1,7 @@
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Practices.Prism.Regions;
 using Microsoft.Practices.Prism.PubSubEvents;
-using Sdcontracts.Enums.Activities;
+using EvraTo.Contracts.Enums.Activities;
 using System;
 using System.Collections.Generic;
 using System.Linq;

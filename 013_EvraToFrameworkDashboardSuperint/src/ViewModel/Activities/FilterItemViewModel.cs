@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
-using Sdcontracts.Enums.Activities;
-using Sdcontracts.Custom.Activities;
-using Sdcontracts.Enums.Common;
+using EvraTo.Contracts.Enums.Activities;
+using EvraTo.Contracts.Custom.Activities;
+using EvraTo.Contracts.Enums.Common;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities
 {

@@ -1,7 +1,7 @@
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Practices.Prism.PubSubEvents;
 using Microsoft.Practices.Prism.Regions;
-using Sdcontracts.Enums.Common;
+using EvraTo.Contracts.Enums.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -127,7 +127,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.CrewAppraisal
         /// <param name="typeId">selected type</param>
         /// <param name="identifier">VesselId or GroupId</param>
         /// <param name="coyId">Selected CoyId</param>
-        private async Task GetCrewDetails(Sdcontracts.Enums.Common.QueryParameterType parameterType, int typeId, string identifier, string coyId, bool isEnteringMgmt, bool isLeftMgmt, bool isLeavingMgmt)
+        private async Task GetCrewDetails(EvraTo.Contracts.Enums.Common.QueryParameterType parameterType, int typeId, string identifier, string coyId, bool isEnteringMgmt, bool isLeftMgmt, bool isLeavingMgmt)
         {
             // The parameter type is accepted but not passed on; only the type, filter and company
             // flags reach the service.

@@ -1,6 +1,6 @@
 using Microsoft.Practices.Prism.PubSubEvents;
 using Microsoft.Practices.Prism.Regions;
-using Sdcontracts.Enums.Common;
+using EvraTo.Contracts.Enums.Common;
 using System;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Interfaces;

@@ -1,7 +1,7 @@
-using Contracts.Enums;
+using EvraTo.Contracts.Enums;
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Practices.Prism.PubSubEvents;
-using Sdcontracts.Enums.ProcurementBudget;
+using EvraTo.Contracts.Enums.ProcurementBudget;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

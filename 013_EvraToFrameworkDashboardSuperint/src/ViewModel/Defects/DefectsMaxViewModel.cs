@@ -2,7 +2,7 @@ using GalaSoft.MvvmLight.Command;
 using Infragistics.Controls.Charts;
 using Microsoft.Practices.Prism.PubSubEvents;
 using Newtonsoft.Json;
-using Sdcontracts.Custom.Activities;
+using EvraTo.Contracts.Custom.Activities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -28,7 +28,7 @@ using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects.Enumerations;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Home;
-using DefectWorkBasketResponse = Sdcontracts.Custom.Activities.DefectWorkBasketResponse;
+using DefectWorkBasketResponse = EvraTo.Contracts.Custom.Activities.DefectWorkBasketResponse;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects
 {

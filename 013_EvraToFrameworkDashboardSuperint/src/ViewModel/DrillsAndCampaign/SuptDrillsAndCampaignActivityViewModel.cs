@@ -1,7 +1,7 @@
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Practices.Prism.PubSubEvents;
 using Microsoft.Practices.Prism.Regions;
-using Sdcontracts.Enums.Common;
+using EvraTo.Contracts.Enums.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-using Contracts.Enums;
+using EvraTo.Contracts.Enums;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.ViewModel;

@@ -1,5 +1,5 @@
-using Contracts.Custom;
-using Contracts.Enums;
+using EvraTo.Contracts.Custom;
+using EvraTo.Contracts.Enums;
 using GalaSoft.MvvmLight.Messaging;
 using System;
 using System.Threading.Tasks;

@@ -1,8 +1,8 @@
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Practices.Prism;
 using Microsoft.Practices.Prism.PubSubEvents;
-using Sdcontracts.Custom.Activities;
-using Sdcontracts.DtoClasses;
+using EvraTo.Contracts.Custom.Activities;
+using EvraTo.Contracts.DtoClasses;
 using System;
 using System.Collections.Generic;
 using System.Linq;

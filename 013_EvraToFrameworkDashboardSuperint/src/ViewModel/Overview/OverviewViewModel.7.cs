@@ -1,6 +1,6 @@
 using GalaSoft.MvvmLight.Messaging;
-using Sdcontracts.Enums.Common;
-using Sdcontracts.Enums.Dashboard.Superintendent;
+using EvraTo.Contracts.Enums.Common;
+using EvraTo.Contracts.Enums.Dashboard.Superintendent;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -39,7 +39,7 @@ using EvraTo.Framework.Common.ViewModel.Inspection;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Contracts.Custom.Accounts;
-using Contracts.Custom;
+using EvraTo.Contracts.Custom;
 using System.IO.Compression;
 using EvraTo.Framework.Common.Model.Dashboards;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ChartGroups;
@@ -612,7 +612,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             }
 
             // Starts the LTI figures unfiltered, with QueryParameterType.None.
-            _selectedParamType = Sdcontracts.Enums.Common.QueryParameterType.None;
+            _selectedParamType = EvraTo.Contracts.Enums.Common.QueryParameterType.None;
 
             RefreshLTI(_selectedId, _selectedParamType);
         }

@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.Prism.PubSubEvents;
-using Sdcontracts.Enums.Common;
+using EvraTo.Contracts.Enums.Common;
 using Telerik.Windows.Controls;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.VIQHistory.Model;

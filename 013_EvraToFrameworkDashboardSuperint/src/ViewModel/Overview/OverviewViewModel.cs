@@ -55,7 +55,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         private IList<OverviewCriticalSparesViewModel> _selectedCriticalSpares;
         private IList<OverviewVOIVesselDetailsViewModel> _selectedVOIVessels;
         private IEnumerable<PendingApprovalDefectsSummary> _selectedVOIVesselDetails;
-        private Sdcontracts.Enums.Common.QueryParameterType _selectedParamType;
+        private EvraTo.Contracts.Enums.Common.QueryParameterType _selectedParamType;
         private string _selectedId;
         private string _accountingCompanyId;
         private int _nonPOInvoiceCount = 0;

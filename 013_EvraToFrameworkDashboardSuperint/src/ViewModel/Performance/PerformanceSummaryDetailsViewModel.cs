@@ -567,18 +567,18 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Performance
 
                 switch (parameter.ParameterType)
                 {
-                    case Sdcontracts.Enums.Common.QueryParameterType.All:
+                    case EvraTo.Contracts.Enums.Common.QueryParameterType.All:
                         menuItem.UserMenuItemType = UserMenuItemType.GlobalDashboard;
                         break;
-                    case Sdcontracts.Enums.Common.QueryParameterType.Fleet:
+                    case EvraTo.Contracts.Enums.Common.QueryParameterType.Fleet:
                         menuItem.UserMenuItemType = UserMenuItemType.FleetDashboardOverview;
                         menuItem.Identifier = parameter.SelectedFilterId;
                         break;
-                    case Sdcontracts.Enums.Common.QueryParameterType.Department:
+                    case EvraTo.Contracts.Enums.Common.QueryParameterType.Department:
                         menuItem.UserMenuItemType = UserMenuItemType.ActiveAlerts;
                         menuItem.Identifier = parameter.SelectedFilterId;
                         break;
-                    case Sdcontracts.Enums.Common.QueryParameterType.CompanyCharterer:
+                    case EvraTo.Contracts.Enums.Common.QueryParameterType.CompanyCharterer:
                         menuItem.UserMenuItemType = UserMenuItemType.CompanyChartererDashboard;
                         if (parameter.IsEnteringMgmt)
                         {
@@ -620,7 +620,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Performance
                         menuItem.OtherIdentifiers = new Dictionary<string, object>();
                         ((Dictionary<string, object>)menuItem.OtherIdentifiers).Add("CoyId", parameter.CoyId);
                         break;
-                    case Sdcontracts.Enums.Common.QueryParameterType.Group:
+                    case EvraTo.Contracts.Enums.Common.QueryParameterType.Group:
                         menuItem.UserMenuItemType = UserMenuItemType.AlertGroup;
                         menuItem.Identifier = parameter.SelectedFilterId;
                         break;

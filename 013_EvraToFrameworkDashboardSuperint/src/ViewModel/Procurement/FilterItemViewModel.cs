@@ -1,5 +1,5 @@
 using GalaSoft.MvvmLight;
-using Sdcontracts.DtoClasses;
+using EvraTo.Contracts.DtoClasses;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

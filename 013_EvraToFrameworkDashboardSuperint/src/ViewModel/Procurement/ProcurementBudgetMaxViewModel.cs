@@ -3,7 +3,7 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.Prism.PubSubEvents;
 using Newtonsoft.Json.Linq;
-using Sdcontracts.DtoClasses;
+using EvraTo.Contracts.DtoClasses;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

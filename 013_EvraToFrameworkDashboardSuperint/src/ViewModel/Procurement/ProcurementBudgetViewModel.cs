@@ -11,7 +11,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement
 
     using Microsoft.Practices.Prism.PubSubEvents;
 
-    using Sdcontracts.Custom.ProcurementAndBudget;
+    using EvraTo.Contracts.Custom.ProcurementAndBudget;
 
     using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
     using EvraTo.Framework.Dashboard.Superintendent.Model;

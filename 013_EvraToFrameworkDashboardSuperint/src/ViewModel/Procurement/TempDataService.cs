@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Sdcontracts.DtoClasses;
+using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement

@@ -1,6 +1,6 @@
 using Sdcontracts;
-using Sdcontracts.Custom.Activities;
-using Sdcontracts.DtoClasses;
+using EvraTo.Contracts.Custom.Activities;
+using EvraTo.Contracts.DtoClasses;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;

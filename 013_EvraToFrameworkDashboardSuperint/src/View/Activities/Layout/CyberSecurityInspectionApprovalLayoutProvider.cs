@@ -1,5 +1,5 @@
 using Infragistics.Windows.DataPresenter;
-using Sdcontracts.DtoClasses;
+using EvraTo.Contracts.DtoClasses;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

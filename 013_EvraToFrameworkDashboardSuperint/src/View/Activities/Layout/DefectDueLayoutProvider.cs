@@ -3,7 +3,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.View.Activities.Layout
     using System;
     using System.ComponentModel;
     using System.Collections.Generic;
-    using Sdcontracts.Custom.Activities;
+    using EvraTo.Contracts.Custom.Activities;
     using EvraTo.Framework.Resource.Common.Behaviors;
 
     using Infragistics.Windows.DataPresenter;

@@ -3,7 +3,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.View.Activities.Layout
     using System;
     using System.ComponentModel;
     using System.Collections.Generic;
-    using Sdcontracts.DtoClasses;
+    using EvraTo.Contracts.DtoClasses;
     using EvraTo.Framework.Resource.Common.Behaviors;
 
     using Infragistics.Windows.DataPresenter;

@@ -49,7 +49,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.View.Activities.Layout
         public bool HandlesType(Type type)
         {
             // Exact type match only; null returns false.
-            return type == typeof(Sdcontracts.DtoClasses.FindingSummary);
+            return type == typeof(EvraTo.Contracts.DtoClasses.FindingSummary);
         }
 
         #endregion

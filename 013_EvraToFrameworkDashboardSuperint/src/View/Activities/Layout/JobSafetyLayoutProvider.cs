@@ -48,7 +48,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.View.Activities.Layout
         public bool HandlesType(Type type)
         {
             // Exact type match only; derived types and null return false.
-            return type == typeof(Sdcontracts.DtoClasses.JobSafetyDetail);
+            return type == typeof(EvraTo.Contracts.DtoClasses.JobSafetyDetail);
         }
 
         #endregion

@@ -1,5 +1,5 @@
 using Infragistics.Windows.DataPresenter;
-using Sdcontracts.Custom.Activities;
+using EvraTo.Contracts.Custom.Activities;
 using EvraTo.Framework.Resource.Common.Behaviors;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using Infragistics.Windows.DataPresenter;
-using Sdcontracts.DtoClasses;
+using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Resource.Common.Behaviors;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using Infragistics.Windows.DataPresenter;
-using Sdcontracts.Custom.Activities;
+using EvraTo.Contracts.Custom.Activities;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;

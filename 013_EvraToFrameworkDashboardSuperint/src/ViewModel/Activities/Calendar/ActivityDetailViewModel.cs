@@ -1,6 +1,6 @@
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Calendar
 {
-    using Sdcontracts.Enums.Activities;
+    using EvraTo.Contracts.Enums.Activities;
     using System.Collections.Generic;
 
     /// <summary>

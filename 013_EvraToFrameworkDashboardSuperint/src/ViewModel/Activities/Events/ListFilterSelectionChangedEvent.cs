@@ -1,6 +1,6 @@
 using Microsoft.Practices.Prism.PubSubEvents;
 using Microsoft.Practices.ServiceLocation;
-using Sdcontracts.Enums.Activities;
+using EvraTo.Contracts.Enums.Activities;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.Services;
 

@@ -4,7 +4,7 @@ using EvraTo.Contracts.Common;
 using EvraTo.Contracts.Shipdesk;
 using EvraTo.DataServices.Shared.Enumerations.Shipdesk;
 using EvraTo.DataServices.Shared.Enumerations.RequestToUpdate;
-using Sdcontracts.DtoClasses;
+using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.EquipmentCategories.Model;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 

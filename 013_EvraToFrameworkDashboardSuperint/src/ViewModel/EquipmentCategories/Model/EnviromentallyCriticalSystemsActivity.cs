@@ -8,7 +8,7 @@ using EvraTo.DataServices.Shared.CustomObject;
 using EvraTo.DataServices.Shared.CustomObject.Inventory;
 using EvraTo.DataServices.Shared.Enumerations.Administration.RoleManagement;
 using EvraTo.DataServices.Shared.Contracts.Expenses;
-using Sdcontracts.DtoClasses;
+using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.EquipmentCategories.Model

@@ -1,4 +1,4 @@
-using Contracts.Enums.DataAttributes;
+using EvraTo.DataServices.Shared.DataAttributes;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Performance.Enumeration
 {

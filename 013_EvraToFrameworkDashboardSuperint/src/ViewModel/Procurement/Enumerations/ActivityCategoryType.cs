@@ -1,5 +1,5 @@
-using Contracts.Enums;
-using Contracts.Enums.DataAttributes;
+using EvraTo.Contracts.Enums;
+using EvraTo.DataServices.Shared.DataAttributes;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement.Enumerations
 {

@@ -1,6 +1,6 @@
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement.Model
 {
-		using Sdcontracts.DtoClasses;
+		using EvraTo.Contracts.DtoClasses;
 
 		/// <summary>
 		/// AuthoriseEnquiryActivity

@@ -1,4 +1,4 @@
-using Sdcontracts.DtoClasses;
+using EvraTo.Contracts.DtoClasses;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement.Model
 {
