@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using EvraTo.Framework.Common.Enums;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Dashboard.Superintendent.Controls.Vbi.Data;
 using EvraTo.Framework.Dashboard.Superintendent.Model;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Globalization;
 using Newtonsoft.Json;
-using EvraTo.Framework.Common.Enums;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 

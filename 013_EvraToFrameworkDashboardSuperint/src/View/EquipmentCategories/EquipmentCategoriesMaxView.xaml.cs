@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Common.UI;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Common.ViewModel.Interfaces;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.View.EquipmentCategories
 {

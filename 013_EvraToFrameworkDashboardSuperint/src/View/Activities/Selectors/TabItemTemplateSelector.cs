@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Enumerations;
 

@@ -1,9 +1,5 @@
-using EvraTo.DataServices.Shared.Contracts.Shipdesk.Quote;
 using EvraTo.Contracts;
 using EvraTo.Contracts.Common;
-using EvraTo.Contracts.Shipdesk;
-using EvraTo.DataServices.Shared.Enumerations.Shipdesk;
-using EvraTo.DataServices.Shared.Enumerations.RequestToUpdate;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.EquipmentCategories.Model;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;

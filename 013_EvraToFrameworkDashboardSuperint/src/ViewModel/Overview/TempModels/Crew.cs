@@ -4,11 +4,8 @@ using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.Prism.PubSubEvents;
 using Microsoft.Practices.Unity;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
-using EvraTo.Framework.Common.Model.SentinelDashboards;
 using EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard;
-using EvraTo.Framework.Dashboard.Superintendent.Base;
 using EvraTo.Framework.Dashboard.Superintendent.Model;
-using EvraTo.Framework.Dashboard.Superintendent.Model.TagInput;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.Events;
 using EvraTo.Framework.Resource;
 

@@ -1,4 +1,3 @@
-using EvraTo.Framework.Dashboard.Superintendent.Shared.Helpers;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement.Model
