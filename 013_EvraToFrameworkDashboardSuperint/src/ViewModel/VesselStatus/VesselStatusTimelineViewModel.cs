@@ -1,4 +1,4 @@
-using Sdcontracts;
+using EvraTo.Contracts;
 using EvraTo.Contracts.Custom.Activities;
 using EvraTo.Contracts.DtoClasses;
 using System;
