@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects.Enumerations;
+using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects.Enumerations;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects
