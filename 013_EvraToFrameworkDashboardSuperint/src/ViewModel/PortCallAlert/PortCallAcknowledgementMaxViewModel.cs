@@ -9,7 +9,7 @@ using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Marine.Enumerations;
+using static EvraTo.Framework.Common.Model.Marine.Enumerations;
 using EvraTo.Framework.Common.Model.Vessel.Request;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Services;
