@@ -1,6 +1,7 @@
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Maintenance.Enumeration;
+using MaintenanceType = EvraTo.Framework.Dashboard.Superintendent.ViewModel.Maintenance.Enumeration.MaintenanceType;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Maintenance
 {

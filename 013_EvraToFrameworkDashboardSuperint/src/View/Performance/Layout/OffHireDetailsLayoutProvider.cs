@@ -6,6 +6,7 @@ using System.Windows.Markup;
 using Infragistics.Windows.DataPresenter;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using EvraTo.Framework.Resource.Common.Behaviors;
+using EvraTo.Contracts.Custom;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.View.Performance.Layout
 {
