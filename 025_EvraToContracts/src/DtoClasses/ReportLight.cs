@@ -1,11 +1,12 @@
 using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Enumerations.Common;
 
 namespace EvraTo.Contracts.DtoClasses
 {
     public class ReportLight
     {
-        public List<ReportDataTypes.ReportParameter> ReportParameters { get; set; }
-        public string ReportFormat { get; set; }
+        public List<ReportLightTypes.ReportParameter> ReportParameters { get; set; }
+        public ReportExportTypes ReportFormat { get; set; }
         public string FriendlyFileName { get; set; }
         public string Name { get; set; }
         public string Filename { get; set; }
