@@ -9,6 +9,11 @@ namespace EvraTo.Framework.Common.Messaging
         Created,
         Deleted,
         Updated,
+        // The other names the modules give the same changes.
+        Add = Created,
+        Added = Created,
+        Delete = Deleted,
+        Update = Updated,
     }
 
     public enum WizardStepAction
