@@ -40,7 +40,7 @@ namespace EvraTo.Framework.DundasBI.ViewModel
         #region Construction
 
         public DundasBIViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "", false)
+            : base(NavigationContext.DesignContext(), "", false)
         {
             // The portal address comes from appSettings; if the key is missing ReportURL is null
             // and Refresh loads null.

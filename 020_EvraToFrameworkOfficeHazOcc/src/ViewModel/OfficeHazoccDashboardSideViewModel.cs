@@ -103,7 +103,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
             Initialise();
         }
 
-        public OfficeHazoccDashboardSideViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext()) { }
+        public OfficeHazoccDashboardSideViewModel() : base(NavigationContext.DesignContext()) { }
 
         #region - Private Functions -
 

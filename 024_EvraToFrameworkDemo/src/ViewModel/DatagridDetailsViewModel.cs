@@ -47,7 +47,7 @@ namespace EvraTo.Framework.Demo.ViewModel
         /// This parameterless constructor uses the design context and loads data only in design
         /// mode. Outside the designer it leaves the tree unset.
         /// </summary>
-        public DatagridDetailsViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "", false)
+        public DatagridDetailsViewModel() : base(NavigationContext.DesignContext(), "", false)
         {
             if (IsInDesignMode)
             {

@@ -12,11 +12,11 @@ namespace EvraTo.Framework.Demo.ViewModel
         /// The parameterless constructor uses the design-time navigation context, so the designer
         /// can build this view model with the sample contacts.
         /// </summary>
-        public RadGridViewViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "Rad Grid View")
+        public RadGridViewViewModel() : base(NavigationContext.DesignContext(), "Rad Grid View")
         {
             // ContactCollection calls Refresh in its own constructor, so the grid is populated
             // without any further call.
-            _items = new ContactCollection(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
+            _items = new ContactCollection(NavigationContext.DesignContext());
         }
 
         public RadGridViewViewModel(INavigationContext navigationContext) : base(navigationContext, "GridView Controls ")

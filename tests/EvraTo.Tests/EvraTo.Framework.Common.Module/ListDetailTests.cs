@@ -16,6 +16,7 @@ namespace EvraTo.Tests.CommonModule
     /// A list-detail page: the side list loads its items page by page for the page's parameter,
     /// and the item selected in it is shown by the detail pane and its tabs.
     /// </summary>
+    [Collection(EvraTo.Tests.FrameworkCommon.FrameworkCommonCollection.Name)]
     public class ListDetailTests
     {
         private class OrderItem : BaseScrollItem<string>

@@ -9,6 +9,7 @@ namespace EvraTo.Tests.CommonModule
     /// Opening, selecting and closing the tabs of a page, and the lazy refresh of tabs that are
     /// not shown.
     /// </summary>
+    [Collection(EvraTo.Tests.FrameworkCommon.FrameworkCommonCollection.Name)]
     public class TabCollectionTests
     {
         private class TestTab : TabItemViewModel<string>

@@ -10,6 +10,7 @@ namespace EvraTo.Tests.CommonModule
     /// <summary>
     /// The wizard's step order (next, back, hidden steps) and its validation before moving on.
     /// </summary>
+    [Collection(EvraTo.Tests.FrameworkCommon.FrameworkCommonCollection.Name)]
     public class WizardTests
     {
         private class Order

@@ -70,7 +70,7 @@ namespace EvraTo.Framework.AutoLog.ViewModels.AISSeaRoutes
         #endregion
 
         #region Constructors
-        public AISSeaRoutesFuelViewModel() : base(Common.Services.Default.NavigationContext.DesignContext(), "", true) { }
+        public AISSeaRoutesFuelViewModel() : base(NavigationContext.DesignContext(), "", true) { }
 
         public AISSeaRoutesFuelViewModel(INavigationContext context) : base(context, "AIS SeaRoutes Fuel", true) { }
         #endregion

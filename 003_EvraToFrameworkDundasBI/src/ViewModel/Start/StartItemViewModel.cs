@@ -13,7 +13,7 @@ namespace EvraTo.Framework.DundasBI.ViewModel.Start
         private string _dundasBIServer;
 
         public StartItemViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+            : base(NavigationContext.DesignContext())
         {
         }
 

@@ -44,7 +44,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Data
             _selectMainMotoMocoNode = selectMainMotoMocoNode;
         }
 
-        public OfficecInspectionSideListFilterViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext()) { }
+        public OfficecInspectionSideListFilterViewModel() : base(NavigationContext.DesignContext()) { }
 
         #endregion
 

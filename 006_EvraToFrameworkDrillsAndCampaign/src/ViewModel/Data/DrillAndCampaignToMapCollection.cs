@@ -32,7 +32,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Data
         /// Parameterless constructor for design-time data, using the design navigation context.
         /// </summary>
         public DrillAndCampaignToMapCollection()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+            : base(NavigationContext.DesignContext())
         {
             if (IsInDesignMode) { }
         }

@@ -30,7 +30,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Data
             AutoPage = true;
         }
 
-        public DueFindingsScrollCollection() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), autoLoad: false)
+        public DueFindingsScrollCollection() : base(NavigationContext.DesignContext(), autoLoad: false)
         {
             if (IsInDesignMode)
             {

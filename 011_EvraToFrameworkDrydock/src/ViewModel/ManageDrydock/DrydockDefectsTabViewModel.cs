@@ -24,7 +24,7 @@ namespace EvraTo.Framework.Drydock.ViewModel.ManageDrydock
         /// Design-time constructor using the design navigation context.
         /// </summary>
         public DrydockDefectsTabViewModel()
-            : base(Framework.Common.Services.Default.NavigationContext.DesignContext(), "DEFECTS", true, false)
+            : base(NavigationContext.DesignContext(), "DEFECTS", true, false)
         {
         }
 

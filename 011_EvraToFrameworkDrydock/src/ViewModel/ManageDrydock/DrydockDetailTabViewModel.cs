@@ -72,7 +72,7 @@ namespace EvraTo.Framework.Drydock.ViewModel.ManageDrydock
             _vesselId = vesselId;
         }
 
-        public DrydockDetailTabViewModel() : base(Framework.Common.Services.Default.NavigationContext.DesignContext(), "DETAILS", true, true)
+        public DrydockDetailTabViewModel() : base(NavigationContext.DesignContext(), "DETAILS", true, true)
         {
             if (IsInDesignMode)
             { }

@@ -15,7 +15,7 @@ namespace EvraTo.Framework.Drydock.ViewModel.ManageDrydock
         /// </summary>
         public DrydockLogsTabViewModel(INavigationContext navigationContext) : base(navigationContext, "LOGS", true, false)
         { }
-        public DrydockLogsTabViewModel() : base(Framework.Common.Services.Default.NavigationContext.DesignContext(), "LOGS", true, false)
+        public DrydockLogsTabViewModel() : base(NavigationContext.DesignContext(), "LOGS", true, false)
         {
             if (IsInDesignMode)
             { }

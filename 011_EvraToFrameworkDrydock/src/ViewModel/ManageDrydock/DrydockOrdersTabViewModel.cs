@@ -15,7 +15,7 @@ namespace EvraTo.Framework.Drydock.ViewModel.ManageDrydock
         /// </summary>
         public DrydockOrdersTabViewModel(INavigationContext navigationContext) : base(navigationContext, "ORDERS", true, false)
         { }
-        public DrydockOrdersTabViewModel() : base(Framework.Common.Services.Default.NavigationContext.DesignContext(), "ORDERS", true, false)
+        public DrydockOrdersTabViewModel() : base(NavigationContext.DesignContext(), "ORDERS", true, false)
         {
             if (IsInDesignMode)
             { }

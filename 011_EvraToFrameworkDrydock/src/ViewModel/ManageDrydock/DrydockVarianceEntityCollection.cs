@@ -36,7 +36,7 @@ namespace EvraTo.Framework.Drydock.ViewModel.ManageDrydock
             }
         }
 
-        public DrydockVarianceEntityCollection() : base(Framework.Common.Services.Default.NavigationContext.DesignContext())
+        public DrydockVarianceEntityCollection() : base(NavigationContext.DesignContext())
         { if (IsInDesignMode) { } }
 
         protected override void RaiseCommandChanges()

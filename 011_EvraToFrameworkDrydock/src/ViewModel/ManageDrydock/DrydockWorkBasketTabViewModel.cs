@@ -13,7 +13,7 @@ namespace EvraTo.Framework.Drydock.ViewModel.ManageDrydock
     {
         public DrydockWorkBasketTabViewModel(INavigationContext navigationContext) : base(navigationContext, "PMS WORK BASKET", true, false)
         { }
-        public DrydockWorkBasketTabViewModel() : base(Framework.Common.Services.Default.NavigationContext.DesignContext(), "PMS WORK BASKET", true, false)
+        public DrydockWorkBasketTabViewModel() : base(NavigationContext.DesignContext(), "PMS WORK BASKET", true, false)
         {
             if (IsInDesignMode)
             { }

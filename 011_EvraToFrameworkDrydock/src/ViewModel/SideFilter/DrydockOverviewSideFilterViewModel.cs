@@ -141,7 +141,7 @@ namespace EvraTo.Framework.Drydock.ViewModel.SideFilter
         /// Design-time constructor; outside design mode it leaves the tree and lookup null, so the
         /// other members can only be used with instances built by the main constructor.
         /// </summary>
-        public DrydockOverviewSideFilterViewModel() : base(Framework.Common.Services.Default.NavigationContext.DesignContext())
+        public DrydockOverviewSideFilterViewModel() : base(NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {

@@ -43,7 +43,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
             Messenger.Default.Register<MOCTaskPermitViewModel>(this, this.ID, AddPermit);
         }
         public TaskBreakDownPermitCollectionViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+            : base(NavigationContext.DesignContext())
         {
 
             if (IsInDesignMode)

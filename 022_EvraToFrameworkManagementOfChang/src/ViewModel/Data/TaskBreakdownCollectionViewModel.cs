@@ -67,7 +67,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
             Initialize(_managementOfChangeDetail);
         }
         public TaskBreakdownCollectionViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+            : base(NavigationContext.DesignContext())
         {
             // The numbered sample steps are built only for the designer. At runtime this
             // constructor leaves the list empty.

@@ -239,7 +239,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
             // once RefreshAsync has loaded the change detail.
             if (IsInDesignMode)
             {
-                TabItemCollection = new TabCollectionViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(),
+                TabItemCollection = new TabCollectionViewModel(NavigationContext.DesignContext(),
                     new ChangeDetailsTabViewModel(),
                     new MapRiskAssessmentTabViewModel(NavigationContext),
                     new ApproveTabViewModel()

@@ -181,7 +181,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
         /// Designer-only constructor; the sample data is built only when IsInDesignMode is true, so
         /// at run time nothing is loaded.
         /// </summary>
-        public ChangeDetailsTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "CHANGE DETAILS")
+        public ChangeDetailsTabViewModel() : base(NavigationContext.DesignContext(), "CHANGE DETAILS")
         {
             if (IsInDesignMode)
             {
@@ -196,7 +196,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
                     ObjectOfChange = "To fix a Pipe with a valve on the gas oil return pipe from AEs to gas oil service tank.",
                     DetailsOfChange = @"Plug on the gas oil return pipe to gas oil service tank from AE removed and fitted with a pipe and a valve.",
                     ReasonForChange = @"Pipe and valve fitted to facilitate drawing the sample of gas oil return from AEs to check the condition of oil in order to find the HSFO ingress to gas oil in case 3 way valves on the AE fuel oil system leaks."
-                }, EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
+                }, NavigationContext.DesignContext());
 
                 MocDetail.TaskBreakdownList = new List<EvraTo.Contracts.Custom.ManagementOfChange.MOCTaskBreakDownDetail>();
                 MocDetail.TaskBreakdownList.Add(new EvraTo.Contracts.Custom.ManagementOfChange.MOCTaskBreakDownDetail()

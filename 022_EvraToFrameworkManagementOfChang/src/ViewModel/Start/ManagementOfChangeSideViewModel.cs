@@ -127,11 +127,11 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
         /// design mode.
         /// </summary>
         public ManagementOfChangeSideViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+            : base(NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {
-                _vessels = new VesselFilters(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), true, UserMenuItemType.TechnicalOffice);
+                _vessels = new VesselFilters(NavigationContext.DesignContext(), true, UserMenuItemType.TechnicalOffice);
                 _vessels.Initialise();
             }
         }

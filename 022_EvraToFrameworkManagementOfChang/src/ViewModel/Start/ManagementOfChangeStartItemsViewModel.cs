@@ -508,7 +508,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
         /// The parameterless constructor exists for the XAML designer. It uses the design-time
         /// navigation context and registers no messages.
         /// </summary>
-        public ManagementOfChangeStartItemsViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "Management Of Change Detail")
+        public ManagementOfChangeStartItemsViewModel() : base(NavigationContext.DesignContext(), "Management Of Change Detail")
         {
             // Sample rows and counts are added only in the designer, never at run time.
             if (IsInDesignMode)

@@ -45,7 +45,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data
         }
 
         public OfficeDocSummaryCollectionViewModel()
-                : base(Common.Services.Default.NavigationContext.DesignContext())
+                : base(NavigationContext.DesignContext())
         {
         }
 

@@ -58,7 +58,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data
         }
 
         public RightShipSummaryCollectionViewModel()
-                : base(Common.Services.Default.NavigationContext.DesignContext())
+                : base(NavigationContext.DesignContext())
         {
         }
 

@@ -54,7 +54,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
         /// For the designer
         /// </summary>
         public ChangeOfficeDetailsTabViewModel() :
-            base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "CHANGE DETAILS", true, true)
+            base(NavigationContext.DesignContext(), "CHANGE DETAILS", true, true)
         {
 
             if (IsInDesignMode)
@@ -71,7 +71,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
                         ObjectOfChange = "To fix a Pipe with a valve on the gas oil return pipe from AEs to gas oil service tank.",
                         DetailsOfChange = "Plug on the gas oil return pipe to gas oil service tank from AE removed and fitted with a pipe and a valve.",
                         ReasonForChange = "Pipe and valve fitted to facilitate drawing the sample of gas oil return from AEs to check the condition of oil in order to find the HSFO ingress to gas oil in case 3 way valves on the AE fuel oil system leaks."
-                    }, EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
+                    }, NavigationContext.DesignContext());
                 // FOR DESIGN MODE ONLY
                 MocDetail.TaskBreakdownList = new System.Collections.Generic.List<OfficeMOCTaskBreakDownDetail>();
                 MocDetail.TaskBreakdownList.Add(new OfficeMOCTaskBreakDownDetail()

@@ -151,7 +151,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
             if (IsInDesignMode)
             {
                 TabItemCollection = new TabCollectionViewModel(
-                EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(),
+                NavigationContext.DesignContext(),
                 new OfficeChangeDetailsTabViewModel(),
                 new OfficeMapRiskAssessmentTabViewModel(NavigationContext),
                 new OfficeApproveTabViewModel());

@@ -62,7 +62,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
         }
 
         public OfficeApproveTaskDetailsTabViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "TASK DETAILS", false)
+            : base(NavigationContext.DesignContext(), "TASK DETAILS", false)
         {
             if (IsInDesignMode)
             {

@@ -119,7 +119,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
         /// <summary>
         /// Design-time constructor; sample data is created only inside the designer.
         /// </summary>
-        public OfficeImplementationTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "IMPLEMENTATION", true, false)
+        public OfficeImplementationTabViewModel() : base(NavigationContext.DesignContext(), "IMPLEMENTATION", true, false)
         {
             if (IsInDesignMode)
             {

@@ -52,7 +52,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
             {
                 // Design mode has no live navigation context, so the dashboard is built on the
                 // design context for the designer preview.
-                Detail = new OfficeManagementOfChangeDashboardViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
+                Detail = new OfficeManagementOfChangeDashboardViewModel(NavigationContext.DesignContext());
             }
         }
 

@@ -159,7 +159,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
         /// design mode.
         /// </summary>
         public OfficeMapRiskAssessmentTabViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "RISK ASSESSMENT", true, false)
+            : base(NavigationContext.DesignContext(), "RISK ASSESSMENT", true, false)
         {
             if (IsInDesignMode)
             {

@@ -57,7 +57,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
             this.SharedObject = sharedObject;
         }
         public OfficeStaffDetailsTabViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "STAFF DETAILS", true, false)
+            : base(NavigationContext.DesignContext(), "STAFF DETAILS", true, false)
         {
             // The design-time row gives the designer something to render; it is never reached at
             // runtime.

@@ -46,7 +46,7 @@ namespace EvraTo.Framework.AutoLog.ViewModels.Start.VesselListing
         /// Parameterless constructor for the designer; it only fills sample lookup and filter data
         /// in design mode.
         /// </summary>
-        public VesselListingSideViewModel() : base(Common.Services.Default.NavigationContext.DesignContext(), "Vessel tree")
+        public VesselListingSideViewModel() : base(NavigationContext.DesignContext(), "Vessel tree")
         {
             if (IsInDesignMode)
             {
@@ -56,7 +56,7 @@ namespace EvraTo.Framework.AutoLog.ViewModels.Start.VesselListing
                     Entity = new VesselLookupWrapper(new ManagementVesselDetail())
                 };
 
-                VesselFilter = new VesselFilters(Common.Services.Default.NavigationContext.DesignContext(), true, new UserMenuItemType[] { UserMenuItemType.Routing});
+                VesselFilter = new VesselFilters(NavigationContext.DesignContext(), true, new UserMenuItemType[] { UserMenuItemType.Routing});
 
             }
         }

@@ -73,7 +73,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel
         {
             if (IsInDesignMode)
             {
-                HookContext(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
+                HookContext(NavigationContext.DesignContext());
                 DrillDetails = new DrillCampaignVesselDetailViewModel(new DrillCampaignVesselDetail
                 {
                     VdcTitle = "Test",

@@ -76,12 +76,12 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel
             OnInitialised();
         }
 
-        public DrillDownPendingViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+        public DrillDownPendingViewModel() : base(NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {
-                ReviewSummary = new SpecialisedObservableCollection<DrillPendingVesselViewModel>(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
-                ReviewSummary.Add(new DrillPendingVesselViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+                ReviewSummary = new SpecialisedObservableCollection<DrillPendingVesselViewModel>(NavigationContext.DesignContext());
+                ReviewSummary.Add(new DrillPendingVesselViewModel(NavigationContext.DesignContext())
                 {
                     VesselName = "Queen Sapphire",
                     ReviewsCount = 1,

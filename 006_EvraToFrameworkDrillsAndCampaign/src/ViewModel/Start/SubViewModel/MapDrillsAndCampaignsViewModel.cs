@@ -95,7 +95,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel
             // the view without live services.
             if (IsInDesignMode)
             {
-                HookContext(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
+                HookContext(NavigationContext.DesignContext());
             }
         }
 

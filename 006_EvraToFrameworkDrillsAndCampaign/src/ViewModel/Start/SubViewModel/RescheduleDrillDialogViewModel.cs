@@ -98,7 +98,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel
         {
             if (IsInDesignMode)
             {
-                RescheduleHistory = new SpecialisedObservableCollection<DrillRescheduleHistoryDetailViewModel>(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
+                RescheduleHistory = new SpecialisedObservableCollection<DrillRescheduleHistoryDetailViewModel>(NavigationContext.DesignContext());
                 AddDummyHistory();
             }
         }
@@ -192,7 +192,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel
 
         private void AddDummyHistory()
         {
-            INavigationContext context = EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext();
+            INavigationContext context = NavigationContext.DesignContext();
             RescheduleHistory.Add(new DrillRescheduleHistoryDetailViewModel(new DrillRescheduleHistoryDetail { ApproverComment = "Approved", ApproverName = "Alex Sample", ApproverRole = "Chief Officer", NewDueDate = DateTime.Now, PreviousDueDate = DateTime.Now.AddDays(-12), RequestedDueDate = DateTime.Now, RequesterComment = "Requester reason", RequesterName = "Jordan Example", RequesterRole = "PPM Administrator", StatusDescription = "Approved", StatusShortCode = "A" }, context));
             RescheduleHistory.Add(new DrillRescheduleHistoryDetailViewModel(new DrillRescheduleHistoryDetail { ApproverComment = "Approved", ApproverName = "Sample, Chris", ApproverRole = "Chief Officer", NewDueDate = DateTime.Now, PreviousDueDate = DateTime.Now.AddDays(-12), RequestedDueDate = DateTime.Now, RequesterComment = "Requester reason", RequesterName = "Example, Robin", RequesterRole = "PPM Administrator", StatusDescription = "Approved", StatusShortCode = "A" }, context));
             RescheduleHistory.Add(new DrillRescheduleHistoryDetailViewModel(new DrillRescheduleHistoryDetail { ApproverComment = "Rejected", ApproverName = "Test, Morgan", ApproverRole = "Chief Officer", NewDueDate = DateTime.Now, PreviousDueDate = DateTime.Now.AddDays(-12), RequestedDueDate = DateTime.Now, RequesterComment = "Requester reason", RequesterName = "Demo, Casey", RequesterRole = "Master", StatusDescription = "Rejected", StatusShortCode = "RJ" }, context));

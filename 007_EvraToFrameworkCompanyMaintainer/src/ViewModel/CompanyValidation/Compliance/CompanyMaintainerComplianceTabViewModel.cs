@@ -38,7 +38,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
         {
         }
 
-        public CompanyMaintainerComplianceTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "COMPLIANCE", false)
+        public CompanyMaintainerComplianceTabViewModel() : base(NavigationContext.DesignContext(), "COMPLIANCE", false)
         {
         }
 

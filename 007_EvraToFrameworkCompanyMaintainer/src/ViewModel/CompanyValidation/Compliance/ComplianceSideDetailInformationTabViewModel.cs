@@ -82,7 +82,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
         /// <summary>
         /// Initializes a new instance of the <see cref="ComplianceSideDetailInformationTabViewModel" /> class.
         /// </summary>
-        public ComplianceSideDetailInformationTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "", false)
+        public ComplianceSideDetailInformationTabViewModel() : base(NavigationContext.DesignContext(), "", false)
         {
         }
         #endregion

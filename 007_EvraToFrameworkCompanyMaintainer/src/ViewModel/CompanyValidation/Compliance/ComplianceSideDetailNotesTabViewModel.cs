@@ -291,7 +291,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
         /// <summary>
         /// Initializes a new instance of the <see cref="ComplianceSideDetailNotesTabViewModel"/> class.
         /// </summary>
-        public ComplianceSideDetailNotesTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "", false)
+        public ComplianceSideDetailNotesTabViewModel() : base(NavigationContext.DesignContext(), "", false)
         {
         }
 

@@ -103,7 +103,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
         /// <summary>
         /// Initializes a new instance of the <see cref="ComplianceSideDetailViewModel"/> class.
         /// </summary>
-        public ComplianceSideDetailViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+        public ComplianceSideDetailViewModel() : base(NavigationContext.DesignContext())
         {
         }
 

@@ -35,7 +35,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
         /// Design-time constructor. It leaves the responsibility callback null, so the
         /// vetting-documents child gets a null action.
         /// </summary>
-        public VettingApproverSignOffComplianceTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "COMPLIANCE")
+        public VettingApproverSignOffComplianceTabViewModel() : base(NavigationContext.DesignContext(), "COMPLIANCE")
         {
 
         }

@@ -47,7 +47,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
         }
 
         #region Constructor for Design Time
-        public VettingApproverSignOffVettingDocumentsTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "VETTING DOCUMENTS")
+        public VettingApproverSignOffVettingDocumentsTabViewModel() : base(NavigationContext.DesignContext(), "VETTING DOCUMENTS")
         { }
         #endregion
 

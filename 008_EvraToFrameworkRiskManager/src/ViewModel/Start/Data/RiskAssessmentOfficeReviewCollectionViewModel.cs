@@ -61,7 +61,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.Data
         /// Design-time constructor, so the designer can build the view model without a live
         /// navigation context.
         /// </summary>
-        public RiskAssessmentOfficeReviewCollectionViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+        public RiskAssessmentOfficeReviewCollectionViewModel() : base(NavigationContext.DesignContext())
         {
         }
 

@@ -250,11 +250,11 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
         }
 
         public RiskAssessmentSideViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+            : base(NavigationContext.DesignContext())
         {
             if (IsInDesignMode == true)
             {
-                _vessels = new VesselFilters(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), true, new UserMenuItemType[] { });
+                _vessels = new VesselFilters(NavigationContext.DesignContext(), true, new UserMenuItemType[] { });
                 if (_vessels != null)
                 {
                     _vessels.Initialise();

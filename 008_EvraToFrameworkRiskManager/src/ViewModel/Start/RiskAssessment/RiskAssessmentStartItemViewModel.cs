@@ -151,7 +151,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
         /// Initializes a new instance of the <see cref="RiskAssessmentStartItemViewModel" /> class.
         /// </summary>
         public RiskAssessmentStartItemViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+            : base(NavigationContext.DesignContext())
         {
             // Create Design time data;
             if (this.IsInDesignMode)

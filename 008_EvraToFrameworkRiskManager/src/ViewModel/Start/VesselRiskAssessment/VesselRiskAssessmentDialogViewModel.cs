@@ -150,14 +150,14 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.VesselRiskAssessment
         {
             if (IsInDesignMode)
             {
-                SharedObject = new GenericRiskAssessmentDetailViewModel(new GenericRiskAssessmentDetail(), EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+                SharedObject = new GenericRiskAssessmentDetailViewModel(new GenericRiskAssessmentDetail(), NavigationContext.DesignContext())
                 {
                     RagActivity = "Deck",
                     RagInterval = 12,
                 };
                 SharedObject.SystemAreaDescription = "1. Navigation";
 
-                HazardList = new SpecialisedObservableCollection<GenericHazardsDetailViewModel>(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
+                HazardList = new SpecialisedObservableCollection<GenericHazardsDetailViewModel>(NavigationContext.DesignContext());
                 HazardList.Add(new GenericHazardsDetailViewModel(new GenericHazardsDetail
                 {
                     RghNumber = 1,
@@ -168,7 +168,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.VesselRiskAssessment
                     RghRiskFactor = "4. Significant Risk",
                     RghUpdatedBy = "Office",
                     RghUpdatedOn = new DateTime(2017, 06, 20)
-                }, EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+                }, NavigationContext.DesignContext())
                 {
                     SerialNumber = 1,
                     RiskColor = KPI.Bad,
@@ -178,7 +178,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.VesselRiskAssessment
                 HazardListCount = HazardList.ItemsCount;
                 SelectedHazard = HazardList.FirstOrDefault();
 
-                DetailsView = new VesselRiskAssessmentHazardDetailViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), false);
+                DetailsView = new VesselRiskAssessmentHazardDetailViewModel(NavigationContext.DesignContext(), false);
                 HazardListType = true;
 
                 MaxRisk = new ResidualRiskViewModel()

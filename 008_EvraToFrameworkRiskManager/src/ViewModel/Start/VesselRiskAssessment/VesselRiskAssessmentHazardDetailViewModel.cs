@@ -39,11 +39,11 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.VesselRiskAssessment
         /// Parameterless constructor for the designer; outside design mode it only attaches to the
         /// design context.
         /// </summary>
-        public VesselRiskAssessmentHazardDetailViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+        public VesselRiskAssessmentHazardDetailViewModel() : base(NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {
-                SelectedHazard = new GenericHazardsDetailViewModel(new EvraTo.Contracts.Custom.Risk_Assessment.GenericHazardsDetail(), EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+                SelectedHazard = new GenericHazardsDetailViewModel(new EvraTo.Contracts.Custom.Risk_Assessment.GenericHazardsDetail(), NavigationContext.DesignContext())
                 {
                     RghControls = "Test existing control measure\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n",
                     RiskColor = Common.Model.KPI.Bad,

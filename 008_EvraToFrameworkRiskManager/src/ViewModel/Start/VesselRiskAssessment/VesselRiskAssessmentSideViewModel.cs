@@ -228,11 +228,11 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.VesselRiskAssessment
     /// Parameterless constructor for the designer; outside design mode it leaves every filter group
     /// null.
     /// </summary>
-    public VesselRiskAssessmentSideViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+    public VesselRiskAssessmentSideViewModel() : base(NavigationContext.DesignContext())
     {
       if (IsInDesignMode)
       {
-        _vessels = new VesselFilters(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), true);
+        _vessels = new VesselFilters(NavigationContext.DesignContext(), true);
         _vessels.Initialise();
       }
     }

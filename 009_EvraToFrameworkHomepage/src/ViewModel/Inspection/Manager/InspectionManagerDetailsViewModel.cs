@@ -28,7 +28,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Inspection.Manager
         /// <summary>
         /// To support Visual Studio - binding at design time
         /// </summary>
-        public InspectionManagerDetailsViewModel() : this(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+        public InspectionManagerDetailsViewModel() : this(NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {

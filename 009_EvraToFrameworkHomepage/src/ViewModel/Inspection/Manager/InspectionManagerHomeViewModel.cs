@@ -36,7 +36,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Inspection.Manager
             {
                 // Design-time only: navigating with the design context sets up the child view
                 // models so the designer has something to bind to.
-                NavigateTo(new NavigationInfo(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), false), null);
+                NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), false), null);
             }
         }
 

@@ -127,7 +127,7 @@ namespace EvraTo.Framework.Common.ViewModel
         /// Design-time constructor; it leaves the selection action null and search disabled.
         /// </summary>
         protected BaseLookupViewModel()
-            : base(Services.Default.NavigationContext.DesignContext(), false)
+            : base(NavigationContext.DesignContext(), false)
         {
         }
 

@@ -53,7 +53,7 @@ namespace EvraTo.Framework.Common.ViewModel
 
         public IViewModelService VMService => _vmService ?? (_vmService = ServiceLocator.Current.GetInstance<IViewModelService>());
 
-        public INavigationContext NavigationContext => _navigationContext;
+        public Services.Default.NavigationContext NavigationContext => _navigationContext as Services.Default.NavigationContext;
 
         /// <summary>
         /// This view model's own id, a GUID, under which it marks its context busy or dirty.

@@ -134,7 +134,7 @@ namespace EvraTo.Framework.Common.ViewModel
             {
                 // One shared placeholder for every unexpanded branch; it gives the tree view an
                 // expander arrow without fetching anything.
-                return _dummyItem ?? (_dummyItem = new CheckableUserMenuItem(new UserMenuItem() {DisplayText = "DummyItem!!!"}, new List<string>(), false, Services.Default.NavigationContext.DesignContext(), true));
+                return _dummyItem ?? (_dummyItem = new CheckableUserMenuItem(new UserMenuItem() {DisplayText = "DummyItem!!!"}, new List<string>(), false, NavigationContext.DesignContext(), true));
             }
         }
 

@@ -10,7 +10,7 @@ namespace EvraTo.Framework.Common.ViewModel
     public class FilterItemSeperator : BaseFilterItem<object>
     {
         public FilterItemSeperator()
-            : base(Services.Default.NavigationContext.DesignContext(), "Seperator", null, "Seperator", FilterTypes.Seperator, null)
+            : base(NavigationContext.DesignContext(), "Seperator", null, "Seperator", FilterTypes.Seperator, null)
         {
         }
     }

@@ -8,6 +8,6 @@ namespace EvraTo.Framework.Common.ViewModel
     public interface IDragData
     {
         string DragTitle { get; }
-        INavigationContext NavigationContext { get; }
+        Services.Default.NavigationContext NavigationContext { get; }
     }
 }

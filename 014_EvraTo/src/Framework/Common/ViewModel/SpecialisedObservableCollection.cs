@@ -87,7 +87,7 @@ namespace EvraTo.Framework.Common.ViewModel
 
         public IViewModelService VMService => _vmService ?? (_vmService = ServiceLocator.Current.GetInstance<IViewModelService>());
 
-        public INavigationContext NavigationContext => _navigationContext;
+        public Services.Default.NavigationContext NavigationContext => _navigationContext as Services.Default.NavigationContext;
 
         public bool IsInDesignMode => ViewModelBase.IsInDesignModeStatic;
 

@@ -57,7 +57,7 @@ namespace EvraTo.Framework.Common.ViewModel {
         /// </summary>
         public static TreeItemViewModel DummyItem {
             get {
-                return _dummyItem ?? (_dummyItem = new TreeItemViewModel(Services.Default.NavigationContext.DesignContext(), false) {
+                return _dummyItem ?? (_dummyItem = new TreeItemViewModel(NavigationContext.DesignContext(), false) {
                     Title = "Dummy Item!!!",
                     _isDummyItem = true
                 });

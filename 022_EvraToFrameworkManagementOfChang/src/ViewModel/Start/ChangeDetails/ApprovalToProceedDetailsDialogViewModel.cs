@@ -65,7 +65,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.ChangeDetails
         {
             if (IsInDesignMode)
             {
-                INavigationContext context = EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext();
+                INavigationContext context = NavigationContext.DesignContext();
                 MOCApprovalDetail = new MOCApprovalDetailViewModel(context);
                 MOCApprovalDetail.Reason = "Reason";
                 CheckList = new List<MocCheckListDetailViewModel>()

@@ -79,7 +79,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.ChangeDetails
         #region Constructor
         public BrowseChangeDetailsTabViewModel(INavigationContext context) : base(context, "CHANGE DETAILS", true, false)
         { }
-        public BrowseChangeDetailsTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "CHANGE DETAILS", true, false)
+        public BrowseChangeDetailsTabViewModel() : base(NavigationContext.DesignContext(), "CHANGE DETAILS", true, false)
         {
             if (IsInDesignMode)
             {
@@ -93,7 +93,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.ChangeDetails
                     ProposedStartDate = DateTime.Now.AddDays(1),
                     EstimatedEndDate = DateTime.Now.AddDays(15),
                     InitiatedBy = "VESSEL"
-                }, EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
+                }, NavigationContext.DesignContext());
                 TaskBreakdownItems = new TaskBreakdownCollectionViewModel();
             }
         }

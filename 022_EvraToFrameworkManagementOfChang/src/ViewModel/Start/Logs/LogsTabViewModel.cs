@@ -41,7 +41,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Logs
         /// <summary>
         /// Constructor needed for runtime into designer.
         /// </summary>
-        public LogsTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "LOGS", false)
+        public LogsTabViewModel() : base(NavigationContext.DesignContext(), "LOGS", false)
         {
             // Sample entry shown only in the designer.
             if (IsInDesignMode)

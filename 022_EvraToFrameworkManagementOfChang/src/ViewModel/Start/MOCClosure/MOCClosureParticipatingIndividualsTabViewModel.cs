@@ -49,7 +49,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.MOCClosure
         /// false and GetImplementationUsersForSave returns null.
         /// </summary>
         public MOCClosureParticipatingIndividualsTabViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "PARTICIPATING INDIVIDUALS", true, false)
+            : base(NavigationContext.DesignContext(), "PARTICIPATING INDIVIDUALS", true, false)
         {
             if (IsInDesignMode)
             {

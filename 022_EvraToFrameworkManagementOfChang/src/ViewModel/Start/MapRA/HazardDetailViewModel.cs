@@ -45,7 +45,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.MapRA
         }
 
         public HazardDetailViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+            : base(NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {

@@ -135,7 +135,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
         /// Initializes a new instance of the dashboard overview tab view model
         /// </summary>
         public PlanningManagerOverViewTabViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "Overview", true)
+            : base(NavigationContext.DesignContext(), "Overview", true)
         {
             // The design-time constructor does no loading and no messenger registration.
             if (IsInDesignMode)

@@ -233,11 +233,11 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
         /// <summary>
         /// For Xaml designer support only.
         /// </summary>
-        public AddOfficeSubTaskDetailTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "DETAILS", false)
+        public AddOfficeSubTaskDetailTabViewModel() : base(NavigationContext.DesignContext(), "DETAILS", false)
         {
             if (IsInDesignMode)
             {
-                var context = EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext();
+                var context = NavigationContext.DesignContext();
                 Attachments = new DocumentDetailCollectionViewModel();
                 CheckList = new CommonOfficeMOCCheckListEditableCollection();
                 _estimateEndDate = DateTime.Now.AddMonths(1);

@@ -76,7 +76,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
         }
 
         public AddOfficeSubTaskLinksTabViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "LINKS & PERMITS", true, false)
+            : base(NavigationContext.DesignContext(), "LINKS & PERMITS", true, false)
         {
         }
 

@@ -76,7 +76,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
         /// never calls InitialiseTaskDetailsList.
         /// </summary>
         public OfficeMOCTaskDetailsTabViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "TASK DETAILS", hasError: true, isCloseAble: true)
+            : base(NavigationContext.DesignContext(), "TASK DETAILS", hasError: true, isCloseAble: true)
         {
             if (IsInDesignMode)
                 AddDummyData();

@@ -54,7 +54,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.Attachment
         /// Parameterless constructor for design-time data. At runtime it returns early and leaves
         /// the lists null, so Refresh creates them.
         /// </summary>
-        public OfficeAttachmentTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "ATTACHMENTS", true, false)
+        public OfficeAttachmentTabViewModel() : base(NavigationContext.DesignContext(), "ATTACHMENTS", true, false)
         {
             if (!IsInDesignMode)
                 return;

@@ -168,7 +168,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.ChangeDetail
         /// <summary>
         /// Initializes a new instance of the <see cref="BrowseOfficeChangeDetailsTabViewModel"/> class.
         /// </summary>
-        public BrowseOfficeChangeDetailsTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "CHANGE DETAILS", true, false)
+        public BrowseOfficeChangeDetailsTabViewModel() : base(NavigationContext.DesignContext(), "CHANGE DETAILS", true, false)
         {
             // Sample data for the designer only. The parameterless constructor otherwise leaves
             // every property unset.
@@ -184,7 +184,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.ChangeDetail
                     ProposedStartDate = System.DateTime.Now.AddDays(1),
                     EstimatedEndDate = System.DateTime.Now.AddDays(15),
                     InitiatedBy = "VESSEL"
-                }, EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
+                }, NavigationContext.DesignContext());
                 TaskBreakdownItems = new TaskBreakdownCollectionViewModel();
             }
         }

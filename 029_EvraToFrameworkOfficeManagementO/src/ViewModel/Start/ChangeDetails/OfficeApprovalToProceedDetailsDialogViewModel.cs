@@ -137,7 +137,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.ChangeDetail
             // RefreshAsync runs.
             if (IsInDesignMode)
             {
-                var navigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext();
+                var navigationContext = NavigationContext.DesignContext();
                 MOCApprovalDetail = new OfficeMOCApprovalDetailViewModel(navigationContext);
                 MOCApprovalDetail.Reason = "Reason";
                 CheckList = new List<OfficeMocCheckListDetailViewModel>

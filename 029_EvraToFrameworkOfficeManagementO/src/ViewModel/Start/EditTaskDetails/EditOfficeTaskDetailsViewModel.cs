@@ -76,7 +76,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.EditTaskDeta
                 _linksTab = new EditOfficeTaskLinksTabViewModel();
 
                 TabItems = new TabCollectionViewModel(
-                    EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(),
+                    NavigationContext.DesignContext(),
                     _detailsTab, _linksTab);
             }
         }

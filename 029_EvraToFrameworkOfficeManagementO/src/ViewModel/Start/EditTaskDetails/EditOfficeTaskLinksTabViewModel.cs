@@ -80,7 +80,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.EditTaskDeta
         }
 
         public EditOfficeTaskLinksTabViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "LINKS & PERMITS", hideCloseButton: true)
+            : base(NavigationContext.DesignContext(), "LINKS & PERMITS", hideCloseButton: true)
         {
             if (IsInDesignMode)
             {

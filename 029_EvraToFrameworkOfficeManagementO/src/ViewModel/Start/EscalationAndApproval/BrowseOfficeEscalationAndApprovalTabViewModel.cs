@@ -131,7 +131,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.EscalationAn
         }
 
         public BrowseOfficeEscalationAndApprovalTabViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), Constant.EscalationAndApprovalTab, true, false)
+            : base(NavigationContext.DesignContext(), Constant.EscalationAndApprovalTab, true, false)
         {
             if (this.IsInDesignMode)
             {

@@ -52,9 +52,9 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.FinalOfficeM
             // Sample rows so the designer shows a populated list; none of this runs at runtime.
             if (IsInDesignMode)
             {
-                ReviewOfficeEscalationDetailsCollectionViewModel items = new ReviewOfficeEscalationDetailsCollectionViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
+                ReviewOfficeEscalationDetailsCollectionViewModel items = new ReviewOfficeEscalationDetailsCollectionViewModel(NavigationContext.DesignContext());
 
-                items.Add(new Common.Module.ViewModelBase.OfficeManagementOfChange.ReviewOfficeMOCTaskEscalationViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+                items.Add(new Common.Module.ViewModelBase.OfficeManagementOfChange.ReviewOfficeMOCTaskEscalationViewModel(NavigationContext.DesignContext())
                 {
                     MedId = "D90200005395",
                     VesId = "GLAS00010198",
@@ -65,7 +65,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.FinalOfficeM
                     EscalationApprovedOn = new System.DateTime(2023, 8, 14),
                 });
 
-                items.Add(new Common.Module.ViewModelBase.OfficeManagementOfChange.ReviewOfficeMOCTaskEscalationViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+                items.Add(new Common.Module.ViewModelBase.OfficeManagementOfChange.ReviewOfficeMOCTaskEscalationViewModel(NavigationContext.DesignContext())
                 {
                     MedId = "D90200005396",
                     VesId = "GLAS00010198",

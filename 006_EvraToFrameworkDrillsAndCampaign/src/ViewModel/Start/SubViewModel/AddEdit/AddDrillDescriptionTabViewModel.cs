@@ -59,7 +59,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.AddEd
         /// Parameterless constructor for the designer, using a design navigation context.
         /// </summary>
         public AddDrillDescriptionTabViewModel() :
-            base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "PURPOSE & DESCRIPTION", true, false)
+            base(NavigationContext.DesignContext(), "PURPOSE & DESCRIPTION", true, false)
         {
             if (base.IsInDesignMode)
             {

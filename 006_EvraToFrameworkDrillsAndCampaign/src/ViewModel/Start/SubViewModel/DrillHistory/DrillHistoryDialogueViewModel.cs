@@ -39,7 +39,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.Drill
         {
             if (this.IsInDesignMode)
             {
-                this.HookContext(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
+                this.HookContext(NavigationContext.DesignContext());
                 // The design-time tab set differs from the runtime one: it shows reschedule
                 // history instead of participants.
                 Items = new TabCollectionViewModel(this.NavigationContext, new DrillHistorySummaryTabViewModel(), new DrillRescheduleHistoryTabViewModel());

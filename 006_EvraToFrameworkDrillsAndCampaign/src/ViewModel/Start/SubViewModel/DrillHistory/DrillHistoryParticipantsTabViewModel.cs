@@ -34,7 +34,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.Drill
         /// <summary>
         /// Default Constructor
         /// </summary>
-        public DrillHistoryParticipantsTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "SUMMARY", true)
+        public DrillHistoryParticipantsTabViewModel() : base(NavigationContext.DesignContext(), "SUMMARY", true)
         {
             if (IsInDesignMode)
             {

@@ -31,13 +31,13 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.Drill
         /// <summary>
         /// Default constructor
         /// </summary>
-        public DrillRescheduleHistoryTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "RESCHEDULE HISTORY", false)
+        public DrillRescheduleHistoryTabViewModel() : base(NavigationContext.DesignContext(), "RESCHEDULE HISTORY", false)
         {
             if (IsInDesignMode)
             {
                 // At design time the collection must exist before the sample rows are added,
                 // because nothing else creates it in this constructor.
-                RescheduleHistory = new SpecialisedObservableCollection<DrillRescheduleHistoryDetailViewModel>(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
+                RescheduleHistory = new SpecialisedObservableCollection<DrillRescheduleHistoryDetailViewModel>(NavigationContext.DesignContext());
                 AddDummyHistory();
             }
         }

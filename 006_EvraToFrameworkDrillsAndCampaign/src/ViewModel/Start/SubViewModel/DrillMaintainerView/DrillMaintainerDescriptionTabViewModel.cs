@@ -45,7 +45,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.Drill
         }
 
         public DrillMaintainerDescriptionTabViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "PURPOSE & DESCRIPTION", true, false)
+            : base(NavigationContext.DesignContext(), "PURPOSE & DESCRIPTION", true, false)
         {
             if (IsInDesignMode)
             {

@@ -138,7 +138,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Detail
         /// Design-time constructor. It uses the design navigation context and passes false where
         /// the runtime constructor passes true.
         /// </summary>
-        public MDMValidatorDetailsTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "DETAILS", false)
+        public MDMValidatorDetailsTabViewModel() : base(NavigationContext.DesignContext(), "DETAILS", false)
         {
         }
         #endregion

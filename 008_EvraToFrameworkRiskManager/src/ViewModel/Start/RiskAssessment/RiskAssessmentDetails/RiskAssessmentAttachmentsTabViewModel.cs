@@ -41,7 +41,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment.RiskAssess
         /// Initializes a new instance of the <see cref="RiskAssessmentAttachmentsTabViewModel" /> class.
         /// </summary>
         public RiskAssessmentAttachmentsTabViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "ATTACHMENTS", false)
+            : base(NavigationContext.DesignContext(), "ATTACHMENTS", false)
         {
             if (this.IsInDesignMode)
             {

@@ -44,17 +44,17 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment.RiskAssess
         /// Default Constructor
         /// </summary>
         public RiskAssessmentOfficeReviewTabViewModel()
-            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "OFFICE REVIEW", false)
+            : base(NavigationContext.DesignContext(), "OFFICE REVIEW", false)
         {
             if (IsInDesignMode)
             {
                 if (OfficeReviews == null)
                 {
-                    OfficeReviews = new RiskAssessmentOfficeReviewCollectionViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
+                    OfficeReviews = new RiskAssessmentOfficeReviewCollectionViewModel(NavigationContext.DesignContext());
                 }
 
                 OfficeReviews.Add(
-                    new RiskAssessmentOfficeReviewViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+                    new RiskAssessmentOfficeReviewViewModel(NavigationContext.DesignContext())
                     {
                         SerialNumber = 1,
                         UpdatedBy = "Office",
