@@ -13,14 +13,11 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.CommonRequests;
 using EvraTo.Framework.Common.Model.Company;
 using EvraTo.Framework.Common.Model.Company.NodeJs;
 using EvraTo.Framework.Common.Model.Document;
 using EvraTo.Framework.Common.Model.DocumentManager;
-using EvraTo.Framework.Common.Module.ViewModel.Document;
 
 namespace EvraTo.Framework.Common.Module.ViewModel.Data
 {

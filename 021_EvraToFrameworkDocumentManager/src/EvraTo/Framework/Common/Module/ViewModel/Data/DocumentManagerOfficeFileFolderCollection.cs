@@ -17,10 +17,7 @@ using EvraTo.Framework.Common.Model.Company.NodeJs;
 using EvraTo.Framework.Common.Model.Document;
 using EvraTo.Framework.Common.Model.DocumentManager;
 using EvraTo.Framework.Common.Model.Marine.NodeJs.DocumentManager;
-using EvraTo.Framework.Common.Model.Template;
 using EvraTo.Framework.Common.Module.ViewModel.DocumentManager;
-using EvraTo.Framework.DocumentManager.Data;
-using EvraTo.Framework.Resource.Resources;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Common.Services;
@@ -1107,7 +1104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
                 List<DocumentManagerRoleMappingDetail> response = null;
                 try
                 {
-                    response = await VMService.DataService.DocumentManagerAPI.GetDocManFolderMappedRoles(new DocManFolderMappingRequest { FolderId = _selectedEntity.DmId });
+                    response = await VMService.DataService.DocumentManagerAPI.GetDocManFolderMappedRoles(new DocManFolderMappingRequest { FolderId = _selectedEntity.DmId }, GetCurrentCancellationToken());
                 }
                 catch (OperationCanceledException)
                 {

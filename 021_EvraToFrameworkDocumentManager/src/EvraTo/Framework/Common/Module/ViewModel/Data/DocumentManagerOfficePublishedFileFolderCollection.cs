@@ -10,14 +10,10 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.DocumentManager;
 using EvraTo.Framework.Common.Model.Document;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.Model.Enums;
 using EvraTo.Framework.Common.Module.Helper;
-using EvraTo.Framework.Common.Module.View.DocumentManager;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model.Company.NodeJs;
-using EvraTo.Framework.Common.Module.Resource;
-using EvraTo.Framework.Common.ViewModel.Grid.Excel;
 using EvraTo.Framework.Common.Module.ViewModel.DocumentManager;
 
 namespace EvraTo.Framework.Common.Module.ViewModel.Data
