@@ -181,6 +181,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="AccountRequestMain.AcrUpdatedOn"/>
+        /// </summary>
+        public DateTime? AcrUpdatedOn
+        {
+            get { return Entity != null ? Entity.AcrUpdatedOn : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcrUpdatedOn, value))
+                {
+                    Entity.AcrUpdatedOn = value;
+                    RaisePropertyChanged(() => AcrUpdatedOn);
+                }
+            }
+        }
         #endregion
     }
 }

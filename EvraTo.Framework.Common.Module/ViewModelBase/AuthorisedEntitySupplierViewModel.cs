@@ -61,6 +61,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="AuthorisedEntitySupplier.CompanyId"/>
+        /// </summary>
+        public string CompanyId
+        {
+            get { return Entity != null ? Entity.CompanyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyId, value))
+                {
+                    Entity.CompanyId = value;
+                    RaisePropertyChanged(() => CompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AuthorisedEntitySupplier.EsoExWorkDays"/>
+        /// </summary>
+        public int? EsoExWorkDays
+        {
+            get { return Entity != null ? Entity.EsoExWorkDays : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EsoExWorkDays, value))
+                {
+                    Entity.EsoExWorkDays = value;
+                    RaisePropertyChanged(() => EsoExWorkDays);
+                }
+            }
+        }
         #endregion
     }
 }

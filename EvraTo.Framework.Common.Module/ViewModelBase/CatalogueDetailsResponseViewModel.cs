@@ -52,6 +52,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CatalogueDetailsResponse.CidId"/>
+        /// </summary>
+        public string CidId
+        {
+            get { return Entity != null ? Entity.CidId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CidId, value))
+                {
+                    Entity.CidId = value;
+                    RaisePropertyChanged(() => CidId);
+                }
+            }
+        }
         #endregion
     }
 }

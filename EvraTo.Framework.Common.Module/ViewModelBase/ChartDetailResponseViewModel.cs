@@ -85,6 +85,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="ChartDetailResponse.ChartDetailId"/>
+        /// </summary>
+        public string ChartDetailId
+        {
+            get { return Entity != null ? Entity.ChartDetailId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartDetailId, value))
+                {
+                    Entity.ChartDetailId = value;
+                    RaisePropertyChanged(() => ChartDetailId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetailResponse.ChdParent"/>
+        /// </summary>
+        public string ChdParent
+        {
+            get { return Entity != null ? Entity.ChdParent : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdParent, value))
+                {
+                    Entity.ChdParent = value;
+                    RaisePropertyChanged(() => ChdParent);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetailResponse.IsInactive"/>
+        /// </summary>
+        public bool IsInactive
+        {
+            get { return Entity != null ? Entity.IsInactive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsInactive, value))
+                {
+                    Entity.IsInactive = value;
+                    RaisePropertyChanged(() => IsInactive);
+                }
+            }
+        }
         #endregion
     }
 }

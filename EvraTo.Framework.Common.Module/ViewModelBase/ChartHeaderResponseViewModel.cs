@@ -100,6 +100,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="ChartHeaderResponse.ChartCoyType"/>
+        /// </summary>
+        public string ChartCoyType
+        {
+            get { return Entity != null ? Entity.ChartCoyType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartCoyType, value))
+                {
+                    Entity.ChartCoyType = value;
+                    RaisePropertyChanged(() => ChartCoyType);
+                }
+            }
+        }
         #endregion
     }
 }

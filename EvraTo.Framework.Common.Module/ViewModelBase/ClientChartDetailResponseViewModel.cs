@@ -52,6 +52,69 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="ClientChartDetailResponse.CldId"/>
+        /// </summary>
+        public string CldId
+        {
+            get { return Entity != null ? Entity.CldId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CldId, value))
+                {
+                    Entity.CldId = value;
+                    RaisePropertyChanged(() => CldId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ClientChartDetailResponse.CldLevel"/>
+        /// </summary>
+        public int? CldLevel
+        {
+            get { return Entity != null ? Entity.CldLevel : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CldLevel, value))
+                {
+                    Entity.CldLevel = value;
+                    RaisePropertyChanged(() => CldLevel);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ClientChartDetailResponse.CldParent"/>
+        /// </summary>
+        public string CldParent
+        {
+            get { return Entity != null ? Entity.CldParent : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CldParent, value))
+                {
+                    Entity.CldParent = value;
+                    RaisePropertyChanged(() => CldParent);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ClientChartDetailResponse.ClhId"/>
+        /// </summary>
+        public string ClhId
+        {
+            get { return Entity != null ? Entity.ClhId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClhId, value))
+                {
+                    Entity.ClhId = value;
+                    RaisePropertyChanged(() => ClhId);
+                }
+            }
+        }
         #endregion
     }
 }

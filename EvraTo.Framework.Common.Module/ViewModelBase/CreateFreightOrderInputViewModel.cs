@@ -22,6 +22,165 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity != null ? Entity.AccountingCompanyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.FreightAccountId"/>
+        /// </summary>
+        public string FreightAccountId
+        {
+            get { return Entity != null ? Entity.FreightAccountId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FreightAccountId, value))
+                {
+                    Entity.FreightAccountId = value;
+                    RaisePropertyChanged(() => FreightAccountId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.FreightCarrierAccrualAmount"/>
+        /// </summary>
+        public decimal? FreightCarrierAccrualAmount
+        {
+            get { return Entity != null ? Entity.FreightCarrierAccrualAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FreightCarrierAccrualAmount, value))
+                {
+                    Entity.FreightCarrierAccrualAmount = value;
+                    RaisePropertyChanged(() => FreightCarrierAccrualAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.FreightCarrierCompanyId"/>
+        /// </summary>
+        public string FreightCarrierCompanyId
+        {
+            get { return Entity != null ? Entity.FreightCarrierCompanyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FreightCarrierCompanyId, value))
+                {
+                    Entity.FreightCarrierCompanyId = value;
+                    RaisePropertyChanged(() => FreightCarrierCompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.FreightCarrierCurrencyId"/>
+        /// </summary>
+        public string FreightCarrierCurrencyId
+        {
+            get { return Entity != null ? Entity.FreightCarrierCurrencyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FreightCarrierCurrencyId, value))
+                {
+                    Entity.FreightCarrierCurrencyId = value;
+                    RaisePropertyChanged(() => FreightCarrierCurrencyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.IsFoLimitExceed"/>
+        /// </summary>
+        public bool IsFoLimitExceed
+        {
+            get { return Entity != null ? Entity.IsFoLimitExceed : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsFoLimitExceed, value))
+                {
+                    Entity.IsFoLimitExceed = value;
+                    RaisePropertyChanged(() => IsFoLimitExceed);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.OrderNotes"/>
+        /// </summary>
+        public string OrderNotes
+        {
+            get { return Entity != null ? Entity.OrderNotes : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNotes, value))
+                {
+                    Entity.OrderNotes = value;
+                    RaisePropertyChanged(() => OrderNotes);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.OrderTitle"/>
+        /// </summary>
+        public string OrderTitle
+        {
+            get { return Entity != null ? Entity.OrderTitle : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderTitle, value))
+                {
+                    Entity.OrderTitle = value;
+                    RaisePropertyChanged(() => OrderTitle);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.TransportMode"/>
+        /// </summary>
+        public string TransportMode
+        {
+            get { return Entity != null ? Entity.TransportMode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransportMode, value))
+                {
+                    Entity.TransportMode = value;
+                    RaisePropertyChanged(() => TransportMode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
         #endregion
     }
 }

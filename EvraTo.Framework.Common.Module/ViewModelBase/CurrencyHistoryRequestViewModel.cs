@@ -29,6 +29,85 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CurrencyHistoryRequest.CurrencyId"/>
+        /// </summary>
+        public string CurrencyId
+        {
+            get { return Entity != null ? Entity.CurrencyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrencyId, value))
+                {
+                    Entity.CurrencyId = value;
+                    RaisePropertyChanged(() => CurrencyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CurrencyHistoryRequest.EffectiveDate"/>
+        /// </summary>
+        public DateTime? EffectiveDate
+        {
+            get { return Entity != null ? Entity.EffectiveDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EffectiveDate, value))
+                {
+                    Entity.EffectiveDate = value;
+                    RaisePropertyChanged(() => EffectiveDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CurrencyHistoryRequest.FromDate"/>
+        /// </summary>
+        public DateTime? FromDate
+        {
+            get { return Entity != null ? Entity.FromDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromDate, value))
+                {
+                    Entity.FromDate = value;
+                    RaisePropertyChanged(() => FromDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CurrencyHistoryRequest.RetrieveAuthoriserInformation"/>
+        /// </summary>
+        public bool RetrieveAuthoriserInformation
+        {
+            get { return Entity != null ? Entity.RetrieveAuthoriserInformation : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RetrieveAuthoriserInformation, value))
+                {
+                    Entity.RetrieveAuthoriserInformation = value;
+                    RaisePropertyChanged(() => RetrieveAuthoriserInformation);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CurrencyHistoryRequest.ToDate"/>
+        /// </summary>
+        public DateTime? ToDate
+        {
+            get { return Entity != null ? Entity.ToDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToDate, value))
+                {
+                    Entity.ToDate = value;
+                    RaisePropertyChanged(() => ToDate);
+                }
+            }
+        }
         #endregion
     }
 }

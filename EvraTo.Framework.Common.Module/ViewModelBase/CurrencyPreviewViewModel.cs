@@ -57,6 +57,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CurrencyPreview.CurId"/>
+        /// </summary>
+        public string CurId
+        {
+            get { return Entity != null ? Entity.CurId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurId, value))
+                {
+                    Entity.CurId = value;
+                    RaisePropertyChanged(() => CurId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -1,6 +1,7 @@
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -52,6 +53,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="EntityAccrualInvoiceDetail.BaseAmount"/>
+        /// </summary>
+        public Nullable<decimal> BaseAmount
+        {
+            get { return Entity != null ? Entity.BaseAmount : default(Nullable<decimal>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BaseAmount, value))
+                {
+                    Entity.BaseAmount = value;
+                    RaisePropertyChanged(() => BaseAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityAccrualInvoiceDetail.Status"/>
+        /// </summary>
+        public Nullable<short> Status
+        {
+            get { return Entity != null ? Entity.Status : default(Nullable<short>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Status, value))
+                {
+                    Entity.Status = value;
+                    RaisePropertyChanged(() => Status);
+                }
+            }
+        }
         #endregion
     }
 }

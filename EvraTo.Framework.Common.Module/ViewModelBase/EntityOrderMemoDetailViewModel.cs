@@ -21,6 +21,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="EntityOrderMemoDetail.IsReplied"/>
+        /// </summary>
+        public bool IsReplied
+        {
+            get { return Entity != null ? Entity.IsReplied : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsReplied, value))
+                {
+                    Entity.IsReplied = value;
+                    RaisePropertyChanged(() => IsReplied);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityOrderMemoDetail.MemoId"/>
+        /// </summary>
+        public string MemoId
+        {
+            get { return Entity != null ? Entity.MemoId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MemoId, value))
+                {
+                    Entity.MemoId = value;
+                    RaisePropertyChanged(() => MemoId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -21,6 +21,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="EntityRFQSupplierDetail.OrderNotes"/>
+        /// </summary>
+        public string OrderNotes
+        {
+            get { return Entity != null ? Entity.OrderNotes : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNotes, value))
+                {
+                    Entity.OrderNotes = value;
+                    RaisePropertyChanged(() => OrderNotes);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityRFQSupplierDetail.SupplierCompanyEmail"/>
+        /// </summary>
+        public string SupplierCompanyEmail
+        {
+            get { return Entity != null ? Entity.SupplierCompanyEmail : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierCompanyEmail, value))
+                {
+                    Entity.SupplierCompanyEmail = value;
+                    RaisePropertyChanged(() => SupplierCompanyEmail);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityRFQSupplierDetail.SupplierOrderId"/>
+        /// </summary>
+        public string SupplierOrderId
+        {
+            get { return Entity != null ? Entity.SupplierOrderId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierOrderId, value))
+                {
+                    Entity.SupplierOrderId = value;
+                    RaisePropertyChanged(() => SupplierOrderId);
+                }
+            }
+        }
         #endregion
     }
 }

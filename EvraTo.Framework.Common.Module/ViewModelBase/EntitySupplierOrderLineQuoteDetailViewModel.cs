@@ -28,6 +28,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="EntitySupplierOrderLineQuoteDetail.ExWorkDays"/>
+        /// </summary>
+        public int? ExWorkDays
+        {
+            get { return Entity != null ? Entity.ExWorkDays : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExWorkDays, value))
+                {
+                    Entity.ExWorkDays = value;
+                    RaisePropertyChanged(() => ExWorkDays);
+                }
+            }
+        }
         #endregion
     }
 }

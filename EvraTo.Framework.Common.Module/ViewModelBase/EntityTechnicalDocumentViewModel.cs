@@ -30,6 +30,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="EntityTechnicalDocument.EttId"/>
+        /// </summary>
+        public string EttId
+        {
+            get { return Entity != null ? Entity.EttId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EttId, value))
+                {
+                    Entity.EttId = value;
+                    RaisePropertyChanged(() => EttId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -72,6 +72,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="GeneralAuxiliaryResponse.Id"/>
+        /// </summary>
+        public string Id
+        {
+            get { return Entity != null ? Entity.Id : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Id, value))
+                {
+                    Entity.Id = value;
+                    RaisePropertyChanged(() => Id);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -1,6 +1,7 @@
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -75,6 +76,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RdmId = value;
                     RaisePropertyChanged(() => RdmId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MasterChartReportDefinitionDetail.RdmDescription"/>
+        /// </summary>
+        public string RdmDescription
+        {
+            get { return Entity != null ? Entity.RdmDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RdmDescription, value))
+                {
+                    Entity.RdmDescription = value;
+                    RaisePropertyChanged(() => RdmDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MasterChartReportDefinitionDetail.RmhDescription"/>
+        /// </summary>
+        public string RmhDescription
+        {
+            get { return Entity != null ? Entity.RmhDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmhDescription, value))
+                {
+                    Entity.RmhDescription = value;
+                    RaisePropertyChanged(() => RmhDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MasterChartReportDefinitionDetail.UpdatedOn"/>
+        /// </summary>
+        public DateTime UpdatedOn
+        {
+            get { return Entity != null ? Entity.UpdatedOn : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedOn, value))
+                {
+                    Entity.UpdatedOn = value;
+                    RaisePropertyChanged(() => UpdatedOn);
                 }
             }
         }

@@ -22,5 +22,73 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OperatingChartAccountDetails.AccountDescription"/>
+        /// </summary>
+        public string AccountDescription
+        {
+            get { return Entity != null ? Entity.AccountDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountDescription, value))
+                {
+                    Entity.AccountDescription = value;
+                    RaisePropertyChanged(() => AccountDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OperatingChartAccountDetails.AccountId"/>
+        /// </summary>
+        public string AccountId
+        {
+            get { return Entity != null ? Entity.AccountId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountId, value))
+                {
+                    Entity.AccountId = value;
+                    RaisePropertyChanged(() => AccountId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OperatingChartAccountDetails.CmhAccountDescription"/>
+        /// </summary>
+        public string CmhAccountDescription
+        {
+            get { return Entity != null ? Entity.CmhAccountDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CmhAccountDescription, value))
+                {
+                    Entity.CmhAccountDescription = value;
+                    RaisePropertyChanged(() => CmhAccountDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OperatingChartAccountDetails.CmhAccountId"/>
+        /// </summary>
+        public string CmhAccountId
+        {
+            get { return Entity != null ? Entity.CmhAccountId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CmhAccountId, value))
+                {
+                    Entity.CmhAccountId = value;
+                    RaisePropertyChanged(() => CmhAccountId);
+                }
+            }
+        }
+
+        #endregion
     }
 }

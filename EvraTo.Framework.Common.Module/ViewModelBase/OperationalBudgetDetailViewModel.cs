@@ -106,6 +106,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="OperationalBudgetDetail.BudgetAmount"/>
+        /// </summary>
+        public decimal? BudgetAmount
+        {
+            get { return Entity != null ? Entity.BudgetAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetAmount, value))
+                {
+                    Entity.BudgetAmount = value;
+                    RaisePropertyChanged(() => BudgetAmount);
+                }
+            }
+        }
         #endregion
 
         #region Paging

@@ -1,6 +1,7 @@
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -19,6 +20,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public OrderDetailsForEntityIssueOrderViewModel()
             : base(new OrderDetailsForEntityIssueOrder(), null, false)
         {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OrderDetailsForEntityIssueOrder.TransportMode"/>
+        /// </summary>
+        public Lookup TransportMode
+        {
+            get { return Entity != null ? Entity.TransportMode : default(Lookup); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransportMode, value))
+                {
+                    Entity.TransportMode = value;
+                    RaisePropertyChanged(() => TransportMode);
+                }
+            }
         }
 
         #endregion

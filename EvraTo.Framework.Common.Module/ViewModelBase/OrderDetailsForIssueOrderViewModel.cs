@@ -22,6 +22,69 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="OrderDetailsForIssueOrder.DeliveryAddressId"/>
+        /// </summary>
+        public string DeliveryAddressId
+        {
+            get { return Entity != null ? Entity.DeliveryAddressId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeliveryAddressId, value))
+                {
+                    Entity.DeliveryAddressId = value;
+                    RaisePropertyChanged(() => DeliveryAddressId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderDetailsForIssueOrder.DeliveryToCompany"/>
+        /// </summary>
+        public CompanyDetails DeliveryToCompany
+        {
+            get { return Entity != null ? Entity.DeliveryToCompany : default(CompanyDetails); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeliveryToCompany, value))
+                {
+                    Entity.DeliveryToCompany = value;
+                    RaisePropertyChanged(() => DeliveryToCompany);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderDetailsForIssueOrder.PortDetails"/>
+        /// </summary>
+        public PortDetail PortDetails
+        {
+            get { return Entity != null ? Entity.PortDetails : default(PortDetail); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortDetails, value))
+                {
+                    Entity.PortDetails = value;
+                    RaisePropertyChanged(() => PortDetails);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderDetailsForIssueOrder.TransportMode"/>
+        /// </summary>
+        public Lookup TransportMode
+        {
+            get { return Entity != null ? Entity.TransportMode : default(Lookup); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransportMode, value))
+                {
+                    Entity.TransportMode = value;
+                    RaisePropertyChanged(() => TransportMode);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -21,6 +21,69 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="RFQSupplierDetail.ItsId"/>
+        /// </summary>
+        public string ItsId
+        {
+            get { return Entity != null ? Entity.ItsId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ItsId, value))
+                {
+                    Entity.ItsId = value;
+                    RaisePropertyChanged(() => ItsId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="RFQSupplierDetail.OrderNotes"/>
+        /// </summary>
+        public string OrderNotes
+        {
+            get { return Entity != null ? Entity.OrderNotes : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNotes, value))
+                {
+                    Entity.OrderNotes = value;
+                    RaisePropertyChanged(() => OrderNotes);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="RFQSupplierDetail.SupplierCompanyEmail"/>
+        /// </summary>
+        public string SupplierCompanyEmail
+        {
+            get { return Entity != null ? Entity.SupplierCompanyEmail : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierCompanyEmail, value))
+                {
+                    Entity.SupplierCompanyEmail = value;
+                    RaisePropertyChanged(() => SupplierCompanyEmail);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="RFQSupplierDetail.SupplierOrderId"/>
+        /// </summary>
+        public string SupplierOrderId
+        {
+            get { return Entity != null ? Entity.SupplierOrderId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierOrderId, value))
+                {
+                    Entity.SupplierOrderId = value;
+                    RaisePropertyChanged(() => SupplierOrderId);
+                }
+            }
+        }
         #endregion
     }
 }

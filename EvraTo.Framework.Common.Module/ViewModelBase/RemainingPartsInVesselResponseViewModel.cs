@@ -56,6 +56,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="RemainingPartsInVesselResponse.PendingSparesCount"/>
+        /// </summary>
+        public int PendingSparesCount
+        {
+            get { return Entity != null ? Entity.PendingSparesCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PendingSparesCount, value))
+                {
+                    Entity.PendingSparesCount = value;
+                    RaisePropertyChanged(() => PendingSparesCount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="RemainingPartsInVesselResponse.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity != null ? Entity.VesselName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
         #endregion
     }
 }

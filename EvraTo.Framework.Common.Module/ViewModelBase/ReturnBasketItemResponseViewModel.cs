@@ -29,5 +29,89 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #endregion
 
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ReturnBasketItemResponse.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity != null ? Entity.CoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ReturnBasketItemResponse.OrderId"/>
+        /// </summary>
+        public string OrderId
+        {
+            get { return Entity != null ? Entity.OrderId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderId, value))
+                {
+                    Entity.OrderId = value;
+                    RaisePropertyChanged(() => OrderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ReturnBasketItemResponse.OrderNumber"/>
+        /// </summary>
+        public string OrderNumber
+        {
+            get { return Entity != null ? Entity.OrderNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNumber, value))
+                {
+                    Entity.OrderNumber = value;
+                    RaisePropertyChanged(() => OrderNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ReturnBasketItemResponse.SupplierContacted"/>
+        /// </summary>
+        public bool? SupplierContacted
+        {
+            get { return Entity != null ? Entity.SupplierContacted : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierContacted, value))
+                {
+                    Entity.SupplierContacted = value;
+                    RaisePropertyChanged(() => SupplierContacted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ReturnBasketItemResponse.SupplierId"/>
+        /// </summary>
+        public string SupplierId
+        {
+            get { return Entity != null ? Entity.SupplierId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierId, value))
+                {
+                    Entity.SupplierId = value;
+                    RaisePropertyChanged(() => SupplierId);
+                }
+            }
+        }
+
+        #endregion
     }
 }

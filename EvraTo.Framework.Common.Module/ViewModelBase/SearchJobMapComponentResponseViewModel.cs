@@ -1,6 +1,7 @@
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -54,6 +55,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SystemAreaId = value;
                     RaisePropertyChanged(() => SystemAreaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchJobMapComponentResponse.LastServiceDate"/>
+        /// </summary>
+        public DateTime? LastServiceDate
+        {
+            get { return Entity != null ? Entity.LastServiceDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastServiceDate, value))
+                {
+                    Entity.LastServiceDate = value;
+                    RaisePropertyChanged(() => LastServiceDate);
                 }
             }
         }

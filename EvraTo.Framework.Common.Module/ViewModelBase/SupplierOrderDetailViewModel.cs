@@ -24,6 +24,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.ItsId"/>
+        /// </summary>
+        public string ItsId
+        {
+            get { return Entity != null ? Entity.ItsId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ItsId, value))
+                {
+                    Entity.ItsId = value;
+                    RaisePropertyChanged(() => ItsId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -242,6 +242,85 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.IsCompleteQuote"/>
+        /// </summary>
+        public bool? IsCompleteQuote
+        {
+            get { return Entity != null ? Entity.IsCompleteQuote : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCompleteQuote, value))
+                {
+                    Entity.IsCompleteQuote = value;
+                    RaisePropertyChanged(() => IsCompleteQuote);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.IsProformaRequested"/>
+        /// </summary>
+        public bool? IsProformaRequested
+        {
+            get { return Entity != null ? Entity.IsProformaRequested : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsProformaRequested, value))
+                {
+                    Entity.IsProformaRequested = value;
+                    RaisePropertyChanged(() => IsProformaRequested);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.Its_Id"/>
+        /// </summary>
+        public string Its_Id
+        {
+            get { return Entity != null ? Entity.Its_Id : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Its_Id, value))
+                {
+                    Entity.Its_Id = value;
+                    RaisePropertyChanged(() => Its_Id);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.SparePartTypeId"/>
+        /// </summary>
+        public string SparePartTypeId
+        {
+            get { return Entity != null ? Entity.SparePartTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SparePartTypeId, value))
+                {
+                    Entity.SparePartTypeId = value;
+                    RaisePropertyChanged(() => SparePartTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.SupplierOrderNotes"/>
+        /// </summary>
+        public string SupplierOrderNotes
+        {
+            get { return Entity != null ? Entity.SupplierOrderNotes : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierOrderNotes, value))
+                {
+                    Entity.SupplierOrderNotes = value;
+                    RaisePropertyChanged(() => SupplierOrderNotes);
+                }
+            }
+        }
         #endregion
     }
 }

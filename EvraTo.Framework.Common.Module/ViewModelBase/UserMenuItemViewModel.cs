@@ -41,6 +41,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="UserMenuItem.DisplayText"/>
+        /// </summary>
+        public string DisplayText
+        {
+            get { return Entity != null ? Entity.DisplayText : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DisplayText, value))
+                {
+                    Entity.DisplayText = value;
+                    RaisePropertyChanged(() => DisplayText);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -1,6 +1,7 @@
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -86,6 +87,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ClientChartId = value;
                     RaisePropertyChanged(() => ClientChartId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselChartInfo.CoyFinancialYearStart"/>
+        /// </summary>
+        public Nullable<DateTime> CoyFinancialYearStart
+        {
+            get { return Entity != null ? Entity.CoyFinancialYearStart : default(Nullable<DateTime>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyFinancialYearStart, value))
+                {
+                    Entity.CoyFinancialYearStart = value;
+                    RaisePropertyChanged(() => CoyFinancialYearStart);
                 }
             }
         }

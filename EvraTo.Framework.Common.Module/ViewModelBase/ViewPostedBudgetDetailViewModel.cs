@@ -36,6 +36,149 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="ViewPostedBudgetDetail.AccountCode"/>
+        /// </summary>
+        public string AccountCode
+        {
+            get { return Entity != null ? Entity.AccountCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountCode, value))
+                {
+                    Entity.AccountCode = value;
+                    RaisePropertyChanged(() => AccountCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ViewPostedBudgetDetail.ActualAmount"/>
+        /// </summary>
+        public decimal ActualAmount
+        {
+            get { return Entity != null ? Entity.ActualAmount : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActualAmount, value))
+                {
+                    Entity.ActualAmount = value;
+                    RaisePropertyChanged(() => ActualAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ViewPostedBudgetDetail.AvgCost"/>
+        /// </summary>
+        public decimal? AvgCost
+        {
+            get { return Entity != null ? Entity.AvgCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AvgCost, value))
+                {
+                    Entity.AvgCost = value;
+                    RaisePropertyChanged(() => AvgCost);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ViewPostedBudgetDetail.BudgetAmount"/>
+        /// </summary>
+        public decimal BudgetAmount
+        {
+            get { return Entity != null ? Entity.BudgetAmount : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetAmount, value))
+                {
+                    Entity.BudgetAmount = value;
+                    RaisePropertyChanged(() => BudgetAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ViewPostedBudgetDetail.Description"/>
+        /// </summary>
+        public string Description
+        {
+            get { return Entity != null ? Entity.Description : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ViewPostedBudgetDetail.HighCost"/>
+        /// </summary>
+        public decimal? HighCost
+        {
+            get { return Entity != null ? Entity.HighCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HighCost, value))
+                {
+                    Entity.HighCost = value;
+                    RaisePropertyChanged(() => HighCost);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ViewPostedBudgetDetail.Level"/>
+        /// </summary>
+        public int Level
+        {
+            get { return Entity != null ? Entity.Level : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Level, value))
+                {
+                    Entity.Level = value;
+                    RaisePropertyChanged(() => Level);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ViewPostedBudgetDetail.LowCost"/>
+        /// </summary>
+        public decimal? LowCost
+        {
+            get { return Entity != null ? Entity.LowCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LowCost, value))
+                {
+                    Entity.LowCost = value;
+                    RaisePropertyChanged(() => LowCost);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ViewPostedBudgetDetail.MedianCost"/>
+        /// </summary>
+        public decimal? MedianCost
+        {
+            get { return Entity != null ? Entity.MedianCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MedianCost, value))
+                {
+                    Entity.MedianCost = value;
+                    RaisePropertyChanged(() => MedianCost);
+                }
+            }
+        }
         #endregion
     }
 }

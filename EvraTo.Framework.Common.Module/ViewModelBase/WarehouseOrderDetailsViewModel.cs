@@ -38,5 +38,57 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="WarehouseOrderDetails.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity != null ? Entity.AccountingCompanyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseOrderDetails.OrderNumber"/>
+        /// </summary>
+        public string OrderNumber
+        {
+            get { return Entity != null ? Entity.OrderNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNumber, value))
+                {
+                    Entity.OrderNumber = value;
+                    RaisePropertyChanged(() => OrderNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseOrderDetails.OrderStock"/>
+        /// </summary>
+        public int? OrderStock
+        {
+            get { return Entity != null ? Entity.OrderStock : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderStock, value))
+                {
+                    Entity.OrderStock = value;
+                    RaisePropertyChanged(() => OrderStock);
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -6,6 +6,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.DataServices.Shared.Enumerations.Common;
 
 namespace EvraTo.Framework.Common.Module.Patterns.Wizard
 {
@@ -231,6 +232,21 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
             }
         }
 
+        /// <summary>
+        /// <see cref="IssueOrderRequest.DeliverToCompanyType"/>
+        /// </summary>
+        public CompanyTypeEnum? DeliverToCompanyType
+        {
+            get { return Entity != null ? Entity.DeliverToCompanyType : default(CompanyTypeEnum?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeliverToCompanyType, value))
+                {
+                    Entity.DeliverToCompanyType = value;
+                    RaisePropertyChanged(() => DeliverToCompanyType);
+                }
+            }
+        }
         #endregion
 
         public override void Cleanup()

@@ -50,6 +50,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccCompanyHierarchy
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="SaveAccCompanyHierarchyRequest.ACH_ID"/>
+        /// </summary>
+        public string ACH_ID
+        {
+            get { return Entity != null ? Entity.ACH_ID : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ACH_ID, value))
+                {
+                    Entity.ACH_ID = value;
+                    RaisePropertyChanged(() => ACH_ID);
+                }
+            }
+        }
         #endregion
     }
 }

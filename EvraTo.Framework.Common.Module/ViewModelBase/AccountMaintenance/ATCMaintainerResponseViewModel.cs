@@ -20,6 +20,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="ATCMaintainerResponse.ACCID"/>
+        /// </summary>
+        public string ACCID
+        {
+            get { return Entity != null ? Entity.ACCID : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ACCID, value))
+                {
+                    Entity.ACCID = value;
+                    RaisePropertyChanged(() => ACCID);
+                }
+            }
+        }
         #endregion
     }
 }

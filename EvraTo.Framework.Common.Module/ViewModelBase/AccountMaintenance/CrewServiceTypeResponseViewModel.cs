@@ -20,6 +20,69 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CrewServiceTypeResponse.FcsDescription"/>
+        /// </summary>
+        public string FcsDescription
+        {
+            get { return Entity != null ? Entity.FcsDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FcsDescription, value))
+                {
+                    Entity.FcsDescription = value;
+                    RaisePropertyChanged(() => FcsDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceTypeResponse.FcsId"/>
+        /// </summary>
+        public string FcsId
+        {
+            get { return Entity != null ? Entity.FcsId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FcsId, value))
+                {
+                    Entity.FcsId = value;
+                    RaisePropertyChanged(() => FcsId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceTypeResponse.IsActive"/>
+        /// </summary>
+        public bool IsActive
+        {
+            get { return Entity != null ? Entity.IsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceTypeResponse.IsHOB"/>
+        /// </summary>
+        public bool IsHOB
+        {
+            get { return Entity != null ? Entity.IsHOB : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsHOB, value))
+                {
+                    Entity.IsHOB = value;
+                    RaisePropertyChanged(() => IsHOB);
+                }
+            }
+        }
         #endregion
     }
 }

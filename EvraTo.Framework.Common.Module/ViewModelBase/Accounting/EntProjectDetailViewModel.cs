@@ -1,6 +1,7 @@
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
 {
@@ -92,6 +93,117 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
             }
         }
 
+        /// <summary>
+        /// <see cref="EntProjectDetail.ContractId"/>
+        /// </summary>
+        public string ContractId
+        {
+            get { return Entity != null ? Entity.ContractId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractId, value))
+                {
+                    Entity.ContractId = value;
+                    RaisePropertyChanged(() => ContractId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntProjectDetail.CopyToAux"/>
+        /// </summary>
+        public bool CopyToAux
+        {
+            get { return Entity != null ? Entity.CopyToAux : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CopyToAux, value))
+                {
+                    Entity.CopyToAux = value;
+                    RaisePropertyChanged(() => CopyToAux);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntProjectDetail.EndDate"/>
+        /// </summary>
+        public DateTime? EndDate
+        {
+            get { return Entity != null ? Entity.EndDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndDate, value))
+                {
+                    Entity.EndDate = value;
+                    RaisePropertyChanged(() => EndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntProjectDetail.ProjectDesc"/>
+        /// </summary>
+        public string ProjectDesc
+        {
+            get { return Entity != null ? Entity.ProjectDesc : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ProjectDesc, value))
+                {
+                    Entity.ProjectDesc = value;
+                    RaisePropertyChanged(() => ProjectDesc);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntProjectDetail.ProjectStageId"/>
+        /// </summary>
+        public string ProjectStageId
+        {
+            get { return Entity != null ? Entity.ProjectStageId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ProjectStageId, value))
+                {
+                    Entity.ProjectStageId = value;
+                    RaisePropertyChanged(() => ProjectStageId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntProjectDetail.ProjectTypeId"/>
+        /// </summary>
+        public string ProjectTypeId
+        {
+            get { return Entity != null ? Entity.ProjectTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ProjectTypeId, value))
+                {
+                    Entity.ProjectTypeId = value;
+                    RaisePropertyChanged(() => ProjectTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntProjectDetail.StartDate"/>
+        /// </summary>
+        public DateTime? StartDate
+        {
+            get { return Entity != null ? Entity.StartDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartDate, value))
+                {
+                    Entity.StartDate = value;
+                    RaisePropertyChanged(() => StartDate);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -22,6 +22,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="FundReqVesselDetails.FundAmount"/>
+        /// </summary>
+        public decimal? FundAmount
+        {
+            get { return Entity != null ? Entity.FundAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FundAmount, value))
+                {
+                    Entity.FundAmount = value;
+                    RaisePropertyChanged(() => FundAmount);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -20,6 +20,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="EntPurchaseBasketMainProductResponse.ProductId"/>
+        /// </summary>
+        public string ProductId
+        {
+            get { return Entity != null ? Entity.ProductId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ProductId, value))
+                {
+                    Entity.ProductId = value;
+                    RaisePropertyChanged(() => ProductId);
+                }
+            }
+        }
         #endregion
     }
 }

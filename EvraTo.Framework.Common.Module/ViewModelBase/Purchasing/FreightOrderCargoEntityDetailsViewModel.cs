@@ -54,6 +54,101 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
             }
         }
 
+        /// <summary>
+        /// <see cref="FreightOrderCargoEntityDetails.BaseCurrency"/>
+        /// </summary>
+        public string BaseCurrency
+        {
+            get { return Entity != null ? Entity.BaseCurrency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BaseCurrency, value))
+                {
+                    Entity.BaseCurrency = value;
+                    RaisePropertyChanged(() => BaseCurrency);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FreightOrderCargoEntityDetails.OrdAmountBase"/>
+        /// </summary>
+        public decimal? OrdAmountBase
+        {
+            get { return Entity != null ? Entity.OrdAmountBase : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrdAmountBase, value))
+                {
+                    Entity.OrdAmountBase = value;
+                    RaisePropertyChanged(() => OrdAmountBase);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FreightOrderCargoEntityDetails.OrdPieces"/>
+        /// </summary>
+        public int? OrdPieces
+        {
+            get { return Entity != null ? Entity.OrdPieces : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrdPieces, value))
+                {
+                    Entity.OrdPieces = value;
+                    RaisePropertyChanged(() => OrdPieces);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FreightOrderCargoEntityDetails.OrdTotalCbm"/>
+        /// </summary>
+        public decimal? OrdTotalCbm
+        {
+            get { return Entity != null ? Entity.OrdTotalCbm : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrdTotalCbm, value))
+                {
+                    Entity.OrdTotalCbm = value;
+                    RaisePropertyChanged(() => OrdTotalCbm);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FreightOrderCargoEntityDetails.OrdWeight"/>
+        /// </summary>
+        public decimal? OrdWeight
+        {
+            get { return Entity != null ? Entity.OrdWeight : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrdWeight, value))
+                {
+                    Entity.OrdWeight = value;
+                    RaisePropertyChanged(() => OrdWeight);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FreightOrderCargoEntityDetails.OrderPriority"/>
+        /// </summary>
+        public string OrderPriority
+        {
+            get { return Entity != null ? Entity.OrderPriority : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderPriority, value))
+                {
+                    Entity.OrderPriority = value;
+                    RaisePropertyChanged(() => OrderPriority);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -21,6 +21,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="GetOutstandingOverduePoResponse.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity != null ? Entity.CoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GetOutstandingOverduePoResponse.OrdOrderNo"/>
+        /// </summary>
+        public string OrdOrderNo
+        {
+            get { return Entity != null ? Entity.OrdOrderNo : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrdOrderNo, value))
+                {
+                    Entity.OrdOrderNo = value;
+                    RaisePropertyChanged(() => OrdOrderNo);
+                }
+            }
+        }
         #endregion
     }
 }

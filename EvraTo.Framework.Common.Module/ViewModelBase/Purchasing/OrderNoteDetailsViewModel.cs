@@ -23,6 +23,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="OrderNoteDetails.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity != null ? Entity.CoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderNoteDetails.MorId"/>
+        /// </summary>
+        public string MorId
+        {
+            get { return Entity != null ? Entity.MorId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MorId, value))
+                {
+                    Entity.MorId = value;
+                    RaisePropertyChanged(() => MorId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderNoteDetails.OrdOrderNo"/>
+        /// </summary>
+        public string OrdOrderNo
+        {
+            get { return Entity != null ? Entity.OrdOrderNo : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrdOrderNo, value))
+                {
+                    Entity.OrdOrderNo = value;
+                    RaisePropertyChanged(() => OrdOrderNo);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -73,6 +73,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="WHOrderResponse.OrderStatus"/>
+        /// </summary>
+        public string OrderStatus
+        {
+            get { return Entity != null ? Entity.OrderStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderStatus, value))
+                {
+                    Entity.OrderStatus = value;
+                    RaisePropertyChanged(() => OrderStatus);
+                }
+            }
+        }
         #endregion
     }
 }

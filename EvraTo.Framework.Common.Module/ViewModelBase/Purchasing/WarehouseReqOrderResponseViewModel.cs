@@ -1,6 +1,7 @@
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
 {
@@ -86,6 +87,134 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseReqOrderResponse.OrdDateDateEntered"/>
+        /// </summary>
+        public DateTime OrdDateDateEntered
+        {
+            get { return Entity != null ? Entity.OrdDateDateEntered : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrdDateDateEntered, value))
+                {
+                    Entity.OrdDateDateEntered = value;
+                    RaisePropertyChanged(() => OrdDateDateEntered);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseReqOrderResponse.OrdDateExpectDelivery"/>
+        /// </summary>
+        public DateTime? OrdDateExpectDelivery
+        {
+            get { return Entity != null ? Entity.OrdDateExpectDelivery : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrdDateExpectDelivery, value))
+                {
+                    Entity.OrdDateExpectDelivery = value;
+                    RaisePropertyChanged(() => OrdDateExpectDelivery);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseReqOrderResponse.OrdPort"/>
+        /// </summary>
+        public string OrdPort
+        {
+            get { return Entity != null ? Entity.OrdPort : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrdPort, value))
+                {
+                    Entity.OrdPort = value;
+                    RaisePropertyChanged(() => OrdPort);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseReqOrderResponse.OrderId"/>
+        /// </summary>
+        public string OrderId
+        {
+            get { return Entity != null ? Entity.OrderId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderId, value))
+                {
+                    Entity.OrderId = value;
+                    RaisePropertyChanged(() => OrderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseReqOrderResponse.OrderName"/>
+        /// </summary>
+        public string OrderName
+        {
+            get { return Entity != null ? Entity.OrderName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderName, value))
+                {
+                    Entity.OrderName = value;
+                    RaisePropertyChanged(() => OrderName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseReqOrderResponse.OrderPriority"/>
+        /// </summary>
+        public string OrderPriority
+        {
+            get { return Entity != null ? Entity.OrderPriority : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderPriority, value))
+                {
+                    Entity.OrderPriority = value;
+                    RaisePropertyChanged(() => OrderPriority);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseReqOrderResponse.OrderStage"/>
+        /// </summary>
+        public string OrderStage
+        {
+            get { return Entity != null ? Entity.OrderStage : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderStage, value))
+                {
+                    Entity.OrderStage = value;
+                    RaisePropertyChanged(() => OrderStage);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseReqOrderResponse.OrderStatus"/>
+        /// </summary>
+        public string OrderStatus
+        {
+            get { return Entity != null ? Entity.OrderStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderStatus, value))
+                {
+                    Entity.OrderStatus = value;
+                    RaisePropertyChanged(() => OrderStatus);
                 }
             }
         }

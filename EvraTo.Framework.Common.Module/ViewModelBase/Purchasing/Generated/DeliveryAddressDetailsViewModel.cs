@@ -52,6 +52,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated
             }
         }
 
+        /// <summary>
+        /// <see cref="DeliveryAddressDetails.DeaDefault"/>
+        /// </summary>
+        public bool? DeaDefault
+        {
+            get { return Entity != null ? Entity.DeaDefault : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeaDefault, value))
+                {
+                    Entity.DeaDefault = value;
+                    RaisePropertyChanged(() => DeaDefault);
+                }
+            }
+        }
         #endregion
     }
 }
