@@ -1,0 +1,33 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A chart header detail, as its views show and edit it.
+    /// </summary>
+    public class ChartHeaderDetailViewModel : BaseEntityWrapper<ChartHeaderDetail>
+    {
+        #region Constructors
+
+        public ChartHeaderDetailViewModel(ChartHeaderDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new, empty chart header detail; the caller fills it in.
+        /// </summary>
+        public ChartHeaderDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new ChartHeaderDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public ChartHeaderDetailViewModel()
+        {
+        }
+
+        #endregion
+    }
+}

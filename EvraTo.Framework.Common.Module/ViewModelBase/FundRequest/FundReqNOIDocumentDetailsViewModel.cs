@@ -1,0 +1,25 @@
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
+{
+    /// <summary>
+    /// A fund req noi document details, as its views show and edit it.
+    /// </summary>
+    public class FundReqNOIDocumentDetailsViewModel : BaseEntityWrapper<FundReqNOIDocumentDetails>
+    {
+        #region Constructors
+
+        public FundReqNOIDocumentDetailsViewModel(FundReqNOIDocumentDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public FundReqNOIDocumentDetailsViewModel()
+        {
+        }
+
+        #endregion
+    }
+}

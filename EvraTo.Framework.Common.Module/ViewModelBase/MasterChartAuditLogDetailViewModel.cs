@@ -1,0 +1,126 @@
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A master chart audit log detail, as its views show and edit it.
+    /// </summary>
+    public class MasterChartAuditLogDetailViewModel : BaseEntityWrapper<MasterChartAuditLogDetail>
+    {
+        #region Constructors
+
+        public MasterChartAuditLogDetailViewModel(MasterChartAuditLogDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public MasterChartAuditLogDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="MasterChartAuditLogDetail.ActionMessage"/>
+        /// </summary>
+        public string ActionMessage
+        {
+            get { return Entity != null ? Entity.ActionMessage : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActionMessage, value))
+                {
+                    Entity.ActionMessage = value;
+                    RaisePropertyChanged(() => ActionMessage);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MasterChartAuditLogDetail.Event"/>
+        /// </summary>
+        public string Event
+        {
+            get { return Entity != null ? Entity.Event : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Event, value))
+                {
+                    Entity.Event = value;
+                    RaisePropertyChanged(() => Event);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MasterChartAuditLogDetail.LogDate"/>
+        /// </summary>
+        public DateTime? LogDate
+        {
+            get { return Entity != null ? Entity.LogDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LogDate, value))
+                {
+                    Entity.LogDate = value;
+                    RaisePropertyChanged(() => LogDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MasterChartAuditLogDetail.LogDateUTC"/>
+        /// </summary>
+        public DateTime? LogDateUTC
+        {
+            get { return Entity != null ? Entity.LogDateUTC : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LogDateUTC, value))
+                {
+                    Entity.LogDateUTC = value;
+                    RaisePropertyChanged(() => LogDateUTC);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MasterChartAuditLogDetail.UpdatedBy"/>
+        /// </summary>
+        public string UpdatedBy
+        {
+            get { return Entity != null ? Entity.UpdatedBy : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedBy, value))
+                {
+                    Entity.UpdatedBy = value;
+                    RaisePropertyChanged(() => UpdatedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MasterChartAuditLogDetail.UpdatorRole"/>
+        /// </summary>
+        public string UpdatorRole
+        {
+            get { return Entity != null ? Entity.UpdatorRole : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatorRole, value))
+                {
+                    Entity.UpdatorRole = value;
+                    RaisePropertyChanged(() => UpdatorRole);
+                }
+            }
+        }
+
+        #endregion
+    }
+}
