@@ -14,6 +14,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public DesignerDetailResponseViewModel()
+        {
+        }
+
         public DesignerDetailResponseViewModel(DesignerDetailResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

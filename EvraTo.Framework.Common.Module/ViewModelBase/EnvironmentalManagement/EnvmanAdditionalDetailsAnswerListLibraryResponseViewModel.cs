@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EnvironmentalManagement
     {
         #region Constructors
 
+        public EnvmanAdditionalDetailsAnswerListLibraryResponseViewModel()
+        {
+        }
+
         public EnvmanAdditionalDetailsAnswerListLibraryResponseViewModel(EnvmanAdditionalDetailsAnswerListLibraryResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

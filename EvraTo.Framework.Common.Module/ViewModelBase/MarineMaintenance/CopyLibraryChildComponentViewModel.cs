@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
     {
         #region Constructors
 
+        public CopyLibraryChildComponentViewModel()
+        {
+        }
+
         public CopyLibraryChildComponentViewModel(CopyLibraryChildComponent entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
     {
         #region Constructors
 
+        public GenericComponentAlternateDetailViewModel()
+        {
+        }
+
         public GenericComponentAlternateDetailViewModel(GenericComponentAlternateDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

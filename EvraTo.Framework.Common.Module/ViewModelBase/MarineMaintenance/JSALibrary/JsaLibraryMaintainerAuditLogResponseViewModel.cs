@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance.JSALibr
     {
         #region Constructors
 
+        public JsaLibraryMaintainerAuditLogResponseViewModel()
+        {
+        }
+
         public JsaLibraryMaintainerAuditLogResponseViewModel(JsaLibraryMaintainerAuditLogResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

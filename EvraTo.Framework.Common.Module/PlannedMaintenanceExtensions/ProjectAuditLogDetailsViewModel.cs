@@ -1,0 +1,61 @@
+using EvraTo.Framework.Common.Model.Marine.Maintainer.Project;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.PlannedMaintenanceExtensions
+{
+    /// <summary>
+    /// A project audit log details, as its views show and edit it.
+    /// </summary>
+    public class ProjectAuditLogDetailsViewModel : BaseEntityWrapper<ProjectAuditLogDetails>
+    {
+        #region Constructors
+
+        public ProjectAuditLogDetailsViewModel(ProjectAuditLogDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public ProjectAuditLogDetailsViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ProjectAuditLogDetails.paeUpdatedBy"/>
+        /// </summary>
+        public string paeUpdatedBy
+        {
+            get { return Entity != null ? Entity.paeUpdatedBy : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.paeUpdatedBy, value))
+                {
+                    Entity.paeUpdatedBy = value;
+                    RaisePropertyChanged(() => paeUpdatedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ProjectAuditLogDetails.roleIdentifier"/>
+        /// </summary>
+        public string roleIdentifier
+        {
+            get { return Entity != null ? Entity.roleIdentifier : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.roleIdentifier, value))
+                {
+                    Entity.roleIdentifier = value;
+                    RaisePropertyChanged(() => roleIdentifier);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

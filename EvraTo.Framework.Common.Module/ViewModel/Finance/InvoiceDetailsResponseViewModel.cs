@@ -1,0 +1,125 @@
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModel.Finance
+{
+    /// <summary>
+    /// A invoice details response, as its views show and edit it.
+    /// </summary>
+    public class InvoiceDetailsResponseViewModel : BaseEntityWrapper<InvoiceDetailsResponse>
+    {
+        #region Constructors
+
+        public InvoiceDetailsResponseViewModel(InvoiceDetailsResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public InvoiceDetailsResponseViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="InvoiceDetailsResponse.accountingCompanyID"/>
+        /// </summary>
+        public string accountingCompanyID
+        {
+            get { return Entity != null ? Entity.accountingCompanyID : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.accountingCompanyID, value))
+                {
+                    Entity.accountingCompanyID = value;
+                    RaisePropertyChanged(() => accountingCompanyID);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceDetailsResponse.baseAmount"/>
+        /// </summary>
+        public decimal? baseAmount
+        {
+            get { return Entity != null ? Entity.baseAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.baseAmount, value))
+                {
+                    Entity.baseAmount = value;
+                    RaisePropertyChanged(() => baseAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceDetailsResponse.createdByUserId"/>
+        /// </summary>
+        public string createdByUserId
+        {
+            get { return Entity != null ? Entity.createdByUserId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.createdByUserId, value))
+                {
+                    Entity.createdByUserId = value;
+                    RaisePropertyChanged(() => createdByUserId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceDetailsResponse.currencyId"/>
+        /// </summary>
+        public string currencyId
+        {
+            get { return Entity != null ? Entity.currencyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.currencyId, value))
+                {
+                    Entity.currencyId = value;
+                    RaisePropertyChanged(() => currencyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceDetailsResponse.statusId"/>
+        /// </summary>
+        public int statusId
+        {
+            get { return Entity != null ? Entity.statusId : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.statusId, value))
+                {
+                    Entity.statusId = value;
+                    RaisePropertyChanged(() => statusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceDetailsResponse.supplierId"/>
+        /// </summary>
+        public string supplierId
+        {
+            get { return Entity != null ? Entity.supplierId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.supplierId, value))
+                {
+                    Entity.supplierId = value;
+                    RaisePropertyChanged(() => supplierId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,61 @@
+using EvraTo.Framework.Common.Model.Marine.ProjectList;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModel.Finance
+{
+    /// <summary>
+    /// A project linked orders count res, as its views show and edit it.
+    /// </summary>
+    public class ProjectLinkedOrdersCountResViewModel : BaseEntityWrapper<ProjectLinkedOrdersCountRes>
+    {
+        #region Constructors
+
+        public ProjectLinkedOrdersCountResViewModel(ProjectLinkedOrdersCountRes entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public ProjectLinkedOrdersCountResViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ProjectLinkedOrdersCountRes.prjId"/>
+        /// </summary>
+        public string prjId
+        {
+            get { return Entity != null ? Entity.prjId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.prjId, value))
+                {
+                    Entity.prjId = value;
+                    RaisePropertyChanged(() => prjId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ProjectLinkedOrdersCountRes.totalCount"/>
+        /// </summary>
+        public int totalCount
+        {
+            get { return Entity != null ? Entity.totalCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.totalCount, value))
+                {
+                    Entity.totalCount = value;
+                    RaisePropertyChanged(() => totalCount);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

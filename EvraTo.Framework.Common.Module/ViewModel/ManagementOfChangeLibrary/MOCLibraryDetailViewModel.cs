@@ -1,0 +1,134 @@
+using EvraTo.Framework.Common.Model.Marine.MOCLibrary;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
+{
+    /// <summary>
+    /// A moc library detail, as its views show and edit it.
+    /// </summary>
+    public class MOCLibraryDetailViewModel : BaseEntityWrapper<MOCLibraryDetail>
+    {
+        #region Constructors
+
+        public MOCLibraryDetailViewModel(MOCLibraryDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new, empty moc library detail; the caller fills it in.
+        /// </summary>
+        public MOCLibraryDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new MOCLibraryDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public MOCLibraryDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="MOCLibraryDetail.AdditionalHazardList"/>
+        /// </summary>
+        public List<MOCLibraryHazardDetailResponse> AdditionalHazardList
+        {
+            get { return Entity != null ? Entity.AdditionalHazardList : default(List<MOCLibraryHazardDetailResponse>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AdditionalHazardList, value))
+                {
+                    Entity.AdditionalHazardList = value;
+                    RaisePropertyChanged(() => AdditionalHazardList);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryDetail.AttributeDetail"/>
+        /// </summary>
+        public List<MOCLibraryAttributeDetailResponse> AttributeDetail
+        {
+            get { return Entity != null ? Entity.AttributeDetail : default(List<MOCLibraryAttributeDetailResponse>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeDetail, value))
+                {
+                    Entity.AttributeDetail = value;
+                    RaisePropertyChanged(() => AttributeDetail);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryDetail.MoaIdType"/>
+        /// </summary>
+        public string MoaIdType
+        {
+            get { return Entity != null ? Entity.MoaIdType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MoaIdType, value))
+                {
+                    Entity.MoaIdType = value;
+                    RaisePropertyChanged(() => MoaIdType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryDetail.ModId"/>
+        /// </summary>
+        public string ModId
+        {
+            get { return Entity != null ? Entity.ModId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ModId, value))
+                {
+                    Entity.ModId = value;
+                    RaisePropertyChanged(() => ModId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryDetail.RiskAssessmentDetails"/>
+        /// </summary>
+        public List<MOCLibraryRiskAssessmentDetail> RiskAssessmentDetails
+        {
+            get { return Entity != null ? Entity.RiskAssessmentDetails : default(List<MOCLibraryRiskAssessmentDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RiskAssessmentDetails, value))
+                {
+                    Entity.RiskAssessmentDetails = value;
+                    RaisePropertyChanged(() => RiskAssessmentDetails);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryDetail.TaskBreakdownList"/>
+        /// </summary>
+        public List<MOCLibraryTaskBreakDownDetailResponse> TaskBreakdownList
+        {
+            get { return Entity != null ? Entity.TaskBreakdownList : default(List<MOCLibraryTaskBreakDownDetailResponse>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaskBreakdownList, value))
+                {
+                    Entity.TaskBreakdownList = value;
+                    RaisePropertyChanged(() => TaskBreakdownList);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

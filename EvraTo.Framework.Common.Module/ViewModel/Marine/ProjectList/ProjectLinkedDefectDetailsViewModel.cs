@@ -1,0 +1,25 @@
+using EvraTo.Framework.Common.Model.Marine.ProjectList;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList
+{
+    /// <summary>
+    /// A project linked defect details, as its views show and edit it.
+    /// </summary>
+    public class ProjectLinkedDefectDetailsViewModel : BaseEntityWrapper<ProjectLinkedDefectDetails>
+    {
+        #region Constructors
+
+        public ProjectLinkedDefectDetailsViewModel(ProjectLinkedDefectDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public ProjectLinkedDefectDetailsViewModel()
+        {
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,77 @@
+using EvraTo.Framework.Common.DataServiceContracts.Custom.PMSLibrary;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModel.PMSLibrary
+{
+    /// <summary>
+    /// A pms library mapped vessel details response, as its views show and edit it.
+    /// </summary>
+    public class PmsLibraryMappedVesselDetailsResponseViewModel : BaseEntityWrapper<PmsLibraryMappedVesselDetailsResponse>
+    {
+        #region Constructors
+
+        public PmsLibraryMappedVesselDetailsResponseViewModel(PmsLibraryMappedVesselDetailsResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public PmsLibraryMappedVesselDetailsResponseViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PmsLibraryMappedVesselDetailsResponse.SourceId"/>
+        /// </summary>
+        public string SourceId
+        {
+            get { return Entity != null ? Entity.SourceId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SourceId, value))
+                {
+                    Entity.SourceId = value;
+                    RaisePropertyChanged(() => SourceId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PmsLibraryMappedVesselDetailsResponse.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PmsLibraryMappedVesselDetailsResponse.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity != null ? Entity.VesselName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

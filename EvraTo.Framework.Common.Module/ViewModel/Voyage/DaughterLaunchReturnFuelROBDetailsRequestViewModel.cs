@@ -1,0 +1,245 @@
+using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
+{
+    /// <summary>
+    /// A daughter launch return fuel rob details request, as its views show and edit it.
+    /// </summary>
+    public class DaughterLaunchReturnFuelROBDetailsRequestViewModel : BaseEntityWrapper<DaughterLaunchReturnFuelROBDetailsRequest>
+    {
+        #region Constructors
+
+        public DaughterLaunchReturnFuelROBDetailsRequestViewModel(DaughterLaunchReturnFuelROBDetailsRequest entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new, empty daughter launch return fuel rob details request; the caller fills it in.
+        /// </summary>
+        public DaughterLaunchReturnFuelROBDetailsRequestViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new DaughterLaunchReturnFuelROBDetailsRequest(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public DaughterLaunchReturnFuelROBDetailsRequestViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="DaughterLaunchReturnFuelROBDetailsRequest.AttributeId"/>
+        /// </summary>
+        public string AttributeId
+        {
+            get { return Entity != null ? Entity.AttributeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeId, value))
+                {
+                    Entity.AttributeId = value;
+                    RaisePropertyChanged(() => AttributeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DaughterLaunchReturnFuelROBDetailsRequest.DaughterVesselId"/>
+        /// </summary>
+        public string DaughterVesselId
+        {
+            get { return Entity != null ? Entity.DaughterVesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DaughterVesselId, value))
+                {
+                    Entity.DaughterVesselId = value;
+                    RaisePropertyChanged(() => DaughterVesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DaughterLaunchReturnFuelROBDetailsRequest.FuelTypeName"/>
+        /// </summary>
+        public string FuelTypeName
+        {
+            get { return Entity != null ? Entity.FuelTypeName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FuelTypeName, value))
+                {
+                    Entity.FuelTypeName = value;
+                    RaisePropertyChanged(() => FuelTypeName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DaughterLaunchReturnFuelROBDetailsRequest.GradeId"/>
+        /// </summary>
+        public string GradeId
+        {
+            get { return Entity != null ? Entity.GradeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GradeId, value))
+                {
+                    Entity.GradeId = value;
+                    RaisePropertyChanged(() => GradeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DaughterLaunchReturnFuelROBDetailsRequest.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DaughterLaunchReturnFuelROBDetailsRequest.MotherVesselId"/>
+        /// </summary>
+        public string MotherVesselId
+        {
+            get { return Entity != null ? Entity.MotherVesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MotherVesselId, value))
+                {
+                    Entity.MotherVesselId = value;
+                    RaisePropertyChanged(() => MotherVesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DaughterLaunchReturnFuelROBDetailsRequest.PdlId"/>
+        /// </summary>
+        public string PdlId
+        {
+            get { return Entity != null ? Entity.PdlId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PdlId, value))
+                {
+                    Entity.PdlId = value;
+                    RaisePropertyChanged(() => PdlId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DaughterLaunchReturnFuelROBDetailsRequest.PdrId"/>
+        /// </summary>
+        public string PdrId
+        {
+            get { return Entity != null ? Entity.PdrId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PdrId, value))
+                {
+                    Entity.PdrId = value;
+                    RaisePropertyChanged(() => PdrId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DaughterLaunchReturnFuelROBDetailsRequest.RobType"/>
+        /// </summary>
+        public string RobType
+        {
+            get { return Entity != null ? Entity.RobType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RobType, value))
+                {
+                    Entity.RobType = value;
+                    RaisePropertyChanged(() => RobType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DaughterLaunchReturnFuelROBDetailsRequest.TankCapacity"/>
+        /// </summary>
+        public decimal? TankCapacity
+        {
+            get { return Entity != null ? Entity.TankCapacity : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TankCapacity, value))
+                {
+                    Entity.TankCapacity = value;
+                    RaisePropertyChanged(() => TankCapacity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DaughterLaunchReturnFuelROBDetailsRequest.TankId"/>
+        /// </summary>
+        public string TankId
+        {
+            get { return Entity != null ? Entity.TankId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TankId, value))
+                {
+                    Entity.TankId = value;
+                    RaisePropertyChanged(() => TankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DaughterLaunchReturnFuelROBDetailsRequest.TankName"/>
+        /// </summary>
+        public string TankName
+        {
+            get { return Entity != null ? Entity.TankName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TankName, value))
+                {
+                    Entity.TankName = value;
+                    RaisePropertyChanged(() => TankName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DaughterLaunchReturnFuelROBDetailsRequest.Value"/>
+        /// </summary>
+        public decimal? Value
+        {
+            get { return Entity != null ? Entity.Value : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Value, value))
+                {
+                    Entity.Value = value;
+                    RaisePropertyChanged(() => Value);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,317 @@
+using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
+{
+    /// <summary>
+    /// A digital verification detail response, as its views show and edit it.
+    /// </summary>
+    public class DigitalVerificationDetailResponseViewModel : BaseEntityWrapper<DigitalVerificationDetailResponse>
+    {
+        #region Constructors
+
+        public DigitalVerificationDetailResponseViewModel(DigitalVerificationDetailResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public DigitalVerificationDetailResponseViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.ActualValue"/>
+        /// </summary>
+        public string ActualValue
+        {
+            get { return Entity != null ? Entity.ActualValue : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActualValue, value))
+                {
+                    Entity.ActualValue = value;
+                    RaisePropertyChanged(() => ActualValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.AttributeStatusColor"/>
+        /// </summary>
+        public string AttributeStatusColor
+        {
+            get { return Entity != null ? Entity.AttributeStatusColor : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeStatusColor, value))
+                {
+                    Entity.AttributeStatusColor = value;
+                    RaisePropertyChanged(() => AttributeStatusColor);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.AttributeStatusName"/>
+        /// </summary>
+        public string AttributeStatusName
+        {
+            get { return Entity != null ? Entity.AttributeStatusName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeStatusName, value))
+                {
+                    Entity.AttributeStatusName = value;
+                    RaisePropertyChanged(() => AttributeStatusName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.EstLabel"/>
+        /// </summary>
+        public string EstLabel
+        {
+            get { return Entity != null ? Entity.EstLabel : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EstLabel, value))
+                {
+                    Entity.EstLabel = value;
+                    RaisePropertyChanged(() => EstLabel);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.EstValueMax"/>
+        /// </summary>
+        public string EstValueMax
+        {
+            get { return Entity != null ? Entity.EstValueMax : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EstValueMax, value))
+                {
+                    Entity.EstValueMax = value;
+                    RaisePropertyChanged(() => EstValueMax);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.EstValueMin"/>
+        /// </summary>
+        public string EstValueMin
+        {
+            get { return Entity != null ? Entity.EstValueMin : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EstValueMin, value))
+                {
+                    Entity.EstValueMin = value;
+                    RaisePropertyChanged(() => EstValueMin);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.Header"/>
+        /// </summary>
+        public string Header
+        {
+            get { return Entity != null ? Entity.Header : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Header, value))
+                {
+                    Entity.Header = value;
+                    RaisePropertyChanged(() => Header);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.Info"/>
+        /// </summary>
+        public string Info
+        {
+            get { return Entity != null ? Entity.Info : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Info, value))
+                {
+                    Entity.Info = value;
+                    RaisePropertyChanged(() => Info);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.IsAttributeStatusCalculated"/>
+        /// </summary>
+        public bool IsAttributeStatusCalculated
+        {
+            get { return Entity != null ? Entity.IsAttributeStatusCalculated : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAttributeStatusCalculated, value))
+                {
+                    Entity.IsAttributeStatusCalculated = value;
+                    RaisePropertyChanged(() => IsAttributeStatusCalculated);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.IsDeck"/>
+        /// </summary>
+        public bool IsDeck
+        {
+            get { return Entity != null ? Entity.IsDeck : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeck, value))
+                {
+                    Entity.IsDeck = value;
+                    RaisePropertyChanged(() => IsDeck);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.IsEngine"/>
+        /// </summary>
+        public bool IsEngine
+        {
+            get { return Entity != null ? Entity.IsEngine : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsEngine, value))
+                {
+                    Entity.IsEngine = value;
+                    RaisePropertyChanged(() => IsEngine);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.IsSynopsisRequired"/>
+        /// </summary>
+        public bool IsSynopsisRequired
+        {
+            get { return Entity != null ? Entity.IsSynopsisRequired : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSynopsisRequired, value))
+                {
+                    Entity.IsSynopsisRequired = value;
+                    RaisePropertyChanged(() => IsSynopsisRequired);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.MERunningHours"/>
+        /// </summary>
+        public string MERunningHours
+        {
+            get { return Entity != null ? Entity.MERunningHours : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MERunningHours, value))
+                {
+                    Entity.MERunningHours = value;
+                    RaisePropertyChanged(() => MERunningHours);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.PlkIdAttribute"/>
+        /// </summary>
+        public string PlkIdAttribute
+        {
+            get { return Entity != null ? Entity.PlkIdAttribute : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdAttribute, value))
+                {
+                    Entity.PlkIdAttribute = value;
+                    RaisePropertyChanged(() => PlkIdAttribute);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.PlkIdAttributeStatus"/>
+        /// </summary>
+        public string PlkIdAttributeStatus
+        {
+            get { return Entity != null ? Entity.PlkIdAttributeStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdAttributeStatus, value))
+                {
+                    Entity.PlkIdAttributeStatus = value;
+                    RaisePropertyChanged(() => PlkIdAttributeStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.Remarks"/>
+        /// </summary>
+        public string Remarks
+        {
+            get { return Entity != null ? Entity.Remarks : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Remarks, value))
+                {
+                    Entity.Remarks = value;
+                    RaisePropertyChanged(() => Remarks);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.RunningHoursNote"/>
+        /// </summary>
+        public string RunningHoursNote
+        {
+            get { return Entity != null ? Entity.RunningHoursNote : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RunningHoursNote, value))
+                {
+                    Entity.RunningHoursNote = value;
+                    RaisePropertyChanged(() => RunningHoursNote);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationDetailResponse.Unit"/>
+        /// </summary>
+        public string Unit
+        {
+            get { return Entity != null ? Entity.Unit : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Unit, value))
+                {
+                    Entity.Unit = value;
+                    RaisePropertyChanged(() => Unit);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

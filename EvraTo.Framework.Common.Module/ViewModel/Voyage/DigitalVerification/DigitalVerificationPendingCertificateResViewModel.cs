@@ -1,0 +1,190 @@
+using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System;
+
+namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
+{
+    /// <summary>
+    /// A digital verification pending certificate res, as its views show and edit it.
+    /// </summary>
+    public class DigitalVerificationPendingCertificateResViewModel : BaseEntityWrapper<DigitalVerificationPendingCertificateRes>
+    {
+        #region Constructors
+
+        public DigitalVerificationPendingCertificateResViewModel(DigitalVerificationPendingCertificateRes entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public DigitalVerificationPendingCertificateResViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="DigitalVerificationPendingCertificateRes.dvbId"/>
+        /// </summary>
+        public string dvbId
+        {
+            get { return Entity != null ? Entity.dvbId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.dvbId, value))
+                {
+                    Entity.dvbId = value;
+                    RaisePropertyChanged(() => dvbId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationPendingCertificateRes.fromDate"/>
+        /// </summary>
+        public DateTime? fromDate
+        {
+            get { return Entity != null ? Entity.fromDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.fromDate, value))
+                {
+                    Entity.fromDate = value;
+                    RaisePropertyChanged(() => fromDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationPendingCertificateRes.fromPortAlertAdded"/>
+        /// </summary>
+        public bool? fromPortAlertAdded
+        {
+            get { return Entity != null ? Entity.fromPortAlertAdded : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.fromPortAlertAdded, value))
+                {
+                    Entity.fromPortAlertAdded = value;
+                    RaisePropertyChanged(() => fromPortAlertAdded);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationPendingCertificateRes.fromPortName"/>
+        /// </summary>
+        public string fromPortName
+        {
+            get { return Entity != null ? Entity.fromPortName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.fromPortName, value))
+                {
+                    Entity.fromPortName = value;
+                    RaisePropertyChanged(() => fromPortName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationPendingCertificateRes.submittedOn"/>
+        /// </summary>
+        public DateTime? submittedOn
+        {
+            get { return Entity != null ? Entity.submittedOn : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.submittedOn, value))
+                {
+                    Entity.submittedOn = value;
+                    RaisePropertyChanged(() => submittedOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationPendingCertificateRes.toDate"/>
+        /// </summary>
+        public DateTime? toDate
+        {
+            get { return Entity != null ? Entity.toDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.toDate, value))
+                {
+                    Entity.toDate = value;
+                    RaisePropertyChanged(() => toDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationPendingCertificateRes.toPortAlertAdded"/>
+        /// </summary>
+        public bool? toPortAlertAdded
+        {
+            get { return Entity != null ? Entity.toPortAlertAdded : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.toPortAlertAdded, value))
+                {
+                    Entity.toPortAlertAdded = value;
+                    RaisePropertyChanged(() => toPortAlertAdded);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationPendingCertificateRes.toPortName"/>
+        /// </summary>
+        public string toPortName
+        {
+            get { return Entity != null ? Entity.toPortName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.toPortName, value))
+                {
+                    Entity.toPortName = value;
+                    RaisePropertyChanged(() => toPortName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationPendingCertificateRes.usrIdSubmittedBy"/>
+        /// </summary>
+        public string usrIdSubmittedBy
+        {
+            get { return Entity != null ? Entity.usrIdSubmittedBy : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.usrIdSubmittedBy, value))
+                {
+                    Entity.usrIdSubmittedBy = value;
+                    RaisePropertyChanged(() => usrIdSubmittedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationPendingCertificateRes.vesId"/>
+        /// </summary>
+        public string vesId
+        {
+            get { return Entity != null ? Entity.vesId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.vesId, value))
+                {
+                    Entity.vesId = value;
+                    RaisePropertyChanged(() => vesId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,126 @@
+using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
+{
+    /// <summary>
+    /// A digital verification setup response, as its views show and edit it.
+    /// </summary>
+    public class DigitalVerificationSetupResponseViewModel : BaseEntityWrapper<DigitalVerificationSetupResponse>
+    {
+        #region Constructors
+
+        public DigitalVerificationSetupResponseViewModel(DigitalVerificationSetupResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public DigitalVerificationSetupResponseViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="DigitalVerificationSetupResponse.AttributeList"/>
+        /// </summary>
+        public List<DigitalVerificationSetupAttributesDetails> AttributeList
+        {
+            get { return Entity != null ? Entity.AttributeList : default(List<DigitalVerificationSetupAttributesDetails>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeList, value))
+                {
+                    Entity.AttributeList = value;
+                    RaisePropertyChanged(() => AttributeList);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationSetupResponse.BoilerPerDayConsumption"/>
+        /// </summary>
+        public decimal? BoilerPerDayConsumption
+        {
+            get { return Entity != null ? Entity.BoilerPerDayConsumption : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BoilerPerDayConsumption, value))
+                {
+                    Entity.BoilerPerDayConsumption = value;
+                    RaisePropertyChanged(() => BoilerPerDayConsumption);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationSetupResponse.GeneratorPerDayConsumption"/>
+        /// </summary>
+        public decimal? GeneratorPerDayConsumption
+        {
+            get { return Entity != null ? Entity.GeneratorPerDayConsumption : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GeneratorPerDayConsumption, value))
+                {
+                    Entity.GeneratorPerDayConsumption = value;
+                    RaisePropertyChanged(() => GeneratorPerDayConsumption);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationSetupResponse.InertGasPerDayConsumption"/>
+        /// </summary>
+        public decimal? InertGasPerDayConsumption
+        {
+            get { return Entity != null ? Entity.InertGasPerDayConsumption : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InertGasPerDayConsumption, value))
+                {
+                    Entity.InertGasPerDayConsumption = value;
+                    RaisePropertyChanged(() => InertGasPerDayConsumption);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationSetupResponse.VesselId"/>
+        /// </summary>
+        public string? VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationSetupResponse.VesselName"/>
+        /// </summary>
+        public string? VesselName
+        {
+            get { return Entity != null ? Entity.VesselName : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,270 @@
+using EvraTo.Framework.Common.Model.Marine.NodeJs.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System;
+
+namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
+{
+    /// <summary>
+    /// A verification submission failed events res, as its views show and edit it.
+    /// </summary>
+    public class VerificationSubmissionFailedEventsResViewModel : BaseEntityWrapper<VerificationSubmissionFailedEventsRes>
+    {
+        #region Constructors
+
+        public VerificationSubmissionFailedEventsResViewModel(VerificationSubmissionFailedEventsRes entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public VerificationSubmissionFailedEventsResViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VerificationSubmissionFailedEventsRes.dvbId"/>
+        /// </summary>
+        public string dvbId
+        {
+            get { return Entity != null ? Entity.dvbId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.dvbId, value))
+                {
+                    Entity.dvbId = value;
+                    RaisePropertyChanged(() => dvbId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VerificationSubmissionFailedEventsRes.dvrId"/>
+        /// </summary>
+        public string dvrId
+        {
+            get { return Entity != null ? Entity.dvrId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.dvrId, value))
+                {
+                    Entity.dvrId = value;
+                    RaisePropertyChanged(() => dvrId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VerificationSubmissionFailedEventsRes.enhancedNoonReportID"/>
+        /// </summary>
+        public string enhancedNoonReportID
+        {
+            get { return Entity != null ? Entity.enhancedNoonReportID : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.enhancedNoonReportID, value))
+                {
+                    Entity.enhancedNoonReportID = value;
+                    RaisePropertyChanged(() => enhancedNoonReportID);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VerificationSubmissionFailedEventsRes.eventName"/>
+        /// </summary>
+        public string eventName
+        {
+            get { return Entity != null ? Entity.eventName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.eventName, value))
+                {
+                    Entity.eventName = value;
+                    RaisePropertyChanged(() => eventName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VerificationSubmissionFailedEventsRes.eventViewName"/>
+        /// </summary>
+        public string eventViewName
+        {
+            get { return Entity != null ? Entity.eventViewName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.eventViewName, value))
+                {
+                    Entity.eventViewName = value;
+                    RaisePropertyChanged(() => eventViewName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VerificationSubmissionFailedEventsRes.fromDate"/>
+        /// </summary>
+        public DateTime? fromDate
+        {
+            get { return Entity != null ? Entity.fromDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.fromDate, value))
+                {
+                    Entity.fromDate = value;
+                    RaisePropertyChanged(() => fromDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VerificationSubmissionFailedEventsRes.isFuelConsumptionVerificationApplicable"/>
+        /// </summary>
+        public bool isFuelConsumptionVerificationApplicable
+        {
+            get { return Entity != null ? Entity.isFuelConsumptionVerificationApplicable : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.isFuelConsumptionVerificationApplicable, value))
+                {
+                    Entity.isFuelConsumptionVerificationApplicable = value;
+                    RaisePropertyChanged(() => isFuelConsumptionVerificationApplicable);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VerificationSubmissionFailedEventsRes.isSeaPassage"/>
+        /// </summary>
+        public bool isSeaPassage
+        {
+            get { return Entity != null ? Entity.isSeaPassage : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.isSeaPassage, value))
+                {
+                    Entity.isSeaPassage = value;
+                    RaisePropertyChanged(() => isSeaPassage);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VerificationSubmissionFailedEventsRes.plaId"/>
+        /// </summary>
+        public string plaId
+        {
+            get { return Entity != null ? Entity.plaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.plaId, value))
+                {
+                    Entity.plaId = value;
+                    RaisePropertyChanged(() => plaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VerificationSubmissionFailedEventsRes.posId"/>
+        /// </summary>
+        public string posId
+        {
+            get { return Entity != null ? Entity.posId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.posId, value))
+                {
+                    Entity.posId = value;
+                    RaisePropertyChanged(() => posId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VerificationSubmissionFailedEventsRes.ppfId"/>
+        /// </summary>
+        public string ppfId
+        {
+            get { return Entity != null ? Entity.ppfId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ppfId, value))
+                {
+                    Entity.ppfId = value;
+                    RaisePropertyChanged(() => ppfId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VerificationSubmissionFailedEventsRes.psfId"/>
+        /// </summary>
+        public string psfId
+        {
+            get { return Entity != null ? Entity.psfId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.psfId, value))
+                {
+                    Entity.psfId = value;
+                    RaisePropertyChanged(() => psfId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VerificationSubmissionFailedEventsRes.spaId"/>
+        /// </summary>
+        public string spaId
+        {
+            get { return Entity != null ? Entity.spaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.spaId, value))
+                {
+                    Entity.spaId = value;
+                    RaisePropertyChanged(() => spaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VerificationSubmissionFailedEventsRes.vesId"/>
+        /// </summary>
+        public string vesId
+        {
+            get { return Entity != null ? Entity.vesId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.vesId, value))
+                {
+                    Entity.vesId = value;
+                    RaisePropertyChanged(() => vesId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VerificationSubmissionFailedEventsRes.viewName"/>
+        /// </summary>
+        public string viewName
+        {
+            get { return Entity != null ? Entity.viewName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.viewName, value))
+                {
+                    Entity.viewName = value;
+                    RaisePropertyChanged(() => viewName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,143 @@
+using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
+{
+    /// <summary>
+    /// A port call event detail, as its views show and edit it.
+    /// </summary>
+    public class PortCallEventDetailViewModel : BaseEntityWrapper<PortCallEventDetail>
+    {
+        #region Constructors
+
+        public PortCallEventDetailViewModel(PortCallEventDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public PortCallEventDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PortCallEventDetail.AttributeDetails"/>
+        /// </summary>
+        public List<SeaPassageEventAttributeDetail> AttributeDetails
+        {
+            get { return Entity != null ? Entity.AttributeDetails : default(List<SeaPassageEventAttributeDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeDetails, value))
+                {
+                    Entity.AttributeDetails = value;
+                    RaisePropertyChanged(() => AttributeDetails);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallEventDetail.EntryDetails"/>
+        /// </summary>
+        public PortCallEventDetail EntryDetails
+        {
+            get { return Entity != null ? Entity.EntryDetails : default(PortCallEventDetail); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EntryDetails, value))
+                {
+                    Entity.EntryDetails = value;
+                    RaisePropertyChanged(() => EntryDetails);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallEventDetail.EventDate"/>
+        /// </summary>
+        public DateTime? EventDate
+        {
+            get { return Entity != null ? Entity.EventDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EventDate, value))
+                {
+                    Entity.EventDate = value;
+                    RaisePropertyChanged(() => EventDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallEventDetail.PosId"/>
+        /// </summary>
+        public string PosId
+        {
+            get { return Entity != null ? Entity.PosId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosId, value))
+                {
+                    Entity.PosId = value;
+                    RaisePropertyChanged(() => PosId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallEventDetail.PpfId"/>
+        /// </summary>
+        public string PpfId
+        {
+            get { return Entity != null ? Entity.PpfId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PpfId, value))
+                {
+                    Entity.PpfId = value;
+                    RaisePropertyChanged(() => PpfId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallEventDetail.PsfId"/>
+        /// </summary>
+        public string PsfId
+        {
+            get { return Entity != null ? Entity.PsfId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsfId, value))
+                {
+                    Entity.PsfId = value;
+                    RaisePropertyChanged(() => PsfId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallEventDetail.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity != null ? Entity.VesId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,582 @@
+using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System;
+
+namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
+{
+    /// <summary>
+    /// A pos fuel correction attribute detail, as its views show and edit it.
+    /// </summary>
+    public class PosFuelCorrectionAttributeDetailViewModel : BaseEntityWrapper<PosFuelCorrectionAttributeDetail>
+    {
+        #region Constructors
+
+        public PosFuelCorrectionAttributeDetailViewModel(PosFuelCorrectionAttributeDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new, empty pos fuel correction attribute detail; the caller fills it in.
+        /// </summary>
+        public PosFuelCorrectionAttributeDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new PosFuelCorrectionAttributeDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public PosFuelCorrectionAttributeDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.ArrivalContainerCount"/>
+        /// </summary>
+        public int? ArrivalContainerCount
+        {
+            get { return Entity != null ? Entity.ArrivalContainerCount : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ArrivalContainerCount, value))
+                {
+                    Entity.ArrivalContainerCount = value;
+                    RaisePropertyChanged(() => ArrivalContainerCount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.AttachmentCount"/>
+        /// </summary>
+        public int AttachmentCount
+        {
+            get { return Entity != null ? Entity.AttachmentCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttachmentCount, value))
+                {
+                    Entity.AttachmentCount = value;
+                    RaisePropertyChanged(() => AttachmentCount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.BooleanValue"/>
+        /// </summary>
+        public bool? BooleanValue
+        {
+            get { return Entity != null ? Entity.BooleanValue : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BooleanValue, value))
+                {
+                    Entity.BooleanValue = value;
+                    RaisePropertyChanged(() => BooleanValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.CategoryName"/>
+        /// </summary>
+        public string? CategoryName
+        {
+            get { return Entity != null ? Entity.CategoryName : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CategoryName, value))
+                {
+                    Entity.CategoryName = value;
+                    RaisePropertyChanged(() => CategoryName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.CdaId"/>
+        /// </summary>
+        public string? CdaId
+        {
+            get { return Entity != null ? Entity.CdaId : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CdaId, value))
+                {
+                    Entity.CdaId = value;
+                    RaisePropertyChanged(() => CdaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.ContainerConsumptionTypeName"/>
+        /// </summary>
+        public string? ContainerConsumptionTypeName
+        {
+            get { return Entity != null ? Entity.ContainerConsumptionTypeName : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContainerConsumptionTypeName, value))
+                {
+                    Entity.ContainerConsumptionTypeName = value;
+                    RaisePropertyChanged(() => ContainerConsumptionTypeName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.ContainerCountChecked"/>
+        /// </summary>
+        public bool? ContainerCountChecked
+        {
+            get { return Entity != null ? Entity.ContainerCountChecked : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContainerCountChecked, value))
+                {
+                    Entity.ContainerCountChecked = value;
+                    RaisePropertyChanged(() => ContainerCountChecked);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.DateValue"/>
+        /// </summary>
+        public DateTime? DateValue
+        {
+            get { return Entity != null ? Entity.DateValue : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DateValue, value))
+                {
+                    Entity.DateValue = value;
+                    RaisePropertyChanged(() => DateValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.DepartureContainerCount"/>
+        /// </summary>
+        public int? DepartureContainerCount
+        {
+            get { return Entity != null ? Entity.DepartureContainerCount : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartureContainerCount, value))
+                {
+                    Entity.DepartureContainerCount = value;
+                    RaisePropertyChanged(() => DepartureContainerCount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.EndDate"/>
+        /// </summary>
+        public DateTime? EndDate
+        {
+            get { return Entity != null ? Entity.EndDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndDate, value))
+                {
+                    Entity.EndDate = value;
+                    RaisePropertyChanged(() => EndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.EquipmentName"/>
+        /// </summary>
+        public string? EquipmentName
+        {
+            get { return Entity != null ? Entity.EquipmentName : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EquipmentName, value))
+                {
+                    Entity.EquipmentName = value;
+                    RaisePropertyChanged(() => EquipmentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.FcaEndReading"/>
+        /// </summary>
+        public decimal? FcaEndReading
+        {
+            get { return Entity != null ? Entity.FcaEndReading : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FcaEndReading, value))
+                {
+                    Entity.FcaEndReading = value;
+                    RaisePropertyChanged(() => FcaEndReading);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.FcaId"/>
+        /// </summary>
+        public string FcaId
+        {
+            get { return Entity != null ? Entity.FcaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FcaId, value))
+                {
+                    Entity.FcaId = value;
+                    RaisePropertyChanged(() => FcaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.FcaStartReading"/>
+        /// </summary>
+        public decimal? FcaStartReading
+        {
+            get { return Entity != null ? Entity.FcaStartReading : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FcaStartReading, value))
+                {
+                    Entity.FcaStartReading = value;
+                    RaisePropertyChanged(() => FcaStartReading);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.FcdId"/>
+        /// </summary>
+        public string FcdId
+        {
+            get { return Entity != null ? Entity.FcdId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FcdId, value))
+                {
+                    Entity.FcdId = value;
+                    RaisePropertyChanged(() => FcdId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.FuelType"/>
+        /// </summary>
+        public string? FuelType
+        {
+            get { return Entity != null ? Entity.FuelType : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FuelType, value))
+                {
+                    Entity.FuelType = value;
+                    RaisePropertyChanged(() => FuelType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.GradeId"/>
+        /// </summary>
+        public string? GradeId
+        {
+            get { return Entity != null ? Entity.GradeId : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GradeId, value))
+                {
+                    Entity.GradeId = value;
+                    RaisePropertyChanged(() => GradeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.GradeName"/>
+        /// </summary>
+        public string? GradeName
+        {
+            get { return Entity != null ? Entity.GradeName : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GradeName, value))
+                {
+                    Entity.GradeName = value;
+                    RaisePropertyChanged(() => GradeName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.NumericValue"/>
+        /// </summary>
+        public decimal? NumericValue
+        {
+            get { return Entity != null ? Entity.NumericValue : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NumericValue, value))
+                {
+                    Entity.NumericValue = value;
+                    RaisePropertyChanged(() => NumericValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.PlkCategoryId"/>
+        /// </summary>
+        public string? PlkCategoryId
+        {
+            get { return Entity != null ? Entity.PlkCategoryId : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkCategoryId, value))
+                {
+                    Entity.PlkCategoryId = value;
+                    RaisePropertyChanged(() => PlkCategoryId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.PlkIdContainerConsumptionType"/>
+        /// </summary>
+        public string? PlkIdContainerConsumptionType
+        {
+            get { return Entity != null ? Entity.PlkIdContainerConsumptionType : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdContainerConsumptionType, value))
+                {
+                    Entity.PlkIdContainerConsumptionType = value;
+                    RaisePropertyChanged(() => PlkIdContainerConsumptionType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.PlkIdFuelCorrectionTypeAttribute"/>
+        /// </summary>
+        public string PlkIdFuelCorrectionTypeAttribute
+        {
+            get { return Entity != null ? Entity.PlkIdFuelCorrectionTypeAttribute : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdFuelCorrectionTypeAttribute, value))
+                {
+                    Entity.PlkIdFuelCorrectionTypeAttribute = value;
+                    RaisePropertyChanged(() => PlkIdFuelCorrectionTypeAttribute);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.PlkIdFuelType"/>
+        /// </summary>
+        public string? PlkIdFuelType
+        {
+            get { return Entity != null ? Entity.PlkIdFuelType : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdFuelType, value))
+                {
+                    Entity.PlkIdFuelType = value;
+                    RaisePropertyChanged(() => PlkIdFuelType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.PlkTypeId"/>
+        /// </summary>
+        public string? PlkTypeId
+        {
+            get { return Entity != null ? Entity.PlkTypeId : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkTypeId, value))
+                {
+                    Entity.PlkTypeId = value;
+                    RaisePropertyChanged(() => PlkTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.PlkUnitId"/>
+        /// </summary>
+        public string? PlkUnitId
+        {
+            get { return Entity != null ? Entity.PlkUnitId : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkUnitId, value))
+                {
+                    Entity.PlkUnitId = value;
+                    RaisePropertyChanged(() => PlkUnitId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.Remarks"/>
+        /// </summary>
+        public string? Remarks
+        {
+            get { return Entity != null ? Entity.Remarks : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Remarks, value))
+                {
+                    Entity.Remarks = value;
+                    RaisePropertyChanged(() => Remarks);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.StartDate"/>
+        /// </summary>
+        public DateTime? StartDate
+        {
+            get { return Entity != null ? Entity.StartDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartDate, value))
+                {
+                    Entity.StartDate = value;
+                    RaisePropertyChanged(() => StartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.TankCapacity"/>
+        /// </summary>
+        public decimal? TankCapacity
+        {
+            get { return Entity != null ? Entity.TankCapacity : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TankCapacity, value))
+                {
+                    Entity.TankCapacity = value;
+                    RaisePropertyChanged(() => TankCapacity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.TankId"/>
+        /// </summary>
+        public string? TankId
+        {
+            get { return Entity != null ? Entity.TankId : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TankId, value))
+                {
+                    Entity.TankId = value;
+                    RaisePropertyChanged(() => TankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.TankName"/>
+        /// </summary>
+        public string? TankName
+        {
+            get { return Entity != null ? Entity.TankName : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TankName, value))
+                {
+                    Entity.TankName = value;
+                    RaisePropertyChanged(() => TankName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.TextValue"/>
+        /// </summary>
+        public string? TextValue
+        {
+            get { return Entity != null ? Entity.TextValue : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TextValue, value))
+                {
+                    Entity.TextValue = value;
+                    RaisePropertyChanged(() => TextValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.UniqueIdenifier"/>
+        /// </summary>
+        public Guid UniqueIdenifier
+        {
+            get { return Entity != null ? Entity.UniqueIdenifier : default(Guid); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UniqueIdenifier, value))
+                {
+                    Entity.UniqueIdenifier = value;
+                    RaisePropertyChanged(() => UniqueIdenifier);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosFuelCorrectionAttributeDetail.UnitName"/>
+        /// </summary>
+        public string? UnitName
+        {
+            get { return Entity != null ? Entity.UnitName : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UnitName, value))
+                {
+                    Entity.UnitName = value;
+                    RaisePropertyChanged(() => UnitName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,270 @@
+using EvraTo.Contracts.Custom.JSALibrary;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A jsa library job detail, as its views show and edit it.
+    /// </summary>
+    public class JsaLibraryJobDetailViewModel : BaseEntityWrapper<JsaLibraryJobDetail>
+    {
+        #region Constructors
+
+        public JsaLibraryJobDetailViewModel(JsaLibraryJobDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public JsaLibraryJobDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="JsaLibraryJobDetail.AdditionalHazardList"/>
+        /// </summary>
+        public List<JSALibraryHazardDetail> AdditionalHazardList
+        {
+            get { return Entity != null ? Entity.AdditionalHazardList : default(List<JSALibraryHazardDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AdditionalHazardList, value))
+                {
+                    Entity.AdditionalHazardList = value;
+                    RaisePropertyChanged(() => AdditionalHazardList);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JsaLibraryJobDetail.AttributeList"/>
+        /// </summary>
+        public List<JSALibraryAttributeDetail> AttributeList
+        {
+            get { return Entity != null ? Entity.AttributeList : default(List<JSALibraryAttributeDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeList, value))
+                {
+                    Entity.AttributeList = value;
+                    RaisePropertyChanged(() => AttributeList);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JsaLibraryJobDetail.IsActive"/>
+        /// </summary>
+        public bool IsActive
+        {
+            get { return Entity != null ? Entity.IsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JsaLibraryJobDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JsaLibraryJobDetail.JobDetail"/>
+        /// </summary>
+        public string JobDetail
+        {
+            get { return Entity != null ? Entity.JobDetail : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JobDetail, value))
+                {
+                    Entity.JobDetail = value;
+                    RaisePropertyChanged(() => JobDetail);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JsaLibraryJobDetail.JobId"/>
+        /// </summary>
+        public string JobId
+        {
+            get { return Entity != null ? Entity.JobId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JobId, value))
+                {
+                    Entity.JobId = value;
+                    RaisePropertyChanged(() => JobId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JsaLibraryJobDetail.JobName"/>
+        /// </summary>
+        public string JobName
+        {
+            get { return Entity != null ? Entity.JobName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JobName, value))
+                {
+                    Entity.JobName = value;
+                    RaisePropertyChanged(() => JobName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JsaLibraryJobDetail.JobReason"/>
+        /// </summary>
+        public string JobReason
+        {
+            get { return Entity != null ? Entity.JobReason : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JobReason, value))
+                {
+                    Entity.JobReason = value;
+                    RaisePropertyChanged(() => JobReason);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JsaLibraryJobDetail.PassengerSystemAreaId"/>
+        /// </summary>
+        public string PassengerSystemAreaId
+        {
+            get { return Entity != null ? Entity.PassengerSystemAreaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PassengerSystemAreaId, value))
+                {
+                    Entity.PassengerSystemAreaId = value;
+                    RaisePropertyChanged(() => PassengerSystemAreaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JsaLibraryJobDetail.PassengerSystemAreaName"/>
+        /// </summary>
+        public string PassengerSystemAreaName
+        {
+            get { return Entity != null ? Entity.PassengerSystemAreaName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PassengerSystemAreaName, value))
+                {
+                    Entity.PassengerSystemAreaName = value;
+                    RaisePropertyChanged(() => PassengerSystemAreaName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JsaLibraryJobDetail.RiskAssessments"/>
+        /// </summary>
+        public List<JSALibraryRiskAssessmentDetail> RiskAssessments
+        {
+            get { return Entity != null ? Entity.RiskAssessments : default(List<JSALibraryRiskAssessmentDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RiskAssessments, value))
+                {
+                    Entity.RiskAssessments = value;
+                    RaisePropertyChanged(() => RiskAssessments);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JsaLibraryJobDetail.SystemAreaId"/>
+        /// </summary>
+        public string SystemAreaId
+        {
+            get { return Entity != null ? Entity.SystemAreaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SystemAreaId, value))
+                {
+                    Entity.SystemAreaId = value;
+                    RaisePropertyChanged(() => SystemAreaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JsaLibraryJobDetail.SystemAreaName"/>
+        /// </summary>
+        public string SystemAreaName
+        {
+            get { return Entity != null ? Entity.SystemAreaName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SystemAreaName, value))
+                {
+                    Entity.SystemAreaName = value;
+                    RaisePropertyChanged(() => SystemAreaName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JsaLibraryJobDetail.TaskBreakdownList"/>
+        /// </summary>
+        public List<JSALibraryTaskBreakdownDetail> TaskBreakdownList
+        {
+            get { return Entity != null ? Entity.TaskBreakdownList : default(List<JSALibraryTaskBreakdownDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaskBreakdownList, value))
+                {
+                    Entity.TaskBreakdownList = value;
+                    RaisePropertyChanged(() => TaskBreakdownList);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JsaLibraryJobDetail.VesselTypeMapping"/>
+        /// </summary>
+        public List<JSALibraryVesselTypeMapping> VesselTypeMapping
+        {
+            get { return Entity != null ? Entity.VesselTypeMapping : default(List<JSALibraryVesselTypeMapping>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselTypeMapping, value))
+                {
+                    Entity.VesselTypeMapping = value;
+                    RaisePropertyChanged(() => VesselTypeMapping);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

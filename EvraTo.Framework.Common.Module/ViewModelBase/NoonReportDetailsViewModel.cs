@@ -1,0 +1,343 @@
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Contracts.DtoClasses;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A noon report details, as its views show and edit it.
+    /// </summary>
+    public class NoonReportDetailsViewModel : BaseEntityWrapper<NoonReportDetails>
+    {
+        #region Constructors
+
+        public NoonReportDetailsViewModel(NoonReportDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new, empty noon report details; the caller fills it in.
+        /// </summary>
+        public NoonReportDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new NoonReportDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public NoonReportDetailsViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.CounterRollover"/>
+        /// </summary>
+        public byte? CounterRollover
+        {
+            get { return Entity != null ? Entity.CounterRollover : default(byte?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CounterRollover, value))
+                {
+                    Entity.CounterRollover = value;
+                    RaisePropertyChanged(() => CounterRollover);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.FuelCorrectionDetails"/>
+        /// </summary>
+        public List<PosEventFuelCorrectionDetail> FuelCorrectionDetails
+        {
+            get { return Entity != null ? Entity.FuelCorrectionDetails : default(List<PosEventFuelCorrectionDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FuelCorrectionDetails, value))
+                {
+                    Entity.FuelCorrectionDetails = value;
+                    RaisePropertyChanged(() => FuelCorrectionDetails);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.FuelRob"/>
+        /// </summary>
+        public List<PortEventAttributeDetail> FuelRob
+        {
+            get { return Entity != null ? Entity.FuelRob : default(List<PortEventAttributeDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FuelRob, value))
+                {
+                    Entity.FuelRob = value;
+                    RaisePropertyChanged(() => FuelRob);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.IsDataCorrected"/>
+        /// </summary>
+        public bool IsDataCorrected
+        {
+            get { return Entity != null ? Entity.IsDataCorrected : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDataCorrected, value))
+                {
+                    Entity.IsDataCorrected = value;
+                    RaisePropertyChanged(() => IsDataCorrected);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.NoonComments"/>
+        /// </summary>
+        public List<NoonReportComment> NoonComments
+        {
+            get { return Entity != null ? Entity.NoonComments : default(List<NoonReportComment>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NoonComments, value))
+                {
+                    Entity.NoonComments = value;
+                    RaisePropertyChanged(() => NoonComments);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.NoonReportConsumptionCapacityRob"/>
+        /// </summary>
+        public string NoonReportConsumptionCapacityRob
+        {
+            get { return Entity != null ? Entity.NoonReportConsumptionCapacityRob : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NoonReportConsumptionCapacityRob, value))
+                {
+                    Entity.NoonReportConsumptionCapacityRob = value;
+                    RaisePropertyChanged(() => NoonReportConsumptionCapacityRob);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.NoonReportFreshWaterLubeOil"/>
+        /// </summary>
+        public string NoonReportFreshWaterLubeOil
+        {
+            get { return Entity != null ? Entity.NoonReportFreshWaterLubeOil : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NoonReportFreshWaterLubeOil, value))
+                {
+                    Entity.NoonReportFreshWaterLubeOil = value;
+                    RaisePropertyChanged(() => NoonReportFreshWaterLubeOil);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.NoonReportFuelROBList"/>
+        /// </summary>
+        public string NoonReportFuelROBList
+        {
+            get { return Entity != null ? Entity.NoonReportFuelROBList : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NoonReportFuelROBList, value))
+                {
+                    Entity.NoonReportFuelROBList = value;
+                    RaisePropertyChanged(() => NoonReportFuelROBList);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.NoonReportNvaigation"/>
+        /// </summary>
+        public string NoonReportNvaigation
+        {
+            get { return Entity != null ? Entity.NoonReportNvaigation : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NoonReportNvaigation, value))
+                {
+                    Entity.NoonReportNvaigation = value;
+                    RaisePropertyChanged(() => NoonReportNvaigation);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.NoonReportSlipAndPowerOutput"/>
+        /// </summary>
+        public string NoonReportSlipAndPowerOutput
+        {
+            get { return Entity != null ? Entity.NoonReportSlipAndPowerOutput : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NoonReportSlipAndPowerOutput, value))
+                {
+                    Entity.NoonReportSlipAndPowerOutput = value;
+                    RaisePropertyChanged(() => NoonReportSlipAndPowerOutput);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.NoonReportVesselDraft"/>
+        /// </summary>
+        public string NoonReportVesselDraft
+        {
+            get { return Entity != null ? Entity.NoonReportVesselDraft : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NoonReportVesselDraft, value))
+                {
+                    Entity.NoonReportVesselDraft = value;
+                    RaisePropertyChanged(() => NoonReportVesselDraft);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.NoonReportWeather"/>
+        /// </summary>
+        public string NoonReportWeather
+        {
+            get { return Entity != null ? Entity.NoonReportWeather : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NoonReportWeather, value))
+                {
+                    Entity.NoonReportWeather = value;
+                    RaisePropertyChanged(() => NoonReportWeather);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.NoonSynopsis"/>
+        /// </summary>
+        public List<SeapassageNoonSynopsis> NoonSynopsis
+        {
+            get { return Entity != null ? Entity.NoonSynopsis : default(List<SeapassageNoonSynopsis>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NoonSynopsis, value))
+                {
+                    Entity.NoonSynopsis = value;
+                    RaisePropertyChanged(() => NoonSynopsis);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.SPAIsIncompleteEvent"/>
+        /// </summary>
+        public bool SPAIsIncompleteEvent
+        {
+            get { return Entity != null ? Entity.SPAIsIncompleteEvent : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SPAIsIncompleteEvent, value))
+                {
+                    Entity.SPAIsIncompleteEvent = value;
+                    RaisePropertyChanged(() => SPAIsIncompleteEvent);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.SeaPassageBreaks"/>
+        /// </summary>
+        public List<SeaPassageBreak> SeaPassageBreaks
+        {
+            get { return Entity != null ? Entity.SeaPassageBreaks : default(List<SeaPassageBreak>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SeaPassageBreaks, value))
+                {
+                    Entity.SeaPassageBreaks = value;
+                    RaisePropertyChanged(() => SeaPassageBreaks);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.SpaId"/>
+        /// </summary>
+        public string SpaId
+        {
+            get { return Entity != null ? Entity.SpaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaId, value))
+                {
+                    Entity.SpaId = value;
+                    RaisePropertyChanged(() => SpaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.TotRev1"/>
+        /// </summary>
+        public string TotRev1
+        {
+            get { return Entity != null ? Entity.TotRev1 : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TotRev1, value))
+                {
+                    Entity.TotRev1 = value;
+                    RaisePropertyChanged(() => TotRev1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.TotRev2"/>
+        /// </summary>
+        public string TotRev2
+        {
+            get { return Entity != null ? Entity.TotRev2 : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TotRev2, value))
+                {
+                    Entity.TotRev2 = value;
+                    RaisePropertyChanged(() => TotRev2);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.VoyageRunningHourList"/>
+        /// </summary>
+        public List<VoyageRunningHour> VoyageRunningHourList
+        {
+            get { return Entity != null ? Entity.VoyageRunningHourList : default(List<VoyageRunningHour>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoyageRunningHourList, value))
+                {
+                    Entity.VoyageRunningHourList = value;
+                    RaisePropertyChanged(() => VoyageRunningHourList);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,614 @@
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A noon report navigation, as its views show and edit it.
+    /// </summary>
+    public class NoonReportNavigationViewModel : BaseEntityWrapper<NoonReportNavigation>
+    {
+        #region Constructors
+
+        public NoonReportNavigationViewModel(NoonReportNavigation entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new, empty noon report navigation; the caller fills it in.
+        /// </summary>
+        public NoonReportNavigationViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new NoonReportNavigation(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public NoonReportNavigationViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.BreakTime"/>
+        /// </summary>
+        public string BreakTime
+        {
+            get { return Entity != null ? Entity.BreakTime : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BreakTime, value))
+                {
+                    Entity.BreakTime = value;
+                    RaisePropertyChanged(() => BreakTime);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.BreakTimeD"/>
+        /// </summary>
+        public string BreakTimeD
+        {
+            get { return Entity != null ? Entity.BreakTimeD : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BreakTimeD, value))
+                {
+                    Entity.BreakTimeD = value;
+                    RaisePropertyChanged(() => BreakTimeD);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.Course"/>
+        /// </summary>
+        public decimal? Course
+        {
+            get { return Entity != null ? Entity.Course : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Course, value))
+                {
+                    Entity.Course = value;
+                    RaisePropertyChanged(() => Course);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.Date"/>
+        /// </summary>
+        public DateTime? Date
+        {
+            get { return Entity != null ? Entity.Date : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Date, value))
+                {
+                    Entity.Date = value;
+                    RaisePropertyChanged(() => Date);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.DisToGr"/>
+        /// </summary>
+        public string DisToGr
+        {
+            get { return Entity != null ? Entity.DisToGr : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DisToGr, value))
+                {
+                    Entity.DisToGr = value;
+                    RaisePropertyChanged(() => DisToGr);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.DistGo"/>
+        /// </summary>
+        public string DistGo
+        {
+            get { return Entity != null ? Entity.DistGo : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DistGo, value))
+                {
+                    Entity.DistGo = value;
+                    RaisePropertyChanged(() => DistGo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.DistLog"/>
+        /// </summary>
+        public string DistLog
+        {
+            get { return Entity != null ? Entity.DistLog : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DistLog, value))
+                {
+                    Entity.DistLog = value;
+                    RaisePropertyChanged(() => DistLog);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.DistanceByEngine"/>
+        /// </summary>
+        public float? DistanceByEngine
+        {
+            get { return Entity != null ? Entity.DistanceByEngine : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DistanceByEngine, value))
+                {
+                    Entity.DistanceByEngine = value;
+                    RaisePropertyChanged(() => DistanceByEngine);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.EtaDate"/>
+        /// </summary>
+        public DateTime? EtaDate
+        {
+            get { return Entity != null ? Entity.EtaDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EtaDate, value))
+                {
+                    Entity.EtaDate = value;
+                    RaisePropertyChanged(() => EtaDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.Lat1"/>
+        /// </summary>
+        public decimal? Lat1
+        {
+            get { return Entity != null ? Entity.Lat1 : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Lat1, value))
+                {
+                    Entity.Lat1 = value;
+                    RaisePropertyChanged(() => Lat1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.Lat2"/>
+        /// </summary>
+        public decimal? Lat2
+        {
+            get { return Entity != null ? Entity.Lat2 : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Lat2, value))
+                {
+                    Entity.Lat2 = value;
+                    RaisePropertyChanged(() => Lat2);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.Lat3"/>
+        /// </summary>
+        public string Lat3
+        {
+            get { return Entity != null ? Entity.Lat3 : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Lat3, value))
+                {
+                    Entity.Lat3 = value;
+                    RaisePropertyChanged(() => Lat3);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.Long1"/>
+        /// </summary>
+        public decimal? Long1
+        {
+            get { return Entity != null ? Entity.Long1 : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Long1, value))
+                {
+                    Entity.Long1 = value;
+                    RaisePropertyChanged(() => Long1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.Long2"/>
+        /// </summary>
+        public decimal? Long2
+        {
+            get { return Entity != null ? Entity.Long2 : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Long2, value))
+                {
+                    Entity.Long2 = value;
+                    RaisePropertyChanged(() => Long2);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.Long3"/>
+        /// </summary>
+        public string Long3
+        {
+            get { return Entity != null ? Entity.Long3 : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Long3, value))
+                {
+                    Entity.Long3 = value;
+                    RaisePropertyChanged(() => Long3);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.NewShipTime"/>
+        /// </summary>
+        public decimal? NewShipTime
+        {
+            get { return Entity != null ? Entity.NewShipTime : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NewShipTime, value))
+                {
+                    Entity.NewShipTime = value;
+                    RaisePropertyChanged(() => NewShipTime);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.PlaId"/>
+        /// </summary>
+        public string PlaId
+        {
+            get { return Entity != null ? Entity.PlaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlaId, value))
+                {
+                    Entity.PlaId = value;
+                    RaisePropertyChanged(() => PlaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.PosId"/>
+        /// </summary>
+        public string PosId
+        {
+            get { return Entity != null ? Entity.PosId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosId, value))
+                {
+                    Entity.PosId = value;
+                    RaisePropertyChanged(() => PosId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.ShipTime"/>
+        /// </summary>
+        public int? ShipTime
+        {
+            get { return Entity != null ? Entity.ShipTime : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ShipTime, value))
+                {
+                    Entity.ShipTime = value;
+                    RaisePropertyChanged(() => ShipTime);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.SpaComment"/>
+        /// </summary>
+        public string SpaComment
+        {
+            get { return Entity != null ? Entity.SpaComment : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaComment, value))
+                {
+                    Entity.SpaComment = value;
+                    RaisePropertyChanged(() => SpaComment);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.SpaDesc"/>
+        /// </summary>
+        public string SpaDesc
+        {
+            get { return Entity != null ? Entity.SpaDesc : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaDesc, value))
+                {
+                    Entity.SpaDesc = value;
+                    RaisePropertyChanged(() => SpaDesc);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.SpaFuelChangeOverEndDateTime"/>
+        /// </summary>
+        public DateTime? SpaFuelChangeOverEndDateTime
+        {
+            get { return Entity != null ? Entity.SpaFuelChangeOverEndDateTime : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaFuelChangeOverEndDateTime, value))
+                {
+                    Entity.SpaFuelChangeOverEndDateTime = value;
+                    RaisePropertyChanged(() => SpaFuelChangeOverEndDateTime);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.SpaFuelChangeOverStartDateTime"/>
+        /// </summary>
+        public DateTime? SpaFuelChangeOverStartDateTime
+        {
+            get { return Entity != null ? Entity.SpaFuelChangeOverStartDateTime : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaFuelChangeOverStartDateTime, value))
+                {
+                    Entity.SpaFuelChangeOverStartDateTime = value;
+                    RaisePropertyChanged(() => SpaFuelChangeOverStartDateTime);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.SpaId"/>
+        /// </summary>
+        public string SpaId
+        {
+            get { return Entity != null ? Entity.SpaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaId, value))
+                {
+                    Entity.SpaId = value;
+                    RaisePropertyChanged(() => SpaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.SpaNewLat1"/>
+        /// </summary>
+        public decimal? SpaNewLat1
+        {
+            get { return Entity != null ? Entity.SpaNewLat1 : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaNewLat1, value))
+                {
+                    Entity.SpaNewLat1 = value;
+                    RaisePropertyChanged(() => SpaNewLat1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.SpaNewLat2"/>
+        /// </summary>
+        public decimal? SpaNewLat2
+        {
+            get { return Entity != null ? Entity.SpaNewLat2 : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaNewLat2, value))
+                {
+                    Entity.SpaNewLat2 = value;
+                    RaisePropertyChanged(() => SpaNewLat2);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.SpaNewLong1"/>
+        /// </summary>
+        public decimal? SpaNewLong1
+        {
+            get { return Entity != null ? Entity.SpaNewLong1 : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaNewLong1, value))
+                {
+                    Entity.SpaNewLong1 = value;
+                    RaisePropertyChanged(() => SpaNewLong1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.SpaNewLong2"/>
+        /// </summary>
+        public decimal? SpaNewLong2
+        {
+            get { return Entity != null ? Entity.SpaNewLong2 : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaNewLong2, value))
+                {
+                    Entity.SpaNewLong2 = value;
+                    RaisePropertyChanged(() => SpaNewLong2);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.SpaReferenceId"/>
+        /// </summary>
+        public string SpaReferenceId
+        {
+            get { return Entity != null ? Entity.SpaReferenceId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaReferenceId, value))
+                {
+                    Entity.SpaReferenceId = value;
+                    RaisePropertyChanged(() => SpaReferenceId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.Speed"/>
+        /// </summary>
+        public float? Speed
+        {
+            get { return Entity != null ? Entity.Speed : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Speed, value))
+                {
+                    Entity.Speed = value;
+                    RaisePropertyChanged(() => Speed);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.SpeedOverGround"/>
+        /// </summary>
+        public decimal? SpeedOverGround
+        {
+            get { return Entity != null ? Entity.SpeedOverGround : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpeedOverGround, value))
+                {
+                    Entity.SpeedOverGround = value;
+                    RaisePropertyChanged(() => SpeedOverGround);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.SteamD"/>
+        /// </summary>
+        public string SteamD
+        {
+            get { return Entity != null ? Entity.SteamD : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SteamD, value))
+                {
+                    Entity.SteamD = value;
+                    RaisePropertyChanged(() => SteamD);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.SteamTime"/>
+        /// </summary>
+        public string SteamTime
+        {
+            get { return Entity != null ? Entity.SteamTime : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SteamTime, value))
+                {
+                    Entity.SteamTime = value;
+                    RaisePropertyChanged(() => SteamTime);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.TimeZoneClock"/>
+        /// </summary>
+        public decimal? TimeZoneClock
+        {
+            get { return Entity != null ? Entity.TimeZoneClock : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TimeZoneClock, value))
+                {
+                    Entity.TimeZoneClock = value;
+                    RaisePropertyChanged(() => TimeZoneClock);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportNavigation.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity != null ? Entity.VesId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

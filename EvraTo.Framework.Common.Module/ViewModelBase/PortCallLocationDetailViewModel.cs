@@ -1,0 +1,631 @@
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A port call location detail, as its views show and edit it.
+    /// </summary>
+    public class PortCallLocationDetailViewModel : BaseEntityWrapper<PortCallLocationDetail>
+    {
+        #region Constructors
+
+        public PortCallLocationDetailViewModel(PortCallLocationDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new, empty port call location detail; the caller fills it in.
+        /// </summary>
+        public PortCallLocationDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new PortCallLocationDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public PortCallLocationDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.ActivityType"/>
+        /// </summary>
+        public string ActivityType
+        {
+            get { return Entity != null ? Entity.ActivityType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActivityType, value))
+                {
+                    Entity.ActivityType = value;
+                    RaisePropertyChanged(() => ActivityType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.AgentDetailList"/>
+        /// </summary>
+        public List<AgentDetail> AgentDetailList
+        {
+            get { return Entity != null ? Entity.AgentDetailList : default(List<AgentDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AgentDetailList, value))
+                {
+                    Entity.AgentDetailList = value;
+                    RaisePropertyChanged(() => AgentDetailList);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.Berth"/>
+        /// </summary>
+        public string Berth
+        {
+            get { return Entity != null ? Entity.Berth : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Berth, value))
+                {
+                    Entity.Berth = value;
+                    RaisePropertyChanged(() => Berth);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.CharterId"/>
+        /// </summary>
+        public string CharterId
+        {
+            get { return Entity != null ? Entity.CharterId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CharterId, value))
+                {
+                    Entity.CharterId = value;
+                    RaisePropertyChanged(() => CharterId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.CharterName"/>
+        /// </summary>
+        public string CharterName
+        {
+            get { return Entity != null ? Entity.CharterName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CharterName, value))
+                {
+                    Entity.CharterName = value;
+                    RaisePropertyChanged(() => CharterName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.CharterNumber"/>
+        /// </summary>
+        public string CharterNumber
+        {
+            get { return Entity != null ? Entity.CharterNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CharterNumber, value))
+                {
+                    Entity.CharterNumber = value;
+                    RaisePropertyChanged(() => CharterNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.CharterType"/>
+        /// </summary>
+        public string CharterType
+        {
+            get { return Entity != null ? Entity.CharterType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CharterType, value))
+                {
+                    Entity.CharterType = value;
+                    RaisePropertyChanged(() => CharterType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.CharterVessel"/>
+        /// </summary>
+        public string CharterVessel
+        {
+            get { return Entity != null ? Entity.CharterVessel : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CharterVessel, value))
+                {
+                    Entity.CharterVessel = value;
+                    RaisePropertyChanged(() => CharterVessel);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.Comments"/>
+        /// </summary>
+        public string Comments
+        {
+            get { return Entity != null ? Entity.Comments : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Comments, value))
+                {
+                    Entity.Comments = value;
+                    RaisePropertyChanged(() => Comments);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.CompanyPortMapped"/>
+        /// </summary>
+        public bool? CompanyPortMapped
+        {
+            get { return Entity != null ? Entity.CompanyPortMapped : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyPortMapped, value))
+                {
+                    Entity.CompanyPortMapped = value;
+                    RaisePropertyChanged(() => CompanyPortMapped);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity != null ? Entity.CoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.Crew"/>
+        /// </summary>
+        public decimal? Crew
+        {
+            get { return Entity != null ? Entity.Crew : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Crew, value))
+                {
+                    Entity.Crew = value;
+                    RaisePropertyChanged(() => Crew);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PAX"/>
+        /// </summary>
+        public decimal? PAX
+        {
+            get { return Entity != null ? Entity.PAX : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PAX, value))
+                {
+                    Entity.PAX = value;
+                    RaisePropertyChanged(() => PAX);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PlkIdActivityStatus"/>
+        /// </summary>
+        public string PlkIdActivityStatus
+        {
+            get { return Entity != null ? Entity.PlkIdActivityStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdActivityStatus, value))
+                {
+                    Entity.PlkIdActivityStatus = value;
+                    RaisePropertyChanged(() => PlkIdActivityStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PortAgentMapped"/>
+        /// </summary>
+        public bool? PortAgentMapped
+        {
+            get { return Entity != null ? Entity.PortAgentMapped : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortAgentMapped, value))
+                {
+                    Entity.PortAgentMapped = value;
+                    RaisePropertyChanged(() => PortAgentMapped);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PortAlertAdded"/>
+        /// </summary>
+        public bool? PortAlertAdded
+        {
+            get { return Entity != null ? Entity.PortAlertAdded : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortAlertAdded, value))
+                {
+                    Entity.PortAlertAdded = value;
+                    RaisePropertyChanged(() => PortAlertAdded);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PortCountryCode"/>
+        /// </summary>
+        public string PortCountryCode
+        {
+            get { return Entity != null ? Entity.PortCountryCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortCountryCode, value))
+                {
+                    Entity.PortCountryCode = value;
+                    RaisePropertyChanged(() => PortCountryCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PortId"/>
+        /// </summary>
+        public string PortId
+        {
+            get { return Entity != null ? Entity.PortId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortId, value))
+                {
+                    Entity.PortId = value;
+                    RaisePropertyChanged(() => PortId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PortLocType"/>
+        /// </summary>
+        public string PortLocType
+        {
+            get { return Entity != null ? Entity.PortLocType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortLocType, value))
+                {
+                    Entity.PortLocType = value;
+                    RaisePropertyChanged(() => PortLocType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PortName"/>
+        /// </summary>
+        public string PortName
+        {
+            get { return Entity != null ? Entity.PortName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortName, value))
+                {
+                    Entity.PortName = value;
+                    RaisePropertyChanged(() => PortName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PortServiceMapped"/>
+        /// </summary>
+        public bool? PortServiceMapped
+        {
+            get { return Entity != null ? Entity.PortServiceMapped : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortServiceMapped, value))
+                {
+                    Entity.PortServiceMapped = value;
+                    RaisePropertyChanged(() => PortServiceMapped);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PosDate1"/>
+        /// </summary>
+        public DateTime? PosDate1
+        {
+            get { return Entity != null ? Entity.PosDate1 : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosDate1, value))
+                {
+                    Entity.PosDate1 = value;
+                    RaisePropertyChanged(() => PosDate1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PosDate2"/>
+        /// </summary>
+        public DateTime? PosDate2
+        {
+            get { return Entity != null ? Entity.PosDate2 : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosDate2, value))
+                {
+                    Entity.PosDate2 = value;
+                    RaisePropertyChanged(() => PosDate2);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PosDate3"/>
+        /// </summary>
+        public DateTime? PosDate3
+        {
+            get { return Entity != null ? Entity.PosDate3 : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosDate3, value))
+                {
+                    Entity.PosDate3 = value;
+                    RaisePropertyChanged(() => PosDate3);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PosDate4"/>
+        /// </summary>
+        public DateTime? PosDate4
+        {
+            get { return Entity != null ? Entity.PosDate4 : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosDate4, value))
+                {
+                    Entity.PosDate4 = value;
+                    RaisePropertyChanged(() => PosDate4);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PosId"/>
+        /// </summary>
+        public string PosId
+        {
+            get { return Entity != null ? Entity.PosId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosId, value))
+                {
+                    Entity.PosId = value;
+                    RaisePropertyChanged(() => PosId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PosStatus1"/>
+        /// </summary>
+        public string PosStatus1
+        {
+            get { return Entity != null ? Entity.PosStatus1 : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosStatus1, value))
+                {
+                    Entity.PosStatus1 = value;
+                    RaisePropertyChanged(() => PosStatus1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PosStatus2"/>
+        /// </summary>
+        public string PosStatus2
+        {
+            get { return Entity != null ? Entity.PosStatus2 : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosStatus2, value))
+                {
+                    Entity.PosStatus2 = value;
+                    RaisePropertyChanged(() => PosStatus2);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PosStatus3"/>
+        /// </summary>
+        public string PosStatus3
+        {
+            get { return Entity != null ? Entity.PosStatus3 : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosStatus3, value))
+                {
+                    Entity.PosStatus3 = value;
+                    RaisePropertyChanged(() => PosStatus3);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PosStatus4"/>
+        /// </summary>
+        public string PosStatus4
+        {
+            get { return Entity != null ? Entity.PosStatus4 : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosStatus4, value))
+                {
+                    Entity.PosStatus4 = value;
+                    RaisePropertyChanged(() => PosStatus4);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PosTrade"/>
+        /// </summary>
+        public string PosTrade
+        {
+            get { return Entity != null ? Entity.PosTrade : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosTrade, value))
+                {
+                    Entity.PosTrade = value;
+                    RaisePropertyChanged(() => PosTrade);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PosType"/>
+        /// </summary>
+        public string PosType
+        {
+            get { return Entity != null ? Entity.PosType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosType, value))
+                {
+                    Entity.PosType = value;
+                    RaisePropertyChanged(() => PosType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.PriorityId"/>
+        /// </summary>
+        public string PriorityId
+        {
+            get { return Entity != null ? Entity.PriorityId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PriorityId, value))
+                {
+                    Entity.PriorityId = value;
+                    RaisePropertyChanged(() => PriorityId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity != null ? Entity.VesId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.VoyCode"/>
+        /// </summary>
+        public string VoyCode
+        {
+            get { return Entity != null ? Entity.VoyCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoyCode, value))
+                {
+                    Entity.VoyCode = value;
+                    RaisePropertyChanged(() => VoyCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.VoyId"/>
+        /// </summary>
+        public string VoyId
+        {
+            get { return Entity != null ? Entity.VoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoyId, value))
+                {
+                    Entity.VoyId = value;
+                    RaisePropertyChanged(() => VoyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationDetail.VoyageNumber"/>
+        /// </summary>
+        public int? VoyageNumber
+        {
+            get { return Entity != null ? Entity.VoyageNumber : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoyageNumber, value))
+                {
+                    Entity.VoyageNumber = value;
+                    RaisePropertyChanged(() => VoyageNumber);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

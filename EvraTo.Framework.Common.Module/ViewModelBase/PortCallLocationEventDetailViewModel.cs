@@ -1,0 +1,223 @@
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A port call location event detail, as its views show and edit it.
+    /// </summary>
+    public class PortCallLocationEventDetailViewModel : BaseEntityWrapper<PortCallLocationEventDetail>
+    {
+        #region Constructors
+
+        public PortCallLocationEventDetailViewModel(PortCallLocationEventDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public PortCallLocationEventDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.Comments"/>
+        /// </summary>
+        public string Comments
+        {
+            get { return Entity != null ? Entity.Comments : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Comments, value))
+                {
+                    Entity.Comments = value;
+                    RaisePropertyChanged(() => Comments);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.Distance"/>
+        /// </summary>
+        public float? Distance
+        {
+            get { return Entity != null ? Entity.Distance : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Distance, value))
+                {
+                    Entity.Distance = value;
+                    RaisePropertyChanged(() => Distance);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.EventId"/>
+        /// </summary>
+        public string EventId
+        {
+            get { return Entity != null ? Entity.EventId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EventId, value))
+                {
+                    Entity.EventId = value;
+                    RaisePropertyChanged(() => EventId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.EventName"/>
+        /// </summary>
+        public string EventName
+        {
+            get { return Entity != null ? Entity.EventName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EventName, value))
+                {
+                    Entity.EventName = value;
+                    RaisePropertyChanged(() => EventName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.FromDate"/>
+        /// </summary>
+        public DateTime? FromDate
+        {
+            get { return Entity != null ? Entity.FromDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromDate, value))
+                {
+                    Entity.FromDate = value;
+                    RaisePropertyChanged(() => FromDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.FuelConsumptions"/>
+        /// </summary>
+        public List<EvraTo.Contracts.Custom.VoyageReporting.PosEventFuelCorrectionAttributeDetail> FuelConsumptions
+        {
+            get { return Entity != null ? Entity.FuelConsumptions : default(List<EvraTo.Contracts.Custom.VoyageReporting.PosEventFuelCorrectionAttributeDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FuelConsumptions, value))
+                {
+                    Entity.FuelConsumptions = value;
+                    RaisePropertyChanged(() => FuelConsumptions);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.Lop"/>
+        /// </summary>
+        public bool Lop
+        {
+            get { return Entity != null ? Entity.Lop : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Lop, value))
+                {
+                    Entity.Lop = value;
+                    RaisePropertyChanged(() => Lop);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.OffHire"/>
+        /// </summary>
+        public bool OffHire
+        {
+            get { return Entity != null ? Entity.OffHire : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffHire, value))
+                {
+                    Entity.OffHire = value;
+                    RaisePropertyChanged(() => OffHire);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.PpfId"/>
+        /// </summary>
+        public string PpfId
+        {
+            get { return Entity != null ? Entity.PpfId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PpfId, value))
+                {
+                    Entity.PpfId = value;
+                    RaisePropertyChanged(() => PpfId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.TimeElapsed"/>
+        /// </summary>
+        public string TimeElapsed
+        {
+            get { return Entity != null ? Entity.TimeElapsed : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TimeElapsed, value))
+                {
+                    Entity.TimeElapsed = value;
+                    RaisePropertyChanged(() => TimeElapsed);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.ToDate"/>
+        /// </summary>
+        public DateTime? ToDate
+        {
+            get { return Entity != null ? Entity.ToDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToDate, value))
+                {
+                    Entity.ToDate = value;
+                    RaisePropertyChanged(() => ToDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.TotalFo"/>
+        /// </summary>
+        public decimal? TotalFo
+        {
+            get { return Entity != null ? Entity.TotalFo : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TotalFo, value))
+                {
+                    Entity.TotalFo = value;
+                    RaisePropertyChanged(() => TotalFo);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,968 @@
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
+using System;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A port event details, as its views show and edit it.
+    /// </summary>
+    public class PortEventDetailsViewModel : BaseEntityWrapper<PortEventDetails>
+    {
+        #region Constructors
+
+        public PortEventDetailsViewModel(PortEventDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new, empty port event details; the caller fills it in.
+        /// </summary>
+        public PortEventDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new PortEventDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public PortEventDetailsViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PortEventDetails.AftDraft"/>
+        /// </summary>
+        public decimal? AftDraft
+        {
+            get { return Entity != null ? Entity.AftDraft : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AftDraft, value))
+                {
+                    Entity.AftDraft = value;
+                    RaisePropertyChanged(() => AftDraft);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.AirTemp"/>
+        /// </summary>
+        public decimal? AirTemp
+        {
+            get { return Entity != null ? Entity.AirTemp : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AirTemp, value))
+                {
+                    Entity.AirTemp = value;
+                    RaisePropertyChanged(() => AirTemp);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.AtmosphericPressure"/>
+        /// </summary>
+        public decimal? AtmosphericPressure
+        {
+            get { return Entity != null ? Entity.AtmosphericPressure : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AtmosphericPressure, value))
+                {
+                    Entity.AtmosphericPressure = value;
+                    RaisePropertyChanged(() => AtmosphericPressure);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.BadWeatherDistance"/>
+        /// </summary>
+        public decimal? BadWeatherDistance
+        {
+            get { return Entity != null ? Entity.BadWeatherDistance : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BadWeatherDistance, value))
+                {
+                    Entity.BadWeatherDistance = value;
+                    RaisePropertyChanged(() => BadWeatherDistance);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.BadWeatherHours"/>
+        /// </summary>
+        public decimal? BadWeatherHours
+        {
+            get { return Entity != null ? Entity.BadWeatherHours : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BadWeatherHours, value))
+                {
+                    Entity.BadWeatherHours = value;
+                    RaisePropertyChanged(() => BadWeatherHours);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.BallastDetails"/>
+        /// </summary>
+        public List<PortEventAttributeDetail> BallastDetails
+        {
+            get { return Entity != null ? Entity.BallastDetails : default(List<PortEventAttributeDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BallastDetails, value))
+                {
+                    Entity.BallastDetails = value;
+                    RaisePropertyChanged(() => BallastDetails);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.BerthNonMandatoryReason"/>
+        /// </summary>
+        public string BerthNonMandatoryReason
+        {
+            get { return Entity != null ? Entity.BerthNonMandatoryReason : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BerthNonMandatoryReason, value))
+                {
+                    Entity.BerthNonMandatoryReason = value;
+                    RaisePropertyChanged(() => BerthNonMandatoryReason);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.Comment"/>
+        /// </summary>
+        public string Comment
+        {
+            get { return Entity != null ? Entity.Comment : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Comment, value))
+                {
+                    Entity.Comment = value;
+                    RaisePropertyChanged(() => Comment);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.DailyPositionActivities"/>
+        /// </summary>
+        public List<PortDailyPositionActivityDetails> DailyPositionActivities
+        {
+            get { return Entity != null ? Entity.DailyPositionActivities : default(List<PortDailyPositionActivityDetails>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DailyPositionActivities, value))
+                {
+                    Entity.DailyPositionActivities = value;
+                    RaisePropertyChanged(() => DailyPositionActivities);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.DataCorrectionReason"/>
+        /// </summary>
+        public string DataCorrectionReason
+        {
+            get { return Entity != null ? Entity.DataCorrectionReason : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DataCorrectionReason, value))
+                {
+                    Entity.DataCorrectionReason = value;
+                    RaisePropertyChanged(() => DataCorrectionReason);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.DelayDuration"/>
+        /// </summary>
+        public decimal? DelayDuration
+        {
+            get { return Entity != null ? Entity.DelayDuration : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DelayDuration, value))
+                {
+                    Entity.DelayDuration = value;
+                    RaisePropertyChanged(() => DelayDuration);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.EngineRunningHours"/>
+        /// </summary>
+        public List<PortEngineRunningHours> EngineRunningHours
+        {
+            get { return Entity != null ? Entity.EngineRunningHours : default(List<PortEngineRunningHours>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EngineRunningHours, value))
+                {
+                    Entity.EngineRunningHours = value;
+                    RaisePropertyChanged(() => EngineRunningHours);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.EntryEventId"/>
+        /// </summary>
+        public string EntryEventId
+        {
+            get { return Entity != null ? Entity.EntryEventId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EntryEventId, value))
+                {
+                    Entity.EntryEventId = value;
+                    RaisePropertyChanged(() => EntryEventId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.EquipmentName"/>
+        /// </summary>
+        public string EquipmentName
+        {
+            get { return Entity != null ? Entity.EquipmentName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EquipmentName, value))
+                {
+                    Entity.EquipmentName = value;
+                    RaisePropertyChanged(() => EquipmentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.EventDetails"/>
+        /// </summary>
+        public EventXMLDetails EventDetails
+        {
+            get { return Entity != null ? Entity.EventDetails : default(EventXMLDetails); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EventDetails, value))
+                {
+                    Entity.EventDetails = value;
+                    RaisePropertyChanged(() => EventDetails);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.ForwardDraft"/>
+        /// </summary>
+        public decimal? ForwardDraft
+        {
+            get { return Entity != null ? Entity.ForwardDraft : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ForwardDraft, value))
+                {
+                    Entity.ForwardDraft = value;
+                    RaisePropertyChanged(() => ForwardDraft);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.FreshWaterRobBreakDown"/>
+        /// </summary>
+        public List<PortEventAttributeDetail> FreshWaterRobBreakDown
+        {
+            get { return Entity != null ? Entity.FreshWaterRobBreakDown : default(List<PortEventAttributeDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FreshWaterRobBreakDown, value))
+                {
+                    Entity.FreshWaterRobBreakDown = value;
+                    RaisePropertyChanged(() => FreshWaterRobBreakDown);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.FromDate"/>
+        /// </summary>
+        public DateTime FromDate
+        {
+            get { return Entity != null ? Entity.FromDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromDate, value))
+                {
+                    Entity.FromDate = value;
+                    RaisePropertyChanged(() => FromDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.FuelConsumption"/>
+        /// </summary>
+        public List<PortEventAttributeDetail> FuelConsumption
+        {
+            get { return Entity != null ? Entity.FuelConsumption : default(List<PortEventAttributeDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FuelConsumption, value))
+                {
+                    Entity.FuelConsumption = value;
+                    RaisePropertyChanged(() => FuelConsumption);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.FuelCorrectionDetails"/>
+        /// </summary>
+        public List<PosEventFuelCorrectionDetail> FuelCorrectionDetails
+        {
+            get { return Entity != null ? Entity.FuelCorrectionDetails : default(List<PosEventFuelCorrectionDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FuelCorrectionDetails, value))
+                {
+                    Entity.FuelCorrectionDetails = value;
+                    RaisePropertyChanged(() => FuelCorrectionDetails);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.FuelRobBreakDown"/>
+        /// </summary>
+        public List<PortEventAttributeDetail> FuelRobBreakDown
+        {
+            get { return Entity != null ? Entity.FuelRobBreakDown : default(List<PortEventAttributeDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FuelRobBreakDown, value))
+                {
+                    Entity.FuelRobBreakDown = value;
+                    RaisePropertyChanged(() => FuelRobBreakDown);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.IceDistance"/>
+        /// </summary>
+        public decimal? IceDistance
+        {
+            get { return Entity != null ? Entity.IceDistance : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IceDistance, value))
+                {
+                    Entity.IceDistance = value;
+                    RaisePropertyChanged(() => IceDistance);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.IsCargoAddedFromService"/>
+        /// </summary>
+        public bool IsCargoAddedFromService
+        {
+            get { return Entity != null ? Entity.IsCargoAddedFromService : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCargoAddedFromService, value))
+                {
+                    Entity.IsCargoAddedFromService = value;
+                    RaisePropertyChanged(() => IsCargoAddedFromService);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.IsDataCorrected"/>
+        /// </summary>
+        public bool? IsDataCorrected
+        {
+            get { return Entity != null ? Entity.IsDataCorrected : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDataCorrected, value))
+                {
+                    Entity.IsDataCorrected = value;
+                    RaisePropertyChanged(() => IsDataCorrected);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.IsEventInIceCondition"/>
+        /// </summary>
+        public bool IsEventInIceCondition
+        {
+            get { return Entity != null ? Entity.IsEventInIceCondition : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsEventInIceCondition, value))
+                {
+                    Entity.IsEventInIceCondition = value;
+                    RaisePropertyChanged(() => IsEventInIceCondition);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.IsInBound"/>
+        /// </summary>
+        public bool? IsInBound
+        {
+            get { return Entity != null ? Entity.IsInBound : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsInBound, value))
+                {
+                    Entity.IsInBound = value;
+                    RaisePropertyChanged(() => IsInBound);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.IsOffHire"/>
+        /// </summary>
+        public bool IsOffHire
+        {
+            get { return Entity != null ? Entity.IsOffHire : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsOffHire, value))
+                {
+                    Entity.IsOffHire = value;
+                    RaisePropertyChanged(() => IsOffHire);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.IsUpdateBerthedDate"/>
+        /// </summary>
+        public bool IsUpdateBerthedDate
+        {
+            get { return Entity != null ? Entity.IsUpdateBerthedDate : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsUpdateBerthedDate, value))
+                {
+                    Entity.IsUpdateBerthedDate = value;
+                    RaisePropertyChanged(() => IsUpdateBerthedDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.LastRobEventDate"/>
+        /// </summary>
+        public DateTime? LastRobEventDate
+        {
+            get { return Entity != null ? Entity.LastRobEventDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastRobEventDate, value))
+                {
+                    Entity.LastRobEventDate = value;
+                    RaisePropertyChanged(() => LastRobEventDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.LubOilBreakDown"/>
+        /// </summary>
+        public List<PortEventAttributeDetail> LubOilBreakDown
+        {
+            get { return Entity != null ? Entity.LubOilBreakDown : default(List<PortEventAttributeDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LubOilBreakDown, value))
+                {
+                    Entity.LubOilBreakDown = value;
+                    RaisePropertyChanged(() => LubOilBreakDown);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.MeanDraft"/>
+        /// </summary>
+        public decimal? MeanDraft
+        {
+            get { return Entity != null ? Entity.MeanDraft : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MeanDraft, value))
+                {
+                    Entity.MeanDraft = value;
+                    RaisePropertyChanged(() => MeanDraft);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.MidDraft"/>
+        /// </summary>
+        public decimal? MidDraft
+        {
+            get { return Entity != null ? Entity.MidDraft : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MidDraft, value))
+                {
+                    Entity.MidDraft = value;
+                    RaisePropertyChanged(() => MidDraft);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.NewTanks"/>
+        /// </summary>
+        public List<PortEventAttributeDetail> NewTanks
+        {
+            get { return Entity != null ? Entity.NewTanks : default(List<PortEventAttributeDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NewTanks, value))
+                {
+                    Entity.NewTanks = value;
+                    RaisePropertyChanged(() => NewTanks);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.PgrId"/>
+        /// </summary>
+        public string PgrId
+        {
+            get { return Entity != null ? Entity.PgrId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PgrId, value))
+                {
+                    Entity.PgrId = value;
+                    RaisePropertyChanged(() => PgrId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.PlkIdEventVerificationStatus"/>
+        /// </summary>
+        public string PlkIdEventVerificationStatus
+        {
+            get { return Entity != null ? Entity.PlkIdEventVerificationStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdEventVerificationStatus, value))
+                {
+                    Entity.PlkIdEventVerificationStatus = value;
+                    RaisePropertyChanged(() => PlkIdEventVerificationStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.PlkIdOffHireType"/>
+        /// </summary>
+        public string PlkIdOffHireType
+        {
+            get { return Entity != null ? Entity.PlkIdOffHireType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdOffHireType, value))
+                {
+                    Entity.PlkIdOffHireType = value;
+                    RaisePropertyChanged(() => PlkIdOffHireType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.PortBreaks"/>
+        /// </summary>
+        public List<POSPortBreak> PortBreaks
+        {
+            get { return Entity != null ? Entity.PortBreaks : default(List<POSPortBreak>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortBreaks, value))
+                {
+                    Entity.PortBreaks = value;
+                    RaisePropertyChanged(() => PortBreaks);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.Pos24HrsWeather"/>
+        /// </summary>
+        public List<Port24HrsWeather> Pos24HrsWeather
+        {
+            get { return Entity != null ? Entity.Pos24HrsWeather : default(List<Port24HrsWeather>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Pos24HrsWeather, value))
+                {
+                    Entity.Pos24HrsWeather = value;
+                    RaisePropertyChanged(() => Pos24HrsWeather);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.PosId"/>
+        /// </summary>
+        public string PosId
+        {
+            get { return Entity != null ? Entity.PosId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosId, value))
+                {
+                    Entity.PosId = value;
+                    RaisePropertyChanged(() => PosId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.PpfId"/>
+        /// </summary>
+        public string PpfId
+        {
+            get { return Entity != null ? Entity.PpfId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PpfId, value))
+                {
+                    Entity.PpfId = value;
+                    RaisePropertyChanged(() => PpfId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.PsfId"/>
+        /// </summary>
+        public string PsfId
+        {
+            get { return Entity != null ? Entity.PsfId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsfId, value))
+                {
+                    Entity.PsfId = value;
+                    RaisePropertyChanged(() => PsfId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.PsfIsInCompleteEvent"/>
+        /// </summary>
+        public bool? PsfIsInCompleteEvent
+        {
+            get { return Entity != null ? Entity.PsfIsInCompleteEvent : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsfIsInCompleteEvent, value))
+                {
+                    Entity.PsfIsInCompleteEvent = value;
+                    RaisePropertyChanged(() => PsfIsInCompleteEvent);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.PtrId"/>
+        /// </summary>
+        public string PtrId
+        {
+            get { return Entity != null ? Entity.PtrId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PtrId, value))
+                {
+                    Entity.PtrId = value;
+                    RaisePropertyChanged(() => PtrId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.ReasonForRobMismatch"/>
+        /// </summary>
+        public string ReasonForRobMismatch
+        {
+            get { return Entity != null ? Entity.ReasonForRobMismatch : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReasonForRobMismatch, value))
+                {
+                    Entity.ReasonForRobMismatch = value;
+                    RaisePropertyChanged(() => ReasonForRobMismatch);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.STSVesselDetails"/>
+        /// </summary>
+        public List<PosPortSTSVesselDetail> STSVesselDetails
+        {
+            get { return Entity != null ? Entity.STSVesselDetails : default(List<PosPortSTSVesselDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.STSVesselDetails, value))
+                {
+                    Entity.STSVesselDetails = value;
+                    RaisePropertyChanged(() => STSVesselDetails);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.SeaTemp"/>
+        /// </summary>
+        public decimal? SeaTemp
+        {
+            get { return Entity != null ? Entity.SeaTemp : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SeaTemp, value))
+                {
+                    Entity.SeaTemp = value;
+                    RaisePropertyChanged(() => SeaTemp);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.SecurityLevel"/>
+        /// </summary>
+        public string SecurityLevel
+        {
+            get { return Entity != null ? Entity.SecurityLevel : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SecurityLevel, value))
+                {
+                    Entity.SecurityLevel = value;
+                    RaisePropertyChanged(() => SecurityLevel);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.Speed"/>
+        /// </summary>
+        public float? Speed
+        {
+            get { return Entity != null ? Entity.Speed : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Speed, value))
+                {
+                    Entity.Speed = value;
+                    RaisePropertyChanged(() => Speed);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.SpeedOverGround"/>
+        /// </summary>
+        public decimal? SpeedOverGround
+        {
+            get { return Entity != null ? Entity.SpeedOverGround : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpeedOverGround, value))
+                {
+                    Entity.SpeedOverGround = value;
+                    RaisePropertyChanged(() => SpeedOverGround);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.TemplateId"/>
+        /// </summary>
+        public string TemplateId
+        {
+            get { return Entity != null ? Entity.TemplateId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TemplateId, value))
+                {
+                    Entity.TemplateId = value;
+                    RaisePropertyChanged(() => TemplateId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.ToDate"/>
+        /// </summary>
+        public DateTime? ToDate
+        {
+            get { return Entity != null ? Entity.ToDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToDate, value))
+                {
+                    Entity.ToDate = value;
+                    RaisePropertyChanged(() => ToDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.TotalDistance"/>
+        /// </summary>
+        public decimal? TotalDistance
+        {
+            get { return Entity != null ? Entity.TotalDistance : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TotalDistance, value))
+                {
+                    Entity.TotalDistance = value;
+                    RaisePropertyChanged(() => TotalDistance);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.TrueWindDirection"/>
+        /// </summary>
+        public decimal? TrueWindDirection
+        {
+            get { return Entity != null ? Entity.TrueWindDirection : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TrueWindDirection, value))
+                {
+                    Entity.TrueWindDirection = value;
+                    RaisePropertyChanged(() => TrueWindDirection);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.TrueWindSpeed"/>
+        /// </summary>
+        public decimal? TrueWindSpeed
+        {
+            get { return Entity != null ? Entity.TrueWindSpeed : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TrueWindSpeed, value))
+                {
+                    Entity.TrueWindSpeed = value;
+                    RaisePropertyChanged(() => TrueWindSpeed);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.ValidationComment"/>
+        /// </summary>
+        public string ValidationComment
+        {
+            get { return Entity != null ? Entity.ValidationComment : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ValidationComment, value))
+                {
+                    Entity.ValidationComment = value;
+                    RaisePropertyChanged(() => ValidationComment);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity != null ? Entity.VesId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.WasteRobBreakDown"/>
+        /// </summary>
+        public List<PortEventAttributeDetail> WasteRobBreakDown
+        {
+            get { return Entity != null ? Entity.WasteRobBreakDown : default(List<PortEventAttributeDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WasteRobBreakDown, value))
+                {
+                    Entity.WasteRobBreakDown = value;
+                    RaisePropertyChanged(() => WasteRobBreakDown);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.WindForce"/>
+        /// </summary>
+        public string WindForce
+        {
+            get { return Entity != null ? Entity.WindForce : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WindForce, value))
+                {
+                    Entity.WindForce = value;
+                    RaisePropertyChanged(() => WindForce);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,126 @@
+using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A shore power detail request, as its views show and edit it.
+    /// </summary>
+    public class ShorePowerDetailRequestViewModel : BaseEntityWrapper<ShorePowerDetailRequest>
+    {
+        #region Constructors
+
+        public ShorePowerDetailRequestViewModel(ShorePowerDetailRequest entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public ShorePowerDetailRequestViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ShorePowerDetailRequest.EndDate"/>
+        /// </summary>
+        public DateTime? EndDate
+        {
+            get { return Entity != null ? Entity.EndDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndDate, value))
+                {
+                    Entity.EndDate = value;
+                    RaisePropertyChanged(() => EndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ShorePowerDetailRequest.PosId"/>
+        /// </summary>
+        public string PosId
+        {
+            get { return Entity != null ? Entity.PosId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosId, value))
+                {
+                    Entity.PosId = value;
+                    RaisePropertyChanged(() => PosId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ShorePowerDetailRequest.PpfId"/>
+        /// </summary>
+        public string PpfId
+        {
+            get { return Entity != null ? Entity.PpfId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PpfId, value))
+                {
+                    Entity.PpfId = value;
+                    RaisePropertyChanged(() => PpfId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ShorePowerDetailRequest.PsfId"/>
+        /// </summary>
+        public string PsfId
+        {
+            get { return Entity != null ? Entity.PsfId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsfId, value))
+                {
+                    Entity.PsfId = value;
+                    RaisePropertyChanged(() => PsfId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ShorePowerDetailRequest.StartDate"/>
+        /// </summary>
+        public DateTime? StartDate
+        {
+            get { return Entity != null ? Entity.StartDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartDate, value))
+                {
+                    Entity.StartDate = value;
+                    RaisePropertyChanged(() => StartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ShorePowerDetailRequest.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

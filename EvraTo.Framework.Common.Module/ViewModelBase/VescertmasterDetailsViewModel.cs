@@ -1,0 +1,414 @@
+using EvraTo.Framework.Common.Model.Marine.CertificateManager;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A vescertmaster details, as its views show and edit it.
+    /// </summary>
+    public class VescertmasterDetailsViewModel : BaseEntityWrapper<VescertmasterDetails>
+    {
+        #region Constructors
+
+        public VescertmasterDetailsViewModel(VescertmasterDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public VescertmasterDetailsViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CertificateAssociations"/>
+        /// </summary>
+        public List<CertificateAssociationDetails> CertificateAssociations
+        {
+            get { return Entity != null ? Entity.CertificateAssociations : default(List<CertificateAssociationDetails>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CertificateAssociations, value))
+                {
+                    Entity.CertificateAssociations = value;
+                    RaisePropertyChanged(() => CertificateAssociations);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.ChildCertificates"/>
+        /// </summary>
+        public List<VescertrelationDetails> ChildCertificates
+        {
+            get { return Entity != null ? Entity.ChildCertificates : default(List<VescertrelationDetails>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChildCertificates, value))
+                {
+                    Entity.ChildCertificates = value;
+                    RaisePropertyChanged(() => ChildCertificates);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtAllowDuplicate"/>
+        /// </summary>
+        public bool? CrtAllowDuplicate
+        {
+            get { return Entity != null ? Entity.CrtAllowDuplicate : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtAllowDuplicate, value))
+                {
+                    Entity.CrtAllowDuplicate = value;
+                    RaisePropertyChanged(() => CrtAllowDuplicate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtAppendCertName"/>
+        /// </summary>
+        public bool? CrtAppendCertName
+        {
+            get { return Entity != null ? Entity.CrtAppendCertName : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtAppendCertName, value))
+                {
+                    Entity.CrtAppendCertName = value;
+                    RaisePropertyChanged(() => CrtAppendCertName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtCode"/>
+        /// </summary>
+        public string CrtCode
+        {
+            get { return Entity != null ? Entity.CrtCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtCode, value))
+                {
+                    Entity.CrtCode = value;
+                    RaisePropertyChanged(() => CrtCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtDeleted"/>
+        /// </summary>
+        public bool? CrtDeleted
+        {
+            get { return Entity != null ? Entity.CrtDeleted : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtDeleted, value))
+                {
+                    Entity.CrtDeleted = value;
+                    RaisePropertyChanged(() => CrtDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtGroup"/>
+        /// </summary>
+        public string CrtGroup
+        {
+            get { return Entity != null ? Entity.CrtGroup : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtGroup, value))
+                {
+                    Entity.CrtGroup = value;
+                    RaisePropertyChanged(() => CrtGroup);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtId"/>
+        /// </summary>
+        public string CrtId
+        {
+            get { return Entity != null ? Entity.CrtId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtId, value))
+                {
+                    Entity.CrtId = value;
+                    RaisePropertyChanged(() => CrtId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtIsSire"/>
+        /// </summary>
+        public bool? CrtIsSire
+        {
+            get { return Entity != null ? Entity.CrtIsSire : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtIsSire, value))
+                {
+                    Entity.CrtIsSire = value;
+                    RaisePropertyChanged(() => CrtIsSire);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtName"/>
+        /// </summary>
+        public string CrtName
+        {
+            get { return Entity != null ? Entity.CrtName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtName, value))
+                {
+                    Entity.CrtName = value;
+                    RaisePropertyChanged(() => CrtName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtParent"/>
+        /// </summary>
+        public bool? CrtParent
+        {
+            get { return Entity != null ? Entity.CrtParent : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtParent, value))
+                {
+                    Entity.CrtParent = value;
+                    RaisePropertyChanged(() => CrtParent);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtReference"/>
+        /// </summary>
+        public string CrtReference
+        {
+            get { return Entity != null ? Entity.CrtReference : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtReference, value))
+                {
+                    Entity.CrtReference = value;
+                    RaisePropertyChanged(() => CrtReference);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtRequireShipVisit"/>
+        /// </summary>
+        public bool? CrtRequireShipVisit
+        {
+            get { return Entity != null ? Entity.CrtRequireShipVisit : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtRequireShipVisit, value))
+                {
+                    Entity.CrtRequireShipVisit = value;
+                    RaisePropertyChanged(() => CrtRequireShipVisit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtSection1"/>
+        /// </summary>
+        public int? CrtSection1
+        {
+            get { return Entity != null ? Entity.CrtSection1 : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtSection1, value))
+                {
+                    Entity.CrtSection1 = value;
+                    RaisePropertyChanged(() => CrtSection1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtSection2"/>
+        /// </summary>
+        public int? CrtSection2
+        {
+            get { return Entity != null ? Entity.CrtSection2 : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtSection2, value))
+                {
+                    Entity.CrtSection2 = value;
+                    RaisePropertyChanged(() => CrtSection2);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtSection3"/>
+        /// </summary>
+        public int? CrtSection3
+        {
+            get { return Entity != null ? Entity.CrtSection3 : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtSection3, value))
+                {
+                    Entity.CrtSection3 = value;
+                    RaisePropertyChanged(() => CrtSection3);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtSectionSire"/>
+        /// </summary>
+        public string CrtSectionSire
+        {
+            get { return Entity != null ? Entity.CrtSectionSire : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtSectionSire, value))
+                {
+                    Entity.CrtSectionSire = value;
+                    RaisePropertyChanged(() => CrtSectionSire);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtType"/>
+        /// </summary>
+        public string CrtType
+        {
+            get { return Entity != null ? Entity.CrtType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtType, value))
+                {
+                    Entity.CrtType = value;
+                    RaisePropertyChanged(() => CrtType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtValidity"/>
+        /// </summary>
+        public int? CrtValidity
+        {
+            get { return Entity != null ? Entity.CrtValidity : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtValidity, value))
+                {
+                    Entity.CrtValidity = value;
+                    RaisePropertyChanged(() => CrtValidity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtWindowAfterExpiry"/>
+        /// </summary>
+        public int? CrtWindowAfterExpiry
+        {
+            get { return Entity != null ? Entity.CrtWindowAfterExpiry : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtWindowAfterExpiry, value))
+                {
+                    Entity.CrtWindowAfterExpiry = value;
+                    RaisePropertyChanged(() => CrtWindowAfterExpiry);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtWindowBeforeExpiry"/>
+        /// </summary>
+        public int? CrtWindowBeforeExpiry
+        {
+            get { return Entity != null ? Entity.CrtWindowBeforeExpiry : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtWindowBeforeExpiry, value))
+                {
+                    Entity.CrtWindowBeforeExpiry = value;
+                    RaisePropertyChanged(() => CrtWindowBeforeExpiry);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.CrtimpId"/>
+        /// </summary>
+        public string CrtimpId
+        {
+            get { return Entity != null ? Entity.CrtimpId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtimpId, value))
+                {
+                    Entity.CrtimpId = value;
+                    RaisePropertyChanged(() => CrtimpId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.VesselCertificateMasterTypeRelations"/>
+        /// </summary>
+        public List<VesselCertificateMasterTypeRelationDetails> VesselCertificateMasterTypeRelations
+        {
+            get { return Entity != null ? Entity.VesselCertificateMasterTypeRelations : default(List<VesselCertificateMasterTypeRelationDetails>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselCertificateMasterTypeRelations, value))
+                {
+                    Entity.VesselCertificateMasterTypeRelations = value;
+                    RaisePropertyChanged(() => VesselCertificateMasterTypeRelations);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VescertmasterDetails.VesselCertificateRestriction"/>
+        /// </summary>
+        public List<VesselCertificateRestrictionDetails> VesselCertificateRestriction
+        {
+            get { return Entity != null ? Entity.VesselCertificateRestriction : default(List<VesselCertificateRestrictionDetails>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselCertificateRestriction, value))
+                {
+                    Entity.VesselCertificateRestriction = value;
+                    RaisePropertyChanged(() => VesselCertificateRestriction);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

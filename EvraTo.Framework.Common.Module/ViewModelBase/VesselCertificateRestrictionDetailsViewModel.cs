@@ -1,0 +1,61 @@
+using EvraTo.Framework.Common.Model.Marine.CertificateManager;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A vessel certificate restriction details, as its views show and edit it.
+    /// </summary>
+    public class VesselCertificateRestrictionDetailsViewModel : BaseEntityWrapper<VesselCertificateRestrictionDetails>
+    {
+        #region Constructors
+
+        public VesselCertificateRestrictionDetailsViewModel(VesselCertificateRestrictionDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public VesselCertificateRestrictionDetailsViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VesselCertificateRestrictionDetails.VgtId"/>
+        /// </summary>
+        public string VgtId
+        {
+            get { return Entity != null ? Entity.VgtId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VgtId, value))
+                {
+                    Entity.VgtId = value;
+                    RaisePropertyChanged(() => VgtId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselCertificateRestrictionDetails.VtyId"/>
+        /// </summary>
+        public string VtyId
+        {
+            get { return Entity != null ? Entity.VtyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VtyId, value))
+                {
+                    Entity.VtyId = value;
+                    RaisePropertyChanged(() => VtyId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,279 @@
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A voyage activity report, as its views show and edit it.
+    /// </summary>
+    public class VoyageActivityReportViewModel : BaseEntityWrapper<VoyageActivityReport>
+    {
+        #region Constructors
+
+        public VoyageActivityReportViewModel(VoyageActivityReport entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new, empty voyage activity report; the caller fills it in.
+        /// </summary>
+        public VoyageActivityReportViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new VoyageActivityReport(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public VoyageActivityReportViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.ActivityDescription"/>
+        /// </summary>
+        public string ActivityDescription
+        {
+            get { return Entity != null ? Entity.ActivityDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActivityDescription, value))
+                {
+                    Entity.ActivityDescription = value;
+                    RaisePropertyChanged(() => ActivityDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.ActivityId"/>
+        /// </summary>
+        public string ActivityId
+        {
+            get { return Entity != null ? Entity.ActivityId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActivityId, value))
+                {
+                    Entity.ActivityId = value;
+                    RaisePropertyChanged(() => ActivityId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.ChtId"/>
+        /// </summary>
+        public string ChtId
+        {
+            get { return Entity != null ? Entity.ChtId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChtId, value))
+                {
+                    Entity.ChtId = value;
+                    RaisePropertyChanged(() => ChtId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.Date1"/>
+        /// </summary>
+        public string Date1
+        {
+            get { return Entity != null ? Entity.Date1 : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Date1, value))
+                {
+                    Entity.Date1 = value;
+                    RaisePropertyChanged(() => Date1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.Events"/>
+        /// </summary>
+        public List<EvraTo.Contracts.Custom.VoyageReporting.PositionListPreviewEvent> Events
+        {
+            get { return Entity != null ? Entity.Events : default(List<EvraTo.Contracts.Custom.VoyageReporting.PositionListPreviewEvent>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Events, value))
+                {
+                    Entity.Events = value;
+                    RaisePropertyChanged(() => Events);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.FromPortName"/>
+        /// </summary>
+        public string FromPortName
+        {
+            get { return Entity != null ? Entity.FromPortName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromPortName, value))
+                {
+                    Entity.FromPortName = value;
+                    RaisePropertyChanged(() => FromPortName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.IsVesselLoadedFlag"/>
+        /// </summary>
+        public bool IsVesselLoadedFlag
+        {
+            get { return Entity != null ? Entity.IsVesselLoadedFlag : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsVesselLoadedFlag, value))
+                {
+                    Entity.IsVesselLoadedFlag = value;
+                    RaisePropertyChanged(() => IsVesselLoadedFlag);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.LastReportEventDate"/>
+        /// </summary>
+        public DateTime? LastReportEventDate
+        {
+            get { return Entity != null ? Entity.LastReportEventDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastReportEventDate, value))
+                {
+                    Entity.LastReportEventDate = value;
+                    RaisePropertyChanged(() => LastReportEventDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.PlaId"/>
+        /// </summary>
+        public string PlaId
+        {
+            get { return Entity != null ? Entity.PlaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlaId, value))
+                {
+                    Entity.PlaId = value;
+                    RaisePropertyChanged(() => PlaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.PortEventToDate"/>
+        /// </summary>
+        public DateTime? PortEventToDate
+        {
+            get { return Entity != null ? Entity.PortEventToDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortEventToDate, value))
+                {
+                    Entity.PortEventToDate = value;
+                    RaisePropertyChanged(() => PortEventToDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.ShipVoyageNumber"/>
+        /// </summary>
+        public string ShipVoyageNumber
+        {
+            get { return Entity != null ? Entity.ShipVoyageNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ShipVoyageNumber, value))
+                {
+                    Entity.ShipVoyageNumber = value;
+                    RaisePropertyChanged(() => ShipVoyageNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.ToPortName"/>
+        /// </summary>
+        public string ToPortName
+        {
+            get { return Entity != null ? Entity.ToPortName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToPortName, value))
+                {
+                    Entity.ToPortName = value;
+                    RaisePropertyChanged(() => ToPortName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.TradeType"/>
+        /// </summary>
+        public string TradeType
+        {
+            get { return Entity != null ? Entity.TradeType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TradeType, value))
+                {
+                    Entity.TradeType = value;
+                    RaisePropertyChanged(() => TradeType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.VoyId"/>
+        /// </summary>
+        public string VoyId
+        {
+            get { return Entity != null ? Entity.VoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoyId, value))
+                {
+                    Entity.VoyId = value;
+                    RaisePropertyChanged(() => VoyId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,45 @@
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A voyage fuel tank detail, as its views show and edit it.
+    /// </summary>
+    public class VoyageFuelTankDetailViewModel : BaseEntityWrapper<VoyageFuelTankDetail>
+    {
+        #region Constructors
+
+        public VoyageFuelTankDetailViewModel(VoyageFuelTankDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public VoyageFuelTankDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VoyageFuelTankDetail.TankId"/>
+        /// </summary>
+        public string TankId
+        {
+            get { return Entity != null ? Entity.TankId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TankId, value))
+                {
+                    Entity.TankId = value;
+                    RaisePropertyChanged(() => TankId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}
