@@ -22,5 +22,29 @@ namespace EvraTo.Framework.Common.Model
         HierarchyWithComponent = 4,
         [EnumValueData(Name = "ComponentFromHierarchy", KeyValue = "5")]
         ComponentFromHierarchy = 5,
+        // The other selections the pickers are opened for.
+        [EnumValueData(Name = "SingleSingle", KeyValue = "6")]
+        SingleSingle = 6,
+        [EnumValueData(Name = "SingleComponent", KeyValue = "7")]
+        SingleComponent = 7,
+        [EnumValueData(Name = "ManagementOfChange", KeyValue = "8")]
+        ManagementOfChange = 8,
+        [EnumValueData(Name = "MocAddComponent", KeyValue = "9")]
+        MocAddComponent = 9,
+        [EnumValueData(Name = "SingleSelection", KeyValue = "10")]
+        SingleSelection = 10,
+        [EnumValueData(Name = "SingleWithoutDetach", KeyValue = "11")]
+        SingleWithoutDetach = 11,
+        [EnumValueData(Name = "Single", KeyValue = "12")]
+        Single = 12,
+        [EnumValueData(Name = "SingleLevel", KeyValue = "13")]
+        SingleLevel = 13,
+        [EnumValueData(Name = "CommonPassthrough", KeyValue = "14")]
+        CommonPassthrough = 14,
+        [EnumValueData(Name = "AddComponent", KeyValue = "15")]
+        AddComponent = 15,
+        // The other spellings of the same selections.
+        Components = MultipleComponent,
+        component = Component,
     }
 }

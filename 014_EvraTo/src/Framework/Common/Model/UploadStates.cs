@@ -13,9 +13,37 @@ namespace EvraTo.Framework.Common.Model
         Uploading,
         Uploaded,
         Error,
+        // The other states the modules name.
+        FailedToSave,
+        Pending,
+        Saved,
+        ApplyingUpdateFailed,
+        Editing,
+        Saving,
+        Queued,
+        ReadyToUpload,
+        NotUploaded,
+        Ready,
+        NotReady,
+        Selected,
+        Existing,
         // The other names the modules give the same states.
         None = Valid,
         Completed = Uploaded,
-        Failure = Error
+        Failure = Error,
+        UploadedSuccessfully = Uploaded,
+        SUSSECFULLY_UPLOADED = Uploaded,
+        NowUploaded = Uploaded,
+        DocumentUploadedOk = Uploaded,
+        Complete = Uploaded,
+        CompleteSuccessful = Uploaded,
+        Success = Uploaded,
+        Fail = Error,
+        Failed = Error,
+        CompleteError = Error,
+        NowUploading = Uploading,
+        Idle = Valid,
+        ValidationSucceed = Valid,
+        ValidationFailed = Invalid
     }
 }

@@ -280,6 +280,12 @@ namespace EvraTo.Framework.Common.ViewModel
         public Dictionary<string, Func<string>> ValidationRules => _propertyValidations;
 
         /// <summary>
+        /// True when no rule reports an error now; it runs the rules without raising anything, so
+        /// it can be read from inside change handlers (Validate is what shows the errors).
+        /// </summary>
+        public bool IsValid => _propertyValidations.Values.All(rule => string.IsNullOrWhiteSpace(rule()));
+
+        /// <summary>
         /// Drops every rule and error, so the rules can be added again from the start.
         /// </summary>
         public void ResetValidation()

@@ -16,5 +16,9 @@ namespace EvraTo.Framework.Common.Model.DocumentManager
 
         [EnumValueDataAttribute(Name = "Published", KeyValue = "GLAS00000512")]
         Published,
+
+        // Named by its description only: the office rows carry the status as this text.
+        [EnumValueDataAttribute(Name = "Approved")]
+        Approved,
     }
 }
