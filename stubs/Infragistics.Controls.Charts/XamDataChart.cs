@@ -31,6 +31,15 @@ namespace Infragistics.Controls.Charts
 
     public class Legend : ContentControl
     {
+        public static readonly DependencyProperty OrientationProperty =
+            DependencyProperty.Register("Orientation", typeof(Orientation), typeof(Legend), new PropertyMetadata(Orientation.Vertical));
+
+        /// <summary>Whether the legend lists its items across or down.</summary>
+        public Orientation Orientation
+        {
+            get { return (Orientation)GetValue(OrientationProperty); }
+            set { SetValue(OrientationProperty, value); }
+        }
     }
 
     public class Axis : Control

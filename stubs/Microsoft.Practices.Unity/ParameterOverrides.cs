@@ -11,9 +11,11 @@ namespace Microsoft.Practices.Unity
     {
         private readonly List<ResolverOverride> overrides = new List<ResolverOverride>();
 
-        public void Add(string parameterName, object parameterValue)
+        /// <summary>Adds a value for the named parameter; returns this set, so adds can be chained.</summary>
+        public ParameterOverrides Add(string parameterName, object parameterValue)
         {
             overrides.Add(new ParameterOverride(parameterName, parameterValue));
+            return this;
         }
 
         public IEnumerator<ResolverOverride> GetEnumerator()

@@ -77,6 +77,16 @@ namespace Telerik.Windows.Controls.GanttView
         {
             return state?.SourceItem != null && state.TargetItem != null && state.SourceItem != state.TargetItem;
         }
+
+        /// <summary>Ends a drag that links the source task to the target task.</summary>
+        protected virtual void Link(SchedulingLinkState state)
+        {
+        }
+
+        /// <summary>Ends a drag that links nothing.</summary>
+        protected virtual void LinkCanceled(SchedulingLinkState state)
+        {
+        }
     }
 
     /// <summary>A column of the Gantt view's grid part.</summary>

@@ -48,7 +48,13 @@ namespace Telerik.Windows.Core
 
         protected void OnPropertyChanged(string propertyName)
         {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>Every change notification passes here, so a derived class can act on it first.</summary>
+        protected virtual void OnPropertyChanged(PropertyChangedEventArgs args)
+        {
+            PropertyChanged?.Invoke(this, args);
         }
 
         protected void OnPropertyChanged<T>(Expression<Func<T>> propertyExpression)

@@ -5,6 +5,7 @@ namespace EvraTo.Contracts.Custom.Replication
     /// </summary>
     public class RepCompanyDetail
     {
+        public string CompanyId { get; set; }
         public string CompanyName { get; set; }
     }
 }

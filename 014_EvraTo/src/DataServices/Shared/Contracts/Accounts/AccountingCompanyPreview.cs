@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace EvraTo.DataServices.Shared.Contracts.Accounts
 {
@@ -23,5 +24,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string AccountingCompanyStatusDescription { get; set; }
         public string ChartHeaderId { get; set; }
         public bool IncludeMonthlyDistrReport { get; set; }
+        public List<VesManagementDetail> VesselManagements { get; set; }
     }
 }

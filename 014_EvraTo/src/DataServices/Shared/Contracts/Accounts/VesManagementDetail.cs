@@ -5,5 +5,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string AccountingCompanyId { get; set; }
         public string ManagementId { get; set; }
         public string ManagementTypeDescription { get; set; }
+        public string VesselId { get; set; }
     }
 }
