@@ -1,0 +1,830 @@
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew change detail, as its views show and edit it.
+    /// </summary>
+    public class CrewChangeDetailViewModel : BaseEntityWrapper<CrewChangeDetail>
+    {
+        #region Constructors
+
+        public CrewChangeDetailViewModel(CrewChangeDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public CrewChangeDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.BerthId"/>
+        /// </summary>
+        public string BerthId
+        {
+            get { return Entity != null ? Entity.BerthId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BerthId, value))
+                {
+                    Entity.BerthId = value;
+                    RaisePropertyChanged(() => BerthId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.BerthRankId"/>
+        /// </summary>
+        public string BerthRankId
+        {
+            get { return Entity != null ? Entity.BerthRankId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BerthRankId, value))
+                {
+                    Entity.BerthRankId = value;
+                    RaisePropertyChanged(() => BerthRankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.BerthRankShortCode"/>
+        /// </summary>
+        public string BerthRankShortCode
+        {
+            get { return Entity != null ? Entity.BerthRankShortCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BerthRankShortCode, value))
+                {
+                    Entity.BerthRankShortCode = value;
+                    RaisePropertyChanged(() => BerthRankShortCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.ContractEndDate"/>
+        /// </summary>
+        public DateTime? ContractEndDate
+        {
+            get { return Entity != null ? Entity.ContractEndDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractEndDate, value))
+                {
+                    Entity.ContractEndDate = value;
+                    RaisePropertyChanged(() => ContractEndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.ContractLength"/>
+        /// </summary>
+        public int ContractLength
+        {
+            get { return Entity != null ? Entity.ContractLength : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLength, value))
+                {
+                    Entity.ContractLength = value;
+                    RaisePropertyChanged(() => ContractLength);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.ContractLengthUnit"/>
+        /// </summary>
+        public string ContractLengthUnit
+        {
+            get { return Entity != null ? Entity.ContractLengthUnit : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLengthUnit, value))
+                {
+                    Entity.ContractLengthUnit = value;
+                    RaisePropertyChanged(() => ContractLengthUnit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.ContractStartDate"/>
+        /// </summary>
+        public DateTime? ContractStartDate
+        {
+            get { return Entity != null ? Entity.ContractStartDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractStartDate, value))
+                {
+                    Entity.ContractStartDate = value;
+                    RaisePropertyChanged(() => ContractStartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.IsRankTemporary"/>
+        /// </summary>
+        public Boolean IsRankTemporary
+        {
+            get { return Entity != null ? Entity.IsRankTemporary : default(Boolean); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsRankTemporary, value))
+                {
+                    Entity.IsRankTemporary = value;
+                    RaisePropertyChanged(() => IsRankTemporary);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.IsRelieverOnBoard"/>
+        /// </summary>
+        public Boolean IsRelieverOnBoard
+        {
+            get { return Entity != null ? Entity.IsRelieverOnBoard : default(Boolean); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsRelieverOnBoard, value))
+                {
+                    Entity.IsRelieverOnBoard = value;
+                    RaisePropertyChanged(() => IsRelieverOnBoard);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.IsSignOff"/>
+        /// </summary>
+        public Boolean IsSignOff
+        {
+            get { return Entity != null ? Entity.IsSignOff : default(Boolean); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSignOff, value))
+                {
+                    Entity.IsSignOff = value;
+                    RaisePropertyChanged(() => IsSignOff);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.IsSignOn"/>
+        /// </summary>
+        public Boolean IsSignOn
+        {
+            get { return Entity != null ? Entity.IsSignOn : default(Boolean); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSignOn, value))
+                {
+                    Entity.IsSignOn = value;
+                    RaisePropertyChanged(() => IsSignOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.IsTorvalixRequired"/>
+        /// </summary>
+        public bool? IsTorvalixRequired
+        {
+            get { return Entity != null ? Entity.IsTorvalixRequired : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsTorvalixRequired, value))
+                {
+                    Entity.IsTorvalixRequired = value;
+                    RaisePropertyChanged(() => IsTorvalixRequired);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.IsUpdateOnSignerRank"/>
+        /// </summary>
+        public bool IsUpdateOnSignerRank
+        {
+            get { return Entity != null ? Entity.IsUpdateOnSignerRank : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsUpdateOnSignerRank, value))
+                {
+                    Entity.IsUpdateOnSignerRank = value;
+                    RaisePropertyChanged(() => IsUpdateOnSignerRank);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.IsUserTPA"/>
+        /// </summary>
+        public bool IsUserTPA
+        {
+            get { return Entity != null ? Entity.IsUserTPA : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsUserTPA, value))
+                {
+                    Entity.IsUserTPA = value;
+                    RaisePropertyChanged(() => IsUserTPA);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OffSignerCountry"/>
+        /// </summary>
+        public string OffSignerCountry
+        {
+            get { return Entity != null ? Entity.OffSignerCountry : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerCountry, value))
+                {
+                    Entity.OffSignerCountry = value;
+                    RaisePropertyChanged(() => OffSignerCountry);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OffSignerCrewId"/>
+        /// </summary>
+        public string OffSignerCrewId
+        {
+            get { return Entity != null ? Entity.OffSignerCrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerCrewId, value))
+                {
+                    Entity.OffSignerCrewId = value;
+                    RaisePropertyChanged(() => OffSignerCrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OffSignerFirstName"/>
+        /// </summary>
+        public string OffSignerFirstName
+        {
+            get { return Entity != null ? Entity.OffSignerFirstName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerFirstName, value))
+                {
+                    Entity.OffSignerFirstName = value;
+                    RaisePropertyChanged(() => OffSignerFirstName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OffSignerIsOverlapping"/>
+        /// </summary>
+        public bool OffSignerIsOverlapping
+        {
+            get { return Entity != null ? Entity.OffSignerIsOverlapping : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerIsOverlapping, value))
+                {
+                    Entity.OffSignerIsOverlapping = value;
+                    RaisePropertyChanged(() => OffSignerIsOverlapping);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OffSignerLastName"/>
+        /// </summary>
+        public string OffSignerLastName
+        {
+            get { return Entity != null ? Entity.OffSignerLastName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerLastName, value))
+                {
+                    Entity.OffSignerLastName = value;
+                    RaisePropertyChanged(() => OffSignerLastName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OffSignerNationality"/>
+        /// </summary>
+        public string OffSignerNationality
+        {
+            get { return Entity != null ? Entity.OffSignerNationality : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerNationality, value))
+                {
+                    Entity.OffSignerNationality = value;
+                    RaisePropertyChanged(() => OffSignerNationality);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OffSignerServiceId"/>
+        /// </summary>
+        public string OffSignerServiceId
+        {
+            get { return Entity != null ? Entity.OffSignerServiceId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerServiceId, value))
+                {
+                    Entity.OffSignerServiceId = value;
+                    RaisePropertyChanged(() => OffSignerServiceId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OffSignerSetExternalRecordId"/>
+        /// </summary>
+        public string OffSignerSetExternalRecordId
+        {
+            get { return Entity != null ? Entity.OffSignerSetExternalRecordId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerSetExternalRecordId, value))
+                {
+                    Entity.OffSignerSetExternalRecordId = value;
+                    RaisePropertyChanged(() => OffSignerSetExternalRecordId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OffSignerSignOnDate"/>
+        /// </summary>
+        public DateTime? OffSignerSignOnDate
+        {
+            get { return Entity != null ? Entity.OffSignerSignOnDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerSignOnDate, value))
+                {
+                    Entity.OffSignerSignOnDate = value;
+                    RaisePropertyChanged(() => OffSignerSignOnDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OffSignerTransitStartDate"/>
+        /// </summary>
+        public DateTime? OffSignerTransitStartDate
+        {
+            get { return Entity != null ? Entity.OffSignerTransitStartDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerTransitStartDate, value))
+                {
+                    Entity.OffSignerTransitStartDate = value;
+                    RaisePropertyChanged(() => OffSignerTransitStartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OffSignerTravelDays"/>
+        /// </summary>
+        public int? OffSignerTravelDays
+        {
+            get { return Entity != null ? Entity.OffSignerTravelDays : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerTravelDays, value))
+                {
+                    Entity.OffSignerTravelDays = value;
+                    RaisePropertyChanged(() => OffSignerTravelDays);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OffSignerVacationEndDate"/>
+        /// </summary>
+        public DateTime? OffSignerVacationEndDate
+        {
+            get { return Entity != null ? Entity.OffSignerVacationEndDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerVacationEndDate, value))
+                {
+                    Entity.OffSignerVacationEndDate = value;
+                    RaisePropertyChanged(() => OffSignerVacationEndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OffSignerVacationStartDate"/>
+        /// </summary>
+        public DateTime? OffSignerVacationStartDate
+        {
+            get { return Entity != null ? Entity.OffSignerVacationStartDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerVacationStartDate, value))
+                {
+                    Entity.OffSignerVacationStartDate = value;
+                    RaisePropertyChanged(() => OffSignerVacationStartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OnSignerCountry"/>
+        /// </summary>
+        public string OnSignerCountry
+        {
+            get { return Entity != null ? Entity.OnSignerCountry : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnSignerCountry, value))
+                {
+                    Entity.OnSignerCountry = value;
+                    RaisePropertyChanged(() => OnSignerCountry);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OnSignerCrewId"/>
+        /// </summary>
+        public string OnSignerCrewId
+        {
+            get { return Entity != null ? Entity.OnSignerCrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnSignerCrewId, value))
+                {
+                    Entity.OnSignerCrewId = value;
+                    RaisePropertyChanged(() => OnSignerCrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OnSignerFirstName"/>
+        /// </summary>
+        public string OnSignerFirstName
+        {
+            get { return Entity != null ? Entity.OnSignerFirstName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnSignerFirstName, value))
+                {
+                    Entity.OnSignerFirstName = value;
+                    RaisePropertyChanged(() => OnSignerFirstName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OnSignerLastName"/>
+        /// </summary>
+        public string OnSignerLastName
+        {
+            get { return Entity != null ? Entity.OnSignerLastName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnSignerLastName, value))
+                {
+                    Entity.OnSignerLastName = value;
+                    RaisePropertyChanged(() => OnSignerLastName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OnSignerNationality"/>
+        /// </summary>
+        public string OnSignerNationality
+        {
+            get { return Entity != null ? Entity.OnSignerNationality : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnSignerNationality, value))
+                {
+                    Entity.OnSignerNationality = value;
+                    RaisePropertyChanged(() => OnSignerNationality);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OnSignerRankId"/>
+        /// </summary>
+        public string OnSignerRankId
+        {
+            get { return Entity != null ? Entity.OnSignerRankId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnSignerRankId, value))
+                {
+                    Entity.OnSignerRankId = value;
+                    RaisePropertyChanged(() => OnSignerRankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OnSignerServiceId"/>
+        /// </summary>
+        public string OnSignerServiceId
+        {
+            get { return Entity != null ? Entity.OnSignerServiceId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnSignerServiceId, value))
+                {
+                    Entity.OnSignerServiceId = value;
+                    RaisePropertyChanged(() => OnSignerServiceId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OnSignerSetExternalRecordId"/>
+        /// </summary>
+        public string OnSignerSetExternalRecordId
+        {
+            get { return Entity != null ? Entity.OnSignerSetExternalRecordId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnSignerSetExternalRecordId, value))
+                {
+                    Entity.OnSignerSetExternalRecordId = value;
+                    RaisePropertyChanged(() => OnSignerSetExternalRecordId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OnSignerTravelDays"/>
+        /// </summary>
+        public int? OnSignerTravelDays
+        {
+            get { return Entity != null ? Entity.OnSignerTravelDays : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnSignerTravelDays, value))
+                {
+                    Entity.OnSignerTravelDays = value;
+                    RaisePropertyChanged(() => OnSignerTravelDays);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OverlapDays"/>
+        /// </summary>
+        public int OverlapDays
+        {
+            get { return Entity != null ? Entity.OverlapDays : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OverlapDays, value))
+                {
+                    Entity.OverlapDays = value;
+                    RaisePropertyChanged(() => OverlapDays);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OverlapStartDate"/>
+        /// </summary>
+        public DateTime? OverlapStartDate
+        {
+            get { return Entity != null ? Entity.OverlapStartDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OverlapStartDate, value))
+                {
+                    Entity.OverlapStartDate = value;
+                    RaisePropertyChanged(() => OverlapStartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.OverwriteOverlappingRecords"/>
+        /// </summary>
+        public bool? OverwriteOverlappingRecords
+        {
+            get { return Entity != null ? Entity.OverwriteOverlappingRecords : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OverwriteOverlappingRecords, value))
+                {
+                    Entity.OverwriteOverlappingRecords = value;
+                    RaisePropertyChanged(() => OverwriteOverlappingRecords);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.PayId"/>
+        /// </summary>
+        public string PayId
+        {
+            get { return Entity != null ? Entity.PayId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayId, value))
+                {
+                    Entity.PayId = value;
+                    RaisePropertyChanged(() => PayId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.PortId"/>
+        /// </summary>
+        public string PortId
+        {
+            get { return Entity != null ? Entity.PortId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortId, value))
+                {
+                    Entity.PortId = value;
+                    RaisePropertyChanged(() => PortId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.RelieverTorvalixJobId"/>
+        /// </summary>
+        public string RelieverTorvalixJobId
+        {
+            get { return Entity != null ? Entity.RelieverTorvalixJobId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverTorvalixJobId, value))
+                {
+                    Entity.RelieverTorvalixJobId = value;
+                    RaisePropertyChanged(() => RelieverTorvalixJobId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.RelieverTorvalixMissingRemarks"/>
+        /// </summary>
+        public string RelieverTorvalixMissingRemarks
+        {
+            get { return Entity != null ? Entity.RelieverTorvalixMissingRemarks : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverTorvalixMissingRemarks, value))
+                {
+                    Entity.RelieverTorvalixMissingRemarks = value;
+                    RaisePropertyChanged(() => RelieverTorvalixMissingRemarks);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.RelieverTorvalixStatusId"/>
+        /// </summary>
+        public string RelieverTorvalixStatusId
+        {
+            get { return Entity != null ? Entity.RelieverTorvalixStatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverTorvalixStatusId, value))
+                {
+                    Entity.RelieverTorvalixStatusId = value;
+                    RaisePropertyChanged(() => RelieverTorvalixStatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.SetDPLocation"/>
+        /// </summary>
+        public string SetDPLocation
+        {
+            get { return Entity != null ? Entity.SetDPLocation : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetDPLocation, value))
+                {
+                    Entity.SetDPLocation = value;
+                    RaisePropertyChanged(() => SetDPLocation);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.SignOffDate"/>
+        /// </summary>
+        public DateTime? SignOffDate
+        {
+            get { return Entity != null ? Entity.SignOffDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SignOffDate, value))
+                {
+                    Entity.SignOffDate = value;
+                    RaisePropertyChanged(() => SignOffDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.SignOffReasonId"/>
+        /// </summary>
+        public string SignOffReasonId
+        {
+            get { return Entity != null ? Entity.SignOffReasonId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SignOffReasonId, value))
+                {
+                    Entity.SignOffReasonId = value;
+                    RaisePropertyChanged(() => SignOffReasonId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.SignOnDate"/>
+        /// </summary>
+        public DateTime? SignOnDate
+        {
+            get { return Entity != null ? Entity.SignOnDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SignOnDate, value))
+                {
+                    Entity.SignOnDate = value;
+                    RaisePropertyChanged(() => SignOnDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.SignOnReasonId"/>
+        /// </summary>
+        public string SignOnReasonId
+        {
+            get { return Entity != null ? Entity.SignOnReasonId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SignOnReasonId, value))
+                {
+                    Entity.SignOnReasonId = value;
+                    RaisePropertyChanged(() => SignOnReasonId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewChangeDetail.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

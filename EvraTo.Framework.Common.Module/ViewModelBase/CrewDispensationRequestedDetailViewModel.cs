@@ -1,0 +1,141 @@
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew dispensation requested detail, as its views show and edit it.
+    /// </summary>
+    public class CrewDispensationRequestedDetailViewModel : BaseEntityWrapper<CrewDispensationRequestedDetail>
+    {
+        #region Constructors
+
+        public CrewDispensationRequestedDetailViewModel(CrewDispensationRequestedDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public CrewDispensationRequestedDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewDispensationRequestedDetail.ApprovedBy"/>
+        /// </summary>
+        public string ApprovedBy
+        {
+            get { return Entity != null ? Entity.ApprovedBy : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ApprovedBy, value))
+                {
+                    Entity.ApprovedBy = value;
+                    RaisePropertyChanged(() => ApprovedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDispensationRequestedDetail.ApprovedByUserId"/>
+        /// </summary>
+        public string ApprovedByUserId
+        {
+            get { return Entity != null ? Entity.ApprovedByUserId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ApprovedByUserId, value))
+                {
+                    Entity.ApprovedByUserId = value;
+                    RaisePropertyChanged(() => ApprovedByUserId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDispensationRequestedDetail.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity != null ? Entity.CrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDispensationRequestedDetail.DispensationId"/>
+        /// </summary>
+        public string DispensationId
+        {
+            get { return Entity != null ? Entity.DispensationId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DispensationId, value))
+                {
+                    Entity.DispensationId = value;
+                    RaisePropertyChanged(() => DispensationId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDispensationRequestedDetail.DispensationStatusDescription"/>
+        /// </summary>
+        public string DispensationStatusDescription
+        {
+            get { return Entity != null ? Entity.DispensationStatusDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DispensationStatusDescription, value))
+                {
+                    Entity.DispensationStatusDescription = value;
+                    RaisePropertyChanged(() => DispensationStatusDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDispensationRequestedDetail.DispensationStatusId"/>
+        /// </summary>
+        public string DispensationStatusId
+        {
+            get { return Entity != null ? Entity.DispensationStatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DispensationStatusId, value))
+                {
+                    Entity.DispensationStatusId = value;
+                    RaisePropertyChanged(() => DispensationStatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDispensationRequestedDetail.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,478 @@
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew experience matrix response, as its views show and edit it.
+    /// </summary>
+    public class CrewExperienceMatrixResponseViewModel : BaseEntityWrapper<CrewExperienceMatrixResponse>
+    {
+        #region Constructors
+
+        public CrewExperienceMatrixResponseViewModel(CrewExperienceMatrixResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public CrewExperienceMatrixResponseViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.AllTankerExperience"/>
+        /// </summary>
+        public decimal AllTankerExperience
+        {
+            get { return Entity != null ? Entity.AllTankerExperience : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AllTankerExperience, value))
+                {
+                    Entity.AllTankerExperience = value;
+                    RaisePropertyChanged(() => AllTankerExperience);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.BerthId"/>
+        /// </summary>
+        public string BerthId
+        {
+            get { return Entity != null ? Entity.BerthId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BerthId, value))
+                {
+                    Entity.BerthId = value;
+                    RaisePropertyChanged(() => BerthId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.ChemicalExperience"/>
+        /// </summary>
+        public decimal ChemicalExperience
+        {
+            get { return Entity != null ? Entity.ChemicalExperience : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChemicalExperience, value))
+                {
+                    Entity.ChemicalExperience = value;
+                    RaisePropertyChanged(() => ChemicalExperience);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity != null ? Entity.CrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.CrewName"/>
+        /// </summary>
+        public string CrewName
+        {
+            get { return Entity != null ? Entity.CrewName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewName, value))
+                {
+                    Entity.CrewName = value;
+                    RaisePropertyChanged(() => CrewName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.DepartmentId"/>
+        /// </summary>
+        public string DepartmentId
+        {
+            get { return Entity != null ? Entity.DepartmentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartmentId, value))
+                {
+                    Entity.DepartmentId = value;
+                    RaisePropertyChanged(() => DepartmentId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.DryCargoExperience"/>
+        /// </summary>
+        public decimal DryCargoExperience
+        {
+            get { return Entity != null ? Entity.DryCargoExperience : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DryCargoExperience, value))
+                {
+                    Entity.DryCargoExperience = value;
+                    RaisePropertyChanged(() => DryCargoExperience);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.GasExperience"/>
+        /// </summary>
+        public decimal GasExperience
+        {
+            get { return Entity != null ? Entity.GasExperience : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GasExperience, value))
+                {
+                    Entity.GasExperience = value;
+                    RaisePropertyChanged(() => GasExperience);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.InRankExperience"/>
+        /// </summary>
+        public decimal InRankExperience
+        {
+            get { return Entity != null ? Entity.InRankExperience : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InRankExperience, value))
+                {
+                    Entity.InRankExperience = value;
+                    RaisePropertyChanged(() => InRankExperience);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.IsCrewFromSearch"/>
+        /// </summary>
+        public bool IsCrewFromSearch
+        {
+            get { return Entity != null ? Entity.IsCrewFromSearch : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCrewFromSearch, value))
+                {
+                    Entity.IsCrewFromSearch = value;
+                    RaisePropertyChanged(() => IsCrewFromSearch);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.IsPlanningApplicable"/>
+        /// </summary>
+        public bool? IsPlanningApplicable
+        {
+            get { return Entity != null ? Entity.IsPlanningApplicable : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPlanningApplicable, value))
+                {
+                    Entity.IsPlanningApplicable = value;
+                    RaisePropertyChanged(() => IsPlanningApplicable);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.IsSeniorOfficer"/>
+        /// </summary>
+        public bool IsSeniorOfficer
+        {
+            get { return Entity != null ? Entity.IsSeniorOfficer : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSeniorOfficer, value))
+                {
+                    Entity.IsSeniorOfficer = value;
+                    RaisePropertyChanged(() => IsSeniorOfficer);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.MobilisationCellId"/>
+        /// </summary>
+        public string MobilisationCellId
+        {
+            get { return Entity != null ? Entity.MobilisationCellId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MobilisationCellId, value))
+                {
+                    Entity.MobilisationCellId = value;
+                    RaisePropertyChanged(() => MobilisationCellId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.OilExperience"/>
+        /// </summary>
+        public decimal OilExperience
+        {
+            get { return Entity != null ? Entity.OilExperience : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OilExperience, value))
+                {
+                    Entity.OilExperience = value;
+                    RaisePropertyChanged(() => OilExperience);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.PreviousRankExperience"/>
+        /// </summary>
+        public decimal PreviousRankExperience
+        {
+            get { return Entity != null ? Entity.PreviousRankExperience : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PreviousRankExperience, value))
+                {
+                    Entity.PreviousRankExperience = value;
+                    RaisePropertyChanged(() => PreviousRankExperience);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity != null ? Entity.RankId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.RankShortCode"/>
+        /// </summary>
+        public string RankShortCode
+        {
+            get { return Entity != null ? Entity.RankShortCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankShortCode, value))
+                {
+                    Entity.RankShortCode = value;
+                    RaisePropertyChanged(() => RankShortCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.ServiceActiveStatusId"/>
+        /// </summary>
+        public int? ServiceActiveStatusId
+        {
+            get { return Entity != null ? Entity.ServiceActiveStatusId : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceActiveStatusId, value))
+                {
+                    Entity.ServiceActiveStatusId = value;
+                    RaisePropertyChanged(() => ServiceActiveStatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.ServiceEndDate"/>
+        /// </summary>
+        public DateTime? ServiceEndDate
+        {
+            get { return Entity != null ? Entity.ServiceEndDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceEndDate, value))
+                {
+                    Entity.ServiceEndDate = value;
+                    RaisePropertyChanged(() => ServiceEndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.ServiceId"/>
+        /// </summary>
+        public string ServiceId
+        {
+            get { return Entity != null ? Entity.ServiceId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceId, value))
+                {
+                    Entity.ServiceId = value;
+                    RaisePropertyChanged(() => ServiceId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.ServiceStartDate"/>
+        /// </summary>
+        public DateTime? ServiceStartDate
+        {
+            get { return Entity != null ? Entity.ServiceStartDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceStartDate, value))
+                {
+                    Entity.ServiceStartDate = value;
+                    RaisePropertyChanged(() => ServiceStartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.StatusId"/>
+        /// </summary>
+        public string StatusId
+        {
+            get { return Entity != null ? Entity.StatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusId, value))
+                {
+                    Entity.StatusId = value;
+                    RaisePropertyChanged(() => StatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.Trips"/>
+        /// </summary>
+        public int? Trips
+        {
+            get { return Entity != null ? Entity.Trips : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Trips, value))
+                {
+                    Entity.Trips = value;
+                    RaisePropertyChanged(() => Trips);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.VMSExperience"/>
+        /// </summary>
+        public decimal VMSExperience
+        {
+            get { return Entity != null ? Entity.VMSExperience : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VMSExperience, value))
+                {
+                    Entity.VMSExperience = value;
+                    RaisePropertyChanged(() => VMSExperience);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity != null ? Entity.VesselName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.VesselType"/>
+        /// </summary>
+        public string VesselType
+        {
+            get { return Entity != null ? Entity.VesselType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselType, value))
+                {
+                    Entity.VesselType = value;
+                    RaisePropertyChanged(() => VesselType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewExperienceMatrixResponse.VesselTypeId"/>
+        /// </summary>
+        public string VesselTypeId
+        {
+            get { return Entity != null ? Entity.VesselTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselTypeId, value))
+                {
+                    Entity.VesselTypeId = value;
+                    RaisePropertyChanged(() => VesselTypeId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,109 @@
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew oil major requirements details, as its views show and edit it.
+    /// </summary>
+    public class CrewOilMajorRequirementsDetailsViewModel : BaseEntityWrapper<CrewOilMajorRequirementsDetails>
+    {
+        #region Constructors
+
+        public CrewOilMajorRequirementsDetailsViewModel(CrewOilMajorRequirementsDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public CrewOilMajorRequirementsDetailsViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewOilMajorRequirementsDetails.OmrAllTanker"/>
+        /// </summary>
+        public decimal? OmrAllTanker
+        {
+            get { return Entity != null ? Entity.OmrAllTanker : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OmrAllTanker, value))
+                {
+                    Entity.OmrAllTanker = value;
+                    RaisePropertyChanged(() => OmrAllTanker);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewOilMajorRequirementsDetails.OmrName"/>
+        /// </summary>
+        public string OmrName
+        {
+            get { return Entity != null ? Entity.OmrName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OmrName, value))
+                {
+                    Entity.OmrName = value;
+                    RaisePropertyChanged(() => OmrName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewOilMajorRequirementsDetails.OmrOperator"/>
+        /// </summary>
+        public decimal? OmrOperator
+        {
+            get { return Entity != null ? Entity.OmrOperator : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OmrOperator, value))
+                {
+                    Entity.OmrOperator = value;
+                    RaisePropertyChanged(() => OmrOperator);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewOilMajorRequirementsDetails.OmrRank"/>
+        /// </summary>
+        public decimal? OmrRank
+        {
+            get { return Entity != null ? Entity.OmrRank : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OmrRank, value))
+                {
+                    Entity.OmrRank = value;
+                    RaisePropertyChanged(() => OmrRank);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewOilMajorRequirementsDetails.OmrType"/>
+        /// </summary>
+        public decimal? OmrType
+        {
+            get { return Entity != null ? Entity.OmrType : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OmrType, value))
+                {
+                    Entity.OmrType = value;
+                    RaisePropertyChanged(() => OmrType);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

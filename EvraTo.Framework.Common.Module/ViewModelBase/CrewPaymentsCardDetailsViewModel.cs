@@ -1,0 +1,303 @@
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using EvraTo.DataServices.Shared.Enumerations.Crew;
+using System;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew payments card details, as its views show and edit it.
+    /// </summary>
+    public class CrewPaymentsCardDetailsViewModel : BaseEntityWrapper<CrewPaymentsCardDetails>
+    {
+        #region Constructors
+
+        public CrewPaymentsCardDetailsViewModel(CrewPaymentsCardDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public CrewPaymentsCardDetailsViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewPaymentsCardDetails.AmountApprovedBy"/>
+        /// </summary>
+        public string AmountApprovedBy
+        {
+            get { return Entity != null ? Entity.AmountApprovedBy : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AmountApprovedBy, value))
+                {
+                    Entity.AmountApprovedBy = value;
+                    RaisePropertyChanged(() => AmountApprovedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentsCardDetails.AmountApprovedByName"/>
+        /// </summary>
+        public string AmountApprovedByName
+        {
+            get { return Entity != null ? Entity.AmountApprovedByName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AmountApprovedByName, value))
+                {
+                    Entity.AmountApprovedByName = value;
+                    RaisePropertyChanged(() => AmountApprovedByName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentsCardDetails.AmountApprovedOn"/>
+        /// </summary>
+        public DateTime? AmountApprovedOn
+        {
+            get { return Entity != null ? Entity.AmountApprovedOn : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AmountApprovedOn, value))
+                {
+                    Entity.AmountApprovedOn = value;
+                    RaisePropertyChanged(() => AmountApprovedOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentsCardDetails.AmountCurrencyId"/>
+        /// </summary>
+        public string AmountCurrencyId
+        {
+            get { return Entity != null ? Entity.AmountCurrencyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AmountCurrencyId, value))
+                {
+                    Entity.AmountCurrencyId = value;
+                    RaisePropertyChanged(() => AmountCurrencyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentsCardDetails.AmountToPay"/>
+        /// </summary>
+        public decimal? AmountToPay
+        {
+            get { return Entity != null ? Entity.AmountToPay : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AmountToPay, value))
+                {
+                    Entity.AmountToPay = value;
+                    RaisePropertyChanged(() => AmountToPay);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentsCardDetails.BankId"/>
+        /// </summary>
+        public string BankId
+        {
+            get { return Entity != null ? Entity.BankId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankId, value))
+                {
+                    Entity.BankId = value;
+                    RaisePropertyChanged(() => BankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentsCardDetails.BankName"/>
+        /// </summary>
+        public string BankName
+        {
+            get { return Entity != null ? Entity.BankName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankName, value))
+                {
+                    Entity.BankName = value;
+                    RaisePropertyChanged(() => BankName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentsCardDetails.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity != null ? Entity.CrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentsCardDetails.CrewPaymentCardDetailsId"/>
+        /// </summary>
+        public string CrewPaymentCardDetailsId
+        {
+            get { return Entity != null ? Entity.CrewPaymentCardDetailsId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewPaymentCardDetailsId, value))
+                {
+                    Entity.CrewPaymentCardDetailsId = value;
+                    RaisePropertyChanged(() => CrewPaymentCardDetailsId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentsCardDetails.IdentifierReference"/>
+        /// </summary>
+        public string IdentifierReference
+        {
+            get { return Entity != null ? Entity.IdentifierReference : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IdentifierReference, value))
+                {
+                    Entity.IdentifierReference = value;
+                    RaisePropertyChanged(() => IdentifierReference);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentsCardDetails.IdentifierTypeUsed"/>
+        /// </summary>
+        public CrewPaymentCardReferenceType? IdentifierTypeUsed
+        {
+            get { return Entity != null ? Entity.IdentifierTypeUsed : default(CrewPaymentCardReferenceType?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IdentifierTypeUsed, value))
+                {
+                    Entity.IdentifierTypeUsed = value;
+                    RaisePropertyChanged(() => IdentifierTypeUsed);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentsCardDetails.IsActive"/>
+        /// </summary>
+        public bool IsActive
+        {
+            get { return Entity != null ? Entity.IsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentsCardDetails.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentsCardDetails.IsExpense"/>
+        /// </summary>
+        public bool? IsExpense
+        {
+            get { return Entity != null ? Entity.IsExpense : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsExpense, value))
+                {
+                    Entity.IsExpense = value;
+                    RaisePropertyChanged(() => IsExpense);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentsCardDetails.OwnerId"/>
+        /// </summary>
+        public string OwnerId
+        {
+            get { return Entity != null ? Entity.OwnerId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OwnerId, value))
+                {
+                    Entity.OwnerId = value;
+                    RaisePropertyChanged(() => OwnerId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentsCardDetails.OwnerName"/>
+        /// </summary>
+        public string OwnerName
+        {
+            get { return Entity != null ? Entity.OwnerName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OwnerName, value))
+                {
+                    Entity.OwnerName = value;
+                    RaisePropertyChanged(() => OwnerName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentsCardDetails.RegistrationStatusId"/>
+        /// </summary>
+        public int RegistrationStatusId
+        {
+            get { return Entity != null ? Entity.RegistrationStatusId : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RegistrationStatusId, value))
+                {
+                    Entity.RegistrationStatusId = value;
+                    RaisePropertyChanged(() => RegistrationStatusId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

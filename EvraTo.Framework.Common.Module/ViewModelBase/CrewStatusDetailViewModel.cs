@@ -1,0 +1,223 @@
+using EvraTo.DataServices.Shared.Contracts.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using EvraTo.DataServices.Shared.Enumerations.Crew;
+using System;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew status detail, as its views show and edit it.
+    /// </summary>
+    public class CrewStatusDetailViewModel : BaseEntityWrapper<CrewStatusDetail>
+    {
+        #region Constructors
+
+        public CrewStatusDetailViewModel(CrewStatusDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public CrewStatusDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CrewStatusDetail.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity != null ? Entity.CrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewStatusDetail.CrewServiceDetailId"/>
+        /// </summary>
+        public string CrewServiceDetailId
+        {
+            get { return Entity != null ? Entity.CrewServiceDetailId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewServiceDetailId, value))
+                {
+                    Entity.CrewServiceDetailId = value;
+                    RaisePropertyChanged(() => CrewServiceDetailId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewStatusDetail.ExcludeFromPayroll"/>
+        /// </summary>
+        public bool ExcludeFromPayroll
+        {
+            get { return Entity != null ? Entity.ExcludeFromPayroll : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExcludeFromPayroll, value))
+                {
+                    Entity.ExcludeFromPayroll = value;
+                    RaisePropertyChanged(() => ExcludeFromPayroll);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewStatusDetail.FromDate"/>
+        /// </summary>
+        public DateTime? FromDate
+        {
+            get { return Entity != null ? Entity.FromDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromDate, value))
+                {
+                    Entity.FromDate = value;
+                    RaisePropertyChanged(() => FromDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewStatusDetail.IsCurrentStatus"/>
+        /// </summary>
+        public bool IsCurrentStatus
+        {
+            get { return Entity != null ? Entity.IsCurrentStatus : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCurrentStatus, value))
+                {
+                    Entity.IsCurrentStatus = value;
+                    RaisePropertyChanged(() => IsCurrentStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewStatusDetail.IsStatusOnBoard"/>
+        /// </summary>
+        public bool IsStatusOnBoard
+        {
+            get { return Entity != null ? Entity.IsStatusOnBoard : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsStatusOnBoard, value))
+                {
+                    Entity.IsStatusOnBoard = value;
+                    RaisePropertyChanged(() => IsStatusOnBoard);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewStatusDetail.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity != null ? Entity.RankId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewStatusDetail.SetActiveStatus"/>
+        /// </summary>
+        public CrewServiceActiveStatus SetActiveStatus
+        {
+            get { return Entity != null ? Entity.SetActiveStatus : default(CrewServiceActiveStatus); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetActiveStatus, value))
+                {
+                    Entity.SetActiveStatus = value;
+                    RaisePropertyChanged(() => SetActiveStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewStatusDetail.SetExternalRecordId"/>
+        /// </summary>
+        public string SetExternalRecordId
+        {
+            get { return Entity != null ? Entity.SetExternalRecordId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetExternalRecordId, value))
+                {
+                    Entity.SetExternalRecordId = value;
+                    RaisePropertyChanged(() => SetExternalRecordId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewStatusDetail.StatusDescription"/>
+        /// </summary>
+        public string StatusDescription
+        {
+            get { return Entity != null ? Entity.StatusDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusDescription, value))
+                {
+                    Entity.StatusDescription = value;
+                    RaisePropertyChanged(() => StatusDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewStatusDetail.StatusId"/>
+        /// </summary>
+        public string StatusId
+        {
+            get { return Entity != null ? Entity.StatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusId, value))
+                {
+                    Entity.StatusId = value;
+                    RaisePropertyChanged(() => StatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewStatusDetail.ToDate"/>
+        /// </summary>
+        public DateTime? ToDate
+        {
+            get { return Entity != null ? Entity.ToDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToDate, value))
+                {
+                    Entity.ToDate = value;
+                    RaisePropertyChanged(() => ToDate);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,77 @@
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A medical history details, as its views show and edit it.
+    /// </summary>
+    public class MedicalHistoryDetailsViewModel : BaseEntityWrapper<MedicalHistoryDetails>
+    {
+        #region Constructors
+
+        public MedicalHistoryDetailsViewModel(MedicalHistoryDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public MedicalHistoryDetailsViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="MedicalHistoryDetails.CrewFirstName"/>
+        /// </summary>
+        public string CrewFirstName
+        {
+            get { return Entity != null ? Entity.CrewFirstName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewFirstName, value))
+                {
+                    Entity.CrewFirstName = value;
+                    RaisePropertyChanged(() => CrewFirstName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MedicalHistoryDetails.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity != null ? Entity.CrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MedicalHistoryDetails.CrewLastName"/>
+        /// </summary>
+        public string CrewLastName
+        {
+            get { return Entity != null ? Entity.CrewLastName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewLastName, value))
+                {
+                    Entity.CrewLastName = value;
+                    RaisePropertyChanged(() => CrewLastName);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

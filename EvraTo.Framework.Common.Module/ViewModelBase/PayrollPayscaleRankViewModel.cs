@@ -1,0 +1,286 @@
+using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A payroll payscale rank, as its views show and edit it.
+    /// </summary>
+    public class PayrollPayscaleRankViewModel : BaseEntityWrapper<PayrollPayscaleRank>
+    {
+        #region Constructors
+
+        public PayrollPayscaleRankViewModel(PayrollPayscaleRank entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public PayrollPayscaleRankViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PayrollPayscaleRank.ContractPayscaleMapEndDate"/>
+        /// </summary>
+        public DateTime? ContractPayscaleMapEndDate
+        {
+            get { return Entity != null ? Entity.ContractPayscaleMapEndDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractPayscaleMapEndDate, value))
+                {
+                    Entity.ContractPayscaleMapEndDate = value;
+                    RaisePropertyChanged(() => ContractPayscaleMapEndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollPayscaleRank.ContractPayscaleMapId"/>
+        /// </summary>
+        public string ContractPayscaleMapId
+        {
+            get { return Entity != null ? Entity.ContractPayscaleMapId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractPayscaleMapId, value))
+                {
+                    Entity.ContractPayscaleMapId = value;
+                    RaisePropertyChanged(() => ContractPayscaleMapId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollPayscaleRank.ContractPayscaleMapRemarks"/>
+        /// </summary>
+        public string ContractPayscaleMapRemarks
+        {
+            get { return Entity != null ? Entity.ContractPayscaleMapRemarks : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractPayscaleMapRemarks, value))
+                {
+                    Entity.ContractPayscaleMapRemarks = value;
+                    RaisePropertyChanged(() => ContractPayscaleMapRemarks);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollPayscaleRank.ContractPayscaleMapStartDate"/>
+        /// </summary>
+        public DateTime? ContractPayscaleMapStartDate
+        {
+            get { return Entity != null ? Entity.ContractPayscaleMapStartDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractPayscaleMapStartDate, value))
+                {
+                    Entity.ContractPayscaleMapStartDate = value;
+                    RaisePropertyChanged(() => ContractPayscaleMapStartDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollPayscaleRank.IsPayscaleSelected"/>
+        /// </summary>
+        public bool IsPayscaleSelected
+        {
+            get { return Entity != null ? Entity.IsPayscaleSelected : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPayscaleSelected, value))
+                {
+                    Entity.IsPayscaleSelected = value;
+                    RaisePropertyChanged(() => IsPayscaleSelected);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollPayscaleRank.IsPersonalised"/>
+        /// </summary>
+        public bool IsPersonalised
+        {
+            get { return Entity != null ? Entity.IsPersonalised : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPersonalised, value))
+                {
+                    Entity.IsPersonalised = value;
+                    RaisePropertyChanged(() => IsPersonalised);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollPayscaleRank.PayscaleCount"/>
+        /// </summary>
+        public int PayscaleCount
+        {
+            get { return Entity != null ? Entity.PayscaleCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayscaleCount, value))
+                {
+                    Entity.PayscaleCount = value;
+                    RaisePropertyChanged(() => PayscaleCount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollPayscaleRank.PayscaleHeaderId"/>
+        /// </summary>
+        public string PayscaleHeaderId
+        {
+            get { return Entity != null ? Entity.PayscaleHeaderId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayscaleHeaderId, value))
+                {
+                    Entity.PayscaleHeaderId = value;
+                    RaisePropertyChanged(() => PayscaleHeaderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollPayscaleRank.PayscaleItemId"/>
+        /// </summary>
+        public string PayscaleItemId
+        {
+            get { return Entity != null ? Entity.PayscaleItemId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayscaleItemId, value))
+                {
+                    Entity.PayscaleItemId = value;
+                    RaisePropertyChanged(() => PayscaleItemId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollPayscaleRank.PayscaleName"/>
+        /// </summary>
+        public string PayscaleName
+        {
+            get { return Entity != null ? Entity.PayscaleName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayscaleName, value))
+                {
+                    Entity.PayscaleName = value;
+                    RaisePropertyChanged(() => PayscaleName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollPayscaleRank.RankDescription"/>
+        /// </summary>
+        public string RankDescription
+        {
+            get { return Entity != null ? Entity.RankDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankDescription, value))
+                {
+                    Entity.RankDescription = value;
+                    RaisePropertyChanged(() => RankDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollPayscaleRank.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity != null ? Entity.RankId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollPayscaleRank.RankSequenceNumber"/>
+        /// </summary>
+        public int RankSequenceNumber
+        {
+            get { return Entity != null ? Entity.RankSequenceNumber : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankSequenceNumber, value))
+                {
+                    Entity.RankSequenceNumber = value;
+                    RaisePropertyChanged(() => RankSequenceNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollPayscaleRank.SeniorityAllowance"/>
+        /// </summary>
+        public decimal? SeniorityAllowance
+        {
+            get { return Entity != null ? Entity.SeniorityAllowance : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SeniorityAllowance, value))
+                {
+                    Entity.SeniorityAllowance = value;
+                    RaisePropertyChanged(() => SeniorityAllowance);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollPayscaleRank.SeniorityType"/>
+        /// </summary>
+        public int SeniorityType
+        {
+            get { return Entity != null ? Entity.SeniorityType : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SeniorityType, value))
+                {
+                    Entity.SeniorityType = value;
+                    RaisePropertyChanged(() => SeniorityType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollPayscaleRank.SeniorityYear"/>
+        /// </summary>
+        public int SeniorityYear
+        {
+            get { return Entity != null ? Entity.SeniorityYear : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SeniorityYear, value))
+                {
+                    Entity.SeniorityYear = value;
+                    RaisePropertyChanged(() => SeniorityYear);
+                }
+            }
+        }
+
+        #endregion
+    }
+}
