@@ -15,6 +15,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public AccountMasterMainViewModel(AccountMasterMain entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            SubscribeIsDirtyChanged();
         }
 
         /// <summary>
@@ -23,6 +24,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public AccountMasterMainViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new AccountMasterMain(), navigationContext, true, isStartMarkingDirty, true)
         {
+            SubscribeIsDirtyChanged();
         }
 
         #endregion
@@ -40,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 if (Entity != null && !Equals(Entity.AccId, value))
                 {
                     Entity.AccId = value;
+                    AddConditionalIsDirty();
                     RaisePropertyChanged(() => AccId);
                 }
             }
@@ -56,9 +59,92 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 if (Entity != null && !Equals(Entity.AccDesc, value))
                 {
                     Entity.AccDesc = value;
+                    AddConditionalIsDirty();
                     RaisePropertyChanged(() => AccDesc);
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="AccountMasterMain.IsReportableForEntity"/>
+        /// </summary>
+        public Boolean IsReportableForEntity
+        {
+            get { return Entity != null ? Entity.IsReportableForEntity : default(Boolean); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsReportableForEntity, value))
+                {
+                    Entity.IsReportableForEntity = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => IsReportableForEntity);
+                    IsReportableForEntityChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountMasterMain.IsReportableForVessel"/>
+        /// </summary>
+        public Boolean IsReportableForVessel
+        {
+            get { return Entity != null ? Entity.IsReportableForVessel : default(Boolean); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsReportableForVessel, value))
+                {
+                    Entity.IsReportableForVessel = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => IsReportableForVessel);
+                    IsReportableForVesselChanged();
+                }
+            }
+        }
+        #endregion
+
+        #region Hooks
+
+        /// <summary>
+        /// Called after IsReportableForEntity has changed.
+        /// </summary>
+        protected virtual void IsReportableForEntityChanged()
+        {
+        }
+
+        /// <summary>
+        /// Called after IsReportableForVessel has changed.
+        /// </summary>
+        protected virtual void IsReportableForVesselChanged()
+        {
+        }
+
+        /// <summary>
+        /// Called when this wrapper's dirty mark is set or cleared.
+        /// </summary>
+        protected virtual void OnIsDirtyChanged()
+        {
+        }
+
+        private void SubscribeIsDirtyChanged()
+        {
+            if (NavigationContext != null)
+            {
+                NavigationContext.IsDirtyChanged += NavigationContextOnIsDirtyChanged;
+            }
+        }
+
+        private void NavigationContextOnIsDirtyChanged(object sender, System.EventArgs e)
+        {
+            OnIsDirtyChanged();
+        }
+
+        public override void Cleanup()
+        {
+            if (NavigationContext != null)
+            {
+                NavigationContext.IsDirtyChanged -= NavigationContextOnIsDirtyChanged;
+            }
+            base.Cleanup();
         }
 
         #endregion

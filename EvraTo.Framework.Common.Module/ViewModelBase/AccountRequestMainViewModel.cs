@@ -97,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccId = value;
                     RaisePropertyChanged(() => AccId);
+                    AfterAccIdChanged();
                 }
             }
         }
@@ -113,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcrAccdescription = value;
                     RaisePropertyChanged(() => AcrAccdescription);
+                    AfterAccDescriptionChanged();
                 }
             }
         }
@@ -196,6 +198,48 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.AcrNotes"/>
+        /// </summary>
+        public String AcrNotes
+        {
+            get { return Entity != null ? Entity.AcrNotes : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcrNotes, value))
+                {
+                    Entity.AcrNotes = value;
+                    RaisePropertyChanged(() => AcrNotes);
+                    AfterAccNotesChanged();
+                }
+            }
+        }
+        #endregion
+
+        #region Hooks
+
+        /// <summary>
+        /// Called after the account description (AcrAccdescription) has changed.
+        /// </summary>
+        public virtual void AfterAccDescriptionChanged()
+        {
+        }
+
+        /// <summary>
+        /// Called after AccId has changed.
+        /// </summary>
+        public virtual void AfterAccIdChanged()
+        {
+        }
+
+        /// <summary>
+        /// Called after the notes (AcrNotes) have changed.
+        /// </summary>
+        public virtual void AfterAccNotesChanged()
+        {
+        }
+
         #endregion
     }
 }

@@ -16,6 +16,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public AccountVesselDetailViewModel(AccountVesselDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            AfterInitialised();
         }
 
         /// <summary>
@@ -24,11 +25,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public AccountVesselDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new AccountVesselDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
+            AfterInitialised();
         }
 
         #endregion
 
         #region Properties
+
+        #endregion
+
+        #region Hooks
+
+        /// <summary>
+        /// Called once the wrapper holds its entity, at the end of its construction.
+        /// </summary>
+        protected virtual void AfterInitialised()
+        {
+        }
 
         #endregion
     }

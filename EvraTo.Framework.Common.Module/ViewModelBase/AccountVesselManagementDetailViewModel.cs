@@ -15,6 +15,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public AccountVesselManagementDetailViewModel(AccountVesselManagementDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            AfterInitialised();
         }
 
         /// <summary>
@@ -23,6 +24,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public AccountVesselManagementDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new AccountVesselManagementDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
+            AfterInitialised();
         }
 
         public AccountVesselManagementDetailViewModel()
@@ -61,8 +63,58 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AfterVesIdChanged();
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVesselManagementDetail.WelnerenAuxcode"/>
+        /// </summary>
+        public string WelnerenAuxcode
+        {
+            get { return Entity != null ? Entity.WelnerenAuxcode : default(string); }
+            set
+            {
+                BeforeWelnerenAuxcodeChanging(ref value);
+                if (Entity != null && !Equals(Entity.WelnerenAuxcode, value))
+                {
+                    Entity.WelnerenAuxcode = value;
+                    RaisePropertyChanged(() => WelnerenAuxcode);
+                    AfterWelnerenAuxcodeChanged();
+                }
+            }
+        }
+        #endregion
+
+        #region Hooks
+
+        /// <summary>
+        /// Called once the wrapper holds its entity, at the end of its construction.
+        /// </summary>
+        protected virtual void AfterInitialised()
+        {
+        }
+
+        /// <summary>
+        /// Called after VesId has changed.
+        /// </summary>
+        protected virtual void AfterVesIdChanged()
+        {
+        }
+
+        /// <summary>
+        /// Called after WelnerenAuxcode has changed.
+        /// </summary>
+        protected virtual void AfterWelnerenAuxcodeChanged()
+        {
+        }
+
+        /// <summary>
+        /// Called with the new value before WelnerenAuxcode changes; the override may change the value.
+        /// </summary>
+        protected virtual void BeforeWelnerenAuxcodeChanging(ref string value)
+        {
         }
 
         #endregion

@@ -15,6 +15,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public AccountVesselResponsibilityServiceDetailViewModel(AccountVesselResponsibilityServiceDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            AfterInitialised();
         }
 
         public AccountVesselResponsibilityServiceDetailViewModel()
@@ -24,6 +25,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Properties
+
+        #endregion
+
+        #region Hooks
+
+        /// <summary>
+        /// Called once the wrapper holds its entity, at the end of its construction.
+        /// </summary>
+        protected virtual void AfterInitialised()
+        {
+        }
 
         #endregion
     }

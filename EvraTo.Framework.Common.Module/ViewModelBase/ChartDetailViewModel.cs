@@ -17,6 +17,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public ChartDetailViewModel(ChartDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            SubscribeIsDirtyChanged();
+            AfterInitialised();
         }
 
         /// <summary>
@@ -25,6 +27,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public ChartDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new ChartDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
+            SubscribeIsDirtyChanged();
+            AfterInitialised();
         }
 
         public ChartDetailViewModel()
@@ -46,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 if (Entity != null && !Equals(Entity.AccId, value))
                 {
                     Entity.AccId = value;
+                    AddConditionalIsDirty();
                     RaisePropertyChanged(() => AccId);
                 }
             }
@@ -62,9 +67,107 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 if (Entity != null && !Equals(Entity.ChhId, value))
                 {
                     Entity.ChhId = value;
+                    AddConditionalIsDirty();
                     RaisePropertyChanged(() => ChhId);
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdCurrType"/>
+        /// </summary>
+        public string ChdCurrType
+        {
+            get { return Entity != null ? Entity.ChdCurrType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdCurrType, value))
+                {
+                    Entity.ChdCurrType = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => ChdCurrType);
+                    AfterChdCurrTypeChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdFixedAsset"/>
+        /// </summary>
+        public byte ChdFixedAsset
+        {
+            get { return Entity != null ? Entity.ChdFixedAsset : default(byte); }
+            set
+            {
+                BeforeChdFixedAssetChanging(ref value);
+                if (Entity != null && !Equals(Entity.ChdFixedAsset, value))
+                {
+                    Entity.ChdFixedAsset = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => ChdFixedAsset);
+                    AfterChdFixedAssetChanged();
+                }
+            }
+        }
+        #endregion
+
+        #region Hooks
+
+        /// <summary>
+        /// Called after ChdCurrType has changed.
+        /// </summary>
+        protected virtual void AfterChdCurrTypeChanged()
+        {
+        }
+
+        /// <summary>
+        /// Called after ChdFixedAsset has changed.
+        /// </summary>
+        protected virtual void AfterChdFixedAssetChanged()
+        {
+        }
+
+        /// <summary>
+        /// Called once the wrapper holds its entity, at the end of its construction.
+        /// </summary>
+        protected virtual void AfterInitialised()
+        {
+        }
+
+        /// <summary>
+        /// Called with the new value before ChdFixedAsset changes; the override may change the value.
+        /// </summary>
+        protected virtual void BeforeChdFixedAssetChanging(ref byte value)
+        {
+        }
+
+        /// <summary>
+        /// Called when this wrapper's dirty mark is set or cleared.
+        /// </summary>
+        protected virtual void OnIsDirtyChanged()
+        {
+        }
+
+        private void SubscribeIsDirtyChanged()
+        {
+            if (NavigationContext != null)
+            {
+                NavigationContext.IsDirtyChanged += NavigationContextOnIsDirtyChanged;
+            }
+        }
+
+        private void NavigationContextOnIsDirtyChanged(object sender, System.EventArgs e)
+        {
+            OnIsDirtyChanged();
+        }
+
+        public override void Cleanup()
+        {
+            if (NavigationContext != null)
+            {
+                NavigationContext.IsDirtyChanged -= NavigationContextOnIsDirtyChanged;
+            }
+            base.Cleanup();
         }
 
         #endregion

@@ -77,7 +77,8 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
                         CompanyTypeIds = GetCompanyTypeIds(),
                         CompanyName = searchText,
                         FetchDefaultCurrency = Parameters.ShowCurrency,
-                        FetchDefaultCredit = Parameters.ShowCredit
+                        FetchDefaultCredit = Parameters.ShowCredit,
+                        ClientBasedSupplierFlag = Parameters.ClientBasedSupplier
                     },
                     PageRequest = request
                 }, token);

@@ -51,6 +51,19 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups.Data
         public bool IsDlAgent { get; set; }
 
         /// <summary>
+        /// Only suppliers based on the client (the global ClientBasedSupplier setting).
+        /// </summary>
+        public bool ClientBasedSupplier { get; set; }
+
+        /// <summary>
+        /// Also fetch whether each company is valid for accounts payable, and take in
+        /// inter-company accounting companies.
+        /// </summary>
+        public bool FetchAPValid { get; set; }
+
+        public bool FetchInterCompany { get; set; }
+
+        /// <summary>
         /// Called with the company picked in the company lookup window.
         /// </summary>
         public Action<CompanySearchResponse> OnSelectedCompanyChange { get; set; }
