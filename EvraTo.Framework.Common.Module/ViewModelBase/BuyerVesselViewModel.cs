@@ -56,6 +56,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BuyerVessel.VesselResponsibilityId"/>
+        /// </summary>
+        public string VesselResponsibilityId
+        {
+            get { return Entity != null ? Entity.VesselResponsibilityId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselResponsibilityId, value))
+                {
+                    Entity.VesselResponsibilityId = value;
+                    RaisePropertyChanged(() => VesselResponsibilityId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -108,6 +108,85 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CBMTaskCondition.CjpId"/>
+        /// </summary>
+        public string CjpId
+        {
+            get { return Entity != null ? Entity.CjpId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CjpId, value))
+                {
+                    Entity.CjpId = value;
+                    RaisePropertyChanged(() => CjpId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CBMTaskCondition.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CBMTaskCondition.PstId"/>
+        /// </summary>
+        public string PstId
+        {
+            get { return Entity != null ? Entity.PstId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PstId, value))
+                {
+                    Entity.PstId = value;
+                    RaisePropertyChanged(() => PstId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CBMTaskCondition.PttId"/>
+        /// </summary>
+        public string PttId
+        {
+            get { return Entity != null ? Entity.PttId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PttId, value))
+                {
+                    Entity.PttId = value;
+                    RaisePropertyChanged(() => PttId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CBMTaskCondition.TtvId"/>
+        /// </summary>
+        public string TtvId
+        {
+            get { return Entity != null ? Entity.TtvId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TtvId, value))
+                {
+                    Entity.TtvId = value;
+                    RaisePropertyChanged(() => TtvId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -190,6 +190,69 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CatalogSupplierDetails.CompanyName"/>
+        /// </summary>
+        public string CompanyName
+        {
+            get { return Entity != null ? Entity.CompanyName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyName, value))
+                {
+                    Entity.CompanyName = value;
+                    RaisePropertyChanged(() => CompanyName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogSupplierDetails.PortName"/>
+        /// </summary>
+        public string PortName
+        {
+            get { return Entity != null ? Entity.PortName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortName, value))
+                {
+                    Entity.PortName = value;
+                    RaisePropertyChanged(() => PortName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogSupplierDetails.QualityDescription"/>
+        /// </summary>
+        public string QualityDescription
+        {
+            get { return Entity != null ? Entity.QualityDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.QualityDescription, value))
+                {
+                    Entity.QualityDescription = value;
+                    RaisePropertyChanged(() => QualityDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogSupplierDetails.SparePartName"/>
+        /// </summary>
+        public string SparePartName
+        {
+            get { return Entity != null ? Entity.SparePartName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SparePartName, value))
+                {
+                    Entity.SparePartName = value;
+                    RaisePropertyChanged(() => SparePartName);
+                }
+            }
+        }
         #endregion
     }
 }

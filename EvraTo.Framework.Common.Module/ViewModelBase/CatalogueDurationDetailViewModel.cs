@@ -85,6 +85,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CatalogueDurationDetail.Status"/>
+        /// </summary>
+        public string Status
+        {
+            get { return Entity != null ? Entity.Status : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Status, value))
+                {
+                    Entity.Status = value;
+                    RaisePropertyChanged(() => Status);
+                }
+            }
+        }
         #endregion
     }
 }

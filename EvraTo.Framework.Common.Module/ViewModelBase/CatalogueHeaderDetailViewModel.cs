@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public CatalogueHeaderDetailViewModel()
+        {
+        }
+
         public CatalogueHeaderDetailViewModel(CatalogueHeaderDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
@@ -108,6 +112,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CatalogueHeaderDetail.CatIsContract"/>
+        /// </summary>
+        public bool CatIsContract
+        {
+            get { return Entity != null ? Entity.CatIsContract : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatIsContract, value))
+                {
+                    Entity.CatIsContract = value;
+                    RaisePropertyChanged(() => CatIsContract);
+                }
+            }
+        }
         #endregion
     }
 }

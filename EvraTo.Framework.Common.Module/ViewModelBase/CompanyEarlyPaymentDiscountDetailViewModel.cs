@@ -53,6 +53,69 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CompanyEarlyPaymentDiscountDetail.CmpId"/>
+        /// </summary>
+        public string CmpId
+        {
+            get { return Entity != null ? Entity.CmpId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CmpId, value))
+                {
+                    Entity.CmpId = value;
+                    RaisePropertyChanged(() => CmpId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyEarlyPaymentDiscountDetail.Days"/>
+        /// </summary>
+        public int Days
+        {
+            get { return Entity != null ? Entity.Days : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Days, value))
+                {
+                    Entity.Days = value;
+                    RaisePropertyChanged(() => Days);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyEarlyPaymentDiscountDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyEarlyPaymentDiscountDetail.PddId"/>
+        /// </summary>
+        public string PddId
+        {
+            get { return Entity != null ? Entity.PddId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PddId, value))
+                {
+                    Entity.PddId = value;
+                    RaisePropertyChanged(() => PddId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -22,6 +22,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CompanyPorts.PrtId"/>
+        /// </summary>
+        public string PrtId
+        {
+            get { return Entity != null ? Entity.PrtId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PrtId, value))
+                {
+                    Entity.PrtId = value;
+                    RaisePropertyChanged(() => PrtId);
+                }
+            }
+        }
         #endregion
     }
 }

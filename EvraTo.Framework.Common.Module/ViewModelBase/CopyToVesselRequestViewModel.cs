@@ -150,6 +150,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CopyToVesselRequest.Lastdate"/>
+        /// </summary>
+        public DateTime? Lastdate
+        {
+            get { return Entity != null ? Entity.Lastdate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Lastdate, value))
+                {
+                    Entity.Lastdate = value;
+                    RaisePropertyChanged(() => Lastdate);
+                }
+            }
+        }
         #endregion
     }
 }

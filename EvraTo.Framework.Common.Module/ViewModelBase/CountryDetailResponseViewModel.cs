@@ -20,6 +20,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CountryDetailResponse.CountryId"/>
+        /// </summary>
+        public string CountryId
+        {
+            get { return Entity != null ? Entity.CountryId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CountryId, value))
+                {
+                    Entity.CountryId = value;
+                    RaisePropertyChanged(() => CountryId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CountryDetailResponse.IsActive"/>
+        /// </summary>
+        public bool IsActive
+        {
+            get { return Entity != null ? Entity.IsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                }
+            }
+        }
         #endregion
     }
 }

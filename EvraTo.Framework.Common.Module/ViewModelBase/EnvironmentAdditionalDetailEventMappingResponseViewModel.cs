@@ -146,6 +146,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="EnvironmentAdditionalDetailEventMappingResponse.EamIsActive"/>
+        /// </summary>
+        public bool EamIsActive
+        {
+            get { return Entity != null ? Entity.EamIsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EamIsActive, value))
+                {
+                    Entity.EamIsActive = value;
+                    RaisePropertyChanged(() => EamIsActive);
+                }
+            }
+        }
         #endregion
     }
 }

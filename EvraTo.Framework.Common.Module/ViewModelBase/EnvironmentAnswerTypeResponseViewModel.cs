@@ -76,6 +76,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="EnvironmentAnswerTypeResponse.EalIdAnswerType"/>
+        /// </summary>
+        public string EalIdAnswerType
+        {
+            get { return Entity != null ? Entity.EalIdAnswerType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EalIdAnswerType, value))
+                {
+                    Entity.EalIdAnswerType = value;
+                    RaisePropertyChanged(() => EalIdAnswerType);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -80,6 +80,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="EnvironmentLogbookDischargeEvent.EamId"/>
+        /// </summary>
+        public string EamId
+        {
+            get { return Entity != null ? Entity.EamId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EamId, value))
+                {
+                    Entity.EamId = value;
+                    RaisePropertyChanged(() => EamId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvironmentLogbookDischargeEvent.EamIsActive"/>
+        /// </summary>
+        public bool EamIsActive
+        {
+            get { return Entity != null ? Entity.EamIsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EamIsActive, value))
+                {
+                    Entity.EamIsActive = value;
+                    RaisePropertyChanged(() => EamIsActive);
+                }
+            }
+        }
         #endregion
     }
 }

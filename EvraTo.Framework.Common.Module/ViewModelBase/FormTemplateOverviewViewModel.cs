@@ -26,6 +26,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="FormTemplateOverview.TemplateXaml"/>
+        /// </summary>
+        public string TemplateXaml
+        {
+            get { return Entity != null ? Entity.TemplateXaml : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TemplateXaml, value))
+                {
+                    Entity.TemplateXaml = value;
+                    RaisePropertyChanged(() => TemplateXaml);
+                }
+            }
+        }
         #endregion
     }
 }

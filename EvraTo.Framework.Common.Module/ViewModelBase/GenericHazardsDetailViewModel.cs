@@ -110,6 +110,101 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="GenericHazardsDetail.RghActive"/>
+        /// </summary>
+        public bool RghActive
+        {
+            get { return Entity != null ? Entity.RghActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghActive, value))
+                {
+                    Entity.RghActive = value;
+                    RaisePropertyChanged(() => RghActive);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericHazardsDetail.RghLikelihood"/>
+        /// </summary>
+        public string RghLikelihood
+        {
+            get { return Entity != null ? Entity.RghLikelihood : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghLikelihood, value))
+                {
+                    Entity.RghLikelihood = value;
+                    RaisePropertyChanged(() => RghLikelihood);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericHazardsDetail.RghLikelihoodDescription"/>
+        /// </summary>
+        public string RghLikelihoodDescription
+        {
+            get { return Entity != null ? Entity.RghLikelihoodDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghLikelihoodDescription, value))
+                {
+                    Entity.RghLikelihoodDescription = value;
+                    RaisePropertyChanged(() => RghLikelihoodDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericHazardsDetail.RghSeverity"/>
+        /// </summary>
+        public string RghSeverity
+        {
+            get { return Entity != null ? Entity.RghSeverity : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghSeverity, value))
+                {
+                    Entity.RghSeverity = value;
+                    RaisePropertyChanged(() => RghSeverity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericHazardsDetail.RghSeverityDescription"/>
+        /// </summary>
+        public string RghSeverityDescription
+        {
+            get { return Entity != null ? Entity.RghSeverityDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghSeverityDescription, value))
+                {
+                    Entity.RghSeverityDescription = value;
+                    RaisePropertyChanged(() => RghSeverityDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericHazardsDetail.RghUpdatedBy"/>
+        /// </summary>
+        public string RghUpdatedBy
+        {
+            get { return Entity != null ? Entity.RghUpdatedBy : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghUpdatedBy, value))
+                {
+                    Entity.RghUpdatedBy = value;
+                    RaisePropertyChanged(() => RghUpdatedBy);
+                }
+            }
+        }
         #endregion
     }
 }

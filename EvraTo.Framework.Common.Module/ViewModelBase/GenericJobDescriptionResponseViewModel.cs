@@ -57,6 +57,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="GenericJobDescriptionResponse.JobDescriptionId"/>
+        /// </summary>
+        public string JobDescriptionId
+        {
+            get { return Entity != null ? Entity.JobDescriptionId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JobDescriptionId, value))
+                {
+                    Entity.JobDescriptionId = value;
+                    RaisePropertyChanged(() => JobDescriptionId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -223,6 +223,101 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="GenericJobDetail.HSEAssessment"/>
+        /// </summary>
+        public bool HSEAssessment
+        {
+            get { return Entity != null ? Entity.HSEAssessment : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HSEAssessment, value))
+                {
+                    Entity.HSEAssessment = value;
+                    RaisePropertyChanged(() => HSEAssessment);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericJobDetail.IsJsaRequired"/>
+        /// </summary>
+        public bool IsJsaRequired
+        {
+            get { return Entity != null ? Entity.IsJsaRequired : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsJsaRequired, value))
+                {
+                    Entity.IsJsaRequired = value;
+                    RaisePropertyChanged(() => IsJsaRequired);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericJobDetail.JobDescription"/>
+        /// </summary>
+        public JobDescription JobDescription
+        {
+            get { return Entity != null ? Entity.JobDescription : default(JobDescription); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JobDescription, value))
+                {
+                    Entity.JobDescription = value;
+                    RaisePropertyChanged(() => JobDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericJobDetail.PJBOriginSource"/>
+        /// </summary>
+        public string PJBOriginSource
+        {
+            get { return Entity != null ? Entity.PJBOriginSource : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PJBOriginSource, value))
+                {
+                    Entity.PJBOriginSource = value;
+                    RaisePropertyChanged(() => PJBOriginSource);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericJobDetail.PjdId"/>
+        /// </summary>
+        public string PjdId
+        {
+            get { return Entity != null ? Entity.PjdId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PjdId, value))
+                {
+                    Entity.PjdId = value;
+                    RaisePropertyChanged(() => PjdId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericJobDetail.RequiredOfficeApproval"/>
+        /// </summary>
+        public bool RequiredOfficeApproval
+        {
+            get { return Entity != null ? Entity.RequiredOfficeApproval : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RequiredOfficeApproval, value))
+                {
+                    Entity.RequiredOfficeApproval = value;
+                    RaisePropertyChanged(() => RequiredOfficeApproval);
+                }
+            }
+        }
         #endregion
     }
 }

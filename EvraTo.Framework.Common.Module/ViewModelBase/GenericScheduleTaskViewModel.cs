@@ -246,6 +246,69 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="GenericScheduleTask.JobDescription"/>
+        /// </summary>
+        public JobDescription JobDescription
+        {
+            get { return Entity != null ? Entity.JobDescription : default(JobDescription); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JobDescription, value))
+                {
+                    Entity.JobDescription = value;
+                    RaisePropertyChanged(() => JobDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericScheduleTask.JobTypeId"/>
+        /// </summary>
+        public string JobTypeId
+        {
+            get { return Entity != null ? Entity.JobTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JobTypeId, value))
+                {
+                    Entity.JobTypeId = value;
+                    RaisePropertyChanged(() => JobTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericScheduleTask.PjbId"/>
+        /// </summary>
+        public string PjbId
+        {
+            get { return Entity != null ? Entity.PjbId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PjbId, value))
+                {
+                    Entity.PjbId = value;
+                    RaisePropertyChanged(() => PjbId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericScheduleTask.PstId"/>
+        /// </summary>
+        public string PstId
+        {
+            get { return Entity != null ? Entity.PstId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PstId, value))
+                {
+                    Entity.PstId = value;
+                    RaisePropertyChanged(() => PstId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -198,6 +198,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.PartTypeId"/>
+        /// </summary>
+        public string PartTypeId
+        {
+            get { return Entity != null ? Entity.PartTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartTypeId, value))
+                {
+                    Entity.PartTypeId = value;
+                    RaisePropertyChanged(() => PartTypeId);
+                }
+            }
+        }
         #endregion
     }
 }

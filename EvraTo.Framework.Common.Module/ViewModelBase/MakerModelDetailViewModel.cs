@@ -88,6 +88,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="MakerModelDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MakerModelDetail.REL_Id"/>
+        /// </summary>
+        public string REL_Id
+        {
+            get { return Entity != null ? Entity.REL_Id : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.REL_Id, value))
+                {
+                    Entity.REL_Id = value;
+                    RaisePropertyChanged(() => REL_Id);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -22,5 +22,89 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ReportFormLibrary.FormId"/>
+        /// </summary>
+        public string FormId
+        {
+            get { return Entity != null ? Entity.FormId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FormId, value))
+                {
+                    Entity.FormId = value;
+                    RaisePropertyChanged(() => FormId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ReportFormLibrary.IsSelectedSystemAreaMapped"/>
+        /// </summary>
+        public bool IsSelectedSystemAreaMapped
+        {
+            get { return Entity != null ? Entity.IsSelectedSystemAreaMapped : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSelectedSystemAreaMapped, value))
+                {
+                    Entity.IsSelectedSystemAreaMapped = value;
+                    RaisePropertyChanged(() => IsSelectedSystemAreaMapped);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ReportFormLibrary.MappedJobsCount"/>
+        /// </summary>
+        public int MappedJobsCount
+        {
+            get { return Entity != null ? Entity.MappedJobsCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MappedJobsCount, value))
+                {
+                    Entity.MappedJobsCount = value;
+                    RaisePropertyChanged(() => MappedJobsCount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ReportFormLibrary.PgrId"/>
+        /// </summary>
+        public string PgrId
+        {
+            get { return Entity != null ? Entity.PgrId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PgrId, value))
+                {
+                    Entity.PgrId = value;
+                    RaisePropertyChanged(() => PgrId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ReportFormLibrary.PjlId"/>
+        /// </summary>
+        public string PjlId
+        {
+            get { return Entity != null ? Entity.PjlId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PjlId, value))
+                {
+                    Entity.PjlId = value;
+                    RaisePropertyChanged(() => PjlId);
+                }
+            }
+        }
+
+        #endregion
     }
 }

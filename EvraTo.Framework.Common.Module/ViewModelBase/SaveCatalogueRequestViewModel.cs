@@ -261,6 +261,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="SaveCatalogueRequest.CatalogueStatusId"/>
+        /// </summary>
+        public string CatalogueStatusId
+        {
+            get { return Entity != null ? Entity.CatalogueStatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogueStatusId, value))
+                {
+                    Entity.CatalogueStatusId = value;
+                    RaisePropertyChanged(() => CatalogueStatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SaveCatalogueRequest.CurrencyID"/>
+        /// </summary>
+        public string CurrencyID
+        {
+            get { return Entity != null ? Entity.CurrencyID : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrencyID, value))
+                {
+                    Entity.CurrencyID = value;
+                    RaisePropertyChanged(() => CurrencyID);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SaveCatalogueRequest.IsNewDuration"/>
+        /// </summary>
+        public bool IsNewDuration
+        {
+            get { return Entity != null ? Entity.IsNewDuration : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsNewDuration, value))
+                {
+                    Entity.IsNewDuration = value;
+                    RaisePropertyChanged(() => IsNewDuration);
+                }
+            }
+        }
         #endregion
 
         #region Type

@@ -41,6 +41,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="SearchVessel.VesselLocationCode"/>
+        /// </summary>
+        public string VesselLocationCode
+        {
+            get { return Entity != null ? Entity.VesselLocationCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselLocationCode, value))
+                {
+                    Entity.VesselLocationCode = value;
+                    RaisePropertyChanged(() => VesselLocationCode);
+                }
+            }
+        }
         #endregion
 
         #region Selection

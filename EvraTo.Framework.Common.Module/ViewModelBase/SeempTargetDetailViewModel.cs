@@ -41,6 +41,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="SeempTargetDetail.StmId"/>
+        /// </summary>
+        public string StmId
+        {
+            get { return Entity != null ? Entity.StmId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StmId, value))
+                {
+                    Entity.StmId = value;
+                    RaisePropertyChanged(() => StmId);
+                }
+            }
+        }
         #endregion
     }
 }

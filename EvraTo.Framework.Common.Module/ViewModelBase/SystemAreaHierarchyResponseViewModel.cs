@@ -20,6 +20,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="SystemAreaHierarchyResponse.SystemAreaId"/>
+        /// </summary>
+        public string SystemAreaId
+        {
+            get { return Entity != null ? Entity.SystemAreaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SystemAreaId, value))
+                {
+                    Entity.SystemAreaId = value;
+                    RaisePropertyChanged(() => SystemAreaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SystemAreaHierarchyResponse.SystemAreaParentId"/>
+        /// </summary>
+        public string SystemAreaParentId
+        {
+            get { return Entity != null ? Entity.SystemAreaParentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SystemAreaParentId, value))
+                {
+                    Entity.SystemAreaParentId = value;
+                    RaisePropertyChanged(() => SystemAreaParentId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SystemAreaHierarchyResponse.TopSystemAreaId"/>
+        /// </summary>
+        public string TopSystemAreaId
+        {
+            get { return Entity != null ? Entity.TopSystemAreaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TopSystemAreaId, value))
+                {
+                    Entity.TopSystemAreaId = value;
+                    RaisePropertyChanged(() => TopSystemAreaId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -22,5 +22,281 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.CallSign"/>
+        /// </summary>
+        public string CallSign
+        {
+            get { return Entity != null ? Entity.CallSign : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CallSign, value))
+                {
+                    Entity.CallSign = value;
+                    RaisePropertyChanged(() => CallSign);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.Client"/>
+        /// </summary>
+        public string Client
+        {
+            get { return Entity != null ? Entity.Client : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Client, value))
+                {
+                    Entity.Client = value;
+                    RaisePropertyChanged(() => Client);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.DatabaseTypeId"/>
+        /// </summary>
+        public string DatabaseTypeId
+        {
+            get { return Entity != null ? Entity.DatabaseTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DatabaseTypeId, value))
+                {
+                    Entity.DatabaseTypeId = value;
+                    RaisePropertyChanged(() => DatabaseTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.Flag"/>
+        /// </summary>
+        public string Flag
+        {
+            get { return Entity != null ? Entity.Flag : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Flag, value))
+                {
+                    Entity.Flag = value;
+                    RaisePropertyChanged(() => Flag);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.IMO"/>
+        /// </summary>
+        public string IMO
+        {
+            get { return Entity != null ? Entity.IMO : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IMO, value))
+                {
+                    Entity.IMO = value;
+                    RaisePropertyChanged(() => IMO);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.LinkedServer"/>
+        /// </summary>
+        public string LinkedServer
+        {
+            get { return Entity != null ? Entity.LinkedServer : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LinkedServer, value))
+                {
+                    Entity.LinkedServer = value;
+                    RaisePropertyChanged(() => LinkedServer);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.LinkedServerId"/>
+        /// </summary>
+        public string LinkedServerId
+        {
+            get { return Entity != null ? Entity.LinkedServerId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LinkedServerId, value))
+                {
+                    Entity.LinkedServerId = value;
+                    RaisePropertyChanged(() => LinkedServerId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.ManagementType"/>
+        /// </summary>
+        public string ManagementType
+        {
+            get { return Entity != null ? Entity.ManagementType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ManagementType, value))
+                {
+                    Entity.ManagementType = value;
+                    RaisePropertyChanged(() => ManagementType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.NewDeadWeight"/>
+        /// </summary>
+        public decimal? NewDeadWeight
+        {
+            get { return Entity != null ? Entity.NewDeadWeight : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NewDeadWeight, value))
+                {
+                    Entity.NewDeadWeight = value;
+                    RaisePropertyChanged(() => NewDeadWeight);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.Size"/>
+        /// </summary>
+        public string Size
+        {
+            get { return Entity != null ? Entity.Size : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Size, value))
+                {
+                    Entity.Size = value;
+                    RaisePropertyChanged(() => Size);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.SsVersion"/>
+        /// </summary>
+        public string SsVersion
+        {
+            get { return Entity != null ? Entity.SsVersion : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SsVersion, value))
+                {
+                    Entity.SsVersion = value;
+                    RaisePropertyChanged(() => SsVersion);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.SsVersionId"/>
+        /// </summary>
+        public string SsVersionId
+        {
+            get { return Entity != null ? Entity.SsVersionId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SsVersionId, value))
+                {
+                    Entity.SsVersionId = value;
+                    RaisePropertyChanged(() => SsVersionId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.Tonnage"/>
+        /// </summary>
+        public float? Tonnage
+        {
+            get { return Entity != null ? Entity.Tonnage : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Tonnage, value))
+                {
+                    Entity.Tonnage = value;
+                    RaisePropertyChanged(() => Tonnage);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.Type"/>
+        /// </summary>
+        public string Type
+        {
+            get { return Entity != null ? Entity.Type : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Type, value))
+                {
+                    Entity.Type = value;
+                    RaisePropertyChanged(() => Type);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity != null ? Entity.VesselName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.VesselStatus"/>
+        /// </summary>
+        public string VesselStatus
+        {
+            get { return Entity != null ? Entity.VesselStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselStatus, value))
+                {
+                    Entity.VesselStatus = value;
+                    RaisePropertyChanged(() => VesselStatus);
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -40,6 +40,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerListDetailResponse.DatabaseTypeId"/>
+        /// </summary>
+        public string DatabaseTypeId
+        {
+            get { return Entity != null ? Entity.DatabaseTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DatabaseTypeId, value))
+                {
+                    Entity.DatabaseTypeId = value;
+                    RaisePropertyChanged(() => DatabaseTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerListDetailResponse.VDD_ID"/>
+        /// </summary>
+        public string VDD_ID
+        {
+            get { return Entity != null ? Entity.VDD_ID : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VDD_ID, value))
+                {
+                    Entity.VDD_ID = value;
+                    RaisePropertyChanged(() => VDD_ID);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerListDetailResponse.Ves_Id"/>
+        /// </summary>
+        public string Ves_Id
+        {
+            get { return Entity != null ? Entity.Ves_Id : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Ves_Id, value))
+                {
+                    Entity.Ves_Id = value;
+                    RaisePropertyChanged(() => Ves_Id);
+                }
+            }
+        }
         #endregion
     }
 }

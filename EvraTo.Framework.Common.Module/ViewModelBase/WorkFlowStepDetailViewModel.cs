@@ -53,6 +53,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="WorkFlowStepDetail.StatusName"/>
+        /// </summary>
+        public string StatusName
+        {
+            get { return Entity != null ? Entity.StatusName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusName, value))
+                {
+                    Entity.StatusName = value;
+                    RaisePropertyChanged(() => StatusName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WorkFlowStepDetail.StatusStepNo"/>
+        /// </summary>
+        public int StatusStepNo
+        {
+            get { return Entity != null ? Entity.StatusStepNo : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusStepNo, value))
+                {
+                    Entity.StatusStepNo = value;
+                    RaisePropertyChanged(() => StatusStepNo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WorkFlowStepDetail.WalId"/>
+        /// </summary>
+        public string WalId
+        {
+            get { return Entity != null ? Entity.WalId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WalId, value))
+                {
+                    Entity.WalId = value;
+                    RaisePropertyChanged(() => WalId);
+                }
+            }
+        }
         #endregion
     }
 }

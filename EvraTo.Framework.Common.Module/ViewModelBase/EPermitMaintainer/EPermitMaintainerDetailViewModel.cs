@@ -77,6 +77,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
             }
         }
 
+        /// <summary>
+        /// <see cref="EPermitMaintainerDetail.LatestVersionEpmId"/>
+        /// </summary>
+        public string LatestVersionEpmId
+        {
+            get { return Entity != null ? Entity.LatestVersionEpmId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LatestVersionEpmId, value))
+                {
+                    Entity.LatestVersionEpmId = value;
+                    RaisePropertyChanged(() => LatestVersionEpmId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -37,6 +37,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
             }
         }
 
+        /// <summary>
+        /// <see cref="EPermitMaintainerResponse.EpmName"/>
+        /// </summary>
+        public string EpmName
+        {
+            get { return Entity != null ? Entity.EpmName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EpmName, value))
+                {
+                    Entity.EpmName = value;
+                    RaisePropertyChanged(() => EpmName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EPermitMaintainerResponse.VersionStatusId"/>
+        /// </summary>
+        public string VersionStatusId
+        {
+            get { return Entity != null ? Entity.VersionStatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VersionStatusId, value))
+                {
+                    Entity.VersionStatusId = value;
+                    RaisePropertyChanged(() => VersionStatusId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -22,5 +22,41 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OfficeComponentsOnSystemAreaResponse.ComponentId"/>
+        /// </summary>
+        public string ComponentId
+        {
+            get { return Entity != null ? Entity.ComponentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentId, value))
+                {
+                    Entity.ComponentId = value;
+                    RaisePropertyChanged(() => ComponentId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeComponentsOnSystemAreaResponse.ComponentName"/>
+        /// </summary>
+        public string ComponentName
+        {
+            get { return Entity != null ? Entity.ComponentName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentName, value))
+                {
+                    Entity.ComponentName = value;
+                    RaisePropertyChanged(() => ComponentName);
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -20,6 +20,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="PmsAttributeParameter.BitValue"/>
+        /// </summary>
+        public bool BitValue
+        {
+            get { return Entity != null ? Entity.BitValue : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BitValue, value))
+                {
+                    Entity.BitValue = value;
+                    RaisePropertyChanged(() => BitValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PmsAttributeParameter.MlaIdAttribute"/>
+        /// </summary>
+        public string MlaIdAttribute
+        {
+            get { return Entity != null ? Entity.MlaIdAttribute : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MlaIdAttribute, value))
+                {
+                    Entity.MlaIdAttribute = value;
+                    RaisePropertyChanged(() => MlaIdAttribute);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PmsAttributeParameter.PlvId"/>
+        /// </summary>
+        public string PlvId
+        {
+            get { return Entity != null ? Entity.PlvId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlvId, value))
+                {
+                    Entity.PlvId = value;
+                    RaisePropertyChanged(() => PlvId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ProcurementMaintenance
     {
         #region Constructors
 
+        public ChaseMaintainerLogDetailsViewModel()
+        {
+        }
+
         public ChaseMaintainerLogDetailsViewModel(ChaseMaintainerLogDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

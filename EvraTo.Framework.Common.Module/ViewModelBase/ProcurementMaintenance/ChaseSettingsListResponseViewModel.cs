@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ProcurementMaintenance
     {
         #region Constructors
 
+        public ChaseSettingsListResponseViewModel()
+        {
+        }
+
         public ChaseSettingsListResponseViewModel(ChaseSettingsListResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

@@ -21,6 +21,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ProcurementMaintenance
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="InventoryStockReasonCodes.CrAccount"/>
+        /// </summary>
+        public string CrAccount
+        {
+            get { return Entity != null ? Entity.CrAccount : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrAccount, value))
+                {
+                    Entity.CrAccount = value;
+                    RaisePropertyChanged(() => CrAccount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InventoryStockReasonCodes.DrAccount"/>
+        /// </summary>
+        public string DrAccount
+        {
+            get { return Entity != null ? Entity.DrAccount : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DrAccount, value))
+                {
+                    Entity.DrAccount = value;
+                    RaisePropertyChanged(() => DrAccount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InventoryStockReasonCodes.MlaId"/>
+        /// </summary>
+        public string MlaId
+        {
+            get { return Entity != null ? Entity.MlaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MlaId, value))
+                {
+                    Entity.MlaId = value;
+                    RaisePropertyChanged(() => MlaId);
+                }
+            }
+        }
         #endregion
     }
 }

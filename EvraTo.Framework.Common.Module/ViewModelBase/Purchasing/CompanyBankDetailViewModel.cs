@@ -73,6 +73,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
             }
         }
 
+        /// <summary>
+        /// <see cref="CompanyBankDetail.CompanyBankDetailId"/>
+        /// </summary>
+        public string CompanyBankDetailId
+        {
+            get { return Entity != null ? Entity.CompanyBankDetailId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyBankDetailId, value))
+                {
+                    Entity.CompanyBankDetailId = value;
+                    RaisePropertyChanged(() => CompanyBankDetailId);
+                }
+            }
+        }
         #endregion
     }
 }

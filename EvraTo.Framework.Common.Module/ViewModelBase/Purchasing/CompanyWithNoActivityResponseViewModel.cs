@@ -23,6 +23,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CompanyWithNoActivityResponse.PsuppCmsId"/>
+        /// </summary>
+        public string PsuppCmsId
+        {
+            get { return Entity != null ? Entity.PsuppCmsId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsuppCmsId, value))
+                {
+                    Entity.PsuppCmsId = value;
+                    RaisePropertyChanged(() => PsuppCmsId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -20,6 +20,69 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="ComponentSupplierDetailResponse.CadId"/>
+        /// </summary>
+        public string CadId
+        {
+            get { return Entity != null ? Entity.CadId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CadId, value))
+                {
+                    Entity.CadId = value;
+                    RaisePropertyChanged(() => CadId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ComponentSupplierDetailResponse.Cad_AttributeValue"/>
+        /// </summary>
+        public string Cad_AttributeValue
+        {
+            get { return Entity != null ? Entity.Cad_AttributeValue : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Cad_AttributeValue, value))
+                {
+                    Entity.Cad_AttributeValue = value;
+                    RaisePropertyChanged(() => Cad_AttributeValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ComponentSupplierDetailResponse.Mla_Id_Attribute"/>
+        /// </summary>
+        public string Mla_Id_Attribute
+        {
+            get { return Entity != null ? Entity.Mla_Id_Attribute : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Mla_Id_Attribute, value))
+                {
+                    Entity.Mla_Id_Attribute = value;
+                    RaisePropertyChanged(() => Mla_Id_Attribute);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ComponentSupplierDetailResponse.VlkId"/>
+        /// </summary>
+        public string VlkId
+        {
+            get { return Entity != null ? Entity.VlkId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VlkId, value))
+                {
+                    Entity.VlkId = value;
+                    RaisePropertyChanged(() => VlkId);
+                }
+            }
+        }
         #endregion
     }
 }

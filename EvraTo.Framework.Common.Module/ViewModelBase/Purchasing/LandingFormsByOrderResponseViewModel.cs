@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
     {
         #region Constructors
 
+        public LandingFormsByOrderResponseViewModel()
+        {
+        }
+
         public LandingFormsByOrderResponseViewModel(LandingFormsByOrderResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
     {
         #region Constructors
 
+        public VesInventoryAllocationResponseViewModel()
+        {
+        }
+
         public VesInventoryAllocationResponseViewModel(VesInventoryAllocationResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

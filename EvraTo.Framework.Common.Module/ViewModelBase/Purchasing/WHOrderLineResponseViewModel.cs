@@ -13,6 +13,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
     {
         #region Constructors
 
+        public WHOrderLineResponseViewModel()
+        {
+        }
+
         public WHOrderLineResponseViewModel(WHOrderLineResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

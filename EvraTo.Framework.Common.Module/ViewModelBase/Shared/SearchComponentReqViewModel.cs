@@ -173,6 +173,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Shared
             }
         }
 
+        /// <summary>
+        /// <see cref="SearchComponentReq.OnlyWithClassCode"/>
+        /// </summary>
+        public bool? OnlyWithClassCode
+        {
+            get { return Entity != null ? Entity.OnlyWithClassCode : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnlyWithClassCode, value))
+                {
+                    Entity.OnlyWithClassCode = value;
+                    RaisePropertyChanged(() => OnlyWithClassCode);
+                }
+            }
+        }
         #endregion
     }
 }

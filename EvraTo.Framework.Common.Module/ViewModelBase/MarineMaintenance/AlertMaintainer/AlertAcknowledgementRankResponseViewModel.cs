@@ -20,6 +20,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance.AlertMa
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="AlertAcknowledgementRankResponse.RnkId"/>
+        /// </summary>
+        public string RnkId
+        {
+            get { return Entity != null ? Entity.RnkId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RnkId, value))
+                {
+                    Entity.RnkId = value;
+                    RaisePropertyChanged(() => RnkId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -20,6 +20,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance.AlertMa
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CountryPortResponse.CountryId"/>
+        /// </summary>
+        public string CountryId
+        {
+            get { return Entity != null ? Entity.CountryId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CountryId, value))
+                {
+                    Entity.CountryId = value;
+                    RaisePropertyChanged(() => CountryId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CountryPortResponse.IsPort"/>
+        /// </summary>
+        public bool IsPort
+        {
+            get { return Entity != null ? Entity.IsPort : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPort, value))
+                {
+                    Entity.IsPort = value;
+                    RaisePropertyChanged(() => IsPort);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CountryPortResponse.PortId"/>
+        /// </summary>
+        public string PortId
+        {
+            get { return Entity != null ? Entity.PortId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortId, value))
+                {
+                    Entity.PortId = value;
+                    RaisePropertyChanged(() => PortId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -64,6 +64,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Vessel.Technical
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="VESDatabaseAttributeLookupResponse.SortOrder"/>
+        /// </summary>
+        public int SortOrder
+        {
+            get { return Entity != null ? Entity.SortOrder : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SortOrder, value))
+                {
+                    Entity.SortOrder = value;
+                    RaisePropertyChanged(() => SortOrder);
+                }
+            }
+        }
         #endregion
     }
 }
