@@ -25,6 +25,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="AgentDetail.AgentType"/>
+        /// </summary>
+        public VesselAgentType? AgentType
+        {
+            get { return Entity != null ? Entity.AgentType : default(VesselAgentType?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AgentType, value))
+                {
+                    Entity.AgentType = value;
+                    RaisePropertyChanged(() => AgentType);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -135,6 +135,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BunkerDetail.DeleteComment"/>
+        /// </summary>
+        public string DeleteComment
+        {
+            get { return Entity != null ? Entity.DeleteComment : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeleteComment, value))
+                {
+                    Entity.DeleteComment = value;
+                    RaisePropertyChanged(() => DeleteComment);
+                }
+            }
+        }
         #endregion
     }
 }

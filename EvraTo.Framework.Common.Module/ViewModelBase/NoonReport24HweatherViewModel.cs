@@ -53,6 +53,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="NoonReport24Hweather.PhwRecordedFrom"/>
+        /// </summary>
+        public string PhwRecordedFrom
+        {
+            get { return Entity != null ? Entity.PhwRecordedFrom : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PhwRecordedFrom, value))
+                {
+                    Entity.PhwRecordedFrom = value;
+                    RaisePropertyChanged(() => PhwRecordedFrom);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -27,7 +27,33 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #endregion
 
+        #region Fields
+
+        private bool _hasAcknowledge;
+
+        #endregion
+
         #region Properties
+
+        /// <summary>
+        /// Called whenever HasAcknowledge changes, so the owner can update its acknowledge command.
+        /// </summary>
+        public Action OnHasAcknowledgeChanged { get; set; }
+
+        /// <summary>
+        /// The user has ticked the alert to be acknowledged now.
+        /// </summary>
+        public bool HasAcknowledge
+        {
+            get { return _hasAcknowledge; }
+            set
+            {
+                if (Set(() => HasAcknowledge, ref _hasAcknowledge, value))
+                {
+                    OnHasAcknowledgeChanged?.Invoke();
+                }
+            }
+        }
 
         /// <summary>
         /// <see cref="PortAlertDetail.IsAcknowledged"/>

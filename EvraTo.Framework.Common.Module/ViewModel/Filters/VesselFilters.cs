@@ -21,6 +21,20 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
     /// </summary>
     public class VesselFilters : SpecialisedObservableCollection<FilterItemTree<UserMenuItem>>
     {
+        #region Node types
+
+        /// <summary>
+        /// The node types the dashboards leave out of their vessel trees (passed as exclusions):
+        /// the inspection companies, the office node and single vessels.
+        /// </summary>
+        public const UserMenuItemType InspectionCompany = UserMenuItemType.Inspection;
+
+        public const UserMenuItemType OfficeCondition = UserMenuItemType.Office;
+
+        public const UserMenuItemType Vessel = UserMenuItemType.Vessel;
+
+        #endregion
+
         #region Fields
 
         private readonly bool _showVessels;

@@ -2088,6 +2088,9 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations
         _734_BALANCE_SHEET_FLEET_VESSEL_WISE,
 
         [EnumValueData(KeyValue = "80CrewingCrewExperienceCertificateMatrixReport")]
-        _80CrewingCrewExperienceCertificateMatrixReport
+        _80CrewingCrewExperienceCertificateMatrixReport,
+
+        [EnumValueData(KeyValue = "VoyagePerformanceAnalysisReport")]
+        VoyagePerformanceAnalysisReport
     }
 }
