@@ -120,6 +120,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BankGroupResponse.PaymentDirectorySubPath"/>
+        /// </summary>
+        public string PaymentDirectorySubPath
+        {
+            get { return Entity != null ? Entity.PaymentDirectorySubPath : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PaymentDirectorySubPath, value))
+                {
+                    Entity.PaymentDirectorySubPath = value;
+                    RaisePropertyChanged(() => PaymentDirectorySubPath);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -183,6 +183,133 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.AstId"/>
+        /// </summary>
+        public string AstId
+        {
+            get { return Entity != null ? Entity.AstId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AstId, value))
+                {
+                    Entity.AstId = value;
+                    RaisePropertyChanged(() => AstId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.BankAmount"/>
+        /// </summary>
+        public decimal? BankAmount
+        {
+            get { return Entity != null ? Entity.BankAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankAmount, value))
+                {
+                    Entity.BankAmount = value;
+                    RaisePropertyChanged(() => BankAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.BankCharges"/>
+        /// </summary>
+        public decimal? BankCharges
+        {
+            get { return Entity != null ? Entity.BankCharges : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankCharges, value))
+                {
+                    Entity.BankCharges = value;
+                    RaisePropertyChanged(() => BankCharges);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.BankSwiftCode"/>
+        /// </summary>
+        public string BankSwiftCode
+        {
+            get { return Entity != null ? Entity.BankSwiftCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankSwiftCode, value))
+                {
+                    Entity.BankSwiftCode = value;
+                    RaisePropertyChanged(() => BankSwiftCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.IsSupplierEmailIdMissing"/>
+        /// </summary>
+        public bool IsSupplierEmailIdMissing
+        {
+            get { return Entity != null ? Entity.IsSupplierEmailIdMissing : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSupplierEmailIdMissing, value))
+                {
+                    Entity.IsSupplierEmailIdMissing = value;
+                    RaisePropertyChanged(() => IsSupplierEmailIdMissing);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.PaymentAmount"/>
+        /// </summary>
+        public decimal? PaymentAmount
+        {
+            get { return Entity != null ? Entity.PaymentAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PaymentAmount, value))
+                {
+                    Entity.PaymentAmount = value;
+                    RaisePropertyChanged(() => PaymentAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.SupplierBankCountryCode"/>
+        /// </summary>
+        public string SupplierBankCountryCode
+        {
+            get { return Entity != null ? Entity.SupplierBankCountryCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierBankCountryCode, value))
+                {
+                    Entity.SupplierBankCountryCode = value;
+                    RaisePropertyChanged(() => SupplierBankCountryCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.SupplierBankSwiftCode"/>
+        /// </summary>
+        public string SupplierBankSwiftCode
+        {
+            get { return Entity != null ? Entity.SupplierBankSwiftCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierBankSwiftCode, value))
+                {
+                    Entity.SupplierBankSwiftCode = value;
+                    RaisePropertyChanged(() => SupplierBankSwiftCode);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -21,6 +21,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="InvoiceSummaryDetails.CmpId"/>
+        /// </summary>
+        public string CmpId
+        {
+            get { return Entity != null ? Entity.CmpId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CmpId, value))
+                {
+                    Entity.CmpId = value;
+                    RaisePropertyChanged(() => CmpId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -81,6 +81,309 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity != null ? Entity.AccountingCompanyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.BankAccountName"/>
+        /// </summary>
+        public string BankAccountName
+        {
+            get { return Entity != null ? Entity.BankAccountName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankAccountName, value))
+                {
+                    Entity.BankAccountName = value;
+                    RaisePropertyChanged(() => BankAccountName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.BankAccountNo"/>
+        /// </summary>
+        public string BankAccountNo
+        {
+            get { return Entity != null ? Entity.BankAccountNo : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankAccountNo, value))
+                {
+                    Entity.BankAccountNo = value;
+                    RaisePropertyChanged(() => BankAccountNo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.BankAmount"/>
+        /// </summary>
+        public decimal? BankAmount
+        {
+            get { return Entity != null ? Entity.BankAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankAmount, value))
+                {
+                    Entity.BankAmount = value;
+                    RaisePropertyChanged(() => BankAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.BankCurrency"/>
+        /// </summary>
+        public string BankCurrency
+        {
+            get { return Entity != null ? Entity.BankCurrency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankCurrency, value))
+                {
+                    Entity.BankCurrency = value;
+                    RaisePropertyChanged(() => BankCurrency);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.BankSwiftCode"/>
+        /// </summary>
+        public string BankSwiftCode
+        {
+            get { return Entity != null ? Entity.BankSwiftCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankSwiftCode, value))
+                {
+                    Entity.BankSwiftCode = value;
+                    RaisePropertyChanged(() => BankSwiftCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.ExchangeDifference"/>
+        /// </summary>
+        public decimal? ExchangeDifference
+        {
+            get { return Entity != null ? Entity.ExchangeDifference : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExchangeDifference, value))
+                {
+                    Entity.ExchangeDifference = value;
+                    RaisePropertyChanged(() => ExchangeDifference);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.PayNoteNumber"/>
+        /// </summary>
+        public string PayNoteNumber
+        {
+            get { return Entity != null ? Entity.PayNoteNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayNoteNumber, value))
+                {
+                    Entity.PayNoteNumber = value;
+                    RaisePropertyChanged(() => PayNoteNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.PayRunNumber"/>
+        /// </summary>
+        public string PayRunNumber
+        {
+            get { return Entity != null ? Entity.PayRunNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayRunNumber, value))
+                {
+                    Entity.PayRunNumber = value;
+                    RaisePropertyChanged(() => PayRunNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.PayeeEmailAddress"/>
+        /// </summary>
+        public string PayeeEmailAddress
+        {
+            get { return Entity != null ? Entity.PayeeEmailAddress : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayeeEmailAddress, value))
+                {
+                    Entity.PayeeEmailAddress = value;
+                    RaisePropertyChanged(() => PayeeEmailAddress);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.PayeeId"/>
+        /// </summary>
+        public string PayeeId
+        {
+            get { return Entity != null ? Entity.PayeeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayeeId, value))
+                {
+                    Entity.PayeeId = value;
+                    RaisePropertyChanged(() => PayeeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.PayeeName"/>
+        /// </summary>
+        public string PayeeName
+        {
+            get { return Entity != null ? Entity.PayeeName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayeeName, value))
+                {
+                    Entity.PayeeName = value;
+                    RaisePropertyChanged(() => PayeeName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.PaymentAmount"/>
+        /// </summary>
+        public decimal? PaymentAmount
+        {
+            get { return Entity != null ? Entity.PaymentAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PaymentAmount, value))
+                {
+                    Entity.PaymentAmount = value;
+                    RaisePropertyChanged(() => PaymentAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.PaymentCurrency"/>
+        /// </summary>
+        public string PaymentCurrency
+        {
+            get { return Entity != null ? Entity.PaymentCurrency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PaymentCurrency, value))
+                {
+                    Entity.PaymentCurrency = value;
+                    RaisePropertyChanged(() => PaymentCurrency);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.PaymentDate"/>
+        /// </summary>
+        public DateTime PaymentDate
+        {
+            get { return Entity != null ? Entity.PaymentDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PaymentDate, value))
+                {
+                    Entity.PaymentDate = value;
+                    RaisePropertyChanged(() => PaymentDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.PaymentMethod"/>
+        /// </summary>
+        public AccountsPaymentMethod PaymentMethod
+        {
+            get { return Entity != null ? Entity.PaymentMethod : default(AccountsPaymentMethod); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PaymentMethod, value))
+                {
+                    Entity.PaymentMethod = value;
+                    RaisePropertyChanged(() => PaymentMethod);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.SelectedForPaymentDate"/>
+        /// </summary>
+        public DateTime? SelectedForPaymentDate
+        {
+            get { return Entity != null ? Entity.SelectedForPaymentDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SelectedForPaymentDate, value))
+                {
+                    Entity.SelectedForPaymentDate = value;
+                    RaisePropertyChanged(() => SelectedForPaymentDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.SupplierBankName"/>
+        /// </summary>
+        public string SupplierBankName
+        {
+            get { return Entity != null ? Entity.SupplierBankName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierBankName, value))
+                {
+                    Entity.SupplierBankName = value;
+                    RaisePropertyChanged(() => SupplierBankName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.SupplierBankSwiftCode"/>
+        /// </summary>
+        public string SupplierBankSwiftCode
+        {
+            get { return Entity != null ? Entity.SupplierBankSwiftCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierBankSwiftCode, value))
+                {
+                    Entity.SupplierBankSwiftCode = value;
+                    RaisePropertyChanged(() => SupplierBankSwiftCode);
+                }
+            }
+        }
         #endregion
 
         #region Hooks

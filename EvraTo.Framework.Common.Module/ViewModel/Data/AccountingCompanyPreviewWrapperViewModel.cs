@@ -331,5 +331,41 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AccountingCompanyPreview.AccountingCompanyStatusDescription"/>
+        /// </summary>
+        public string AccountingCompanyStatusDescription
+        {
+            get { return Entity != null ? Entity.AccountingCompanyStatusDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyStatusDescription, value))
+                {
+                    Entity.AccountingCompanyStatusDescription = value;
+                    RaisePropertyChanged(() => AccountingCompanyStatusDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyPreview.AccountingCompanyStatusId"/>
+        /// </summary>
+        public string AccountingCompanyStatusId
+        {
+            get { return Entity != null ? Entity.AccountingCompanyStatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyStatusId, value))
+                {
+                    Entity.AccountingCompanyStatusId = value;
+                    RaisePropertyChanged(() => AccountingCompanyStatusId);
+                }
+            }
+        }
+
+        #endregion
     }
 }
