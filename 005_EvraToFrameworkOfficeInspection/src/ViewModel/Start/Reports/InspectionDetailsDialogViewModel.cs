@@ -190,7 +190,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Reports
         private async Task GetVesselHeader(CancellationToken token)
         {
             AddIsBusy();
-            EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview vesselDetail = null;
+            VesselPreview vesselDetail = null;
             try
             {
                 if (!string.IsNullOrWhiteSpace(_vesselId))

@@ -8,6 +8,11 @@ namespace EvraTo.Framework.Common.Model
         NotReceived,
         Requested,
         Received,
-        Failed
+        Failed,
+        // Data once received that must be fetched again.
+        Stale,
+        // The other names the callers give the same states.
+        Busy = Requested,
+        Fresh = Received
     }
 }

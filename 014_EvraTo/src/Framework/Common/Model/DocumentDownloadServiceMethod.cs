@@ -23,6 +23,10 @@ namespace EvraTo.Framework.Common.Model
         [EnumValueData(Name = "DownloadInspectionAttachment", KeyValue = "DownloadInspectionAttachment")]
         DownloadInspectionAttachment,
         [EnumValueData(Name = "DownloadCashAccountDocByCoyAndVoucher", KeyValue = "DownloadCashAccountDocByCoyAndVoucher")]
-        DownloadCashAccountDocByCoyAndVoucher
+        DownloadCashAccountDocByCoyAndVoucher,
+        // The purchasing screen's name for the same download of technical (MD and SDoc) cloud
+        // documents, with the same data.
+        [EnumValueData(Name = "GetCustomCloudDocument", KeyValue = "GetCustomCloudDocument")]
+        DownloadExternalVesselsMaterialDeclarationAndSdocDocumentsFromCloud = GetCustomCloudDocument
     }
 }

@@ -43,8 +43,11 @@ namespace EvraTo.Framework.Common.Model
         CommonPassthrough = 14,
         [EnumValueData(Name = "AddComponent", KeyValue = "15")]
         AddComponent = 15,
-        // The other spellings of the same selections.
+        // The other spellings of the same selections, with the same data, so a description or
+        // key read under either name is the same.
+        [EnumValueData(Name = "Components", KeyValue = "3")]
         Components = MultipleComponent,
+        [EnumValueData(Name = "Component", KeyValue = "1")]
         component = Component,
     }
 }

@@ -12,7 +12,7 @@ namespace EvraTo.Framework.Common.Model
 {
     /// <summary>
     /// Error-log folder and screen captures shared by the logger, the error report, the raise-ticket
-    /// dialog and the tour guide.
+    /// dialog and the tour guide; the crew screens' preference folders; string compression.
     /// </summary>
     public static class SharedFunctions
     {
@@ -27,6 +27,56 @@ namespace EvraTo.Framework.Common.Model
             string path = Path.Combine(Directories.GetAppDirectory(), ErrorLogFolderName);
             Directory.CreateDirectory(path);
             return path;
+        }
+
+        /// <summary>
+        /// The folder of the crew screens' saved user preferences, under the user preferences
+        /// folder; created when missing.
+        /// </summary>
+        public static string GetCrewingUserPreferences()
+        {
+            string path = Path.Combine(Directories.GetUserPreferencesDirectory(), "Crewing");
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        /// <summary>
+        /// The folder holding one "&lt;list name&gt;.json" per crew operational working list;
+        /// created when missing.
+        /// </summary>
+        public static string GetOperationalWorkingListDirectoryPath()
+        {
+            string path = Path.Combine(GetCrewingUserPreferences(), "OperationalWorkingLists");
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        /// <summary>
+        /// The folder holding the saved crew search parameters ("&lt;name&gt;.json"); created when
+        /// missing.
+        /// </summary>
+        public static string GetSavedCrewSearchParameterPath()
+        {
+            string path = Path.Combine(GetCrewingUserPreferences(), "SavedCrewSearchParameters");
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        /// <summary>
+        /// The string's UTF-8 bytes, GZip-compressed.
+        /// </summary>
+        public static byte[] CompressString(string text)
+        {
+            byte[] bytes = System.Text.Encoding.UTF8.GetBytes(text ?? string.Empty);
+            using (var output = new MemoryStream())
+            {
+                using (var gzip = new System.IO.Compression.GZipStream(output, System.IO.Compression.CompressionMode.Compress))
+                {
+                    gzip.Write(bytes, 0, bytes.Length);
+                }
+
+                return output.ToArray();
+            }
         }
 
         /// <summary>

@@ -58,5 +58,11 @@ namespace EvraTo.Framework.Common.Services
         /// Help is shown through HelpSectionService.
         /// </summary>
         IHelpSectionService HelpSectionService { get;  }
+
+        /// <summary>
+        /// The token for calls that belong to the page rather than to one screen: no screen
+        /// releases it, so such a call runs to its end.
+        /// </summary>
+        System.Threading.CancellationToken PageCancelationToken { get; }
     }
 }

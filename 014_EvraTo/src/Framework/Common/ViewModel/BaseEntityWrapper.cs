@@ -71,6 +71,18 @@ namespace EvraTo.Framework.Common.ViewModel
         {
         }
 
+        /// <summary>
+        /// Called after this wrapper's IsDirty changed.
+        /// </summary>
+        protected virtual void OnIsDirtyChanged()
+        {
+        }
+
+        internal override void OnOwnIsDirtyChanged()
+        {
+            OnIsDirtyChanged();
+        }
+
         protected void AddConditionalIsDirty()
         {
             if (IsMarkDirty)

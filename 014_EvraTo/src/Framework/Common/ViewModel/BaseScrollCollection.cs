@@ -59,21 +59,33 @@ namespace EvraTo.Framework.Common.ViewModel
             set => Set(() => AutoPage, ref _autoPage, value);
         }
 
-        protected BaseScrollCollection(bool enableFirstResultDefaultSelection = false)
+        /// <summary>
+        /// With autoLoad the first page is requested as soon as the collection is built (before a
+        /// subclass's constructor body runs); without it the owner calls Refresh.
+        /// </summary>
+        protected BaseScrollCollection(bool enableFirstResultDefaultSelection = false, bool autoLoad = false)
         {
             // Always starts with one page entry for the ungrouped record set; RetreivePage and
             // RetreiveNextPage use the first entry.
             _pageInfos = new List<ScrollPageInfo>() { new ScrollPageInfo() };
             _enableFirstResultDefaultSelection = enableFirstResultDefaultSelection;
             Initialise();
+            if (autoLoad)
+            {
+                Refresh();
+            }
         }
 
-        protected BaseScrollCollection(INavigationContext context, bool enableFirstResultDefaultSelection = false)
+        protected BaseScrollCollection(INavigationContext context, bool enableFirstResultDefaultSelection = false, bool autoLoad = false)
             : base(context)
         {
             _pageInfos = new List<ScrollPageInfo>() { new ScrollPageInfo() };
             _enableFirstResultDefaultSelection = enableFirstResultDefaultSelection;
             Initialise();
+            if (autoLoad)
+            {
+                Refresh();
+            }
         }
 
         private List<ScrollPageInfo> _pageInfos;

@@ -170,12 +170,30 @@ namespace EvraTo.Framework.Common.ViewModel
 
         public void AddIsDirty()
         {
+            bool wasDirty = IsDirty;
             NavigationContext?.AddIsDirty(_id);
+            if (IsDirty != wasDirty)
+            {
+                OnOwnIsDirtyChanged();
+            }
         }
 
         public void ClearIsDirty()
         {
+            bool wasDirty = IsDirty;
             NavigationContext?.RemoveIsDirty(_id);
+            if (IsDirty != wasDirty)
+            {
+                OnOwnIsDirtyChanged();
+            }
+        }
+
+        /// <summary>
+        /// Called after this view model's own dirty mark was added or removed (entity wrappers
+        /// pass it on to their OnIsDirtyChanged).
+        /// </summary>
+        internal virtual void OnOwnIsDirtyChanged()
+        {
         }
 
         /// <summary>

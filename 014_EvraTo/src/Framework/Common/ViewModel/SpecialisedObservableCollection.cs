@@ -35,6 +35,7 @@ namespace EvraTo.Framework.Common.ViewModel
         private bool _isClean;
         private T _selectedItem;
         private ObservableCollection<T> _selectedItems;
+        private int _selectedItemCount;
 
         #endregion
 
@@ -116,6 +117,16 @@ namespace EvraTo.Framework.Common.ViewModel
         }
 
         public ObservableCollection<T> SelectedItems => _selectedItems;
+
+        /// <summary>
+        /// How many items are selected: set when the selection changes, and by owners that count
+        /// their ticked items themselves.
+        /// </summary>
+        public int SelectedItemCount
+        {
+            get { return _selectedItemCount; }
+            set { Set(() => SelectedItemCount, ref _selectedItemCount, value); }
+        }
 
         /// <summary>
         /// True until the first load of the items has run; the loading code clears it.
@@ -279,6 +290,14 @@ namespace EvraTo.Framework.Common.ViewModel
         }
 
         /// <summary>
+        /// Empties the list, with one notification.
+        /// </summary>
+        public void ClearList()
+        {
+            Reset();
+        }
+
+        /// <summary>
         /// Empties the collection with one notification.
         /// </summary>
         public virtual void Reset()
@@ -343,8 +362,17 @@ namespace EvraTo.Framework.Common.ViewModel
         public virtual void SelectedItemsChanged(ObservableCollection<T> selectedItems)
         {
             _selectedItems = selectedItems;
+            SelectedItemCount = selectedItems != null ? selectedItems.Count : 0;
             RaisePropertyChanged(() => SelectedItems);
             OnSelectedItemsChanged?.Invoke();
+        }
+
+        /// <summary>
+        /// Selects the given items from code, as if the user had selected them.
+        /// </summary>
+        public virtual void MarkSelectedItems(ObservableCollection<T> selectedItems)
+        {
+            SelectedItemsChanged(selectedItems);
         }
 
         /// <summary>

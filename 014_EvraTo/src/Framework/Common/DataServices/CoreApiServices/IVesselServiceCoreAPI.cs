@@ -774,7 +774,6 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.DataServices.Shared.Enumerations.Vessel;
     using EvraTo.Framework.Common.DataServiceContracts.Custom.PlannedMaintenance;
     using EvraTo.Framework.Common.Model.Common;
-    using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.2.cs.
     public partial interface IVesselServiceCoreAPI
@@ -1040,7 +1039,6 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.PlannedMaintenance;
     using EvraTo.Contracts.Custom.Risk_Assessment;
     using EvraTo.Contracts.Custom.WorkAndRest;
-    using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.4.cs.
     public partial interface IVesselServiceCoreAPI
@@ -1132,7 +1130,6 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.VoyageReporting;
     using EvraTo.Contracts.Custom.WorkAndRest;
     using EvraTo.Contracts.Custom.Performance;
-    using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.5.cs.
     public partial interface IVesselServiceCoreAPI
@@ -1632,7 +1629,6 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.DtoClasses;
     using EvraTo.Contracts.Custom.EnvironmentalManagement;
     using EvraTo.Contracts.Custom.EnvironmentalManagement.RENTEVIA;
-    using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 
     // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.cs.cs.
     public partial interface IVesselServiceCoreAPI

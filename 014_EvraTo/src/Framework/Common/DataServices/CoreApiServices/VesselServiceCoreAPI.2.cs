@@ -21,7 +21,6 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.PcInventory;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.PlannedMaintenance;
 using EvraTo.Framework.Common.Model.Common;
-using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Contracts.Custom.WorkAndRest;
 using EvraTo.Contracts.Custom.Performance;
-using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {
@@ -123,7 +122,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         public async System.Threading.Tasks.Task<EvraTo.DataServices.Shared.PagedResponse<List<VesselPreview>>> GetVesselPreviewsPaged(CorePagedRequest<VesselPreviewFilter> pageRequest, CancellationToken token)
         {
 
-            EvraTo.DataServices.Shared.PagedResponse<List<VesselPreview>> resp = await this.PostAsJSon<EvraTo.DataServices.Shared.PagedResponse<System.Collections.Generic.List<VesselPreview>>, CorePagedRequest<VesselPreviewFilter>>(PostURL + "GetVesselPreviewsPaged", pageRequest, token);
+            EvraTo.DataServices.Shared.PagedResponse<List<VesselPreview>> resp = await this.PostAsJSon<EvraTo.DataServices.Shared.PagedResponse<System.Collections.Generic.List<EvraTo.DataServices.Shared.Contracts.Vessel.VesselPreview>>, CorePagedRequest<VesselPreviewFilter>>(PostURL + "GetVesselPreviewsPaged", pageRequest, token);
 
             return resp;
         }

@@ -12,7 +12,6 @@ using EvraTo.Contracts;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Custom.EnvironmentalManagement;
 using EvraTo.Contracts.Custom.EnvironmentalManagement.RENTEVIA;
-using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -14,6 +14,13 @@ namespace EvraTo.Framework.Common.Model.Icons
         /// </summary>
         private readonly Object _value;
 
+        /// <summary>
+        /// Keys of the icon geometries the menus name.
+        /// </summary>
+        public const string AccountLibraryGeometry = "AccountLibraryGeometry";
+        public const string EditGeometry = "EditGeometry";
+        public const string PlusGeometry = "PlusGeometry";
+
         protected BaseIconViewModel(Object value)
         {
             _value = value;

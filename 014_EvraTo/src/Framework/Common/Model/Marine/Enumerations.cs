@@ -206,6 +206,29 @@ namespace EvraTo.Framework.Common.Model.Marine
             /// </summary>
             [EnumValueDataAttribute(KeyValue = "Action Defects", Name = "Action Defects")]
             ActionDefects = 8,
+
+            // The names the home page's defect tiles give the same counts, with the same data, so
+            // a key or description read under either name is the same.
+            [EnumValueDataAttribute(KeyValue = "Total", Name = "Total")]
+            TotalDefect = Total,
+
+            [EnumValueDataAttribute(KeyValue = "CriticalDefect", Name = "Critical Defect")]
+            CriticalCount = CriticalDefect,
+
+            [EnumValueDataAttribute(KeyValue = "AwaitingCocDefects", Name = "Awaiting CoC Defect")]
+            AwaitingCoCCount = AwaitingCocDefects,
+
+            [EnumValueDataAttribute(KeyValue = "DefectLessThanFourVoi", Name = "Defect Less Than Four VOI")]
+            VoiCount = DefectLessThanFourVoi,
+
+            [EnumValueDataAttribute(KeyValue = "CocDefects", Name = "CoC Defect")]
+            ApprovedCoCCount = CocDefects,
+
+            [EnumValueDataAttribute(KeyValue = "AwaitingFlagDefects", Name = "Awaiting Flag Defects")]
+            AwaitingFlagCount = AwaitingFlagDefects,
+
+            [EnumValueDataAttribute(KeyValue = "ApprovedFlagDefects", Name = "Approved Flag Defects")]
+            ApprovedFlagCount = ApprovedFlagDefects,
         }
         /// <summary>
         /// Members have no explicit numbers, so Critical is 0 and Low is 3; the key codes run the

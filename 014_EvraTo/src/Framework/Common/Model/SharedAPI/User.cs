@@ -330,6 +330,19 @@ namespace EvraTo.Framework.Common.Model.SharedAPI
 		public int CRWPlanningRuleCheckRequiredForApprovalTypesInXMonths { get; set; }
 		public int CRWRelieverReportFilterDays { get; set; }
 		public int ActiveUserFleetMaxLimit { get; set; }
+		/// <summary>
+		/// The group's reporting currency code; callers fall back to USD when it is blank.
+		/// </summary>
+		public string GroupCurrency { get; set; }
+		public string VatChartId { get; set; }
+		public bool IsAccountingCompanyCustomisedRates { get; set; }
+		public bool AllowTQOrderAuth { get; set; }
+		public bool AllowZeroFOAccrual { get; set; }
+		public bool AllowZeroUnitPrice { get; set; }
+		public bool ClientBasedSupplier { get; set; }
+		public bool SingleSupplierJustification { get; set; }
+		public bool TQEnabled { get; set; }
+		public string MarketPlaceCatalogOffersNotAvailableNote { get; set; }
 	}
 
 	/// <summary>

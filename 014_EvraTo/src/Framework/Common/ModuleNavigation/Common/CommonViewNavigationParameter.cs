@@ -14,6 +14,10 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
         public string SourcePrimaryKeyId { get; set; }
         public string ModuleId { get; set; }
         public object TemplateViewModel { get; set; }
+        /// <summary>
+        /// The opening screen's header (a module's own view model), for the dialog to show.
+        /// </summary>
+        public object HeaderDetail { get; set; }
         public string ParentId { get; set; }
         public DateTime? FromDate { get; set; }
         public DateTime? ToDate { get; set; }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.Drydock
@@ -20,5 +21,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Drydock
         /// The vessel as the drydock screen's vessel menu shows it.
         /// </summary>
         public UserMenuItem SelectedUserMenuItem { get; set; }
+
+        /// <summary>
+        /// The period the drydock list opens on; null leaves the screen's own default.
+        /// </summary>
+        public DateTime? StartDate { get; set; }
+
+        public DateTime? EndDate { get; set; }
     }
 }

@@ -7,7 +7,6 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
-using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.SentinelDashboard
 {

@@ -71,6 +71,8 @@ namespace EvraTo.Framework.Common.Services.Default
 
         public IHelpSectionService HelpSectionService => _helpSectionService ?? (_helpSectionService = Get<IHelpSectionService>());
 
+        public System.Threading.CancellationToken PageCancelationToken => System.Threading.CancellationToken.None;
+
         private static T Get<T>()
         {
             return ServiceLocator.Current.GetInstance<T>();

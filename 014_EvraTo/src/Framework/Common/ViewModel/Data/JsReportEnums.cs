@@ -149,6 +149,33 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             PDF = 1,
             [EnumValueData(Name = "WORD", KeyValue = "html-embedded-in-docx")]
             WORD = 2,
+            // The service's plain HTML, PhantomJS PDF and native spreadsheet recipes.
+            [EnumValueData(Name = "HTML", KeyValue = "html")]
+            HTML = 3,
+            [EnumValueData(Name = "PHANTOM_PDF", KeyValue = "phantom-pdf")]
+            PHANTOM_PDF = 4,
+            [EnumValueData(Name = "ExcelOpenXml", KeyValue = "xlsx")]
+            ExcelOpenXml = 5,
+            // The other names the report screens give the same recipes, with the same data. A
+            // landscape report is a chrome-pdf one; its page layout is the template's.
+            [EnumValueData(Name = "XlSX", KeyValue = "html-to-xlsx")]
+            Excel = XlSX,
+            [EnumValueData(Name = "XlSX", KeyValue = "html-to-xlsx")]
+            HtmlToXlsx = XlSX,
+            [EnumValueData(Name = "PDF", KeyValue = "chrome-pdf")]
+            ChromePdf = PDF,
+            [EnumValueData(Name = "PDF", KeyValue = "chrome-pdf")]
+            chrome_pdf = PDF,
+            [EnumValueData(Name = "PDF", KeyValue = "chrome-pdf")]
+            HeadlessChrome = PDF,
+            [EnumValueData(Name = "PDF", KeyValue = "chrome-pdf")]
+            AccountMaintenance_Landscape = PDF,
+            [EnumValueData(Name = "WORD", KeyValue = "html-embedded-in-docx")]
+            Word = WORD,
+            [EnumValueData(Name = "HTML", KeyValue = "html")]
+            Html = HTML,
+            [EnumValueData(Name = "ExcelOpenXml", KeyValue = "xlsx")]
+            OPENXML_SHEETS_XLSX = ExcelOpenXml,
         }
     }
 }
