@@ -156,6 +156,11 @@ namespace Telerik.Windows.Controls
         public GridViewNewRowPosition NewRowPosition { get { return (GridViewNewRowPosition)GetValue(NewRowPositionProperty); } set { SetValue(NewRowPositionProperty, value); } }
         public static readonly DependencyProperty IsLocalizationLanguageRespectedProperty = DependencyProperty.Register("IsLocalizationLanguageRespected", typeof(bool), typeof(GridViewDataControl), new FrameworkPropertyMetadata(true));
         public bool IsLocalizationLanguageRespected { get { return (bool)GetValue(IsLocalizationLanguageRespectedProperty); } set { SetValue(IsLocalizationLanguageRespectedProperty, value); } }
+        /// <summary>The grid's scroll bars: handed on to the scroll viewer that shows the rows.</summary>
+        public static readonly DependencyProperty HorizontalScrollBarVisibilityProperty = DependencyProperty.Register("HorizontalScrollBarVisibility", typeof(ScrollBarVisibility), typeof(GridViewDataControl), new FrameworkPropertyMetadata(ScrollBarVisibility.Auto, (d, e) => ScrollViewer.SetHorizontalScrollBarVisibility(d, (ScrollBarVisibility)e.NewValue)));
+        public ScrollBarVisibility HorizontalScrollBarVisibility { get { return (ScrollBarVisibility)GetValue(HorizontalScrollBarVisibilityProperty); } set { SetValue(HorizontalScrollBarVisibilityProperty, value); } }
+        public static readonly DependencyProperty VerticalScrollBarVisibilityProperty = DependencyProperty.Register("VerticalScrollBarVisibility", typeof(ScrollBarVisibility), typeof(GridViewDataControl), new FrameworkPropertyMetadata(ScrollBarVisibility.Auto, (d, e) => ScrollViewer.SetVerticalScrollBarVisibility(d, (ScrollBarVisibility)e.NewValue)));
+        public ScrollBarVisibility VerticalScrollBarVisibility { get { return (ScrollBarVisibility)GetValue(VerticalScrollBarVisibilityProperty); } set { SetValue(VerticalScrollBarVisibilityProperty, value); } }
 
         /// <summary>Raised after the selected items change.</summary>
         public new event EventHandler<SelectionChangeEventArgs> SelectionChanged;

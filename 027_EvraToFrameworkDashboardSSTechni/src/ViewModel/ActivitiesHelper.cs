@@ -1,4 +1,4 @@
-using Sdcontracts.Enums.Activities;
+using EvraTo.Contracts.Enums.Activities;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -14,33 +14,39 @@ namespace EvraTo.Contracts.DtoClasses
         public string ToPortId { get; set; }
         public bool IsInspectedByOffice { get; set; }
         public string UsrIdInspector { get; set; }
-        public int? DaysDetained { get; set; }
+        public float? DaysDetained { get; set; }
         public string VesselId { get; set; }
         public string PlaId { get; set; }
         public DateTime? FromDate { get; set; }
         public DateTime? EndDate { get; set; }
-        public string NextVisit { get; set; }
+        public DateTime? NextVisit { get; set; }
         public bool IsInspectedByThirdParty { get; set; }
         public string UserId { get; set; }
         public string InspectorName { get; set; }
         public string InspectorTitle { get; set; }
         public string InspectorForename { get; set; }
         public string InspectorSurname { get; set; }
-        public string ReportIssued { get; set; }
+        public DateTime? ReportIssued { get; set; }
         public string Comments { get; set; }
         public string InspectionCategory { get; set; }
-        public string ConcentratedInspectionCampaign { get; set; }
-        public string RefusalofAccessIssued { get; set; }
-        public string VesselDetained { get; set; }
+        public bool? ConcentratedInspectionCampaign { get; set; }
+        public byte? RefusalofAccessIssued { get; set; }
+        public byte? VesselDetained { get; set; }
         public string CargoTypeId { get; set; }
         public string VesselName { get; set; }
         public string InspectionType { get; set; }
         public string PortName { get; set; }
         public string ToPortName { get; set; }
         public string CountryId { get; set; }
-        public string ReportRequired { get; set; }
+        public byte? ReportRequired { get; set; }
         public string StatusId { get; set; }
         public string InspectionTypeDefaultInterval { get; set; }
+        public float? Rating { get; set; }
+        public string VrpAbbr { get; set; }
+        public string VesselRating { get; set; }
+        public string RiskRating { get; set; }
+        public string RiskRatingAction { get; set; }
+        public DateTime? DateClosed { get; set; }
         public List<InspectionTypeMappedQuestionResponse> MappedQuestions { get; set; }
     }
 }

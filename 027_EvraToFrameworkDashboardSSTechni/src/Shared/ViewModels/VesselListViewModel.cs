@@ -1,4 +1,4 @@
-using EvraTo.Contracts.DtoClasses.VesselTypes.VesselManagementDetailTypes;
+using EvraTo.Contracts.DtoClasses;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.ViewModel;
 

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using Contracts.Enums.Framework;
 using EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager;
 using EvraTo.Framework.Common.Module.ViewModel.Dashboard;
 using EvraTo.Framework.Common.Services;

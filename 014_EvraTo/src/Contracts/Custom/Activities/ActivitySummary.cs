@@ -1,11 +1,12 @@
 using System;
+using EvraTo.Contracts.Enums.Activities;
 
 namespace EvraTo.Contracts.Custom.Activities
 {
     public class ActivitySummary
     {
         public string VesselId { get; set; }
-        public DateTime? Date { get; set; }
-        public string ActivityType { get; set; }
+        public DateTime Date { get; set; }
+        public ActivityType ActivityType { get; set; }
     }
 }

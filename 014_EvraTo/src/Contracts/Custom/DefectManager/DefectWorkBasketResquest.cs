@@ -15,6 +15,7 @@ namespace EvraTo.Contracts.Custom.DefectManager
         public List<string> Category { get; set; }
         public bool IsCritical { get; set; }
         public List<string> CocStatus { get; set; }
+        public List<string> FlagStatus { get; set; }
         public List<string> VoiRatingIds { get; set; }
     }
 }

@@ -1,5 +1,8 @@
-namespace EvraTo.DataServices.Shared.Contracts.Common
+namespace EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager
 {
+    /// <summary>
+    /// Named in the technical manager dashboard's namespace, as its lookups name it.
+    /// </summary>
     public class LookupRequestParameter
     {
         public string SearchText { get; set; }

@@ -1,8 +1,11 @@
+using System.Collections.Generic;
+using EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager;
+
 namespace EvraTo.DataServices.Shared.Contracts.Common
 {
     public class VesselDashboardKpiDetail
     {
-        public string ActiveVessels { get; set; }
-        public string DashboardMappingDetails { get; set; }
+        public List<ActiveVesselDetail> ActiveVessels { get; set; }
+        public List<VesselDashboardMappingDetail> DashboardMappingDetails { get; set; }
     }
 }

@@ -1,5 +1,8 @@
-namespace EvraTo.DataServices.Shared.Contracts.Common
+namespace EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager
 {
+    /// <summary>
+    /// Named in the technical manager dashboard's namespace, as its callers name it; built here, in the lower project, because VesselDashboardKpiDetail holds it.
+    /// </summary>
     public class VesselDashboardMappingDetail
     {
         public string VesId { get; set; }

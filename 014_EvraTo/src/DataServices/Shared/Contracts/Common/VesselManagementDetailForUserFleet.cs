@@ -5,5 +5,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
     /// </summary>
     public class VesselManagementDetailForUserFleet
     {
+        public string VesselManagementId { get; set; }
     }
 }

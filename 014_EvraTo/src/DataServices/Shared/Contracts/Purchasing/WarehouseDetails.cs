@@ -9,8 +9,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string Country { get; set; }
         public string Email { get; set; }
         public string Fax { get; set; }
-        public double Latitude { get; set; }
-        public double Longitude { get; set; }
+        public double? Latitude { get; set; }
+        public double? Longitude { get; set; }
         public string PostalCode { get; set; }
         public string State { get; set; }
         public int StatuswiseOrderCount { get; set; }
