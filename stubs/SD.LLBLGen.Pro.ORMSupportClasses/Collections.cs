@@ -93,7 +93,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			}
 		}
 
-		private List<TEntity> Items
+		/// <summary>The entities the collection holds (callers clear it directly).</summary>
+		public List<TEntity> Items
 		{
 			get
 			{

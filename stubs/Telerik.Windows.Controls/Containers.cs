@@ -130,9 +130,33 @@ namespace Telerik.Windows.Controls
     {
         public static readonly DependencyProperty ContentTemplateProperty = DependencyProperty.Register("ContentTemplate", typeof(DataTemplate), typeof(RadTileView), new FrameworkPropertyMetadata(default(DataTemplate)));
         public DataTemplate ContentTemplate { get { return (DataTemplate)GetValue(ContentTemplateProperty); } set { SetValue(ContentTemplateProperty, value); } }
+
+        /// <summary>Each item is shown in a tile, whose content the content template shows.</summary>
+        protected override DependencyObject GetContainerForItemOverride() { return new RadTileViewItem(); }
+        protected override bool IsItemItsOwnContainerOverride(object item) { return item is RadTileViewItem; }
+        protected override void PrepareContainerForItemOverride(DependencyObject element, object item)
+        {
+            base.PrepareContainerForItemOverride(element, item);
+            if (element is RadTileViewItem tile && tile.ContentTemplate == null && ItemTemplate == null)
+                tile.ContentTemplate = ContentTemplate;
+        }
     }
     public class RadTileViewItem : HeaderedContentControl
     {
+        /// <summary>The selected tile; selecting one tile unselects the other tiles of its view.</summary>
+        public static readonly DependencyProperty IsSelectedProperty = DependencyProperty.Register("IsSelected", typeof(bool), typeof(RadTileViewItem), new FrameworkPropertyMetadata(false, OnIsSelectedChanged));
+        public bool IsSelected { get { return (bool)GetValue(IsSelectedProperty); } set { SetValue(IsSelectedProperty, value); } }
+
+        private static void OnIsSelectedChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            if (!(bool)e.NewValue || !(ItemsControl.ItemsControlFromItemContainer(d) is RadTileView view))
+                return;
+            foreach (var item in view.Items)
+            {
+                if (view.ItemContainerGenerator.ContainerFromItem(item) is RadTileViewItem other && other != d)
+                    other.IsSelected = false;
+            }
+        }
     }
     public enum TileViewItemState
     {

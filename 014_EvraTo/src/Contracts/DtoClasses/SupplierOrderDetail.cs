@@ -1,3 +1,5 @@
+using EvraTo.DataServices.Shared.Enumerations.Purchasing;
+
 namespace EvraTo.Contracts.DtoClasses
 {
     /// <summary>
@@ -6,5 +8,8 @@ namespace EvraTo.Contracts.DtoClasses
     public class SupplierOrderDetail
     {
         public string ItsId { get; set; }
+        public string SupplierOrderId { get; set; }
+        public string SupplierCompanyId { get; set; }
+        public PurchaseOrderStatus SupplierOrderStatus { get; set; }
     }
 }

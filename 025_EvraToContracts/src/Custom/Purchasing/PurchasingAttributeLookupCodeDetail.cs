@@ -16,6 +16,9 @@ namespace EvraTo.Contracts.Custom.Purchasing
 
         [DataMember]
         public string LookupCode { get; set; }
+
+        [DataMember]
+        public string PatParam1 { get; set; }
         
         /// <summary>
         /// SortOrder is nullable, so callers that order by it must decide where null entries go.

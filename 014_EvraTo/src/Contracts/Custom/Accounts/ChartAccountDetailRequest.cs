@@ -1,4 +1,6 @@
+using EvraTo.Framework.Common.Model;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
+
 namespace EvraTo.Contracts.Custom.Accounts
 {
     public class ChartAccountDetailRequest
@@ -20,5 +22,6 @@ namespace EvraTo.Contracts.Custom.Accounts
         public bool? AccumDepreciationAccounts { get; set; }
         public bool? RollClearAccounts { get; set; }
         public ChartDetailAccountType? ChartAccountType { get; set; }
+        public PagingSortsFieldCore SortDetail { get; set; }
     }
 }

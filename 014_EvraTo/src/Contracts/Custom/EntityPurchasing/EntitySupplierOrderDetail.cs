@@ -3,5 +3,7 @@ namespace EvraTo.Contracts.Custom.EntityPurchasing
     public class EntitySupplierOrderDetail
     {
         public string SupplierOrderId { get; set; }
+        public string AccountingCompanyId { get; set; }
+        public string OrderNumber { get; set; }
     }
 }

@@ -2,5 +2,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
 {
     public class AccountingCompanyMemoResponse
     {
+        public string MemoId { get; set; }
+        public bool ReplyRequired { get; set; }
     }
 }

@@ -42,6 +42,14 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string Aux9Name { get; set; }
         public string Hfmc1Name { get; set; }
         public string Hfmc3Name { get; set; }
+        public string ClaimsDescription { get; set; }
+        public string ClaimsShortCode { get; set; }
+        public string CrewRankDescription { get; set; }
+        public string General1Description { get; set; }
+        public string General3Description { get; set; }
+        public string NationalityDescription { get; set; }
+        public string SeasonalDescription { get; set; }
+        public string VesselName { get; set; }
 
         /// <summary>
         /// A copy of these auxiliaries (all values are text, so a member-wise copy shares nothing).

@@ -7,5 +7,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
     {
         public string ChartHeaderId { get; set; }
         public string CoyType { get; set; }
+        public string ChartDescription { get; set; }
+        public bool ChartDeleted { get; set; }
+        public string ChartType { get; set; }
     }
 }

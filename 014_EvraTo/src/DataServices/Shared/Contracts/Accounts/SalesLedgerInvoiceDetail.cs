@@ -33,5 +33,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string InvoiceOrderNumber { get; set; }
         public string JournalType { get; set; }
         public string MemoExists { get; set; }
+        public string CustomerAccountingCompanyId { get; set; }
     }
 }

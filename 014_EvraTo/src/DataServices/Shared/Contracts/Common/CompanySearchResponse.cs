@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+
 namespace EvraTo.DataServices.Shared.Contracts.Common
 {
     public class CompanySearchResponse
@@ -15,5 +18,11 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string Currency { get; set; }
         public string OfficeId { get; set; }
         public string OfficeName { get; set; }
+        public string Email { get; set; }
+        public string Fax { get; set; }
+        public bool? IsOnHold { get; set; }
+        public string PostCode { get; set; }
+        public DateTime? StartDate { get; set; }
+        public List<string> SupplierCurrencies { get; set; }
     }
 }

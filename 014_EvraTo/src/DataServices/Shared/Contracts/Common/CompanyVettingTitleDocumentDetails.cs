@@ -6,6 +6,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string ThumnailId { get; set; }
         public string DocumentMetadataId { get; set; }
         public bool IsShowDeleteButton { get; set; }
-        public bool CanUnlinkToSelfSuppl { get; set; }
+        public bool CanUnlinkToSelfSupplied { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 
 namespace EvraTo.DataServices.Shared.Contracts.Purchasing
@@ -19,5 +20,9 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public CompanyTypeEnum DeliverToCompanyType { get; set; }
         public string TransportMode { get; set; }
         public bool IsFoLimitExceed { get; set; }
+        public List<string> CcRecipients { get; set; }
+        public bool IncludeOrderNotes { get; set; }
+        public bool IsEmailCommunicationSelected { get; set; }
+        public List<string> PurchaseOrderIds { get; set; }
     }
 }

@@ -10,5 +10,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string PortId { get; set; }
         public string AccountId { get; set; }
         public CompanyTypeEnum? DeliverToCompanyType { get; set; }
+        public string AccountingCompanyId { get; set; }
+        public string OrderNumber { get; set; }
     }
 }

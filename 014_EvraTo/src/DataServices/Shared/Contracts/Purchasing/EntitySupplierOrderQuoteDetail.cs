@@ -1,6 +1,16 @@
+using System;
+using System.Collections.Generic;
+
 namespace EvraTo.DataServices.Shared.Contracts.Purchasing
 {
     public class EntitySupplierOrderQuoteDetail
     {
+        public string SupplierName { get; set; }
+        public string SupplierReference { get; set; }
+        public string CurrencyId { get; set; }
+        public string ExWorkLocation { get; set; }
+        public DateTime? DateReceived { get; set; }
+        public DateTime? QuoteValidTillDate { get; set; }
+        public List<EntitySupplierOrderLineQuote> SupplierOrderLineQuotes { get; set; }
     }
 }

@@ -2,5 +2,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
 {
     public class FreightReadyPurchaseOrder
     {
+        public string AccountingCompanyId { get; set; }
+        public string OrderNumber { get; set; }
     }
 }

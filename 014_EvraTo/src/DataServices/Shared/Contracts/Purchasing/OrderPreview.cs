@@ -17,6 +17,15 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string SupplierId { get; set; }
         public DateTime? OrderDate { get; set; }
         public string OrderId { get; set; }
+        public string CatalogId { get; set; }
+        public DateTime? FinancialYearEnd { get; set; }
+        public bool IsSmartSplitApplicable { get; set; }
+        public bool IsTracked { get; set; }
+        public int MappedDefectCount { get; set; }
+        public PurchaseOrderPriority? OrderPriority { get; set; }
+        public DateTime? RequisitionDate { get; set; }
+        public string SupplierName { get; set; }
+        public string WarehouseName { get; set; }
 
         /// <summary>
         /// The vessel id under the spelling some callers read it by.

@@ -10,5 +10,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string EttId { get; set; }
         public DateTime? InvoiceDate { get; set; }
         public string InvoiceDocumentId { get; set; }
+        public int InvoiceStatusCode { get; set; }
     }
 }

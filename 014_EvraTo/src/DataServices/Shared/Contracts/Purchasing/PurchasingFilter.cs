@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
+using EvraTo.Framework.Common.Model;
 
 namespace EvraTo.DataServices.Shared.Contracts.Purchasing
 {
@@ -33,5 +34,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public IEnumerable<PurchaseOrderPriority> Priority { get; set; }
         public IEnumerable<PurchaseOrderType> Type { get; set; }
         public PurchaseOrderStage Stage { get; set; }
+        public string SearchString { get; set; }
+        public PagingSortsFieldCore SortDetail { get; set; }
+        public PagingGroupsFieldCore GroupDetail { get; set; }
     }
 }

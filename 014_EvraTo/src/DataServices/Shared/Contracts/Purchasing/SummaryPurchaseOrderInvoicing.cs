@@ -6,5 +6,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
     public class SummaryPurchaseOrderInvoicing
     {
         public string StatusCategory { get; set; }
+        public decimal? Amount { get; set; }
+        public string EttId { get; set; }
+        public string InvoiceDocumentId { get; set; }
     }
 }

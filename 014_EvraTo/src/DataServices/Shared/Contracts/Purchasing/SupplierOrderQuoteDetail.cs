@@ -24,5 +24,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string SupplierReference { get; set; }
         public decimal? TotalCost { get; set; }
         public bool? IsProformaRequested { get; set; }
+        public string SupplierName { get; set; }
     }
 }

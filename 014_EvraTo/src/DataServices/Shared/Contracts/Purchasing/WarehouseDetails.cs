@@ -18,5 +18,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string Town { get; set; }
         public string WarehouseName { get; set; }
         public string Website { get; set; }
+        public string WarehouseId { get; set; }
     }
 }
