@@ -7,7 +7,6 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Module.Helper.Data.Interface;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.Module.Model.Common;
 using EvraTo.Framework.Crew.ViewModel.Data;
 
 namespace EvraTo.Framework.Crew.ViewModel

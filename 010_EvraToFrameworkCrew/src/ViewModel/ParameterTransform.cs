@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using Telerik.Windows.Controls.GridView;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.Helpers;
-using EvraTo.Framework.Common.Module.Enumerations;
 using EvraTo.Framework.Common.Module.Helper.Data.Interface;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;

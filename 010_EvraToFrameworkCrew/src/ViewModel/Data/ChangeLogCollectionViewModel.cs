@@ -6,7 +6,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated;
 using GalaSoft.MvvmLight.CommandWpf;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using GalaSoft.MvvmLight.Ioc;
-using EvraTo.DataServices.Shared.Service.v1.DataServices.ApiServices;
 using System.Linq;
 
 namespace EvraTo.Framework.Crew.ViewModel.Data

@@ -1,6 +1,5 @@
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Entitywrapper.General;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.Model.DocumentAPI;

@@ -6,19 +6,15 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.SearchParam;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.DataServices;
 using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.Messages;
-using EvraTo.Framework.Common.Module.Data;
-using EvraTo.Framework.Common.Module.Extensions;
+using static EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Message;
 using EvraTo.Framework.Resource.Properties;
 
 namespace EvraTo.Framework.Crew.ViewModel.Data

@@ -1,5 +1,4 @@
 using System;
-using EvraTo.DataServices.ShipSure.DataHelper;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Data

@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.Command;
 using System;
-using EvraTo.DataServices.Shared.Enumerations.Indicator;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Data

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using System.Windows.Media;
-using EvraTo.Framework.Common.Enum.Crew;
 using EvraTo.Framework.Common.Services;
 using Microsoft.Practices.ServiceLocation;
 

@@ -1,4 +1,3 @@
-using EvraTo.Framework.Common.Enum;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.DataServices.Shared.Enumerations;

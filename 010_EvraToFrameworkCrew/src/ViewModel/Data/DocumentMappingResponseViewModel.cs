@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using EvraTo.DataServices.Shared.Contracts.CrewCompliance;
 using EvraTo.Framework.Common.Model.CrewCompliance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

@@ -2,7 +2,6 @@ using System;
 using System.Resources;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Crew.Data;
 using EvraTo.Framework.Common.Model;
 
 namespace EvraTo.Framework.Crew.ViewModel.Data

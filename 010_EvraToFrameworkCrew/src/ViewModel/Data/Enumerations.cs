@@ -2,7 +2,6 @@ using EvraTo.DataServices.Shared.DataAttributes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.Framework.Resource.GeneralResource;
 
 namespace EvraTo.Framework.Crew.ViewModel.Data
 {

@@ -11,7 +11,6 @@ using EvraTo.Contracts.Custom.Crew;
 
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Validation.Error;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 

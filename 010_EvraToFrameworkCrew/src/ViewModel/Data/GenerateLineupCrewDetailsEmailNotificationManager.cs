@@ -9,7 +9,6 @@ using HandlebarsDotNet;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;

@@ -1,4 +1,3 @@
-using EvraTo.Contracts.DtoClasses.Crew;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using System.Threading;
-using EvraTo.Framework.Crew.Misc;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.Framework.Common.Services;

@@ -1,5 +1,4 @@
 using System;
-using EvraTo.Framework.Common.Interface;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;

@@ -1,6 +1,5 @@
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Interface;
 
 namespace EvraTo.Framework.Crew.ViewModel.Data
 {

@@ -1,18 +1,12 @@
 using GalaSoft.MvvmLight;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
-using EvraTo.DataServices.Shared.Contracts.ContactSearch;
-using EvraTo.Framework.Common.ViewModel.CrewSearch;
 using System.Windows;
 using DataServicesContracts = EvraTo.DataServices.Shared.Contracts;
-using EvraTo.DataServices.ShipSure.DAL.Collections;
 using EvraTo.DataServices.ShipSure.DAL;
-using EvraTo.Framework.Crew.ViewModel.Details;
 using DataServices = EvraTo.DataServices.ShipSure.DAL.DataAccess;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 using DataServicesShared = EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.Contracts.CrewSearch;
-using EvraTo.DataServices.Shared.Contracts.CrewSearch.Item;
 
 namespace EvraTo.Framework.Crew.ViewModel.Data
 {

@@ -7,20 +7,13 @@ using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Contracts.Crew;
-using EvraTo.DataServices.ShipSure.Contracts.Crew;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Framework.Crew.Base;
 using EvraTo.Framework.Common.Module;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Contracts;
-using EvraTo.Contracts.Custom.Crew.Planning;
-using EvraTo.Contracts.ShipSure.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase.Crew;
-using EvraTo.Framework.Business.FileManagement;
-using EvraTo.Framework.Common.Utils;
 
 
 

@@ -6,13 +6,9 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.DataServices;
-using EvraTo.Framework.Common.ErrorsAndMessages;
-using EvraTo.Framework.Common.Resources;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.DialogViewModels;
-using EvraTo.Framework.Common.ViewModel.DialogViewModels.Result;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper.Generated;
 using EvraTo.Contracts.Custom.Crew;
 

@@ -1,6 +1,5 @@
 using System;
 using GalaSoft.MvvmLight;
-using EvraTo.DataServices.ShipSure.DataHelper;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
 

@@ -2,7 +2,6 @@ using GalaSoft.MvvmLight;
 using System;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelBase.Wrapper;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 

@@ -3,13 +3,10 @@ using Microsoft.Practices.Unity;
 using System;
 using System.Linq;
 using System.Windows;
-using EvraTo.Contracts.Crew;
 using EvraTo.Contracts.Custom.Crew;
 
-using EvraTo.Framework.Common.Delegates;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Controls.Messenger;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 

@@ -4,7 +4,6 @@ using System;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Enum;
 
 namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper {
 	/// <summary>

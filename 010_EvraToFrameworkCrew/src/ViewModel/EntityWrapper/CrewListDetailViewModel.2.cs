@@ -10,7 +10,6 @@ using Telerik.Windows.Controls.GridView;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Framework.Crew.Enumerations;
 using EvraTo.Framework.Crew.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model;
@@ -24,8 +23,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using System.Windows.Controls;
 using Telerik.Windows.Controls.ScheduleView;
 using Telerik.Windows.Documents.Spreadsheet.Formatting;
-using EvraTo.Framework.Crew.Model.Pairing;
-using EvraTo.Framework.Crew.ViewModel.Grid;
 
 namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
 {

@@ -13,14 +13,12 @@ using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.OfficeSafetyAnalysis;
-using EvraTo.Contracts.Custom.Wll;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using Microsoft.Practices.Prism;
 using EvraTo.Framework.Resource.Helpers;
-using EvraTo.Contracts.Custom.TravelManagement;
 
 namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
 {

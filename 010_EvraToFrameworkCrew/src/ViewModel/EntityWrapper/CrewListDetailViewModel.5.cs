@@ -4,25 +4,15 @@ using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Framework.Common.CustomControl.TrainingControl;
-using EvraTo.Framework.Common.CustomEntity;
-using EvraTo.Framework.Common.EventAggregators;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Bookmark;
-using EvraTo.Framework.Common.View;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.View;
-using EvraTo.Framework.Resource.Crew;
-using EvraTo.DataServices.Shared.DynImport;
-using EvraTo.Framework.Common.ViewModel.Vessel;
 using EvraTo.Contracts.DtoClasses;
 using DataServices.Shared.Extensions;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.DataServices.Shared.Enumerations.Recruitment;
 
 namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
 {

@@ -1,7 +1,6 @@
 namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
 {
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Crew.ViewModel.ControlViewModel;
     using EvraTo.Framework.Common.Model.Crew;
     using System;
 

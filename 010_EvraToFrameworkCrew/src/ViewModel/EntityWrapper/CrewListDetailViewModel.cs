@@ -4,25 +4,14 @@ using System.Linq;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.DataServices.Shared.Contracts.Manning;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Enumerations.Approval;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.Framework.Common.CustomControls;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.CommonModel;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Resources.Source;
-using EvraTo.Framework.Common.Services.Crew;
-using EvraTo.Framework.Common.Util;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Methods.All.Enumerations;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Contracts.Custom.AskTwo;
-using EvraTo.Framework.Common.Module.Service.DataTransfer;
-using EvraTo.Framework.Common.Module.Service;
 
 namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
 {

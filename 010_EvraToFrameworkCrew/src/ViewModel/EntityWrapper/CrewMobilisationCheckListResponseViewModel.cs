@@ -17,7 +17,6 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.CrewNotifications;
 using EvraTo.Framework.Common.Module.Helper.Data.Interface;
-using EvraTo.Framework.Common.Module.ViewModel.Crew.Enumeration;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;

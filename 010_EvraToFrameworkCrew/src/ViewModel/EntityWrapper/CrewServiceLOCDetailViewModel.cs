@@ -6,17 +6,10 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
 
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.DBContract;
-using EvraTo.Framework.Common.Enums;
-using EvraTo.Framework.Common.EventAggregator;
-using EvraTo.Framework.Common.Helper.AppHelper;
-using EvraTo.Framework.Common.Helper.SVLHelper;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Validation;
-using EvraTo.Framework.Common.Helper.RoleMatrix;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;

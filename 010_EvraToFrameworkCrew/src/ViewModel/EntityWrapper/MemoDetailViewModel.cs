@@ -1,8 +1,6 @@
 using System;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Library.ORM;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.CustomExceptions;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Services;
 

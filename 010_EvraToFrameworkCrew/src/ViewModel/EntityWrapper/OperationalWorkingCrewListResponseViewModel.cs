@@ -5,15 +5,11 @@ using System.Linq;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.DataServices.Shared.Enumerations.CrewAvailability;
-using EvraTo.Framework.Common.Component.Communication;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.View;
-using EvraTo.Framework.Common.View.LookupWindows;
 using EvraTo.Framework.Common.ViewModel;
 using EmploymentType = EvraTo.DataServices.Shared.Enumerations.Crew.CrewEmploymentType;
 namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper

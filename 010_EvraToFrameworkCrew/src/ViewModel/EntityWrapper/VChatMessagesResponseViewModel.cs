@@ -5,7 +5,6 @@ using System;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Model.VChat;
-using EvraTo.Framework.Common.Enum;
 using EvraTo.Framework.Common.Module.ViewModel.ChatV;
 
 namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper {

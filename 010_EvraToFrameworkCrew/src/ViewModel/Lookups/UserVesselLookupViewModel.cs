@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
-using EvraTo.Framework.Common.Model.Menu;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.DataServices.Shared.Enumerations;
@@ -12,7 +11,7 @@ using System.Threading;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.Crew.ViewModel.Lookups
 {

@@ -1,7 +1,5 @@
 using GalaSoft.MvvmLight.Command;
 using EvraTo.DataServices.Shared.Enumerations.Document;
-using EvraTo.DataServices.Shared.Enumerations.Estimate;
-using EvraTo.Framework.Common.Model.Documents;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.ViewModel;

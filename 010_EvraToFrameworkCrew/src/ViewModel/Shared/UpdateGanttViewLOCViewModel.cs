@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.Command;
 using Telerik.Windows.Controls;
-using EvraTo.Crew.Service;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
@@ -10,17 +9,13 @@ using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.Sales;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Views;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
-using EvraTo.Framework.Crew.Views.Shared;
-using EvraTo.Framework.Common.Services.Core;
 using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.Crew.ViewModel.Shared

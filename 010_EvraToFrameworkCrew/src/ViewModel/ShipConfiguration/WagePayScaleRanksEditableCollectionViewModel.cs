@@ -7,12 +7,8 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.Framework.Crew.ViewModel.ShipConfiguration.PayScaleRank;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.DataServices.LLBLGen.Collections;
-using EvraTo.DataServices.LLBLGen.QuerySpec.Crewing.DynamicList;
-using EvraTo.Database.Crewing.EntityClasses;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Services.Default;
 

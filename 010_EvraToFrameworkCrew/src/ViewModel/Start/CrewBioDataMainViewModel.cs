@@ -3,8 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using EvraTo.Contracts.Crew.Standard.TPACompanyConfig;
-using EvraTo.DataServices.Shared.Contracts.Crew.Crewing.CrewMember;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.Model;
@@ -13,7 +11,7 @@ using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.Start.CrewSearch;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start

@@ -14,7 +14,6 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Model.Lookups.General;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

@@ -1,11 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
-using EvraTo.Framework.Common.Common;
-using EvraTo.Framework.Common.WebCam;
-using EvraTo.Framework.Crew.View.Common;
 using EvraTo.Framework.Crew.ViewModel.Start.BioData;
-using EvraTo.Framework.Resource.UserControls.ContentAreaViews;
 
 namespace EvraTo.Framework.Crew.View.Start.BioData
 {

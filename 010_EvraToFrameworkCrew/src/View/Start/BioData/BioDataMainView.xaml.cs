@@ -1,13 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
-using EvraTo.Framework.Common.Common;
-using EvraTo.Framework.Crew.ViewModel.Common;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Data.DataForm;
 using Telerik.Windows.Controls.DataForm.Themes;
 using EvraTo.Framework.Crew.ViewModel.Start.BioData;
-using EvraTo.Framework.Crew.View.Common;
 
 namespace EvraTo.Framework.Crew.View.Start.BioData
 {

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.Contracts.Users;
-using EvraTo.Framework.Common.Data;
 
 namespace EvraTo.Framework.Crew.View.Start.BioData
 {

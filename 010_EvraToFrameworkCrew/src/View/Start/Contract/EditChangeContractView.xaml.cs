@@ -1,13 +1,6 @@
 using System.Windows.Controls;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Crew.Collections;
-using EvraTo.Framework.Crew.ViewModel.Start.Crew;
-using EvraTo.Framework.Crew.ViewModel.Start.Document;
-using EvraTo.Framework.Crew.ViewModel.Start.Vessel;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.DataServiceHost.ClientEntities;
-using EvraTo.Framework.Resource.Event.Vessel;
-using EvraTo.Framework.Resource.Master;
 
 namespace EvraTo.Framework.Crew.View.Start.Contract
 {

@@ -1,10 +1,6 @@
 using System.Windows.Controls;
-using EvraTo.Framework.Crew.ViewModel.Start.Document;
-using EvraTo.Framework.Resource.DataServiceHost.ClientEntities;
 using System.Windows;
 using System.Windows.Media.Animation;
-using EvraTo.Framework.Crew.ViewModel.Start.Vessel;
-using EvraTo.Framework.Crew.Common;
 using Telerik.Windows.Controls;
 
 

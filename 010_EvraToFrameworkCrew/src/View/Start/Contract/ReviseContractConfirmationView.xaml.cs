@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using EvraTo.Framework.Resource.DataServiceHost.ClientEntities;
 
 namespace EvraTo.Framework.Crew.View.Start.Contract
 {

@@ -1,17 +1,13 @@
 using System.Windows;
 using System.Windows.Controls;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
-using EvraTo.Framework.Common.Common;
 using Telerik.Windows.Controls.RichTextBoxUI.ColorPickers;
 using Telerik.Windows.Documents.FormatProviders.Html;
 using Telerik.Windows.Documents;
 using EvraTo.Framework.Crew.ViewModel.Start.Contract;
-using EvraTo.Framework.Common.Module.ShipSure;
 using Telerik.Windows.Controls.RichTextBoxUI;
 using Microsoft.Practices.Unity;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
-using EvraTo.Framework.Common.Factory;
 using Telerik.Windows.Documents.FormatProviders.Pdf;
 
 namespace EvraTo.Framework.Crew.View.Start.Contract

@@ -1,8 +1,6 @@
 using System.Windows.Input;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using EvraTo.Framework.Crew.Localization;
-using EvraTo.Framework.Enumerator;
 using Telerik.Windows.Data;
 using System.Windows;
 using System.Windows.Controls;

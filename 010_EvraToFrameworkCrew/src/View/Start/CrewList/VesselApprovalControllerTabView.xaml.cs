@@ -1,9 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.GenericGridSettings;
-using EvraTo.Framework.Crew.ViewModel.Setup;
-using EvraTo.Framework.Resource.Helper;
 
 namespace EvraTo.Framework.Crew.View.Start.CrewList
 {

@@ -12,18 +12,11 @@ using Telerik.Windows.Data;
 using GalaSoft.MvvmLight.Command;
 
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Constant;
-using EvraTo.Framework.Common.Helper;
-using EvraTo.Framework.Common.Entity;
-using EvraTo.Framework.Common.Resource;
+using static EvraTo.Framework.Common.Constant;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Crew.Main;
-using EvraTo.Framework.Crew.Services;
 using EvraTo.Framework.Crew.View.Start.CrewSearch;
 using EvraTo.Framework.Resource.Helpers;
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.EntityClasses;
-using EvraTo.DataServices.Shared.HelperClasses;
 
 namespace EvraTo.Framework.Crew.View.Start.CrewSearch
 {

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
 using System.Windows.Input;
-using EvraTo.Framework.Resource.MessageBox;
 using Telerik.Windows.Controls.Navigation;
 using EvraTo.Framework.Resource;
 using MetroControl = EvraTo.Framework.Resource.Controls;

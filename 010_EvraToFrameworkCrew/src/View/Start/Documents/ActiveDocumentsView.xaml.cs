@@ -3,11 +3,9 @@
 using System.Windows.Controls;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Crew.Module;
-using EvraTo.Framework.Crew.Entity;
 
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Resource.Services;
 
 #endregion References
 

@@ -2,10 +2,8 @@
 
 using System.Windows.Controls;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Framework.Crew.Entity;
 using EvraTo.Framework.Crew.Module;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.CommonResource;
 
 #endregion References
 

@@ -5,11 +5,6 @@ using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.Unity;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.Prism;
-using EvraTo.Framework.Common.ViewModel.Validation;
-using EvraTo.Framework.Resource.Common.Control;
-using EvraTo.Framework.Resource.Common.Model.ColorContextMenu;
-using EvraTo.Framework.Resource.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Start.Other;
 
 namespace EvraTo.Framework.Crew.View.Start.Other

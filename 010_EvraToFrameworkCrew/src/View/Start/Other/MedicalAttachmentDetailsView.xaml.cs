@@ -2,7 +2,6 @@ using System.Windows.Controls;
 using EvraTo.Framework.Crew.ViewModel.Start.Other;
 using EvraTo.Framework.Common;
 using Telerik.Windows.Controls;
-using EvraTo.DataServices.ShipSure.Services;
 
 namespace EvraTo.Framework.Crew.View.Start.Other
 {

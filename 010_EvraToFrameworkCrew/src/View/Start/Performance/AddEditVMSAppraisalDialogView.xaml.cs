@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Crew.Common;
-using EvraTo.Framework.Crew.DataContract;
 using Telerik.Windows.Controls;
 
 namespace EvraTo.Framework.Crew.View.Start.Performance

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Crew.Common;
 
 using EvraTo.DataServices.ShipSure.DAL;
 

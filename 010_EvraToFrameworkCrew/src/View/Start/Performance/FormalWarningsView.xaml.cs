@@ -2,13 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using EvraTo.Contracts;
-using EvraTo.Contracts.Info;
 using EvraTo.DataServices.Shared;
-using EvraTo.Framework.Common.Crew;
-using EvraTo.Framework.Common.Module.PMS;
-using EvraTo.Framework.Common.NotifyProperty;
-using EvraTo.Framework.Crew.Properties;
-using EvraTo.Framework.Crew.ViewModels;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Resource.Controls;
 

@@ -1,5 +1,4 @@
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Crew.Presentation.ViewModel.Start.TravelDesk;
 using System.Windows;
 using EvraTo.Framework.Resource.Helpers;
 using System.Windows.Navigation;

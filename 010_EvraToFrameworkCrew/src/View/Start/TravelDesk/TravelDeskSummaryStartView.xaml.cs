@@ -1,6 +1,5 @@
 using System.Windows.Input;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Crew.Presentation.ViewModel.Start.TravelDesk;
 
 namespace EvraTo.Framework.Crew.View.Start.TravelDesk
 {

@@ -4,7 +4,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.DataServices.Shared.Entitywrapper.General;
 using System.Windows.Media;
 
 namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper.Generated

@@ -8,14 +8,9 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.MessageBox;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
-using EvraTo.Framework.Common.Module.Localizer;
-using EvraTo.Framework.Common.Module.ViewModel.Crew.Enumeration;
-using EvraTo.Framework.Common.ModuleInterface.Interface.Crew.Start;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Base;
 using EvraTo.Framework.Resource;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.AddressAndContact

@@ -10,13 +10,11 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Model.Home;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
-using EvraTo.Framework.Common.Module.ViewModel.Crew.Enumeration;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.AddressAndContact
 {

@@ -24,7 +24,6 @@ using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
-using EvraTo.Framework.Common.Navigation;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Attachment

@@ -27,7 +27,6 @@ using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.Custom.Document;
-using EvraTo.Contracts.Custom.Crew.Model;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Attachment
 {

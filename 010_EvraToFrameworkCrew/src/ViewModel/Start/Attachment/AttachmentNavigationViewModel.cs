@@ -12,8 +12,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Crew.ViewModel.Details.Certificate;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Attachment
 {

@@ -20,7 +20,6 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Model.Document;
-using EvraTo.Framework.Common.Model.Elastic;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;

@@ -4,17 +4,10 @@ using System.Linq;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Helper;
-using EvraTo.Framework.Common.Module.Helper.HelperServices.Crew;
-using EvraTo.Framework.Common.Module.Model.Crew.Attachment;
 using EvraTo.Framework.Common.Module.ViewModel.Crew;
-using EvraTo.Framework.Common.Module.ViewModel.Crew.Enumeration;
-using EvraTo.Framework.Common.ModuleInterface;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
-using EvraTo.Framework.Common.ModuleNavigation.Crew.History;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Base;
-using EvraTo.Framework.Crew.Module.View.Common.Helper;
 using EvraTo.Framework.Crew.View.Start.Attachment;
 using EvraTo.Framework.Resource;
 

@@ -11,7 +11,6 @@ using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.ViewModel.Crew.Enumeration;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Services;

@@ -15,10 +15,8 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using EvraTo.Contracts.Custom.Document;
-using EvraTo.DataServices.Shared.Contracts.BioData;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.DataServices.Shared.Contracts.Technical;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
@@ -26,8 +24,6 @@ using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.Linq;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.ShipSure.DAL.TypedListClasses;
-using EvraTo.DataServices.Shared.Contracts.Training;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.DocumentAPI;
@@ -48,28 +44,18 @@ using GalaSoft.MvvmLight.Command;
 
 using System.Windows.Input;
 using Telerik.Windows.Media.Imaging.FormatProviders;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Contracts.OCR;
-using EvraTo.Framework.Common.Module.ViewModel.DocumentViewer;
-using EvraTo.DataServices.Shared.Contracts.Technical.CrewEngagement;
 using System.Text.RegularExpressions;
-using EvraTo.DataServices.ShipSure.DAL.DataClasses;
-using EvraTo.DataServices.Shared.Contracts.Certificates;
 using CefSharp.DevTools.Overlay;
-using EvraTo.DataServices.ShipSure.DAL.IntermediateClasses;
 using System.Windows.Media.Media3D;
 
 using Telerik.Windows.Controls.Spreadsheet.Commands;
 using Telerik.Windows.Documents.Media;
 using GalaSoft.MvvmLight;
 using CefSharp.Web;
-using EvraTo.Contracts.Backend.logui.Output;
-using EvraTo.DataServices.Shared.Contracts.Document;
 using EvraTo.DataServices.Shared.Contracts;
 using Newtonsoft.Json;
 using Telerik.Windows.Controls.FixedDocumentViewers;
-using EvraTo.Framework.Crew.ViewModel.Approval;
 using System.Windows.Controls;
 
 

@@ -22,7 +22,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Crew.ViewModel.Data;
-    using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Crew.ViewModel.Data.Helper;
     using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 

@@ -7,12 +7,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
     using System.Windows.Controls;
     using EvraTo.DataServices.Shared.Contracts.Crew;
     using EvraTo.Framework.Common;
-    using EvraTo.Framework.Common.Module.Messengers;
     using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;
-    using EvraTo.Framework.Common.Module.Services.Navigation;
     using EvraTo.Framework.Common.Module.ViewModelBase;
-    using EvraTo.Framework.Common.Services.Contracts.Navigation;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Crew.ViewModel.Start.SubViewModels;
     using EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary;

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
-using EvraTo.Framework.Common.Module.ViewModel.Crew.Enumeration;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.BioData

@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel.Crew;
-using EvraTo.Framework.Common.Module.ViewModel.Crew.UserPreference;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel.Menu;

@@ -8,7 +8,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
 
     using EvraTo.Contracts.Custom.Crew;
     using EvraTo.DataServices.Shared.Contracts.Crew;
-    using EvraTo.DataServices.Shared.Contracts.User;
     using EvraTo.DataServices.Shared.Enumerations.Crew;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Crew;
@@ -17,7 +16,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
     using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ViewModel.Menu;
-    using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 
     public partial class CrewBioDataItemViewModel : DetailViewModel
     {

@@ -4,34 +4,21 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using EvraTo.ClipboardHelper;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Module.Helper.Common;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Crew.ViewModel.Base;
-using EvraTo.Framework.Crew.ViewModel.Compliance;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Crew.ViewModel.Messaging;
-using EvraTo.Framework.Crew.ViewModel.Orders;
-using EvraTo.Framework.Crew.ViewModel.Reports;
-using EvraTo.Framework.Crew.ViewModel.Vetting.HSSEReport;
-using EvraTo.Framework.Crew.ViewModel.Vetting.HSSEReport.Header;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using System.Linq.Expressions;
-using EvraTo.Framework.Common.Module.Helper.Common.Security;
 using EvraTo.Framework.Crew;
-using EvraTo.Framework.Crew.ViewModel.Dialog.Accounts;
-using EvraTo.Framework.Crew.ViewModel.Dialog.Missing;
-using EvraTo.Framework.Crew.ViewModel.Helper;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
 {

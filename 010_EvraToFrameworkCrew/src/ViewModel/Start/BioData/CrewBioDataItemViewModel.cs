@@ -9,32 +9,21 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Windows;
 using System.Windows.Media;
-using EvraTo.Common.Constant.Constants;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Framework.Common.Abstracts;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Crawler.Scrapper;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Model.Crewing;
 using EvraTo.Framework.Common.Model.VLoyalty;
-using EvraTo.Framework.Common.Module.Complex;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Crew;
-using EvraTo.Framework.Common.Module.ViewModel.OCIMF;
-using EvraTo.Framework.Common.Module.ViewModel.Optimisers;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.Model;
-using EvraTo.Framework.Crew.Model.CrewStatus;
 using EvraTo.Framework.Crew.ViewModel.Start.SubViewModels;
 using CrewModel = EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary;
-using EvraTo.Framework.Crew.Resource;
 using Shared = EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Common.Constant.Crew;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
 {

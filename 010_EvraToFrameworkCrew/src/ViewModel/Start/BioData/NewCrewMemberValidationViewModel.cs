@@ -36,7 +36,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
     using EvraTo.DataServices.Shared.Enumerations.Common;
     using EvraTo.DataServices.Shared.Enumerations.Crew;
     using EvraTo.DataServices.Shared.Enumerations.Document;
-    using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 
     /// <summary>
     /// Handles the business logic of New Crew Creation Pop up dialog.

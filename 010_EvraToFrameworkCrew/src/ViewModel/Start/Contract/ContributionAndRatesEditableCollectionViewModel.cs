@@ -8,10 +8,8 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using System.Threading;
-using EvraTo.Contracts.Crewing.Helper;
 using EvraTo.Framework.Common.Module.Helper.Crew.LookupCache.Factories;
 using System;
-using EvraTo.Framework.Common.ViewModel.Dialog;
 using System.Windows;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract

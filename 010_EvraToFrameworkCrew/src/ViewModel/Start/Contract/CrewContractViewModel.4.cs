@@ -15,7 +15,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.ViewModel.Menu;
-    using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit;
 
     /// <summary>

@@ -1,10 +1,6 @@
 using Microsoft.Practices.Unity;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.Command.Crew;
-using EvraTo.Framework.Crew.Common;
-using EvraTo.Framework.Crew.View.Common;
-using EvraTo.Framework.Crew.View.ContextMenu.Crew;
 using EvraTo.Framework.Crew.View.Start;
 using System;
 using System.Collections.Generic;
@@ -20,19 +16,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
     using EvraTo.Contracts.Custom.Crew;
     using EvraTo.DataServices.Shared.Enumerations.Crew;
     using EvraTo.Framework.Common;
-    using EvraTo.Framework.Common.APIHelper.DataService.Crew;
-    using EvraTo.Framework.Common.Model.Clicksign;
     using EvraTo.Framework.Common.Model.Crew;
     using EvraTo.Framework.Common.Model.DocumentAPI;
     using EvraTo.Framework.Common.Module.Helper.Crew;
     using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
-    using EvraTo.Framework.Common.Module.Helper.Custom.HandleBars;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Crew.ViewModel.Data;
-    using EvraTo.Framework.Crew.ViewModel.Data.Crew;
-    using EvraTo.Framework.Crew.ViewModel.Model;
-    using EvraTo.Framework.Crew.ViewModel.Start.Contract.SendForApproval;
     using WagesAndCosSplit;
 
     public partial class CrewContractViewModel : BaseNavigationViewModel

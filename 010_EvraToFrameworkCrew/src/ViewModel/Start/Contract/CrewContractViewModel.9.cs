@@ -19,28 +19,20 @@ using Telerik.Windows.Controls.Data.PropertyGrid;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Controls.TreeView;
 using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Export;
-using EvraTo.Contracts.Base.ViewModel;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Module.Navigation;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.View.Custom;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.Service.Start.CrewList;
 using EvraTo.Framework.Crew.View.Start.Contract;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit;
 using EvraTo.Framework.Resource.Helpers;
 using System.Reflection;
-using EvraTo.DataServices.ShipSure.Shared.Enums;
-using EvraTo.Framework.Crew.ViewModel.Extra;
 using EvraTo.Framework.Resource.Properties;
 using Size = System.Windows.Size;
 using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf;
-using EvraTo.Framework.Common.Properties;
-using EvraTo.Framework.Common.View.PdfViewer;
 using Constants = EvraTo.Framework.Resource.Helpers.Constants;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract

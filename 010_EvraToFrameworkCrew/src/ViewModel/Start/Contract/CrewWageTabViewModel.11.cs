@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Crew.Properties;
 using EvraTo.Framework.Resource;
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 {

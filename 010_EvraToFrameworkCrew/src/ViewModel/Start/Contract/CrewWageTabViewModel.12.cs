@@ -5,19 +5,10 @@ using System.ComponentModel;
 using System.Windows;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Crew.ViewModel.Data.BO.Crew;
-using EvraTo.DataServices.DAL;
 using EvraTo.Framework.Common.Model;
 using System.Xml.Serialization;
-using EvraTo.Framework.Crew.ViewModel.Data.BO.Admin;
 using EvraTo.Framework.Common.Module.ViewModelBase.Crew;
-using EvraTo.Framework.Common.Module.Commands;
 using TelerikRadGridView = Telerik.Windows.Controls.RadGridView;
-using EvraTo.Framework.Common.Module.ViewModelBase.Contract.Payroll;
-using EvraTo.Framework.Common.Module.Analytic;
-using EvraTo.Framework.Common.Module.Patterns.Workspaces;
-using EvraTo.Framework.Crew.ViewModel.Data.Extensions;
-using EvraTo.Framework.Crew.ViewModel.Model;
 using EvraTo.Framework.Crew.ViewModel.Data.Helper;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract

@@ -6,11 +6,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Contracts;
-using EvraTo.DataServices.Shared.Contracts.Core.Member;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.DataServices.Shared.Contracts.Member;
-using EvraTo.DataServices.Shared.Extensions;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
@@ -22,14 +18,11 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using WindowService = EvraTo.Framework.Common.Services.Window;
 using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Services.Window;
 using EvraTo.Contracts.DtoClasses;
 using System.Windows.Controls;
-using EvraTo.Framework.Common.Utility;
 using EvraTo.Contracts.Custom;
 using Telerik.Windows.Data;
 using Crew = EvraTo.Contracts.Custom.Crew;
-using EvraTo.Contracts.Custom.WageCalculator;
 using ViewModelBase = EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract

@@ -15,8 +15,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Crew;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.View;
-using EvraTo.Framework.Common.View.Crew.Start.Contract;
 using EvraTo.Framework.Common.ViewModel;
 
 

@@ -10,7 +10,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Enumerations;

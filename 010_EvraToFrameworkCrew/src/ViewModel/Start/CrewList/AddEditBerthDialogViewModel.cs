@@ -15,7 +15,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using Telerik.Windows.Data;

@@ -4,12 +4,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
     using System.Threading;
     using System.Threading.Tasks;
     using System.Collections.Generic;
-    using EvraTo.Framework.Common.Database.AppData;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.ViewModel.Menu;
     using EvraTo.Framework.Common.Model.Icons;
-    using EvraTo.Framework.Common.Interface.Module.Crew.ViewModel;
     using GalaSoft.MvvmLight.Command;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using System.Linq;
@@ -18,15 +16,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
     using EvraTo.Contracts;
     using EvraTo.Contracts.Custom.Crew;
     using EvraTo.Framework.Common.Model.Document;
-    using EvraTo.Framework.Common.Model.TimesheetGeneration.ViewModel.RankGroupTimesheet;
-    using Framework.Crew.ViewModel.Data.Enumerations;
+    using static Framework.Crew.ViewModel.Data.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.Framework.Common.Messaging;
     using GalaSoft.MvvmLight.Messaging;
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.DataServices.Shared.Contracts.Crew;
     using EvraTo.DataServices.Shared.Enumerations.Crew;
-    using EvraTo.DataServices.Shared.Contracts.Metadata;
     using EvraTo.Framework.Common.Model.Crew;
 
     /// <summary>

@@ -6,7 +6,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Common.Module.Patterns.Services.HintService;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using System.Threading;
 using EvraTo.Framework.Common.Model;

@@ -9,52 +9,30 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
     using EvraTo.DataServices.Shared.Contracts.Crew;
     using EvraTo.DataServices.Shared.Contracts.Vessel;
     using EvraTo.DataServices.Shared.Enumerations.Crew;
-    using EvraTo.DataServices.Shared.Filters.Common;
 
     using EvraTo.Contracts.Custom.Crew;
     using EvraTo.Contracts.Custom.Forms;
 
-    using EvraTo.Framework.Common.Base;
     using EvraTo.Framework.Common.Extensions;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Module.ViewModel.Lookups;
-    using EvraTo.Framework.Common.Navigation;
-    using EvraTo.Framework.Common.Resources;
     using EvraTo.Framework.Common.Module.Helper.Data;
     using EvraTo.Framework.Common.Module.Helper.Data.Interface;
     using EvraTo.Framework.Common.Services;
-    using EvraTo.Framework.Common.UIServices;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.ViewModel.Ships;
     using EvraTo.Framework.Crew.ViewModel.Lookups;
     using EvraTo.Framework.Crew.ViewModel.Data;
-    using EvraTo.Framework.Crew.Views;
-    using EvraTo.Framework.Common.ViewModel.SubscriptionService;
     using EvraTo.Framework.Common.Model.Crew;
-    using EvraTo.Framework.Common.Module.Ships;
-    using EvraTo.Contracts.Custom.Forms.Modal;
     using EvraTo.Framework.Common.Enumerations;
     using Framework.Common.Model.Forms;
     using TabIndex = Common.Module.Helper.TabIndex;
-    using EvraTo.Framework.Common.Library.Enumeration;
-    using EvraTo.Framework.Common.Library.SubscriptionService;
     using EvraTo.Contracts;
     using EvraTo.DataServices.Shared.Enumerations;
-    using EvraTo.Framework.Common.Library.Crew;
     using EvraTo.Framework.Common.Model.CrewNotifications;
     using EvraTo.Framework.Common.Model.CrewCompliance;
     using Microsoft.CSharp.RuntimeBinder;
     using EvraTo.Framework.Resource;
-    using EvraTo.Framework.Common.Model.Forms.SubscriptionService;
-    using EvraTo.Framework.Common.Library;
-    using EvraTo.Framework.Common.Library.FilesExport;
-    using EvraTo.Framework.Common.Module.Library;
-    using EvraTo.Framework.Common.Library.Extensions.Providers;
-    using EvraTo.Framework.Common.Library.Providers;
-    using EvraTo.Framework.Common.Module.Library.Ships.Import.Models;
     using EvraTo.DataServices.Shared;
-    using EvraTo.Framework.Common.Library.Export.CrewCheckListExport;
-    using EvraTo.Framework.Common.Library.FilesExport.Looping;
 
     /// <summary>
     /// Crew Compliance dialog view model.

@@ -20,18 +20,13 @@ using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using Telerik.Windows.Documents.Spreadsheet.Model;
 using Telerik.Windows.Documents.Spreadsheet.PropertySystem;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Enums.Enums;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Helper;
 using EvraTo.Framework.Common.Module.Helper.Data.Interface;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.Resources.Enums;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Desk;
-using EvraTo.Framework.Crew.ViewModel.Desk.CrewList;
-using EvraTo.Framework.Crew.ViewModelBase.Desk.Data;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
 

@@ -13,12 +13,10 @@ using EvraTo.Framework.Common.Model.CrewCompliance;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.Crew;
-using EvraTo.Framework.Common.Module.ViewModelBase.Partials;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.ViewModel.Crew;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -30,7 +28,6 @@ using System.Text;
 using System.Threading.Tasks;
 using EvraTo.Framework.Resource.Helpers;
 using Telerik.Windows.Documents.Spreadsheet.Expressions.Functions;
-using EvraTo.Framework.Common.Module.Factory;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

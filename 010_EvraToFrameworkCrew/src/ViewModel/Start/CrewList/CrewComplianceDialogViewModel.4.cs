@@ -7,27 +7,17 @@ using Telerik.Windows.Data;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.CrewCompliance;
 using EvraTo.Framework.Common.Module.Helper.Data;
-using EvraTo.Framework.Common.Module.Helper.Service.VesselService;
-using EvraTo.Framework.Common.Module.Helper.Service.VesselService.VesselContracts;
-using EvraTo.Framework.Common.Module.Helper.Service.VesselService.VesselServiceHelper;
-using EvraTo.Framework.Common.Module.Message.Data;
-using EvraTo.Framework.Common.Module.Navigation;
-using EvraTo.Framework.Common.Module.ViewModel.Crew.Base;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.Crew;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.ViewModel.Core;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.Lookups;
-using EvraTo.Framework.Crew.ViewModel.SignOnHelpers;
-using EvraTo.Framework.Crew.ViewModel.Start.Validation;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

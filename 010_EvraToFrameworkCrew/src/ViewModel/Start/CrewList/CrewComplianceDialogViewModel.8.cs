@@ -5,19 +5,11 @@ using System.Linq;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Navigation;
 using Telerik.Windows.Data;
-using EvraTo.DataServices.Shared.Constants;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.ShipSure.DAL.Dtos;
-using EvraTo.Framework.Common.Command;
 using EvraTo.Framework.Common.Extensions;
-using EvraTo.Framework.Common.Helper;
-using EvraTo.Framework.Common.Interface.DataServices;
-using EvraTo.Framework.Common.View.Controls;
-using EvraTo.Framework.Common.View.Dialog;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Dialog;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Resource.Controls;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList

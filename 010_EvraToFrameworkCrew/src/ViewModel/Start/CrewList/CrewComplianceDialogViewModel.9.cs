@@ -10,25 +10,15 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.CrewCompliance;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.Crew;
-using EvraTo.Framework.Common.Module.ViewModelBase.Garbage;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.Commands;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Contracts.Garbage;
-using EvraTo.Contracts.RecordRetrieval;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.DataServices.Shared.Contracts.FileDownloads;
-using EvraTo.DataServices.Shared.Contracts.RecordRetrieval;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.DataServices.Shared.Contracts.Crew.CrewListForVessel;
-using EvraTo.DataServices.Shared.Contracts.Admin;
-using EvraTo.Contracts.Custom.Crew.CrewFleetCompliance;
-using EvraTo.DataServices.Shared.Contracts.Crew.CrewFleetCompliance.UpComingGrid;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

@@ -8,11 +8,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
     using EvraTo.DataServices.Shared.Enumerations.Crew;
     using EvraTo.Framework.Common.Enumerations;
     using EvraTo.Framework.Common.Module.ViewModelBase;
-    using EvraTo.Framework.Common.Navigation;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Crew.Constants;
     using EvraTo.Framework.Resource;
-    using EvraTo.Framework.Common.Base;
     using System;
 
     /// <summary>

@@ -20,15 +20,12 @@ using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using Telerik.Windows.Documents.Spreadsheet.Model;
 using Telerik.Windows.Documents.Spreadsheet.PropertySystem;
 using EvraTo.Contracts;
-using EvraTo.Contracts.Attributes.Module;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.DataServices.Shared.Contracts.Crew.Search;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.DataServices.Shared.Enumerations.Forms.Meta;
 using EvraTo.Framework.Common.DataServices.NodeJsAPIServices;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
@@ -38,19 +35,14 @@ using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelBase.Patterns;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.Model;
-using EvraTo.Framework.Crew.Model.Common;
 using EvraTo.Framework.Crew.Model.Enums;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Data.CommonLogicViewModels;
 using EvraTo.Framework.Crew.ViewModel.Data.Helper;
-using EvraTo.Framework.Crew.ViewModel.View.Crew._05_Planning.BeforePlanning;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
-using EvraTo.Framework.Resource.Services;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

@@ -1,6 +1,5 @@
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Module.Patterns.CrewViewModel;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.DataServices.Shared.Contracts.Crew;

@@ -9,10 +9,8 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
-using EvraTo.Components.Crew.DataSurfaces.Crew;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Contracts.Custom.Illustrator;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts.Common;
@@ -32,18 +30,13 @@ using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard;
-using EvraTo.Framework.Common.ModuleNavigation.Vessels.Identity;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Reports.Services;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.Definitions;
-using EvraTo.Framework.Crew.ModuleNavigation.VesselCompliance;
 using EvraTo.Framework.Crew.Model;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp;
 using EvraTo.Framework.Crew.ViewModel.Start.CrewList.PayscaleAndAllowances;
-using EvraTo.Framework.Crew.ViewModelSql;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

@@ -7,35 +7,24 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.QueryParameters.Crew;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Crew;
-using EvraTo.Framework.UI.Service;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.QueryParameters.Log;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Crew.ViewModel.Credentialling.Tabs;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp;
-using EvraTo.Framework.Crew.ViewModel.Status;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Crew.ViewModel.Data.Taxonomy;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using System.Windows;
-using EvraTo.Framework.Crew.ViewModel.Crew.WorkingList;
-using EvraTo.DataServices.Shared.QueryParameters;
 using EvraTo.Framework.Common.Model;
-using EvraTo.DataServices.Shared.QueryParameters.Vessel;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Framework.Crew.ViewModel.Data.Extensions;
-using EvraTo.Framework.Common.Model.Vessel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

@@ -7,17 +7,14 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
     using EvraTo.Framework.Common.Model.Crew;
     using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;
-    using EvraTo.Framework.Common.Module.Selectors.Vessel;
     using EvraTo.Framework.Common.Module.ViewModel.Crew;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel.Menu;
     using EvraTo.Framework.Crew.ViewModel.Data;
-    using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Crew.ViewModel.Start.CrewList;
     using EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp;
-    using EvraTo.Framework.Crew.ViewModel.Start.CrewPlanning;
-    using EvraTo.Framework.Crew.ViewModel.Start.CrewPlanning.GanttView;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Crew;
     using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;

@@ -4,22 +4,12 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Linq;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Models.Wcf.Crew;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Crew.ViewModel.CrewList.SubModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Crew.ViewModel.Events;
-using EvraTo.Framework.Resource.Images;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.DataServices.Shared.Models.Wcf.Crew.SP;
 using EvraTo.Framework.Common.Helpers;
-using EvraTo.Framework.Crew.ViewModel.Contracts;
-using EvraTo.DataServices.ShipSure.Entity.EntityClasses;
-using EvraTo.Framework.Crew.ViewModel.Crew;
-using EvraTo.Framework.Crew.ViewModel.Interface;
-using EvraTo.Framework.Crew.ViewModel.CrewList.EntityViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Attributes;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
-using EvraTo.Framework.Common.Service;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Resources;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using CrewListDetailViewModel = EvraTo.Framework.Common.Module.ViewModelBase.CrewListDetailViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList

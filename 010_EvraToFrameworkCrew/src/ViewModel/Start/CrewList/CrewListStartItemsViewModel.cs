@@ -14,10 +14,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Common;
     using EvraTo.DataServices.Shared.Enumerations.Crew;
-    using EvraTo.DataServices.Shared.Enumerations.Crew.Progress;
     using EvraTo.Framework.Common.Messaging;
     using EvraTo.Framework.Common.Model;
-    using EvraTo.Framework.Common.Module.Interface.ViewModel;
     using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
     using EvraTo.Framework.Common.Module.ViewModel.Lookups;
     using EvraTo.Framework.Common.Module.ViewModelBase;

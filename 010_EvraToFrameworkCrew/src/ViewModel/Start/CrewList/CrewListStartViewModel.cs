@@ -2,7 +2,6 @@ using GalaSoft.MvvmLight.Messaging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.DataServices.Shared.Common.UserService;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
@@ -10,12 +9,10 @@ using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Helper.Crew;
-using EvraTo.Framework.Common.Module.Navigation;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Start.CrewList.Plan;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

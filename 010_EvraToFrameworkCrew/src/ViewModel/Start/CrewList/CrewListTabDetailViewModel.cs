@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 
 using EvraTo.Framework.Common.Services;
 
-using EvraTo.Framework.Resource.Localization;
 
 
 

@@ -19,7 +19,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.WPF.Controls.Commands;
 using EvraTo.Framework.Crew.ViewModel.Data;
 
 

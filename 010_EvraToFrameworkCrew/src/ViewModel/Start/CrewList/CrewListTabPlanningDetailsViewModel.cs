@@ -6,7 +6,6 @@ using EvraTo.Framework.Common.Module.Helper;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
-using EvraTo.Framework.Resource.Localization;
 
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList

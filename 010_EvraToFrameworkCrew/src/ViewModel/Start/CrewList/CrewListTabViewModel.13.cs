@@ -1,15 +1,11 @@
 using System;
 using System.Linq;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Module.Attributes.Gen3;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Data;
-using EvraTo.Framework.Common.ViewModel.Interface;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Properties;
-using EvraTo.Framework.Resource.CrewResource;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

@@ -7,7 +7,7 @@ using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.ModuleNavigation.CrewRiskAssessment;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList

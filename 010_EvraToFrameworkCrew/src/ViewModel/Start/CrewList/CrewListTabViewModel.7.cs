@@ -5,11 +5,9 @@ using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.ViewModel.Bootstrap;
-using EvraTo.Framework.Common.ViewModel.ErrorHandling;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using System;
 using System.Collections.Generic;
@@ -20,11 +18,9 @@ using System.Threading.Tasks;
 using System.Windows;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.ViewModel.Crewing;
 using EvraTo.Framework.Resource.Properties;
 using System.Windows.Interactivity;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
-using EvraTo.Framework.Common.Service.Module.Crew;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

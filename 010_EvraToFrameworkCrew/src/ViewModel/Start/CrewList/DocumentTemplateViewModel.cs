@@ -7,14 +7,11 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Crew.Enums;
-using EvraTo.Framework.Common.Model.Crew.Vetting;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.Module;
 using EvraTo.Framework.Common.Module.Helper.Data;
 using EvraTo.Framework.Common.Module.Helper.Data.Interface;
 using EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.ViewModel.Vetting.Vetting;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.UtilityHelpers.ConstantValues;
 using EvraTo.Framework.Common.ViewModel;
 using System.ComponentModel;
 using EvraTo.DataServices.Shared.Contracts.Vessel;

@@ -13,10 +13,8 @@ using Telerik.Windows.Documents.Spreadsheet.Utility;
 using Telerik.Windows.Data;
 
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Contracts.Custom.Exceptions;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.DataServices.Shared.Contracts.ShipSure;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 
 using EvraTo.Framework.Common;
@@ -24,26 +22,13 @@ using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Module.Exceptions;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Utility.InputDetection;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Documents.Crew;
-using EvraTo.Framework.Resource.Documents.Help;
-using EvraTo.Framework.Resource.Documents.Manual;
-using EvraTo.Framework.Resource.Documents.Schedule;
-using EvraTo.Framework.Resource.Localisation.RadGridView;
-using EvraTo.Framework.Resource.Messaging.Dialog;
-using EvraTo.Framework.Resource.Messaging.Messages;
 
-using EvraTo.Framework.Crew.DataAccess;
 using EvraTo.Framework.Crew.View.Start.CrewList;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.DirectCall;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
-using EvraTo.Framework.Crew.ViewModel.List;
-using EvraTo.Framework.Crew.ViewModel.Start.Channel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList {
     public partial class PlanningScheduleTabViewModel : TabItemViewModel<UserVesselHierarchyItem>

@@ -10,19 +10,14 @@ using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.Framework.Common.Attributes;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Model.Navigation;
-using EvraTo.Framework.Common.Module.Patterns.GlobalGistContextMenu;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.OtherViewModels.AddSignOn;
-using EvraTo.Framework.Crew.ViewModel.OtherViewModels.MonthlyCrew;
 using EvraTo.Framework.Crew.ViewModel.Start;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList

@@ -6,13 +6,10 @@ using Telerik.Windows.Controls;
 using System.Threading.Tasks;
 using System.Windows;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.Views.ModuleDetails;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.ViewModel.CustomException.JsonMessageViewModel;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.DataService;
 
 using Microsoft.Practices.Prism.Commands;
 using EvraTo.Framework.Common.Enumerations;
@@ -21,15 +18,11 @@ using Telerik.Windows.Controls.ScheduleView;
 using EvraTo.Framework.Common.Module.View;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.Framework.Common.Module.Security.Model;
-using EvraTo.DataServices.Shared.DataContracts.MPR.WCF.MPRPrincipal;
 using Telerik.Windows.Controls.Primitives;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
-using EvraTo.DataServices.Shared.DataContracts.Authentication.WCF.AuthenticationPrincipal;
 using System.Windows.Controls.Primitives;
-using EvraTo.Framework.Crew.Interfaces;
 using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList

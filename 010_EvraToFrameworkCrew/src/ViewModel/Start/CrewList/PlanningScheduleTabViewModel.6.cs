@@ -14,13 +14,10 @@ using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Crew.ViewModel.Data.RotationPlan;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Crew.ViewModel.Start.Contact;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.DataServices.Shared.Contracts.UserManagement;
 using EvraTo.Framework.Common.Model.Crew;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.DragDrop;
@@ -29,12 +26,9 @@ using Telerik.Windows.Data;
 using Telerik.Windows.Controls.ScheduleView;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Module.Patterns;
-using EvraTo.Framework.Common.Module.ViewModel.ConfirmationViews;
-using EvraTo.Framework.Common.Model.Crew.RulesOptimiser;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Model.Crew.BusinessLogic;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

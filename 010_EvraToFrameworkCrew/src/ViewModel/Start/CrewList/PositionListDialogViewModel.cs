@@ -10,7 +10,6 @@ using System.Windows;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.DataServices;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
-using EvraTo.Framework.Common.Framework.Helpers;
 using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.ViewModel;

@@ -17,11 +17,9 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Messaging;
-using EvraTo.Framework.Crew.ViewModel.Common;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Common.Helper.Page;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Model;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList

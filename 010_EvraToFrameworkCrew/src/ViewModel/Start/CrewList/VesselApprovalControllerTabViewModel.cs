@@ -1,8 +1,6 @@
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Crew.ViewModel.Start.CrewList.VesselApproval;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.ViewModel.ModularHierarchy;
-using EvraTo.Framework.Common.ViewModel.ModularHierarchy.Crew;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using System;

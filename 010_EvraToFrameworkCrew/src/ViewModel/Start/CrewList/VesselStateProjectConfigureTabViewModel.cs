@@ -2,15 +2,12 @@ using GalaSoft.MvvmLight.Command;
 using System;
 using System.Collections.Specialized;
 using System.Linq;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.Default.AppProcess;
-using EvraTo.Framework.Common.Services.Default.NavigationBehaviour;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 

@@ -1,12 +1,10 @@
 using System.Linq;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Icons;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
-using EvraTo.Framework.Common.Module.Controls.Extentions;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using GalaSoft.MvvmLight.Command;

@@ -6,7 +6,6 @@ using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.Patterns.Messages;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;

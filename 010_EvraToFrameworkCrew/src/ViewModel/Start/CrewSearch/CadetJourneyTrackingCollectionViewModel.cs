@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using System.Threading;
-using EvraTo.DataServices.Shared.Enumerations.Menu;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Crew.ViewModel.Start.CrewSearch;
 

@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.Enumerations;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch

@@ -11,7 +11,6 @@ using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.ViewModel.Data;

@@ -19,8 +19,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
     using EvraTo.Framework.Common.Module.ViewModel.Crew;
     using EvraTo.Framework.Common.Module.ViewModel.Lookups;
     using EvraTo.Framework.Common.Services;
-    using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
-    using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 
     public partial class CrewSearchViewModel : DetailViewModel
     {

@@ -12,19 +12,13 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Enumeration;
 using EvraTo.Framework.Common.Extensions;
-using EvraTo.Framework.Common.Helpers.Element;
-using EvraTo.Framework.Common.Helpers.IO;
-using EvraTo.Framework.Common.Helpers.Logging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.Crew;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
-using EvraTo.Framework.Common.Module.View.Start.CrewSearch;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
@@ -37,7 +31,6 @@ using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Framework.Common.ViewModel.Converter;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 {

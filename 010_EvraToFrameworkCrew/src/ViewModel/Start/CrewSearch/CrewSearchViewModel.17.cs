@@ -4,28 +4,20 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Navigation;
-using EvraTo.Framework.Common.Module.Enumerations;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
-using EvraTo.Framework.Common.Module.TypeDefinitions;
-using EvraTo.Framework.Common.Module.TypeExtensions;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.Model;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Crew.ViewModel.HelperObjects;
-using EvraTo.Framework.Crew.ViewModel.Start.CrewSearch.DialogView.ReAssignTechnicalFleet;
-using EvraTo.Framework.Crew.ViewModel.Start.CrewSearch.DialogView.ReAssignPlanningCell;
 using EvraTo.Framework.Common.Module.Helper;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Resource.Properties;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.Framework.Common.ViewModel.EntityWrapper;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Model;
-using EvraTo.DataServices.Shared.Interfaces.Crew;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 {

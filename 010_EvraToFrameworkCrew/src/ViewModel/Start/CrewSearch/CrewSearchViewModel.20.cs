@@ -10,10 +10,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
     using Framework.Common.Model;
     using Framework.Common.Model.Crew;
     using Framework.Common.ViewModel;
-    using Framework.Common.ViewModel.Data.Enumerations;
+    using static Framework.Common.ViewModel.Data.Enumerations;
     using Framework.Common.ViewModel.Menu;
     using Framework.Crew.ViewModel.Data;
-    using Framework.Crew.ViewModel.Data.Enumerations;
+    using static Framework.Crew.ViewModel.Data.Enumerations;
     using Framework.Crew.ViewModel.EntityWrapper;
     using Framework.Common.Module.Helper.Crew.EnumMetadataCache;
     using Framework.Common.Module.Patterns.ListDetailView;

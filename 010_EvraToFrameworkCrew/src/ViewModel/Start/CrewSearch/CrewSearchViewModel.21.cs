@@ -9,8 +9,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
     using System.Linq;
 
     using EvraTo.Framework.Common.Module.ViewModel.Crew;
-    using EvraTo.Framework.Common.Module.ViewModel.Crew.UserPreference;
-    using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Crew.ViewModel.Data;
 
     public partial class CrewSearchViewModel : DetailViewModel

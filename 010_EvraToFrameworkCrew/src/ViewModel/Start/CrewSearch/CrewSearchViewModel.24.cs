@@ -8,7 +8,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Crew;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 {

@@ -6,21 +6,14 @@ using Telerik.Windows.Controls;
 using Telerik.Windows.Documents.Spreadsheet.Model;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using EvraTo.Contracts.Enums;
-using EvraTo.Framework.Common.Module.Helper.Notification;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
-using EvraTo.Framework.Common.Module.Service.Diagnostic;
-using EvraTo.Framework.Common.Module.Service.Notification;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.ViewModel.Entity;
-using EvraTo.Framework.Common.ViewModel.Helper.Collection;
-using EvraTo.Framework.Common.ViewModel.Membership;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Resource.Common;
 using EvraTo.Framework.Crew.ViewModel.Data.Helper;
 using EvraTo.Framework.Resource.Helpers;
-using EvraTo.Framework.Crew.ViewModel.Data.ReportDataSource.DocumentExpirySearch;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch

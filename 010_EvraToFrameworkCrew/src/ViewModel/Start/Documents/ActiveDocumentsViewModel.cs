@@ -10,9 +10,7 @@ using EvraTo.Framework.Common.ViewModel;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Constant.Security;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Constant;
-using EvraTo.Framework.Common.Resource;
-using EvraTo.Framework.Common.Validation;
+using static EvraTo.Framework.Common.Constant;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
 {

@@ -4,18 +4,15 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Constant;
+using static EvraTo.Framework.Common.Constant;
 using EvraTo.Framework.Common.Constant.Security;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Resource;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Validation;
-using EvraTo.Framework.Resource.Validator;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
 {

@@ -8,10 +8,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Resource;
-using EvraTo.Framework.Common.Constant;
-using EvraTo.Framework.Common.Validation;
-using EvraTo.Framework.Resource.Validator;
+using static EvraTo.Framework.Common.Constant;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
 {

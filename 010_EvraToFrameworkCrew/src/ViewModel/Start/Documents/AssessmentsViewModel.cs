@@ -2,9 +2,6 @@
 
 using Microsoft.Practices.Unity;
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.Contracts.OperationalEvents;
-using EvraTo.DataServices.Shared.Contracts.Document;
-using EvraTo.DataServices.Shared.Services;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services.Default;
@@ -14,9 +11,6 @@ using Telerik.Windows.Controls;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using Telerik.Windows.Data;
-using EvraTo.Framework.Resource.Utils;
-using EvraTo.Framework.Common.Module.Contracts;
-using EvraTo.Framework.Common.DataProviders.Contracts;
 
 #endregion
 

@@ -8,7 +8,6 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Contracts.Custom.Crew.Policy;
 using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts.Common;

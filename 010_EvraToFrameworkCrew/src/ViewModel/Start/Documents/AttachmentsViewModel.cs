@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
@@ -13,7 +12,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Enumerations.Document;
-using EvraTo.Framework.Common.ViewModel.Commands;
 using EvraTo.Contracts.Custom.Crew;
 
 #endregion

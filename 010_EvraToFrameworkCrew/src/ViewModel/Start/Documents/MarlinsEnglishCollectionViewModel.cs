@@ -10,16 +10,13 @@ using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.Unity;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Commands;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Crew.Dialogs;
 
 
 #endregion

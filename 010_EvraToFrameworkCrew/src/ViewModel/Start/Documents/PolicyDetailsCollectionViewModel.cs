@@ -1,9 +1,7 @@
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Interfaces;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.ViewModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;

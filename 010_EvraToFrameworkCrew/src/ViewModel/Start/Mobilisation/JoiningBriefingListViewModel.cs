@@ -20,7 +20,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Services.Definition.Contracts.Modules;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
 {

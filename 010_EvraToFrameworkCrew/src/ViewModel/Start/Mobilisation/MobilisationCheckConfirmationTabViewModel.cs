@@ -12,7 +12,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
     using EvraTo.Framework.Common.Model.Icons;
     using EvraTo.Framework.Common.Module.Helper.Crew;
     using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
-    using EvraTo.Framework.Common.Module.ViewModel.Crew.Enumeration;
     using EvraTo.Framework.Common.ViewModel;
 
     /// <summary>

@@ -25,7 +25,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
     using Data;
     using DataServices.Shared.Contracts.Crew;
     using Data.Helper;
-    using Data.Enumerations;
+    using static Data.Enumerations;
     using DataServices.Shared.Contracts.Crew.Organisation;
     using Model;
     using Contracts.Custom;

@@ -9,8 +9,6 @@ using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Model.CrewMobilisationSetup;
-using EvraTo.Framework.Common.Model.SignOn;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Crew;
@@ -18,10 +16,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.Model;
-using EvraTo.Framework.Crew.ViewModel.CrewContract;
-using EvraTo.Framework.Crew.ViewModel.CrewPolicyAssignment;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.SignOn;
 using EvraTo.Framework.Resource;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation

@@ -10,16 +10,12 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.DataServices.API.Custom;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.Framework.Common.ViewGenerics;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Crew.Model;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
-using EvraTo.Framework.Common.Helper;
-using EvraTo.Framework.Crew.Helper;
 using EvraTo.Framework.Crew.ViewModel.Start.SubViewModels;
 using EvraTo.Framework.Common.Module.Helper;
 using EvraTo.Framework.Common.ViewModel;
@@ -27,11 +23,7 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Crew.ViewModel.Search.AvailableCrewSearchView;
-using EvraTo.Framework.Common.Module.Factories;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.Service;
-using EvraTo.Framework.Common.Module.CrewMob;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation

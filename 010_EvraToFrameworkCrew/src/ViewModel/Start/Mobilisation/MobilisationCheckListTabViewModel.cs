@@ -37,10 +37,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
     using System.Configuration;
     using DataServices.Shared.Enumerations;
     using DataServices.Shared.Enumerations.Crew;
-    using EvraTo.Framework.Common.Entity;
     using EvraTo.Framework.Common.Model.Crew;
     using Framework.Common.Model;
-    using EvraTo.Framework.Common.Http;
     using Framework.Crew.ViewModel.Data.Snapshot;
     using CefSharp;
     using SDBroker.DatabaseSpecific;
@@ -55,7 +53,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
     using System.Windows.Ink;
     using DataServices.Shared;
     using DataServices.Shared.Contracts.Crew;
-    using EvraTo.Shared;
     using Framework.Crew.ViewModel.Start.Mobilisation.AddTemplates;
     using Framework.Crew.ViewModel.Data.ManualCheckList;
     using Newtonsoft.Json;

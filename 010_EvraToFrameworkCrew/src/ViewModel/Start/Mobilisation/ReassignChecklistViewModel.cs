@@ -9,22 +9,16 @@ using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.Extensions;
-using EvraTo.Framework.Common.Misc;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.CrewNotifications;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.Module.ViewModel.Data.Model;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.Model;
-using EvraTo.Framework.Crew.ViewModel.Dialogs;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
-using EvraTo.Framework.Crew.ViewModel.Lists.Document;
-using EvraTo.Framework.Crew.ViewModel.Lists.Mobilisation;
-using EvraTo.Framework.Crew.ViewModel.Start.Document;
 using EvraTo.Framework.Crew.ViewModel.Start.Mobilisation;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation

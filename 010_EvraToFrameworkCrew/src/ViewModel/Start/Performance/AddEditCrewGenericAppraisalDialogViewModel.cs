@@ -3,7 +3,6 @@ using System;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.ViewModel;
 using System.Threading;
-using EvraTo.Framework.Common.View;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using System.ComponentModel;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;

@@ -15,7 +15,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.Dialog.Events;
 using EvraTo.Framework.Common.ViewModel;
 using System.Threading;
 using EvraTo.Framework.Common.Model.Icons;

@@ -9,7 +9,6 @@ using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.Framework.Common.Interface.Lookup;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
@@ -20,10 +19,8 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Contracts.Custom.Crew.Lookups;
 using EvraTo.Framework.Crew.Module.ViewModel.Lookups;
 using EvraTo.Framework.Crew.ViewModel.Lookups;
-using EvraTo.Framework.Common.Model.Formatter;
 using GalaSoft.MvvmLight.Messaging;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Performance

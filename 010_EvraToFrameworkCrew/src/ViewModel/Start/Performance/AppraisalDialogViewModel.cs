@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using EvraTo.Framework.Crew.Model;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Common.Command;
-using EvraTo.Framework.Common.Message.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
 using Microsoft.Practices.Prism.PubSubEvents;
-using EvraTo.Framework.Common.Message.Awards;
-using EvraTo.Framework.Crew.Message;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
 {

@@ -1,16 +1,13 @@
 using System.Windows;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.DataServices.Shared.EntityHelpers.Crew;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Controls;
 using EvraTo.Framework.Resource.Misc;
 using System.Collections.Generic;
-using EvraTo.Framework.Common.CustomControls;
 using EvraTo.Framework.Common.Model;
 using Telerik.Windows;
 using Telerik.Windows.Data;

@@ -5,8 +5,6 @@ using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.DataServices.Shared.Enumerations.Validation;
-using EvraTo.DataServices.Shared.Contracts.Common.Validation;
 using EvraTo.Framework.Crew.ViewModel.Data;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Performance

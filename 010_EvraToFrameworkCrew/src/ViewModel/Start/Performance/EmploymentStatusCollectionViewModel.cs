@@ -1,10 +1,7 @@
 using GalaSoft.MvvmLight.Command;
-using EvraTo.DataServices.Shared.Contracts.Operation.ManMining;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.CrossMessage;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Common.ViewModel.WaitIndicator;
 using EvraTo.Framework.Crew.ViewModel.Start.Attachment;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using EvraTo.Framework.Common.Messaging;
-using EvraTo.Framework.Common.Module.Patterns.Edit;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Misc;
 

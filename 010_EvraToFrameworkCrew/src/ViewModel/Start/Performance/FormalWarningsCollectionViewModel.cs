@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.DataServices.Shared.Services;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Icons;

@@ -3,15 +3,12 @@ using System.Windows;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.DataServices.Shared.EntityHelpers.Crew;
-using EvraTo.Framework.Common.CustomControls;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Controls;
 using EvraTo.Framework.Resource.Misc;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Performance

@@ -16,16 +16,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.ViewModel.Menu;
-    using EvraTo.Framework.Common.ViewModel.ReportParameter;
     using System.Windows.Threading;
     using EvraTo.Contracts.Custom.AppraisalManagement;
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.DataServices.Shared.Enumerations.Common;
     using EvraTo.DataServices.Shared.Enumerations.Crew;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;
-    using EvraTo.Framework.Common.Module.ViewModelBase.Crewing;
     using DataServices.ShipSure.DAL.ENTITY.EntityClasses;
-    using EvraTo.Framework.Common.ViewModelBaseTypes;
     using DataServices.ShipSure.DAL.HelperClasses;
     using Contracts.DtoClasses;
     using GalaSoft.MvvmLight.Command;
@@ -34,7 +31,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
     using EvraTo.Framework.Common.ModuleNavigation.Crew;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.Contracts.Custom.Crew;
-    using EvraTo.Framework.Common.ViewModel.StatusBar;
     using EvraTo.Contracts.DtoClasses.ReportLightTypes;
     using System.Linq.Expressions;
 

@@ -14,12 +14,10 @@ using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using System.Threading;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.ViewModel.BO.Crew;
 using EvraTo.Framework.Common.Model;
 using DateTimeExtended = EvraTo.Framework.Common.Enumeration.DateTimeExtended;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Framework.Common.BOR.Legacy;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Crew;
 

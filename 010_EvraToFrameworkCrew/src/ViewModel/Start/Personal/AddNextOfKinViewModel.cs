@@ -11,25 +11,19 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
     using System.Threading.Tasks;
     using EvraTo.Framework.Common.Events;
     using EvraTo.Framework.Common.Extensions;
-    using EvraTo.Framework.Common.Helper.Crewing;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Crew;
     using EvraTo.Framework.Common.Model.Icons;
     using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
-    using EvraTo.Framework.Common.Module.ViewModel.Crew.Enumeration;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.ViewModel.Menu;
     using EvraTo.Framework.Crew.ViewModel.Data;
-    using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
-    using EvraTo.Framework.Crew.ViewModel.Dialogs;
-    using EvraTo.Framework.Crew.ViewModel.MasterRecord;
-    using EvraTo.Framework.Crew.ViewModel.Start.Dialogs;
+    using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.DataServices.Shared.Contracts.Crew;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Crew;
-    using EvraTo.DataServices.ShipSure.DAL.Crew;
 
     public class AddNextOfKinViewModel : BaseNavigationViewModel
     {

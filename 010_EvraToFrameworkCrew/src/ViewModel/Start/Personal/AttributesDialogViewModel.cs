@@ -12,7 +12,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
     using EvraTo.DataServices.Shared.Contracts.Crew;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.Framework.Common.Module.Patterns;
-    using EvraTo.Framework.Common.Module.ViewModel.Crew.Enumeration;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;

@@ -9,14 +9,10 @@ using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Manager;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.View.Controls.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
-using EvraTo.Framework.Common.Module.ViewModel.Lookups.Supporting.Data;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.Model.Data;
 using EvraTo.Framework.Crew.ViewModel.Data;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Personal

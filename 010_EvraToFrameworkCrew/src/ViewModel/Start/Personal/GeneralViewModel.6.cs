@@ -34,29 +34,18 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
     using EvraTo.Framework.Common.DataServices.CoreApiServices;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.Model.Crew;
-    using EvraTo.Framework.Common.Utility;
-    using EvraTo.Framework.Resource.Helper.Crew;
     using EvraTo.Framework.Common.Module.Helper.Crew;
     using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Module.Helper;
-    using EvraTo.Framework.Common.DataServices.Constants;
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.Framework.Common.Module.ViewModelBase;
-    using EvraTo.DataServices.Shared.Enums;
     using EvraTo.Contracts.Custom.Security;
-    using EvraTo.Framework.Common.ViewModel.Services;
     using EvraTo.DataServices.Shared.Enumerations;
-    using EvraTo.DataServices.Shared.Contracts.Dashboard;
     using EvraTo.Framework.Common.Module.Patterns;
-    using EvraTo.DataServices.Shared.Contracts.Trial;
-    using EvraTo.DataServices.Shared.Contracts.Approval;
-    using EvraTo.Framework.Common.Module.ViewModel.Crew.Enumeration;
     using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-    using EvraTo.Contracts.Custom.Crew.Medical;
     using EvraTo.Contracts.Custom.Crew;
     using EvraTo.Framework.Common;
-    using EvraTo.Framework.Common.UIDialogManagementService.Parameters;
     #endregion Application Defined Namespaces
 
     /// <summary>

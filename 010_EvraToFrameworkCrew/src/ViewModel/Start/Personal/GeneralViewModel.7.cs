@@ -13,31 +13,20 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using System.Linq.Expressions;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Messaging;
-using EvraTo.Framework.Common.Messaging.Messages;
 using FleetResponse = EvraTo.DataServices.Shared.Contracts.Common.Custom.FleetResponse;
 using EvraTo.Framework.Common.Model;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.DataServices.Shared.Services;
-using EvraTo.Framework.Crew.Services;
-using EvraTo.Framework.Common.Module.ViewModelBase.Crew.CertificationMatrix;
-using EvraTo.Framework.Crew.ViewModel.Start.Crew.CertificationMatrix;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.Custom;
-using EvraTo.DataServices.Shared.Contracts.SpId;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.Helper;
 using EvraTo.Framework.Common.Module.Helper.Crew;
-using EvraTo.Framework.Common.Module.EventClasses;
-using EvraTo.DataServices.Shared.Utils;
-using EvraTo.Framework.Crew.ViewModel.Start.PlanningAndChesstable;
-using EvraTo.Framework.Crew.ViewModel.ViewModelHelpers.CertificationMatrix;
-using EvraTo.Framework.Crew.Extensions.Helper.CustomersAndContacts.Airport;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
 {

@@ -14,15 +14,10 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Model.CrewingEDS;
-using EvraTo.Framework.Common.Model.Lookup;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
-using EvraTo.Framework.Common.Module.Patterns.Search;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.Common;
 using EvraTo.Framework.Crew.Model;
-using EvraTo.Framework.Crew.View.Start.Personal.Dialog;
 using EvraTo.Framework.Resource;
 using CMPDashboard = EvraTo.Contracts.Custom.CMPDashboard;
 

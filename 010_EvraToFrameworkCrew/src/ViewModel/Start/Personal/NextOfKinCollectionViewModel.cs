@@ -14,14 +14,10 @@ using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
-using EvraTo.Framework.Common.Module.ViewModel.Crew.Enumeration;
-using EvraTo.Framework.Common.Models.AccessLogs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Crew.View.Dialog.Start;
-using EvraTo.Framework.Crew.View.Dialog.Start.Personal;
 using EvraTo.Framework.Crew.View.Start;
 using EvraTo.Framework.Crew.View.Start.Personal;
 

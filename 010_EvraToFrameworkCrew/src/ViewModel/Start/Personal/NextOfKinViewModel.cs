@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.ViewModel.RegisterUser;
 using EvraTo.Framework.Crew.ViewModel.Start.Personal;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Personal

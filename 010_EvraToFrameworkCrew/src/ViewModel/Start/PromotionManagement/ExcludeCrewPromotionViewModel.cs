@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Logging;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
@@ -12,10 +11,7 @@ using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.ShipSure.DAL;
-using EvraTo.Framework.Common.ModuleMessages.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.Contracts.Custom.Update;
-using EvraTo.DataServices.Shared.Common.Matrix;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModel;
 #endregion

@@ -3,7 +3,6 @@ using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Crew.ViewModel.Start.Attachment;
 using System.Threading;
-using EvraTo.Framework.Common.ModuleMessages.Crew;
 using System;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -20,7 +20,6 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
-using EvraTo.Framework.Common.Module.ViewModel.Crew.Enumeration;
 namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
 {
     /// <summary>

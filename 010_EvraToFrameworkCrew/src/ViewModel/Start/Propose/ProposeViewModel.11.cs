@@ -2,8 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.Framework.Common.Module.ConstantModel;
-using EvraTo.Framework.Common.Module.ConstantModel.Crew;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Model;
@@ -15,14 +13,12 @@ using EvraTo.Framework.Common.Module.Helper;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Module.Messenger;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Framework.Common.Model.Crew;
 using System.Threading;
-using EvraTo.Framework.Common.Module.ViewModelBase.ViewModel.Crew.Register;
 #endregion
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Propose

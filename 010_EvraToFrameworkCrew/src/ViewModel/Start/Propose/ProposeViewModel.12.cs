@@ -20,14 +20,11 @@ using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Framework.Common.Module.Helper.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.ObjectService.Data;
-using EvraTo.Framework.Common.ObjectService.Data.Lookup;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Crew.View.Start.Propose;
-using EvraTo.Framework.Resource.Services;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
 {

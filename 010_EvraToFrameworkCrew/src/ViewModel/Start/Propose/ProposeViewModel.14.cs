@@ -16,24 +16,17 @@ using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Extensions;
-using EvraTo.Framework.Common.Interfaces.Module;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.Helper.Constants;
-using EvraTo.Framework.Common.Module.Helper.ControlPermission;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Start.CalendarView;
-using EvraTo.Framework.Crew.ViewModel.Start.Details;
 using EvraTo.Framework.Crew.ViewModel.Start.Propose;
-using EvraTo.Framework.Resource.View.Crew.Start.Propose;
-using EvraTo.Framework.Resource.View.Start.TaskBoard.v2;
 
 #endregion 
 

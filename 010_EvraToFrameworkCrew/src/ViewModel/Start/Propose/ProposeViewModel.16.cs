@@ -10,7 +10,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
     using EvraTo.Framework.Common.Module.ViewModel.Crew;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Crew.ViewModel.Data;
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.DataServices.Shared.Enumerations.Common;

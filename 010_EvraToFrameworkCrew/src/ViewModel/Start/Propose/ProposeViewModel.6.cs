@@ -14,27 +14,18 @@ using System.Windows;
 using System.Windows.Controls;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Crewing;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.BusyAdorner;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.Attributes;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
-using EvraTo.Framework.Common.Module.ToastNotificationService;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
-using EvraTo.Framework.Crew.ViewModel.Planning.Lists.ExpiryList;
-using EvraTo.Framework.Crew.View.Planning.Common;
-using EvraTo.Framework.Resources;
-using EvraTo.Framework.Resources.Resources_Crew;
 using Module = EvraTo.Framework.Common.Module.Module;
-using EvraTo.Framework.Crew.ViewModel.Planning.Common;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
 {

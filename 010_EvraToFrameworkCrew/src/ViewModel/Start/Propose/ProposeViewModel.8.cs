@@ -5,25 +5,11 @@ using System.Threading;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.CommandWpf;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.SignOn;
-using EvraTo.Framework.Common.Exceptions;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Module.DataServiceClient;
-using EvraTo.Framework.Common.Module.FormNavigationLogic;
 using EvraTo.Framework.Common.Module.Helper.Crew;
-using EvraTo.Framework.Common.Module.Model.Common.Request;
-using EvraTo.Framework.Common.Module.ModuleNavigation.Crew;
-using EvraTo.Framework.Common.Module.Services;
-using EvraTo.Framework.Common.Module.Services.Mapper;
-using EvraTo.Framework.Common.Module.Services.Pdf;
-using EvraTo.Framework.Common.Module.Services.ResourcesService;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelBase.Collections;
-using EvraTo.Framework.Common.Module.ViewModelBase.Controls;
-using EvraTo.Framework.Common.Module.ViewModelBase.Mapper;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Data.FilterViewModels;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Propose

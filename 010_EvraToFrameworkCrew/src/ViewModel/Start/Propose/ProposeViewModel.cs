@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Crew.ViewModel.Start.CrewSearch;
-using EvraTo.Framework.Crew.ViewModel.Start.Propose.Core;
 using Action = System.Action;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Propose

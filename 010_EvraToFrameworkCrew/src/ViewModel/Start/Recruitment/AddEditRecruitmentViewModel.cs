@@ -18,16 +18,14 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
     using EvraTo.DataServices.Shared.Enumerations.Common;
     using EvraTo.DataServices.Shared.Enumerations.Crew;
     using EvraTo.Framework.Common.Extensions;
-    using EvraTo.Framework.Common.Extensions.Windows;
     using EvraTo.Framework.Common.Messaging;
     using EvraTo.Framework.Common.Model.Crew;
     using EvraTo.Framework.Common.Module.ViewModel.Lookups;
     using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.ViewModel.Validation;
     using EvraTo.Framework.Crew.ViewModel.Data;
-    using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
     using EnumsHelper = EvraTo.DataServices.Shared.Enumerations.EnumsHelper;
 
     public class AddEditRecruitmentViewModel : BaseNavigationViewModel

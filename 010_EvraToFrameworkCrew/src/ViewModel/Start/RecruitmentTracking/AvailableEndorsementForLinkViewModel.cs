@@ -5,18 +5,11 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Contracts.Crew;
-using EvraTo.DataServices.Shared.Contracts.Generic;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.Framework.Common.Key;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Generic;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
-using EvraTo.Framework.Common.Patterns;
-using EvraTo.Framework.Common.Utility;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Extension;
 using EvraTo.Framework.Common.Model.Icons;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking

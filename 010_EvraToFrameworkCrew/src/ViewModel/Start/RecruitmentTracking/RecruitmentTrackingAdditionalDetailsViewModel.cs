@@ -1,11 +1,9 @@
 using System;
-using EvraTo.Contracts.Generic;
 using EvraTo.DataServices.Shared.Enumerations;
 
 
 using System.Threading.Tasks;
 using System.Threading;
-using EvraTo.Framework.Common.Patterns;
 
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;

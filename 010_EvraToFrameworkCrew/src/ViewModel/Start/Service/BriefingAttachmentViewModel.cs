@@ -1,12 +1,8 @@
 using System;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Model.Request;
-using EvraTo.Framework.Common.Models.Entities;
-using EvraTo.Framework.Common.Models.Request;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Start.Attachment;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;

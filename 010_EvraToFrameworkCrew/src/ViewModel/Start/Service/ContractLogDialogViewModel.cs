@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts;
 using Microsoft.Practices.Prism.Composition;
-using EvraTo.DataServices.LLBLGenEntityClasses;
 using EvraTo.Contracts.Custom.Crew;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Service

@@ -3,7 +3,6 @@ using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.NavigationServices;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew;
 using EvraTo.Framework.Crew.ViewModel;

@@ -6,7 +6,6 @@ using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.Model.Start.Service;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Service
 {

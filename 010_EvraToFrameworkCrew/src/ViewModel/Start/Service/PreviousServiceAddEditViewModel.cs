@@ -27,8 +27,6 @@ using EvraTo.Framework.Common.Model.GrossPayroll;
 
 using EvraTo.Framework.Resource.Helpers;
 using EvraTo.Framework.Common.Module.Helper;
-using EvraTo.Framework.Common.Helper.QuickEntry;
-using EvraTo.Framework.Common.DataServices.CoreApiServices.SSShared;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Contracts.Vessel;

@@ -8,12 +8,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
 using EvraTo.Framework.Common.Messaging;
-using EvraTo.Framework.Common.Module.Messages;
-using EvraTo.Framework.Common.Module.Messages.Eventing;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Dialogs;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.Model;
 

@@ -1,8 +1,5 @@
 using Newtonsoft.Json;
 using Telerik.Windows.Documents.Spreadsheet.Model;
-using EvraTo.Framework.Crew.ViewModel.Documents.Briefing;
-using EvraTo.Framework.Crew.ViewModel.Documents.Policies;
-using EvraTo.Framework.Crew.ViewModel.Documents.TrainingMatrix;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Service
 {
@@ -18,18 +15,15 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Crew;
-    using EvraTo.Framework.Common.Model.Crew.Enumerations;
     using EvraTo.Framework.Common.Model.DocumentAPI;
     using EvraTo.Framework.Common.Model.GrossPayroll;
     using EvraTo.Framework.Common.Module.Helper;
     using EvraTo.Framework.Common.Module.Helper.Crew;
     using EvraTo.Framework.Common.Module.Helper.Data;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Crew.Helper;
     using EvraTo.Framework.Crew.ViewModel.Data;
     using EvraTo.Framework.Resource.Helpers;
     using EvraTo.Contracts.DtoClasses;
-    using EvraTo.Contracts.Schedule.Crew;
 
     public partial class ServiceCollectionViewModel
         : BaseEntityCollection<CrewServiceHistoryWrapper>

@@ -2,17 +2,11 @@ using GalaSoft.MvvmLight.Command;
 using Microsoft.Practices.Prism.Commands;
 using Telerik.Windows.Controls;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.Framework.Common.Interface.Crew;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.Common;
-using EvraTo.Framework.Common.Module.Constants;
-using EvraTo.Framework.Common.Module.Service.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Resource.DialogHelper;
-using EvraTo.Framework.Resource.DialogHelper.InputDialog;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Service
 {

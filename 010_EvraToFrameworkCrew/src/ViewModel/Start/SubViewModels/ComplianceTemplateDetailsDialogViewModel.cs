@@ -22,14 +22,12 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel.Crew;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.Helper;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
 using System.Diagnostics;
 using System.IO;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Crew.ViewModel.Start.VesselSureModule;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels
 {

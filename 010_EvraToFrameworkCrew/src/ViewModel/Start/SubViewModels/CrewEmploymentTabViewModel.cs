@@ -14,24 +14,17 @@ using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.Custom.GrossPayroll;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.Framework.Common.API;
-using EvraTo.Framework.Common.API.General;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Company;
-using EvraTo.Framework.Common.Model.Lookups.Code_Table.Payroll.Response;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.Services;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.Crew;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.ModuleNavigation;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.GrossPayroll;
-using EvraTo.Framework.Crew.View.Start.SubView;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels
 {

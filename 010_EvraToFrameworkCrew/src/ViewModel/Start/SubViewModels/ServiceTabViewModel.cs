@@ -11,7 +11,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Start.BioData;
 using EvraTo.Framework.Crew.ViewModel.Start.Service;
 using EvraTo.Framework.Crew.ViewModel.Start.SubViewModels;
-using EvraTo.Framework.Crew.Views;
 using EvraTo.Framework.Resource;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels

@@ -8,7 +8,6 @@ using System;
 using EvraTo.Contracts.Custom.Crew;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common;
-using EvraTo.Contracts.Crew;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
 {

@@ -3,7 +3,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
     #region Using Statements
 
     using System.Threading;
-    using EvraTo.Framework.Crew.ViewModel.Start.Crewing;
 
     #region .Net
 

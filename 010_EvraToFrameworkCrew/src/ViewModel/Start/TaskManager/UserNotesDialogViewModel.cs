@@ -1,12 +1,10 @@
 using GalaSoft.MvvmLight.Command;
 using System;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Attributes;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Navigation;
 using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Contracts.Custom.Crew;

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Framework.Common.Attributes;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Navigation;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager {
     /// <summary>

@@ -7,8 +7,6 @@ using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Services;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.DataServices.Shared.Helpers.FilterSortPage;
-using EvraTo.Framework.Common.Services.FilterSortPage;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.DataServices.Shared.Enumerations.Common;

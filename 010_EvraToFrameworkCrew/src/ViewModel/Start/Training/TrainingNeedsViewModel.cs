@@ -2,20 +2,13 @@ using GalaSoft.MvvmLight;
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.DataServices.Shared.Requests.Crew;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Enumeration.Crew;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns;
-using EvraTo.Framework.Common.Module.Patterns.Carousel;
-using EvraTo.Framework.Common.Module.Patterns.Carousel.Components;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Aggregation;
-using EvraTo.Framework.Common.Services.UserContext;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModelWrappers;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Training
 {

@@ -16,7 +16,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.ViewModel.Menu;
     using EvraTo.Framework.Crew.ViewModel.Data;
-    using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Crew.ViewModel.Data.Helper;
     using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
     using EvraTo.Framework.Resource.Helpers;

@@ -6,24 +6,15 @@ using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.Framework.Common.Attributes.Tokens;
-using EvraTo.Framework.Common.CacheManagement;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.Service;
-using EvraTo.Framework.Common.Service.Interface;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.Model;
-using EvraTo.Framework.Crew.ViewModel.Confirm.CrewList;
-using EvraTo.Framework.Crew.ViewModel.CrewPlanning;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
-using EvraTo.Framework.Crew.ViewModel.NickName;
-using EvraTo.Framework.Resource.Constants;
-using EvraTo.Framework.Resource.Utility;
 
 using GalaSoft.MvvmLight.Messaging;
 using Telerik.Windows.Controls.GridView;
@@ -35,7 +26,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.DataServices.Shared.Extensions;
 
 using Dataws = EvraTo.DataServices.Shared.Contracts;
 

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.Framework.Common.Model.Vessel;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Port;
 using EvraTo.Contracts;

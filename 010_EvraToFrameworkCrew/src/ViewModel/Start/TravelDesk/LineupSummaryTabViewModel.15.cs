@@ -10,19 +10,14 @@ using EvraTo.Framework.Resource;
 using EvraTo.Framework.Common.Enumerations;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.CustomEventArgs;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
-using EvraTo.Framework.Common.Module.ViewModel.Patterns;
 
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.DataServices.Shared.Extensions;
 
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.ViewModel.Patterns.ViewModel.Crew;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Model.Hotel;
 using EvraTo.Framework.Common.Model.CrewFly2c;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 

@@ -5,19 +5,16 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Constatnts;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
-using EvraTo.Framework.Common.Patterns.EventAggregator;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.Model;
 using EvraTo.Framework.Crew.Model.Enums;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
-using EvraTo.Framework.Crew.ViewModel.Overview;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
 {

@@ -5,7 +5,6 @@ using EvraTo.Framework.Crew.ViewModel.Start.Attachment;
 using System;
 using System.ComponentModel.Composition;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
-using EvraTo.Framework.Crew.ViewModel.Lookup;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 

@@ -1,6 +1,5 @@
 using System.Linq;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Framework.Common.EventID;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;

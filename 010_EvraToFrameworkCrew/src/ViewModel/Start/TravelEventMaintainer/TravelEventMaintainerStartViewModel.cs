@@ -10,7 +10,6 @@ using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using Telerik.Windows.Documents.Spreadsheet.Model;
 using Telerik.Windows.Documents.Spreadsheet.PropertySystem;
-using EvraTo.Contracts.Base;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Messaging;
@@ -25,10 +24,8 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.ViewModel.Data.Helper;
 using EvraTo.Framework.Resource.Helpers;
-using EvraTo.Framework.Crew.ViewModel.Data.Model;
 using EvraTo.Framework.Common.Module.ViewModel;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Framework.Common.ViewModel.Base;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 

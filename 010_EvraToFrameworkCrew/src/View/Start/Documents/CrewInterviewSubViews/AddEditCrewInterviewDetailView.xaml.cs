@@ -1,12 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Base;
-using EvraTo.Framework.Common.Module.HelperClasses;
-using EvraTo.Framework.Crew.View.Base;
 using static EvraTo.Framework.Common.Module.ExportMasterData.ExportProcessor;
 using System.Reflection;
-using EvraTo.Framework.Crew.If_Crew_Interview;
 using Telerik.Windows.Controls;
 
 namespace EvraTo.Framework.Crew.View.Start.Documents.CrewInterviewSubViews

@@ -1,11 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Base;
-using EvraTo.Framework.Common.Module.HelperClasses;
-using EvraTo.Framework.Crew.DocumentData;
-using EvraTo.Framework.Crew.View.Base;
-using EvraTo.Framework.Crew.View.Start.Documents.Defaults;
 
 namespace EvraTo.Framework.Crew.View.Start.Documents.DispensationSubViews
 {

@@ -1,11 +1,6 @@
-using EvraTo.Framework.Crew.View.Base;
-using EvraTo.Framework.Common.HelperClasses;
-using EvraTo.Framework.Crew.View.Start.Documents.Defaults;
-using EvraTo.Framework.Crew.ViewModel.Start.Certificates;
 using EvraTo.Framework.Common;
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Common.Base.ViewModelBase;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.FilesProvider;
 

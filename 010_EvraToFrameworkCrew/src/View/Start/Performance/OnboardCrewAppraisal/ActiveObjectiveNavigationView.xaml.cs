@@ -3,9 +3,7 @@ using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using EvraTo.Contracts;
 using EvraTo.DataServices.Shared;
-using EvraTo.Contracts.Info;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Common.NotifyProperty;
 
 namespace EvraTo.Framework.Crew.View.Start.Performance.OnboardCrewAppraisal
 {

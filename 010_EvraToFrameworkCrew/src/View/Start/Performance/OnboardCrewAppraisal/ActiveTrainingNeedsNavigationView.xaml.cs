@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.Common.Helper;
 using EvraTo.Contracts;
 using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Common;

@@ -7,7 +7,6 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Crew.ViewModel.Configuration;
 using EvraTo.Framework.Crew.ViewModel.Data.Helper;
 using EvraTo.Framework.Resource;
 

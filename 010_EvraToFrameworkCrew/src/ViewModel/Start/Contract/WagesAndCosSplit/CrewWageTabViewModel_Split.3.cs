@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EvraTo.Contracts.Crew;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Module;
@@ -11,17 +10,13 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Crew;
-using EvraTo.Framework.Common.Module.Utility;
-using EvraTo.DataServices.Shared.Common.Extensions;
 using ShowHelper = EvraTo.Framework.Common.Module.Utility.ShowHelper;
 using GalaSoft.MvvmLight.Command;
 using System.Linq;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.ViewModels.Lookups.Common;
 using EvraTo.Framework.Crew.Messages.Recruitment;
-using EvraTo.Framework.Common.ViewModels.Lookups.Crew;
 
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit

@@ -8,19 +8,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
     using Telerik.Windows.Controls;
     using EvraTo.Contracts.Custom.Crew;
     using EvraTo.DataServices.Shared.Contracts.Common;
-    using EvraTo.DataServices.Shared.Model.Crew;
-    using EvraTo.DataServices.Shared.Model.Crew.WageAndCos.SaveContextWageAndCos;
     using EvraTo.Framework.Common.Model;
-    using EvraTo.Framework.Common.Model.Crew.CrewWageAndCos;
     using EvraTo.Framework.Common.Module;
-    using EvraTo.Framework.Common.Module.Contract;
     using EvraTo.Framework.Common.Module.Helper;
-    using EvraTo.Framework.Common.Module.Helper.Common;
     using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
-    using EvraTo.Framework.Common.Module.Patterns.Messenger;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;
-    using EvraTo.Framework.Common.Module.Utils;
-    using EvraTo.Framework.Common.Module.ViewModel.Common;
     using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ViewModel;
@@ -29,8 +21,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
     using static EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.Enumerations.ContractMgmt;
     using static EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.Enumerations.Port;
     using static EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.WagePackageEnums;
-    using EvraTo.Framework.Common.Module.ViewModel.Crew.WageConfig.ViewModels;
-    using EvraTo.Framework.Resource.Localization;
     using WageRequest = EvraTo.DataServices.Shared.Model.Crew.WageAndCos.WageRequest;
 
     public partial class CrewWageTabViewModel_Split : TabItemViewModel

@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Common.Services;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.Helper.Data;
 using System.Threading.Tasks;
 using System.Windows;
 using Telerik.Windows.Controls.GridView;

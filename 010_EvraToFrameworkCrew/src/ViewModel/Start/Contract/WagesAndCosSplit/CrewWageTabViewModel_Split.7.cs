@@ -28,27 +28,15 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
     using EvraTo.Contracts.DtoClasses;
     using EvraTo.Framework.Common.DataServices.WebApiServices;
     using EvraTo.Framework.Common.Extensions;
-    using EvraTo.Framework.Common.HelperServices;
-    using EvraTo.Framework.Common.HelperServices.Interfaces;
     using EvraTo.Framework.Common.Messaging;
     using EvraTo.Framework.Common.Model.Crew;
-    using EvraTo.Framework.Common.Module.Converter;
-    using EvraTo.Framework.Common.Module.CustomControl;
     using EvraTo.Framework.Common.Module.Helper.Crew;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;
     using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Common.Module.ViewModelBase;
-    using EvraTo.Framework.Common.Patterns;
-    using EvraTo.Framework.Common.Patterns.Generator;
-    using EvraTo.Framework.Common.Patterns.ProjectedDataSource;
-    using EvraTo.Framework.Common.Patterns.ViewCommand;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Crew.Model.ViewModelBase.Contract;
-    using EvraTo.Framework.Crew.View.Start.Module.Contract;
     using EvraTo.Framework.Resource.Controls;
     using EvraTo.Framework.Resource.Helpers;
-    using EvraTo.Framework.Resource.Implements;
-    using EvraTo.Framework.Resource.Implements.Drawing;
     using static EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache.EnumMetadataExtensions;
     using Constants = EvraTo.Framework.Resource.Helpers.Constants;
 

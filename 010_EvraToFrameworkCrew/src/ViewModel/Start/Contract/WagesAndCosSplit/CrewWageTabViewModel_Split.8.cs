@@ -7,7 +7,6 @@ using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Framework.Common.Module.Helper.Crew.LookupCache.Factories;
-using EvraTo.Framework.Common.Module.Helper.Crew.WageCalculations.Enums;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;

@@ -1,5 +1,4 @@
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.Attributes;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.ViewModel;
 using Microsoft.Practices.ObjectBuilder2;
@@ -11,10 +10,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.Framework.Common.Module.Enum;
 using EvraTo.Framework.Common.Module.Helper;
-using EvraTo.Framework.Common.Module.MessageHandlers.MessageService.Contract;
-using EvraTo.Framework.Common.Module.Validations;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.Helper.Crew.LookupCache.Factories;
 using EvraTo.Framework.Common.Module.Helper.Crew.LookupCache.Interfaces;

@@ -15,12 +15,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.GanttView
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Crew;
-    using EvraTo.Framework.Common.Model.Crew.Request;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.ViewModel.Menu;
     using EvraTo.Framework.Crew.ViewModel.Data;
-    using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Crew.ViewModel.EntityWrapper.Generated;
     using EvraTo.Contracts.Custom.Crew;
     using EvraTo.Framework.Common.Module.Patterns.ListDetailView;

@@ -6,12 +6,9 @@ using Microsoft.Practices.Unity;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper.Generated;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Crew.Model.Start.CrewList.GanttView;
 using EvraTo.Framework.Common.Helpers;
-using EvraTo.Framework.Resource.Utils;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
-using EvraTo.Framework.Crew.Contracts.Services;
 using EvraTo.Framework.Common.Model.Crew;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.GanttView

@@ -3,8 +3,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.View;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.Module.View;
-using EvraTo.Framework.Crew.Properties;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 {

@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Data;
-using EvraTo.Framework.Common.ViewModelParameters.Crew;
 using EvraTo.Framework.Crew.Model;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.Data.Helper;
@@ -24,7 +23,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using Spire.Doc.Documents;
 using Spire.Doc;
 using Spire.Doc.Bookmarks;
-using EvraTo.Framework.Resource.Message;
 using Spire.Pdf.Graphics;
 using Path = System.IO.Path;
 

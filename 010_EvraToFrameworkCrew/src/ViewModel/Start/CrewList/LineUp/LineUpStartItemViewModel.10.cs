@@ -3,7 +3,6 @@ using GalaSoft.MvvmLight.Messaging;
 using Newtonsoft.Json;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.Framework.Common.DataServiceContracts.Common;
 using EvraTo.Framework.Common.DataServiceContracts.Custom;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.Enumerations;
@@ -28,18 +27,9 @@ using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts;
 using EvraTo.Framework.Common.Module.ViewModel;
 using System.Collections.Specialized;
-using EvraTo.Framework.Crew.ViewModel.Start.CrewPlanning;
-using EvraTo.Framework.Common.ViewModel.ScreenViewModel;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Messaging.Logging;
-using EvraTo.Framework.Common.Messaging.Logging.Enumerations;
-using EvraTo.DataServices.Shared.Utilities;
-using EvraTo.Framework.Crew.View.CrewingQualityFiles.CM05;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Common.Enumerations;
-using EvraTo.Framework.Common.DataServiceContracts.Admin.Users.Contracts;
-using EvraTo.Framework.Common.ViewModel.Start.WorkingLists;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 {

@@ -21,35 +21,23 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
-using EvraTo.Framework.Common.Module.Constant;
 using EvraTo.Framework.Common.Module.Helper;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.Helper.Data;
-using EvraTo.Framework.Common.Module.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
-using EvraTo.Framework.Common.Module.Service;
 using EvraTo.Framework.Common.Module.ViewModel.Crew;
-using EvraTo.Framework.Common.Module.ViewModel.Crew.ExtendedRelieverLogic;
-using EvraTo.Framework.Common.Module.ViewModel.Crew.UserPreference;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
-using EvraTo.Framework.Common.Module.ViewModel.Lookups.Meta.Data;
 using EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard;
-using EvraTo.Framework.Common.Module.ViewModel.Setting;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelBase.Common;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp.AgentContact;
-using EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp.AirportDetails;
-using EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp.CompanyDetail;
-using EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp.Notification;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 {

@@ -1,35 +1,20 @@
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 {
-    using EvraTo.Framework.Common.Module.Contracts;
-    using EvraTo.Framework.Common.Module.Data.ModuleSecurity;
     using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
     using EvraTo.Framework.Common.Module.ViewModel.Crew;
-    using EvraTo.Framework.Common.Module.ViewModel.Crew.UserPreference;
-    using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Common.ViewModel.Menu;
-    using EvraTo.Framework.Common.ViewModel.Module;
-    using EvraTo.Framework.Common.ViewModel.Modules;
     using EvraTo.Framework.Crew.ViewModel.Data;
-    using EvraTo.Framework.Crew.ViewModel.Data.Communication.Client.Page;
-    using EvraTo.Framework.Crew.ViewModel.Data.Communication.Client.Response.Page.CrewManagementRepository.CrewListRepository.LineUpRepository;
-    using EvraTo.DataServices.Shared.Wrapper.AppDepartmentRepository;
-    using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
-    using EvraTo.Framework.Crew.ViewModel.Start.CrewList.ContractList;
+    using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
     using System;
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading.Tasks;
     using System.Windows;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.ViewModel.Data.ModuleRelated.GICTable;
-    using EvraTo.Framework.Common.ViewModel.Module.Communication.Client.Response.Page.ModuleRepository.Crew.CrewPrintRepository.CrewPrint;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Crew;
-    using EvraTo.DataServices.Shared.Wrapper.CrewManagementRepository.CrewLineUpSetupRepository.CrewLineUpRepository;
-    using EvraTo.DataServices.Shared.Wrapper.CrewManagementRepository.CrewLineUpSetupRepository.CrewLineUpRepository.GridLayoutSetRepository;
     using GalaSoft.MvvmLight.Command;
-    using EvraTo.Framework.Common.ViewModel.Data.ModuleRelated.ModuleList;
-    using EvraTo.DataServices.Shared.Wrapper.DocRepository;
 
     public partial class LineUpStartItemViewModel : DetailViewModel
     {

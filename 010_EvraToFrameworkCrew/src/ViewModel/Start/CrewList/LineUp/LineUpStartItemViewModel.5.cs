@@ -10,22 +10,12 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Module.Commands;
-using EvraTo.Framework.Common.Module.Patterns.CloseView;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
-using EvraTo.Framework.Common.Module.Services.Crewing;
-using EvraTo.Framework.Common.Module.Services.Crewing.Navigation;
-using EvraTo.Framework.Common.Module.Utility;
-using EvraTo.Framework.Common.Module.ViewModel.Data.Annotation;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.SystemHandlers.Globalization;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.Services.LineUp;
 using EvraTo.Framework.Crew.View.Start.CrewList.LineUp;
-using EvraTo.Framework.Crew.ViewModel.Crewing.Assessment;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Movement;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 {

@@ -7,7 +7,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
     using EvraTo.DataServices.Shared.Enumerations.Crew;
     using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
     using EvraTo.Framework.Common.ViewModel.Menu;
-    using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 
     using System;
     using EvraTo.DataServices.Shared.Contracts.Common;

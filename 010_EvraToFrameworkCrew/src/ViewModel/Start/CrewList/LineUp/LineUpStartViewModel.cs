@@ -5,8 +5,6 @@ using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.Model.CoreModels;
-using EvraTo.Framework.Common.Module.ModelInterface;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -8,7 +8,6 @@ using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Crew.Model.Start.CrewList.CrewLanguages;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.Start.CrewList.PayscaleAndAllowances.Data;

@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.Module.Helper.Data.GridView;
 using EvraTo.Framework.Common.Module.Helper.Data.Interface.GridView;
 using EvraTo.Framework.Common.Module.ViewModelBase.Crew;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Resources;
 using CollectionExtensions = Telerik.Windows.Controls.CollectionExtensions;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.PayscaleAndAllowances

@@ -29,7 +29,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.Model;
-using EvraTo.Framework.Crew.Model.Resource;
 using EvraTo.Framework.Crew.Module.ViewModel.Lookups;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.Start.Attachment;

@@ -8,7 +8,6 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Controls;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
 {

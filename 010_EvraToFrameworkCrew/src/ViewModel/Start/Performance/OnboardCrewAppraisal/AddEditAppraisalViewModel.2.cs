@@ -17,13 +17,10 @@ using Telerik.Windows.Controls;
 using EvraTo.Contracts.Custom.AppraisalManagement;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.Custom.Performance;
-using EvraTo.Contracts.Custom.Vessels;
-using EvraTo.DataServices.Shared.Base;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Model.Global;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
@@ -32,7 +29,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.CrewMaintenance;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.Common;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
 {

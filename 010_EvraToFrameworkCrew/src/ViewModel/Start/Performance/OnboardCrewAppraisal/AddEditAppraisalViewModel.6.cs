@@ -8,25 +8,15 @@ using System.Threading.Tasks;
 using Telerik.Windows.Controls.Navigation;
 
 using EvraTo.Contracts;
-using EvraTo.Contracts.Model;
-using EvraTo.Contracts.Data;
 using EvraTo.Contracts.Custom.AppraisalManagement;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Crew.Common;
-using EvraTo.Framework.Common.Event;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.View.Custom;
-using EvraTo.Framework.Common.Interface;
 using EvraTo.Framework.Common.Module.ViewModelBase.CrewMaintenance;
-using EvraTo.Framework.Common.View.CustomView.CrewMaintenance;
 
-using EvraTo.DataServices.Shared.Contracts.Ownership;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Crewing;
-using EvraTo.DataServices.Shared.Contracts.Crewing.Complement;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;

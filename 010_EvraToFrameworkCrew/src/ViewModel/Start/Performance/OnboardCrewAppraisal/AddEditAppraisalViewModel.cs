@@ -5,28 +5,19 @@ using System.Windows;
 using System.Windows.Controls;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts.Custom.CrewOnBoard;
-using EvraTo.Framework.Common.Model.Chief.OnboardCrewing;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Module.BusinessLogic.Proxies;
-using EvraTo.Framework.Common.Module.CrewingLibrary.Validation.CrewProperties;
-using EvraTo.Framework.Common.Module.CrewLibrary.CrewRotationScheduler.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.CrewMaintenance;
-using EvraTo.Framework.Common.Module.ViewModelBase.Vessel.AppraisalEvaluationView;
-using EvraTo.Framework.Common.ModuleNavigation.Chief.OnboardCrewing;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.View.Start.Performance;
 using EvraTo.Framework.Crew.View.Start.Performance.OnboardCrewAppraisal;
-using EvraTo.Framework.Crew.ViewModel.Start.Chief.OnboardCrew;
 using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Crew.View.Appraisal;
-using EvraTo.Framework.Crew.ViewModel.Start.Chief.OnboardCrew.Appraisal;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
 {

@@ -15,7 +15,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Vessel;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.ViewModel.BaseInterfaces;
     using EvraTo.Framework.Common.Module.ViewModelBase;
 
     public class AddObjectiveNavigationViewModel : BaseNavigationViewModel

@@ -7,7 +7,6 @@ using EvraTo.Contracts.Custom.AppraisalManagement;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Validation;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
@@ -15,14 +14,10 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Validations;
-using EvraTo.Framework.Common.Validations.RuleCollection;
 using EvraTo.Framework.Common.ViewModel;
 using GalaSoft.MvvmLight.Messaging;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight;
-using EvraTo.Framework.Common.Module.ViewModel.Validators;
-using EvraTo.GenericCode;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
 {

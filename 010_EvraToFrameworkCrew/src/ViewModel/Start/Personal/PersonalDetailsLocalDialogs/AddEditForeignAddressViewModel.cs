@@ -5,8 +5,6 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Framework.Common.Constants;
-using EvraTo.Framework.Common.Enums;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -14,15 +14,13 @@ using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Helper;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelHelper;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Model.Icons;
 using Telerik.Windows.Controls;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Contracts.Custom.Crew.General;
 using EvraTo.Framework.Common.Model.Crew;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.Framework.Common.DataServices.CoreAPIHttpClient;
 using EvraTo.Framework.Common.Model.CrewNotifications;
 using EvraTo.Framework.Common.Services;
 using GalaSoft.MvvmLight.Command;

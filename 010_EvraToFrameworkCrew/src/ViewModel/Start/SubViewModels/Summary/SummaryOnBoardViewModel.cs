@@ -17,7 +17,6 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
-using EvraTo.Framework.Crew.ViewModel.Framework;
 using EvraTo.Framework.Crew.ViewModel.Start.Documents;
 using EvraTo.Framework.Crew.ViewModel.Start.Training;
 using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -12,7 +12,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.DataServices.Shared.Exceptions;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
@@ -21,8 +20,6 @@ using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.Model.Crew;
-using EvraTo.Framework.Crew.MVVMCRUDHelper;
 using EvraTo.Framework.Crew.ViewModel.Data;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary

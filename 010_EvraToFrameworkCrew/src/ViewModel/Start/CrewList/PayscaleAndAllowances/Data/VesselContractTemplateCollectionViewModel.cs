@@ -7,7 +7,6 @@ using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Base;
 using EvraTo.Framework.Crew.ViewModel.Data;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.PayscaleAndAllowances.Data
