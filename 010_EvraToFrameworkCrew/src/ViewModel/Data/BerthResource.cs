@@ -2,6 +2,7 @@ using Telerik.Windows.Controls;
 
 namespace EvraTo.Framework.Crew.ViewModel.Data
 {
+    using Resource = Telerik.Windows.Controls.Resource;
     /// <summary>
     /// One row of the Telerik scheduling view, carrying vessel, berth, rank and crew details for a
     /// single berth. These are plain auto-properties that raise no change notification, so values

@@ -30,6 +30,7 @@ using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Resource.Helpers;
 using KeyboardModifiers = Telerik.Windows.Controls.KeyboardModifiers;
 using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 #endregion Using NameSpaces
 

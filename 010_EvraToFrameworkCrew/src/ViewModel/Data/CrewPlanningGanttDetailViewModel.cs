@@ -29,6 +29,7 @@ using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EnumsHelper = EvraTo.DataServices.Shared.Enumerations.EnumsHelper;
 using Constants = EvraTo.Framework.Resource.Helpers.Constants;
 using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Data
 {

@@ -15,6 +15,7 @@ using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Crew.ViewModel.Data.Helper;
 using EvraTo.Framework.Resource.Helpers;
+using EmailTemplateDetail = EvraTo.Contracts.Custom.Common.EmailTemplateDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Data
 {

@@ -24,6 +24,8 @@ using EvraTo.Framework.Crew.Module.ViewModel.Lookups;
 using Telerik.Windows.Controls;
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.Crew;
+using CrewDocumentTypeLookup = EvraTo.Framework.Common.Model.Crew.CrewDocumentTypeLookup;
+using UserLookupControlViewModel = EvraTo.Framework.Crew.Module.ViewModel.Lookups.UserLookupControlViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Data
 {

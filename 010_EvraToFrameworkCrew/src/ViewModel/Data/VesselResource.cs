@@ -2,6 +2,7 @@ using Telerik.Windows.Controls;
 
 namespace EvraTo.Framework.Crew.ViewModel.Data
 {
+    using Resource = Telerik.Windows.Controls.Resource;
     /// <summary>
     /// One row of a schedule resource list, combining berth, vessel, rank and crew values for a
     /// single berth.

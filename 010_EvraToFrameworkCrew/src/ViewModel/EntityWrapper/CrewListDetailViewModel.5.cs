@@ -11,7 +11,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.View;
 using EvraTo.Contracts.DtoClasses;
-using DataServices.Shared.Extensions;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 
 namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper

@@ -21,6 +21,7 @@ using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Custom.Crew;
 using System.ComponentModel;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
 {

@@ -3,10 +3,8 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
     using System;
     using global::EvraTo.DataServices.Shared.Enumerations;
     using global::EvraTo.DataServices.Shared.Enumerations.Crew;
-    using global::EvraTo.Framework.Common.ContractRouter;
     using global::EvraTo.Framework.Common.Model;
     using global::EvraTo.Framework.Common.Model.Crew;
-    using global::EvraTo.Framework.Common.Model.Enum;
     using global::EvraTo.Framework.Common.Services;
     using global::EvraTo.Framework.Common.ViewModel;
     using static global::EvraTo.Framework.Common.CommonConstants;

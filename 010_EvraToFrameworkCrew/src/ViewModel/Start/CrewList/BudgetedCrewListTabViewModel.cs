@@ -29,6 +29,7 @@ using EvraTo.Framework.Crew.ViewModel.Data;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {
+    using Module = EvraTo.Framework.Common.Model.SharedAPI.Module;
     public class BudgetedCrewListTabViewModel : TabItemViewModel<UserVesselHierarchyItem>
     {
         #region Fields

@@ -34,6 +34,7 @@ using EvraTo.Framework.Crew.Model;
 using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using static EvraTo.Framework.Common.Module.ViewModel.Lookups.CustomLookupViewModel<EvraTo.Framework.Common.Module.ViewModel.Lookups.Data.PortLookupWrapper>;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

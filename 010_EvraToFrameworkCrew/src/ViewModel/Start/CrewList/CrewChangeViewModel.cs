@@ -36,6 +36,7 @@ using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Resource;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 #endregion << Using >>
 

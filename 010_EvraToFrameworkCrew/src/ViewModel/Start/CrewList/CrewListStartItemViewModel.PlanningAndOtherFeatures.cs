@@ -15,7 +15,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using Telerik.Windows.Controls;
-using global::EvraTo.DataServices.Shared.Model.Crew.MarketRates;
 using System.Windows;
 using GalaSoft.MvvmLight.CommandWpf;
 using System.Windows.Interop;

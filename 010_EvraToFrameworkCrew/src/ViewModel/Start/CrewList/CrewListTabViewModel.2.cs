@@ -32,6 +32,7 @@ using System.Linq;
 using Telerik.Windows.Controls.RichTextBoxUI.Commands;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

@@ -19,6 +19,7 @@ using System.Globalization;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {
+    using Module = EvraTo.Framework.Common.Model.SharedAPI.Module;
     public partial class CrewListTabViewModel : TabItemViewModel<UserVesselHierarchyItem>
     {
         #region Variable 

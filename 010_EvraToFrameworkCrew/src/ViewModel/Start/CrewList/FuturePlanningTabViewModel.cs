@@ -46,6 +46,7 @@ using EvraTo.Framework.Resource.Helpers;
 using Constants = EvraTo.Framework.Resource.Helpers.Constants;
 using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
 using ExtensionMethods = EvraTo.Framework.Common.Extensions.ExtensionMethods;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

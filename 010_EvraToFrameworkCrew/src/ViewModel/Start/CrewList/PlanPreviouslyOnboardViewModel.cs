@@ -20,6 +20,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.Model;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Custom.Crew;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

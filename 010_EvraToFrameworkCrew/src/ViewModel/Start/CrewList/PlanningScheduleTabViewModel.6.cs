@@ -29,6 +29,7 @@ using EvraTo.Framework.Common.Module.Patterns;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Common.Services;
 using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

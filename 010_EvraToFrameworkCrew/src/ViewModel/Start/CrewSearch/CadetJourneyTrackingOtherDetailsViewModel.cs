@@ -22,6 +22,7 @@ using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Contracts.Custom.Document;
+using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 {

@@ -28,6 +28,7 @@ using EvraTo.Contracts.Custom.Document;
 using EvraTo.Framework.Common.Model.CrewCompliance;
 using System.Threading;
 using System.Threading.Tasks;
+using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 {

@@ -10,27 +10,19 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
     using Common.Extensions;
     using Common.ViewModel;
     using Common.Module.ViewModelBase;
-    using Common.Module.Message.DataMessage;
-    using Common.Module.Patterns.TaskMgmt.Definition;
     using Common.Module.Patterns.Tabs;
-    using Common.Module.Patterns.MessageMgmt.Interface;
     using Common.ModuleNavigation.Crew;
-    using Common.ViewModel.Generic;
-    using Common.ViewModel.Loader;
     using Contracts.Custom.Crew;
     using DataServices.Shared.Enumerations;
     using DataServices.Shared.Enumerations.Crew;
     using Newtonsoft.Json;
-    using Common.Module.Patterns.MessageMgmt.Token;
     using Data;
     using DataServices.Shared.Contracts.Crew;
     using Data.Helper;
     using static Data.Enumerations;
-    using DataServices.Shared.Contracts.Crew.Organisation;
     using Model;
     using Contracts.Custom;
     using Start.CrewList;
-    using DataServices.Shared.Contracts.Crew.Forms;
     #endregion
 
     public partial class MobilisationCheckListTabViewModel : TabItemViewModel<BaseScrollItem<CrewWorkingList>>

@@ -13,54 +13,29 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
 
     using Telerik.Windows.Controls;
 
-    using Framework.Common.Common.Module.ModuleViewTriggerActions;
     using Framework.Common.Module.Patterns.Tabs;
     using Framework.Common.Module.ViewModelBase;
     using Framework.Common.ModuleNavigation.Crew;
     using Framework.Common.Services;
     using Framework.Common.ViewModel;
-    using Framework.Crew.Common;
-    using Framework.Crew.Common.Constants;
-    using Framework.Crew.Common.Extensions;
     using Framework.Crew.Model;
     using Framework.Crew.ViewModel.Data;
     using Framework.Crew.ViewModel.EntityWrapper;
-    using Framework.Crew.ViewModel.Start.ModulesWorkingLists;
-    using Framework.Crew.ViewModel.Start.Mobilisation.CheckList.NextAssignment;
-    using Framework.Crew.ViewModel.Start.Mobilisation.ExternalCommand;
-    using Framework.Crew.ViewModel.Start.Mobilisation.ManualCheck.NextAssignment;
     using Framework.Crew.ViewModel.Start.SubViewModels;
-    using Framework.Common.ModuleNavigation.Crew.CrewAssignmentManagement;
-    using Framework.Common.ModuleNavigation.Crew.CrewCompliance;
     using DataServices.Shared.Contracts.Common;
-    using Contracts.Crew.ResponseContracts;
     using System.Configuration;
     using DataServices.Shared.Enumerations;
     using DataServices.Shared.Enumerations.Crew;
     using EvraTo.Framework.Common.Model.Crew;
     using Framework.Common.Model;
-    using Framework.Crew.ViewModel.Data.Snapshot;
     using CefSharp;
-    using SDBroker.DatabaseSpecific;
-    using SDBroker.EntityClasses;
-    using SDBroker.FactoryClasses;
-    using SDBroker.HelperClasses;
-    using SDBroker;
-    using SDBroker.Linq;
-    using Framework.Crew.Processor.Processes.Processes;
     using EvraTo.Contracts.Custom.Crew;
     using Telerik.Windows.Documents.Fixed.Model.Presentation;
     using System.Windows.Ink;
     using DataServices.Shared;
     using DataServices.Shared.Contracts.Crew;
-    using Framework.Crew.ViewModel.Start.Mobilisation.AddTemplates;
-    using Framework.Crew.ViewModel.Data.ManualCheckList;
     using Newtonsoft.Json;
-    using Framework.Common.Model.ConfirmMessage;
-    using Framework.Common.UI.Popups;
     using Resource;
-    using Framework.Common.Common.Module;
-    using Common.Interfaces.Crew;
 
     /// <summary>
     /// MobilisationChecklistTabViewModel to show MobilisationChecklist.

@@ -19,6 +19,7 @@ using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Other
 {
+    using Module = EvraTo.Framework.Common.Model.SharedAPI.Module;
     /// <summary>
     /// Tab listing every hazardous-occurrence report for one seafarer; a selected row can open that
     /// incident in the HazOcs module when the user has access to it.

@@ -22,6 +22,7 @@ using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Crew.Module.ViewModel.Lookups;
 using EvraTo.Framework.Crew.ViewModel.Lookups;
 using GalaSoft.MvvmLight.Messaging;
+using UserLookupControlViewModel = EvraTo.Framework.Crew.Module.ViewModel.Lookups.UserLookupControlViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
 {

@@ -22,7 +22,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
     using EvraTo.DataServices.Shared.Enumerations.Common;
     using EvraTo.DataServices.Shared.Enumerations.Crew;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;
-    using DataServices.ShipSure.DAL.ENTITY.EntityClasses;
     using DataServices.ShipSure.DAL.HelperClasses;
     using Contracts.DtoClasses;
     using GalaSoft.MvvmLight.Command;

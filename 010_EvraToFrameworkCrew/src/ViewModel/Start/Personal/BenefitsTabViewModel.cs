@@ -14,7 +14,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
     using Common.ViewModel;
     using Common.ViewModel.Menu;
     using Common.Model.Crew;
-    using Framework.Common.ViewModel.Navigation;
     using Model;
 
     public class BenefitsTabViewModel : TabItemViewModel<BaseScrollItem<DataServices.Shared.Contracts.Crew.CrewWorkingList>>

@@ -17,7 +17,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Start.Personal;
 using System.ComponentModel;
-using DataService.ShipSure.DAL.Enum;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Messaging;
 using GalaSoft.MvvmLight.Messaging;

@@ -17,6 +17,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using Telerik.Windows.Controls.GridView;
+using RecruitmentTrackingSearchRequest = EvraTo.Framework.Common.Model.Crew.RecruitmentTrackingSearchRequest;
 
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking

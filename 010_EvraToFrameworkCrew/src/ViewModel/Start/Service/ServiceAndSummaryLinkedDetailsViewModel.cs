@@ -16,6 +16,7 @@ using EvraTo.Framework.Crew.ViewModel.Data;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Service
 {
+    using Module = EvraTo.Framework.Common.Model.SharedAPI.Module;
     /// <summary>
     /// Tab listing records linked to one service period; Navigate opens the selected record's own
     /// screen only when the matching security key permission or module is present, otherwise the

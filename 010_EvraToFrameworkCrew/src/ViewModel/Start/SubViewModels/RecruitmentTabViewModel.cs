@@ -14,7 +14,6 @@ using EvraTo.Framework.Crew.ViewModel.Start.Documents;
 using EvraTo.Framework.Crew.ViewModel.Start.Recruitment;
 using EvraTo.Framework.Crew.ViewModel.Start.SubViewModels;
 using EvraTo.Framework.Resource;
-using DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using Telerik.Windows.Controls;
-using DataServices.Start;
 using EvraTo.DataServices.Shared;
 #endregion
 

@@ -3,8 +3,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
     using System.Linq;
     using GalaSoft.MvvmLight.Command;
     using Microsoft.Practices.Unity;
-    using Model.Crew.CrewWage;
-    using Model.Crew.SaveContext.Wage;
     using Telerik.Windows.Controls;
     using EvraTo.Contracts.Custom.Crew;
     using EvraTo.DataServices.Shared.Contracts.Common;

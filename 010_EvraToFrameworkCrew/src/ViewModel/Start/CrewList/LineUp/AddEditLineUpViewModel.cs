@@ -10,6 +10,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.Module.ViewModel.Lookups;
+using UserLookupControlViewModel = EvraTo.Framework.Crew.Module.ViewModel.Lookups.UserLookupControlViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 {

@@ -34,6 +34,7 @@ using PatternsHelper = EvraTo.Framework.Common.Module.ViewModel.Data.Enumeration
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 {
+    using Module = EvraTo.Framework.Common.Model.SharedAPI.Module;
     /// <summary>
     /// Contains Lineup details
     /// </summary>

@@ -32,6 +32,8 @@ using EvraTo.Framework.Crew.Model;
 using EvraTo.Framework.Crew.Module.ViewModel.Lookups;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.Start.Attachment;
+using CrewDocumentTypeLookup = EvraTo.Framework.Common.Model.Crew.CrewDocumentTypeLookup;
+using UserLookupControlViewModel = EvraTo.Framework.Crew.Module.ViewModel.Lookups.UserLookupControlViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Documents.DispensationSubViewModels
 {
