@@ -14,25 +14,23 @@ using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Model.SharedData;
 using EvraTo.Framework.Common.Module.Helper;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.Properties;
 using EvraTo.Framework.Crew.ViewModel.Data.Helper;
 using EvraTo.Framework.Crew.ViewModel.Data.Interface;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Resource.Helpers;
 using KeyboardModifiers = Telerik.Windows.Controls.KeyboardModifiers;
 using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 #endregion Using NameSpaces
 

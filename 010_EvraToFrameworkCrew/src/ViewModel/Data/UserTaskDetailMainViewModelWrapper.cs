@@ -15,7 +15,6 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Module.Controls;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
@@ -25,6 +24,8 @@ using EvraTo.Framework.Crew.Module.ViewModel.Lookups;
 using Telerik.Windows.Controls;
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.Crew;
+using CrewDocumentTypeLookup = EvraTo.Framework.Common.Model.Crew.CrewDocumentTypeLookup;
+using UserLookupControlViewModel = EvraTo.Framework.Crew.Module.ViewModel.Lookups.UserLookupControlViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Data
 {

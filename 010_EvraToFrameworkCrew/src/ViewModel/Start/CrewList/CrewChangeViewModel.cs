@@ -11,47 +11,32 @@ using GalaSoft.MvvmLight.Messaging;
 
 using Microsoft.Practices.ObjectBuilder2;
 
-using EvraTo.DataServices.Shared.Contracts.Certificate;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.DataServices.Shared.Contracts.FileShareManager.Response;
-using EvraTo.DataServices.Shared.Contracts.PermissionsCustom;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Messaging;
-using EvraTo.Framework.Common.Messaging.RegistrationServices;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.GrossPayroll;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.SSCrewing;
 using EvraTo.Framework.Common.Module.Helper;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
-using EvraTo.Framework.Common.Module.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.Module.ViewModel.Certificates;
-using EvraTo.Framework.Common.Module.ViewModel.Common.FileShareManager;
 using EvraTo.Framework.Common.Module.ViewModel.Crew;
-using EvraTo.Framework.Common.Module.ViewModel.Crew.Data;
-using EvraTo.Framework.Common.Module.ViewModel.Crew.Enumeration;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
-using EvraTo.Framework.Common.Module.ViewModel.RiskManagement;
-using EvraTo.Framework.Common.Module.ViewModel.RiskManagement.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
-using EvraTo.Framework.Common.Navigation;
-using EvraTo.Framework.Common.Security;
-using EvraTo.Framework.Common.Session;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.SSCrewing;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Resource;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 #endregion << Using >>
 
