@@ -9,7 +9,6 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Common;
 using Constant = EvraTo.Framework.Common.Constant;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data

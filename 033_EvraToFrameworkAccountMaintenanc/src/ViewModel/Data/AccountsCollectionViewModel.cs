@@ -8,11 +8,9 @@ using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Utility.Helpers;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Utility;
 using System.Linq;
 using EvraTo.Framework.Common.Model;
 using System.Windows;

@@ -2,7 +2,6 @@ using System;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Localization;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
 {

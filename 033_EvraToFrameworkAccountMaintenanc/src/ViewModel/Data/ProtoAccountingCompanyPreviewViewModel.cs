@@ -4,11 +4,7 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelBase.DrillThrough;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Localization;
-using EvraTo.Framework.Common.Services.Localization.Interface;
-using EvraTo.Framework.Common.ViewModel.Contracts.Accounts;
 using EvraTo.Framework.Resource;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data

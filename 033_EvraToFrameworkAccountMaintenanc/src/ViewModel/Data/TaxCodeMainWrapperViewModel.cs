@@ -5,7 +5,6 @@ using System.Linq;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.DtoClasses.TaxCodeMainTypes;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.Common.Model.Crewing;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 

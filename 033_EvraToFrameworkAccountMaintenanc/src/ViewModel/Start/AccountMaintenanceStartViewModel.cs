@@ -2,7 +2,6 @@ using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.ModuleNavigationService.VesselHierarchy;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start
 {

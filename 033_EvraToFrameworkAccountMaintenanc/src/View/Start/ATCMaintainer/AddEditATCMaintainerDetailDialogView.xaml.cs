@@ -2,17 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.Contract;
-using EvraTo.Framework.Resource.Constant;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Helper;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Common.Helper;
-using EvraTo.Framework.Resource.Service;
-using EvraTo.Framework.Ledger.Constant;
-using EvraTo.Framework.Common.Service;
-using EvraTo.Framework.Resource.Service.Constant;
-using EvraTo.DataServices.ShipSure.DAL.ToolsProcedure;
 using EvraTo.Framework.Common;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.ATCMaintainer

@@ -6,10 +6,8 @@ using Microsoft.Practices.Unity;
 using EvraTo.Contracts;
 using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.Interfaces;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Logs;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.Analysis
 {

@@ -1,25 +1,13 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.AccountMaintenance.Helper;
-using EvraTo.Framework.AccountMaintenance.Model.Help;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using EvraTo.Framework.Common.Contract;
-using EvraTo.Framework.Resource.Constant;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Helper;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Common.Helper;
-using EvraTo.Framework.Resource.Service;
-using EvraTo.Framework.Ledger.Constant;
-using EvraTo.Framework.Ledger.DataContract.LedgerDTO;
-using EvraTo.Framework.Ledger.ViewModel;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Ledger.Model.Help;
-using EvraTo.Framework.Ledger.DataContract;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.BudgetAnalysis
 {

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Practices.Unity;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.AccountMaintenance.BaseClass;
 using EvraTo.Framework.Resource;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.CurrencyMaintenance

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Interactivity;
-using EvraTo.Framework.Common.Module.Common;
-using EvraTo.Framework.Common.Module.Message;
 using Microsoft.Practices.Unity;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityBankStatement;
 using Telerik.Windows.Controls;

@@ -2,19 +2,10 @@ using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
-using EvraTo.Framework.Resource.ErrorMessages;
-using EvraTo.Framework.Resource.Utilities;
-using EvraTo.Framework.Resource.EventArgs;
-using EvraTo.Framework.Resource.Utilities.Export;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
-using EvraTo.Framework.Resource.Interface;
-using EvraTo.Framework.AccountMaintenance.ViewModels.Start.EntityReports;
 using Telerik.Windows.Controls.FilterEditors;
 using CefSharp.Wpf;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Resource.ServiceFactory.DataServices.Utilities;
-using EvraTo.Framework.AccountMaintenance.Model.Start.EntityReports;
-using EvraTo.Framework.Resource.ServiceFactory.DataServices.AMDataServices;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.EntityReports
 {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.AccountMaintenance.Properties;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start;
 using EvraTo.Framework.Common;
 

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using EvraTo.Framework.AccountMaintenance.Properties;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start;
 using Telerik.Windows.Controls;
 

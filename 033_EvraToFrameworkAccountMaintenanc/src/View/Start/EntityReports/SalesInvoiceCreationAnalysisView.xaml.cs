@@ -1,7 +1,5 @@
 using System.Windows.Controls;
-using EvraTo.Framework.AccountMaintenance.Properties;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start;
-using EvraTo.Framework.Resource.Messages;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.EntityReports
 {

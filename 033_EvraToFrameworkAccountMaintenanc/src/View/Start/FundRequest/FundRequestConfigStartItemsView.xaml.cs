@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Resource.UserState;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.FundRequest
 {

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Resource.Model;
 using Telerik.Windows.Controls;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.InterCompanySettlement

@@ -1,7 +1,6 @@
 #region Using Directives
 
 using System.Windows.Controls;
-using EvraTo.Framework.Resource.BusyIndicator;
 
 #endregion
 

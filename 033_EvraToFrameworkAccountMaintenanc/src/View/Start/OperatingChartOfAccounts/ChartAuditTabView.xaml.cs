@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using EvraTo.Framework.Resource.BusyIndicator;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.OperatingChartOfAccounts
 {

@@ -2,7 +2,6 @@
 
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Resource.BusyIndicator;
 
 #endregion
 

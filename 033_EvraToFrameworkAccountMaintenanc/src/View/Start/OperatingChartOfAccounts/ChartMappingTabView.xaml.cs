@@ -4,11 +4,8 @@ using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using EvraTo.Framework.AccountMaintenance.Contract;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAccounts;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Interface;
-using EvraTo.Framework.Resource.ViewModel;
 
 #endregion // Namespaces
 

@@ -2,10 +2,8 @@
 
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.AccountMaintenance.Contract;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAccounts;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Resource.ViewModel;
 using EvraTo.Framework.Resource;
 #endregion
 

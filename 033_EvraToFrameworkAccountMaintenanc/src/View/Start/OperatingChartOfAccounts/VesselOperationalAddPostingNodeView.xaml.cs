@@ -2,9 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAccounts;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Resource.ViewModel;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.AccountMaintenance.Contract;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.OperatingChartOfAccounts
 {

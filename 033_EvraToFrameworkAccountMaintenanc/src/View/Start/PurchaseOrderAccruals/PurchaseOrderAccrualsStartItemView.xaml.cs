@@ -2,9 +2,7 @@
 
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.AccountMaintenance.Properties;
 using EvraTo.Framework.AccountMaintenance.ViewModel;
-using EvraTo.Framework.Resource.Model;
 
 #endregion
 

@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using EvraTo.DataServices.Shared;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports;
-using EvraTo.Framework.Ledger.ViewModel.Chart;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.Reports
 {

@@ -2,9 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using EvraTo.DataServices.Shared;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Common.Module.View;
-using EvraTo.Framework.Common.View;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.Reports
 {

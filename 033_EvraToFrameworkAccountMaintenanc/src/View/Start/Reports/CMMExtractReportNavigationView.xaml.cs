@@ -6,8 +6,6 @@ using System.Windows.Controls.Primitives;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
 
-using EvraTo.Framework.Resource.UI;
-using EvraTo.Framework.Resource.Constants;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.Reports
 {

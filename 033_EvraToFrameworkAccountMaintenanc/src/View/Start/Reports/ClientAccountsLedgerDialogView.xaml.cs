@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Data;
 using EvraTo.DataServices.Shared;
-using EvraTo.Framework.AccountMaintenance.View.Explorer.VesselList;
 using EvraTo.Framework.AccountMaintenance.View.Start.Reports;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Resource.Controls;

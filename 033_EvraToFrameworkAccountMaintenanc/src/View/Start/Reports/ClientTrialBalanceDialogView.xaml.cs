@@ -1,13 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using EvraTo.Framework.Resource.UI;
-using EvraTo.Framework.Resource.Constants;
-using EvraTo.Framework.Resource.Localization;
 using EvraTo.Framework.Resource.Properties;
-using EvraTo.Framework.Resource.Resources;
-using EvraTo.Framework.Resource.Controls.ToolTip;
-using EvraTo.Framework.Ledger.ClientTrialBalance;
 
 using System.Windows.Controls.Primitives;
 

@@ -3,9 +3,6 @@ using System.Windows.Controls;
 
 using Telerik.Windows.Controls;
 
-using EvraTo.Framework.Resource.Constants;
-using EvraTo.Framework.Resource.Localization;
-using EvraTo.Framework.Resource.Resources;
 using Telerik.Windows.Data;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.Reports

@@ -5,8 +5,6 @@ using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Data;
 
-using EvraTo.Framework.Resource.Constants;
-using EvraTo.Framework.Resource.Controls.ToolTip;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.Reports
 {

@@ -4,8 +4,6 @@ using Microsoft.Practices.Unity;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Application;
-using EvraTo.Framework.Common.Service.AccountMaintenance;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Resource.Controls;
 

@@ -5,7 +5,6 @@ using System.Xml.Schema;
 using System.Xml.XPath;
 using System.Windows;
 using Telerik.Windows;
-using EvraTo.Framework.AccountMaintenance.Views;
 
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.Reports

@@ -5,11 +5,8 @@ using EvraTo.Framework.Resource.Controls;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Data;
-using EvraTo.Framework.AccountMaintenance.View.Explorer.VesselList;
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.ShipSure.DAL.TypedListClasses;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.AccountMaintenance.View.Explorer;
 using Telerik.Windows.Controls.Data.Validation;
 using EvraTo.Framework.Common.Module.View;
 

@@ -5,8 +5,6 @@ using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Application;
-using EvraTo.Framework.Common.Service.AccountMaintenance;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Resource.Controls;
 

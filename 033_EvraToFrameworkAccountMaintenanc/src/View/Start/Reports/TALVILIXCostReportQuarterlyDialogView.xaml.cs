@@ -2,10 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Resource.Constants;
 using Telerik.Windows.Data;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.Events;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.Reports
 {

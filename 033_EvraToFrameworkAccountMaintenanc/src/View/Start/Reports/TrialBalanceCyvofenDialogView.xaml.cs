@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.AccountingServices.DataObject;
-using EvraTo.DataObject;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.Reports
 {

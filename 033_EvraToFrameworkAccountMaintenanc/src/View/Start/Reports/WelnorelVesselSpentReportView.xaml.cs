@@ -1,6 +1,5 @@
 namespace EvraTo.Framework.AccountMaintenance.View.Start.Reports {
     using System.Windows.Controls;
-    using EvraTo.Framework.Resource.FunctionalStrings;
 
     /// <summary>
     /// Interaction logic for WelnorelVesselSpentReportView.xaml

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Common.Module;
 using Telerik.Windows.Controls.GridView;
-using EvraTo.Framework.Ledger.DataObject;
 using EvraTo.Framework.Common;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.RunningCostRecalculation

@@ -6,12 +6,9 @@ using EvraTo.Framework.Resource;
 using EvraTo.Framework.Resource.Controls;
 using Telerik.Windows.Controls.Docking;
 using Telerik.Windows.Controls.Navigation;
-using EvraTo.Framework.Resource.ResourceDictionaries.Styles;
-using EvraTo.Framework.Ledger.Presentation.Model;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.Helpers;
 
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.SepaMaintainers

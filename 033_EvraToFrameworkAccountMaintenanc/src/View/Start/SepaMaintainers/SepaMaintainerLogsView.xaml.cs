@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
-using EvraTo.Framework.Common.Module.Analytics;
-using EvraTo.Framework.Ledger.Presentation.Model;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Controls.Docking;
 namespace EvraTo.Framework.AccountMaintenance.View.Start.SepaMaintainers

@@ -5,8 +5,6 @@ using EvraTo.Framework.Common;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Resource;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
-using EvraTo.Framework.Resource.ResourceDictionaries;
-using EvraTo.Framework.Resource.ResourceDictionaries.Styles;
 using Telerik.Windows.Documents.Spreadsheet.Utilities;
 namespace EvraTo.Framework.AccountMaintenance.View.Start.SepaMaintainers
 {

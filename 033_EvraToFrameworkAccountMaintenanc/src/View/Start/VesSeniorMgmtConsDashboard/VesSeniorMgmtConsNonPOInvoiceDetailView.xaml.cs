@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.AccountMaintenance.StartLogic.StartRibbonActivity.ViewModel.VesSeniorMgmtCons;
 using Telerik.Windows.Controls.Data;
 using EvraTo.Framework.Resource.Controls;
 

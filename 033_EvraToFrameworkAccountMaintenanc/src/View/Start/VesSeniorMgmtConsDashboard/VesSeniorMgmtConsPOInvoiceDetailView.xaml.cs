@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.AccountMaintenance.StartLogic.StartRibbonActivity.ViewModel.VesSeniorMgmtCons;
 using EvraTo.Framework.Resource.Controls;
 using Telerik.Windows.Controls.Data;
 

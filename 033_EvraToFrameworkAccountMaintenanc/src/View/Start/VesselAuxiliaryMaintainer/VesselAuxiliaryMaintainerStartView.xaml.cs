@@ -1,5 +1,3 @@
-using EvraTo.Framework.Common.Helper;
-using EvraTo.Framework.Common.Globals;
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;

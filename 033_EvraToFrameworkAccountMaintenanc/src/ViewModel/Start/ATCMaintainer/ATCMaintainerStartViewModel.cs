@@ -17,11 +17,9 @@ using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Helper.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance;
-using EvraTo.Framework.Common.Utility.Helper;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Resx;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ATCMaintainer
 {

@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Resx;
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ATCMaintainer
 {
     /// <summary>

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Documents;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.Patterns.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

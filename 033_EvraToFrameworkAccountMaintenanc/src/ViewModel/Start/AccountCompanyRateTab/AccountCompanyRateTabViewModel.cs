@@ -2,7 +2,6 @@ using System;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Message;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Resource;

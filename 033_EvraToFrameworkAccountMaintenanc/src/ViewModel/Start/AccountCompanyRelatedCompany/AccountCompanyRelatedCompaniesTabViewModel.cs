@@ -5,7 +5,6 @@ using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Resource.Controls;
 using System.Linq;
-using EvraTo.Framework.Common.Utilities;
 using Telerik.Windows.Controls.GridView;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Model.Finance;

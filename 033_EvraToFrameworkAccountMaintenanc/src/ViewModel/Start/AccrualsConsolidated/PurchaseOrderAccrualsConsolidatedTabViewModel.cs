@@ -15,16 +15,13 @@ using EvraTo.Framework.AccountMaintenance.View.Start.AccrualsConsolidated;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.AccountsAPI;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.Helper.Data;
-using EvraTo.Framework.Common.Module.Patterns.Dialog;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.ErrorHandling;
 using Path = System.IO.Path;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccrualsConsolidated

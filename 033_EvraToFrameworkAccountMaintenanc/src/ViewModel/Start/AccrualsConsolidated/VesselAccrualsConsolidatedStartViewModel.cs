@@ -1,18 +1,12 @@
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Dialog;
-using EvraTo.Framework.Common.Dialog;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.POAccrualResponse;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.VesAccComConsolidatedList;
-using EvraTo.Framework.Common.Resource;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Utilities;
-using EvraTo.Framework.Common.VisualModel;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccrualsConsolidated
 {

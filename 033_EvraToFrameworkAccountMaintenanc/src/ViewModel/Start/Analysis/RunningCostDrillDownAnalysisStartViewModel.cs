@@ -8,7 +8,6 @@ using Microsoft.Practices.Prism;
 using EvraTo.Contracts;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.DataServices.Shared.Models.Accounts;
 using EvraTo.Framework.AccountMaintenance.Model;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
 using EvraTo.Framework.Common.Messaging;

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using EvraTo.DataServices.Shared.Contracts.PortDocuments;
-using EvraTo.DataServices.Shared.Contracts.VesselSpecsandInventory;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Lookups;
@@ -16,8 +14,6 @@ using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Ledger.ViewModel.Start.Ledger;
-using EvraTo.Framework.Resource.Helper;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.BudgetAnalysis
 {

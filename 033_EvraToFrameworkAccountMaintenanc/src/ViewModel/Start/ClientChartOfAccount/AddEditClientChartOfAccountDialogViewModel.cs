@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using GalaSoft.MvvmLight;
 using EvraTo.Contracts.Custom.Accounts;
-using EvraTo.Framework.AccountMaintenance.Events;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Lookups;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Lookups.Data;
 using System.Windows;

@@ -8,7 +8,6 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Extensions;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ClientChartOfAccount
 {

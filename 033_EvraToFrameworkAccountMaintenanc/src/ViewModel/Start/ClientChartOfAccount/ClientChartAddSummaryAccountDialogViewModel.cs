@@ -3,10 +3,8 @@ using GalaSoft.MvvmLight.Messaging;
 
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data.Providers;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Extensions;
 using EvraTo.Framework.AccountMaintenance.Model;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 

@@ -5,7 +5,6 @@ using System.Windows;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Framework.AccountMaintenance.Events;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Lookups;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common;
@@ -17,7 +16,6 @@ using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.Enumerations.Ledger;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 
 

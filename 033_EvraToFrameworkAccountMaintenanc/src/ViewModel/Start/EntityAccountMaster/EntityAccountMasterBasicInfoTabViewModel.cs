@@ -21,8 +21,6 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Lookups;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Lookups.Data;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Maintenance;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Maintenance.Tabs;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Accounts;
@@ -31,11 +29,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Dashboard;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.Views;
-using EvraTo.Framework.Common.Module.Views.ViewModels;
-using EvraTo.Framework.Common.Module.Views.Views;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Lookups;
 using EvraTo.Framework.Resource.Helpers;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaster

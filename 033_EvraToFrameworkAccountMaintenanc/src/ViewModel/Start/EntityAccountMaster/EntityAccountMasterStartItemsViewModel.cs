@@ -9,7 +9,6 @@ using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.Common.Model.Crew.Management;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance;

@@ -2,10 +2,8 @@
 
 using System.Windows;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.ExceptionLogging;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.ConstantsModel;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Common.Module.Patterns;

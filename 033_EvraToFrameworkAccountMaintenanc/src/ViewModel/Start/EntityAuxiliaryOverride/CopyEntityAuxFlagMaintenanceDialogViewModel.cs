@@ -6,16 +6,13 @@ using GalaSoft.MvvmLight.Messaging;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
-using EvraTo.Framework.Common.Module.ViewModel.MyDesktop;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
-using EvraTo.Framework.Common.ViewModelBase.Configuration;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.Framework.Common.Model.Accounts;
-using EvraTo.Framework.Common.DataServices.Data.ENTERPRISE.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAuxiliaryOverride

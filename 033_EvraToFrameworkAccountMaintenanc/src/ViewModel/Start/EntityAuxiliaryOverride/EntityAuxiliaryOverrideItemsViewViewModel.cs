@@ -6,7 +6,6 @@ using GalaSoft.MvvmLight.Command;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
-using EvraTo.Framework.Common.Module.ViewModel.MyDesktop;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

@@ -1,4 +1,3 @@
-using EvraTo.Framework.AccountMaintenance.ViewModel.Start.Entity;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Extensions;
-using EvraTo.Framework.Common.Model.Data;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Module.ViewModelBase.Accounting;

@@ -5,7 +5,6 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase.Accounting;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;

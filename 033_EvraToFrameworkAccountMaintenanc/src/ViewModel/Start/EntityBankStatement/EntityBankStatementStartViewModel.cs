@@ -2,11 +2,8 @@ using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
-using EvraTo.Framework.Common.Module.ViewModel.Main;
-using EvraTo.Framework.Common.ENTERPRISE.Module.Finance.AccountMaintenance;
 using System.ComponentModel.DataAnnotations;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Finance.AccountMaintenance;
 using EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityBankStatement

@@ -13,7 +13,6 @@ using EvraTo.DataServices.Shared.Contracts;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Module.Patterns;
 using System.Windows.Forms;
-using EvraTo.Framework.Common.ViewModel.Finance.AccountMaintenance;
 using System.Windows;
 using System.IO;
 using System.IO.Compression;

@@ -12,7 +12,6 @@ using EvraTo.Framework.AccountMaintenance.Model;
 using EvraTo.Framework.Common.Model.Finance;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.ViewModel.Widgets;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityChartOfAccounts
 {

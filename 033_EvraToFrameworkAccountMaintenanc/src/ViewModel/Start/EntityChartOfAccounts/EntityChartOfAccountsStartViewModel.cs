@@ -1,5 +1,4 @@
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Hull;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAccounts;
 using EvraTo.Framework.Common.Messages.Patterns.ListDetailView;

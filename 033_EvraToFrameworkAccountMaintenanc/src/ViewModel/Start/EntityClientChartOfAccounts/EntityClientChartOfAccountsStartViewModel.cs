@@ -5,7 +5,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModel.Accounts;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityClientChartOfAccounts

@@ -1,9 +1,7 @@
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.Common.Module.Modularity;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Generic;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,11 +5,9 @@ using System.Threading.Tasks;
 using System.Threading;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model.Security;
-using EvraTo.Framework.Common.Module.Modularity;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Generic;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceSupportDashboard
 {

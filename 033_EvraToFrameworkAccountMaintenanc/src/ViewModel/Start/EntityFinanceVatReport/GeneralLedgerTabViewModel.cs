@@ -12,7 +12,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.AddressBook;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
@@ -20,8 +19,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
-using evraToWCFService.DAL;
-using evraToWCFService.UploadImageService;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatReport
 {

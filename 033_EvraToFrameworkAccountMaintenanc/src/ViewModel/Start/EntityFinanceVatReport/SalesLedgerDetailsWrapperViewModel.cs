@@ -7,7 +7,6 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Service.Interface.APIControlers;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared;
@@ -19,23 +18,14 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.AccountMaintenance.Model;
-using EvraTo.Framework.AccountMaintenance.Model.Start.EntityFinanceAP;
-using EvraTo.Framework.AccountMaintenance.Model.Start.EntityMaintenanceCustomerPO;
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.Common.Module.Messaging;
-using EvraTo.Framework.Common.Services.API;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 #if WPF
 using System.Windows;
 #endif
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Framework.Common.Module.ValueObjects.DataObjects;
-using EvraTo.Framework.Common.ViewModel.BusinessLogicCommandsItems.Account;
-using EvraTo.Framework.Common.Module.Patterns.Commands.LineItemProKeyPress;
-using EvraTo.Framework.Common.Service.Interface.MVServiceProvider.Dialog.Input;
 using System.Diagnostics;
-using EvraTo.Framework.Common.Module.ValueObjects.DataObjects.Document;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatReport
 {

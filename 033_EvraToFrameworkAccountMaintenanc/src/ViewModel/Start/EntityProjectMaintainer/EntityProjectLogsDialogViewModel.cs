@@ -5,17 +5,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Document;
-using EvraTo.Framework.Common.Enumeration;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Helper;
 using EvraTo.Framework.Common.Module.Helper.Data;
-using EvraTo.Framework.Common.Module.View.Start;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase.Accounting;
 using EvraTo.Framework.Common.Module.ViewModelBase.EntitySalesOrders;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Model;
 using EvraTo.Framework.Resource.Controls;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
@@ -25,9 +22,7 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using System.Diagnostics;
 using System.Linq;
-using EvraTo.Framework.Common.Module.ViewModel.Model.Shared;
 using EvraTo.Framework.Common.Module.ViewModelBase.Shared;
-using EvraTo.Framework.Common.Model.Accounting;
 using EvraTo.Framework.Common.ViewModel.Data;
 #endregion
 

@@ -8,13 +8,10 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.Common.Module.CommandControl;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.CommandControl;
-using EvraTo.Framework.Ledger.DataClasses;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
 {

@@ -4,7 +4,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Contracts.Custom.Accounts;
-using EvraTo.Framework.Common.Model.Ledger;
 using EvraTo.Framework.Common.Model;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Enumerations.Common;

@@ -19,7 +19,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Localisation.Constants;
 using static EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 #endregion USING REGION

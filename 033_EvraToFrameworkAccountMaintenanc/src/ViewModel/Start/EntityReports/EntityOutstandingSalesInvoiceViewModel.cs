@@ -15,7 +15,6 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
     using EvraTo.Contracts.DtoClasses;
     using EvraTo.DataServices.ShipSure.DAL;
     using EvraTo.DataServices.Shared.Contracts.Accounts;
-    using EvraTo.DataServices.Shared.Contracts.Data;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Accounts;
     using EvraTo.DataServices.Shared.Enumerations.Common;
@@ -23,10 +22,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
     using EvraTo.Framework.Common.Messaging;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Icons;
-    using EvraTo.Framework.Common.Module.Enumerations;
-    using EvraTo.Framework.Common.Module.Helpers;
     using EvraTo.Framework.Common.Module.Model;
-    using EvraTo.Framework.Common.Module.Services;
     using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Common.Module.ViewModel.Lookups;
     using EvraTo.Framework.Common.Module.ViewModelBase;

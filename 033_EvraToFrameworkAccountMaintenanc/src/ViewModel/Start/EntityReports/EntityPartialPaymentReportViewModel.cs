@@ -17,13 +17,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
     using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.Module.ViewModel.Lookups;
-    using EvraTo.Framework.Common.Module.Helpers;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.Module.ViewModelBase;
-    using EvraTo.Framework.Common.Module.Services;
     using EvraTo.Framework.Common.Module.Model;
-    using EvraTo.Framework.Common.Module.Enumerations;
 
     /// <summary>
     /// Screen that queues the partial payment report for one company over a date range. It listens

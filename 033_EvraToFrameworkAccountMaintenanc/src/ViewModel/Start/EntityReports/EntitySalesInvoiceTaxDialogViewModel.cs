@@ -15,7 +15,7 @@ using GalaSoft.MvvmLight.Messaging;
 using System;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
-using static EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.DataServices.Shared.Enumerations.Common;
 using static EvraTo.DataServices.Shared.Enumerations.EnumsHelper;
 using System.Collections.Generic;
 using EvraTo.Contracts.DtoClasses;

@@ -13,7 +13,6 @@ using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelCommunication;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.ViewModel;
 

@@ -9,19 +9,11 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Model;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.Enumerations.Finance;
-using EvraTo.DataServices.Shared.Contracts.Vetting;
-using EvraTo.DataServices.Shared.Enumerations.Voyage;
-using EvraTo.DataServices.Shared.Contracts.Voyage;
 using System.Security.Principal;
-using EvraTo.Framework.AccountMaintenance.Services;
-using EvraTo.DataServices.Shared.Enumerations.Business;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.DtoClasses;
 using System.Threading;
-using EvraTo.Framework.Ledger.ViewModel.ShipSurePhase2.AccountCodes;
 using EvraTo.Framework.Common.Messaging;
-using EvraTo.Framework.Common.Model.WorkQueue;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports

@@ -15,7 +15,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Contracts.Metadata;
 using EvraTo.Contracts.DtoClasses;
 using System.Linq.Expressions;
 using System.ComponentModel.DataAnnotations;

@@ -18,7 +18,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using static EvraTo.Contracts.DtoClasses.ReportLightTypes;
+using EvraTo.Contracts.DtoClasses.ReportLightTypes;
 
 #endregion Namespace
 

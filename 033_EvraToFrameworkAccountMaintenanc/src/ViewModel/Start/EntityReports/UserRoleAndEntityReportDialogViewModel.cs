@@ -5,9 +5,7 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.CommandControl;
 using EvraTo.Framework.Common.ViewModel.Data;
-using EvraTo.Framework.Ledger.DataClasses;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
 {

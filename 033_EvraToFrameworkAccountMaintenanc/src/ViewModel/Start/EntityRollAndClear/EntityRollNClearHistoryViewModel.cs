@@ -4,7 +4,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using System;
-using EvraTo.Framework.Common.Commands;
 using System.IO;
 using System.Diagnostics;
 

@@ -10,7 +10,6 @@ using EvraTo.Framework.Common.Module.Helper.Data;
 using GalaSoft.MvvmLight.Command;
 using System;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Common.Commands;
 using Telerik.Windows.Data;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.DataServices.Shared.Enumerations;

@@ -9,7 +9,6 @@ using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.TaskManager;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.ViewModel;

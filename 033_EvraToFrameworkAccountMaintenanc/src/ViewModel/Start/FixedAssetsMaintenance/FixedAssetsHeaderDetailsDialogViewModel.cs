@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Utilities.Profile;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model.Finance;
@@ -18,10 +17,8 @@ using System.Windows;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using cDataServices = EvraTo.DataServices.Shared.Contracts;
-using EvraTo.DataServices.Shared.DTOClasses;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.DataServices.Shared.Enumerations.SessionHeaders;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsMaintenance
 {

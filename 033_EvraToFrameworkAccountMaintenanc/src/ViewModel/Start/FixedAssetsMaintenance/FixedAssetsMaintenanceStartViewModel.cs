@@ -1,4 +1,3 @@
-using EvraTo.Framework.AccountMaintenance.View.AccountMaintenance.MaintenanceUtility;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel.Data;

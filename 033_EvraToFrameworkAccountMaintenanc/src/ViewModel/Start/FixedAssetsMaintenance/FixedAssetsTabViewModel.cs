@@ -22,27 +22,17 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Module.Helper.Data;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.Resource;
-using EvraTo.Framework.Common.Module.Resources.Accounts;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelBase.Data.Accounts;
-using EvraTo.Framework.Common.Module.ViewModelBase.AuditLog;
-using EvraTo.Framework.Common.Module.ViewModelBase.Journals;
-using EvraTo.Framework.Common.Module.ViewModelBase.Reports;
-using EvraTo.Framework.Common.Module.Windows;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Attributes;
 using EvraTo.Framework.Common.ViewModel.Data;
-using EvraTo.Framework.Common.ViewModel.Data.Module;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Custom;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsMaintenance
 {

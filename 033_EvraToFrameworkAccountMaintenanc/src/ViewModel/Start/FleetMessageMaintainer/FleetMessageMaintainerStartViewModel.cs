@@ -5,7 +5,6 @@ using System.Linq;
 using EvraTo.Framework.Common.Module.ViewModelBase.FleetMessageMaintainer;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Navigation;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FleetMessageMaintainer
 {

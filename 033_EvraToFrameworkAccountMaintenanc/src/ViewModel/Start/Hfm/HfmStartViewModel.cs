@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.Hfm;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Start.MasterFiles.Finance;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;

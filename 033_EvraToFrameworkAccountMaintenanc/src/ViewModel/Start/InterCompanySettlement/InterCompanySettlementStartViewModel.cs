@@ -3,7 +3,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.AccountMaintenance.ViewModel;
 
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.ViewModel.InterCompanySettlement;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.InterCompanySettlement
 {

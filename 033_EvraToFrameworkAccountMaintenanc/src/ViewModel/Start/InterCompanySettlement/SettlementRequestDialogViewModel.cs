@@ -2,7 +2,6 @@ using System;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Common.Infra.Extensions;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;

@@ -5,10 +5,8 @@ using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.Interfaces.Navigation;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Resources;
 using System.Collections.Generic;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MasterChartOfAccounts

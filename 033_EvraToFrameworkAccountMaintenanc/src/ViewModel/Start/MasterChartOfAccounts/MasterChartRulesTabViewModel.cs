@@ -3,7 +3,6 @@ using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.Interfaces.Navigation;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MasterChartOfAccounts

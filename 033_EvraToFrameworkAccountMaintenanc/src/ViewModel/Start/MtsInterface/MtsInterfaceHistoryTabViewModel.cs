@@ -15,7 +15,6 @@ using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.MtsInterface.Data;
-using EvraTo.Framework.Common.Engine.Loggers;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;

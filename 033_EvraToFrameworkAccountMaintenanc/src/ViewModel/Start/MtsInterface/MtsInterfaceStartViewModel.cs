@@ -3,12 +3,10 @@ using System.Linq;
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Model.ModuleCommand;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MtsInterface

@@ -15,7 +15,6 @@ using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Model.Accounts;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Model.Finance.ModelEnums;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;

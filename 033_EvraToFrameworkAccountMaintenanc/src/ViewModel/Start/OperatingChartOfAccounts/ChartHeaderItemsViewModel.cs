@@ -17,7 +17,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Resource.Module.Enums;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAccounts
 {

@@ -1,4 +1,3 @@
-using EvraTo.Framework.Common.Module.Interfaces;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Contracts.DtoClasses;
@@ -9,7 +8,6 @@ using System;
 using System.ComponentModel;
 using EvraTo.Contracts.Custom.Accounts;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Framework.Common.Enums;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Model.Finance;

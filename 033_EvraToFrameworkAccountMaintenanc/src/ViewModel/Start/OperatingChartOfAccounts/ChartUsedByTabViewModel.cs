@@ -16,7 +16,6 @@ using EvraTo.Contracts.Custom.Document;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Model.BaseMvvm;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAccounts

@@ -2,7 +2,7 @@ using GalaSoft.MvvmLight.Command;
 using Telerik.Windows.Controls;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Messages;
+using static EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Data;

@@ -8,17 +8,11 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
-using EvraTo.DataServices.ShipSure.DAL.TypedListClasses;
 using EvraTo.Framework.Common.Extensions;
-using EvraTo.Framework.Common.Messsages;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Mvvm.UI.Tree;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.AccountMaintenance.Model;
-using EvraTo.Framework.AccountMaintenance.ViewModel.OperationalChartOfAccounts.ChartAccountView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAccounts.ChartAccountView;
-using EvraTo.DataServices.Shared.Attributes;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Resource;
 

@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalaSoft.MvvmLight.CommandWpf;
-using EvraTo.DataServices.ShipSure.DAL.Classes.EntityClasses;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Common.Module.DialogServiceHelper;
 using EvraTo.Framework.AccountMaintenance.Model;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAccounts

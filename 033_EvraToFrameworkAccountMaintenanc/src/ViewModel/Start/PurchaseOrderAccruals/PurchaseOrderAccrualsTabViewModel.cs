@@ -9,11 +9,7 @@ using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using EvraTo.DataServices.Shared.Runtime;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Common;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
-using EvraTo.Framework.Common.ExtensionMethods.Runtime;
-using EvraTo.Framework.Common.LayoutSaver;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model.SharedAPI;
@@ -24,7 +20,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Languages;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.PurchaseOrderAccruals
 {

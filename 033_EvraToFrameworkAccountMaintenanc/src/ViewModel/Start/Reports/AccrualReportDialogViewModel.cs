@@ -5,8 +5,6 @@ using Telerik.Windows.Controls;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Extensions.Collections;
-using EvraTo.Framework.Common.ViewModel.Extensions.Collections.Scroll;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 
 using Entities = EvraTo.Framework.Common.Module.ViewModel.Data.Entities;

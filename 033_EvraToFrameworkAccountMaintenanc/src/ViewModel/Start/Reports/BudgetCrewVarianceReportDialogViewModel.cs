@@ -3,7 +3,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
     using GalaSoft.MvvmLight;
     using GalaSoft.MvvmLight.Command;
     using GalaSoft.MvvmLight.Messaging;
-    using EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Module.ViewModel.Data;
     using EvraTo.Framework.Common.Module.ViewModel.Lookups;

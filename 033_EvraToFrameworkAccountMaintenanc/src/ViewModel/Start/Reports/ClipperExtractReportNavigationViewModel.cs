@@ -5,7 +5,6 @@ using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Extensions;
-using EvraTo.Framework.Common.Module.Entity;
 using EvraTo.Contracts.Custom.Accounts;
 using GalaSoft.MvvmLight.Command;
 using System;

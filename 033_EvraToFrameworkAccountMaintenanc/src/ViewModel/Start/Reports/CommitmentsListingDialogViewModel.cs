@@ -20,7 +20,6 @@ using EvraTo.Contracts.Custom.Accounts;
 using System.Threading.Tasks;
 using System.Linq.Expressions;
 using System.Linq;
-using EvraTo.Framework.Common.APICore;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 {

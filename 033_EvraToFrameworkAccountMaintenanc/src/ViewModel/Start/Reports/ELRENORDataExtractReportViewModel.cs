@@ -16,11 +16,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Threading.Tasks;
 using System.Collections.Generic;
-using EvraTo.Framework.Common.Model.Accounts.Reports;
-using EvraTo.Framework.Common.Model.Common.Partner;
-using EvraTo.Framework.Common.Module.ViewModel.Accounts.Enumerations;
-using EvraTo.Framework.Common.Model.Accounting;
-using EvraTo.DataServices.Shared.Accounts.Ledger;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 {

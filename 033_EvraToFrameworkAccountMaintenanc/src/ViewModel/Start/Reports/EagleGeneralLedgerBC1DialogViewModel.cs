@@ -22,7 +22,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Resource.DTP;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 {

@@ -18,9 +18,6 @@ using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.Enumerations.Ledger;
-using EvraTo.DataServices.Shared.Model.Finance;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Ledger;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
@@ -29,22 +26,9 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Properties;
-using EvraTo.Framework.Common.Module.ViewModel.ShipLand.OfficeData;
-using EvraTo.Framework.Ledger.Modules.Upload;
-using EvraTo.Framework.Ledger.ViewModel.Start.GeneralLedger.GeneralLedgers;
-using EvraTo.Framework.Ledger.Modules.Drilldown;
-using EvraTo.Framework.Ledger.ViewModel.Upload.CashBook;
 using Telerik.Windows;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Ledger.ViewModel.AccountsPayable;
-using EvraTo.DataServices.Shared.Model.Operations;
-using EvraTo.DataServices.Shared.Model.QCScheduler;
-using EvraTo.Framework.Common.Module.ViewModel.Lookups.Captain;
-using EvraTo.DataServices.Shared.Model.Payroll;
-using EvraTo.Framework.Ledger.ViewModel.Start.Payroll.Staffs;
-using EvraTo.Framework.Ledger.ViewModel.Masters;
-using EvraTo.Framework.Ledger.Modules.TemplateFileLocationMapping;
 
 #endregion Using Directives
 

@@ -4,7 +4,6 @@ using System.Windows;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Framework.Common.Data.ReportModels;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
@@ -12,24 +11,16 @@ using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewService.Printing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.Common.Module.ViewLocator;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Resource.Module.ViewModel.Common;
-using EvraTo.Contracts.Custom.Common.Search;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Contracts.DtoClasses;
 using System.Collections.Generic;
-using EvraTo.DataServices.Data.ClientReturns;
-using EvraTo.Framework.Resource.Module.ViewModel.Accounts;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.CommonDataTypes;
-using EvraTo.DataServices.Data.ImpactReports;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 {

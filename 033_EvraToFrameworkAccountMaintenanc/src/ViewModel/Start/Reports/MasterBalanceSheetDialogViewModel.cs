@@ -21,7 +21,6 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Ledger;
 using Microsoft.Practices.ServiceLocation;
 using System.Diagnostics;
 using EvraTo.Contracts.Custom.Common;

@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.DataServices.ApiServices;
 using EvraTo.Framework.Common.ViewModel.Data;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Contracts.Custom.Accounts;

@@ -5,19 +5,13 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Contracts.Accounting;
-using EvraTo.Contracts.Catalog;
 using EvraTo.Contracts.Common;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.Contracts.Masters;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Masters;
-using EvraTo.DataServices.Shared.Contracts.ReportLight;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.Enumerations.ReportLight;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
@@ -25,14 +19,11 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Collections;
 using EvraTo.Framework.Common.Model;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Resource;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.Common.Model.Masters;
-using EvraTo.Framework.Common.Model.Enum;
 #endregion
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 {

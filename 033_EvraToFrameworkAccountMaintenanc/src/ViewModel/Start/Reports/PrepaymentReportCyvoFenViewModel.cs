@@ -10,8 +10,6 @@ using System.Threading.Tasks;
 using EvraTo.Contracts;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.Contracts.PreviewClasses;
-using EvraTo.Contracts.ReportClasses;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Enumerations;

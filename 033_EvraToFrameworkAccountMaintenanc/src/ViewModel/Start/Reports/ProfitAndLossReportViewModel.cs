@@ -19,11 +19,9 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.Contracts.Common.Vetting;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.DtoClasses.ReportLightTypes;
-using EvraTo.Contracts.DtoClasses.Common;
 using EvraTo.Contracts.Custom.Common;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports

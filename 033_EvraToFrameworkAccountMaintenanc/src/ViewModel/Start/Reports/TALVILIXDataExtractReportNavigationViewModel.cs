@@ -16,8 +16,6 @@ using EvraTo.Framework.Resource;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.Module.ViewModel.TypedConstants;
-using EvraTo.Framework.Ledger.ViewModel.PortWizard;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 {

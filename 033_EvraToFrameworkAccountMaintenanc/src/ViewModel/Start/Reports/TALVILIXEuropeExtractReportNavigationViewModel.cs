@@ -13,8 +13,6 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.Module.ViewModel.TypedConstants;
-using EvraTo.Framework.Ledger.ViewModel.PortWizard;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 {

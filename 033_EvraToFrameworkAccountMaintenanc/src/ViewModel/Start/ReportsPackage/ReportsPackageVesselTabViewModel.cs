@@ -17,8 +17,6 @@ using EvraTo.Framework.Common.Model.Document;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model.Security;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.Patterns.MessageBox;
-using EvraTo.Framework.Common.Patterns.ViewModel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;

@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.JsonRequestClass.Finance;
 using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.SepaMaintainers

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.ViewModel.Finance;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -17,10 +16,7 @@ using EvraTo.Framework.AccountMaintenance.Model.Randomizers;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Contracts.Enums;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Start.WindowItems.Lookup;
 using Telerik.Windows.Controls;
-using EvraTo.DataServices.Shared.Contracts.ShoreStaff;
-using EvraTo.Framework.Common.Model.NonMarine.ShoreStaff;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.SubViewModels
 {

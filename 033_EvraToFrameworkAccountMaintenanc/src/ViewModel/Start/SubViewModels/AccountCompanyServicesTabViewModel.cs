@@ -10,8 +10,6 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Module.ViewModel.Marine.VeseelDetails;
-using EvraTo.Framework.Common.Module.ViewModelBase.Marine.VesselDetails;
 using EvraTo.Framework.Common.Model.Marine.VesselDetails;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.SubViewModels

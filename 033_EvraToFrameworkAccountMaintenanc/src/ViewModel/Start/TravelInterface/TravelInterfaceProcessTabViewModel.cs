@@ -12,15 +12,10 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.ApplicationSpecificParameter;
 using EvraTo.Framework.Common.Model.DocumentAPI;
-using EvraTo.Framework.Common.Module.Consolidation;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelEntity;
-using EvraTo.Framework.Common.Patterns.Sync;
 using EvraTo.Framework.Common.Services;
-using EvraTo.DataServices.Shared.Enumerations.Consolidation;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 
 using EvraTo.DataServices.Shared.Enumerations;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Services;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
@@ -8,10 +7,8 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Services.Accounting.Vessel;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Themes;
 using EvraTo.Framework.AccountMaintenance.ViewModel;
 using System;
 using GalaSoft.MvvmLight.Messaging;

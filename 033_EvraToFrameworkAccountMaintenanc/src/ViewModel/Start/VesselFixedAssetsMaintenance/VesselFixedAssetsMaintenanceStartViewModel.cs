@@ -1,6 +1,4 @@
 using System.Windows.Controls;
-using EvraTo.Contracts.Custom.FixedAssets;
-using EvraTo.Contracts.Enum;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard;
 using EvraTo.Framework.Common.Model.Icons;

@@ -23,7 +23,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAuxiliaryOverride;
 using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
-using EvraTo.DataServices.Shared.Enumerations.Admin;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselInvoiceAccrual
 {

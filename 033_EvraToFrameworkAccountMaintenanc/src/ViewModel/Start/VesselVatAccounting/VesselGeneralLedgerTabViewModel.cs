@@ -8,8 +8,6 @@ using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.ViewModelBase.Accounting;
-using EvraTo.Framework.Common.Module.ViewModelBase.Accounting.Wrapper;
-using EvraTo.Framework.Common.Module.ViewModelBase.VesselMaster;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using ComMessaging = GalaSoft.MvvmLight.Messaging;

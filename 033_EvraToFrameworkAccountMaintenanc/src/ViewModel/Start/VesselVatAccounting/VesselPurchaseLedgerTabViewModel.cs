@@ -16,18 +16,13 @@ using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.Common.Model.General;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Validation;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Common.Module.ViewModelBase.Accounting;
-using EvraTo.Framework.Common.Utility;
-using EvraTo.DataServices.Shared.Contracts.Finance;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Controls;
-using EvraTo.DataServices.Shared.Messaging.Finance;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatAccounting
 {

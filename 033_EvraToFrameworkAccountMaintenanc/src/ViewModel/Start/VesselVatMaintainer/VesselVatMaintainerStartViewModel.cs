@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Patterns.Data;
 using EvraTo.Framework.Resource.Controls;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatMaintainer

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows;
 using Telerik.Windows.Controls;
-using EvraTo.DataServices.Shared.Models.FundRequest.FundReqDashboard;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundReqDashboard;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.FundRequest.FundReqDashboard

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Practices.Unity;
 using EvraTo.Contracts;
-using EvraTo.Contracts.ShoreServicesProxy;
 #endregion
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.FundRequest.FundReqExclusionsTab

@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using GalaSoft.MvvmLight.Messaging;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.AccountMaintenance.ViewModel.MasterChartOfAccounts;
-using EvraTo.Framework.Resource.Commands;
 using EvraTo.Framework.Resource.Controls;
 
 namespace EvraTo.Framework.AccountMaintenance.View.Start.MasterChartOfAccounts.UpdateParent

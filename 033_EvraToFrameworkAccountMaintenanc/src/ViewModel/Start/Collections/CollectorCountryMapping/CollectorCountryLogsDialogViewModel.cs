@@ -6,7 +6,6 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.Helper.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance;
-using EvraTo.Framework.Common.Resource.Constant;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
 using GalaSoft.MvvmLight.Command;

@@ -8,11 +8,9 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.WeakEventManager;
 using EvraTo.Framework.Common.Module.ViewModel.Data.FinanceOverview;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Maintainer;
-using EvraTo.DataServices.Shared.Model.InvoiceComparator;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityProjectMaintainer.Links
 {

@@ -13,7 +13,7 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.FundRequest;

@@ -11,12 +11,8 @@ using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.Service.QueuedRequest;
 using EvraTo.Framework.Common.ViewModel;
 using FilterOperator = EvraTo.Contracts.DtoClasses.FilterOperator;
-using EvraTo.Contracts.VesselUserReportSubscription;
-using EvraTo.Framework.Common.Service.Security;
-using EvraTo.Framework.Common.Module.Service.Security;
 
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundReqDashboard

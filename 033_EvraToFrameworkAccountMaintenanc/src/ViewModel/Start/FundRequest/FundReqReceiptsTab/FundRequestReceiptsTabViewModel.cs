@@ -12,7 +12,6 @@ using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Ledger.Model;
 using EvraTo.Contracts.Custom.Accounts;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.Framework.Common.Services;

@@ -7,7 +7,7 @@ using EvraTo.Framework.Common.ViewModel;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using System.Threading.Tasks;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Resource.Helpers;

@@ -3,15 +3,12 @@ using System.Dynamic;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundReqAuditlogsTab;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundReqMemosTab;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRequestDetails.Details;
-using EvraTo.Framework.Common.BindableResource;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.Events;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.FrameworkView.ViewModel;
 #endregion
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRequestDetails

@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundReqAuditlogsTab;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundReqDocumentTab;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundReqMemosTab;
@@ -24,15 +24,12 @@ using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.Module.ViewModelBase.Fleet;
-using EvraTo.Framework.Common.Module.ViewModelBase.CM.EnMSCAPA;
 using EvraTo.Framework.Common.Module.ViewModelBase.FundRequest;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRequestDetails.Details;
-using EvraTo.Framework.Common.Module.Patterns.UI_BaseViewModel;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRequestDetails
 {

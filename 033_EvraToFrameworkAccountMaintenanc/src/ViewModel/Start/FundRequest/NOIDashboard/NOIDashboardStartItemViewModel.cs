@@ -19,19 +19,11 @@ using EvraTo.Framework.Resource.Controls;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using EvraTo.Contracts.Custom.Document;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
-using EvraTo.Framework.Common.ViewModel.ProgressIndication;
 using EvraTo.Framework.Common.Module.Helper.Data;
-using EvraTo.Framework.Common.Model.Accounting;
-using EvraTo.Framework.Common.Module.Patterns.Forms;
-using EvraTo.Framework.Common.Module.Helper.Documents;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.AccountMaintenance.ViewModel.End;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.DocumentRouting;
 using EvraTo.Framework.Common.Module.Helper;
 using EvraTo.Framework.Resource;
-using EvraTo.DataServices.Shared.Common;
 using EvraTo.Contracts.Custom.Accounts;
-using EvraTo.Framework.Common.Module.Patterns.DetailView;
 using static EvraTo.Framework.AccountMaintenance.ViewModel.End.NOIDashboardEndItemViewModel;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.NOIDashboard

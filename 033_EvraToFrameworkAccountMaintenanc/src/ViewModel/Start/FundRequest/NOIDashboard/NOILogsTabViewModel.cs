@@ -17,13 +17,11 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase.FundRequest;
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.Common.Module.ViewModel.FleetView.ViewModel.Tabs.FundFlow;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Lang;
 using System.IO;
 using System.Diagnostics;
 

@@ -2,7 +2,6 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.Common.Module.Base;
 using EvraTo.Framework.Common.Module.ViewModelBase.FundRequest;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

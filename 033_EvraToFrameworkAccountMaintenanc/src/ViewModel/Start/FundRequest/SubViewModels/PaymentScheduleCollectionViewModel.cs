@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EvraTo.AMServices;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.FundRequest;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Telerik.Windows.Controls;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Module.Interfaces;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.Module.Helper.Data;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using EvraTo.Contracts.Custom.Document;
-using EvraTo.Framework.Common.Model.Messages;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.Maintenance
 {

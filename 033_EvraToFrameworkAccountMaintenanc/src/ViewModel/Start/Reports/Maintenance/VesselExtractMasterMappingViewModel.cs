@@ -17,11 +17,8 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.Helper.Data;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
-using EvraTo.Framework.Common.Model.Custom;
 using System.IO;
 using EvraTo.Contracts.Custom.Document;
-using EvraTo.Framework.Common.Model.Messages;
-using EvraTo.Contracts.Messaging.Document;
 
 using Telerik.Windows.Documents.Spreadsheet.Model;
 

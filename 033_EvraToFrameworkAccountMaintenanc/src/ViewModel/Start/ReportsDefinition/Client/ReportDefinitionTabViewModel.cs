@@ -21,14 +21,11 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Helper;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Contracts.Enum;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using EvraTo.Contracts.Custom.Document;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
-using EvraTo.Framework.Resource.CustomControl.Converter;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.Client { 
     /// <summary>

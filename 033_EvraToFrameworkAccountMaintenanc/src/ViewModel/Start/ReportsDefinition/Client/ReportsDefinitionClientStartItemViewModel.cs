@@ -7,7 +7,6 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Model;
-using EvraTo.Framework.Common.Module.ModuleEnums;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -7,17 +7,12 @@ using System.Collections.ObjectModel;
 using System.Collections.Generic;
 
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Core;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.Queues;
-using EvraTo.Framework.Common.Module.Common;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.DataHelpers;
-using EvraTo.Framework.AccountMaintenance.Service;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.DataAttributes;
@@ -42,22 +37,12 @@ using EvraTo.Contracts.Custom.Document;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
 using EvraTo.Contracts.Custom.Accounts;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
 using SpecialisedObservableCollection = EvraTo.Framework.Common.ViewModel.SpecialisedObservableCollection<EvraTo.Framework.Common.ViewModel.ITreeNode<EvraTo.Framework.Common.Module.ViewModelBase.ChartMasterDetailResponseViewModel>>;
 using ReportDefinitionMasterChartMain = EvraTo.Contracts.DtoClasses.ReportDefinitionMasterChartMain;
 using FNREPDEFMCHARTDET = EvraTo.Contracts.DtoClasses.ReportDefinitionMasterChartMainTypes.FNREPDEFMCHARTDET;
 using EvraTo.Framework.AccountMaintenance.Model;
-using EvraTo.Contracts.Custom.SubscriptionBilling;
-using EvraTo.Framework.Common.Module.ViewModelBase.SubscriptionBilling;
-using EvraTo.Contracts.DtoClasses.MasterReportToCompanyMapTypes;
-using EvraTo.Framework.Common.Module.ViewModelBase.Administration;
-using EvraTo.Contracts.SubscriptionManagement;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Data.Extensions;
-using EvraTo.Framework.Resource.Model;
-using EvraTo.Framework.AccountMaintenance.Model.ViewModel.ViewModel;
-using EvraTo.Contracts.Custom.DataContracts;
-using EvraTo.Framework.Ledger.ViewModel.DataTypes;
 #endregion
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.Master
 {

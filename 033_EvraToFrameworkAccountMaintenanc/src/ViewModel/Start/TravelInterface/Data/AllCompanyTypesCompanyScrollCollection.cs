@@ -10,7 +10,6 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.TravelInterface.Data

@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModelBase;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.TravelInterface.Data
 {

@@ -7,8 +7,6 @@ using System.Windows;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using EvraTo.Contracts.Custom.Document;
-using EvraTo.DataServices.Shared.Messaging.Core;
-using EvraTo.Framework.Common.Application.Services;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;

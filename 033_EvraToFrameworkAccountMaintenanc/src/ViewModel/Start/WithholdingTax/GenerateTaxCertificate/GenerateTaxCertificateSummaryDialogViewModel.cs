@@ -6,7 +6,6 @@ using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Resource;
 using System;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.WithholdingTax.GenerateTaxCertificate

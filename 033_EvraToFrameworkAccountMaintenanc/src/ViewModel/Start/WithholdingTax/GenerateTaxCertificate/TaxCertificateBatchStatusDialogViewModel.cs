@@ -1,7 +1,5 @@
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Practices.Prism.Commands;
-using EvraTo.Framework.Common.Model.Admin.Request;
-using EvraTo.Framework.Common.Model.Admin.Response;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ViewModel;

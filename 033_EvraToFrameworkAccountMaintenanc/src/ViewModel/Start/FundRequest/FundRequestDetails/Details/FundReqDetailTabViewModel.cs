@@ -6,7 +6,7 @@ using System.Windows.Media;
 using System.Linq;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.SubViewModels;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;

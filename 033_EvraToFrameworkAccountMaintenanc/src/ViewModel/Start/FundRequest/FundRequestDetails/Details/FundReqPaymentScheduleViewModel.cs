@@ -5,28 +5,15 @@ using System.Threading;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.DataServices.Shared.Constants;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Exceptions;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.Module.ViewModel.Dialog;
-using EvraTo.Framework.Common.Module.ViewModel.Editors;
-using EvraTo.Framework.Common.Module.ViewModel.Editors.FundReq;
-using EvraTo.Framework.Common.Module.ViewModel.Editors.FundRequestDetails;
-using EvraTo.Framework.Common.Module.ViewModel.Grids;
-using EvraTo.Framework.Common.Module.ViewModel.ModuleViewModel.FundRequest;
 using EvraTo.Framework.Common.Module.ViewModelBase.FundRequest;
-using EvraTo.Framework.Common.Module.ViewModel.Start;
-using EvraTo.Framework.Common.Module.ViewModel.Start.Comment.CommonPanel;
-using EvraTo.Framework.Common.Module.ViewModel.Start.Configuration;
-using EvraTo.Framework.Common.Module.ViewModel.Start.Dashboard;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Ledger;
 using ShipManagerController = EvraTo.Framework.Common.Module.ViewModel.Data.Controller.ShipManagerController;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRequestDetails.Details

@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.SubViewModels;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;

@@ -2,7 +2,6 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
 {
 
     using EvraTo.Framework.Common.Services;
-    using EvraTo.Framework.Common.Model.Filters;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;
     using EvraTo.Framework.Common.Module.ViewModelBase;
 

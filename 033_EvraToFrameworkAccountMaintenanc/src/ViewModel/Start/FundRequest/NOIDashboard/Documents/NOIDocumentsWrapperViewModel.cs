@@ -13,15 +13,13 @@ using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.DataServices.Shared.Core;
-using EvraTo.DataServices.Shared.Entity;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.DataServices.Shared.Enumerations.Document;
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 

@@ -1,11 +1,9 @@
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts.Custom.Accounts;
-using EvraTo.Framework.Common.EventMessenger;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.Ledger;
 using EvraTo.Framework.Common.Model.Security;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;

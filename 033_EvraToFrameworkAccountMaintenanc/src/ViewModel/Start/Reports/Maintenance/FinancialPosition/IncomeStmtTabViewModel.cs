@@ -26,7 +26,6 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Resource.Views.Document;
 using EvraTo.Contracts.Custom.Document;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.Maintenance.FinancialPosition
