@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.ViewModel;
 using System;
 using System.Threading;
 
-using EvraToDataContracts = EvraTo.DataServices.Shared.Contracts;
+using EvraToDataContracts = EvraTo.Contracts.Custom;
 using EvraTo.Framework.Common.Model.Accounts;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data

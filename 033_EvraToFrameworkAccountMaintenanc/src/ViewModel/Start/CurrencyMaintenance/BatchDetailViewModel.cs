@@ -10,6 +10,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Model;
 using System.Text.RegularExpressions;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CurrencyMaintenance
 {

@@ -31,7 +31,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
 
-using Application = Telerik.Windows.Documents.Spreadsheet.Model.Application;
 using DefaultNavigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext;
 using DialogResult = System.Windows.Forms.DialogResult;
 using SaveFileDialog = System.Windows.Forms.SaveFileDialog;

@@ -27,7 +27,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityBankStatemen
     /// Detail panel listing allocated transactions for the selected statement line, with a context
     /// menu to open the invoices behind the selected payment.
     /// </summary>
-    public class EntityBankAllocatedTransactionViewModel : Framework.Common.Module.ViewModel.BaseDetailsViewModel<Framework.Common.Module.ViewModelBase.AccountMaintenance.BankStatementTransactionDetailsResponseViewModel>
+    public class EntityBankAllocatedTransactionViewModel : Framework.Common.Module.ViewModel.BaseDetailsViewModel<Framework.Common.Module.ViewModelBase.BankStatementTransactionDetailsResponseViewModel>
     {
         #region private properties
 

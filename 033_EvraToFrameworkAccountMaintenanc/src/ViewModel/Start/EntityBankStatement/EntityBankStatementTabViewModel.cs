@@ -21,6 +21,7 @@ using EvraTo.Framework.Common.Model.Finance;
 using System.Diagnostics;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts;
 using EvraTo.Framework.Common.Model.Common;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 using System.Threading;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityBankStatement

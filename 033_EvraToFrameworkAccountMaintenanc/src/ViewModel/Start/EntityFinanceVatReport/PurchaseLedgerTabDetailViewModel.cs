@@ -411,7 +411,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatRe
                 ReleaseCurrentCancelationToken();
 
                 var token = CreateCurrentCancelationToken();
-                EvraTo.Framework.Common.Model.Accounts.CompanyEntityDetails result = null;
+                EvraTo.Framework.Common.Model.VesselDetails.CompanyEntityDetails result = null;
 
                 AddIsBusy();
                 try

@@ -24,6 +24,7 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
 using System.Linq;
 using EvraTo.Framework.Common.ViewModel;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityInvoiceAccrual
 {

@@ -28,6 +28,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
+    using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
     /// <summary>
     /// Screen that queues the entity outstanding sales invoice report. It runs either by invoice

@@ -20,6 +20,8 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Module.Model;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
 {

@@ -19,6 +19,7 @@ using EvraTo.Contracts.DtoClasses.ReportLightTypes;
 using System.Linq;
 using EvraTo.Framework.Common.ViewModel.Data;
 using EvraTo.Framework.Common.Model.Finance;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 
 #endregion Namespace
 

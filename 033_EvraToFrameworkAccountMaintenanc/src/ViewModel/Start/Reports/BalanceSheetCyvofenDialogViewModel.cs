@@ -30,6 +30,7 @@ using GalaSoft.MvvmLight.Command;
 using System.Linq.Expressions;
 using System.Windows.Controls;
 using Microsoft.Practices.ServiceLocation;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports

@@ -27,6 +27,7 @@ using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Contracts.DtoClasses.ReportLightTypes;
 using EvraTo.Framework.Common.Model.Icons;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 {

@@ -39,7 +39,6 @@ using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
 using Cell = Telerik.Windows.Documents.Spreadsheet.Model.Cell;
 using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
-using MessageBox = EvraTo.Framework.Common.MessageBox;
 using RelayCommand = GalaSoft.MvvmLight.Command.RelayCommand;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.Client
