@@ -1,9 +1,6 @@
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.MenuItems;
-using EvraTo.Framework.Common.Model.PermissionChecker;
-using EvraTo.Framework.Common.Model.Views;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel

@@ -1,5 +1,4 @@
 using GalaSoft.MvvmLight;
-using EvraTo.Framework.AccountsPayable.Module.ViewModelBase;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
 {

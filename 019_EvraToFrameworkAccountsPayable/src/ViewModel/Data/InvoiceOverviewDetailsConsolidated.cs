@@ -1,15 +1,11 @@
 using System;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.DataServices.Shared.Contracts.MFramework;
-using EvraTo.Framework.AccountsPayable.Interfaces;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using GalaSoft.MvvmLight;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Contracts.Finance;
-using EvraTo.DataServices.Contracts.Finance;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Data {
     /// <summary>

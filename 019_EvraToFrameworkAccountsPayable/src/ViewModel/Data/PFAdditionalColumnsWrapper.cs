@@ -1,5 +1,4 @@
 using GalaSoft.MvvmLight;
-using EvraTo.Framework.AccountsPayable.Enumerations;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Data

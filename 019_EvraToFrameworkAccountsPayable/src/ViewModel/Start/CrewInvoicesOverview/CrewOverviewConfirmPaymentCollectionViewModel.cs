@@ -7,7 +7,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
-using EvraTo.Framework.Common.Services.Adapters;
 using EvraTo.DataServices.Shared.Contracts;
 using System.Threading;
 using EvraTo.Framework.Common.Model.Finance;

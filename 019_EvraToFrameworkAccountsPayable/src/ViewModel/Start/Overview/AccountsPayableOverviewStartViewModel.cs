@@ -10,7 +10,7 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.AccountsPayable.ViewModel.Data;
-using EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Purchasing;

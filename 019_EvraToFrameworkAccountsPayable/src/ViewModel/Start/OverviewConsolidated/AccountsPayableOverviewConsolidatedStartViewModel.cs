@@ -7,13 +7,11 @@ using Microsoft.Practices.ObjectBuilder2;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountsPayable.ViewModel.Data;
-using EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
-using EvraTo.Framework.AccountsPayable.ViewModel.Start.OverView;
+using static EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModel.Data.FinanceOverview;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Data.Accounts;
 using EvraTo.Framework.Common.ViewModel.Menu;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.OverviewConsolidated

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Resource.Helper;
 
 namespace EvraTo.Framework.AccountsPayable.View.Start.AccountsPayable.AccountsPayableEntity {
     public partial class AccountsPayableEntityStartItemView : UserControl {

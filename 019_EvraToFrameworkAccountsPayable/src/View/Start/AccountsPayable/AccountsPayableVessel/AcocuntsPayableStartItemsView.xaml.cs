@@ -3,16 +3,12 @@ namespace EvraTo.Framework.AccountsPayable.View.Start.AccountsPayable.AccountsPa
 
     using Microsoft.Practices.ServiceLocation;
 
-    using EvraTo.Framework.AccountsPayable.Common.Start.AccountsPayable;
     using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.AccountsPayableVessel;
 
     using Telerik.Windows.Controls;
     using Telerik.Windows.Controls.GridView;
 
-    using EvraTo.Framework.Common.Common;
 
-    using EvraTo.Framework.Resource.Custom_Event_Argument;
-    using EvraTo.Framework.Resource.Custom_Event_Argument.Enums;
 
     /// <summary>
     /// Interaction logic for AcocuntsPayableStartItemsView.xaml

@@ -6,16 +6,9 @@ namespace EvraTo.Framework.AccountsPayable.View.Start.AccountsPayable.AccountsPa
     using Telerik.Windows.Controls.GridView;
     using Telerik.Windows.Controls.RibbonView;
 
-    using EvraTo.Framework.AccountsPayable.Common.Start.AccountsPayable;
-    using EvraTo.Framework.AccountsPayable.Common.Start.FinancialTransactionDetail;
-    using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.AccountsPayableVesselConsilidated;
 
-    using EvraTo.Framework.Common.Common;
-    using EvraTo.Framework.Common.Constant;
+    using static EvraTo.Framework.Common.Constant;
 
-    using EvraTo.Framework.Resource.Custom_Event_Argument;
-    using EvraTo.Framework.Resource.Custom_Event_Argument.Enums;
-    using EvraTo.Framework.Resource.Resources;
 
     /// <summary>
     /// Interaction logic for AccountsPayableConsolidatedStartItemView.xaml

@@ -2,10 +2,6 @@ namespace EvraTo.Framework.AccountsPayable.View.Start.AccountsPayable.AccountsPa
     using System.Windows;
     using System.Windows.Controls;
 
-    using EvraTo.Framework.AccountsPayable.Common.Processing.Demo;
-    using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.AccountsPayableVesselConsilidated;
-    using EvraTo.Framework.Resource.Custom_Event_Argument;
-    using EvraTo.Framework.Resource.Custom_Event_Argument.Enums;
 
     /// <summary>
     /// Interaction logic for AccountsPayableConsolidatedStartView.xaml

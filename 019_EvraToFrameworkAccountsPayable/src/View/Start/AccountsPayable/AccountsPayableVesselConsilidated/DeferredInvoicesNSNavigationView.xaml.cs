@@ -1,11 +1,6 @@
 namespace EvraTo.Framework.AccountsPayable.View.Start.AccountsPayable.AccountsPayableVesselConsilidated {
     using System.Windows.Controls;
 
-    using EvraTo.Framework.AccountsPayable.Common.Processing.Demo;
-    using EvraTo.Framework.AccountsPayable.Common_UserControlView;
-    using EvraTo.Framework.AccountsPayable.Common_UserControlView.PaymentsOnHold;
-    using EvraTo.Framework.Resource.Custom_Event_Argument;
-    using EvraTo.Framework.Resource.Custom_Event_Argument.Enums;
     using System.Windows;
 
     /// <summary>

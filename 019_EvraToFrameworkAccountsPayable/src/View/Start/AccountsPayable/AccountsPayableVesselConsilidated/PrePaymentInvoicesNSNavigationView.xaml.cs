@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Helper;
 
 namespace EvraTo.Framework.AccountsPayable.View.Start.AccountsPayable.AccountsPayableVesselConsilidated
 {

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using EvraTo.Framework.Common.Common.Service;
 
 namespace EvraTo.Framework.AccountsPayable.View.Start.AccountsPayable.ElectronicPaymentsBatchProcessing
 {

@@ -2,13 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using EvraTo.Framework.Common.Authentication;
-using EvraTo.Framework.Common.Common.Enum;
-using EvraTo.Framework.Common.Common.Service;
-using EvraTo.Framework.Common.Components.Controls.DataGrid;
-using EvraTo.Framework.Common.Component.ViewModel;
-using EvraTo.Framework.Common.Utility.Implementation;
-using EvraTo.Framework.Common.View.Start;
 using EvraTo.Framework.Resource.Controls;
 
 namespace EvraTo.Framework.AccountsPayable.View.Start.AccountsPayable.ElectronicPaymentsBatchProcessing

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
-using EvraTo.Framework.Common.Utility.CommonControl;
 using EvraTo.Framework.Resource;
 
 namespace EvraTo.Framework.AccountsPayable.View.Start.AccountsPayable.SubViews

@@ -2,11 +2,8 @@ using System.Windows.Controls;
 using System.Security.Cryptography;
 using System.Windows;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.AccountsPayable.ViewModel.Settings.AccountsPayable.APPaymentRun;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.PostFixtureConfirmForPayment;
-using EvraTo.Framework.Common.Module.Controls;
 using EvraTo.Framework.Common.Module.Helper;
-using EvraTo.Framework.Common.Shell;
 using EvraTo.Framework.Resource.Controls;
 
 namespace EvraTo.Framework.AccountsPayable.View.Start.PostFixtureAccounts.PostFixtureConfirmForPayment

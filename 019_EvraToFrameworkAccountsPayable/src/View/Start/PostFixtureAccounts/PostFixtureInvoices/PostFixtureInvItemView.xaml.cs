@@ -1,10 +1,7 @@
-using EvraTo.Framework.Common.Module.Workarea;
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Common.Workarea;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.PostFixtureInvoices;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Languages;
 
 namespace EvraTo.Framework.AccountsPayable.View.Start.PostFixtureAccounts.PostFixtureInvoices
 {

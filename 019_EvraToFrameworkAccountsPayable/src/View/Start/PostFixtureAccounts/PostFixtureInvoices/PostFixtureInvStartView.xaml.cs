@@ -3,12 +3,8 @@ using System.Windows.Controls;
 using Microsoft.Practices.Unity;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.PostFixtureInvoices;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Base.View;
-using EvraTo.Framework.Common.Workarea;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.Helper;
-using EvraTo.Framework.Common.Module.Controls;
-using EvraTo.Framework.Common.Module.Workarea;
 
 namespace EvraTo.Framework.AccountsPayable.View.Start.PostFixtureAccounts.PostFixtureInvoices
 {

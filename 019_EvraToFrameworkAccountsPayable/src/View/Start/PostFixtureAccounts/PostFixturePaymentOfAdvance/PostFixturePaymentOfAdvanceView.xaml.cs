@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using EvraTo.DataServices.Shared.ServiceReferences.WebServices.ShipSure;
 using Telerik.Windows.Controls;
 using System.Windows.Controls.Primitives;
 

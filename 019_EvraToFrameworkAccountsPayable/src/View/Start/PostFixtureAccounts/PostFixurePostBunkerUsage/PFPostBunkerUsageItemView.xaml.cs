@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.AccountsPayable.Helper;
 
 
 namespace EvraTo.Framework.AccountsPayable.View.Start.PostFixtureAccounts.PostFixurePostBunkerUsage

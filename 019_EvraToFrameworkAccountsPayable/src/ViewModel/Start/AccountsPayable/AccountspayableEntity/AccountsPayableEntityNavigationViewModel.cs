@@ -6,7 +6,6 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Accou
     using Common.Module.ViewModel.EntityAccountingUserBased;
     using Common.Module.ViewModelBase;
     using Common.Services;
-    using Common.ViewModel.Services;
     using DataServices.Shared.Contracts.Accounts;
     using DataServices.Shared.Contracts.Common;
     using DataServices.Shared.Enumerations;
@@ -17,7 +16,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Accou
     using EvraTo.Contracts.Custom.Accounts;
     using EvraTo.DataServices.Shared;
     using EvraTo.Framework.Common.Model.Common;
-    using EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
     using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.AvailableForPosting;
     using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SelectionForPayment;
     using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.EntityConfirmPayment;

@@ -26,7 +26,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Accou
     using EvraTo.DataServices.Shared;
     using EvraTo.DataServices.Shared.Contracts;
     using EvraTo.Framework.Common.Model.Common;
-    using EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
     using DataServices.Shared.Contracts.Common;
     using EntityConfirmPayment;
     using AwaitingFinalisation;

@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.Threading;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Contracts.Accounts;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations;
@@ -15,7 +14,6 @@ using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Collections;
 using EvraTo.Framework.Resource;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.AvailableForPosting

@@ -16,12 +16,10 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.AccountsPayable.Model;
-using EvraTo.Framework.AccountsPayable.Model.Icons;
-using EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.AwaitingFinalisationConsolidated.AwaitingFinalisationSubTabConsolidated;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.ConfirmPaymentConsolidated.ConfirmPaymentSubTabConsolidated;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.PostFixtureMessangerTypes;
-using EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.Receive.PostFixtureSplitInvoice;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
@@ -30,12 +28,9 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.ViewModelHelper.CommonBusinessService;
 using EvraTo.Framework.Common.Model.Finance;
 using Constants = EvraTo.Framework.Resource.Helpers.Constants;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.ViewModel.Helper;
-using EvraTo.Framework.Common.ViewModel.VALR;
 
 #endregion
 

@@ -6,8 +6,7 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Helpers;
 using EvraTo.Framework.AccountsPayable.Model;
-using EvraTo.Framework.AccountsPayable.Model.DataQuery.AccountsPayableInvoice;
-using EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.ConfirmPaymentConsolidated.ConfirmPaymentSubTabConsolidated;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubViewModels;
 using EvraTo.Framework.Common.Messaging;
@@ -27,7 +26,6 @@ using Messages = EvraTo.Framework.AccountsPayable.Model.Messages;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using System.Collections.ObjectModel;
-using EvraTo.Framework.Common.Queue.Enumerations;
 using EvraTo.Contracts.DtoClasses;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.ConfirmPaymentConsolidated

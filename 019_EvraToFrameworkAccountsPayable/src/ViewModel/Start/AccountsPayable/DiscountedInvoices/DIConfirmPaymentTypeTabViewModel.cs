@@ -21,7 +21,7 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountsPayable.Model;
 using EvraTo.Framework.AccountsPayable.ViewModel.Data;
-using EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.ConfirmPayment.ConfirmPaymentSubTab;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;

@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resources;
 using System.Threading;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Contracts.Custom.Accounts;

@@ -12,8 +12,6 @@ using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.ViewModel.Patterns;
-using EvraTo.Framework.Common.ViewModel.Patterns.Popup;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.EntityConfirmPayment
 {

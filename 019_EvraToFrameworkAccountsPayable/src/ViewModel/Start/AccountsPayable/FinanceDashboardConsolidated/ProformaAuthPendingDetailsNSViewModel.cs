@@ -6,10 +6,8 @@ using Telerik.Windows.Controls;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Service;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Resource.Language;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.FinanceDashboardConsolidated
 {

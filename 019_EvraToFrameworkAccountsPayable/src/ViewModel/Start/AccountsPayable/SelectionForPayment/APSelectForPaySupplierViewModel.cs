@@ -8,7 +8,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Services.DataService;
 using EvraTo.Framework.Common.ViewModel;
 
 #nullable disable

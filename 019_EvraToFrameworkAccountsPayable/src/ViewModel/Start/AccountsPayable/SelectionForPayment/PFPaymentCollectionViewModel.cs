@@ -12,7 +12,6 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountsPayable.ViewModel.Data;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.DataService;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 

@@ -17,8 +17,7 @@ using GalaSoft.MvvmLight.Messaging;
 using System;
 using EvraTo.Framework.AccountsPayable.Model;
 using EvraTo.Framework.AccountsPayable.ViewModel.Data;
-using EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
-using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Main;
+using static EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubViewModels;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Module.Patterns;
@@ -29,9 +28,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.Contracts.ApplicationGenericResponse;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.Contracts.Enumeration;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
@@ -50,12 +47,6 @@ using System.Diagnostics;
 
 using EvraTo.Framework.Resource.Helpers;
 using System.IO;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
-using EvraTo.Framework.Common.Model.ReportRequest;
-using EvraTo.Framework.Common.Module.ViewModel.Data.Supplementary;
-using EvraTo.Framework.Common.Module.ViewModel.Data.Supplementary.RecordsScope;
-using EvraTo.Framework.Common.ViewModel.Observable.Queries;
-using EvraTo.Framework.Common.ViewModel.Unity;
 
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SelectionForPayment

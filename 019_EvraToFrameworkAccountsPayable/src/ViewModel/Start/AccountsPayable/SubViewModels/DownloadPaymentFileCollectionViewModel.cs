@@ -11,14 +11,11 @@ using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.AccountsPayable.Model;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Accounting;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.Common.Model.Constants;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.ViewModelBase.Accounting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Filtering;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 

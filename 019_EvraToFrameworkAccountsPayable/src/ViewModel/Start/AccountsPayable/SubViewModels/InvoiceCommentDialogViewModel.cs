@@ -2,7 +2,7 @@ using System;
 using GalaSoft.MvvmLight;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
-using EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
 using System.Threading;
@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Model.Finance;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.DataServices.Shared.Contracts.CrewManagement;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubViewModels
 {

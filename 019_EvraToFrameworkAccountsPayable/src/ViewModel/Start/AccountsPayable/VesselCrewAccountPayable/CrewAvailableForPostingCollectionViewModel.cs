@@ -1,7 +1,6 @@
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.VesselCrewAccountPayable
 {
     using EvraTo.Contracts.Custom.Accounts;
-    using EvraTo.DataServices.CoreAPI.EvraTo.DataServices.ShipSure.DAL;
     using EvraTo.DataServices.Shared;
     using EvraTo.DataServices.Shared.Contracts;
     using EvraTo.DataServices.Shared.Contracts.Accounts;
@@ -11,7 +10,6 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Services;
-    using EvraTo.Framework.Common.Utilities;
     using EvraTo.Framework.Common.ViewModel;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;

@@ -4,16 +4,11 @@ using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.Common.Module.Messenger_Messages.MessageWithNotifications;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.AccountsPayable.Dialog;
-using EvraTo.Framework.AccountsPayable.Enumerations;
-using EvraTo.Framework.AccountsPayable.Messaging;
-using EvraTo.Framework.AccountsPayable.Window;
 #endregion USING DIRECTIVES
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.VesselCrewAccountPayable

@@ -12,9 +12,7 @@ using EvraTo.Framework.Common.ViewModel;
 using System.Linq;
 using EvraTo.Framework.Common.Model.Accounts;
 using System.Collections.Specialized;
-using EvraTo.Contracts.Custom.Masters;
 using System.Windows;
-using EvraTo.Framework.Common.Printing;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.VesselCrewAccountPayable
 {

@@ -4,7 +4,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Resource;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.AccountsPayable.Model;
-using EvraTo.Framework.Common.Enums;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;

@@ -3,7 +3,6 @@ using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Common.Module.ViewModel.VesselAccountingCompanyList;
-using EvraTo.Framework.Common.Enums;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Model.Icons;
 

@@ -7,21 +7,14 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountsPayable.ViewModel.Data;
-using EvraTo.Framework.AccountsPayable.ViewModel.Start.Callback;
-using EvraTo.Framework.Common.Enums;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Settings;
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Properties;
-using EvraTo.Framework.Common.Model.Shipping;
 using System.Collections;
-using EvraTo.Framework.Common.Commands;
 using System.Windows;
 using System.Windows.Controls;
 using System.Threading;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
-using EvraTo.Framework.Resource.Validation;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.PostFixtureAvailableForPosting
 {

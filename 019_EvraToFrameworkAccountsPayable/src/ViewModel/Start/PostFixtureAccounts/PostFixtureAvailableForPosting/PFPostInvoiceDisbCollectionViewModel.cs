@@ -6,11 +6,8 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Settings;
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Properties;
-using EvraTo.Framework.Common.Model.Shipping;
 using System.Collections;
 using System.Windows;
 using System.Windows.Controls;
@@ -19,7 +16,6 @@ using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.Framework.Common.Module.ViewModelBase.Accounting;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.Common.Enums;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.PostFixtureAvailableForPosting
 {

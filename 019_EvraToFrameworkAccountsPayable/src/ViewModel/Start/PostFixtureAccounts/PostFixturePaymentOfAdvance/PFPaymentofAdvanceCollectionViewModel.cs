@@ -6,13 +6,11 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
-using EvraTo.DataServices.Shared.Contracts.Accounts.Trade;
 using EvraTo.Framework.AccountsPayable.ViewModel.Data;
-using EvraTo.Framework.Common.Messages;
+using static EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.VMSServices;
 using EvraTo.Framework.Resource;
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.PostFixturePaymentOfAdvance
 {

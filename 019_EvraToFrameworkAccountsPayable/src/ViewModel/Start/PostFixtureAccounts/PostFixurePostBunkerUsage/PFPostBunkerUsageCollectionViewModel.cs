@@ -5,16 +5,12 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
-using EvraTo.Framework.AccountsPayable.Messages;
 using EvraTo.Framework.AccountsPayable.ViewModel.Data;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.Common.Module.Events.Search;
 using EvraTo.Framework.Common.Module.ViewModel.Filters;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Shared.Attributes;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Common.ViewModel.Search;
 using EvraTo.Framework.Resource.Controls;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.PostFixurePostBunkerUsage

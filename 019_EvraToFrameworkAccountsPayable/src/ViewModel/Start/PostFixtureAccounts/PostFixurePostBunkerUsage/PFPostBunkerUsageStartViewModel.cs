@@ -1,9 +1,7 @@
 using System.Windows;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Model.Vessel;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
-using EvraTo.Framework.Common.Module.Utilities.IndexParameter;
 using EvraTo.Framework.Common.Module.ViewModel.Filters;
 using EvraTo.Framework.Common.Module.ViewModel.PostFixtureSidelist;
 using EvraTo.Framework.Common.Services;

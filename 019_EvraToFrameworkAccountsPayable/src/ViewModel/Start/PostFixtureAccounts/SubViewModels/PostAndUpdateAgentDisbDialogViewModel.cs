@@ -11,8 +11,6 @@ using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Reports;
 using EvraTo.Framework.Common.Module.ViewModelBase.Accounting;
-using EvraTo.Framework.Common.Parameters;
-using EvraTo.Framework.Common.Service.Interface;
 using EvraTo.Framework.Common.ViewModel;
 
 #endregion

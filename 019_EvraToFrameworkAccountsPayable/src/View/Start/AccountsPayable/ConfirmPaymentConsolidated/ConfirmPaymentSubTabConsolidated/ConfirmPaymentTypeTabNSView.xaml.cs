@@ -4,14 +4,6 @@ using Telerik.Charting;
 using Telerik.Windows;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using EvraTo.Framework.AccountsPayable.Controller.Helper;
-using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.ConfirmPaymentConsolidated.ConfirmPaymentTypeTabNS;
-using EvraTo.Framework.AccountsPayable.Common;
-using EvraTo.Framework.AccountsPayable.CustomPostPanel;
-using EvraTo.Framework.AccountsPayable.Message;
-using EvraTo.Framework.Common.Message;
-using EvraTo.Framework.Common.Util;
-using EvraTo.Framework.Resource.Controls.Helper;
 
 
 namespace EvraTo.Framework.AccountsPayable.View.Start.AccountsPayable.ConfirmPaymentConsolidated.ConfirmPaymentSubTabConsolidated

@@ -21,10 +21,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
     using Telerik.Windows.Documents.Spreadsheet.PropertySystem;
     using EvraTo.Contracts.Custom.Document;
     using EvraTo.DataServices.Shared.Contracts.Accounts;
-    using EvraTo.DataServices.Shared.Contracts.Emails;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Accounts;
-    using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.AwaitingApprovalConsolidated.AwaitingApprovalAPIssueSubTabConsolidated;
     using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.ConfirmPaymentConsolidated.ConfirmPaymentSubTabConsolidated;
     using EvraTo.Framework.Common.Messaging;
     using EvraTo.Framework.Common.Model;

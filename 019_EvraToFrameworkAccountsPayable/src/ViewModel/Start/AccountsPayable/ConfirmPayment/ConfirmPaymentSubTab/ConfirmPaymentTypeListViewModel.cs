@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Threading;
 using EvraTo.DataServices.Shared.Model;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.DataServices.Shared.Constants;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model.Finance;

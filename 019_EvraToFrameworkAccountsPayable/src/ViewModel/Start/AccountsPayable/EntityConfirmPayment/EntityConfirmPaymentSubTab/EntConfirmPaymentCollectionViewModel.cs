@@ -13,8 +13,6 @@ using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.ConfirmPa
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Patterns;
-using EvraTo.Framework.Common.Wrapper.Objects.Accounts;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.EntityConfirmPayment.EntityConfirmPaymentSubTab
 {

@@ -16,14 +16,9 @@ using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Model.DocumentAPI;
-using EvraTo.Framework.Common.Services.Modules.Invoice.Common;
-using EvraTo.Framework.Common.Services.Modules.Invoice.Invoicing;
-using EvraTo.Framework.Common.Services.Modules.Invoice.Receivables;
-using EvraTo.DataServices.Shared.Contracts.Common.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Services.Modules.Invoice.AccountsPayable;
 using EvraTo.Framework.Common.ViewModel.Menu;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.InvoiceAndCreditNoteManagement.OffsetInvoiceAndCreditNote

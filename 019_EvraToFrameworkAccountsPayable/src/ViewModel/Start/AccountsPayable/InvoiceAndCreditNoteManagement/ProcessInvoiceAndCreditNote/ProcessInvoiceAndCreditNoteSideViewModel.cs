@@ -1,4 +1,4 @@
-using EvraTo.Framework.AccountsPayable.Model.Messages;
+using static EvraTo.Framework.AccountsPayable.Model.Messages;
 using EvraTo.Framework.AccountsPayable.ViewModel.Data;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.DocumentAPI;
@@ -20,12 +20,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.Accounts;
-using EvraTo.DataServices.Shared.Business.Common;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.DataServices.Shared.Interfaces.Service;
 using EvraTo.DataServices.Shared.Model;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.InvoiceAndCreditNoteManagement.ProcessInvoiceAndCreditNote

@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.AccountsPayable.ViewModel.Data;
-using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.AccountsInvoice.InvoiceProcessingAndApprovalSubTab;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
@@ -23,7 +22,6 @@ using System;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
-using EvraTo.Framework.Common.Service.DataService.Service;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.PaidSubTab
 {

@@ -8,22 +8,17 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Threading;
 using System;
-using EvraTo.Framework.Common.Enum;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.PaidSubTab;
 using static EvraTo.Framework.Resource.Enumeration;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Model;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.AccountsInvoice.InvoiceProcessingAndApprovalSubTab;
 using System.Windows;
-using EvraTo.Framework.Common.Enum.Connector.ConnectorAccountsPayable;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.Common.Service.DataService.Service;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.PaidSubTab
 {

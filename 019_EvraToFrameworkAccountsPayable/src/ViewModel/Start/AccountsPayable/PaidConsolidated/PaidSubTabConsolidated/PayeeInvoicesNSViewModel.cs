@@ -11,7 +11,6 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.PaidC
     using EvraTo.DataServices.Shared.Contracts;
     using EvraTo.DataServices.Shared.Contracts.Accounts;
     using EvraTo.DataServices.Shared.Contracts.Common;
-    using EvraTo.DataServices.Shared.Contracts.Grid.Filter;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Accounts;
     using EvraTo.DataServices.Shared.Enumerations.Common;

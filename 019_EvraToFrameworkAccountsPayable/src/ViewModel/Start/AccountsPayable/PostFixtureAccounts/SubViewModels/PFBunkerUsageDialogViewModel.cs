@@ -5,19 +5,16 @@ using EvraTo.Framework.Common.ViewModel;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Services;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
-using EvraTo.DataServices.Shared.Contracts.Common.DocumentManagement;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.AccountsPayable.ViewModel.Data;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.AccountsPayable.ViewModel.Tab;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.AccountsPayable.Model;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
-using EvraTo.Framework.AccountsPayable.ViewModel.Data.Export;
 using EvraTo.Framework.Resource.Helpers;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.PostFixtureAccounts.SubViewModels

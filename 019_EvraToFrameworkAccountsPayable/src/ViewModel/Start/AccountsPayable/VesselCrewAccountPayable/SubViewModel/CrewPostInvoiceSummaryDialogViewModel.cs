@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using EvraTo.Framework.Common.Model.Base;
-using EvraTo.Framework.Common.Service;
-using EvraTo.Framework.Common.Service.LogService;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 

@@ -7,19 +7,15 @@ using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountsPayable.Model;
-using EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
-using EvraTo.Framework.AccountsPayable.ViewModelBase;
+using static EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.AccountsPayable.ViewModel.App.Queries.CrewPayment;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SupplierInvoiceLineItems.SubViewModel;
 using EvraTo.Contracts.Custom.Accounts;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Contracts.Custom.Accounts.Crew;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.VesselCrewAccountPayable.SubViewModel
 {
