@@ -10,7 +10,6 @@ using System.Windows.Controls;
 using Telerik.Windows.Controls;
 
 using EvraTo.Framework.Resource.Helpers;
-using EvraTo.Framework.Common.Base.CustomControls;
 
 #endregion Using Directives.
 

@@ -14,7 +14,6 @@ using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Dialog;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.PMSOrders;
@@ -28,9 +27,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Marine.Data.Enumerations;
-using EvraTo.Framework.Common.ViewModel.Marine.Data.Health.Enumerations;
-using EvraTo.Framework.Common.ViewModel.Marine.PMSOrders.Data.Enumerations;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Data
 {

@@ -6,7 +6,6 @@ using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelBase.Orders;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Data

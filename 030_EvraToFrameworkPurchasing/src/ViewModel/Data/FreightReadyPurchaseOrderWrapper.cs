@@ -1,6 +1,5 @@
 using System;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
-using EvraTo.Framework.Common.MVVMHelpers;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 

@@ -1,12 +1,7 @@
 using Newtonsoft.Json;
-using EvraTo.DataServices.Shared.Contracts.MasterData;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.Enumerations.MasterData;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.Common.Model.MasterData;
-using EvraTo.Framework.Common.MVVMHelpers;
-using EvraTo.Framework.Common.Resources;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 

@@ -11,14 +11,11 @@ using EvraTo.Contracts.Custom.Document;
 using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.DataServices.Shared.Contracts.Business;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Common.Enumerations;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.Common.Model.ListRequest;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
@@ -40,7 +37,6 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.Module.ViewModel;
 using System.Windows.Controls;
 using System.Windows.Media;
-using EvraTo.Framework.Resource.Resources.Languages;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Data
 {

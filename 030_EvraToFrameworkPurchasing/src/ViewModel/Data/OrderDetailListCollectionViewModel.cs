@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Interface;
 using EvraTo.Framework.Purchasing.ViewModel.Start.BuyersOverview;
 
 

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Interface;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Data

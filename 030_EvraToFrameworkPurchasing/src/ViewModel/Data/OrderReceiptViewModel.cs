@@ -2,11 +2,8 @@ using System;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using EvraTo.Framework.Common.Resx;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Attributes;
-using EvraTo.Framework.Purchasing.Resx;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Data
 {

@@ -7,13 +7,10 @@ using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
-using EvraTo.DataServices.Shared.Exceptions;
-using EvraTo.Framework.Common.Exceptions;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Attributes;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Data
 {

@@ -3,8 +3,6 @@ using System.Linq;
 using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Attributes;
-using EvraTo.Framework.Purchasing.ViewModel.Purchasing;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Data
 {

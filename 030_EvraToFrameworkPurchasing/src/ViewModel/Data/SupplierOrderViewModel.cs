@@ -14,8 +14,6 @@ using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.View.Controls.Grid;
-using EvraTo.Framework.Common.View.Services;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Data

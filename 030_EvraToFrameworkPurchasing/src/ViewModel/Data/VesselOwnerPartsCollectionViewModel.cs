@@ -5,18 +5,14 @@ using System.Threading.Tasks;
 using System.Linq;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
-using EvraTo.DataServices.ShipSure.DAL.DaoClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Interfaces;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.Common.Repository.ExtensionMethods;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Model.Finance;
 

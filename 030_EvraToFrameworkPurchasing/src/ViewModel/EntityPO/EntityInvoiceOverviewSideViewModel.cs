@@ -3,7 +3,6 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.FilterGroups;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using VStables = EvraTo.DataServices.Shared.Contracts.Common;

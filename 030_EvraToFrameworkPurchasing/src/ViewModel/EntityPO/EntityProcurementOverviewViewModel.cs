@@ -8,36 +8,18 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.Invoicing;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Model.Requisition;
-using EvraTo.Framework.Common.Service.Invoice;
-using EvraTo.Framework.Common.Service.ProcurementMaintenance;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Common.ViewModel.Standard;
-using EvraTo.Framework.Common.Validation.Rules.AccountPayable;
-using EvraTo.Framework.Common.ViewModel.Common;
-using EvraTo.Framework.EntityPurchasing.ViewModel.Dialogs;
-using EvraTo.Framework.Invoicing.View.Dialogs;
-using EvraTo.Framework.Invoicing.View.Pages.CommonPages;
-using EvraTo.Framework.Invoicing.ViewModel.Data;
-using EvraTo.Framework.Invoicing.ViewModel.Sidebar.Common;
-using EvraTo.Framework.Invoicing.ViewModel.Sidebar.Filter;
 using EvraTo.Framework.Purchasing.ViewModel.EntityPO;
-using EvraTo.Framework.Purchasing.ViewModel.EntityProcurement.Action;
-using EvraTo.Framework.Purchasing.ViewModel.Helper;
 
 
 
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
-using EvraTo.Framework.Requisition.ViewModel.Selection.Filter;
 using EvraTo.Framework.Common.ModuleNavigation.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.EntityPurchasing.View.StockCatalog.Catalog;
-using EvraTo.Framework.Common.Module.ViewModel.EntityOverview;
 using UserMenuItemType = EvraTo.DataServices.Shared.Enumerations.Common.UserMenuItemType;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO

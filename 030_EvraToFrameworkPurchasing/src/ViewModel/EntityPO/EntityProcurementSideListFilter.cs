@@ -4,33 +4,21 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using EvraTo.Contracts.Common.Custom;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using EvraTo.Framework.Common.Custom;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Module.Contracts.Requests;
-using EvraTo.Framework.Common.Module.Contracts.Requests.Purchasing;
-using EvraTo.Framework.Common.Module.ModuleViewModel;
-using EvraTo.Framework.Common.Module.PaginationModel;
-using EvraTo.Framework.Common.Module.Services.Purchasing.Requests;
-using EvraTo.Framework.Common.Module.ViewModel.Control;
 using EvraTo.Framework.Common.Module.ViewModel.EntityFilters;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ModuleNavigation.Purchasing;
-using EvraTo.Framework.Common.ModuleNavigation.Shared;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Filter;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Purchasing.Interface;
-using EvraTo.Framework.Purchasing.ModuleNavigations;
 
 #endregion
 

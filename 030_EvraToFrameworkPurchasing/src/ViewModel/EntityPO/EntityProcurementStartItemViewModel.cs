@@ -22,10 +22,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Common.ViewModel.Menu;
-    using EvraTo.Framework.Common.ViewModel.Report;
-    using EvraTo.Framework.Purchasing.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.Purchasing.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Purchasing.ViewModel.EntityPO.Analysis;
     using EvraTo.Framework.Purchasing.ViewModel.EntityPO.AuditLogs;
     using EvraTo.Framework.Purchasing.ViewModel.EntityPO.BudgetAndCommitment;
@@ -42,8 +41,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO
     using EvraTo.DataServices.Shared.Contracts;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-    using EvraTo.DataServices.Shared.Enumerations.Purchasing.Options;
-    using EvraTo.DataServices.Shared.Helpers.Constants;
 
     public class EntityProcurementStartItemViewModel : DetailViewModel<EntityOrderPreviewViewModel>
     {

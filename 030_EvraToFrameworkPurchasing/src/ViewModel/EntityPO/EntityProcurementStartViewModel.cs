@@ -1,27 +1,13 @@
 using System.Windows.Threading;
 using GalaSoft.MvvmLight.Command;
 using Telerik.Windows.Data;
-using EvraTo.Framework.Common.Helper.Entity;
-using EvraTo.Framework.Common.Helper.Format;
-using EvraTo.Framework.Common.Infrastructure;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Services.Default.Navigation.Extensions;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Default.Navigation;
-using EvraTo.Framework.Common.ViewModel.Data.Product;
 using EvraTo.Contracts.Custom;
-using EvraTo.Contracts.Entity;
-using EvraTo.Framework.Common.UIHelper.Data;
-using EvraTo.Framework.Common.ViewModel.Data.Supplier;
-using EvraTo.Framework.Common.ViewModel.Data.Mark;
-using EvraTo.Framework.Common.Service;
-using EvraTo.Framework.Common.Helper.Message;
-using EvraTo.Framework.Common.Helper;
-using EvraTo.Framework.Purchasing.ViewModel.EntityPO.POExtension;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO

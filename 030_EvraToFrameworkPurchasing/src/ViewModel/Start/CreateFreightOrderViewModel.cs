@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Model.ReportMaintainer;
 using EvraTo.Framework.Common.Model.VesselSharedService;
-using EvraTo.Framework.Common.Module.ModelServices.Interfaces.DataService;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ModuleNavigation.Purchasing;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.Enumerations.Common;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModel.Filters;
@@ -12,15 +11,11 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Dependencies;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using EvraTo.Framework.Common.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.Framework.Common.ModuleNavigation.Purchasing;
-using EvraTo.Framework.Purchasing.ViewModel.Purchasing;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
-using EvraTo.DataServices.Shared.Contracts.Support;
 using EvraTo.DataServices.Shared.DataAttributes;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start

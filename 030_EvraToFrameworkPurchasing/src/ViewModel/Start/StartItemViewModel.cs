@@ -25,10 +25,10 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
-using EvraTo.Framework.Purchasing.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Purchasing.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Purchasing.ViewModel.Start.AuthoriseOrder;
 using EvraTo.Framework.Purchasing.ViewModel.Start.FreightDetails;
 using EvraTo.Framework.Purchasing.ViewModel.Start.LandingForms;
@@ -46,7 +46,6 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using static EvraTo.Framework.Common.Helpers.ContextDataHelper;
 using EvraTo.Contracts.Custom.Purchasing;
-using EvraTo.Framework.Resource.Common.Extensions;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start
 {

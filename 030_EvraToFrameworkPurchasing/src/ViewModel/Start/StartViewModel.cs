@@ -2,11 +2,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.ViewModel.Commands;
-using EvraTo.Framework.Common.ViewModel.Commands.Interfaces;
-using EvraTo.Framework.Common.ViewModel.ContextMenus;
-using EvraTo.Framework.Common.ViewModel.Interfaces;
-using EvraTo.Framework.Common.ViewModel.Menus;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start

@@ -6,18 +6,14 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.DataServices.DAL.Entity.CustomClasses.ReportQueueRequest;
-using EvraTo.DataServices.Shared.Data.DALExtensions;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.SyncEngine;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.StringResources;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start
 {

@@ -1,9 +1,6 @@
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.DataServices.Shared.DTO;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Localization;
-using EvraTo.Framework.Resource.Models;
 
 namespace EvraTo.Framework.Purchasing.View.EntityPO.ChangeSupplier
 {

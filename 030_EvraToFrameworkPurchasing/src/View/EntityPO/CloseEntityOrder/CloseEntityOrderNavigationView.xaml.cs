@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Localization;
 
 
 namespace EvraTo.Framework.Purchasing.View.EntityPO.CloseEntityOrder

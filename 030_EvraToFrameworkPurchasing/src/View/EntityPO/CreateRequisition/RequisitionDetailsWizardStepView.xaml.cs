@@ -3,9 +3,6 @@ using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Purchasing.ViewModel;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Resource.BusinessLogic.Translations;
-using EvraTo.Framework.Resource.LookupHelpers;
-using EvraTo.Framework.Resource.PopUp;
 
 namespace EvraTo.Framework.Purchasing.View.EntityPO.CreateRequisition
 {

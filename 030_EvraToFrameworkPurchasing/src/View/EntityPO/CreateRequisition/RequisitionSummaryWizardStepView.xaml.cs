@@ -1,6 +1,5 @@
 using EvraTo.Contracts;
 using EvraTo.Contracts.Common;
-using EvraTo.Contracts.Purchasing;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -3,11 +3,8 @@ using System.Windows.Controls;
 using GalaSoft.MvvmLight.Messaging;
 
 using Telerik.Windows.Controls.GridView;
-using EvraTo.DataServices.Shared.EntityPO;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
-using EvraTo.Framework.Resource.Messages;
 
 namespace EvraTo.Framework.Purchasing.View.EntityPO.CreateServiceReq
 {

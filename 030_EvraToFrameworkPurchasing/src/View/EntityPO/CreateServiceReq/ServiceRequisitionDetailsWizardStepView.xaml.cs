@@ -7,13 +7,8 @@ using Microsoft.Practices.Unity;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
 
-using EvraTo.DataServices.Shared.EntityPO;
-using EvraTo.Framework.Common.Constants;
-using EvraTo.Framework.Common.Container;
-using EvraTo.Framework.Common.Resource;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
-using EvraTo.Framework.Resource.Messages;
 
 namespace EvraTo.Framework.Purchasing.View.EntityPO.CreateServiceReq
 {

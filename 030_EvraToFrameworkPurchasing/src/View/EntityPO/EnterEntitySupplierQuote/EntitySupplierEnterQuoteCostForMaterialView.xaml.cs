@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Purchasing.Common;
 
 namespace EvraTo.Framework.Purchasing.View.EntityPO.EnterEntitySupplierQuote
 {

@@ -7,14 +7,7 @@ using Telerik.Windows.Controls.Input;
 using Telerik.Windows.Controls.Navigation;
 using Telerik.Windows.Data;
 
-using EvraTo.DataServices.ShipSure.DataServices.DataModel.ShowInNonAssertMode;
-using EvraTo.DataServices.ShipSure.DataServices.ErrorLog;
-using EvraTo.Framework.Resource.View;
 using EvraTo.Framework.Purchasing.ViewModel.EntityPO;
-using EvraTo.Framework.Resource.Contracts;
-using EvraTo.Framework.Purchasing.View.Email;
-using EvraTo.Framework.Purchasing.ViewModel.VRSCorporate;
-using EvraTo.Framework.Purchasing.View.Email.Entity;
 
 using Microsoft.Practices.Unity;
 

@@ -8,21 +8,11 @@ using Telerik.Windows.Controls.Navigation;
 using Telerik.Windows.Data;
 
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.View;
-using EvraTo.Framework.Purchasing.ViewModel.Invoice;
-using EvraTo.Framework.Resource.Contracts;
-using EvraTo.Framework.Purchasing.View.Email;
-using EvraTo.Framework.Purchasing.ViewModel.VRSCorporate;
-using EvraTo.Framework.Purchasing.View.Email.Entity;
-using EvraTo.Framework.Purchasing.View.Attachments.Entity;
 
 using Microsoft.Practices.Unity;
 
 using Microsoft.Win32;
-using EvraTo.Framework.Common.MessageBoxBase;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Purchasing.ViewModel.EntityPO;
-using EvraTo.DataServices.ShipSure.DataServices.ErrorLog;
 using EvraTo.Framework.Purchasing.View.EntityPO.Shared;
 
 namespace EvraTo.Framework.Purchasing.View.EntityPO.Invoice

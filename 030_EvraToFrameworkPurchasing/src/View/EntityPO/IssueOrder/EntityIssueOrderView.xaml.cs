@@ -7,20 +7,12 @@ using Telerik.Windows.Controls.Input;
 using Telerik.Windows.Controls.Navigation;
 using Telerik.Windows.Data;
 
-using EvraTo.DataServices.ShipSure.DataServices.DataModel.ShowInNonAssertMode;
-using EvraTo.DataServices.ShipSure.DataServices.ErrorLog;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.View;
 using EvraTo.Framework.Purchasing.ViewModel.EntityPO;
-using EvraTo.Framework.Resource.Contracts;
-using EvraTo.Framework.Purchasing.View.Email;
-using EvraTo.Framework.Purchasing.ViewModel.VRSCorporate;
-using EvraTo.Framework.Purchasing.View.Email.Entity;
 
 using Microsoft.Practices.Unity;
 
 using Newtonsoft.Json;
-using EvraTo.Framework.Common.MessageBoxBase;
 using GalaSoft.MvvmLight;
 
 namespace EvraTo.Framework.Purchasing.View.EntityPO.IssueOrder

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.Utility;
 using EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Converter;

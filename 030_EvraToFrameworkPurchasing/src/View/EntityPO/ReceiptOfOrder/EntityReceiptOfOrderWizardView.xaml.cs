@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Common.Utility;
 using EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder;
 
 namespace EvraTo.Framework.Purchasing.View.EntityPO.ReceiptOfOrder

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Common.Utility;
 using EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptsTab;
 namespace EvraTo.Framework.Purchasing.View.EntityPO.ReceiptsTab
 {

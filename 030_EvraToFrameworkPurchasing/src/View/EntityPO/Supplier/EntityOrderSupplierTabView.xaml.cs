@@ -12,7 +12,6 @@ using EvraTo.Framework.Common;
 using EvraTo.Framework.Purchasing.ViewModel.EntityPO.Supplier;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.UIComponents.FloatingListBox;
 using DataFilter=EvraTo.Framework.Resource.UIComponents.FloatingListBox.DataFilter;
 using GridViewAggregateColumnHelper=EvraTo.Framework.Resource.Helpers.GridViewAggregateColumnHelper;
 using HyperlinkHelper=EvraTo.Framework.Resource.Helpers.HyperlinkHelper;

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using EvraTo.Framework.Common.Behavior;
 using EvraTo.Framework.Common;
 
 namespace EvraTo.Framework.Purchasing.View.Start.CreateNewRequisition

@@ -3,11 +3,8 @@ using Microsoft.Practices.Unity;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Service;
-using EvraTo.Framework.Purchasing.ViewModel.Start.CreateNewRecord;
 using EvraTo.Framework.Resource.Controls;
 using Telerik.Windows.Controls.GridView;
-using EvraTo.Framework.Purchasing.ViewModel.Start.RequisitionManagement;
 
 namespace EvraTo.Framework.Purchasing.View.Start.CreateNewRequisition
 {

@@ -3,7 +3,6 @@ using System.Windows.Documents;
 using Telerik.Windows.Controls.GridView;
 using System.Windows.Controls;
 using System.Windows.Navigation;
-using EvraTo.Framework.Resource.Behavior;
 using EvraTo.Framework.Resource.Helpers;
 
 namespace EvraTo.Framework.Purchasing.View.Start.ReIssueFreightOrder

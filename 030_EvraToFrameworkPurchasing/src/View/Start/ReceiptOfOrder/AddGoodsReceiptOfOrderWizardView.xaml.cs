@@ -1,13 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Contracts.Dto.QuotationRequest;
-using EvraTo.Contracts.Dto.Usage;
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.EntityClasses;
-using EvraTo.Framework.Common.ViewModels.Start;
-using EvraTo.Framework.Common.ViewModels.Usage;
-using EvraTo.Framework.Common.Wizard;
-using EvraTo.Framework.Common.Wizard.Interfaces;
 using EvraTo.Framework.Purchasing.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Start.ReceiptOfOrder;
 using EvraTo.Framework.Resource;

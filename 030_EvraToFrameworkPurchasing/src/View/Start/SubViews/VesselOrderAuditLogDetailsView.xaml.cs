@@ -2,9 +2,6 @@ using GalaSoft.MvvmLight.Messaging;
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.Contracts.Interfaces.Purchasing;
-using EvraTo.DataServices.Shared.Entity.Purchasing;
-using EvraTo.Framework.Purchasing.ViewModels.Module;
 using EvraTo.Framework.Resource.Controls;
 
 namespace EvraTo.Framework.Purchasing.View.Start.SubViews

@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Contracts.Interfaces.Purchasing;
-using EvraTo.Framework.Purchasing.ViewModels.Module;
 using EvraTo.Framework.Resource.Controls;
 
 namespace EvraTo.Framework.Purchasing.View.Start.SubViews

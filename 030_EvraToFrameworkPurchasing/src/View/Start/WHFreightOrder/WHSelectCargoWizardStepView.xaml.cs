@@ -2,11 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.Controls;
-using EvraTo.Framework.Common.Model.WHFreightOrderWizard;
-using EvraTo.Framework.Common.Modules;
-using EvraTo.Framework.Common.Views.QuotationWizard;
-using EvraTo.Framework.Common.Views.Start.WHFreightOrder;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
 

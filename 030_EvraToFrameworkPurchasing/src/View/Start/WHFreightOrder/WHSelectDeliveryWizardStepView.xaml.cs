@@ -6,11 +6,7 @@ using System.Windows.Navigation;
 using Telerik.Windows;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Map;
-using EvraTo.Framework.Common.Controls;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.WHFreightOrderWizard;
-using EvraTo.Framework.Common.Modules;
-using EvraTo.Framework.Common.Views;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
 

@@ -1,16 +1,11 @@
-using EvraTo.Framework.Common.Enum;
-using EvraTo.Framework.Common.Messages;
+using static EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.Model;
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Common.Views.Start.Warehouse;
 using EvraTo.Framework.Resource.Helpers;
-using EvraTo.Framework.Common.Modules;
-using EvraTo.DataServices.Shared.DAL.TypedListClasses;
-using EvraTo.DataServices.Shared.DAL.TypedViewClasses;
 using EvraTo.Framework.Resource.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Purchasing.Messages;
+using static EvraTo.Framework.Purchasing.Messages;
 using Microsoft.Practices.ServiceLocation;
 using GalaSoft.MvvmLight.Messaging;
 

@@ -12,14 +12,11 @@ using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Dialog.ViewModel;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.DataServices.Extensions;
-using EvraTo.Framework.Purchasing.Properties;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares
 {

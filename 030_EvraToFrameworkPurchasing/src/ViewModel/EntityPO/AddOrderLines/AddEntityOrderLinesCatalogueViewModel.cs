@@ -19,7 +19,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.Custom.EntityCatalogue;
 using EvraTo.Contracts.Custom.EntityPurchasing;
-using EvraTo.Contracts.Custom.Inventories;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Purchasing.ViewModel.EntityPO.SharedClasses;
 using DocumentDirection = EvraTo.DataServices.Shared.Enumerations.Accounts.DocumentDirection;

@@ -4,33 +4,21 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.Common.Model.AccountService;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Model;
-using EvraTo.Framework.Common.Module.Model.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Language.Accounts;
-using EvraTo.Framework.Resource.Language.Purchasing;
-using EvraTo.Framework.Resource.Language.Shared;
-using EvraTo.Framework.Resource.View.Module.Lookups;
-using EvraTo.Framework.Resource.View.Module.Logistic;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Contracts.Enums;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using EvraTo.Framework.Common.Base;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
-using EvraTo.Framework.Common.Module.ViewModelBase.Logistics;
-using EvraTo.Framework.Purchasing.ViewModel.Lookups;
-using EvraTo.Framework.Resource.Language.Logistics;
-using EvraTo.Framework.Resource.Language.Security;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.AuthorizeQuote
 {

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
-using EvraTo.DataServices.Shared.Contracts.Vessel.SystemSetting;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;

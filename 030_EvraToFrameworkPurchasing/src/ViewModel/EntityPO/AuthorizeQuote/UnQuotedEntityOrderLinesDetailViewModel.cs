@@ -1,6 +1,4 @@
-using EvraTo.DataServices.Shared.Contracts.Purchasing.EntityPurchasing;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Data;

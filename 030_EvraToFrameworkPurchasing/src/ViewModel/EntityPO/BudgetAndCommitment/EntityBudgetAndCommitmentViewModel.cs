@@ -17,7 +17,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Controls;
 
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Framework.Purchasing.ViewModel.PurchaseOrder;
 using EvraTo.Framework.Common.Messaging;
 
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders;

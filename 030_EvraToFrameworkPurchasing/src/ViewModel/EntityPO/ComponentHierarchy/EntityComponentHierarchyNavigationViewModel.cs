@@ -5,12 +5,9 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Exceptions;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Module.Remoting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Model.Messaging;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Contracts.Custom.EntityPurchasing;

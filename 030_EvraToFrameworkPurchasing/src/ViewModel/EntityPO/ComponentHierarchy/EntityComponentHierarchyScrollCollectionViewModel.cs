@@ -10,7 +10,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.DataServices.Shared;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Common.Module.Remoting;
 using EvraTo.Framework.Common.Model.Common;
 using System.Threading;
 

@@ -8,7 +8,6 @@ using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.Custom.EntityCatalogue;
 using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.Framework.Common.DataServices.WebApiServices;
-using EvraTo.Framework.Common.DataServices.WebApiServices.ShipSure;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Accounts;
@@ -23,17 +22,13 @@ using EvraTo.Framework.Common.Module.ViewModelBase.EntitySalesOrders;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModelBase;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
-using EvraTo.DataServices.ShipSure.DAL.Interface;
-using EvraTo.DataServices.Shared.Contracts.SalesOrders;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.Common.Model.Master;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
 {

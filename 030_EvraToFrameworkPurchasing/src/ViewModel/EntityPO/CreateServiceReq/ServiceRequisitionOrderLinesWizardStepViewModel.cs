@@ -14,7 +14,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Contracts.Custom.EntityAdmin;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
 {

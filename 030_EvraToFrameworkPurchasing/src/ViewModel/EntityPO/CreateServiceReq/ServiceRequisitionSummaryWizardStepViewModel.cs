@@ -10,7 +10,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.EntityPO.SharedClasses;
-using EvraTo.Framework.Common.Module.Utility;
 using EvraTo.Contracts.Custom;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq

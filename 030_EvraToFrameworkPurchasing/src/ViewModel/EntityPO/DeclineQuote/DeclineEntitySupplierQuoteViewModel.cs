@@ -6,7 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Module.Common;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.EntityPurchasing;

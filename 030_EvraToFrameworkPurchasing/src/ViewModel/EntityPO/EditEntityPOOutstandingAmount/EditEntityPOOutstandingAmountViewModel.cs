@@ -9,9 +9,7 @@ using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Module.Resources;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Resources;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.EditEntityPOOutstandingAmount

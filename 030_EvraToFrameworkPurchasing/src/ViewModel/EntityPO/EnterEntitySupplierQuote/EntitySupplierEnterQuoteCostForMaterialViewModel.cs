@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using EvraTo.Framework.Common.Attributes;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
@@ -14,7 +13,6 @@ using EvraTo.Contracts.Custom.EntityPurchasing;
 
 using EvraTo.Framework.Common.Module.Helper;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Script;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 

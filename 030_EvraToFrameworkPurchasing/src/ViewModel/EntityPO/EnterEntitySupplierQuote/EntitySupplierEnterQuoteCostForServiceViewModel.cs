@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 
-using EvraTo.Framework.Common.Attributes;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;

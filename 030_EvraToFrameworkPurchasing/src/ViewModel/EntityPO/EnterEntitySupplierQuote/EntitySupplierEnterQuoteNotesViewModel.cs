@@ -1,7 +1,4 @@
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
-using EvraTo.Framework.Common.Module.Constants;
-using EvraTo.Framework.Common.Module.Interfaces;
-using EvraTo.Framework.Common.Module.INavigationViews;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;

@@ -1,16 +1,11 @@
 using GalaSoft.MvvmLight.Command;
 using System;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
-using EvraTo.Framework.Common.Module.Constants;
-using EvraTo.Framework.Common.Module.Interfaces;
-using EvraTo.Framework.Common.Module.INavigationViews;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing.Enums;
-using EvraTo.Framework.Common.Module.DataServiceContracts.Custom.Purchasing.Enums;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 
 /// <summary>

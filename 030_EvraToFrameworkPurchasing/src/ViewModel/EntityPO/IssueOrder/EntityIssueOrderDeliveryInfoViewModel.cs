@@ -4,24 +4,18 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.EntityPurchasing;
-using EvraTo.Framework.Common.DataService;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Module.ServiceAgent;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
-using EvraTo.Framework.Common.ViewModel.Interfaces;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using EvraTo.DataServices.Shared.Contracts.Purchasing.Requests;
-using EvraTo.DataServices.Shared.Contracts.Purchasing.Responses;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.IssueOrder
 {

@@ -1,6 +1,5 @@
 using System;
 using EvraTo.Contracts.Custom.EntityPurchasing;
-using EvraTo.Framework.Common.DataService;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;

@@ -12,15 +12,10 @@ using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Module.Message;
-using EvraTo.Framework.Common.Module.Services;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelBase.EditorStructure;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Purchasing.ExtendedModel;
-using EvraTo.Framework.Purchasing.Messaging.Series;
 using Telerik.Windows.Controls;
 using System.IO;
 using GalaSoft.MvvmLight.Messaging;
@@ -30,7 +25,6 @@ using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.DtoClasses.ReportLightTypes;
-using EvraTo.Framework.Common.Module.ViewModelBase.Common;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.IssueRFQ
 {

@@ -17,7 +17,6 @@ using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Framework.Common.Services.Default;
 using System.Threading;
-using EvraTo.Framework.Common.ViewModel.ViewModelBase.Purchasing.ReceiptOfOrder;
 using EvraTo.Framework.Common.Model.Purchasing;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder

@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.View;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.EntityPO.SharedClasses;
 using System.Linq;

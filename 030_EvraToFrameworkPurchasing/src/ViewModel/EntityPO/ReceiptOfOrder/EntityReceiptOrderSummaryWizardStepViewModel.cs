@@ -3,14 +3,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.DataServices.Shared.Constants;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Purchasing.ViewModel.Base;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using EvraTo.Framework.Purchasing.ViewModel.EntityPO.SharedClasses;
 

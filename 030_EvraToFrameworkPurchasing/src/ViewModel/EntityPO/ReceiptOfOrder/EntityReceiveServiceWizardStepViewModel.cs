@@ -7,20 +7,14 @@ using Telerik.Windows.Controls;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using EvraTo.Framework.Common.Defaults;
-using EvraTo.Framework.Common.Enums;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.MvvmCore;
-using EvraTo.Framework.Common.ResourceExtensions;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Windows;
 using EvraTo.Framework.Purchasing.ViewModel.EntityPO.SharedClasses;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
-using EvraTo.Framework.Resource.Purchasing;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder

@@ -1,7 +1,6 @@
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using System.Collections.Generic;
-using EvraTo.Framework.Common.Model.Dialogs;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 

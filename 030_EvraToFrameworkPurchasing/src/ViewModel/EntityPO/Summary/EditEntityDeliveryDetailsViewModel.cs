@@ -11,7 +11,6 @@ using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModel.Forms;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Purchasing.ViewModel.Supplier;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 

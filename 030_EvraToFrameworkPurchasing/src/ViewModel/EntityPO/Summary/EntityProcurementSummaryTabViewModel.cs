@@ -12,7 +12,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Summary
     using EvraTo.Framework.Common.Module.Patterns.Tabs;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Purchasing.ViewModel.EntityPO.Details;
     using EvraTo.Framework.Purchasing.ViewModel.EntityPO.Supplier;
     using EvraTo.Framework.Purchasing.ViewModel.EntityPO.Summary;
     using System.Threading.Tasks;

@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
-using EvraTo.Framework.Common.ApplicationService;
 using EvraTo.Framework.Common.Model.Purchasing;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Summary

@@ -14,7 +14,6 @@ using Telerik.Windows.Data;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
-using EvraTo.DataServices.Shared.Contracts.Purchasing.EntityPurchasing;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations;
@@ -26,7 +25,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.DataTemplateSelector;
 using EvraTo.Framework.Resource.Helpers;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Supplier

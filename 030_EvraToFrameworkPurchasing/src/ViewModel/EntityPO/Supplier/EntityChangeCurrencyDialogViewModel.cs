@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Purchasing.View.EntityPo.Supplier;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Supplier
 {

@@ -5,12 +5,10 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.FilterModel;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Purchasing.View.EntityPo.Supplier;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Supplier

@@ -1,8 +1,5 @@
-using EvraTo.Framework.Common.Model.Filters;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
-using EvraTo.Framework.Common.Module.ViewModel.Forms.Widgets;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Services.Filters;
 using EvraTo.Framework.Common.ViewModel;
 using System;
 using System.Threading.Tasks;

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Framework.Common.Model.VChat;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.ViewModel.VChat;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelBase.VChat;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.VChat

@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Purchasing.Model.OrderLines;
-using EvraTo.Framework.Common.Utils;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.AddOrderLines
 {

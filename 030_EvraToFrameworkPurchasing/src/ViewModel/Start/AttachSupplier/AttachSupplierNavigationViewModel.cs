@@ -32,10 +32,8 @@ using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using System.IO;
-using EvraTo.Framework.Common.Model.Lookups;
 using EvraTo.Contracts.Custom.Belvito;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Module.ViewModel.CrewMail;
 using EvraTo.Contracts.Custom.Security;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.AttachSupplier

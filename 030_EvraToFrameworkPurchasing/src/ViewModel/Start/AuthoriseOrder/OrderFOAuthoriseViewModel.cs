@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.Login;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Model.Security;
 using EvraTo.Framework.Common.Model.VesselDetails;
@@ -22,14 +21,9 @@ using EvraTo.Framework.Common.Model.VesselSharedService;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Common.ViewModel.Patterns;
-using EvraTo.Framework.Common.ViewModel.Patterns.ManageItemsTab;
-using EvraTo.Framework.Common.ViewModel.RowGridDataObject;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
-using EvraTo.Framework.Resource.Resources;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.AuthoriseOrder
 {

@@ -3,34 +3,24 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Linq;
 using System.Collections.Generic;
-using EvraTo.DataServices.Shared.DataServices;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Crm;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using EvraTo.Framework.Common.Commands;
 using EvraTo.Framework.Common.DataServices;
-using EvraTo.Framework.Common.DataServices.ApiServices;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
-using EvraTo.Framework.Common.DataServices.DatabaseServices;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Model.Shared;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Messages;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Common.Themes;
 using Microsoft.Practices.Unity;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
-using EvraTo.DataServices.Shared.Enumerations.FrameworkEnum;
-using EvraTo.DataServices.Shared.Enumerations.Reference;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.BuyersOverview
 {

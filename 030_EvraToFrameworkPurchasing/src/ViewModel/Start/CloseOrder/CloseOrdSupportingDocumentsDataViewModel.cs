@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.DataServices.Shared.Enums.GoodsReceipt;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Primary;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

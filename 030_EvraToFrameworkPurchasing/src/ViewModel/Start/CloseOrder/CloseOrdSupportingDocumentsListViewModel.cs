@@ -9,9 +9,7 @@ using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Primary;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Model.Servicing.Defects;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 

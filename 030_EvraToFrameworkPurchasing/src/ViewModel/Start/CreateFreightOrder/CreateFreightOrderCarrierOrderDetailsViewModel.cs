@@ -11,8 +11,6 @@ using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
-using EvraTo.Framework.Common.Module.Purchasing.Order;
-using EvraTo.Framework.Common.Module.ViewModel.GlobalLookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
@@ -20,7 +18,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Contracts.Custom.Accounts.Invoice;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateFreightOrder
 {

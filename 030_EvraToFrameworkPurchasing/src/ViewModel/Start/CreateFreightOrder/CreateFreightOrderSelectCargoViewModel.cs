@@ -15,9 +15,8 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Notification;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Purchasing.Messages;
+using static EvraTo.Framework.Purchasing.Messages;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateFreightOrder
 {

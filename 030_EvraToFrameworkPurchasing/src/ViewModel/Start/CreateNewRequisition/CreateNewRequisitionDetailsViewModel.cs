@@ -21,7 +21,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Purchasing.Model.Data;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using System.Xml;
 using EvraTo.Framework.Common.Model.Purchasing;

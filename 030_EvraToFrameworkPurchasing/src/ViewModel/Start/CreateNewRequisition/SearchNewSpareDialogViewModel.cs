@@ -7,12 +7,11 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
-using EvraTo.Framework.Purchasing.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Purchasing.ViewModel.Data.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Module.Operation;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common;
 

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 
 using EvraTo.DataServices.Shared.Contracts.Belvito;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using EvraTo.Framework.Common.Module.Events.Purchasing;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;

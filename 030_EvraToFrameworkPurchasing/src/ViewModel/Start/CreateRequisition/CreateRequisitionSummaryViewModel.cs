@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using Telerik.Windows.Controls.Data.PropertyGrid;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
-using EvraTo.DataServices.Shared.Enumerations.Orders;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModel.PMSOrders;
 using EvraTo.Framework.Common.ViewModel;

@@ -8,7 +8,7 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
-using EvraTo.Framework.Purchasing.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Purchasing.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
 {

@@ -12,13 +12,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
     using System.Windows.Forms;
     using GalaSoft.MvvmLight.Command;
     using EvraTo.Contracts.Custom.Catalogue;
-    using EvraTo.DataServices.Shared.Contracts.API.Common;
     using EvraTo.DataServices.Shared.Contracts.Purchasing;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Purchasing;
     using EvraTo.DataServices.Shared.Enumerations.Vessel;
     using EvraTo.Framework.Common.Model;
-    using EvraTo.Framework.Common.Module.ModuleContractsBase.Module.ViewModel;
     using EvraTo.Framework.Common.Module.Patterns.Wizard;
     using EvraTo.Framework.Common.Module.ViewModel.Data;
     using EvraTo.Framework.Common.Module.ViewModel.Lookups;

@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
-using EvraTo.DataServices.Shared.Contracts.Purchasing.Request;
-using EvraTo.DataServices.Shared.Contracts.Purchasing.Response;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marketplace;

@@ -3,16 +3,13 @@ using System.Linq;
 using System.Threading;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using EvraTo.Contracts.Interfaces;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Purchasing.Resources;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EnumsHelper = EvraTo.DataServices.Shared.Enumerations.EnumsHelper;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Purchasing.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Purchasing.ViewModel.Data.Enumerations;
 using NavigationContext = EvraTo.Framework.Common.Services.INavigationContext;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Contracts.Models;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
 {

@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Extensions;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService

@@ -15,7 +15,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
     using EvraTo.Framework.Common.Model.Purchasing;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Purchasing.ViewModel.Data;
-    using EvraTo.Framework.Resource.NavigationDescription;
     using EvraTo.DataServices.Shared.Enumerations;
 
     public class CreateServiceSupportingDocumentsAddEditViewModel : BaseNavigationViewModel

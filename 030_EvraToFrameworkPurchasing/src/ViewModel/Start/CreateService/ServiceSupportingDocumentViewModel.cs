@@ -15,14 +15,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.Framework.Common.Messaging;
     using EvraTo.Framework.Common.Model;
-    using EvraTo.Framework.Common.Model.ContractDocument;
     using EvraTo.Framework.Common.Model.Marine.Document;
     using EvraTo.Framework.Common.Model.Purchasing;
     using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.Services.Default;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.ViewModel.Purchasing.Gallery;
     using DefaultNavigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext;
 
     /// <summary>

@@ -10,7 +10,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using System.Threading;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using EvraTo.Framework.Common.Messages;
+using static EvraTo.Framework.Common.Messages;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.DispatchDirect
 {

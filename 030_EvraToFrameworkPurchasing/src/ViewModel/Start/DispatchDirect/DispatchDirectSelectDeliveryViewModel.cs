@@ -8,22 +8,17 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.Extensions;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Model.Security;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
-using EvraTo.Framework.Common.Module.ViewModel.Launchpad.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
-using EvraTo.Framework.Common.Module.ViewModelBase.Common.Generated;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Purchasing.Properties;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using EvraTo.Framework.Purchasing.ViewModel.Start.PostionList;
-using EvraTo.Framework.Common.Module.ViewModelBase.Extend.Generated;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.DispatchDirect
 {

@@ -2,11 +2,9 @@ using System.Linq;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.Module.Messages;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Messages;
-using EvraTo.Framework.Common.UserControls.Messages;
+using static EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
@@ -14,17 +12,12 @@ using System.Threading.Tasks;
 using System.Threading;
 using System;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Utilities;
 using GalaSoft.MvvmLight.CommandWpf;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using EvraTo.Framework.Common.Constant;
+using static EvraTo.Framework.Common.Constant;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.Administrator;
-using EvraTo.Framework.Common.Module.ViewModel.Administrator;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
-using EvraTo.Framework.Common.Module.ViewModelMessage;
-using EvraTo.Framework.Common.Utilities.Validator;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.EnterSupplierQuote
 {

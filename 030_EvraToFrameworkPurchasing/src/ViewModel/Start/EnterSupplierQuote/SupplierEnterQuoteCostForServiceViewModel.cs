@@ -1,5 +1,4 @@
 using System;
-using EvraTo.Framework.Common.Module.Patterns.Enums;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;

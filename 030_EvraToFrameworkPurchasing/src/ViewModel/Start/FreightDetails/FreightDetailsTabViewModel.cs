@@ -13,8 +13,6 @@ using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Base;
-using EvraTo.Framework.Common.ViewModel.Event;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.FreightDetails

@@ -5,7 +5,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.IssueOrder
     using EvraTo.DataServices.Shared.Contracts.Purchasing;
     using EvraTo.DataServices.Shared.Contracts.Vessel;
     using EvraTo.Framework.Common.Model;
-    using EvraTo.Framework.Common.Module.Attributes;
     using EvraTo.Framework.Common.Module.Patterns.Wizard;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Services;

@@ -9,7 +9,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.IssueOrder
     using EvraTo.DataServices.Shared.Enumerations.Purchasing;
     using EvraTo.Framework.Common.Model.Marine.CertificateManager;
     using EvraTo.Framework.Common.Model.Purchasing;
-    using EvraTo.Framework.Common.Module.Attributes;
     using EvraTo.Framework.Common.Module.Patterns.Wizard;
     using EvraTo.Framework.Common.Module.ViewModel.Data;
     using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Purchasing.Module;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.LandingForms
 {

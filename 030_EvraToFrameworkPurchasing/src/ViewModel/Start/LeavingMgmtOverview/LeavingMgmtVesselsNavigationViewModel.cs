@@ -18,24 +18,11 @@ using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.NavigationPages.Common.Contracts;
-using EvraTo.Framework.Common.NavigationPages.Vessels.Vessel;
-using EvraTo.Framework.Common.IService.Module;
-using EvraTo.Framework.Common.IService.Module.Common;
-using EvraTo.Framework.Common.IService.Module.Service;
-using EvraTo.Framework.Common.Module.Service;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
-using EvraTo.Framework.Common.Navigation.Common;
-using EvraTo.Framework.Common.Navigation.Vessels;
-using EvraTo.Framework.Common.Navigation.Vessels.Vessel;
-using EvraTo.Framework.Common.Resource;
-using EvraTo.Framework.Common.ServiceProvider;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Purchasing.DialogView.ProgressionPaymentStagesDialogView;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
-using EvraTo.Framework.Purchasing.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Purchasing.ViewModel.View.Comparators;
+using static EvraTo.Framework.Purchasing.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Purchasing.ViewModel.Start.LeavingMgmtOverview.LeftTree;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.LeavingMgmtOverview

@@ -13,7 +13,6 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Purchasing.Module;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.MarkAsTa
 {

@@ -11,7 +11,6 @@ using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Messaging;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.MarkSupplierOrderTH
 {

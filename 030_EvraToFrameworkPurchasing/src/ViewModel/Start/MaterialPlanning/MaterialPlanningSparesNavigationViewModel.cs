@@ -13,10 +13,8 @@ using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.ControlHelper;
 using System.Linq;
 using System.Threading;
-using EvraTo.Framework.Purchasing.NavigationParameters.Common;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.MaterialPlanning

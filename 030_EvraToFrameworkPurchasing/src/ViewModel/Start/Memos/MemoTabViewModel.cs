@@ -11,12 +11,9 @@ using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Purchasing.Model.Icons;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
-using EvraTo.Framework.Resource.ResourceDictionarys.Icons;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
 using GalaSoft.MvvmLight;
-using EvraTo.Framework.Common.Module.Patterns.EntityFilterTypes;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.Memos

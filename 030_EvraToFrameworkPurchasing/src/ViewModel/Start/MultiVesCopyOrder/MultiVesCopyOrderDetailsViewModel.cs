@@ -18,7 +18,6 @@ using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
 using System;
-using EvraTo.Framework.Common.Module.Constant.Purchasing;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.MultiVesCopyOrder
 {

@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Start.OrderLines;
-using EvraTo.Framework.Purchasing.ViewModel.Start.RelatedPurchaseOrders;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.MultiVesCopyOrder
 {

@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Purchasing.ViewModel.Start.RelatedPurchaseOrders;
 
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.MultiVesCopyOrder

@@ -5,23 +5,17 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using EvraTo.ClientLib.Services.CoreApiServices.Contracts.Purchasing;
 using EvraTo.Contracts;
-using EvraTo.DataServices.Common.Attributes;
-using EvraTo.DataServices.Shared.Contracts.Accounting;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.DataServices;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
-using EvraTo.Framework.Common.DataServices.Custom.Purchasing;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Module.BaseRequests;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using EvraTo.Framework.Purchasing.ViewModel.Start.OrderLines;
-using EvraTo.Framework.Purchasing.ViewModel.Start.RelatedPurchaseOrders;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.MultiVesCopyOrder
 {

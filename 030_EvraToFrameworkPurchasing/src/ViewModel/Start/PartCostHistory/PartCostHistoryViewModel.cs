@@ -12,9 +12,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.PartCostHistory
     using EvraTo.Framework.Common;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.Factory;
     using EvraTo.Framework.Common.Model.Icons;
-    using EvraTo.DataServices.Shared.Data.Response;
     using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
 
     using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;

@@ -2,15 +2,12 @@ using GalaSoft.MvvmLight.CommandWpf;
 using Telerik.Windows.Controls;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
-using EvraTo.DataServices.Shared.Contracts.Vessel.DrugAndAlcohol;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.AttachSupplier;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.DataServices.Shared.Contracts.Vessel.JobApplication;
-using EvraTo.DataServices.Shared.Enumerations.Ship;
 using System;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.PostionList

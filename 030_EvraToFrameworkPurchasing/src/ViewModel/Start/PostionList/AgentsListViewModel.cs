@@ -9,10 +9,8 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Purchasing.ViewModel.Start.IndentPages;
 using System.Threading;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Common.Module.Views;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.PostionList
 {

@@ -6,9 +6,6 @@ using System.Linq;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Module.Command;
-using EvraTo.Framework.Common.Module.ViewModel.Enumerations;
-using EvraTo.Framework.Common.Module.ViewModel.SupportingDocuments;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
@@ -20,7 +17,6 @@ using System.Threading;
 using System.Collections.ObjectModel;
 using Telerik.Windows.Controls;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.Common.Module.ViewModelBase.Design;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Common;
@@ -33,7 +29,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using System.Collections.Specialized;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
-using EvraTo.Framework.Common.Wrappers;
 #endregion Namespace Import
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReIssueFreightOrder

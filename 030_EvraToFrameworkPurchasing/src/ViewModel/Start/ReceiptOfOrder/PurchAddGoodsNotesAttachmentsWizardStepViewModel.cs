@@ -12,14 +12,11 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Service.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.ViewModel.Modules.Documents;
 using System.Collections.Generic;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Purchasing.Properties;
 using System.ComponentModel;
 using DefaultNavigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext;
 

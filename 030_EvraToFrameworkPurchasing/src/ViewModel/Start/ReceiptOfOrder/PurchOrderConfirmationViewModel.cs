@@ -6,7 +6,7 @@ using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Purchasing.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Purchasing.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReceiptOfOrder
 {

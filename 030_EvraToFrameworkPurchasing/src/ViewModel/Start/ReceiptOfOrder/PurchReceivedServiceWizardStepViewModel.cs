@@ -7,18 +7,16 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.Messages;
+using static EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Port;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
-using EvraTo.Framework.Common.Module.Resources;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.DataServices.Domain;
-using EvraTo.Framework.Purchasing.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Purchasing.ViewModel.Data.Enumerations;
 using EvraTo.Contracts.Custom.Vessel;
 using System.Xml.Serialization;
 using SS = EvraTo.DataServices.Shared;
@@ -27,14 +25,8 @@ using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
-using EvraTo.Domain.Enumerations;
-using EvraTo.DataServices.Shared.Enumerations.WorkFlows;
-using EvraTo.Framework.Common.ViewModel.Domain;
 using Telerik.Windows.Data;
-using EvraTo.Framework.Common.Module.Dialogs.Custom_Dialogs;
-using EvraTo.Framework.Resource.Module.ViewModel.Common.Edocs;
 using System.ComponentModel;
-using EvraTo.Framework.Purchasing.ViewModel.Data.ViewModels;
 
 
 #endregion

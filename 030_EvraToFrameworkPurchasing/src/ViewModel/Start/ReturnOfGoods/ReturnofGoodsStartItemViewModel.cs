@@ -4,7 +4,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReturnOfGoods
     using System.Linq;
     using System.Threading.Tasks;
     using ViewLandingForm;
-    using EvraTo.Framework.Common.Security;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -7,10 +7,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SmartSplitOrder
     using GalaSoft.MvvmLight;
     using GalaSoft.MvvmLight.Command;
     using Microsoft.Practices.Unity;
-    using EvraTo.Framework.Common.Service.Trace.Service;
 
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.ViewModel.Navigation;
 
 
     using EvraTo.Framework.Purchasing.ViewModel.Data;

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Module.GlobalLiterals;
-using EvraTo.Framework.Common.Module.Messages;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Purchasing.ViewModel.Data;

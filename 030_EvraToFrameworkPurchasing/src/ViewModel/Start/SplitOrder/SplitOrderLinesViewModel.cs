@@ -4,17 +4,13 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using System.Linq.Expressions;
 using EvraTo.Framework.Purchasing.ViewModel.Start.OrderLines;
-using EvraTo.Framework.Purchasing.ViewModel.Start.Vessel;
-using EvraTo.Framework.Common.Module.ViewModel.Brand;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Module.ViewModel.NavLookup.Companies;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Contracts.Purchasing;
 using System;
 using EvraTo.Framework.Common.Model;
 

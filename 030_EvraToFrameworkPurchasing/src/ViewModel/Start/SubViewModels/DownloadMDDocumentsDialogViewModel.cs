@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Scrolling;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
 {

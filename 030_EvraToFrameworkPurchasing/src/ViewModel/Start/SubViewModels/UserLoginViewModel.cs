@@ -1,7 +1,6 @@
 using GalaSoft.MvvmLight.Command;
 using System;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Delegates;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.Model;
 using System.Windows.Controls;

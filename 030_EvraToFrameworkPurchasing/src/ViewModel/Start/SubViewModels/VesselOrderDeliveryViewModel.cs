@@ -16,13 +16,11 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Product;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Model.VesselSharedService;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.DataServices.Shared.Contracts.Purchasing.Enumerations;
 using PurchaseOrderStage = EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStage;
 using PurchaseOrderStatus = EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStatus;
 

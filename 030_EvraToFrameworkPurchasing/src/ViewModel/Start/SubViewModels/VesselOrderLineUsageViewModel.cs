@@ -12,7 +12,6 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Model.Purchasing.Filter;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
 using EvraTo.Framework.Common.Services;
@@ -20,7 +19,6 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Start.OrderLines;
 using EvraTo.Framework.Common.Model.VesselDetails; using EvraTo.Framework.Common.Model.SharedAPI;
-using EvraTo.Framework.Common.Model.SharedAPI.Filter;
 using DefaultNavigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext;
 
 #endregion Using Directives

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Icons;
@@ -14,21 +13,13 @@ using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
-using EvraTo.Framework.Resource.Resources;
-using EvraTo.Framework.Resource.Utilities;
 using EvraTo.Contracts;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.Constants.Messaging;
-using EvraTo.Framework.Common.ViewModel.Common;
 using EvraTo.Framework.Common.ViewModel.Data;
-using EvraTo.Framework.Common.Module.ViewModel.ModuleExecution;
-using EvraTo.Framework.Common.Events.Args;
-using EvraTo.Framework.Common.Constants.Module;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Common;
 #endregion
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.Summary

@@ -14,8 +14,7 @@ using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.StatusBar;
-using EvraTo.Framework.Purchasing.Messages;
+using static EvraTo.Framework.Purchasing.Messages;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.Summary
 {

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.UserControls;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 

@@ -2,7 +2,6 @@ using System.Collections.Specialized;
 using System.Threading;
 using System.Linq;
 using EvraTo.Contracts.Custom.Common;
-using EvraTo.DataServices.Shared.Contracts.Company;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.Model;

@@ -15,11 +15,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Summary
     using EvraTo.Framework.Common.Model.VesselDetails;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Services;
-    using EvraTo.Framework.Common.Services.ViewModelService;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.ViewModel.Repository;
     using EvraTo.Framework.Purchasing.ViewModel.Data;
-    using EvraTo.Framework.Purchasing.Views.Start.Summary;
 
     public class SummaryTabViewModel : Common.Module.Patterns.Tabs.TabItemViewModel<OrderItemViewModel>
     {

@@ -5,7 +5,6 @@ using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.Data;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Services;
@@ -14,11 +13,7 @@ using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 using EvraTo.Contracts.Custom.Common;
-using EvraTo.Framework.Common.Services.Dialog;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Module.Services;
-using EvraTo.DataServices.Shared.Contracts.Dialog;
-using EvraTo.DataServices.Shared.Enumerations.Dialogs;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.SupplierTab
 {

@@ -15,7 +15,6 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Security;
 using EvraTo.Framework.Common.Model.SharedAPI;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferManagementOrders

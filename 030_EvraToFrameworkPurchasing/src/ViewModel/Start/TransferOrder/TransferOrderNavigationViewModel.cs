@@ -50,8 +50,6 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
-using EvraTo.Framework.Purchasing.ViewModel.Start.BasketPrevious;
-using EvraTo.Framework.Purchasing.ViewModel.Start.SparePartComments;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
 using PropertyGroupDescription = Telerik.Windows.Controls.PropertyGroupDescription;

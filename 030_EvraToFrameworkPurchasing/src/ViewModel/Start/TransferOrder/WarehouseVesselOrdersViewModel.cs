@@ -12,9 +12,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Icons;
-    using EvraTo.Framework.Common.Model.MvvmLightMessages;
     using EvraTo.Framework.Common.Model.Purchasing;
-    using EvraTo.Framework.Common.Module.ViewModel.Common;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
     using EvraTo.Framework.Common.ViewModel;

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using EvraTo.Framework.Common.Model.VChat;
-using EvraTo.Framework.Common.Module.ViewModel.VChat;
-using EvraTo.Framework.Common.Module.ViewModelBase.VChat;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

@@ -1,23 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.Framework.Common.Enum;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.Model;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using EvraTo.Framework.Resource.Merge;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Map;
 using System.Windows.Interop;
-using EvraTo.Framework.Common.Exceptions;
 using EvraTo.Framework.Resource;
 using System.Threading;
 using System.Windows;
-using EvraTo.Framework.Common.Model.Dashboard;
 using System.Linq.Expressions;
-using EvraTo.Framework.Common.Model.DataView;
 using EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.VesselOwnerPartSearch

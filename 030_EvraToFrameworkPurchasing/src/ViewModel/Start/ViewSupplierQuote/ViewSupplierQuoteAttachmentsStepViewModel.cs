@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.Framework.Common.ModuleNavigation;
-using EvraTo.Framework.Purchasing.ModuleNavigation;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.ViewSupplierQuote

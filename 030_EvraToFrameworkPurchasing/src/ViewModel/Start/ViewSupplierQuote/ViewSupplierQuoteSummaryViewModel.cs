@@ -4,19 +4,13 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ViewSupplierQuote
     using GalaSoft.MvvmLight;
     using GalaSoft.MvvmLight.Command;
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
-    using EvraTo.Framework.Common.Module.ViewModel.Accounting;
     using EvraTo.Framework.Common.Module.ViewModelBase;
-    using EvraTo.Framework.Common.Resources;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.Services.Default;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.DataServices.Shared.Enumerations.Purchasing;
     using EvraTo.Framework.Common.Module.Patterns.Wizard;
-    using EvraTo.Framework.Common.Module.ViewModel.Edit;
     using EvraTo.Framework.Common.Model.Icons;
-    using EvraTo.DataServices.Shared.Contracts.Accounting.Base;
-    using EvraTo.Framework.Common.Module.Services;
-    using EvraTo.Framework.Purchasing.ViewModel.Start.To_Do_List;
 
     /// <summary>
     /// Wraps the quote detail shared with the wizard so the summary panel can bind to it, and adds

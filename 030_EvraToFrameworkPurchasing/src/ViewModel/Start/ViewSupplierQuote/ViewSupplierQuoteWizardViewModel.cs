@@ -8,24 +8,15 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ViewSupplierQuote
     using EvraTo.Framework.Common.Module.Patterns.Wizard;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Services;
-    using EvraTo.Framework.Common.ViewModel.Edit;
     using EvraTo.DataServices.Shared.Enumerations.Purchasing;
     using EvraTo.Framework.Common.Module.ViewModel.Data;
     using System.Collections.Generic;
-    using EvraTo.Framework.Purchasing.ViewModel.Start.PurchasingSelectVessel;
     using EvraTo.DataServices.Shared.Enumerations.Vessel;
     using EvraTo.Framework.Common.Services.Default;
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Vessel;
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
     using EvraTo.Framework.Common;
-    using EvraTo.Framework.Purchasing.ViewModel.Edit.EditSparePartSearchDialog;
-    using EvraTo.DataServices.Shared.Contracts.Purchasing.Base;
-    using EvraTo.DataServices.Shared.Contracts.Spares.Base;
-    using EvraTo.Framework.Common.Module.ViewModel.AddSpareDialog;
-    using EvraTo.Framework.Purchasing.ViewModel.Start.Purchasing;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.Module.ViewModel.AttachmentManager;
-    using EvraTo.DataServices.Shared.Enumerations.Vessel.Spares;
 
     /// <summary>
     /// Read-only wizard for one supplier quote; the steps are built only after the order lines

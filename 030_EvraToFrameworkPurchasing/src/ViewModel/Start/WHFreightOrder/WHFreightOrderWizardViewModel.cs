@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.MasterData;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Model.ReportMaintainer;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
@@ -21,12 +20,10 @@ using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using EvraTo.DataServices.Shared.Enumerations.PurchasingEnum;
 using EvraTo.Framework.Common.ModuleNavigation.Purchasing;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Purchasing.Helper;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.WHFreightOrder
 {

@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.View.Extensions;
 using GalaSoft.MvvmLight.Command;
 using Telerik.Windows.Controls;
 using EvraTo.DataServices.Shared.Contracts.Vessel;

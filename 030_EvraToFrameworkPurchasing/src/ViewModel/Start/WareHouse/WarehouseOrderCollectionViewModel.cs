@@ -13,7 +13,6 @@ using Telerik.Windows.Data;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using EvraTo.DataServices.Shared.Models.Constant;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
@@ -21,7 +20,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Purchasing.Contracts.ViewModel.Start.WareHouse;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.WareHouse
 {

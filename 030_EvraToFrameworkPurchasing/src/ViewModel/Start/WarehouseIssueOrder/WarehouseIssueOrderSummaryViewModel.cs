@@ -2,7 +2,6 @@ using System;
 
 using GalaSoft.MvvmLight;
 
-using EvraTo.Framework.Common.Module.Patterns.BaseClasses;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
@@ -14,12 +13,8 @@ using EvraTo.Framework.Common.ViewModel;
 
 
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
-using EvraTo.Framework.Common.Module.APICalls.Ancillary;
-using EvraTo.Framework.Common.Module.Purchasing.Enumerations;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Module.ViewModelBase.Common;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated;
-using EvraTo.Framework.Common.Module.ViewModel.Purchasing;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.WarehouseIssueOrder
 {

@@ -1,5 +1,4 @@
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Purchasing.View.Start.RequisitionOrder.Create;
 using EvraTo.Framework.Resource.Helpers;
 
 namespace EvraTo.Framework.Purchasing.View.Start.TransferOrder.CreateRequisition

@@ -3,7 +3,6 @@ using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.SharedAPI;
-using EvraTo.Framework.Common.Module.Interfaces;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptsTab;

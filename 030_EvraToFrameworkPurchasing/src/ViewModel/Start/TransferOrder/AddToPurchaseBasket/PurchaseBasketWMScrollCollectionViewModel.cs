@@ -15,7 +15,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.AddToPurchas
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Module.ViewModelBase;
-    using EvraTo.Framework.Common.Module.Vessel;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
     /// <summary>

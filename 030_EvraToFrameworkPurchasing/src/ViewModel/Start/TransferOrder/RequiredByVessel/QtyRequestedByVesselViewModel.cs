@@ -9,12 +9,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.RequiredByVe
     using System.Threading;
     using System.Threading.Tasks;
     using System.Windows.Input;
-    using EvraTo.Framework.Common.Exceptions;
     using EvraTo.Framework.Common.Model;
-    using EvraTo.Framework.Common.Model.CrewManagement;
-    using EvraTo.Framework.Common.Model.CrewManagement.CrewList;
-    using EvraTo.Framework.Common.Model.CrewManagement.CrewMgmt;
-    using EvraTo.Framework.Common.Model.DynamicControls;
     using EvraTo.Framework.Common.Model.Icons;
     using EvraTo.Framework.Common.Model.Marine.PMSOrders;
     using EvraTo.Framework.Common.Model.Port;
@@ -24,16 +19,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.RequiredByVe
     using EvraTo.Framework.Common.Module;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.ViewModel.CrewManagement;
-    using EvraTo.Framework.Common.ViewModel.CrewManagement.CrewList;
-    using EvraTo.Framework.Common.ViewModel.CrewManagement.CrewMgmt;
-    using EvraTo.Framework.Common.ViewModel.CrewManagement.CrewMovePlan;
-    using EvraTo.Framework.Common.ViewModel.DynamicControls;
-    using EvraTo.Framework.Common.ViewModel.PMS.WM.PurchaseBasket;
-    using EvraTo.Framework.Common.ViewModel.Resource;
     using EvraTo.Framework.Purchasing.View.Start.TransferOrder.RequiredByVessel;
-    using EvraTo.Framework.Purchasing.ViewModel.Tabs.TransferOrder.Preview;
-    using EvraTo.Framework.Resource.Resources;
 
     public class QtyRequestedByVesselViewModel : BaseNavigationViewModel
     {

@@ -19,18 +19,13 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using EvraTo.Framework.Purchasing.ViewModel.Start.OrderLines;
-using EvraTo.Framework.Purchasing.ViewModel.Start.Orders;
-using EvraTo.Framework.Purchasing.ViewModel.Start.Orders.Search;
 using DataServiceContracts = EvraTo.DataServices.Shared.Contracts.Purchasing;
 
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Spare;
 using System.Data;
 using System.Windows.Documents;
 using EvraTo.DataServices.Shared;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.Emails;
-using EvraTo.DataServices.Shared.Models.Email;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Service;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
 using EvraTo.DataServices.ShipSure.DAL.HelperClasses;
 

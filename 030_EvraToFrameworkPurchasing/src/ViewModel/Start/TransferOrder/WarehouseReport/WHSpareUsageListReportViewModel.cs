@@ -16,7 +16,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.WarehouseRep
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Icons;
     using EvraTo.Framework.Common.Model.SharedAPI;
-    using EvraTo.Framework.Common.Module.ViewModel.Common;
     using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
     using EvraTo.Framework.Common.Module.ViewModelBase;
