@@ -27,6 +27,18 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
         PurchaseOrderStatus _orderStatus = PurchaseOrderStatus.DRAFT;
         DataState _accountDescriptionState;
 
+        public OrderItemViewModel(OrderPreview entity, EvraTo.Framework.Common.Services.INavigationContext context)
+            : base(entity, context)
+        {
+        }
+
+        /// <summary>
+        /// A placeholder row; the caller sets Entity.
+        /// </summary>
+        public OrderItemViewModel()
+        {
+        }
+
         public int? IsOrdStock
         {
             get => this._isOrdStock;
