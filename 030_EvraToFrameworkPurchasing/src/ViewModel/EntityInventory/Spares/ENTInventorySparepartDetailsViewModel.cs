@@ -1,0 +1,36 @@
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares
+{
+    /// <summary>
+    /// One entity spare part, as its add/edit tabs show and edit it; its properties read from and write to the wrapped ENTInventorySparepartDetails, and those setters do
+    /// nothing while Entity is null.
+    /// </summary>
+    public class ENTInventorySparepartDetailsViewModel : BaseEntityWrapper<ENTInventorySparepartDetails>
+    {
+        public ENTInventorySparepartDetailsViewModel(ENTInventorySparepartDetails entity, INavigationContext context)
+            : base(entity, context, false)
+        {
+        }
+
+        public ENTInventorySparepartDetailsViewModel(ENTInventorySparepartDetails entity, INavigationContext context, bool isNew)
+            : base(entity, context, isNew)
+        {
+        }
+
+        /// <summary>
+        /// An empty record, filled in by the caller.
+        /// </summary>
+        public ENTInventorySparepartDetailsViewModel(INavigationContext context, bool isNew)
+            : base(new ENTInventorySparepartDetails(), context, isNew)
+        {
+        }
+
+        public ENTInventorySparepartDetailsViewModel()
+        {
+        }
+        //@@members
+    }
+}

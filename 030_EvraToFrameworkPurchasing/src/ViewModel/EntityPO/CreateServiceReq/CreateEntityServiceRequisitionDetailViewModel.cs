@@ -1,0 +1,34 @@
+using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
+{
+    /// <summary>
+    /// The entity service requisition the create-service wizard's steps fill in; its properties read from and write to the wrapped CreateEntityServiceRequisitionDetail, and those setters do
+    /// nothing while Entity is null.
+    /// </summary>
+    public class CreateEntityServiceRequisitionDetailViewModel : BaseEntityWrapper<CreateEntityServiceRequisitionDetail>
+    {
+        /// <summary>
+        /// An empty record, filled in by the caller.
+        /// </summary>
+        public CreateEntityServiceRequisitionDetailViewModel(INavigationContext context, bool isNew)
+            : base(new CreateEntityServiceRequisitionDetail(), context, isNew)
+        {
+        }
+
+        /// <summary>
+        /// A new, empty requisition (the design-time wizard steps).
+        /// </summary>
+        public CreateEntityServiceRequisitionDetailViewModel(INavigationContext context)
+            : this(context, true)
+        {
+        }
+
+        public CreateEntityServiceRequisitionDetailViewModel()
+        {
+        }
+        //@@members
+    }
+}
