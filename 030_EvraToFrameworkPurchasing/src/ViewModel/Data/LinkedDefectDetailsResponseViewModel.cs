@@ -5,8 +5,9 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Purchasing.ViewModel.Data
 {
     /// <summary>
-    /// A defect or work order linked to a purchase order, as the order's defect list shows it; its properties read from and write to the wrapped LinkedDefectDetailsResponse, and those setters do
-    /// nothing while Entity is null.
+    /// A defect or work order linked to a purchase order, as the order's defect list shows it.
+    /// Its properties read from and write to the wrapped LinkedDefectDetailsResponse; those setters do nothing while
+    /// Entity is null.
     /// </summary>
     public class LinkedDefectDetailsResponseViewModel : BaseEntityWrapper<LinkedDefectDetailsResponse>
     {

@@ -5,8 +5,9 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares
 {
     /// <summary>
-    /// One entity spare part, as its add/edit tabs show and edit it; its properties read from and write to the wrapped ENTInventorySparepartDetails, and those setters do
-    /// nothing while Entity is null.
+    /// One entity spare part, as its add/edit tabs show and edit it.
+    /// Its properties read from and write to the wrapped ENTInventorySparepartDetails; those setters do nothing while
+    /// Entity is null.
     /// </summary>
     public class ENTInventorySparepartDetailsViewModel : BaseEntityWrapper<ENTInventorySparepartDetails>
     {

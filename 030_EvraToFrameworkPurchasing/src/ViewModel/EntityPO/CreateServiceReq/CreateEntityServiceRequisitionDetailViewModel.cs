@@ -5,8 +5,9 @@ using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
 {
     /// <summary>
-    /// The entity service requisition the create-service wizard's steps fill in; its properties read from and write to the wrapped CreateEntityServiceRequisitionDetail, and those setters do
-    /// nothing while Entity is null.
+    /// The entity service requisition the create-service wizard's steps fill in.
+    /// Its properties read from and write to the wrapped CreateEntityServiceRequisitionDetail; those setters do nothing while
+    /// Entity is null.
     /// </summary>
     public class CreateEntityServiceRequisitionDetailViewModel : BaseEntityWrapper<CreateEntityServiceRequisitionDetail>
     {

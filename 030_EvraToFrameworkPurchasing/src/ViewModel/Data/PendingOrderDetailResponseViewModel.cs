@@ -1,0 +1,21 @@
+using EvraTo.Contracts.Custom.PlannedMaintenance;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Purchasing.ViewModel.Data
+{
+    /// <summary>
+    /// One pending order of a spare part, as a part's pending-order list shows it.
+    /// Its properties read from and write to the wrapped PendingOrderDetailResponse; those setters do nothing while
+    /// Entity is null.
+    /// </summary>
+    public class PendingOrderDetailResponseViewModel : BaseEntityWrapper<PendingOrderDetailResponse>
+    {
+        public PendingOrderDetailResponseViewModel(PendingOrderDetailResponse entity, INavigationContext context)
+            : base(entity, context, false)
+        {
+        }
+
+        //@@members
+    }
+}
