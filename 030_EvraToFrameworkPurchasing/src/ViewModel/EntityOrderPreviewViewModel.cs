@@ -1,6 +1,7 @@
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.ViewModel.Menu;
 
 namespace EvraTo.Framework.Purchasing.ViewModel
 {
@@ -10,6 +11,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel
     /// </summary>
     public class EntityOrderPreviewViewModel : BaseEntityWrapper<EntityOrderPreview>
     {
+        private SpecialisedObservableCollection<MenuItem> _actions;
+
         public EntityOrderPreviewViewModel(EntityOrderPreview entity, INavigationContext context)
             : base(entity, context, false)
         {
@@ -126,6 +129,15 @@ namespace EvraTo.Framework.Purchasing.ViewModel
                     RaisePropertyChanged(() => PsoName);
                 }
             }
+        }
+
+        /// <summary>
+        /// The order's action menu; the start view hands the selected order the detail's actions.
+        /// </summary>
+        public SpecialisedObservableCollection<MenuItem> Actions
+        {
+            get { return _actions; }
+            set { Set(() => Actions, ref _actions, value); }
         }
         //@@members
     }

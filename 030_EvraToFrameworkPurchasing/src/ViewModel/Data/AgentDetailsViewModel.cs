@@ -8,6 +8,7 @@ using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Data
 {

@@ -21,6 +21,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Memos
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.ViewModel.Menu;
+    using EvraTo.Contracts.Custom.Accounts;
 
     /// <summary>
     /// Memo list for one order, set through SetParameters, with adding, replying and queued PDF

@@ -216,7 +216,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
         /// Edit constructor: wraps an existing entity, which must not be null because its Title is
         /// read below.
         /// </summary>
-        public ServiceSupportingDocumentViewModel(INavigationContext navigationContext, TechnicalDocumentEntityDetail entity, string parentId, string newDocId, int? vesselProfileStatus, bool isStartMarkingDirty) : base(entity, navigationContext, isStartMarkingDirty)
+        public ServiceSupportingDocumentViewModel(INavigationContext navigationContext, TechnicalDocumentEntityDetail entity, string parentId, string newDocId, int? vesselProfileStatus = null, bool isStartMarkingDirty = true) : base(entity, navigationContext, isStartMarkingDirty)
         {
             if (entity != null && entity.DocCategory != null)
             {

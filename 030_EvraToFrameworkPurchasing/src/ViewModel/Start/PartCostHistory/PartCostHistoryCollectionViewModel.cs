@@ -16,6 +16,7 @@ using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using EvraTo.DataServices.Shared.Contracts;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.PartCostHistory
 {

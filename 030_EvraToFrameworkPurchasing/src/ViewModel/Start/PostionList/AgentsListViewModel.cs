@@ -11,6 +11,7 @@ using System;
 using EvraTo.Framework.Common.Model;
 using System.Threading;
 using EvraTo.Framework.Resource;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.PostionList
 {

@@ -22,6 +22,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase.Accounting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Controls;
+using EvraTo.Contracts.Custom.Accounts;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.ProjectCodeAnalysis
 {

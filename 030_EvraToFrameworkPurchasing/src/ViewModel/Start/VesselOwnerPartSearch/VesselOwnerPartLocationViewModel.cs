@@ -14,6 +14,7 @@ using System.Threading;
 using System.Windows;
 using System.Linq.Expressions;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.DataServices.Shared;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.VesselOwnerPartSearch
 {

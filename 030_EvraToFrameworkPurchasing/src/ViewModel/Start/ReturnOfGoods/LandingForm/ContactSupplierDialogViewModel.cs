@@ -16,6 +16,7 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using System.Threading;
 using EvraTo.Contracts.Custom.Purchasing;
 using GalaSoft.MvvmLight.Messaging;
+using EvraTo.Framework.Common.Model.VesselDetails;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReturnOfGoods.LandingForm
 {
