@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.ProcurementMaintenance.Base;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel;
 
 namespace EvraTo.Framework.ProcurementMaintenance.View

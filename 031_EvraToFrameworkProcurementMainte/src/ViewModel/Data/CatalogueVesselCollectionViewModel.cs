@@ -10,8 +10,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Resource.Language;
-using EvraTo.Framework.Common.Contants;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
 {

@@ -27,7 +27,6 @@ using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
 using EvraTo.Framework.Common.Module.Helper;
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
-using EvraTo.Framework.Common.Module.Enums.ModuleSixty;
 using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.DataServices.Shared;

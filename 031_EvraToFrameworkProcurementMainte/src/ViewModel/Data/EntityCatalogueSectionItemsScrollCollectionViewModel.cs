@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.EntityCatalogue;
-using EvraTo.Contracts.Framework.Constants;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;

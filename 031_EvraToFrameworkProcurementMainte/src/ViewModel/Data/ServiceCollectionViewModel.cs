@@ -3,19 +3,15 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Services;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Framework.Common.Module.Service;
 using System.Threading;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using System;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.Enumerations.SoftwareShipSure;
 using EvraTo.Framework.Common.Model;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Model.Standards;
-using EvraTo.DataServices.ShipSure.DTO.Purchasing;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data

@@ -1,12 +1,6 @@
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Customer;
-using EvraTo.DataServices.Shared.Enumerations.DTTemplate;
-using EvraTo.DataServices.Shared.Enumerations.SoftwareLogistics;
-using EvraTo.DataServices.Shared.Enumerations.SoftwareShipSure;
-using EvraTo.Framework.Common.Model.SoftwareShipSure;
-using EvraTo.Framework.Common.Module.ViewModel.Common.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Services;
 

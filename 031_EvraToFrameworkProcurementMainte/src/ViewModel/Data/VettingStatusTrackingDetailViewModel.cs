@@ -6,14 +6,11 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
   using System.Linq;
   using System.Windows;
   using EvraTo.DataServices.Shared.Enumerations;
-  using EvraTo.Framework.Common.CustomException;
-  using EvraTo.Framework.Common.Extension;
   using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
   using EvraTo.Framework.Common.Module.ViewModel.Data;
   using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
   using EvraTo.Framework.Common.Services;
   using EvraTo.Framework.Common.ViewModel;
-  using EvraTo.Framework.Common.Module.Constant;
   using Telerik.Windows.Controls;
 
   /// <summary>

@@ -1,7 +1,6 @@
 namespace EvraTo.Framework.ProcurementMaintenance.View.Start.EntityCatalogueMaintainer
 {
     using System.Windows.Controls;
-    using EvraTo.Framework.Resource.Resources.Helpers;
 
     /// <summary>
     /// Interaction logic for EntityCatalogueStartItemView.xaml.

@@ -3,8 +3,6 @@ namespace EvraTo.Framework.ProcurementMaintenance.View.Start.EntityCatalogueMain
     using System.Windows;
     using System.Windows.Controls;
     using EvraTo.Framework.Resource.Controls;
-    using EvraTo.Framework.Resource.Interface;
-    using EvraTo.Framework.Resource.Resources.Helpers;
 
     /// <summary>
     /// Interaction logic for EntityCatalogueStartView.xaml.

@@ -2,7 +2,6 @@ namespace EvraTo.Framework.ProcurementMaintenance.View.Start.IHMMaintainer
 {
     using System.Windows;
     using System.Windows.Controls;
-    using EvraTo.Framework.Resource.Resources.Helpers;
 
     /// <summary>
     /// Interaction logic for MapVesselToProviderView.xaml.

@@ -2,7 +2,6 @@ namespace EvraTo.Framework.ProcurementMaintenance.View.Start.IHMMaintainer
 {
     using System.Windows;
     using EvraTo.Framework.ProcurementMaintenance;
-    using EvraTo.Framework.Resource.Resources.Helpers;
 
     /// <summary>
     /// Interaction logic for ViewProviderMappedVesselsView.xaml.

@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Input;
-using EvraTo.Framework.ProcurementMaintenance.Helpers;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel;
 
 namespace EvraTo.Framework.ProcurementMaintenance.View.Start.NoActivitySuppliers

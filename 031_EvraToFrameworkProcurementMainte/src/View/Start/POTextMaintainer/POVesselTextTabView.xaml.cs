@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.ProcurementMaintenance.Helpers;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Resource.Helpers;

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Enumerations;
 using EvraTo.Framework.Common.Messaging;
-using EvraTo.Framework.Common.Messaging.ContextActions;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
@@ -13,7 +12,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Services.Logging;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.BuyerResponsibility
 {

@@ -9,10 +9,8 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Enumerations;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.Extensions;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Logging;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.BuyerResponsibility

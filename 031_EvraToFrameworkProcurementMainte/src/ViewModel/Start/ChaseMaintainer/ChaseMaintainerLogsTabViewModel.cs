@@ -15,8 +15,6 @@ using EvraTo.Framework.Common.Services;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Contracts.Custom.Report;
-using EvraTo.Framework.Common.Extension;
 using System.Diagnostics;
 using EvraTo.Contracts.Custom.Document;
 

@@ -7,7 +7,6 @@ using EvraTo.Framework.Common.Model.Crew;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Messaging;
-using EvraTo.Framework.Common.Preference;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;

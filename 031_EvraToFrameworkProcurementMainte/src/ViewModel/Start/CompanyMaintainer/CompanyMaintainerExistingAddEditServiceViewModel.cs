@@ -6,22 +6,12 @@ using System.Windows;
 using System.Linq.Expressions;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.DtoClasses.CompanyServiceTypes;
-using EvraTo.Contracts.CqrsServices;
-using EvraTo.Contracts.CqrsServices.ShipsureVettingServices;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.ModeService;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.CodeProject;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.System;
-using EvraTo.Framework.Common.Service;
-using EvraTo.Framework.Common.Module.Interface;
-using EvraTo.Framework.Common.Module.Command;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Module.Patterns.Dialog;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Navigation;
-using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Response;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer

@@ -3,16 +3,12 @@ using System;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 
-using EvraTo.Framework.Common.Module.Interface;
-using EvraTo.Framework.Common.ModeService;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Services;
 
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Module.Command;
-using EvraTo.Framework.Common.CodeProject;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;

@@ -6,11 +6,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
     using System.Linq;
     using System.Threading.Tasks;
     using EvraTo.DataServices.Shared.Enumerations;
-    using EvraTo.DataServices.Shared.Exceptions;
-    using EvraTo.Framework.Common.Logger;
     using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
     using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
-    using EvraTo.Framework.Common.Module.Interfaces.Helpers;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;
     using EvraTo.Framework.Common.Module.ViewModel;
     using EvraTo.Framework.Common.Services;
@@ -18,12 +15,9 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
     using EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Data;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
-    using EvraTo.Framework.Common.Module.Interfaces.ProcurementMaintenance;
     using Microsoft.Practices.Unity;
     using Microsoft.Practices.ServiceLocation;
-    using EvraTo.Framework.Common.Module.Enumerations;
-    using EvraTo.Framework.Common.Model.Users;
-    using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data.Enumerations;
+    using static EvraTo.Framework.ProcurementMaintenance.ViewModel.Data.Enumerations;
 
     /// <summary>
     /// Tab view model listing a company's vetting requests, newest first, and the stage, services,

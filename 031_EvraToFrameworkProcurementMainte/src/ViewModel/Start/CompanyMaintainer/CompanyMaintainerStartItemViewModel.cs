@@ -13,16 +13,6 @@ using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.Accounts;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.AssociateSupplier;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.AuditLog;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.CoveredPorts;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.CurrencyAndServices;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.Details;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.Documents;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.Note;
-using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.RelatedCompanies;
-using EvraTo.Framework.Common.Module.ViewModel.QuickForms.Documents;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel.Menu;
 

@@ -2,21 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using EvraTo.DataServices.Shared.Attributes.Validation;
-using EvraTo.DataServices.Shared.Constant;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.DataEntities.Shared;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Model.Dialog;
-using EvraTo.Framework.Common.Module.Data;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.Module.ViewModel.Wrapper.CompanyMgmt;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
-using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data.Enumerations;
-using EvraTo.Framework.ProcurementMaintenance.ViewModel.Wrappers;
+using static EvraTo.Framework.ProcurementMaintenance.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CreateCompany
 {

@@ -1,15 +1,10 @@
 using System.Linq;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.ShipSure.Contracts.Maintainer;
-using EvraTo.Framework.Common.Model.Dialog;
-using EvraTo.Framework.Common.Module.Data;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.Module.ViewModel.Wrapper.CompanyMgmt;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
-using EvraTo.Framework.ProcurementMaintenance.ViewModel.Wrappers;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CreateCompany
 {

@@ -19,7 +19,6 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
     using System.Threading;
     using System.Threading.Tasks;
     using Contracts.Custom.EntityCatalogue;
-    using EvraTo.Framework.Common.Module.Events;
 
     /// <summary>
     /// Detail pane for one catalogue picked from the side list: loads its header record and hosts

@@ -9,9 +9,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.Behaviors;
-using EvraTo.Framework.Common.Module.ViewModel.AccountingCompany;
-using EvraTo.Framework.Common.Module.ViewModel.Common;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model;
@@ -22,8 +19,6 @@ using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Helpers;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using EvraTo.Contracts.Model;
-using EvraTo.Framework.Common.Module.ViewModel.PurchasInformation;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.InventoryReasonCode
 {

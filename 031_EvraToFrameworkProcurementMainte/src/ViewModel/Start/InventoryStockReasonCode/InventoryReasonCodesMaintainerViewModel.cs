@@ -16,7 +16,6 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.InventoryStock
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Resource.Controls;
     using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
-    using EvraTo.Framework.Common.Resource;
     using System.Diagnostics;
     using Common.ViewModel.ShipSure;
 

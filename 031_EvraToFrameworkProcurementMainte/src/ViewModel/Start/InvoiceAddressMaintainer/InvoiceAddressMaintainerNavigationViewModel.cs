@@ -5,10 +5,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.InvoiceAddress
     using System.Linq;
     using EvraTo.Framework.Common.Messaging;
     using EvraTo.Framework.Common.Model.Icons;
-    using EvraTo.Framework.Common.Resource;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.ViewModel.Menu;
-    using EvraTo.Framework.Common.ViewModel.ShipSure;
     using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
 
     /// <summary>

@@ -13,27 +13,16 @@ using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModel.AttachSupplier;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.DataServices.Shared.Contracts.CommonContract;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Document;
-using EvraTo.DataServices.Shared.Contracts.GlobalApp;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Enumerations.Global;
-using EvraTo.Framework.Common.Model.Documents;
 using System.Collections.ObjectModel;
 using EvraTo.Framework.Common.Model.DocumentAPI;
-using EvraTo.Framework.Resource.Utils.Display;
 using System.Threading.Tasks;
 using System.ComponentModel;
-using EvraTo.Framework.Common.ViewModel.VidTrack;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
-using EvraTo.Framework.Common.ViewModel.MultipleSave;
-using EvraTo.Framework.Common.Model.Menu;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Contracts;
-using EvraTo.Framework.Common.ViewModel.Modal;
-using EvraTo.Contracts.Custom.Accounts.AccountCode;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.LinkSupplier
 {

@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModelBase.Ppm;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
-using EvraTo.Framework.Common.Module.ViewModelBase.VesselPosition;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;

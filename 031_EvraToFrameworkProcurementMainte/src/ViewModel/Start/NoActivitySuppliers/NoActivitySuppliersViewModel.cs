@@ -20,7 +20,6 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.NoActivitySupp
     using EvraTo.Framework.Common.Model.Icons;
     using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
     using EvraTo.Framework.Common.Module.Helper.Data;
-    using EvraTo.Framework.Common.Module.Shared;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Resource.Controls;

@@ -29,7 +29,6 @@ using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel.Filters;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
-using EvraTo.Framework.Common.Module.ViewModelListPattern;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.ProcurementMaintenance.View.Start.VesselProcurementMaintainer;

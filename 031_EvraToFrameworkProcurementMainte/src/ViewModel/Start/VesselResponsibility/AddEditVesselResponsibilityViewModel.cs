@@ -10,15 +10,11 @@ using EvraTo.Framework.Common.Module.ViewModel.Shared;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Model;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Contracts.Custom.VesselManagement;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
-using EvraTo.Contracts.Custom.SeafarerCrewing;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
-using EvraTo.Framework.Common.Module.ViewModel.Helpers;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Contracts.Custom.Common.WorkScope;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.VesselResponsibility
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Telerik.Windows.Controls.GridView;
-using EvraTo.DataServices.Shared.Utilities.Helpers;
 using EvraTo.Framework.Common.Module.Helper.Data;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;

@@ -30,7 +30,6 @@ using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Utils.WPF;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
 

@@ -11,9 +11,6 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
     using EvraTo.Contracts.Custom.Purchasing;
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.Framework.Common.Module.ViewModelBase;
-    using EvraTo.Framework.Common.Module.ViewModelBase.RequestResponse;
-    using EvraTo.Framework.Common.Module.WCFServices;
-    using EvraTo.Framework.Common.Module.WCFServices.DataserviceLookup;
     using EvraTo.Framework.Common.Module.Patterns.Wizard;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
@@ -23,9 +20,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
     using System.Threading;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.Contracts.DtoClasses;
-    using EvraTo.Framework.Common.Module.Patterns.RequestResponse;
     using EvraTo.Framework.Common.Module.Patterns;
-    using EvraTo.Framework.Common.Module.Common;
     using EvraTo.Framework.Common.Model;
     using EvraTo.DataServices.Shared.Enumerations.Vessel;
     using System.Collections.Generic;

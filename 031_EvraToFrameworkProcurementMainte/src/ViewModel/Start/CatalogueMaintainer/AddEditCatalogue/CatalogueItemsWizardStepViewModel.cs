@@ -9,15 +9,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
   using System.Threading.Tasks;
   using System.Xml.Linq;
   using EvraTo.DataServices.Shared.Contracts.Common;
-  using EvraTo.Framework.Common.Module.ExtensionMethods;
   using EvraTo.Framework.Common.Module.Patterns.Wizard;
-  using EvraTo.Framework.Common.Module.ServiceManager;
-  using EvraTo.Framework.Common.Module.Services.Model;
   using EvraTo.Framework.Common.Module.ViewModelBase;
-  using EvraTo.Framework.Common.Repository.InAppSession;
   using EvraTo.Framework.Common.Services;
   using EvraTo.Framework.Common.ViewModel;
-  using EvraTo.Framework.ProcurementMaintenance.Controls;
   using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
 
   /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Belvito;
-using EvraTo.Framework.Common.Module.ViewModel.MarketPlace;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaintainer.MarketplaceSupplier

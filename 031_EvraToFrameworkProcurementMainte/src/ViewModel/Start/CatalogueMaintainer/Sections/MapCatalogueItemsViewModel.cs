@@ -6,8 +6,6 @@ using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Wraper.Input;
-using EvraTo.Framework.Common.Wraper.Output;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
 
 using Telerik.Windows.Controls;

@@ -3,7 +3,6 @@ using GalaSoft.MvvmLight.Messaging;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -9,7 +9,7 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
-using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.ProcurementMaintenance.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Accounts
 {

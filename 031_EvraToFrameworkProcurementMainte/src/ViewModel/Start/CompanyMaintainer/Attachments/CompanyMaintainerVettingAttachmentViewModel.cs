@@ -14,12 +14,8 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Model.LandingPageMessage;
-using EvraTo.Framework.Common.Model.SampleShipsure.CompanyVetting;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
-using EvraTo.Framework.Common.Helpers.Extensions;
 
-using EvraTo.Framework.ProcurementMaintenance.Helpers.Extensions;
 using EvraTo.Framework.Common.Messages.Navigations;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Attachments

@@ -21,11 +21,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.CollapsiblePanel;
-using EvraTo.Framework.Common.ViewModel.Primitives;
-using EvraTo.Framework.Common.ViewModel.Validation;
-using EvraTo.Framework.ProcurementMaintenance.Properties;
-using EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.Generated;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.BankDetails
 {

@@ -15,7 +15,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.ProcurementMaintenance.View.Start.CompanyMaintainer.BankDetails;
-using EvraTo.Framework.Resource.Icons;
 using MessageType = EvraTo.Framework.Common.Model.MessageType;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.BankDetails;

@@ -4,19 +4,11 @@ using System.Linq.Expressions;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.MaintainerFile;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.Validation;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.CollapsiblePanel;
-using EvraTo.Framework.Common.ViewModel.GroupedListBox;
-using EvraTo.Framework.Common.ViewModel.Table;
-using EvraTo.Framework.Common.ViewModel.Validation;
-using EvraTo.Framework.ProcurementMaintenance.Properties;
-using EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.Generated;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Navigation
 {

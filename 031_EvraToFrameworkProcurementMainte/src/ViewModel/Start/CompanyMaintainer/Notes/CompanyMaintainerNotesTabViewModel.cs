@@ -7,8 +7,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.ShipManager;
-using EvraTo.Framework.Common.Model.ShipManager.Requests;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;

@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.ProcurementMaintenance.View.Start.CompanyMaintainer.SupportingDocuments;
-using EvraTo.Framework.Resource.Icons;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.SupportingDocuments;
 

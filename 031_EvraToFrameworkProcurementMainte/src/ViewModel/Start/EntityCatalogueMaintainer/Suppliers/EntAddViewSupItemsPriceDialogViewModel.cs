@@ -17,7 +17,6 @@ using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
-using EvraTo.Framework.Common.Model.Commands;
 using EvraTo.Framework.Common.Model.Purchasing;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Documents.Spreadsheet.Model;

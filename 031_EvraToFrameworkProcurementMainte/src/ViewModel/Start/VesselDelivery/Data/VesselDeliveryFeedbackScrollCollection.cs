@@ -9,13 +9,10 @@ using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.Common.Module.ViewModel.Data.Helper;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.PurchasingDataserviceWrapper;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.ProcurementMaintenance.Common;
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.VesselDelivery.Data
 {
     /// <summary>

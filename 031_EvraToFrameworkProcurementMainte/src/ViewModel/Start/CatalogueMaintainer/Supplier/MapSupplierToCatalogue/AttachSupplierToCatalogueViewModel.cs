@@ -9,7 +9,6 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
 
     using GalaSoft.MvvmLight.Command;
     using GalaSoft.MvvmLight.Messaging;
-    using EvraTo.Contracts.Models.CompanyMaster;
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Common;
@@ -19,7 +18,6 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
     using EvraTo.Framework.Common.Messaging;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Icons;
-    using EvraTo.Framework.Common.Model.MasterData;
     using EvraTo.Framework.Common.Model.Purchasing;
     using EvraTo.Framework.Common.Module.ViewModel.AttachSupplier;
     using EvraTo.Framework.Common.Module.ViewModel.Lookups;

@@ -6,12 +6,9 @@ using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.ProcurementMaintenance.DataStrutures;
 using EvraTo.Contracts.Custom.Purchasing;
-using EvraTo.Framework.Common.Module.Constants;
 using System.Windows;
 using System.Threading.Tasks;
-using EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.ContactDetails.AddEditContactDetailsDialog;
 using GalaSoft.MvvmLight.Command;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Accounts.ManageDiscount

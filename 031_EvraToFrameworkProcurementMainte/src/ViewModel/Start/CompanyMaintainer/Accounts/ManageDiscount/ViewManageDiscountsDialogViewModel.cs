@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Common.ViewModel;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Extension;
 
 
 
