@@ -6,6 +6,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using static EvraTo.Framework.ProcurementMaintenance.Enumerations;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data

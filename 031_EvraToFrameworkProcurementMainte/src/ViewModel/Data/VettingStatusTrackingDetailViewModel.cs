@@ -12,6 +12,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
   using EvraTo.Framework.Common.Services;
   using EvraTo.Framework.Common.ViewModel;
   using Telerik.Windows.Controls;
+  using EvraTo.DataServices.Shared.Contracts.Common;
 
   /// <summary>
   /// View Model class For VettingStatusTrackingDetailView

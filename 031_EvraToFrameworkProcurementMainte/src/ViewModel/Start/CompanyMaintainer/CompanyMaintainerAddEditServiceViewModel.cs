@@ -9,6 +9,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Navigation;
 using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer
 {

@@ -17,6 +17,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
     using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
     using Microsoft.Practices.Unity;
     using Microsoft.Practices.ServiceLocation;
+    using EvraTo.DataServices.Shared.Model;
     using static EvraTo.Framework.ProcurementMaintenance.ViewModel.Data.Enumerations;
 
     /// <summary>

@@ -22,6 +22,7 @@ using System.Threading;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
 using DesignNavigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer

@@ -24,6 +24,7 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using static EvraTo.Framework.ProcurementMaintenance.ViewModel.Data.Enumerations;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Accounts.ManageDiscount;
+using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Accounts
 {

@@ -15,6 +15,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Attachments

@@ -17,6 +17,7 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 
 using EvraTo.Framework.Common.Messages.Navigations;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Attachments
 {

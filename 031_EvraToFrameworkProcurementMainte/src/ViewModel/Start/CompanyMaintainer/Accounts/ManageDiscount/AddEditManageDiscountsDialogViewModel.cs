@@ -10,6 +10,7 @@ using EvraTo.Contracts.Custom.Purchasing;
 using System.Windows;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
+using EvraTo.Framework.Common.Model.VesselDetails;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Accounts.ManageDiscount
 {

@@ -9,6 +9,7 @@ using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Common.ViewModel;
 using System.Threading.Tasks;
+using EvraTo.Framework.Common.Model.VesselDetails;
 
 
 
