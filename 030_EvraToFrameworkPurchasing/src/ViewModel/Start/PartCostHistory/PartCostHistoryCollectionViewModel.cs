@@ -8,18 +8,15 @@ using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
-using EvraTo.Framework.Common.Module.ViewModelBase.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
-using EvraTo.Framework.Common.Purchasing;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.Nautica;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
-using EvraTo.DataServices.Shared.Enumerations.Ship;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using EvraTo.DataServices.Shared.Contracts;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.PartCostHistory
 {
