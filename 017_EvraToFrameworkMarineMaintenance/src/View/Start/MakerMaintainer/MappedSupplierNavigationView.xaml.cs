@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Common.Messages;
+using static EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.MarineMaintenance.Common;
 using EvraTo.Framework.MarineMaintenance.Properties;
 using EvraTo.Framework.Resource.Cache;

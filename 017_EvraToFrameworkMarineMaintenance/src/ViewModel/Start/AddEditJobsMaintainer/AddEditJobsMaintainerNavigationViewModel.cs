@@ -32,7 +32,7 @@ using EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditAdditionalServic
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobOrderCosting;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditPreSea;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditShoresideJobs;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 #endregion
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintainer
 {

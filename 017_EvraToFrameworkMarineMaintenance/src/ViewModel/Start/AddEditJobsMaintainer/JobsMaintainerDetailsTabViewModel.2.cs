@@ -28,7 +28,7 @@ using EvraTo.Framework.DataService.MessengerMessage;
 using EvraTo.Framework.MarineMaintenance.Module.DataService.CustomProxy;
 using EvraTo.Framework.MarineMaintenance.MonitoringCore.DataService.CustomProxy;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 
 using EvraTo.Framework.Resource;
 
@@ -48,7 +48,7 @@ using EvraTo.Contracts.Custom.Jobs;
 using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.Framework.Common.Services.ModalService;
 using EvraTo.Framework.Common.Services.ModalService.Enums;
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ViewModel.UI.Data.Enumeration;
 using EvraTo.Framework.MarineMaintenance.Module.DataService.CustomProxy.Library;
 using EvraTo.Framework.MarineMaintenance.Monitoring.DataService.CustomProxy;
@@ -57,7 +57,7 @@ using EvraTo.Framework.MarineMaintenance.ViewModel.PlannedMaintenance.CommonModu
 using EvraTo.Framework.MarineMaintenance.ViewModel.PlannedMaintenance.CreateWorkOrder.ManualWorkOrder;
 using EvraTo.Framework.MarineMaintenance.ViewModel.PlannedMaintenance.PlannedMaintenanceModuleRemoval;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintainer;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.JobsMaintainer.AddEditJobsMaintainer.Dialogs;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.JobsMaintainer.GenericJobMaintainer;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.JobsMaintainer.KeyTaskDetailsViewer;

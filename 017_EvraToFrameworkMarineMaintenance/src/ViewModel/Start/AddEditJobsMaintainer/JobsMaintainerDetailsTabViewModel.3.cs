@@ -18,7 +18,7 @@ using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintainer
 {

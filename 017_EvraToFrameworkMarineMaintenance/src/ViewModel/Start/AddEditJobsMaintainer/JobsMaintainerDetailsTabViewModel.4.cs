@@ -28,7 +28,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModelBase;
 using EvraTo.Framework.MarineMaintenance.Resource;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Base;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintainer
 {

@@ -14,7 +14,7 @@ using EvraTo.Framework.Common.Module.Utilities;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Facade;
 using EvraTo.Framework.Common.Utility;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.FacadeStructures;
 using EvraTo.DataServices.Shared.BusinessFacade.ScheduledMaintenance;
 using EvraTo.DataServices.Shared.Configuration;

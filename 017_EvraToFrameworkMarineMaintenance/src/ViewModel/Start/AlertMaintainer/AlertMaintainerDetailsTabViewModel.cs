@@ -10,7 +10,7 @@ using EvraTo.Framework.Common.Model.AlertMaintainer;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using System.Threading;
 using System.ComponentModel;
-using EvraTo.Framework.Common.Model.Marine.Enumerations;
+using static EvraTo.Framework.Common.Model.Marine.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations;
 using Microsoft.Practices.ObjectBuilder2;
 

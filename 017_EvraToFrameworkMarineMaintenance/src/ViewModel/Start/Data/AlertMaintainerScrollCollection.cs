@@ -10,7 +10,7 @@ using EvraTo.DataServices.Shared.Contracts;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model.AlertMaintainer;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Model.Marine.Enumerations;
+using static EvraTo.Framework.Common.Model.Marine.Enumerations;
 using GalaSoft.MvvmLight.Messaging;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;

@@ -9,7 +9,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.Marine.Enumerations;
+using static EvraTo.Framework.Common.Model.Marine.Enumerations;
 using EvraTo.Framework.Common.Model.Marine.Maintainer.InspectionTypeMaintainer;
 using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;

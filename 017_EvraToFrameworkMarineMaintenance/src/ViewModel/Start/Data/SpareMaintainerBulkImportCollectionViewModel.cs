@@ -36,7 +36,7 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Common.ViewModel.WindowWrapViewModel;
 using EvraTo.Framework.Constant;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Component;
-using EvraTo.Framework.MarineMaintenance.Constant;
+using static EvraTo.Framework.MarineMaintenance.Constant;
 using EvraTo.Framework.Resource;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data

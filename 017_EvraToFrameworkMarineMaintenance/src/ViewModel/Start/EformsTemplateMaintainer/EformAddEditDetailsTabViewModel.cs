@@ -18,7 +18,7 @@ using EvraTo.Framework.Common.Resource.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Interface;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Resource;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaintainer

@@ -14,7 +14,7 @@ using EvraTo.Framework.Common.Model.Icons.VesselIcons;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Data;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 using CommonEnumerations = EvraTo.Framework.Common.Module.ViewModel.Data;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionMaintainer

@@ -14,7 +14,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JSALibrary
     using EvraTo.Framework.Common.Model.Marine.CertificateManager;
     using EvraTo.Framework.Common.Model.Marine.JSA;
     using EvraTo.Framework.Common.Model.Marine.Maintainer.InspectionTypeMaintainer;
-    using EvraTo.Framework.Common.Model.Marine.Enumerations;
+    using static EvraTo.Framework.Common.Model.Marine.Enumerations;
     using EvraTo.Framework.Common.Module;
     using EvraTo.Framework.Common.Module.Patterns.Wizard;
     using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;

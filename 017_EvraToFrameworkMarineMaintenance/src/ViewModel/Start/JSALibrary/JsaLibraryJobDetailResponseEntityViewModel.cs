@@ -11,7 +11,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Data;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Logbook;
 using EvraTo.Framework.Resource.Controls;
 

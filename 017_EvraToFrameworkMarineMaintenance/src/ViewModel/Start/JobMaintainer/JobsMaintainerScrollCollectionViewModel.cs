@@ -24,7 +24,7 @@ using GalaSoft.MvvmLight.Messaging;
 using Form = EvraTo.DataServices.ShipSure.DAL.DBModels.Form;
 using ServiceProvider = EvraTo.Framework.Common.ModuleNavigation.Start.ServiceProvider;
 using EvraTo.Contracts.Ship;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.DataServices.Shared.Contracts;

@@ -16,7 +16,7 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Common.ViewModel.Shared;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Resource.Translations.Extensions;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ProjectList

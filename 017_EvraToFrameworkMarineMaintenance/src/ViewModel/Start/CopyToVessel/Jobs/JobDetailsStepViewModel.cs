@@ -17,7 +17,7 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Info.Core;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Compliance.Certificates;
 using EvraTo.DataServices.Shared.Contracts.Compliance.Certificates.Request;

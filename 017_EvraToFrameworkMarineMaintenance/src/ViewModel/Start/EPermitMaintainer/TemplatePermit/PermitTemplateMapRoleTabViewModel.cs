@@ -2,7 +2,7 @@ using GalaSoft.MvvmLight.Command;
 using System;
 using EvraTo.Contracts.Models;
 using EvraTo.Framework.Common.Message;
-using EvraTo.Framework.Common.Messages;
+using static EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.Model.ApplicationProperties;
 using EvraTo.Framework.Common.Model.Icons.EPermitMaintainer;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;

@@ -10,7 +10,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JobMaintainer.PushJ
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+    using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 
     /// <summary>
     /// The wizard step for selecting the mapped vessels to push job updates to.

@@ -13,7 +13,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
     using System.Threading.Tasks;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-    using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+    using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
     using EvraTo.Framework.Common.Module.Helpers;
     using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;

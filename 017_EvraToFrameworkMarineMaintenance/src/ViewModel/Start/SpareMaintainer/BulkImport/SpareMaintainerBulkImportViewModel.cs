@@ -34,7 +34,7 @@ using EvraTo.Framework.MarineMaintenance.Services.DataServiceContracts;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using EvraTo.Framework.Resource.Resources.Icons;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Messages;
+using static EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.Messages.ModuleMessages;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
