@@ -29,7 +29,6 @@ namespace EvraTo.Framework.MarineMaintenance.View.Start.AddEditJobsMaintainer {
     using Telerik.Windows.Documents.Proofing.Dictionaries;
     using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml;
     using Telerik.Windows.Documents.Spreadsheet.Model;
-    using Telerik.Windows.Input;
     using EvraTo.Framework.Resource.Controls;
     
     

@@ -1,5 +1,4 @@
 using System.Windows;
-using EvraTo.Framework.CommonUtilities;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.ChecklistMaintainer
 {

@@ -1,8 +1,6 @@
 using System.Windows;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.CommonUtilities;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Core.Enums;
 using Telerik.Windows.Controls.GridView;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.ChecklistMaintainer

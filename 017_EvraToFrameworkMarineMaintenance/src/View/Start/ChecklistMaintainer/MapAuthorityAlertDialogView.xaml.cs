@@ -1,6 +1,4 @@
 using System.Windows;
-using EvraTo.Framework.CommonUtilities;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.ChecklistMaintainer.MapAuthorityAlertDialog;
 using EvraTo.Framework.Resource.Controls;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.ChecklistMaintainer

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.Windows.Threading;
 using System.Windows.Controls;
 using CefSharp;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Resource;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.EPermitMaintainer

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformTemplateMaintainer;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.EformsTemplateMaintainer
 {

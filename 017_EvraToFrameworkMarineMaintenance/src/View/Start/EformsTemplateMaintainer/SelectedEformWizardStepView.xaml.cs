@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.MarineMaintenance.Common;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.EformsTemplateMaintainer
 {

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.Common.Utility;
-using EvraTo.DataServices.Utility;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.MOCTaskTemplateMaintainer
 {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.Common.Utility;
 namespace EvraTo.Framework.MarineMaintenance.View.Start.MOCTaskTemplateMaintainer
 {
     public partial class AddMOCTemplateTaskDialogView : UserControl

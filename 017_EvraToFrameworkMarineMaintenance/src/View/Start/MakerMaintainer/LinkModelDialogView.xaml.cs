@@ -3,8 +3,6 @@ using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Common_UserControls;
-using EvraTo.Framework.Common.Common_UserControls.AwesomeLoadingIndicator;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.MakerMaintainer;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.MakerMaintainer

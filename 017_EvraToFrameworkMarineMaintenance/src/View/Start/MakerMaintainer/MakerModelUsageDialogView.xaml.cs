@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Common_UserControls;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.MakerMaintainer;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.MakerMaintainer

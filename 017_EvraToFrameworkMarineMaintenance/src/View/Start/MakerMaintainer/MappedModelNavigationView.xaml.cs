@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.MarineMaintenance.Properties;
-using EvraTo.Framework.Resource.Cache;
-using EvraTo.Framework.Resource.Console_Handler;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.MakerMaintainer
 {

@@ -1,12 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using static EvraTo.Framework.Common.Messages;
-using EvraTo.Framework.MarineMaintenance.Common;
 using EvraTo.Framework.MarineMaintenance.Properties;
-using EvraTo.Framework.Resource.Cache;
-using EvraTo.Framework.Resource.Console_Handler;
 using EvraTo.Framework.Resource.Helpers;
-using EvraTo.Framework.Resource.Helpers.Message;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.MakerMaintainer
 {

@@ -2,11 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.MarineMaintenance.Properties;
-using EvraTo.Framework.Resource.Cache;
-using EvraTo.Framework.Resource.Console_Handler;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Resource.Helpers.Message;
-using EvraTo.Framework.MarineMaintenance.Common;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.MakerMaintainer
 {

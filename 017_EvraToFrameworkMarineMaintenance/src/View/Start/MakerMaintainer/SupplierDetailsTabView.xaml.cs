@@ -3,12 +3,8 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Navigation;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.MarineMaintenance.Common;
 using EvraTo.Framework.MarineMaintenance.Properties;
-using EvraTo.Framework.Resource.Cache;
-using EvraTo.Framework.Resource.Console_Handler;
 using EvraTo.Framework.Resource.Helpers;
-using EvraTo.Framework.Resource.Helpers.Message;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.MakerMaintainer
 {

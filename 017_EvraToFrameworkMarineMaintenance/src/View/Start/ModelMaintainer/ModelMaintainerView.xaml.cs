@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Common.Utility;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.ModelMaintainer
 {

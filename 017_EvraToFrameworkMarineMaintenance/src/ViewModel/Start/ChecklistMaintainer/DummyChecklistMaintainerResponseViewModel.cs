@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Marine.PlannedMaintenance;
-using EvraTo.Framework.Common.Model.ShipManagement;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Document;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 

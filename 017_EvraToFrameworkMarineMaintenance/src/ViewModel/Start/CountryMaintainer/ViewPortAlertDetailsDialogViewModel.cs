@@ -6,6 +6,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CountryMaintainer
 {

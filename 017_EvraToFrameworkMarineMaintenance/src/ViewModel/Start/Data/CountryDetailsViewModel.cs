@@ -1,6 +1,5 @@
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Country;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
@@ -8,11 +7,8 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
 using System.Collections.Generic;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Master;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Converter;
 using System.Threading;
-using EvraTo.Framework.MarineMaintenance.Locators;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data

@@ -1,5 +1,4 @@
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Contracts.Custom.MOCLMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 

@@ -1,5 +1,4 @@
 using System;
-using EvraTo.DataServices.Shared.Extensions;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.ViewModel;

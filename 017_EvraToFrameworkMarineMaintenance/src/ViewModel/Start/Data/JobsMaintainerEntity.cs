@@ -1,6 +1,4 @@
-using EvraTo.Framework.Common.Converter;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Helpers;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 {

@@ -8,7 +8,7 @@ using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using Enumerations;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 using GalaSoft.MvvmLight.Command;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data

@@ -1,4 +1,4 @@
-using Enumerations;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data

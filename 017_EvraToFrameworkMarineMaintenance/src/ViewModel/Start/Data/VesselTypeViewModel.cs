@@ -1,6 +1,5 @@
 using System;
 using System.Linq.Expressions;
-using EvraTo.Framework.Common.Model.Enumerations;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager; 
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

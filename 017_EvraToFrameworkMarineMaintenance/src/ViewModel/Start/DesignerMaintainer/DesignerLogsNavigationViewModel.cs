@@ -1,10 +1,8 @@
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.PlannedMaintenance.TaskGroup;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Contracts.Custom.ForeignVoyageCrew;
 using EvraTo.Contracts.Custom.DesignerMaintainer;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DesignerMaintainer

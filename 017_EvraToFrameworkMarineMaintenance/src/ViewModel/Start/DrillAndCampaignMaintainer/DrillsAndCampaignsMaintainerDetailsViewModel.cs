@@ -7,25 +7,16 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Constants;
-using EvraTo.Framework.Common.Enums;
 using EvraTo.Framework.Common.Model.Marine.DrillCampaignMaintainer;
-using EvraTo.Framework.Common.Model.Structure;
-using EvraTo.Framework.Common.Model.Vessel;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
-using EvraTo.Framework.Common.Module.ViewModel.DrillCampaignMaintainer;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Action;
-using EvraTo.Framework.Common.ViewModel.EventArgs;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Planning.PlanningMaintainer;
-using EvraTo.Framework.Resource.Language.Editable;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMaintainer
 {

@@ -10,10 +10,8 @@ using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts.Custom.Inspections;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.ModuleNavigation.CertificateManager;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Inspection.SearchSelectionList;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 
 #endregion

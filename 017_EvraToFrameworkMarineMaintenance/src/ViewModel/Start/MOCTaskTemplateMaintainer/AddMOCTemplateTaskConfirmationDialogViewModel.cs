@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.MarineMaintenance;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using System.Collections.Generic;
-using EvraTo.Contracts.Custom.Maintenance;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using EvraTo.DataServices.ShipSure.DAL.Helper;
 using System.Threading;
 using EvraTo.Contracts.Custom.MakerMaintainer;
 using System;

@@ -3,17 +3,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Grid;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using Telerik.Windows.Controls;
 using System.Linq.Expressions;
 using EvraTo.Framework.MarineMaintenance.ViewModel.EntityWrapper.Generated;
-using EvraTo.Framework.Common.Model.FunctionPermission;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.ViewModel.Action;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.ViewModel.Helper;
 using EvraTo.Framework.Common.Model.VesselDetails;
 
 using System.Threading.Tasks;

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Xml.Serialization;
 using System.Windows.Controls;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Resource;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.EPermitMaintainer.VersionPermit

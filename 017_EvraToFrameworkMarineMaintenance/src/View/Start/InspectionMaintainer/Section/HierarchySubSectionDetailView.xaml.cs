@@ -4,8 +4,6 @@ using System.Windows.Controls;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.MarineMaintenance.ViewModel;
 using System.Windows;
-using EvraTo.Framework.Common.Entity;
-using EvraTo.Framework.MarineMaintenance.ModelView.Section;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.InspectionMaintainer.Section
 {

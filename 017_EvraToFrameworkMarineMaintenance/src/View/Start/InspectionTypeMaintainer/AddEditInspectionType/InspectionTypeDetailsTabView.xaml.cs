@@ -3,13 +3,8 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.MarineMaintenance.Models;
-using EvraTo.Framework.AppData;
 using Telerik.Windows.Controls;
-using EvraTo.Infrastructure.Constants;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Infrastructure.Constants.Message;
-using EvraTo.Framework.MarineMaintenance.Controls;
 using System.Windows.Threading;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.InspectionTypeMaintainer.AddEditInspectionType

@@ -1,10 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using EvraTo.Framework.MarineMaintenance.Model;
-using EvraTo.Framework.MarineMaintenance.Resources.Language;
 using EvraTo.Framework.MarineMaintenance.ViewModel;
-using EvraTo.Framework.Resource.UserControls;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.ManagementOfChangeLibrary.MOCLFCM
 {

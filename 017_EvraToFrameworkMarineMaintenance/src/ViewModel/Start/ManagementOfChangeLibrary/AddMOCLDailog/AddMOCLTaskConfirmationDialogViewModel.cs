@@ -5,12 +5,8 @@ using System.Collections.Generic;
 using System.Windows;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model.Marine.Common;
-using EvraTo.Framework.Common.Model.Commands;
 using EvraTo.Framework.Common.Model.Marine.MOCLibrary;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Model.Marine.MOCLibrary.UCASettings;
-using EvraTo.Framework.Common.Model.Vessel.MachinerySpace;
-using EvraTo.Framework.Common.Model.MachinerySpace;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeLibrary.AddMOCLDailog
 {

@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.History;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;

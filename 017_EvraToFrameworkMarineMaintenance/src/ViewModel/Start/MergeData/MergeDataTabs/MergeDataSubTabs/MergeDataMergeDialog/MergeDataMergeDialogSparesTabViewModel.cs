@@ -6,7 +6,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.SpareMaintainer;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Model.Spares;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.MergeData.MergeDataTabs.MergeDataSubTabs.MergeDataMergeDialog

@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.Command;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Model.Spares;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
