@@ -2,7 +2,6 @@ namespace EvraTo.Framework.MarineMaintenance.View.Start.AlertMaintainer
 {
     using System.Windows;
     using System.Windows.Controls;
-    using EvraTo.Framework.MarineMaintenance.Code;
     using EvraTo.Framework.MarineMaintenance.ViewModel.Start.AlertMaintainer;
 
     /// <summary>

@@ -6,7 +6,6 @@ namespace EvraTo.Framework.MarineMaintenance.View.Start.AlertMaintainer
     using EvraTo.DataServices.ShipSure;
     using EvraTo.Framework.Common;
     using EvraTo.Framework.Common.Module;
-    using EvraTo.Framework.MarineMaintenance.Code;
     using EvraTo.Framework.MarineMaintenance.ViewModel.Start.AlertMaintainer;
 
     /// <summary>

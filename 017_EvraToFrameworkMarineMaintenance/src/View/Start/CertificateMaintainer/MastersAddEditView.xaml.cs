@@ -6,7 +6,6 @@ namespace EvraTo.Framework.MarineMaintenance.View.Start.CertificateMaintainer
     using EvraTo.DataServices.ShipSure;
     using EvraTo.Framework.Common;
     using EvraTo.Framework.Common.Module;
-    using EvraTo.Framework.MarineMaintenance.Code;
     using EvraTo.Framework.MarineMaintenance.ViewModel.Start.CertificateMaintainer;
 
     /// <summary>

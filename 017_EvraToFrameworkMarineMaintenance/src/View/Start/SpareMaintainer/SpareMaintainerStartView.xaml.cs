@@ -4,7 +4,6 @@ namespace EvraTo.Framework.MarineMaintenance.View.Start.SpareMaintainer
     using System.Windows.Controls;
 
     using EvraTo.Framework.Common;
-    using EvraTo.Framework.Common.Functions;
 
     using Telerik.Windows.Controls.GridView;
 

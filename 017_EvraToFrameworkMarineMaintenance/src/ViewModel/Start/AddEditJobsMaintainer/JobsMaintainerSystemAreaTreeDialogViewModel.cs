@@ -230,7 +230,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintain
         {
             if (IsInDesignMode)
             {
-                var navigationContext = Services.Default.NavigationContext.DesignContext();
+                var navigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext();
 
                 CategoryComponent = new SpecialisedObservableCollection<ComponentCategoryTreeResponseViewModel>(navigationContext);
                 var items = new ComponentCategoryTreeResponseViewModel(new Contracts.Custom.PlannedMaintenance.ComponentCategoryTreeResponse() { Name = "All" }, navigationContext)

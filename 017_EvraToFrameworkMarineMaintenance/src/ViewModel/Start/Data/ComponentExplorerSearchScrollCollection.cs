@@ -82,7 +82,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         /// the grid has something to render there.
         /// </summary>
         public ComponentExplorerSearchScrollCollection()
-            : base(Default.NavigationContext.DesignContext())
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {

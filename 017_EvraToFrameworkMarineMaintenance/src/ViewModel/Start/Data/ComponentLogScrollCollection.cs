@@ -28,11 +28,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         }
 
         public ComponentLogScrollCollection()
-            : base(Default.NavigationContext.DesignContext())
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {
-                var context = Default.NavigationContext.DesignContext();
+                var context = EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext();
                 this.AddRange(new List<PPMAuditLogDetailViewModel>()
                 {
                     new PPMAuditLogDetailViewModel(new Contracts.Custom.Common.PPMAuditLogDetail()

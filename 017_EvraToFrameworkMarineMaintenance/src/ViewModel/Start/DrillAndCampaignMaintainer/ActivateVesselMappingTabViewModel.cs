@@ -72,7 +72,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMai
         /// Design-time constructor: it uses the design navigation context and fetches nothing.
         /// </summary>
         public ActivateVesselMappingTabViewModel()
-            : base(Default.NavigationContext.DesignContext(), "VESSEL MAPPING", true, false)
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "VESSEL MAPPING", true, false)
         {
             if (IsInDesignMode)
             {

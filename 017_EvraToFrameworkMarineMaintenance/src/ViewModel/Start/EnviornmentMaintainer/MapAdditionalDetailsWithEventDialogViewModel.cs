@@ -69,7 +69,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EnviornmentMaintain
         {
             if (IsInDesignMode)
             {
-                AdditionalDetailsScrollCollection = new MappedAdditionalDetailsScrollCollection(NavigationContext.DesignContext())
+                AdditionalDetailsScrollCollection = new MappedAdditionalDetailsScrollCollection(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
                 {
                     new EnvironmentAdditionalDetailEventMappingResponseViewModel(
                         new EnvironmentAdditionalDetailEventMappingResponse()
@@ -77,21 +77,21 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EnviornmentMaintain
                             AttributeName = "Type of oil loaded",
                             AnswerTypeName = "Text",
                             EadIsActive = true
-                        }, NavigationContext.DesignContext()),
+                        }, EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext()),
                     new EnvironmentAdditionalDetailEventMappingResponseViewModel(
                         new EnvironmentAdditionalDetailEventMappingResponse()
                         {
                             AttributeName = "Ship Speed (knots)",
                             AnswerTypeName = "Numeric",
                             EadIsActive = true
-                        }, NavigationContext.DesignContext()),
+                        }, EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext()),
                     new EnvironmentAdditionalDetailEventMappingResponseViewModel(
                         new EnvironmentAdditionalDetailEventMappingResponse()
                         {
                             AttributeName = "Time of settling from last entry of residues",
                             AnswerTypeName = "Text",
                             EadIsActive = false
-                        }, NavigationContext.DesignContext())
+                        }, EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
                 };
             }
         }

@@ -62,19 +62,19 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EnviornmentMaintain
         {
             // Sample rows for the designer; unlike the other dialog this runs at run time too, and
             // RefreshAsync replaces it.
-            EventsCollection = new MappedEventsAdditionalDetailsEntityCollection(NavigationContext.DesignContext())
+            EventsCollection = new MappedEventsAdditionalDetailsEntityCollection(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
             {
-                new EnvironmentLogbookDischargeEventViewModel(NavigationContext.DesignContext())
+                new EnvironmentLogbookDischargeEventViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
                 {
                     DischargeEventName = "Loading of Oil Cargo",
                     LogbookTypeName = "ORB Part B"
                 },
-                new EnvironmentLogbookDischargeEventViewModel(NavigationContext.DesignContext())
+                new EnvironmentLogbookDischargeEventViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
                 {
                     DischargeEventName = "Unloading of Oil Cargo",
                     LogbookTypeName = "ORB Part B"
                 },
-                new EnvironmentLogbookDischargeEventViewModel(NavigationContext.DesignContext())
+                new EnvironmentLogbookDischargeEventViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
                 {
                     DischargeEventName = "Discharge of Dirty Ballast",
                     LogbookTypeName = "ORB Part B"

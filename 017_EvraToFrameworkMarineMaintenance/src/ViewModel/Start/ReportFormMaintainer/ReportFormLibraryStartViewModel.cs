@@ -49,7 +49,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ReportFormMaintaine
             // filled by Refresh and the searches.
             if (IsInDesignMode)
             {
-                INavigationContext navigationContext = Default.NavigationContext.DesignContext();
+                INavigationContext navigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext();
 
                 ReportFormName = "Report Form Name";
 

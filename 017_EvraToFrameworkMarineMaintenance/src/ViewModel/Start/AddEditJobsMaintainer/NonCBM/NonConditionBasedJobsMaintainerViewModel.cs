@@ -130,11 +130,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintain
         /// Create an instance of the <see cref="NonConditionBasedJobsMaintainerViewModel"/> class for use by the XAML designer.
         /// </summary>
         public NonConditionBasedJobsMaintainerViewModel()
-            : base(Services.Default.NavigationContext.DesignContext())
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {
-                var navigationContext = Services.Default.NavigationContext.DesignContext();
+                var navigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext();
             }
         }
 

@@ -126,11 +126,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionMaintaine
         /// Parameterless constructor for the designer. It only fills sample data in design mode and
         /// loads nothing. Outside design mode SubSectionDetail stays null.
         /// </summary>
-        public SubSectionDetailViewModel() : base(Services.Default.NavigationContext.DesignContext())
+        public SubSectionDetailViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {
-                var NavigationContext = Services.Default.NavigationContext.DesignContext();
+                var NavigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext();
                 this.SubSectionDetail = new InspectionTemplateSectionDetailViewModel(new InspectionTemplateSectionDetail()
                 {
                      SectionName = "Sub Section 1",

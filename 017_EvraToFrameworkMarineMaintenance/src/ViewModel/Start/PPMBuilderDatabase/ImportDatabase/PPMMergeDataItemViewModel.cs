@@ -48,7 +48,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
         }
 
         public PPMMergeDataItemViewModel()
-            : base(Default.NavigationContext.DesignContext())
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {
