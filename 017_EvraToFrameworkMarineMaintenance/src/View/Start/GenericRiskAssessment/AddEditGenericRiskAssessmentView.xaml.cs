@@ -3,9 +3,7 @@ using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using Telerik.Windows;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.MessageManager;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Resource.ViewModel;
 
 namespace EvraTo.Framework.MarineMaintenance.View.Start.GenericRiskAssessment
 {

@@ -28,6 +28,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.MarineMaintenance;
 using EvraTo.Framework.MarineMaintenance.View.Start.ComponentMaintainer;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer
 {
@@ -171,7 +172,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer
             // The design-time data only fills the tree for the designer; no services are called.
             if (IsInDesignMode)
             {
-                var context = Default.NavigationContext.DesignContext();
+                var context = EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext();
                 CategoryComponent = new SpecialisedObservableCollection<ComponentCategoryTreeResponseViewModel>();
                 var allItem = new ComponentCategoryTreeResponseViewModel(new ComponentCategoryTreeResponse() { Name = "ALL" }, context);
                 var lookups = new SpecialisedObservableCollection<ComponentCategoryTreeResponseViewModel>();

@@ -19,6 +19,7 @@ using EvraTo.Framework.Common.ModuleNavigation.Document;
 using EvraTo.Framework.Common.ViewModel.MessengerMessage;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModelBase.Document;
+using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CountryMaintainer
 {

@@ -5,6 +5,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CountryMaintainer
 {

@@ -130,7 +130,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             PropertyChanged += OnPropertyChanged;
         }
 
-        public DrillCampaignMaintainerVesselCollectionViewModel() : base(Default.NavigationContext.DesignContext())
+        public DrillCampaignMaintainerVesselCollectionViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {

@@ -18,6 +18,7 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Equipements;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Machinery;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.CriticalEquipments;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 {

@@ -47,11 +47,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         /// Parameterless constructor for the designer; dummy spares are added only in design mode.
         /// </summary>
         public GenericFindSparesScrollCollection()
-            : base(Default.NavigationContext.DesignContext())
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {
-                INavigationContext context = Default.NavigationContext.DesignContext();
+                INavigationContext context = EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext();
                 AddDummySpares(context);
             }
         }

@@ -12,6 +12,7 @@ using EvraTo.Framework.MarineMaintenance.Enumerations;
 using EvraTo.Contracts.Custom.Maintainer;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Contracts.Custom.PositionCheck;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 {

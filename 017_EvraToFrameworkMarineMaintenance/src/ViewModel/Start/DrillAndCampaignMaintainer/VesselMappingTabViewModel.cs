@@ -138,7 +138,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMai
         }
 
         public VesselMappingTabViewModel()
-            : base(Default.NavigationContext.DesignContext(), "VESSEL MAPPING", true)
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "VESSEL MAPPING", true)
         {
             if (IsInDesignMode)
             {

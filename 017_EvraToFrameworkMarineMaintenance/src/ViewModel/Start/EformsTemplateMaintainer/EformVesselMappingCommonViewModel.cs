@@ -275,7 +275,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaint
         /// The no argument constructor used by XAML designer.
         /// </summary>
         public EformVesselMappingCommonViewModel()
-            : base(Default.NavigationContext.DesignContext())
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {

@@ -65,10 +65,10 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EnviornmentMaintain
             Messenger.Default.Register<List<EnvironmentLogbookDischargeEvent>>(this, "MapEventsWithAdditionalDetail", AddItemsToEventsList);
 
             if (IsInDesignMode) {
-                EventsList = new SpecialisedObservableCollection<EnvironmentLogbookDischargeEventViewModel>(Services.Default.NavigationContext.DesignContext()) {
-                    new EnvironmentLogbookDischargeEventViewModel(Services.Default.NavigationContext.DesignContext()){ DischargeEventName = "Loading of Oil Cargo",LogbookTypeName="ORB Part B"},
-                    new EnvironmentLogbookDischargeEventViewModel(Services.Default.NavigationContext.DesignContext()){ DischargeEventName = "Unloading of Oil Cargo",LogbookTypeName="ORB Part B"},
-                    new EnvironmentLogbookDischargeEventViewModel(Services.Default.NavigationContext.DesignContext()){ DischargeEventName = "Discharge of Dirty Ballast",LogbookTypeName="ORB Part B"}
+                EventsList = new SpecialisedObservableCollection<EnvironmentLogbookDischargeEventViewModel>(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext()) {
+                    new EnvironmentLogbookDischargeEventViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext()){ DischargeEventName = "Loading of Oil Cargo",LogbookTypeName="ORB Part B"},
+                    new EnvironmentLogbookDischargeEventViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext()){ DischargeEventName = "Unloading of Oil Cargo",LogbookTypeName="ORB Part B"},
+                    new EnvironmentLogbookDischargeEventViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext()){ DischargeEventName = "Discharge of Dirty Ballast",LogbookTypeName="ORB Part B"}
                 };
             }
         }

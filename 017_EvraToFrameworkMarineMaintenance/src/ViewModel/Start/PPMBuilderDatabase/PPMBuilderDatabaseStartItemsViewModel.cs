@@ -128,7 +128,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase
         /// in design mode, and no save messages are registered.
         /// </summary>
         public PPMBuilderDatabaseStartItemsViewModel()
-            : base(Default.NavigationContext.DesignContext(), "Job Safety Analysis Detail")
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "Job Safety Analysis Detail")
         {
             if (IsInDesignMode)
             {
@@ -140,7 +140,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase
                     DatabaseType = "Vessel Database",
                     StatusName = "Completed",
                     StatusShortCode = "C"
-                }, Default.NavigationContext.DesignContext()));
+                }, EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext()));
 
                 Add(new VesDatabaseMaintainerListDetailResponseViewModel(new VesDatabaseMaintainerListDetailResponse()
                 {
@@ -150,7 +150,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase
                     DatabaseType = "Database for PPM Builder",
                     StatusName = "In Progress",
                     StatusShortCode = "IP"
-                }, Default.NavigationContext.DesignContext()));
+                }, EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext()));
             }
         }
         #endregion Constructor

@@ -108,7 +108,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PortMaintainer
             if (base.IsInDesignMode)
             {
                 // Code runs in Blend --> create design time data.
-                base.HookContext(Services.Default.NavigationContext.DesignContext());
+                base.HookContext(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext());
             }
 
             // The null identifier marks the "All" entry, so the filter list always has at least

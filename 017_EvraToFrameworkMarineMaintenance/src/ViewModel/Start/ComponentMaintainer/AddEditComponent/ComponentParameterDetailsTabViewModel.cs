@@ -169,7 +169,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer
 		/// Designed time only!
 		/// </summary>
 		public ComponentParameterDetailsTabViewModel()
-			: base(Default.NavigationContext.DesignContext(), "PARAMETERS", false)
+			: base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "PARAMETERS", false)
 		{
 			if (this.IsInDesignMode)
 			{

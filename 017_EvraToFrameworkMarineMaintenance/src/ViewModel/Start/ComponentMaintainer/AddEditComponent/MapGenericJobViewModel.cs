@@ -15,6 +15,7 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.DataServices.Shared.Contracts.Common;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer.AddEditComponent
 {

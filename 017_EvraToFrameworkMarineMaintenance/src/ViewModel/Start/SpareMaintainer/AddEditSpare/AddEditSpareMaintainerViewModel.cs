@@ -144,7 +144,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.SpareMaintainer.Add
 
             if (IsInDesignMode)
             {
-                INavigationContext navigationContext = Default.NavigationContext.DesignContext();
+                INavigationContext navigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext();
                 GeneralTab = new SpareMaintainerGeneralTabViewModel();
                 Items = new TabCollectionViewModel(navigationContext, new TabItemViewModel[] { _generalTab });
             }
