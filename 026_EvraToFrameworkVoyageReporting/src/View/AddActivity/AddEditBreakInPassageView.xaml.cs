@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.DAL.EntityClasses;
 
 namespace EvraTo.Framework.VoyageReporting.View.AddActivity
 {

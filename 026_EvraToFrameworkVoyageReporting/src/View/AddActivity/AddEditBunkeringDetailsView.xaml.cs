@@ -1,15 +1,8 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.DAL.EntityClasses;
-using EvraTo.DAL.ProcedureResultClasses;
-using EvraTo.Framework.Common.Common;
-using EvraTo.Framework.Common.Utilities;
-using EvraTo.Framework.Module;
 using EvraTo.Framework.VoyageReporting.ViewModel.AddActivity;
 using Microsoft.Win32;
-using EvraTo.Framework.Common.BusinessLogic;
-using EvraTo.Framework.VoyageReporting.BusinessLogic;
 
 namespace EvraTo.Framework.VoyageReporting.View.AddActivity
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.DAL.EntityClasses;
 using EvraTo.Framework.VoyageReporting.ViewModel.AddActivity;
 
 namespace EvraTo.Framework.VoyageReporting.View.AddActivity

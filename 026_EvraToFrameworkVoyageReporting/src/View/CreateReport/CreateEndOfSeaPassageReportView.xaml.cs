@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.VoyageReporting.Constants;
 
 namespace EvraTo.Framework.VoyageReporting.View.CreateReport
 {

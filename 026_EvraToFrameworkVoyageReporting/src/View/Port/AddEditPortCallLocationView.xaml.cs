@@ -3,17 +3,9 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
-using EvraTo.DataServices.Contracts;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Constants;
-using EvraTo.Framework.Common.Entities;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.ViewModelBase;
-using EvraTo.Framework.Connect;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.LocalizationResource;
-using EvraTo.Framework.VoyageReporting.Resource.LocalizationResource;
-using EvraTo.Framework.VoyageReporting.Resource.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Port;
 
 namespace EvraTo.Framework.VoyageReporting.View.Port

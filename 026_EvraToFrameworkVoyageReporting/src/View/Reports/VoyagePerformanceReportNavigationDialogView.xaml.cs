@@ -1,4 +1,3 @@
-using EvraTo.Framework.VoyageReporting.Enumerations;
 using EvraTo.Framework.VoyageReporting.ViewModel;
 using System.Windows;
 using System.Windows.Controls;

@@ -2,7 +2,6 @@ using Telerik.Windows.Controls;
 using EvraTo.Framework.Resource.Controls;
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Common.Core.Language;
 
 namespace EvraTo.Framework.VoyageReporting.View.SeaPassage
 {

@@ -7,7 +7,6 @@ namespace EvraTo.Framework.VoyageReporting.View.SeaPassage
 	using System.Windows.Controls;
 
 	using EvraTo.Framework.Resource;
-	using EvraTo.Framework.VoyageReporting.ViewModel.Alert;
 	using EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage;
 
 	[Obsolete("This class is not used anymore.")]

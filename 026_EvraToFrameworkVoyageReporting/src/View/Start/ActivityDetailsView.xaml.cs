@@ -2,7 +2,6 @@ using System.CodeDom.Compiler;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
-using M = EvraTo.Framework.Common.Module.Properties.Resources;
 
 namespace EvraTo.Framework.VoyageReporting.View.Start
 {

@@ -4,8 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Markup;
 using Telerik.Windows.Controls.RibbonView;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Common.Module.ViewModel.VoyageReporting;
-using M = EvraTo.Framework.VoyageReporting.Properties.Resources;
 using Telerik.Windows.Controls;
 
 namespace EvraTo.Framework.VoyageReporting.View.Start

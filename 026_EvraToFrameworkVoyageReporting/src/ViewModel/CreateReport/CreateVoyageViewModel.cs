@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Helper;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.CreateReport
 {

@@ -1,23 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Media;
-using EvraTo.DataServices.Shared.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.ModuleNavigation.PlannedMaintenance;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.ViewModel;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.VoyageReporting.Contracts;
-using EvraTo.Framework.VoyageReporting.Contracts.BreakInPassage;
-using EvraTo.Framework.VoyageReporting.Enumerations;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Messaging;
-using EvraTo.DataServices.Shared.Enumerations.Messaging;
-using EvraTo.Framework.Common.ViewModels;
 using System.Linq;
 using Vessel = EvraTo.DataServices.Shared.Enumerations.Vessel;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.DataServices.ShipSure.LLBLGen.EntityClasses;
 using EvraTo.DataServices.Shared.Enumerations;
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 {

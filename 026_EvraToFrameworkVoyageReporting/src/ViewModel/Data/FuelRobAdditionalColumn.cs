@@ -10,8 +10,6 @@ using EvraTo.Framework.Common.Model;
 using System.Windows.Controls;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.VoyageReporting.ViewModel.Views;
-using static EvraTo.Framework.Common.Helpers.TableValidationHelpers;
 using System.Threading.Tasks;
 using System.Threading;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;

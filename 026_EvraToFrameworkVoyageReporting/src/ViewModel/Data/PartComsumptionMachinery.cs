@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EvraTo.DataServices.DAL;
 using System.Linq;
 using System.ComponentModel;
 using GalaSoft.MvvmLight.Command;
@@ -9,13 +8,10 @@ using Telerik.Windows.Controls;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.ViewModel;
-using EvraTo.Framework.VoyageReporting.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared;
-using EvraTo.Framework.VoyageReporting.Services.Common;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 {

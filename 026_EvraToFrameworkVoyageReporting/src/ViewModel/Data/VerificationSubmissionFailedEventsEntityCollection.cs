@@ -7,7 +7,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Shared;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.ViewModel.View;
 using EvraTo.Framework.Common.Model.Marine.NodeJs;
 using EvraTo.Framework.Common.Model.Marine.NodeJs.VoyageReporting;
 

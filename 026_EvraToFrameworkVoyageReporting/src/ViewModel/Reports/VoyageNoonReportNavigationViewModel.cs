@@ -7,14 +7,10 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.Module.ViewModel.Common;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
-using EvraTo.Framework.Common.Module.ViewModel.Wrappers.Common;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.ModuleNavigation.Voyage;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.Module.ViewModel.Utilities;
 using GalaSoft.MvvmLight.Command;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Reports

@@ -1,10 +1,8 @@
 using System;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.DataServices.ShipSure.DAL.Entities;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.Views.VoyageReport;
 using System.Windows;
 using Telerik.Windows.Controls;
 using Microsoft.Practices.Unity;

@@ -3,7 +3,6 @@
 using System;
 using System.Windows.Controls;
 
-using EvraTo.Framework.VoyageReporting.ViewModel.Overview.SubViews;
 
 #endregion
 

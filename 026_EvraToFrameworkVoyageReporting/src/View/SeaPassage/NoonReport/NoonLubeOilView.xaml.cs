@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Framework.VoyageReporting.Model.SeaPassage.NoonReport;
 namespace EvraTo.Framework.VoyageReporting.View.SeaPassage.NoonReport
 {
     /// <summary>

@@ -2,7 +2,6 @@ using System.Runtime;
 using System.Windows;
 using System.Windows.Controls;
 
-using EvraTo.Framework.VoyageReporting.Model.SeaPassage.NoonReport;
 using EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport;
 
 namespace EvraTo.Framework.VoyageReporting.View.SeaPassage.NoonReport

@@ -2,8 +2,6 @@ using System.Runtime;
 using System.Windows;
 using System.Windows.Controls;
 
-using EvraTo.Framework.VoyageReporting.Interface;
-using EvraTo.Framework.VoyageReporting.Model.SeaPassage.NoonReport;
 namespace EvraTo.Framework.VoyageReporting.View.SeaPassage.NoonReport
 {
     /// <summary>

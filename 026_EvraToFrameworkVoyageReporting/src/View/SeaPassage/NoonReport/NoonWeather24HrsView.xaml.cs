@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.VoyageReporting.Model.SeaPassage.NoonReport;
 
 namespace EvraTo.Framework.VoyageReporting.View.SeaPassage.NoonReport
 {

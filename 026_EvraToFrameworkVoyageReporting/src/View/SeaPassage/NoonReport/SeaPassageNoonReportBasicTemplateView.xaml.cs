@@ -5,7 +5,6 @@ using System.Windows.Media.Animation;
 using EvraTo.Framework.VoyageReporting.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageReport.NoonReport;
 using EvraTo.Framework.Common.Module.Bookmark;
 
 namespace EvraTo.Framework.VoyageReporting.View.SeaPassage.NoonReport

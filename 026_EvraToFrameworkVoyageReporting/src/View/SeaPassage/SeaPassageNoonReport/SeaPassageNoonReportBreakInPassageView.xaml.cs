@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Common.Module.EventRouter;
 
 namespace EvraTo.Framework.VoyageReporting.View.SeaPassage.SeaPassageNoonReport
 {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using EvraTo.DataServices.Shared.DAL;
 
 namespace EvraTo.Framework.VoyageReporting.View.Start.DigitalVerification
 {

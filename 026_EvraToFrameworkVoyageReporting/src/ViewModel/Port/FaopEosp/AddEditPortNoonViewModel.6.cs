@@ -11,12 +11,10 @@ using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.Framework.Common.Helpers.Extensions;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Helpers;
-using EvraTo.Framework.VoyageReporting.Common;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox;
 
@@ -27,48 +25,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
     /// waypoints, checks ballast figures against tank capacity and keeps the comment requirement
     /// matched between running hours and event details.
     /// </summary>
-    public class AddEditPortNoonViewModel : BaseNavigationViewModel
+    public partial class AddEditPortNoonViewModel : BaseNavigationViewModel
     {
-        #region Variables
-        private List<PortEventAttributeDetail> _tankList;
-        private List<PortEventAttributeMappingDetail> _consumptionList;
-        private List<EvraTo.Framework.Common.Model.EcdisWaypoint> _ecdisWaypoints;
-        private PortEventROBSummary _portRobDetailSummary;
-        private decimal? _tankCapacityForBallast;
-        #endregion
-
-        #region Properties
-        public BunkerDetailViewModel BunkerInfo { get; set; }
-
-        public List<BunkerDetailViewModel> BunkeringEvents { get; set; }
-
-        public List<BunkerDetailViewModel> DebunkeringEvents { get; set; }
-
-        public FuelROBEditableCollection FuelConsumptions { get; set; }
-
-        public PortEventDetailsViewModel PortEventDetails { get; set; }
-
-        public FreshWaterDetailsViewModel FreshWater { get; set; }
-
-        public LubeOilDetailsViewModel LubeOil { get; set; }
-
-        public WasteRobDetailsViewModel WasteRob { get; set; }
-
-        public RunningHourDetailsViewModel RunningHours { get; set; }
-
-        public SpecialisedObservableCollection<BallastDetailViewModel> BallastRobList { get; set; }
-        #endregion
-
-        #region fields
-        private string _vesselId;
-        private string _posId;
-        private string _psfId;
-        private double _charterSpeed;
-        private List<Lookup> _fuelTypes;
-        private bool _showBunkeringIndication;
-        private FuelROBEditableCollection _fuelConsumptions;
-        #endregion
-
         #region Methods
 
         private void InitialiseFuelConsumptions()

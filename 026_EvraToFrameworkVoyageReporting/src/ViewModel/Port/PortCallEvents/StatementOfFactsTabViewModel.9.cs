@@ -23,43 +23,19 @@ using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using Telerik.Windows.Documents.Spreadsheet.Model;
 using Telerik.Windows.Documents.Spreadsheet.PropertySystem;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.DataServices.Shared.SearchCriteria.DA;
-using EvraTo.Framework.Common.Constant;
-using EvraTo.Framework.Common.Enum;
-using EvraTo.Framework.Common.Enums.ApplicationEnum;
-using EvraTo.Framework.Common.Enums.VoyageReporting;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
-using EvraTo.Framework.Common.Model.Response;
-using EvraTo.Framework.Common.Model.VoyageReporting;
-using EvraTo.Framework.Common.Model.VoyageReporting.Exports;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
-using EvraTo.Framework.Common.Module.ConstantHandler.PostProcessor;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.Services;
-using EvraTo.Framework.Common.Module.Utilities.Invoke;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Extensions;
 using EvraTo.Framework.Resource.Helpers;
-using EvraTo.Framework.VoyageReporting.Constant;
-using EvraTo.Framework.VoyageReporting.Messages;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents.PortCallInfo;
-using EvraTo.Framework.VoyageReporting.ViewModel.VesselInfo;
-using EvraTo.Framework.VoyageReporting.ViewModel.VoyageActivity;
-using EvraTo.Framework.VoyageReporting.Views.VoyageReporting;
-using EvraTo.Framework.VoyageReporting.Views.VoyageReporting.Port.PortCallInfo;
-using EvraTo.Framework.VoyageReporting.Views.VoyageReporting.ReportingForms;
-using EvraTo.Framework.VoyageReporting.Views.VoyageReporting.VesselInfo;
-using EvraTo.Framework.VoyageReporting.Views.VoyageReporting.VoyageActivity;
-using EvraTo.Framework.VoyageReporting.Views.VoyageReporting.VoyageActivity.Delay;
-using EvraTo.Framework.VoyageReporting.Views.VoyageReporting.VoyageActivity.OffHire;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
 {
@@ -68,23 +44,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
     /// </summary>
     public partial class StatementOfFactsTabViewModel : TabItemViewModel<VoyageListParameter>
     {
-        #region DependencyProperty
-
-        // Using a DependencyProperty as the backing store for VGridView.  This enables animation, styling, binding, etc...
-
-        /// <summary>
-        /// The v grid view property
-        /// </summary>
-        public static readonly DependencyProperty VGridViewProperty = DependencyProperty.RegisterAttached("DataGrid", typeof(VGridView), typeof(StatementOfFactsTabViewModel), new FrameworkPropertyMetadata(OnDataGridChanged));
-
-        #endregion DependencyProperty
-        #region Private Field
-        /// <summary>
-        /// The data grid
-        /// </summary>
-        private static VGridView _dataGrid = null;
-        #endregion Private Field
-
         /// <summary>
         /// Adds the extra header detail.
         /// </summary>

@@ -4,15 +4,11 @@ using Microsoft.Practices.Unity;
 using GalaSoft.MvvmLight.Command;
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Common.InteractionRequest;
 
-using EvraTo.Framework.Common.CommonService;
 
-using EvraTo.Framework.Common.Repository.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
 
 using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.Utils;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.VoyageReporting.View;
 using EvraTo.DataServices.Shared.Enumerations;
@@ -20,11 +16,8 @@ using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 
 using GalaSoft.MvvmLight.Threading;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.InputExtensions;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.Framework.Resource;
-using AttributePropertyBrowser = EvraTo.Framework.Common.Views.AttributePropertyBrowser;
-using UserSettingsBrowser = EvraTo.Framework.Common.Views.UserSettingsBrowser;
 using EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport

@@ -10,16 +10,12 @@ using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.VMService;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting;
-using EvraTo.Framework.VoyageReporting.ViewModel.Lists;
 
 using EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 
-using EvraTo.Framework.Common.DataServices.MarineVoyageApi;
-using EvraTo.Framework.Common.DataServices.MarineVoyageDecisionSupportApi;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
 {

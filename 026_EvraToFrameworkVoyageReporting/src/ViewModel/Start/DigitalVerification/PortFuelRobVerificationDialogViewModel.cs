@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification;
-using EvraTo.Framework.Common.ViewModel.Selectable.Common;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
 {

@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Voyage;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Selectable.Common;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
 {

@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.VoyageReporting.Models.Port.PortCallEvents.CIICorrection;
-using EvraTo.Framework.VoyageReporting.ViewModels.Port.PortCallEvents.CIICorrection;
 
 namespace EvraTo.Framework.VoyageReporting.View.Port.PortCallEvents.CIICorrection
 {

@@ -1,5 +1,4 @@
 using System.Windows;
-using EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.SharedViewModels;
 
 namespace EvraTo.Framework.VoyageReporting.View.Start.DigitalVerification.Dashboard
 {

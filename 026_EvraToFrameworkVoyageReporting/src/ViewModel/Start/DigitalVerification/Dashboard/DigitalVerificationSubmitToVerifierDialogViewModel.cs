@@ -14,7 +14,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
     using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
     using EvraTo.Framework.Common.Module.ViewModel.Marine;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Resources;
 
     public class DigitalVerificationSubmitToVerifierDialogViewModel : BaseNavigationViewModel
     {

@@ -9,8 +9,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
 
     using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
     using EvraTo.DataServices.Shared.Enumerations;
-    using Framework.Common.Model.Marine.Voyage.Request;
-    using EvraTo.Framework.Common.Model.Helpers;
     using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 
     /// <summary>

@@ -4,10 +4,8 @@ using System.Collections.Specialized;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Contracts.Enums;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.ShipSure.DAL.Fields;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.Models.VoyageReport;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
 {

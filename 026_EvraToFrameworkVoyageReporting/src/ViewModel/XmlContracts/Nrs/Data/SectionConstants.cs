@@ -1,4 +1,3 @@
-using EvraTo.DataServices.ShipSure.DAL.Fields;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
 {
