@@ -400,7 +400,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Reports
                         if (reportParameter.ParameterName.Contains("@EventType"))
                         {
                             // ALL is sent as null so that no event type filter is applied.
-                            reportParameter.ValueToSet = new List<Object>() { SelectedActivityType == VoyageActivityType.ALL ? null : SelectedActivityType.GetKeyValue() };
+                            reportParameter.ValueToSet = new List<Object>() { SelectedActivityType == VoyageActivityType.All ? null : SelectedActivityType.GetKeyValue() };
                         }
 
                         if (reportParameter.ParameterName.Contains("@Delay_OffHire"))
