@@ -17,7 +17,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.Messages.UpdateVoyageReporting;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using GenericModuleNavigation = EvraTo.Framework.Common.ModuleNavigation;
 
