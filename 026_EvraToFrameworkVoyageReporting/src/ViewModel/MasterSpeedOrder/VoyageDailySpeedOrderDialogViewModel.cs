@@ -27,6 +27,7 @@ using EvraTo.Contracts.DtoClasses.CharterCruiseDetailTypes;
 using EvraTo.Framework.Common.Model;
 using Telerik.Windows.Controls;
 using System.CodeDom.Compiler;
+using PosCharterHistory = EvraTo.Contracts.DtoClasses.CharterCruiseDetailTypes.PosCharterHistory;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.MasterSpeedOrder
 {
