@@ -67,7 +67,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.CreateReport
             // Refresh loads it.
             if (IsInDesignMode)
             {
-                INavigationContext navigationContext = Default.NavigationContext.DesignContext();
+                INavigationContext navigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext();
 
                 BreakInPassageList = new List<SeaPassageBreakViewModel>()
                 {

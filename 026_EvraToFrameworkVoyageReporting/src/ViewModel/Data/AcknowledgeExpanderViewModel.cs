@@ -37,7 +37,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
         {
         }
 
-        public AcknowledgeExpanderViewModel() : base(Default.NavigationContext.DesignContext())
+        public AcknowledgeExpanderViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             if (this.IsInDesignMode)
             {

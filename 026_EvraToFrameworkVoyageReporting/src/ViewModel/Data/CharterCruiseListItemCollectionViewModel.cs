@@ -71,7 +71,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
             this.AutoPage = true;
         }
 
-        public CharterCruiseListItemCollectionViewModel() : base(Default.NavigationContext.DesignContext(), false)
+        public CharterCruiseListItemCollectionViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), false)
         {
             if (this.IsInDesignMode)
             {

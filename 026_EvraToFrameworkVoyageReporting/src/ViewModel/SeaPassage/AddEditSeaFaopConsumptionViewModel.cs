@@ -325,7 +325,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             int i = 4643235;
             if (IsInDesignMode)
             {
-                var navConstext = Default.NavigationContext.DesignContext();
+                var navConstext = EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext();
                 FaopDetails = new FaopDetailViewModel(new FaopDetail
                 {
                     Aft = (float?)0.5,

@@ -58,7 +58,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox
         }
 
         public WasteRobDetailsViewModel()
-            : base(Default.NavigationContext.DesignContext())
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {

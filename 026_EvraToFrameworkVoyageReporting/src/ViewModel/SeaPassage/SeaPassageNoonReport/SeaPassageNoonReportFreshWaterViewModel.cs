@@ -62,7 +62,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
             _canValidate = canValidate;
         }
         public SeaPassageNoonReportFreshWaterViewModel()
-             : base(Default.NavigationContext.DesignContext())
+             : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             // Design-time sample values shown only in the designer.
             var rob = 50;
