@@ -16,13 +16,13 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.ProcurementMaintenance.ViewModel.Data.Enumerations;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Data;
 using System.Threading;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.Constants;
 using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
 using DesignNavigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer

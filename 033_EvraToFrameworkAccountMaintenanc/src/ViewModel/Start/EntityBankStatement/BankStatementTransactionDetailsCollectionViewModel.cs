@@ -5,17 +5,16 @@ using System.Threading;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Common.Model.ShipSure;
 using Telerik.Windows.Data;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model;
 using System.Collections.Specialized;
 using Telerik.Windows.Controls.ChartView;
-using EvraTo.Framework.Common.Model.Data;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance;
 using EvraTo.Framework.Common.Module.ViewModelBase.Accounting;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel.EntityARInvoiceDetails;
 
 
