@@ -22,6 +22,16 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
         private bool _isInitialised;
         private bool _isRefreshPending;
         private object _parameter;
+        private bool _isTabValid = true;
+
+        #endregion
+
+        #region Events
+
+        /// <summary>
+        /// Raised when the tab is shown or hidden (IsVisible changes).
+        /// </summary>
+        public event EventHandler VisiblityChanged = delegate { };
 
         #endregion
 
@@ -33,14 +43,17 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
 
         /// <summary>
         /// canChangeTabOnDirty lets the user leave the tab while it holds unsaved changes;
-        /// isSelected opens the tab as the selected one.
+        /// isSelected opens the tab as the selected one; isNavigable and isFocusable say whether
+        /// the tab can be navigated to and take the keyboard focus.
         /// </summary>
-        protected TabItemViewModel(INavigationContext navigationContext, string header, bool canChangeTabOnDirty = false, bool isSelected = false)
+        protected TabItemViewModel(INavigationContext navigationContext, string header, bool canChangeTabOnDirty = false, bool isSelected = false, bool isNavigable = true, bool isFocusable = true)
             : base(navigationContext)
         {
             _header = header;
             _isSelected = isSelected;
             CanChangeTabOnDirty = canChangeTabOnDirty;
+            IsNavigable = isNavigable;
+            IsFocusable = isFocusable;
 
             if (navigationContext != null)
             {
@@ -55,7 +68,36 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
         public string Header
         {
             get { return _header; }
-            set { Set(() => Header, ref _header, value); }
+            set
+            {
+                if (Set(() => Header, ref _header, value))
+                {
+                    RaisePropertyChanged(() => Title);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The tab's title: its header text.
+        /// </summary>
+        public string Title
+        {
+            get { return Header; }
+            set { Header = value; }
+        }
+
+        public bool IsNavigable { get; set; }
+
+        public bool IsFocusable { get; set; }
+
+        /// <summary>
+        /// The result of the tab's last validation; the owner reads it to tell whether the tab may
+        /// be saved.
+        /// </summary>
+        public bool IsTabValid
+        {
+            get { return _isTabValid; }
+            set { Set(() => IsTabValid, ref _isTabValid, value); }
         }
 
         /// <summary>
@@ -84,7 +126,13 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
         public bool IsVisible
         {
             get { return _isVisible; }
-            set { Set(() => IsVisible, ref _isVisible, value); }
+            set
+            {
+                if (Set(() => IsVisible, ref _isVisible, value))
+                {
+                    VisiblityChanged(this, EventArgs.Empty);
+                }
+            }
         }
 
         public bool IsEnabled
