@@ -15,7 +15,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public AccountMasterMainViewModel(AccountMasterMain entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
-            SubscribeIsDirtyChanged();
         }
 
         /// <summary>
@@ -24,7 +23,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public AccountMasterMainViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new AccountMasterMain(), navigationContext, true, isStartMarkingDirty, true)
         {
-            SubscribeIsDirtyChanged();
         }
 
         #endregion
@@ -116,35 +114,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         protected virtual void IsReportableForVesselChanged()
         {
-        }
-
-        /// <summary>
-        /// Called when this wrapper's dirty mark is set or cleared.
-        /// </summary>
-        protected virtual void OnIsDirtyChanged()
-        {
-        }
-
-        private void SubscribeIsDirtyChanged()
-        {
-            if (NavigationContext != null)
-            {
-                NavigationContext.IsDirtyChanged += NavigationContextOnIsDirtyChanged;
-            }
-        }
-
-        private void NavigationContextOnIsDirtyChanged(object sender, System.EventArgs e)
-        {
-            OnIsDirtyChanged();
-        }
-
-        public override void Cleanup()
-        {
-            if (NavigationContext != null)
-            {
-                NavigationContext.IsDirtyChanged -= NavigationContextOnIsDirtyChanged;
-            }
-            base.Cleanup();
         }
 
         #endregion

@@ -17,7 +17,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public ChartDetailViewModel(ChartDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
-            SubscribeIsDirtyChanged();
             AfterInitialised();
         }
 
@@ -27,7 +26,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public ChartDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new ChartDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
-            SubscribeIsDirtyChanged();
             AfterInitialised();
         }
 
@@ -139,35 +137,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         protected virtual void BeforeChdFixedAssetChanging(ref byte value)
         {
-        }
-
-        /// <summary>
-        /// Called when this wrapper's dirty mark is set or cleared.
-        /// </summary>
-        protected virtual void OnIsDirtyChanged()
-        {
-        }
-
-        private void SubscribeIsDirtyChanged()
-        {
-            if (NavigationContext != null)
-            {
-                NavigationContext.IsDirtyChanged += NavigationContextOnIsDirtyChanged;
-            }
-        }
-
-        private void NavigationContextOnIsDirtyChanged(object sender, System.EventArgs e)
-        {
-            OnIsDirtyChanged();
-        }
-
-        public override void Cleanup()
-        {
-            if (NavigationContext != null)
-            {
-                NavigationContext.IsDirtyChanged -= NavigationContextOnIsDirtyChanged;
-            }
-            base.Cleanup();
         }
 
         #endregion
