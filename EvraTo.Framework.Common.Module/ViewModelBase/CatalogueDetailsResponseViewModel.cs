@@ -67,6 +67,118 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CatalogueDetailsResponse.DrawingPosition"/>
+        /// </summary>
+        public string DrawingPosition
+        {
+            get { return Entity != null ? Entity.DrawingPosition : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DrawingPosition, value))
+                {
+                    Entity.DrawingPosition = value;
+                    RaisePropertyChanged(() => DrawingPosition);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueDetailsResponse.IsDiscontinued"/>
+        /// </summary>
+        public bool IsDiscontinued
+        {
+            get { return Entity != null ? Entity.IsDiscontinued : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDiscontinued, value))
+                {
+                    Entity.IsDiscontinued = value;
+                    RaisePropertyChanged(() => IsDiscontinued);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueDetailsResponse.MakerReferenceNumber"/>
+        /// </summary>
+        public string MakerReferenceNumber
+        {
+            get { return Entity != null ? Entity.MakerReferenceNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerReferenceNumber, value))
+                {
+                    Entity.MakerReferenceNumber = value;
+                    RaisePropertyChanged(() => MakerReferenceNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueDetailsResponse.PartName"/>
+        /// </summary>
+        public string PartName
+        {
+            get { return Entity != null ? Entity.PartName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartName, value))
+                {
+                    Entity.PartName = value;
+                    RaisePropertyChanged(() => PartName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueDetailsResponse.RequiredQuantity"/>
+        /// </summary>
+        public int? RequiredQuantity
+        {
+            get { return Entity != null ? Entity.RequiredQuantity : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RequiredQuantity, value))
+                {
+                    Entity.RequiredQuantity = value;
+                    RaisePropertyChanged(() => RequiredQuantity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueDetailsResponse.SectionId"/>
+        /// </summary>
+        public string SectionId
+        {
+            get { return Entity != null ? Entity.SectionId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SectionId, value))
+                {
+                    Entity.SectionId = value;
+                    RaisePropertyChanged(() => SectionId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueDetailsResponse.UnitOfMeasurement"/>
+        /// </summary>
+        public string UnitOfMeasurement
+        {
+            get { return Entity != null ? Entity.UnitOfMeasurement : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UnitOfMeasurement, value))
+                {
+                    Entity.UnitOfMeasurement = value;
+                    RaisePropertyChanged(() => UnitOfMeasurement);
+                }
+            }
+        }
         #endregion
     }
 }

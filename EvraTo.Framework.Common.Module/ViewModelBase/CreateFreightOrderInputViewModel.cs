@@ -181,6 +181,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.IncludeOrderNotes"/>
+        /// </summary>
+        public bool IncludeOrderNotes
+        {
+            get { return Entity != null ? Entity.IncludeOrderNotes : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IncludeOrderNotes, value))
+                {
+                    Entity.IncludeOrderNotes = value;
+                    RaisePropertyChanged(() => IncludeOrderNotes);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.IsEmailCommunicationSelected"/>
+        /// </summary>
+        public bool IsEmailCommunicationSelected
+        {
+            get { return Entity != null ? Entity.IsEmailCommunicationSelected : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsEmailCommunicationSelected, value))
+                {
+                    Entity.IsEmailCommunicationSelected = value;
+                    RaisePropertyChanged(() => IsEmailCommunicationSelected);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -142,6 +142,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="EntCatalogueSupplierDetails.EcsId"/>
+        /// </summary>
+        public string EcsId
+        {
+            get { return Entity != null ? Entity.EcsId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EcsId, value))
+                {
+                    Entity.EcsId = value;
+                    RaisePropertyChanged(() => EcsId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -107,6 +107,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="EntityOrderLineDetail.EolId"/>
+        /// </summary>
+        public string EolId
+        {
+            get { return Entity != null ? Entity.EolId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EolId, value))
+                {
+                    Entity.EolId = value;
+                    RaisePropertyChanged(() => EolId);
+                }
+            }
+        }
         #endregion
     }
 }

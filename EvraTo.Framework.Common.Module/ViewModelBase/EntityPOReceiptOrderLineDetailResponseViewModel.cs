@@ -21,6 +21,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="EntityPOReceiptOrderLineDetailResponse.IsAsset"/>
+        /// </summary>
+        public bool IsAsset
+        {
+            get { return Entity != null ? Entity.IsAsset : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAsset, value))
+                {
+                    Entity.IsAsset = value;
+                    RaisePropertyChanged(() => IsAsset);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityPOReceiptOrderLineDetailResponse.IsInvoiced"/>
+        /// </summary>
+        public bool IsInvoiced
+        {
+            get { return Entity != null ? Entity.IsInvoiced : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsInvoiced, value))
+                {
+                    Entity.IsInvoiced = value;
+                    RaisePropertyChanged(() => IsInvoiced);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -21,6 +21,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="EntityPurchaseOrderStatusDetail.PsoId"/>
+        /// </summary>
+        public string PsoId
+        {
+            get { return Entity != null ? Entity.PsoId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsoId, value))
+                {
+                    Entity.PsoId = value;
+                    RaisePropertyChanged(() => PsoId);
+                }
+            }
+        }
         #endregion
     }
 }

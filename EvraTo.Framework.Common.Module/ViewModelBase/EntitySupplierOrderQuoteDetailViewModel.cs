@@ -1,6 +1,7 @@
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -24,6 +25,85 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="EntitySupplierOrderQuoteDetail.CurrencyId"/>
+        /// </summary>
+        public string CurrencyId
+        {
+            get { return Entity != null ? Entity.CurrencyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrencyId, value))
+                {
+                    Entity.CurrencyId = value;
+                    RaisePropertyChanged(() => CurrencyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderQuoteDetail.DateReceived"/>
+        /// </summary>
+        public DateTime? DateReceived
+        {
+            get { return Entity != null ? Entity.DateReceived : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DateReceived, value))
+                {
+                    Entity.DateReceived = value;
+                    RaisePropertyChanged(() => DateReceived);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderQuoteDetail.ExWorkLocation"/>
+        /// </summary>
+        public string ExWorkLocation
+        {
+            get { return Entity != null ? Entity.ExWorkLocation : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExWorkLocation, value))
+                {
+                    Entity.ExWorkLocation = value;
+                    RaisePropertyChanged(() => ExWorkLocation);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderQuoteDetail.SupplierName"/>
+        /// </summary>
+        public string SupplierName
+        {
+            get { return Entity != null ? Entity.SupplierName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierName, value))
+                {
+                    Entity.SupplierName = value;
+                    RaisePropertyChanged(() => SupplierName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderQuoteDetail.SupplierReference"/>
+        /// </summary>
+        public string SupplierReference
+        {
+            get { return Entity != null ? Entity.SupplierReference : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierReference, value))
+                {
+                    Entity.SupplierReference = value;
+                    RaisePropertyChanged(() => SupplierReference);
+                }
+            }
+        }
         #endregion
     }
 }

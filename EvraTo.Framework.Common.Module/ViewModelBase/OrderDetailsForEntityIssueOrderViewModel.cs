@@ -42,6 +42,69 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="OrderDetailsForEntityIssueOrder.DeliveryAddressId"/>
+        /// </summary>
+        public string DeliveryAddressId
+        {
+            get { return Entity != null ? Entity.DeliveryAddressId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeliveryAddressId, value))
+                {
+                    Entity.DeliveryAddressId = value;
+                    RaisePropertyChanged(() => DeliveryAddressId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderDetailsForEntityIssueOrder.DeliveryToCompanyId"/>
+        /// </summary>
+        public string DeliveryToCompanyId
+        {
+            get { return Entity != null ? Entity.DeliveryToCompanyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeliveryToCompanyId, value))
+                {
+                    Entity.DeliveryToCompanyId = value;
+                    RaisePropertyChanged(() => DeliveryToCompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderDetailsForEntityIssueOrder.DeliveryToCompanyName"/>
+        /// </summary>
+        public string DeliveryToCompanyName
+        {
+            get { return Entity != null ? Entity.DeliveryToCompanyName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeliveryToCompanyName, value))
+                {
+                    Entity.DeliveryToCompanyName = value;
+                    RaisePropertyChanged(() => DeliveryToCompanyName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderDetailsForEntityIssueOrder.DeliveryToCompanyTypeId"/>
+        /// </summary>
+        public string DeliveryToCompanyTypeId
+        {
+            get { return Entity != null ? Entity.DeliveryToCompanyTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeliveryToCompanyTypeId, value))
+                {
+                    Entity.DeliveryToCompanyTypeId = value;
+                    RaisePropertyChanged(() => DeliveryToCompanyTypeId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -112,6 +112,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="ReturnBasketItemResponse.OrderLineId"/>
+        /// </summary>
+        public string OrderLineId
+        {
+            get { return Entity != null ? Entity.OrderLineId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderLineId, value))
+                {
+                    Entity.OrderLineId = value;
+                    RaisePropertyChanged(() => OrderLineId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -1,6 +1,7 @@
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -36,6 +37,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ItsId = value;
                     RaisePropertyChanged(() => ItsId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.SupplierCompanyId"/>
+        /// </summary>
+        public string SupplierCompanyId
+        {
+            get { return Entity != null ? Entity.SupplierCompanyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierCompanyId, value))
+                {
+                    Entity.SupplierCompanyId = value;
+                    RaisePropertyChanged(() => SupplierCompanyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.SupplierOrderId"/>
+        /// </summary>
+        public string SupplierOrderId
+        {
+            get { return Entity != null ? Entity.SupplierOrderId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierOrderId, value))
+                {
+                    Entity.SupplierOrderId = value;
+                    RaisePropertyChanged(() => SupplierOrderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.SupplierOrderStatus"/>
+        /// </summary>
+        public PurchaseOrderStatus SupplierOrderStatus
+        {
+            get { return Entity != null ? Entity.SupplierOrderStatus : default(PurchaseOrderStatus); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierOrderStatus, value))
+                {
+                    Entity.SupplierOrderStatus = value;
+                    RaisePropertyChanged(() => SupplierOrderStatus);
                 }
             }
         }

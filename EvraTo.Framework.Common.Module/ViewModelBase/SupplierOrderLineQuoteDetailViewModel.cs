@@ -22,5 +22,73 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.DiscountPercent"/>
+        /// </summary>
+        public decimal? DiscountPercent
+        {
+            get { return Entity != null ? Entity.DiscountPercent : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DiscountPercent, value))
+                {
+                    Entity.DiscountPercent = value;
+                    RaisePropertyChanged(() => DiscountPercent);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.ExWorkDays"/>
+        /// </summary>
+        public int? ExWorkDays
+        {
+            get { return Entity != null ? Entity.ExWorkDays : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExWorkDays, value))
+                {
+                    Entity.ExWorkDays = value;
+                    RaisePropertyChanged(() => ExWorkDays);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.Notes"/>
+        /// </summary>
+        public string Notes
+        {
+            get { return Entity != null ? Entity.Notes : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Notes, value))
+                {
+                    Entity.Notes = value;
+                    RaisePropertyChanged(() => Notes);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.UnitPrice"/>
+        /// </summary>
+        public decimal? UnitPrice
+        {
+            get { return Entity != null ? Entity.UnitPrice : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UnitPrice, value))
+                {
+                    Entity.UnitPrice = value;
+                    RaisePropertyChanged(() => UnitPrice);
+                }
+            }
+        }
+
+        #endregion
     }
 }

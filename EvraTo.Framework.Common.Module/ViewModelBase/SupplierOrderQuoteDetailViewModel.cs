@@ -321,6 +321,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.SupplierName"/>
+        /// </summary>
+        public string SupplierName
+        {
+            get { return Entity != null ? Entity.SupplierName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierName, value))
+                {
+                    Entity.SupplierName = value;
+                    RaisePropertyChanged(() => SupplierName);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -22,5 +22,41 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PartCostHistoryDetail.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity != null ? Entity.CoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PartCostHistoryDetail.OrderNo"/>
+        /// </summary>
+        public string OrderNo
+        {
+            get { return Entity != null ? Entity.OrderNo : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNo, value))
+                {
+                    Entity.OrderNo = value;
+                    RaisePropertyChanged(() => OrderNo);
+                }
+            }
+        }
+
+        #endregion
     }
 }

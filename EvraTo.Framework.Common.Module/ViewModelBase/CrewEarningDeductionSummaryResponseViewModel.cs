@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.GrossPayroll;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A crew earning deduction summary response, as its views show and edit it.
+    /// </summary>
+    public class CrewEarningDeductionSummaryResponseViewModel : BaseEntityWrapper<CrewEarningDeductionSummaryResponse>
+    {
+        #region Constructors
+
+        public CrewEarningDeductionSummaryResponseViewModel(CrewEarningDeductionSummaryResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public CrewEarningDeductionSummaryResponseViewModel()
+        {
+        }
+
+        #endregion
+    }
+}

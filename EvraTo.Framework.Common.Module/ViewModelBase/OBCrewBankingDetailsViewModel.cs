@@ -1,0 +1,535 @@
+using EvraTo.Contracts.Custom.CrewOnBoard;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A ob crew banking details, as its views show and edit it.
+    /// </summary>
+    public class OBCrewBankingDetailsViewModel : BaseEntityWrapper<OBCrewBankingDetails>
+    {
+        #region Constructors
+
+        public OBCrewBankingDetailsViewModel(OBCrewBankingDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new, empty ob crew banking details; the caller fills it in.
+        /// </summary>
+        public OBCrewBankingDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new OBCrewBankingDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public OBCrewBankingDetailsViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.AccountCurrency"/>
+        /// </summary>
+        public string AccountCurrency
+        {
+            get { return Entity != null ? Entity.AccountCurrency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountCurrency, value))
+                {
+                    Entity.AccountCurrency = value;
+                    RaisePropertyChanged(() => AccountCurrency);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.AccountNumber"/>
+        /// </summary>
+        public string AccountNumber
+        {
+            get { return Entity != null ? Entity.AccountNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountNumber, value))
+                {
+                    Entity.AccountNumber = value;
+                    RaisePropertyChanged(() => AccountNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.AlloteeName"/>
+        /// </summary>
+        public string AlloteeName
+        {
+            get { return Entity != null ? Entity.AlloteeName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AlloteeName, value))
+                {
+                    Entity.AlloteeName = value;
+                    RaisePropertyChanged(() => AlloteeName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.AllotmentId"/>
+        /// </summary>
+        public string AllotmentId
+        {
+            get { return Entity != null ? Entity.AllotmentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AllotmentId, value))
+                {
+                    Entity.AllotmentId = value;
+                    RaisePropertyChanged(() => AllotmentId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.Amount"/>
+        /// </summary>
+        public float? Amount
+        {
+            get { return Entity != null ? Entity.Amount : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Amount, value))
+                {
+                    Entity.Amount = value;
+                    RaisePropertyChanged(() => Amount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.BankAddress"/>
+        /// </summary>
+        public string BankAddress
+        {
+            get { return Entity != null ? Entity.BankAddress : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankAddress, value))
+                {
+                    Entity.BankAddress = value;
+                    RaisePropertyChanged(() => BankAddress);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.BankBranch"/>
+        /// </summary>
+        public string BankBranch
+        {
+            get { return Entity != null ? Entity.BankBranch : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankBranch, value))
+                {
+                    Entity.BankBranch = value;
+                    RaisePropertyChanged(() => BankBranch);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.BankCity"/>
+        /// </summary>
+        public string BankCity
+        {
+            get { return Entity != null ? Entity.BankCity : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankCity, value))
+                {
+                    Entity.BankCity = value;
+                    RaisePropertyChanged(() => BankCity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.BankIBANCode"/>
+        /// </summary>
+        public string BankIBANCode
+        {
+            get { return Entity != null ? Entity.BankIBANCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankIBANCode, value))
+                {
+                    Entity.BankIBANCode = value;
+                    RaisePropertyChanged(() => BankIBANCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.BankId"/>
+        /// </summary>
+        public string BankId
+        {
+            get { return Entity != null ? Entity.BankId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankId, value))
+                {
+                    Entity.BankId = value;
+                    RaisePropertyChanged(() => BankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.BankName"/>
+        /// </summary>
+        public string BankName
+        {
+            get { return Entity != null ? Entity.BankName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankName, value))
+                {
+                    Entity.BankName = value;
+                    RaisePropertyChanged(() => BankName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.BankPostalCode"/>
+        /// </summary>
+        public string BankPostalCode
+        {
+            get { return Entity != null ? Entity.BankPostalCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankPostalCode, value))
+                {
+                    Entity.BankPostalCode = value;
+                    RaisePropertyChanged(() => BankPostalCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.BankShortCode"/>
+        /// </summary>
+        public string BankShortCode
+        {
+            get { return Entity != null ? Entity.BankShortCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankShortCode, value))
+                {
+                    Entity.BankShortCode = value;
+                    RaisePropertyChanged(() => BankShortCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.CorrespondentInstructions"/>
+        /// </summary>
+        public string CorrespondentInstructions
+        {
+            get { return Entity != null ? Entity.CorrespondentInstructions : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CorrespondentInstructions, value))
+                {
+                    Entity.CorrespondentInstructions = value;
+                    RaisePropertyChanged(() => CorrespondentInstructions);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.Country"/>
+        /// </summary>
+        public string Country
+        {
+            get { return Entity != null ? Entity.Country : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Country, value))
+                {
+                    Entity.Country = value;
+                    RaisePropertyChanged(() => Country);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.CountryId"/>
+        /// </summary>
+        public string CountryId
+        {
+            get { return Entity != null ? Entity.CountryId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CountryId, value))
+                {
+                    Entity.CountryId = value;
+                    RaisePropertyChanged(() => CountryId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity != null ? Entity.CrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.CrewNOKId"/>
+        /// </summary>
+        public string CrewNOKId
+        {
+            get { return Entity != null ? Entity.CrewNOKId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewNOKId, value))
+                {
+                    Entity.CrewNOKId = value;
+                    RaisePropertyChanged(() => CrewNOKId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.CurrencyCode"/>
+        /// </summary>
+        public string CurrencyCode
+        {
+            get { return Entity != null ? Entity.CurrencyCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrencyCode, value))
+                {
+                    Entity.CurrencyCode = value;
+                    RaisePropertyChanged(() => CurrencyCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.DeductionPriority"/>
+        /// </summary>
+        public int? DeductionPriority
+        {
+            get { return Entity != null ? Entity.DeductionPriority : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeductionPriority, value))
+                {
+                    Entity.DeductionPriority = value;
+                    RaisePropertyChanged(() => DeductionPriority);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.Description"/>
+        /// </summary>
+        public string Description
+        {
+            get { return Entity != null ? Entity.Description : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.ForwardInstructions"/>
+        /// </summary>
+        public string ForwardInstructions
+        {
+            get { return Entity != null ? Entity.ForwardInstructions : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ForwardInstructions, value))
+                {
+                    Entity.ForwardInstructions = value;
+                    RaisePropertyChanged(() => ForwardInstructions);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.IsActive"/>
+        /// </summary>
+        public bool IsActive
+        {
+            get { return Entity != null ? Entity.IsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.IsAllotmentDeleted"/>
+        /// </summary>
+        public bool IsAllotmentDeleted
+        {
+            get { return Entity != null ? Entity.IsAllotmentDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAllotmentDeleted, value))
+                {
+                    Entity.IsAllotmentDeleted = value;
+                    RaisePropertyChanged(() => IsAllotmentDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.IsFixedAllotment"/>
+        /// </summary>
+        public bool IsFixedAllotment
+        {
+            get { return Entity != null ? Entity.IsFixedAllotment : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsFixedAllotment, value))
+                {
+                    Entity.IsFixedAllotment = value;
+                    RaisePropertyChanged(() => IsFixedAllotment);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.IsSalaryAccount"/>
+        /// </summary>
+        public bool? IsSalaryAccount
+        {
+            get { return Entity != null ? Entity.IsSalaryAccount : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSalaryAccount, value))
+                {
+                    Entity.IsSalaryAccount = value;
+                    RaisePropertyChanged(() => IsSalaryAccount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.OahId"/>
+        /// </summary>
+        public string OahId
+        {
+            get { return Entity != null ? Entity.OahId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OahId, value))
+                {
+                    Entity.OahId = value;
+                    RaisePropertyChanged(() => OahId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.TransactionList"/>
+        /// </summary>
+        public List<ExtraAllotmentsTransactionDetails> TransactionList
+        {
+            get { return Entity != null ? Entity.TransactionList : default(List<ExtraAllotmentsTransactionDetails>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransactionList, value))
+                {
+                    Entity.TransactionList = value;
+                    RaisePropertyChanged(() => TransactionList);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.TransactionMonth"/>
+        /// </summary>
+        public DateTime TransactionMonth
+        {
+            get { return Entity != null ? Entity.TransactionMonth : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransactionMonth, value))
+                {
+                    Entity.TransactionMonth = value;
+                    RaisePropertyChanged(() => TransactionMonth);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,350 @@
+using EvraTo.Framework.Common.Model.Marine.OnboardCrewing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A ob crew earning deduction details response, as its views show and edit it.
+    /// </summary>
+    public class OBCrewEarningDeductionDetailsResponseViewModel : BaseEntityWrapper<OBCrewEarningDeductionDetailsResponse>
+    {
+        #region Constructors
+
+        public OBCrewEarningDeductionDetailsResponseViewModel(OBCrewEarningDeductionDetailsResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public OBCrewEarningDeductionDetailsResponseViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.AdminLaundryAmount"/>
+        /// </summary>
+        public decimal? AdminLaundryAmount
+        {
+            get { return Entity != null ? Entity.AdminLaundryAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AdminLaundryAmount, value))
+                {
+                    Entity.AdminLaundryAmount = value;
+                    RaisePropertyChanged(() => AdminLaundryAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.CashAdvanceAmount"/>
+        /// </summary>
+        public decimal? CashAdvanceAmount
+        {
+            get { return Entity != null ? Entity.CashAdvanceAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CashAdvanceAmount, value))
+                {
+                    Entity.CashAdvanceAmount = value;
+                    RaisePropertyChanged(() => CashAdvanceAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.ColumnDetail"/>
+        /// </summary>
+        public List<OBColumnDetail> ColumnDetail
+        {
+            get { return Entity != null ? Entity.ColumnDetail : default(List<OBColumnDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ColumnDetail, value))
+                {
+                    Entity.ColumnDetail = value;
+                    RaisePropertyChanged(() => ColumnDetail);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.CrewEarningDeduction"/>
+        /// </summary>
+        public List<OBCrewEarningDeductionDetailsResponse> CrewEarningDeduction
+        {
+            get { return Entity != null ? Entity.CrewEarningDeduction : default(List<OBCrewEarningDeductionDetailsResponse>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewEarningDeduction, value))
+                {
+                    Entity.CrewEarningDeduction = value;
+                    RaisePropertyChanged(() => CrewEarningDeduction);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.CrewId"/>
+        /// </summary>
+        public string? CrewId
+        {
+            get { return Entity != null ? Entity.CrewId : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.DepartmentName"/>
+        /// </summary>
+        public string DepartmentName
+        {
+            get { return Entity != null ? Entity.DepartmentName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartmentName, value))
+                {
+                    Entity.DepartmentName = value;
+                    RaisePropertyChanged(() => DepartmentName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.ExtraAllotmentAmount"/>
+        /// </summary>
+        public decimal? ExtraAllotmentAmount
+        {
+            get { return Entity != null ? Entity.ExtraAllotmentAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExtraAllotmentAmount, value))
+                {
+                    Entity.ExtraAllotmentAmount = value;
+                    RaisePropertyChanged(() => ExtraAllotmentAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.FirstName"/>
+        /// </summary>
+        public string FirstName
+        {
+            get { return Entity != null ? Entity.FirstName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FirstName, value))
+                {
+                    Entity.FirstName = value;
+                    RaisePropertyChanged(() => FirstName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.FixedAllotmentAmount"/>
+        /// </summary>
+        public decimal? FixedAllotmentAmount
+        {
+            get { return Entity != null ? Entity.FixedAllotmentAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FixedAllotmentAmount, value))
+                {
+                    Entity.FixedAllotmentAmount = value;
+                    RaisePropertyChanged(() => FixedAllotmentAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.HoldCleaningAmount"/>
+        /// </summary>
+        public decimal? HoldCleaningAmount
+        {
+            get { return Entity != null ? Entity.HoldCleaningAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HoldCleaningAmount, value))
+                {
+                    Entity.HoldCleaningAmount = value;
+                    RaisePropertyChanged(() => HoldCleaningAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.MailTelecomAmount"/>
+        /// </summary>
+        public decimal? MailTelecomAmount
+        {
+            get { return Entity != null ? Entity.MailTelecomAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MailTelecomAmount, value))
+                {
+                    Entity.MailTelecomAmount = value;
+                    RaisePropertyChanged(() => MailTelecomAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.MaxTravelDays"/>
+        /// </summary>
+        public int? MaxTravelDays
+        {
+            get { return Entity != null ? Entity.MaxTravelDays : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MaxTravelDays, value))
+                {
+                    Entity.MaxTravelDays = value;
+                    RaisePropertyChanged(() => MaxTravelDays);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.MiddleName"/>
+        /// </summary>
+        public string? MiddleName
+        {
+            get { return Entity != null ? Entity.MiddleName : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MiddleName, value))
+                {
+                    Entity.MiddleName = value;
+                    RaisePropertyChanged(() => MiddleName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.OnboardDays"/>
+        /// </summary>
+        public decimal? OnboardDays
+        {
+            get { return Entity != null ? Entity.OnboardDays : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnboardDays, value))
+                {
+                    Entity.OnboardDays = value;
+                    RaisePropertyChanged(() => OnboardDays);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.OverTimeHrs"/>
+        /// </summary>
+        public decimal? OverTimeHrs
+        {
+            get { return Entity != null ? Entity.OverTimeHrs : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OverTimeHrs, value))
+                {
+                    Entity.OverTimeHrs = value;
+                    RaisePropertyChanged(() => OverTimeHrs);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.RankDescription"/>
+        /// </summary>
+        public string RankDescription
+        {
+            get { return Entity != null ? Entity.RankDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankDescription, value))
+                {
+                    Entity.RankDescription = value;
+                    RaisePropertyChanged(() => RankDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.SetId"/>
+        /// </summary>
+        public string SetId
+        {
+            get { return Entity != null ? Entity.SetId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetId, value))
+                {
+                    Entity.SetId = value;
+                    RaisePropertyChanged(() => SetId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.SlopChestAmount"/>
+        /// </summary>
+        public decimal? SlopChestAmount
+        {
+            get { return Entity != null ? Entity.SlopChestAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SlopChestAmount, value))
+                {
+                    Entity.SlopChestAmount = value;
+                    RaisePropertyChanged(() => SlopChestAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.Surname"/>
+        /// </summary>
+        public string Surname
+        {
+            get { return Entity != null ? Entity.Surname : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Surname, value))
+                {
+                    Entity.Surname = value;
+                    RaisePropertyChanged(() => Surname);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailsResponse.TravelDays"/>
+        /// </summary>
+        public decimal? TravelDays
+        {
+            get { return Entity != null ? Entity.TravelDays : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TravelDays, value))
+                {
+                    Entity.TravelDays = value;
+                    RaisePropertyChanged(() => TravelDays);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using EvraTo.Contracts.Custom.CrewOnBoard;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A ob crew expenses summary response, as its views show and edit it.
+    /// </summary>
+    public class OBCrewExpensesSummaryResponseViewModel : BaseEntityWrapper<OBCrewExpensesSummaryResponse>
+    {
+        #region Constructors
+
+        public OBCrewExpensesSummaryResponseViewModel(OBCrewExpensesSummaryResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public OBCrewExpensesSummaryResponseViewModel()
+        {
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,318 @@
+using EvraTo.Contracts.Custom.CrewOnBoard;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A ob crew personal detail, as its views show and edit it.
+    /// </summary>
+    public class OBCrewPersonalDetailViewModel : BaseEntityWrapper<OBCrewPersonalDetail>
+    {
+        #region Constructors
+
+        public OBCrewPersonalDetailViewModel(OBCrewPersonalDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public OBCrewPersonalDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.Active"/>
+        /// </summary>
+        public Boolean Active
+        {
+            get { return Entity != null ? Entity.Active : default(Boolean); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Active, value))
+                {
+                    Entity.Active = value;
+                    RaisePropertyChanged(() => Active);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.ContractId"/>
+        /// </summary>
+        public string ContractId
+        {
+            get { return Entity != null ? Entity.ContractId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractId, value))
+                {
+                    Entity.ContractId = value;
+                    RaisePropertyChanged(() => ContractId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity != null ? Entity.CrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.CrewStatus"/>
+        /// </summary>
+        public string CrewStatus
+        {
+            get { return Entity != null ? Entity.CrewStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewStatus, value))
+                {
+                    Entity.CrewStatus = value;
+                    RaisePropertyChanged(() => CrewStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.DateOfBirth"/>
+        /// </summary>
+        public DateTime? DateOfBirth
+        {
+            get { return Entity != null ? Entity.DateOfBirth : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DateOfBirth, value))
+                {
+                    Entity.DateOfBirth = value;
+                    RaisePropertyChanged(() => DateOfBirth);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.FirstName"/>
+        /// </summary>
+        public string FirstName
+        {
+            get { return Entity != null ? Entity.FirstName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FirstName, value))
+                {
+                    Entity.FirstName = value;
+                    RaisePropertyChanged(() => FirstName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.IsInAPS"/>
+        /// </summary>
+        public bool? IsInAPS
+        {
+            get { return Entity != null ? Entity.IsInAPS : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsInAPS, value))
+                {
+                    Entity.IsInAPS = value;
+                    RaisePropertyChanged(() => IsInAPS);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.LastName"/>
+        /// </summary>
+        public string LastName
+        {
+            get { return Entity != null ? Entity.LastName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastName, value))
+                {
+                    Entity.LastName = value;
+                    RaisePropertyChanged(() => LastName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.MiddleName"/>
+        /// </summary>
+        public string MiddleName
+        {
+            get { return Entity != null ? Entity.MiddleName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MiddleName, value))
+                {
+                    Entity.MiddleName = value;
+                    RaisePropertyChanged(() => MiddleName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.NatId"/>
+        /// </summary>
+        public string NatId
+        {
+            get { return Entity != null ? Entity.NatId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NatId, value))
+                {
+                    Entity.NatId = value;
+                    RaisePropertyChanged(() => NatId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.Nationality"/>
+        /// </summary>
+        public string Nationality
+        {
+            get { return Entity != null ? Entity.Nationality : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Nationality, value))
+                {
+                    Entity.Nationality = value;
+                    RaisePropertyChanged(() => Nationality);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.PCN"/>
+        /// </summary>
+        public string PCN
+        {
+            get { return Entity != null ? Entity.PCN : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PCN, value))
+                {
+                    Entity.PCN = value;
+                    RaisePropertyChanged(() => PCN);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.PayCentre"/>
+        /// </summary>
+        public string PayCentre
+        {
+            get { return Entity != null ? Entity.PayCentre : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayCentre, value))
+                {
+                    Entity.PayCentre = value;
+                    RaisePropertyChanged(() => PayCentre);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.PayCentreId"/>
+        /// </summary>
+        public string PayCentreId
+        {
+            get { return Entity != null ? Entity.PayCentreId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayCentreId, value))
+                {
+                    Entity.PayCentreId = value;
+                    RaisePropertyChanged(() => PayCentreId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.Rank"/>
+        /// </summary>
+        public string Rank
+        {
+            get { return Entity != null ? Entity.Rank : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Rank, value))
+                {
+                    Entity.Rank = value;
+                    RaisePropertyChanged(() => Rank);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.SasId"/>
+        /// </summary>
+        public int SasId
+        {
+            get { return Entity != null ? Entity.SasId : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SasId, value))
+                {
+                    Entity.SasId = value;
+                    RaisePropertyChanged(() => SasId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.Title"/>
+        /// </summary>
+        public string Title
+        {
+            get { return Entity != null ? Entity.Title : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Title, value))
+                {
+                    Entity.Title = value;
+                    RaisePropertyChanged(() => Title);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewPersonalDetail.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,125 @@
+using EvraTo.Contracts.Custom.CrewOnBoard;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A unsync crew document detail, as its views show and edit it.
+    /// </summary>
+    public class UnsyncCrewDocumentDetailViewModel : BaseEntityWrapper<UnsyncCrewDocumentDetail>
+    {
+        #region Constructors
+
+        public UnsyncCrewDocumentDetailViewModel(UnsyncCrewDocumentDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        public UnsyncCrewDocumentDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="UnsyncCrewDocumentDetail.CrwId"/>
+        /// </summary>
+        public string CrwId
+        {
+            get { return Entity != null ? Entity.CrwId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwId, value))
+                {
+                    Entity.CrwId = value;
+                    RaisePropertyChanged(() => CrwId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UnsyncCrewDocumentDetail.CrwIdTp"/>
+        /// </summary>
+        public string CrwIdTp
+        {
+            get { return Entity != null ? Entity.CrwIdTp : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwIdTp, value))
+                {
+                    Entity.CrwIdTp = value;
+                    RaisePropertyChanged(() => CrwIdTp);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UnsyncCrewDocumentDetail.DocumentId"/>
+        /// </summary>
+        public string DocumentId
+        {
+            get { return Entity != null ? Entity.DocumentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocumentId, value))
+                {
+                    Entity.DocumentId = value;
+                    RaisePropertyChanged(() => DocumentId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UnsyncCrewDocumentDetail.IsSycnCrewDocument"/>
+        /// </summary>
+        public string IsSycnCrewDocument
+        {
+            get { return Entity != null ? Entity.IsSycnCrewDocument : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSycnCrewDocument, value))
+                {
+                    Entity.IsSycnCrewDocument = value;
+                    RaisePropertyChanged(() => IsSycnCrewDocument);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UnsyncCrewDocumentDetail.OblIdDocumentType"/>
+        /// </summary>
+        public string OblIdDocumentType
+        {
+            get { return Entity != null ? Entity.OblIdDocumentType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OblIdDocumentType, value))
+                {
+                    Entity.OblIdDocumentType = value;
+                    RaisePropertyChanged(() => OblIdDocumentType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UnsyncCrewDocumentDetail.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity != null ? Entity.VesId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}
