@@ -198,6 +198,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BerthSummaryDetail.IsBerthExpired"/>
+        /// </summary>
+        public bool IsBerthExpired
+        {
+            get { return Entity != null ? Entity.IsBerthExpired : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsBerthExpired, value))
+                {
+                    Entity.IsBerthExpired = value;
+                    RaisePropertyChanged(() => IsBerthExpired);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -419,6 +419,133 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.ApprovalModeOptimiser"/>
+        /// </summary>
+        public int? ApprovalModeOptimiser
+        {
+            get { return Entity != null ? Entity.ApprovalModeOptimiser : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ApprovalModeOptimiser, value))
+                {
+                    Entity.ApprovalModeOptimiser = value;
+                    RaisePropertyChanged(() => ApprovalModeOptimiser);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.BerthTypeShortCode"/>
+        /// </summary>
+        public string BerthTypeShortCode
+        {
+            get { return Entity != null ? Entity.BerthTypeShortCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BerthTypeShortCode, value))
+                {
+                    Entity.BerthTypeShortCode = value;
+                    RaisePropertyChanged(() => BerthTypeShortCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.CcaIsOfficer"/>
+        /// </summary>
+        public bool CcaIsOfficer
+        {
+            get { return Entity != null ? Entity.CcaIsOfficer : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CcaIsOfficer, value))
+                {
+                    Entity.CcaIsOfficer = value;
+                    RaisePropertyChanged(() => CcaIsOfficer);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.IsOptimisationEnabled"/>
+        /// </summary>
+        public bool IsOptimisationEnabled
+        {
+            get { return Entity != null ? Entity.IsOptimisationEnabled : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsOptimisationEnabled, value))
+                {
+                    Entity.IsOptimisationEnabled = value;
+                    RaisePropertyChanged(() => IsOptimisationEnabled);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.IsRelieverNotRequired"/>
+        /// </summary>
+        public bool IsRelieverNotRequired
+        {
+            get { return Entity != null ? Entity.IsRelieverNotRequired : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsRelieverNotRequired, value))
+                {
+                    Entity.IsRelieverNotRequired = value;
+                    RaisePropertyChanged(() => IsRelieverNotRequired);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.IsUserTPA"/>
+        /// </summary>
+        public bool IsUserTPA
+        {
+            get { return Entity != null ? Entity.IsUserTPA : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsUserTPA, value))
+                {
+                    Entity.IsUserTPA = value;
+                    RaisePropertyChanged(() => IsUserTPA);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.OnboardCrewServiceId"/>
+        /// </summary>
+        public string OnboardCrewServiceId
+        {
+            get { return Entity != null ? Entity.OnboardCrewServiceId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnboardCrewServiceId, value))
+                {
+                    Entity.OnboardCrewServiceId = value;
+                    RaisePropertyChanged(() => OnboardCrewServiceId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.RecruitmentRequired"/>
+        /// </summary>
+        public string RecruitmentRequired
+        {
+            get { return Entity != null ? Entity.RecruitmentRequired : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RecruitmentRequired, value))
+                {
+                    Entity.RecruitmentRequired = value;
+                    RaisePropertyChanged(() => RecruitmentRequired);
+                }
+            }
+        }
         #endregion
     }
 }

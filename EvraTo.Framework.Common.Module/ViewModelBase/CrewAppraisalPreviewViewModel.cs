@@ -114,6 +114,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewAppraisalPreview.MasterForename"/>
+        /// </summary>
+        public string MasterForename
+        {
+            get { return Entity != null ? Entity.MasterForename : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MasterForename, value))
+                {
+                    Entity.MasterForename = value;
+                    RaisePropertyChanged(() => MasterForename);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAppraisalPreview.MasterSurname"/>
+        /// </summary>
+        public string MasterSurname
+        {
+            get { return Entity != null ? Entity.MasterSurname : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MasterSurname, value))
+                {
+                    Entity.MasterSurname = value;
+                    RaisePropertyChanged(() => MasterSurname);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -209,6 +209,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewArchiveDocumentDetailsResponse.CRAStatusDescription"/>
+        /// </summary>
+        public string CRAStatusDescription
+        {
+            get { return Entity != null ? Entity.CRAStatusDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CRAStatusDescription, value))
+                {
+                    Entity.CRAStatusDescription = value;
+                    RaisePropertyChanged(() => CRAStatusDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewArchiveDocumentDetailsResponse.CrdArchivedOn"/>
+        /// </summary>
+        public DateTime? CrdArchivedOn
+        {
+            get { return Entity != null ? Entity.CrdArchivedOn : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrdArchivedOn, value))
+                {
+                    Entity.CrdArchivedOn = value;
+                    RaisePropertyChanged(() => CrdArchivedOn);
+                }
+            }
+        }
         #endregion
     }
 }

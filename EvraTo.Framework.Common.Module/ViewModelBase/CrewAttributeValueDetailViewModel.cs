@@ -21,6 +21,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CrewAttributeValueDetail.AttributeId"/>
+        /// </summary>
+        public string AttributeId
+        {
+            get { return Entity != null ? Entity.AttributeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeId, value))
+                {
+                    Entity.AttributeId = value;
+                    RaisePropertyChanged(() => AttributeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAttributeValueDetail.AttributeTypeId"/>
+        /// </summary>
+        public string AttributeTypeId
+        {
+            get { return Entity != null ? Entity.AttributeTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeTypeId, value))
+                {
+                    Entity.AttributeTypeId = value;
+                    RaisePropertyChanged(() => AttributeTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAttributeValueDetail.AttributeValueId"/>
+        /// </summary>
+        public string AttributeValueId
+        {
+            get { return Entity != null ? Entity.AttributeValueId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeValueId, value))
+                {
+                    Entity.AttributeValueId = value;
+                    RaisePropertyChanged(() => AttributeValueId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -37,6 +37,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewDebriefingServicePreview.StartDate"/>
+        /// </summary>
+        public DateTime? StartDate
+        {
+            get { return Entity != null ? Entity.StartDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartDate, value))
+                {
+                    Entity.StartDate = value;
+                    RaisePropertyChanged(() => StartDate);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -21,6 +21,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CrewDetailsForLineupResponse.OnsignerCrewId"/>
+        /// </summary>
+        public string OnsignerCrewId
+        {
+            get { return Entity != null ? Entity.OnsignerCrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnsignerCrewId, value))
+                {
+                    Entity.OnsignerCrewId = value;
+                    RaisePropertyChanged(() => OnsignerCrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDetailsForLineupResponse.OnsignerCrewSignOn"/>
+        /// </summary>
+        public DateTime? OnsignerCrewSignOn
+        {
+            get { return Entity != null ? Entity.OnsignerCrewSignOn : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnsignerCrewSignOn, value))
+                {
+                    Entity.OnsignerCrewSignOn = value;
+                    RaisePropertyChanged(() => OnsignerCrewSignOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDetailsForLineupResponse.OnsignerServiceId"/>
+        /// </summary>
+        public string OnsignerServiceId
+        {
+            get { return Entity != null ? Entity.OnsignerServiceId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnsignerServiceId, value))
+                {
+                    Entity.OnsignerServiceId = value;
+                    RaisePropertyChanged(() => OnsignerServiceId);
+                }
+            }
+        }
         #endregion
     }
 }

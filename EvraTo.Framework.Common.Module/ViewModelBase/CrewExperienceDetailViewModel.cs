@@ -20,6 +20,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CrewExperienceDetail.ExperienceInMonths"/>
+        /// </summary>
+        public int? ExperienceInMonths
+        {
+            get { return Entity != null ? Entity.ExperienceInMonths : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExperienceInMonths, value))
+                {
+                    Entity.ExperienceInMonths = value;
+                    RaisePropertyChanged(() => ExperienceInMonths);
+                }
+            }
+        }
         #endregion
     }
 }

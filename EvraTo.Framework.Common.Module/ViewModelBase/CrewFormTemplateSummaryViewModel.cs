@@ -20,6 +20,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CrewFormTemplateSummary.CftId"/>
+        /// </summary>
+        public string CftId
+        {
+            get { return Entity != null ? Entity.CftId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CftId, value))
+                {
+                    Entity.CftId = value;
+                    RaisePropertyChanged(() => CftId);
+                }
+            }
+        }
         #endregion
     }
 }

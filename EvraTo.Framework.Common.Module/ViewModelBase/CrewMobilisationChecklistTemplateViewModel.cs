@@ -20,6 +20,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CrewMobilisationChecklistTemplate.MctId"/>
+        /// </summary>
+        public string MctId
+        {
+            get { return Entity != null ? Entity.MctId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MctId, value))
+                {
+                    Entity.MctId = value;
+                    RaisePropertyChanged(() => MctId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -145,6 +145,85 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewObjectiveDetail.IsAddedByOffice"/>
+        /// </summary>
+        public bool IsAddedByOffice
+        {
+            get { return Entity != null ? Entity.IsAddedByOffice : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAddedByOffice, value))
+                {
+                    Entity.IsAddedByOffice = value;
+                    RaisePropertyChanged(() => IsAddedByOffice);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveDetail.IsObjectiveReviewed"/>
+        /// </summary>
+        public bool IsObjectiveReviewed
+        {
+            get { return Entity != null ? Entity.IsObjectiveReviewed : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsObjectiveReviewed, value))
+                {
+                    Entity.IsObjectiveReviewed = value;
+                    RaisePropertyChanged(() => IsObjectiveReviewed);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveDetail.StatusId"/>
+        /// </summary>
+        public string StatusId
+        {
+            get { return Entity != null ? Entity.StatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusId, value))
+                {
+                    Entity.StatusId = value;
+                    RaisePropertyChanged(() => StatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveDetail.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity != null ? Entity.CrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectiveDetail.SetId"/>
+        /// </summary>
+        public string SetId
+        {
+            get { return Entity != null ? Entity.SetId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetId, value))
+                {
+                    Entity.SetId = value;
+                    RaisePropertyChanged(() => SetId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -233,6 +233,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewObjectiveReview.IsObjectiveHistoryPresent"/>
+        /// </summary>
+        public bool IsObjectiveHistoryPresent
+        {
+            get { return Entity != null ? Entity.IsObjectiveHistoryPresent : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsObjectiveHistoryPresent, value))
+                {
+                    Entity.IsObjectiveHistoryPresent = value;
+                    RaisePropertyChanged(() => IsObjectiveHistoryPresent);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -59,6 +59,69 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewPolicyDetail.PolicyAgreedOn"/>
+        /// </summary>
+        public DateTime? PolicyAgreedOn
+        {
+            get { return Entity != null ? Entity.PolicyAgreedOn : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PolicyAgreedOn, value))
+                {
+                    Entity.PolicyAgreedOn = value;
+                    RaisePropertyChanged(() => PolicyAgreedOn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPolicyDetail.PolicyAssignmentId"/>
+        /// </summary>
+        public string PolicyAssignmentId
+        {
+            get { return Entity != null ? Entity.PolicyAssignmentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PolicyAssignmentId, value))
+                {
+                    Entity.PolicyAssignmentId = value;
+                    RaisePropertyChanged(() => PolicyAssignmentId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPolicyDetail.PolicyCategoryId"/>
+        /// </summary>
+        public string PolicyCategoryId
+        {
+            get { return Entity != null ? Entity.PolicyCategoryId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PolicyCategoryId, value))
+                {
+                    Entity.PolicyCategoryId = value;
+                    RaisePropertyChanged(() => PolicyCategoryId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPolicyDetail.PolicyHeaderName"/>
+        /// </summary>
+        public string PolicyHeaderName
+        {
+            get { return Entity != null ? Entity.PolicyHeaderName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PolicyHeaderName, value))
+                {
+                    Entity.PolicyHeaderName = value;
+                    RaisePropertyChanged(() => PolicyHeaderName);
+                }
+            }
+        }
         #endregion
     }
 }

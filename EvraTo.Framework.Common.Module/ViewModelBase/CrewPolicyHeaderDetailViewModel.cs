@@ -20,6 +20,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CrewPolicyHeaderDetail.SfcId"/>
+        /// </summary>
+        public string SfcId
+        {
+            get { return Entity != null ? Entity.SfcId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SfcId, value))
+                {
+                    Entity.SfcId = value;
+                    RaisePropertyChanged(() => SfcId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPolicyHeaderDetail.SfpId"/>
+        /// </summary>
+        public string SfpId
+        {
+            get { return Entity != null ? Entity.SfpId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SfpId, value))
+                {
+                    Entity.SfpId = value;
+                    RaisePropertyChanged(() => SfpId);
+                }
+            }
+        }
         #endregion
     }
 }

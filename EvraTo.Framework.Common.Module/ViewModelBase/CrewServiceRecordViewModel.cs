@@ -209,6 +209,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewServiceRecord.CrewStatusId"/>
+        /// </summary>
+        public string CrewStatusId
+        {
+            get { return Entity != null ? Entity.CrewStatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewStatusId, value))
+                {
+                    Entity.CrewStatusId = value;
+                    RaisePropertyChanged(() => CrewStatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceRecord.IsAvailabilityRecord"/>
+        /// </summary>
+        public bool IsAvailabilityRecord
+        {
+            get { return Entity != null ? Entity.IsAvailabilityRecord : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAvailabilityRecord, value))
+                {
+                    Entity.IsAvailabilityRecord = value;
+                    RaisePropertyChanged(() => IsAvailabilityRecord);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceRecord.IsOverlap"/>
+        /// </summary>
+        public bool IsOverlap
+        {
+            get { return Entity != null ? Entity.IsOverlap : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsOverlap, value))
+                {
+                    Entity.IsOverlap = value;
+                    RaisePropertyChanged(() => IsOverlap);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -22,6 +22,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CrewSummaryDocDetails.CrewDocumentType"/>
+        /// </summary>
+        public CrewDocumentTypeDetails CrewDocumentType
+        {
+            get { return Entity != null ? Entity.CrewDocumentType : default(CrewDocumentTypeDetails); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewDocumentType, value))
+                {
+                    Entity.CrewDocumentType = value;
+                    RaisePropertyChanged(() => CrewDocumentType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewSummaryDocDetails.DocExpiry"/>
+        /// </summary>
+        public DateTime? DocExpiry
+        {
+            get { return Entity != null ? Entity.DocExpiry : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocExpiry, value))
+                {
+                    Entity.DocExpiry = value;
+                    RaisePropertyChanged(() => DocExpiry);
+                }
+            }
+        }
         #endregion
     }
 }

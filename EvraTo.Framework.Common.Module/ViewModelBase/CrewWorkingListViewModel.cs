@@ -222,6 +222,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewWorkingList.CrewRank"/>
+        /// </summary>
+        public string CrewRank
+        {
+            get { return Entity != null ? Entity.CrewRank : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewRank, value))
+                {
+                    Entity.CrewRank = value;
+                    RaisePropertyChanged(() => CrewRank);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWorkingList.PersonalCompanyNumber"/>
+        /// </summary>
+        public string PersonalCompanyNumber
+        {
+            get { return Entity != null ? Entity.PersonalCompanyNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PersonalCompanyNumber, value))
+                {
+                    Entity.PersonalCompanyNumber = value;
+                    RaisePropertyChanged(() => PersonalCompanyNumber);
+                }
+            }
+        }
         #endregion
 
         public override void Cleanup()

@@ -279,6 +279,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="LineupCrewDetail.PlanningStatusId"/>
+        /// </summary>
+        public string PlanningStatusId
+        {
+            get { return Entity != null ? Entity.PlanningStatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlanningStatusId, value))
+                {
+                    Entity.PlanningStatusId = value;
+                    RaisePropertyChanged(() => PlanningStatusId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -68,6 +68,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="NoonReport24Hweather.PhwRecordedAt"/>
+        /// </summary>
+        public DateTime? PhwRecordedAt
+        {
+            get { return Entity != null ? Entity.PhwRecordedAt : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PhwRecordedAt, value))
+                {
+                    Entity.PhwRecordedAt = value;
+                    RaisePropertyChanged(() => PhwRecordedAt);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReport24Hweather.WindSpeedChanged"/>
+        /// </summary>
+        public string WindSpeedChanged
+        {
+            get { return Entity != null ? Entity.WindSpeedChanged : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WindSpeedChanged, value))
+                {
+                    Entity.WindSpeedChanged = value;
+                    RaisePropertyChanged(() => WindSpeedChanged);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -118,6 +118,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="NoonReportComment.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportComment.PncId"/>
+        /// </summary>
+        public string PncId
+        {
+            get { return Entity != null ? Entity.PncId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PncId, value))
+                {
+                    Entity.PncId = value;
+                    RaisePropertyChanged(() => PncId);
+                }
+            }
+        }
         #endregion
     }
 }

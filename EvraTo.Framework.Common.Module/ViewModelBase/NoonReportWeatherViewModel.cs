@@ -60,6 +60,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="NoonReportWeather.WindSpeed"/>
+        /// </summary>
+        public decimal? WindSpeed
+        {
+            get { return Entity != null ? Entity.WindSpeed : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WindSpeed, value))
+                {
+                    Entity.WindSpeed = value;
+                    RaisePropertyChanged(() => WindSpeed);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -229,6 +229,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="OBCrewAccountTransactionDetail.MappingTransactionTypeId"/>
+        /// </summary>
+        public string MappingTransactionTypeId
+        {
+            get { return Entity != null ? Entity.MappingTransactionTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MappingTransactionTypeId, value))
+                {
+                    Entity.MappingTransactionTypeId = value;
+                    RaisePropertyChanged(() => MappingTransactionTypeId);
+                }
+            }
+        }
         #endregion
 
         #region Detail Lines

@@ -670,6 +670,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.BasicWageConverted"/>
+        /// </summary>
+        public decimal? BasicWageConverted
+        {
+            get { return Entity != null ? Entity.BasicWageConverted : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BasicWageConverted, value))
+                {
+                    Entity.BasicWageConverted = value;
+                    RaisePropertyChanged(() => BasicWageConverted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.BasicWageCurrency"/>
+        /// </summary>
+        public string BasicWageCurrency
+        {
+            get { return Entity != null ? Entity.BasicWageCurrency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BasicWageCurrency, value))
+                {
+                    Entity.BasicWageCurrency = value;
+                    RaisePropertyChanged(() => BasicWageCurrency);
+                }
+            }
+        }
         #endregion
 
         #region Allotment Grid

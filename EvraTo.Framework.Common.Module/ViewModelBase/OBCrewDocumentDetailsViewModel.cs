@@ -37,6 +37,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="OBCrewDocumentDetails.ApprovedBy"/>
+        /// </summary>
+        public string ApprovedBy
+        {
+            get { return Entity != null ? Entity.ApprovedBy : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ApprovedBy, value))
+                {
+                    Entity.ApprovedBy = value;
+                    RaisePropertyChanged(() => ApprovedBy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewDocumentDetails.CrdId"/>
+        /// </summary>
+        public string CrdId
+        {
+            get { return Entity != null ? Entity.CrdId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrdId, value))
+                {
+                    Entity.CrdId = value;
+                    RaisePropertyChanged(() => CrdId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewDocumentDetails.ExpiryDate"/>
+        /// </summary>
+        public DateTime? ExpiryDate
+        {
+            get { return Entity != null ? Entity.ExpiryDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExpiryDate, value))
+                {
+                    Entity.ExpiryDate = value;
+                    RaisePropertyChanged(() => ExpiryDate);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -234,6 +234,85 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity != null ? Entity.CrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.IsDeleted"/>
+        /// </summary>
+        public bool? IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.IsLeaver"/>
+        /// </summary>
+        public bool? IsLeaver
+        {
+            get { return Entity != null ? Entity.IsLeaver : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsLeaver, value))
+                {
+                    Entity.IsLeaver = value;
+                    RaisePropertyChanged(() => IsLeaver);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.SetId"/>
+        /// </summary>
+        public string SetId
+        {
+            get { return Entity != null ? Entity.SetId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetId, value))
+                {
+                    Entity.SetId = value;
+                    RaisePropertyChanged(() => SetId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.TransactionAmount"/>
+        /// </summary>
+        public decimal? TransactionAmount
+        {
+            get { return Entity != null ? Entity.TransactionAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransactionAmount, value))
+                {
+                    Entity.TransactionAmount = value;
+                    RaisePropertyChanged(() => TransactionAmount);
+                }
+            }
+        }
         #endregion
     }
 }

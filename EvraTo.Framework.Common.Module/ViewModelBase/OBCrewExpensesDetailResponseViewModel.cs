@@ -322,6 +322,85 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.ExpenseInputCurrencyId"/>
+        /// </summary>
+        public string ExpenseInputCurrencyId
+        {
+            get { return Entity != null ? Entity.ExpenseInputCurrencyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExpenseInputCurrencyId, value))
+                {
+                    Entity.ExpenseInputCurrencyId = value;
+                    RaisePropertyChanged(() => ExpenseInputCurrencyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.IsDeleted"/>
+        /// </summary>
+        public bool? IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.IsLeaver"/>
+        /// </summary>
+        public bool? IsLeaver
+        {
+            get { return Entity != null ? Entity.IsLeaver : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsLeaver, value))
+                {
+                    Entity.IsLeaver = value;
+                    RaisePropertyChanged(() => IsLeaver);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.SetId"/>
+        /// </summary>
+        public string SetId
+        {
+            get { return Entity != null ? Entity.SetId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetId, value))
+                {
+                    Entity.SetId = value;
+                    RaisePropertyChanged(() => SetId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.TransactionDate"/>
+        /// </summary>
+        public DateTime? TransactionDate
+        {
+            get { return Entity != null ? Entity.TransactionDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransactionDate, value))
+                {
+                    Entity.TransactionDate = value;
+                    RaisePropertyChanged(() => TransactionDate);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -163,6 +163,101 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.CrewIdTp"/>
+        /// </summary>
+        public string CrewIdTp
+        {
+            get { return Entity != null ? Entity.CrewIdTp : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewIdTp, value))
+                {
+                    Entity.CrewIdTp = value;
+                    RaisePropertyChanged(() => CrewIdTp);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.IsAccessToShipsure"/>
+        /// </summary>
+        public bool IsAccessToShipsure
+        {
+            get { return Entity != null ? Entity.IsAccessToShipsure : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAccessToShipsure, value))
+                {
+                    Entity.IsAccessToShipsure = value;
+                    RaisePropertyChanged(() => IsAccessToShipsure);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.IsActiveInWorkAndRest"/>
+        /// </summary>
+        public bool IsActiveInWorkAndRest
+        {
+            get { return Entity != null ? Entity.IsActiveInWorkAndRest : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActiveInWorkAndRest, value))
+                {
+                    Entity.IsActiveInWorkAndRest = value;
+                    RaisePropertyChanged(() => IsActiveInWorkAndRest);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.IsIncludeInIMOCrewList"/>
+        /// </summary>
+        public bool IsIncludeInIMOCrewList
+        {
+            get { return Entity != null ? Entity.IsIncludeInIMOCrewList : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsIncludeInIMOCrewList, value))
+                {
+                    Entity.IsIncludeInIMOCrewList = value;
+                    RaisePropertyChanged(() => IsIncludeInIMOCrewList);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.OnSignerCrewId"/>
+        /// </summary>
+        public string OnSignerCrewId
+        {
+            get { return Entity != null ? Entity.OnSignerCrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnSignerCrewId, value))
+                {
+                    Entity.OnSignerCrewId = value;
+                    RaisePropertyChanged(() => OnSignerCrewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.OnSignerSetId"/>
+        /// </summary>
+        public string OnSignerSetId
+        {
+            get { return Entity != null ? Entity.OnSignerSetId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnSignerSetId, value))
+                {
+                    Entity.OnSignerSetId = value;
+                    RaisePropertyChanged(() => OnSignerSetId);
+                }
+            }
+        }
         #endregion
     }
 }

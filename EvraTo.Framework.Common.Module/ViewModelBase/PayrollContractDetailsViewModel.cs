@@ -1,6 +1,7 @@
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -32,6 +33,58 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public PayrollContractDetailsViewModel()
             : base(new PayrollContractDetails(), null, false)
         {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PayrollContractDetails.ContractItemName"/>
+        /// </summary>
+        public string ContractItemName
+        {
+            get { return Entity != null ? Entity.ContractItemName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractItemName, value))
+                {
+                    Entity.ContractItemName = value;
+                    RaisePropertyChanged(() => ContractItemName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollContractDetails.ContractLineValue"/>
+        /// </summary>
+        public string ContractLineValue
+        {
+            get { return Entity != null ? Entity.ContractLineValue : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLineValue, value))
+                {
+                    Entity.ContractLineValue = value;
+                    RaisePropertyChanged(() => ContractLineValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollContractDetails.DateIssued"/>
+        /// </summary>
+        public DateTime DateIssued
+        {
+            get { return Entity != null ? Entity.DateIssued : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DateIssued, value))
+                {
+                    Entity.DateIssued = value;
+                    RaisePropertyChanged(() => DateIssued);
+                }
+            }
         }
 
         #endregion

@@ -25,6 +25,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="PayrollDetailResponse.CrewStatusId"/>
+        /// </summary>
+        public string CrewStatusId
+        {
+            get { return Entity != null ? Entity.CrewStatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewStatusId, value))
+                {
+                    Entity.CrewStatusId = value;
+                    RaisePropertyChanged(() => CrewStatusId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollDetailResponse.IsOnShoreRecord"/>
+        /// </summary>
+        public bool IsOnShoreRecord
+        {
+            get { return Entity != null ? Entity.IsOnShoreRecord : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsOnShoreRecord, value))
+                {
+                    Entity.IsOnShoreRecord = value;
+                    RaisePropertyChanged(() => IsOnShoreRecord);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayrollDetailResponse.PeriodStatusId"/>
+        /// </summary>
+        public string PeriodStatusId
+        {
+            get { return Entity != null ? Entity.PeriodStatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PeriodStatusId, value))
+                {
+                    Entity.PeriodStatusId = value;
+                    RaisePropertyChanged(() => PeriodStatusId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -20,6 +20,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="PayscaleHeaderDetail.PCMId"/>
+        /// </summary>
+        public string PCMId
+        {
+            get { return Entity != null ? Entity.PCMId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PCMId, value))
+                {
+                    Entity.PCMId = value;
+                    RaisePropertyChanged(() => PCMId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -93,6 +93,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="PortEventAttributeDetail.PpeId"/>
+        /// </summary>
+        public string PpeId
+        {
+            get { return Entity != null ? Entity.PpeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PpeId, value))
+                {
+                    Entity.PpeId = value;
+                    RaisePropertyChanged(() => PpeId);
+                }
+            }
+        }
         #endregion
 
         #region Value

@@ -302,6 +302,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="PortEvent.PsfLop"/>
+        /// </summary>
+        public Byte? PsfLop
+        {
+            get { return Entity != null ? Entity.PsfLop : default(Byte?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsfLop, value))
+                {
+                    Entity.PsfLop = value;
+                    RaisePropertyChanged(() => PsfLop);
+                }
+            }
+        }
         #endregion
     }
 }

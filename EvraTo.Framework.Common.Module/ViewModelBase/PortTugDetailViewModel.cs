@@ -68,6 +68,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="PortTugDetail.ToDate"/>
+        /// </summary>
+        public DateTime? ToDate
+        {
+            get { return Entity != null ? Entity.ToDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToDate, value))
+                {
+                    Entity.ToDate = value;
+                    RaisePropertyChanged(() => ToDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortTugDetail.TugId"/>
+        /// </summary>
+        public string TugId
+        {
+            get { return Entity != null ? Entity.TugId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TugId, value))
+                {
+                    Entity.TugId = value;
+                    RaisePropertyChanged(() => TugId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -103,6 +103,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="SeapassageNoonSynopsis.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeapassageNoonSynopsis.SpnId"/>
+        /// </summary>
+        public string SpnId
+        {
+            get { return Entity != null ? Entity.SpnId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpnId, value))
+                {
+                    Entity.SpnId = value;
+                    RaisePropertyChanged(() => SpnId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeapassageNoonSynopsis.ToDate"/>
+        /// </summary>
+        public DateTime ToDate
+        {
+            get { return Entity != null ? Entity.ToDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToDate, value))
+                {
+                    Entity.ToDate = value;
+                    RaisePropertyChanged(() => ToDate);
+                }
+            }
+        }
         #endregion
     }
 }

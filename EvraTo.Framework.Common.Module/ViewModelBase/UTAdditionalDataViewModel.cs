@@ -1,6 +1,7 @@
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Contracts.Custom.UserTask.DataTypes;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -24,6 +25,138 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public UTAdditionalDataViewModel()
             : base(new UTAdditionalData(), null, false)
         {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="UTAdditionalData.AcceptReject"/>
+        /// </summary>
+        public AcceptReject AcceptReject
+        {
+            get { return Entity != null ? Entity.AcceptReject : default(AcceptReject); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcceptReject, value))
+                {
+                    Entity.AcceptReject = value;
+                    RaisePropertyChanged(() => AcceptReject);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UTAdditionalData.AdditionalDataTypeId"/>
+        /// </summary>
+        public int AdditionalDataTypeId
+        {
+            get { return Entity != null ? Entity.AdditionalDataTypeId : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AdditionalDataTypeId, value))
+                {
+                    Entity.AdditionalDataTypeId = value;
+                    RaisePropertyChanged(() => AdditionalDataTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UTAdditionalData.Appointment"/>
+        /// </summary>
+        public Appointment Appointment
+        {
+            get { return Entity != null ? Entity.Appointment : default(Appointment); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Appointment, value))
+                {
+                    Entity.Appointment = value;
+                    RaisePropertyChanged(() => Appointment);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UTAdditionalData.ContactDetails"/>
+        /// </summary>
+        public ContactDetails ContactDetails
+        {
+            get { return Entity != null ? Entity.ContactDetails : default(ContactDetails); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContactDetails, value))
+                {
+                    Entity.ContactDetails = value;
+                    RaisePropertyChanged(() => ContactDetails);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UTAdditionalData.Document"/>
+        /// </summary>
+        public EvraTo.Contracts.Custom.UserTask.DataTypes.Document Document
+        {
+            get { return Entity != null ? Entity.Document : default(EvraTo.Contracts.Custom.UserTask.DataTypes.Document); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Document, value))
+                {
+                    Entity.Document = value;
+                    RaisePropertyChanged(() => Document);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UTAdditionalData.Information"/>
+        /// </summary>
+        public Information Information
+        {
+            get { return Entity != null ? Entity.Information : default(Information); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Information, value))
+                {
+                    Entity.Information = value;
+                    RaisePropertyChanged(() => Information);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UTAdditionalData.Link"/>
+        /// </summary>
+        public SystemLink Link
+        {
+            get { return Entity != null ? Entity.Link : default(SystemLink); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Link, value))
+                {
+                    Entity.Link = value;
+                    RaisePropertyChanged(() => Link);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UTAdditionalData.SignContract"/>
+        /// </summary>
+        public HelloSignContract SignContract
+        {
+            get { return Entity != null ? Entity.SignContract : default(HelloSignContract); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SignContract, value))
+                {
+                    Entity.SignContract = value;
+                    RaisePropertyChanged(() => SignContract);
+                }
+            }
         }
 
         #endregion

@@ -264,6 +264,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="UserTaskDetails.RecipientId"/>
+        /// </summary>
+        public string RecipientId
+        {
+            get { return Entity != null ? Entity.RecipientId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RecipientId, value))
+                {
+                    Entity.RecipientId = value;
+                    RaisePropertyChanged(() => RecipientId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserTaskDetails.UserNotes"/>
+        /// </summary>
+        public string UserNotes
+        {
+            get { return Entity != null ? Entity.UserNotes : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UserNotes, value))
+                {
+                    Entity.UserNotes = value;
+                    RaisePropertyChanged(() => UserNotes);
+                }
+            }
+        }
         #endregion
 
         #region Status Display

@@ -152,6 +152,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="UserTaskTypeDetail.TaskTypeGroupId"/>
+        /// </summary>
+        public int? TaskTypeGroupId
+        {
+            get { return Entity != null ? Entity.TaskTypeGroupId : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaskTypeGroupId, value))
+                {
+                    Entity.TaskTypeGroupId = value;
+                    RaisePropertyChanged(() => TaskTypeGroupId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -75,6 +75,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="VesselCrewTeamHierarchyResponse.TeamSeqNo"/>
+        /// </summary>
+        public int TeamSeqNo
+        {
+            get { return Entity != null ? Entity.TeamSeqNo : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TeamSeqNo, value))
+                {
+                    Entity.TeamSeqNo = value;
+                    RaisePropertyChanged(() => TeamSeqNo);
+                }
+            }
+        }
         #endregion
 
         #region Tree

@@ -57,6 +57,69 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="VoyageCharterCruiseDetail.EndDate"/>
+        /// </summary>
+        public DateTime? EndDate
+        {
+            get { return Entity != null ? Entity.EndDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndDate, value))
+                {
+                    Entity.EndDate = value;
+                    RaisePropertyChanged(() => EndDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageCharterCruiseDetail.NumberOfCrew"/>
+        /// </summary>
+        public int? NumberOfCrew
+        {
+            get { return Entity != null ? Entity.NumberOfCrew : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NumberOfCrew, value))
+                {
+                    Entity.NumberOfCrew = value;
+                    RaisePropertyChanged(() => NumberOfCrew);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageCharterCruiseDetail.NumberOfPassengers"/>
+        /// </summary>
+        public int? NumberOfPassengers
+        {
+            get { return Entity != null ? Entity.NumberOfPassengers : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NumberOfPassengers, value))
+                {
+                    Entity.NumberOfPassengers = value;
+                    RaisePropertyChanged(() => NumberOfPassengers);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageCharterCruiseDetail.NumberOfProjectCrew"/>
+        /// </summary>
+        public int? NumberOfProjectCrew
+        {
+            get { return Entity != null ? Entity.NumberOfProjectCrew : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NumberOfProjectCrew, value))
+                {
+                    Entity.NumberOfProjectCrew = value;
+                    RaisePropertyChanged(() => NumberOfProjectCrew);
+                }
+            }
+        }
         #endregion
     }
 }

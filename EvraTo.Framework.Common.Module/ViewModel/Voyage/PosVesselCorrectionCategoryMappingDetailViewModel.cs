@@ -126,6 +126,21 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
 
         public bool IsChildAvailable => ChildCategoriesCollection != null && ChildCategoriesCollection.Any();
 
+        /// <summary>
+        /// <see cref="PosVesselCorrectionCategoryMappingDetail.DetailsViewName"/>
+        /// </summary>
+        public string DetailsViewName
+        {
+            get { return Entity != null ? Entity.DetailsViewName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DetailsViewName, value))
+                {
+                    Entity.DetailsViewName = value;
+                    RaisePropertyChanged(() => DetailsViewName);
+                }
+            }
+        }
         #endregion
 
         #region Methods

@@ -20,6 +20,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.CrewViewModels
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CrewContractTemplateSignatureMap.Page"/>
+        /// </summary>
+        public int Page
+        {
+            get { return Entity != null ? Entity.Page : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Page, value))
+                {
+                    Entity.Page = value;
+                    RaisePropertyChanged(() => Page);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractTemplateSignatureMap.SignerType"/>
+        /// </summary>
+        public int SignerType
+        {
+            get { return Entity != null ? Entity.SignerType : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SignerType, value))
+                {
+                    Entity.SignerType = value;
+                    RaisePropertyChanged(() => SignerType);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -1,6 +1,7 @@
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
 {
@@ -19,6 +20,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
         public Port24HrsWeatherViewModel()
             : base(new Port24HrsWeather(), null, false)
         {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="Port24HrsWeather.RecorderAt"/>
+        /// </summary>
+        public DateTime RecorderAt
+        {
+            get { return Entity != null ? Entity.RecorderAt : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RecorderAt, value))
+                {
+                    Entity.RecorderAt = value;
+                    RaisePropertyChanged(() => RecorderAt);
+                }
+            }
         }
 
         #endregion
