@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -9,6 +10,12 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     /// </summary>
     public class ChartMasterDetailMainViewModel : BaseEntityWrapper<ChartMasterDetailMain>
     {
+        #region Fields
+
+        private Action _raiseCommandChanges;
+
+        #endregion
+
         #region Constructors
 
         public ChartMasterDetailMainViewModel(ChartMasterDetailMain entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
@@ -18,6 +25,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         public ChartMasterDetailMainViewModel()
         {
+        }
+
+        /// <summary>
+        /// raiseCommandChanges is called whenever a value of the detail changes, so the dialog
+        /// re-evaluates its commands.
+        /// </summary>
+        public ChartMasterDetailMainViewModel(ChartMasterDetailMain entity, INavigationContext navigationContext, Action raiseCommandChanges)
+            : this(entity, navigationContext)
+        {
+            _raiseCommandChanges = raiseCommandChanges;
+            PropertyChanged += OnValueChanged;
         }
 
         #endregion
@@ -150,6 +168,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     RaisePropertyChanged(() => AccountDescription);
                 }
             }
+        }
+
+        #endregion
+    
+        #region Methods
+
+        private void OnValueChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            _raiseCommandChanges?.Invoke();
+        }
+
+        public override void Cleanup()
+        {
+            PropertyChanged -= OnValueChanged;
+            _raiseCommandChanges = null;
+            base.Cleanup();
         }
 
         #endregion

@@ -25,6 +25,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        public FixedAssetsDetailResponseViewModel(INavigationContext navigationContext, FixedAssetsDetailResponse entity)
+            : this(entity, navigationContext)
+        {
+        }
+
         public FixedAssetsDetailResponseViewModel()
         {
         }

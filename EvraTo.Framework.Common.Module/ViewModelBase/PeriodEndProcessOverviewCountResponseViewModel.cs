@@ -24,6 +24,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        public PeriodEndProcessOverviewCountResponseViewModel(INavigationContext navigationContext, PeriodEndProcessOverviewCountResponse entity)
+            : this(entity, navigationContext)
+        {
+        }
+
         #endregion
 
         #region Properties

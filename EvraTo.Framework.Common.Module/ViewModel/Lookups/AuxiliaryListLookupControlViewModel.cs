@@ -28,6 +28,17 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
         /// selectedItem: the auxiliary shown as selected at the start; param: called with the
         /// picked auxiliary.
         /// </summary>
+        /// <summary>
+        /// As the other constructor; the callback also gets the auxiliary list the pick was made in.
+        /// </summary>
+        public AuxiliaryListLookupControlViewModel(INavigationContext context, AuxiliaryListLookupWrapper selectedItem, Auxiliary auxlistName, string accountingCompanyId,
+            Action<Auxiliary, AuxiliaryListLookupWrapper> auxiliaryChanged, bool enableFirstResultDefaultSelection = false)
+            : this(context, selectedItem, auxlistName, accountingCompanyId,
+                auxiliaryChanged != null ? new Action<AuxiliaryListLookupWrapper>(selected => auxiliaryChanged(auxlistName, selected)) : null,
+                enableFirstResultDefaultSelection)
+        {
+        }
+
         public AuxiliaryListLookupControlViewModel(INavigationContext context, AuxiliaryListLookupWrapper selectedItem, Auxiliary auxlistName, string accountingCompanyId,
             Action<AuxiliaryListLookupWrapper> param, bool enableFirstResultDefaultSelection = false)
             : base(context, param, enableFirstResultDefaultSelection)

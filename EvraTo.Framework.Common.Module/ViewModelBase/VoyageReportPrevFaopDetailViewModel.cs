@@ -1,0 +1,598 @@
+using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A voyage report prev faop detail, as its views show and edit it.
+    /// </summary>
+    public class VoyageReportPrevFaopDetailViewModel : BaseEntityWrapper<VoyageReportPrevFaopDetail>
+    {
+        #region Constructors
+
+        public VoyageReportPrevFaopDetailViewModel(VoyageReportPrevFaopDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new, empty voyage report prev faop detail; the caller fills it in.
+        /// </summary>
+        public VoyageReportPrevFaopDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new VoyageReportPrevFaopDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public VoyageReportPrevFaopDetailViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.ActivityName"/>
+        /// </summary>
+        public string ActivityName
+        {
+            get { return Entity != null ? Entity.ActivityName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActivityName, value))
+                {
+                    Entity.ActivityName = value;
+                    RaisePropertyChanged(() => ActivityName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.AuxLubOilRob"/>
+        /// </summary>
+        public string AuxLubOilRob
+        {
+            get { return Entity != null ? Entity.AuxLubOilRob : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AuxLubOilRob, value))
+                {
+                    Entity.AuxLubOilRob = value;
+                    RaisePropertyChanged(() => AuxLubOilRob);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.AuxLuboilCapacity"/>
+        /// </summary>
+        public string AuxLuboilCapacity
+        {
+            get { return Entity != null ? Entity.AuxLuboilCapacity : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AuxLuboilCapacity, value))
+                {
+                    Entity.AuxLuboilCapacity = value;
+                    RaisePropertyChanged(() => AuxLuboilCapacity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.BilgeCapacity"/>
+        /// </summary>
+        public float BilgeCapacity
+        {
+            get { return Entity != null ? Entity.BilgeCapacity : default(float); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BilgeCapacity, value))
+                {
+                    Entity.BilgeCapacity = value;
+                    RaisePropertyChanged(() => BilgeCapacity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.BilgeRob"/>
+        /// </summary>
+        public string BilgeRob
+        {
+            get { return Entity != null ? Entity.BilgeRob : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BilgeRob, value))
+                {
+                    Entity.BilgeRob = value;
+                    RaisePropertyChanged(() => BilgeRob);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.CLOLuboilCapacity"/>
+        /// </summary>
+        public string CLOLuboilCapacity
+        {
+            get { return Entity != null ? Entity.CLOLuboilCapacity : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CLOLuboilCapacity, value))
+                {
+                    Entity.CLOLuboilCapacity = value;
+                    RaisePropertyChanged(() => CLOLuboilCapacity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.ClyLubeOilRob"/>
+        /// </summary>
+        public string ClyLubeOilRob
+        {
+            get { return Entity != null ? Entity.ClyLubeOilRob : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClyLubeOilRob, value))
+                {
+                    Entity.ClyLubeOilRob = value;
+                    RaisePropertyChanged(() => ClyLubeOilRob);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.CrankCaseRob"/>
+        /// </summary>
+        public string CrankCaseRob
+        {
+            get { return Entity != null ? Entity.CrankCaseRob : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrankCaseRob, value))
+                {
+                    Entity.CrankCaseRob = value;
+                    RaisePropertyChanged(() => CrankCaseRob);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.CrankLuboilCapacity"/>
+        /// </summary>
+        public string CrankLuboilCapacity
+        {
+            get { return Entity != null ? Entity.CrankLuboilCapacity : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrankLuboilCapacity, value))
+                {
+                    Entity.CrankLuboilCapacity = value;
+                    RaisePropertyChanged(() => CrankLuboilCapacity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.DoCapacity"/>
+        /// </summary>
+        public float? DoCapacity
+        {
+            get { return Entity != null ? Entity.DoCapacity : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DoCapacity, value))
+                {
+                    Entity.DoCapacity = value;
+                    RaisePropertyChanged(() => DoCapacity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.DoRob"/>
+        /// </summary>
+        public string DoRob
+        {
+            get { return Entity != null ? Entity.DoRob : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DoRob, value))
+                {
+                    Entity.DoRob = value;
+                    RaisePropertyChanged(() => DoRob);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.FWDomesticCapacity"/>
+        /// </summary>
+        public string FWDomesticCapacity
+        {
+            get { return Entity != null ? Entity.FWDomesticCapacity : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FWDomesticCapacity, value))
+                {
+                    Entity.FWDomesticCapacity = value;
+                    RaisePropertyChanged(() => FWDomesticCapacity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.FWTechnicalCapacity"/>
+        /// </summary>
+        public string FWTechnicalCapacity
+        {
+            get { return Entity != null ? Entity.FWTechnicalCapacity : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FWTechnicalCapacity, value))
+                {
+                    Entity.FWTechnicalCapacity = value;
+                    RaisePropertyChanged(() => FWTechnicalCapacity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.FoCapacity"/>
+        /// </summary>
+        public float? FoCapacity
+        {
+            get { return Entity != null ? Entity.FoCapacity : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FoCapacity, value))
+                {
+                    Entity.FoCapacity = value;
+                    RaisePropertyChanged(() => FoCapacity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.FoRob"/>
+        /// </summary>
+        public string FoRob
+        {
+            get { return Entity != null ? Entity.FoRob : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FoRob, value))
+                {
+                    Entity.FoRob = value;
+                    RaisePropertyChanged(() => FoRob);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.FuelRobs"/>
+        /// </summary>
+        public string FuelRobs
+        {
+            get { return Entity != null ? Entity.FuelRobs : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FuelRobs, value))
+                {
+                    Entity.FuelRobs = value;
+                    RaisePropertyChanged(() => FuelRobs);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.FwRob"/>
+        /// </summary>
+        public string FwRob
+        {
+            get { return Entity != null ? Entity.FwRob : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FwRob, value))
+                {
+                    Entity.FwRob = value;
+                    RaisePropertyChanged(() => FwRob);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.FwTech"/>
+        /// </summary>
+        public string FwTech
+        {
+            get { return Entity != null ? Entity.FwTech : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FwTech, value))
+                {
+                    Entity.FwTech = value;
+                    RaisePropertyChanged(() => FwTech);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.GeneralLubOilRob"/>
+        /// </summary>
+        public string GeneralLubOilRob
+        {
+            get { return Entity != null ? Entity.GeneralLubOilRob : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GeneralLubOilRob, value))
+                {
+                    Entity.GeneralLubOilRob = value;
+                    RaisePropertyChanged(() => GeneralLubOilRob);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.GeneralLuboilCapacity"/>
+        /// </summary>
+        public string GeneralLuboilCapacity
+        {
+            get { return Entity != null ? Entity.GeneralLuboilCapacity : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GeneralLuboilCapacity, value))
+                {
+                    Entity.GeneralLuboilCapacity = value;
+                    RaisePropertyChanged(() => GeneralLuboilCapacity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.GoCapacity"/>
+        /// </summary>
+        public float? GoCapacity
+        {
+            get { return Entity != null ? Entity.GoCapacity : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GoCapacity, value))
+                {
+                    Entity.GoCapacity = value;
+                    RaisePropertyChanged(() => GoCapacity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.GoRob"/>
+        /// </summary>
+        public string GoRob
+        {
+            get { return Entity != null ? Entity.GoRob : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GoRob, value))
+                {
+                    Entity.GoRob = value;
+                    RaisePropertyChanged(() => GoRob);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.LngCapacity"/>
+        /// </summary>
+        public float? LngCapacity
+        {
+            get { return Entity != null ? Entity.LngCapacity : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LngCapacity, value))
+                {
+                    Entity.LngCapacity = value;
+                    RaisePropertyChanged(() => LngCapacity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.LngRob"/>
+        /// </summary>
+        public string LngRob
+        {
+            get { return Entity != null ? Entity.LngRob : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LngRob, value))
+                {
+                    Entity.LngRob = value;
+                    RaisePropertyChanged(() => LngRob);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.LsfoCapacity"/>
+        /// </summary>
+        public string LsfoCapacity
+        {
+            get { return Entity != null ? Entity.LsfoCapacity : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LsfoCapacity, value))
+                {
+                    Entity.LsfoCapacity = value;
+                    RaisePropertyChanged(() => LsfoCapacity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.LsfoRob"/>
+        /// </summary>
+        public string LsfoRob
+        {
+            get { return Entity != null ? Entity.LsfoRob : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LsfoRob, value))
+                {
+                    Entity.LsfoRob = value;
+                    RaisePropertyChanged(() => LsfoRob);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.SewageCapacity"/>
+        /// </summary>
+        public string SewageCapacity
+        {
+            get { return Entity != null ? Entity.SewageCapacity : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SewageCapacity, value))
+                {
+                    Entity.SewageCapacity = value;
+                    RaisePropertyChanged(() => SewageCapacity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.SewageRob"/>
+        /// </summary>
+        public string SewageRob
+        {
+            get { return Entity != null ? Entity.SewageRob : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SewageRob, value))
+                {
+                    Entity.SewageRob = value;
+                    RaisePropertyChanged(() => SewageRob);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.SlopCapacity"/>
+        /// </summary>
+        public float SlopCapacity
+        {
+            get { return Entity != null ? Entity.SlopCapacity : default(float); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SlopCapacity, value))
+                {
+                    Entity.SlopCapacity = value;
+                    RaisePropertyChanged(() => SlopCapacity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.SlopRob"/>
+        /// </summary>
+        public string SlopRob
+        {
+            get { return Entity != null ? Entity.SlopRob : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SlopRob, value))
+                {
+                    Entity.SlopRob = value;
+                    RaisePropertyChanged(() => SlopRob);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.SludgeCapacity"/>
+        /// </summary>
+        public float SludgeCapacity
+        {
+            get { return Entity != null ? Entity.SludgeCapacity : default(float); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SludgeCapacity, value))
+                {
+                    Entity.SludgeCapacity = value;
+                    RaisePropertyChanged(() => SludgeCapacity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.SludgeRob"/>
+        /// </summary>
+        public string SludgeRob
+        {
+            get { return Entity != null ? Entity.SludgeRob : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SludgeRob, value))
+                {
+                    Entity.SludgeRob = value;
+                    RaisePropertyChanged(() => SludgeRob);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.SpaId"/>
+        /// </summary>
+        public string SpaId
+        {
+            get { return Entity != null ? Entity.SpaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaId, value))
+                {
+                    Entity.SpaId = value;
+                    RaisePropertyChanged(() => SpaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.VesMinDrft"/>
+        /// </summary>
+        public double? VesMinDrft
+        {
+            get { return Entity != null ? Entity.VesMinDrft : default(double?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesMinDrft, value))
+                {
+                    Entity.VesMinDrft = value;
+                    RaisePropertyChanged(() => VesMinDrft);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.VoyageRunningHourList"/>
+        /// </summary>
+        public List<EvraTo.Contracts.Custom.VoyageReporting.VoyageRunningHour> VoyageRunningHourList
+        {
+            get { return Entity != null ? Entity.VoyageRunningHourList : default(List<EvraTo.Contracts.Custom.VoyageReporting.VoyageRunningHour>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoyageRunningHourList, value))
+                {
+                    Entity.VoyageRunningHourList = value;
+                    RaisePropertyChanged(() => VoyageRunningHourList);
+                }
+            }
+        }
+
+        #endregion
+    }
+}
