@@ -374,8 +374,18 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Fields
 
         private ProgressIndicator _progress;
+        private BaseImageViewModel _thumbnail;
 
         #endregion
+
+        /// <summary>
+        /// The document's thumbnail image, as the upload wrappers built on this one load it.
+        /// </summary>
+        public BaseImageViewModel Thumbnail
+        {
+            get { return _thumbnail; }
+            protected set { Set(() => Thumbnail, ref _thumbnail, value); }
+        }
 
         /// <summary>
         /// The download of the stored file while it runs.
