@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 if (Entity != null && !Equals(Entity.AccId, value))
                 {
                     Entity.AccId = value;
+                    AddConditionalIsDirty();
                     RaisePropertyChanged(() => AccId);
                 }
             }
@@ -56,9 +57,63 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 if (Entity != null && !Equals(Entity.AccDesc, value))
                 {
                     Entity.AccDesc = value;
+                    AddConditionalIsDirty();
                     RaisePropertyChanged(() => AccDesc);
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="AccountMasterMain.IsReportableForEntity"/>
+        /// </summary>
+        public Boolean IsReportableForEntity
+        {
+            get { return Entity != null ? Entity.IsReportableForEntity : default(Boolean); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsReportableForEntity, value))
+                {
+                    Entity.IsReportableForEntity = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => IsReportableForEntity);
+                    IsReportableForEntityChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountMasterMain.IsReportableForVessel"/>
+        /// </summary>
+        public Boolean IsReportableForVessel
+        {
+            get { return Entity != null ? Entity.IsReportableForVessel : default(Boolean); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsReportableForVessel, value))
+                {
+                    Entity.IsReportableForVessel = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => IsReportableForVessel);
+                    IsReportableForVesselChanged();
+                }
+            }
+        }
+        #endregion
+
+        #region Hooks
+
+        /// <summary>
+        /// Called after IsReportableForEntity has changed.
+        /// </summary>
+        protected virtual void IsReportableForEntityChanged()
+        {
+        }
+
+        /// <summary>
+        /// Called after IsReportableForVessel has changed.
+        /// </summary>
+        protected virtual void IsReportableForVesselChanged()
+        {
         }
 
         #endregion
