@@ -16,6 +16,35 @@ namespace EvraTo.Framework.Resource.Controls
     internal static class IconContent
     {
         /// <summary>
+        /// A template showing the image file at the given path (absolute, or relative to the
+        /// program's folder); null when there is no path or the file cannot be read.
+        /// </summary>
+        public static DataTemplate ImageTemplate(string imagePath)
+        {
+            if (string.IsNullOrWhiteSpace(imagePath))
+            {
+                return null;
+            }
+
+            try
+            {
+                string fullPath = System.IO.Path.IsPathRooted(imagePath) ? imagePath : System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, imagePath);
+                if (!System.IO.File.Exists(fullPath))
+                {
+                    return null;
+                }
+
+                var image = new FrameworkElementFactory(typeof(Image));
+                image.SetValue(Image.SourceProperty, new System.Windows.Media.Imaging.BitmapImage(new System.Uri(System.IO.Path.GetFullPath(fullPath))));
+                return new DataTemplate { VisualTree = image };
+            }
+            catch (System.Exception)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
         /// The content for an icon and a text; null when there is neither.
         /// </summary>
         public static object Build(Geometry pathData, object iconTemplate, double iconWidth, string text, Brush foreground)
@@ -70,6 +99,8 @@ namespace EvraTo.Framework.Resource.Controls
         public static readonly DependencyProperty IconWidthProperty = DependencyProperty.Register("IconWidth", typeof(double), typeof(PathButton), new PropertyMetadata(0d, OnIconChanged));
         public static readonly DependencyProperty TextProperty = DependencyProperty.Register("Text", typeof(string), typeof(PathButton), new PropertyMetadata(null, OnIconChanged));
         public static readonly DependencyProperty FontThemeProperty = DependencyProperty.Register("FontTheme", typeof(string), typeof(PathButton), new PropertyMetadata(null));
+        public static readonly DependencyProperty ImageProperty = DependencyProperty.Register("Image", typeof(string), typeof(PathButton), new PropertyMetadata(null, OnIconChanged));
+        public static readonly DependencyProperty DisplayModeProperty = DependencyProperty.Register("DisplayMode", typeof(PathButtonDisplayMode), typeof(PathButton), new PropertyMetadata(PathButtonDisplayMode.ImageAndText, OnIconChanged));
 
         private object _builtContent;
 
@@ -88,6 +119,12 @@ namespace EvraTo.Framework.Resource.Controls
         /// <summary>The name of the font theme of the button's text.</summary>
         public string FontTheme { get { return (string)GetValue(FontThemeProperty); } set { SetValue(FontThemeProperty, value); } }
 
+        /// <summary>The path of an image file shown as the icon when there is no geometry or template.</summary>
+        public string Image { get { return (string)GetValue(ImageProperty); } set { SetValue(ImageProperty, value); } }
+
+        /// <summary>How the icon and the text are shown.</summary>
+        public PathButtonDisplayMode DisplayMode { get { return (PathButtonDisplayMode)GetValue(DisplayModeProperty); } set { SetValue(DisplayModeProperty, value); } }
+
         /// <summary>
         /// Shows the icon and text as the content, unless the content was set directly.
         /// </summary>
@@ -99,9 +136,16 @@ namespace EvraTo.Framework.Resource.Controls
                 return;
             }
 
-            button._builtContent = IconContent.Build(button.PathData, button.IconTemplateKey, button.IconWidth, button.Text, button.Foreground);
+            button._builtContent = IconContent.Build(button.PathData, button.IconTemplateKey ?? IconContent.ImageTemplate(button.Image), button.IconWidth, button.Text, button.Foreground);
             button.Content = button._builtContent;
         }
+    }
+
+    /// <summary>How a PathButton shows its icon and text.</summary>
+    public enum PathButtonDisplayMode
+    {
+        /// <summary>The image, then the text.</summary>
+        ImageAndText
     }
 
     /// <summary>A toggle button of the toolbars (icon buttons that stay pressed).</summary>

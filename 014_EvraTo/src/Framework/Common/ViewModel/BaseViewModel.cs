@@ -301,7 +301,7 @@ namespace EvraTo.Framework.Common.ViewModel
         /// True when no rule reports an error now; it runs the rules without raising anything, so
         /// it can be read from inside change handlers (Validate is what shows the errors).
         /// </summary>
-        public bool IsValid => _propertyValidations.Values.All(rule => string.IsNullOrWhiteSpace(rule()));
+        public virtual bool IsValid => _propertyValidations.Values.All(rule => string.IsNullOrWhiteSpace(rule()));
 
         /// <summary>
         /// Drops every rule and error, so the rules can be added again from the start.

@@ -119,6 +119,12 @@ namespace EvraTo.Framework.Common.ViewModel
         public ObservableCollection<T> SelectedItems => _selectedItems;
 
         /// <summary>
+        /// Every item, also those a view's filter hides (the filter works on the view, not on the
+        /// list).
+        /// </summary>
+        public List<T> ItemsUnFiltered => this.ToList();
+
+        /// <summary>
         /// How many items are selected: set when the selection changes, and by owners that count
         /// their ticked items themselves.
         /// </summary>
@@ -295,6 +301,23 @@ namespace EvraTo.Framework.Common.ViewModel
         public void ClearList()
         {
             Reset();
+        }
+
+        /// <summary>
+        /// Empties the list on the UI thread (the dispatcher of the application), with one
+        /// notification, so a list bound to a view can be cleared from a worker thread.
+        /// </summary>
+        public void ClearOnUI()
+        {
+            var dispatcher = System.Windows.Application.Current?.Dispatcher;
+            if (dispatcher == null || dispatcher.CheckAccess())
+            {
+                Reset();
+            }
+            else
+            {
+                dispatcher.Invoke(Reset);
+            }
         }
 
         /// <summary>

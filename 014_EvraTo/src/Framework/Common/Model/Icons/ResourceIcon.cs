@@ -12,6 +12,14 @@ namespace EvraTo.Framework.Common.Model.Icons
         /// <summary>
         /// The path is stored as given; nothing here resolves it.
         /// </summary>
+        /// <summary>
+        /// No icon: the path is null.
+        /// </summary>
+        public ResourceIcon()
+            : base(null)
+        {
+        }
+
         public ResourceIcon(String resourcePath)
             : base(resourcePath)
         {

@@ -343,6 +343,8 @@ namespace EvraTo.Framework.Common.Model.SharedAPI
 		public bool SingleSupplierJustification { get; set; }
 		public bool TQEnabled { get; set; }
 		public string MarketPlaceCatalogOffersNotAvailableNote { get; set; }
+		public bool CrewExpSummaryViewByVesGenType { get; set; }
+		public bool EnablePermitWithCOWSections { get; set; }
 	}
 
 	/// <summary>
