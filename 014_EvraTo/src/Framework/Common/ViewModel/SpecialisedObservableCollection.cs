@@ -471,6 +471,26 @@ namespace EvraTo.Framework.Common.ViewModel
             NavigationContext?.RemoveIsDirty(_id);
         }
 
+        /// <summary>
+        /// True while this collection's own mark is in its context's dirty list; setting it adds
+        /// or removes that mark.
+        /// </summary>
+        public bool IsDirty
+        {
+            get { return NavigationContext?.IsDirtyInfo?.Contains(_id) == true; }
+            set
+            {
+                if (value)
+                {
+                    AddIsDirty();
+                }
+                else
+                {
+                    ClearIsDirty();
+                }
+            }
+        }
+
         #endregion
 
         #region Cancellation

@@ -7,6 +7,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
     {
         All,
         Critical,
-        NonCritical
+        NonCritical,
+        // No impact filter chosen; the "All" choice leaves it out.
+        None
     }
 }
