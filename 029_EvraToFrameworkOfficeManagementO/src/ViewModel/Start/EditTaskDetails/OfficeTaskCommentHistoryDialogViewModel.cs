@@ -91,7 +91,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.EditTaskDeta
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
 
-            List<EvraTo.Contracts.Custom.OfficeManagementOfChange.OfficeMOCTaskBreakDownCommentHistory> result = null;
+            List<EvraTo.Framework.Common.Model.Marine.OfficeMoc.OfficeMOCTaskBreakDownCommentHistory> result = null;
 
             try
             {
