@@ -8,5 +8,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public bool IsAnyTitleFailed { get; set; }
         public string VettingStatusShortCode { get; set; }
         public string CategoryList { get; set; }
+        public string CompanyId { get; set; }
+        public string VettingRequestId { get; set; }
+        public string RequestTypeId { get; set; }
     }
 }

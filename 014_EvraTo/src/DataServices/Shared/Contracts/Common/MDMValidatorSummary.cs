@@ -8,5 +8,10 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public bool IsAnyTitleFailed { get; set; }
         public string VettingStatusShortCode { get; set; }
         public string CategoryList { get; set; }
+        public string CmpId { get; set; }
+        public string VixId { get; set; }
+        public string VettingRequestId { get; set; }
+        public string CategoryName { get; set; }
+        public string CompanyName { get; set; }
     }
 }
