@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Framework.Common.Constant.Security;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using static EvraTo.Framework.Common.Constant;
 

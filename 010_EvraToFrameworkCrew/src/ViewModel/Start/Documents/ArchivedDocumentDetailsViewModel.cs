@@ -5,7 +5,6 @@ using System.Windows.Input;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using static EvraTo.Framework.Common.Constant;
-using EvraTo.Framework.Common.Constant.Security;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;

@@ -16,10 +16,10 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Model.Crew;
 
-using Model = EvraTo.Framework.Common.Model;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Service
 {
+    using Model = EvraTo.Framework.Common.Model;
     public class CrewServiceHistoryWrapper : BaseWrapper<CrewServiceHistory>
     {
         #region Private Members
