@@ -418,7 +418,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             if (Entity != null && !string.IsNullOrWhiteSpace(Entity.OnboardCrewDocumentShortCodes))
             {
                 // { FIRST ShortCode, SECOND DESCRIPTION }{ THIRD ShortCode, FOURTH DESCRIPTION }
-                var items = Entity.OnboardCrewDocumentShortCodes.Split('£').Select(x => { var i = x.Split('¦'); return new w<string, string>(i[0], i[1]); });
+                var items = Entity.OnboardCrewDocumentShortCodes.Split('£').Select(x => { var i = x.Split('¦'); return new { ShortCode = i[0], Description = i[1] }; });
                 // Short codes are joined with commas for the cell text. For example, entries
                 // "A¦Alpha" and "B¦Beta" give "A,B".
                 OnboardCrewDocumentShortCodes = string.Join(",", items.Select(entry => entry.ShortCode));
@@ -429,7 +429,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             if (Entity != null && !string.IsNullOrWhiteSpace(Entity.RelieverCrewDocumentShortCodes))
             {
                 // { FIRST ShortCode, SECOND DESCRIPTION }{ THIRD ShortCode, FOURTH DESCRIPTION }
-                var itemsReliver = Entity.RelieverCrewDocumentShortCodes.Split('£').Select(x => { var i = x.Split('¦'); return new w<string, string>(i[0], i[1]); });
+                var itemsReliver = Entity.RelieverCrewDocumentShortCodes.Split('£').Select(x => { var i = x.Split('¦'); return new { ShortCode = i[0], Description = i[1] }; });
                 RelieverCrewDocumentShortCodes = string.Join(",", itemsReliver.Select(entry => entry.ShortCode));
                 RelieverCrewDocumentTooltip = string.Join(System.Environment.NewLine, itemsReliver.Select(x => $"{x.ShortCode} - {x.Description}"));
             }
