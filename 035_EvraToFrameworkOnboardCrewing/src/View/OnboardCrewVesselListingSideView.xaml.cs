@@ -1,12 +1,8 @@
-using EvraTo.Framework.OnboardCrewing.Helpers;
 using System.Windows.Controls;
 using System.Windows;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Common.Helpers;
-using EvraTo.Framework.Common.Module.Themes;
-using EvraTo.Framework.Module.View.Responses;
 using EvraTo.Framework.OnboardCrewing.ViewModel;
-using EvraTo.Framework.Module.View.Requests;
 
 namespace EvraTo.Framework.OnboardCrewing.View
 {

@@ -3,14 +3,8 @@ using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Data;
-using EvraTo.Framework.Resource.Globals;
-using EvraTo.AppResource;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.Framework.OnboardCrewing.ViewModel;
-using EvraTo.Framework.Common.Interface;
-using EvraTo.Framework.Data;
-using EvraTo.Framework.Common.HelperClass;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.OnboardCrewing.Model;
 

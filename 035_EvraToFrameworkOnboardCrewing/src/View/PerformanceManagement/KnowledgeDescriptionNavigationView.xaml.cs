@@ -3,14 +3,9 @@ namespace EvraTo.Framework.OnboardCrewing.View.PerformanceManagement
     using System.Windows;
     using System.Windows.Controls;
     using EvraTo.DataServices.Shared.Model;
-    using EvraTo.Framework.Common.Common;
     using EvraTo.Framework.Common.Helpers;
-    using EvraTo.Framework.Common.Security;
     using EvraTo.Framework.Common.Services;
-    using EvraTo.Framework.OnboardCrewing.Common;
-    using EvraTo.Framework.OnboardCrewing.View.AuthorisedSignatories;
     using EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement;
-    using EvraTo.Framework.Resource.Constant;
 
     /// <summary>
     /// Interaction logic for KnowledgeDescriptionNavigationView.xaml

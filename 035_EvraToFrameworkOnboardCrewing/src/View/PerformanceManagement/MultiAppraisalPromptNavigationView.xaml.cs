@@ -3,7 +3,6 @@ namespace EvraTo.Framework.OnboardCrewing.View.PerformanceManagement
     using System.Windows;
     using System.Windows.Controls;
     using EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement;
-    using EvraTo.Framework.Resource.Constant;
 
     /// <summary>
     /// Interaction logic for MultiAppraisalPromptNavigationView.xaml

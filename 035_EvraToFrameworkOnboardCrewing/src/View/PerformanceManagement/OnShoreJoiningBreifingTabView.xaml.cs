@@ -1,7 +1,5 @@
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Resource.Model.OnboardCrewing;
-using EvraTo.Framework.Resource.OnboardCrewing;
 
 
 namespace EvraTo.Framework.OnboardCrewing.View.PerformanceManagement

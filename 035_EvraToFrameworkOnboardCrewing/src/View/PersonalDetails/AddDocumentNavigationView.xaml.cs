@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Common.Module.Themes;
-using EvraTo.Framework.Module.View.Requests;
 using EvraTo.Framework.OnboardCrewing.ViewModel;
 
 namespace EvraTo.Framework.OnboardCrewing.View.PersonalDetails

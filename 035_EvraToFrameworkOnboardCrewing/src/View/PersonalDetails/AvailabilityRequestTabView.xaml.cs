@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Module.View.Requests;
 
 namespace EvraTo.Framework.OnboardCrewing.View.PersonalDetails
 {

@@ -2,8 +2,6 @@ using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Input;
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.Common.Module.Themes;
-using EvraTo.Framework.Module.View.Requests;
 using EvraTo.Framework.OnboardCrewing.ViewModel;
 
 namespace EvraTo.Framework.OnboardCrewing.View.PersonalDetails

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using EvraTo.Framework.Module.View.Requests;
 
 namespace EvraTo.Framework.OnboardCrewing.View.PersonalDetails
 {

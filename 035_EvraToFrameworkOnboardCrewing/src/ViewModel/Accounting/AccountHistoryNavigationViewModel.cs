@@ -1,15 +1,11 @@
 using System;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Constants;
-using EvraTo.Framework.Common.Exceptions;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.ModuleNavigation.RemoteAccess.ViewController;
-using EvraTo.Framework.Common.Resources;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Messages;
+using static EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 
 

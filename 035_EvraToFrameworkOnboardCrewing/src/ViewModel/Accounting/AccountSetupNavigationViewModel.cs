@@ -4,7 +4,6 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Module.ViewModel.OnboardCrewing;
 using EvraTo.Framework.Common.ViewModel;
 using System;
 using System.Collections.Generic;

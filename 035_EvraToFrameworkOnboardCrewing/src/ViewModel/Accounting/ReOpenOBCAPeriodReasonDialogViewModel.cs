@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.OnboardCrewing;
-using EvraTo.Framework.Common.Model.Validation;
-using EvraTo.Framework.Common.Module.DataAccess.Vessel;
-using EvraTo.Framework.Common.Module.ViewModel.OnboardCrewing;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting

@@ -4,35 +4,12 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.ServiceLocation;
 using Telerik.Windows.Controls.Data.PropertyGrid;
-using EvraTo.Framework.Common.CustomFields;
-using EvraTo.Framework.Common.CustomFields.ViewModel;
-using EvraTo.Framework.Common.Data;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.Extensions;
-using EvraTo.Framework.Common.Module.Helpers;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Resources.Messages;
-using EvraTo.Framework.Common.Tools.DataService;
-using EvraTo.Framework.Common.Tools.ExceptionManagement;
-using EvraTo.Framework.Common.Tools.Messages;
-using EvraTo.Framework.Common.Tools.Validation;
-using EvraTo.Framework.Common.View.Documents;
-using EvraTo.Framework.Common.View.Forms;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Forms;
-using EvraTo.Framework.Common.ViewModel.GridPager;
-using EvraTo.Framework.OnboardCrewing.View.Crew;
-using EvraTo.Framework.OnboardCrewing.ViewModel.Cargos;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 using EvraTo.Framework.Resource.Properties;
 using EvraTo.Contracts.Custom.CrewOnBoard;
-using EvraTo.Contracts.Custom.Payroll;
-using EvraTo.Contracts.Enums.Crewing;
-using EvraTo.Contracts.Generic.Models;
-using EvraTo.Contracts.General.Data;
-using EvraTo.Contracts.General.Data.Allotment;
-using EvraTo.Contracts.General.Data.Onboard;
-using EvraTo.Contracts.General.Models.CrewingEmailServices;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Allotments
 {

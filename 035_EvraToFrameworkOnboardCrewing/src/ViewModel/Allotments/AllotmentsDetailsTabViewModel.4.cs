@@ -5,7 +5,6 @@ using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Commands;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Allotments

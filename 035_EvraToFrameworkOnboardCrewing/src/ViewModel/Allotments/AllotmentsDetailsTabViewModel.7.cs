@@ -5,30 +5,13 @@ using System.Windows;
 using Telerik.Windows.Data;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using Telerik.Windows.Documents.Spreadsheet.Model;
-using EvraTo.Contracts.Custom.Vessels;
-using EvraTo.Contracts.PDFExportingModel;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.AppLog;
-using EvraTo.Framework.Common.Enumerators;
 using EvraTo.Framework.Common.Extensions;
-using EvraTo.Framework.Common.License;
-using EvraTo.Framework.Common.Module.Patterns.MessageBoxAction;
-using EvraTo.Framework.Common.Module.Patterns.RadGridViewUserPersonalization;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.ViewModelBase.Generic.Shared.Ledger.Account;
 using EvraTo.Framework.Common.Module.ViewModelBase.OnboardCrewing;
-using EvraTo.Framework.Common.Service;
-using EvraTo.Framework.Common.Settings.Machine;
-using EvraTo.Framework.Common.Settings.User;
-using EvraTo.Framework.Common.Studio.Dialog.SendEmail.ViewModels;
-using EvraTo.Framework.Common.Studio.MsgBox;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.OnboardCrewing.DataTransferObjects;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
-using EvraTo.Framework.OnboardCrewing.ViewModel.Details.Crew;
-using EvraTo.Framework.OnboardCrewing.ViewModel.Details.Tabs;
-using EvraTo.Framework.OnboardCrewing.ViewModelBase;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Allotments
 {

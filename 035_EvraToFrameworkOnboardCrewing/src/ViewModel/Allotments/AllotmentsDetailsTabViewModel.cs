@@ -7,7 +7,6 @@ using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.OnboardCrewing.Localization;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 using EvraTo.Contracts.Custom.CrewOnBoard;
 using System;
@@ -15,7 +14,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
-using EvraTo.Contracts.Custom.VesselEvent;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Allotments
 {

@@ -3,7 +3,6 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Telerik.Windows.Data;
 using EvraTo.Contracts.Custom.CrewOnBoard;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
@@ -13,7 +12,6 @@ using System.Windows;
 using EvraTo.Framework.Common.Services;
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.Framework.Common.UIServices;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Allotments
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows;
 using EvraTo.Contracts.Custom.CrewOnBoard;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;

@@ -1,10 +1,8 @@
 using System;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.UIServices;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Allotments

@@ -3,7 +3,6 @@ using System.Windows;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.Custom.CrewOnBoard;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;

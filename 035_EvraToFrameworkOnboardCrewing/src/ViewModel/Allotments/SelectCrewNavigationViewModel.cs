@@ -9,27 +9,16 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.Contracts.Custom.GrossPayroll;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Constants;
-using EvraTo.Framework.Common.Exceptions;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.DialogueParameter;
-using EvraTo.Framework.Common.Model.ModuleNavigation;
-using EvraTo.Framework.Common.Model.ModuleNavigation.RemoteAccess.ViewController;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Reflection;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
-using EvraTo.Framework.Common.Resources;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.GrossPayroll;
-using EvraTo.DataServices.Shared.Contracts.Enums;
 using EvraTo.DataServices.Shared.Helpers;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
-using EvraTo.Framework.Common.Converters;
-using EvraTo.Framework.OnboardCrewing.ViewModel.Configurator;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.Module.Patterns.BusyIndicator;
 using static EvraTo.Framework.Common.Services.ExportService;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Allotments

@@ -6,15 +6,10 @@ using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.OnboardCrewing.Resource;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
-using EvraTo.Framework.Common.AttachmentNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.Model.Attachement;
-using EvraTo.CommonServices.CommonViewModel;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Framework.Common.ModuleNavigation.Shared;
 using GalaSoft.MvvmLight.Messaging;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Attachments

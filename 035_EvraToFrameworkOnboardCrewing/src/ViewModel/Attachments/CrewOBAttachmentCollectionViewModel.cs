@@ -18,20 +18,16 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Module.ViewModel.Common;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Marine.Document;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Common.Module.Import;
 using EvraTo.Framework.OnboardCrewing.Model;
-using EvraTo.Framework.OnboardCrewing.ViewModel.Import.Common;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using GalaSoft.MvvmLight.Ioc;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Contracts.Custom.Reports;
 
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Attachments

@@ -11,18 +11,13 @@ using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Common.Attributes;
 using EvraTo.Framework.Common.Model.Marine.OnboardCrewing;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.OnboardCrewing.ViewModel.Store;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
-using EvraTo.Resource.Common.Conts.Fields.Common;
-using EvraTo.Resource.Common.Conts.Fields.Entity;
-using EvraTo.Resource.Common.Conts.General;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement;
 public class AddCrewDocumentNavigationViewModel : BaseNavigationViewModel

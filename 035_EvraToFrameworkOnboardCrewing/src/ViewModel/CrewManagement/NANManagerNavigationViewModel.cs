@@ -5,7 +5,6 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
-using EvraTo.Framework.OnboardCrewing.ViewModel.Interface;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement
 {

@@ -8,7 +8,6 @@ using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 using System;
-using EvraTo.Framework.Common.Module.Messages;
 using EvraTo.Framework.Common.ViewModel;
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EvraTo.Framework.Common.Model.DM;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data

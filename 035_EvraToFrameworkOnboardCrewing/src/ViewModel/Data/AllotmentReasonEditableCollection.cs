@@ -6,10 +6,8 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Mvvm;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.OnboardCrewing.Services;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
 {

@@ -7,11 +7,9 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.ComponentModel;
-using EvraTo.Framework.Common.Module.MetroRegion;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.CrewOnBoard;
-using EvraTo.Framework.Common.Extension;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data

@@ -1,5 +1,4 @@
 using System;
-using EvraTo.Framework.Common.Module.ViewModel.OnboardCrewing;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
 {

@@ -1,10 +1,7 @@
 using System.Linq;
 using Microsoft.Practices.Unity;
-using EvraTo.DataServices.Shared.Convertors;
-using EvraTo.DataServices.Shared.Proxies.Transaction;
 using System.Windows;
 using Telerik.Windows.Controls;
-using EvraTo.DataServices.Shared.Converters;
 using EvraTo.DataServices.Shared.DataAttributes;
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
 {

@@ -8,9 +8,7 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.ViewModel.Crew;
-using EvraTo.Framework.Common.Module.ViewModel.OnboardCrewing;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Navigation;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails;
 

@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Model.Marine.OnboardCrewing;
-using EvraTo.Framework.Common.Module.ViewModel.OnboardCrewing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;

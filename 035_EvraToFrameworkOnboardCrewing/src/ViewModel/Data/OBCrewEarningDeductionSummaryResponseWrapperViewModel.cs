@@ -1,6 +1,5 @@
 using System.Linq.Expressions;
 using EvraTo.Contracts.Custom.CrewOnBoard;
-using EvraTo.DataServices.Shared.Enumerations.VesselAccounting;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.OnboardCrewing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.OnboardCrewing.Service.Navigation;
 using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.Contracts.Custom.GrossPayroll;
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data

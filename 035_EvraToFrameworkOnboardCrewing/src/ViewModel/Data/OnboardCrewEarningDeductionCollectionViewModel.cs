@@ -10,17 +10,11 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.GrossPayroll;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Common.Extentions;
-using EvraTo.Framework.Common.Messenger;
-using EvraTo.Framework.Common.Messenger.Marine.OnBoardAccounts;
-using EvraTo.Framework.Common.Messenger.Marine.VesselPerformance;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Marine.OnboardCrewing;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
-using EvraTo.Framework.Common.Module.ViewModel.OnboardCrewing;
-using EvraTo.Framework.Common.Resources;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
@@ -28,7 +22,6 @@ using EvraTo.Framework.Common.ViewModel.Data;
 using EvraTo.Framework.Resource.Converters;
 using EvraTo.Framework.Resource.Helpers;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Framework.Common.ViewModel.Marine.OnboardCrewing;
 using GalaSoft.MvvmLight.Messaging;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data

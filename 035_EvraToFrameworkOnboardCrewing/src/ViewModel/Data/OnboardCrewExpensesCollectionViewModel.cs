@@ -7,7 +7,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Converters;
-using EvraTo.Framework.Resource.StaticResources;
 using System;
 using System.Collections.Generic;
 using System.Linq;

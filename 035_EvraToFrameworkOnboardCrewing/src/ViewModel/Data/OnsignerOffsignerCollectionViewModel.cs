@@ -1,7 +1,6 @@
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.CrewOnBoard;
-using EvraTo.Contracts.Custom.Vessel.OnboardRemittance;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;

@@ -22,7 +22,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.OnboardCrewing.Views.JoiningBriefing;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
 {

@@ -13,7 +13,6 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.AppraisalMaintainer;
 using EvraTo.Framework.Common.Model.Marine.Common;
-using EvraTo.Framework.Common.Module.ViewModel.AppraisalMaintainer;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
 using EvraTo.Framework.Common.Module.ViewModelBase;

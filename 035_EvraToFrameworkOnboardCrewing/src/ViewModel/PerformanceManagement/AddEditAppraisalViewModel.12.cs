@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using EvraTo.Contracts;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Module.ViewModel.AppraisalMaintainer;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 
 #endregion

@@ -8,18 +8,11 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
     using EvraTo.Contracts;
     using EvraTo.Contracts.Custom.AppraisalManagement;
     using EvraTo.Contracts.Custom.CrewOBTeamStructure;
-    using EvraTo.Framework.Common.Extended.MahApps.Controls.Dialogs;
-    using EvraTo.Framework.Common.Helper;
-    using EvraTo.Framework.Common.Model.Message;
-    using EvraTo.Framework.Common.Module.Enum;
-    using EvraTo.Framework.Common.Module.Extension;
+    using static EvraTo.Framework.Common.Model.Message;
     using EvraTo.Framework.Common.Module.Model;
     using EvraTo.Framework.Common.Module.ViewModel.Marine;
     using EvraTo.Framework.Common.Module.ViewModelBase;
-    using EvraTo.Framework.Common.Parameter.OnboardCrewManagement;
-    using EvraTo.Framework.Common.Service.CrewManagement.Parameter;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.ViewModel.Message;
     using EvraTo.Framework.Resource.Properties;
 
     public partial class AddEditAppraisalViewModel : BaseNavigationViewModel

@@ -14,8 +14,6 @@ using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.Common;
-using EvraTo.Framework.Common.Module.ViewModel.AppraisalMaintainer;
-using EvraTo.Framework.Common.Module.ViewModel.AppraisalSystem;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;

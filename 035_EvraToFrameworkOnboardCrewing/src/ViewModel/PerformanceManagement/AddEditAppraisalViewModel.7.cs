@@ -5,24 +5,19 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Telerik.Windows.Controls;
-using EvraTo.Contracts.Drydock;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Marine.AppraisalMaintainer;
 using EvraTo.Framework.Common.Model.VesselOnboardCrew;
-using EvraTo.Framework.Common.Module.Delegates;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.Module.ViewModel.AppraisalMaintainer;
-using EvraTo.Framework.Common.Module.ViewModel.AppraisalSystem;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.CrewMaintenance;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Common.ModuleNavigation.Planner;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Contracts.Custom.AppraisalManagement;
@@ -30,8 +25,6 @@ using Lookup = EvraTo.DataServices.Shared.Contracts.Common.Lookup;
 using EvraTo.Contracts.Custom;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Contracts;
-using EvraTo.Framework.Common.ModuleNavigation.CommonHelper;
-using EvraTo.DataServices.Shared.Enumerations.CrewManagement;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Module.ViewModel.AppraisalMaintainer;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.CrewMaintenance;
 using EvraTo.Framework.Common.ViewModel;

@@ -13,9 +13,7 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Command;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
-using EvraTo.Framework.Resource.Localization;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
 {

@@ -3,7 +3,6 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
     using System;
     using EvraTo.Contracts.Custom.AppraisalManagement;
     using EvraTo.DataServices.Shared.Contracts;
-    using EvraTo.Framework.Common.Helpers.Navigation;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Marine.AppraisalMaintainer;
     using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -5,10 +5,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
     using EvraTo.Contracts.Custom.AppraisalManagement;
     using EvraTo.DataServices.Shared.Contracts;
     using EvraTo.Framework.Common;
-    using EvraTo.Framework.Common.Helpers.Navigation;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Marine.AppraisalMaintainer;
-    using EvraTo.Framework.Common.ModuleNavigation.Marine;
     using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ViewModel;

@@ -6,7 +6,6 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
     using System.Threading;
     using System.Threading.Tasks;
     using EvraTo.Contracts.Custom.Vessel;
-    using EvraTo.Framework.Common.Helpers.Navigation;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ViewModel;
 

@@ -11,7 +11,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.View;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 using EvraTo.DataServices.Shared.Enumerations;

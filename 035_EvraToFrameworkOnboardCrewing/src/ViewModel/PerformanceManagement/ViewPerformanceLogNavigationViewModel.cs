@@ -8,11 +8,8 @@ using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.ModuleNavigation.Marine;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Command;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
-using EvraTo.Framework.Resource.Localization;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
 {

@@ -9,10 +9,7 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Command;
-using EvraTo.Framework.Common.ViewModel.Marine;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
-using EvraTo.Framework.Resource.Localization;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
 {

@@ -15,21 +15,17 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Document;
-using EvraTo.Framework.Common.Common;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Marine.OnboardCrewing;
-using EvraTo.Framework.Common.Model.NavigationParameters;
-using EvraTo.Framework.Common.Model.Notifications;
-using EvraTo.Framework.Common.Model.Rest.API;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.OnboardCrewing.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.OnboardCrewing.ViewModel.Data.Enumerations;
 
 #endregion using
 

@@ -6,9 +6,7 @@ using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.Module.ViewModel.OnboardCrewing;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Collection;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
 {

@@ -7,7 +7,6 @@ using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Services.Collection;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
 {

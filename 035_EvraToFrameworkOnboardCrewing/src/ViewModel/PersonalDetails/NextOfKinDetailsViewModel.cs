@@ -6,9 +6,7 @@ using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.OnboardCrewing;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.ViewModel.OnboardCrewing;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Module;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
 {

@@ -15,7 +15,7 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
-using EvraTo.Framework.OnboardCrewing.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.OnboardCrewing.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
 {

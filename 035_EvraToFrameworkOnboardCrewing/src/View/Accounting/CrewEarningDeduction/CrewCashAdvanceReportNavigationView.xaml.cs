@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Resource.Components;
 
 namespace EvraTo.Framework.OnboardCrewing.View.Accounting.CrewEarningDeduction
 {

@@ -1,7 +1,5 @@
 using System.Windows.Controls;
 using Telerik.Windows.Controls.Chart;
-using EvraTo.Framework.OnboardCrewing.Resource;
-using EvraTo.Framework.Resource.Components;
 
 namespace EvraTo.Framework.OnboardCrewing.View.Accounting.CrewEarningDeduction
 {

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using EvraTo.Framework.Resource.Components;
 
 namespace EvraTo.Framework.OnboardCrewing.View.Accounting.CrewEarningDeduction
 {

@@ -23,7 +23,6 @@ using System.Windows.Media.Media3D;
 using System.Windows.Media.TextFormatting;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using EvraTo.Framework.OnboardCrewing.Resources;
 
 
 namespace EvraTo.Framework.OnboardCrewing.View.Accounting.CrewEarningDeduction {

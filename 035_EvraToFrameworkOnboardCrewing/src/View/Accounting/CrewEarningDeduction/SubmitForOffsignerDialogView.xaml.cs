@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.OnboardCrewing.Model;
-using EvraTo.Framework.Resource.Components;
 
 
 namespace EvraTo.Framework.OnboardCrewing.View.Accounting.CrewEarningDeduction

@@ -1,4 +1,3 @@
-using EvraTo.Framework.Resource.Business;
 using System.Windows;
 using System.Windows.Controls;
 using EvraTo.Framework.Resource;

@@ -16,22 +16,13 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Enumerations;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.Alert;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
-using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing.Extensions;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.NotificationService;
-using EvraTo.Framework.Common.Services.NotificationService.Extensions;
-using EvraTo.Framework.Common.Services.ReportService.Extensions;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Common.ViewModel.Notify;
-using EvraTo.Framework.OnboardCrewing.Common;
-using EvraTo.Framework.OnboardCrewing.Common.Messages;
-using EvraTo.Framework.OnboardCrewing.Service;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CashAccount
 {

@@ -7,14 +7,12 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.View;
-using EvraTo.Framework.Common.Module.View.Marine;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OnboardCrewing.Model;
 using EvraTo.Framework.OnboardCrewing.View.Accounting.CashAccount;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
-using EvraTo.Framework.OnboardCrewing.ViewModel.Services;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CashAccount

@@ -11,7 +11,6 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Marine.OnboardCrewing;
-using EvraTo.Framework.Common.Module.ViewModel.OnboardCrewing;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduction

@@ -6,7 +6,6 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 
 using EvraTo.Contracts.Custom.CrewOnBoard;
-using EvraTo.Framework.Common.Interface.Module;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;

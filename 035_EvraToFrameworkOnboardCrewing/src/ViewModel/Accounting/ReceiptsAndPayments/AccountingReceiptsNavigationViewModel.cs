@@ -25,7 +25,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.ViewModel.Icons;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 using EvraTo.Framework.Common.Extensions;
 

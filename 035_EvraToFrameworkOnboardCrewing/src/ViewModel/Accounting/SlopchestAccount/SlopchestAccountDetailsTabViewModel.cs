@@ -13,11 +13,7 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelBase.Attachments;
-using EvraTo.Framework.Common.Module.ViewModelBase.Marine;
-using EvraTo.Framework.Common.Module.ViewModelBase.OnBoardCrewing;
 using EvraTo.Framework.Common.Module.ViewModelBase.Report;
-using EvraTo.Framework.Common.ResourceAccess;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 

@@ -14,8 +14,6 @@ using EvraTo.DataServices.Shared.Enumerations.GrossPayroll;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.OnboardCrewing;
-using EvraTo.Framework.Common.Model.Marine.Persons.Crewing;
-using EvraTo.Framework.Common.Model.Marine.Vessels;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;

@@ -5,13 +5,10 @@ using System.Collections.Generic;
 using System.Linq;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.DataServices.Shared.Enumerations.Vessel.CrewOnBoard;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelBase.Implementations;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 

@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Dialog;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 

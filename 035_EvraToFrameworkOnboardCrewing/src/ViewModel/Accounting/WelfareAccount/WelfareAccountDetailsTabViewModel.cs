@@ -10,7 +10,6 @@
     using EvraTo.Contracts.Custom.Document;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Vessel;
-    using EvraTo.Framework.Common.Exceptions;
     using EvraTo.Framework.Common.Extensions;
     using EvraTo.Framework.Common.ModuleNavigation.Common;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;

@@ -25,7 +25,6 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.DataServices.Shared.Services;
 using Vessel = EvraTo.DataServices.Shared.Enumerations.Vessel;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.AddCrewWizard

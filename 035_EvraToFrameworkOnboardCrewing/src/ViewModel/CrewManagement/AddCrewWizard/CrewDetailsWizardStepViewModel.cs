@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.CrewOnBoard;
-using EvraTo.DataServices.Shared.Allowables;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations;
@@ -20,7 +19,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Enums;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.AddCrewWizard
 {

@@ -10,31 +10,21 @@ using System.Threading.Tasks;
 
 using EvraTo.Contracts.Custom.CrewOnBoard;
 
-using EvraTo.DataServices.Shared.CodeMapping;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.DataServices.Shared.Enumerations.Vms;
 
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Action.CrewPool.CrewList;
-using EvraTo.Framework.Common.Action.VMS.Ships;
-using EvraTo.Framework.Common.DialogViewModel;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.ModuleNavigation.Crewing;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
-using EvraTo.Framework.Common.Operator;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Shared;
-using EvraTo.Framework.Common.Controllers;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.Framework.Resource;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewChangeNew

@@ -7,18 +7,12 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.CrewOnBoard;
-using EvraTo.DataServices.Shared.CodeMapping;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.DataServices.Shared.Enumerations.Vms;
-using EvraTo.DataServices.Shared.Log;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Action.VesselSearch;
-using EvraTo.Framework.Common.Controllers;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Shared;
 using Telerik.Windows.Data;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewChangeNew

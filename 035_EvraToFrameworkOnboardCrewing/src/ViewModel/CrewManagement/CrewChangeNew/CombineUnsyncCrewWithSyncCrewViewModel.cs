@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.OnboardCrewing.BusinessService.Default;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewChangeNew
 {

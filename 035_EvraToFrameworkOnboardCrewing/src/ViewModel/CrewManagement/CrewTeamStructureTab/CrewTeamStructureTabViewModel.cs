@@ -13,7 +13,6 @@ using EvraTo.Contracts.Custom.CrewOBTeamStructure;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 using EvraTo.Framework.Common.ModuleNavigation;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.ServiceCalls;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using System.Threading;

@@ -13,12 +13,10 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Resources.OnboardCrewing;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using System.Threading;
 using System.Windows;
-using EvraTo.DataServices.Shared.Parameters.Framework.OnboardCrewing;
 using Telerik.Windows.Controls;
 using EvraTo.DataServices.Shared;
 

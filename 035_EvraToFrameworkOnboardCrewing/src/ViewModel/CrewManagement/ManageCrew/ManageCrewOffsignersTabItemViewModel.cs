@@ -14,10 +14,7 @@ using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
-using EvraTo.Framework.Common.Module.ViewModel.Operation;
-using EvraTo.Framework.Common.Module.Patterns.Window;
 using EvraTo.Framework.Common.Module.View;
-using EvraTo.Framework.OnboardCrewing.View.CrewManagement.ManageCrewPopOuts;
 using System.Threading;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.ManageCrew

@@ -3,16 +3,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data.Helper.Alias;
-using EvraTo.Framework.OnboardCrewing.ViewModel.Data.Helper.Cache;
-using EvraTo.Framework.OnboardCrewing.ViewModel.Helper;
 using System.Linq;
-using EvraTo.Framework.Common.Helper;
 using System.Xml.Serialization;
 using System.Xml;
 using System.Text;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Helper.Alias;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data.Helper
 {
