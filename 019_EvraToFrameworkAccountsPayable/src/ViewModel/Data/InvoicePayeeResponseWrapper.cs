@@ -1,6 +1,7 @@
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.Common.Model.VesselDetails;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
 {

@@ -131,7 +131,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
                 ReleaseCurrentCancelationToken();
                 var token = CreateCurrentCancelationToken();
 
-                EvraTo.Framework.Common.Model.Accounts.CompanyEntityDetails companyEntityDetails = null;
+                EvraTo.Framework.Common.Model.VesselDetails.CompanyEntityDetails companyEntityDetails = null;
                 AddIsBusy();
 
                 try

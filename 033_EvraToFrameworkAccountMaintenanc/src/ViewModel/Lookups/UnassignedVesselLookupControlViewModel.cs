@@ -91,7 +91,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Lookups
             return new SortDefinitionCollection(new List<SortDefinition>
             {
                 new SortDefinition("Name", VesselFieldIndex.VesName),
-                new SortDefinition("Management type", VesselManagementOfficeTypeFieldIndex.ManagementOfficeTypeName),
+                new SortDefinition("Management type", VesselManagementOfficeTypeFieldIndex.VmoDesc),
             });
         }
         #endregion

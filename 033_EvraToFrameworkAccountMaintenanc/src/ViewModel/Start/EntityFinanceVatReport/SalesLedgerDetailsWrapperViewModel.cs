@@ -26,6 +26,7 @@ using System.Windows;
 #endif
 using GalaSoft.MvvmLight.Command;
 using System.Diagnostics;
+using EvraTo.Framework.Common.Model.VesselDetails;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatReport
 {

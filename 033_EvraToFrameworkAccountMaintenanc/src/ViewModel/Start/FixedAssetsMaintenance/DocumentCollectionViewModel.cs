@@ -295,7 +295,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsMainten
                 MatchedIdentifiers = MatchIds,
                 DocumentCategories = new List<DocumentCategory>() { DocumentCategory.FixedAssetTransferJVBankingPage},
                 Status = CloudUploadStatus.Uploaded,
-                FieldInfo = new EvraTo.DataServices.Shared.Contracts.Common.FieldInfo(CloudDocumentFieldIndex.AccountingCompanyId),
+                FieldInfo = new EvraTo.DataServices.Shared.Contracts.Common.FieldInfo(CloudDocumentFieldIndex.CoyId),
                 FieldValue = accountingCompanyId
             }, token);
         }

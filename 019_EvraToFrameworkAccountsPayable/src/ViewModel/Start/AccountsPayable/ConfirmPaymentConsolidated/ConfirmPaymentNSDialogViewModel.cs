@@ -27,6 +27,7 @@ using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using System.Collections.ObjectModel;
 using EvraTo.Contracts.DtoClasses;
+using SharedFunctions = EvraTo.Framework.AccountsPayable.Model.SharedFunctions;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.ConfirmPaymentConsolidated
 {

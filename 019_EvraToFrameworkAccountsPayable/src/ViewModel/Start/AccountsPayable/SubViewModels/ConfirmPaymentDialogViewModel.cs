@@ -23,6 +23,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Helpers;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using System.Text.RegularExpressions;
+using SharedFunctions = EvraTo.Framework.AccountsPayable.Model.SharedFunctions;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubViewModels
 {

@@ -30,6 +30,7 @@ using EvraTo.Contracts.DtoClasses.ReportLightTypes;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Model.Accounts;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubViewModels
 {

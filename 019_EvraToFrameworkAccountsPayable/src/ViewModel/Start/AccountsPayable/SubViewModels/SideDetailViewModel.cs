@@ -42,6 +42,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using System.Windows.Media;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 #endregion
 

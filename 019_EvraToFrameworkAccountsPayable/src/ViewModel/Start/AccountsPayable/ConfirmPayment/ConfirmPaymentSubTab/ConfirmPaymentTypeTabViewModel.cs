@@ -46,6 +46,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
     using System.Windows;
     using System.Windows.Media;
     using GridViewBoundColumnBase = Telerik.Windows.Controls.GridViewBoundColumnBase;
+    using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
     #endregion
     /// <summary>
     /// A ViewModel for a confirm payment tab of one payment type (manual or electronic).

@@ -320,7 +320,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
                 ReleaseCurrentCancelationToken();
                 var token = CreateCurrentCancelationToken();
 
-                EvraTo.Framework.Common.Model.Accounts.CompanyEntityDetails result = null;
+                EvraTo.Framework.Common.Model.VesselDetails.CompanyEntityDetails result = null;
                 AddIsBusy();
                 try
                 {

@@ -33,6 +33,7 @@ using Telerik.Windows.Controls;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using GalaSoft.MvvmLight.Threading;
+using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.EntityConfirmPayment.EntityConfirmPaymentSubTab
 {

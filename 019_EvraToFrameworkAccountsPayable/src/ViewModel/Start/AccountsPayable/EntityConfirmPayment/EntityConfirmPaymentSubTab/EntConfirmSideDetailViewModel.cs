@@ -28,6 +28,8 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Resource.Controls;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
+using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
 
 #nullable disable
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.EntityConfirmPayment.EntityConfirmPaymentSubTab
