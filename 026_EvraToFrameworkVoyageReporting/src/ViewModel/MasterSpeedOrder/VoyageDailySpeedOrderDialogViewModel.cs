@@ -5,37 +5,29 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Model.DialogWindow;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
-using EvraTo.Framework.Common.Model.Vessel;
 using EvraTo.Framework.Common.Model.VesselDetails;
-using EvraTo.Framework.Common.Module.ViewModel.Event;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
-using EvraTo.Framework.Common.Resources;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Security;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Ports;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.Contracts.Custom.VoyageReporting.Response;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts;
 using System.Threading;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.VoyageReporting.TabularData.Port;
 using EvraTo.Contracts.DtoClasses.CharterCruiseDetailTypes;
 using EvraTo.Framework.Common.Model;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.Model.Generic;
 using System.CodeDom.Compiler;
+using PosCharterHistory = EvraTo.Contracts.DtoClasses.CharterCruiseDetailTypes.PosCharterHistory;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.MasterSpeedOrder
 {

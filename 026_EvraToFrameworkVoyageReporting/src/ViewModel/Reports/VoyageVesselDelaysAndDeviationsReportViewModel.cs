@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
+using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Model;
@@ -399,7 +400,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Reports
                         if (reportParameter.ParameterName.Contains("@EventType"))
                         {
                             // ALL is sent as null so that no event type filter is applied.
-                            reportParameter.ValueToSet = new List<Object>() { SelectedActivityType == VoyageActivityType.ALL ? null : SelectedActivityType.GetKeyValue() };
+                            reportParameter.ValueToSet = new List<Object>() { SelectedActivityType == VoyageActivityType.All ? null : SelectedActivityType.GetKeyValue() };
                         }
 
                         if (reportParameter.ParameterName.Contains("@Delay_OffHire"))
