@@ -6,8 +6,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
 {
     /// <summary>
     /// A defect or work order linked to a purchase order, as the order's defect list shows it.
-    /// Its properties read from and write to the wrapped LinkedDefectDetailsResponse; those setters do nothing while
-    /// Entity is null.
+    /// Its properties read from and write to the wrapped LinkedDefectDetailsResponse;
+    /// those setters do nothing while Entity is null.
     /// </summary>
     public class LinkedDefectDetailsResponseViewModel : BaseEntityWrapper<LinkedDefectDetailsResponse>
     {

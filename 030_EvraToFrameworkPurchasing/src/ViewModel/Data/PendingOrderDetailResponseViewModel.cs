@@ -6,8 +6,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
 {
     /// <summary>
     /// One pending order of a spare part, as a part's pending-order list shows it.
-    /// Its properties read from and write to the wrapped PendingOrderDetailResponse; those setters do nothing while
-    /// Entity is null.
+    /// Its properties read from and write to the wrapped PendingOrderDetailResponse;
+    /// those setters do nothing while Entity is null.
     /// </summary>
     public class PendingOrderDetailResponseViewModel : BaseEntityWrapper<PendingOrderDetailResponse>
     {
@@ -16,6 +16,38 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
         {
         }
 
+
+        /// <summary>
+        /// <see cref="PendingOrderDetailResponse.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity?.CoyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PendingOrderDetailResponse.OrderNumber"/>
+        /// </summary>
+        public string OrderNumber
+        {
+            get { return Entity?.OrderNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNumber, value))
+                {
+                    Entity.OrderNumber = value;
+                    RaisePropertyChanged(() => OrderNumber);
+                }
+            }
+        }
         //@@members
     }
 }

@@ -6,8 +6,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares
 {
     /// <summary>
     /// One entity spare part, as its add/edit tabs show and edit it.
-    /// Its properties read from and write to the wrapped ENTInventorySparepartDetails; those setters do nothing while
-    /// Entity is null.
+    /// Its properties read from and write to the wrapped ENTInventorySparepartDetails;
+    /// those setters do nothing while Entity is null.
     /// </summary>
     public class ENTInventorySparepartDetailsViewModel : BaseEntityWrapper<ENTInventorySparepartDetails>
     {

@@ -6,8 +6,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
 {
     /// <summary>
     /// The entity service requisition the create-service wizard's steps fill in.
-    /// Its properties read from and write to the wrapped CreateEntityServiceRequisitionDetail; those setters do nothing while
-    /// Entity is null.
+    /// Its properties read from and write to the wrapped CreateEntityServiceRequisitionDetail;
+    /// those setters do nothing while Entity is null.
     /// </summary>
     public class CreateEntityServiceRequisitionDetailViewModel : BaseEntityWrapper<CreateEntityServiceRequisitionDetail>
     {

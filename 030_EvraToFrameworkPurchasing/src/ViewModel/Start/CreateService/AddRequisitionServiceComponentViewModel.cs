@@ -20,6 +20,7 @@ using System.ComponentModel;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.DataServices.Shared.Enumerations;
 using Telerik.Windows.Data;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Model.VesselDetails;
