@@ -7,7 +7,7 @@ using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using static EvraTo.Framework.ProcurementMaintenance.Enumerations;
+using static EvraTo.Framework.ProcurementMaintenance.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
 {

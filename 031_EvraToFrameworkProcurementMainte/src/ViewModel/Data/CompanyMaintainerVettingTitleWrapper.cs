@@ -5,7 +5,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using static EvraTo.Framework.ProcurementMaintenance.Enumerations;
+using static EvraTo.Framework.ProcurementMaintenance.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
 {

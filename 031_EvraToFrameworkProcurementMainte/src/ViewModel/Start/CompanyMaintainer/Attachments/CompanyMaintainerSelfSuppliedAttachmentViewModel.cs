@@ -11,7 +11,6 @@ using Telerik.Windows.Data;
 
 
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Messages.Navigations;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;

@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 
-using EvraTo.Framework.Common.Messages.Navigations;
 using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Attachments

@@ -6,7 +6,6 @@ using GalaSoft.MvvmLight.Messaging;
 
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Messages.Navigations;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
