@@ -2,7 +2,6 @@ using Microsoft.Practices.Unity;
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
-using EvraTo.Framework.Resource.HelperClasses;
 
 namespace EvraTo.Framework.Budget.View.Start.ExistingBudgets
 {

@@ -1,6 +1,3 @@
-using EvraTo.Framework.Common.Duplicate_Common;
-using EvraTo.Framework.Common.HelperClasses;
-using EvraTo.Framework.Resource.HelperClasses;
 using System.Windows.Controls;
 
 namespace EvraTo.Framework.Budget.View.Start.ExistingBudgets

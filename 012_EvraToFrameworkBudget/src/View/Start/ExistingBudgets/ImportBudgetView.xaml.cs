@@ -1,5 +1,3 @@
-using EvraTo.Framework.Common.HelperClasses;
-using EvraTo.Framework.Resource.HelperClasses;
 using System.Windows;
 using System.Windows.Controls;
 

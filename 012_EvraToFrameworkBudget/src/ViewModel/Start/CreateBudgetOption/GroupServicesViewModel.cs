@@ -1,11 +1,9 @@
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.CustomizationSettings;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Common.ViewServices;
 using EvraTo.Framework.Budget.ViewModel.Start;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.CreateBudgetOption

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.ViewModel.Shared.LocalData;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Data
 {

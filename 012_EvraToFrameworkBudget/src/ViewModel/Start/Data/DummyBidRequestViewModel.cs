@@ -1,16 +1,8 @@
 using System;
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.DataServices.Shared.Model.Accounts;
-using EvraTo.DataServices.Shared.Model.HumanResource.VacancyLifecycle;
-using EvraTo.DataServices.Shared.ViewModel.Accounts;
-using EvraTo.Framework.Budget.Management;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.v2.Configuration;
-using EvraTo.Framework.Common.v2.Services.Vessel;
-using EvraTo.Framework.Common.v2.Services.Global;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.v2;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Common.Extensions;
 

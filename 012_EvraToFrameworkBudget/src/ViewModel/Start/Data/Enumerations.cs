@@ -1,6 +1,5 @@
 using System;
 
-using EvraTo.Resources.Lang.Resource;
 using EvraTo.DataServices.Shared.DataAttributes;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Data

@@ -2,13 +2,8 @@ using GalaSoft.MvvmLight.Messaging;
 using System.Linq.Expressions;
 using System.Windows;
 using EvraTo.Contracts.Custom.Budget;
-using EvraTo.DataServices.Shared.Guards;
-using EvraTo.Framework.Budget.Common.Messages.Start.BudgetOptions;
-using EvraTo.Framework.Budget.View.Popup;
 using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails;
-using EvraTo.Framework.Budget.ViewModel.Start.Common;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.ApplicationService;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Data

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using EvraTo.Framework.Budget.ViewModel.Start.BusinessLogic;
-using EvraTo.Framework.Budget.ViewModel.Start.Helper;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Data

@@ -7,9 +7,7 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resources.Style.Resources;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer
 {

@@ -1,14 +1,10 @@
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Budget.View.Start.Maintainer;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resources.Style.Icons;
-using EvraTo.Framework.Resources.Style.Resources;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer
 {

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using EvraTo.Framework.Common.ViewModel.Start.BudgetOptionDetails.Budget;
 
 namespace EvraTo.Framework.Budget.View.Start.BudgetOptionDetails.Budget
 {

@@ -1,13 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls.Data.ValidationSummary;
-using EvraTo.Framework.Budget.ViewModel.BudgetStart;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.DataFields;
 using System.Windows.Controls.Primitives;
-using EvraTo.Framework.Budget.PopUp;
 using EvraTo.Framework.Resource.Common;
-using EvraTo.Framework.Common.Library;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Controls.Input;
 using EvraTo.Contracts;

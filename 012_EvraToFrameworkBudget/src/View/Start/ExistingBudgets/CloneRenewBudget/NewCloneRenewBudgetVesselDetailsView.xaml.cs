@@ -1,10 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls.Data.ValidationSummary;
-using EvraTo.Framework.Budget.ViewModel.BudgetStart;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.DataFields;
-using EvraTo.Framework.Common.Library;
 using EvraTo.Contracts;
 
 namespace EvraTo.Framework.Budget.View.Start.ExistingBudgets.CloneRenewBudget

@@ -15,12 +15,10 @@ using EvraTo.Framework.Common.Extensions;
 
 using EvraTo.Contracts.Custom.Budget;
 
-using EvraTo.Framework.Resource.Enumerations;
 using EvraTo.Framework.Budget.ViewModel.Data;
 
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.Common.Module.Patterns.Grid;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CBAWageScale

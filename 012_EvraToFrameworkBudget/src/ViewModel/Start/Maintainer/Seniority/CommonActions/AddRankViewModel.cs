@@ -8,7 +8,6 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.Seniority.CommonAct
     using GalaSoft.MvvmLight.Command;
     using EvraTo.Framework.Budget.ViewModel.Start.Data;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.Services.ServiceInterface;
     #endregion
 
     /// <summary>
