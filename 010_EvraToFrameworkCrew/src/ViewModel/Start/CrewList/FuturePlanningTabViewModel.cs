@@ -38,15 +38,15 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.Model.Enums;
-using EvraTo.Framework.Crew.Model.Navigation.Crew.CrewList;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.Data.Helper;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
 using Constants = EvraTo.Framework.Resource.Helpers.Constants;
 using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
 using ExtensionMethods = EvraTo.Framework.Common.Extensions.ExtensionMethods;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

@@ -13,14 +13,12 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Contracts.Custom.Ledger;
-using EvraTo.Framework.Common.ViewModel.WrappedCollections;
-using EvraTo.Framework.Common.Module.ViewModel.Lookups.BaseViewModels;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Module.Model;
 using Microsoft.Practices.ServiceLocation;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.RollAndClear
 {
