@@ -11,7 +11,6 @@ using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Framework.Common.Module.Helper.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.Module.ViewModel.Data.Interfaces;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Enumerations;
@@ -19,10 +18,10 @@ using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.Framework.Common.Module.Helper.Entity;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Custom.Crew;
 using System.ComponentModel;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
 {
