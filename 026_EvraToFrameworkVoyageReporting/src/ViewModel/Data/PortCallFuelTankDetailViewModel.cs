@@ -394,6 +394,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 
         #region Ctor
 
+        /// <summary>
+        /// A new row, as the editable collection adds it.
+        /// </summary>
+        public PortCallFuelTankDetailViewModel()
+            : this(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+        {
+        }
+
         public PortCallFuelTankDetailViewModel(INavigationContext context, bool startMarkIsDirty = false)
             : base(context)
         {

@@ -406,7 +406,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.ImportCII
             }
 
             string errMsg = null;
-            var importList = SharedFunctions.ImportExcelFile(ref errMsg);
+            var importList = SharedFunctions.ImportExcelFile(out errMsg);
 
             // A reported error stops the import, after the list has already been cleared.
             if (!string.IsNullOrEmpty(errMsg))
