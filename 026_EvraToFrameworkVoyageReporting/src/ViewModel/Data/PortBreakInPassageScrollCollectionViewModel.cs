@@ -36,6 +36,8 @@ using EvraTo.Framework.Common.Extensions;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
 using DataEnumerations = EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using VesModuleAssociationDetail = EvraTo.Framework.Common.Model.Marine.VesModuleAssociationDetail;
+using LinkedModuleDetailRequest = EvraTo.Framework.Common.Model.Marine.PMSOrders.LinkedModuleDetailRequest;
 
 #endregion
 

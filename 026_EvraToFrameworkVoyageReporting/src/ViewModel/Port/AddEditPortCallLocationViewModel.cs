@@ -38,6 +38,7 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
+using VesModuleAssociationDetail = EvraTo.Framework.Common.Model.Marine.VesModuleAssociationDetail;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
 {

@@ -43,6 +43,7 @@ using EvraTo.Framework.Common.Module.ViewModel;
 using Enums = EvraTo.DataServices.Shared.Enumerations;
 using ModuleAssociationTable = EvraTo.Framework.Common.ViewModel.Data.Enumerations.VesselModuleAssociationTable;
 using VesModuleAssociationDetail = EvraTo.Framework.Common.Model.Marine.VesModuleAssociationDetail;
+using VesModuleAssociationDetail = EvraTo.Framework.Common.Model.Marine.VesModuleAssociationDetail;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.CommonPortCallDialog
 {
