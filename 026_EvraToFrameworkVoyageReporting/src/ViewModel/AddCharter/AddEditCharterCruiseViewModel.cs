@@ -39,6 +39,7 @@ using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.AddCharter
 {

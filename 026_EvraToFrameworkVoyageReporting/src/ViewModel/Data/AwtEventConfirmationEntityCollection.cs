@@ -9,6 +9,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
+using EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 {

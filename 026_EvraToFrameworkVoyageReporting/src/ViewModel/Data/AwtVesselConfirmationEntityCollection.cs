@@ -8,6 +8,7 @@ using EvraTo.DataServices.ShipSure.DAL;
 using System.Threading;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
+using EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification;
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 {
     /// <summary>

@@ -17,6 +17,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using Constants = EvraTo.Framework.Resource.Helpers.Constants;
 using DefaultNavigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 {

@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 {

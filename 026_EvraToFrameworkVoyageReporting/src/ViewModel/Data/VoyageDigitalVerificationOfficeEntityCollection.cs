@@ -10,6 +10,7 @@ using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
 using ViewModels = EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
+using EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 {

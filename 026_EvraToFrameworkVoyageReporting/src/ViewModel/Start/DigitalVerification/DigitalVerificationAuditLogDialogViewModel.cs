@@ -15,6 +15,7 @@ using EvraTo.Framework.VoyageReporting;
 
 using EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
+using EvraTo.DataServices.Shared.Contracts;
 
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification

@@ -1,6 +1,7 @@
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
 {

@@ -2,6 +2,7 @@ using System;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
 {

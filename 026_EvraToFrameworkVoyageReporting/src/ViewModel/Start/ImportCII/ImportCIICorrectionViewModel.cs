@@ -21,6 +21,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
+using EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.ImportCII
 {

@@ -20,6 +20,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
     using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
     using EvraTo.DataServices.Shared.Contracts.Vessel;
     using EvraTo.Framework.Common.Model.Icons;
+    using EvraTo.Framework.Common.Module.ViewModelBase;
 
     public class DigitalVerificationDashboardStartViewModel : BaseNavigationViewModel
     {
