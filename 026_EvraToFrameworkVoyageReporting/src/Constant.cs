@@ -20,6 +20,11 @@ namespace EvraTo.Framework.VoyageReporting
         public const string XmlFileFormat = "Xml Files|*.xml";
 
         /// <summary>
+        /// Messenger token: the activities tab reloads the port alert header details when it is sent.
+        /// </summary>
+        public const string RefeshPortAlertHeaderDetails = "RefeshPortAlertHeaderDetails";
+
+        /// <summary>
         /// This is the points-per-pixel ratio at 96 DPI. One point is 96/72 pixels, so one pixel is
         /// 72/96 = 0.75 points.
         /// </summary>

@@ -443,6 +443,7 @@ namespace EvraTo.Framework.VoyageReporting
 
 
         public const string SpaDateBlankMessage = "Sea passage activity date cannot be blank";
+        public const string DateBlankMessage = "Date cannot be blank";
         /// <summary>
         /// {0} is the earliest allowed date.
         /// </summary>

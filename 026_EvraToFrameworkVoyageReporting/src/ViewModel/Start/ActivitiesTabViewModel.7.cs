@@ -260,7 +260,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
             }
             // The token and handler must match the registration exactly, or refresh messages would
             // keep reaching this cleaned-up instance.
-            Messenger.Default.Unregister<bool>(this, Common.Constant.RefeshPortAlertHeaderDetails, RefreshPortAlertDetails);
+            Messenger.Default.Unregister<bool>(this, Constant.RefeshPortAlertHeaderDetails, RefreshPortAlertDetails);
             CleanupProgess();
             // The base cleanup runs last, after every member of this class has been released.
             base.Cleanup();
