@@ -1,0 +1,647 @@
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+using System;
+using System.Collections.Generic;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A bid request main, as its views show and edit it.
+    /// </summary>
+    public class BidRequestMainViewModel : BaseEntityWrapper<BidRequestMain>
+    {
+        #region Constructors
+
+        public BidRequestMainViewModel(BidRequestMain entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// A new, empty bid request main; the caller fills it in.
+        /// </summary>
+        public BidRequestMainViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new BidRequestMain(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        public BidRequestMainViewModel()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BidRequestMain.AuxiliaryEngineMaker"/>
+        /// </summary>
+        public string AuxiliaryEngineMaker
+        {
+            get { return Entity != null ? Entity.AuxiliaryEngineMaker : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AuxiliaryEngineMaker, value))
+                {
+                    Entity.AuxiliaryEngineMaker = value;
+                    RaisePropertyChanged(() => AuxiliaryEngineMaker);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.AuxiliaryEngineMcr"/>
+        /// </summary>
+        public double? AuxiliaryEngineMcr
+        {
+            get { return Entity != null ? Entity.AuxiliaryEngineMcr : default(double?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AuxiliaryEngineMcr, value))
+                {
+                    Entity.AuxiliaryEngineMcr = value;
+                    RaisePropertyChanged(() => AuxiliaryEngineMcr);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.AuxiliaryEngineModel"/>
+        /// </summary>
+        public string AuxiliaryEngineModel
+        {
+            get { return Entity != null ? Entity.AuxiliaryEngineModel : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AuxiliaryEngineModel, value))
+                {
+                    Entity.AuxiliaryEngineModel = value;
+                    RaisePropertyChanged(() => AuxiliaryEngineModel);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.BidCba"/>
+        /// </summary>
+        public bool? BidCba
+        {
+            get { return Entity != null ? Entity.BidCba : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidCba, value))
+                {
+                    Entity.BidCba = value;
+                    RaisePropertyChanged(() => BidCba);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.BidDueDate"/>
+        /// </summary>
+        public DateTime? BidDueDate
+        {
+            get { return Entity != null ? Entity.BidDueDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidDueDate, value))
+                {
+                    Entity.BidDueDate = value;
+                    RaisePropertyChanged(() => BidDueDate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.BidRequestId"/>
+        /// </summary>
+        public string BidRequestId
+        {
+            get { return Entity != null ? Entity.BidRequestId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidRequestId, value))
+                {
+                    Entity.BidRequestId = value;
+                    RaisePropertyChanged(() => BidRequestId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.BidRequestNumber"/>
+        /// </summary>
+        public string BidRequestNumber
+        {
+            get { return Entity != null ? Entity.BidRequestNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidRequestNumber, value))
+                {
+                    Entity.BidRequestNumber = value;
+                    RaisePropertyChanged(() => BidRequestNumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.BidRequestsCrewOptions"/>
+        /// </summary>
+        public List<EvraTo.Contracts.DtoClasses.BidRequestMainTypes.BidRequestsCrewOption> BidRequestsCrewOptions
+        {
+            get { return Entity != null ? Entity.BidRequestsCrewOptions : default(List<EvraTo.Contracts.DtoClasses.BidRequestMainTypes.BidRequestsCrewOption>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidRequestsCrewOptions, value))
+                {
+                    Entity.BidRequestsCrewOptions = value;
+                    RaisePropertyChanged(() => BidRequestsCrewOptions);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.BidSfownerName"/>
+        /// </summary>
+        public string BidSfownerName
+        {
+            get { return Entity != null ? Entity.BidSfownerName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidSfownerName, value))
+                {
+                    Entity.BidSfownerName = value;
+                    RaisePropertyChanged(() => BidSfownerName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.BrtId"/>
+        /// </summary>
+        public string BrtId
+        {
+            get { return Entity != null ? Entity.BrtId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BrtId, value))
+                {
+                    Entity.BrtId = value;
+                    RaisePropertyChanged(() => BrtId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.BtaId"/>
+        /// </summary>
+        public string BtaId
+        {
+            get { return Entity != null ? Entity.BtaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BtaId, value))
+                {
+                    Entity.BtaId = value;
+                    RaisePropertyChanged(() => BtaId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.BudgetBidRequestVessels"/>
+        /// </summary>
+        public List<EvraTo.Contracts.DtoClasses.BidRequestMainTypes.BudgetBidRequestVessel> BudgetBidRequestVessels
+        {
+            get { return Entity != null ? Entity.BudgetBidRequestVessels : default(List<EvraTo.Contracts.DtoClasses.BidRequestMainTypes.BudgetBidRequestVessel>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetBidRequestVessels, value))
+                {
+                    Entity.BudgetBidRequestVessels = value;
+                    RaisePropertyChanged(() => BudgetBidRequestVessels);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.BudgetFrom"/>
+        /// </summary>
+        public DateTime? BudgetFrom
+        {
+            get { return Entity != null ? Entity.BudgetFrom : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetFrom, value))
+                {
+                    Entity.BudgetFrom = value;
+                    RaisePropertyChanged(() => BudgetFrom);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.BudgetMonth"/>
+        /// </summary>
+        public decimal? BudgetMonth
+        {
+            get { return Entity != null ? Entity.BudgetMonth : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetMonth, value))
+                {
+                    Entity.BudgetMonth = value;
+                    RaisePropertyChanged(() => BudgetMonth);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.BudgetTo"/>
+        /// </summary>
+        public DateTime? BudgetTo
+        {
+            get { return Entity != null ? Entity.BudgetTo : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetTo, value))
+                {
+                    Entity.BudgetTo = value;
+                    RaisePropertyChanged(() => BudgetTo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.BudgetYear"/>
+        /// </summary>
+        public int? BudgetYear
+        {
+            get { return Entity != null ? Entity.BudgetYear : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetYear, value))
+                {
+                    Entity.BudgetYear = value;
+                    RaisePropertyChanged(() => BudgetYear);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.BuiltYear"/>
+        /// </summary>
+        public int? BuiltYear
+        {
+            get { return Entity != null ? Entity.BuiltYear : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BuiltYear, value))
+                {
+                    Entity.BuiltYear = value;
+                    RaisePropertyChanged(() => BuiltYear);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.ClientName"/>
+        /// </summary>
+        public string ClientName
+        {
+            get { return Entity != null ? Entity.ClientName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClientName, value))
+                {
+                    Entity.ClientName = value;
+                    RaisePropertyChanged(() => ClientName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.CmpId"/>
+        /// </summary>
+        public string CmpId
+        {
+            get { return Entity != null ? Entity.CmpId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CmpId, value))
+                {
+                    Entity.CmpId = value;
+                    RaisePropertyChanged(() => CmpId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.CntId"/>
+        /// </summary>
+        public string CntId
+        {
+            get { return Entity != null ? Entity.CntId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CntId, value))
+                {
+                    Entity.CntId = value;
+                    RaisePropertyChanged(() => CntId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.CrewComplement"/>
+        /// </summary>
+        public int? CrewComplement
+        {
+            get { return Entity != null ? Entity.CrewComplement : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewComplement, value))
+                {
+                    Entity.CrewComplement = value;
+                    RaisePropertyChanged(() => CrewComplement);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.CurId"/>
+        /// </summary>
+        public string CurId
+        {
+            get { return Entity != null ? Entity.CurId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurId, value))
+                {
+                    Entity.CurId = value;
+                    RaisePropertyChanged(() => CurId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.DeadWeight"/>
+        /// </summary>
+        public double? DeadWeight
+        {
+            get { return Entity != null ? Entity.DeadWeight : default(double?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeadWeight, value))
+                {
+                    Entity.DeadWeight = value;
+                    RaisePropertyChanged(() => DeadWeight);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.HullValue"/>
+        /// </summary>
+        public double? HullValue
+        {
+            get { return Entity != null ? Entity.HullValue : default(double?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HullValue, value))
+                {
+                    Entity.HullValue = value;
+                    RaisePropertyChanged(() => HullValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.Imonumber"/>
+        /// </summary>
+        public string Imonumber
+        {
+            get { return Entity != null ? Entity.Imonumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Imonumber, value))
+                {
+                    Entity.Imonumber = value;
+                    RaisePropertyChanged(() => Imonumber);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.IsDirectEmployment"/>
+        /// </summary>
+        public bool? IsDirectEmployment
+        {
+            get { return Entity != null ? Entity.IsDirectEmployment : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDirectEmployment, value))
+                {
+                    Entity.IsDirectEmployment = value;
+                    RaisePropertyChanged(() => IsDirectEmployment);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.MainEngineMaker"/>
+        /// </summary>
+        public string MainEngineMaker
+        {
+            get { return Entity != null ? Entity.MainEngineMaker : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MainEngineMaker, value))
+                {
+                    Entity.MainEngineMaker = value;
+                    RaisePropertyChanged(() => MainEngineMaker);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.MainEngineMcr"/>
+        /// </summary>
+        public double? MainEngineMcr
+        {
+            get { return Entity != null ? Entity.MainEngineMcr : default(double?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MainEngineMcr, value))
+                {
+                    Entity.MainEngineMcr = value;
+                    RaisePropertyChanged(() => MainEngineMcr);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.MainEngineModel"/>
+        /// </summary>
+        public string MainEngineModel
+        {
+            get { return Entity != null ? Entity.MainEngineModel : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MainEngineModel, value))
+                {
+                    Entity.MainEngineModel = value;
+                    RaisePropertyChanged(() => MainEngineModel);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.ManagementFees"/>
+        /// </summary>
+        public decimal? ManagementFees
+        {
+            get { return Entity != null ? Entity.ManagementFees : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ManagementFees, value))
+                {
+                    Entity.ManagementFees = value;
+                    RaisePropertyChanged(() => ManagementFees);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.ManagementTypeId"/>
+        /// </summary>
+        public string ManagementTypeId
+        {
+            get { return Entity != null ? Entity.ManagementTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ManagementTypeId, value))
+                {
+                    Entity.ManagementTypeId = value;
+                    RaisePropertyChanged(() => ManagementTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.MarineOperationsTechnicalOffice"/>
+        /// </summary>
+        public string MarineOperationsTechnicalOffice
+        {
+            get { return Entity != null ? Entity.MarineOperationsTechnicalOffice : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MarineOperationsTechnicalOffice, value))
+                {
+                    Entity.MarineOperationsTechnicalOffice = value;
+                    RaisePropertyChanged(() => MarineOperationsTechnicalOffice);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.NoOfVessels"/>
+        /// </summary>
+        public int? NoOfVessels
+        {
+            get { return Entity != null ? Entity.NoOfVessels : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NoOfVessels, value))
+                {
+                    Entity.NoOfVessels = value;
+                    RaisePropertyChanged(() => NoOfVessels);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.VesselGroupTypeId"/>
+        /// </summary>
+        public string VesselGroupTypeId
+        {
+            get { return Entity != null ? Entity.VesselGroupTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselGroupTypeId, value))
+                {
+                    Entity.VesselGroupTypeId = value;
+                    RaisePropertyChanged(() => VesselGroupTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity != null ? Entity.VesselName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.VesselTypeId"/>
+        /// </summary>
+        public string VesselTypeId
+        {
+            get { return Entity != null ? Entity.VesselTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselTypeId, value))
+                {
+                    Entity.VesselTypeId = value;
+                    RaisePropertyChanged(() => VesselTypeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.WatDescription"/>
+        /// </summary>
+        public string WatDescription
+        {
+            get { return Entity != null ? Entity.WatDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WatDescription, value))
+                {
+                    Entity.WatDescription = value;
+                    RaisePropertyChanged(() => WatDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestMain.WatId"/>
+        /// </summary>
+        public string WatId
+        {
+            get { return Entity != null ? Entity.WatId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WatId, value))
+                {
+                    Entity.WatId = value;
+                    RaisePropertyChanged(() => WatId);
+                }
+            }
+        }
+
+        #endregion
+    }
+}
