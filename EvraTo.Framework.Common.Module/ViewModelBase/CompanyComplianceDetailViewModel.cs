@@ -38,7 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// Called once the view model is built.
         /// </summary>
-        protected virtual void AfterInitialised()
+        public virtual void AfterInitialised()
         {
         }
 

@@ -1,3 +1,4 @@
+using EvraTo.Contracts.Custom.Accounts;
 using System;
 using EvraTo.Contracts.Custom.EntityCatalogue;
 using EvraTo.DataServices.Shared.Enumerations.Common;
@@ -11,6 +12,12 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     /// </summary>
     public class EntCatalogueSupplierDetailsViewModel : BaseEntityWrapper<EntCatalogueSupplierDetails>
     {
+        #region Fields
+
+        private CmpCurrDetail _selectedCurrency;
+
+        #endregion
+
         #region Constructors
 
         public EntCatalogueSupplierDetailsViewModel(EntCatalogueSupplierDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
@@ -29,6 +36,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// The supplier's currency picked from the company's currencies; it sets the entity's
+        /// Currency (its id).
+        /// </summary>
+        public CmpCurrDetail SelectedCurrency
+        {
+            get { return _selectedCurrency; }
+            set
+            {
+                if (Set(() => SelectedCurrency, ref _selectedCurrency, value) && Entity != null)
+                {
+                    Entity.Currency = value?.CurId;
+                }
+            }
+        }
 
         /// <summary>
         /// <see cref="EntCatalogueSupplierDetails.Currency"/>

@@ -14,6 +14,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     /// </summary>
     public class OBCrewAllotmentDetailResponseViewModel : BaseEntityWrapper<OBCrewAllotmentDetailResponse>
     {
+        #region Events
+
+        /// <summary>
+        /// Called when the row is ticked or unticked.
+        /// </summary>
+        public Action SelectionChanged;
+
+        #endregion
+
         #region Constructors
 
         /// <summary>
@@ -23,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public OBCrewAllotmentDetailResponseViewModel(OBCrewAllotmentDetailResponse entity, INavigationContext context, bool isStartMarkingDirty)
             : base(entity ?? new OBCrewAllotmentDetailResponse(), context, false, isStartMarkingDirty, true)
         {
+            PropertyChanged += OnOwnPropertyChanged;
         }
 
         /// <summary>
@@ -31,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public OBCrewAllotmentDetailResponseViewModel(INavigationContext context)
             : base(new OBCrewAllotmentDetailResponse(), context, true)
         {
+            PropertyChanged += OnOwnPropertyChanged;
         }
 
         public OBCrewAllotmentDetailResponseViewModel()
@@ -702,6 +713,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.AccountPriority"/>
+        /// </summary>
+        public int? AccountPriority
+        {
+            get { return Entity != null ? Entity.AccountPriority : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountPriority, value))
+                {
+                    Entity.AccountPriority = value;
+                    RaisePropertyChanged(() => AccountPriority);
+                }
+            }
+        }
         #endregion
 
         #region Allotment Grid
@@ -775,6 +802,25 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _isAllotmentSelected; }
             set { Set(() => IsAllotmentSelected, ref _isAllotmentSelected, value); }
+        }
+
+        #endregion
+    
+        #region Methods
+
+        private void OnOwnPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(IsSelected))
+            {
+                SelectionChanged?.Invoke();
+            }
+        }
+
+        public override void Cleanup()
+        {
+            PropertyChanged -= OnOwnPropertyChanged;
+            SelectionChanged = null;
+            base.Cleanup();
         }
 
         #endregion

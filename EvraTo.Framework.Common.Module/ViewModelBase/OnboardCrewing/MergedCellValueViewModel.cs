@@ -13,7 +13,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.OnboardCrewing
     {
         #region Fields
 
-        private bool _isExcluded;
+        private bool? _isExcluded;
 
         #endregion
 
@@ -46,7 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.OnboardCrewing
         /// Whether the record is excluded (from the payroll); an excluded crew member's cell is shown
         /// dimmed.
         /// </summary>
-        public bool IsExcluded
+        public bool? IsExcluded
         {
             get { return _isExcluded; }
             set { Set(() => IsExcluded, ref _isExcluded, value); }
