@@ -60,5 +60,13 @@ namespace EvraTo.Framework.Common
         /// </summary>
         public const int JPEGCompressQualityPercentage = 75;
         #endregion
+
+        #region Message tokens
+        /// <summary>
+        /// The messenger token under which a bool message asks the voyage activities to reload
+        /// their port alert header.
+        /// </summary>
+        public const string RefeshPortAlertHeaderDetails = "RefeshPortAlertHeaderDetails";
+        #endregion
     }
 }

@@ -45,6 +45,8 @@ namespace EvraTo.Framework.Common.Services
 
         IVesselInfoService VesselInfoService { get; }
 
+        IVesselInsightInfoService VesselInsightInfoService { get; }
+
         /// <summary>
         /// AnalysisInfoService and AnalysisService are two separate services.
         /// </summary>

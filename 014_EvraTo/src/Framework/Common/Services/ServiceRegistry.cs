@@ -48,6 +48,7 @@ namespace EvraTo.Framework.Common.Services
                 // No lifetime manager, so Unity builds a new vessel info service on every resolve;
                 // the same holds for the map and thumbnail services.
                 container.RegisterType<IVesselInfoService, VesselInfoService>();
+                container.RegisterType<IVesselInsightInfoService, VesselInsightInfoService>();
                 container.RegisterType<INavigationService, NavigationServiceDesignTime>(new ContainerControlledLifetimeManager());
                 container.RegisterType<IModuleNavigationService, ModuleNavigationService>(new ContainerControlledLifetimeManager());
                 container.RegisterType<IConfiguration, Configuration>(new ContainerControlledLifetimeManager());
@@ -86,6 +87,7 @@ namespace EvraTo.Framework.Common.Services
                 container.RegisterType<IDataService, DataService>(new ContainerControlledLifetimeManager());
                 container.RegisterType<IFlagService, FlagService>(new ContainerControlledLifetimeManager());
                 container.RegisterType<IVesselInfoService, VesselInfoService>();
+                container.RegisterType<IVesselInsightInfoService, VesselInsightInfoService>();
                 // Analysis info, time and notification services exist only on the run-time path.
                 container.RegisterType<IAnalysisInfoService, AnalysisInfoService>();
                 // Real navigation here, while the designer path uses the design-time navigation

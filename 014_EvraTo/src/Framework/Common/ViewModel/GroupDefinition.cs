@@ -51,6 +51,13 @@ namespace EvraTo.Framework.Common.ViewModel
 				}
 			}
 		}
+		/// <summary>
+		/// An empty collection, for a collection initializer to fill.
+		/// </summary>
+		public GroupDefinitionCollection() : this(null)
+		{
+		}
+
 		public GroupDefinitionCollection(IEnumerable<GroupDefinition> items)
 		{
 			if (items != null)

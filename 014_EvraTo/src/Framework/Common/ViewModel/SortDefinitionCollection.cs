@@ -51,6 +51,13 @@ namespace EvraTo.Framework.Common.ViewModel
             }
         }
 
+        /// <summary>
+        /// An empty collection, for a collection initializer to fill.
+        /// </summary>
+        public SortDefinitionCollection() : this(null)
+        {
+        }
+
         public SortDefinitionCollection(IEnumerable<SortDefinition> items)
         {
             if (items != null)

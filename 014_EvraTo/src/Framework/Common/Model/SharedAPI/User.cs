@@ -345,6 +345,8 @@ namespace EvraTo.Framework.Common.Model.SharedAPI
 		public string MarketPlaceCatalogOffersNotAvailableNote { get; set; }
 		public bool CrewExpSummaryViewByVesGenType { get; set; }
 		public bool EnablePermitWithCOWSections { get; set; }
+		public int EnableDataCorrectionBasedOnNoOfDays { get; set; }
+		public decimal HSBCIndiaDomesticNEFTLimit { get; set; }
 	}
 
 	/// <summary>

@@ -42,6 +42,15 @@ namespace EvraTo.Framework.Common.ModuleNavigation.VoyageReporting
         public DateTime? FilterStartDate { get; set; }
         public DateTime? FilterEndDate { get; set; }
         public string VesselId { get; set; }
+        public string VesselName { get; set; }
+        /// <summary>
+        /// The digital verification request the screen opens for.
+        /// </summary>
+        public string DVRID { get; set; }
+        /// <summary>
+        /// The vessel's events still to come, as the opening screen's view models of them.
+        /// </summary>
+        public IEnumerable<object> FutureEventViewmodel { get; set; }
         public string FaopValidationMessage { get; set; }
         public string PosId { get; set; }
         public string SpaId { get; set; }

@@ -60,6 +60,8 @@ namespace EvraTo.Framework.Common.Services.Default
 
         public IVesselInfoService VesselInfoService => _vesselInfoService ?? (_vesselInfoService = Get<IVesselInfoService>());
 
+        public IVesselInsightInfoService VesselInsightInfoService => Get<IVesselInsightInfoService>();
+
         public IAnalysisInfoService AnalysisInfoService => _analysisInfoService ?? (_analysisInfoService = Get<IAnalysisInfoService>());
 
         public IThumbnailService ThumbnailService => _thumbnailService ?? (_thumbnailService = Get<IThumbnailService>());
