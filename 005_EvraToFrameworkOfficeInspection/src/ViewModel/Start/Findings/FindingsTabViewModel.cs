@@ -12,7 +12,7 @@ using EvraTo.Contracts.Custom.OfficeInspection;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.ExtensionMethods;
+using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
