@@ -56,17 +56,15 @@ namespace EvraTo.Framework.Common
         public const string FileNameEndDateFormat = "ddMMyyyy-hhmmtt";
 
         /// <summary>
+        /// The date format the application shows dates in, e.g. "13 Dec 2026" (as the resource
+        /// and accounts constants give it).
+        /// </summary>
+        public const string ApplicationDateFormat = "dd MMM yyyy";
+
+        /// <summary>
         /// The JPEG quality an image is saved with when it is compressed before upload.
         /// </summary>
         public const int JPEGCompressQualityPercentage = 75;
-        #endregion
-
-        #region Message tokens
-        /// <summary>
-        /// The messenger token under which a bool message asks the voyage activities to reload
-        /// their port alert header.
-        /// </summary>
-        public const string RefeshPortAlertHeaderDetails = "RefeshPortAlertHeaderDetails";
         #endregion
     }
 }

@@ -7,7 +7,6 @@ namespace EvraTo.Framework.Common
     public static class Messages
     {
         public const string CopyAlertMessage                                      = "Are you sure you want to copy the selected item?";
-        public const string DateBlankMessage                                      = "Date cannot be blank.";
         public const string CurrencyAlreadyAddedMessage                           = "Currency already added";
         public const string CurrencyIdIsMandatory                                 = "Currency is mandatory.";
         public const string RateValidation                                        = "Rate should be greater than zero.";

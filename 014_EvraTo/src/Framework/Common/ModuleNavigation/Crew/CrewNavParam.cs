@@ -15,6 +15,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
 
         public string CrewId { get; set; }
 
+        /// <summary>
+        /// The description of the rank the crew member is planned in.
+        /// </summary>
+        public string RankDesc { get; set; }
+
         public List<string> CrewIds { get; set; }
 
         public string FirstName { get; set; }

@@ -142,7 +142,12 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             [EnumValueData(Name = "CRWRecruitmentTracking", KeyValue = "GLAS00000006")]
             CRWRecruitmentTracking = 6,
             [EnumValueData(Name = "CRWCadetProgramDetails", KeyValue = "GLAS00000007")]
-            CRWCadetProgramDetails = 7
+            CRWCadetProgramDetails = 7,
+            // The names the crew screens give the same logs, with the same data.
+            [EnumValueData(Name = "CRWRecruitmentTracking", KeyValue = "GLAS00000006")]
+            CrewRecruitment = CRWRecruitmentTracking,
+            [EnumValueData(Name = "CRWCadetProgramDetails", KeyValue = "GLAS00000007")]
+            CrewingCadetDetails = CRWCadetProgramDetails
         }
         #region crew search columns
 
