@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public GenericSpareSearchResponseViewModel()
+        {
+        }
+
         public GenericSpareSearchResponseViewModel(GenericSpareSearchResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true, bool inventoryView = false)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
@@ -194,6 +198,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.PartTypeId"/>
+        /// </summary>
+        public string PartTypeId
+        {
+            get { return Entity != null ? Entity.PartTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartTypeId, value))
+                {
+                    Entity.PartTypeId = value;
+                    RaisePropertyChanged(() => PartTypeId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public SeempTargetDetailViewModel()
+        {
+        }
+
         public SeempTargetDetailViewModel(SeempTargetDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
@@ -37,6 +41,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="SeempTargetDetail.StmId"/>
+        /// </summary>
+        public string StmId
+        {
+            get { return Entity != null ? Entity.StmId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StmId, value))
+                {
+                    Entity.StmId = value;
+                    RaisePropertyChanged(() => StmId);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -7,8 +7,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Media;
 using EvraTo.Framework.Common.Helpers;
-using EvraTo.Framework.Common.Helpers.Notifications;
-using EvraTo.Framework.Common.Interface;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.CrewCompliance;
@@ -16,7 +14,6 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.Report;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Crew.ViewModel.Start.Documents;
@@ -25,6 +22,7 @@ using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Contracts.Custom.Document;
+using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 {

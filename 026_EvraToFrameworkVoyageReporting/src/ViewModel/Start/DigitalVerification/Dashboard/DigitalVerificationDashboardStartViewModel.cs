@@ -1,7 +1,6 @@
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.Dashboard
 {
     using GalaSoft.MvvmLight.Command;
-    using EvraTo.DataServices.SSMarineService.Interface;
     using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
     using EvraTo.Framework.Common.Module.Model;
     using EvraTo.Framework.Common.Module.ViewModel.VesselDashboard;
@@ -21,6 +20,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
     using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
     using EvraTo.DataServices.Shared.Contracts.Vessel;
     using EvraTo.Framework.Common.Model.Icons;
+    using EvraTo.Framework.Common.Module.ViewModelBase;
 
     public class DigitalVerificationDashboardStartViewModel : BaseNavigationViewModel
     {
