@@ -286,14 +286,14 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
 
         Task<List<EvraTo.Contracts.Custom.Vessel.VesselManagementDetails>> GetVesselDetails(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier);
 
-        Task<List<EvraTo.Contracts.DtoClasses.VesselTypes.VesselManagementDetailTypes.VesselResponsibilityService>> GetVesselsForUser();
+        Task<List<EvraTo.Contracts.DtoClasses.VesselResponsibilityService>> GetVesselsForUser();
 
         /// <summary>
         /// This is the explicit-user counterpart of GetVesselsForUser, which takes no parameters.
         /// </summary>
-        Task<List<EvraTo.Contracts.DtoClasses.VesselTypes.VesselManagementDetailTypes.VesselResponsibilityService>> GetVesselsForUserId(string UserId);
+        Task<List<EvraTo.Contracts.DtoClasses.VesselResponsibilityService>> GetVesselsForUserId(string UserId);
 
-        Task<List<EvraTo.Contracts.DtoClasses.VesselTypes.VesselManagementDetailTypes.VesselResponsibilityService>> GetVesselResponisbilitiesByFleetId(string FleetId);
+        Task<List<EvraTo.Contracts.DtoClasses.VesselResponsibilityService>> GetVesselResponisbilitiesByFleetId(string FleetId);
 
         Task<string> GetFleetIdBySiteId(string SiteId);
 

@@ -8,7 +8,6 @@ using System.Configuration;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Services;
 using VesselManagementDetails = EvraTo.Contracts.Custom.Vessel.VesselManagementDetails;
-using VesselResponsibilityService = EvraTo.Contracts.DtoClasses.VesselTypes.VesselManagementDetailTypes.VesselResponsibilityService;
 using InspectionsDueSummary = EvraTo.Contracts.Custom.Inspections.InspectionsDueSummary;
 using CertificateDetails = EvraTo.Contracts.Custom.PlannedMaintenance.CertificateDetails;
 

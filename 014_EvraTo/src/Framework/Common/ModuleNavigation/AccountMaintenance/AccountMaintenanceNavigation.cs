@@ -129,7 +129,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "AddEditTaxCodeView", navigationContext, taxCodeId);
         }
 
-        public void AddEditVoyageCodeDialogView(INavigationContext navigationContext, object coyId, object vesselName, object voyCodes, Action<object> refreshList)
+        public void AddEditVoyageCodeDialogView(INavigationContext navigationContext, object coyId, object vesselName, object voyCodes, Action<EvraTo.Contracts.DtoClasses.VoyageCodeMain> refreshList)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -156,7 +156,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "AddMasterReportDefDialogView", navigationContext, input);
         }
 
-        public void AddOrEditEntityAuxiliaryDialogView(INavigationContext navigationContext, object codeTypeId, object id, Action<object> refreshAuxiliaryDetail)
+        public void AddOrEditEntityAuxiliaryDialogView(INavigationContext navigationContext, object codeTypeId, object id, Action<EvraTo.Contracts.DtoClasses.EntityGeneralAuxiliaryMain> refreshAuxiliaryDetail)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -236,9 +236,17 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "AlternativeRatesDialogView", navigationContext, parameter);
         }
 
-        public void ChartMappingExportDialogView(INavigationContext navigationContext, Action<object> parameter1)
+        /// <summary>
+        /// The export dialog reads the mappings and the chart's description from these keys.
+        /// </summary>
+        public void ChartMappingExportDialogView(INavigationContext navigationContext, object chartDetailListForExport, string chartDescription)
         {
-            NavigationService.NavigateDialog(ModuleName, "ChartMappingExportDialogView", navigationContext, parameter1);
+            var parameters = new Dictionary<string, object>
+            {
+                { "Chart Description", chartDescription },
+                { "ChartDetailListForExport", chartDetailListForExport },
+            };
+            NavigationService.NavigateDialog(ModuleName, "ChartMappingExportDialogView", navigationContext, parameters);
         }
 
         public void ChartOfAccountsVesselMaintenance()
@@ -630,7 +638,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "BalanceSheetReportView", navigationContext);
         }
 
-        public void NavigateCentralizedCloseLedgerView(INavigationContext navigationContext, object generalLedger, Action<object> centralizedCloseCalled)
+        public void NavigateCentralizedCloseLedgerView(INavigationContext navigationContext, object generalLedger, Action<string> centralizedCloseCalled)
         {
             var parameters = new Dictionary<string, object>
             {

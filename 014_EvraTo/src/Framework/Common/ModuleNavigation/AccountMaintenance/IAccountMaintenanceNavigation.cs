@@ -26,11 +26,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void AddEditDefaultHFMDialogView(INavigationContext navigationContext, object dictionary);
         void AddEditReversalReason(INavigationContext navigationContext, string category, object parameter);
         void AddEditTaxCode(INavigationContext navigationContext, object taxCodeId);
-        void AddEditVoyageCodeDialogView(INavigationContext navigationContext, object coyId, object vesselName, object voyCodes, Action<object> refreshList);
+        void AddEditVoyageCodeDialogView(INavigationContext navigationContext, object coyId, object vesselName, object voyCodes, Action<EvraTo.Contracts.DtoClasses.VoyageCodeMain> refreshList);
         void AddMasterChartOfAccountDialogView(INavigationContext navigationContext, object selectedItem);
         void AddMasterRepDefLineDialogView(INavigationContext navigationContext, Dictionary<string, object> data);
         void AddMasterReportDefDialogView(INavigationContext navigationContext, object input);
-        void AddOrEditEntityAuxiliaryDialogView(INavigationContext navigationContext, object codeTypeId, object id, Action<object> refreshAuxiliaryDetail);
+        void AddOrEditEntityAuxiliaryDialogView(INavigationContext navigationContext, object codeTypeId, object id, Action<EvraTo.Contracts.DtoClasses.EntityGeneralAuxiliaryMain> refreshAuxiliaryDetail);
         void AddOrEditFixedAssetProjectDialogView(INavigationContext navigationContext, Dictionary<string, object> param);
         void AddOrEditFixedAssetSubclassDialogView(INavigationContext navigationContext, object faSubclassId, Action<object> refreshFixedAssetSubclass, bool isVessel);
         void AddOrEditVesselAuxiliaryDialogView(INavigationContext navigationContext, object codeTypeId, object id, Action<object> refreshList);
@@ -40,7 +40,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void AddToAccountLibraryDialogView(INavigationContext navigationContext, object selectedAccountRequest);
         void AddToAccountLibrarySummaryDialogView(INavigationContext navigationContext, object selectedAccountRequest);
         void AlternativeRateDialogView(INavigationContext navigationContext, Dictionary<string, object> parameter);
-        void ChartMappingExportDialogView(INavigationContext navigationContext, Action<object> parameter1);
+        void ChartMappingExportDialogView(INavigationContext navigationContext, object chartDetailListForExport, string chartDescription);
         void ChartOfAccountsVesselMaintenance();
         void ClientChartAddPostingAccountDialogView(INavigationContext navigationContext, string clhId, object accountNumber, object cldParent, object keyValue, object keyValue2, Action<object> refreshParent);
         void ClientChartAddPostingAccountSelectionDialogView(INavigationContext navigationContext, Action<object> addSelectedAccount, VesselEntityType? vesselEntityType, object c);
@@ -105,7 +105,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void NavigateAddToRegisterView(INavigationContext navigationContext, Dictionary<string, object> parm);
         void NavigateAutoScheduleCloseExcludedEntitiesDialogView(INavigationContext navigationContext);
         void NavigateBalanceSheetReportView(INavigationContext navigationContext);
-        void NavigateCentralizedCloseLedgerView(INavigationContext navigationContext, object generalLedger, Action<object> centralizedCloseCalled);
+        void NavigateCentralizedCloseLedgerView(INavigationContext navigationContext, object generalLedger, Action<string> centralizedCloseCalled);
         void NavigateChartMasterLookup(INavigationContext navigationContext, VesselTypeAttribute? chartType, object currentTextSearch, Action<object> selectedItemChanged, string chartHeaderId);
         void NavigateClientReportDefinition(object chartType);
         void NavigateCommitmentsListingDialogView(INavigationContext navigationContext);

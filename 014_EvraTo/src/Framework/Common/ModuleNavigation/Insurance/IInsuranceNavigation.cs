@@ -12,7 +12,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Insurance
         void NavigateToInsuranceFileAttachments(INavigationContext context, object parameter);
         void NavigateAddEditClaim(INavigationContext navigationContext, string coyId, string vesselId, string vesselName, string claimId);
         void NavigateAddEditAction(INavigationContext navigationContext, string claimId, string actionId);
-        void NavigateInsuranceClaimsView(object parameters);
+        void NavigateInsuranceClaimsView(object parameters = null);
         /// <summary>
         /// The three flags are independent booleans. A copy request is signalled by isCopy, not by
         /// an empty pviId.

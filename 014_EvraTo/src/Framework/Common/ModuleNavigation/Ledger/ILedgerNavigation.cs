@@ -20,9 +20,9 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Ledger
     /// </summary>
     void CreateVesselAccountLedger(object entity, string entityIdentifier);
 
-    void CreateVesselPreviousYearJournalLedger(object entity, string entityIdentifier);
+    void CreateVesselPreviousYearJournalLedger(object entity, string entityIdentifier = null);
 
-    void CreateVesselPreviousYearReversalLedger(object entity, string entityIdentifier);
+    void CreateVesselPreviousYearReversalLedger(object entity, string entityIdentifier = null);
 
     /// <summary>
     /// The calling view is passed so the opened ledger can refer back to the screen that opened it.

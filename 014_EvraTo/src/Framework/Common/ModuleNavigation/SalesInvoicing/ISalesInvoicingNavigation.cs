@@ -271,7 +271,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.SalesInvoicing
         /// The Consolidated members mirror the vessel members above and are kept as separate entry
         /// points.
         /// </summary>
-        void CreateVesselSalesInvoiceConsolidatedView(object parameter, string identifier);
+        void CreateVesselSalesInvoiceConsolidatedView(object parameter, string identifier = null);
 
         void VesselBasicLineItemsConsolidatedDialogView(INavigationContext context, object parameter);
 
