@@ -121,6 +121,11 @@ namespace Telerik.Windows.Controls.Map
         {
             VirtualizationSource?.MapItemsRequest(this, new MapItemsRequestEventArgs(this) { MinZoom = ZoomLevel, MaxZoom = ZoomLevel, UpperLeft = UpperLeft, LowerRight = LowerRight });
         }
+        /// <summary>Requests the layer's visible items again.</summary>
+        public void Refresh()
+        {
+            RefreshVirtualSource();
+        }
     }
 }
 namespace Telerik.Windows.Controls

@@ -20,7 +20,7 @@ namespace Telerik.Windows.Controls
     }
     public static class CollectionExtensions
     {
-        public static void AddRange<T>(ICollection<T> collection, IEnumerable<T> items)
+        public static void AddRange<T>(this ICollection<T> collection, IEnumerable<T> items)
         {
             foreach (var item in items)
                 collection.Add(item);

@@ -13,12 +13,12 @@ namespace EvraTo.Contracts.DtoClasses
         public string ActivityTypeNameType { get; set; }
         public DateTime BreakTime { get; set; }
         public string Comments { get; set; }
-        public decimal? Do { get; set; }
-        public decimal? Fo { get; set; }
+        public float? Do { get; set; }
+        public float? Fo { get; set; }
         public DateTime From { get; set; }
-        public decimal? Go { get; set; }
+        public float? Go { get; set; }
         public int IsOutOfService { get; set; }
-        public decimal? Lsfo { get; set; }
+        public float? Lsfo { get; set; }
         public float? OutDistance { get; set; }
         public string PlaId { get; set; }
         public string PosId { get; set; }

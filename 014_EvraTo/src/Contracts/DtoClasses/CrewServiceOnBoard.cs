@@ -9,5 +9,7 @@ namespace EvraTo.Contracts.DtoClasses
         public string ContractType { get; set; }
         public string ContractCompany { get; set; }
         public string ContractCompanyName { get; set; }
+        public string CrewServiceId { get; set; }
+        public string VesselId { get; set; }
     }
 }

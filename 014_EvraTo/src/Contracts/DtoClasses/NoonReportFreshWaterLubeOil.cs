@@ -7,24 +7,24 @@ namespace EvraTo.Contracts.DtoClasses
     {
         public string PlaId { get; set; }
         public string PosId { get; set; }
-        public string SpaAuxLubeOilConsumption { get; set; }
-        public string SpaAuxLubeOilProduction { get; set; }
-        public string SpaAuxLubeOilRob { get; set; }
-        public string SpaClyLubeOilConsumption { get; set; }
-        public string SpaClyLubeOilProduction { get; set; }
-        public string SpaClyLubeOilRob { get; set; }
-        public string SpaCrankCaseConsumption { get; set; }
-        public string SpaCrankCaseProdcution { get; set; }
-        public string SpaCrankCaseRob { get; set; }
-        public string SpaFwCons { get; set; }
-        public string SpaFwGener { get; set; }
-        public string SpaFwRob { get; set; }
-        public string SpaFwTechCons { get; set; }
-        public string SpaFwTechGener { get; set; }
-        public string SpaFwTechRob { get; set; }
-        public string SpaGeneralLubeOilConsumption { get; set; }
-        public string SpaGeneralLubeOilProduction { get; set; }
-        public string SpaGeneralLubeOilRob { get; set; }
+        public float? SpaAuxLubeOilConsumption { get; set; }
+        public float? SpaAuxLubeOilProduction { get; set; }
+        public float? SpaAuxLubeOilRob { get; set; }
+        public float? SpaClyLubeOilConsumption { get; set; }
+        public float? SpaClyLubeOilProduction { get; set; }
+        public float? SpaClyLubeOilRob { get; set; }
+        public float? SpaCrankCaseConsumption { get; set; }
+        public float? SpaCrankCaseProdcution { get; set; }
+        public float? SpaCrankCaseRob { get; set; }
+        public float? SpaFwCons { get; set; }
+        public float? SpaFwGener { get; set; }
+        public float? SpaFwRob { get; set; }
+        public float? SpaFwTechCons { get; set; }
+        public float? SpaFwTechGener { get; set; }
+        public float? SpaFwTechRob { get; set; }
+        public float? SpaGeneralLubeOilConsumption { get; set; }
+        public float? SpaGeneralLubeOilProduction { get; set; }
+        public float? SpaGeneralLubeOilRob { get; set; }
         public string SpaId { get; set; }
     }
 }

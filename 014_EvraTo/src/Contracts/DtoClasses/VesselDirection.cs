@@ -6,5 +6,6 @@ namespace EvraTo.Contracts.DtoClasses
     public class VesselDirection
     {
         public string Description { get; set; }
+        public int? PdrWindDirDeg { get; set; }
     }
 }

@@ -87,5 +87,7 @@ namespace EvraTo.Contracts.Custom.Accounts
         public String InhKidNumber { get; set; }
         [DataMember]
         public String PaymentDesc { get; set; }
+        [DataMember]
+        public bool IsAccountingCompanyRateApplicable { get; set; }
     }
 }

@@ -23,5 +23,6 @@ namespace EvraTo.Contracts.Custom.Accounts
         public bool? RollClearAccounts { get; set; }
         public ChartDetailAccountType? ChartAccountType { get; set; }
         public PagingSortsFieldCore SortDetail { get; set; }
+        public bool? IsIncludeFixedAssetOnly { get; set; }
     }
 }

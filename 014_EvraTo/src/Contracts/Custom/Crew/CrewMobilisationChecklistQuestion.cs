@@ -1,4 +1,5 @@
 using System;
+
 namespace EvraTo.Contracts.Custom.Crew
 {
     /// <summary>
@@ -33,5 +34,6 @@ namespace EvraTo.Contracts.Custom.Crew
         public string? AutoFillAnswerValue { get; set; }
         public string? AutoFillAnswerRemark { get; set; }
         public DateTime? CreatedDate { get; set; }
+        public string MctId { get; set; }
     }
 }

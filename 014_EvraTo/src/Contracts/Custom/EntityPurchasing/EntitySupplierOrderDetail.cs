@@ -5,5 +5,6 @@ namespace EvraTo.Contracts.Custom.EntityPurchasing
         public string SupplierOrderId { get; set; }
         public string AccountingCompanyId { get; set; }
         public string OrderNumber { get; set; }
+        public string SupplierOrderStatusId { get; set; }
     }
 }

@@ -10,5 +10,7 @@ namespace EvraTo.Contracts.Custom.EntityPurchasing
         public decimal? UnitPrice { get; set; }
         public decimal? DiscountPercent { get; set; }
         public string Notes { get; set; }
+        public string OrderLineId { get; set; }
+        public string SupplierOrderId { get; set; }
     }
 }

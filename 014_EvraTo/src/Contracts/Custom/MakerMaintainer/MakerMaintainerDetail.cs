@@ -15,5 +15,7 @@ namespace EvraTo.Contracts.Custom.MakerMaintainer
         public string Mobile { get; set; }
         public string Telephone { get; set; }
         public int UsageCount { get; set; }
+        public string CmpId { get; set; }
+        public string CntId { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace EvraTo.Contracts.Custom.PlannedMaintenance
         public string IntervalType { get; set; }
         public int? IntervalValue { get; set; }
         public string EventDescription { get; set; }
+        public string PtvId { get; set; }
+        public bool IsDeleted { get; set; }
     }
 }

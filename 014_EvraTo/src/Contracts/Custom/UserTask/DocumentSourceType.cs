@@ -10,6 +10,9 @@ namespace EvraTo.Contracts.Custom.UserTask
     public enum DocumentSourceType
     {
         EvraToAmazonRepository = 0,
-        EvraToOnBoardingRepository = 10
+        EvraToOnBoardingRepository = 10,
+
+        /// <summary>A document from outside the program's repositories.</summary>
+        External = 20
     }
 }

@@ -39,5 +39,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         /// </summary>
         public List<SeaPassageActivityFuelConsumptionDetails> FuelConsumptionList { get; set; }
         public string EventViewName { get; set; }
+        public DateTime? EventDateTime { get; set; }
     }
 }

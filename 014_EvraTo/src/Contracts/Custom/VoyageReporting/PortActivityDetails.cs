@@ -29,5 +29,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public DateTime? TotalTime { get; set; }
         public string UnBerthStatus { get; set; }
         public DateTime? UnBerthed { get; set; }
+        public string ActivityDescription { get; set; }
     }
 }

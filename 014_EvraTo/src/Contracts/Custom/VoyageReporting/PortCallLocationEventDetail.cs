@@ -21,5 +21,9 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string TimeElapsed { get; set; }
         public DateTime? ToDate { get; set; }
         public decimal? TotalFo { get; set; }
+        public bool? ApplicableForRob { get; set; }
+        public decimal? FwDomestic { get; set; }
+        public decimal? FwTechnical { get; set; }
+        public string vesselId { get; set; }
     }
 }

@@ -18,5 +18,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public DateTime? Date { get; set; }
         public bool IsReadOnly { get; set; }
         public string LookupCode { get; set; }
+        public DateTime? FromDate { get; set; }
+        public DateTime? Todate { get; set; }
     }
 }

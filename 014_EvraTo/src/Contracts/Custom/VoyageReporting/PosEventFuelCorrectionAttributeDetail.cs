@@ -58,6 +58,8 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string ContainerConsumptionTypeName { get; set; }
         public string PlaId { get; set; }
         public string CategoryName { get; set; }
+        public string AttributeType { get; set; }
+        public string RobType { get; set; }
 
 
 

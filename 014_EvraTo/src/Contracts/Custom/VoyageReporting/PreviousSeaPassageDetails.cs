@@ -8,28 +8,28 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     public class PreviousSeaPassageDetails
     {
         public decimal? AftDraft { get; set; }
-        public string AuxLubOilRob { get; set; }
-        public string AuxLuboilCapacity { get; set; }
+        public float? AuxLubOilRob { get; set; }
+        public float? AuxLuboilCapacity { get; set; }
         public float BilgeCapacity { get; set; }
-        public string BilgeRob { get; set; }
-        public string CLOLuboilCapacity { get; set; }
+        public float? BilgeRob { get; set; }
+        public float? CLOLuboilCapacity { get; set; }
         public Nullable<decimal> CharterSpeed { get; set; }
-        public string ClyLubeOilRob { get; set; }
-        public string CrankCaseRob { get; set; }
-        public string CrankLuboilCapacity { get; set; }
+        public float? ClyLubeOilRob { get; set; }
+        public float? CrankCaseRob { get; set; }
+        public float? CrankLuboilCapacity { get; set; }
         public float? DistanceToGo { get; set; }
         public decimal DistanceTravelled { get; set; }
         public decimal? Do { get; set; }
         public float? DoCapacity { get; set; }
         public int? ElectricalLoad { get; set; }
-        public string FWDomesticCapacity { get; set; }
-        public string FWTechnicalCapacity { get; set; }
+        public float? FWDomesticCapacity { get; set; }
+        public float? FWTechnicalCapacity { get; set; }
         public decimal? Fo { get; set; }
         public float? FoCapacity { get; set; }
-        public string FwRob { get; set; }
-        public string FwTech { get; set; }
+        public float? FwRob { get; set; }
+        public float? FwTech { get; set; }
         public string FwdDraft { get; set; }
-        public string GeneralLubOilRob { get; set; }
+        public float? GeneralLubOilRob { get; set; }
         public string GeneralLuboilCapacity { get; set; }
         public decimal? Go { get; set; }
         public float? GoCapacity { get; set; }
@@ -40,14 +40,14 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string MCR { get; set; }
         public decimal? MidDraft { get; set; }
         public string NoonReportFuelROBList { get; set; }
-        public string RobSewageGreyWater { get; set; }
+        public float? RobSewageGreyWater { get; set; }
         public string SewageCapacity { get; set; }
         public string SewageCapacityGreyWater { get; set; }
-        public string SewageRob { get; set; }
+        public float? SewageRob { get; set; }
         public float SlopCapacity { get; set; }
-        public string SlopRob { get; set; }
+        public float? SlopRob { get; set; }
         public float SludgeCapacity { get; set; }
-        public string SludgeRob { get; set; }
+        public float? SludgeRob { get; set; }
         public DateTime? SpaDate { get; set; }
         public float? TotalDistance { get; set; }
         public string TotalRev { get; set; }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace EvraTo.Contracts.Custom.VoyageReporting
 {
     /// <summary>
@@ -5,5 +7,8 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     /// </summary>
     public class SeaPassageCharterDetail
     {
+        public bool IsDailySpeedOrderApplied { get; set; }
+        public bool IsVoyageSpeedOrderApplied { get; set; }
+        public List<SeaPassageActivityFuelConsumptionDetails> FuelConsumptionDetails { get; set; }
     }
 }

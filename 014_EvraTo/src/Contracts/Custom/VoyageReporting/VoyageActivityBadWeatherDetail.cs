@@ -6,5 +6,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public bool BadWeatherAlert { get; set; }
         public int DistanceLog { get; set; }
         public int DistanceOnPassage { get; set; }
+        public string VES_ID { get; set; }
     }
 }

@@ -26,5 +26,8 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string TradeType { get; set; }
         public string VesselId { get; set; }
         public string VoyId { get; set; }
+        public float? Distance { get; set; }
+        public DateTime? AlertAcknowledgementStartDate { get; set; }
+        public string PlkIdActivityStatus { get; set; }
     }
 }

@@ -50,6 +50,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         /// Property identifies the vessel type
         /// </summary>
         public IEnumerable<string> VesselType { get; set; }
+        public string SearchString { get; set; }
 
         /// <summary>
         /// Property identifies the Voyage List Filter default constructor

@@ -11,5 +11,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public DateTime? EndDate { get; set; }
         public string StartPortId { get; set; }
         public string EndPortId { get; set; }
+        public string VesId { get; set; }
     }
 }

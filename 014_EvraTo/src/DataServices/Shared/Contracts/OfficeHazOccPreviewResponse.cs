@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.DataServices.Shared.Contracts
 {
     /// <summary>
@@ -5,5 +7,19 @@ namespace EvraTo.DataServices.Shared.Contracts
     /// </summary>
     public class OfficeHazOccPreviewResponse
     {
+        public string Identifier { get; set; }
+        public string VesselId { get; set; }
+        public string VesselName { get; set; }
+        public string StatusId { get; set; }
+        public string TypeId { get; set; }
+        public DateTime? IncidentDate { get; set; }
+        public string ShipReferenceNumber { get; set; }
+        public string PotentialSeverityId { get; set; }
+        public string ActualSeverityId { get; set; }
+        public bool HasChildReports { get; set; }
+        public string ParentReportId { get; set; }
+        public bool HasParent { get; set; }
+        public bool IsFromPendingActions { get; set; }
+        public IncidentCommon IncidentCommon { get; set; }
     }
 }

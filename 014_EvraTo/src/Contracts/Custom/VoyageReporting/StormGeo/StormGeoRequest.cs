@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.VoyageReporting.StormGeo
 {
     /// <summary>
@@ -5,5 +7,10 @@ namespace EvraTo.Contracts.Custom.VoyageReporting.StormGeo
     /// </summary>
     public class StormGeoRequest
     {
+        public string ActivityId { get; set; }
+        public string VesselId { get; set; }
+        public string ImoNumber { get; set; }
+        public DateTime? StartDate { get; set; }
+        public DateTime? EndDate { get; set; }
     }
 }

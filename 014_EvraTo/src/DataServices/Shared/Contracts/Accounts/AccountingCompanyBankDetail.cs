@@ -23,5 +23,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string ChartDetailAccountNo { get; set; }
         public string InvoicePaymentTypeId { get; set; }
         public string InvoicePaymentType { get; set; }
+        public string CountryIsoA2 { get; set; }
+        public bool IsMultiCurrencyAccount { get; set; }
     }
 }

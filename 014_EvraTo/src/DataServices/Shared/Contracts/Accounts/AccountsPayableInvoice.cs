@@ -29,5 +29,15 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string SupplierId { get; set; }
         public int InvoiceStatusCode { get; set; }
         public InvoicePaymentTypeEnum InvoicePaymentType { get; set; }
+        public string AccountNumber { get; set; }
+        public int AccountNumberCount { get; set; }
+        public string ApPriority { get; set; }
+        public int? CreditDays { get; set; }
+        public string DocumentId { get; set; }
+        public string EttId { get; set; }
+        public string InhOrigin { get; set; }
+        public string InvoiceStatusCodeId { get; set; }
+        public string MatchingInvoiceId { get; set; }
+        public DateTime? PostedDate { get; set; }
     }
 }

@@ -18,5 +18,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public bool FetchIsSupplierCompliance { get; set; }
         public bool FetchDefaultCredit { get; set; }
         public bool ClientBasedSupplierFlag { get; set; }
+        public bool FetchAPValid { get; set; }
+        public bool FetchInterCompany { get; set; }
     }
 }

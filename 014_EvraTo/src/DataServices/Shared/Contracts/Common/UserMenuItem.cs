@@ -18,6 +18,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public bool IsVesForwardPlanningApplicable { get; set; }
         public bool IsVesselWithPostFixture { get; set; }
         public bool IsOptimiserEnabled { get; set; }
+        public string VesselGenType { get; set; }
 
         /// <summary>
         /// A fresh item that names the drills and campaigns: sent where only the vessels of drills

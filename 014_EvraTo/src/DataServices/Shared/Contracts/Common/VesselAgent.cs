@@ -15,5 +15,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string AgentWebAddress { get; set; }
         public string VesselId { get; set; }
         public string VesselPositionId { get; set; }
+        public string AgentPostCode { get; set; }
     }
 }

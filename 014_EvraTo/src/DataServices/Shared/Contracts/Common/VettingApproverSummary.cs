@@ -20,5 +20,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string UpdatedBy { get; set; }
         public DateTime? RenewalDate { get; set; }
         public bool IsOneTimeSupplier { get; set; }
+        public string SubTabSelected { get; set; }
     }
 }

@@ -7,5 +7,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public int? ExperienceInMonths { get; set; }
         public string ExperienceTypeId { get; set; }
         public int OverallExperienceInMonths { get; set; }
+        public string ExperienceCodeShortDescription { get; set; }
     }
 }

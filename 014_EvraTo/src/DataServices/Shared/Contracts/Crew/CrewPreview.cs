@@ -32,5 +32,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public DateTime? AvailableFrom { get; set; }
         public DateTime? ActiveServiceStartDate { get; set; }
         public string Title { get; set; }
+        public string APIClientUserId { get; set; }
+        public string CrewCell { get; set; }
     }
 }

@@ -11,5 +11,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public string RankShortCode { get; set; }
         public string VesselName { get; set; }
         public string VesselType { get; set; }
+        public string PlanningStatusId { get; set; }
     }
 }

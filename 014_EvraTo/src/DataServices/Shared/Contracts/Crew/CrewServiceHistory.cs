@@ -29,5 +29,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public string VesselFlagDesc { get; set; }
         public bool AllowServiceOverlap { get; set; }
         public bool IsOneDayOverlap { get; set; }
+        public string RankDescription { get; set; }
     }
 }

@@ -13,5 +13,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string ProjectId { get; set; }
         public string ProjectName { get; set; }
         public string VesselId { get; set; }
+        public string OrderId { get; set; }
+        public string OrderTitle { get; set; }
+        public string VesselName { get; set; }
     }
 }

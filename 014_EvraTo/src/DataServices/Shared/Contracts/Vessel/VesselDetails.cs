@@ -17,5 +17,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Vessel
         public string VesselEnginesSpecification { get; set; }
         public List<string> VlkIds { get; set; }
         public string AccountingCompanyId { get; set; }
+        public bool IsOptimiserEnabled { get; set; }
     }
 }

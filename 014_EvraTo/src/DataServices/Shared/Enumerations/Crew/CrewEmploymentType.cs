@@ -125,6 +125,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Crew
         SPOT,
 
         [EnumValueData(Name = "Office", KeyValue = "Office")]
-        Office
+        Office,
+
+        [EnumValueData(Name = "Casual", KeyValue = "Casual")]
+        Casual,
+
+        [EnumValueData(Name = "Contract", KeyValue = "Contract")]
+        Contract
     }
 }

@@ -65,6 +65,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.GrossPayroll
         SeniorityMonths,
 
         [EnumValueData(Name = "Seniority Years", KeyValue = "SeniorityYears")]
-        SeniorityYears
+        SeniorityYears,
+
+        [EnumValueData(Name = "Company Seniority Allowance", KeyValue = "CompanySeniorityAllowance")]
+        CompanySeniorityAllowance,
+
+        [EnumValueData(Name = "Rank Seniority Allowance", KeyValue = "RankSeniorityAllowance")]
+        RankSeniorityAllowance
     }
 }

@@ -88,6 +88,19 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         [EnumValueData(KeyValue = "SYST00000040", Name = "Certificate")]
         Certificate,
         [EnumValueData(Name = "Certificate Type Job", KeyValue = "CertificateTypeJob")]
-        CertificateTypeJob = 1
+        CertificateTypeJob = 1,
+
+        /// <summary>
+        /// The certificate job type under the plural name the jobs maintainer uses.
+        /// </summary>
+        [EnumValueData(KeyValue = "SYST00000040", Name = "Certificate")]
+        Certificates = Certificate,
+
+        /// <summary>
+        /// AMS tasks and condition-based maintenance (CBM) jobs, as the jobs and component
+        /// maintainers name them; no file gives their keys, so they carry none yet.
+        /// </summary>
+        AmsTasks = 25,
+        CBM = 26
     }
 }

@@ -58,6 +58,13 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         DGConsumption = 8,
 
         /// <summary>
+        /// The DG (diesel generator) consumption attribute under the name the port noon report uses
+        /// (same value and key, so either name resolves to the same key).
+        /// </summary>
+        [EnumValueData(Name = "DG Consumption", KeyValue = "GLAS00000010")]
+        DieselGeneratorDG = DGConsumption,
+
+        /// <summary>
         /// Other attribute.
         /// </summary>
         [EnumValueData(Name = "Other", KeyValue = "GLAS00000011")]

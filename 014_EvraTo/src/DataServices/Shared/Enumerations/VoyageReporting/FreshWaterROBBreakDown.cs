@@ -20,6 +20,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         PreviousROB = 2,
 
         /// <summary>
+        /// The previous ROB attribute under the spelling the port call fresh water details use.
+        /// </summary>
+        [EnumValueData(Name = "Previous ROB", KeyValue = "GLAS00000005")]
+        PreviousRob = PreviousROB,
+
+        /// <summary>
         /// Previous event production attribute.
         /// </summary>
         [EnumValueData(Name = "Previous events prod.", KeyValue = "GLAS00000051")]

@@ -194,6 +194,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         [EnumValueData(Name = "Propane", KeyValue = "Propane")]
         Propane = 83,
         [EnumValueData(Name = "Butane", KeyValue = "Butane")]
-        Butane = 84
+        Butane = 84,
+        [EnumValueData(Name = "LSIFO", KeyValue = "LSIFO")]
+        LSIFO = 85,
+        [EnumValueData(Name = "HSIFO", KeyValue = "HSIFO")]
+        HSIFO = 86
     }
 }
