@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public GenericJobDescriptionResponseViewModel()
+        {
+        }
+
         public GenericJobDescriptionResponseViewModel(GenericJobDescriptionResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
@@ -53,6 +57,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="GenericJobDescriptionResponse.JobDescriptionId"/>
+        /// </summary>
+        public string JobDescriptionId
+        {
+            get { return Entity != null ? Entity.JobDescriptionId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JobDescriptionId, value))
+                {
+                    Entity.JobDescriptionId = value;
+                    RaisePropertyChanged(() => JobDescriptionId);
+                }
+            }
+        }
         #endregion
     }
 }

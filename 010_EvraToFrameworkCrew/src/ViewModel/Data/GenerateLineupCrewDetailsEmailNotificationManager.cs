@@ -9,13 +9,13 @@ using HandlebarsDotNet;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Crew.ViewModel.Data.Helper;
 using EvraTo.Framework.Resource.Helpers;
+using EmailTemplateDetail = EvraTo.Contracts.Custom.Common.EmailTemplateDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Data
 {

@@ -13,13 +13,9 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.DataServices.Shared.Contracts.Custom;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.Module.ViewModel.Activity;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.Views;
-using EvraTo.Framework.Common.Module.Views.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.DataServices.Shared.Enumerations;
@@ -34,13 +30,14 @@ using EvraTo.Framework.Common.Model.Marine.PMSOrders;
 using EvraTo.Framework.Common.Model.Marine.PMSWorkBasket;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.Common.Model.Masters.Logbook;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
 using DataEnumerations = EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using VesModuleAssociationDetail = EvraTo.Framework.Common.Model.Marine.VesModuleAssociationDetail;
+using LinkedModuleDetailRequest = EvraTo.Framework.Common.Model.Marine.PMSOrders.LinkedModuleDetailRequest;
 
 #endregion
 

@@ -6,8 +6,7 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Exceptions;
-using EvraTo.Framework.Common.Messages;
+using static EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.AccountMaintenance.Model;
@@ -92,7 +91,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Lookups
             return new SortDefinitionCollection(new List<SortDefinition>
             {
                 new SortDefinition("Name", VesselFieldIndex.VesName),
-                new SortDefinition("Management type", VesselManagementOfficeTypeFieldIndex.ManagementOfficeTypeName),
+                new SortDefinition("Management type", VesselManagementOfficeTypeFieldIndex.VmoDesc),
             });
         }
         #endregion

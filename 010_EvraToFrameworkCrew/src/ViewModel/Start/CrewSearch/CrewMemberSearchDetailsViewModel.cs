@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Interfaces;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.ViewModel;
@@ -16,13 +15,11 @@ using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using EvraTo.Framework.Crew.ViewModel.CrewDashboard;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Crew.ViewModel.Start.Documents;
 using System.Windows.Media;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.Framework.Common.Model.Search;
 using EvraTo.DataServices.Shared.Enumerations;
 using System.IO;
 using System.Windows.Media.Imaging;
@@ -31,6 +28,7 @@ using EvraTo.Contracts.Custom.Document;
 using EvraTo.Framework.Common.Model.CrewCompliance;
 using System.Threading;
 using System.Threading.Tasks;
+using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 {

@@ -11,13 +11,13 @@ using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Model.Navigation;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using Telerik.Windows.Controls.GridView;
+using RecruitmentTrackingSearchRequest = EvraTo.Framework.Common.Model.Crew.RecruitmentTrackingSearchRequest;
 
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking

@@ -170,12 +170,30 @@ namespace EvraTo.Framework.Common.ViewModel
 
         public void AddIsDirty()
         {
+            bool wasDirty = IsDirty;
             NavigationContext?.AddIsDirty(_id);
+            if (IsDirty != wasDirty)
+            {
+                OnOwnIsDirtyChanged();
+            }
         }
 
         public void ClearIsDirty()
         {
+            bool wasDirty = IsDirty;
             NavigationContext?.RemoveIsDirty(_id);
+            if (IsDirty != wasDirty)
+            {
+                OnOwnIsDirtyChanged();
+            }
+        }
+
+        /// <summary>
+        /// Called after this view model's own dirty mark was added or removed (entity wrappers
+        /// pass it on to their OnIsDirtyChanged).
+        /// </summary>
+        internal virtual void OnOwnIsDirtyChanged()
+        {
         }
 
         /// <summary>
@@ -283,7 +301,7 @@ namespace EvraTo.Framework.Common.ViewModel
         /// True when no rule reports an error now; it runs the rules without raising anything, so
         /// it can be read from inside change handlers (Validate is what shows the errors).
         /// </summary>
-        public bool IsValid => _propertyValidations.Values.All(rule => string.IsNullOrWhiteSpace(rule()));
+        public virtual bool IsValid => _propertyValidations.Values.All(rule => string.IsNullOrWhiteSpace(rule()));
 
         /// <summary>
         /// Drops every rule and error, so the rules can be added again from the start.

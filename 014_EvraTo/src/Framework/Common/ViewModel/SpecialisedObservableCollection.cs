@@ -35,6 +35,7 @@ namespace EvraTo.Framework.Common.ViewModel
         private bool _isClean;
         private T _selectedItem;
         private ObservableCollection<T> _selectedItems;
+        private int _selectedItemCount;
 
         #endregion
 
@@ -116,6 +117,22 @@ namespace EvraTo.Framework.Common.ViewModel
         }
 
         public ObservableCollection<T> SelectedItems => _selectedItems;
+
+        /// <summary>
+        /// Every item, also those a view's filter hides (the filter works on the view, not on the
+        /// list).
+        /// </summary>
+        public List<T> ItemsUnFiltered => this.ToList();
+
+        /// <summary>
+        /// How many items are selected: set when the selection changes, and by owners that count
+        /// their ticked items themselves.
+        /// </summary>
+        public int SelectedItemCount
+        {
+            get { return _selectedItemCount; }
+            set { Set(() => SelectedItemCount, ref _selectedItemCount, value); }
+        }
 
         /// <summary>
         /// True until the first load of the items has run; the loading code clears it.
@@ -279,6 +296,31 @@ namespace EvraTo.Framework.Common.ViewModel
         }
 
         /// <summary>
+        /// Empties the list, with one notification.
+        /// </summary>
+        public void ClearList()
+        {
+            Reset();
+        }
+
+        /// <summary>
+        /// Empties the list on the UI thread (the dispatcher of the application), with one
+        /// notification, so a list bound to a view can be cleared from a worker thread.
+        /// </summary>
+        public void ClearOnUI()
+        {
+            var dispatcher = System.Windows.Application.Current?.Dispatcher;
+            if (dispatcher == null || dispatcher.CheckAccess())
+            {
+                Reset();
+            }
+            else
+            {
+                dispatcher.Invoke(Reset);
+            }
+        }
+
+        /// <summary>
         /// Empties the collection with one notification.
         /// </summary>
         public virtual void Reset()
@@ -343,8 +385,17 @@ namespace EvraTo.Framework.Common.ViewModel
         public virtual void SelectedItemsChanged(ObservableCollection<T> selectedItems)
         {
             _selectedItems = selectedItems;
+            SelectedItemCount = selectedItems != null ? selectedItems.Count : 0;
             RaisePropertyChanged(() => SelectedItems);
             OnSelectedItemsChanged?.Invoke();
+        }
+
+        /// <summary>
+        /// Selects the given items from code, as if the user had selected them.
+        /// </summary>
+        public virtual void MarkSelectedItems(ObservableCollection<T> selectedItems)
+        {
+            SelectedItemsChanged(selectedItems);
         }
 
         /// <summary>
@@ -418,6 +469,26 @@ namespace EvraTo.Framework.Common.ViewModel
         public void ClearIsDirty()
         {
             NavigationContext?.RemoveIsDirty(_id);
+        }
+
+        /// <summary>
+        /// True while this collection's own mark is in its context's dirty list; setting it adds
+        /// or removes that mark.
+        /// </summary>
+        public bool IsDirty
+        {
+            get { return NavigationContext?.IsDirtyInfo?.Contains(_id) == true; }
+            set
+            {
+                if (value)
+                {
+                    AddIsDirty();
+                }
+                else
+                {
+                    ClearIsDirty();
+                }
+            }
         }
 
         #endregion

@@ -18,10 +18,10 @@ using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
-using EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
+using EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.ImportCII
 {
@@ -407,7 +407,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.ImportCII
             }
 
             string errMsg = null;
-            var importList = SharedFunctions.ImportExcelFile(ref errMsg);
+            var importList = SharedFunctions.ImportExcelFile(out errMsg);
 
             // A reported error stops the import, after the list has already been cleared.
             if (!string.IsNullOrEmpty(errMsg))

@@ -6,8 +6,7 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Helpers;
 using EvraTo.Framework.AccountsPayable.Model;
-using EvraTo.Framework.AccountsPayable.Model.DataQuery.AccountsPayableInvoice;
-using EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.ConfirmPaymentConsolidated.ConfirmPaymentSubTabConsolidated;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubViewModels;
 using EvraTo.Framework.Common.Messaging;
@@ -27,8 +26,8 @@ using Messages = EvraTo.Framework.AccountsPayable.Model.Messages;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using System.Collections.ObjectModel;
-using EvraTo.Framework.Common.Queue.Enumerations;
 using EvraTo.Contracts.DtoClasses;
+using SharedFunctions = EvraTo.Framework.AccountsPayable.Model.SharedFunctions;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.ConfirmPaymentConsolidated
 {

@@ -11,12 +11,9 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.Module.ViewModel.Menu;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.DataServices.Shared.PagedRequester.Classes;
-using EvraTo.DataServices.Shared.PagedRequester.Constants;
 using EvraTo.Framework.AccountsPayable.ViewModel.Data;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.ConfirmPayment.ConfirmPaymentSubTab;
 using EvraTo.Framework.Common.Helpers;
@@ -24,7 +21,7 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.Document;
 using AccountsPayableInvoice = EvraTo.DataServices.Shared.Contracts.Accounts.AccountsPayableInvoice;
-using EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
 using System.Data;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using System.IO;
@@ -45,6 +42,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using System.Windows.Media;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 #endregion
 

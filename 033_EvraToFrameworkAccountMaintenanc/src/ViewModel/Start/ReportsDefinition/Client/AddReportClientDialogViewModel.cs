@@ -26,16 +26,12 @@ using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.DataAttributes;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.DataServices.Shared.Request.Common.Document;
 using EvraTo.Framework.AccountMaintenance.Model;
-using EvraTo.Framework.AccountMaintenance.Model.Start.ReportDefinition;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Data;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
-using EvraTo.Framework.AccountMaintenance.ViewModel.Data.Mapping.Start;
+using static EvraTo.Framework.AccountMaintenance.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.Model;
-using EvraTo.Framework.Common.Module.ViewModel.Start;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
@@ -43,7 +39,6 @@ using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
 using Cell = Telerik.Windows.Documents.Spreadsheet.Model.Cell;
 using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
-using MessageBox = EvraTo.Framework.Common.MessageBox;
 using RelayCommand = GalaSoft.MvvmLight.Command.RelayCommand;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.Client

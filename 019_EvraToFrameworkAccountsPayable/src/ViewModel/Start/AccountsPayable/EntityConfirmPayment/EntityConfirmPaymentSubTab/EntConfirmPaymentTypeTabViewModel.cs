@@ -15,13 +15,12 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountsPayable.Model;
-using EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.ConfirmPayment.ConfirmPaymentSubTab;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubViewModels;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.Helper.Data;
-using EvraTo.Framework.Common.Module.Patterns.Datagrid;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
@@ -34,6 +33,7 @@ using Telerik.Windows.Controls;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using GalaSoft.MvvmLight.Threading;
+using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.EntityConfirmPayment.EntityConfirmPaymentSubTab
 {
