@@ -15,7 +15,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string NoonReportVesselDraft { get; set; }
         public string NoonReportWeather { get; set; }
         public string NoonReportConsumptionCapacityRob { get; set; }
-        public NoonReportFuelRob FuelRob { get; set; }
+        public List<PortEventAttributeDetail> FuelRob { get; set; }
         public List<NoonReportComment> NoonComments { get; set; }
         public List<SeapassageNoonSynopsis> NoonSynopsis { get; set; }
         public List<SeaPassageBreak> SeaPassageBreaks { get; set; }
