@@ -19,7 +19,6 @@ using EvraTo.DataServices.Shared.Enumerations.GrossPayroll;
 using EvraTo.DataServices.Shared.Helpers;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using Telerik.Windows.Controls;
-using static EvraTo.Framework.Common.Services.ExportService;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Allotments
 {

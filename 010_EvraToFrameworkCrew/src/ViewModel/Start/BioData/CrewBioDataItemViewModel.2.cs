@@ -19,6 +19,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Start.SubViewModels;
 using EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
+using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
 {

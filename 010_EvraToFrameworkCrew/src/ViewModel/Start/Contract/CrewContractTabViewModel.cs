@@ -27,6 +27,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.Custom.GrossPayroll;
+using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 {

@@ -7,6 +7,7 @@ using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 {
     public partial class CrewWageTabViewModel : TabItemViewModel

@@ -31,6 +31,7 @@ using Telerik.Windows.Documents.Spreadsheet.Utilities;
 using Telerik.Windows.Documents.Spreadsheet.Model;
 using Telerik.Windows.Documents.Spreadsheet.PropertySystem;
 using EvraTo.Framework.Common.Model.Crew;
+using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 {

@@ -31,6 +31,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Contracts.Custom.Crew;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts.Custom.Common;
+using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 {

@@ -17,6 +17,7 @@ using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Resource.Properties;
 using EvraTo.DataServices.Shared.Enumerations.Document;
+using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

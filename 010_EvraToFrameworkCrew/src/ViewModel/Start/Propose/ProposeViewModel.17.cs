@@ -13,6 +13,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.Model;
 using EvraTo.Framework.Crew.ViewModel.Data;
+using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Propose

@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using Telerik.Windows.Documents.Spreadsheet.Model;
+using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Service
 {
