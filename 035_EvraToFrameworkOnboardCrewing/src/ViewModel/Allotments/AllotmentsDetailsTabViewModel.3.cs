@@ -8,18 +8,8 @@ using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Allotments
 {
-    public class AllotmentsDetailsTabViewModel : TabItemViewModel
+    public partial class AllotmentsDetailsTabViewModel : TabItemViewModel
     {
-        private bool _performResetAvailableBalance = false;
-
-        /// <summary>
-        /// Selected Account Information
-        /// </summary>
-        public AccountStatusDetail SelectedAccountDetails { get; set; }
-
-        public OnboardCrewAllotmentCollectionViewModel ConfirmedList { get; set; }
-
-        public OnboardCrewAllotmentCollectionViewModel AllotmentList { get; set; }
         private void ResetAvailableBalance()
         {
             // Runs only when the flag is set and there are pending rows; otherwise balances are

@@ -243,7 +243,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
 
         #endregion
 
-        public AccountTransactionCollectionViewModel(INavigationContext context,DateTime? selectableStartDate, AccountStatusDetail selectedAccount)
+        public AccountTransactionCollectionViewModel(INavigationContext context,DateTime? selectableStartDate = null, AccountStatusDetail selectedAccount = null)
             : base(context)
         {
             if (selectedAccount != null)

@@ -20,7 +20,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
         #region Constructors
 
         public OBCrewAllotmentDetailEntityViewModel(Contracts.Custom.CrewOnBoard.OBCrewAllotmentDetailResponse entity,INavigationContext context,
-            bool isStartMarkingDirty)
+            bool isStartMarkingDirty = true)
             : base(entity, context, false)
         {
             // LastAmount keeps the amount as loaded, before any edit.
@@ -100,7 +100,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
         #region Status
         public string Status
         {
-            get { return TransactionStatus.HasValue ? GetDescription(TransactionStatus.Value) : null; }
+            get { return TransactionStatus.HasValue ? EnumsHelper.GetDescription(TransactionStatus.Value) : null; }
         }
         #endregion
 

@@ -62,7 +62,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
             get { return _isColumnLoaded; }
             set { Set(() => IsColumnLoaded, ref _isColumnLoaded, value); }
         }
-        public OnboardCrewAllotmentCollectionViewModel(INavigationContext context, string vesselId, string payId, string vesselCurrency, string oAHId, DateTime? transactionDate, Action raiseCommandChanged, SpecialisedObservableCollection<OBCrewAllotmentDetailEntityViewModel> pendingAllotment, AccountStatusDetail accountDetails, List<OBCrewAllotmentDetailEntityViewModel> currentConfirmedAllotment, List<string> officeCurrencies)
+        public OnboardCrewAllotmentCollectionViewModel(INavigationContext context, string vesselId, string payId, string vesselCurrency, string oAHId, DateTime? transactionDate, Action raiseCommandChanged, SpecialisedObservableCollection<OBCrewAllotmentDetailEntityViewModel> pendingAllotment, AccountStatusDetail accountDetails, List<OBCrewAllotmentDetailEntityViewModel> currentConfirmedAllotment = null, List<string> officeCurrencies = null)
             : base(context)
         {
             _vesselId = vesselId;
