@@ -13,6 +13,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public EnvironmentAdditionalDetailEventMappingResponseViewModel()
+        {
+        }
+
         public EnvironmentAdditionalDetailEventMappingResponseViewModel(EnvironmentAdditionalDetailEventMappingResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
@@ -142,6 +146,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="EnvironmentAdditionalDetailEventMappingResponse.EamIsActive"/>
+        /// </summary>
+        public bool EamIsActive
+        {
+            get { return Entity != null ? Entity.EamIsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EamIsActive, value))
+                {
+                    Entity.EamIsActive = value;
+                    RaisePropertyChanged(() => EamIsActive);
+                }
+            }
+        }
         #endregion
     }
 }

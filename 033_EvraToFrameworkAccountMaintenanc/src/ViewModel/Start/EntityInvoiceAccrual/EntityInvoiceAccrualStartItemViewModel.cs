@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.Common.Module.Controls;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
@@ -18,7 +17,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.System;
 using EvraTo.Framework.Resource;
 using System;
 using System.Collections.Generic;
@@ -26,6 +24,7 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
 using System.Linq;
 using EvraTo.Framework.Common.ViewModel;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityInvoiceAccrual
 {
