@@ -26,7 +26,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition
         public Action OnSelectedItemsChange;
         private Action _raiseNoItemFoundLabelChanges;
         private List<string> _rdhIdsList;
-        public MappedRDFleetCollectionViewModel(INavigationContext navigationContext, Action raiseNoItemFoundLabelChanges)
+        public MappedRDFleetCollectionViewModel(INavigationContext navigationContext, Action raiseNoItemFoundLabelChanges = null)
             : base(navigationContext, false)
         {
             _raiseNoItemFoundLabelChanges = raiseNoItemFoundLabelChanges;

@@ -67,7 +67,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.RunningCostRecalcu
         #region Constructor
 
         public RCRecalcLogsDialogViewModel()
-            : base(modelName: "Running Cost Recalculation Logs"
+            : base(title: "Running Cost Recalculation Logs"
                 , description: "Running Cost Recalculation Logs"
                 , icon: null)
         {

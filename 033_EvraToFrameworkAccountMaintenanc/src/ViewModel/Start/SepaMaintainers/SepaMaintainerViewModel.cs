@@ -25,7 +25,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.SepaMaintainers
         #region Constructor & Destructor
 
         public SepaMaintainerViewModel()
-            : base(modelName: "SEPA Maintainer", description: "SEPA Maintainer", icon: new ResourceIcon("GlobeGeometry"))
+            : base(title: "SEPA Maintainer", description: "SEPA Maintainer", icon: new ResourceIcon("GlobeGeometry"))
         {
         }
         #endregion

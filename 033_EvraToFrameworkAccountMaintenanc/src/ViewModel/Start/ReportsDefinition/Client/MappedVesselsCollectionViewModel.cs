@@ -41,7 +41,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
         }
         #endregion properties
 
-        public MappedVesselsCollectionViewModel(INavigationContext navigationContext, RDCoyRequest rDCoyRequest, Action raiseNoItemFoundLabelChanges) : base(navigationContext)
+        public MappedVesselsCollectionViewModel(INavigationContext navigationContext, RDCoyRequest rDCoyRequest, Action raiseNoItemFoundLabelChanges = null) : base(navigationContext)
         {
             AutoPage = true;
             SearchRequest = new RDCoyRequest();
