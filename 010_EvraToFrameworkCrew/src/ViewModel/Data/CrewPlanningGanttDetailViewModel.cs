@@ -12,31 +12,24 @@ using Telerik.Windows.Controls.ScheduleView;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.DataServices.Shared.Contracts.Crewing;
-using EvraTo.DataServices.Shared.DataServiceEntities.ClassHelpers;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Enumerations.Cred;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.DataServices.Shared.Enumerations.Crewing;
-using EvraTo.DataServices.Shared.Enumerations.Reports.Crew;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.Helper;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
-using EvraTo.Framework.Common.Module.Helper.DataService;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Crew.Helpers;
 using EvraTo.Framework.Crew.ViewModel.Data.Helper;
 using EvraTo.Framework.Crew.ViewModel.Data.Interface;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EnumsHelper = EvraTo.DataServices.Shared.Enumerations.EnumsHelper;
 using Constants = EvraTo.Framework.Resource.Helpers.Constants;
 using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Data
 {

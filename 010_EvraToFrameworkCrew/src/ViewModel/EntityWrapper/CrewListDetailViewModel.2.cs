@@ -10,7 +10,6 @@ using Telerik.Windows.Controls.GridView;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Framework.Crew.Enumerations;
 using EvraTo.Framework.Crew.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model;
@@ -24,8 +23,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using System.Windows.Controls;
 using Telerik.Windows.Controls.ScheduleView;
 using Telerik.Windows.Documents.Spreadsheet.Formatting;
-using EvraTo.Framework.Crew.Model.Pairing;
-using EvraTo.Framework.Crew.ViewModel.Grid;
 
 namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
 {
@@ -421,7 +418,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             if (Entity != null && !string.IsNullOrWhiteSpace(Entity.OnboardCrewDocumentShortCodes))
             {
                 // { FIRST ShortCode, SECOND DESCRIPTION }{ THIRD ShortCode, FOURTH DESCRIPTION }
-                var items = Entity.OnboardCrewDocumentShortCodes.Split('£').Select(x => { var i = x.Split('¦'); return new w<string, string>(i[0], i[1]); });
+                var items = Entity.OnboardCrewDocumentShortCodes.Split('£').Select(x => { var i = x.Split('¦'); return new { ShortCode = i[0], Description = i[1] }; });
                 // Short codes are joined with commas for the cell text. For example, entries
                 // "A¦Alpha" and "B¦Beta" give "A,B".
                 OnboardCrewDocumentShortCodes = string.Join(",", items.Select(entry => entry.ShortCode));
@@ -432,7 +429,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             if (Entity != null && !string.IsNullOrWhiteSpace(Entity.RelieverCrewDocumentShortCodes))
             {
                 // { FIRST ShortCode, SECOND DESCRIPTION }{ THIRD ShortCode, FOURTH DESCRIPTION }
-                var itemsReliver = Entity.RelieverCrewDocumentShortCodes.Split('£').Select(x => { var i = x.Split('¦'); return new w<string, string>(i[0], i[1]); });
+                var itemsReliver = Entity.RelieverCrewDocumentShortCodes.Split('£').Select(x => { var i = x.Split('¦'); return new { ShortCode = i[0], Description = i[1] }; });
                 RelieverCrewDocumentShortCodes = string.Join(",", itemsReliver.Select(entry => entry.ShortCode));
                 RelieverCrewDocumentTooltip = string.Join(System.Environment.NewLine, itemsReliver.Select(x => $"{x.ShortCode} - {x.Description}"));
             }

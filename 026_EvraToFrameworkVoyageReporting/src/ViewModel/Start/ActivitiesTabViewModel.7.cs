@@ -8,30 +8,15 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Common;
-using EvraTo.Contracts.Custom.License;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.LintingConstant;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
-using EvraTo.Framework.Common.ModuleNavigation.CII;
-using EvraTo.Framework.Common.ModuleNavigation.CorrespondenceIndex;
-using EvraTo.Framework.Common.ModuleNavigation.Delay;
-using EvraTo.Framework.Common.ModuleNavigation.NavigateContract;
-using EvraTo.Framework.Common.ModuleNavigation.NavigateEvent;
-using EvraTo.Framework.Common.ModuleNavigation.OffHire;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
-using EvraTo.Framework.Common.Module.Constants;
-using EvraTo.Framework.Common.Module.Enumerations;
-using EvraTo.Framework.Common.Module.Helpers;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.UC;
-using EvraTo.Framework.Common.Module.UC.Popup;
-using EvraTo.Framework.Common.Module.UC.StateCouncilPopup;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Data;
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 
@@ -275,7 +260,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
             }
             // The token and handler must match the registration exactly, or refresh messages would
             // keep reaching this cleaned-up instance.
-            Messenger.Default.Unregister<bool>(this, Common.Constant.RefeshPortAlertHeaderDetails, RefreshPortAlertDetails);
+            Messenger.Default.Unregister<bool>(this, Constant.RefeshPortAlertHeaderDetails, RefreshPortAlertDetails);
             CleanupProgess();
             // The base cleanup runs last, after every member of this class has been released.
             base.Cleanup();

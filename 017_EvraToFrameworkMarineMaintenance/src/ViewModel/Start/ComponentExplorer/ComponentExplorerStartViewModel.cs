@@ -17,8 +17,9 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.MarineMaintenance.Messages;
+using static EvraTo.Framework.MarineMaintenance.Messages;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentExplorer
 {   
