@@ -10,7 +10,6 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.PMSLibrary;
 using EvraTo.Framework.Common.Module.ViewModel.PMSLibrary;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Response;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Threading;

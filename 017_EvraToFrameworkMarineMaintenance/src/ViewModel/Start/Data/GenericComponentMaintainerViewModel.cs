@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.Contracts.ComponentMaintainer;
-using EvraTo.Framework.Common.CustomCollection;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data

@@ -16,21 +16,14 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Utilities.DataIO;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Home.Agent;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ModuleNavigation.DrillsAndCampaigns;
-using EvraTo.Framework.Resource.Lang;
 using EvraTo.Contracts.Custom.DrillCampaign;
-using EvraTo.Contracts.Custom.Administration;
-using EvraTo.Framework.Common.ModuleNavigation.Dashboard;
-using EvraTo.Framework.Common.Module.ViewModel.Resource;
-using EvraTo.Framework.Common.ViewModel.Common;
 #endregion
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data

@@ -7,34 +7,22 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.Base;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Constants;
-using EvraTo.Framework.Common.Enums;
 using EvraTo.Framework.Common.Model.Marine.DrillCampaignMaintainer;
-using EvraTo.Framework.Common.Model.Vessel;
 using EvraTo.Framework.Common.Module.Messages;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.DrillCampaignMaintainer;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
-using EvraTo.Framework.Common.ReportService;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.Interface;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Action;
-using EvraTo.Framework.Common.ViewModel.EventArgs;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Common.ViewModel.Router;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Approval.ReportFolder;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Planning.PlanningMaintainer;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.Resource.Language.Editable;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMaintainer
 {

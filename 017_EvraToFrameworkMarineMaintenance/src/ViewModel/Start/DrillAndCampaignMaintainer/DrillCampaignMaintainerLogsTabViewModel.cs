@@ -7,8 +7,6 @@ using Telerik.Windows.Documents.FormatProviders.Txt;
 using EvraTo.Contracts.Custom.DrillCampaign;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Common.Constants;
-using EvraTo.Framework.Common.Enums;
 using EvraTo.Framework.Common.Module.Messages;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
@@ -17,12 +15,7 @@ using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Action;
-using EvraTo.Framework.Common.ViewModel.EventArgs;
-using EvraTo.Framework.Common.ViewModel.Router;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Planning.PlanningMaintainer;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.Resource.Language.Editable;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMaintainer
 {

@@ -8,11 +8,9 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Data;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Logbook;
 using EvraTo.Framework.Resource.Controls;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JSALibrary

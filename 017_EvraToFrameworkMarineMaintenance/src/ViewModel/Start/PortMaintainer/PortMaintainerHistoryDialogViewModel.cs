@@ -6,7 +6,6 @@ using System;
 using System.Linq;
 using EvraTo.Contracts.Custom.Maintainer;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.ModuleViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel.PortOrLocationMaintainer;
 using EvraTo.Framework.Common.ViewModel;

@@ -9,7 +9,6 @@ using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Document;
-using EvraTo.Framework.Common.ExtensionMethods;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Port;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
@@ -21,7 +20,6 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.Patterns.Collection;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
-using EvraTo.Framework.MarineMaintenance.Resources.PortMaintainer;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PortMaintainer
 {

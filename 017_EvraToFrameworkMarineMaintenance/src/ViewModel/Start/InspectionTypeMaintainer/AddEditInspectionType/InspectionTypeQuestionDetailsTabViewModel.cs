@@ -4,17 +4,14 @@ using System.Linq;
 
 using GalaSoft.MvvmLight;
 
-using EvraTo.Framework.Common.DataService;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Messages;
 using EvraTo.Contracts.Custom.Inspections;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 
-using EvraTo.Framework.Resource.Marine_Maintenance.Constant;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionTypeMaintainer.AddEditInspectionType
 {
