@@ -1,8 +1,7 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
-using EvraTo.Framework.Common.Converter.DataServices;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Resource.Converters;
 
 namespace EvraTo.Framework.Budget.Converters

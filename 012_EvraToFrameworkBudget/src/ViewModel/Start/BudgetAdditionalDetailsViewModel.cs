@@ -14,7 +14,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Budget.Service;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.Framework.Common.ViewModel.DataGrid;
 using EvraTo.Contracts.Generics;

@@ -19,7 +19,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Converters;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Budget;
 using EvraTo.Framework.Common.Model.Contracts;

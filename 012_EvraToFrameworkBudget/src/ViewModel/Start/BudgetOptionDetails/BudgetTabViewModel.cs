@@ -22,7 +22,7 @@ using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Crews.D
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Technical.Account;
 using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Technical.Lubeoils;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Common.ViewModel.ListItemComparers;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails

@@ -9,7 +9,7 @@ using EvraTo.Framework.Common.ViewModel.Module;
 using EvraTo.Framework.Common.ViewModel.Popup;
 using EvraTo.Framework.Budget.ViewModel.Start.CreateBudgetOption;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Framework.Budget.ViewModel.Data;
 

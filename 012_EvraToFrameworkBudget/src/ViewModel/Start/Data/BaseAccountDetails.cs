@@ -3,13 +3,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EvraTo.DataServices.Shared;
-using EvraTo.Framework.Common.Model.Crud;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.Region;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Common.Util;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Data
 {

@@ -5,11 +5,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.Budget;
 
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Budget.ViewModel.View.Data;
 using System.Windows;
-using EvraTo.Framework.Budget.ViewModel.Start.Common;
-using EvraTo.Framework.Budget.Common.Message.Start.Data;
-using EvraTo.Framework.Budget.ViewModel.Popup;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Data
 {

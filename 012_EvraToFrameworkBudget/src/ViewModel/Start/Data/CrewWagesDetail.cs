@@ -4,7 +4,6 @@ using System;
 using System.Globalization;
 using System.Linq;
 
-using EvraTo.Contracts.Custom.Support;
 using EvraTo.Framework.Common.Services;
 
 using EvraTo.Framework.Common.ViewModel;

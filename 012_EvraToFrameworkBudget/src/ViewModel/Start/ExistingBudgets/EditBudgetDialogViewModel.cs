@@ -8,7 +8,7 @@ using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Finance;

@@ -1,6 +1,6 @@
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

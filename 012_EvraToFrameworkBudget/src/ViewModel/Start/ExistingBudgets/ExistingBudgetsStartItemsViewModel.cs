@@ -11,7 +11,7 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Budget.Module.ModuleNavigation;
 using EvraTo.Framework.Budget.Service;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Budget.ViewModel.Start.Lookups;
 using EvraTo.Framework.Budget.Service.Service;
 using EvraTo.Framework.Common.Messaging;

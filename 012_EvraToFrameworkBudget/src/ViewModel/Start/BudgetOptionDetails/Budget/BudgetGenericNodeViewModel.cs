@@ -5,7 +5,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
     using DataServices.Shared.Enumerations.Accounts;
     using Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Crews;
     using Framework.Budget.ViewModel.Start.Data;
-    using Framework.Budget.ViewModel.Start.Data.Enumerations;
+    using static Framework.Budget.ViewModel.Start.Data.Enumerations;
     using Framework.Common.Module.Patterns.GlobalSearch;
     using Framework.Common.Module.Patterns.ListDetailView;
     using Framework.Common.Module.Patterns.Report;

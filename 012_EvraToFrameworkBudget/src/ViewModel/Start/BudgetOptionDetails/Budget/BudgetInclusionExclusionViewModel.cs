@@ -12,7 +12,7 @@ using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
 {

@@ -8,7 +8,7 @@ using EvraTo.Contracts.Custom.Budget;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Crews;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -32,7 +32,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.BudgetAnal
     using EvraTo.Framework.Budget.Model;
     using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget;
     using EvraTo.Framework.Budget.ViewModel.Start.Data;
-    using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+    using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
     using EvraTo.Framework.Common.Comparer;
     using EvraTo.Framework.Common.Messaging;
     using EvraTo.Framework.Common.Model;

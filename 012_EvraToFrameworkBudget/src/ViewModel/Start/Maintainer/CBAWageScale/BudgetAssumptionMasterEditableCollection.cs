@@ -17,7 +17,7 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Model;
 using EvraTo.DataServices.Shared.Translation;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.BudgetAssumption;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CBAWageScale

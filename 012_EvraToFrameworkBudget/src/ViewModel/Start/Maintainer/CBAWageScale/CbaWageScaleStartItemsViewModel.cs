@@ -11,7 +11,7 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Budget.ViewModel.Data;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CommonActions;
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.FixedInvoices;
 using EvraTo.Framework.Common.Messaging;

@@ -14,7 +14,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Framework.Budget.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Common.Module.Constant;
 using EvraTo.Framework.Resource.Response;
 using EvraTo.DataServices.Shared.Contracts;

@@ -15,7 +15,7 @@ using EvraTo.DataServices.Shared.Interface.Services;
 using EvraTo.Framework.Budget.Resources;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.FixedInvoices;
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.Seniority.CommonActions;
 using EvraTo.Framework.Common.Messaging;

@@ -17,7 +17,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
     using EvraTo.Framework.Budget.Properties;
     using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails;
     using EvraTo.Framework.Budget.ViewModel.Start.Data;
-    using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+    using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
     using EvraTo.Framework.Common.Common;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Services;

@@ -15,7 +15,7 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Budget.ViewModel.Start.PropertyPanelSelections;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;

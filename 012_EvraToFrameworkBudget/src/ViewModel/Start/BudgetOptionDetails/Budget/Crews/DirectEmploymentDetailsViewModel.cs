@@ -16,7 +16,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
     using Common.Messaging;
     using GalaSoft.MvvmLight.Messaging;
     using EvraTo.Framework.Budget.ViewModel.Data;
-    using ViewModel.Start.Data.Enumerations;
+    using static ViewModel.Start.Data.Enumerations;
     using ViewModel.Start.Data;
     using Common.Model.Finance;
     using GalaSoft.MvvmLight.Command;

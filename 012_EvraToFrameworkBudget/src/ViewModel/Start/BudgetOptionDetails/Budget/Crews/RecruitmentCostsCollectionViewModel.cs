@@ -8,7 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.Validator;

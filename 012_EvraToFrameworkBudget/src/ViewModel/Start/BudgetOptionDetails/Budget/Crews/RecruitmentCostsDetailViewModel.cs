@@ -10,7 +10,7 @@ using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;

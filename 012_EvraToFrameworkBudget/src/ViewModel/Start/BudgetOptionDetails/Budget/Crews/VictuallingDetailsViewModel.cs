@@ -12,7 +12,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Accounts;
-    using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+    using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
     using EvraTo.Framework.Common;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Finance;

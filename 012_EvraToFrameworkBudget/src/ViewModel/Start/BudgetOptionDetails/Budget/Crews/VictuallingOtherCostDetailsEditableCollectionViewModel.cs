@@ -14,7 +14,7 @@ using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Contracts.Budget;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Exceptions;
-using EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
