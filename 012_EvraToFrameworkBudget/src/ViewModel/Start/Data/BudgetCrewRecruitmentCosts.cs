@@ -62,7 +62,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Data
         /// <summary>
         /// Design-time constructor; Columns stays null.
         /// </summary>
-        public BudgetCrewRecruitmentCosts() : base(Services.Default.NavigationContext.DesignContext())
+        public BudgetCrewRecruitmentCosts() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
         }
 

@@ -333,7 +333,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Data
         #region Constructors
 
         public TechnicalCostSplitUpWrapperViewModel()
-            : base(Default.NavigationContext.DesignContext())
+            : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             // Design Time View Model
         }

@@ -16,6 +16,7 @@ using EvraTo.Framework.Budget.ViewModel.Start.Lookups;
 using EvraTo.Framework.Budget.Service.Service;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;

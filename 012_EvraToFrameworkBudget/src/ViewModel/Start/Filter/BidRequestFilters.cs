@@ -65,7 +65,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Filter
         /// One shared placeholder is created lazily and put under every unloaded node so the
         /// expander appears.
         /// </summary>
-        public static BidRequestFilterItem DummyItem { get { return _dummyItem ?? (_dummyItem = new BidRequestFilterItem(Services.Default.NavigationContext.DesignContext(), null, new BidRequestFilterMenuItem() { DisplayText = "DummyItem!!!" }) { _isDummyItem = true }); } }
+        public static BidRequestFilterItem DummyItem { get { return _dummyItem ?? (_dummyItem = new BidRequestFilterItem(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), null, new BidRequestFilterMenuItem() { DisplayText = "DummyItem!!!" }) { _isDummyItem = true }); } }
 
         private bool _isDummyItem = false;
 

@@ -153,7 +153,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
         # region Constructors
 
         public BudgetGenericNodeViewModel()
-          : base(Default.NavigationContext.DesignContext())
+          : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
 
         }

@@ -51,7 +51,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
         /// public constructor for design-time demonstration, DO NOT USE IN CODE!
         /// </summary>
         /// 
-        public EstablishmentCostLogViewModel() : base(Services.Default.NavigationContext.DesignContext(), "LOGS", false) { }
+        public EstablishmentCostLogViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "LOGS", false) { }
 
         #endregion
 
