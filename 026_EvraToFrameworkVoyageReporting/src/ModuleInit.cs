@@ -38,6 +38,7 @@ using EvraTo.Framework.VoyageReporting.View.Port.FaopEosp;
 using EvraTo.Framework.VoyageReporting.View.Port.FreshWaterTaken;
 using EvraTo.Framework.VoyageReporting.ViewModel.Port.FreshWaterTaken;
 using EvraTo.Framework.VoyageReporting.View.Port.PortCallEvents.Bunkerings;
+using EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents.Bunkerings;
 using EvraTo.Framework.VoyageReporting.View.Data;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Framework.VoyageReporting.View.Reports;

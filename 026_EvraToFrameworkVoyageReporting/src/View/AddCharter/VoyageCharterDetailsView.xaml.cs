@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using EvraTo.Framework.VoyageReporting.ViewModel.AddCharter;
 using Telerik.Windows.Controls;
+using EvraTo.Framework.VoyageReporting.ViewModel.VoyageReportView;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.VoyageReporting.View.AddCharter

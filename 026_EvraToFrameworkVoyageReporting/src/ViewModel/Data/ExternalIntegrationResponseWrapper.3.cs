@@ -1,4 +1,5 @@
 using EvraTo.Contracts.DtoClasses;
+using EvraTo.Contracts.Enumenurations;
 using EvraTo.Contracts.Custom.VoyageReporting;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data

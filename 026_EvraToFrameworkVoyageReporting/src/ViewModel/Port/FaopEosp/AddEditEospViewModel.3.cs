@@ -6,8 +6,10 @@ using System.Threading.Tasks;
 using System.Windows;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Contracts.DtoClasses;
+using EvraTo.Contracts.EntityClasses;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
+using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model;
@@ -15,7 +17,12 @@ using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Helpers;
+using EvraTo.Framework.VoyageReporting.Module.Constants;
+using EvraTo.Framework.VoyageReporting.Module.ETypes;
+using EvraTo.Framework.VoyageReporting.Module.Models;
+using EvraTo.Framework.VoyageReporting.ViewModel.Base;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
+using DtoNavigationParameter = EvraTo.Contracts.DtoClasses.NavigationParameter;
 using NavigationParameter = EvraTo.Framework.Common.Model.NavigationParameter;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp

@@ -7,6 +7,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox
     using DataServices.Shared.Enumerations;
     using DataServices.Shared.Enumerations.VoyageReporting;
     using Framework.VoyageReporting.ViewModel.Data;
+    using Framework.VoyageReporting.ViewModel.Interface;
     using Common.Module.ViewModelBase;
     using Common.Services;
     using DefaultNavigationContext = Common.Services.Default.NavigationContext;

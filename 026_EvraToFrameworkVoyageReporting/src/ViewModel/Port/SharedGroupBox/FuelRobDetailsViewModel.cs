@@ -11,6 +11,8 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Model;
 using GalaSoft.MvvmLight.Command;
+using EvraTo.Framework.Common.ViewModel.CustomHelper;
+using EvraTo.Framework.Common.Module.DialogService;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Services.Default;
 

@@ -9,7 +9,9 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.Utilities.Utilities;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Resource.Resources;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 
 #endregion

@@ -1,4 +1,5 @@
 using Telerik.Windows.Data;
+using SystemInterface = EvraTo.DataServices.Shared.Enumerations.SystemInterface.SystemInterface;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox
 {
@@ -11,6 +12,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox
     using Contracts.Custom.VoyageReporting;
     using Data;
     using DataServices.Shared.Contracts.Common;
+    using DataServices.Shared.DataService.StaticDataService.Custom;
     using DataServices.Shared.Enumerations;
     using DataServices.Shared.Enumerations.VoyageReporting;
 

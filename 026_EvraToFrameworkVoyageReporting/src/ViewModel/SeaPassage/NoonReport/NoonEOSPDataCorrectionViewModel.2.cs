@@ -14,12 +14,18 @@ using System.Windows.Input;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.MasterData;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
+using EvraTo.DataServices.Shared.Utilities;
+using EvraTo.DataServices.ShipSure.DAL.Models;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.ViewModel.Common;
+using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using EvraTo.Framework.VoyageReporting.ViewModelBase;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Common.Model;
@@ -28,6 +34,9 @@ using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Contracts;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model.Marine.Common;
+using EvraTo.Framework.VoyageReporting.API;
+using EvraTo.Framework.Common.ViewModel.Common.Base;
+using EvraTo.Framework.VoyageReporting.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
