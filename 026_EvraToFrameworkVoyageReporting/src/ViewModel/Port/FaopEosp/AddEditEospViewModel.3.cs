@@ -22,8 +22,6 @@ using EvraTo.Framework.VoyageReporting.Module.ETypes;
 using EvraTo.Framework.VoyageReporting.Module.Models;
 using EvraTo.Framework.VoyageReporting.ViewModel.Base;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using DtoNavigationParameter = EvraTo.Contracts.DtoClasses.NavigationParameter;
-using NavigationParameter = EvraTo.Framework.Common.Model.NavigationParameter;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
 {
