@@ -674,5 +674,11 @@ namespace EvraTo.Contracts.DtoClasses
         [DataMember(Order = 96)]
         [StringLength(30)]
         public string WindForceName { get; set; }
+
+        /// <summary>
+        /// IsValidated: the noon report has passed validation
+        /// </summary>
+        [DataMember(Order = 102)]
+        public bool IsValidated { get; set; }
     }
 }

@@ -11,5 +11,6 @@ namespace EvraTo.Contracts.Custom.Budget
         public string VesselTypeId { get; set; }
         public double? AuxiliaryEngineMcr { get; set; }
         public double? MainEngineMcr { get; set; }
+        public string WatId { get; set; }
     }
 }

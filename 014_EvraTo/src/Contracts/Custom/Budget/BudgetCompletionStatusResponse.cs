@@ -4,5 +4,6 @@ namespace EvraTo.Contracts.Custom.Budget
     {
         public string BdgCompletionStatus { get; set; }
         public string OperationalAccountId { get; set; }
+        public string NodeType { get; set; }
     }
 }

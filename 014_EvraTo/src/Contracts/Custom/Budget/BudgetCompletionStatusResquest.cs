@@ -1,3 +1,5 @@
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+
 namespace EvraTo.Contracts.Custom.Budget
 {
     public class BudgetCompletionStatusResquest
@@ -12,5 +14,6 @@ namespace EvraTo.Contracts.Custom.Budget
         public string PreviousBdgCompletionStatus { get; set; }
         public string AccountCode { get; set; }
         public int? InvoiceType { get; set; }
+        public BudgetMenuItemType MenuItemType { get; set; }
     }
 }
