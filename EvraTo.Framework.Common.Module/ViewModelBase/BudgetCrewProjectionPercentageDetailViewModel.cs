@@ -32,6 +32,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="BudgetCrewProjectionPercentageDetail.InvoiceType"/>
+        /// </summary>
+        public int? InvoiceType
+        {
+            get { return Entity != null ? Entity.InvoiceType : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceType, value))
+                {
+                    Entity.InvoiceType = value;
+                    RaisePropertyChanged(() => InvoiceType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetCrewProjectionPercentageDetail.ViewId"/>
+        /// </summary>
+        public string ViewId
+        {
+            get { return Entity != null ? Entity.ViewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ViewId, value))
+                {
+                    Entity.ViewId = value;
+                    RaisePropertyChanged(() => ViewId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetCrewProjectionPercentageDetail.Year"/>
+        /// </summary>
+        public int Year
+        {
+            get { return Entity != null ? Entity.Year : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Year, value))
+                {
+                    Entity.Year = value;
+                    RaisePropertyChanged(() => Year);
+                }
+            }
+        }
         #endregion
     }
 }

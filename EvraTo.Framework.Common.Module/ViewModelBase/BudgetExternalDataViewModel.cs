@@ -20,6 +20,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="BudgetExternalData.ExternalDataType"/>
+        /// </summary>
+        public string ExternalDataType
+        {
+            get { return Entity != null ? Entity.ExternalDataType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExternalDataType, value))
+                {
+                    Entity.ExternalDataType = value;
+                    RaisePropertyChanged(() => ExternalDataType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetExternalData.ParentDescription"/>
+        /// </summary>
+        public string ParentDescription
+        {
+            get { return Entity != null ? Entity.ParentDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentDescription, value))
+                {
+                    Entity.ParentDescription = value;
+                    RaisePropertyChanged(() => ParentDescription);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -98,6 +98,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BudgetManagementVesselLookupFilter.IsBudget"/>
+        /// </summary>
+        public bool IsBudget
+        {
+            get { return Entity != null ? Entity.IsBudget : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsBudget, value))
+                {
+                    Entity.IsBudget = value;
+                    RaisePropertyChanged(() => IsBudget);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetManagementVesselLookupFilter.IsVesselsCurrentlyInManagement"/>
+        /// </summary>
+        public bool IsVesselsCurrentlyInManagement
+        {
+            get { return Entity != null ? Entity.IsVesselsCurrentlyInManagement : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsVesselsCurrentlyInManagement, value))
+                {
+                    Entity.IsVesselsCurrentlyInManagement = value;
+                    RaisePropertyChanged(() => IsVesselsCurrentlyInManagement);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -128,6 +128,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BudgetOptionCrewComplement.OldCrewComplementId"/>
+        /// </summary>
+        public string OldCrewComplementId
+        {
+            get { return Entity != null ? Entity.OldCrewComplementId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OldCrewComplementId, value))
+                {
+                    Entity.OldCrewComplementId = value;
+                    RaisePropertyChanged(() => OldCrewComplementId);
+                }
+            }
+        }
         #endregion
     }
 }

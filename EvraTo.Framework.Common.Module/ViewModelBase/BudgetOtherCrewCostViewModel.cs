@@ -176,6 +176,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.OtherCrewCostId"/>
+        /// </summary>
+        public string OtherCrewCostId
+        {
+            get { return Entity != null ? Entity.OtherCrewCostId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OtherCrewCostId, value))
+                {
+                    Entity.OtherCrewCostId = value;
+                    RaisePropertyChanged(() => OtherCrewCostId);
+                }
+            }
+        }
         #endregion
     }
 }

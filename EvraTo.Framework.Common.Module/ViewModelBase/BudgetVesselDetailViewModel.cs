@@ -22,6 +22,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="BudgetVesselDetail.ChartOfAccountId"/>
+        /// </summary>
+        public string ChartOfAccountId
+        {
+            get { return Entity != null ? Entity.ChartOfAccountId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartOfAccountId, value))
+                {
+                    Entity.ChartOfAccountId = value;
+                    RaisePropertyChanged(() => ChartOfAccountId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetVesselDetail.Currency"/>
+        /// </summary>
+        public string Currency
+        {
+            get { return Entity != null ? Entity.Currency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Currency, value))
+                {
+                    Entity.Currency = value;
+                    RaisePropertyChanged(() => Currency);
+                }
+            }
+        }
         #endregion
     }
 }

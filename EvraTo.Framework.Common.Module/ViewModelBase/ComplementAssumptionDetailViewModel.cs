@@ -32,6 +32,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="ComplementAssumptionDetail.VesselTypeId"/>
+        /// </summary>
+        public string VesselTypeId
+        {
+            get { return Entity != null ? Entity.VesselTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselTypeId, value))
+                {
+                    Entity.VesselTypeId = value;
+                    RaisePropertyChanged(() => VesselTypeId);
+                }
+            }
+        }
         #endregion
     }
 }

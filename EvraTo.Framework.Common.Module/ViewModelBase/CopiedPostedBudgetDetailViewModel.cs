@@ -37,6 +37,165 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CopiedPostedBudgetDetail.AccountCode"/>
+        /// </summary>
+        public string AccountCode
+        {
+            get { return Entity != null ? Entity.AccountCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountCode, value))
+                {
+                    Entity.AccountCode = value;
+                    RaisePropertyChanged(() => AccountCode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopiedPostedBudgetDetail.ActualAmount"/>
+        /// </summary>
+        public decimal ActualAmount
+        {
+            get { return Entity != null ? Entity.ActualAmount : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActualAmount, value))
+                {
+                    Entity.ActualAmount = value;
+                    RaisePropertyChanged(() => ActualAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopiedPostedBudgetDetail.AvgCost"/>
+        /// </summary>
+        public decimal? AvgCost
+        {
+            get { return Entity != null ? Entity.AvgCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AvgCost, value))
+                {
+                    Entity.AvgCost = value;
+                    RaisePropertyChanged(() => AvgCost);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopiedPostedBudgetDetail.BudgetAmount"/>
+        /// </summary>
+        public decimal BudgetAmount
+        {
+            get { return Entity != null ? Entity.BudgetAmount : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetAmount, value))
+                {
+                    Entity.BudgetAmount = value;
+                    RaisePropertyChanged(() => BudgetAmount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopiedPostedBudgetDetail.HighCost"/>
+        /// </summary>
+        public decimal? HighCost
+        {
+            get { return Entity != null ? Entity.HighCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HighCost, value))
+                {
+                    Entity.HighCost = value;
+                    RaisePropertyChanged(() => HighCost);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopiedPostedBudgetDetail.IsPosting"/>
+        /// </summary>
+        public Boolean IsPosting
+        {
+            get { return Entity != null ? Entity.IsPosting : default(Boolean); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPosting, value))
+                {
+                    Entity.IsPosting = value;
+                    RaisePropertyChanged(() => IsPosting);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopiedPostedBudgetDetail.Level"/>
+        /// </summary>
+        public int Level
+        {
+            get { return Entity != null ? Entity.Level : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Level, value))
+                {
+                    Entity.Level = value;
+                    RaisePropertyChanged(() => Level);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopiedPostedBudgetDetail.LowCost"/>
+        /// </summary>
+        public decimal? LowCost
+        {
+            get { return Entity != null ? Entity.LowCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LowCost, value))
+                {
+                    Entity.LowCost = value;
+                    RaisePropertyChanged(() => LowCost);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopiedPostedBudgetDetail.MedianCost"/>
+        /// </summary>
+        public decimal? MedianCost
+        {
+            get { return Entity != null ? Entity.MedianCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MedianCost, value))
+                {
+                    Entity.MedianCost = value;
+                    RaisePropertyChanged(() => MedianCost);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopiedPostedBudgetDetail.NodeType"/>
+        /// </summary>
+        public string NodeType
+        {
+            get { return Entity != null ? Entity.NodeType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NodeType, value))
+                {
+                    Entity.NodeType = value;
+                    RaisePropertyChanged(() => NodeType);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -479,6 +479,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CreateBudgetOptionRequest.BudgetManagementType"/>
+        /// </summary>
+        public ManagementType BudgetManagementType
+        {
+            get { return Entity != null ? Entity.BudgetManagementType : default(ManagementType); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetManagementType, value))
+                {
+                    Entity.BudgetManagementType = value;
+                    RaisePropertyChanged(() => BudgetManagementType);
+                }
+            }
+        }
         #endregion
     }
 }

@@ -306,6 +306,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewWagesDetails.Cost"/>
+        /// </summary>
+        public decimal? Cost
+        {
+            get { return Entity != null ? Entity.Cost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Cost, value))
+                {
+                    Entity.Cost = value;
+                    RaisePropertyChanged(() => Cost);
+                }
+            }
+        }
         #endregion
     }
 }

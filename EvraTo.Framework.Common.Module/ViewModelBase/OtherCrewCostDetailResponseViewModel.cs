@@ -96,6 +96,102 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="OtherCrewCostDetailResponse.HeaderId"/>
+        /// </summary>
+        public string HeaderId
+        {
+            get { return Entity != null ? Entity.HeaderId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HeaderId, value))
+                {
+                    Entity.HeaderId = value;
+                    RaisePropertyChanged(() => HeaderId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OtherCrewCostDetailResponse.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OtherCrewCostDetailResponse.IsNewSplitup"/>
+        /// </summary>
+        public bool IsNewSplitup
+        {
+            get { return Entity != null ? Entity.IsNewSplitup : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsNewSplitup, value))
+                {
+                    Entity.IsNewSplitup = value;
+                    RaisePropertyChanged(() => IsNewSplitup);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OtherCrewCostDetailResponse.OtherCrewCostDetailId"/>
+        /// </summary>
+        public string OtherCrewCostDetailId
+        {
+            get { return Entity != null ? Entity.OtherCrewCostDetailId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OtherCrewCostDetailId, value))
+                {
+                    Entity.OtherCrewCostDetailId = value;
+                    RaisePropertyChanged(() => OtherCrewCostDetailId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OtherCrewCostDetailResponse.ScopeDescription"/>
+        /// </summary>
+        public string ScopeDescription
+        {
+            get { return Entity != null ? Entity.ScopeDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ScopeDescription, value))
+                {
+                    Entity.ScopeDescription = value;
+                    RaisePropertyChanged(() => ScopeDescription);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OtherCrewCostDetailResponse.ScopeId"/>
+        /// </summary>
+        public string ScopeId
+        {
+            get { return Entity != null ? Entity.ScopeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ScopeId, value))
+                {
+                    Entity.ScopeId = value;
+                    RaisePropertyChanged(() => ScopeId);
+                }
+            }
+        }
         #endregion
     }
 }

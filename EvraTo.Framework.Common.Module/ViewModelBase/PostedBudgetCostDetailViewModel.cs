@@ -52,6 +52,69 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="PostedBudgetCostDetail.AccountCodeId"/>
+        /// </summary>
+        public string AccountCodeId
+        {
+            get { return Entity != null ? Entity.AccountCodeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountCodeId, value))
+                {
+                    Entity.AccountCodeId = value;
+                    RaisePropertyChanged(() => AccountCodeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PostedBudgetCostDetail.IsPosting"/>
+        /// </summary>
+        public bool IsPosting
+        {
+            get { return Entity != null ? Entity.IsPosting : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPosting, value))
+                {
+                    Entity.IsPosting = value;
+                    RaisePropertyChanged(() => IsPosting);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PostedBudgetCostDetail.ParentAccountCodeId"/>
+        /// </summary>
+        public string ParentAccountCodeId
+        {
+            get { return Entity != null ? Entity.ParentAccountCodeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentAccountCodeId, value))
+                {
+                    Entity.ParentAccountCodeId = value;
+                    RaisePropertyChanged(() => ParentAccountCodeId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PostedBudgetCostDetail.SortOrder"/>
+        /// </summary>
+        public int SortOrder
+        {
+            get { return Entity != null ? Entity.SortOrder : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SortOrder, value))
+                {
+                    Entity.SortOrder = value;
+                    RaisePropertyChanged(() => SortOrder);
+                }
+            }
+        }
         #endregion
     }
 }

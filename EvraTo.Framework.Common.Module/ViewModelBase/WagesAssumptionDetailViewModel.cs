@@ -22,5 +22,41 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="WagesAssumptionDetail.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity != null ? Entity.RankId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WagesAssumptionDetail.VmgId"/>
+        /// </summary>
+        public string VmgId
+        {
+            get { return Entity != null ? Entity.VmgId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VmgId, value))
+                {
+                    Entity.VmgId = value;
+                    RaisePropertyChanged(() => VmgId);
+                }
+            }
+        }
+
+        #endregion
     }
 }
