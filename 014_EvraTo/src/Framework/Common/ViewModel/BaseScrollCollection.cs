@@ -103,11 +103,6 @@ namespace EvraTo.Framework.Common.ViewModel
 
         public bool IsScrolling => _isScrollingCount > 0;
 
-        /// <summary>
-        /// True in the vessel application (the IsVesselApplication setting), as on view models.
-        /// </summary>
-        public bool IsVesselView => Convert.ToBoolean(DataServices.EndPoints.GetAppSetting("IsVesselApplication"));
-
         private void Initialise()
         {
             _sortDefinitions = CreateSorts();

@@ -92,6 +92,11 @@ namespace EvraTo.Framework.Common.ViewModel
 
         public bool IsInDesignMode => ViewModelBase.IsInDesignModeStatic;
 
+        /// <summary>
+        /// True in the vessel application (the IsVesselApplication setting), as on view models.
+        /// </summary>
+        public bool IsVesselView => Convert.ToBoolean(DataServices.EndPoints.GetAppSetting("IsVesselApplication"));
+
         public bool IsBusy => _isBusyCount > 0;
 
         /// <summary>

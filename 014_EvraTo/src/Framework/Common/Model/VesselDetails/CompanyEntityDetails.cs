@@ -10,5 +10,10 @@ namespace EvraTo.Framework.Common.Model.VesselDetails
         public string CmpId { get; set; }
 
         public string CmpName { get; set; }
+
+        /// <summary>
+        /// Whether the company has a logo to show.
+        /// </summary>
+        public bool IsLogoAvailable { get; set; }
     }
 }

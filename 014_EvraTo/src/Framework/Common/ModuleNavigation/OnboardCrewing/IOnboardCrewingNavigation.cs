@@ -106,7 +106,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing
         void NavigateToActiveTraining(INavigationContext navigationContext, AppraisalCrewDetailResponse crewDetails, string vesselName);
         void NavigateInvalidAllotment(INavigationContext context, object parameter);
         void NavigateSelectCrew(INavigationContext context, OnboardCrewingStartParameter parameter);
-        void NavigateAddAvailabilityNavigationView(INavigationContext navigationContext, string crewId, object availabiltyRequest);
+        void NavigateAddAvailabilityNavigationView(INavigationContext navigationContext, string crewId, object availabiltyRequest = null);
         void NavigateToAppraisalAttachments(INavigationContext context, OnboardCrewingStartParameter parameter);
         void NavigatePrintAppraisalNavigationView(INavigationContext navigationContext, bool isViewAppraisal);
         void NavigateToApproveExpensesRequest(INavigationContext context, OnboardCrewingStartParameter parameter);
