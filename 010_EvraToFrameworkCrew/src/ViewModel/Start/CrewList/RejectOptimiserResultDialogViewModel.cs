@@ -22,6 +22,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
     using EvraTo.Framework.Crew.Module.ViewModel.Lookups;
     using EvraTo.Framework.Crew.ViewModel.Lookups;
     using EvraTo.Framework.Resource;
+    using UserLookupControlViewModel = EvraTo.Framework.Crew.Module.ViewModel.Lookups.UserLookupControlViewModel;
 
     #endregion using directives
 
