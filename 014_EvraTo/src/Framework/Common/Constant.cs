@@ -56,6 +56,12 @@ namespace EvraTo.Framework.Common
         public const string FileNameEndDateFormat = "ddMMyyyy-hhmmtt";
 
         /// <summary>
+        /// The date format the application shows dates in, e.g. "13 Dec 2026" (as the resource
+        /// and accounts constants give it).
+        /// </summary>
+        public const string ApplicationDateFormat = "dd MMM yyyy";
+
+        /// <summary>
         /// The JPEG quality an image is saved with when it is compressed before upload.
         /// </summary>
         public const int JPEGCompressQualityPercentage = 75;

@@ -4,14 +4,12 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Helper;
-using EvraTo.Framework.Common.Model.Account.Vessel;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
-using EvraTo.Framework.Common.Module.ViewModel.Voyage.Digital_Verification;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
+using EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 {

@@ -5,12 +5,11 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
-using EvraTo.Framework.Common.Module.ViewModel.Voyage.Digital_Verification;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 {

@@ -11,6 +11,7 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage.Digital_Verification;
 using EvraTo.Framework.Common.Module.ViewModel.MA.Job_Planning;
+using EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification;
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 {
     /// <summary>

@@ -12,6 +12,7 @@ using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage.Digital_Verification;
 using ViewModels = EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
+using EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 {

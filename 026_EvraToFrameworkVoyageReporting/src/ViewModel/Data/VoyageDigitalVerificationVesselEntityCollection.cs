@@ -16,6 +16,7 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared.Contracts.Search;
 using EvraTo.Framework.Resource.VoyageReporting;
+using EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 {

@@ -36,6 +36,7 @@ using EvraTo.Framework.Common.Model;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Common.Model.Generic;
 using System.CodeDom.Compiler;
+using PosCharterHistory = EvraTo.Contracts.DtoClasses.CharterCruiseDetailTypes.PosCharterHistory;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.MasterSpeedOrder
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Common.OnboardCrewing;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
@@ -21,7 +20,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
         #region Constructors
 
         public OBCrewAllotmentDetailEntityViewModel(Contracts.Custom.CrewOnBoard.OBCrewAllotmentDetailResponse entity,INavigationContext context,
-            bool isStartMarkingDirty)
+            bool isStartMarkingDirty = true)
             : base(entity, context, false)
         {
             // LastAmount keeps the amount as loaded, before any edit.
@@ -101,7 +100,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
         #region Status
         public string Status
         {
-            get { return TransactionStatus.HasValue ? GetDescription(TransactionStatus.Value) : null; }
+            get { return TransactionStatus.HasValue ? EnumsHelper.GetDescription(TransactionStatus.Value) : null; }
         }
         #endregion
 

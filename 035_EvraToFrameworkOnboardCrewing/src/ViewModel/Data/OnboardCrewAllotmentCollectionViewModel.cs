@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.OnboardCrewing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.OnboardCrewing.Service.Navigation;
 using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.Contracts.Custom.GrossPayroll;
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
@@ -63,7 +62,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
             get { return _isColumnLoaded; }
             set { Set(() => IsColumnLoaded, ref _isColumnLoaded, value); }
         }
-        public OnboardCrewAllotmentCollectionViewModel(INavigationContext context, string vesselId, string payId, string vesselCurrency, string oAHId, DateTime? transactionDate, Action raiseCommandChanged, SpecialisedObservableCollection<OBCrewAllotmentDetailEntityViewModel> pendingAllotment, AccountStatusDetail accountDetails, List<OBCrewAllotmentDetailEntityViewModel> currentConfirmedAllotment, List<string> officeCurrencies)
+        public OnboardCrewAllotmentCollectionViewModel(INavigationContext context, string vesselId, string payId, string vesselCurrency, string oAHId, DateTime? transactionDate, Action raiseCommandChanged, SpecialisedObservableCollection<OBCrewAllotmentDetailEntityViewModel> pendingAllotment, AccountStatusDetail accountDetails, List<OBCrewAllotmentDetailEntityViewModel> currentConfirmedAllotment = null, List<string> officeCurrencies = null)
             : base(context)
         {
             _vesselId = vesselId;

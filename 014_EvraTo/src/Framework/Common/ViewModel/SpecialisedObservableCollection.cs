@@ -119,6 +119,12 @@ namespace EvraTo.Framework.Common.ViewModel
         public ObservableCollection<T> SelectedItems => _selectedItems;
 
         /// <summary>
+        /// Every item, also those a view's filter hides (the filter works on the view, not on the
+        /// list).
+        /// </summary>
+        public List<T> ItemsUnFiltered => this.ToList();
+
+        /// <summary>
         /// How many items are selected: set when the selection changes, and by owners that count
         /// their ticked items themselves.
         /// </summary>
@@ -298,6 +304,23 @@ namespace EvraTo.Framework.Common.ViewModel
         }
 
         /// <summary>
+        /// Empties the list on the UI thread (the dispatcher of the application), with one
+        /// notification, so a list bound to a view can be cleared from a worker thread.
+        /// </summary>
+        public void ClearOnUI()
+        {
+            var dispatcher = System.Windows.Application.Current?.Dispatcher;
+            if (dispatcher == null || dispatcher.CheckAccess())
+            {
+                Reset();
+            }
+            else
+            {
+                dispatcher.Invoke(Reset);
+            }
+        }
+
+        /// <summary>
         /// Empties the collection with one notification.
         /// </summary>
         public virtual void Reset()
@@ -446,6 +469,26 @@ namespace EvraTo.Framework.Common.ViewModel
         public void ClearIsDirty()
         {
             NavigationContext?.RemoveIsDirty(_id);
+        }
+
+        /// <summary>
+        /// True while this collection's own mark is in its context's dirty list; setting it adds
+        /// or removes that mark.
+        /// </summary>
+        public bool IsDirty
+        {
+            get { return NavigationContext?.IsDirtyInfo?.Contains(_id) == true; }
+            set
+            {
+                if (value)
+                {
+                    AddIsDirty();
+                }
+                else
+                {
+                    ClearIsDirty();
+                }
+            }
         }
 
         #endregion

@@ -68,23 +68,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
     /// </summary>
     public partial class StatementOfFactsTabViewModel : TabItemViewModel<VoyageListParameter>
     {
-        #region DependencyProperty
-
-        // Using a DependencyProperty as the backing store for VGridView.  This enables animation, styling, binding, etc...
-
-        /// <summary>
-        /// The v grid view property
-        /// </summary>
-        public static readonly DependencyProperty VGridViewProperty = DependencyProperty.RegisterAttached("DataGrid", typeof(VGridView), typeof(StatementOfFactsTabViewModel), new FrameworkPropertyMetadata(OnDataGridChanged));
-
-        #endregion DependencyProperty
-        #region Private Field
-        /// <summary>
-        /// The data grid
-        /// </summary>
-        private static VGridView _dataGrid = null;
-        #endregion Private Field
-
         /// <summary>
         /// Adds the extra header detail.
         /// </summary>

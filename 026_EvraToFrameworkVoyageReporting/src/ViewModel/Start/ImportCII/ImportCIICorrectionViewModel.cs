@@ -22,6 +22,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
+using EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.ImportCII
 {
@@ -407,7 +408,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.ImportCII
             }
 
             string errMsg = null;
-            var importList = SharedFunctions.ImportExcelFile(ref errMsg);
+            var importList = SharedFunctions.ImportExcelFile(out errMsg);
 
             // A reported error stops the import, after the list has already been cleared.
             if (!string.IsNullOrEmpty(errMsg))
