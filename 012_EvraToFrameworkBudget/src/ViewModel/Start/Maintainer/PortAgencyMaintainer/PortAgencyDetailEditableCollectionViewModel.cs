@@ -8,31 +8,19 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Enumerations.Budget;
-using EvraTo.Framework.Common.Data.Service;
 using EvraTo.Framework.Common.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.ComboBox;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Common.ViewModel.Validation;
-using EvraTo.Framework.Resource.Localisations;
-using EvraTo.Framework.Resource.Localisations.FrameworkBudget;
 using Telerik.Windows.Controls.Navigation;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Contracts.Custom.Search;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Messaging;
-using EvraTo.Framework.Common.Module.ViewModelBase.Core.Budget;
-using EvraTo.Framework.Common.ViewModel.ComboBox.Searches;
-using EvraTo.Framework.Common.ViewModel.ComboBox.Searches.Budget;
-using EvraTo.Framework.Common.ViewModel.ComboBox.Searches.Core;
-using EvraTo.Framework.Resource.Localisations.Framework;
 
 #endregion
 
