@@ -139,6 +139,22 @@ namespace EvraTo.Framework.Purchasing.ViewModel
             get { return _actions; }
             set { Set(() => Actions, ref _actions, value); }
         }
+
+        /// <summary>
+        /// <see cref="EntityOrderPreview.AccountingCompanyName"/>
+        /// </summary>
+        public string AccountingCompanyName
+        {
+            get { return Entity?.AccountingCompanyName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyName, value))
+                {
+                    Entity.AccountingCompanyName = value;
+                    RaisePropertyChanged(() => AccountingCompanyName);
+                }
+            }
+        }
         //@@members
     }
 }
