@@ -155,6 +155,38 @@ namespace EvraTo.Framework.Purchasing.ViewModel
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="EntityOrderPreview.AccountId"/>
+        /// </summary>
+        public string AccountId
+        {
+            get { return Entity?.AccountId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountId, value))
+                {
+                    Entity.AccountId = value;
+                    RaisePropertyChanged(() => AccountId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityOrderPreview.CatalogueId"/>
+        /// </summary>
+        public string CatalogueId
+        {
+            get { return Entity?.CatalogueId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogueId, value))
+                {
+                    Entity.CatalogueId = value;
+                    RaisePropertyChanged(() => CatalogueId);
+                }
+            }
+        }
         //@@members
     }
 }

@@ -138,6 +138,86 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
         /// Run after any of the row's properties changes; the list sets it to refresh its commands.
         /// </summary>
         public Action OnPropertyChanged { get; set; }
+
+        /// <summary>
+        /// <see cref="CatalogueSupplierItemsDetails.CatalogueItemId"/>
+        /// </summary>
+        public string CatalogueItemId
+        {
+            get { return Entity?.CatalogueItemId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogueItemId, value))
+                {
+                    Entity.CatalogueItemId = value;
+                    RaisePropertyChanged(() => CatalogueItemId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueSupplierItemsDetails.CatalogueSupplierItemId"/>
+        /// </summary>
+        public string CatalogueSupplierItemId
+        {
+            get { return Entity?.CatalogueSupplierItemId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogueSupplierItemId, value))
+                {
+                    Entity.CatalogueSupplierItemId = value;
+                    RaisePropertyChanged(() => CatalogueSupplierItemId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueSupplierItemsDetails.Cnt_Id_Origin"/>
+        /// </summary>
+        public string Cnt_Id_Origin
+        {
+            get { return Entity?.Cnt_Id_Origin; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Cnt_Id_Origin, value))
+                {
+                    Entity.Cnt_Id_Origin = value;
+                    RaisePropertyChanged(() => Cnt_Id_Origin);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueSupplierItemsDetails.IsAvailable"/>
+        /// </summary>
+        public bool IsAvailable
+        {
+            get { return Entity != null ? Entity.IsAvailable : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAvailable, value))
+                {
+                    Entity.IsAvailable = value;
+                    RaisePropertyChanged(() => IsAvailable);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueSupplierItemsDetails.SupplierRemarks"/>
+        /// </summary>
+        public string SupplierRemarks
+        {
+            get { return Entity?.SupplierRemarks; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierRemarks, value))
+                {
+                    Entity.SupplierRemarks = value;
+                    RaisePropertyChanged(() => SupplierRemarks);
+                }
+            }
+        }
         //@@members
     }
 }

@@ -32,6 +32,22 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares
         public ENTInventorySparepartDetailsViewModel()
         {
         }
+
+        /// <summary>
+        /// <see cref="ENTInventorySparepartDetails.EpiId"/>
+        /// </summary>
+        public string EpiId
+        {
+            get { return Entity?.EpiId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EpiId, value))
+                {
+                    Entity.EpiId = value;
+                    RaisePropertyChanged(() => EpiId);
+                }
+            }
+        }
         //@@members
     }
 }

@@ -30,6 +30,22 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
         public CreateEntityServiceRequisitionDetailViewModel()
         {
         }
+
+        /// <summary>
+        /// <see cref="CreateEntityServiceRequisitionDetail.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity?.AccountingCompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                }
+            }
+        }
         //@@members
     }
 }
