@@ -15,6 +15,5 @@ namespace EvraTo.Framework.Purchasing.ViewModel
             : base(entity, context, false)
         {
         }
-        //@@members
     }
 }

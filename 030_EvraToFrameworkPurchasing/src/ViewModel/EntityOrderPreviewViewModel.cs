@@ -187,6 +187,5 @@ namespace EvraTo.Framework.Purchasing.ViewModel
                 }
             }
         }
-        //@@members
     }
 }

@@ -15,6 +15,5 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel
             : base(entity, context, false)
         {
         }
-        //@@members
     }
 }

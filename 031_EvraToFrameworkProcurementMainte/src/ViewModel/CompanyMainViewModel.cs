@@ -279,6 +279,5 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel
             get { return _isFaxRequired; }
             set { Set(() => IsFaxRequired, ref _isFaxRequired, value); }
         }
-        //@@members
     }
 }

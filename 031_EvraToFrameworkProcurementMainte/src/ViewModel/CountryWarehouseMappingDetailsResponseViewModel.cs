@@ -47,6 +47,5 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel
                 }
             }
         }
-        //@@members
     }
 }

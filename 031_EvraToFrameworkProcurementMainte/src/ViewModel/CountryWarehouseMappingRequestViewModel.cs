@@ -66,6 +66,5 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel
                 }
             }
         }
-        //@@members
     }
 }

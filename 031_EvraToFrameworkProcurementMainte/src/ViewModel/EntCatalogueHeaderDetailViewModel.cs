@@ -256,6 +256,5 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel
                 }
             }
         }
-        //@@members
     }
 }

@@ -157,6 +157,5 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel
             get { return _isAccountCodeRequired; }
             set { Set(() => IsAccountCodeRequired, ref _isAccountCodeRequired, value); }
         }
-        //@@members
     }
 }

@@ -106,6 +106,5 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel
                 }
             }
         }
-        //@@members
     }
 }

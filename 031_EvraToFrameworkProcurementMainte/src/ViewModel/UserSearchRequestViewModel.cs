@@ -18,6 +18,5 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel
             : base(new UserSearchRequest(), context, isNew)
         {
         }
-        //@@members
     }
 }

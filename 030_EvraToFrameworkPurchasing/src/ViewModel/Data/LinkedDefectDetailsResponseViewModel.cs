@@ -32,6 +32,5 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             get { return _isCorrectiveActionLinked; }
             set { Set(() => IsCorrectiveActionLinked, ref _isCorrectiveActionLinked, value); }
         }
-        //@@members
     }
 }

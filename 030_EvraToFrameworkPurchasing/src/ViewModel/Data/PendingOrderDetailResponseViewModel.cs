@@ -16,7 +16,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
         {
         }
 
-
         /// <summary>
         /// <see cref="PendingOrderDetailResponse.CoyId"/>
         /// </summary>
@@ -48,6 +47,5 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
                 }
             }
         }
-        //@@members
     }
 }

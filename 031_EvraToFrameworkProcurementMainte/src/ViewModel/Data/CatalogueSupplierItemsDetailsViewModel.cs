@@ -218,6 +218,5 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
                 }
             }
         }
-        //@@members
     }
 }

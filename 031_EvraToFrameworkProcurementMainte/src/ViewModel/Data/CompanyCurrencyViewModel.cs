@@ -19,6 +19,5 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
         public CompanyCurrencyViewModel()
         {
         }
-        //@@members
     }
 }

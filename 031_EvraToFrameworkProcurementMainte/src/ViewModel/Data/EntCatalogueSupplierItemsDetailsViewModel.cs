@@ -218,6 +218,5 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
         /// Run after any of the row's properties changes; the list sets it to refresh its commands.
         /// </summary>
         public Action OnPropertyChanged { get; set; }
-        //@@members
     }
 }

@@ -192,6 +192,5 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
                 }
             }
         }
-        //@@members
     }
 }

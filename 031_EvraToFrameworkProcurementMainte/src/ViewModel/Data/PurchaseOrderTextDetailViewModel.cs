@@ -131,6 +131,5 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
                 }
             }
         }
-        //@@members
     }
 }

@@ -31,6 +31,5 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
                 }
             }
         }
-        //@@members
     }
 }

@@ -48,6 +48,5 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares
                 }
             }
         }
-        //@@members
     }
 }

@@ -46,6 +46,5 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
                 }
             }
         }
-        //@@members
     }
 }
