@@ -139,6 +139,53 @@ namespace EvraTo.Framework.Purchasing.ViewModel
             get { return _actions; }
             set { Set(() => Actions, ref _actions, value); }
         }
-        //@@members
+
+        /// <summary>
+        /// <see cref="EntityOrderPreview.AccountingCompanyName"/>
+        /// </summary>
+        public string AccountingCompanyName
+        {
+            get { return Entity?.AccountingCompanyName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyName, value))
+                {
+                    Entity.AccountingCompanyName = value;
+                    RaisePropertyChanged(() => AccountingCompanyName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityOrderPreview.AccountId"/>
+        /// </summary>
+        public string AccountId
+        {
+            get { return Entity?.AccountId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountId, value))
+                {
+                    Entity.AccountId = value;
+                    RaisePropertyChanged(() => AccountId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityOrderPreview.CatalogueId"/>
+        /// </summary>
+        public string CatalogueId
+        {
+            get { return Entity?.CatalogueId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogueId, value))
+                {
+                    Entity.CatalogueId = value;
+                    RaisePropertyChanged(() => CatalogueId);
+                }
+            }
+        }
     }
 }
