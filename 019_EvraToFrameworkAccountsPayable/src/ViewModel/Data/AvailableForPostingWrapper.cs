@@ -18,6 +18,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.DataTemplates;
 using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.Framework.Common.Model.VesselDetails;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
 {

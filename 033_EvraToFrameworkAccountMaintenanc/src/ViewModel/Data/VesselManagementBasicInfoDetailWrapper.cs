@@ -7,6 +7,7 @@ using System.Threading;
 
 using EvraToDataContracts = EvraTo.Contracts.Custom;
 using EvraTo.Framework.Common.Model.Accounts;
+using EvraTo.Framework.Common.Model.VesselDetails;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
 {

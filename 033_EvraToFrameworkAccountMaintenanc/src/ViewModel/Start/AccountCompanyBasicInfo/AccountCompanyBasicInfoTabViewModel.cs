@@ -32,6 +32,7 @@ using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Resource.Helpers;
+using EvraTo.Framework.Common.Model.VesselDetails;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyBasicInfo
 {

@@ -92,7 +92,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CreditNoteReasonAR
                 // shown to the user as the error.
                 if (String.IsNullOrWhiteSpace(errorMessage))
                 {
-                    VMService.DialogService.AlertOnUI(Model.MessageType.Success, "Category saved successfully.");
+                    VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Success, "Category saved successfully.");
                     // The list screen listens for this message to reload and reselect the saved
                     // category.
                     Messenger.Default.Send(new SelectionMessage<InvoiceReasonCategoryMainViewModel>(CategoryItem, NavigationContext.ID, null));
@@ -105,7 +105,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CreditNoteReasonAR
                 }
                 else
                 {
-                    VMService.DialogService.AlertOnUI(Model.MessageType.Error, errorMessage);
+                    VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Error, errorMessage);
                 }
             }
         }

@@ -31,6 +31,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Helpers;
+using EvraTo.Framework.Common.Model.VesselDetails;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaster
 {

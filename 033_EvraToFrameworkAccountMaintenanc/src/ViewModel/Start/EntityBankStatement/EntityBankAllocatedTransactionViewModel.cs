@@ -19,6 +19,7 @@ using EvraTo.Framework.Resource.Controls;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
 using System.IO;
 using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityBankStatement
 

@@ -8,6 +8,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Threading.Tasks;
 using System.Threading;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceSupportDashboard
 {

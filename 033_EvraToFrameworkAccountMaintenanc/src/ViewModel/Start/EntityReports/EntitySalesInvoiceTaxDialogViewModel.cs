@@ -20,6 +20,7 @@ using static EvraTo.DataServices.Shared.Enumerations.EnumsHelper;
 using System.Collections.Generic;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.DtoClasses.ReportLightTypes;
+using EvraTo.Framework.Common.Module.ViewModelBase;
     #endregion
 
     /// <summary>

@@ -254,7 +254,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselExchangeReva
 
                                     // Vessel reports are exported as Pdf, while non-vessel reports
                                     // use PdfPrinting.
-                                    reportRequest.ReportFormat = Common.ReportExportTypes.Pdf;
+                                    reportRequest.ReportFormat = EvraTo.DataServices.Shared.Enumerations.Common.ReportExportTypes.Pdf;
                                     foreach (var p in reportRequest.ReportParameters)
                                     {
                                         // Parameters are matched by substring, so any parameter
@@ -286,7 +286,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselExchangeReva
                                     {
                                         _RevaluationId = SelectedBatch.Entity.ExchangeRevalPrintId;
                                     }
-                                    reportRequest.ReportFormat = Common.ReportExportTypes.PdfPrinting;
+                                    reportRequest.ReportFormat = EvraTo.DataServices.Shared.Enumerations.Common.ReportExportTypes.PdfPrinting;
                                     // The GRNI report takes its id through @GRNI_IRP_ID and gets
                                     // no revaluation date. All other non-vessel reports take
                                     // @sRevaluationId and the revaluation date.

@@ -4,7 +4,6 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using rule = EvraTo.Framework.Resource.Localisation.Rule;
 using Cultures = EvraTo.Framework.Resource.Localisation.Cultures;
-using PagingConstants = EvraTo.DataServices.Shared.Constants.PagingConstants;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Command;
 using System.Windows.Forms;

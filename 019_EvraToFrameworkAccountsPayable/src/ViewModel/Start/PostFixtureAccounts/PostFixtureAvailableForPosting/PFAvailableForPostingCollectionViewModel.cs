@@ -15,6 +15,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Threading;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.Framework.Common.Model.Finance;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.PostFixtureAvailableForPosting
 {

@@ -44,6 +44,7 @@ using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.Document;
 using System.Windows.Media;
 using static EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
+using EvraTo.Framework.Common.Model.Finance;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.PostFixtureAwaitingFinalisation
 {

@@ -20,6 +20,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.NOIDas
     using Common.ViewModel;
     using GalaSoft.MvvmLight.Command;
     using GalaSoft.MvvmLight.Messaging;
+    using EvraTo.Framework.Common.Module.ViewModelBase;
 
     /// <summary>
     /// Dialog view model that lists earlier fund-request periods of one fleet and copies the
