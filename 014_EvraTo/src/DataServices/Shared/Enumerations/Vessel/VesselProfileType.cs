@@ -45,7 +45,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         [EnumValueData(Name = "Bulk Carrier", KeyValue = "BulkCarrier")]
         BulkCarrier,
         [EnumValueData(Name = "Drill Ship", KeyValue = "DrillShip")]
-        DrillShip
+        DrillShip,
+        [EnumValueData(Name = "Undefined", KeyValue = "Undefined")]
+        Undefined
     }
 
 }
