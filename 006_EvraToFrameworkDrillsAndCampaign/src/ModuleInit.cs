@@ -1,7 +1,6 @@
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.View;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.DrillsAndCampaigns.View;
 using EvraTo.Framework.DrillsAndCampaigns.View.Start;

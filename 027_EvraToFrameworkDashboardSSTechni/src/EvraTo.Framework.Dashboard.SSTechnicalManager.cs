@@ -105,6 +105,19 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager
                 PscDetention
             }
 
+            /// <summary>
+            /// The level of a row of the office summary matrix, as its GroupTypeId: 1 office, 3
+            /// customer, 5 key customer; the fleet and vessel rows lie under them.
+            /// </summary>
+            public enum DetailLevel
+            {
+                OfficeLevel = 1,
+                FleetLevel = 2,
+                CustomerLevel = 3,
+                VesselLevel = 4,
+                KeyCustomerLevel = 5
+            }
+
 
             /// <summary>
             /// The integer value, not KeyValue, is the unique identity here. Several members share

@@ -2,7 +2,6 @@ using EvraTo.Framework.Common.Services;
 using Microsoft.Practices.Unity;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.Common;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.PlanningManager.View.Start;
 using EvraTo.Framework.Dashboard.PlanningManager.View.Start.PlanningManager;

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.EntityDetails
                 {
                     Entity.FormId = value;
                     RaisePropertyChanged(() => FormId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.EntityDetails
                 {
                     Entity.FormName = value;
                     RaisePropertyChanged(() => FormName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.EntityDetails
                 {
                     Entity.MappedVessels = value;
                     RaisePropertyChanged(() => MappedVessels);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.EntityDetails
                 {
                     Entity.TemplateId = value;
                     RaisePropertyChanged(() => TemplateId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.Messages
                 {
                     Entity.DcdId = value;
                     RaisePropertyChanged(() => DcdId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.Messages
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.Messages
                 {
                     Entity.EventType = value;
                     RaisePropertyChanged(() => EventType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.Messages
                 {
                     Entity.LogDateLocal = value;
                     RaisePropertyChanged(() => LogDateLocal);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.Messages
                 {
                     Entity.LogDateUTC = value;
                     RaisePropertyChanged(() => LogDateUTC);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.Messages
                 {
                     Entity.NewValue = value;
                     RaisePropertyChanged(() => NewValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.Messages
                 {
                     Entity.OldValue = value;
                     RaisePropertyChanged(() => OldValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.Messages
                 {
                     Entity.RefNo = value;
                     RaisePropertyChanged(() => RefNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.Messages
                 {
                     Entity.UserName = value;
                     RaisePropertyChanged(() => UserName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -181,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.Messages
                 {
                     Entity.UserRole = value;
                     RaisePropertyChanged(() => UserRole);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.Model
             {
                 Entity.SourceAccountingCompanyId = value;
                 RaisePropertyChanged(() => SourceAccountingCompanyId);
+                AddConditionalIsDirty();
             }
         }
 
@@ -59,6 +60,7 @@ namespace EvraTo.Framework.Common.Module.Model
             {
                 Entity.SourceOrderNumber = value;
                 RaisePropertyChanged(() => SourceOrderNumber);
+                AddConditionalIsDirty();
             }
         }
 
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.Model
             {
                 Entity.DestinationAccountingCompanyId = value;
                 RaisePropertyChanged(() => DestinationAccountingCompanyId);
+                AddConditionalIsDirty();
             }
         }
 
@@ -79,6 +82,7 @@ namespace EvraTo.Framework.Common.Module.Model
             {
                 Entity.AccountId = value;
                 RaisePropertyChanged(() => AccountId);
+                AddConditionalIsDirty();
             }
         }
 
@@ -89,6 +93,7 @@ namespace EvraTo.Framework.Common.Module.Model
             {
                 Entity.OrderName = value;
                 RaisePropertyChanged(() => OrderName);
+                AddConditionalIsDirty();
             }
         }
 
@@ -99,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.Model
             {
                 Entity.OrderType = value;
                 RaisePropertyChanged(() => OrderType);
+                AddConditionalIsDirty();
             }
         }
 
@@ -109,6 +115,7 @@ namespace EvraTo.Framework.Common.Module.Model
             {
                 Entity.ProjectId = value;
                 RaisePropertyChanged(() => ProjectId);
+                AddConditionalIsDirty();
             }
         }
 
@@ -119,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.Model
             {
                 Entity.ExpectedDeliveryDate = value;
                 RaisePropertyChanged(() => ExpectedDeliveryDate);
+                AddConditionalIsDirty();
             }
         }
 
@@ -129,6 +137,7 @@ namespace EvraTo.Framework.Common.Module.Model
             {
                 Entity.AuxiliaryDetail = value;
                 RaisePropertyChanged(() => AuxiliaryDetail);
+                AddConditionalIsDirty();
             }
         }
 
@@ -139,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.Model
             {
                 Entity.CatalogueId = value;
                 RaisePropertyChanged(() => CatalogueId);
+                AddConditionalIsDirty();
             }
         }
 
@@ -149,6 +159,7 @@ namespace EvraTo.Framework.Common.Module.Model
             {
                 Entity.SopId = value;
                 RaisePropertyChanged(() => SopId);
+                AddConditionalIsDirty();
             }
         }
 

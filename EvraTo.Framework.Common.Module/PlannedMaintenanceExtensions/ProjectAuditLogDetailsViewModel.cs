@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.PlannedMaintenanceExtensions
                 {
                     Entity.paeUpdatedBy = value;
                     RaisePropertyChanged(() => paeUpdatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.PlannedMaintenanceExtensions
                 {
                     Entity.roleIdentifier = value;
                     RaisePropertyChanged(() => roleIdentifier);
+                    AddConditionalIsDirty();
                 }
             }
         }

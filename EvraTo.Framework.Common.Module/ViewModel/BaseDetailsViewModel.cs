@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
+using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.ViewModel.Menu;
 
 namespace EvraTo.Framework.Common.Module.ViewModel
 {
@@ -20,7 +23,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel
         private readonly string _label;
         private readonly string _toggleLabel;
         private bool _isVisible = true;
-        private bool _showDetailsMenu = true;
+        private MenuItem _showDetailsMenuItem;
         private bool _isRefreshPending;
         private T _entity;
 
@@ -78,10 +81,35 @@ namespace EvraTo.Framework.Common.Module.ViewModel
         /// </summary>
         public string Label => _isVisible ? (_toggleLabel ?? _label) : _label;
 
-        public bool ShowDetailsMenu
+        private bool _isEnabled = true;
+
+        /// <summary>
+        /// Whether the panel can be edited.
+        /// </summary>
+        public bool IsEnabled
         {
-            get { return _showDetailsMenu; }
-            set { Set(() => ShowDetailsMenu, ref _showDetailsMenu, value); }
+            get { return _isEnabled; }
+            set { Set(() => IsEnabled, ref _isEnabled, value); }
+        }
+
+        /// <summary>
+        /// The context menu entries of the list beside the panel: one that shows or hides it.
+        /// </summary>
+        public IEnumerable<MenuItem> ShowDetailsMenu
+        {
+            get
+            {
+                if (_showDetailsMenuItem == null)
+                {
+                    _showDetailsMenuItem = new MenuItem(NavigationContext, Label, Label, null, new RelayCommand(() =>
+                    {
+                        IsVisible = !IsVisible;
+                        _showDetailsMenuItem.Label = Label;
+                    }));
+                }
+
+                yield return _showDetailsMenuItem;
+            }
         }
 
         /// <summary>

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountingCompanyId = value;
                     RaisePropertyChanged(() => AccountingCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Identifier = value;
                     RaisePropertyChanged(() => Identifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotalPendingInvoiceAccounts = value;
                     RaisePropertyChanged(() => TotalPendingInvoiceAccounts);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotalPendingInvoiceCrew = value;
                     RaisePropertyChanged(() => TotalPendingInvoiceCrew);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotalPendingInvoicesQA = value;
                     RaisePropertyChanged(() => TotalPendingInvoicesQA);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -132,6 +138,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotalPendingInvoicesTechnical = value;
                     RaisePropertyChanged(() => TotalPendingInvoicesTechnical);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InterCompanyAccount = value;
                     RaisePropertyChanged(() => InterCompanyAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InterCompanyAccount = value;
                     RaisePropertyChanged(() => InterCompanyAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InterCompanyAccountDesc = value;
                     RaisePropertyChanged(() => InterCompanyAccountDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AscId = value;
                     RaisePropertyChanged(() => AscId);
+                    AddConditionalIsDirty();
                     AfterAscIdChanged();
                 }
             }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyCmpName = value;
                     RaisePropertyChanged(() => CoyCmpName);
+                    AddConditionalIsDirty();
                     AfterCoyCmpNameChanged();
                 }
             }
@@ -79,6 +81,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyCurr = value;
                     RaisePropertyChanged(() => CoyCurr);
+                    AddConditionalIsDirty();
                     AfterCoyCurrChanged();
                 }
             }
@@ -96,6 +99,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyDateDeactivated = value;
                     RaisePropertyChanged(() => CoyDateDeactivated);
+                    AddConditionalIsDirty();
                     AfterCoyDateDeactivatedChanged();
                 }
             }
@@ -114,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyFinYearStart = value;
                     RaisePropertyChanged(() => CoyFinYearStart);
+                    AddConditionalIsDirty();
                     AfterCoyFinYearStartChanged();
                 }
             }
@@ -132,6 +137,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -148,6 +154,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyInactive = value;
                     RaisePropertyChanged(() => CoyInactive);
+                    AddConditionalIsDirty();
                     AfterCoyInactiveChanged();
                 }
             }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcaHfmc1 = value;
                     RaisePropertyChanged(() => AcaHfmc1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcaHfmc3 = value;
                     RaisePropertyChanged(() => AcaHfmc3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcaId = value;
                     RaisePropertyChanged(() => AcaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcaUsefulLife = value;
                     RaisePropertyChanged(() => AcaUsefulLife);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -97,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccId = value;
                     RaisePropertyChanged(() => AccId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -113,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountDescription = value;
                     RaisePropertyChanged(() => AccountDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -129,6 +135,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux7 = value;
                     RaisePropertyChanged(() => Aux7);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -145,6 +152,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux8 = value;
                     RaisePropertyChanged(() => Aux8);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -161,6 +169,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux9 = value;
                     RaisePropertyChanged(() => Aux9);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -177,6 +186,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepartmentAux = value;
                     RaisePropertyChanged(() => DepartmentAux);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -193,6 +203,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EmployeeAux = value;
                     RaisePropertyChanged(() => EmployeeAux);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -209,6 +220,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ExpenseAux = value;
                     RaisePropertyChanged(() => ExpenseAux);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -225,6 +237,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FcsId = value;
                     RaisePropertyChanged(() => FcsId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -241,6 +254,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FixedAsset = value;
                     RaisePropertyChanged(() => FixedAsset);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -257,6 +271,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GroupCoyAux = value;
                     RaisePropertyChanged(() => GroupCoyAux);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -273,6 +288,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ProjectAux = value;
                     RaisePropertyChanged(() => ProjectAux);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -289,6 +305,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselAux = value;
                     RaisePropertyChanged(() => VesselAux);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OperationalAccountId = value;
                     RaisePropertyChanged(() => OperationalAccountId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OperationalCost = value;
                     RaisePropertyChanged(() => OperationalCost);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OperationalAccountDescription = value;
                     RaisePropertyChanged(() => OperationalAccountDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }

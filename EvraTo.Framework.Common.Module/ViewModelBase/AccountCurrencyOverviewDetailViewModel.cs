@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AllotmentAccountTransactionMonth = value;
                     RaisePropertyChanged(() => AllotmentAccountTransactionMonth);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BaseCurrency = value;
                     RaisePropertyChanged(() => BaseCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CashAccountCurrencyList = value;
                     RaisePropertyChanged(() => CashAccountCurrencyList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CashAccountTransactionMonth = value;
                     RaisePropertyChanged(() => CashAccountTransactionMonth);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DeductionAccountTransactionMonth = value;
                     RaisePropertyChanged(() => DeductionAccountTransactionMonth);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -118,6 +123,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SlopchestAccountCurrencyList = value;
                     RaisePropertyChanged(() => SlopchestAccountCurrencyList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -134,6 +140,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SlopchestAccountTransactionMonth = value;
                     RaisePropertyChanged(() => SlopchestAccountTransactionMonth);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -150,6 +157,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WelfareAccountCurrencyList = value;
                     RaisePropertyChanged(() => WelfareAccountCurrencyList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -166,6 +174,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WelfareAccountTransactionMonth = value;
                     RaisePropertyChanged(() => WelfareAccountTransactionMonth);
+                    AddConditionalIsDirty();
                 }
             }
         }

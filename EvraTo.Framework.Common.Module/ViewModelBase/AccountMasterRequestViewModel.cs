@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountCode = value;
                     RaisePropertyChanged(() => AccountCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountingCompanyId = value;
                     RaisePropertyChanged(() => AccountingCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartDetailAccType = value;
                     RaisePropertyChanged(() => ChartDetailAccType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartType = value;
                     RaisePropertyChanged(() => ChartType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PostingSummaryType = value;
                     RaisePropertyChanged(() => PostingSummaryType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselChartType = value;
                     RaisePropertyChanged(() => VesselChartType);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountRequestStatuArsStatus = value;
                     RaisePropertyChanged(() => AccountRequestStatuArsStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcrAccposting = value;
                     RaisePropertyChanged(() => AcrAccposting);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartHeaderChartType = value;
                     RaisePropertyChanged(() => ChartHeaderChartType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcrAcctypeDesc = value;
                     RaisePropertyChanged(() => AcrAcctypeDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -97,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccId = value;
                     RaisePropertyChanged(() => AccId);
+                    AddConditionalIsDirty();
                     AfterAccIdChanged();
                 }
             }
@@ -114,6 +119,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcrAccdescription = value;
                     RaisePropertyChanged(() => AcrAccdescription);
+                    AddConditionalIsDirty();
                     AfterAccDescriptionChanged();
                 }
             }
@@ -131,6 +137,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartHeaderCoyType = value;
                     RaisePropertyChanged(() => ChartHeaderCoyType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -147,6 +154,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcrId = value;
                     RaisePropertyChanged(() => AcrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -163,6 +171,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ArsId = value;
                     RaisePropertyChanged(() => ArsId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -179,6 +188,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcrRejectReason = value;
                     RaisePropertyChanged(() => AcrRejectReason);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -195,6 +205,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcrUpdatedOn = value;
                     RaisePropertyChanged(() => AcrUpdatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -211,6 +222,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcrNotes = value;
                     RaisePropertyChanged(() => AcrNotes);
+                    AddConditionalIsDirty();
                     AfterAccNotesChanged();
                 }
             }

@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountCurrency = value;
                     RaisePropertyChanged(() => AccountCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountStatus = value;
                     RaisePropertyChanged(() => AccountStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountStatusId = value;
                     RaisePropertyChanged(() => AccountStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountType = value;
                     RaisePropertyChanged(() => AccountType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountTypeId = value;
                     RaisePropertyChanged(() => AccountTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FromDate = value;
                     RaisePropertyChanged(() => FromDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsAccountOpen = value;
                     RaisePropertyChanged(() => IsAccountOpen);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -158,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OahId = value;
                     RaisePropertyChanged(() => OahId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -174,6 +182,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ToDate = value;
                     RaisePropertyChanged(() => ToDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -190,6 +199,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }

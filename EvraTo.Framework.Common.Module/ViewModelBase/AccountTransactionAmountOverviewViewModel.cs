@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Amount = value;
                     RaisePropertyChanged(() => Amount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Month = value;
                     RaisePropertyChanged(() => Month);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransactionDate = value;
                     RaisePropertyChanged(() => TransactionDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransactionType = value;
                     RaisePropertyChanged(() => TransactionType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VccWinterSeasonStart = value;
                     RaisePropertyChanged(() => VccWinterSeasonStart);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VccWinterSeasonEnd = value;
                     RaisePropertyChanged(() => VccWinterSeasonEnd);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VccWinterBudgetStart = value;
                     RaisePropertyChanged(() => VccWinterBudgetStart);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VccWinterBudgetEnd = value;
                     RaisePropertyChanged(() => VccWinterBudgetEnd);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -105,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VccSummerSeasonStart = value;
                     RaisePropertyChanged(() => VccSummerSeasonStart);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -121,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VccSummerSeasonEnd = value;
                     RaisePropertyChanged(() => VccSummerSeasonEnd);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -137,6 +143,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VccSummerBudgetStart = value;
                     RaisePropertyChanged(() => VccSummerBudgetStart);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -153,6 +160,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VccSummerBudgetEnd = value;
                     RaisePropertyChanged(() => VccSummerBudgetEnd);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -169,6 +177,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VccShortCode = value;
                     RaisePropertyChanged(() => VccShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -185,6 +194,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -201,6 +211,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VccVesName = value;
                     RaisePropertyChanged(() => VccVesName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -47,6 +47,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WelnerenId = value;
                     RaisePropertyChanged(() => WelnerenId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -63,6 +64,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                     AfterVesIdChanged();
                 }
             }
@@ -81,6 +83,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WelnerenAuxcode = value;
                     RaisePropertyChanged(() => WelnerenAuxcode);
+                    AddConditionalIsDirty();
                     AfterWelnerenAuxcodeChanged();
                 }
             }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountingCompanyId = value;
                     RaisePropertyChanged(() => AccountingCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LastInvoiceAccrualDate = value;
                     RaisePropertyChanged(() => LastInvoiceAccrualDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LastPOAccrualDate = value;
                     RaisePropertyChanged(() => LastPOAccrualDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsInactive = value;
                     RaisePropertyChanged(() => IsInactive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -97,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.POReceivedOnly = value;
                     RaisePropertyChanged(() => POReceivedOnly);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -113,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GeneralLedgerCutOffDate = value;
                     RaisePropertyChanged(() => GeneralLedgerCutOffDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -129,6 +135,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FinancialYearStartDate = value;
                     RaisePropertyChanged(() => FinancialYearStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -145,6 +152,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FinancialYearEndDate = value;
                     RaisePropertyChanged(() => FinancialYearEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -161,6 +169,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PurchaseLedgerCutOffDate = value;
                     RaisePropertyChanged(() => PurchaseLedgerCutOffDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -177,6 +186,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BaseCurrency = value;
                     RaisePropertyChanged(() => BaseCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -193,6 +203,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ManagementStartDate = value;
                     RaisePropertyChanged(() => ManagementStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -209,6 +220,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ManagementEndDate = value;
                     RaisePropertyChanged(() => ManagementEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -225,6 +237,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewTravelCommitDate = value;
                     RaisePropertyChanged(() => CrewTravelCommitDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -241,6 +254,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewWagesCommitDate = value;
                     RaisePropertyChanged(() => CrewWagesCommitDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -257,6 +271,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DisbursementsCommitDate = value;
                     RaisePropertyChanged(() => DisbursementsCommitDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -273,6 +288,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SundyCommitDate = value;
                     RaisePropertyChanged(() => SundyCommitDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -289,6 +305,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselCashCommitDate = value;
                     RaisePropertyChanged(() => VesselCashCommitDate);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PurchasingTax1 = value;
                     RaisePropertyChanged(() => PurchasingTax1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PurchasingTax1Description = value;
                     RaisePropertyChanged(() => PurchasingTax1Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PurchasingTax3 = value;
                     RaisePropertyChanged(() => PurchasingTax3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PurchasingTax3Description = value;
                     RaisePropertyChanged(() => PurchasingTax3Description);
+                    AddConditionalIsDirty();
                 }
             }
         }

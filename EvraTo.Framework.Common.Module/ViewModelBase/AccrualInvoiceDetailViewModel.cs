@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InvoiceHeaderId = value;
                     RaisePropertyChanged(() => InvoiceHeaderId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -50,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Voucher = value;
                     RaisePropertyChanged(() => Voucher);
+                    AddConditionalIsDirty();
                 }
             }
         }

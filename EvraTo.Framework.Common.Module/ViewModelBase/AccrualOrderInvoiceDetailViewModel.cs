@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountingCompanyId = value;
                     RaisePropertyChanged(() => AccountingCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InvoiceHeaderId = value;
                     RaisePropertyChanged(() => InvoiceHeaderId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OrderNumber = value;
                     RaisePropertyChanged(() => OrderNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoucherNumber = value;
                     RaisePropertyChanged(() => VoucherNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountCode = value;
                     RaisePropertyChanged(() => AccountCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DgcId = value;
                     RaisePropertyChanged(() => DgcId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DigId = value;
                     RaisePropertyChanged(() => DigId);
+                    AddConditionalIsDirty();
                 }
             }
         }

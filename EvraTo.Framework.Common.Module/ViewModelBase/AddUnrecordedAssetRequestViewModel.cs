@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountId = value;
                     RaisePropertyChanged(() => AccountId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountingCompanyId = value;
                     RaisePropertyChanged(() => AccountingCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Amount = value;
                     RaisePropertyChanged(() => Amount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AssetDescription = value;
                     RaisePropertyChanged(() => AssetDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AssetLineDescription = value;
                     RaisePropertyChanged(() => AssetLineDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompanyId = value;
                     RaisePropertyChanged(() => CompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepreciationAmount = value;
                     RaisePropertyChanged(() => DepreciationAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FahUsefulLifeInMonths = value;
                     RaisePropertyChanged(() => FahUsefulLifeInMonths);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FapId = value;
                     RaisePropertyChanged(() => FapId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -181,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GltId = value;
                     RaisePropertyChanged(() => GltId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -197,6 +207,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IndId = value;
                     RaisePropertyChanged(() => IndId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -213,6 +224,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsForLedger = value;
                     RaisePropertyChanged(() => IsForLedger);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -229,6 +241,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PostDate = value;
                     RaisePropertyChanged(() => PostDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -245,6 +258,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Quantity = value;
                     RaisePropertyChanged(() => Quantity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -261,6 +275,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Text = value;
                     RaisePropertyChanged(() => Text);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -277,6 +292,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoucherId = value;
                     RaisePropertyChanged(() => VoucherId);
+                    AddConditionalIsDirty();
                 }
             }
         }

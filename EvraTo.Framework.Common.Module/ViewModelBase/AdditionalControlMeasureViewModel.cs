@@ -21,6 +21,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        private string _decimalSerialNumber;
+
+        /// <summary>
+        /// The measure's number under its hazard, as "hazard number.measure number".
+        /// </summary>
+        public string DecimalSerialNumber
+        {
+            get { return _decimalSerialNumber; }
+            set { Set(() => DecimalSerialNumber, ref _decimalSerialNumber, value); }
+        }
+
         /// <summary>
         /// <see cref="AdditionalControlMeasure.FurtherRisk"/>
         /// </summary>
@@ -33,6 +44,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FurtherRisk = value;
                     RaisePropertyChanged(() => FurtherRisk);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AdditionalControlMeasure.AdditionalControlRARNumber"/>
+        /// </summary>
+        public string AdditionalControlRARNumber
+        {
+            get { return Entity != null ? Entity.AdditionalControlRARNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AdditionalControlRARNumber, value))
+                {
+                    Entity.AdditionalControlRARNumber = value;
+                    RaisePropertyChanged(() => AdditionalControlRARNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }

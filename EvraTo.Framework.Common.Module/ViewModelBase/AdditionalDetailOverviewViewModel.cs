@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AllotmentsApproved = value;
                     RaisePropertyChanged(() => AllotmentsApproved);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AllotmentsAwaitingApprovalTotal = value;
                     RaisePropertyChanged(() => AllotmentsAwaitingApprovalTotal);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlanningAvailabilityRequest = value;
                     RaisePropertyChanged(() => PlanningAvailabilityRequest);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlanningNANAwaitingResponse = value;
                     RaisePropertyChanged(() => PlanningNANAwaitingResponse);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ActId = value;
                     RaisePropertyChanged(() => ActId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AfmId = value;
                     RaisePropertyChanged(() => AfmId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FilledById = value;
                     RaisePropertyChanged(() => FilledById);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsMandatory = value;
                     RaisePropertyChanged(() => IsMandatory);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -132,6 +138,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Name = value;
                     RaisePropertyChanged(() => Name);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -148,6 +155,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RnkId = value;
                     RaisePropertyChanged(() => RnkId);
+                    AddConditionalIsDirty();
                 }
             }
         }

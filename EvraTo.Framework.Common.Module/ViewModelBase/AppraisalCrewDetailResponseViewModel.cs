@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DateOfBirth = value;
                     RaisePropertyChanged(() => DateOfBirth);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SetId = value;
                     RaisePropertyChanged(() => SetId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SasId = value;
                     RaisePropertyChanged(() => SasId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RnkId = value;
                     RaisePropertyChanged(() => RnkId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SignOnDate = value;
                     RaisePropertyChanged(() => SignOnDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CurrentAppraisalCahId = value;
                     RaisePropertyChanged(() => CurrentAppraisalCahId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FirstName = value;
                     RaisePropertyChanged(() => FirstName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SurName = value;
                     RaisePropertyChanged(() => SurName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -181,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SignOffDate = value;
                     RaisePropertyChanged(() => SignOffDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -197,6 +207,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SvlId = value;
                     RaisePropertyChanged(() => SvlId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -213,6 +224,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ActiveObjectives = value;
                     RaisePropertyChanged(() => ActiveObjectives);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -229,6 +241,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisalDueDate = value;
                     RaisePropertyChanged(() => AppraisalDueDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -245,6 +258,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisalStatus = value;
                     RaisePropertyChanged(() => AppraisalStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -261,6 +275,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisedByFirstName = value;
                     RaisePropertyChanged(() => AppraisedByFirstName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -277,6 +292,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisedByLastName = value;
                     RaisePropertyChanged(() => AppraisedByLastName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -293,6 +309,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisedByMiddleName = value;
                     RaisePropertyChanged(() => AppraisedByMiddleName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -309,6 +326,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisedByRankDescription = value;
                     RaisePropertyChanged(() => AppraisedByRankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -325,6 +343,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisedByRankShortCode = value;
                     RaisePropertyChanged(() => AppraisedByRankShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -341,6 +360,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepartmentName = value;
                     RaisePropertyChanged(() => DepartmentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -357,6 +377,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepartmentShortCode = value;
                     RaisePropertyChanged(() => DepartmentShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -373,6 +394,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepId = value;
                     RaisePropertyChanged(() => DepId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -389,6 +411,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsObjectivesReviewed = value;
                     RaisePropertyChanged(() => IsObjectivesReviewed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -405,6 +428,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.JoiningBriefingDate = value;
                     RaisePropertyChanged(() => JoiningBriefingDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -421,6 +445,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LastAppraisalCahId = value;
                     RaisePropertyChanged(() => LastAppraisalCahId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -437,6 +462,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LastAppraisalDate = value;
                     RaisePropertyChanged(() => LastAppraisalDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -453,6 +479,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LastUpdatedOn = value;
                     RaisePropertyChanged(() => LastUpdatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -469,6 +496,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MiddleName = value;
                     RaisePropertyChanged(() => MiddleName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -485,6 +513,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MidTermReviewDate = value;
                     RaisePropertyChanged(() => MidTermReviewDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -501,6 +530,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NatId = value;
                     RaisePropertyChanged(() => NatId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -517,6 +547,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PcnNumber = value;
                     RaisePropertyChanged(() => PcnNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -533,6 +564,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankDescription = value;
                     RaisePropertyChanged(() => RankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -549,6 +581,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankSequenceNumber = value;
                     RaisePropertyChanged(() => RankSequenceNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -565,6 +598,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankShortCode = value;
                     RaisePropertyChanged(() => RankShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -581,6 +615,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StatusShortCode = value;
                     RaisePropertyChanged(() => StatusShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -597,6 +632,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TrainingNeeds = value;
                     RaisePropertyChanged(() => TrainingNeeds);
+                    AddConditionalIsDirty();
                 }
             }
         }

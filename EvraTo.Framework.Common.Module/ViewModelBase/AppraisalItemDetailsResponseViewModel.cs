@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AidId = value;
                     RaisePropertyChanged(() => AidId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AslId = value;
                     RaisePropertyChanged(() => AslId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsTrainingRequired = value;
                     RaisePropertyChanged(() => IsTrainingRequired);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ScaleColor = value;
                     RaisePropertyChanged(() => ScaleColor);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -124,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ScaleName = value;
                     RaisePropertyChanged(() => ScaleName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AfmId = value;
                     RaisePropertyChanged(() => AfmId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisalCommentsHeaderList = value;
                     RaisePropertyChanged(() => AppraisalCommentsHeaderList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisalItemSectionList = value;
                     RaisePropertyChanged(() => AppraisalItemSectionList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FormName = value;
                     RaisePropertyChanged(() => FormName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDefault = value;
                     RaisePropertyChanged(() => IsDefault);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Status = value;
                     RaisePropertyChanged(() => Status);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Version = value;
                     RaisePropertyChanged(() => Version);
+                    AddConditionalIsDirty();
                 }
             }
         }

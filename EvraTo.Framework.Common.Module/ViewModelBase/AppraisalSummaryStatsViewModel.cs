@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompletedCount = value;
                     RaisePropertyChanged(() => CompletedCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DueCount = value;
                     RaisePropertyChanged(() => DueCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DueIn30DaysCount = value;
                     RaisePropertyChanged(() => DueIn30DaysCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OverDueCount = value;
                     RaisePropertyChanged(() => OverDueCount);
+                    AddConditionalIsDirty();
                 }
             }
         }

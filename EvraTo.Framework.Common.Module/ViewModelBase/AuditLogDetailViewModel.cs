@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Action = value;
                     RaisePropertyChanged(() => Action);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Event = value;
                     RaisePropertyChanged(() => Event);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LogDateLocal = value;
                     RaisePropertyChanged(() => LogDateLocal);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LogDateUTC = value;
                     RaisePropertyChanged(() => LogDateUTC);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UpdatedByName = value;
                     RaisePropertyChanged(() => UpdatedByName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UserRole = value;
                     RaisePropertyChanged(() => UserRole);
+                    AddConditionalIsDirty();
                 }
             }
         }

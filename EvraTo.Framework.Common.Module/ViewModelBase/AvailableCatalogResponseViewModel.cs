@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CatalogURL = value;
                     RaisePropertyChanged(() => CatalogURL);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CatId = value;
                     RaisePropertyChanged(() => CatId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CatalogName = value;
                     RaisePropertyChanged(() => CatalogName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankName = value;
                     RaisePropertyChanged(() => BankName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PaymentMethod = value;
                     RaisePropertyChanged(() => PaymentMethod);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SwiftIdentifierFirstFour = value;
                     RaisePropertyChanged(() => SwiftIdentifierFirstFour);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SwiftIdentifierFiveAndSix = value;
                     RaisePropertyChanged(() => SwiftIdentifierFiveAndSix);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PaymentDirectory = value;
                     RaisePropertyChanged(() => PaymentDirectory);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UploadFileWebsite = value;
                     RaisePropertyChanged(() => UploadFileWebsite);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -132,6 +138,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PaymentDirectorySubPath = value;
                     RaisePropertyChanged(() => PaymentDirectorySubPath);
+                    AddConditionalIsDirty();
                 }
             }
         }

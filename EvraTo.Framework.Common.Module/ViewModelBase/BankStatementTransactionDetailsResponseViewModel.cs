@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Debit = value;
                     RaisePropertyChanged(() => Debit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Btdid = value;
                     RaisePropertyChanged(() => Btdid);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Credit = value;
                     RaisePropertyChanged(() => Credit);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VivId = value;
                     RaisePropertyChanged(() => VivId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierLocalCurrencyUnitCost = value;
                     RaisePropertyChanged(() => SupplierLocalCurrencyUnitCost);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PreferredSupplier = value;
                     RaisePropertyChanged(() => PreferredSupplier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PreferredSupplierReason = value;
                     RaisePropertyChanged(() => PreferredSupplierReason);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierId = value;
                     RaisePropertyChanged(() => SupplierId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierCurrency = value;
                     RaisePropertyChanged(() => SupplierCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthAttributeValue = value;
                     RaisePropertyChanged(() => BerthAttributeValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthId = value;
                     RaisePropertyChanged(() => BerthId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CbaId = value;
                     RaisePropertyChanged(() => CbaId);
+                    AddConditionalIsDirty();
                 }
             }
         }

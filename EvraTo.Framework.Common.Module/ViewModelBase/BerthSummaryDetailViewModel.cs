@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SvlId = value;
                     RaisePropertyChanged(() => SvlId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -50,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -66,6 +68,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractDays = value;
                     RaisePropertyChanged(() => ContractDays);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -82,6 +85,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLengthUnits = value;
                     RaisePropertyChanged(() => ContractLengthUnits);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -98,6 +102,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -114,6 +119,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsUserHavePlanningCellAccess = value;
                     RaisePropertyChanged(() => IsUserHavePlanningCellAccess);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -130,6 +136,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankCategoryId = value;
                     RaisePropertyChanged(() => RankCategoryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -146,6 +153,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewDueRelief = value;
                     RaisePropertyChanged(() => CrewDueRelief);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -162,6 +170,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -178,6 +187,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewServiceId = value;
                     RaisePropertyChanged(() => CrewServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -194,6 +204,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewSignOn = value;
                     RaisePropertyChanged(() => CrewSignOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -210,6 +221,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsBerthExpired = value;
                     RaisePropertyChanged(() => IsBerthExpired);
+                    AddConditionalIsDirty();
                 }
             }
         }

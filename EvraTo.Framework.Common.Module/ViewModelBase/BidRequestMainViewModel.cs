@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AuxiliaryEngineMaker = value;
                     RaisePropertyChanged(() => AuxiliaryEngineMaker);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AuxiliaryEngineMcr = value;
                     RaisePropertyChanged(() => AuxiliaryEngineMcr);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AuxiliaryEngineModel = value;
                     RaisePropertyChanged(() => AuxiliaryEngineModel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BidCba = value;
                     RaisePropertyChanged(() => BidCba);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BidDueDate = value;
                     RaisePropertyChanged(() => BidDueDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BidRequestId = value;
                     RaisePropertyChanged(() => BidRequestId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BidRequestNumber = value;
                     RaisePropertyChanged(() => BidRequestNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -158,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BidRequestsCrewOptions = value;
                     RaisePropertyChanged(() => BidRequestsCrewOptions);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -174,6 +182,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BidSfownerName = value;
                     RaisePropertyChanged(() => BidSfownerName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -190,6 +199,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BrtId = value;
                     RaisePropertyChanged(() => BrtId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -206,6 +216,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BtaId = value;
                     RaisePropertyChanged(() => BtaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -222,6 +233,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetBidRequestVessels = value;
                     RaisePropertyChanged(() => BudgetBidRequestVessels);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -238,6 +250,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetFrom = value;
                     RaisePropertyChanged(() => BudgetFrom);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -254,6 +267,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetMonth = value;
                     RaisePropertyChanged(() => BudgetMonth);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -270,6 +284,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetTo = value;
                     RaisePropertyChanged(() => BudgetTo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -286,6 +301,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetYear = value;
                     RaisePropertyChanged(() => BudgetYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -302,6 +318,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BuiltYear = value;
                     RaisePropertyChanged(() => BuiltYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -318,6 +335,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ClientName = value;
                     RaisePropertyChanged(() => ClientName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -334,6 +352,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CmpId = value;
                     RaisePropertyChanged(() => CmpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -350,6 +369,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CntId = value;
                     RaisePropertyChanged(() => CntId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -366,6 +386,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewComplement = value;
                     RaisePropertyChanged(() => CrewComplement);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -382,6 +403,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CurId = value;
                     RaisePropertyChanged(() => CurId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -398,6 +420,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DeadWeight = value;
                     RaisePropertyChanged(() => DeadWeight);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -414,6 +437,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HullValue = value;
                     RaisePropertyChanged(() => HullValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -430,6 +454,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Imonumber = value;
                     RaisePropertyChanged(() => Imonumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -446,6 +471,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDirectEmployment = value;
                     RaisePropertyChanged(() => IsDirectEmployment);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -462,6 +488,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MainEngineMaker = value;
                     RaisePropertyChanged(() => MainEngineMaker);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -478,6 +505,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MainEngineMcr = value;
                     RaisePropertyChanged(() => MainEngineMcr);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -494,6 +522,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MainEngineModel = value;
                     RaisePropertyChanged(() => MainEngineModel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -510,6 +539,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ManagementFees = value;
                     RaisePropertyChanged(() => ManagementFees);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -526,6 +556,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ManagementTypeId = value;
                     RaisePropertyChanged(() => ManagementTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -542,6 +573,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MarineOperationsTechnicalOffice = value;
                     RaisePropertyChanged(() => MarineOperationsTechnicalOffice);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -558,6 +590,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NoOfVessels = value;
                     RaisePropertyChanged(() => NoOfVessels);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -574,6 +607,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselGroupTypeId = value;
                     RaisePropertyChanged(() => VesselGroupTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -590,6 +624,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -606,6 +641,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselTypeId = value;
                     RaisePropertyChanged(() => VesselTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -622,6 +658,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WatDescription = value;
                     RaisePropertyChanged(() => WatDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -638,6 +675,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WatId = value;
                     RaisePropertyChanged(() => WatId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BdgCompletionStatus = value;
                     RaisePropertyChanged(() => BdgCompletionStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InvoiceType = value;
                     RaisePropertyChanged(() => InvoiceType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ViewId = value;
                     RaisePropertyChanged(() => ViewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Year = value;
                     RaisePropertyChanged(() => Year);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FromVesselAge = value;
                     RaisePropertyChanged(() => FromVesselAge);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -50,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ToVesselAge = value;
                     RaisePropertyChanged(() => ToVesselAge);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -66,6 +68,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TradingAreaId = value;
                     RaisePropertyChanged(() => TradingAreaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -82,6 +85,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetYear = value;
                     RaisePropertyChanged(() => BudgetYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -98,6 +102,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewVesSubTypeID = value;
                     RaisePropertyChanged(() => CrewVesSubTypeID);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -114,6 +119,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Costbasis = value;
                     RaisePropertyChanged(() => Costbasis);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -130,6 +136,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OfficerNationalityId = value;
                     RaisePropertyChanged(() => OfficerNationalityId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -146,6 +153,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RatingNationalityId = value;
                     RaisePropertyChanged(() => RatingNationalityId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -162,6 +170,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FlagId = value;
                     RaisePropertyChanged(() => FlagId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -178,6 +187,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FromBudgetYear = value;
                     RaisePropertyChanged(() => FromBudgetYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -194,6 +204,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ToBudgetYear = value;
                     RaisePropertyChanged(() => ToBudgetYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -210,6 +221,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VictualingRate = value;
                     RaisePropertyChanged(() => VictualingRate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -226,6 +238,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewVesTypeID = value;
                     RaisePropertyChanged(() => CrewVesTypeID);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -242,6 +255,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TechnicalVesTypeIds = value;
                     RaisePropertyChanged(() => TechnicalVesTypeIds);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -258,6 +272,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TechnicalVesTypeDescription = value;
                     RaisePropertyChanged(() => TechnicalVesTypeDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -274,6 +289,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TechnicalVesSubTypeIds = value;
                     RaisePropertyChanged(() => TechnicalVesSubTypeIds);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -290,6 +306,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TechnicalVesSubTypeDescription = value;
                     RaisePropertyChanged(() => TechnicalVesSubTypeDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -306,6 +323,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WagesScaleTypeId = value;
                     RaisePropertyChanged(() => WagesScaleTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -322,6 +340,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WageGroupId = value;
                     RaisePropertyChanged(() => WageGroupId);
+                    AddConditionalIsDirty();
                 }
             }
         }

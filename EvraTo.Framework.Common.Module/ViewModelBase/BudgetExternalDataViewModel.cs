@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ExternalDataType = value;
                     RaisePropertyChanged(() => ExternalDataType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParentDescription = value;
                     RaisePropertyChanged(() => ParentDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.KeyValue = value;
                     RaisePropertyChanged(() => KeyValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EffectiveFrom = value;
                     RaisePropertyChanged(() => EffectiveFrom);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetStatus = value;
                     RaisePropertyChanged(() => BudgetStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +59,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetId = value;
                     RaisePropertyChanged(() => BudgetId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ManagementType = value;
                     RaisePropertyChanged(() => ManagementType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +93,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BidRequestStatus = value;
                     RaisePropertyChanged(() => BidRequestStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -106,6 +110,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartHeaderId = value;
                     RaisePropertyChanged(() => ChartHeaderId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -122,6 +127,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BidRequestType = value;
                     RaisePropertyChanged(() => BidRequestType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -138,6 +144,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Currency = value;
                     RaisePropertyChanged(() => Currency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -154,6 +161,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartHeaderDescription = value;
                     RaisePropertyChanged(() => ChartHeaderDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -170,6 +178,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BidRequestNumber = value;
                     RaisePropertyChanged(() => BidRequestNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -186,6 +195,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetName = value;
                     RaisePropertyChanged(() => BudgetName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -202,6 +212,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetType = value;
                     RaisePropertyChanged(() => BudgetType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -218,6 +229,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ClientName = value;
                     RaisePropertyChanged(() => ClientName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -234,6 +246,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TradingArea = value;
                     RaisePropertyChanged(() => TradingArea);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -250,6 +263,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselSubType = value;
                     RaisePropertyChanged(() => VesselSubType);
+                    AddConditionalIsDirty();
                 }
             }
         }

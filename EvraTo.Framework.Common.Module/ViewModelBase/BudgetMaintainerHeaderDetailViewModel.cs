@@ -47,6 +47,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HeaderId = value;
                     RaisePropertyChanged(() => HeaderId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -63,6 +64,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EffectiveFrom = value;
                     RaisePropertyChanged(() => EffectiveFrom);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -79,6 +81,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AuditLogEventType = value;
                     RaisePropertyChanged(() => AuditLogEventType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -95,6 +98,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Name = value;
                     RaisePropertyChanged(() => Name);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -111,6 +115,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -127,6 +132,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -143,6 +149,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCloning = value;
                     RaisePropertyChanged(() => IsCloning);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -159,6 +166,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CloneId = value;
                     RaisePropertyChanged(() => CloneId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -175,6 +183,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WageScaleTypeID = value;
                     RaisePropertyChanged(() => WageScaleTypeID);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HeaderId = value;
                     RaisePropertyChanged(() => HeaderId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Name = value;
                     RaisePropertyChanged(() => Name);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DataType = value;
                     RaisePropertyChanged(() => DataType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }

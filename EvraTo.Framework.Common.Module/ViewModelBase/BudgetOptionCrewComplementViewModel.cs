@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLength = value;
                     RaisePropertyChanged(() => ContractLength);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselSubTypeId = value;
                     RaisePropertyChanged(() => VesselSubTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BidId = value;
                     RaisePropertyChanged(() => BidId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetFromYear = value;
                     RaisePropertyChanged(() => BudgetFromYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OptionNumber = value;
                     RaisePropertyChanged(() => OptionNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -124,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewComplementId = value;
                     RaisePropertyChanged(() => CrewComplementId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -140,6 +146,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OldCrewComplementId = value;
                     RaisePropertyChanged(() => OldCrewComplementId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetOptionId = value;
                     RaisePropertyChanged(() => BudgetOptionId);
+                    AddConditionalIsDirty();
                 }
             }
         }

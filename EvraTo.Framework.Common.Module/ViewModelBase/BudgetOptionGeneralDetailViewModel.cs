@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetOptionId = value;
                     RaisePropertyChanged(() => BudgetOptionId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetOptionName = value;
                     RaisePropertyChanged(() => BudgetOptionName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetOptionNotes = value;
                     RaisePropertyChanged(() => BudgetOptionNotes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetType = value;
                     RaisePropertyChanged(() => BudgetType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetTypeId = value;
                     RaisePropertyChanged(() => BudgetTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartOfAccount = value;
                     RaisePropertyChanged(() => ChartOfAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartOfAccountId = value;
                     RaisePropertyChanged(() => ChartOfAccountId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -158,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCollectiveBargainingAggrement = value;
                     RaisePropertyChanged(() => IsCollectiveBargainingAggrement);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -174,6 +182,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsInternationalTransportFederationOption = value;
                     RaisePropertyChanged(() => IsInternationalTransportFederationOption);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -190,6 +199,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ProjectionYear = value;
                     RaisePropertyChanged(() => ProjectionYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -206,6 +216,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WagesId = value;
                     RaisePropertyChanged(() => WagesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -222,6 +233,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WagesDescription = value;
                     RaisePropertyChanged(() => WagesDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -238,6 +250,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CollectiveBargainingAggrementTypeId = value;
                     RaisePropertyChanged(() => CollectiveBargainingAggrementTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -254,6 +267,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CollectiveBargainingAggrementTypeDescription = value;
                     RaisePropertyChanged(() => CollectiveBargainingAggrementTypeDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }

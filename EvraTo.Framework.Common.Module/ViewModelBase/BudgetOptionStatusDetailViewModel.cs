@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetOptionId = value;
                     RaisePropertyChanged(() => BudgetOptionId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetStatusAction = value;
                     RaisePropertyChanged(() => BudgetStatusAction);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UtcCreatedOn = value;
                     RaisePropertyChanged(() => UtcCreatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }

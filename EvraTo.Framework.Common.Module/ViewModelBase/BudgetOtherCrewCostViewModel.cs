@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MultiplierAmount = value;
                     RaisePropertyChanged(() => MultiplierAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OtherCrewCost = value;
                     RaisePropertyChanged(() => OtherCrewCost);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Quantity = value;
                     RaisePropertyChanged(() => Quantity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartTemplateSliptUpId = value;
                     RaisePropertyChanged(() => ChartTemplateSliptUpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Information = value;
                     RaisePropertyChanged(() => Information);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -124,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsTemplateIncluded = value;
                     RaisePropertyChanged(() => IsTemplateIncluded);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -140,6 +146,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsMarkedForDelete = value;
                     RaisePropertyChanged(() => IsMarkedForDelete);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -156,6 +163,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ScopeId = value;
                     RaisePropertyChanged(() => ScopeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -172,6 +180,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Remarks = value;
                     RaisePropertyChanged(() => Remarks);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -188,6 +197,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OtherCrewCostId = value;
                     RaisePropertyChanged(() => OtherCrewCostId);
+                    AddConditionalIsDirty();
                 }
             }
         }

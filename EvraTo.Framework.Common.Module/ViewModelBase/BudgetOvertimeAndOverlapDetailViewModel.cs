@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AdditionalCateringHours = value;
                     RaisePropertyChanged(() => AdditionalCateringHours);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AdditionalRatingHours = value;
                     RaisePropertyChanged(() => AdditionalRatingHours);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OverlapPercentageOfficers = value;
                     RaisePropertyChanged(() => OverlapPercentageOfficers);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +83,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OverlapPercentageRatings = value;
                     RaisePropertyChanged(() => OverlapPercentageRatings);
+                    AddConditionalIsDirty();
                 }
             }
         }

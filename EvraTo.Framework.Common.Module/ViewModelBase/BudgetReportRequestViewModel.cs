@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetIdList = value;
                     RaisePropertyChanged(() => BudgetIdList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ExportType = value;
                     RaisePropertyChanged(() => ExportType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsSubmitToGmBm = value;
                     RaisePropertyChanged(() => IsSubmitToGmBm);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ManagementTypeId = value;
                     RaisePropertyChanged(() => ManagementTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReportOption = value;
                     RaisePropertyChanged(() => ReportOption);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -118,6 +123,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RequestId = value;
                     RaisePropertyChanged(() => RequestId);
+                    AddConditionalIsDirty();
                 }
             }
         }

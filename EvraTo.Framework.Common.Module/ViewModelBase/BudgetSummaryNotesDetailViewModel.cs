@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Notes = value;
                     RaisePropertyChanged(() => Notes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NoteId = value;
                     RaisePropertyChanged(() => NoteId);
+                    AddConditionalIsDirty();
                 }
             }
         }

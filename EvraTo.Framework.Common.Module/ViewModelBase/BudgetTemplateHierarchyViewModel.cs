@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountCode = value;
                     RaisePropertyChanged(() => AccountCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChildBudgetTemplateHierarchy = value;
                     RaisePropertyChanged(() => ChildBudgetTemplateHierarchy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CtsCode = value;
                     RaisePropertyChanged(() => CtsCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CtsGroupShortCode = value;
                     RaisePropertyChanged(() => CtsGroupShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsExistInBudgetCrewCost = value;
                     RaisePropertyChanged(() => IsExistInBudgetCrewCost);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -118,6 +123,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsExistInBudgetOtherCrewCost = value;
                     RaisePropertyChanged(() => IsExistInBudgetOtherCrewCost);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -134,6 +140,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsNationalityApplicable = value;
                     RaisePropertyChanged(() => IsNationalityApplicable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -150,6 +157,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsPosting = value;
                     RaisePropertyChanged(() => IsPosting);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -166,6 +174,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsSplitUpApplicableForCba = value;
                     RaisePropertyChanged(() => IsSplitUpApplicableForCba);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -182,6 +191,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsTemplateIncluded = value;
                     RaisePropertyChanged(() => IsTemplateIncluded);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -198,6 +208,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParentTemplateId = value;
                     RaisePropertyChanged(() => ParentTemplateId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -214,6 +225,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SequenceNumber = value;
                     RaisePropertyChanged(() => SequenceNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -230,6 +242,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TemplateDescription = value;
                     RaisePropertyChanged(() => TemplateDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -246,6 +259,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TemplateId = value;
                     RaisePropertyChanged(() => TemplateId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -262,6 +276,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ViewId = value;
                     RaisePropertyChanged(() => ViewId);
+                    AddConditionalIsDirty();
                 }
             }
         }

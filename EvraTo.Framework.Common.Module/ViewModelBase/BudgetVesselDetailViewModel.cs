@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartOfAccountId = value;
                     RaisePropertyChanged(() => ChartOfAccountId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -50,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Currency = value;
                     RaisePropertyChanged(() => Currency);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ListOfBudgetVictualingTemplateDetails = value;
                     RaisePropertyChanged(() => ListOfBudgetVictualingTemplateDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Name = value;
                     RaisePropertyChanged(() => Name);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TemplateID = value;
                     RaisePropertyChanged(() => TemplateID);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -47,6 +47,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NationalityType = value;
                     RaisePropertyChanged(() => NationalityType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -63,6 +64,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SvlId = value;
                     RaisePropertyChanged(() => SvlId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -79,6 +81,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WageScaleRequiredType = value;
                     RaisePropertyChanged(() => WageScaleRequiredType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -95,6 +98,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LeavePeriodUnit = value;
                     RaisePropertyChanged(() => LeavePeriodUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -111,6 +115,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLengthUnit = value;
                     RaisePropertyChanged(() => ContractLengthUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -127,6 +132,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CostCentreId = value;
                     RaisePropertyChanged(() => CostCentreId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -143,6 +149,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLength = value;
                     RaisePropertyChanged(() => ContractLength);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -159,6 +166,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsWageScaleSettingRequired = value;
                     RaisePropertyChanged(() => IsWageScaleSettingRequired);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -175,6 +183,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -191,6 +200,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ValidFrom = value;
                     RaisePropertyChanged(() => ValidFrom);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -207,6 +217,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -223,6 +234,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ValidTo = value;
                     RaisePropertyChanged(() => ValidTo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -239,6 +251,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepartmentShortCode = value;
                     RaisePropertyChanged(() => DepartmentShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -255,6 +268,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -271,6 +285,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsPreviuoslyOnBoard = value;
                     RaisePropertyChanged(() => IsPreviuoslyOnBoard);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -287,6 +302,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankDescription = value;
                     RaisePropertyChanged(() => RankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -303,6 +319,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NationalityId = value;
                     RaisePropertyChanged(() => NationalityId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -319,6 +336,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LeavePeriod = value;
                     RaisePropertyChanged(() => LeavePeriod);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -335,6 +353,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CanUserMarkRelieverNotRequired = value;
                     RaisePropertyChanged(() => CanUserMarkRelieverNotRequired);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -351,6 +370,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Notes = value;
                     RaisePropertyChanged(() => Notes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -367,6 +387,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthTypeId = value;
                     RaisePropertyChanged(() => BerthTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -383,6 +404,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthTypeDescription = value;
                     RaisePropertyChanged(() => BerthTypeDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -399,6 +421,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SafeManning = value;
                     RaisePropertyChanged(() => SafeManning);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -415,6 +438,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsExternalRecruitement = value;
                     RaisePropertyChanged(() => IsExternalRecruitement);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -431,6 +455,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ApprovalModeOptimiser = value;
                     RaisePropertyChanged(() => ApprovalModeOptimiser);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -447,6 +472,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthTypeShortCode = value;
                     RaisePropertyChanged(() => BerthTypeShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -463,6 +489,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CcaIsOfficer = value;
                     RaisePropertyChanged(() => CcaIsOfficer);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -479,6 +506,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsOptimisationEnabled = value;
                     RaisePropertyChanged(() => IsOptimisationEnabled);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -495,6 +523,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsRelieverNotRequired = value;
                     RaisePropertyChanged(() => IsRelieverNotRequired);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -511,6 +540,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsUserTPA = value;
                     RaisePropertyChanged(() => IsUserTPA);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -527,6 +557,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnboardCrewServiceId = value;
                     RaisePropertyChanged(() => OnboardCrewServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -543,6 +574,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecruitmentRequired = value;
                     RaisePropertyChanged(() => RecruitmentRequired);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -35,6 +35,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EalIdStatus = value;
                     RaisePropertyChanged(() => EalIdStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -51,6 +52,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PbnId = value;
                     RaisePropertyChanged(() => PbnId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -67,6 +69,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlkIdBunkerActivtyType = value;
                     RaisePropertyChanged(() => PlkIdBunkerActivtyType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -83,6 +86,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplyStarted = value;
                     RaisePropertyChanged(() => SupplyStarted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -99,6 +103,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PbnDeleted = value;
                     RaisePropertyChanged(() => PbnDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -115,6 +120,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UniqueIdentifier = value;
                     RaisePropertyChanged(() => UniqueIdentifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -131,6 +137,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -147,6 +154,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DeleteComment = value;
                     RaisePropertyChanged(() => DeleteComment);
+                    AddConditionalIsDirty();
                 }
             }
         }

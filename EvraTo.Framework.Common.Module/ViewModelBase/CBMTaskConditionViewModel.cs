@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TcmDescription = value;
                     RaisePropertyChanged(() => TcmDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -56,6 +57,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ConditionColor = value;
                     RaisePropertyChanged(() => ConditionColor);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -72,6 +74,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TcmId = value;
                     RaisePropertyChanged(() => TcmId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -88,6 +91,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FromValue = value;
                     RaisePropertyChanged(() => FromValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -104,6 +108,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ToValue = value;
                     RaisePropertyChanged(() => ToValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -120,6 +125,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CjpId = value;
                     RaisePropertyChanged(() => CjpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -136,6 +142,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -152,6 +159,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PstId = value;
                     RaisePropertyChanged(() => PstId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -168,6 +176,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PttId = value;
                     RaisePropertyChanged(() => PttId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -184,6 +193,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TtvId = value;
                     RaisePropertyChanged(() => TtvId);
+                    AddConditionalIsDirty();
                 }
             }
         }

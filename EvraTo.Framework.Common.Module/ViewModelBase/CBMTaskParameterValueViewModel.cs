@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CjpId = value;
                     RaisePropertyChanged(() => CjpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CtvId = value;
                     RaisePropertyChanged(() => CtvId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcceptUserInput = value;
                     RaisePropertyChanged(() => AcceptUserInput);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +83,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Section = value;
                     RaisePropertyChanged(() => Section);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -96,6 +100,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SectionNumber = value;
                     RaisePropertyChanged(() => SectionNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -112,6 +117,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SectionDescription = value;
                     RaisePropertyChanged(() => SectionDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -128,6 +134,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MlaUnit = value;
                     RaisePropertyChanged(() => MlaUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -144,6 +151,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MlaSource = value;
                     RaisePropertyChanged(() => MlaSource);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -160,6 +168,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParameterName = value;
                     RaisePropertyChanged(() => ParameterName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -176,6 +185,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParameterUnit = value;
                     RaisePropertyChanged(() => ParameterUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -192,6 +202,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MaximumRange = value;
                     RaisePropertyChanged(() => MaximumRange);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -208,6 +219,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MinimumRange = value;
                     RaisePropertyChanged(() => MinimumRange);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -224,6 +236,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributeDetails = value;
                     RaisePropertyChanged(() => AttributeDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CdsId = value;
                     RaisePropertyChanged(() => CdsId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EquipmentCount = value;
                     RaisePropertyChanged(() => EquipmentCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlkIdCategory = value;
                     RaisePropertyChanged(() => PlkIdCategory);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlkIdType = value;
                     RaisePropertyChanged(() => PlkIdType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TypeList = value;
                     RaisePropertyChanged(() => TypeList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FleetDescription = value;
                     RaisePropertyChanged(() => FleetDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FleetId = value;
                     RaisePropertyChanged(() => FleetId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CashPurchases = value;
                     RaisePropertyChanged(() => CashPurchases);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CashReturnedToSpecifyParty = value;
                     RaisePropertyChanged(() => CashReturnedToSpecifyParty);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CommissionOnSlopchest = value;
                     RaisePropertyChanged(() => CommissionOnSlopchest);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Others = value;
                     RaisePropertyChanged(() => Others);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Provisions = value;
                     RaisePropertyChanged(() => Provisions);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SlopchestPurchases = value;
                     RaisePropertyChanged(() => SlopchestPurchases);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -132,6 +138,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransferToWelfare = value;
                     RaisePropertyChanged(() => TransferToWelfare);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -148,6 +155,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -164,6 +172,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WelfarePurchases = value;
                     RaisePropertyChanged(() => WelfarePurchases);
+                    AddConditionalIsDirty();
                 }
             }
         }

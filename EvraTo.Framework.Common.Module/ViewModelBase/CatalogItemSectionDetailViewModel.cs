@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CgsId = value;
                     RaisePropertyChanged(() => CgsId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SectionDescription = value;
                     RaisePropertyChanged(() => SectionDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CgsParentId = value;
                     RaisePropertyChanged(() => CgsParentId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SparePartID = value;
                     RaisePropertyChanged(() => SparePartID);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +59,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Currency = value;
                     RaisePropertyChanged(() => Currency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PortID = value;
                     RaisePropertyChanged(() => PortID);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +93,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompanyId = value;
                     RaisePropertyChanged(() => CompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -106,6 +110,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PatIdQuality = value;
                     RaisePropertyChanged(() => PatIdQuality);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -122,6 +127,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CatalogueId = value;
                     RaisePropertyChanged(() => CatalogueId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -138,6 +144,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CatalogSupplierId = value;
                     RaisePropertyChanged(() => CatalogSupplierId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -154,6 +161,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ExpiryDate = value;
                     RaisePropertyChanged(() => ExpiryDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -170,6 +178,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -186,6 +195,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Country = value;
                     RaisePropertyChanged(() => Country);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -202,6 +212,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompanyName = value;
                     RaisePropertyChanged(() => CompanyName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -218,6 +229,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PortName = value;
                     RaisePropertyChanged(() => PortName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -234,6 +246,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.QualityDescription = value;
                     RaisePropertyChanged(() => QualityDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -250,6 +263,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SparePartName = value;
                     RaisePropertyChanged(() => SparePartName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VivId = value;
                     RaisePropertyChanged(() => VivId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BelvitoProductId = value;
                     RaisePropertyChanged(() => BelvitoProductId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CidId = value;
                     RaisePropertyChanged(() => CidId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +83,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DrawingPosition = value;
                     RaisePropertyChanged(() => DrawingPosition);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -96,6 +100,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDiscontinued = value;
                     RaisePropertyChanged(() => IsDiscontinued);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -112,6 +117,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MakerReferenceNumber = value;
                     RaisePropertyChanged(() => MakerReferenceNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -128,6 +134,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PartName = value;
                     RaisePropertyChanged(() => PartName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -144,6 +151,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RequiredQuantity = value;
                     RaisePropertyChanged(() => RequiredQuantity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -160,6 +168,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SectionId = value;
                     RaisePropertyChanged(() => SectionId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -176,6 +185,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UnitOfMeasurement = value;
                     RaisePropertyChanged(() => UnitOfMeasurement);
+                    AddConditionalIsDirty();
                 }
             }
         }

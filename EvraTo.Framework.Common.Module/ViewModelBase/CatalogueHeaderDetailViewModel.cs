@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CatId = value;
                     RaisePropertyChanged(() => CatId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CatName = value;
                     RaisePropertyChanged(() => CatName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CatType = value;
                     RaisePropertyChanged(() => CatType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CatCatalogueUrl = value;
                     RaisePropertyChanged(() => CatCatalogueUrl);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CatReplicateToAllVessel = value;
                     RaisePropertyChanged(() => CatReplicateToAllVessel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -124,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CatIsContract = value;
                     RaisePropertyChanged(() => CatIsContract);
+                    AddConditionalIsDirty();
                 }
             }
         }

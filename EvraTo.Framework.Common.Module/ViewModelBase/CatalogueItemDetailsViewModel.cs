@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PartName = value;
                     RaisePropertyChanged(() => PartName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MakersRef = value;
                     RaisePropertyChanged(() => MakersRef);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SubSectionName = value;
                     RaisePropertyChanged(() => SubSectionName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SectionName = value;
                     RaisePropertyChanged(() => SectionName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CgsId = value;
                     RaisePropertyChanged(() => CgsId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -124,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CatalogueItemId = value;
                     RaisePropertyChanged(() => CatalogueItemId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -140,6 +146,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HarmonizedWeight = value;
                     RaisePropertyChanged(() => HarmonizedWeight);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -156,6 +163,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HarmonizedNumber = value;
                     RaisePropertyChanged(() => HarmonizedNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -172,6 +180,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DangerousGoodDiscription = value;
                     RaisePropertyChanged(() => DangerousGoodDiscription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -188,6 +197,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDangerousGoods = value;
                     RaisePropertyChanged(() => IsDangerousGoods);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -204,6 +214,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCertificateRequired = value;
                     RaisePropertyChanged(() => IsCertificateRequired);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -220,6 +231,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CertificateName = value;
                     RaisePropertyChanged(() => CertificateName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -236,6 +248,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EquivalentNumber = value;
                     RaisePropertyChanged(() => EquivalentNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -252,6 +265,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EquipmentPartDescription = value;
                     RaisePropertyChanged(() => EquipmentPartDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -268,6 +282,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlateSheetNumber = value;
                     RaisePropertyChanged(() => PlateSheetNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -284,6 +299,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DrawingPos = value;
                     RaisePropertyChanged(() => DrawingPos);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -300,6 +316,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InternalRefNumber = value;
                     RaisePropertyChanged(() => InternalRefNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -316,6 +333,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ComponentName = value;
                     RaisePropertyChanged(() => ComponentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -332,6 +350,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EANNumber = value;
                     RaisePropertyChanged(() => EANNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -348,6 +367,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ImageUrl = value;
                     RaisePropertyChanged(() => ImageUrl);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -364,6 +384,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PackSize = value;
                     RaisePropertyChanged(() => PackSize);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -380,6 +401,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Weight = value;
                     RaisePropertyChanged(() => Weight);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -396,6 +418,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Volume = value;
                     RaisePropertyChanged(() => Volume);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -412,6 +435,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Length = value;
                     RaisePropertyChanged(() => Length);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -428,6 +452,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Width = value;
                     RaisePropertyChanged(() => Width);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -444,6 +469,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Height = value;
                     RaisePropertyChanged(() => Height);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -460,6 +486,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ShelfLifeDuration = value;
                     RaisePropertyChanged(() => ShelfLifeDuration);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -476,6 +503,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Discontinued = value;
                     RaisePropertyChanged(() => Discontinued);
+                    AddConditionalIsDirty();
                 }
             }
         }

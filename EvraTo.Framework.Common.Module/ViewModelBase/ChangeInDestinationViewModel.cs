@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AvgSpeed = value;
                     RaisePropertyChanged(() => AvgSpeed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NewPort1CntId = value;
                     RaisePropertyChanged(() => NewPort1CntId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NewPort1PrtName = value;
                     RaisePropertyChanged(() => NewPort1PrtName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NewPortCode = value;
                     RaisePropertyChanged(() => NewPortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OldPortCntId = value;
                     RaisePropertyChanged(() => OldPortCntId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OldPortPrtName = value;
                     RaisePropertyChanged(() => OldPortPrtName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlaId = value;
                     RaisePropertyChanged(() => PlaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -158,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Port1 = value;
                     RaisePropertyChanged(() => Port1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -174,6 +182,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosId = value;
                     RaisePropertyChanged(() => PosId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -190,6 +199,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PoslistPosDistGo = value;
                     RaisePropertyChanged(() => PoslistPosDistGo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -206,6 +216,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PoslistPosStatus3 = value;
                     RaisePropertyChanged(() => PoslistPosStatus3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -222,6 +233,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaComment = value;
                     RaisePropertyChanged(() => SpaComment);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -238,6 +250,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaDate = value;
                     RaisePropertyChanged(() => SpaDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -254,6 +267,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaDeleted = value;
                     RaisePropertyChanged(() => SpaDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -270,6 +284,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaDesc = value;
                     RaisePropertyChanged(() => SpaDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -286,6 +301,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaDisToGr = value;
                     RaisePropertyChanged(() => SpaDisToGr);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -302,6 +318,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaDistGo = value;
                     RaisePropertyChanged(() => SpaDistGo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -318,6 +335,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaDistLog = value;
                     RaisePropertyChanged(() => SpaDistLog);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -334,6 +352,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaEtaDate = value;
                     RaisePropertyChanged(() => SpaEtaDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -350,6 +369,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaId = value;
                     RaisePropertyChanged(() => SpaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -366,6 +386,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaLat3 = value;
                     RaisePropertyChanged(() => SpaLat3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -382,6 +403,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaLong3 = value;
                     RaisePropertyChanged(() => SpaLong3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -398,6 +420,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaNewLat1 = value;
                     RaisePropertyChanged(() => SpaNewLat1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -414,6 +437,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaNewLat2 = value;
                     RaisePropertyChanged(() => SpaNewLat2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -430,6 +454,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaNewLong1 = value;
                     RaisePropertyChanged(() => SpaNewLong1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -446,6 +471,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaNewLong2 = value;
                     RaisePropertyChanged(() => SpaNewLong2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -462,6 +488,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaPortNew = value;
                     RaisePropertyChanged(() => SpaPortNew);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -478,6 +505,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaReferenceId = value;
                     RaisePropertyChanged(() => SpaReferenceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -494,6 +522,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaSecurity = value;
                     RaisePropertyChanged(() => SpaSecurity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -510,6 +539,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }

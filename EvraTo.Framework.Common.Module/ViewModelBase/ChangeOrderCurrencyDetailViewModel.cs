@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OrderCurrency = value;
                     RaisePropertyChanged(() => OrderCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountingCompanyId = value;
                     RaisePropertyChanged(() => AccountingCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OrderNumber = value;
                     RaisePropertyChanged(() => OrderNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BaseCurrency = value;
                     RaisePropertyChanged(() => BaseCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OutstandingFreightAmount = value;
                     RaisePropertyChanged(() => OutstandingFreightAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OutstandingFreightAmountInBaseCurrency = value;
                     RaisePropertyChanged(() => OutstandingFreightAmountInBaseCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OutstandingGoodsAmount = value;
                     RaisePropertyChanged(() => OutstandingGoodsAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OutstandingGoodsAmountInBaseCurrency = value;
                     RaisePropertyChanged(() => OutstandingGoodsAmountInBaseCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OutstandingGoodsAmountInNewCurrency = value;
                     RaisePropertyChanged(() => OutstandingGoodsAmountInNewCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -181,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OutstandingFreightAmountInNewCurrency = value;
                     RaisePropertyChanged(() => OutstandingFreightAmountInNewCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -197,6 +207,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NewCurrency = value;
                     RaisePropertyChanged(() => NewCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }

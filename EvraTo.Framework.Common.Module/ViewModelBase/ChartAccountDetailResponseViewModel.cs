@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountId = value;
                     RaisePropertyChanged(() => AccountId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartDescription = value;
                     RaisePropertyChanged(() => ChartDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartHeaderId = value;
                     RaisePropertyChanged(() => ChartHeaderId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartHeaderId = value;
                     RaisePropertyChanged(() => ChartHeaderId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartHeaderDescription = value;
                     RaisePropertyChanged(() => ChartHeaderDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartTypeShortCode = value;
                     RaisePropertyChanged(() => ChartTypeShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +83,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartHeaderDeleted = value;
                     RaisePropertyChanged(() => ChartHeaderDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -96,6 +100,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartTypeDescription = value;
                     RaisePropertyChanged(() => ChartTypeDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -112,6 +117,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartCoyType = value;
                     RaisePropertyChanged(() => ChartCoyType);
+                    AddConditionalIsDirty();
                 }
             }
         }

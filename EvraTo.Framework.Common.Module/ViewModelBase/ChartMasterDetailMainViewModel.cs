@@ -54,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccId = value;
                     RaisePropertyChanged(() => AccId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParentAccId = value;
                     RaisePropertyChanged(() => ParentAccId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Level = value;
                     RaisePropertyChanged(() => Level);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Posting = value;
                     RaisePropertyChanged(() => Posting);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -118,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CmhId = value;
                     RaisePropertyChanged(() => CmhId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -134,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Inactive = value;
                     RaisePropertyChanged(() => Inactive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -150,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CmdId = value;
                     RaisePropertyChanged(() => CmdId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -166,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountDescription = value;
                     RaisePropertyChanged(() => AccountDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AuxCode = value;
                     RaisePropertyChanged(() => AuxCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BallastDoConsumption = value;
                     RaisePropertyChanged(() => BallastDoConsumption);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BallastFoConsumption = value;
                     RaisePropertyChanged(() => BallastFoConsumption);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BallastGoConsumption = value;
                     RaisePropertyChanged(() => BallastGoConsumption);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BallastLngConsumption = value;
                     RaisePropertyChanged(() => BallastLngConsumption);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BallastLsfoConsumption = value;
                     RaisePropertyChanged(() => BallastLsfoConsumption);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetDistance = value;
                     RaisePropertyChanged(() => BudgetDistance);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -158,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CharterType = value;
                     RaisePropertyChanged(() => CharterType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -174,6 +182,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChtCharterer = value;
                     RaisePropertyChanged(() => ChtCharterer);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -190,6 +199,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChtChartererRef = value;
                     RaisePropertyChanged(() => ChtChartererRef);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -206,6 +216,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChtId = value;
                     RaisePropertyChanged(() => ChtId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -222,6 +233,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Comments = value;
                     RaisePropertyChanged(() => Comments);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -238,6 +250,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -254,6 +267,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CpDate = value;
                     RaisePropertyChanged(() => CpDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -270,6 +284,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Crew = value;
                     RaisePropertyChanged(() => Crew);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -286,6 +301,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EndDate = value;
                     RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -302,6 +318,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EndPort = value;
                     RaisePropertyChanged(() => EndPort);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -318,6 +335,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EndTimeZone = value;
                     RaisePropertyChanged(() => EndTimeZone);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -334,6 +352,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -350,6 +369,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LoadedDoConsumption = value;
                     RaisePropertyChanged(() => LoadedDoConsumption);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -366,6 +386,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LoadedGoConsumption = value;
                     RaisePropertyChanged(() => LoadedGoConsumption);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -382,6 +403,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LoadedLsfoConsumption = value;
                     RaisePropertyChanged(() => LoadedLsfoConsumption);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -398,6 +420,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LoadedlFoConsumption = value;
                     RaisePropertyChanged(() => LoadedlFoConsumption);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -414,6 +437,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LoadedlLngConsumption = value;
                     RaisePropertyChanged(() => LoadedlLngConsumption);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -430,6 +454,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MinAvgBallastSpeed = value;
                     RaisePropertyChanged(() => MinAvgBallastSpeed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -446,6 +471,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MinAvgLoadedSpeed = value;
                     RaisePropertyChanged(() => MinAvgLoadedSpeed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -462,6 +488,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Number = value;
                     RaisePropertyChanged(() => Number);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -478,6 +505,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Pax = value;
                     RaisePropertyChanged(() => Pax);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -494,6 +522,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosCharterHistories = value;
                     RaisePropertyChanged(() => PosCharterHistories);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -510,6 +539,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -526,6 +556,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartPort = value;
                     RaisePropertyChanged(() => StartPort);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -542,6 +573,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartTimeZone = value;
                     RaisePropertyChanged(() => StartTimeZone);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -558,6 +590,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SuperNum = value;
                     RaisePropertyChanged(() => SuperNum);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -574,6 +607,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UniqueIdentifier = value;
                     RaisePropertyChanged(() => UniqueIdentifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -590,6 +624,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -606,6 +641,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoyageNumber = value;
                     RaisePropertyChanged(() => VoyageNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -622,6 +658,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WindForce = value;
                     RaisePropertyChanged(() => WindForce);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CharterType = value;
                     RaisePropertyChanged(() => CharterType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChtCharterer = value;
                     RaisePropertyChanged(() => ChtCharterer);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChtId = value;
                     RaisePropertyChanged(() => ChtId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Company = value;
                     RaisePropertyChanged(() => Company);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EndDate = value;
                     RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -118,6 +123,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CharterId = value;
                     RaisePropertyChanged(() => CharterId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CharterName = value;
                     RaisePropertyChanged(() => CharterName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CharterNumber = value;
                     RaisePropertyChanged(() => CharterNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CharterType = value;
                     RaisePropertyChanged(() => CharterType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CharterVessel = value;
                     RaisePropertyChanged(() => CharterVessel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CharterVoyage = value;
                     RaisePropertyChanged(() => CharterVoyage);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CpDate = value;
                     RaisePropertyChanged(() => CpDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EndPort = value;
                     RaisePropertyChanged(() => EndPort);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -181,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EndPortName = value;
                     RaisePropertyChanged(() => EndPortName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -197,6 +207,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartPort = value;
                     RaisePropertyChanged(() => StartPort);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -213,6 +224,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartPortName = value;
                     RaisePropertyChanged(() => StartPortName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -229,6 +241,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotalDistance = value;
                     RaisePropertyChanged(() => TotalDistance);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -245,6 +258,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }

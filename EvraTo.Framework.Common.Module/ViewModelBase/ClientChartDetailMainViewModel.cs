@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ClhId = value;
                     RaisePropertyChanged(() => ClhId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CldClientAccNo = value;
                     RaisePropertyChanged(() => CldClientAccNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartLevel = value;
                     RaisePropertyChanged(() => ChartLevel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParentAccountNumber = value;
                     RaisePropertyChanged(() => ParentAccountNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Posting = value;
                     RaisePropertyChanged(() => Posting);
+                    AddConditionalIsDirty();
                 }
             }
         }

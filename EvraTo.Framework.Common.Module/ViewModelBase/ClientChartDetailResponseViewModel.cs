@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountNumber = value;
                     RaisePropertyChanged(() => AccountNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CldId = value;
                     RaisePropertyChanged(() => CldId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +83,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CldLevel = value;
                     RaisePropertyChanged(() => CldLevel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -96,6 +100,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CldParent = value;
                     RaisePropertyChanged(() => CldParent);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -112,6 +117,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ClhId = value;
                     RaisePropertyChanged(() => ClhId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountFrom = value;
                     RaisePropertyChanged(() => AccountFrom);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountTo = value;
                     RaisePropertyChanged(() => AccountTo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountNumber = value;
                     RaisePropertyChanged(() => AccountNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +83,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ClientDescription = value;
                     RaisePropertyChanged(() => ClientDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -96,6 +100,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ClientId = value;
                     RaisePropertyChanged(() => ClientId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -112,6 +117,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ToDescription = value;
                     RaisePropertyChanged(() => ToDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -128,6 +134,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FromDescription = value;
                     RaisePropertyChanged(() => FromDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -61,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CloudDocumentIdentifier = value;
                     RaisePropertyChanged(() => CloudDocumentIdentifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DocumentDescription = value;
                     RaisePropertyChanged(() => DocumentDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DocumentCateogoryId = value;
                     RaisePropertyChanged(() => DocumentCateogoryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DocumentCategory = value;
                     RaisePropertyChanged(() => DocumentCategory);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -141,6 +146,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DocumentFilename = value;
                     RaisePropertyChanged(() => DocumentFilename);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -157,6 +163,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MatchedId = value;
                     RaisePropertyChanged(() => MatchedId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -173,6 +180,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DocumentSizeInBytes = value;
                     RaisePropertyChanged(() => DocumentSizeInBytes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -189,6 +197,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -205,6 +214,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EntityReference2 = value;
                     RaisePropertyChanged(() => EntityReference2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -221,6 +231,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EntityReference1 = value;
                     RaisePropertyChanged(() => EntityReference1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -237,6 +248,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UploadDate = value;
                     RaisePropertyChanged(() => UploadDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -253,6 +265,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UploadBy = value;
                     RaisePropertyChanged(() => UploadBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -269,6 +282,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CloudUploadStatus = value;
                     RaisePropertyChanged(() => CloudUploadStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -285,6 +299,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -301,6 +316,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ThumbnailIdentifier = value;
                     RaisePropertyChanged(() => ThumbnailIdentifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -317,6 +333,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompanyId = value;
                     RaisePropertyChanged(() => CompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -333,6 +350,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FileType = value;
                     RaisePropertyChanged(() => FileType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -349,6 +367,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsFileSync = value;
                     RaisePropertyChanged(() => IsFileSync);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -365,6 +384,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CanRequestDocument = value;
                     RaisePropertyChanged(() => CanRequestDocument);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsUnsyncEmailUseForLogin = value;
                     RaisePropertyChanged(() => IsUnsyncEmailUseForLogin);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SyncCrewId = value;
                     RaisePropertyChanged(() => SyncCrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SyncDueReliefDate = value;
                     RaisePropertyChanged(() => SyncDueReliefDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SyncRankId = value;
                     RaisePropertyChanged(() => SyncRankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SyncSetId = value;
                     RaisePropertyChanged(() => SyncSetId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SyncSignOnDate = value;
                     RaisePropertyChanged(() => SyncSignOnDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SyncSvlId = value;
                     RaisePropertyChanged(() => SyncSvlId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SyncWrkId = value;
                     RaisePropertyChanged(() => SyncWrkId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UnsyncCrewId = value;
                     RaisePropertyChanged(() => UnsyncCrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -181,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UnsyncWrkId = value;
                     RaisePropertyChanged(() => UnsyncWrkId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PrtId = value;
                     RaisePropertyChanged(() => PrtId);
+                    AddConditionalIsDirty();
                 }
             }
         }

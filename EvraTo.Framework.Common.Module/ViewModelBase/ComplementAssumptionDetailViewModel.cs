@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselTypeId = value;
                     RaisePropertyChanged(() => VesselTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }

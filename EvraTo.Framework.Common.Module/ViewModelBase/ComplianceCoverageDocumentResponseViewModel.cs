@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DocumentId = value;
                     RaisePropertyChanged(() => DocumentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsFirstLevelParent = value;
                     RaisePropertyChanged(() => IsFirstLevelParent);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParentDocumentId = value;
                     RaisePropertyChanged(() => ParentDocumentId);
+                    AddConditionalIsDirty();
                 }
             }
         }

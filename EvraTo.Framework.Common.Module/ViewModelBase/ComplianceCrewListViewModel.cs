@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthId = value;
                     RaisePropertyChanged(() => BerthId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLength = value;
                     RaisePropertyChanged(() => ContractLength);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLengthUnit = value;
                     RaisePropertyChanged(() => ContractLengthUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewCurrentStatus = value;
                     RaisePropertyChanged(() => CrewCurrentStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewFirstName = value;
                     RaisePropertyChanged(() => CrewFirstName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewLastName = value;
                     RaisePropertyChanged(() => CrewLastName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewMiddleName = value;
                     RaisePropertyChanged(() => CrewMiddleName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewSignOff = value;
                     RaisePropertyChanged(() => CrewSignOff);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -181,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewSignOn = value;
                     RaisePropertyChanged(() => CrewSignOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -197,6 +207,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepartmentDescription = value;
                     RaisePropertyChanged(() => DepartmentDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -213,6 +224,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepartmentName = value;
                     RaisePropertyChanged(() => DepartmentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -229,6 +241,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCategoryOfficer = value;
                     RaisePropertyChanged(() => IsCategoryOfficer);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -245,6 +258,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsExcludedRnkId = value;
                     RaisePropertyChanged(() => IsExcludedRnkId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -261,6 +275,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsUserTPA = value;
                     RaisePropertyChanged(() => IsUserTPA);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -277,6 +292,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Nationality = value;
                     RaisePropertyChanged(() => Nationality);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -293,6 +309,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PersonalCompanyNumber = value;
                     RaisePropertyChanged(() => PersonalCompanyNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -309,6 +326,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlanningStatusId = value;
                     RaisePropertyChanged(() => PlanningStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -325,6 +343,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankDescription = value;
                     RaisePropertyChanged(() => RankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -341,6 +360,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -357,6 +377,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankSequenceNumber = value;
                     RaisePropertyChanged(() => RankSequenceNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -373,6 +394,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankShortCode = value;
                     RaisePropertyChanged(() => RankShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -389,6 +411,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ServiceActiveStatusId = value;
                     RaisePropertyChanged(() => ServiceActiveStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -405,6 +428,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ServiceId = value;
                     RaisePropertyChanged(() => ServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -1,4 +1,11 @@
 using System;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using EvraTo.Contracts.Custom.InspectionComponent;
+using EvraTo.Framework.Common.Model.Common;
+using EvraTo.Framework.Common.Module.Model;
+using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Framework.Common.Module.ViewModelBase.Shared;
 using EvraTo.Framework.Common.Services;
@@ -78,6 +85,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Name = value;
                     RaisePropertyChanged(() => Name);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +102,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ComponentId = value;
                     RaisePropertyChanged(() => ComponentId);
+                    AddConditionalIsDirty();
                     RaisePropertyChanged(() => IsComponent);
                 }
             }
@@ -111,6 +120,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CategoryId = value;
                     RaisePropertyChanged(() => CategoryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -127,6 +137,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SyaId = value;
                     RaisePropertyChanged(() => SyaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -143,6 +154,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParentId = value;
                     RaisePropertyChanged(() => ParentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -171,6 +183,109 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _childCategoryComponent; }
             set { Set(() => ChildCategoryComponent, ref _childCategoryComponent, value); }
+        }
+
+        private ComponentCategoryTreeResponseViewModel _parentNode;
+
+        /// <summary>
+        /// The names of the nodes from the top of the tree down to this one.
+        /// </summary>
+        public string BreadCrumb => string.Join(" > ", new[] { _parentNode?.BreadCrumb, Name }.Where(x => !string.IsNullOrWhiteSpace(x)));
+
+        /// <summary>
+        /// The component this node was loaded under, if it was loaded under a component.
+        /// </summary>
+        public string ParentComponentId => _parentNode?.ComponentId;
+
+        #endregion
+
+        #region Inventory tree
+
+        /// <summary>
+        /// Loads the children of this node from the spares requisition tree (the master tree or the
+        /// vessel's, as the request says): the system areas and components under the node's system
+        /// area or component, or the top of the tree for the top node.
+        /// </summary>
+        public async Task RefreshInventoryComponentSystemAreaTree(SystemAreaTreeSearchRequest request, CancellationToken token)
+        {
+            if (_childCategoryComponent == null || request == null || (!request.RefreshTree && _childCategoryComponent.Any()))
+            {
+                return;
+            }
+
+            var treeRequest = new ComponentCategoryTreeRequest
+            {
+                VesselId = request.VesselId,
+                ModuleId = request.ModuleId,
+                UseTreeWithComponentHierarchy = request.UseTreeWithComponentHierarchy,
+                HierarchyTemplateId = request.HierarchyTemplateId,
+                TopSystemAreaId = request.TopSystemAreaId,
+                SystemAreaId = CategoryId ?? request.SyatemAreaId,
+                ComponentId = ComponentId ?? request.ComponentId
+            };
+            var nodes = request.ShowMasterTree
+                ? await VMService.DataService.VesselServiceCoreAPI.GetSparesRequisitionMasterSysAreaComponentTree(treeRequest, token)
+                : await VMService.DataService.VesselServiceCoreAPI.GetSparesRequisitionVesselSysAreaComponentTree(treeRequest, token);
+
+            if (token.IsCancellationRequested || _childCategoryComponent == null)
+            {
+                return;
+            }
+
+            _childCategoryComponent.CleanupItems();
+            _childCategoryComponent.Clear();
+            if (nodes != null)
+            {
+                _childCategoryComponent.AddRange(nodes.Select(x => new ComponentCategoryTreeResponseViewModel(x, NavigationContext, _parameters) { _parentNode = this }).ToList());
+            }
+
+            OnChildCategoryComponentLoaded?.Invoke();
+        }
+
+        #endregion
+
+        #region Inspection tree
+
+        /// <summary>
+        /// Loads the vessel's inspection components under this node: all of them under the top
+        /// node, those of its system area under a system area. Loaded children are kept unless
+        /// reload is set; a component has none. useTreeWithComponentHierarchy is the vessel's
+        /// setting to show components under their system areas.
+        /// </summary>
+        public async Task RefreshInspectionComponentSystemAreaTree(string vesselId, CancellationToken token, bool reload, bool useTreeWithComponentHierarchy)
+        {
+            if (_childCategoryComponent == null || !string.IsNullOrWhiteSpace(ComponentId) || (!reload && _childCategoryComponent.Any()))
+            {
+                return;
+            }
+
+            var sectionId = useTreeWithComponentHierarchy ? CategoryId : null;
+            var components = await SharedFunctions.GetTotalItemsByPagedServiceAsync(100, page =>
+                VMService.DataService.VesselServiceCoreAPI.SearchInspectionComponent(new CorePagedRequest<InspectionComponentSearchRequest>(page, new InspectionComponentSearchRequest
+                {
+                    VesselId = vesselId,
+                    SectionId = sectionId
+                }), token));
+
+            if (token.IsCancellationRequested || _childCategoryComponent == null)
+            {
+                return;
+            }
+
+            _childCategoryComponent.CleanupItems();
+            _childCategoryComponent.Clear();
+            if (components != null)
+            {
+                _childCategoryComponent.AddRange(components.Select(x => new ComponentCategoryTreeResponseViewModel(new ComponentCategoryTreeResponse
+                {
+                    Name = x.ComponentName,
+                    ComponentId = x.ComponentId,
+                    CategoryId = CategoryId,
+                    ParentId = CategoryId
+                }, NavigationContext) { _parentNode = this }).ToList());
+            }
+
+            OnChildCategoryComponentLoaded?.Invoke();
         }
 
         #endregion

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ComponentName = value;
                     RaisePropertyChanged(() => ComponentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Designer = value;
                     RaisePropertyChanged(() => Designer);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DesignerId = value;
                     RaisePropertyChanged(() => DesignerId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HasEventsCounter = value;
                     RaisePropertyChanged(() => HasEventsCounter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HasRevolutionCounter = value;
                     RaisePropertyChanged(() => HasRevolutionCounter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HasRunningHoursCounter = value;
                     RaisePropertyChanged(() => HasRunningHoursCounter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -132,6 +138,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -148,6 +155,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MakerId = value;
                     RaisePropertyChanged(() => MakerId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -164,6 +172,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MakerName = value;
                     RaisePropertyChanged(() => MakerName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -180,6 +189,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ModelType = value;
                     RaisePropertyChanged(() => ModelType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -196,6 +206,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PtrId = value;
                     RaisePropertyChanged(() => PtrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -212,6 +223,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PtrParentId = value;
                     RaisePropertyChanged(() => PtrParentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -228,6 +240,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SystemAreaId = value;
                     RaisePropertyChanged(() => SystemAreaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -244,6 +257,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -260,6 +274,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ComponentName = value;
                     RaisePropertyChanged(() => ComponentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCritical = value;
                     RaisePropertyChanged(() => IsCritical);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PtrId = value;
                     RaisePropertyChanged(() => PtrId);
+                    AddConditionalIsDirty();
                 }
             }
         }

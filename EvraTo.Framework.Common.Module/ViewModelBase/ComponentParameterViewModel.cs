@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParameterId = value;
                     RaisePropertyChanged(() => ParameterId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParameterName = value;
                     RaisePropertyChanged(() => ParameterName);
+                    AddConditionalIsDirty();
                 }
             }
         }

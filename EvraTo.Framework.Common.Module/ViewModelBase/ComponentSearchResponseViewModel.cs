@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ComponentId = value;
                     RaisePropertyChanged(() => ComponentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ComponentName = value;
                     RaisePropertyChanged(() => ComponentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SystemAreaId = value;
                     RaisePropertyChanged(() => SystemAreaId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParentID = value;
                     RaisePropertyChanged(() => ParentID);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountCode = value;
                     RaisePropertyChanged(() => AccountCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ActualAmount = value;
                     RaisePropertyChanged(() => ActualAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AvgCost = value;
                     RaisePropertyChanged(() => AvgCost);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -97,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetAmount = value;
                     RaisePropertyChanged(() => BudgetAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -113,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HighCost = value;
                     RaisePropertyChanged(() => HighCost);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -129,6 +135,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsPosting = value;
                     RaisePropertyChanged(() => IsPosting);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -145,6 +152,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Level = value;
                     RaisePropertyChanged(() => Level);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -161,6 +169,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LowCost = value;
                     RaisePropertyChanged(() => LowCost);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -177,6 +186,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MedianCost = value;
                     RaisePropertyChanged(() => MedianCost);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -193,6 +203,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NodeType = value;
                     RaisePropertyChanged(() => NodeType);
+                    AddConditionalIsDirty();
                 }
             }
         }

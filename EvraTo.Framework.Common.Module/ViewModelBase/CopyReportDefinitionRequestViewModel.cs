@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DestinationChartId = value;
                     RaisePropertyChanged(() => DestinationChartId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReportHeaderId = value;
                     RaisePropertyChanged(() => ReportHeaderId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DestinationChartName = value;
                     RaisePropertyChanged(() => DestinationChartName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReportType = value;
                     RaisePropertyChanged(() => ReportType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NewReportDesc = value;
                     RaisePropertyChanged(() => NewReportDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -50,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EventsForecastAverage = value;
                     RaisePropertyChanged(() => EventsForecastAverage);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -66,6 +68,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RevolutionsForecastAverage = value;
                     RaisePropertyChanged(() => RevolutionsForecastAverage);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -82,6 +85,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RunningHoursForecastAverage = value;
                     RaisePropertyChanged(() => RunningHoursForecastAverage);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -98,6 +102,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CopyAllChildComponents = value;
                     RaisePropertyChanged(() => CopyAllChildComponents);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -114,6 +119,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CopyAllSpares = value;
                     RaisePropertyChanged(() => CopyAllSpares);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -130,6 +136,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CopyAllScheduleTask = value;
                     RaisePropertyChanged(() => CopyAllScheduleTask);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -146,6 +153,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -162,6 +170,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Lastdate = value;
                     RaisePropertyChanged(() => Lastdate);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CountryId = value;
                     RaisePropertyChanged(() => CountryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }

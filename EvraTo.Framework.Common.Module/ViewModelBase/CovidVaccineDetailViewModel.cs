@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VaccineProviderId = value;
                     RaisePropertyChanged(() => VaccineProviderId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VaccineTypeId = value;
                     RaisePropertyChanged(() => VaccineTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewDocumentId = value;
                     RaisePropertyChanged(() => CrewDocumentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DocumentName = value;
                     RaisePropertyChanged(() => DocumentName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -43,6 +43,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CloneBudgetYear = value;
                     RaisePropertyChanged(() => CloneBudgetYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -59,6 +60,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Action = value;
                     RaisePropertyChanged(() => Action);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -75,6 +77,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetVesselDetails = value;
                     RaisePropertyChanged(() => BudgetVesselDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -91,6 +94,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ActionType = value;
                     RaisePropertyChanged(() => ActionType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -107,6 +111,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CopyDataOption = value;
                     RaisePropertyChanged(() => CopyDataOption);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -123,6 +128,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartOfAccountId = value;
                     RaisePropertyChanged(() => ChartOfAccountId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -139,6 +145,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetOptionStatusId = value;
                     RaisePropertyChanged(() => BudgetOptionStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -155,6 +162,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCopyTechnicalBudget = value;
                     RaisePropertyChanged(() => IsCopyTechnicalBudget);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -171,6 +179,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CloneBudgetOptionId = value;
                     RaisePropertyChanged(() => CloneBudgetOptionId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -187,6 +196,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetOptionId = value;
                     RaisePropertyChanged(() => BudgetOptionId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -203,6 +213,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCopyAssumptionData = value;
                     RaisePropertyChanged(() => IsCopyAssumptionData);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -219,6 +230,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCrewComplementChanged = value;
                     RaisePropertyChanged(() => IsCrewComplementChanged);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -235,6 +247,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CollectiveBargainingAggrementTypeId = value;
                     RaisePropertyChanged(() => CollectiveBargainingAggrementTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -251,6 +264,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OverlapOfficer = value;
                     RaisePropertyChanged(() => OverlapOfficer);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -267,6 +281,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OverlapRating = value;
                     RaisePropertyChanged(() => OverlapRating);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -283,6 +298,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetName = value;
                     RaisePropertyChanged(() => BudgetName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -299,6 +315,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetYear = value;
                     RaisePropertyChanged(() => BudgetYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -315,6 +332,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TradingAreaId = value;
                     RaisePropertyChanged(() => TradingAreaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -331,6 +349,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BidRequestId = value;
                     RaisePropertyChanged(() => BidRequestId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -347,6 +366,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetBidRequestType = value;
                     RaisePropertyChanged(() => BudgetBidRequestType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -363,6 +383,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetOptionNumber = value;
                     RaisePropertyChanged(() => BudgetOptionNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -379,6 +400,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CurrencyId = value;
                     RaisePropertyChanged(() => CurrencyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -395,6 +417,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetMonth = value;
                     RaisePropertyChanged(() => BudgetMonth);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -411,6 +434,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -427,6 +451,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EndDate = value;
                     RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -443,6 +468,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetSpecificationType = value;
                     RaisePropertyChanged(() => BudgetSpecificationType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -459,6 +485,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WageGroupId = value;
                     RaisePropertyChanged(() => WageGroupId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -475,6 +502,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WagesId = value;
                     RaisePropertyChanged(() => WagesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -491,6 +519,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetManagementType = value;
                     RaisePropertyChanged(() => BudgetManagementType);
+                    AddConditionalIsDirty();
                 }
             }
         }

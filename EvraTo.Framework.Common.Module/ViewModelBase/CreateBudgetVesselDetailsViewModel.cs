@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselSubTypeId = value;
                     RaisePropertyChanged(() => VesselSubTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +59,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +93,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.COAId = value;
                     RaisePropertyChanged(() => COAId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -106,6 +110,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetYear = value;
                     RaisePropertyChanged(() => BudgetYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -122,6 +127,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -138,6 +144,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ManagementType = value;
                     RaisePropertyChanged(() => ManagementType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -154,6 +161,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MainEngineMaker = value;
                     RaisePropertyChanged(() => MainEngineMaker);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -170,6 +178,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LastBudgetYear = value;
                     RaisePropertyChanged(() => LastBudgetYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -186,6 +195,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselSubType = value;
                     RaisePropertyChanged(() => VesselSubType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -202,6 +212,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselTypeId = value;
                     RaisePropertyChanged(() => VesselTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -218,6 +229,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselType = value;
                     RaisePropertyChanged(() => VesselType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -234,6 +246,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IMONumber = value;
                     RaisePropertyChanged(() => IMONumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -250,6 +263,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Client = value;
                     RaisePropertyChanged(() => Client);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -266,6 +280,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ClientId = value;
                     RaisePropertyChanged(() => ClientId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -282,6 +297,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselFlagName = value;
                     RaisePropertyChanged(() => VesselFlagName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -298,6 +314,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselFlagId = value;
                     RaisePropertyChanged(() => VesselFlagId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -314,6 +331,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Currency = value;
                     RaisePropertyChanged(() => Currency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -330,6 +348,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DeadWeight = value;
                     RaisePropertyChanged(() => DeadWeight);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -346,6 +365,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MainEngineMCR = value;
                     RaisePropertyChanged(() => MainEngineMCR);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -362,6 +382,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MainEngineModel = value;
                     RaisePropertyChanged(() => MainEngineModel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -378,6 +399,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ManagementFees = value;
                     RaisePropertyChanged(() => ManagementFees);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -394,6 +416,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AuxMCR = value;
                     RaisePropertyChanged(() => AuxMCR);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -410,6 +433,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AuxModel = value;
                     RaisePropertyChanged(() => AuxModel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -426,6 +450,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AuxMaker = value;
                     RaisePropertyChanged(() => AuxMaker);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -442,6 +467,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TradingAreaId = value;
                     RaisePropertyChanged(() => TradingAreaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -458,6 +484,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -474,6 +501,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EndDate = value;
                     RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -490,6 +518,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartOfAccount = value;
                     RaisePropertyChanged(() => ChartOfAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -506,6 +535,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BuiltYear = value;
                     RaisePropertyChanged(() => BuiltYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -522,6 +552,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FinancialYearStartDate = value;
                     RaisePropertyChanged(() => FinancialYearStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -538,6 +569,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FinancialYearEndDate = value;
                     RaisePropertyChanged(() => FinancialYearEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -554,6 +586,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WageGroupId = value;
                     RaisePropertyChanged(() => WageGroupId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -570,6 +603,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WageGroupDescription = value;
                     RaisePropertyChanged(() => WageGroupDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -47,6 +47,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ExpectedDeliveryDate = value;
                     RaisePropertyChanged(() => ExpectedDeliveryDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -63,6 +64,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepId = value;
                     RaisePropertyChanged(() => DepId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountingCompanyId = value;
                     RaisePropertyChanged(() => AccountingCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -50,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FreightAccountId = value;
                     RaisePropertyChanged(() => FreightAccountId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -66,6 +68,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FreightCarrierAccrualAmount = value;
                     RaisePropertyChanged(() => FreightCarrierAccrualAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -82,6 +85,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FreightCarrierCompanyId = value;
                     RaisePropertyChanged(() => FreightCarrierCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -98,6 +102,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FreightCarrierCurrencyId = value;
                     RaisePropertyChanged(() => FreightCarrierCurrencyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -114,6 +119,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsFoLimitExceed = value;
                     RaisePropertyChanged(() => IsFoLimitExceed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -130,6 +136,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OrderNotes = value;
                     RaisePropertyChanged(() => OrderNotes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -146,6 +153,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OrderTitle = value;
                     RaisePropertyChanged(() => OrderTitle);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -162,6 +170,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransportMode = value;
                     RaisePropertyChanged(() => TransportMode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -178,6 +187,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -194,6 +204,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IncludeOrderNotes = value;
                     RaisePropertyChanged(() => IncludeOrderNotes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -210,6 +221,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsEmailCommunicationSelected = value;
                     RaisePropertyChanged(() => IsEmailCommunicationSelected);
+                    AddConditionalIsDirty();
                 }
             }
         }

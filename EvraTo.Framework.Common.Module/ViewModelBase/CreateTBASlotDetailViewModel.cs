@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SlotStartDate = value;
                     RaisePropertyChanged(() => SlotStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SlotEndDate = value;
                     RaisePropertyChanged(() => SlotEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SlotId = value;
                     RaisePropertyChanged(() => SlotId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverCrewId = value;
                     RaisePropertyChanged(() => RelieverCrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -97,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverServiceId = value;
                     RaisePropertyChanged(() => RelieverServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoucherNumber = value;
                     RaisePropertyChanged(() => VoucherNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -50,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InvoiceHeaderId = value;
                     RaisePropertyChanged(() => InvoiceHeaderId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -66,6 +68,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountingCompanyID = value;
                     RaisePropertyChanged(() => AccountingCompanyID);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -58,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddAddline1 = value;
                     RaisePropertyChanged(() => AddAddline1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddAddLine2 = value;
                     RaisePropertyChanged(() => AddAddLine2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddAddLine3 = value;
                     RaisePropertyChanged(() => AddAddLine3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -106,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddPostCode = value;
                     RaisePropertyChanged(() => AddPostCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -122,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddTown = value;
                     RaisePropertyChanged(() => AddTown);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -138,6 +143,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddRegion = value;
                     RaisePropertyChanged(() => AddRegion);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -154,6 +160,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Country = value;
                     RaisePropertyChanged(() => Country);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -170,6 +177,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewAddresses = value;
                     RaisePropertyChanged(() => CrewAddresses);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -186,6 +194,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddAddLine1N = value;
                     RaisePropertyChanged(() => AddAddLine1N);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -202,6 +211,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddAddLine2N = value;
                     RaisePropertyChanged(() => AddAddLine2N);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -218,6 +228,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddAddLine3N = value;
                     RaisePropertyChanged(() => AddAddLine3N);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -234,6 +245,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddTownN = value;
                     RaisePropertyChanged(() => AddTownN);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -250,6 +262,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddRegionN = value;
                     RaisePropertyChanged(() => AddRegionN);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -266,6 +279,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddCountry = value;
                     RaisePropertyChanged(() => AddCountry);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -282,6 +296,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddPostCodeN = value;
                     RaisePropertyChanged(() => AddPostCodeN);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -298,6 +313,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddPhoneNoN = value;
                     RaisePropertyChanged(() => AddPhoneNoN);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -314,6 +330,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddCommentsN = value;
                     RaisePropertyChanged(() => AddCommentsN);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -330,6 +347,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsFromPersonalDetailsLocal = value;
                     RaisePropertyChanged(() => IsFromPersonalDetailsLocal);
+                    AddConditionalIsDirty();
                 }
             }
         }

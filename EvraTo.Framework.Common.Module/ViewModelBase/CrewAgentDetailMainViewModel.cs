@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AgentDetailId = value;
                     RaisePropertyChanged(() => AgentDetailId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompanyId = value;
                     RaisePropertyChanged(() => CompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AirportCodeId = value;
                     RaisePropertyChanged(() => AirportCodeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AirportTypeId = value;
                     RaisePropertyChanged(() => AirportTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CapId = value;
                     RaisePropertyChanged(() => CapId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -105,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCancelled = value;
                     RaisePropertyChanged(() => IsCancelled);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -121,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsPrimary = value;
                     RaisePropertyChanged(() => IsPrimary);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountNumber = value;
                     RaisePropertyChanged(() => AccountNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AlloteeName = value;
                     RaisePropertyChanged(() => AlloteeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AllotmentId = value;
                     RaisePropertyChanged(() => AllotmentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Amount = value;
                     RaisePropertyChanged(() => Amount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AmountApprovedBy = value;
                     RaisePropertyChanged(() => AmountApprovedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AmountApprovedByName = value;
                     RaisePropertyChanged(() => AmountApprovedByName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AmountApprovedOn = value;
                     RaisePropertyChanged(() => AmountApprovedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankAddress = value;
                     RaisePropertyChanged(() => BankAddress);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankBranch = value;
                     RaisePropertyChanged(() => BankBranch);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -181,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankCity = value;
                     RaisePropertyChanged(() => BankCity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -197,6 +207,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankCodeType1 = value;
                     RaisePropertyChanged(() => BankCodeType1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -213,6 +224,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankIBANCode = value;
                     RaisePropertyChanged(() => BankIBANCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -229,6 +241,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankId = value;
                     RaisePropertyChanged(() => BankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -245,6 +258,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankName = value;
                     RaisePropertyChanged(() => BankName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -261,6 +275,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankPostalCode = value;
                     RaisePropertyChanged(() => BankPostalCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -277,6 +292,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankShortCode = value;
                     RaisePropertyChanged(() => BankShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -293,6 +309,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CorrespondentInstructions = value;
                     RaisePropertyChanged(() => CorrespondentInstructions);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -309,6 +326,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CountryId = value;
                     RaisePropertyChanged(() => CountryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -325,6 +343,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -341,6 +360,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewNOKId = value;
                     RaisePropertyChanged(() => CrewNOKId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -357,6 +377,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CurrencyCode = value;
                     RaisePropertyChanged(() => CurrencyCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -373,6 +394,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -389,6 +411,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ForwardInstructions = value;
                     RaisePropertyChanged(() => ForwardInstructions);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -405,6 +428,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -421,6 +445,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsExpenseAccount = value;
                     RaisePropertyChanged(() => IsExpenseAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -437,6 +462,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsFixedAllotment = value;
                     RaisePropertyChanged(() => IsFixedAllotment);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -453,6 +479,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsSalaryAccount = value;
                     RaisePropertyChanged(() => IsSalaryAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }

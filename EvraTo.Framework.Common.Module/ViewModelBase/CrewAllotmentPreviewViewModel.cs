@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AllotmentId = value;
                     RaisePropertyChanged(() => AllotmentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DeductionPriority = value;
                     RaisePropertyChanged(() => DeductionPriority);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AlloteeName = value;
                     RaisePropertyChanged(() => AlloteeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsFixedAllotment = value;
                     RaisePropertyChanged(() => IsFixedAllotment);
+                    AddConditionalIsDirty();
                 }
             }
         }

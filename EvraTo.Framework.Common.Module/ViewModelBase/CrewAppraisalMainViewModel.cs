@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ActualAppraisalType = value;
                     RaisePropertyChanged(() => ActualAppraisalType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisalId = value;
                     RaisePropertyChanged(() => AppraisalId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisalReasonId = value;
                     RaisePropertyChanged(() => AppraisalReasonId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisalStatus = value;
                     RaisePropertyChanged(() => AppraisalStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisalTemplateId = value;
                     RaisePropertyChanged(() => AppraisalTemplateId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisalType = value;
                     RaisePropertyChanged(() => AppraisalType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -132,6 +138,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CreatedByUser = value;
                     RaisePropertyChanged(() => CreatedByUser);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -148,6 +155,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CreatedOn = value;
                     RaisePropertyChanged(() => CreatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -164,6 +172,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewAppraisalResults = value;
                     RaisePropertyChanged(() => CrewAppraisalResults);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -180,6 +189,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewTrainingNeeds = value;
                     RaisePropertyChanged(() => CrewTrainingNeeds);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -196,6 +206,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwId = value;
                     RaisePropertyChanged(() => CrwId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -212,6 +223,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCancelled = value;
                     RaisePropertyChanged(() => IsCancelled);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -228,6 +240,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsLocked = value;
                     RaisePropertyChanged(() => IsLocked);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -244,6 +257,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LockedDate = value;
                     RaisePropertyChanged(() => LockedDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -260,6 +274,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ManagerReviewDate = value;
                     RaisePropertyChanged(() => ManagerReviewDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -276,6 +291,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OfficerCrewId = value;
                     RaisePropertyChanged(() => OfficerCrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -292,6 +308,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OfficerName = value;
                     RaisePropertyChanged(() => OfficerName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -308,6 +325,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PromoteId = value;
                     RaisePropertyChanged(() => PromoteId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -324,6 +342,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankDescription = value;
                     RaisePropertyChanged(() => RankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -340,6 +359,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -356,6 +376,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReportDate = value;
                     RaisePropertyChanged(() => ReportDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -372,6 +393,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReviewFrom = value;
                     RaisePropertyChanged(() => ReviewFrom);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -388,6 +410,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReviewTo = value;
                     RaisePropertyChanged(() => ReviewTo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -404,6 +427,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReviewedOn = value;
                     RaisePropertyChanged(() => ReviewedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -420,6 +444,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReviewerUserId = value;
                     RaisePropertyChanged(() => ReviewerUserId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -436,6 +461,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ServiceId = value;
                     RaisePropertyChanged(() => ServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -452,6 +478,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SignOffDate = value;
                     RaisePropertyChanged(() => SignOffDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -468,6 +495,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SignOnDate = value;
                     RaisePropertyChanged(() => SignOnDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -484,6 +512,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SuperintendentCrewId = value;
                     RaisePropertyChanged(() => SuperintendentCrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -500,6 +529,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SuperintendentCrewName = value;
                     RaisePropertyChanged(() => SuperintendentCrewName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -516,6 +546,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -532,6 +563,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }

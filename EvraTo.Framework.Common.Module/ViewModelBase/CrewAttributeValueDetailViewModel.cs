@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributeId = value;
                     RaisePropertyChanged(() => AttributeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributeTypeId = value;
                     RaisePropertyChanged(() => AttributeTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributeValueId = value;
                     RaisePropertyChanged(() => AttributeValueId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AtbValueNumeric = value;
                     RaisePropertyChanged(() => AtbValueNumeric);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributeId = value;
                     RaisePropertyChanged(() => AttributeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributeValue = value;
                     RaisePropertyChanged(() => AttributeValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributeValueBoolean = value;
                     RaisePropertyChanged(() => AttributeValueBoolean);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributeValueDate = value;
                     RaisePropertyChanged(() => AttributeValueDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -124,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributeValueId = value;
                     RaisePropertyChanged(() => AttributeValueId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -140,6 +146,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -156,6 +163,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsMultiple = value;
                     RaisePropertyChanged(() => IsMultiple);
+                    AddConditionalIsDirty();
                 }
             }
         }

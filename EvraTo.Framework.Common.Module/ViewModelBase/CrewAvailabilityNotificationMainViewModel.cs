@@ -48,6 +48,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FromDate = value;
                     RaisePropertyChanged(() => FromDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +65,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLengthUnit = value;
                     RaisePropertyChanged(() => ContractLengthUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +82,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLength = value;
                     RaisePropertyChanged(() => ContractLength);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -96,6 +99,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PreferredOnBoardDate = value;
                     RaisePropertyChanged(() => PreferredOnBoardDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -112,6 +116,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -128,6 +133,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsAvailable = value;
                     RaisePropertyChanged(() => IsAvailable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -144,6 +150,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CanIsEstimated = value;
                     RaisePropertyChanged(() => CanIsEstimated);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -160,6 +167,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UpdatedBy = value;
                     RaisePropertyChanged(() => UpdatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -176,6 +184,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UpdatedOn = value;
                     RaisePropertyChanged(() => UpdatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -192,6 +201,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewAvailabilityNotificationId = value;
                     RaisePropertyChanged(() => CrewAvailabilityNotificationId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public CrewAwaitingAcceptanceDetailsViewModel()
+        {
+        }
+
         public CrewAwaitingAcceptanceDetailsViewModel(CrewAwaitingAcceptanceDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
@@ -20,6 +24,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Properties
+
+        private string _contractDuration;
+
+        public string ContractDuration
+        {
+            get { return _contractDuration; }
+            set { Set(() => ContractDuration, ref _contractDuration, value); }
+        }
+
+        private string _crewFullName;
+
+        public string CrewFullName
+        {
+            get { return _crewFullName; }
+            set { Set(() => CrewFullName, ref _crewFullName, value); }
+        }
 
         /// <summary>
         /// <see cref="CrewAwaitingAcceptanceDetails.VesselName"/>
@@ -33,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Rank = value;
                     RaisePropertyChanged(() => Rank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EstimatedSignOnDate = value;
                     RaisePropertyChanged(() => EstimatedSignOnDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewPoolDescription = value;
                     RaisePropertyChanged(() => CrewPoolDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -97,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewPoolManager = value;
                     RaisePropertyChanged(() => CrewPoolManager);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -113,6 +138,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LineupName = value;
                     RaisePropertyChanged(() => LineupName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -129,6 +155,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractUpdatedBy = value;
                     RaisePropertyChanged(() => ContractUpdatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -145,6 +172,75 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractUpdatedOn = value;
                     RaisePropertyChanged(() => ContractUpdatedOn);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAwaitingAcceptanceDetails.MobilisedById"/>
+        /// </summary>
+        public string MobilisedById
+        {
+            get { return Entity != null ? Entity.MobilisedById : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MobilisedById, value))
+                {
+                    Entity.MobilisedById = value;
+                    RaisePropertyChanged(() => MobilisedById);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAwaitingAcceptanceDetails.ExtId"/>
+        /// </summary>
+        public string ExtId
+        {
+            get { return Entity != null ? Entity.ExtId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExtId, value))
+                {
+                    Entity.ExtId = value;
+                    RaisePropertyChanged(() => ExtId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAwaitingAcceptanceDetails.ServiceId"/>
+        /// </summary>
+        public string ServiceId
+        {
+            get { return Entity != null ? Entity.ServiceId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceId, value))
+                {
+                    Entity.ServiceId = value;
+                    RaisePropertyChanged(() => ServiceId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAwaitingAcceptanceDetails.CrewReadyOn"/>
+        /// </summary>
+        public DateTime? CrewReadyOn
+        {
+            get { return Entity != null ? Entity.CrewReadyOn : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewReadyOn, value))
+                {
+                    Entity.CrewReadyOn = value;
+                    RaisePropertyChanged(() => CrewReadyOn);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsNextRank = value;
                     RaisePropertyChanged(() => IsNextRank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LastUpdatedOn = value;
                     RaisePropertyChanged(() => LastUpdatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CcpId = value;
                     RaisePropertyChanged(() => CcpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CdtBatchNumber = value;
                     RaisePropertyChanged(() => CdtBatchNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CdtEndDate = value;
                     RaisePropertyChanged(() => CdtEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CdtId = value;
                     RaisePropertyChanged(() => CdtId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CdtStartDate = value;
                     RaisePropertyChanged(() => CdtStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CdtStudyStageId = value;
                     RaisePropertyChanged(() => CdtStudyStageId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwId = value;
                     RaisePropertyChanged(() => CrwId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EstimatedCocReceipt = value;
                     RaisePropertyChanged(() => EstimatedCocReceipt);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransactionAmount = value;
                     RaisePropertyChanged(() => TransactionAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CplId = value;
                     RaisePropertyChanged(() => CplId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwId = value;
                     RaisePropertyChanged(() => CrwId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DocId = value;
                     RaisePropertyChanged(() => DocId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RqrId = value;
                     RaisePropertyChanged(() => RqrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SetId = value;
                     RaisePropertyChanged(() => SetId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -124,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StatusId = value;
                     RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -140,6 +146,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SummaryDetail = value;
                     RaisePropertyChanged(() => SummaryDetail);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -156,6 +163,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TypeId = value;
                     RaisePropertyChanged(() => TypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrqId = value;
                     RaisePropertyChanged(() => CrqId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwId = value;
                     RaisePropertyChanged(() => CrwId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthId = value;
                     RaisePropertyChanged(() => BerthId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthRankId = value;
                     RaisePropertyChanged(() => BerthRankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthRankShortCode = value;
                     RaisePropertyChanged(() => BerthRankShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractEndDate = value;
                     RaisePropertyChanged(() => ContractEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLength = value;
                     RaisePropertyChanged(() => ContractLength);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLengthUnit = value;
                     RaisePropertyChanged(() => ContractLengthUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractStartDate = value;
                     RaisePropertyChanged(() => ContractStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsRankTemporary = value;
                     RaisePropertyChanged(() => IsRankTemporary);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsRelieverOnBoard = value;
                     RaisePropertyChanged(() => IsRelieverOnBoard);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -181,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsSignOff = value;
                     RaisePropertyChanged(() => IsSignOff);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -197,6 +207,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsSignOn = value;
                     RaisePropertyChanged(() => IsSignOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -213,6 +224,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsTorvalixRequired = value;
                     RaisePropertyChanged(() => IsTorvalixRequired);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -229,6 +241,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsUpdateOnSignerRank = value;
                     RaisePropertyChanged(() => IsUpdateOnSignerRank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -245,6 +258,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsUserTPA = value;
                     RaisePropertyChanged(() => IsUserTPA);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -261,6 +275,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OffSignerCountry = value;
                     RaisePropertyChanged(() => OffSignerCountry);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -277,6 +292,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OffSignerCrewId = value;
                     RaisePropertyChanged(() => OffSignerCrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -293,6 +309,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OffSignerFirstName = value;
                     RaisePropertyChanged(() => OffSignerFirstName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -309,6 +326,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OffSignerIsOverlapping = value;
                     RaisePropertyChanged(() => OffSignerIsOverlapping);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -325,6 +343,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OffSignerLastName = value;
                     RaisePropertyChanged(() => OffSignerLastName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -341,6 +360,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OffSignerNationality = value;
                     RaisePropertyChanged(() => OffSignerNationality);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -357,6 +377,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OffSignerServiceId = value;
                     RaisePropertyChanged(() => OffSignerServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -373,6 +394,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OffSignerSetExternalRecordId = value;
                     RaisePropertyChanged(() => OffSignerSetExternalRecordId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -389,6 +411,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OffSignerSignOnDate = value;
                     RaisePropertyChanged(() => OffSignerSignOnDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -405,6 +428,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OffSignerTransitStartDate = value;
                     RaisePropertyChanged(() => OffSignerTransitStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -421,6 +445,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OffSignerTravelDays = value;
                     RaisePropertyChanged(() => OffSignerTravelDays);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -437,6 +462,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OffSignerVacationEndDate = value;
                     RaisePropertyChanged(() => OffSignerVacationEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -453,6 +479,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OffSignerVacationStartDate = value;
                     RaisePropertyChanged(() => OffSignerVacationStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -469,6 +496,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnSignerCountry = value;
                     RaisePropertyChanged(() => OnSignerCountry);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -485,6 +513,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnSignerCrewId = value;
                     RaisePropertyChanged(() => OnSignerCrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -501,6 +530,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnSignerFirstName = value;
                     RaisePropertyChanged(() => OnSignerFirstName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -517,6 +547,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnSignerLastName = value;
                     RaisePropertyChanged(() => OnSignerLastName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -533,6 +564,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnSignerNationality = value;
                     RaisePropertyChanged(() => OnSignerNationality);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -549,6 +581,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnSignerRankId = value;
                     RaisePropertyChanged(() => OnSignerRankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -565,6 +598,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnSignerServiceId = value;
                     RaisePropertyChanged(() => OnSignerServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -581,6 +615,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnSignerSetExternalRecordId = value;
                     RaisePropertyChanged(() => OnSignerSetExternalRecordId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -597,6 +632,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnSignerTravelDays = value;
                     RaisePropertyChanged(() => OnSignerTravelDays);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -613,6 +649,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OverlapDays = value;
                     RaisePropertyChanged(() => OverlapDays);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -629,6 +666,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OverlapStartDate = value;
                     RaisePropertyChanged(() => OverlapStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -645,6 +683,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OverwriteOverlappingRecords = value;
                     RaisePropertyChanged(() => OverwriteOverlappingRecords);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -661,6 +700,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayId = value;
                     RaisePropertyChanged(() => PayId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -677,6 +717,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PortId = value;
                     RaisePropertyChanged(() => PortId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -693,6 +734,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverTorvalixJobId = value;
                     RaisePropertyChanged(() => RelieverTorvalixJobId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -709,6 +751,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverTorvalixMissingRemarks = value;
                     RaisePropertyChanged(() => RelieverTorvalixMissingRemarks);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -725,6 +768,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverTorvalixStatusId = value;
                     RaisePropertyChanged(() => RelieverTorvalixStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -741,6 +785,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SetDPLocation = value;
                     RaisePropertyChanged(() => SetDPLocation);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -757,6 +802,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SignOffDate = value;
                     RaisePropertyChanged(() => SignOffDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -773,6 +819,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SignOffReasonId = value;
                     RaisePropertyChanged(() => SignOffReasonId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -789,6 +836,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SignOnDate = value;
                     RaisePropertyChanged(() => SignOnDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -805,6 +853,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SignOnReasonId = value;
                     RaisePropertyChanged(() => SignOnReasonId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -821,6 +870,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }

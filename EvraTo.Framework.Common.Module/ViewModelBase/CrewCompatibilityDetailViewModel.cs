@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompatibilityWithId = value;
                     RaisePropertyChanged(() => CompatibilityWithId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompatibilityTypeId = value;
                     RaisePropertyChanged(() => CompatibilityTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompatibilityWithDesc = value;
                     RaisePropertyChanged(() => CompatibilityWithDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompatibilityId = value;
                     RaisePropertyChanged(() => CompatibilityId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -105,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompatibilityWithRank = value;
                     RaisePropertyChanged(() => CompatibilityWithRank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -121,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompatibilityWithRankDesc = value;
                     RaisePropertyChanged(() => CompatibilityWithRankDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -137,6 +143,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompatibilityWithPCN = value;
                     RaisePropertyChanged(() => CompatibilityWithPCN);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -88,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CctId = value;
                     RaisePropertyChanged(() => CctId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -104,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CcnPrimary = value;
                     RaisePropertyChanged(() => CcnPrimary);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -120,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewCommunicationType = value;
                     RaisePropertyChanged(() => CrewCommunicationType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -136,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CntId = value;
                     RaisePropertyChanged(() => CntId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -152,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CcnValue = value;
                     RaisePropertyChanged(() => CcnValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -168,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CcnActive = value;
                     RaisePropertyChanged(() => CcnActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -184,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CcnNote = value;
                     RaisePropertyChanged(() => CcnNote);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -200,6 +207,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CcnId = value;
                     RaisePropertyChanged(() => CcnId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -216,6 +224,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SourceAppId = value;
                     RaisePropertyChanged(() => SourceAppId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -232,6 +241,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwId = value;
                     RaisePropertyChanged(() => CrwId);
+                    AddConditionalIsDirty();
                 }
             }
         }

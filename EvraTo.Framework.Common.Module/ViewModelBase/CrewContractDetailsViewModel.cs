@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayBasisContractTypeId = value;
                     RaisePropertyChanged(() => PayBasisContractTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractStatusId = value;
                     RaisePropertyChanged(() => ContractStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractStartDate = value;
                     RaisePropertyChanged(() => ContractStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsNextSeniorityIncrement = value;
                     RaisePropertyChanged(() => IsNextSeniorityIncrement);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -105,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SigningCompanyId = value;
                     RaisePropertyChanged(() => SigningCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -121,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractId = value;
                     RaisePropertyChanged(() => ContractId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -137,6 +143,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AgentId = value;
                     RaisePropertyChanged(() => AgentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -153,6 +160,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WageStart = value;
                     RaisePropertyChanged(() => WageStart);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -169,6 +177,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SigningManagerId = value;
                     RaisePropertyChanged(() => SigningManagerId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -185,6 +194,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractTemplateId = value;
                     RaisePropertyChanged(() => ContractTemplateId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -201,6 +211,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PortId = value;
                     RaisePropertyChanged(() => PortId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -217,6 +228,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractTypeId = value;
                     RaisePropertyChanged(() => ContractTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -233,6 +245,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SeniorityPayType = value;
                     RaisePropertyChanged(() => SeniorityPayType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -249,6 +262,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractEndDate = value;
                     RaisePropertyChanged(() => ContractEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -265,6 +279,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayCenterId = value;
                     RaisePropertyChanged(() => PayCenterId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -281,6 +296,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayScaleWageId = value;
                     RaisePropertyChanged(() => PayScaleWageId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -297,6 +313,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OwningCompanyId = value;
                     RaisePropertyChanged(() => OwningCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -313,6 +330,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.JoiningDate = value;
                     RaisePropertyChanged(() => JoiningDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -329,6 +347,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ConditionOfServiceId = value;
                     RaisePropertyChanged(() => ConditionOfServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -345,6 +364,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PortName = value;
                     RaisePropertyChanged(() => PortName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -361,6 +381,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractType = value;
                     RaisePropertyChanged(() => ContractType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -377,6 +398,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NextSeniority = value;
                     RaisePropertyChanged(() => NextSeniority);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -393,6 +415,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LineupId = value;
                     RaisePropertyChanged(() => LineupId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -409,6 +432,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractVariationDuration = value;
                     RaisePropertyChanged(() => ContractVariationDuration);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -425,6 +449,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelPayId = value;
                     RaisePropertyChanged(() => TravelPayId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -441,6 +466,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NextSeniorityDate = value;
                     RaisePropertyChanged(() => NextSeniorityDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -457,6 +483,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLOCUnit = value;
                     RaisePropertyChanged(() => ContractLOCUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -473,6 +500,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLeavePeriodUnit = value;
                     RaisePropertyChanged(() => ContractLeavePeriodUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -489,6 +517,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CloudEntityScannedId = value;
                     RaisePropertyChanged(() => CloudEntityScannedId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -505,6 +534,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLength = value;
                     RaisePropertyChanged(() => ContractLength);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -521,6 +551,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLengthUnits = value;
                     RaisePropertyChanged(() => ContractLengthUnits);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -537,6 +568,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FileName = value;
                     RaisePropertyChanged(() => FileName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -553,6 +585,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EmployerCompanyId = value;
                     RaisePropertyChanged(() => EmployerCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -569,6 +602,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MLCOwnerId = value;
                     RaisePropertyChanged(() => MLCOwnerId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -585,6 +619,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PrincipalCompanyId = value;
                     RaisePropertyChanged(() => PrincipalCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -601,6 +636,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RegisteredOwnerId = value;
                     RaisePropertyChanged(() => RegisteredOwnerId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -617,6 +653,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractVariationDurationUnits = value;
                     RaisePropertyChanged(() => ContractVariationDurationUnits);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -633,6 +670,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NextSeniorityYear = value;
                     RaisePropertyChanged(() => NextSeniorityYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -649,6 +687,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SeniorityYear = value;
                     RaisePropertyChanged(() => SeniorityYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -665,6 +704,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLOC = value;
                     RaisePropertyChanged(() => ContractLOC);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -681,6 +721,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLeavePeriod = value;
                     RaisePropertyChanged(() => ContractLeavePeriod);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -697,6 +738,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AgentName = value;
                     RaisePropertyChanged(() => AgentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -713,6 +755,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SigningManager = value;
                     RaisePropertyChanged(() => SigningManager);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -729,6 +772,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EngagementPlace = value;
                     RaisePropertyChanged(() => EngagementPlace);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -745,6 +789,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OwningCompany = value;
                     RaisePropertyChanged(() => OwningCompany);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -761,6 +806,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RegisteredOwner = value;
                     RaisePropertyChanged(() => RegisteredOwner);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -777,6 +823,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MLCOwner = value;
                     RaisePropertyChanged(() => MLCOwner);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -793,6 +840,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PrincipalCompany = value;
                     RaisePropertyChanged(() => PrincipalCompany);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -809,6 +857,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractStatus = value;
                     RaisePropertyChanged(() => ContractStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -825,6 +874,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsContractAttachmentOldSystem = value;
                     RaisePropertyChanged(() => IsContractAttachmentOldSystem);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -841,6 +891,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WageScaleHeaderDescription = value;
                     RaisePropertyChanged(() => WageScaleHeaderDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -857,6 +908,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EmployerCompanyName = value;
                     RaisePropertyChanged(() => EmployerCompanyName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -873,6 +925,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ConditionOfServiceDescription = value;
                     RaisePropertyChanged(() => ConditionOfServiceDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -889,6 +942,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CurrentVersion = value;
                     RaisePropertyChanged(() => CurrentVersion);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -905,6 +959,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LastUpdatedOn = value;
                     RaisePropertyChanged(() => LastUpdatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -921,6 +976,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LastUpdatedBy = value;
                     RaisePropertyChanged(() => LastUpdatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -937,6 +993,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LineupName = value;
                     RaisePropertyChanged(() => LineupName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -953,6 +1010,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractNote = value;
                     RaisePropertyChanged(() => ContractNote);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractStatus = value;
                     RaisePropertyChanged(() => ContractStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UpdatedOn = value;
                     RaisePropertyChanged(() => UpdatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UpdatedBy = value;
                     RaisePropertyChanged(() => UpdatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }

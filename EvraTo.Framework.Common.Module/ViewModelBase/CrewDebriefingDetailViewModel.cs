@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Answers = value;
                     RaisePropertyChanged(() => Answers);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CdbId = value;
                     RaisePropertyChanged(() => CdbId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Comments = value;
                     RaisePropertyChanged(() => Comments);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContactTypes = value;
                     RaisePropertyChanged(() => ContactTypes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContactedById = value;
                     RaisePropertyChanged(() => ContactedById);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -124,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContactedOn = value;
                     RaisePropertyChanged(() => ContactedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -140,6 +146,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLength = value;
                     RaisePropertyChanged(() => ContractLength);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -156,6 +163,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLengthUnit = value;
                     RaisePropertyChanged(() => ContractLengthUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -172,6 +180,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrcDate = value;
                     RaisePropertyChanged(() => CrcDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -188,6 +197,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewAvailability = value;
                     RaisePropertyChanged(() => CrewAvailability);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -204,6 +214,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -220,6 +231,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PreferredOnBoardDate = value;
                     RaisePropertyChanged(() => PreferredOnBoardDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -236,6 +248,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SetId = value;
                     RaisePropertyChanged(() => SetId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -252,6 +265,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StatusId = value;
                     RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -268,6 +282,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskId = value;
                     RaisePropertyChanged(() => TaskId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -284,6 +299,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UserDisplayName = value;
                     RaisePropertyChanged(() => UserDisplayName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -300,6 +316,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UserId = value;
                     RaisePropertyChanged(() => UserId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnsignerCrewId = value;
                     RaisePropertyChanged(() => OnsignerCrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnsignerCrewSignOn = value;
                     RaisePropertyChanged(() => OnsignerCrewSignOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnsignerServiceId = value;
                     RaisePropertyChanged(() => OnsignerServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }

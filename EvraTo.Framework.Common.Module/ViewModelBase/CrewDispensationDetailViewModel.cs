@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StatusId = value;
                     RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ApprovedByIdentifier = value;
                     RaisePropertyChanged(() => ApprovedByIdentifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DispensationId = value;
                     RaisePropertyChanged(() => DispensationId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TypeId = value;
                     RaisePropertyChanged(() => TypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -105,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DocumentId = value;
                     RaisePropertyChanged(() => DocumentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -121,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DocumentName = value;
                     RaisePropertyChanged(() => DocumentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -137,6 +143,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -153,6 +160,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RequestedBy = value;
                     RaisePropertyChanged(() => RequestedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -169,6 +177,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ApprovedOn = value;
                     RaisePropertyChanged(() => ApprovedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -185,6 +194,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GrantedByExternal = value;
                     RaisePropertyChanged(() => GrantedByExternal);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -201,6 +211,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RequestedByDescription = value;
                     RaisePropertyChanged(() => RequestedByDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -217,6 +228,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ApprovedBy = value;
                     RaisePropertyChanged(() => ApprovedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -233,6 +245,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ServiceId = value;
                     RaisePropertyChanged(() => ServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -249,6 +262,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -265,6 +279,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SignOffDate = value;
                     RaisePropertyChanged(() => SignOffDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -281,6 +296,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SignOnDate = value;
                     RaisePropertyChanged(() => SignOnDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -297,6 +313,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ExpiryDate = value;
                     RaisePropertyChanged(() => ExpiryDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -313,6 +330,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsStautory = value;
                     RaisePropertyChanged(() => IsStautory);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -329,6 +347,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DsgId = value;
                     RaisePropertyChanged(() => DsgId);
+                    AddConditionalIsDirty();
                 }
             }
         }

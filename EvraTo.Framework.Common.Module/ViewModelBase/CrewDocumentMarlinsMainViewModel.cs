@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TestTimeTaken = value;
                     RaisePropertyChanged(() => TestTimeTaken);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -56,6 +57,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -72,6 +74,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InterviewerId = value;
                     RaisePropertyChanged(() => InterviewerId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -88,6 +91,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Comments = value;
                     RaisePropertyChanged(() => Comments);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -104,6 +108,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankDescription = value;
                     RaisePropertyChanged(() => RankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -120,6 +125,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InterviewerLastName = value;
                     RaisePropertyChanged(() => InterviewerLastName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -136,6 +142,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InterviewerFirstName = value;
                     RaisePropertyChanged(() => InterviewerFirstName);
+                    AddConditionalIsDirty();
                 }
             }
         }

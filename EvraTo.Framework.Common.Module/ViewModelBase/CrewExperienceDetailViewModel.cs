@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ExperienceInMonths = value;
                     RaisePropertyChanged(() => ExperienceInMonths);
+                    AddConditionalIsDirty();
                 }
             }
         }

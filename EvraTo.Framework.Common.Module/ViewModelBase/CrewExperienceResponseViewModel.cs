@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ExperienceType = value;
                     RaisePropertyChanged(() => ExperienceType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ExperienceSubType = value;
                     RaisePropertyChanged(() => ExperienceSubType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ExperienceRange = value;
                     RaisePropertyChanged(() => ExperienceRange);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ExperienceMonths = value;
                     RaisePropertyChanged(() => ExperienceMonths);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewForeignId = value;
                     RaisePropertyChanged(() => CrewForeignId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FormalWarningId = value;
                     RaisePropertyChanged(() => FormalWarningId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsAdmittedToMisconduct = value;
                     RaisePropertyChanged(() => IsAdmittedToMisconduct);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MasterCrwId = value;
                     RaisePropertyChanged(() => MasterCrwId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankDescription = value;
                     RaisePropertyChanged(() => RankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -124,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -140,6 +146,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SeafarerComment = value;
                     RaisePropertyChanged(() => SeafarerComment);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -156,6 +163,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ServiceEndDate = value;
                     RaisePropertyChanged(() => ServiceEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -172,6 +180,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ServiceId = value;
                     RaisePropertyChanged(() => ServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -188,6 +197,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ServiceStartDate = value;
                     RaisePropertyChanged(() => ServiceStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -204,6 +214,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SubstanceOfReport = value;
                     RaisePropertyChanged(() => SubstanceOfReport);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -220,6 +231,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WarningIssueDate = value;
                     RaisePropertyChanged(() => WarningIssueDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -236,6 +248,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WitnessCrewId = value;
                     RaisePropertyChanged(() => WitnessCrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -252,6 +265,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WitnessName = value;
                     RaisePropertyChanged(() => WitnessName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -268,6 +282,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WitnessRankDescription = value;
                     RaisePropertyChanged(() => WitnessRankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -284,6 +299,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WitnessRankId = value;
                     RaisePropertyChanged(() => WitnessRankId);
+                    AddConditionalIsDirty();
                 }
             }
         }

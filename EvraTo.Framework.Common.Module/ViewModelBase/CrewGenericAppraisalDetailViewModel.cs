@@ -50,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppId = value;
                     RaisePropertyChanged(() => AppId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -66,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppType = value;
                     RaisePropertyChanged(() => AppType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -82,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisalPromoteId = value;
                     RaisePropertyChanged(() => AppraisalPromoteId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -98,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisalTemplateId = value;
                     RaisePropertyChanged(() => AppraisalTemplateId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -114,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraiserName = value;
                     RaisePropertyChanged(() => AppraiserName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -130,6 +135,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Comments = value;
                     RaisePropertyChanged(() => Comments);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -146,6 +152,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompanyName = value;
                     RaisePropertyChanged(() => CompanyName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -162,6 +169,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -178,6 +186,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCancelled = value;
                     RaisePropertyChanged(() => IsCancelled);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -194,6 +203,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankDescription = value;
                     RaisePropertyChanged(() => RankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -210,6 +220,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -226,6 +237,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Ratings = value;
                     RaisePropertyChanged(() => Ratings);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -242,6 +254,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReportDate = value;
                     RaisePropertyChanged(() => ReportDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -258,6 +271,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }

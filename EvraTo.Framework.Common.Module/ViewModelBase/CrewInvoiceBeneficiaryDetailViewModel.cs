@@ -35,6 +35,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PaymentDate = value;
                     RaisePropertyChanged(() => PaymentDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -51,6 +52,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankAccountNumber = value;
                     RaisePropertyChanged(() => BankAccountNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -67,6 +69,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayRunNumber = value;
                     RaisePropertyChanged(() => PayRunNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -83,6 +86,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompanyId = value;
                     RaisePropertyChanged(() => CompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -99,6 +103,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PaymentCurrency = value;
                     RaisePropertyChanged(() => PaymentCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -115,6 +120,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayNoteNumber = value;
                     RaisePropertyChanged(() => PayNoteNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -131,6 +137,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PtaId = value;
                     RaisePropertyChanged(() => PtaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -147,6 +154,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SelectedForPaymentDate = value;
                     RaisePropertyChanged(() => SelectedForPaymentDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -163,6 +171,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankCurrency = value;
                     RaisePropertyChanged(() => BankCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -179,6 +188,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BeneficiaryName = value;
                     RaisePropertyChanged(() => BeneficiaryName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -195,6 +205,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AstId = value;
                     RaisePropertyChanged(() => AstId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -211,6 +222,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankAmount = value;
                     RaisePropertyChanged(() => BankAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -227,6 +239,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankCharges = value;
                     RaisePropertyChanged(() => BankCharges);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -243,6 +256,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankSwiftCode = value;
                     RaisePropertyChanged(() => BankSwiftCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -259,6 +273,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsSupplierEmailIdMissing = value;
                     RaisePropertyChanged(() => IsSupplierEmailIdMissing);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -275,6 +290,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PaymentAmount = value;
                     RaisePropertyChanged(() => PaymentAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -291,6 +307,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierBankCountryCode = value;
                     RaisePropertyChanged(() => SupplierBankCountryCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -307,6 +324,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierBankSwiftCode = value;
                     RaisePropertyChanged(() => SupplierBankSwiftCode);
+                    AddConditionalIsDirty();
                 }
             }
         }

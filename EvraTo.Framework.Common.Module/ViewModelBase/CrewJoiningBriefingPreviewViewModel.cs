@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnshoreBriefingId = value;
                     RaisePropertyChanged(() => OnshoreBriefingId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselLSACrewCount = value;
                     RaisePropertyChanged(() => VesselLSACrewCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NumberOfCrewOnBoard = value;
                     RaisePropertyChanged(() => NumberOfCrewOnBoard);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierEndDate = value;
                     RaisePropertyChanged(() => SupplierEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -97,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsOptimiserEnabled = value;
                     RaisePropertyChanged(() => IsOptimiserEnabled);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -113,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselBudgetCount = value;
                     RaisePropertyChanged(() => VesselBudgetCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -129,6 +135,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselType = value;
                     RaisePropertyChanged(() => VesselType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -145,6 +152,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InternationalMaritimeOrganizationNumber = value;
                     RaisePropertyChanged(() => InternationalMaritimeOrganizationNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -161,6 +169,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CountryId = value;
                     RaisePropertyChanged(() => CountryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -177,6 +186,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CountryName = value;
                     RaisePropertyChanged(() => CountryName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -193,6 +203,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -209,6 +220,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsForwardPlanningApplicable = value;
                     RaisePropertyChanged(() => IsForwardPlanningApplicable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -225,6 +237,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselGroupType = value;
                     RaisePropertyChanged(() => VesselGroupType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -241,6 +254,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselClientId = value;
                     RaisePropertyChanged(() => VesselClientId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -257,6 +271,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselClientName = value;
                     RaisePropertyChanged(() => VesselClientName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -273,6 +288,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsFly2cEnable = value;
                     RaisePropertyChanged(() => IsFly2cEnable);
+                    AddConditionalIsDirty();
                 }
             }
         }

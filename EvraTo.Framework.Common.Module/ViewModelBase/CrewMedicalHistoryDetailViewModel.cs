@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MedicalHistoryDate = value;
                     RaisePropertyChanged(() => MedicalHistoryDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MedicalHistoryEventDescription = value;
                     RaisePropertyChanged(() => MedicalHistoryEventDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MedicalHistoryId = value;
                     RaisePropertyChanged(() => MedicalHistoryId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AnswerDataType = value;
                     RaisePropertyChanged(() => AnswerDataType);
+                    AddConditionalIsDirty();
                 }
             }
         }

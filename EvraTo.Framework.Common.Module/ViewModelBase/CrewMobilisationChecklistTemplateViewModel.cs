@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MctId = value;
                     RaisePropertyChanged(() => MctId);
+                    AddConditionalIsDirty();
                 }
             }
         }

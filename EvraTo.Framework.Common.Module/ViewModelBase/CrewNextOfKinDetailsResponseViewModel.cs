@@ -86,6 +86,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokDob = value;
                     RaisePropertyChanged(() => NokDob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +103,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokSurname = value;
                     RaisePropertyChanged(() => NokSurname);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -118,6 +120,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NatId = value;
                     RaisePropertyChanged(() => NatId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -134,6 +137,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokPrimary = value;
                     RaisePropertyChanged(() => NokPrimary);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -150,6 +154,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokBeneficiary = value;
                     RaisePropertyChanged(() => NokBeneficiary);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -166,6 +171,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokName = value;
                     RaisePropertyChanged(() => NokName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -182,6 +188,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokId = value;
                     RaisePropertyChanged(() => NokId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -198,6 +205,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokCompensationPercent = value;
                     RaisePropertyChanged(() => NokCompensationPercent);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -214,6 +222,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokGender = value;
                     RaisePropertyChanged(() => NokGender);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -230,6 +239,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelId = value;
                     RaisePropertyChanged(() => RelId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -246,6 +256,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokMiddlenames = value;
                     RaisePropertyChanged(() => NokMiddlenames);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -262,6 +273,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewRelationshipType = value;
                     RaisePropertyChanged(() => CrewRelationshipType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -278,6 +290,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokSourceAppId = value;
                     RaisePropertyChanged(() => NokSourceAppId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -294,6 +307,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwIdRelated = value;
                     RaisePropertyChanged(() => CrwIdRelated);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DueDate = value;
                     RaisePropertyChanged(() => DueDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsAgreed = value;
                     RaisePropertyChanged(() => IsAgreed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CojId = value;
                     RaisePropertyChanged(() => CojId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StatusDescription = value;
                     RaisePropertyChanged(() => StatusDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CreatedBy = value;
                     RaisePropertyChanged(() => CreatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -141,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CreatedOn = value;
                     RaisePropertyChanged(() => CreatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -157,6 +164,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsAddedByOffice = value;
                     RaisePropertyChanged(() => IsAddedByOffice);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -173,6 +181,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsObjectiveReviewed = value;
                     RaisePropertyChanged(() => IsObjectiveReviewed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -189,6 +198,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StatusId = value;
                     RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -205,6 +215,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -221,6 +232,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SetId = value;
                     RaisePropertyChanged(() => SetId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ObjectiveDescription = value;
                     RaisePropertyChanged(() => ObjectiveDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ObjectiveDueDate = value;
                     RaisePropertyChanged(() => ObjectiveDueDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsAgreed = value;
                     RaisePropertyChanged(() => IsAgreed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CojId = value;
                     RaisePropertyChanged(() => CojId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StatusId = value;
                     RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ObjectiveStatusId = value;
                     RaisePropertyChanged(() => ObjectiveStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsAddedByOffice = value;
                     RaisePropertyChanged(() => IsAddedByOffice);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CreatedBy = value;
                     RaisePropertyChanged(() => CreatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CreatedOn = value;
                     RaisePropertyChanged(() => CreatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -181,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StatusDescription = value;
                     RaisePropertyChanged(() => StatusDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -197,6 +207,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReviewDate = value;
                     RaisePropertyChanged(() => ReviewDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -213,6 +224,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReviewedBy = value;
                     RaisePropertyChanged(() => ReviewedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -229,6 +241,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReviewNotes = value;
                     RaisePropertyChanged(() => ReviewNotes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -245,6 +258,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsObjectiveHistoryPresent = value;
                     RaisePropertyChanged(() => IsObjectiveHistoryPresent);
+                    AddConditionalIsDirty();
                 }
             }
         }

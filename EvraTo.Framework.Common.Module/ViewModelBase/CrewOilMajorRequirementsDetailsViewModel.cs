@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OmrAllTanker = value;
                     RaisePropertyChanged(() => OmrAllTanker);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OmrName = value;
                     RaisePropertyChanged(() => OmrName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OmrOperator = value;
                     RaisePropertyChanged(() => OmrOperator);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OmrRank = value;
                     RaisePropertyChanged(() => OmrRank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OmrType = value;
                     RaisePropertyChanged(() => OmrType);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ApparisalSourceType = value;
                     RaisePropertyChanged(() => ApparisalSourceType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisalStatus = value;
                     RaisePropertyChanged(() => AppraisalStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraisalStatusId = value;
                     RaisePropertyChanged(() => AppraisalStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraiseeRankId = value;
                     RaisePropertyChanged(() => AppraiseeRankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraiseeRankShortCode = value;
                     RaisePropertyChanged(() => AppraiseeRankShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -118,6 +123,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraiserFirstName = value;
                     RaisePropertyChanged(() => AppraiserFirstName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -134,6 +140,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AppraiserLastName = value;
                     RaisePropertyChanged(() => AppraiserLastName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -150,6 +157,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewOnboradAppraisalId = value;
                     RaisePropertyChanged(() => CrewOnboradAppraisalId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -166,6 +174,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EndDate = value;
                     RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -182,6 +191,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ServiceActiveStatusId = value;
                     RaisePropertyChanged(() => ServiceActiveStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -198,6 +208,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SetId = value;
                     RaisePropertyChanged(() => SetId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -214,6 +225,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SignOffDate = value;
                     RaisePropertyChanged(() => SignOffDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -230,6 +242,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SignOnDate = value;
                     RaisePropertyChanged(() => SignOnDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -246,6 +259,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -262,6 +276,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -278,6 +293,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AmountApprovedBy = value;
                     RaisePropertyChanged(() => AmountApprovedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AmountApprovedByName = value;
                     RaisePropertyChanged(() => AmountApprovedByName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AmountApprovedOn = value;
                     RaisePropertyChanged(() => AmountApprovedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AmountCurrencyId = value;
                     RaisePropertyChanged(() => AmountCurrencyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AmountToPay = value;
                     RaisePropertyChanged(() => AmountToPay);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -118,6 +123,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankId = value;
                     RaisePropertyChanged(() => BankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -134,6 +140,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankName = value;
                     RaisePropertyChanged(() => BankName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -150,6 +157,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -166,6 +174,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewPaymentCardDetailsId = value;
                     RaisePropertyChanged(() => CrewPaymentCardDetailsId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -182,6 +191,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IdentifierReference = value;
                     RaisePropertyChanged(() => IdentifierReference);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -198,6 +208,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IdentifierTypeUsed = value;
                     RaisePropertyChanged(() => IdentifierTypeUsed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -214,6 +225,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -230,6 +242,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -246,6 +259,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsExpense = value;
                     RaisePropertyChanged(() => IsExpense);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -262,6 +276,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OwnerId = value;
                     RaisePropertyChanged(() => OwnerId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -278,6 +293,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OwnerName = value;
                     RaisePropertyChanged(() => OwnerName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -294,6 +310,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RegistrationStatusId = value;
                     RaisePropertyChanged(() => RegistrationStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }

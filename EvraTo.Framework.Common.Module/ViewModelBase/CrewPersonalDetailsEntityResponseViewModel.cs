@@ -48,6 +48,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwCityBirth = value;
                     RaisePropertyChanged(() => CrwCityBirth);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +65,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwDob = value;
                     RaisePropertyChanged(() => CrwDob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +82,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwOriginCountry = value;
                     RaisePropertyChanged(() => CrwOriginCountry);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -96,6 +99,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwSourceId = value;
                     RaisePropertyChanged(() => CrwSourceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -112,6 +116,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwMiddleNames = value;
                     RaisePropertyChanged(() => CrwMiddleNames);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -128,6 +133,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecruitmentStatusId = value;
                     RaisePropertyChanged(() => RecruitmentStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -144,6 +150,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwEmailAdd = value;
                     RaisePropertyChanged(() => CrwEmailAdd);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -160,6 +167,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwPlanningRestricted = value;
                     RaisePropertyChanged(() => CrwPlanningRestricted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -176,6 +184,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwExpectedWage = value;
                     RaisePropertyChanged(() => CrwExpectedWage);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -192,6 +201,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwId = value;
                     RaisePropertyChanged(() => CrwId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -208,6 +218,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwSeniorityDate = value;
                     RaisePropertyChanged(() => CrwSeniorityDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -224,6 +235,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwSurname = value;
                     RaisePropertyChanged(() => CrwSurname);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -240,6 +252,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwForeName = value;
                     RaisePropertyChanged(() => CrwForeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -256,6 +269,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NatId = value;
                     RaisePropertyChanged(() => NatId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -272,6 +286,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwEmploymentType = value;
                     RaisePropertyChanged(() => CrwEmploymentType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -288,6 +303,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwOwnerPool = value;
                     RaisePropertyChanged(() => CrwOwnerPool);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -304,6 +320,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CplIdRecruiter = value;
                     RaisePropertyChanged(() => CplIdRecruiter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -320,6 +337,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwExpectedWageCur = value;
                     RaisePropertyChanged(() => CrwExpectedWageCur);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -336,6 +354,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewRank = value;
                     RaisePropertyChanged(() => CrewRank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -352,6 +371,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwEmploymentEntity = value;
                     RaisePropertyChanged(() => CrwEmploymentEntity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -368,6 +388,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwCrewSupplyOffice = value;
                     RaisePropertyChanged(() => CrwCrewSupplyOffice);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -384,6 +405,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwGender = value;
                     RaisePropertyChanged(() => CrwGender);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -400,6 +422,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwMobileNo = value;
                     RaisePropertyChanged(() => CrwMobileNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -416,6 +439,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwCrewManagementOff = value;
                     RaisePropertyChanged(() => CrwCrewManagementOff);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -432,6 +456,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Crw3rdPartyAgent = value;
                     RaisePropertyChanged(() => Crw3rdPartyAgent);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -448,6 +473,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwOwnerSeafarer = value;
                     RaisePropertyChanged(() => CrwOwnerSeafarer);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -464,6 +490,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecruiterId = value;
                     RaisePropertyChanged(() => RecruiterId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -480,6 +507,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecruitmentTrackingMemoNotes = value;
                     RaisePropertyChanged(() => RecruitmentTrackingMemoNotes);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CedCity = value;
                     RaisePropertyChanged(() => CedCity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CedGraduationDate = value;
                     RaisePropertyChanged(() => CedGraduationDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CedGraduationScore = value;
                     RaisePropertyChanged(() => CedGraduationScore);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CedName = value;
                     RaisePropertyChanged(() => CedName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CedPartnerInstituteId = value;
                     RaisePropertyChanged(() => CedPartnerInstituteId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CedSpecialty = value;
                     RaisePropertyChanged(() => CedSpecialty);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CedStartDate = value;
                     RaisePropertyChanged(() => CedStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CntId = value;
                     RaisePropertyChanged(() => CntId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwId = value;
                     RaisePropertyChanged(() => CrwId);
+                    AddConditionalIsDirty();
                 }
             }
         }

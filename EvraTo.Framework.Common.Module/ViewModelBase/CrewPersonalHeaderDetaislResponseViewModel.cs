@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PersonalRankDesc = value;
                     RaisePropertyChanged(() => PersonalRankDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewCityBirth = value;
                     RaisePropertyChanged(() => CrewCityBirth);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewPermanentContractId = value;
                     RaisePropertyChanged(() => CrewPermanentContractId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -39,6 +39,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PolicyCategoryName = value;
                     RaisePropertyChanged(() => PolicyCategoryName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -55,6 +56,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsPolicyAgreed = value;
                     RaisePropertyChanged(() => IsPolicyAgreed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -71,6 +73,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PolicyAgreedOn = value;
                     RaisePropertyChanged(() => PolicyAgreedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -87,6 +90,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PolicyAssignmentId = value;
                     RaisePropertyChanged(() => PolicyAssignmentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -103,6 +107,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PolicyCategoryId = value;
                     RaisePropertyChanged(() => PolicyCategoryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -119,6 +124,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PolicyHeaderName = value;
                     RaisePropertyChanged(() => PolicyHeaderName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SfcId = value;
                     RaisePropertyChanged(() => SfcId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SfpId = value;
                     RaisePropertyChanged(() => SfpId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public CrewPoolPlanningResultViewModel()
+        {
+        }
+
         public CrewPoolPlanningResultViewModel(CrewPoolPlanningResult entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
@@ -20,6 +24,166 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Properties
+
+        private string _berthType;
+
+        public string BerthType
+        {
+            get { return _berthType; }
+            set { Set(() => BerthType, ref _berthType, value); }
+        }
+
+        private string _berthTypeDescription;
+
+        public string BerthTypeDescription
+        {
+            get { return _berthTypeDescription; }
+            set { Set(() => BerthTypeDescription, ref _berthTypeDescription, value); }
+        }
+
+        private string _contractDuration;
+
+        public string ContractDuration
+        {
+            get { return _contractDuration; }
+            set { Set(() => ContractDuration, ref _contractDuration, value); }
+        }
+
+        private string _crewFullName;
+
+        public string CrewFullName
+        {
+            get { return _crewFullName; }
+            set { Set(() => CrewFullName, ref _crewFullName, value); }
+        }
+
+        private int? _daysLeft;
+
+        public int? DaysLeft
+        {
+            get { return _daysLeft; }
+            set { Set(() => DaysLeft, ref _daysLeft, value); }
+        }
+
+        private bool _isCrewOnboardLockVisible;
+
+        public bool IsCrewOnboardLockVisible
+        {
+            get { return _isCrewOnboardLockVisible; }
+            set { Set(() => IsCrewOnboardLockVisible, ref _isCrewOnboardLockVisible, value); }
+        }
+
+        private bool _isCrewRelieverLockVisible;
+
+        public bool IsCrewRelieverLockVisible
+        {
+            get { return _isCrewRelieverLockVisible; }
+            set { Set(() => IsCrewRelieverLockVisible, ref _isCrewRelieverLockVisible, value); }
+        }
+
+        private bool _isCurrentOnboard;
+
+        public bool IsCurrentOnboard
+        {
+            get { return _isCurrentOnboard; }
+            set { Set(() => IsCurrentOnboard, ref _isCurrentOnboard, value); }
+        }
+
+        private bool _isOverLapRecord;
+
+        public bool IsOverLapRecord
+        {
+            get { return _isOverLapRecord; }
+            set { Set(() => IsOverLapRecord, ref _isOverLapRecord, value); }
+        }
+
+        private bool _isTBARecord;
+
+        public bool IsTBARecord
+        {
+            get { return _isTBARecord; }
+            set { Set(() => IsTBARecord, ref _isTBARecord, value); }
+        }
+
+        private string _onboardCrewEmploymentIconDescription;
+
+        public string OnboardCrewEmploymentIconDescription
+        {
+            get { return _onboardCrewEmploymentIconDescription; }
+            set { Set(() => OnboardCrewEmploymentIconDescription, ref _onboardCrewEmploymentIconDescription, value); }
+        }
+
+        private string _planningSearchTypeDescription;
+
+        public string PlanningSearchTypeDescription
+        {
+            get { return _planningSearchTypeDescription; }
+            set { Set(() => PlanningSearchTypeDescription, ref _planningSearchTypeDescription, value); }
+        }
+
+        private string _relieverCrewFullName;
+
+        public string RelieverCrewFullName
+        {
+            get { return _relieverCrewFullName; }
+            set { Set(() => RelieverCrewFullName, ref _relieverCrewFullName, value); }
+        }
+
+        private string _relieverEmploymentIconDescription;
+
+        public string RelieverEmploymentIconDescription
+        {
+            get { return _relieverEmploymentIconDescription; }
+            set { Set(() => RelieverEmploymentIconDescription, ref _relieverEmploymentIconDescription, value); }
+        }
+
+        private string _relieverLineupDetailsDesc;
+
+        public string RelieverLineupDetailsDesc
+        {
+            get { return _relieverLineupDetailsDesc; }
+            set { Set(() => RelieverLineupDetailsDesc, ref _relieverLineupDetailsDesc, value); }
+        }
+
+        private string _relieverPlanningStatusDescription;
+
+        public string RelieverPlanningStatusDescription
+        {
+            get { return _relieverPlanningStatusDescription; }
+            set { Set(() => RelieverPlanningStatusDescription, ref _relieverPlanningStatusDescription, value); }
+        }
+
+        private string _requirementStatus;
+
+        public string RequirementStatus
+        {
+            get { return _requirementStatus; }
+            set { Set(() => RequirementStatus, ref _requirementStatus, value); }
+        }
+
+        private string _responseStatusDescription;
+
+        public string ResponseStatusDescription
+        {
+            get { return _responseStatusDescription; }
+            set { Set(() => ResponseStatusDescription, ref _responseStatusDescription, value); }
+        }
+
+        private int _serialNumber;
+
+        public int SerialNumber
+        {
+            get { return _serialNumber; }
+            set { Set(() => SerialNumber, ref _serialNumber, value); }
+        }
+
+        private string _tBASlotName;
+
+        public string TBASlotName
+        {
+            get { return _tBASlotName; }
+            set { Set(() => TBASlotName, ref _tBASlotName, value); }
+        }
 
         /// <summary>
         /// <see cref="CrewPoolPlanningResult.BerthId"/>
@@ -33,6 +197,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthId = value;
                     RaisePropertyChanged(() => BerthId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +214,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReliverPlanningStatus = value;
                     RaisePropertyChanged(() => ReliverPlanningStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +231,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverCrewId = value;
                     RaisePropertyChanged(() => RelieverCrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +248,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReliverServiceId = value;
                     RaisePropertyChanged(() => ReliverServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -97,6 +265,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnBoardVesselId = value;
                     RaisePropertyChanged(() => OnBoardVesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -113,6 +282,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthDuration = value;
                     RaisePropertyChanged(() => BerthDuration);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -129,6 +299,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetedRankId = value;
                     RaisePropertyChanged(() => BudgetedRankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -145,6 +316,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HasVesselEditPermission = value;
                     RaisePropertyChanged(() => HasVesselEditPermission);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -161,6 +333,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnBoardSignOff = value;
                     RaisePropertyChanged(() => OnBoardSignOff);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -177,6 +350,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlannedVesselName = value;
                     RaisePropertyChanged(() => PlannedVesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -193,6 +367,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsBerthExpired = value;
                     RaisePropertyChanged(() => IsBerthExpired);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -209,6 +384,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LOIStatus = value;
                     RaisePropertyChanged(() => LOIStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -225,6 +401,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsUserTPA = value;
                     RaisePropertyChanged(() => IsUserTPA);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -241,6 +418,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsRelieverNotRequired = value;
                     RaisePropertyChanged(() => IsRelieverNotRequired);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -257,6 +435,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AssignmentNotificationId = value;
                     RaisePropertyChanged(() => AssignmentNotificationId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -273,6 +452,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthDurationUnit = value;
                     RaisePropertyChanged(() => BerthDurationUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -289,6 +469,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankCategoryId = value;
                     RaisePropertyChanged(() => RankCategoryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -305,6 +486,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlanToJoin = value;
                     RaisePropertyChanged(() => PlanToJoin);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -321,6 +503,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverEndDate = value;
                     RaisePropertyChanged(() => RelieverEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -337,6 +520,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewRequirementId = value;
                     RaisePropertyChanged(() => CrewRequirementId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -353,6 +537,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverRankId = value;
                     RaisePropertyChanged(() => RelieverRankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -369,6 +554,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetedRankDescription = value;
                     RaisePropertyChanged(() => BudgetedRankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -385,6 +571,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetedRank = value;
                     RaisePropertyChanged(() => BudgetedRank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -401,6 +588,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnBoardSignOn = value;
                     RaisePropertyChanged(() => OnBoardSignOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -417,6 +605,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HasAccessForPlanOnBerth = value;
                     RaisePropertyChanged(() => HasAccessForPlanOnBerth);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -433,6 +622,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnBoardServiceId = value;
                     RaisePropertyChanged(() => OnBoardServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -449,6 +639,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -465,6 +656,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverMobilisationCellId = value;
                     RaisePropertyChanged(() => RelieverMobilisationCellId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -481,6 +673,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverLineupId = value;
                     RaisePropertyChanged(() => RelieverLineupId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -497,6 +690,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlannedVesselType = value;
                     RaisePropertyChanged(() => PlannedVesselType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -513,6 +707,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsFowardPlanningApplicable = value;
                     RaisePropertyChanged(() => IsFowardPlanningApplicable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -529,6 +724,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReliverCrewForeName = value;
                     RaisePropertyChanged(() => ReliverCrewForeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -545,6 +741,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReliverCrewSurName = value;
                     RaisePropertyChanged(() => ReliverCrewSurName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -561,6 +758,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselType = value;
                     RaisePropertyChanged(() => VesselType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -577,6 +775,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLength = value;
                     RaisePropertyChanged(() => ContractLength);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -593,6 +792,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractUnit = value;
                     RaisePropertyChanged(() => ContractUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -609,6 +809,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsPlanningApplicable = value;
                     RaisePropertyChanged(() => IsPlanningApplicable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -625,6 +826,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewContractDetailId = value;
                     RaisePropertyChanged(() => CrewContractDetailId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -641,6 +843,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsRelieverWagesApplicable = value;
                     RaisePropertyChanged(() => IsRelieverWagesApplicable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -657,6 +860,381 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsNANProcessRequired = value;
                     RaisePropertyChanged(() => IsNANProcessRequired);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.BerthPlannedCount"/>
+        /// </summary>
+        public int BerthPlannedCount
+        {
+            get { return Entity != null ? Entity.BerthPlannedCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BerthPlannedCount, value))
+                {
+                    Entity.BerthPlannedCount = value;
+                    RaisePropertyChanged(() => BerthPlannedCount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.BookingStatus"/>
+        /// </summary>
+        public string BookingStatus
+        {
+            get { return Entity != null ? Entity.BookingStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BookingStatus, value))
+                {
+                    Entity.BookingStatus = value;
+                    RaisePropertyChanged(() => BookingStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.CrewForeName"/>
+        /// </summary>
+        public string CrewForeName
+        {
+            get { return Entity != null ? Entity.CrewForeName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewForeName, value))
+                {
+                    Entity.CrewForeName = value;
+                    RaisePropertyChanged(() => CrewForeName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.CrewPersonalRank"/>
+        /// </summary>
+        public string CrewPersonalRank
+        {
+            get { return Entity != null ? Entity.CrewPersonalRank : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewPersonalRank, value))
+                {
+                    Entity.CrewPersonalRank = value;
+                    RaisePropertyChanged(() => CrewPersonalRank);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.CrewSurName"/>
+        /// </summary>
+        public string CrewSurName
+        {
+            get { return Entity != null ? Entity.CrewSurName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewSurName, value))
+                {
+                    Entity.CrewSurName = value;
+                    RaisePropertyChanged(() => CrewSurName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.EvraToExperience"/>
+        /// </summary>
+        public int? EvraToExperience
+        {
+            get { return Entity != null ? Entity.EvraToExperience : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EvraToExperience, value))
+                {
+                    Entity.EvraToExperience = value;
+                    RaisePropertyChanged(() => EvraToExperience);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.IsBerthDeleted"/>
+        /// </summary>
+        public bool IsBerthDeleted
+        {
+            get { return Entity != null ? Entity.IsBerthDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsBerthDeleted, value))
+                {
+                    Entity.IsBerthDeleted = value;
+                    RaisePropertyChanged(() => IsBerthDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.IsCrewChangeForOffice"/>
+        /// </summary>
+        public bool? IsCrewChangeForOffice
+        {
+            get { return Entity != null ? Entity.IsCrewChangeForOffice : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCrewChangeForOffice, value))
+                {
+                    Entity.IsCrewChangeForOffice = value;
+                    RaisePropertyChanged(() => IsCrewChangeForOffice);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.LastVessel"/>
+        /// </summary>
+        public string LastVessel
+        {
+            get { return Entity != null ? Entity.LastVessel : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastVessel, value))
+                {
+                    Entity.LastVessel = value;
+                    RaisePropertyChanged(() => LastVessel);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.MobilisationCell"/>
+        /// </summary>
+        public string MobilisationCell
+        {
+            get { return Entity != null ? Entity.MobilisationCell : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MobilisationCell, value))
+                {
+                    Entity.MobilisationCell = value;
+                    RaisePropertyChanged(() => MobilisationCell);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.NTBRStatusDesc"/>
+        /// </summary>
+        public string NTBRStatusDesc
+        {
+            get { return Entity != null ? Entity.NTBRStatusDesc : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NTBRStatusDesc, value))
+                {
+                    Entity.NTBRStatusDesc = value;
+                    RaisePropertyChanged(() => NTBRStatusDesc);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.OnBoardNationalityId"/>
+        /// </summary>
+        public string OnBoardNationalityId
+        {
+            get { return Entity != null ? Entity.OnBoardNationalityId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnBoardNationalityId, value))
+                {
+                    Entity.OnBoardNationalityId = value;
+                    RaisePropertyChanged(() => OnBoardNationalityId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.PersonalCompanyNumber"/>
+        /// </summary>
+        public string PersonalCompanyNumber
+        {
+            get { return Entity != null ? Entity.PersonalCompanyNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PersonalCompanyNumber, value))
+                {
+                    Entity.PersonalCompanyNumber = value;
+                    RaisePropertyChanged(() => PersonalCompanyNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.RankExperience"/>
+        /// </summary>
+        public int? RankExperience
+        {
+            get { return Entity != null ? Entity.RankExperience : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankExperience, value))
+                {
+                    Entity.RankExperience = value;
+                    RaisePropertyChanged(() => RankExperience);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.RelieverAvailableFrom"/>
+        /// </summary>
+        public DateTime? RelieverAvailableFrom
+        {
+            get { return Entity != null ? Entity.RelieverAvailableFrom : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverAvailableFrom, value))
+                {
+                    Entity.RelieverAvailableFrom = value;
+                    RaisePropertyChanged(() => RelieverAvailableFrom);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.RelieverCrewCoorinatorName"/>
+        /// </summary>
+        public string RelieverCrewCoorinatorName
+        {
+            get { return Entity != null ? Entity.RelieverCrewCoorinatorName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverCrewCoorinatorName, value))
+                {
+                    Entity.RelieverCrewCoorinatorName = value;
+                    RaisePropertyChanged(() => RelieverCrewCoorinatorName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.RelieverLineupName"/>
+        /// </summary>
+        public string RelieverLineupName
+        {
+            get { return Entity != null ? Entity.RelieverLineupName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverLineupName, value))
+                {
+                    Entity.RelieverLineupName = value;
+                    RaisePropertyChanged(() => RelieverLineupName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.RelieverPlanningStatusUpdatedBy"/>
+        /// </summary>
+        public string RelieverPlanningStatusUpdatedBy
+        {
+            get { return Entity != null ? Entity.RelieverPlanningStatusUpdatedBy : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverPlanningStatusUpdatedBy, value))
+                {
+                    Entity.RelieverPlanningStatusUpdatedBy = value;
+                    RaisePropertyChanged(() => RelieverPlanningStatusUpdatedBy);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.RelieverPreferredOnboard"/>
+        /// </summary>
+        public DateTime? RelieverPreferredOnboard
+        {
+            get { return Entity != null ? Entity.RelieverPreferredOnboard : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverPreferredOnboard, value))
+                {
+                    Entity.RelieverPreferredOnboard = value;
+                    RaisePropertyChanged(() => RelieverPreferredOnboard);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.RelieverTravelCost"/>
+        /// </summary>
+        public decimal? RelieverTravelCost
+        {
+            get { return Entity != null ? Entity.RelieverTravelCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverTravelCost, value))
+                {
+                    Entity.RelieverTravelCost = value;
+                    RaisePropertyChanged(() => RelieverTravelCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.RelieverTravelCostCurrency"/>
+        /// </summary>
+        public string RelieverTravelCostCurrency
+        {
+            get { return Entity != null ? Entity.RelieverTravelCostCurrency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverTravelCostCurrency, value))
+                {
+                    Entity.RelieverTravelCostCurrency = value;
+                    RaisePropertyChanged(() => RelieverTravelCostCurrency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPoolPlanningResult.VesselGenTypeExperience"/>
+        /// </summary>
+        public int? VesselGenTypeExperience
+        {
+            get { return Entity != null ? Entity.VesselGenTypeExperience : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselGenTypeExperience, value))
+                {
+                    Entity.VesselGenTypeExperience = value;
+                    RaisePropertyChanged(() => VesselGenTypeExperience);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ApprovalDate = value;
                     RaisePropertyChanged(() => ApprovalDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ApproverId = value;
                     RaisePropertyChanged(() => ApproverId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ApproverName = value;
                     RaisePropertyChanged(() => ApproverName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CRIId = value;
                     RaisePropertyChanged(() => CRIId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CRIInterviewer = value;
                     RaisePropertyChanged(() => CRIInterviewer);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewFirstName = value;
                     RaisePropertyChanged(() => CrewFirstName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -141,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -157,6 +164,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewInterviewDetail = value;
                     RaisePropertyChanged(() => CrewInterviewDetail);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -173,6 +181,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewInterviewOutcome = value;
                     RaisePropertyChanged(() => CrewInterviewOutcome);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -189,6 +198,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewLastName = value;
                     RaisePropertyChanged(() => CrewLastName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -205,6 +215,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewRankId = value;
                     RaisePropertyChanged(() => CrewRankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -221,6 +232,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EngineType = value;
                     RaisePropertyChanged(() => EngineType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -237,6 +249,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EngineTypeDesc = value;
                     RaisePropertyChanged(() => EngineTypeDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -253,6 +266,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EngineTypeExperience = value;
                     RaisePropertyChanged(() => EngineTypeExperience);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -269,6 +283,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EngineTypeShortcode = value;
                     RaisePropertyChanged(() => EngineTypeShortcode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -285,6 +300,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InitiatedById = value;
                     RaisePropertyChanged(() => InitiatedById);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -301,6 +317,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InitiatedByName = value;
                     RaisePropertyChanged(() => InitiatedByName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -317,6 +334,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IntervieweDate = value;
                     RaisePropertyChanged(() => IntervieweDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -333,6 +351,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PromotionId = value;
                     RaisePropertyChanged(() => PromotionId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -349,6 +368,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PromotionRankDescription = value;
                     RaisePropertyChanged(() => PromotionRankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -365,6 +385,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PromotionRankId = value;
                     RaisePropertyChanged(() => PromotionRankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -381,6 +402,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PromotionStatusId = value;
                     RaisePropertyChanged(() => PromotionStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -397,6 +419,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.STCWAvailable = value;
                     RaisePropertyChanged(() => STCWAvailable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -413,6 +436,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SeaTimeExperience = value;
                     RaisePropertyChanged(() => SeaTimeExperience);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -429,6 +453,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselType = value;
                     RaisePropertyChanged(() => VesselType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -445,6 +470,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselTypeDesc = value;
                     RaisePropertyChanged(() => VesselTypeDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -461,6 +487,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselTypeExperience = value;
                     RaisePropertyChanged(() => VesselTypeExperience);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -477,6 +504,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselTypeShortcode = value;
                     RaisePropertyChanged(() => VesselTypeShortcode);
+                    AddConditionalIsDirty();
                 }
             }
         }

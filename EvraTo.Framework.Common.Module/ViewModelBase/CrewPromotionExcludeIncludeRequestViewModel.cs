@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewPromotionId = value;
                     RaisePropertyChanged(() => CrewPromotionId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TestId = value;
                     RaisePropertyChanged(() => TestId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TestType = value;
                     RaisePropertyChanged(() => TestType);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -47,6 +47,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecruiterId = value;
                     RaisePropertyChanged(() => RecruiterId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -63,6 +64,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -79,6 +81,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecruitmentTrackingStatusId = value;
                     RaisePropertyChanged(() => RecruitmentTrackingStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -95,6 +98,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecruitmentTrackingId = value;
                     RaisePropertyChanged(() => RecruitmentTrackingId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -111,6 +115,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecruitmentCellId = value;
                     RaisePropertyChanged(() => RecruitmentCellId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -127,6 +132,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecruitmentCellDesc = value;
                     RaisePropertyChanged(() => RecruitmentCellDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -143,6 +149,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecruiterName = value;
                     RaisePropertyChanged(() => RecruiterName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -159,6 +166,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewServiceId = value;
                     RaisePropertyChanged(() => CrewServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -175,6 +183,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecruitmentTrackingStatusDesc = value;
                     RaisePropertyChanged(() => RecruitmentTrackingStatusDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -191,6 +200,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecruitmentStartDate = value;
                     RaisePropertyChanged(() => RecruitmentStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -207,6 +217,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecruitmentEndDate = value;
                     RaisePropertyChanged(() => RecruitmentEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -223,6 +234,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewExpectedWage = value;
                     RaisePropertyChanged(() => CrewExpectedWage);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -239,6 +251,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewExpectedWageCur = value;
                     RaisePropertyChanged(() => CrewExpectedWageCur);
+                    AddConditionalIsDirty();
                 }
             }
         }

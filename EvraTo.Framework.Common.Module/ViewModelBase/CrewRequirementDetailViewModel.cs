@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RequirementId = value;
                     RaisePropertyChanged(() => RequirementId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RequirementStatusId = value;
                     RaisePropertyChanged(() => RequirementStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -97,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankDescription = value;
                     RaisePropertyChanged(() => RankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -113,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthId = value;
                     RaisePropertyChanged(() => BerthId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -129,6 +135,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewNationalities = value;
                     RaisePropertyChanged(() => CrewNationalities);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -145,6 +152,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -161,6 +169,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselTypeShortDescription = value;
                     RaisePropertyChanged(() => VesselTypeShortDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -177,6 +186,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RequirmentCancelNotes = value;
                     RaisePropertyChanged(() => RequirmentCancelNotes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -193,6 +203,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Notes = value;
                     RaisePropertyChanged(() => Notes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -209,6 +220,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DateReceived = value;
                     RaisePropertyChanged(() => DateReceived);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -225,6 +237,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.JoiningDate = value;
                     RaisePropertyChanged(() => JoiningDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -241,6 +254,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LastEndorsedDate = value;
                     RaisePropertyChanged(() => LastEndorsedDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -257,6 +271,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ExactDateNeeded = value;
                     RaisePropertyChanged(() => ExactDateNeeded);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -273,6 +288,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PrimarySRMDescription = value;
                     RaisePropertyChanged(() => PrimarySRMDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -289,6 +305,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SecondarySRMDescription = value;
                     RaisePropertyChanged(() => SecondarySRMDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -305,6 +322,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReqCellDesc = value;
                     RaisePropertyChanged(() => ReqCellDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -321,6 +339,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AssignedRecruiter = value;
                     RaisePropertyChanged(() => AssignedRecruiter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -337,6 +356,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractTypeDescription = value;
                     RaisePropertyChanged(() => ContractTypeDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -353,6 +373,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Salary = value;
                     RaisePropertyChanged(() => Salary);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -369,6 +390,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlanningCell = value;
                     RaisePropertyChanged(() => PlanningCell);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -385,6 +407,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CreatedBy = value;
                     RaisePropertyChanged(() => CreatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -401,6 +424,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AdditionalLanguageRequirement = value;
                     RaisePropertyChanged(() => AdditionalLanguageRequirement);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -417,6 +441,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AdditionalBenefits = value;
                     RaisePropertyChanged(() => AdditionalBenefits);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -433,6 +458,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ClientName = value;
                     RaisePropertyChanged(() => ClientName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -449,6 +475,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LastRecruitmentMemoDesc = value;
                     RaisePropertyChanged(() => LastRecruitmentMemoDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -465,6 +492,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CMPCellDesc = value;
                     RaisePropertyChanged(() => CMPCellDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -481,6 +509,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NumberOfBerths = value;
                     RaisePropertyChanged(() => NumberOfBerths);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -497,6 +526,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLengthValue = value;
                     RaisePropertyChanged(() => ContractLengthValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -513,6 +543,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLengthUnit = value;
                     RaisePropertyChanged(() => ContractLengthUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -529,6 +560,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewRequirementCount = value;
                     RaisePropertyChanged(() => CrewRequirementCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -545,6 +577,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthPlannedRecords = value;
                     RaisePropertyChanged(() => BerthPlannedRecords);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -561,6 +594,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CriticalRequirement = value;
                     RaisePropertyChanged(() => CriticalRequirement);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -30,6 +30,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        private string _rankDescription;
+
+        public string RankDescription
+        {
+            get { return _rankDescription; }
+            set { Set(() => RankDescription, ref _rankDescription, value); }
+        }
+
         /// <summary>
         /// <see cref="CrewRequirementMain.RequirementId"/>
         /// </summary>
@@ -42,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RequirementId = value;
                     RaisePropertyChanged(() => RequirementId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthId = value;
                     RaisePropertyChanged(() => BerthId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -106,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StatusId = value;
                     RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -122,6 +135,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReqSubStatus = value;
                     RaisePropertyChanged(() => ReqSubStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -138,6 +152,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -154,6 +169,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReqCancelNotes = value;
                     RaisePropertyChanged(() => ReqCancelNotes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -170,6 +186,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewPoolId = value;
                     RaisePropertyChanged(() => CrewPoolId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -186,6 +203,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecruitmentReasonId = value;
                     RaisePropertyChanged(() => RecruitmentReasonId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -202,6 +220,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCriticalRequirement = value;
                     RaisePropertyChanged(() => IsCriticalRequirement);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -218,6 +237,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ClientName = value;
                     RaisePropertyChanged(() => ClientName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -234,6 +254,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DateReceived = value;
                     RaisePropertyChanged(() => DateReceived);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -250,6 +271,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AssignedRecruiter = value;
                     RaisePropertyChanged(() => AssignedRecruiter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -266,6 +288,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselDeadWeight = value;
                     RaisePropertyChanged(() => VesselDeadWeight);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -282,6 +305,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselGrossTonnage = value;
                     RaisePropertyChanged(() => VesselGrossTonnage);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -298,6 +322,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselBuiltYear = value;
                     RaisePropertyChanged(() => VesselBuiltYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -314,6 +339,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EngineMaker = value;
                     RaisePropertyChanged(() => EngineMaker);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -330,6 +356,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NumberOfBerths = value;
                     RaisePropertyChanged(() => NumberOfBerths);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -346,6 +373,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLengthUnit = value;
                     RaisePropertyChanged(() => ContractLengthUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -362,6 +390,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselTypeId = value;
                     RaisePropertyChanged(() => VesselTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -378,6 +407,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselFlag = value;
                     RaisePropertyChanged(() => VesselFlag);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -394,6 +424,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplyType = value;
                     RaisePropertyChanged(() => SupplyType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -410,6 +441,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OperationArea = value;
                     RaisePropertyChanged(() => OperationArea);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -426,6 +458,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Charter = value;
                     RaisePropertyChanged(() => Charter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -442,6 +475,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReqCplIdRecruitment = value;
                     RaisePropertyChanged(() => ReqCplIdRecruitment);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -458,6 +492,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractTypeId = value;
                     RaisePropertyChanged(() => ContractTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CckCancelled = value;
                     RaisePropertyChanged(() => CckCancelled);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CckDate = value;
                     RaisePropertyChanged(() => CckDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CckId = value;
                     RaisePropertyChanged(() => CckId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwId = value;
                     RaisePropertyChanged(() => CrwId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UserDetailAssignedUser = value;
                     RaisePropertyChanged(() => UserDetailAssignedUser);
+                    AddConditionalIsDirty();
                 }
             }
         }

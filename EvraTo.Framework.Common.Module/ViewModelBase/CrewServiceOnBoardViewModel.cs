@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SignOffDate = value;
                     RaisePropertyChanged(() => SignOffDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractCompany = value;
                     RaisePropertyChanged(() => ContractCompany);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractType = value;
                     RaisePropertyChanged(() => ContractType);
+                    AddConditionalIsDirty();
                 }
             }
         }

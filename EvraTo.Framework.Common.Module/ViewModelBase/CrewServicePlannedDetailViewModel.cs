@@ -1,3 +1,4 @@
+using System.Threading.Tasks;
 using System;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
@@ -35,6 +36,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         /// <summary>
+        /// Run after the crew member's contract details of this service have been saved.
+        /// </summary>
+        public Func<Task> CrewContractDetailSavedEvent { get; set; }
+
+        /// <summary>
         /// <see cref="CrewServicePlannedDetail.StartDate"/>
         /// </summary>
         public DateTime? StartDate
@@ -46,6 +52,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +69,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EndDate = value;
                     RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +86,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +103,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlanningStatusId = value;
                     RaisePropertyChanged(() => PlanningStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +120,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ServiceId = value;
                     RaisePropertyChanged(() => ServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +137,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthId = value;
                     RaisePropertyChanged(() => BerthId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +154,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -158,6 +171,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -174,6 +188,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLength = value;
                     RaisePropertyChanged(() => ContractLength);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -190,6 +205,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLengthUnit = value;
                     RaisePropertyChanged(() => ContractLengthUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -206,6 +222,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MobilisationCellDescription = value;
                     RaisePropertyChanged(() => MobilisationCellDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -222,6 +239,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OverlapingCrewApprovalStatus = value;
                     RaisePropertyChanged(() => OverlapingCrewApprovalStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -238,6 +256,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverCrewId = value;
                     RaisePropertyChanged(() => RelieverCrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -254,6 +273,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverServiceId = value;
                     RaisePropertyChanged(() => RelieverServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -270,6 +290,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AssignmentNotificationId = value;
                     RaisePropertyChanged(() => AssignmentNotificationId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -286,6 +307,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ResponseStatusId = value;
                     RaisePropertyChanged(() => ResponseStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -302,6 +324,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewFirstName = value;
                     RaisePropertyChanged(() => CrewFirstName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -318,6 +341,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewLastName = value;
                     RaisePropertyChanged(() => CrewLastName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -334,6 +358,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankDescription = value;
                     RaisePropertyChanged(() => RankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -350,6 +375,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewContractId = value;
                     RaisePropertyChanged(() => CrewContractId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -366,6 +392,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewWagesContractId = value;
                     RaisePropertyChanged(() => CrewWagesContractId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -382,6 +409,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -398,6 +426,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Nationality = value;
                     RaisePropertyChanged(() => Nationality);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -414,6 +443,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ServiceStatus = value;
                     RaisePropertyChanged(() => ServiceStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -430,6 +460,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ServiceActiveStatusId = value;
                     RaisePropertyChanged(() => ServiceActiveStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -446,6 +477,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsUserHavePlanningCellAccess = value;
                     RaisePropertyChanged(() => IsUserHavePlanningCellAccess);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -462,6 +494,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselTypeId = value;
                     RaisePropertyChanged(() => VesselTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -478,6 +511,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsFowardPlanningApplicable = value;
                     RaisePropertyChanged(() => IsFowardPlanningApplicable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -494,6 +528,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewMiddleName = value;
                     RaisePropertyChanged(() => CrewMiddleName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -510,6 +545,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsKeepStartEndDateSame = value;
                     RaisePropertyChanged(() => IsKeepStartEndDateSame);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -526,6 +562,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthRankId = value;
                     RaisePropertyChanged(() => BerthRankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -542,6 +579,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UseNANProcess = value;
                     RaisePropertyChanged(() => UseNANProcess);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -558,6 +596,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RejectReasonId = value;
                     RaisePropertyChanged(() => RejectReasonId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -574,6 +613,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NANExpiryDate = value;
                     RaisePropertyChanged(() => NANExpiryDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -590,6 +630,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InternalNote = value;
                     RaisePropertyChanged(() => InternalNote);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ServiceId = value;
                     RaisePropertyChanged(() => ServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SetActiveStatusId = value;
                     RaisePropertyChanged(() => SetActiveStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlanningStatusId = value;
                     RaisePropertyChanged(() => PlanningStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractStartDate = value;
                     RaisePropertyChanged(() => ContractStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractEndDate = value;
                     RaisePropertyChanged(() => ContractEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -141,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -157,6 +164,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -173,6 +181,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselFlag = value;
                     RaisePropertyChanged(() => VesselFlag);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -189,6 +198,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -205,6 +215,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BackgroundColor = value;
                     RaisePropertyChanged(() => BackgroundColor);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -221,6 +232,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewStatusId = value;
                     RaisePropertyChanged(() => CrewStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -237,6 +249,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsAvailabilityRecord = value;
                     RaisePropertyChanged(() => IsAvailabilityRecord);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -253,6 +266,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsOverlap = value;
                     RaisePropertyChanged(() => IsOverlap);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcknowledgeByName = value;
                     RaisePropertyChanged(() => AcknowledgeByName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcknowledgeOn = value;
                     RaisePropertyChanged(() => AcknowledgeOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NotesDescription = value;
                     RaisePropertyChanged(() => NotesDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }

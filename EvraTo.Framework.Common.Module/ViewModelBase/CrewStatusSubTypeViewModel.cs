@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDefault = value;
                     RaisePropertyChanged(() => IsDefault);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SubStatusId = value;
                     RaisePropertyChanged(() => SubStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UpdatedOn = value;
                     RaisePropertyChanged(() => UpdatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewDocumentType = value;
                     RaisePropertyChanged(() => CrewDocumentType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -50,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DocExpiry = value;
                     RaisePropertyChanged(() => DocExpiry);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelId = value;
                     RaisePropertyChanged(() => TravelId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelPIC = value;
                     RaisePropertyChanged(() => TravelPIC);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelCluster = value;
                     RaisePropertyChanged(() => TravelCluster);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ArrivalDate = value;
                     RaisePropertyChanged(() => ArrivalDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepartureDate = value;
                     RaisePropertyChanged(() => DepartureDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnSignerTargetCost = value;
                     RaisePropertyChanged(() => OnSignerTargetCost);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -141,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OffSignerTargetCost = value;
                     RaisePropertyChanged(() => OffSignerTargetCost);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -157,6 +164,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelBookingReference = value;
                     RaisePropertyChanged(() => TravelBookingReference);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -173,6 +181,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelProviderName = value;
                     RaisePropertyChanged(() => TravelProviderName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -189,6 +198,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelStatus = value;
                     RaisePropertyChanged(() => TravelStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -205,6 +215,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TriCost = value;
                     RaisePropertyChanged(() => TriCost);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -221,6 +232,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TriResponsibleForTravel = value;
                     RaisePropertyChanged(() => TriResponsibleForTravel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -237,6 +249,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelApprovedBy = value;
                     RaisePropertyChanged(() => TravelApprovedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -253,6 +266,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ActualCostInUSD = value;
                     RaisePropertyChanged(() => ActualCostInUSD);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -269,6 +283,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CurId = value;
                     RaisePropertyChanged(() => CurId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -285,6 +300,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelFrom = value;
                     RaisePropertyChanged(() => TravelFrom);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -301,6 +317,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelTo = value;
                     RaisePropertyChanged(() => TravelTo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -317,6 +334,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TriIsOkayToBoard = value;
                     RaisePropertyChanged(() => TriIsOkayToBoard);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -333,6 +351,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TriHasLoungeAccess = value;
                     RaisePropertyChanged(() => TriHasLoungeAccess);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -349,6 +368,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TriNumberOfFlights = value;
                     RaisePropertyChanged(() => TriNumberOfFlights);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -365,6 +385,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsOfficeVisit = value;
                     RaisePropertyChanged(() => IsOfficeVisit);
+                    AddConditionalIsDirty();
                 }
             }
         }

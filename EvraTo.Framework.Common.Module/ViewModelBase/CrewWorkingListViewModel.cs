@@ -54,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewForeName = value;
                     RaisePropertyChanged(() => CrewForeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewSurName = value;
                     RaisePropertyChanged(() => CrewSurName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewRankId = value;
                     RaisePropertyChanged(() => CrewRankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -118,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsPlanningApplicable = value;
                     RaisePropertyChanged(() => IsPlanningApplicable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -134,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecruitmentCellId = value;
                     RaisePropertyChanged(() => RecruitmentCellId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -150,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NavigateSelectedTab = value;
                     RaisePropertyChanged(() => NavigateSelectedTab);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -202,6 +209,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewNationalityId = value;
                     RaisePropertyChanged(() => CrewNationalityId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -218,6 +226,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractId = value;
                     RaisePropertyChanged(() => ContractId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -234,6 +243,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewRank = value;
                     RaisePropertyChanged(() => CrewRank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -250,6 +260,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PersonalCompanyNumber = value;
                     RaisePropertyChanged(() => PersonalCompanyNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -48,6 +48,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrhRate = value;
                     RaisePropertyChanged(() => CrhRate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +65,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrhAuthorised = value;
                     RaisePropertyChanged(() => CrhAuthorised);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +82,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrhDateEffective = value;
                     RaisePropertyChanged(() => CrhDateEffective);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -96,6 +99,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CurId = value;
                     RaisePropertyChanged(() => CurId);
+                    AddConditionalIsDirty();
                 }
             }
         }

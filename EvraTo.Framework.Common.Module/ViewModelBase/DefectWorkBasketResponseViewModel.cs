@@ -1,4 +1,5 @@
 using EvraTo.Contracts.Custom.DefectManager;
+using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -11,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public DefectWorkBasketResponseViewModel()
+        {
+        }
+
         public DefectWorkBasketResponseViewModel(DefectWorkBasketResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
@@ -19,6 +24,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Properties
+
+        private string _vesselId;
+
+        public string VesselId
+        {
+            get { return _vesselId; }
+            set { Set(() => VesselId, ref _vesselId, value); }
+        }
 
         /// <summary>
         /// <see cref="DefectWorkBasketResponse.DwoId"/>
@@ -32,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DwoId = value;
                     RaisePropertyChanged(() => DwoId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,10 +62,50 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DefectName = value;
                     RaisePropertyChanged(() => DefectName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DefectWorkBasketResponse.PosId"/>
+        /// </summary>
+        public string PosId
+        {
+            get { return Entity != null ? Entity.PosId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosId, value))
+                {
+                    Entity.PosId = value;
+                    RaisePropertyChanged(() => PosId);
+                    AddConditionalIsDirty();
                 }
             }
         }
 
         #endregion
+
+        private CommonPortCallHeaderCallout _portCallout;
+
+        /// <summary>
+        /// The callout of the port call the defect's work order is planned at.
+        /// </summary>
+        public CommonPortCallHeaderCallout PortCallout
+        {
+            get { return _portCallout; }
+            set { Set(() => PortCallout, ref _portCallout, value); }
+        }
+
+        /// <summary>
+        /// Builds the port call callout once, for the vessel and position of the row.
+        /// </summary>
+        public void InitialisePortCallout()
+        {
+            if (_portCallout == null)
+            {
+                PortCallout = new CommonPortCallHeaderCallout(NavigationContext, VesselId, PosId);
+            }
+        }
     }
 }

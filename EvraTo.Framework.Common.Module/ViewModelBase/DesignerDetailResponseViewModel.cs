@@ -47,6 +47,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -63,6 +64,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EdtId = value;
                     RaisePropertyChanged(() => EdtId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -79,6 +81,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DesignerName = value;
                     RaisePropertyChanged(() => DesignerName);
+                    AddConditionalIsDirty();
                 }
             }
         }

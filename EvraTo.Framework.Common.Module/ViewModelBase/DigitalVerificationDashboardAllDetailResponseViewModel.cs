@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IdentityId = value;
                     RaisePropertyChanged(() => IdentityId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IdentityName = value;
                     RaisePropertyChanged(() => IdentityName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DmId = value;
                     RaisePropertyChanged(() => DmId);
+                    AddConditionalIsDirty();
                 }
             }
         }

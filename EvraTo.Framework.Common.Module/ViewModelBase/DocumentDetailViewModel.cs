@@ -220,6 +220,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsNewDocument = value;
                     RaisePropertyChanged(() => IsNewDocument);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -236,6 +237,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CloudDocumentStatus = value;
                     RaisePropertyChanged(() => CloudDocumentStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -252,6 +254,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CloudFileName = value;
                     RaisePropertyChanged(() => CloudFileName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -268,6 +271,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CategoryName = value;
                     RaisePropertyChanged(() => CategoryName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -284,6 +288,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ThbId = value;
                     RaisePropertyChanged(() => ThbId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -300,6 +305,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CreatedOn = value;
                     RaisePropertyChanged(() => CreatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -316,6 +322,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FilePath = value;
                     RaisePropertyChanged(() => FilePath);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -332,6 +339,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UniqueIdentifier = value;
                     RaisePropertyChanged(() => UniqueIdentifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -348,6 +356,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EttId = value;
                     RaisePropertyChanged(() => EttId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -381,6 +390,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RequiredToSync = value;
                     RaisePropertyChanged(() => RequiredToSync);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -397,6 +407,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Originator = value;
                     RaisePropertyChanged(() => Originator);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -447,6 +458,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SourceId = value;
                     RaisePropertyChanged(() => SourceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -463,6 +475,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SsmId = value;
                     RaisePropertyChanged(() => SsmId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -479,6 +492,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DctId = value;
                     RaisePropertyChanged(() => DctId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -495,6 +509,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -511,6 +526,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DatId = value;
                     RaisePropertyChanged(() => DatId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -527,6 +543,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DocumentType = value;
                     RaisePropertyChanged(() => DocumentType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -543,6 +560,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WebAddress = value;
                     RaisePropertyChanged(() => WebAddress);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -559,6 +577,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CanRequestDocument = value;
                     RaisePropertyChanged(() => CanRequestDocument);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -575,6 +594,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReplicateToVessel = value;
                     RaisePropertyChanged(() => ReplicateToVessel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -591,6 +611,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DmfId = value;
                     RaisePropertyChanged(() => DmfId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -607,6 +628,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EtxId = value;
                     RaisePropertyChanged(() => EtxId);
+                    AddConditionalIsDirty();
                 }
             }
         }

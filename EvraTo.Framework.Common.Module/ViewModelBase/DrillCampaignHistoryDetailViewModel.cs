@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using System;
 using EvraTo.Contracts.Custom.DrillCampaign;
 using EvraTo.Framework.Common.Services;
@@ -30,6 +31,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        private DrillCampaignCategory? _category;
+
+        /// <summary>
+        /// The drill's category, as the enum of its category id.
+        /// </summary>
+        public DrillCampaignCategory? Category
+        {
+            get { return _category; }
+            set { Set(() => Category, ref _category, value); }
+        }
+
         /// <summary>
         /// <see cref="DrillCampaignHistoryDetail.CategoryId"/>
         /// </summary>
@@ -42,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CategoryId = value;
                     RaisePropertyChanged(() => CategoryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VdhId = value;
                     RaisePropertyChanged(() => VdhId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompletedDate = value;
                     RaisePropertyChanged(() => CompletedDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VdcId = value;
                     RaisePropertyChanged(() => VdcId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -106,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FromDate = value;
                     RaisePropertyChanged(() => FromDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -122,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Remarks = value;
                     RaisePropertyChanged(() => Remarks);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -138,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RefrenceNumber = value;
                     RaisePropertyChanged(() => RefrenceNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -154,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Title = value;
                     RaisePropertyChanged(() => Title);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -170,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsReportDoneCompleted = value;
                     RaisePropertyChanged(() => IsReportDoneCompleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -186,6 +207,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DueDate = value;
                     RaisePropertyChanged(() => DueDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -202,6 +224,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IntervalValue = value;
                     RaisePropertyChanged(() => IntervalValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -218,6 +241,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IntervalType = value;
                     RaisePropertyChanged(() => IntervalType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -234,6 +258,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ResponsibilityDesc = value;
                     RaisePropertyChanged(() => ResponsibilityDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -250,6 +275,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCritical = value;
                     RaisePropertyChanged(() => IsCritical);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -266,6 +292,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GroupId = value;
                     RaisePropertyChanged(() => GroupId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -282,6 +309,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GroupName = value;
                     RaisePropertyChanged(() => GroupName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -298,6 +326,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CategoryName = value;
                     RaisePropertyChanged(() => CategoryName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -314,6 +343,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -330,6 +360,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Purpose = value;
                     RaisePropertyChanged(() => Purpose);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -346,6 +377,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ComponentName = value;
                     RaisePropertyChanged(() => ComponentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -362,6 +394,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PtrId = value;
                     RaisePropertyChanged(() => PtrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -378,6 +411,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DclIdResult = value;
                     RaisePropertyChanged(() => DclIdResult);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -394,6 +428,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DcdId = value;
                     RaisePropertyChanged(() => DcdId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -410,6 +445,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DclIdScheduleBasedOn = value;
                     RaisePropertyChanged(() => DclIdScheduleBasedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -426,6 +462,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotalHours = value;
                     RaisePropertyChanged(() => TotalHours);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -442,6 +479,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DrillFromDate = value;
                     RaisePropertyChanged(() => DrillFromDate);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -48,6 +48,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DcdId = value;
                     RaisePropertyChanged(() => DcdId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +65,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +82,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Category = value;
                     RaisePropertyChanged(() => Category);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -96,6 +99,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Title = value;
                     RaisePropertyChanged(() => Title);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -112,6 +116,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecommendedInterval = value;
                     RaisePropertyChanged(() => RecommendedInterval);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -128,6 +133,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RefNo = value;
                     RaisePropertyChanged(() => RefNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -144,6 +150,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GroupName = value;
                     RaisePropertyChanged(() => GroupName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -160,6 +167,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UpdatedOn = value;
                     RaisePropertyChanged(() => UpdatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -176,6 +184,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UpdatedBy = value;
                     RaisePropertyChanged(() => UpdatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -192,6 +201,126 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCritical = value;
                     RaisePropertyChanged(() => IsCritical);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainerDetail.StatusId"/>
+        /// </summary>
+        public string StatusId
+        {
+            get { return Entity != null ? Entity.StatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusId, value))
+                {
+                    Entity.StatusId = value;
+                    RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainerDetail.TypeId"/>
+        /// </summary>
+        public string TypeId
+        {
+            get { return Entity != null ? Entity.TypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TypeId, value))
+                {
+                    Entity.TypeId = value;
+                    RaisePropertyChanged(() => TypeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainerDetail.DueDate"/>
+        /// </summary>
+        public DateTime? DueDate
+        {
+            get { return Entity != null ? Entity.DueDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DueDate, value))
+                {
+                    Entity.DueDate = value;
+                    RaisePropertyChanged(() => DueDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainerDetail.IntervalValue"/>
+        /// </summary>
+        public int? IntervalValue
+        {
+            get { return Entity != null ? Entity.IntervalValue : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IntervalValue, value))
+                {
+                    Entity.IntervalValue = value;
+                    RaisePropertyChanged(() => IntervalValue);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainerDetail.IntervalType"/>
+        /// </summary>
+        public string IntervalType
+        {
+            get { return Entity != null ? Entity.IntervalType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IntervalType, value))
+                {
+                    Entity.IntervalType = value;
+                    RaisePropertyChanged(() => IntervalType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainerDetail.IsStanding"/>
+        /// </summary>
+        public bool? IsStanding
+        {
+            get { return Entity != null ? Entity.IsStanding : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsStanding, value))
+                {
+                    Entity.IsStanding = value;
+                    RaisePropertyChanged(() => IsStanding);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainerDetail.CategoryName"/>
+        /// </summary>
+        public string CategoryName
+        {
+            get { return Entity != null ? Entity.CategoryName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CategoryName, value))
+                {
+                    Entity.CategoryName = value;
+                    RaisePropertyChanged(() => CategoryName);
+                    AddConditionalIsDirty();
                 }
             }
         }

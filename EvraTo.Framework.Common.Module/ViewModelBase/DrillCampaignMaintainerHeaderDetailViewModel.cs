@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IntervalValue = value;
                     RaisePropertyChanged(() => IntervalValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +59,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Status = value;
                     RaisePropertyChanged(() => Status);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Title = value;
                     RaisePropertyChanged(() => Title);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +93,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Group = value;
                     RaisePropertyChanged(() => Group);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -106,6 +110,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Category = value;
                     RaisePropertyChanged(() => Category);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -122,6 +127,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Subcategory = value;
                     RaisePropertyChanged(() => Subcategory);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -138,6 +144,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Responsibility = value;
                     RaisePropertyChanged(() => Responsibility);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -154,6 +161,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IntervalTypeShortCode = value;
                     RaisePropertyChanged(() => IntervalTypeShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using EvraTo.Contracts.Custom.DrillCampaign;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
@@ -11,6 +12,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     /// </summary>
     public class DrillCampaignMaintainerViewModel : BaseEntityWrapper<DrillCampaignMaintainer>
     {
+        #region Events
+
+        /// <summary>
+        /// Raised when the drill's category changes.
+        /// </summary>
+        public event EventHandler CategoryChanged;
+
+        /// <summary>
+        /// Asked for the label of a group id (the page that holds the group lookups answers it).
+        /// </summary>
+        public event Func<string, string> GroupLabelRequested;
+
+        #endregion
+
         #region Constructors
 
         public DrillCampaignMaintainerViewModel(DrillCampaignMaintainer entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
@@ -42,6 +57,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DcdId = value;
                     RaisePropertyChanged(() => DcdId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +74,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RnkIdResponsibility = value;
                     RaisePropertyChanged(() => RnkIdResponsibility);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +91,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsStanding = value;
                     RaisePropertyChanged(() => IsStanding);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +108,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCritical = value;
                     RaisePropertyChanged(() => IsCritical);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -106,6 +125,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DclIdGroup = value;
                     RaisePropertyChanged(() => DclIdGroup);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -122,6 +142,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DueDate = value;
                     RaisePropertyChanged(() => DueDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -138,6 +159,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PjiIdIntervaltype = value;
                     RaisePropertyChanged(() => PjiIdIntervaltype);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -154,6 +176,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DclIdCategory = value;
                     RaisePropertyChanged(() => DclIdCategory);
+                    AddConditionalIsDirty();
+                    CategoryChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -170,6 +194,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StatusId = value;
                     RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -186,6 +211,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TypeId = value;
                     RaisePropertyChanged(() => TypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -202,6 +228,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankName = value;
                     RaisePropertyChanged(() => RankName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -218,6 +245,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DcdrefNo = value;
                     RaisePropertyChanged(() => DcdrefNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -234,6 +262,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DcdIntervalValue = value;
                     RaisePropertyChanged(() => DcdIntervalValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -250,6 +279,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDefault = value;
                     RaisePropertyChanged(() => IsDefault);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -266,6 +296,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DcdCampaignRefNo = value;
                     RaisePropertyChanged(() => DcdCampaignRefNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -282,6 +313,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DcdTitle = value;
                     RaisePropertyChanged(() => DcdTitle);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -298,8 +330,42 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DcdDescription = value;
                     RaisePropertyChanged(() => DcdDescription);
+                    AddConditionalIsDirty();
                 }
             }
+        }
+
+        private Lookup _selectedIntervalType;
+
+        /// <summary>
+        /// The interval type picked from the lookup; it sets <see cref="PjiIdIntervaltype"/>.
+        /// </summary>
+        public Lookup SelectedIntervalType
+        {
+            get { return _selectedIntervalType; }
+            set
+            {
+                if (Set(() => SelectedIntervalType, ref _selectedIntervalType, value))
+                {
+                    PjiIdIntervaltype = value?.Identifier;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The label of the drill's group, which the pages keep as its category (<see cref="DclIdCategory"/>), as the page answers <see cref="GroupLabelRequested"/>.
+        /// </summary>
+        public string GroupLabel
+        {
+            get { return GroupLabelRequested?.Invoke(DclIdCategory); }
+        }
+
+        /// <summary>
+        /// Shows the group's label again, once the page can answer for it.
+        /// </summary>
+        public void UpdateLabel()
+        {
+            RaisePropertyChanged(() => GroupLabel);
         }
 
         #endregion

@@ -71,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DcdId = value;
                     RaisePropertyChanged(() => DcdId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -87,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DclIdCategory = value;
                     RaisePropertyChanged(() => DclIdCategory);
+                    AddConditionalIsDirty();
                     CategoryChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
@@ -104,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VdcId = value;
                     RaisePropertyChanged(() => VdcId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -120,6 +123,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DclIDGroup = value;
                     RaisePropertyChanged(() => DclIDGroup);
+                    AddConditionalIsDirty();
                     RaisePropertyChanged(() => GroupLabel);
                 }
             }
@@ -137,6 +141,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VdcIntervalValue = value;
                     RaisePropertyChanged(() => VdcIntervalValue);
+                    AddConditionalIsDirty();
                     VdcIntervalValueChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
@@ -154,6 +159,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PjiIntervalType = value;
                     RaisePropertyChanged(() => PjiIntervalType);
+                    AddConditionalIsDirty();
                     PjiIntervalTypeChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
@@ -171,6 +177,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RnkIDResponsibility = value;
                     RaisePropertyChanged(() => RnkIDResponsibility);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -187,6 +194,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DclIdType = value;
                     RaisePropertyChanged(() => DclIdType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -203,6 +211,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CategoryName = value;
                     RaisePropertyChanged(() => CategoryName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -219,6 +228,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -235,11 +245,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
-        /// The label of the drill's group (<see cref="DclIDGroup"/>), as the page answers <see cref="GroupLabelRequested"/>.
+        /// The label of the drill's group, which the pages keep as its category (<see cref="DclIdCategory"/>), as the page answers <see cref="GroupLabelRequested"/>.
         /// </summary>
         public string GroupLabel
         {
-            get { return GroupLabelRequested?.Invoke(DclIDGroup); }
+            get { return GroupLabelRequested?.Invoke(DclIdCategory); }
         }
 
         private bool _isInChangeResponsibilityMode;

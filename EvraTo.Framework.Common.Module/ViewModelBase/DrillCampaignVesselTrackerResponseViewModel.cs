@@ -39,6 +39,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -55,6 +56,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VDCId = value;
                     RaisePropertyChanged(() => VDCId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -66,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VdrId = value;
                     RaisePropertyChanged(() => VdrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -82,6 +83,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VdcId = value;
                     RaisePropertyChanged(() => VdcId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -98,6 +100,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DueDate = value;
                     RaisePropertyChanged(() => DueDate);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -115,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Comment = value;
                     RaisePropertyChanged(() => Comment);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -132,6 +136,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RescheduleStatus = value;
                     RaisePropertyChanged(() => RescheduleStatus);
+                    AddConditionalIsDirty();
                     UpdateIsDueDateMandatory();
                     OnChanged();
                 }

@@ -47,6 +47,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributesList = value;
                     RaisePropertyChanged(() => AttributesList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -63,6 +64,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -79,6 +81,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EformTemplateId = value;
                     RaisePropertyChanged(() => EformTemplateId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -95,6 +98,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EformType = value;
                     RaisePropertyChanged(() => EformType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -111,6 +115,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EformTypeDescription = value;
                     RaisePropertyChanged(() => EformTypeDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -127,6 +132,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EformTypeId = value;
                     RaisePropertyChanged(() => EformTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -143,6 +149,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EtpIsMandatory = value;
                     RaisePropertyChanged(() => EtpIsMandatory);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -159,6 +166,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FormGroupCount = value;
                     RaisePropertyChanged(() => FormGroupCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -175,6 +183,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FormGroupDesc = value;
                     RaisePropertyChanged(() => FormGroupDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -191,6 +200,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FormName = value;
                     RaisePropertyChanged(() => FormName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -207,6 +217,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Interval = value;
                     RaisePropertyChanged(() => Interval);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -223,6 +234,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -239,6 +251,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsActiveSs2 = value;
                     RaisePropertyChanged(() => IsActiveSs2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -255,6 +268,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsApplicableToAllVessel = value;
                     RaisePropertyChanged(() => IsApplicableToAllVessel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -271,6 +285,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeprecated = value;
                     RaisePropertyChanged(() => IsDeprecated);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -287,6 +302,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.KeyField = value;
                     RaisePropertyChanged(() => KeyField);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -303,6 +319,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MappedVesselCount = value;
                     RaisePropertyChanged(() => MappedVesselCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -319,6 +336,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TemplateByteStream = value;
                     RaisePropertyChanged(() => TemplateByteStream);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -335,6 +353,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TemplateHtmlContent = value;
                     RaisePropertyChanged(() => TemplateHtmlContent);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -351,6 +370,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TreeNodeMappings = value;
                     RaisePropertyChanged(() => TreeNodeMappings);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -367,6 +387,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Version = value;
                     RaisePropertyChanged(() => Version);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -383,6 +404,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselMappings = value;
                     RaisePropertyChanged(() => VesselMappings);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -399,6 +421,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VlkIdDataSource = value;
                     RaisePropertyChanged(() => VlkIdDataSource);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -65,6 +65,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Currency = value;
                     RaisePropertyChanged(() => Currency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +82,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SparePartTypeID = value;
                     RaisePropertyChanged(() => SparePartTypeID);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -97,6 +99,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -113,6 +116,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EndDate = value;
                     RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -129,6 +133,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompanyId = value;
                     RaisePropertyChanged(() => CompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -145,6 +150,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Country = value;
                     RaisePropertyChanged(() => Country);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -161,6 +167,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PatIdQuality = value;
                     RaisePropertyChanged(() => PatIdQuality);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -177,6 +184,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EcsId = value;
                     RaisePropertyChanged(() => EcsId);
+                    AddConditionalIsDirty();
                 }
             }
         }

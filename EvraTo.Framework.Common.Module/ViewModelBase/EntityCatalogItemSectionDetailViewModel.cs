@@ -67,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EcsId = value;
                     RaisePropertyChanged(() => EcsId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -83,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SectionDescription = value;
                     RaisePropertyChanged(() => SectionDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -99,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EcsParentId = value;
                     RaisePropertyChanged(() => EcsParentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -115,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }

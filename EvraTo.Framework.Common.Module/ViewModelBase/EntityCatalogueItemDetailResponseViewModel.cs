@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EciId = value;
                     RaisePropertyChanged(() => EciId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PartName = value;
                     RaisePropertyChanged(() => PartName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EttId = value;
                     RaisePropertyChanged(() => EttId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EppId = value;
                     RaisePropertyChanged(() => EppId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountingCompayId = value;
                     RaisePropertyChanged(() => AccountingCompayId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EppName = value;
                     RaisePropertyChanged(() => EppName);
+                    AddConditionalIsDirty();
                 }
             }
         }

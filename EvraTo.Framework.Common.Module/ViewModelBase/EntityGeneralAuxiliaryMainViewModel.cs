@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CodeType = value;
                     RaisePropertyChanged(() => CodeType);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PsoId = value;
                     RaisePropertyChanged(() => PsoId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PreviouslyReceivedUnitPrice = value;
                     RaisePropertyChanged(() => PreviouslyReceivedUnitPrice);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.QuantityOrdered = value;
                     RaisePropertyChanged(() => QuantityOrdered);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReceivedDate = value;
                     RaisePropertyChanged(() => ReceivedDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReceivedQty = value;
                     RaisePropertyChanged(() => ReceivedQty);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CertificateReceived = value;
                     RaisePropertyChanged(() => CertificateReceived);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -141,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PackingQuality = value;
                     RaisePropertyChanged(() => PackingQuality);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -157,6 +164,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PoorQuality = value;
                     RaisePropertyChanged(() => PoorQuality);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -173,6 +181,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IncorrectItem = value;
                     RaisePropertyChanged(() => IncorrectItem);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -189,6 +198,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DamagedQuantity = value;
                     RaisePropertyChanged(() => DamagedQuantity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -205,6 +215,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RemarkForDamagedQuantity = value;
                     RaisePropertyChanged(() => RemarkForDamagedQuantity);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LocationName = value;
                     RaisePropertyChanged(() => LocationName);
+                    AddConditionalIsDirty();
                 }
             }
         }

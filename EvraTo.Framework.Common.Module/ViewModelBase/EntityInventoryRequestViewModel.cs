@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PartName = value;
                     RaisePropertyChanged(() => PartName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -56,6 +57,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MakerReferenceNumber = value;
                     RaisePropertyChanged(() => MakerReferenceNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }

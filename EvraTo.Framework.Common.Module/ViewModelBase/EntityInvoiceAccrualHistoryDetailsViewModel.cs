@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CloudDocumentIds = value;
                     RaisePropertyChanged(() => CloudDocumentIds);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EADID = value;
                     RaisePropertyChanged(() => EADID);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompanyInfo = value;
                     RaisePropertyChanged(() => CompanyInfo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PsoId = value;
                     RaisePropertyChanged(() => PsoId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OrderPreviousStatus = value;
                     RaisePropertyChanged(() => OrderPreviousStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AuxiliaryDetail = value;
                     RaisePropertyChanged(() => AuxiliaryDetail);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +59,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountingCompanyId = value;
                     RaisePropertyChanged(() => AccountingCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PsoId = value;
                     RaisePropertyChanged(() => PsoId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +93,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SopId = value;
                     RaisePropertyChanged(() => SopId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -106,6 +110,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccId = value;
                     RaisePropertyChanged(() => AccId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -122,6 +127,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EosId = value;
                     RaisePropertyChanged(() => EosId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -138,6 +144,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PatIdOrderType = value;
                     RaisePropertyChanged(() => PatIdOrderType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -154,6 +161,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OrderTitle = value;
                     RaisePropertyChanged(() => OrderTitle);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -170,6 +178,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SopDesc = value;
                     RaisePropertyChanged(() => SopDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -186,6 +195,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccDescription = value;
                     RaisePropertyChanged(() => AccDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -202,6 +212,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OrderNumber = value;
                     RaisePropertyChanged(() => OrderNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -39,6 +39,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PartName = value;
                     RaisePropertyChanged(() => PartName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -55,6 +56,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MakerRefNumber = value;
                     RaisePropertyChanged(() => MakerRefNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -71,6 +73,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DrawingPosition = value;
                     RaisePropertyChanged(() => DrawingPosition);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -87,6 +90,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MunId = value;
                     RaisePropertyChanged(() => MunId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -103,6 +107,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RemainingOnBoard = value;
                     RaisePropertyChanged(() => RemainingOnBoard);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -119,6 +124,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EolId = value;
                     RaisePropertyChanged(() => EolId);
+                    AddConditionalIsDirty();
                 }
             }
         }

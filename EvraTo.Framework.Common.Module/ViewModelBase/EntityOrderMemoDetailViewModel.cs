@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsReplied = value;
                     RaisePropertyChanged(() => IsReplied);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MemoId = value;
                     RaisePropertyChanged(() => MemoId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OrderNotes = value;
                     RaisePropertyChanged(() => OrderNotes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HasMaterialDeclarationReceived = value;
                     RaisePropertyChanged(() => HasMaterialDeclarationReceived);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsHazardousOrder = value;
                     RaisePropertyChanged(() => IsHazardousOrder);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsAsset = value;
                     RaisePropertyChanged(() => IsAsset);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsInvoiced = value;
                     RaisePropertyChanged(() => IsInvoiced);
+                    AddConditionalIsDirty();
                 }
             }
         }

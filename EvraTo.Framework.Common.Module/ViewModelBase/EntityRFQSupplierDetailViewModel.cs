@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OrderNotes = value;
                     RaisePropertyChanged(() => OrderNotes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierCompanyEmail = value;
                     RaisePropertyChanged(() => SupplierCompanyEmail);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierOrderId = value;
                     RaisePropertyChanged(() => SupplierOrderId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GoodsServiceAmount = value;
                     RaisePropertyChanged(() => GoodsServiceAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotalReceivedGoodsAmount = value;
                     RaisePropertyChanged(() => TotalReceivedGoodsAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OutstandingGoodsServicesAmount = value;
                     RaisePropertyChanged(() => OutstandingGoodsServicesAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +83,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotalInvoicedGoodsAmount = value;
                     RaisePropertyChanged(() => TotalInvoicedGoodsAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -96,6 +100,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DeliveryAmount = value;
                     RaisePropertyChanged(() => DeliveryAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -112,6 +117,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotalReceivedDeliveryAmount = value;
                     RaisePropertyChanged(() => TotalReceivedDeliveryAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -128,6 +134,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OutstandingDeliveryAmount = value;
                     RaisePropertyChanged(() => OutstandingDeliveryAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -144,6 +151,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotalInvoicedDeliveryAmount = value;
                     RaisePropertyChanged(() => TotalInvoicedDeliveryAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -160,6 +168,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotalInvoicedTaxAmount = value;
                     RaisePropertyChanged(() => TotalInvoicedTaxAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ExWorkDays = value;
                     RaisePropertyChanged(() => ExWorkDays);
+                    AddConditionalIsDirty();
                 }
             }
         }

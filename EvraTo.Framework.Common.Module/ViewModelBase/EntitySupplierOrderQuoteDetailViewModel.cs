@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CurrencyId = value;
                     RaisePropertyChanged(() => CurrencyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DateReceived = value;
                     RaisePropertyChanged(() => DateReceived);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ExWorkLocation = value;
                     RaisePropertyChanged(() => ExWorkLocation);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierName = value;
                     RaisePropertyChanged(() => SupplierName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierReference = value;
                     RaisePropertyChanged(() => SupplierReference);
+                    AddConditionalIsDirty();
                 }
             }
         }

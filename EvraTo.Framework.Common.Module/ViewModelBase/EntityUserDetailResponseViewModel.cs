@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UserId = value;
                     RaisePropertyChanged(() => UserId);
+                    AddConditionalIsDirty();
                 }
             }
         }

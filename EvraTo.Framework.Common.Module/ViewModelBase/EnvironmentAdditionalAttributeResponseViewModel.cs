@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EventName = value;
                     RaisePropertyChanged(() => EventName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LogbookTypeName = value;
                     RaisePropertyChanged(() => LogbookTypeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EntId = value;
                     RaisePropertyChanged(() => EntId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EalIdAnswerType = value;
                     RaisePropertyChanged(() => EalIdAnswerType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributeName = value;
                     RaisePropertyChanged(() => AttributeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AnswerTypeName = value;
                     RaisePropertyChanged(() => AnswerTypeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EadIdAttribute = value;
                     RaisePropertyChanged(() => EadIdAttribute);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EadIsActive = value;
                     RaisePropertyChanged(() => EadIsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributeDescription = value;
                     RaisePropertyChanged(() => AttributeDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MappedEventCount = value;
                     RaisePropertyChanged(() => MappedEventCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -158,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EamIsActive = value;
                     RaisePropertyChanged(() => EamIsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EalIdAnswerType = value;
                     RaisePropertyChanged(() => EalIdAnswerType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +59,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AnswerTypeName = value;
                     RaisePropertyChanged(() => AnswerTypeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributeName = value;
                     RaisePropertyChanged(() => AttributeName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AnswerTypeName = value;
                     RaisePropertyChanged(() => AnswerTypeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -56,6 +57,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -72,6 +74,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MappedAdditionalDetailsCount = value;
                     RaisePropertyChanged(() => MappedAdditionalDetailsCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -88,6 +91,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EalIdAnswerType = value;
                     RaisePropertyChanged(() => EalIdAnswerType);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DischargeEventId = value;
                     RaisePropertyChanged(() => DischargeEventId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DischargeEventName = value;
                     RaisePropertyChanged(() => DischargeEventName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LogbookTypeName = value;
                     RaisePropertyChanged(() => LogbookTypeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EamId = value;
                     RaisePropertyChanged(() => EamId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EamIsActive = value;
                     RaisePropertyChanged(() => EamIsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -50,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -66,6 +68,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ModId = value;
                     RaisePropertyChanged(() => ModId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PehDate = value;
                     RaisePropertyChanged(() => PehDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PehUpdatedOn = value;
                     RaisePropertyChanged(() => PehUpdatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UpdatedByDisplayName = value;
                     RaisePropertyChanged(() => UpdatedByDisplayName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BatchRequestId = value;
                     RaisePropertyChanged(() => BatchRequestId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCommit = value;
                     RaisePropertyChanged(() => IsCommit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotalCount = value;
                     RaisePropertyChanged(() => TotalCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BatchStatus = value;
                     RaisePropertyChanged(() => BatchStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BatchCreationDate = value;
                     RaisePropertyChanged(() => BatchCreationDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CreatedBy = value;
                     RaisePropertyChanged(() => CreatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LastRevaluationDate = value;
                     RaisePropertyChanged(() => LastRevaluationDate);
+                    AddConditionalIsDirty();
                 }
             }
         }

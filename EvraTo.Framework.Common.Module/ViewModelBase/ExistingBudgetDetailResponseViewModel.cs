@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountCode = value;
                     RaisePropertyChanged(() => AccountCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountCodeDescription = value;
                     RaisePropertyChanged(() => AccountCodeDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AdjustmentAmount = value;
                     RaisePropertyChanged(() => AdjustmentAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetFinalTotalAmount = value;
                     RaisePropertyChanged(() => BudgetFinalTotalAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetTotalAmount = value;
                     RaisePropertyChanged(() => BudgetTotalAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DailyAmount = value;
                     RaisePropertyChanged(() => DailyAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -132,6 +138,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MonthlyAmount = value;
                     RaisePropertyChanged(() => MonthlyAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -148,6 +155,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParentId = value;
                     RaisePropertyChanged(() => ParentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -164,6 +172,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Quarter1Amount = value;
                     RaisePropertyChanged(() => Quarter1Amount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -180,6 +189,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Quarter2Amount = value;
                     RaisePropertyChanged(() => Quarter2Amount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -196,6 +206,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Quarter3Amount = value;
                     RaisePropertyChanged(() => Quarter3Amount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -212,6 +223,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Quarter4Amount = value;
                     RaisePropertyChanged(() => Quarter4Amount);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmdLineType = value;
                     RaisePropertyChanged(() => RmdLineType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccId = value;
                     RaisePropertyChanged(() => AccId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmdLevel = value;
                     RaisePropertyChanged(() => RmdLevel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmdLineBefore = value;
                     RaisePropertyChanged(() => RmdLineBefore);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -105,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmdLineAfter = value;
                     RaisePropertyChanged(() => RmdLineAfter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -121,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmdYtdprofitCol = value;
                     RaisePropertyChanged(() => RmdYtdprofitCol);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -137,6 +143,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmdDrcr = value;
                     RaisePropertyChanged(() => RmdDrcr);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -153,6 +160,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmdDlineAfter = value;
                     RaisePropertyChanged(() => RmdDlineAfter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -169,6 +177,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmdDesc = value;
                     RaisePropertyChanged(() => RmdDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -185,6 +194,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmdRepAccNo = value;
                     RaisePropertyChanged(() => RmdRepAccNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -201,6 +211,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmdSpaceBefore = value;
                     RaisePropertyChanged(() => RmdSpaceBefore);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -217,6 +228,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmdSpaceAfter = value;
                     RaisePropertyChanged(() => RmdSpaceAfter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -233,6 +245,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmdPageBefore = value;
                     RaisePropertyChanged(() => RmdPageBefore);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -249,6 +262,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmdPageAfter = value;
                     RaisePropertyChanged(() => RmdPageAfter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -265,6 +279,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmdYtdprofit = value;
                     RaisePropertyChanged(() => RmdYtdprofit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -281,6 +296,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmdLine = value;
                     RaisePropertyChanged(() => RmdLine);
+                    AddConditionalIsDirty();
                 }
             }
         }

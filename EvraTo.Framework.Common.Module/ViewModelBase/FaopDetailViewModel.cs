@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aft = value;
                     RaisePropertyChanged(() => Aft);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Comments = value;
                     RaisePropertyChanged(() => Comments);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CountFit = value;
                     RaisePropertyChanged(() => CountFit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DraftMean = value;
                     RaisePropertyChanged(() => DraftMean);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Fore = value;
                     RaisePropertyChanged(() => Fore);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -141,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FuelAttributeList = value;
                     RaisePropertyChanged(() => FuelAttributeList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -157,6 +164,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MeanDraft = value;
                     RaisePropertyChanged(() => MeanDraft);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -173,6 +181,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Mid = value;
                     RaisePropertyChanged(() => Mid);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -189,6 +198,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MunIdUnit = value;
                     RaisePropertyChanged(() => MunIdUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -205,6 +215,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosId = value;
                     RaisePropertyChanged(() => PosId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -221,6 +232,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Poslist = value;
                     RaisePropertyChanged(() => Poslist);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -237,6 +249,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReportType = value;
                     RaisePropertyChanged(() => ReportType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -253,6 +266,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RobAuxLubeOil = value;
                     RaisePropertyChanged(() => RobAuxLubeOil);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -269,6 +283,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RobBilge = value;
                     RaisePropertyChanged(() => RobBilge);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -285,6 +300,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RobClo = value;
                     RaisePropertyChanged(() => RobClo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -301,6 +317,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RobCrankCase = value;
                     RaisePropertyChanged(() => RobCrankCase);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -317,6 +334,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RobDo = value;
                     RaisePropertyChanged(() => RobDo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -333,6 +351,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RobDomestic = value;
                     RaisePropertyChanged(() => RobDomestic);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -349,6 +368,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RobFo = value;
                     RaisePropertyChanged(() => RobFo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -365,6 +385,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RobGo = value;
                     RaisePropertyChanged(() => RobGo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -381,6 +402,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RobLng = value;
                     RaisePropertyChanged(() => RobLng);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -397,6 +419,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RobLngCargo = value;
                     RaisePropertyChanged(() => RobLngCargo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -413,6 +436,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RobLsfo = value;
                     RaisePropertyChanged(() => RobLsfo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -429,6 +453,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RobSewage = value;
                     RaisePropertyChanged(() => RobSewage);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -445,6 +470,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RobSewageGreyWater = value;
                     RaisePropertyChanged(() => RobSewageGreyWater);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -461,6 +487,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RobSlops = value;
                     RaisePropertyChanged(() => RobSlops);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -477,6 +504,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RobSludge = value;
                     RaisePropertyChanged(() => RobSludge);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -493,6 +521,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RobTechnical = value;
                     RaisePropertyChanged(() => RobTechnical);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -509,6 +538,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaBallastQty = value;
                     RaisePropertyChanged(() => SpaBallastQty);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -525,6 +555,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaCargoQty = value;
                     RaisePropertyChanged(() => SpaCargoQty);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -541,6 +572,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaDate = value;
                     RaisePropertyChanged(() => SpaDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -557,6 +589,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaGeneralLubeOilRob = value;
                     RaisePropertyChanged(() => SpaGeneralLubeOilRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -573,6 +606,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaId = value;
                     RaisePropertyChanged(() => SpaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -589,6 +623,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaSecurity = value;
                     RaisePropertyChanged(() => SpaSecurity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -605,6 +640,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotRev2 = value;
                     RaisePropertyChanged(() => TotRev2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -621,6 +657,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }

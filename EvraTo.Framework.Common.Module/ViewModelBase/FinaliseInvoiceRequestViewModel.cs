@@ -43,6 +43,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankAccountNumber = value;
                     RaisePropertyChanged(() => BankAccountNumber);
+                    AddConditionalIsDirty();
                     AfterBankAccountNumberChanged();
                 }
             }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankCurrencyID = value;
                     RaisePropertyChanged(() => BankCurrencyID);
+                    AddConditionalIsDirty();
                     AfterBankCurrencyIDChanged();
                 }
             }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InvoicePaidDate = value;
                     RaisePropertyChanged(() => InvoicePaidDate);
+                    AddConditionalIsDirty();
                     AfterInvoicePaidDateChanged();
                 }
             }
@@ -95,6 +98,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReceivedAmount = value;
                     RaisePropertyChanged(() => ReceivedAmount);
+                    AddConditionalIsDirty();
                     AfterReceivedAmountChanged();
                 }
             }
@@ -112,6 +116,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankCharges = value;
                     RaisePropertyChanged(() => BankCharges);
+                    AddConditionalIsDirty();
                     AfterBankChargesChanged();
                 }
             }
@@ -129,6 +134,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WithholdingTax = value;
                     RaisePropertyChanged(() => WithholdingTax);
+                    AddConditionalIsDirty();
                     AfterWithholdingTaxChanged();
                 }
             }

@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EIDID = value;
                     RaisePropertyChanged(() => EIDID);
+                    AddConditionalIsDirty();
                 }
             }
         }

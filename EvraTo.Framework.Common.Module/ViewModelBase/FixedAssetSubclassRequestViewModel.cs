@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsForVessel = value;
                     RaisePropertyChanged(() => IsForVessel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FaClassId = value;
                     RaisePropertyChanged(() => FaClassId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Active = value;
                     RaisePropertyChanged(() => Active);
+                    AddConditionalIsDirty();
                 }
             }
         }

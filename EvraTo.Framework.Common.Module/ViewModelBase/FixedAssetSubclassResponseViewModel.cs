@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AdditionsAccount = value;
                     RaisePropertyChanged(() => AdditionsAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DisposalsAccount = value;
                     RaisePropertyChanged(() => DisposalsAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReleaseOnDispAccount = value;
                     RaisePropertyChanged(() => ReleaseOnDispAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +83,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IntercoTransAccount = value;
                     RaisePropertyChanged(() => IntercoTransAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -96,6 +100,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepnIntercoTransAccount = value;
                     RaisePropertyChanged(() => DepnIntercoTransAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -112,6 +117,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LossOrProfitAccount = value;
                     RaisePropertyChanged(() => LossOrProfitAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -128,6 +134,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ImpairmentAccount = value;
                     RaisePropertyChanged(() => ImpairmentAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -144,6 +151,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccumulatedImpairmentAccount = value;
                     RaisePropertyChanged(() => AccumulatedImpairmentAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -160,6 +168,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ICLossOrProfitAccount = value;
                     RaisePropertyChanged(() => ICLossOrProfitAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }

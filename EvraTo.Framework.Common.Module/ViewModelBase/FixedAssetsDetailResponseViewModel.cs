@@ -50,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FixedAssetDetailId = value;
                     RaisePropertyChanged(() => FixedAssetDetailId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -66,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsImpairment = value;
                     RaisePropertyChanged(() => IsImpairment);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -82,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransferredToCoy = value;
                     RaisePropertyChanged(() => TransferredToCoy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -98,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ImpairmentValue = value;
                     RaisePropertyChanged(() => ImpairmentValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -114,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Status = value;
                     RaisePropertyChanged(() => Status);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -130,6 +135,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransferredToCoyName = value;
                     RaisePropertyChanged(() => TransferredToCoyName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -146,6 +152,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ResidualValue = value;
                     RaisePropertyChanged(() => ResidualValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -162,6 +169,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepreciationAmount = value;
                     RaisePropertyChanged(() => DepreciationAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -178,6 +186,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FahId = value;
                     RaisePropertyChanged(() => FahId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -194,6 +203,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CreditAmount = value;
                     RaisePropertyChanged(() => CreditAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -210,6 +220,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InhVoucher = value;
                     RaisePropertyChanged(() => InhVoucher);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -226,6 +237,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AssetDescription = value;
                     RaisePropertyChanged(() => AssetDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -242,6 +254,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Location = value;
                     RaisePropertyChanged(() => Location);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -258,6 +271,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SerialNo = value;
                     RaisePropertyChanged(() => SerialNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -274,6 +288,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AssetTag = value;
                     RaisePropertyChanged(() => AssetTag);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -290,6 +305,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DisposalDate = value;
                     RaisePropertyChanged(() => DisposalDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -306,6 +322,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SalesProceedsAmount = value;
                     RaisePropertyChanged(() => SalesProceedsAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -322,6 +339,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Comments = value;
                     RaisePropertyChanged(() => Comments);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -338,6 +356,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ImpairmentDate = value;
                     RaisePropertyChanged(() => ImpairmentDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -354,6 +373,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepreciationStartDate = value;
                     RaisePropertyChanged(() => DepreciationStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -370,6 +390,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Date = value;
                     RaisePropertyChanged(() => Date);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -386,6 +407,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PurchasingReceivedDate = value;
                     RaisePropertyChanged(() => PurchasingReceivedDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -402,6 +424,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PurchaseAmount = value;
                     RaisePropertyChanged(() => PurchaseAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -418,6 +441,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AssetNumber = value;
                     RaisePropertyChanged(() => AssetNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }

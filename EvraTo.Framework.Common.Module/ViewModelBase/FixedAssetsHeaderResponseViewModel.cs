@@ -35,6 +35,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Voucher = value;
                     RaisePropertyChanged(() => Voucher);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -51,6 +52,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompanyId = value;
                     RaisePropertyChanged(() => CompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -67,6 +69,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AssetClassId = value;
                     RaisePropertyChanged(() => AssetClassId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -83,6 +86,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InvoiceCreditNoteVouchers = value;
                     RaisePropertyChanged(() => InvoiceCreditNoteVouchers);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -99,6 +103,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Supplier = value;
                     RaisePropertyChanged(() => Supplier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -115,6 +120,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AssetProjectId = value;
                     RaisePropertyChanged(() => AssetProjectId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -131,6 +137,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GLLinkedVoucher = value;
                     RaisePropertyChanged(() => GLLinkedVoucher);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -147,6 +154,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.JrnType = value;
                     RaisePropertyChanged(() => JrnType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -163,6 +171,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CreditAmount = value;
                     RaisePropertyChanged(() => CreditAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -179,6 +188,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GLLinkedJrnType = value;
                     RaisePropertyChanged(() => GLLinkedJrnType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -195,6 +205,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DocumentEttId = value;
                     RaisePropertyChanged(() => DocumentEttId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -211,6 +222,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AssetsDescription = value;
                     RaisePropertyChanged(() => AssetsDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -227,6 +239,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UsefulLifeInMonth = value;
                     RaisePropertyChanged(() => UsefulLifeInMonth);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -243,6 +256,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AssetSubclassId = value;
                     RaisePropertyChanged(() => AssetSubclassId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -259,6 +273,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AssetProjectDescription = value;
                     RaisePropertyChanged(() => AssetProjectDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -275,6 +290,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AssetProjectShortCode = value;
                     RaisePropertyChanged(() => AssetProjectShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }

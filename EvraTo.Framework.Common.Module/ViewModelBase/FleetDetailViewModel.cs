@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Security;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -9,11 +10,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     /// </summary>
     public class FleetDetailViewModel : BaseEntityWrapper<FleetDetail>
     {
+        /// <summary>
+        /// Raised when a value of the fleet changes, so the page checks it again.
+        /// </summary>
+        public event Action OnChangedCheckValidation;
+
         #region Constructors
 
         public FleetDetailViewModel(FleetDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            PropertyChanged += (sender, e) => OnChangedCheckValidation?.Invoke();
         }
 
         #endregion
@@ -32,6 +39,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FleetIdentifier = value;
                     RaisePropertyChanged(() => FleetIdentifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +56,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FleetName = value;
                     RaisePropertyChanged(() => FleetName);
+                    AddConditionalIsDirty();
                 }
             }
         }

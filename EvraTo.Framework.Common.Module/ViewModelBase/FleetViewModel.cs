@@ -47,6 +47,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FltId = value;
                     RaisePropertyChanged(() => FltId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -63,6 +64,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FltActive = value;
                     RaisePropertyChanged(() => FltActive);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TriId = value;
                     RaisePropertyChanged(() => TriId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FormCategoryId = value;
                     RaisePropertyChanged(() => FormCategoryId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TemplateXaml = value;
                     RaisePropertyChanged(() => TemplateXaml);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MemoId = value;
                     RaisePropertyChanged(() => MemoId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Resolved = value;
                     RaisePropertyChanged(() => Resolved);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CodeTypeId = value;
                     RaisePropertyChanged(() => CodeTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -56,6 +57,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Active = value;
                     RaisePropertyChanged(() => Active);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AuxiliaryDescription = value;
                     RaisePropertyChanged(() => AuxiliaryDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CodeTypeDescription = value;
                     RaisePropertyChanged(() => CodeTypeDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ShortCode = value;
                     RaisePropertyChanged(() => ShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Id = value;
                     RaisePropertyChanged(() => Id);
+                    AddConditionalIsDirty();
                 }
             }
         }

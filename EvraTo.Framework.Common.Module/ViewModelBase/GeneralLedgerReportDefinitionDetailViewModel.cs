@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LineType = value;
                     RaisePropertyChanged(() => LineType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountId = value;
                     RaisePropertyChanged(() => AccountId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Column = value;
                     RaisePropertyChanged(() => Column);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DetailLineBefore = value;
                     RaisePropertyChanged(() => DetailLineBefore);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DetailLineAfter = value;
                     RaisePropertyChanged(() => DetailLineAfter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DoubleLineAfter = value;
                     RaisePropertyChanged(() => DoubleLineAfter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DebitCredit = value;
                     RaisePropertyChanged(() => DebitCredit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -158,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AuxType = value;
                     RaisePropertyChanged(() => AuxType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -174,6 +182,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -190,6 +199,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Level = value;
                     RaisePropertyChanged(() => Level);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -206,6 +216,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AuxAnalysis = value;
                     RaisePropertyChanged(() => AuxAnalysis);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -222,6 +233,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.YtdProfitColumn = value;
                     RaisePropertyChanged(() => YtdProfitColumn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -238,6 +250,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.YtdProfit = value;
                     RaisePropertyChanged(() => YtdProfit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -254,6 +267,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AuxFrom = value;
                     RaisePropertyChanged(() => AuxFrom);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -270,6 +284,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AuxTo = value;
                     RaisePropertyChanged(() => AuxTo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -286,6 +301,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReportAccountNumber = value;
                     RaisePropertyChanged(() => ReportAccountNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -302,6 +318,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaceAfter = value;
                     RaisePropertyChanged(() => SpaceAfter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -318,6 +335,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaceBefore = value;
                     RaisePropertyChanged(() => SpaceBefore);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -334,6 +352,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsAdHoc = value;
                     RaisePropertyChanged(() => IsAdHoc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -350,6 +369,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCustomized = value;
                     RaisePropertyChanged(() => IsCustomized);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -366,6 +386,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PageBefore = value;
                     RaisePropertyChanged(() => PageBefore);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -382,6 +403,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PageAfter = value;
                     RaisePropertyChanged(() => PageAfter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -398,6 +420,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RddLine = value;
                     RaisePropertyChanged(() => RddLine);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -82,6 +82,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartHeaderId = value;
                     RaisePropertyChanged(() => ChartHeaderId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -98,6 +99,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GeneralLedgerReportDefinitionDetails = value;
                     RaisePropertyChanged(() => GeneralLedgerReportDefinitionDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -114,6 +116,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RdhId = value;
                     RaisePropertyChanged(() => RdhId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -130,6 +133,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RdmId = value;
                     RaisePropertyChanged(() => RdmId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -146,6 +150,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReportDescription = value;
                     RaisePropertyChanged(() => ReportDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -162,6 +167,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReportType = value;
                     RaisePropertyChanged(() => ReportType);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewDetails = value;
                     RaisePropertyChanged(() => CrewDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DocumentFileName = value;
                     RaisePropertyChanged(() => DocumentFileName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DocumentScannedGroupId = value;
                     RaisePropertyChanged(() => DocumentScannedGroupId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DocumentTemplateId = value;
                     RaisePropertyChanged(() => DocumentTemplateId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LineUpId = value;
                     RaisePropertyChanged(() => LineUpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NotificationTypeId = value;
                     RaisePropertyChanged(() => NotificationTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PreviewTemplate = value;
                     RaisePropertyChanged(() => PreviewTemplate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SendMailAndNotify = value;
                     RaisePropertyChanged(() => SendMailAndNotify);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HazardsDetails = value;
                     RaisePropertyChanged(() => HazardsDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RagActive = value;
                     RaisePropertyChanged(() => RagActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RagActivity = value;
                     RaisePropertyChanged(() => RagActivity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RagId = value;
                     RaisePropertyChanged(() => RagId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RagInterval = value;
                     RaisePropertyChanged(() => RagInterval);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RagIsAllVessel = value;
                     RaisePropertyChanged(() => RagIsAllVessel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -141,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RagIsOfficeTemplate = value;
                     RaisePropertyChanged(() => RagIsOfficeTemplate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -157,6 +164,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SystemAreaDescription = value;
                     RaisePropertyChanged(() => SystemAreaDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -173,6 +181,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SystemAreaId = value;
                     RaisePropertyChanged(() => SystemAreaId);
+                    AddConditionalIsDirty();
                 }
             }
         }

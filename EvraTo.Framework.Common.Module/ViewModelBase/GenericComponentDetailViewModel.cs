@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PtrId = value;
                     RaisePropertyChanged(() => PtrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +59,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PgrId = value;
                     RaisePropertyChanged(() => PgrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ComponentName = value;
                     RaisePropertyChanged(() => ComponentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +93,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MakerName = value;
                     RaisePropertyChanged(() => MakerName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -106,6 +110,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ModelType = value;
                     RaisePropertyChanged(() => ModelType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -122,6 +127,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Designer = value;
                     RaisePropertyChanged(() => Designer);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -138,6 +144,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PtrParentId = value;
                     RaisePropertyChanged(() => PtrParentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -154,6 +161,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PtrManufacturerId = value;
                     RaisePropertyChanged(() => PtrManufacturerId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -170,6 +178,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PptId = value;
                     RaisePropertyChanged(() => PptId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -186,6 +195,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EdtId = value;
                     RaisePropertyChanged(() => EdtId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -202,6 +212,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AlternateName = value;
                     RaisePropertyChanged(() => AlternateName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -218,6 +229,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsRevolutionCounter = value;
                     RaisePropertyChanged(() => IsRevolutionCounter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -234,6 +246,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsRunningHoursCounter = value;
                     RaisePropertyChanged(() => IsRunningHoursCounter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -250,6 +263,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsEventCounter = value;
                     RaisePropertyChanged(() => IsEventCounter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -266,6 +280,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PtrId = value;
                     RaisePropertyChanged(() => PtrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SystemAreaId = value;
                     RaisePropertyChanged(() => SystemAreaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ComponentName = value;
                     RaisePropertyChanged(() => ComponentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MakerName = value;
                     RaisePropertyChanged(() => MakerName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepartmentId = value;
                     RaisePropertyChanged(() => DepartmentId);
+                    AddConditionalIsDirty();
                 }
             }
         }

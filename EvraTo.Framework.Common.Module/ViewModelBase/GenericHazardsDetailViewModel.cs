@@ -1,5 +1,6 @@
 using System;
 using EvraTo.Contracts.Custom.Risk_Assessment;
+using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
@@ -30,6 +31,72 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        private int _serialNumber;
+
+        /// <summary>
+        /// The hazard's number in the list shown.
+        /// </summary>
+        public int SerialNumber
+        {
+            get { return _serialNumber; }
+            set { Set(() => SerialNumber, ref _serialNumber, value); }
+        }
+
+        private bool _isHazardVisible;
+
+        /// <summary>
+        /// Whether the hazard is in the list shown.
+        /// </summary>
+        public bool IsHazardVisible
+        {
+            get { return _isHazardVisible; }
+            set { Set(() => IsHazardVisible, ref _isHazardVisible, value); }
+        }
+
+        private KPI _riskColor;
+
+        /// <summary>
+        /// The colour of the hazard's risk factor.
+        /// </summary>
+        public KPI RiskColor
+        {
+            get { return _riskColor; }
+            set { Set(() => RiskColor, ref _riskColor, value); }
+        }
+
+        private string _rghLikelihoodDefinition;
+
+        /// <summary>
+        /// The definition of the likelihood picked.
+        /// </summary>
+        public string RghLikelihoodDefinition
+        {
+            get { return _rghLikelihoodDefinition; }
+            set { Set(() => RghLikelihoodDefinition, ref _rghLikelihoodDefinition, value); }
+        }
+
+        private string _rghSeverityDefinition;
+
+        /// <summary>
+        /// The definition of the severity picked.
+        /// </summary>
+        public string RghSeverityDefinition
+        {
+            get { return _rghSeverityDefinition; }
+            set { Set(() => RghSeverityDefinition, ref _rghSeverityDefinition, value); }
+        }
+
+        private string _rghRiskFactorDefinition;
+
+        /// <summary>
+        /// The definition of the risk factor.
+        /// </summary>
+        public string RghRiskFactorDefinition
+        {
+            get { return _rghRiskFactorDefinition; }
+            set { Set(() => RghRiskFactorDefinition, ref _rghRiskFactorDefinition, value); }
+        }
+
         /// <summary>
         /// <see cref="GenericHazardsDetail.RghControls"/>
         /// </summary>
@@ -42,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RghControls = value;
                     RaisePropertyChanged(() => RghControls);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RghDescription = value;
                     RaisePropertyChanged(() => RghDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +143,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RghConsequences = value;
                     RaisePropertyChanged(() => RghConsequences);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +160,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RghRiskFactor = value;
                     RaisePropertyChanged(() => RghRiskFactor);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -106,6 +177,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RghUpdatedOn = value;
                     RaisePropertyChanged(() => RghUpdatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -122,6 +194,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RghActive = value;
                     RaisePropertyChanged(() => RghActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -138,6 +211,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RghLikelihood = value;
                     RaisePropertyChanged(() => RghLikelihood);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -154,6 +228,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RghLikelihoodDescription = value;
                     RaisePropertyChanged(() => RghLikelihoodDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -170,6 +245,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RghSeverity = value;
                     RaisePropertyChanged(() => RghSeverity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -186,6 +262,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RghSeverityDescription = value;
                     RaisePropertyChanged(() => RghSeverityDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -202,9 +279,27 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RghUpdatedBy = value;
                     RaisePropertyChanged(() => RghUpdatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
+        /// <summary>
+        /// <see cref="GenericHazardsDetail.RghRiskCount"/>
+        /// </summary>
+        public int RghRiskCount
+        {
+            get { return Entity != null ? Entity.RghRiskCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghRiskCount, value))
+                {
+                    Entity.RghRiskCount = value;
+                    RaisePropertyChanged(() => RghRiskCount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

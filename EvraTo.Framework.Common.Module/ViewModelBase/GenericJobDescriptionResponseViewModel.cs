@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.JobDescription = value;
                     RaisePropertyChanged(() => JobDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.JobGuidelineTemplateId = value;
                     RaisePropertyChanged(() => JobGuidelineTemplateId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.JobDescriptionId = value;
                     RaisePropertyChanged(() => JobDescriptionId);
+                    AddConditionalIsDirty();
                 }
             }
         }

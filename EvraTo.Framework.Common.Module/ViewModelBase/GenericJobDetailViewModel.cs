@@ -43,6 +43,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CbtId = value;
                     RaisePropertyChanged(() => CbtId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -59,6 +60,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PjbId = value;
                     RaisePropertyChanged(() => PjbId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -75,6 +77,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.JobName = value;
                     RaisePropertyChanged(() => JobName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -91,6 +94,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PjcId = value;
                     RaisePropertyChanged(() => PjcId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -107,6 +111,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PjlId = value;
                     RaisePropertyChanged(() => PjlId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -123,6 +128,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IndicationtypeId = value;
                     RaisePropertyChanged(() => IndicationtypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -139,6 +145,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PgrId = value;
                     RaisePropertyChanged(() => PgrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -155,6 +162,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RequiredHODApproval = value;
                     RaisePropertyChanged(() => RequiredHODApproval);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -171,6 +179,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ScheduleBasedOnId = value;
                     RaisePropertyChanged(() => ScheduleBasedOnId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -187,6 +196,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.JobIntervalTypeId = value;
                     RaisePropertyChanged(() => JobIntervalTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -203,6 +213,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.JobScheduleId = value;
                     RaisePropertyChanged(() => JobScheduleId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -219,6 +230,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Criticality = value;
                     RaisePropertyChanged(() => Criticality);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -235,6 +247,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HSEAssessment = value;
                     RaisePropertyChanged(() => HSEAssessment);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -251,6 +264,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsJsaRequired = value;
                     RaisePropertyChanged(() => IsJsaRequired);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -267,6 +281,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.JobDescription = value;
                     RaisePropertyChanged(() => JobDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -283,6 +298,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PJBOriginSource = value;
                     RaisePropertyChanged(() => PJBOriginSource);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -299,6 +315,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PjdId = value;
                     RaisePropertyChanged(() => PjdId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -315,6 +332,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RequiredOfficeApproval = value;
                     RaisePropertyChanged(() => RequiredOfficeApproval);
+                    AddConditionalIsDirty();
                 }
             }
         }

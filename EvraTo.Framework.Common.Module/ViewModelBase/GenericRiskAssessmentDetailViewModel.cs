@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RagId = value;
                     RaisePropertyChanged(() => RagId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SystemAreaDescription = value;
                     RaisePropertyChanged(() => SystemAreaDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RagActivity = value;
                     RaisePropertyChanged(() => RagActivity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RagInterval = value;
                     RaisePropertyChanged(() => RagInterval);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -97,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RagResidualRisk = value;
                     RaisePropertyChanged(() => RagResidualRisk);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -113,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RagLastUpdatedOn = value;
                     RaisePropertyChanged(() => RagLastUpdatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -129,6 +135,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RagUpdatedBy = value;
                     RaisePropertyChanged(() => RagUpdatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -145,6 +152,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RagIsCargoVessel = value;
                     RaisePropertyChanged(() => RagIsCargoVessel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -161,6 +169,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RagIsLeisureVessel = value;
                     RaisePropertyChanged(() => RagIsLeisureVessel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -177,6 +186,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RagIsAllVessel = value;
                     RaisePropertyChanged(() => RagIsAllVessel);
+                    AddConditionalIsDirty();
                 }
             }
         }

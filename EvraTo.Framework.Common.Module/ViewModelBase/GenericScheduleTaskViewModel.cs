@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.JobIntervalTypeId = value;
                     RaisePropertyChanged(() => JobIntervalTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -50,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PtrId = value;
                     RaisePropertyChanged(() => PtrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -66,6 +68,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -82,6 +85,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ComponentName = value;
                     RaisePropertyChanged(() => ComponentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -98,6 +102,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MakerName = value;
                     RaisePropertyChanged(() => MakerName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -114,6 +119,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ResponsibleDepartment = value;
                     RaisePropertyChanged(() => ResponsibleDepartment);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -130,6 +136,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ResponsibleDepartmentId = value;
                     RaisePropertyChanged(() => ResponsibleDepartmentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -146,6 +153,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ResponsibleRank = value;
                     RaisePropertyChanged(() => ResponsibleRank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -162,6 +170,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ResponsibleRankId = value;
                     RaisePropertyChanged(() => ResponsibleRankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -178,6 +187,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ResponsibleRankShortCode = value;
                     RaisePropertyChanged(() => ResponsibleRankShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -194,6 +204,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ApproverRank = value;
                     RaisePropertyChanged(() => ApproverRank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -210,6 +221,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ApproverRankId = value;
                     RaisePropertyChanged(() => ApproverRankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -226,6 +238,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ApproverRankShortCode = value;
                     RaisePropertyChanged(() => ApproverRankShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -242,6 +255,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PgrId = value;
                     RaisePropertyChanged(() => PgrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -258,6 +272,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.JobDescription = value;
                     RaisePropertyChanged(() => JobDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -274,6 +289,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.JobTypeId = value;
                     RaisePropertyChanged(() => JobTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -290,6 +306,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PjbId = value;
                     RaisePropertyChanged(() => PjbId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -306,6 +323,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PstId = value;
                     RaisePropertyChanged(() => PstId);
+                    AddConditionalIsDirty();
                 }
             }
         }

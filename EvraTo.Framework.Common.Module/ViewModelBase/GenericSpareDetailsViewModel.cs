@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VivId = value;
                     RaisePropertyChanged(() => VivId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RentedCompanyId = value;
                     RaisePropertyChanged(() => RentedCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RentedCompanyName = value;
                     RaisePropertyChanged(() => RentedCompanyName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselInventoryName = value;
                     RaisePropertyChanged(() => VesselInventoryName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -105,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlateSheetNumber = value;
                     RaisePropertyChanged(() => PlateSheetNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -121,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DrawingPosition = value;
                     RaisePropertyChanged(() => DrawingPosition);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -137,6 +143,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MakerReferenceNumber = value;
                     RaisePropertyChanged(() => MakerReferenceNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -153,6 +160,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParId = value;
                     RaisePropertyChanged(() => ParId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -169,6 +177,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnRented = value;
                     RaisePropertyChanged(() => OnRented);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -185,6 +194,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCertificateRequired = value;
                     RaisePropertyChanged(() => IsCertificateRequired);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -201,6 +211,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDangerousGoods = value;
                     RaisePropertyChanged(() => IsDangerousGoods);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -217,6 +228,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCritical = value;
                     RaisePropertyChanged(() => IsCritical);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -233,6 +245,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MeasurementUnit = value;
                     RaisePropertyChanged(() => MeasurementUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -249,6 +262,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecommendedROB = value;
                     RaisePropertyChanged(() => RecommendedROB);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -265,6 +279,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OperationalMinimumStock = value;
                     RaisePropertyChanged(() => OperationalMinimumStock);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -50,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpareId = value;
                     RaisePropertyChanged(() => SpareId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -66,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselInventoryName = value;
                     RaisePropertyChanged(() => VesselInventoryName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -82,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DrawingPosition = value;
                     RaisePropertyChanged(() => DrawingPosition);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -98,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MakerReferenceNumber = value;
                     RaisePropertyChanged(() => MakerReferenceNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -114,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlateSheetNumber = value;
                     RaisePropertyChanged(() => PlateSheetNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -130,6 +135,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParId = value;
                     RaisePropertyChanged(() => ParId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -146,6 +152,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MeasurementUnit = value;
                     RaisePropertyChanged(() => MeasurementUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -162,6 +169,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCritical = value;
                     RaisePropertyChanged(() => IsCritical);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -178,6 +186,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsOperationalCritical = value;
                     RaisePropertyChanged(() => IsOperationalCritical);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -194,6 +203,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsTechnicalCritical = value;
                     RaisePropertyChanged(() => IsTechnicalCritical);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -210,6 +220,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PartTypeId = value;
                     RaisePropertyChanged(() => PartTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }

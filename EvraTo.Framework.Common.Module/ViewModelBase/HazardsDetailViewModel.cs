@@ -1,5 +1,12 @@
 using System;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Linq;
 using EvraTo.Contracts.Custom.Risk_Assessment;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.Module.ViewModel.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
@@ -16,6 +23,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public HazardsDetailViewModel(HazardsDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            if (entity != null)
+            {
+                _furtherControlMeasuresList = Watch(null, new FurtherControlMeasureCollectionViewModel(navigationContext));
+                if (entity.AdditionalControlMeasureDetails != null)
+                {
+                    _furtherControlMeasuresList.AddRange(entity.AdditionalControlMeasureDetails.Select(x => new AdditionalControlMeasureViewModel(x, navigationContext)).ToList());
+                }
+            }
         }
 
         #endregion
@@ -34,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HazardActiveStatus = value;
                     RaisePropertyChanged(() => HazardActiveStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -50,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HazardLikelihoodDescription = value;
                     RaisePropertyChanged(() => HazardLikelihoodDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -66,6 +83,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HazardLikelihoodId = value;
                     RaisePropertyChanged(() => HazardLikelihoodId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -82,6 +100,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HazardseverityDescription = value;
                     RaisePropertyChanged(() => HazardseverityDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -98,6 +117,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HazardSeverityId = value;
                     RaisePropertyChanged(() => HazardSeverityId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -114,6 +134,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReportedDate = value;
                     RaisePropertyChanged(() => ReportedDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -130,6 +151,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HazardNo = value;
                     RaisePropertyChanged(() => HazardNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -146,6 +168,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HazardConsequences = value;
                     RaisePropertyChanged(() => HazardConsequences);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -162,6 +185,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HazardControls = value;
                     RaisePropertyChanged(() => HazardControls);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -178,6 +202,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HazardDescription = value;
                     RaisePropertyChanged(() => HazardDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -194,6 +219,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReportedBy = value;
                     RaisePropertyChanged(() => ReportedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -210,6 +236,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RiskCount = value;
                     RaisePropertyChanged(() => RiskCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -226,6 +253,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RiskAssessmentHazardId = value;
                     RaisePropertyChanged(() => RiskAssessmentHazardId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -242,6 +270,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -258,6 +287,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HazardRiskFactor = value;
                     RaisePropertyChanged(() => HazardRiskFactor);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -274,6 +304,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RiskAssessmentVesselId = value;
                     RaisePropertyChanged(() => RiskAssessmentVesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -290,9 +321,245 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InitialRiskCount = value;
                     RaisePropertyChanged(() => InitialRiskCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
+
+        #region Risk assessment screens
+
+        private int _serialNumber;
+        private bool _isHazardVisible;
+        private bool _isInitialRiskVisible;
+        private KPI? _riskColor;
+        private KPI? _initialRiskColor;
+        private KPI _likelihoodColor;
+        private KPI _severityColor;
+        private string _addedFurtherControlMeasureId;
+        private bool _isControlMeasureMandatory;
+        private FurtherControlMeasureCollectionViewModel _furtherControlMeasuresList;
+        private OperationalManualsCollectionViewModel _operationalManualsList;
+        private SafetyCardsCollectionViewModel _safetyCardsList;
+        private OperationalManualsCollectionViewModel _selectedOperationalManuals;
+        private SafetyCardsCollectionViewModel _selectedSafetyCards;
+
+        /// <summary>
+        /// Raised when a further control measure, manual or card of the hazard changes, so the
+        /// screen can refresh its commands.
+        /// </summary>
+        public event Action ExternalRaiseCommand;
+
+        /// <summary>
+        /// The hazard's number in the list shown.
+        /// </summary>
+        public int SerialNumber
+        {
+            get { return _serialNumber; }
+            set { Set(() => SerialNumber, ref _serialNumber, value); }
+        }
+
+        /// <summary>
+        /// Whether the hazard is in the list shown (active or deactivated hazards).
+        /// </summary>
+        public bool IsHazardVisible
+        {
+            get { return _isHazardVisible; }
+            set { Set(() => IsHazardVisible, ref _isHazardVisible, value); }
+        }
+
+        /// <summary>
+        /// Whether the risk before further control measures is shown.
+        /// </summary>
+        public bool IsInitialRiskVisible
+        {
+            get { return _isInitialRiskVisible; }
+            set { Set(() => IsInitialRiskVisible, ref _isInitialRiskVisible, value); }
+        }
+
+        /// <summary>
+        /// The colour of the risk factor, from its number unless set.
+        /// </summary>
+        public KPI RiskColor
+        {
+            get { return _riskColor ?? MOCHazardDetailViewModel.GetRiskColor(HazardRiskFactor); }
+            set
+            {
+                _riskColor = value;
+                RaisePropertyChanged(() => RiskColor);
+            }
+        }
+
+        /// <summary>
+        /// The colour of the risk before further control measures, from its number unless set.
+        /// </summary>
+        public KPI InitialRiskColor
+        {
+            get { return _initialRiskColor ?? MOCHazardDetailViewModel.GetRiskColor(Entity?.InitialHazardRiskFactor); }
+            set
+            {
+                _initialRiskColor = value;
+                RaisePropertyChanged(() => InitialRiskColor);
+            }
+        }
+
+        public KPI LikelihoodColor
+        {
+            get { return _likelihoodColor; }
+            set { Set(() => LikelihoodColor, ref _likelihoodColor, value); }
+        }
+
+        public KPI SeverityColor
+        {
+            get { return _severityColor; }
+            set { Set(() => SeverityColor, ref _severityColor, value); }
+        }
+
+        /// <summary>
+        /// The number of the further control measure last added.
+        /// </summary>
+        public string AddedFurtherControlMeasureId
+        {
+            get { return _addedFurtherControlMeasureId; }
+            set { Set(() => AddedFurtherControlMeasureId, ref _addedFurtherControlMeasureId, value); }
+        }
+
+        /// <summary>
+        /// The existing control measures must be written: no manual or card is ticked.
+        /// </summary>
+        public bool IsControlMeasureMandatory
+        {
+            get { return _isControlMeasureMandatory; }
+            set { Set(() => IsControlMeasureMandatory, ref _isControlMeasureMandatory, value); }
+        }
+
+        public FurtherControlMeasureCollectionViewModel FurtherControlMeasuresList
+        {
+            get { return _furtherControlMeasuresList; }
+            set { Set(() => FurtherControlMeasuresList, ref _furtherControlMeasuresList, Watch(_furtherControlMeasuresList, value)); }
+        }
+
+        /// <summary>
+        /// The operational manuals that can be linked; the linked ones are ticked.
+        /// </summary>
+        public OperationalManualsCollectionViewModel OperationalManualsList
+        {
+            get { return _operationalManualsList; }
+            set { Set(() => OperationalManualsList, ref _operationalManualsList, Watch(_operationalManualsList, value)); }
+        }
+
+        /// <summary>
+        /// The safety cards that can be linked; the linked ones are ticked.
+        /// </summary>
+        public SafetyCardsCollectionViewModel SafetyCardsList
+        {
+            get { return _safetyCardsList; }
+            set { Set(() => SafetyCardsList, ref _safetyCardsList, Watch(_safetyCardsList, value)); }
+        }
+
+        /// <summary>
+        /// The operational manuals linked to the hazard.
+        /// </summary>
+        public OperationalManualsCollectionViewModel SelectedOperationalManuals
+        {
+            get { return _selectedOperationalManuals; }
+            set { Set(() => SelectedOperationalManuals, ref _selectedOperationalManuals, value); }
+        }
+
+        /// <summary>
+        /// The safety cards linked to the hazard.
+        /// </summary>
+        public SafetyCardsCollectionViewModel SelectedSafetyCards
+        {
+            get { return _selectedSafetyCards; }
+            set { Set(() => SelectedSafetyCards, ref _selectedSafetyCards, value); }
+        }
+
+        /// <summary>
+        /// The existing control measures are required while IsControlMeasureMandatory.
+        /// </summary>
+        public void AddValidation()
+        {
+            AddPropertyValidation(() => HazardControls, () => IsControlMeasureMandatory && string.IsNullOrWhiteSpace(HazardControls) ? "Existing control measures cannot be blank." : string.Empty);
+        }
+
+        public void RemoveValidation()
+        {
+            ValidationRules.Remove(nameof(HazardControls));
+        }
+
+        /// <summary>
+        /// The hazard's linked manuals and cards from its bookmark details, and the manuals and
+        /// cards that can be linked, read from the vessel service with the linked ones ticked.
+        /// </summary>
+        public void InitialiseBookmarks()
+        {
+            var bookmarks = Entity?.VesselHazardBookmarkDetails ?? new System.Collections.Generic.List<VesselBookmarkDetail>();
+            SelectedOperationalManuals = new OperationalManualsCollectionViewModel(NavigationContext);
+            SelectedOperationalManuals.AddRange(bookmarks.Where(x => x.BklType == BookmarkType.OperationalManual.GetKeyValue()).Select(ToBookmark).ToList());
+            SelectedSafetyCards = new SafetyCardsCollectionViewModel(NavigationContext);
+            SelectedSafetyCards.AddRange(bookmarks.Where(x => x.BklType == BookmarkType.SafetyCards.GetKeyValue()).Select(ToBookmark).ToList());
+
+            OperationalManualsList = new OperationalManualsCollectionViewModel(NavigationContext);
+            OperationalManualsList.Refresh();
+            SafetyCardsList = new SafetyCardsCollectionViewModel(NavigationContext);
+            SafetyCardsList.Refresh();
+        }
+
+        private BookmarkDetailViewModel ToBookmark(VesselBookmarkDetail bookmark)
+        {
+            return new BookmarkDetailViewModel(new BookmarkDetail
+            {
+                BklDocumentUrl = bookmark.BklDocumentUrl,
+                BklId = bookmark.BklId,
+                BklNumber = bookmark.BklNumber,
+                BklTitle = bookmark.BklTitle,
+                BklType = bookmark.BklType
+            }, NavigationContext);
+        }
+
+        /// <summary>
+        /// Follows the list's items: a manual or card read into it is ticked when it is linked,
+        /// and a change to any item raises ExternalRaiseCommand.
+        /// </summary>
+        private T Watch<T>(T oldList, T newList) where T : class, INotifyCollectionChanged
+        {
+            if (oldList != null)
+            {
+                oldList.CollectionChanged -= OnListChanged;
+            }
+
+            if (newList != null)
+            {
+                newList.CollectionChanged += OnListChanged;
+            }
+
+            return newList;
+        }
+
+        private void OnListChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (e.NewItems != null)
+            {
+                foreach (var item in e.NewItems.OfType<INotifyPropertyChanged>())
+                {
+                    var bookmark = item as BookmarkDetailViewModel;
+                    if (bookmark != null && sender == _operationalManualsList && _selectedOperationalManuals != null)
+                    {
+                        bookmark.IsOperationalManualChecked = _selectedOperationalManuals.Any(x => x.BklId == bookmark.BklId);
+                    }
+                    else if (bookmark != null && sender == _safetyCardsList && _selectedSafetyCards != null)
+                    {
+                        bookmark.IsSafetyCardsChecked = _selectedSafetyCards.Any(x => x.BklId == bookmark.BklId);
+                    }
+
+                    item.PropertyChanged += (s, a) => ExternalRaiseCommand?.Invoke();
+                }
+            }
+
+            ExternalRaiseCommand?.Invoke();
+        }
+
+        #endregion
 
         #endregion
     }

@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PtrId = value;
                     RaisePropertyChanged(() => PtrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -56,6 +57,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ComponentName = value;
                     RaisePropertyChanged(() => ComponentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -72,6 +74,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PgrId = value;
                     RaisePropertyChanged(() => PgrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -88,6 +91,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Maker = value;
                     RaisePropertyChanged(() => Maker);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -104,6 +108,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Position = value;
                     RaisePropertyChanged(() => Position);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SRC_COY_ID = value;
                     RaisePropertyChanged(() => SRC_COY_ID);
+                    AddConditionalIsDirty();
                 }
             }
         }

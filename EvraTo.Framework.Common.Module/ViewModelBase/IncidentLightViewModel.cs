@@ -43,6 +43,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -59,6 +60,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReportTypeId = value;
                     RaisePropertyChanged(() => ReportTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -75,6 +77,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ClassificationId = value;
                     RaisePropertyChanged(() => ClassificationId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -91,6 +94,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -107,6 +111,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReportDate = value;
                     RaisePropertyChanged(() => ReportDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -123,6 +128,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ImrId = value;
                     RaisePropertyChanged(() => ImrId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -23,6 +23,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        private bool _isVCalloutOpen;
+
+        /// <summary>
+        /// Whether the finding's callout is open.
+        /// </summary>
+        public bool IsVCalloutOpen
+        {
+            get { return _isVCalloutOpen; }
+            set { Set(() => IsVCalloutOpen, ref _isVCalloutOpen, value); }
+        }
+
         /// <summary>
         /// <see cref="InspectionFindingLite.DefId"/>
         /// </summary>
@@ -35,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DefId = value;
                     RaisePropertyChanged(() => DefId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -51,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DateCleared = value;
                     RaisePropertyChanged(() => DateCleared);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -67,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DwoId = value;
                     RaisePropertyChanged(() => DwoId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -83,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -99,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -115,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselReferenceNo = value;
                     RaisePropertyChanged(() => VesselReferenceNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -131,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InspectionId = value;
                     RaisePropertyChanged(() => InspectionId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -147,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -163,6 +182,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Rank = value;
                     RaisePropertyChanged(() => Rank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -179,6 +199,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -195,6 +216,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RiskAssessmentCategoryId = value;
                     RaisePropertyChanged(() => RiskAssessmentCategoryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -211,6 +233,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DateIssued = value;
                     RaisePropertyChanged(() => DateIssued);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -227,6 +250,41 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DateDue = value;
                     RaisePropertyChanged(() => DateDue);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionFindingLite.Order"/>
+        /// </summary>
+        public int Order
+        {
+            get { return Entity != null ? Entity.Order : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Order, value))
+                {
+                    Entity.Order = value;
+                    RaisePropertyChanged(() => Order);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionFindingLite.InspectionReferenceNo"/>
+        /// </summary>
+        public string InspectionReferenceNo
+        {
+            get { return Entity != null ? Entity.InspectionReferenceNo : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InspectionReferenceNo, value))
+                {
+                    Entity.InspectionReferenceNo = value;
+                    RaisePropertyChanged(() => InspectionReferenceNo);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InspectionType = value;
                     RaisePropertyChanged(() => InspectionType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsActiveTemplate = value;
                     RaisePropertyChanged(() => IsActiveTemplate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsExecutiveSummaryRequired = value;
                     RaisePropertyChanged(() => IsExecutiveSummaryRequired);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsGradingScaleApplicable = value;
                     RaisePropertyChanged(() => IsGradingScaleApplicable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsPerformanceIndexApplicable = value;
                     RaisePropertyChanged(() => IsPerformanceIndexApplicable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsRiskRatingApplicable = value;
                     RaisePropertyChanged(() => IsRiskRatingApplicable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SectionDetail = value;
                     RaisePropertyChanged(() => SectionDetail);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -158,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StatusId = value;
                     RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -174,6 +182,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TemplateScaleDetail = value;
                     RaisePropertyChanged(() => TemplateScaleDetail);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -190,6 +199,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TplId = value;
                     RaisePropertyChanged(() => TplId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -206,6 +216,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselTypeMapping = value;
                     RaisePropertyChanged(() => VesselTypeMapping);
+                    AddConditionalIsDirty();
                 }
             }
         }

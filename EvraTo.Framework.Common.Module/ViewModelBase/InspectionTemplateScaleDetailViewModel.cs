@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ScaleFromValue = value;
                     RaisePropertyChanged(() => ScaleFromValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ScaleToValue = value;
                     RaisePropertyChanged(() => ScaleToValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IALGradingScaleType = value;
                     RaisePropertyChanged(() => IALGradingScaleType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ScaleValue = value;
                     RaisePropertyChanged(() => ScaleValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -124,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ScaleSequence = value;
                     RaisePropertyChanged(() => ScaleSequence);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -140,6 +146,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ColorId = value;
                     RaisePropertyChanged(() => ColorId);
+                    AddConditionalIsDirty();
                 }
             }
         }

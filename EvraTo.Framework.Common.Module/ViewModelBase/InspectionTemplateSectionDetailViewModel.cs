@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChildSections = value;
                     RaisePropertyChanged(() => ChildSections);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IalIdConductInspection = value;
                     RaisePropertyChanged(() => IalIdConductInspection);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SecId = value;
                     RaisePropertyChanged(() => SecId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ConductInspectionDescription = value;
                     RaisePropertyChanged(() => ConductInspectionDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StandardScale = value;
                     RaisePropertyChanged(() => StandardScale);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SecIdParent = value;
                     RaisePropertyChanged(() => SecIdParent);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SectionName = value;
                     RaisePropertyChanged(() => SectionName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -158,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -174,6 +182,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PgrId = value;
                     RaisePropertyChanged(() => PgrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -190,6 +199,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IalIdProfile = value;
                     RaisePropertyChanged(() => IalIdProfile);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -206,6 +216,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SectionCode = value;
                     RaisePropertyChanged(() => SectionCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -222,6 +233,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SectionSequenceNumber = value;
                     RaisePropertyChanged(() => SectionSequenceNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -238,6 +250,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SectionDescription = value;
                     RaisePropertyChanged(() => SectionDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -254,6 +267,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsChaperReferenceRequired = value;
                     RaisePropertyChanged(() => IsChaperReferenceRequired);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -270,6 +284,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsUserDefinedSubSection = value;
                     RaisePropertyChanged(() => IsUserDefinedSubSection);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -286,6 +301,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InspectionInterval = value;
                     RaisePropertyChanged(() => InspectionInterval);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -302,6 +318,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SyaId = value;
                     RaisePropertyChanged(() => SyaId);
+                    AddConditionalIsDirty();
                 }
             }
         }

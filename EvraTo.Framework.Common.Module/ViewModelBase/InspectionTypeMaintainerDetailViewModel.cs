@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VrpId = value;
                     RaisePropertyChanged(() => VrpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +59,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NewVrpId = value;
                     RaisePropertyChanged(() => NewVrpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsApplicableForAllRoles = value;
                     RaisePropertyChanged(() => IsApplicableForAllRoles);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +93,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DefIntervalUnit = value;
                     RaisePropertyChanged(() => DefIntervalUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -106,6 +110,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InitialIntervalUnit = value;
                     RaisePropertyChanged(() => InitialIntervalUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -122,6 +127,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsApplicableForAllRanks = value;
                     RaisePropertyChanged(() => IsApplicableForAllRanks);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -138,6 +144,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VrpApplicableFor = value;
                     RaisePropertyChanged(() => VrpApplicableFor);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -154,6 +161,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IalIdInspectionRequiredDateType = value;
                     RaisePropertyChanged(() => IalIdInspectionRequiredDateType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -170,6 +178,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsRequiredNextDueDate = value;
                     RaisePropertyChanged(() => IsRequiredNextDueDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -186,6 +195,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ApplicableForId = value;
                     RaisePropertyChanged(() => ApplicableForId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -202,6 +212,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CategoryId = value;
                     RaisePropertyChanged(() => CategoryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -218,6 +229,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TypeId = value;
                     RaisePropertyChanged(() => TypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -234,6 +246,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DefaultInterval = value;
                     RaisePropertyChanged(() => DefaultInterval);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -250,6 +263,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IntervalMonths = value;
                     RaisePropertyChanged(() => IntervalMonths);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -266,6 +280,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsNextDueDateEditable = value;
                     RaisePropertyChanged(() => IsNextDueDateEditable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -282,6 +297,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ConductByOfficeOrThirdParty = value;
                     RaisePropertyChanged(() => ConductByOfficeOrThirdParty);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -298,6 +314,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ApplicableForShipStaff = value;
                     RaisePropertyChanged(() => ApplicableForShipStaff);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SettlementRequestId = value;
                     RaisePropertyChanged(() => SettlementRequestId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SessionId = value;
                     RaisePropertyChanged(() => SessionId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SettlementDate = value;
                     RaisePropertyChanged(() => SettlementDate);
+                    AddConditionalIsDirty();
                 }
             }
         }

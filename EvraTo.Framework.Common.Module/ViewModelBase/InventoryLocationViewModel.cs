@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PltId = value;
                     RaisePropertyChanged(() => PltId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LocationName = value;
                     RaisePropertyChanged(() => LocationName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Quantity = value;
                     RaisePropertyChanged(() => Quantity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VivId = value;
                     RaisePropertyChanged(() => VivId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BatchId = value;
                     RaisePropertyChanged(() => BatchId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BatchProcessStatusId = value;
                     RaisePropertyChanged(() => BatchProcessStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BatchProcessPaymentBankName = value;
                     RaisePropertyChanged(() => BatchProcessPaymentBankName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BatchProcessPaymentType = value;
                     RaisePropertyChanged(() => BatchProcessPaymentType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BatchCreationTime = value;
                     RaisePropertyChanged(() => BatchCreationTime);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BatchStatus = value;
                     RaisePropertyChanged(() => BatchStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BatchProcessRequestedBy = value;
                     RaisePropertyChanged(() => BatchProcessRequestedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BatchProcessFailedReason = value;
                     RaisePropertyChanged(() => BatchProcessFailedReason);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SequenceNo = value;
                     RaisePropertyChanged(() => SequenceNo);
+                    AddConditionalIsDirty();
                 }
             }
         }

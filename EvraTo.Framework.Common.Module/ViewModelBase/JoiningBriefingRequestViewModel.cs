@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReviewedById = value;
                     RaisePropertyChanged(() => ReviewedById);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +59,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsVCMSDiscussed = value;
                     RaisePropertyChanged(() => IsVCMSDiscussed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +93,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsAddedByOffice = value;
                     RaisePropertyChanged(() => IsAddedByOffice);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -106,6 +110,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BriefingTypeId = value;
                     RaisePropertyChanged(() => BriefingTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -122,6 +127,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BriefingAttendanceType = value;
                     RaisePropertyChanged(() => BriefingAttendanceType);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -43,6 +43,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierAgentCmpId = value;
                     RaisePropertyChanged(() => SupplierAgentCmpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -59,6 +60,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierAgentCompanyName = value;
                     RaisePropertyChanged(() => SupplierAgentCompanyName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -75,6 +77,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LandedWithAgentCmpId = value;
                     RaisePropertyChanged(() => LandedWithAgentCmpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -91,6 +94,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ForwardingAgentCmpId = value;
                     RaisePropertyChanged(() => ForwardingAgentCmpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -107,6 +111,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LandedWithAgentCompanyName = value;
                     RaisePropertyChanged(() => LandedWithAgentCompanyName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -123,6 +128,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ForwardingAgentCompanyName = value;
                     RaisePropertyChanged(() => ForwardingAgentCompanyName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -139,6 +145,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -155,6 +162,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LfdId = value;
                     RaisePropertyChanged(() => LfdId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -171,6 +179,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MlaIdLandingType = value;
                     RaisePropertyChanged(() => MlaIdLandingType);
+                    AddConditionalIsDirty();
                 }
             }
         }

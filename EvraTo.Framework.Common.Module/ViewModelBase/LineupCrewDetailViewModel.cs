@@ -35,6 +35,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -51,6 +52,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewServiceId = value;
                     RaisePropertyChanged(() => CrewServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -67,6 +69,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelId = value;
                     RaisePropertyChanged(() => TravelId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -83,6 +86,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverTravelProvider = value;
                     RaisePropertyChanged(() => RelieverTravelProvider);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -99,6 +103,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnboardTravelProvider = value;
                     RaisePropertyChanged(() => OnboardTravelProvider);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -115,6 +120,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewSignOn = value;
                     RaisePropertyChanged(() => CrewSignOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -131,6 +137,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewFirstName = value;
                     RaisePropertyChanged(() => CrewFirstName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -147,6 +154,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewLastName = value;
                     RaisePropertyChanged(() => CrewLastName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -163,6 +171,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LineupId = value;
                     RaisePropertyChanged(() => LineupId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -179,6 +188,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverChecklistId = value;
                     RaisePropertyChanged(() => RelieverChecklistId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -195,6 +205,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverTravelStatusId = value;
                     RaisePropertyChanged(() => RelieverTravelStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -211,6 +222,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnboardTravelStatusId = value;
                     RaisePropertyChanged(() => OnboardTravelStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -227,6 +239,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewDueRelief = value;
                     RaisePropertyChanged(() => CrewDueRelief);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -243,6 +256,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractDays = value;
                     RaisePropertyChanged(() => ContractDays);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -259,6 +273,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -275,6 +290,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLengthUnits = value;
                     RaisePropertyChanged(() => ContractLengthUnits);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -291,6 +307,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlanningStatusId = value;
                     RaisePropertyChanged(() => PlanningStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VmaId = value;
                     RaisePropertyChanged(() => VmaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DefectId = value;
                     RaisePropertyChanged(() => DefectId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SourceId = value;
                     RaisePropertyChanged(() => SourceId);
+                    AddConditionalIsDirty();
                 }
             }
         }

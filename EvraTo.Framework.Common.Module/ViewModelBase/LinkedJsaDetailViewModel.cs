@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.JsaId = value;
                     RaisePropertyChanged(() => JsaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -50,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ProposedStartDate = value;
                     RaisePropertyChanged(() => ProposedStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -66,6 +68,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EstimatedEndDate = value;
                     RaisePropertyChanged(() => EstimatedEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -82,6 +85,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VmaId = value;
                     RaisePropertyChanged(() => VmaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -98,6 +102,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LinkedEPermits = value;
                     RaisePropertyChanged(() => LinkedEPermits);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -114,6 +119,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SourceId = value;
                     RaisePropertyChanged(() => SourceId);
+                    AddConditionalIsDirty();
                 }
             }
         }

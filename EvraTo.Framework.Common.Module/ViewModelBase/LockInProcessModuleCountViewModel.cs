@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountsPayableLockedCount = value;
                     RaisePropertyChanged(() => AccountsPayableLockedCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountsReceivableLockedCount = value;
                     RaisePropertyChanged(() => AccountsReceivableLockedCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GeneralLedgerLockedCount = value;
                     RaisePropertyChanged(() => GeneralLedgerLockedCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OtherInvoiceAccrualsLockedCount = value;
                     RaisePropertyChanged(() => OtherInvoiceAccrualsLockedCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PoOrdersAndInvoiceAccrualsLockedCount = value;
                     RaisePropertyChanged(() => PoOrdersAndInvoiceAccrualsLockedCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SalesInvoiceLockedCount = value;
                     RaisePropertyChanged(() => SalesInvoiceLockedCount);
+                    AddConditionalIsDirty();
                 }
             }
         }

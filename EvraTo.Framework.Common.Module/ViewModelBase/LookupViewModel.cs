@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Identifier = value;
                     RaisePropertyChanged(() => Identifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LongDescription = value;
                     RaisePropertyChanged(() => LongDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LookupCode = value;
                     RaisePropertyChanged(() => LookupCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="Lookup.IsAccessible"/>
+        /// </summary>
+        public bool IsAccessible
+        {
+            get { return Entity != null ? Entity.IsAccessible : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAccessible, value))
+                {
+                    Entity.IsAccessible = value;
+                    RaisePropertyChanged(() => IsAccessible);
+                    AddConditionalIsDirty();
                 }
             }
         }

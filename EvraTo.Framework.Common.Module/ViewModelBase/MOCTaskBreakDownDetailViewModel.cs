@@ -103,6 +103,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MtdId = value;
                     RaisePropertyChanged(() => MtdId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -120,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ModId = value;
                     RaisePropertyChanged(() => ModId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -137,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MtdIdParent = value;
                     RaisePropertyChanged(() => MtdIdParent);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -154,6 +157,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskSequenceNumber = value;
                     RaisePropertyChanged(() => TaskSequenceNumber);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -171,6 +175,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskOrderSequence = value;
                     RaisePropertyChanged(() => TaskOrderSequence);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -188,6 +193,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskDescription = value;
                     RaisePropertyChanged(() => TaskDescription);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -205,6 +211,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartDateTime = value;
                     RaisePropertyChanged(() => StartDateTime);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -222,6 +229,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EstCompletionDateTime = value;
                     RaisePropertyChanged(() => EstCompletionDateTime);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -239,6 +247,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StaffTypeId = value;
                     RaisePropertyChanged(() => StaffTypeId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -256,6 +265,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StaffType = value;
                     RaisePropertyChanged(() => StaffType);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -273,6 +283,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -290,6 +301,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TempCrewId = value;
                     RaisePropertyChanged(() => TempCrewId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -307,6 +319,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewForeName = value;
                     RaisePropertyChanged(() => CrewForeName);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -324,6 +337,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewLastName = value;
                     RaisePropertyChanged(() => CrewLastName);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -341,6 +355,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -358,6 +373,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Rank = value;
                     RaisePropertyChanged(() => Rank);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -375,6 +391,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Forename = value;
                     RaisePropertyChanged(() => Forename);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -392,6 +409,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Surname = value;
                     RaisePropertyChanged(() => Surname);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -409,6 +427,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompanyName = value;
                     RaisePropertyChanged(() => CompanyName);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -426,6 +445,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ThirdPartyRankDescription = value;
                     RaisePropertyChanged(() => ThirdPartyRankDescription);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -443,6 +463,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VrtId = value;
                     RaisePropertyChanged(() => VrtId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -460,6 +481,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VrtDescription = value;
                     RaisePropertyChanged(() => VrtDescription);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -477,6 +499,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RoleId = value;
                     RaisePropertyChanged(() => RoleId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -494,6 +517,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RoleName = value;
                     RaisePropertyChanged(() => RoleName);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -511,6 +535,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepId = value;
                     RaisePropertyChanged(() => DepId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -528,6 +553,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepName = value;
                     RaisePropertyChanged(() => DepName);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -545,6 +571,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UserIdResponsibility = value;
                     RaisePropertyChanged(() => UserIdResponsibility);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -562,6 +589,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Comment = value;
                     RaisePropertyChanged(() => Comment);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -579,6 +607,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CommentDetail = value;
                     RaisePropertyChanged(() => CommentDetail);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -596,6 +625,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttachmentCount = value;
                     RaisePropertyChanged(() => AttachmentCount);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -613,6 +643,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RowIdentifier = value;
                     RaisePropertyChanged(() => RowIdentifier);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -630,6 +661,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StatusId = value;
                     RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -647,6 +679,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MakerId = value;
                     RaisePropertyChanged(() => MakerId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierId = value;
                     RaisePropertyChanged(() => SupplierId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -55,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ModId = value;
                     RaisePropertyChanged(() => ModId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -71,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -87,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StatusId = value;
                     RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -103,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MocStatusEnum = value;
                     RaisePropertyChanged(() => MocStatusEnum);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -119,6 +123,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Type = value;
                     RaisePropertyChanged(() => Type);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -135,6 +140,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RiskFactor = value;
                     RaisePropertyChanged(() => RiskFactor);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -151,6 +157,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RiskFactorDescription = value;
                     RaisePropertyChanged(() => RiskFactorDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -167,6 +174,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ClosedRemark = value;
                     RaisePropertyChanged(() => ClosedRemark);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -183,6 +191,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HasRescheduleWorkOrderViaMocLinked = value;
                     RaisePropertyChanged(() => HasRescheduleWorkOrderViaMocLinked);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -199,6 +208,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsMOCReopen = value;
                     RaisePropertyChanged(() => IsMOCReopen);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -215,6 +225,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReopenComment = value;
                     RaisePropertyChanged(() => ReopenComment);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -231,6 +242,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsMOCRejected = value;
                     RaisePropertyChanged(() => IsMOCRejected);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -247,6 +259,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RejectedComment = value;
                     RaisePropertyChanged(() => RejectedComment);
+                    AddConditionalIsDirty();
                 }
             }
         }

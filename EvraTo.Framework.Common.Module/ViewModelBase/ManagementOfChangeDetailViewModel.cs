@@ -48,6 +48,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ModId = value;
                     RaisePropertyChanged(() => ModId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +65,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +82,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -96,6 +99,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskBreakdownList = value;
                     RaisePropertyChanged(() => TaskBreakdownList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -112,6 +116,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MoaIdType = value;
                     RaisePropertyChanged(() => MoaIdType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -128,6 +133,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StatusId = value;
                     RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -144,6 +150,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PreviousModId = value;
                     RaisePropertyChanged(() => PreviousModId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -160,6 +167,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RequestDate = value;
                     RaisePropertyChanged(() => RequestDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -176,6 +184,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCopyRA = value;
                     RaisePropertyChanged(() => IsCopyRA);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -192,6 +201,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InitiatedBy = value;
                     RaisePropertyChanged(() => InitiatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -208,6 +218,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParentModId = value;
                     RaisePropertyChanged(() => ParentModId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -224,6 +235,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ObjectOfChange = value;
                     RaisePropertyChanged(() => ObjectOfChange);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -240,6 +252,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DetailsOfChange = value;
                     RaisePropertyChanged(() => DetailsOfChange);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -256,6 +269,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CategoryId = value;
                     RaisePropertyChanged(() => CategoryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -272,6 +286,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReasonForChange = value;
                     RaisePropertyChanged(() => ReasonForChange);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -288,6 +303,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NameOfChange = value;
                     RaisePropertyChanged(() => NameOfChange);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -304,6 +320,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NextReviewDate = value;
                     RaisePropertyChanged(() => NextReviewDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -320,6 +337,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsTemporary = value;
                     RaisePropertyChanged(() => IsTemporary);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -336,6 +354,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EstCostCurr = value;
                     RaisePropertyChanged(() => EstCostCurr);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -352,6 +371,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ProposedStartDate = value;
                     RaisePropertyChanged(() => ProposedStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }

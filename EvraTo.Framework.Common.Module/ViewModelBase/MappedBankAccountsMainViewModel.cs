@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountCompanyId = value;
                     RaisePropertyChanged(() => AccountCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CurrencyId = value;
                     RaisePropertyChanged(() => CurrencyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartDescription = value;
                     RaisePropertyChanged(() => ChartDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }

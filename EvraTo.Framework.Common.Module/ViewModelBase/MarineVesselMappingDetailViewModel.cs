@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CopyFromVessel = value;
                     RaisePropertyChanged(() => CopyFromVessel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EstEnd = value;
                     RaisePropertyChanged(() => EstEnd);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EstStart = value;
                     RaisePropertyChanged(() => EstStart);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SourceId = value;
                     RaisePropertyChanged(() => SourceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TreeNodeMappingList = value;
                     RaisePropertyChanged(() => TreeNodeMappingList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselMappingList = value;
                     RaisePropertyChanged(() => VesselMappingList);
+                    AddConditionalIsDirty();
                 }
             }
         }

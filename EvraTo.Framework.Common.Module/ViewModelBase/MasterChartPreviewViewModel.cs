@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartHeaderId = value;
                     RaisePropertyChanged(() => ChartHeaderId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyType = value;
                     RaisePropertyChanged(() => CoyType);
+                    AddConditionalIsDirty();
                 }
             }
         }

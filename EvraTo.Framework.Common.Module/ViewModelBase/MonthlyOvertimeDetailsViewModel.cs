@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OvertimeHoursCount = value;
                     RaisePropertyChanged(() => OvertimeHoursCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransactionMonth = value;
                     RaisePropertyChanged(() => TransactionMonth);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransactionYear = value;
                     RaisePropertyChanged(() => TransactionYear);
+                    AddConditionalIsDirty();
                 }
             }
         }

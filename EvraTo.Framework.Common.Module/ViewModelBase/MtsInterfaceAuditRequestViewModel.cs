@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InvFromDate = value;
                     RaisePropertyChanged(() => InvFromDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InvToDate = value;
                     RaisePropertyChanged(() => InvToDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PostingEntity = value;
                     RaisePropertyChanged(() => PostingEntity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InvoiceNo = value;
                     RaisePropertyChanged(() => InvoiceNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -105,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PostingAccount = value;
                     RaisePropertyChanged(() => PostingAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -121,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CusSuppEntity = value;
                     RaisePropertyChanged(() => CusSuppEntity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -137,6 +143,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CusSuppAccount = value;
                     RaisePropertyChanged(() => CusSuppAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }

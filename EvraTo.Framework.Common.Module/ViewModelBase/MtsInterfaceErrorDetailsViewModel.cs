@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CusSupAccountValid = value;
                     RaisePropertyChanged(() => CusSupAccountValid);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CusSupEntityErrorNo = value;
                     RaisePropertyChanged(() => CusSupEntityErrorNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CusSupEntityValid = value;
                     RaisePropertyChanged(() => CusSupEntityValid);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CusSupp = value;
                     RaisePropertyChanged(() => CusSupp);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -105,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CusSuppAccount = value;
                     RaisePropertyChanged(() => CusSuppAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -121,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InvoiceNo = value;
                     RaisePropertyChanged(() => InvoiceNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -137,6 +143,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PostingAccount = value;
                     RaisePropertyChanged(() => PostingAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -153,6 +160,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PostingAccountValid = value;
                     RaisePropertyChanged(() => PostingAccountValid);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -169,6 +177,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PostingEntity = value;
                     RaisePropertyChanged(() => PostingEntity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -185,6 +194,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PostingEntityValid = value;
                     RaisePropertyChanged(() => PostingEntityValid);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -201,6 +211,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RowId = value;
                     RaisePropertyChanged(() => RowId);
+                    AddConditionalIsDirty();
                 }
             }
         }

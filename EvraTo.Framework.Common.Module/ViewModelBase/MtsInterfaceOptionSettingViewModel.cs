@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux7Prefix1 = value;
                     RaisePropertyChanged(() => Aux7Prefix1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux7Prefix2 = value;
                     RaisePropertyChanged(() => Aux7Prefix2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux7Prefix3 = value;
                     RaisePropertyChanged(() => Aux7Prefix3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux7Prefix4 = value;
                     RaisePropertyChanged(() => Aux7Prefix4);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux7PrefixValue1 = value;
                     RaisePropertyChanged(() => Aux7PrefixValue1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -124,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux7PrefixValue2 = value;
                     RaisePropertyChanged(() => Aux7PrefixValue2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -140,6 +146,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux7PrefixValue3 = value;
                     RaisePropertyChanged(() => Aux7PrefixValue3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -156,6 +163,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux7PrefixValue4 = value;
                     RaisePropertyChanged(() => Aux7PrefixValue4);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -172,6 +180,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux8GroupServiceValue = value;
                     RaisePropertyChanged(() => Aux8GroupServiceValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -188,6 +197,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux8GroupValue = value;
                     RaisePropertyChanged(() => Aux8GroupValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -204,6 +214,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux8ManagedVesselValue = value;
                     RaisePropertyChanged(() => Aux8ManagedVesselValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -220,6 +231,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux8ThirdPartyValue = value;
                     RaisePropertyChanged(() => Aux8ThirdPartyValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -236,6 +248,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -252,6 +265,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DbName = value;
                     RaisePropertyChanged(() => DbName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -268,6 +282,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DbServer = value;
                     RaisePropertyChanged(() => DbServer);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -284,6 +299,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PDFFolder = value;
                     RaisePropertyChanged(() => PDFFolder);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -300,6 +316,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RechargeDefaultAccId = value;
                     RaisePropertyChanged(() => RechargeDefaultAccId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -316,6 +333,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RechargeInhOrigin = value;
                     RaisePropertyChanged(() => RechargeInhOrigin);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -332,6 +350,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RechargeInhSource = value;
                     RaisePropertyChanged(() => RechargeInhSource);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -348,6 +367,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RechargeInhStatus = value;
                     RaisePropertyChanged(() => RechargeInhStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -364,6 +384,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SalesCustomerAccount = value;
                     RaisePropertyChanged(() => SalesCustomerAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -380,6 +401,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SalesDueDate = value;
                     RaisePropertyChanged(() => SalesDueDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -396,6 +418,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SalesInhOrigin = value;
                     RaisePropertyChanged(() => SalesInhOrigin);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -412,6 +435,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SalesInhStatus = value;
                     RaisePropertyChanged(() => SalesInhStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -428,6 +452,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SalesPostingAccount = value;
                     RaisePropertyChanged(() => SalesPostingAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -444,6 +469,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SalesVatEUR = value;
                     RaisePropertyChanged(() => SalesVatEUR);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -460,6 +486,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SalesVatNOK = value;
                     RaisePropertyChanged(() => SalesVatNOK);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -476,6 +503,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SalesVatNominal = value;
                     RaisePropertyChanged(() => SalesVatNominal);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -492,6 +520,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SalesVatUSD = value;
                     RaisePropertyChanged(() => SalesVatUSD);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -508,6 +537,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupdocumentsSuffixCAT = value;
                     RaisePropertyChanged(() => SupdocumentsSuffixCAT);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -524,6 +554,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupdocumentsSuffixCBM = value;
                     RaisePropertyChanged(() => SupdocumentsSuffixCBM);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -540,6 +571,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupdocumentsSuffixSCM = value;
                     RaisePropertyChanged(() => SupdocumentsSuffixSCM);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -556,6 +588,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupdocumentsSuffixTIME = value;
                     RaisePropertyChanged(() => SupdocumentsSuffixTIME);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AssignmentDetail = value;
                     RaisePropertyChanged(() => AssignmentDetail);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewFirstName = value;
                     RaisePropertyChanged(() => CrewFirstName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewLastName = value;
                     RaisePropertyChanged(() => CrewLastName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewNanExpiryDate = value;
                     RaisePropertyChanged(() => CrewNanExpiryDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NationalityCode = value;
                     RaisePropertyChanged(() => NationalityCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RejectReasonDescription = value;
                     RaisePropertyChanged(() => RejectReasonDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -141,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RejectionNote = value;
                     RaisePropertyChanged(() => RejectionNote);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -157,6 +164,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Status = value;
                     RaisePropertyChanged(() => Status);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PhwWindForce = value;
                     RaisePropertyChanged(() => PhwWindForce);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PhwWindSpeed = value;
                     RaisePropertyChanged(() => PhwWindSpeed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PhwRecordedFrom = value;
                     RaisePropertyChanged(() => PhwRecordedFrom);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PhwRecordedAt = value;
                     RaisePropertyChanged(() => PhwRecordedAt);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -97,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WindSpeedChanged = value;
                     RaisePropertyChanged(() => WindSpeedChanged);
+                    AddConditionalIsDirty();
                 }
             }
         }

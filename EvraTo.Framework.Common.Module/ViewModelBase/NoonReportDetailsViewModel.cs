@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CounterRollover = value;
                     RaisePropertyChanged(() => CounterRollover);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FuelCorrectionDetails = value;
                     RaisePropertyChanged(() => FuelCorrectionDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FuelRob = value;
                     RaisePropertyChanged(() => FuelRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDataCorrected = value;
                     RaisePropertyChanged(() => IsDataCorrected);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NoonComments = value;
                     RaisePropertyChanged(() => NoonComments);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NoonReportConsumptionCapacityRob = value;
                     RaisePropertyChanged(() => NoonReportConsumptionCapacityRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NoonReportFreshWaterLubeOil = value;
                     RaisePropertyChanged(() => NoonReportFreshWaterLubeOil);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -158,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NoonReportFuelROBList = value;
                     RaisePropertyChanged(() => NoonReportFuelROBList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -174,6 +182,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NoonReportNvaigation = value;
                     RaisePropertyChanged(() => NoonReportNvaigation);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -190,6 +199,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NoonReportSlipAndPowerOutput = value;
                     RaisePropertyChanged(() => NoonReportSlipAndPowerOutput);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -206,6 +216,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NoonReportVesselDraft = value;
                     RaisePropertyChanged(() => NoonReportVesselDraft);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -222,6 +233,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NoonReportWeather = value;
                     RaisePropertyChanged(() => NoonReportWeather);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -238,6 +250,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NoonSynopsis = value;
                     RaisePropertyChanged(() => NoonSynopsis);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -254,6 +267,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SPAIsIncompleteEvent = value;
                     RaisePropertyChanged(() => SPAIsIncompleteEvent);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -270,6 +284,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SeaPassageBreaks = value;
                     RaisePropertyChanged(() => SeaPassageBreaks);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -286,6 +301,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaId = value;
                     RaisePropertyChanged(() => SpaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -302,6 +318,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotRev1 = value;
                     RaisePropertyChanged(() => TotRev1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -318,6 +335,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotRev2 = value;
                     RaisePropertyChanged(() => TotRev2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -334,6 +352,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoyageRunningHourList = value;
                     RaisePropertyChanged(() => VoyageRunningHourList);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BreakTime = value;
                     RaisePropertyChanged(() => BreakTime);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BreakTimeD = value;
                     RaisePropertyChanged(() => BreakTimeD);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Course = value;
                     RaisePropertyChanged(() => Course);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Date = value;
                     RaisePropertyChanged(() => Date);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DisToGr = value;
                     RaisePropertyChanged(() => DisToGr);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DistGo = value;
                     RaisePropertyChanged(() => DistGo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -141,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DistLog = value;
                     RaisePropertyChanged(() => DistLog);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -157,6 +164,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DistanceByEngine = value;
                     RaisePropertyChanged(() => DistanceByEngine);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -173,6 +181,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EtaDate = value;
                     RaisePropertyChanged(() => EtaDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -189,6 +198,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -205,6 +215,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Lat1 = value;
                     RaisePropertyChanged(() => Lat1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -221,6 +232,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Lat2 = value;
                     RaisePropertyChanged(() => Lat2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -237,6 +249,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Lat3 = value;
                     RaisePropertyChanged(() => Lat3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -253,6 +266,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Long1 = value;
                     RaisePropertyChanged(() => Long1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -269,6 +283,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Long2 = value;
                     RaisePropertyChanged(() => Long2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -285,6 +300,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Long3 = value;
                     RaisePropertyChanged(() => Long3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -301,6 +317,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NewShipTime = value;
                     RaisePropertyChanged(() => NewShipTime);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -317,6 +334,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlaId = value;
                     RaisePropertyChanged(() => PlaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -333,6 +351,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosId = value;
                     RaisePropertyChanged(() => PosId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -349,6 +368,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ShipTime = value;
                     RaisePropertyChanged(() => ShipTime);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -365,6 +385,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaComment = value;
                     RaisePropertyChanged(() => SpaComment);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -381,6 +402,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaDesc = value;
                     RaisePropertyChanged(() => SpaDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -397,6 +419,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaFuelChangeOverEndDateTime = value;
                     RaisePropertyChanged(() => SpaFuelChangeOverEndDateTime);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -413,6 +436,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaFuelChangeOverStartDateTime = value;
                     RaisePropertyChanged(() => SpaFuelChangeOverStartDateTime);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -429,6 +453,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaId = value;
                     RaisePropertyChanged(() => SpaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -445,6 +470,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaNewLat1 = value;
                     RaisePropertyChanged(() => SpaNewLat1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -461,6 +487,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaNewLat2 = value;
                     RaisePropertyChanged(() => SpaNewLat2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -477,6 +504,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaNewLong1 = value;
                     RaisePropertyChanged(() => SpaNewLong1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -493,6 +521,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaNewLong2 = value;
                     RaisePropertyChanged(() => SpaNewLong2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -509,6 +538,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaReferenceId = value;
                     RaisePropertyChanged(() => SpaReferenceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -525,6 +555,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Speed = value;
                     RaisePropertyChanged(() => Speed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -541,6 +572,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpeedOverGround = value;
                     RaisePropertyChanged(() => SpeedOverGround);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -557,6 +589,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SteamD = value;
                     RaisePropertyChanged(() => SteamD);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -573,6 +606,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SteamTime = value;
                     RaisePropertyChanged(() => SteamTime);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -589,6 +623,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TimeZoneClock = value;
                     RaisePropertyChanged(() => TimeZoneClock);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -605,6 +640,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CounterRollover = value;
                     RaisePropertyChanged(() => CounterRollover);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -56,6 +57,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CounterRolloverAt = value;
                     RaisePropertyChanged(() => CounterRolloverAt);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -72,6 +74,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotRev2 = value;
                     RaisePropertyChanged(() => TotRev2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -88,6 +91,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TrueSlip = value;
                     RaisePropertyChanged(() => TrueSlip);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -104,6 +108,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ObsSlip = value;
                     RaisePropertyChanged(() => ObsSlip);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -120,6 +125,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Rpm = value;
                     RaisePropertyChanged(() => Rpm);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -136,6 +142,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PowerOutputMe = value;
                     RaisePropertyChanged(() => PowerOutputMe);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -152,6 +159,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PowerOutputDieselEng = value;
                     RaisePropertyChanged(() => PowerOutputDieselEng);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -168,6 +176,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PowerOutputTurbGen = value;
                     RaisePropertyChanged(() => PowerOutputTurbGen);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -184,6 +193,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PowerOutputShaftGen = value;
                     RaisePropertyChanged(() => PowerOutputShaftGen);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -200,6 +210,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesCountFit = value;
                     RaisePropertyChanged(() => VesCountFit);
+                    AddConditionalIsDirty();
                 }
             }
         }

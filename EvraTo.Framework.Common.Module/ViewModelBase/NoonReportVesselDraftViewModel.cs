@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlaId = value;
                     RaisePropertyChanged(() => PlaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -56,6 +57,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaDrftFwdD = value;
                     RaisePropertyChanged(() => SpaDrftFwdD);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -72,6 +74,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaDraftMidD = value;
                     RaisePropertyChanged(() => SpaDraftMidD);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -88,6 +91,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaDrftAftD = value;
                     RaisePropertyChanged(() => SpaDrftAftD);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -104,6 +108,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaDraftMeanD = value;
                     RaisePropertyChanged(() => SpaDraftMeanD);
+                    AddConditionalIsDirty();
                 }
             }
         }

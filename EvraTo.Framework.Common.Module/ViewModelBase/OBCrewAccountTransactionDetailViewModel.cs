@@ -50,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ObaId = value;
                     RaisePropertyChanged(() => ObaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -66,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwId = value;
                     RaisePropertyChanged(() => CrwId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -82,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransactionDate = value;
                     RaisePropertyChanged(() => TransactionDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -98,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountTypeId = value;
                     RaisePropertyChanged(() => AccountTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -114,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransactionTypeId = value;
                     RaisePropertyChanged(() => TransactionTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -130,6 +135,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransactionTypeDescription = value;
                     RaisePropertyChanged(() => TransactionTypeDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -146,6 +152,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransactionDetails = value;
                     RaisePropertyChanged(() => TransactionDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -162,6 +169,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DebitAmount = value;
                     RaisePropertyChanged(() => DebitAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -178,6 +186,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CreditAmount = value;
                     RaisePropertyChanged(() => CreditAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -194,6 +203,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountCurId = value;
                     RaisePropertyChanged(() => AccountCurId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -210,6 +220,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsTransactionInterlinkedWithOtherAccount = value;
                     RaisePropertyChanged(() => IsTransactionInterlinkedWithOtherAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -226,6 +237,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsMappedToPayrollClient = value;
                     RaisePropertyChanged(() => IsMappedToPayrollClient);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -242,6 +254,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MappingTransactionTypeId = value;
                     RaisePropertyChanged(() => MappingTransactionTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -694,6 +694,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BasicWageConverted = value;
                     RaisePropertyChanged(() => BasicWageConverted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -710,6 +711,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BasicWageCurrency = value;
                     RaisePropertyChanged(() => BasicWageCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -726,6 +728,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountPriority = value;
                     RaisePropertyChanged(() => AccountPriority);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountCurrency = value;
                     RaisePropertyChanged(() => AccountCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountNumber = value;
                     RaisePropertyChanged(() => AccountNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AlloteeName = value;
                     RaisePropertyChanged(() => AlloteeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AllotmentId = value;
                     RaisePropertyChanged(() => AllotmentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Amount = value;
                     RaisePropertyChanged(() => Amount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankAddress = value;
                     RaisePropertyChanged(() => BankAddress);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankBranch = value;
                     RaisePropertyChanged(() => BankBranch);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -158,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankCity = value;
                     RaisePropertyChanged(() => BankCity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -174,6 +182,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankIBANCode = value;
                     RaisePropertyChanged(() => BankIBANCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -190,6 +199,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankId = value;
                     RaisePropertyChanged(() => BankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -206,6 +216,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankName = value;
                     RaisePropertyChanged(() => BankName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -222,6 +233,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankPostalCode = value;
                     RaisePropertyChanged(() => BankPostalCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -238,6 +250,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankShortCode = value;
                     RaisePropertyChanged(() => BankShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -254,6 +267,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CorrespondentInstructions = value;
                     RaisePropertyChanged(() => CorrespondentInstructions);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -270,6 +284,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Country = value;
                     RaisePropertyChanged(() => Country);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -286,6 +301,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CountryId = value;
                     RaisePropertyChanged(() => CountryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -302,6 +318,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -318,6 +335,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewNOKId = value;
                     RaisePropertyChanged(() => CrewNOKId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -334,6 +352,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CurrencyCode = value;
                     RaisePropertyChanged(() => CurrencyCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -350,6 +369,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DeductionPriority = value;
                     RaisePropertyChanged(() => DeductionPriority);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -366,6 +386,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -382,6 +403,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ForwardInstructions = value;
                     RaisePropertyChanged(() => ForwardInstructions);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -398,6 +420,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -414,6 +437,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsAllotmentDeleted = value;
                     RaisePropertyChanged(() => IsAllotmentDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -430,6 +454,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -446,6 +471,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsFixedAllotment = value;
                     RaisePropertyChanged(() => IsFixedAllotment);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -462,6 +488,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsSalaryAccount = value;
                     RaisePropertyChanged(() => IsSalaryAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -478,6 +505,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OahId = value;
                     RaisePropertyChanged(() => OahId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -494,6 +522,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransactionList = value;
                     RaisePropertyChanged(() => TransactionList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -510,6 +539,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransactionMonth = value;
                     RaisePropertyChanged(() => TransactionMonth);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -526,6 +556,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }

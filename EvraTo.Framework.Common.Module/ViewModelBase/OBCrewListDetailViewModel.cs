@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OblIdSupplyType = value;
                     RaisePropertyChanged(() => OblIdSupplyType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +59,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsAccessToShipsure = value;
                     RaisePropertyChanged(() => IsAccessToShipsure);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsActiveInWorkAndRest = value;
                     RaisePropertyChanged(() => IsActiveInWorkAndRest);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +93,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Gender = value;
                     RaisePropertyChanged(() => Gender);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -106,6 +110,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EmailAddress = value;
                     RaisePropertyChanged(() => EmailAddress);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -122,6 +127,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -138,6 +144,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PcnNumber = value;
                     RaisePropertyChanged(() => PcnNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -154,6 +161,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Nationality = value;
                     RaisePropertyChanged(() => Nationality);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -170,6 +178,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepartmentName = value;
                     RaisePropertyChanged(() => DepartmentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -186,6 +195,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RoleIdentifier = value;
                     RaisePropertyChanged(() => RoleIdentifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -202,6 +212,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankDescription = value;
                     RaisePropertyChanged(() => RankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -218,6 +229,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -234,6 +246,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsEmailUseForLogin = value;
                     RaisePropertyChanged(() => IsEmailUseForLogin);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -250,6 +263,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewLastName = value;
                     RaisePropertyChanged(() => CrewLastName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -266,6 +280,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewFirstName = value;
                     RaisePropertyChanged(() => CrewFirstName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -282,6 +297,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwIdTp = value;
                     RaisePropertyChanged(() => CrwIdTp);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -298,6 +314,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewMiddleName = value;
                     RaisePropertyChanged(() => CrewMiddleName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -314,6 +331,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DateOfBirth = value;
                     RaisePropertyChanged(() => DateOfBirth);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -330,6 +348,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PortId = value;
                     RaisePropertyChanged(() => PortId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -346,6 +365,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsIncludeInIMOCrewList = value;
                     RaisePropertyChanged(() => IsIncludeInIMOCrewList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -362,6 +382,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -378,6 +399,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ShipsureRole = value;
                     RaisePropertyChanged(() => ShipsureRole);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -394,6 +416,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewSignOn = value;
                     RaisePropertyChanged(() => CrewSignOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -410,6 +433,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlanningStatusId = value;
                     RaisePropertyChanged(() => PlanningStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -426,6 +450,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewDueRelief = value;
                     RaisePropertyChanged(() => CrewDueRelief);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -442,6 +467,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SetId = value;
                     RaisePropertyChanged(() => SetId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -458,6 +484,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SvlId = value;
                     RaisePropertyChanged(() => SvlId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -474,6 +501,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SafeManning = value;
                     RaisePropertyChanged(() => SafeManning);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -490,6 +518,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewStatus = value;
                     RaisePropertyChanged(() => CrewStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -506,6 +535,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CabinName = value;
                     RaisePropertyChanged(() => CabinName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -522,6 +552,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverFirstName = value;
                     RaisePropertyChanged(() => RelieverFirstName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -538,6 +569,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverMiddleName = value;
                     RaisePropertyChanged(() => RelieverMiddleName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -554,6 +586,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelieverLastName = value;
                     RaisePropertyChanged(() => RelieverLastName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Active = value;
                     RaisePropertyChanged(() => Active);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractId = value;
                     RaisePropertyChanged(() => ContractId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewStatus = value;
                     RaisePropertyChanged(() => CrewStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DateOfBirth = value;
                     RaisePropertyChanged(() => DateOfBirth);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FirstName = value;
                     RaisePropertyChanged(() => FirstName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsInAPS = value;
                     RaisePropertyChanged(() => IsInAPS);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LastName = value;
                     RaisePropertyChanged(() => LastName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MiddleName = value;
                     RaisePropertyChanged(() => MiddleName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -181,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NatId = value;
                     RaisePropertyChanged(() => NatId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -197,6 +207,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Nationality = value;
                     RaisePropertyChanged(() => Nationality);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -213,6 +224,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PCN = value;
                     RaisePropertyChanged(() => PCN);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -229,6 +241,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayCentre = value;
                     RaisePropertyChanged(() => PayCentre);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -245,6 +258,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayCentreId = value;
                     RaisePropertyChanged(() => PayCentreId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -261,6 +275,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Rank = value;
                     RaisePropertyChanged(() => Rank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -277,6 +292,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SasId = value;
                     RaisePropertyChanged(() => SasId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -293,6 +309,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Title = value;
                     RaisePropertyChanged(() => Title);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -309,6 +326,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -47,6 +47,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransactionDate = value;
                     RaisePropertyChanged(() => TransactionDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -63,6 +64,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PortDescription = value;
                     RaisePropertyChanged(() => PortDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -79,6 +81,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransactionDescription = value;
                     RaisePropertyChanged(() => TransactionDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -95,6 +98,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountCurrency = value;
                     RaisePropertyChanged(() => AccountCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -111,6 +115,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountAmount = value;
                     RaisePropertyChanged(() => AccountAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -127,6 +132,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InputCurrency = value;
                     RaisePropertyChanged(() => InputCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -143,6 +149,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InputAmount = value;
                     RaisePropertyChanged(() => InputAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -159,6 +166,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DebitAmount = value;
                     RaisePropertyChanged(() => DebitAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -175,6 +183,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CreditAmount = value;
                     RaisePropertyChanged(() => CreditAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -191,6 +200,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ExRateInputToAmount = value;
                     RaisePropertyChanged(() => ExRateInputToAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -207,6 +217,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierName = value;
                     RaisePropertyChanged(() => SupplierName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -47,6 +47,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnSignerCrewSignOn = value;
                     RaisePropertyChanged(() => OnSignerCrewSignOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -63,6 +64,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Rank = value;
                     RaisePropertyChanged(() => Rank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -79,6 +81,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CabinName = value;
                     RaisePropertyChanged(() => CabinName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -95,6 +98,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLength = value;
                     RaisePropertyChanged(() => ContractLength);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -111,6 +115,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepartmentName = value;
                     RaisePropertyChanged(() => DepartmentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -127,6 +132,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OffSignerCrewDueRelief = value;
                     RaisePropertyChanged(() => OffSignerCrewDueRelief);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -143,6 +149,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OverLapDays = value;
                     RaisePropertyChanged(() => OverLapDays);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -159,6 +166,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LineUp = value;
                     RaisePropertyChanged(() => LineUp);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -175,6 +183,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewIdTp = value;
                     RaisePropertyChanged(() => CrewIdTp);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -191,6 +200,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsAccessToShipsure = value;
                     RaisePropertyChanged(() => IsAccessToShipsure);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -207,6 +217,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsActiveInWorkAndRest = value;
                     RaisePropertyChanged(() => IsActiveInWorkAndRest);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -223,6 +234,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsIncludeInIMOCrewList = value;
                     RaisePropertyChanged(() => IsIncludeInIMOCrewList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -239,6 +251,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnSignerCrewId = value;
                     RaisePropertyChanged(() => OnSignerCrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -255,6 +268,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnSignerSetId = value;
                     RaisePropertyChanged(() => OnSignerSetId);
+                    AddConditionalIsDirty();
                 }
             }
         }

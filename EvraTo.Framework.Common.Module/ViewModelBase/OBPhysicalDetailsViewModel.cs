@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BoilerSuit = value;
                     RaisePropertyChanged(() => BoilerSuit);
+                    AddConditionalIsDirty();
                 }
             }
         }

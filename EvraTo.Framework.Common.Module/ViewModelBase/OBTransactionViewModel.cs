@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountCurAmount = value;
                     RaisePropertyChanged(() => AccountCurAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountCurId = value;
                     RaisePropertyChanged(() => AccountCurId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountType = value;
                     RaisePropertyChanged(() => AccountType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CountryCode = value;
                     RaisePropertyChanged(() => CountryCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewFirstName = value;
                     RaisePropertyChanged(() => CrewFirstName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewSurname = value;
                     RaisePropertyChanged(() => CrewSurname);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -158,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DependentAccountCurId = value;
                     RaisePropertyChanged(() => DependentAccountCurId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -174,6 +182,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DocumentId = value;
                     RaisePropertyChanged(() => DocumentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -190,6 +199,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ExchangeRateInputToAccount = value;
                     RaisePropertyChanged(() => ExchangeRateInputToAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -206,6 +216,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InputCurAmount = value;
                     RaisePropertyChanged(() => InputCurAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -222,6 +233,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InputCurId = value;
                     RaisePropertyChanged(() => InputCurId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -238,6 +250,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InterlinkedDocumentId = value;
                     RaisePropertyChanged(() => InterlinkedDocumentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -254,6 +267,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InterlinkedTransactionObaId = value;
                     RaisePropertyChanged(() => InterlinkedTransactionObaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -270,6 +284,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LinkedAccountType = value;
                     RaisePropertyChanged(() => LinkedAccountType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -286,6 +301,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OahId = value;
                     RaisePropertyChanged(() => OahId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -302,6 +318,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ObaId = value;
                     RaisePropertyChanged(() => ObaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -318,6 +335,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PaidInCash = value;
                     RaisePropertyChanged(() => PaidInCash);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -334,6 +352,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PortId = value;
                     RaisePropertyChanged(() => PortId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -350,6 +369,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PortName = value;
                     RaisePropertyChanged(() => PortName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -366,6 +386,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PsnId = value;
                     RaisePropertyChanged(() => PsnId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -382,6 +403,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankDescription = value;
                     RaisePropertyChanged(() => RankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -398,6 +420,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -414,6 +437,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankShortCode = value;
                     RaisePropertyChanged(() => RankShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -430,6 +454,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Remarks = value;
                     RaisePropertyChanged(() => Remarks);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -446,6 +471,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SetId = value;
                     RaisePropertyChanged(() => SetId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -462,6 +488,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierId = value;
                     RaisePropertyChanged(() => SupplierId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -478,6 +505,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierName = value;
                     RaisePropertyChanged(() => SupplierName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -494,6 +522,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransactionDate = value;
                     RaisePropertyChanged(() => TransactionDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -510,6 +539,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransactionTypeId = value;
                     RaisePropertyChanged(() => TransactionTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -526,6 +556,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AvailableFrom = value;
                     RaisePropertyChanged(() => AvailableFrom);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +59,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PrefferedOnboard = value;
                     RaisePropertyChanged(() => PrefferedOnboard);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LenghtOfContract = value;
                     RaisePropertyChanged(() => LenghtOfContract);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -1,5 +1,6 @@
 using EvraTo.Contracts.Custom.OfficeInspection;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -37,6 +38,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// The filter (all, open, overdue, ...) the inspection list was read under; null for none.
         /// </summary>
         public InspectionsFilter? InspectionsFilter { get; private set; }
+
+        private InspectionTypes _inspectionType;
+
+        /// <summary>
+        /// The inspection type the row stands for, where the list singles one out.
+        /// </summary>
+        public InspectionTypes InspectionType
+        {
+            get { return _inspectionType; }
+            set { Set(() => InspectionType, ref _inspectionType, value); }
+        }
 
         #endregion
     }

@@ -104,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MtdId = value;
                     RaisePropertyChanged(() => MtdId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -121,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ModId = value;
                     RaisePropertyChanged(() => ModId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -138,6 +140,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MtdIdParent = value;
                     RaisePropertyChanged(() => MtdIdParent);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -155,6 +158,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskSequenceNumber = value;
                     RaisePropertyChanged(() => TaskSequenceNumber);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -172,6 +176,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskOrderSequence = value;
                     RaisePropertyChanged(() => TaskOrderSequence);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -189,6 +194,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskDescription = value;
                     RaisePropertyChanged(() => TaskDescription);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -206,6 +212,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartDateTime = value;
                     RaisePropertyChanged(() => StartDateTime);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -223,6 +230,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EstCompletionDateTime = value;
                     RaisePropertyChanged(() => EstCompletionDateTime);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -240,6 +248,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StaffTypeId = value;
                     RaisePropertyChanged(() => StaffTypeId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -257,6 +266,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StaffType = value;
                     RaisePropertyChanged(() => StaffType);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -274,6 +284,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -291,6 +302,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TempCrewId = value;
                     RaisePropertyChanged(() => TempCrewId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -308,6 +320,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewForeName = value;
                     RaisePropertyChanged(() => CrewForeName);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -325,6 +338,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewLastName = value;
                     RaisePropertyChanged(() => CrewLastName);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -342,6 +356,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -359,6 +374,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Rank = value;
                     RaisePropertyChanged(() => Rank);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -376,6 +392,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Forename = value;
                     RaisePropertyChanged(() => Forename);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -393,6 +410,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Surname = value;
                     RaisePropertyChanged(() => Surname);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -410,6 +428,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompanyName = value;
                     RaisePropertyChanged(() => CompanyName);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -427,6 +446,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ThirdPartyRankDescription = value;
                     RaisePropertyChanged(() => ThirdPartyRankDescription);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -444,6 +464,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VrtId = value;
                     RaisePropertyChanged(() => VrtId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -461,6 +482,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VrtDescription = value;
                     RaisePropertyChanged(() => VrtDescription);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -478,6 +500,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UserIdResponsibility = value;
                     RaisePropertyChanged(() => UserIdResponsibility);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -495,6 +518,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Comment = value;
                     RaisePropertyChanged(() => Comment);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -512,6 +536,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CommentDetail = value;
                     RaisePropertyChanged(() => CommentDetail);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -529,6 +554,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttachmentCount = value;
                     RaisePropertyChanged(() => AttachmentCount);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -546,6 +572,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RowIdentifier = value;
                     RaisePropertyChanged(() => RowIdentifier);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -563,6 +590,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StatusId = value;
                     RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -580,6 +608,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }

@@ -75,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MtpId = value;
                     RaisePropertyChanged(() => MtpId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -92,6 +93,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -109,6 +111,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MtdId = value;
                     RaisePropertyChanged(() => MtdId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -126,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MoaId = value;
                     RaisePropertyChanged(() => MoaId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -143,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PermitType = value;
                     RaisePropertyChanged(() => PermitType);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -160,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PermitNumber = value;
                     RaisePropertyChanged(() => PermitNumber);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -177,6 +183,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PermitDescription = value;
                     RaisePropertyChanged(() => PermitDescription);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -194,6 +201,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RequestDate = value;
                     RaisePropertyChanged(() => RequestDate);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -211,6 +219,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ValidFromDate = value;
                     RaisePropertyChanged(() => ValidFromDate);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -228,6 +237,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ValidToDate = value;
                     RaisePropertyChanged(() => ValidToDate);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -245,6 +255,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -262,6 +273,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RowIdentifier = value;
                     RaisePropertyChanged(() => RowIdentifier);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -279,6 +291,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttachmentCount = value;
                     RaisePropertyChanged(() => AttachmentCount);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -296,6 +309,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.JjdId = value;
                     RaisePropertyChanged(() => JjdId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }

@@ -52,6 +52,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ModId = value;
                     RaisePropertyChanged(() => ModId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +69,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +86,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StatusId = value;
                     RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +103,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MocStatusEnum = value;
                     RaisePropertyChanged(() => MocStatusEnum);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +120,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RiskFactor = value;
                     RaisePropertyChanged(() => RiskFactor);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -132,6 +137,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RiskFactorDescription = value;
                     RaisePropertyChanged(() => RiskFactorDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -148,6 +154,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ClosedRemark = value;
                     RaisePropertyChanged(() => ClosedRemark);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -164,6 +171,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsMOCReopen = value;
                     RaisePropertyChanged(() => IsMOCReopen);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -180,6 +188,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReopenComment = value;
                     RaisePropertyChanged(() => ReopenComment);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -43,6 +43,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ModId = value;
                     RaisePropertyChanged(() => ModId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -59,6 +60,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskBreakdownList = value;
                     RaisePropertyChanged(() => TaskBreakdownList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -75,6 +77,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -91,6 +94,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -107,6 +111,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MoaIdType = value;
                     RaisePropertyChanged(() => MoaIdType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -123,6 +128,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PreviousModId = value;
                     RaisePropertyChanged(() => PreviousModId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -139,6 +145,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RequestDate = value;
                     RaisePropertyChanged(() => RequestDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -155,6 +162,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StatusId = value;
                     RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -171,6 +179,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCopyRA = value;
                     RaisePropertyChanged(() => IsCopyRA);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -187,6 +196,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsTemporary = value;
                     RaisePropertyChanged(() => IsTemporary);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -203,6 +213,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NextReviewDate = value;
                     RaisePropertyChanged(() => NextReviewDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -219,6 +230,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InitiatedBy = value;
                     RaisePropertyChanged(() => InitiatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -235,6 +247,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParentModId = value;
                     RaisePropertyChanged(() => ParentModId);
+                    AddConditionalIsDirty();
                 }
             }
         }

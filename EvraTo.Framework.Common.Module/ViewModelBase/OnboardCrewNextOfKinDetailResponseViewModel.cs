@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddAddLine1 = value;
                     RaisePropertyChanged(() => AddAddLine1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddAddLine2 = value;
                     RaisePropertyChanged(() => AddAddLine2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddAddLine3 = value;
                     RaisePropertyChanged(() => AddAddLine3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddPostCode = value;
                     RaisePropertyChanged(() => AddPostCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AddTown = value;
                     RaisePropertyChanged(() => AddTown);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -118,6 +123,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CcnPrimary = value;
                     RaisePropertyChanged(() => CcnPrimary);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -134,6 +140,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CcnValue = value;
                     RaisePropertyChanged(() => CcnValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -150,6 +157,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CctId = value;
                     RaisePropertyChanged(() => CctId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -166,6 +174,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CntDesc = value;
                     RaisePropertyChanged(() => CntDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -182,6 +191,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CntTelexPrefix = value;
                     RaisePropertyChanged(() => CntTelexPrefix);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -198,6 +208,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContactDetails = value;
                     RaisePropertyChanged(() => ContactDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -214,6 +225,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NatDescription = value;
                     RaisePropertyChanged(() => NatDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -230,6 +242,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokBeneficiary = value;
                     RaisePropertyChanged(() => NokBeneficiary);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -246,6 +259,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokCompensationPercent = value;
                     RaisePropertyChanged(() => NokCompensationPercent);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -262,6 +276,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokDependant = value;
                     RaisePropertyChanged(() => NokDependant);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -278,6 +293,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokDob = value;
                     RaisePropertyChanged(() => NokDob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -294,6 +310,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokId = value;
                     RaisePropertyChanged(() => NokId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -310,6 +327,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokMiddlenames = value;
                     RaisePropertyChanged(() => NokMiddlenames);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -326,6 +344,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokName = value;
                     RaisePropertyChanged(() => NokName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -342,6 +361,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokPrimary = value;
                     RaisePropertyChanged(() => NokPrimary);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -358,6 +378,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NokSurname = value;
                     RaisePropertyChanged(() => NokSurname);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -374,6 +395,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RelationDiscription = value;
                     RaisePropertyChanged(() => RelationDiscription);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -67,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -83,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SetId = value;
                     RaisePropertyChanged(() => SetId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -99,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PersonalCompanyNumber = value;
                     RaisePropertyChanged(() => PersonalCompanyNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -115,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LastName = value;
                     RaisePropertyChanged(() => LastName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -131,6 +135,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FirstName = value;
                     RaisePropertyChanged(() => FirstName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -147,6 +152,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MiddleName = value;
                     RaisePropertyChanged(() => MiddleName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -163,6 +169,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -179,6 +186,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Rank = value;
                     RaisePropertyChanged(() => Rank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -195,6 +203,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankShortCode = value;
                     RaisePropertyChanged(() => RankShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -211,6 +220,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankActualShortCode = value;
                     RaisePropertyChanged(() => RankActualShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -227,6 +237,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Nationality = value;
                     RaisePropertyChanged(() => Nationality);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -243,6 +254,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -259,6 +271,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepId = value;
                     RaisePropertyChanged(() => DepId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -275,6 +288,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepartmentDescription = value;
                     RaisePropertyChanged(() => DepartmentDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -291,6 +305,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepartmentShortCode = value;
                     RaisePropertyChanged(() => DepartmentShortCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -307,6 +322,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BirthDate = value;
                     RaisePropertyChanged(() => BirthDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -323,6 +339,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SasId = value;
                     RaisePropertyChanged(() => SasId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -339,6 +356,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewTempId = value;
                     RaisePropertyChanged(() => CrewTempId);
+                    AddConditionalIsDirty();
                 }
             }
         }

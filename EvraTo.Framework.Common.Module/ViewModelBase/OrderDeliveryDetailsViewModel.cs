@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CompanyType = value;
                     RaisePropertyChanged(() => CompanyType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Email = value;
                     RaisePropertyChanged(() => Email);
+                    AddConditionalIsDirty();
                 }
             }
         }

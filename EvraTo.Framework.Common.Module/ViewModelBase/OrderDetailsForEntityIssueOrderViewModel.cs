@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransportMode = value;
                     RaisePropertyChanged(() => TransportMode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DeliveryAddressId = value;
                     RaisePropertyChanged(() => DeliveryAddressId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DeliveryToCompanyId = value;
                     RaisePropertyChanged(() => DeliveryToCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DeliveryToCompanyName = value;
                     RaisePropertyChanged(() => DeliveryToCompanyName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DeliveryToCompanyTypeId = value;
                     RaisePropertyChanged(() => DeliveryToCompanyTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DeliveryAddressId = value;
                     RaisePropertyChanged(() => DeliveryAddressId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -50,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DeliveryToCompany = value;
                     RaisePropertyChanged(() => DeliveryToCompany);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -66,6 +68,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PortDetails = value;
                     RaisePropertyChanged(() => PortDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -82,6 +85,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransportMode = value;
                     RaisePropertyChanged(() => TransportMode);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -20,6 +21,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             : base(new PMCrewPlannedByOtherCell(), null, false)
         {
         }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// The crew member's first and last name.
+        /// </summary>
+        public string CrewFullName => Entity == null ? null : string.Join(" ", new[] { Entity.CrewFirstName, Entity.CrewLastName }.Where(x => !string.IsNullOrWhiteSpace(x)));
 
         #endregion
     }

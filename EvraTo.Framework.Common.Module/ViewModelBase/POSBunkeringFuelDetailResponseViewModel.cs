@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TankCapacity = value;
                     RaisePropertyChanged(() => TankCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TankId = value;
                     RaisePropertyChanged(() => TankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TankName = value;
                     RaisePropertyChanged(() => TankName);
+                    AddConditionalIsDirty();
                 }
             }
         }

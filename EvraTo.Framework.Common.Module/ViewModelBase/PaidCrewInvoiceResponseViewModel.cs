@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InvoiceCurId = value;
                     RaisePropertyChanged(() => InvoiceCurId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Crw_Id = value;
                     RaisePropertyChanged(() => Crw_Id);
+                    AddConditionalIsDirty();
                 }
             }
         }

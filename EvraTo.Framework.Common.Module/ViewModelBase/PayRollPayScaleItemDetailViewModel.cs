@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayItemId = value;
                     RaisePropertyChanged(() => PayItemId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayScaleColumnNumber = value;
                     RaisePropertyChanged(() => PayScaleColumnNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayItemDescription = value;
                     RaisePropertyChanged(() => PayItemDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayItemValue = value;
                     RaisePropertyChanged(() => PayItemValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayItemSequence = value;
                     RaisePropertyChanged(() => PayItemSequence);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -124,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsNotIncludeInPayScaleTotal = value;
                     RaisePropertyChanged(() => IsNotIncludeInPayScaleTotal);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -140,6 +146,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsRequiredForLetter = value;
                     RaisePropertyChanged(() => IsRequiredForLetter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -156,6 +163,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeduction = value;
                     RaisePropertyChanged(() => IsDeduction);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -172,6 +180,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayScalePayAttribute = value;
                     RaisePropertyChanged(() => PayScalePayAttribute);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankCharges = value;
                     RaisePropertyChanged(() => BankCharges);
+                    AddConditionalIsDirty();
                     AfterBankChargesChanged();
                 }
             }
@@ -59,6 +60,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SettledAmount = value;
                     RaisePropertyChanged(() => SettledAmount);
+                    AddConditionalIsDirty();
                     AfterSettledAmountChanged();
                 }
             }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SettlementDate = value;
                     RaisePropertyChanged(() => SettlementDate);
+                    AddConditionalIsDirty();
                     AfterSettlementDateChanged();
                 }
             }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountingCompanyId = value;
                     RaisePropertyChanged(() => AccountingCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankAccountName = value;
                     RaisePropertyChanged(() => BankAccountName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankAccountNo = value;
                     RaisePropertyChanged(() => BankAccountNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -141,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankAmount = value;
                     RaisePropertyChanged(() => BankAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -157,6 +164,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankCurrency = value;
                     RaisePropertyChanged(() => BankCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -173,6 +181,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankSwiftCode = value;
                     RaisePropertyChanged(() => BankSwiftCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -189,6 +198,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ExchangeDifference = value;
                     RaisePropertyChanged(() => ExchangeDifference);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -205,6 +215,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayNoteNumber = value;
                     RaisePropertyChanged(() => PayNoteNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -221,6 +232,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayRunNumber = value;
                     RaisePropertyChanged(() => PayRunNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -237,6 +249,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayeeEmailAddress = value;
                     RaisePropertyChanged(() => PayeeEmailAddress);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -253,6 +266,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayeeId = value;
                     RaisePropertyChanged(() => PayeeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -269,6 +283,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayeeName = value;
                     RaisePropertyChanged(() => PayeeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -285,6 +300,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PaymentAmount = value;
                     RaisePropertyChanged(() => PaymentAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -301,6 +317,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PaymentCurrency = value;
                     RaisePropertyChanged(() => PaymentCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -317,6 +334,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PaymentDate = value;
                     RaisePropertyChanged(() => PaymentDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -333,6 +351,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PaymentMethod = value;
                     RaisePropertyChanged(() => PaymentMethod);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -349,6 +368,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SelectedForPaymentDate = value;
                     RaisePropertyChanged(() => SelectedForPaymentDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -365,6 +385,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierBankName = value;
                     RaisePropertyChanged(() => SupplierBankName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -381,6 +402,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierBankSwiftCode = value;
                     RaisePropertyChanged(() => SupplierBankSwiftCode);
+                    AddConditionalIsDirty();
                 }
             }
         }

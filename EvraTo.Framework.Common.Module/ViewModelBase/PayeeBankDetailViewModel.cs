@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BankCharges = value;
                     RaisePropertyChanged(() => BankCharges);
+                    AddConditionalIsDirty();
                     AfterBankChargesChanged();
                 }
             }
@@ -59,6 +60,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SettledAmount = value;
                     RaisePropertyChanged(() => SettledAmount);
+                    AddConditionalIsDirty();
                     AfterSettledAmountChanged();
                 }
             }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SettlementDate = value;
                     RaisePropertyChanged(() => SettlementDate);
+                    AddConditionalIsDirty();
                     AfterSettlementDateChanged();
                 }
             }

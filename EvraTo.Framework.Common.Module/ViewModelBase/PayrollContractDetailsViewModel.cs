@@ -51,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractItemName = value;
                     RaisePropertyChanged(() => ContractItemName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -67,6 +68,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractLineValue = value;
                     RaisePropertyChanged(() => ContractLineValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -83,6 +85,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DateIssued = value;
                     RaisePropertyChanged(() => DateIssued);
+                    AddConditionalIsDirty();
                 }
             }
         }

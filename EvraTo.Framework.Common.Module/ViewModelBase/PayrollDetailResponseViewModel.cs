@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewStatusId = value;
                     RaisePropertyChanged(() => CrewStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsOnShoreRecord = value;
                     RaisePropertyChanged(() => IsOnShoreRecord);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PeriodStatusId = value;
                     RaisePropertyChanged(() => PeriodStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }

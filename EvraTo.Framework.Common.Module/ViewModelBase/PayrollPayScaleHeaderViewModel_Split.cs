@@ -39,6 +39,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayScaleHeaderId = value;
                     RaisePropertyChanged(() => PayScaleHeaderId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -55,6 +56,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayScaleHeaderDescription = value;
                     RaisePropertyChanged(() => PayScaleHeaderDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -71,6 +73,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayScaleHeaderClient = value;
                     RaisePropertyChanged(() => PayScaleHeaderClient);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -87,6 +90,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Agreement = value;
                     RaisePropertyChanged(() => Agreement);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -103,6 +107,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CurrencyCode = value;
                     RaisePropertyChanged(() => CurrencyCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -119,6 +124,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NationalityId = value;
                     RaisePropertyChanged(() => NationalityId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -135,6 +141,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -151,6 +158,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EndDate = value;
                     RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -167,6 +175,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContractId = value;
                     RaisePropertyChanged(() => ContractId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -183,6 +192,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewContractDetailId = value;
                     RaisePropertyChanged(() => CrewContractDetailId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -199,6 +209,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SeniorityType = value;
                     RaisePropertyChanged(() => SeniorityType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -215,6 +226,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WagescaleId = value;
                     RaisePropertyChanged(() => WagescaleId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -231,6 +243,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SeniorityYear = value;
                     RaisePropertyChanged(() => SeniorityYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -247,6 +260,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WagescaleUpdatedBy = value;
                     RaisePropertyChanged(() => WagescaleUpdatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -263,6 +277,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WagescaleUpdatedOn = value;
                     RaisePropertyChanged(() => WagescaleUpdatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -279,6 +294,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WagescaleRankDescription = value;
                     RaisePropertyChanged(() => WagescaleRankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -295,6 +311,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SeniorityTypeDesc = value;
                     RaisePropertyChanged(() => SeniorityTypeDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PalIdStatus = value;
                     RaisePropertyChanged(() => PalIdStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayId = value;
                     RaisePropertyChanged(() => PayId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayPeriodEndDate = value;
                     RaisePropertyChanged(() => PayPeriodEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayPeriodStartDate = value;
                     RaisePropertyChanged(() => PayPeriodStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }

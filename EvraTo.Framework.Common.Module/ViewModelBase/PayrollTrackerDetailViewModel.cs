@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCompleted = value;
                     RaisePropertyChanged(() => IsCompleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PalIdStatus = value;
                     RaisePropertyChanged(() => PalIdStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }

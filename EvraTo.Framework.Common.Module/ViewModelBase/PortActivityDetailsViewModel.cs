@@ -52,6 +52,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EOSP = value;
                     RaisePropertyChanged(() => EOSP);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +69,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Berthed = value;
                     RaisePropertyChanged(() => Berthed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +86,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UnBerthed = value;
                     RaisePropertyChanged(() => UnBerthed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +103,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Faop = value;
                     RaisePropertyChanged(() => Faop);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +120,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChtCompany = value;
                     RaisePropertyChanged(() => ChtCompany);
+                    AddConditionalIsDirty();
                 }
             }
         }

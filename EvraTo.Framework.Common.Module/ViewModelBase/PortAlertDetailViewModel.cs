@@ -67,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsAcknowledged = value;
                     RaisePropertyChanged(() => IsAcknowledged);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -83,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PatId = value;
                     RaisePropertyChanged(() => PatId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -99,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -115,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcknowledgeDate = value;
                     RaisePropertyChanged(() => AcknowledgeDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -131,6 +135,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcknowledgeUserId = value;
                     RaisePropertyChanged(() => AcknowledgeUserId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -147,6 +152,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcknowledgeUserName = value;
                     RaisePropertyChanged(() => AcknowledgeUserName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -163,6 +169,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AcknowledgeUserRank = value;
                     RaisePropertyChanged(() => AcknowledgeUserRank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -179,6 +186,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -195,6 +203,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -211,6 +220,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PrtId = value;
                     RaisePropertyChanged(() => PrtId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -227,6 +237,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RowIdentifier = value;
                     RaisePropertyChanged(() => RowIdentifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -243,6 +254,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Title = value;
                     RaisePropertyChanged(() => Title);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -259,6 +271,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PatIsHighAlert = value;
                     RaisePropertyChanged(() => PatIsHighAlert);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EOSP = value;
                     RaisePropertyChanged(() => EOSP);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FaopDate = value;
                     RaisePropertyChanged(() => FaopDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsNoonReportMandatory = value;
                     RaisePropertyChanged(() => IsNoonReportMandatory);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LastUpdatedDate = value;
                     RaisePropertyChanged(() => LastUpdatedDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LatestNoonReportDate = value;
                     RaisePropertyChanged(() => LatestNoonReportDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LatestNoonReportId = value;
                     RaisePropertyChanged(() => LatestNoonReportId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -141,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NextNoonReportDate = value;
                     RaisePropertyChanged(() => NextNoonReportDate);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributeId = value;
                     RaisePropertyChanged(() => AttributeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +59,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RobTypeId = value;
                     RaisePropertyChanged(() => RobTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsReadOnly = value;
                     RaisePropertyChanged(() => IsReadOnly);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +93,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsViewOnly = value;
                     RaisePropertyChanged(() => IsViewOnly);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -106,6 +110,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PpeId = value;
                     RaisePropertyChanged(() => PpeId);
+                    AddConditionalIsDirty();
                 }
             }
         }

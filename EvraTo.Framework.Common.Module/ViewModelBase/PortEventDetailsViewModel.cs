@@ -47,6 +47,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AftDraft = value;
                     RaisePropertyChanged(() => AftDraft);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -63,6 +64,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AirTemp = value;
                     RaisePropertyChanged(() => AirTemp);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -79,6 +81,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AtmosphericPressure = value;
                     RaisePropertyChanged(() => AtmosphericPressure);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -95,6 +98,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BadWeatherDistance = value;
                     RaisePropertyChanged(() => BadWeatherDistance);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -111,6 +115,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BadWeatherHours = value;
                     RaisePropertyChanged(() => BadWeatherHours);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -127,6 +132,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BallastDetails = value;
                     RaisePropertyChanged(() => BallastDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -143,6 +149,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthNonMandatoryReason = value;
                     RaisePropertyChanged(() => BerthNonMandatoryReason);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -159,6 +166,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Comment = value;
                     RaisePropertyChanged(() => Comment);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -175,6 +183,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DailyPositionActivities = value;
                     RaisePropertyChanged(() => DailyPositionActivities);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -191,6 +200,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DataCorrectionReason = value;
                     RaisePropertyChanged(() => DataCorrectionReason);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -207,6 +217,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DelayDuration = value;
                     RaisePropertyChanged(() => DelayDuration);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -223,6 +234,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EngineRunningHours = value;
                     RaisePropertyChanged(() => EngineRunningHours);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -239,6 +251,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EntryEventId = value;
                     RaisePropertyChanged(() => EntryEventId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -255,6 +268,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EquipmentName = value;
                     RaisePropertyChanged(() => EquipmentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -271,6 +285,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EventDetails = value;
                     RaisePropertyChanged(() => EventDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -287,6 +302,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ForwardDraft = value;
                     RaisePropertyChanged(() => ForwardDraft);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -303,6 +319,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FreshWaterRobBreakDown = value;
                     RaisePropertyChanged(() => FreshWaterRobBreakDown);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -319,6 +336,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FromDate = value;
                     RaisePropertyChanged(() => FromDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -335,6 +353,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FuelConsumption = value;
                     RaisePropertyChanged(() => FuelConsumption);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -351,6 +370,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FuelCorrectionDetails = value;
                     RaisePropertyChanged(() => FuelCorrectionDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -367,6 +387,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FuelRobBreakDown = value;
                     RaisePropertyChanged(() => FuelRobBreakDown);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -383,6 +404,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IceDistance = value;
                     RaisePropertyChanged(() => IceDistance);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -399,6 +421,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCargoAddedFromService = value;
                     RaisePropertyChanged(() => IsCargoAddedFromService);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -415,6 +438,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDataCorrected = value;
                     RaisePropertyChanged(() => IsDataCorrected);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -431,6 +455,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsEventInIceCondition = value;
                     RaisePropertyChanged(() => IsEventInIceCondition);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -447,6 +472,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsInBound = value;
                     RaisePropertyChanged(() => IsInBound);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -463,6 +489,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsOffHire = value;
                     RaisePropertyChanged(() => IsOffHire);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -479,6 +506,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsUpdateBerthedDate = value;
                     RaisePropertyChanged(() => IsUpdateBerthedDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -495,6 +523,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LastRobEventDate = value;
                     RaisePropertyChanged(() => LastRobEventDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -511,6 +540,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LubOilBreakDown = value;
                     RaisePropertyChanged(() => LubOilBreakDown);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -527,6 +557,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MeanDraft = value;
                     RaisePropertyChanged(() => MeanDraft);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -543,6 +574,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MidDraft = value;
                     RaisePropertyChanged(() => MidDraft);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -559,6 +591,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NewTanks = value;
                     RaisePropertyChanged(() => NewTanks);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -575,6 +608,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PgrId = value;
                     RaisePropertyChanged(() => PgrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -591,6 +625,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlkIdEventVerificationStatus = value;
                     RaisePropertyChanged(() => PlkIdEventVerificationStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -607,6 +642,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlkIdOffHireType = value;
                     RaisePropertyChanged(() => PlkIdOffHireType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -623,6 +659,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PortBreaks = value;
                     RaisePropertyChanged(() => PortBreaks);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -639,6 +676,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Pos24HrsWeather = value;
                     RaisePropertyChanged(() => Pos24HrsWeather);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -655,6 +693,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosId = value;
                     RaisePropertyChanged(() => PosId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -671,6 +710,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PpfId = value;
                     RaisePropertyChanged(() => PpfId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -687,6 +727,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PsfId = value;
                     RaisePropertyChanged(() => PsfId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -703,6 +744,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PsfIsInCompleteEvent = value;
                     RaisePropertyChanged(() => PsfIsInCompleteEvent);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -719,6 +761,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PtrId = value;
                     RaisePropertyChanged(() => PtrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -735,6 +778,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReasonForRobMismatch = value;
                     RaisePropertyChanged(() => ReasonForRobMismatch);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -751,6 +795,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.STSVesselDetails = value;
                     RaisePropertyChanged(() => STSVesselDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -767,6 +812,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SeaTemp = value;
                     RaisePropertyChanged(() => SeaTemp);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -783,6 +829,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SecurityLevel = value;
                     RaisePropertyChanged(() => SecurityLevel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -799,6 +846,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Speed = value;
                     RaisePropertyChanged(() => Speed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -815,6 +863,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpeedOverGround = value;
                     RaisePropertyChanged(() => SpeedOverGround);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -831,6 +880,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TemplateId = value;
                     RaisePropertyChanged(() => TemplateId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -847,6 +897,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ToDate = value;
                     RaisePropertyChanged(() => ToDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -863,6 +914,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotalDistance = value;
                     RaisePropertyChanged(() => TotalDistance);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -879,6 +931,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TrueWindDirection = value;
                     RaisePropertyChanged(() => TrueWindDirection);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -895,6 +948,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TrueWindSpeed = value;
                     RaisePropertyChanged(() => TrueWindSpeed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -911,6 +965,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ValidationComment = value;
                     RaisePropertyChanged(() => ValidationComment);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -927,6 +982,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -943,6 +999,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WasteRobBreakDown = value;
                     RaisePropertyChanged(() => WasteRobBreakDown);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -959,6 +1016,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WindForce = value;
                     RaisePropertyChanged(() => WindForce);
+                    AddConditionalIsDirty();
                 }
             }
         }

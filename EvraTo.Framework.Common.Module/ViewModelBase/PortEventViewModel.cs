@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwId = value;
                     RaisePropertyChanged(() => CrwId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +59,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrwIdTp = value;
                     RaisePropertyChanged(() => CrwIdTp);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +93,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCargoAddedFromService = value;
                     RaisePropertyChanged(() => IsCargoAddedFromService);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -106,6 +110,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PsfId = value;
                     RaisePropertyChanged(() => PsfId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -122,6 +127,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewSurName = value;
                     RaisePropertyChanged(() => CrewSurName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -138,6 +144,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewForeName = value;
                     RaisePropertyChanged(() => CrewForeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -154,6 +161,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewMiddleName = value;
                     RaisePropertyChanged(() => CrewMiddleName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -170,6 +178,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PsfFrom = value;
                     RaisePropertyChanged(() => PsfFrom);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -186,6 +195,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PsfTo = value;
                     RaisePropertyChanged(() => PsfTo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -202,6 +212,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PsfDistance = value;
                     RaisePropertyChanged(() => PsfDistance);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -218,6 +229,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PsfComment = value;
                     RaisePropertyChanged(() => PsfComment);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -234,6 +246,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PsfIsInBound = value;
                     RaisePropertyChanged(() => PsfIsInBound);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -250,6 +263,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PsfSecurity = value;
                     RaisePropertyChanged(() => PsfSecurity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -266,6 +280,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -282,6 +297,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PpfId = value;
                     RaisePropertyChanged(() => PpfId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -298,6 +314,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosId = value;
                     RaisePropertyChanged(() => PosId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -314,6 +331,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PsfLop = value;
                     RaisePropertyChanged(() => PsfLop);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ArrivalContainerCount = value;
                     RaisePropertyChanged(() => ArrivalContainerCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BooleanValue = value;
                     RaisePropertyChanged(() => BooleanValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CategoryName = value;
                     RaisePropertyChanged(() => CategoryName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CdaId = value;
                     RaisePropertyChanged(() => CdaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ConsiderForCII = value;
                     RaisePropertyChanged(() => ConsiderForCII);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContainerConsumptionTypeName = value;
                     RaisePropertyChanged(() => ContainerConsumptionTypeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ContainerCountChecked = value;
                     RaisePropertyChanged(() => ContainerCountChecked);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DateValue = value;
                     RaisePropertyChanged(() => DateValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DepartureContainerCount = value;
                     RaisePropertyChanged(() => DepartureContainerCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -181,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EndDate = value;
                     RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -197,6 +207,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EndReading = value;
                     RaisePropertyChanged(() => EndReading);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -213,6 +224,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EquipmentName = value;
                     RaisePropertyChanged(() => EquipmentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -229,6 +241,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FcaId = value;
                     RaisePropertyChanged(() => FcaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -245,6 +258,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FcdId = value;
                     RaisePropertyChanged(() => FcdId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -261,6 +275,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FuelType = value;
                     RaisePropertyChanged(() => FuelType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -277,6 +292,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GradeId = value;
                     RaisePropertyChanged(() => GradeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -293,6 +309,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GradeName = value;
                     RaisePropertyChanged(() => GradeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -309,6 +326,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -325,6 +343,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NumericValue = value;
                     RaisePropertyChanged(() => NumericValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -341,6 +360,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlkCategoryId = value;
                     RaisePropertyChanged(() => PlkCategoryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -357,6 +377,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlkIdContainerConsumptionType = value;
                     RaisePropertyChanged(() => PlkIdContainerConsumptionType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -373,6 +394,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlkIdFuelCorrectionTypeAttribute = value;
                     RaisePropertyChanged(() => PlkIdFuelCorrectionTypeAttribute);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -389,6 +411,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlkIdFuelType = value;
                     RaisePropertyChanged(() => PlkIdFuelType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -405,6 +428,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlkTypeId = value;
                     RaisePropertyChanged(() => PlkTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -421,6 +445,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlkUnitId = value;
                     RaisePropertyChanged(() => PlkUnitId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -437,6 +462,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Remarks = value;
                     RaisePropertyChanged(() => Remarks);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -453,6 +479,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -469,6 +496,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartReading = value;
                     RaisePropertyChanged(() => StartReading);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -485,6 +513,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TankCapacity = value;
                     RaisePropertyChanged(() => TankCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -501,6 +530,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TankId = value;
                     RaisePropertyChanged(() => TankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -517,6 +547,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TankName = value;
                     RaisePropertyChanged(() => TankName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -533,6 +564,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TextValue = value;
                     RaisePropertyChanged(() => TextValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -549,6 +581,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UniqueIdenifier = value;
                     RaisePropertyChanged(() => UniqueIdenifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -565,6 +598,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UnitId = value;
                     RaisePropertyChanged(() => UnitId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -581,6 +615,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UnitName = value;
                     RaisePropertyChanged(() => UnitName);
+                    AddConditionalIsDirty();
                 }
             }
         }

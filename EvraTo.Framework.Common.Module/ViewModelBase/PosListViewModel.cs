@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CharterName = value;
                     RaisePropertyChanged(() => CharterName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CharterNumber = value;
                     RaisePropertyChanged(() => CharterNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CharterType = value;
                     RaisePropertyChanged(() => CharterType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChtId = value;
                     RaisePropertyChanged(() => ChtId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CountryFromIsAlertAdded = value;
                     RaisePropertyChanged(() => CountryFromIsAlertAdded);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CountryToIsAlertAdded = value;
                     RaisePropertyChanged(() => CountryToIsAlertAdded);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CpDate = value;
                     RaisePropertyChanged(() => CpDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FromPortCountryCode = value;
                     RaisePropertyChanged(() => FromPortCountryCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -181,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FromPortName = value;
                     RaisePropertyChanged(() => FromPortName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -197,6 +207,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FromPortPriorityId = value;
                     RaisePropertyChanged(() => FromPortPriorityId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -213,6 +224,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsCargoDetailVisible = value;
                     RaisePropertyChanged(() => IsCargoDetailVisible);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -229,6 +241,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlaId = value;
                     RaisePropertyChanged(() => PlaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -245,6 +258,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PortFromIsAlertAdded = value;
                     RaisePropertyChanged(() => PortFromIsAlertAdded);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -261,6 +275,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PortToIsAlertAdded = value;
                     RaisePropertyChanged(() => PortToIsAlertAdded);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -277,6 +292,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosCargo = value;
                     RaisePropertyChanged(() => PosCargo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -293,6 +309,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosCrew = value;
                     RaisePropertyChanged(() => PosCrew);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -309,6 +326,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosDate2 = value;
                     RaisePropertyChanged(() => PosDate2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -325,6 +343,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosDate3 = value;
                     RaisePropertyChanged(() => PosDate3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -341,6 +360,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosDistGo = value;
                     RaisePropertyChanged(() => PosDistGo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -357,6 +377,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosGmtdate2 = value;
                     RaisePropertyChanged(() => PosGmtdate2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -373,6 +394,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosGmtdate3 = value;
                     RaisePropertyChanged(() => PosGmtdate3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -389,6 +411,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosId = value;
                     RaisePropertyChanged(() => PosId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -405,6 +428,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosPax = value;
                     RaisePropertyChanged(() => PosPax);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -421,6 +445,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosPcltype = value;
                     RaisePropertyChanged(() => PosPcltype);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -437,6 +462,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosPortFrom = value;
                     RaisePropertyChanged(() => PosPortFrom);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -453,6 +479,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosPortTo = value;
                     RaisePropertyChanged(() => PosPortTo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -469,6 +496,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosRemark = value;
                     RaisePropertyChanged(() => PosRemark);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -485,6 +513,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosStatus1 = value;
                     RaisePropertyChanged(() => PosStatus1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -501,6 +530,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosStatus2 = value;
                     RaisePropertyChanged(() => PosStatus2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -517,6 +547,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosStatus3 = value;
                     RaisePropertyChanged(() => PosStatus3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -533,6 +564,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosStatus4 = value;
                     RaisePropertyChanged(() => PosStatus4);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -549,6 +581,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosSupernumeraries = value;
                     RaisePropertyChanged(() => PosSupernumeraries);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -565,6 +598,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosTotalCargoOnVessel = value;
                     RaisePropertyChanged(() => PosTotalCargoOnVessel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -581,6 +615,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosTrade = value;
                     RaisePropertyChanged(() => PosTrade);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -597,6 +632,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosType = value;
                     RaisePropertyChanged(() => PosType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -613,6 +649,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ToPortCountryCode = value;
                     RaisePropertyChanged(() => ToPortCountryCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -629,6 +666,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ToPortName = value;
                     RaisePropertyChanged(() => ToPortName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -645,6 +683,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ToPortPriorityId = value;
                     RaisePropertyChanged(() => ToPortPriorityId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -661,6 +700,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -677,6 +717,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselAuxCode = value;
                     RaisePropertyChanged(() => VesselAuxCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -693,6 +734,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoyId = value;
                     RaisePropertyChanged(() => VoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -709,6 +751,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoyVoyageCode = value;
                     RaisePropertyChanged(() => VoyVoyageCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -725,6 +768,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoyageCode = value;
                     RaisePropertyChanged(() => VoyageCode);
+                    AddConditionalIsDirty();
                 }
             }
         }

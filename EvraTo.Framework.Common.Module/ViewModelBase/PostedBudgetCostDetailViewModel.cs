@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BudgetCost = value;
                     RaisePropertyChanged(() => BudgetCost);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TemplateDescription = value;
                     RaisePropertyChanged(() => TemplateDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountCodeId = value;
                     RaisePropertyChanged(() => AccountCodeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +83,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsPosting = value;
                     RaisePropertyChanged(() => IsPosting);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -96,6 +100,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParentAccountCodeId = value;
                     RaisePropertyChanged(() => ParentAccountCodeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -112,6 +117,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SortOrder = value;
                     RaisePropertyChanged(() => SortOrder);
+                    AddConditionalIsDirty();
                 }
             }
         }

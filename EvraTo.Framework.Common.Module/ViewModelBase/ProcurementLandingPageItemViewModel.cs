@@ -39,6 +39,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SummaryListType = value;
                     RaisePropertyChanged(() => SummaryListType);
+                    AddConditionalIsDirty();
                 }
             }
         }

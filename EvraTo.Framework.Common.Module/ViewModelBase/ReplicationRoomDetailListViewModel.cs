@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SiteId = value;
                     RaisePropertyChanged(() => SiteId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -56,6 +57,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -72,6 +74,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -88,6 +91,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PackageDifference = value;
                     RaisePropertyChanged(() => PackageDifference);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -104,9 +108,27 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupportRemarks = value;
                     RaisePropertyChanged(() => SupportRemarks);
+                    AddConditionalIsDirty();
                 }
             }
         }
+        /// <summary>
+        /// <see cref="ReplicationRoomDetailList.SupportIssueId"/>
+        /// </summary>
+        public int? SupportIssueId
+        {
+            get { return Entity != null ? Entity.SupportIssueId : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupportIssueId, value))
+                {
+                    Entity.SupportIssueId = value;
+                    RaisePropertyChanged(() => SupportIssueId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
 
         #region Selection

@@ -25,6 +25,28 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        private bool _liveVesselArrowFlag;
+
+        /// <summary>
+        /// Whether the fleet row shows its live vessels (the arrow opened).
+        /// </summary>
+        public bool LiveVesselArrowFlag
+        {
+            get { return _liveVesselArrowFlag; }
+            set { Set(() => LiveVesselArrowFlag, ref _liveVesselArrowFlag, value); }
+        }
+
+        private bool _totalVesselArrowFlag;
+
+        /// <summary>
+        /// Whether the fleet row shows all its vessels (the arrow opened).
+        /// </summary>
+        public bool TotalVesselArrowFlag
+        {
+            get { return _totalVesselArrowFlag; }
+            set { Set(() => TotalVesselArrowFlag, ref _totalVesselArrowFlag, value); }
+        }
+
         #endregion
     }
 }

@@ -83,6 +83,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FNREPDEFMCHARTDETs = value;
                     RaisePropertyChanged(() => FNREPDEFMCHARTDETs);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -99,6 +100,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RdmId = value;
                     RaisePropertyChanged(() => RdmId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -115,6 +117,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmhChartId = value;
                     RaisePropertyChanged(() => RmhChartId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -131,6 +134,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmhDesc = value;
                     RaisePropertyChanged(() => RmhDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -147,6 +151,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmhId = value;
                     RaisePropertyChanged(() => RmhId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -163,6 +168,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RmhRepType = value;
                     RaisePropertyChanged(() => RmhRepType);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -1,4 +1,7 @@
 using System;
+using System.Threading;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Contracts.Custom.Risk_Assessment;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -29,6 +32,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        private int _serialNumber;
+
+        /// <summary>
+        /// The review's number in the list shown.
+        /// </summary>
+        public int SerialNumber
+        {
+            get { return _serialNumber; }
+            set { Set(() => SerialNumber, ref _serialNumber, value); }
+        }
+
         /// <summary>
         /// <see cref="RiskAssessmentOfficeReview.Description"/>
         /// </summary>
@@ -41,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RavId = value;
                     RaisePropertyChanged(() => RavId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UpdatedBy = value;
                     RaisePropertyChanged(() => UpdatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -105,8 +123,52 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UpdatedDate = value;
                     RaisePropertyChanged(() => UpdatedDate);
+                    AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="RiskAssessmentOfficeReview.RaaId"/>
+        /// </summary>
+        public string RaaId
+        {
+            get { return Entity != null ? Entity.RaaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RaaId, value))
+                {
+                    Entity.RaaId = value;
+                    RaisePropertyChanged(() => RaaId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Saves the office review and takes back the stored record.
+        /// </summary>
+        protected override Task<UpdateResponse<RiskAssessmentOfficeReview>> ExecuteSave(RiskAssessmentOfficeReview entity, CancellationToken token)
+        {
+            return VMService.DataService.VesselServiceCoreAPI.AddEditRAOfficeReview(entity, true, token);
+        }
+
+        /// <summary>
+        /// Deletes the office review by its id.
+        /// </summary>
+        protected override async Task<UpdateResponse<RiskAssessmentOfficeReview>> ExecuteDelete(RiskAssessmentOfficeReview entity, CancellationToken token)
+        {
+            var response = await VMService.DataService.VesselServiceCoreAPI.DeleteRAOfficeReview(entity.RaaId, token);
+            return response == null ? null : new UpdateResponse<RiskAssessmentOfficeReview>
+            {
+                OperationSuccess = response.OperationSuccess && response.Result,
+                RecordsAffected = response.RecordsAffected,
+                Result = entity
+            };
         }
 
         #endregion

@@ -274,6 +274,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CatalogueStatusId = value;
                     RaisePropertyChanged(() => CatalogueStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -290,6 +291,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CurrencyID = value;
                     RaisePropertyChanged(() => CurrencyID);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -306,6 +308,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsNewDuration = value;
                     RaisePropertyChanged(() => IsNewDuration);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EventDetails = value;
                     RaisePropertyChanged(() => EventDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDataCorrected = value;
                     RaisePropertyChanged(() => IsDataCorrected);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosSeaPassageEntity = value;
                     RaisePropertyChanged(() => PosSeaPassageEntity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ReasonForDataCorrection = value;
                     RaisePropertyChanged(() => ReasonForDataCorrection);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoyageRunningHourList = value;
                     RaisePropertyChanged(() => VoyageRunningHourList);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -51,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EpiId = value;
                     RaisePropertyChanged(() => EpiId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -67,6 +68,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EntityInventoryName = value;
                     RaisePropertyChanged(() => EntityInventoryName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -83,6 +85,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MakerReferenceNumber = value;
                     RaisePropertyChanged(() => MakerReferenceNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -99,6 +102,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DrawingPosition = value;
                     RaisePropertyChanged(() => DrawingPosition);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -115,6 +119,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PartName = value;
                     RaisePropertyChanged(() => PartName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +59,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MakerReferenceNumber = value;
                     RaisePropertyChanged(() => MakerReferenceNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlateSheetNumber = value;
                     RaisePropertyChanged(() => PlateSheetNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +93,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DrawingPosition = value;
                     RaisePropertyChanged(() => DrawingPosition);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -106,6 +110,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PartTypeId = value;
                     RaisePropertyChanged(() => PartTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -122,6 +127,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PartTypeValue = value;
                     RaisePropertyChanged(() => PartTypeValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -138,6 +144,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BarcodeText = value;
                     RaisePropertyChanged(() => BarcodeText);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CategoryName = value;
                     RaisePropertyChanged(() => CategoryName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StmId = value;
                     RaisePropertyChanged(() => StmId);
+                    AddConditionalIsDirty();
                 }
             }
         }

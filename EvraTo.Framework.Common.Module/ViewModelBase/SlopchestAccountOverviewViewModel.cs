@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CommissionOnSlopchest = value;
                     RaisePropertyChanged(() => CommissionOnSlopchest);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnChartererAccount = value;
                     RaisePropertyChanged(() => OnChartererAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OnOwnerAccount = value;
                     RaisePropertyChanged(() => OnOwnerAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransferTogalley = value;
                     RaisePropertyChanged(() => TransferTogalley);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InputAmount = value;
                     RaisePropertyChanged(() => InputAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.InputCurrency = value;
                     RaisePropertyChanged(() => InputCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RowGuiId = value;
                     RaisePropertyChanged(() => RowGuiId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TransactionDate = value;
                     RaisePropertyChanged(() => TransactionDate);
+                    AddConditionalIsDirty();
                 }
             }
         }

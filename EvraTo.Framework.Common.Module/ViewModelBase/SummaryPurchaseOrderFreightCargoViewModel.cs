@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FreightOrderNumber = value;
                     RaisePropertyChanged(() => FreightOrderNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FreightCoyId = value;
                     RaisePropertyChanged(() => FreightCoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }

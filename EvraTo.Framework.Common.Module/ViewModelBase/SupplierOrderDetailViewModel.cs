@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ItsId = value;
                     RaisePropertyChanged(() => ItsId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierCompanyId = value;
                     RaisePropertyChanged(() => SupplierCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierOrderId = value;
                     RaisePropertyChanged(() => SupplierOrderId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierOrderStatus = value;
                     RaisePropertyChanged(() => SupplierOrderStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }

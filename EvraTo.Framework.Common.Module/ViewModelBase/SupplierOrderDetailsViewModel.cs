@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierCompanyId = value;
                     RaisePropertyChanged(() => SupplierCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }

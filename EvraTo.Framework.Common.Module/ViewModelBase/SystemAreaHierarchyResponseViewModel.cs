@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SystemAreaId = value;
                     RaisePropertyChanged(() => SystemAreaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SystemAreaParentId = value;
                     RaisePropertyChanged(() => SystemAreaParentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TopSystemAreaId = value;
                     RaisePropertyChanged(() => TopSystemAreaId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributeName = value;
                     RaisePropertyChanged(() => AttributeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributeDescription = value;
                     RaisePropertyChanged(() => AttributeDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BitValue = value;
                     RaisePropertyChanged(() => BitValue);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaxCodeId = value;
                     RaisePropertyChanged(() => TaxCodeId);
+                    AddConditionalIsDirty();
                 }
             }
         }

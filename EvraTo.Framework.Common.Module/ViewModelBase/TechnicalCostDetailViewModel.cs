@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BidBudgetYear = value;
                     RaisePropertyChanged(() => BidBudgetYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PrevBudgetStartDate = value;
                     RaisePropertyChanged(() => PrevBudgetStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PrevBudgetEndDate = value;
                     RaisePropertyChanged(() => PrevBudgetEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CmpCellDesc = value;
                     RaisePropertyChanged(() => CmpCellDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CourseName = value;
                     RaisePropertyChanged(() => CourseName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CreatedBy = value;
                     RaisePropertyChanged(() => CreatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CreatedOn = value;
                     RaisePropertyChanged(() => CreatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewDocumentName = value;
                     RaisePropertyChanged(() => CrewDocumentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -132,6 +138,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewPcn = value;
                     RaisePropertyChanged(() => CrewPcn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -148,6 +155,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewRankDesc = value;
                     RaisePropertyChanged(() => CrewRankDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -164,6 +172,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DeliveryModeDesc = value;
                     RaisePropertyChanged(() => DeliveryModeDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -180,6 +189,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EndDate = value;
                     RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -196,6 +206,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MobCellDesc = value;
                     RaisePropertyChanged(() => MobCellDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -212,6 +223,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PlanningCellDesc = value;
                     RaisePropertyChanged(() => PlanningCellDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -228,6 +240,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RaisedBy = value;
                     RaisePropertyChanged(() => RaisedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -244,6 +257,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ServiceVesselName = value;
                     RaisePropertyChanged(() => ServiceVesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -260,6 +274,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -276,6 +291,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TrainingNeedId = value;
                     RaisePropertyChanged(() => TrainingNeedId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -292,6 +308,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TrainingNeedStatus = value;
                     RaisePropertyChanged(() => TrainingNeedStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -308,6 +325,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UpdatedBy = value;
                     RaisePropertyChanged(() => UpdatedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -324,6 +342,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UpdatedOn = value;
                     RaisePropertyChanged(() => UpdatedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -340,6 +359,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ValidationStatusDesc = value;
                     RaisePropertyChanged(() => ValidationStatusDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux7Default = value;
                     RaisePropertyChanged(() => Aux7Default);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux8Prefix1 = value;
                     RaisePropertyChanged(() => Aux8Prefix1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux8Prefix2 = value;
                     RaisePropertyChanged(() => Aux8Prefix2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux8Prefix3 = value;
                     RaisePropertyChanged(() => Aux8Prefix3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux8PrefixValue1 = value;
                     RaisePropertyChanged(() => Aux8PrefixValue1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -124,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux8PrefixValue2 = value;
                     RaisePropertyChanged(() => Aux8PrefixValue2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -140,6 +146,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Aux8PrefixValue3 = value;
                     RaisePropertyChanged(() => Aux8PrefixValue3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -156,6 +163,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Currency = value;
                     RaisePropertyChanged(() => Currency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -172,6 +180,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DbName = value;
                     RaisePropertyChanged(() => DbName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -188,6 +197,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DbServer = value;
                     RaisePropertyChanged(() => DbServer);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -204,6 +214,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Email = value;
                     RaisePropertyChanged(() => Email);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -220,6 +231,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HFMC1NA = value;
                     RaisePropertyChanged(() => HFMC1NA);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -236,6 +248,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HFMValidCheckAuxAcc = value;
                     RaisePropertyChanged(() => HFMValidCheckAuxAcc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -252,6 +265,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsTravelCompany = value;
                     RaisePropertyChanged(() => IsTravelCompany);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -268,6 +282,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PDFFolder = value;
                     RaisePropertyChanged(() => PDFFolder);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -284,6 +299,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PurchInvHdrCoyId = value;
                     RaisePropertyChanged(() => PurchInvHdrCoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -300,6 +316,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PurchInvHdrOrigin = value;
                     RaisePropertyChanged(() => PurchInvHdrOrigin);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -316,6 +333,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PurchInvHdrStatus = value;
                     RaisePropertyChanged(() => PurchInvHdrStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -332,6 +350,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RechargeDefaultAccId = value;
                     RaisePropertyChanged(() => RechargeDefaultAccId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -348,6 +367,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RechargeInvHdrCmpId = value;
                     RaisePropertyChanged(() => RechargeInvHdrCmpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -364,6 +384,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RechargeInvHdrCoyId = value;
                     RaisePropertyChanged(() => RechargeInvHdrCoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -380,6 +401,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RechargeInvHdrOrigin = value;
                     RaisePropertyChanged(() => RechargeInvHdrOrigin);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -396,6 +418,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RechargeInvHdrSource = value;
                     RaisePropertyChanged(() => RechargeInvHdrSource);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -412,6 +435,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RechargeInvHdrStatus = value;
                     RaisePropertyChanged(() => RechargeInvHdrStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -428,6 +452,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SalesInvHdrCmpId = value;
                     RaisePropertyChanged(() => SalesInvHdrCmpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -444,6 +469,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SalesInvHdrCoyId = value;
                     RaisePropertyChanged(() => SalesInvHdrCoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -460,6 +486,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SalesInvHdrOrigin = value;
                     RaisePropertyChanged(() => SalesInvHdrOrigin);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -476,6 +503,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SalesInvHdrStatus = value;
                     RaisePropertyChanged(() => SalesInvHdrStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -492,6 +520,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelCommissionAcc = value;
                     RaisePropertyChanged(() => TravelCommissionAcc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -508,6 +537,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelCreditFrom = value;
                     RaisePropertyChanged(() => TravelCreditFrom);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -524,6 +554,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelCreditTo = value;
                     RaisePropertyChanged(() => TravelCreditTo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -540,6 +571,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelExpenseAcc = value;
                     RaisePropertyChanged(() => TravelExpenseAcc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -556,6 +588,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelInvoiceFrom = value;
                     RaisePropertyChanged(() => TravelInvoiceFrom);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -572,6 +605,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelInvoiceTo = value;
                     RaisePropertyChanged(() => TravelInvoiceTo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -588,6 +622,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TravelSuspenseAcc = value;
                     RaisePropertyChanged(() => TravelSuspenseAcc);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PendingVouchersCount = value;
                     RaisePropertyChanged(() => PendingVouchersCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RevalidateVouchersCount = value;
                     RaisePropertyChanged(() => RevalidateVouchersCount);
+                    AddConditionalIsDirty();
                 }
             }
         }

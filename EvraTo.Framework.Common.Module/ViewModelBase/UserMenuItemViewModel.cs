@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Identifier = value;
                     RaisePropertyChanged(() => Identifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DisplayText = value;
                     RaisePropertyChanged(() => DisplayText);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -51,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UserId = value;
                     RaisePropertyChanged(() => UserId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -67,6 +68,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UserName = value;
                     RaisePropertyChanged(() => UserName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -83,6 +85,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UserPrimaryRoleName = value;
                     RaisePropertyChanged(() => UserPrimaryRoleName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -99,6 +102,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UserEmail = value;
                     RaisePropertyChanged(() => UserEmail);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -115,6 +119,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UserLocation = value;
                     RaisePropertyChanged(() => UserLocation);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -131,6 +136,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RoleIdentifier = value;
                     RaisePropertyChanged(() => RoleIdentifier);
+                    AddConditionalIsDirty();
                 }
             }
         }

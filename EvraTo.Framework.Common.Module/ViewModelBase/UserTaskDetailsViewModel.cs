@@ -35,6 +35,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskId = value;
                     RaisePropertyChanged(() => TaskId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -51,6 +52,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskDueBy = value;
                     RaisePropertyChanged(() => TaskDueBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -67,6 +69,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskTypeTitle = value;
                     RaisePropertyChanged(() => TaskTypeTitle);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -83,6 +86,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -99,6 +103,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskPriorityId = value;
                     RaisePropertyChanged(() => TaskPriorityId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -115,6 +120,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskTypeDescription = value;
                     RaisePropertyChanged(() => TaskTypeDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -131,6 +137,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AdditionalDataCount = value;
                     RaisePropertyChanged(() => AdditionalDataCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -147,6 +154,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskStatusId = value;
                     RaisePropertyChanged(() => TaskStatusId);
+                    AddConditionalIsDirty();
                     RaisePropertyChanged(() => IsTaskUnassigned);
                 }
             }
@@ -164,6 +172,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskStatusDescription = value;
                     RaisePropertyChanged(() => TaskStatusDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -180,6 +189,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OutcomeDocumentName = value;
                     RaisePropertyChanged(() => OutcomeDocumentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -196,6 +206,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UserTaskNoteCount = value;
                     RaisePropertyChanged(() => UserTaskNoteCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -212,6 +223,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskPriorityDescription = value;
                     RaisePropertyChanged(() => TaskPriorityDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -228,6 +240,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.APIClientUserId = value;
                     RaisePropertyChanged(() => APIClientUserId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -244,6 +257,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ServiceId = value;
                     RaisePropertyChanged(() => ServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -260,6 +274,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UserAssigneeType = value;
                     RaisePropertyChanged(() => UserAssigneeType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -276,6 +291,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecipientId = value;
                     RaisePropertyChanged(() => RecipientId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -292,6 +308,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UserNotes = value;
                     RaisePropertyChanged(() => UserNotes);
+                    AddConditionalIsDirty();
                 }
             }
         }

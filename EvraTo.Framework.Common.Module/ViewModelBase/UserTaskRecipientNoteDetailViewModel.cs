@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RecipientId = value;
                     RaisePropertyChanged(() => RecipientId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CreatedDate = value;
                     RaisePropertyChanged(() => CreatedDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Content = value;
                     RaisePropertyChanged(() => Content);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CreatedByUserName = value;
                     RaisePropertyChanged(() => CreatedByUserName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VddDatabaseName = value;
                     RaisePropertyChanged(() => VddDatabaseName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DatabaseTypeId = value;
                     RaisePropertyChanged(() => DatabaseTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VDD_ID = value;
                     RaisePropertyChanged(() => VDD_ID);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Ves_Id = value;
                     RaisePropertyChanged(() => Ves_Id);
+                    AddConditionalIsDirty();
                 }
             }
         }

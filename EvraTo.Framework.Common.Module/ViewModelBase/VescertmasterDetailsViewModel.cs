@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CertificateAssociations = value;
                     RaisePropertyChanged(() => CertificateAssociations);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChildCertificates = value;
                     RaisePropertyChanged(() => ChildCertificates);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtAllowDuplicate = value;
                     RaisePropertyChanged(() => CrtAllowDuplicate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtAppendCertName = value;
                     RaisePropertyChanged(() => CrtAppendCertName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtCode = value;
                     RaisePropertyChanged(() => CrtCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtDeleted = value;
                     RaisePropertyChanged(() => CrtDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtGroup = value;
                     RaisePropertyChanged(() => CrtGroup);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtId = value;
                     RaisePropertyChanged(() => CrtId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtIsSire = value;
                     RaisePropertyChanged(() => CrtIsSire);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -181,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtName = value;
                     RaisePropertyChanged(() => CrtName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -197,6 +207,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtParent = value;
                     RaisePropertyChanged(() => CrtParent);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -213,6 +224,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtReference = value;
                     RaisePropertyChanged(() => CrtReference);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -229,6 +241,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtRequireShipVisit = value;
                     RaisePropertyChanged(() => CrtRequireShipVisit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -245,6 +258,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtSection1 = value;
                     RaisePropertyChanged(() => CrtSection1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -261,6 +275,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtSection2 = value;
                     RaisePropertyChanged(() => CrtSection2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -277,6 +292,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtSection3 = value;
                     RaisePropertyChanged(() => CrtSection3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -293,6 +309,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtSectionSire = value;
                     RaisePropertyChanged(() => CrtSectionSire);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -309,6 +326,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtType = value;
                     RaisePropertyChanged(() => CrtType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -325,6 +343,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtValidity = value;
                     RaisePropertyChanged(() => CrtValidity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -341,6 +360,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtWindowAfterExpiry = value;
                     RaisePropertyChanged(() => CrtWindowAfterExpiry);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -357,6 +377,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtWindowBeforeExpiry = value;
                     RaisePropertyChanged(() => CrtWindowBeforeExpiry);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -373,6 +394,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrtimpId = value;
                     RaisePropertyChanged(() => CrtimpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -389,6 +411,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselCertificateMasterTypeRelations = value;
                     RaisePropertyChanged(() => VesselCertificateMasterTypeRelations);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -405,6 +428,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselCertificateRestriction = value;
                     RaisePropertyChanged(() => VesselCertificateRestriction);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VgtId = value;
                     RaisePropertyChanged(() => VgtId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VtyId = value;
                     RaisePropertyChanged(() => VtyId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -39,6 +39,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -55,6 +56,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -71,6 +73,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartId = value;
                     RaisePropertyChanged(() => ChartId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -87,6 +90,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ClientChartId = value;
                     RaisePropertyChanged(() => ClientChartId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -103,6 +107,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CoyFinancialYearStart = value;
                     RaisePropertyChanged(() => CoyFinancialYearStart);
+                    AddConditionalIsDirty();
                 }
             }
         }

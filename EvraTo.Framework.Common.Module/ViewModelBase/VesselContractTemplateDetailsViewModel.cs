@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDefault = value;
                     RaisePropertyChanged(() => IsDefault);
+                    AddConditionalIsDirty();
                     if (value && _onDefaultChanged != null)
                     {
                         _onDefaultChanged(this);
@@ -65,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TmpId = value;
                     RaisePropertyChanged(() => TmpId);
+                    AddConditionalIsDirty();
                 }
             }
         }

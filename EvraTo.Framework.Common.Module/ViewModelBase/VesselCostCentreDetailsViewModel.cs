@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CostCentreDescription = value;
                     RaisePropertyChanged(() => CostCentreDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CostCentreId = value;
                     RaisePropertyChanged(() => CostCentreId);
+                    AddConditionalIsDirty();
                 }
             }
         }

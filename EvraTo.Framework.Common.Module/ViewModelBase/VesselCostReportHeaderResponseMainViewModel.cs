@@ -39,6 +39,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RdhId = value;
                     RaisePropertyChanged(() => RdhId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -55,6 +56,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RdmId = value;
                     RaisePropertyChanged(() => RdmId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -71,6 +73,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RdhDescription = value;
                     RaisePropertyChanged(() => RdhDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -87,6 +90,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RdhReportType = value;
                     RaisePropertyChanged(() => RdhReportType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -103,6 +107,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RdhReportTitle = value;
                     RaisePropertyChanged(() => RdhReportTitle);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -119,6 +124,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartType = value;
                     RaisePropertyChanged(() => ChartType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -135,6 +141,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RdmDescription = value;
                     RaisePropertyChanged(() => RdmDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -151,6 +158,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RdhChartId = value;
                     RaisePropertyChanged(() => RdhChartId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -167,6 +175,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RdmReportType = value;
                     RaisePropertyChanged(() => RdmReportType);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CthId = value;
                     RaisePropertyChanged(() => CthId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -56,6 +57,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParentCthId = value;
                     RaisePropertyChanged(() => ParentCthId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -72,6 +74,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TeamName = value;
                     RaisePropertyChanged(() => TeamName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -88,6 +91,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TeamSeqNo = value;
                     RaisePropertyChanged(() => TeamSeqNo);
+                    AddConditionalIsDirty();
                 }
             }
         }

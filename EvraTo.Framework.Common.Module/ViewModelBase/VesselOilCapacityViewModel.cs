@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BunkerOilLabelType = value;
                     RaisePropertyChanged(() => BunkerOilLabelType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BunkerOilType = value;
                     RaisePropertyChanged(() => BunkerOilType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Volume = value;
                     RaisePropertyChanged(() => Volume);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Weight = value;
                     RaisePropertyChanged(() => Weight);
+                    AddConditionalIsDirty();
                 }
             }
         }

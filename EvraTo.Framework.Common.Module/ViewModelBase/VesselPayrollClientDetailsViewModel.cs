@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ClientDescription = value;
                     RaisePropertyChanged(() => ClientDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PayPeriodName = value;
                     RaisePropertyChanged(() => PayPeriodName);
+                    AddConditionalIsDirty();
                 }
             }
         }

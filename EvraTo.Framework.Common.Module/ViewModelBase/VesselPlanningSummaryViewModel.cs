@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -56,6 +57,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UnplannedBerthCriticalCount = value;
                     RaisePropertyChanged(() => UnplannedBerthCriticalCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -72,6 +74,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UnplannedBerthWarningCount = value;
                     RaisePropertyChanged(() => UnplannedBerthWarningCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -88,6 +91,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UnplannedBerthRecentCount = value;
                     RaisePropertyChanged(() => UnplannedBerthRecentCount);
+                    AddConditionalIsDirty();
                 }
             }
         }

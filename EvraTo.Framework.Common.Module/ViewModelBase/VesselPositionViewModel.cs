@@ -1,3 +1,4 @@
+using System;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -55,6 +56,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PosId = value;
                     RaisePropertyChanged(() => PosId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -71,9 +73,27 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RemainingDaysforArrival = value;
                     RaisePropertyChanged(() => RemainingDaysforArrival);
+                    AddConditionalIsDirty();
                 }
             }
         }
+        /// <summary>
+        /// <see cref="VesselPosition.DateOfArrival"/>
+        /// </summary>
+        public DateTime? DateOfArrival
+        {
+            get { return Entity != null ? Entity.DateOfArrival : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DateOfArrival, value))
+                {
+                    Entity.DateOfArrival = value;
+                    RaisePropertyChanged(() => DateOfArrival);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
 
         #region Hub Port

@@ -84,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Id = value;
                     RaisePropertyChanged(() => Id);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Name = value;
                     RaisePropertyChanged(() => Name);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Imo = value;
                     RaisePropertyChanged(() => Imo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -132,6 +135,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VtyId = value;
                     RaisePropertyChanged(() => VtyId);
+                    AddConditionalIsDirty();
                 }
             }
         }

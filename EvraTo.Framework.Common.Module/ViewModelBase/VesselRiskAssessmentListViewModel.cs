@@ -28,6 +28,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         /// <summary>
+        /// The sort key of the list: the assessment's reference number.
+        /// </summary>
+        public int RASortNumber => Entity?.RiskAssessmentVesseLReference ?? 0;
+
+        /// <summary>
         /// <see cref="VesselRiskAssessmentList.RiskAssessmentVesselId"/>
         /// </summary>
         public string RiskAssessmentVesselId
@@ -39,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RiskAssessmentVesselId = value;
                     RaisePropertyChanged(() => RiskAssessmentVesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -55,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Originator = value;
                     RaisePropertyChanged(() => Originator);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -71,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.HazardNo = value;
                     RaisePropertyChanged(() => HazardNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -87,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WorkActivityDescription = value;
                     RaisePropertyChanged(() => WorkActivityDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -103,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SystemArea = value;
                     RaisePropertyChanged(() => SystemArea);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -119,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MaxResidualRisk = value;
                     RaisePropertyChanged(() => MaxResidualRisk);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -135,6 +146,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AverageResidualRisk = value;
                     RaisePropertyChanged(() => AverageResidualRisk);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoyClosed = value;
                     RaisePropertyChanged(() => VoyClosed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoyCodes = value;
                     RaisePropertyChanged(() => VoyCodes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoyCompleted = value;
                     RaisePropertyChanged(() => VoyCompleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoyEndDate = value;
                     RaisePropertyChanged(() => VoyEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoyStartDate = value;
                     RaisePropertyChanged(() => VoyStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -118,6 +123,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoyType = value;
                     RaisePropertyChanged(() => VoyType);
+                    AddConditionalIsDirty();
                 }
             }
         }

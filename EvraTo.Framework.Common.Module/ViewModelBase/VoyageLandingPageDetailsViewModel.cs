@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ActivityName = value;
                     RaisePropertyChanged(() => ActivityName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AvgSpeed = value;
                     RaisePropertyChanged(() => AvgSpeed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BerthDate = value;
                     RaisePropertyChanged(() => BerthDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CharterCompany = value;
                     RaisePropertyChanged(() => CharterCompany);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CharterNumber = value;
                     RaisePropertyChanged(() => CharterNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -118,6 +123,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CharterSpeed = value;
                     RaisePropertyChanged(() => CharterSpeed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -134,6 +140,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CharterType = value;
                     RaisePropertyChanged(() => CharterType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -150,6 +157,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CharterVesselCode = value;
                     RaisePropertyChanged(() => CharterVesselCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -166,6 +174,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CharterVoyage = value;
                     RaisePropertyChanged(() => CharterVoyage);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -182,6 +191,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DGCount = value;
                     RaisePropertyChanged(() => DGCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -198,6 +208,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DistanceTravelled = value;
                     RaisePropertyChanged(() => DistanceTravelled);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -214,6 +225,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DomesticFWRob = value;
                     RaisePropertyChanged(() => DomesticFWRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -230,6 +242,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EospDate = value;
                     RaisePropertyChanged(() => EospDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -246,6 +259,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FWDomesticCapacity = value;
                     RaisePropertyChanged(() => FWDomesticCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -262,6 +276,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FWGCount = value;
                     RaisePropertyChanged(() => FWGCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -278,6 +293,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FWTechnicalCapacity = value;
                     RaisePropertyChanged(() => FWTechnicalCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -294,6 +310,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FaopDate = value;
                     RaisePropertyChanged(() => FaopDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -310,6 +327,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FromCntCode = value;
                     RaisePropertyChanged(() => FromCntCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -326,6 +344,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FromDate = value;
                     RaisePropertyChanged(() => FromDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -342,6 +361,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FromPortName = value;
                     RaisePropertyChanged(() => FromPortName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -358,6 +378,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsDelay = value;
                     RaisePropertyChanged(() => IsDelay);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -374,6 +395,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsNextPositionAvailable = value;
                     RaisePropertyChanged(() => IsNextPositionAvailable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -390,6 +412,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsPortBadWeather = value;
                     RaisePropertyChanged(() => IsPortBadWeather);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -406,6 +429,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LastestEventDate = value;
                     RaisePropertyChanged(() => LastestEventDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -422,6 +446,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MECount = value;
                     RaisePropertyChanged(() => MECount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -438,6 +463,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NextCntCode = value;
                     RaisePropertyChanged(() => NextCntCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -454,6 +480,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NextPortName = value;
                     RaisePropertyChanged(() => NextPortName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -470,6 +497,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PLA_ID = value;
                     RaisePropertyChanged(() => PLA_ID);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -486,6 +514,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.POS_ID = value;
                     RaisePropertyChanged(() => POS_ID);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -502,6 +531,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SludgeCapacity = value;
                     RaisePropertyChanged(() => SludgeCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -518,6 +548,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SludgeRob = value;
                     RaisePropertyChanged(() => SludgeRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -534,6 +565,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TechnicalFWRob = value;
                     RaisePropertyChanged(() => TechnicalFWRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -550,6 +582,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ToCntCode = value;
                     RaisePropertyChanged(() => ToCntCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -566,6 +599,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ToDate = value;
                     RaisePropertyChanged(() => ToDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -582,6 +616,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ToPortName = value;
                     RaisePropertyChanged(() => ToPortName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -598,6 +633,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TotalDistance = value;
                     RaisePropertyChanged(() => TotalDistance);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -614,6 +650,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UnBerthDate = value;
                     RaisePropertyChanged(() => UnBerthDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -630,6 +667,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VES_ID = value;
                     RaisePropertyChanged(() => VES_ID);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -646,6 +684,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselBuiltDate = value;
                     RaisePropertyChanged(() => VesselBuiltDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -662,6 +701,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselDescription = value;
                     RaisePropertyChanged(() => VesselDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -678,6 +718,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -694,6 +735,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WeatherDetail = value;
                     RaisePropertyChanged(() => WeatherDetail);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ActivityName = value;
                     RaisePropertyChanged(() => ActivityName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AuxLubOilRob = value;
                     RaisePropertyChanged(() => AuxLubOilRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AuxLuboilCapacity = value;
                     RaisePropertyChanged(() => AuxLuboilCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BilgeCapacity = value;
                     RaisePropertyChanged(() => BilgeCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BilgeRob = value;
                     RaisePropertyChanged(() => BilgeRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CLOLuboilCapacity = value;
                     RaisePropertyChanged(() => CLOLuboilCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -141,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ClyLubeOilRob = value;
                     RaisePropertyChanged(() => ClyLubeOilRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -157,6 +164,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrankCaseRob = value;
                     RaisePropertyChanged(() => CrankCaseRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -173,6 +181,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CrankLuboilCapacity = value;
                     RaisePropertyChanged(() => CrankLuboilCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -189,6 +198,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DoCapacity = value;
                     RaisePropertyChanged(() => DoCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -205,6 +215,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.DoRob = value;
                     RaisePropertyChanged(() => DoRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -221,6 +232,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FWDomesticCapacity = value;
                     RaisePropertyChanged(() => FWDomesticCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -237,6 +249,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FWTechnicalCapacity = value;
                     RaisePropertyChanged(() => FWTechnicalCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -253,6 +266,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FoCapacity = value;
                     RaisePropertyChanged(() => FoCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -269,6 +283,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FoRob = value;
                     RaisePropertyChanged(() => FoRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -285,6 +300,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FuelRobs = value;
                     RaisePropertyChanged(() => FuelRobs);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -301,6 +317,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FwRob = value;
                     RaisePropertyChanged(() => FwRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -317,6 +334,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FwTech = value;
                     RaisePropertyChanged(() => FwTech);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -333,6 +351,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GeneralLubOilRob = value;
                     RaisePropertyChanged(() => GeneralLubOilRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -349,6 +368,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GeneralLuboilCapacity = value;
                     RaisePropertyChanged(() => GeneralLuboilCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -365,6 +385,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GoCapacity = value;
                     RaisePropertyChanged(() => GoCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -381,6 +402,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.GoRob = value;
                     RaisePropertyChanged(() => GoRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -397,6 +419,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LngCapacity = value;
                     RaisePropertyChanged(() => LngCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -413,6 +436,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LngRob = value;
                     RaisePropertyChanged(() => LngRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -429,6 +453,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LsfoCapacity = value;
                     RaisePropertyChanged(() => LsfoCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -445,6 +470,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.LsfoRob = value;
                     RaisePropertyChanged(() => LsfoRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -461,6 +487,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SewageCapacity = value;
                     RaisePropertyChanged(() => SewageCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -477,6 +504,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SewageRob = value;
                     RaisePropertyChanged(() => SewageRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -493,6 +521,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SlopCapacity = value;
                     RaisePropertyChanged(() => SlopCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -509,6 +538,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SlopRob = value;
                     RaisePropertyChanged(() => SlopRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -525,6 +555,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SludgeCapacity = value;
                     RaisePropertyChanged(() => SludgeCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -541,6 +572,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SludgeRob = value;
                     RaisePropertyChanged(() => SludgeRob);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -557,6 +589,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SpaId = value;
                     RaisePropertyChanged(() => SpaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -573,6 +606,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesMinDrft = value;
                     RaisePropertyChanged(() => VesMinDrft);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -589,6 +623,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoyageRunningHourList = value;
                     RaisePropertyChanged(() => VoyageRunningHourList);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -52,6 +52,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoyageId = value;
                     RaisePropertyChanged(() => VoyageId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +69,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ShipVoyageNumber = value;
                     RaisePropertyChanged(() => ShipVoyageNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }

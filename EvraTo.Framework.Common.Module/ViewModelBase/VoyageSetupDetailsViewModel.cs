@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CounterFixed = value;
                     RaisePropertyChanged(() => CounterFixed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ElectricalLoad = value;
                     RaisePropertyChanged(() => ElectricalLoad);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsProjectCargoRequired = value;
                     RaisePropertyChanged(() => IsProjectCargoRequired);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Mcr = value;
                     RaisePropertyChanged(() => Mcr);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.McrRpm = value;
                     RaisePropertyChanged(() => McrRpm);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MeanPitch = value;
                     RaisePropertyChanged(() => MeanPitch);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Ncr = value;
                     RaisePropertyChanged(() => Ncr);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -158,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NcrRpm = value;
                     RaisePropertyChanged(() => NcrRpm);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -174,6 +182,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NewElectricalLoad = value;
                     RaisePropertyChanged(() => NewElectricalLoad);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -190,6 +199,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NewMcr = value;
                     RaisePropertyChanged(() => NewMcr);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -206,6 +216,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NewMcrRpm = value;
                     RaisePropertyChanged(() => NewMcrRpm);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -222,6 +233,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NewNcr = value;
                     RaisePropertyChanged(() => NewNcr);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -238,6 +250,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NewNcrRpm = value;
                     RaisePropertyChanged(() => NewNcrRpm);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -254,6 +267,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NewServiceConsumptionSpeed = value;
                     RaisePropertyChanged(() => NewServiceConsumptionSpeed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -270,6 +284,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NumberOfDieselGenerator = value;
                     RaisePropertyChanged(() => NumberOfDieselGenerator);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -286,6 +301,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NumberOfFreshWaterGenerator = value;
                     RaisePropertyChanged(() => NumberOfFreshWaterGenerator);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -302,6 +318,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NumberOfMainEngine = value;
                     RaisePropertyChanged(() => NumberOfMainEngine);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -318,6 +335,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NumberOfShaftGenerator = value;
                     RaisePropertyChanged(() => NumberOfShaftGenerator);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -334,6 +352,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.NumberOfTurboGenerator = value;
                     RaisePropertyChanged(() => NumberOfTurboGenerator);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -350,6 +369,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PitchType = value;
                     RaisePropertyChanged(() => PitchType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -366,6 +386,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ServiceConsumptionSpeed = value;
                     RaisePropertyChanged(() => ServiceConsumptionSpeed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -382,6 +403,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -398,6 +420,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselCargoContainerHoldsAndCapacityDimensionDetail = value;
                     RaisePropertyChanged(() => VesselCargoContainerHoldsAndCapacityDimensionDetail);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -414,6 +437,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselTankCargoDetail = value;
                     RaisePropertyChanged(() => VesselTankCargoDetail);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -430,6 +454,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VgtId = value;
                     RaisePropertyChanged(() => VgtId);
+                    AddConditionalIsDirty();
                 }
             }
         }

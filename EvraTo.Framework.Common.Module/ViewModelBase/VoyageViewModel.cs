@@ -48,6 +48,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Code = value;
                     RaisePropertyChanged(() => Code);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +65,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Crew = value;
                     RaisePropertyChanged(() => Crew);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +82,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -96,6 +99,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EndDate = value;
                     RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -112,6 +116,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.EndPort = value;
                     RaisePropertyChanged(() => EndPort);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -128,6 +133,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Id = value;
                     RaisePropertyChanged(() => Id);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -144,6 +150,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Port = value;
                     RaisePropertyChanged(() => Port);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -160,6 +167,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Port1 = value;
                     RaisePropertyChanged(() => Port1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -176,6 +184,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -192,6 +201,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.StartPort = value;
                     RaisePropertyChanged(() => StartPort);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -208,6 +218,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UtcDiffForEndDate = value;
                     RaisePropertyChanged(() => UtcDiffForEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -224,6 +235,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UtcDiffForStartDate = value;
                     RaisePropertyChanged(() => UtcDiffForStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -240,6 +252,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -256,6 +269,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VoyageOrders = value;
                     RaisePropertyChanged(() => VoyageOrders);
+                    AddConditionalIsDirty();
                 }
             }
         }

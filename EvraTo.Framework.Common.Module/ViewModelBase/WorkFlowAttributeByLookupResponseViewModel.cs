@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributeId = value;
                     RaisePropertyChanged(() => AttributeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AttributeName = value;
                     RaisePropertyChanged(() => AttributeName);
+                    AddConditionalIsDirty();
                 }
             }
         }

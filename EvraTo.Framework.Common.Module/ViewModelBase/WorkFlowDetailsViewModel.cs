@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WorkFlowName = value;
                     RaisePropertyChanged(() => WorkFlowName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TemplateId = value;
                     RaisePropertyChanged(() => TemplateId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParameterOneId = value;
                     RaisePropertyChanged(() => ParameterOneId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ModuleId = value;
                     RaisePropertyChanged(() => ModuleId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WalIdWorkflowModule = value;
                     RaisePropertyChanged(() => WalIdWorkflowModule);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ParameterTwoId = value;
                     RaisePropertyChanged(() => ParameterTwoId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -141,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WorkFlowId = value;
                     RaisePropertyChanged(() => WorkFlowId);
+                    AddConditionalIsDirty();
                 }
             }
         }

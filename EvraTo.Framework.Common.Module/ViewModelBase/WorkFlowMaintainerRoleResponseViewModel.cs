@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ModuleId = value;
                     RaisePropertyChanged(() => ModuleId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RoleId = value;
                     RaisePropertyChanged(() => RoleId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RoleName = value;
                     RaisePropertyChanged(() => RoleName);
+                    AddConditionalIsDirty();
                 }
             }
         }

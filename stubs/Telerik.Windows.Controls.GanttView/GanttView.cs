@@ -115,7 +115,11 @@ namespace Telerik.Windows.Controls
         public RadGanttView()
         {
             Columns.CollectionChanged += (s, e) => RebuildView();
+            ScrollingService = new GanttScrollingService(this);
         }
+
+        /// <summary>Scrolls the list to a date.</summary>
+        public GanttScrollingService ScrollingService { get; }
 
         public ObservableCollection<ColumnDefinition> Columns { get; } = new ObservableCollection<ColumnDefinition>();
 
@@ -137,6 +141,32 @@ namespace Telerik.Windows.Controls
                 view.Columns.Add(display);
             }
             View = view;
+        }
+    }
+}
+
+namespace Telerik.Windows.Controls.GanttView
+{
+    using System;
+    using System.Linq;
+
+    /// <summary>Brings the first task that runs on or after a date into view.</summary>
+    public class GanttScrollingService
+    {
+        private readonly RadGanttView _owner;
+
+        internal GanttScrollingService(RadGanttView owner)
+        {
+            _owner = owner;
+        }
+
+        public void ScrollToDateTime(DateTime dateTime)
+        {
+            var task = _owner.Items.OfType<IDateRange>().FirstOrDefault(x => x.End >= dateTime);
+            if (task != null)
+            {
+                _owner.ScrollIntoView(task);
+            }
         }
     }
 }

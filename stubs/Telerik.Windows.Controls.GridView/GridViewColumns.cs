@@ -198,6 +198,10 @@ namespace Telerik.Windows.Controls
             }
         }
     }
+    /// <summary>A column whose cells toggle the row's details.</summary>
+    public class GridViewToggleRowDetailsColumn : GridViewColumn
+    {
+    }
     public class GridViewDataColumn : GridViewBoundColumnBase
     {
         public BindingBase DisplayMemberBinding { get { return DataMemberBinding; } set { DataMemberBinding = value; } }

@@ -10,7 +10,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Common;
 using EvraTo.Framework.Resource;
 using Newtonsoft.Json;
 using EvraTo.Contracts.Custom.Replication;

@@ -6,8 +6,6 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.Common.Filters.CertificateOnVessel;
-using EvraTo.Framework.Common.Filters.Refit;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.CertificatesOnVessel;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Replication;

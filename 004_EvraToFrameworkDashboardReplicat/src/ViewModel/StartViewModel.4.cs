@@ -16,66 +16,6 @@ namespace EvraTo.Framework.Dashboard.Replication.ViewModel
     public partial class StartViewModel : BaseNavigationViewModel
     {
         /// <summary>
-        /// The office selection drives the company id sent with each load. It may be null, in which
-        /// case a null id is sent.
-        /// </summary>
-        public ReplicationOfficeListingSideViewModel SideFilter { get; set; }
-        /// <summary>
-        /// This holds two slices, auto then manual. It is null when both transport counts are zero
-        /// or before the first successful load.
-        /// </summary>
-        public SpecialisedObservableCollection<PiechartDetailsViewModel> TransportTypeVesselCountList { get; set; }
-        /// <summary>
-        /// This holds two slices, outdated auto then outdated manual. It is null when both are zero
-        /// or before the first successful load.
-        /// </summary>
-        public SpecialisedObservableCollection<PiechartDetailsViewModel> AppVersionOutdatedVesselCountList { get; set; }
-        public ReplicationDashboardCountViewModel OutDatedVersionVessels { get; set; }
-        public ReplicationDashboardCountViewModel OutDatedVersionAutoVessel { get; set; }
-        public ReplicationDashboardCountViewModel OutDatedVersionManualVessel { get; set; }
-        public ReplicationDashboardCountViewModel VesselsForAutoVessels { get; set; }
-        public ReplicationDashboardCountViewModel VesselsForManualVessels { get; set; }
-        public ReplicationDashboardCountViewModel AllLiveVessels { get; set; }
-        public ReplicationDashboardCountViewModel AllActiveManagementVessels { get; set; }
-        //Replication Issues
-        public ReplicationDashboardCountViewModel LowDiscSpaceVessels { get; set; }
-        public ReplicationDashboardCountViewModel BackupNotTakenVessels { get; set; }
-        public ReplicationDashboardCountViewModel DataPkgNotRecievedVessels { get; set; }
-        public ReplicationDashboardCountViewModel DataPkgNotRecievedVesselsAutoCount { get; set; }
-        public ReplicationDashboardCountViewModel DataPkgNotRecievedVesselsManualCount { get; set; }
-        public ReplicationDashboardCountViewModel StatusPkgNotRecievedVessels { get; set; }
-        public ReplicationDashboardCountViewModel StatusPkgNotRecievedVesselsAutoCount { get; set; }
-        public ReplicationDashboardCountViewModel StatusPkgNotRecievedVesselsManualCount { get; set; }
-        public ReplicationDashboardCountViewModel DocumentPkgNotRecievedVessels { get; set; }
-        public ReplicationDashboardCountViewModel DocumentPkgNotRecievedVesselsAutoCount { get; set; }
-        public ReplicationDashboardCountViewModel DocumentPkgNotRecievedVesselsManualCount { get; set; }
-        public ReplicationDashboardCountViewModel VesselNeverSendFirstPackageCount { get; set; }
-        public ReplicationDashboardCountViewModel DataPkgNotSentVessels { get; set; }
-        public ReplicationDashboardCountViewModel StatusPkgNotSentVessels { get; set; }
-        public ReplicationDashboardCountViewModel DocumentPkgNotSentVessels { get; set; }
-        public ReplicationDashboardCountViewModel MissingDataPKGVessels { get; set; }
-        public ReplicationDashboardCountViewModel MissingStatusPKGVessels { get; set; }
-        public ReplicationDashboardCountViewModel MissingDocumentPKGVessels { get; set; }
-        public ReplicationDashboardCountViewModel DBSizeLimitExceededVessels { get; set; }
-        public ReplicationDashboardCountViewModel EventLogsNotProcessVessels { get; set; }
-        public ReplicationDashboardCountViewModel DataConflictNotProcessedVessels { get; set; }
-
-        //Replication Actions
-        public ReplicationDashboardCountViewModel DownloadManagerInstalledVessels { get; set; }
-        public ReplicationDashboardCountViewModel DownloadMgrInstalledManualVesCount { get; set; }
-        public ReplicationDashboardCountViewModel DownloadMgrInstalledAutoVesCount { get; set; }
-        public ReplicationDashboardCountViewModel OperatingSystemInVessels { get; set; }
-        public ReplicationDashboardCountViewModel ShipsureVersionInVessels { get; set; }
-        public ReplicationDashboardCountViewModel DataPkgPendingConfirmationVessels { get; set; }
-        public ReplicationDashboardCountViewModel StatusPkgPendingConfirmationVessels { get; set; }
-        public ReplicationDashboardCountViewModel DocumentPkgPendingConfirmationVessels { get; set; }
-        public ReplicationDashboardCountViewModel EventLogsNotProcessHUB { get; set; }
-        /// <summary>
-        /// This is the last result returned by the service. It is kept even when a later request is
-        /// cancelled, and every tile below is copied from it.
-        /// </summary>
-        public ReplicationRoomDetail AllReplicationRoomCounts { get; set; }
-        /// <summary>
         /// This fetches the dashboard figures for the office chosen in SideFilter and rebuilds
         /// every count tile and both pie collections from the one result. Tiles are set only after
         /// the busy state is removed, and only when a result is present.

@@ -267,7 +267,7 @@ namespace EvraTo.Framework.Dashboard.Replication.ViewModel
                     // The chart days group is cleared, so a tile selection and a chart selection
                     // are never active together.
                     SelectedOSGraphType.DaysGroup = null;
-                    _ = GetReplicationRoomList(selectedCount);
+                    _ = GetReplicationRoomList(selectedCount, null, null);
                 }
                 else
                 {
@@ -328,7 +328,7 @@ namespace EvraTo.Framework.Dashboard.Replication.ViewModel
                         VesselId = selectedVessel.VesselId,
                         VesselName = selectedVessel.VesselName,
                         SelectedOfficeDetails = SideFilter.SelectedTreeItem,
-                        CertificateStatus = CertificateActiveStatus.Active
+                        CertificateStatus = CertificateActiveStatus.Valid
                     };
                 VMService.ModuleNavigationService.ReplicationDashboardNavigation.NavigateOnBoardShipsureCertificatesByVessel(NavigationContext, details);
             }
@@ -363,7 +363,7 @@ namespace EvraTo.Framework.Dashboard.Replication.ViewModel
                         VesselId = selectedVessel.VesselId,
                         VesselName = selectedVessel.VesselName,
                         SelectedOfficeDetails = SideFilter.SelectedTreeItem,
-                        CertificateStatus = CertificateActiveStatus.Expire30Days
+                        CertificateStatus = CertificateActiveStatus.Expiring30Days
                     };
                 VMService.ModuleNavigationService.ReplicationDashboardNavigation.NavigateOnBoardShipsureCertificatesByVessel(NavigationContext, details);
             }

@@ -2,14 +2,11 @@ namespace EvraTo.Framework.Dashboard.Replication.ViewModel
 {
     using GalaSoft.MvvmLight;
     using GalaSoft.MvvmLight.CommandWpf;
-    using EvraTo.Framework.Dashboard.Replication.Helper;
     using EvraTo.Framework.Common.ViewModel;
     using System.Data;
     using System.Threading.Tasks;
-    using EvraTo.Framework.Dashboard.Replication.ViewModel.Interface;
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Replication;
     using Microsoft.Practices.Unity;
-    using EvraTo.Framework.Common.Model.Custom.Replication;
     using EvraTo.Framework.Resource;
     using System.Linq;
     using Telerik.Windows.Controls.Charting;
@@ -22,7 +19,6 @@ namespace EvraTo.Framework.Dashboard.Replication.ViewModel
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using Telerik.Windows.Controls;
-    using EvraTo.Framework.Dashboard.Replication.Views.Replication;
     using System.Windows;
     using System.Windows.Controls;
     using EvraTo.Framework.Common.ModuleNavigation.ReplicationDashboard;
@@ -319,7 +315,7 @@ namespace EvraTo.Framework.Dashboard.Replication.ViewModel
             {
                 using (var output = saveFileDialog.OpenFile())
                 {
-                    var workbook = CreateWorkbook(this.dataGrid);
+                    var workbook = CreateWorkbook(dataGrid);
                     format.Export(workbook, output);
                 }
             }

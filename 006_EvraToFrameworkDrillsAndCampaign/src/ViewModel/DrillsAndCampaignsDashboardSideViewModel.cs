@@ -16,6 +16,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Services.Default;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel
 {

@@ -16,7 +16,6 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel
 	using EvraTo.Framework.Common.Model.Icons;
 	using EvraTo.Framework.Common.Model.Marine.Common;
 	using EvraTo.Framework.Common.Model.Marine.DrillCampaignMaintainer;
-	using EvraTo.Framework.Common.Model.Marine.DrillsAndCampaigns;
 	using EvraTo.Framework.Common.Model.Marine.VesselDashboard;
 	using EvraTo.Framework.Common.Model.Sentinel;
 	using EvraTo.Framework.Common.Module.Model;
@@ -33,6 +32,8 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel
 	using EvraTo.Framework.Common.Services;
 	using EvraTo.Framework.Common.ViewModel;
 	using EvraTo.Framework.DrillsAndCampaigns.ViewModel.Data;
+	using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
+	using DrillAndCampaignOverviewDetail = EvraTo.Framework.Common.Model.Marine.DrillCampaignMaintainer.DrillAndCampaignOverviewDetail;
 	using EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel;
 
 
@@ -1197,7 +1198,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel
                 {
                     // The side filter's ApplyFilterAction is subscribed once here and unsubscribed
                     // in Cleanup.
-                    this.DashboardSideView = new DrillsAndCampaignsDashboardSideViewModel(this.NavigationContext, string.Empty, null, string.Empty, groupNonDue: true);
+                    this.DashboardSideView = new DrillsAndCampaignsDashboardSideViewModel(this.NavigationContext, string.Empty, null, string.Empty, showVesselOfficeUserFleetNode: true);
                     this.DashboardSideView.ApplyFilterAction += this.OnApplyFilterAction;
                 }
 
@@ -1253,7 +1254,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel
 
         private async Task GetVesselHeaderDetailAsync(string vesselId)
         {
-            VesselPreview vesselDetail = null;
+            EvraTo.DataServices.Shared.Contracts.Vessel.VesselPreview vesselDetail = null;
             this.ReleaseCurrentCancelationToken();
             // Uses the current token without creating a new one after the release.
             var cancelToken = this.GetCurrentCancellationToken();

@@ -13,7 +13,6 @@ using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Resources;
 using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.CompanyMaintainer.Model
@@ -390,13 +389,13 @@ namespace EvraTo.Framework.CompanyMaintainer.Model
         /// </summary>
         public void AddValidationRules()
         {
-            ValidationRules.Add(this.GetPropertyName(() => Title),
+            ValidationRules.Add(ObservableObject.GetPropertyName(() => Title),
                 () =>
                 {
                     return string.IsNullOrWhiteSpace(Title) ? "Document name is mandatory." : null;
                 });
 
-            ValidationRules.Add(this.GetPropertyName(() => DocumentTypeId),
+            ValidationRules.Add(ObservableObject.GetPropertyName(() => DocumentTypeId),
                 () =>
                 {
                     return string.IsNullOrWhiteSpace(DocumentTypeId) ? "Document type is mandatory." : null;
@@ -404,7 +403,7 @@ namespace EvraTo.Framework.CompanyMaintainer.Model
 
             if (DocType != null && DocType.ExpiredDateRequired != null && (bool)DocType.ExpiredDateRequired)
             {
-                ValidationRules.Add(this.GetPropertyName(() => DocumentExpiry),
+                ValidationRules.Add(ObservableObject.GetPropertyName(() => DocumentExpiry),
                 () =>
                 {
                     // Compares only the date part of expiry against valid-from, so equal days pass
@@ -414,7 +413,7 @@ namespace EvraTo.Framework.CompanyMaintainer.Model
             }
             if (DocType != null && DocType.IssueDateRequired !=null && (bool)DocType.IssueDateRequired)
             {
-                ValidationRules.Add(this.GetPropertyName(() => ValidFrom),
+                ValidationRules.Add(ObservableObject.GetPropertyName(() => ValidFrom),
                 () =>
                 {
                     return ValidFrom == null ? "Valid from date is mandatory." : null;

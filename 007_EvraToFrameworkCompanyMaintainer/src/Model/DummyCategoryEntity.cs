@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.EventMessages;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;

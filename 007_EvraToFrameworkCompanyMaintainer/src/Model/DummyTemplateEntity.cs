@@ -139,13 +139,13 @@ namespace EvraTo.Framework.CompanyMaintainer.Model
         {
             if (ValidationRules != null)
             {
-                ValidationRules.Add(this.GetPropertyName(() => TemplateName),
+                ValidationRules.Add(ObservableObject.GetPropertyName(() => TemplateName),
                     () =>
                     {
                         return string.IsNullOrWhiteSpace(TemplateName) ? "Name is mandatory." : null;
                     });
 
-                ValidationRules.Add(this.GetPropertyName(() => CategoryList),
+                ValidationRules.Add(ObservableObject.GetPropertyName(() => CategoryList),
                      () =>
                      {
                          // Requires at least one selected category; CategoryList must be assigned

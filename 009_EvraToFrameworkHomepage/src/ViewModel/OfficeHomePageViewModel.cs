@@ -13,6 +13,7 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ModuleNavigation.Invoicing;
 using EvraTo.Framework.Common.ModuleNavigation.Purchasing;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Common.Module.ViewModel.Dashboard;
 
 namespace EvraTo.Framework.Homepage.ViewModel
 {

@@ -1,7 +1,6 @@
 namespace EvraTo.Framework.Dashboard.Superintendent.Model
 {
     using EvraTo.Framework.Common.Model;
-    using EvraTo.Framework.Common.Model.VoyageReporting;
     using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
     using EvraTo.Framework.Common.Module.ViewModelBase;
 

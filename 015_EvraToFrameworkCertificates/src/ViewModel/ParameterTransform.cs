@@ -125,11 +125,11 @@ namespace EvraTo.Framework.Certificates.ViewModel
                 // The filter's menu item is copied by reference; a null MenuItem leaves the start
                 // filter without a vessel.
                 certificatesStartParameter.Filter.UserMenuItem = certificatePreviewFilter.MenuItem;
-                certificatesStartParameter.IsMandatory = certificatePreviewFilter.IsMandatory;
-                certificatesStartParameter.IsAttachmentMissing = certificatePreviewFilter.IsAttachmentMissing;
+                certificatesStartParameter.IsMandatory = certificatePreviewFilter.IsMandatory.GetValueOrDefault();
+                certificatesStartParameter.IsAttachmentMissing = certificatePreviewFilter.IsAttachmentMissing.GetValueOrDefault();
                 certificatesStartParameter.CertificateRangeTypes = certificatePreviewFilter.RangeType;
-                certificatesStartParameter.IsCertificateActive = certificatePreviewFilter.IsCertificateActive;
-                certificatesStartParameter.GetDeletedCertificates = certificatePreviewFilter.IsDeleted;
+                certificatesStartParameter.IsCertificateActive = certificatePreviewFilter.IsCertificateActive.GetValueOrDefault();
+                certificatesStartParameter.GetDeletedCertificates = certificatePreviewFilter.IsDeleted.GetValueOrDefault();
                 certificatesStartParameter.CertificateRangeTypes = certificatePreviewFilter.RangeType;
 
                 // Impact values other than these three leave CertificateImpact at its default.

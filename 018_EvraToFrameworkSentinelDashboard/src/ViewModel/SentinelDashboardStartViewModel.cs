@@ -14,6 +14,7 @@ using System.Runtime.CompilerServices;
 using EvraTo.Framework.Common.ModuleNavigation.SentinelDashboard;
 using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
 using EvraTo.Contracts.DtoClasses;
+using ReportLightTypes = EvraTo.Contracts.DtoClasses.ReportLightTypes;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using GalaSoft.MvvmLight.Messaging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.Framework.Common.Module.Notifications;
 using EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager;
 using EvraTo.Framework.Common.ModuleNavigation.DocumentManager;
 using EvraTo.Framework.Common.Services;

@@ -20,7 +20,6 @@ using EvraTo.Framework.Common.Model.Marine.NodeJs.DocumentManager;
 using EvraTo.Framework.Common.Module.ViewModel.DocumentManager;
 using System.Threading.Tasks;
 using System.Threading;
-using EvraTo.Framework.Common.Model.Movement;
 
 namespace EvraTo.Framework.DocumentManager.Data
 {

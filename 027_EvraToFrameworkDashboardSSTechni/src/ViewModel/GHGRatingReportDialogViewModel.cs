@@ -21,7 +21,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.SSTechnicalManager.Enumerations;
 using EvraTo.Framework.Dashboard.SSTechnicalManager.Lookups;
 using EvraTo.Framework.Dashboard.SSTechnicalManager.Model;
-using EvraTo.Framework.Resource.ViewModel;
 using System.Collections.Generic;
 
 namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel

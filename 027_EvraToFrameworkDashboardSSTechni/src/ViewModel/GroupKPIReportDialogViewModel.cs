@@ -9,7 +9,6 @@ using System.Linq.Expressions;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Linq;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager;
 using EvraTo.Framework.Dashboard.SSTechnicalManager.Enumerations;

@@ -6,13 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Chart;
-using EvraTo.Framework.Common.Model.Dashboards.Common;
-using EvraTo.Framework.Common.Model.Dashboards.FleetManager;
 using EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager;
-using EvraTo.Framework.Common.Model.Dashboards.VesselManager;
-using EvraTo.Framework.Common.Model.Reports.FleetManager;
-using EvraTo.Framework.Common.Model.Time;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data;
 namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel

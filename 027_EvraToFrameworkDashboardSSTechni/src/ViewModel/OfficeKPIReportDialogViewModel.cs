@@ -9,14 +9,13 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Dashboard.SSTechnicalManager.Enumerations;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager;
-using EvraTo.Framework.Common.Module.ViewModel.Management.NavigationPane;
 using EvraTo.Framework.Common.ViewModel;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Framework.Common.ExportFileName;
 using EvraTo.Framework.Common.Messaging;
 using System.Threading.Tasks;
 using EvraTo.Contracts.DtoClasses.ReportLightTypes;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 using EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel

@@ -10,11 +10,9 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
     using EvraTo.Contracts.Custom.HazardousOccurrences;
     using EvraTo.Contracts.Custom.PlannedMaintenance;
     using EvraTo.DataServices.Shared.Contracts.Common;
-    using EvraTo.DataServices.Shared.Contracts.KpiCalculation;
     using EvraTo.DataServices.Shared.Contracts.Vessel;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Common;
-    using EvraTo.DataServices.Shared.Enumerations.HazardousOccurrences;
     using EvraTo.DataServices.Shared.Enumerations.KpiCalculation;
     using EvraTo.DataServices.Shared.Enumerations.Vessel;
     using EvraTo.Framework.Common;

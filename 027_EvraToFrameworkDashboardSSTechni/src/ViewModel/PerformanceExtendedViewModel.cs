@@ -3,7 +3,6 @@ using System;
 using EvraTo.Framework.Common.Services;
 using System.Windows;
 using EvraTo.Framework.Dashboard.SSTechnicalManager.Controls;
-using EvraTo.Framework.Common.ServiceMessages.RequestMessage.Common;
 using EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Activities;

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Collection
                 {
                     Entity.CmpId = value;
                     RaisePropertyChanged(() => CmpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Collection
                 {
                     Entity.CpoId = value;
                     RaisePropertyChanged(() => CpoId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Collection
                 {
                     Entity.PortId = value;
                     RaisePropertyChanged(() => PortId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Collection
                 {
                     Entity.YrdId = value;
                     RaisePropertyChanged(() => YrdId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Collection
                 {
                     Entity.CmpId = value;
                     RaisePropertyChanged(() => CmpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Collection
                 {
                     Entity.CpoId = value;
                     RaisePropertyChanged(() => CpoId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Collection
                 {
                     Entity.YrdDeleted = value;
                     RaisePropertyChanged(() => YrdDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Collection
                 {
                     Entity.YrdId = value;
                     RaisePropertyChanged(() => YrdId);
+                    AddConditionalIsDirty();
                 }
             }
         }

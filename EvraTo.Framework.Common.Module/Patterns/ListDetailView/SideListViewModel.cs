@@ -6,6 +6,7 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Messaging;
+using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
@@ -45,7 +46,26 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
             Messenger.Default.Register<EntityChangedMessage<T>>(this, OnEntityChanged);
         }
 
+        /// <summary>
+        /// The design-time side list, on the design navigation context.
+        /// </summary>
+        protected SideListViewModel()
+            : this(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+        {
+        }
+
         #endregion
+
+        /// <summary>
+        /// Keeps the page address of the current view on the context.
+        /// </summary>
+        protected void SetURL(PageSourceParameters parameters)
+        {
+            if (NavigationContext != null)
+            {
+                NavigationContext.PageSourceDetails = parameters;
+            }
+        }
 
         #region Properties
 

@@ -71,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
             {
                 Entity.AuxiliaryDetail = value;
                 RaisePropertyChanged(() => AuxiliaryDetail);
+                AddConditionalIsDirty();
             }
         }
 

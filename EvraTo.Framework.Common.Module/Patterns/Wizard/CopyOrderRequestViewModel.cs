@@ -56,6 +56,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
             {
                 Entity.VesselId = value;
                 RaisePropertyChanged(() => VesselId);
+                AddConditionalIsDirty();
             }
         }
 
@@ -66,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
             {
                 Entity.DestinationAccountingCompanyId = value;
                 RaisePropertyChanged(() => DestinationAccountingCompanyId);
+                AddConditionalIsDirty();
             }
         }
 
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
             {
                 Entity.AccountId = value;
                 RaisePropertyChanged(() => AccountId);
+                AddConditionalIsDirty();
             }
         }
 
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
             {
                 Entity.OrderName = value;
                 RaisePropertyChanged(() => OrderName);
+                AddConditionalIsDirty();
             }
         }
 
@@ -96,6 +100,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
             {
                 Entity.OrderType = value;
                 RaisePropertyChanged(() => OrderType);
+                AddConditionalIsDirty();
             }
         }
 
@@ -106,6 +111,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
             {
                 Entity.ProjectId = value;
                 RaisePropertyChanged(() => ProjectId);
+                AddConditionalIsDirty();
             }
         }
 
@@ -116,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
             {
                 Entity.SparePartTypeId = value;
                 RaisePropertyChanged(() => SparePartTypeId);
+                AddConditionalIsDirty();
             }
         }
 
@@ -126,6 +133,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
             {
                 Entity.IsApplicableForDryDock = value;
                 RaisePropertyChanged(() => IsApplicableForDryDock);
+                AddConditionalIsDirty();
             }
         }
 
@@ -136,6 +144,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
             {
                 Entity.ExpectedDeliveryDate = value;
                 RaisePropertyChanged(() => ExpectedDeliveryDate);
+                AddConditionalIsDirty();
             }
         }
 
@@ -146,6 +155,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
             {
                 Entity.Auxiliaries = value;
                 RaisePropertyChanged(() => Auxiliaries);
+                AddConditionalIsDirty();
             }
         }
 

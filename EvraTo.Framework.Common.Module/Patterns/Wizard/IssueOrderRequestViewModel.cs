@@ -244,6 +244,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
                 {
                     Entity.DeliverToCompanyType = value;
                     RaisePropertyChanged(() => DeliverToCompanyType);
+                    AddConditionalIsDirty();
                 }
             }
         }

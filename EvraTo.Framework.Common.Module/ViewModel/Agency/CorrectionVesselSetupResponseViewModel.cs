@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Agency
                 {
                     Entity.CIICalculationFactorsResponse = value;
                     RaisePropertyChanged(() => CIICalculationFactorsResponse);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Agency
                 {
                     Entity.VesselCIICategoryMappingDetails = value;
                     RaisePropertyChanged(() => VesselCIICategoryMappingDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Agency
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }

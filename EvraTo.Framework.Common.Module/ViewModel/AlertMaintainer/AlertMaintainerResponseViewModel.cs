@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
                 {
                     Entity.ReviewDate = value;
                     RaisePropertyChanged(() => ReviewDate);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
                 {
                     Entity.AdditionalDetail = value;
                     RaisePropertyChanged(() => AdditionalDetail);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
                 {
                     Entity.AldId = value;
                     RaisePropertyChanged(() => AldId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
                 {
                     Entity.IsAnswerMandatory = value;
                     RaisePropertyChanged(() => IsAnswerMandatory);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -124,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
                 {
                     Entity.MmaId = value;
                     RaisePropertyChanged(() => MmaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -140,6 +146,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
                 {
                     Entity.Param1 = value;
                     RaisePropertyChanged(() => Param1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -156,6 +163,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
                 {
                     Entity.QalId = value;
                     RaisePropertyChanged(() => QalId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -172,6 +180,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
                 {
                     Entity.QudId = value;
                     RaisePropertyChanged(() => QudId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -188,6 +197,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
                 {
                     Entity.TypeDescription = value;
                     RaisePropertyChanged(() => TypeDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -204,6 +214,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
                 {
                     Entity.TypeId = value;
                     RaisePropertyChanged(() => TypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -220,6 +231,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
                 {
                     Entity.VlkIdSource = value;
                     RaisePropertyChanged(() => VlkIdSource);
+                    AddConditionalIsDirty();
                 }
             }
         }

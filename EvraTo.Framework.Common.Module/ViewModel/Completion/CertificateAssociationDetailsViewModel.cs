@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Completion
                 {
                     Entity.CatId = value;
                     RaisePropertyChanged(() => CatId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Completion
                 {
                     Entity.CraDeleted = value;
                     RaisePropertyChanged(() => CraDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Completion
                 {
                     Entity.CraId = value;
                     RaisePropertyChanged(() => CraId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Completion
                 {
                     Entity.CrtId = value;
                     RaisePropertyChanged(() => CrtId);
+                    AddConditionalIsDirty();
                 }
             }
         }

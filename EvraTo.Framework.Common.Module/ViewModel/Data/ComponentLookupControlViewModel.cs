@@ -43,6 +43,17 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
             set { Set(() => VesselId, ref _vesselId, value); }
         }
 
+        private bool _enableSearchByTypeDropdown = true;
+
+        /// <summary>
+        /// Whether the lookup offers the drop-down that picks what the search text is matched on.
+        /// </summary>
+        public bool EnableSearchByTypeDropdown
+        {
+            get { return _enableSearchByTypeDropdown; }
+            set { Set(() => EnableSearchByTypeDropdown, ref _enableSearchByTypeDropdown, value); }
+        }
+
         protected override async Task<ScrollResult<List<BaseScrollItem<ComponentDetail>>>> GetItems(PagedRequest request, string searchText, CancellationToken token)
         {
             if (string.IsNullOrWhiteSpace(searchText))

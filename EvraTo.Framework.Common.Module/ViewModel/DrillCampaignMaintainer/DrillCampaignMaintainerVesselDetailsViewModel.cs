@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.DrillCampaignMaintainer
                 {
                     Entity.ClientId = value;
                     RaisePropertyChanged(() => ClientId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.DrillCampaignMaintainer
                 {
                     Entity.Flag = value;
                     RaisePropertyChanged(() => Flag);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.DrillCampaignMaintainer
                 {
                     Entity.FleetId = value;
                     RaisePropertyChanged(() => FleetId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.DrillCampaignMaintainer
                 {
                     Entity.OfficeId = value;
                     RaisePropertyChanged(() => OfficeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.DrillCampaignMaintainer
                 {
                     Entity.VesGenTypeId = value;
                     RaisePropertyChanged(() => VesGenTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.DrillCampaignMaintainer
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -132,6 +138,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.DrillCampaignMaintainer
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -148,6 +155,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.DrillCampaignMaintainer
                 {
                     Entity.VesselType = value;
                     RaisePropertyChanged(() => VesselType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -164,6 +172,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.DrillCampaignMaintainer
                 {
                     Entity.VtyId = value;
                     RaisePropertyChanged(() => VtyId);
+                    AddConditionalIsDirty();
                 }
             }
         }

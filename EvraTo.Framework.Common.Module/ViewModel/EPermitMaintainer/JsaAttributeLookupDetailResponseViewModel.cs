@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.EPermitMaintainer
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.EPermitMaintainer
                 {
                     Entity.JslId = value;
                     RaisePropertyChanged(() => JslId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.EPermitMaintainer
                 {
                     Entity.LookupCode = value;
                     RaisePropertyChanged(() => LookupCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.EPermitMaintainer
                 {
                     Entity.Name = value;
                     RaisePropertyChanged(() => Name);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.EPermitMaintainer
                 {
                     Entity.SortOrder = value;
                     RaisePropertyChanged(() => SortOrder);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Model;
@@ -22,6 +23,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
         private VesselFilters _vessels;
         private VesselLookupControlViewModel _vesselLookup;
         private UserMenuItem _selectedVesselFilter;
+        private VesselPreviewFilter _filter;
         private string _menuLabel;
         private Action _filterChanged;
 
@@ -76,8 +78,25 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
         public UserMenuItem SelectedVesselFilter
         {
             get { return _selectedVesselFilter; }
-            set { Set(() => SelectedVesselFilter, ref _selectedVesselFilter, value); }
+            set
+            {
+                if (Set(() => SelectedVesselFilter, ref _selectedVesselFilter, value) && value != null)
+                {
+                    // Only Vessel and Fleet items replace the preview filter; for any other type
+                    // the previous filter is kept.
+                    if (value.UserMenuItemType == UserMenuItemType.Vessel)
+                        _filter = new VesselPreviewFilter { VesselId = value.Identifier };
+                    else if (value.UserMenuItemType == UserMenuItemType.Fleet)
+                        _filter = new VesselPreviewFilter { FleetId = value.Identifier };
+                }
+            }
         }
+
+        /// <summary>
+        /// The vessel preview filter of the selection: a vessel or a fleet; null until one of
+        /// them has been picked.
+        /// </summary>
+        public VesselPreviewFilter Filter => _filter;
 
         /// <summary>
         /// The text the filter's menu shows for the selection.

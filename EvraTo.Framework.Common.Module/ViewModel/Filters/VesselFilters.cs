@@ -145,6 +145,14 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
             }, token);
         }
 
+        /// <summary>
+        /// True when the owner leaves this node type out of the tree.
+        /// </summary>
+        public bool IsExcluded(UserMenuItemType type)
+        {
+            return _exclusions.Contains(type);
+        }
+
         private void ResetItems()
         {
             foreach (var item in this.ToList())

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Finance
                 {
                     Entity.accountingCompanyID = value;
                     RaisePropertyChanged(() => accountingCompanyID);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Finance
                 {
                     Entity.baseAmount = value;
                     RaisePropertyChanged(() => baseAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Finance
                 {
                     Entity.createdByUserId = value;
                     RaisePropertyChanged(() => createdByUserId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Finance
                 {
                     Entity.currencyId = value;
                     RaisePropertyChanged(() => currencyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Finance
                 {
                     Entity.statusId = value;
                     RaisePropertyChanged(() => statusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Finance
                 {
                     Entity.supplierId = value;
                     RaisePropertyChanged(() => supplierId);
+                    AddConditionalIsDirty();
                 }
             }
         }

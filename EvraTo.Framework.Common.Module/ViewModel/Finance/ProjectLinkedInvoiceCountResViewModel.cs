@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Finance
                 {
                     Entity.prjId = value;
                     RaisePropertyChanged(() => prjId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Finance
                 {
                     Entity.totalCount = value;
                     RaisePropertyChanged(() => totalCount);
+                    AddConditionalIsDirty();
                 }
             }
         }

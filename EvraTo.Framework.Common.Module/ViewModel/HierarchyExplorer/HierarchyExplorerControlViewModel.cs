@@ -21,13 +21,26 @@ namespace EvraTo.Framework.Common.Module.ViewModel.HierarchyExplorer
         private bool _isButtonEnabled = true;
         private RelayCommand _openHierarchyExplorerCommand;
 
+        /// <summary>
+        /// The design-time control: no record, no components.
+        /// </summary>
+        public HierarchyExplorerControlViewModel()
+        {
+        }
+
         public HierarchyExplorerControlViewModel(INavigationContext navigationContext, HierarchyExplorerParameter parameter)
             : base(navigationContext)
         {
             _parameter = parameter;
             _componentList = new SpecialisedObservableCollection<HierarchyExplorerMappingDetailViewModel>(navigationContext);
+            _componentList.CollectionChanged += (sender, e) => OnComponentChanged?.Invoke();
             LoadComponents();
         }
+
+        /// <summary>
+        /// Called when the components mapped to the record change.
+        /// </summary>
+        public Action OnComponentChanged { get; set; }
 
         public HierarchyExplorerParameter Parameter => _parameter;
 

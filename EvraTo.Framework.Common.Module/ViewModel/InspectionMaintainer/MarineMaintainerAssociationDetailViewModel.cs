@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.InspectionMaintainer
                 {
                     Entity.AssociationTypeId = value;
                     RaisePropertyChanged(() => AssociationTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.InspectionMaintainer
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.InspectionMaintainer
                 {
                     Entity.MmaId = value;
                     RaisePropertyChanged(() => MmaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.InspectionMaintainer
                 {
                     Entity.RelatedId = value;
                     RaisePropertyChanged(() => RelatedId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.InspectionMaintainer
                 {
                     Entity.RelatedToTableName = value;
                     RaisePropertyChanged(() => RelatedToTableName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.InspectionMaintainer
                 {
                     Entity.RoleName = value;
                     RaisePropertyChanged(() => RoleName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -132,6 +138,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.InspectionMaintainer
                 {
                     Entity.SourceId = value;
                     RaisePropertyChanged(() => SourceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -148,6 +155,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.InspectionMaintainer
                 {
                     Entity.SourceTableName = value;
                     RaisePropertyChanged(() => SourceTableName);
+                    AddConditionalIsDirty();
                 }
             }
         }

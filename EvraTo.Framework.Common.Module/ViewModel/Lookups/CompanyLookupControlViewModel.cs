@@ -138,5 +138,28 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
                 RemoveIsBusy();
             }
         }
+
+        /// <summary>
+        /// Selects the company of this name: the first that the company search finds by it.
+        /// </summary>
+        public async Task UpdateSelectionFromName(string companyName)
+        {
+            if (string.IsNullOrWhiteSpace(companyName))
+            {
+                SelectedItem = null;
+                return;
+            }
+
+            if (SelectedItem != null && SelectedItem.Entity != null && SelectedItem.Entity.CompanyName == companyName)
+            {
+                return;
+            }
+
+            var found = await GetItems(new PagedRequest { PageNumber = 1, PageSize = 1 }, companyName, GetCurrentCancellationToken());
+            if (found != null && found.Result != null && found.Result.Any())
+            {
+                SelectedItem = found.Result.First();
+            }
+        }
     }
 }

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.AdditionalHazardList = value;
                     RaisePropertyChanged(() => AdditionalHazardList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.AttributeDetail = value;
                     RaisePropertyChanged(() => AttributeDetail);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.MoaIdType = value;
                     RaisePropertyChanged(() => MoaIdType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.ModId = value;
                     RaisePropertyChanged(() => ModId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.RiskAssessmentDetails = value;
                     RaisePropertyChanged(() => RiskAssessmentDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.TaskBreakdownList = value;
                     RaisePropertyChanged(() => TaskBreakdownList);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.Consequences = value;
                     RaisePropertyChanged(() => Consequences);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.ControlMeasures = value;
                     RaisePropertyChanged(() => ControlMeasures);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.HazardActive = value;
                     RaisePropertyChanged(() => HazardActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.HazardNumber = value;
                     RaisePropertyChanged(() => HazardNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -141,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.LikelihoodDescription = value;
                     RaisePropertyChanged(() => LikelihoodDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -157,6 +164,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.LikelihoodId = value;
                     RaisePropertyChanged(() => LikelihoodId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -173,6 +181,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.MohId = value;
                     RaisePropertyChanged(() => MohId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -189,6 +198,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.ReportedDate = value;
                     RaisePropertyChanged(() => ReportedDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -205,6 +215,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.RiskCount = value;
                     RaisePropertyChanged(() => RiskCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -221,6 +232,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.RiskFactorDescription = value;
                     RaisePropertyChanged(() => RiskFactorDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -237,6 +249,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.SeverityDescription = value;
                     RaisePropertyChanged(() => SeverityDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -253,6 +266,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.SeverityId = value;
                     RaisePropertyChanged(() => SeverityId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -43,6 +43,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.ChildDetail = value;
                     RaisePropertyChanged(() => ChildDetail);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -59,6 +60,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.Comment = value;
                     RaisePropertyChanged(() => Comment);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -75,6 +77,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.CrewForeName = value;
                     RaisePropertyChanged(() => CrewForeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -91,6 +94,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -107,6 +111,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.ModId = value;
                     RaisePropertyChanged(() => ModId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -123,6 +128,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.MtdId = value;
                     RaisePropertyChanged(() => MtdId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -139,6 +145,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.MtdIdParent = value;
                     RaisePropertyChanged(() => MtdIdParent);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -155,6 +162,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.Rank = value;
                     RaisePropertyChanged(() => Rank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -171,6 +179,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.RowIdentifier = value;
                     RaisePropertyChanged(() => RowIdentifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -187,6 +196,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.StaffType = value;
                     RaisePropertyChanged(() => StaffType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -203,6 +213,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.StaffTypeId = value;
                     RaisePropertyChanged(() => StaffTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -219,6 +230,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.TaskDescription = value;
                     RaisePropertyChanged(() => TaskDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -235,6 +247,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.TaskDocumentChecklist = value;
                     RaisePropertyChanged(() => TaskDocumentChecklist);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -251,6 +264,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.TaskOrderSequence = value;
                     RaisePropertyChanged(() => TaskOrderSequence);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -267,6 +281,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.TaskPermits = value;
                     RaisePropertyChanged(() => TaskPermits);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -283,6 +298,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
                 {
                     Entity.TaskSequenceNumber = value;
                     RaisePropertyChanged(() => TaskSequenceNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PMSOrders
     {
         private string _vesselId;
 
+        public VesselOrderSearchResponseViewModel()
+        {
+        }
+
         public VesselOrderSearchResponseViewModel(VesselOrderSearchResponse entity, INavigationContext context)
             : base(entity, context)
         {
@@ -42,5 +46,31 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PMSOrders
         /// The number the freight order is opened with: the order's number.
         /// </summary>
         public string FreightOrderNumber => Entity?.OrderNumber;
+
+        /// <summary>
+        /// <see cref="VesselOrderSearchResponse.OrdId"/>
+        /// </summary>
+        public string OrdId => Entity?.OrdId;
+
+        private bool _isAlreadyLinked;
+        private string _departmentName;
+
+        /// <summary>
+        /// The order is linked to the certificate already.
+        /// </summary>
+        public bool IsAlreadyLinked
+        {
+            get { return _isAlreadyLinked; }
+            set { Set(() => IsAlreadyLinked, ref _isAlreadyLinked, value); }
+        }
+
+        /// <summary>
+        /// The name of the order's department, as the list shows it.
+        /// </summary>
+        public string DepartmentName
+        {
+            get { return _departmentName; }
+            set { Set(() => DepartmentName, ref _departmentName, value); }
+        }
     }
 }

@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PlannedMaintenance
                 {
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PlannedMaintenance
                 {
                     Entity.IsOfficeApprovalRequired = value;
                     RaisePropertyChanged(() => IsOfficeApprovalRequired);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PlannedMaintenance
                 {
                     Entity.LinkedPermitDetail = value;
                     RaisePropertyChanged(() => LinkedPermitDetail);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PlannedMaintenance
                 {
                     Entity.QudId = value;
                     RaisePropertyChanged(() => QudId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PlannedMaintenance
                 {
                     Entity.QuestionDescription = value;
                     RaisePropertyChanged(() => QuestionDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PlannedMaintenance
                 {
                     Entity.RefNo = value;
                     RaisePropertyChanged(() => RefNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PlannedMaintenance
                 {
                     Entity.RiskFactor = value;
                     RaisePropertyChanged(() => RiskFactor);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -158,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PlannedMaintenance
                 {
                     Entity.VesselTypeMapping = value;
                     RaisePropertyChanged(() => VesselTypeMapping);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Planner
                 {
                     Entity.FormId = value;
                     RaisePropertyChanged(() => FormId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Planner
                 {
                     Entity.FormTemplateArrangements = value;
                     RaisePropertyChanged(() => FormTemplateArrangements);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Planner
                 {
                     Entity.FormTemplateId = value;
                     RaisePropertyChanged(() => FormTemplateId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Planner
                 {
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Planner
                 {
                     Entity.Name = value;
                     RaisePropertyChanged(() => Name);
+                    AddConditionalIsDirty();
                 }
             }
         }

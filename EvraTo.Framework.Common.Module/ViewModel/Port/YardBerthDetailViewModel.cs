@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.BerthTypeName = value;
                     RaisePropertyChanged(() => BerthTypeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.CpoId = value;
                     RaisePropertyChanged(() => CpoId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.DryDockTypeName = value;
                     RaisePropertyChanged(() => DryDockTypeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.VlkIdBerthType = value;
                     RaisePropertyChanged(() => VlkIdBerthType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.VlkIdDryDockType = value;
                     RaisePropertyChanged(() => VlkIdDryDockType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.YbdBerthName = value;
                     RaisePropertyChanged(() => YbdBerthName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -132,6 +138,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.YbdComment = value;
                     RaisePropertyChanged(() => YbdComment);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -148,6 +155,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.YbdCranesCapacity = value;
                     RaisePropertyChanged(() => YbdCranesCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -164,6 +172,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.YbdDeleted = value;
                     RaisePropertyChanged(() => YbdDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -180,6 +189,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.YbdId = value;
                     RaisePropertyChanged(() => YbdId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -196,6 +206,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.YbdLength = value;
                     RaisePropertyChanged(() => YbdLength);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -212,6 +223,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.YbdLengthUnit = value;
                     RaisePropertyChanged(() => YbdLengthUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -228,6 +240,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.YbdLiftingCapacity = value;
                     RaisePropertyChanged(() => YbdLiftingCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -244,6 +257,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.YbdLiftingCapacityUnit = value;
                     RaisePropertyChanged(() => YbdLiftingCapacityUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -260,6 +274,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.YbdMaxAllowedDraft = value;
                     RaisePropertyChanged(() => YbdMaxAllowedDraft);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -276,6 +291,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.YbdMaxAllowedDraftUnit = value;
                     RaisePropertyChanged(() => YbdMaxAllowedDraftUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -292,6 +308,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.YbdNoOfCranes = value;
                     RaisePropertyChanged(() => YbdNoOfCranes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -308,6 +325,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.YbdWidth = value;
                     RaisePropertyChanged(() => YbdWidth);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -324,6 +342,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.YbdWidthUnit = value;
                     RaisePropertyChanged(() => YbdWidthUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -340,6 +359,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
                 {
                     Entity.YrdId = value;
                     RaisePropertyChanged(() => YrdId);
+                    AddConditionalIsDirty();
                 }
             }
         }

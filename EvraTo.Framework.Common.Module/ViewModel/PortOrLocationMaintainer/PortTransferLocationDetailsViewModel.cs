@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PortOrLocationMaintainer
                 {
                     Entity.CountryCode = value;
                     RaisePropertyChanged(() => CountryCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PortOrLocationMaintainer
                 {
                     Entity.CountryName = value;
                     RaisePropertyChanged(() => CountryName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PortOrLocationMaintainer
                 {
                     Entity.EndDate = value;
                     RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PortOrLocationMaintainer
                 {
                     Entity.LatDegree = value;
                     RaisePropertyChanged(() => LatDegree);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PortOrLocationMaintainer
                 {
                     Entity.LatIndicator = value;
                     RaisePropertyChanged(() => LatIndicator);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PortOrLocationMaintainer
                 {
                     Entity.LatMin = value;
                     RaisePropertyChanged(() => LatMin);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -141,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PortOrLocationMaintainer
                 {
                     Entity.LongDegree = value;
                     RaisePropertyChanged(() => LongDegree);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -157,6 +164,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PortOrLocationMaintainer
                 {
                     Entity.LongIndicator = value;
                     RaisePropertyChanged(() => LongIndicator);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -173,6 +181,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PortOrLocationMaintainer
                 {
                     Entity.LongMin = value;
                     RaisePropertyChanged(() => LongMin);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -189,6 +198,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PortOrLocationMaintainer
                 {
                     Entity.PrtId = value;
                     RaisePropertyChanged(() => PrtId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -205,6 +215,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PortOrLocationMaintainer
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -221,6 +232,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PortOrLocationMaintainer
                 {
                     Entity.UnLocCode = value;
                     RaisePropertyChanged(() => UnLocCode);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ProjectMaintainer
                 {
                     Entity.TotalRecords = value;
                     RaisePropertyChanged(() => TotalRecords);
+                    AddConditionalIsDirty();
                 }
             }
         }

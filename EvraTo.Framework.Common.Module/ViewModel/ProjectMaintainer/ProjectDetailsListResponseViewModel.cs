@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ProjectMaintainer
                 {
                     Entity.isActive = value;
                     RaisePropertyChanged(() => isActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ProjectMaintainer
                 {
                     Entity.projectId = value;
                     RaisePropertyChanged(() => projectId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ProjectMaintainer
                 {
                     Entity.roleIdentifier = value;
                     RaisePropertyChanged(() => roleIdentifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ProjectMaintainer
                 {
                     Entity.treeNodeMapping = value;
                     RaisePropertyChanged(() => treeNodeMapping);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ProjectMaintainer
                 {
                     Entity.userId = value;
                     RaisePropertyChanged(() => userId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ProjectMaintainer
                 {
                     Entity.vesselMapping = value;
                     RaisePropertyChanged(() => vesselMapping);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -45,6 +45,22 @@ namespace EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard
             set { Set(() => VesselCountPerSentinelColor, ref _vesselCountPerSentinelColor, value); }
         }
 
+        /// <summary>
+        /// <see cref="SentinelDashboardOfficeViewDetail.OfficeName"/>
+        /// </summary>
+        public string OfficeName
+        {
+            get { return Entity != null ? Entity.OfficeName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OfficeName, value))
+                {
+                    Entity.OfficeName = value;
+                    RaisePropertyChanged(() => OfficeName);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -1,4 +1,5 @@
 using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
 using EvraTo.Framework.Common.ModuleNavigation.SentinelDashboard;
 using EvraTo.Framework.Common.Services;
@@ -93,6 +94,27 @@ namespace EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard
         /// The order of the vessel's colour in the lists: red, amber, green, then any other.
         /// </summary>
         public int ColorSortOrder => SortOrderOf(VesselModelTotalValueColor);
+
+        /// <summary>
+        /// The vessel's total colour as a KPI: red is bad, amber a warning, green good.
+        /// </summary>
+        public KPI ShieldIconColorKPI
+        {
+            get
+            {
+                if (VesselModelTotalValueColor == EnumsHelper.GetKeyValue(SentinelDashboardColor.Red))
+                {
+                    return KPI.Bad;
+                }
+
+                if (VesselModelTotalValueColor == EnumsHelper.GetKeyValue(SentinelDashboardColor.Amber))
+                {
+                    return KPI.Warning;
+                }
+
+                return VesselModelTotalValueColor == EnumsHelper.GetKeyValue(SentinelDashboardColor.Green) ? KPI.Good : KPI.None;
+            }
+        }
 
         #endregion
 

@@ -22,5 +22,37 @@ namespace EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="SentinelModelDimensionVesselValueResponse.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SentinelModelDimensionVesselValueResponse.ModelDimensionValue"/>
+        /// </summary>
+        public decimal? ModelDimensionValue
+        {
+            get { return Entity != null ? Entity.ModelDimensionValue : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ModelDimensionValue, value))
+                {
+                    Entity.ModelDimensionValue = value;
+                    RaisePropertyChanged(() => ModelDimensionValue);
+                }
+            }
+        }
     }
 }

@@ -52,5 +52,49 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Vessel
             get { return _isSEPVisible; }
             set { Set(() => IsSEPVisible, ref _isSEPVisible, value); }
         }
+
+        private bool _isAvailableSEPChecked;
+
+        /// <summary>
+        /// An offered emergency plan ticked for adding.
+        /// </summary>
+        public bool IsAvailableSEPChecked
+        {
+            get { return _isAvailableSEPChecked; }
+            set { Set(() => IsAvailableSEPChecked, ref _isAvailableSEPChecked, value); }
+        }
+
+        private bool _isSEPRemoveCheck;
+
+        /// <summary>
+        /// A picked emergency plan ticked for removal.
+        /// </summary>
+        public bool IsSEPRemoveCheck
+        {
+            get { return _isSEPRemoveCheck; }
+            set { Set(() => IsSEPRemoveCheck, ref _isSEPRemoveCheck, value); }
+        }
+
+        private bool _isOperationalManualChecked;
+
+        /// <summary>
+        /// An operational manual ticked as linked to the hazard.
+        /// </summary>
+        public bool IsOperationalManualChecked
+        {
+            get { return _isOperationalManualChecked; }
+            set { Set(() => IsOperationalManualChecked, ref _isOperationalManualChecked, value); }
+        }
+
+        private bool _isSafetyCardsChecked;
+
+        /// <summary>
+        /// A safety card ticked as linked to the hazard.
+        /// </summary>
+        public bool IsSafetyCardsChecked
+        {
+            get { return _isSafetyCardsChecked; }
+            set { Set(() => IsSafetyCardsChecked, ref _isSafetyCardsChecked, value); }
+        }
     }
 }

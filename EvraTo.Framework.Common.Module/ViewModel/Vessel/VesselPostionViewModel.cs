@@ -1,3 +1,4 @@
+using Telerik.Windows.Controls.Map;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -33,5 +34,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Vessel
             get { return _isViewMode; }
             set { Set(() => IsViewMode, ref _isViewMode, value); }
         }
+
+        /// <summary>
+        /// Where the vessel sails from, as a map location.
+        /// </summary>
+        public Location FromLocation => Entity == null ? default(Location) : new Location(Entity.FromLatitudeCoordinate, Entity.FromLongitudeCoordinate);
     }
 }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.DaughterName = value;
                     RaisePropertyChanged(() => DaughterName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.DaughterVesId = value;
                     RaisePropertyChanged(() => DaughterVesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PdlId = value;
                     RaisePropertyChanged(() => PdlId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PosId = value;
                     RaisePropertyChanged(() => PosId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.TypeId = value;
                     RaisePropertyChanged(() => TypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.TypeName = value;
                     RaisePropertyChanged(() => TypeName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.CrewForeName = value;
                     RaisePropertyChanged(() => CrewForeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.CrewIdTp = value;
                     RaisePropertyChanged(() => CrewIdTp);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.CrewMiddleName = value;
                     RaisePropertyChanged(() => CrewMiddleName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.CrewName = value;
                     RaisePropertyChanged(() => CrewName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.CrewSurName = value;
                     RaisePropertyChanged(() => CrewSurName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -132,6 +138,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.CrewTypeId = value;
                     RaisePropertyChanged(() => CrewTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -148,6 +155,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.DaughterVesselId = value;
                     RaisePropertyChanged(() => DaughterVesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -164,6 +172,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.DepartmentId = value;
                     RaisePropertyChanged(() => DepartmentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -180,6 +189,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.DepartmentName = value;
                     RaisePropertyChanged(() => DepartmentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -196,6 +206,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -212,6 +223,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.MotherVesselId = value;
                     RaisePropertyChanged(() => MotherVesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -228,6 +240,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.Notes = value;
                     RaisePropertyChanged(() => Notes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -244,6 +257,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PdcId = value;
                     RaisePropertyChanged(() => PdcId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -260,6 +274,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PdlId = value;
                     RaisePropertyChanged(() => PdlId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -276,6 +291,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.RankDescription = value;
                     RaisePropertyChanged(() => RankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -292,6 +308,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -308,6 +325,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.SetId = value;
                     RaisePropertyChanged(() => SetId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -324,6 +342,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.ThirdPartyCompany = value;
                     RaisePropertyChanged(() => ThirdPartyCompany);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -340,6 +359,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.ThirdPartyIdentityNo = value;
                     RaisePropertyChanged(() => ThirdPartyIdentityNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -356,6 +376,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.ThirdPartyName = value;
                     RaisePropertyChanged(() => ThirdPartyName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -372,6 +393,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.ThirdPartyPosition = value;
                     RaisePropertyChanged(() => ThirdPartyPosition);
+                    AddConditionalIsDirty();
                 }
             }
         }

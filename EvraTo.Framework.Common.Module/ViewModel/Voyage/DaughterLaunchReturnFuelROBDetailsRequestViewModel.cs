@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.AttributeId = value;
                     RaisePropertyChanged(() => AttributeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.DaughterVesselId = value;
                     RaisePropertyChanged(() => DaughterVesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.FuelTypeName = value;
                     RaisePropertyChanged(() => FuelTypeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.GradeId = value;
                     RaisePropertyChanged(() => GradeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -124,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.MotherVesselId = value;
                     RaisePropertyChanged(() => MotherVesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -140,6 +146,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PdlId = value;
                     RaisePropertyChanged(() => PdlId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -156,6 +163,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PdrId = value;
                     RaisePropertyChanged(() => PdrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -172,6 +180,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.RobType = value;
                     RaisePropertyChanged(() => RobType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -188,6 +197,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.TankCapacity = value;
                     RaisePropertyChanged(() => TankCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -204,6 +214,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.TankId = value;
                     RaisePropertyChanged(() => TankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -220,6 +231,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.TankName = value;
                     RaisePropertyChanged(() => TankName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -236,6 +248,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.Value = value;
                     RaisePropertyChanged(() => Value);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.ActivityTypeName = value;
                     RaisePropertyChanged(() => ActivityTypeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.ApprovedHrs = value;
                     RaisePropertyChanged(() => ApprovedHrs);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.BreakGuid = value;
                     RaisePropertyChanged(() => BreakGuid);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.BreakTime = value;
                     RaisePropertyChanged(() => BreakTime);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.Comments = value;
                     RaisePropertyChanged(() => Comments);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.EquipmentName = value;
                     RaisePropertyChanged(() => EquipmentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.From = value;
                     RaisePropertyChanged(() => From);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -158,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.FuelConsumptionsAttribute = value;
                     RaisePropertyChanged(() => FuelConsumptionsAttribute);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -174,6 +182,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -190,6 +199,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.IsOutOfService = value;
                     RaisePropertyChanged(() => IsOutOfService);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -206,6 +216,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.OutDistance = value;
                     RaisePropertyChanged(() => OutDistance);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -222,6 +233,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PgrId = value;
                     RaisePropertyChanged(() => PgrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -238,6 +250,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PlaId = value;
                     RaisePropertyChanged(() => PlaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -254,6 +267,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PlkIdBreakInPassageType = value;
                     RaisePropertyChanged(() => PlkIdBreakInPassageType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -270,6 +284,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PlkIdOffHireType = value;
                     RaisePropertyChanged(() => PlkIdOffHireType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -286,6 +301,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PosId = value;
                     RaisePropertyChanged(() => PosId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -302,6 +318,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PpbId = value;
                     RaisePropertyChanged(() => PpbId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -318,6 +335,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PpbOutServ = value;
                     RaisePropertyChanged(() => PpbOutServ);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -334,6 +352,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PpbSource = value;
                     RaisePropertyChanged(() => PpbSource);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -350,6 +369,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PtrId = value;
                     RaisePropertyChanged(() => PtrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -366,6 +386,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.RecId = value;
                     RaisePropertyChanged(() => RecId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -382,6 +403,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.To = value;
                     RaisePropertyChanged(() => To);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -398,6 +420,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }

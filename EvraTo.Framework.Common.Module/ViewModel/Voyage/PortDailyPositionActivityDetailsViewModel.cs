@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.Deleted = value;
                     RaisePropertyChanged(() => Deleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PdpDate = value;
                     RaisePropertyChanged(() => PdpDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PdpId = value;
                     RaisePropertyChanged(() => PdpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PosId = value;
                     RaisePropertyChanged(() => PosId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.RecordedById = value;
                     RaisePropertyChanged(() => RecordedById);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.RecordedByName = value;
                     RaisePropertyChanged(() => RecordedByName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.RecordedDate = value;
                     RaisePropertyChanged(() => RecordedDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.RoleIdentifier = value;
                     RaisePropertyChanged(() => RoleIdentifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -181,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.RoleIdentifierName = value;
                     RaisePropertyChanged(() => RoleIdentifierName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -197,6 +207,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.SpaId = value;
                     RaisePropertyChanged(() => SpaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -213,6 +224,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }

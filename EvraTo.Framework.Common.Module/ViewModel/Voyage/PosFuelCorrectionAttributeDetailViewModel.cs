@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.ArrivalContainerCount = value;
                     RaisePropertyChanged(() => ArrivalContainerCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.AttachmentCount = value;
                     RaisePropertyChanged(() => AttachmentCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.BooleanValue = value;
                     RaisePropertyChanged(() => BooleanValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.CategoryName = value;
                     RaisePropertyChanged(() => CategoryName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -109,6 +113,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.CdaId = value;
                     RaisePropertyChanged(() => CdaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -125,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.ContainerConsumptionTypeName = value;
                     RaisePropertyChanged(() => ContainerConsumptionTypeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -141,6 +147,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.ContainerCountChecked = value;
                     RaisePropertyChanged(() => ContainerCountChecked);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -157,6 +164,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.DateValue = value;
                     RaisePropertyChanged(() => DateValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -173,6 +181,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.DepartureContainerCount = value;
                     RaisePropertyChanged(() => DepartureContainerCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -189,6 +198,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.EndDate = value;
                     RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -205,6 +215,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.EquipmentName = value;
                     RaisePropertyChanged(() => EquipmentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -221,6 +232,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.FcaEndReading = value;
                     RaisePropertyChanged(() => FcaEndReading);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -237,6 +249,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.FcaId = value;
                     RaisePropertyChanged(() => FcaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -253,6 +266,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.FcaStartReading = value;
                     RaisePropertyChanged(() => FcaStartReading);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -269,6 +283,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.FcdId = value;
                     RaisePropertyChanged(() => FcdId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -285,6 +300,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.FuelType = value;
                     RaisePropertyChanged(() => FuelType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -301,6 +317,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.GradeId = value;
                     RaisePropertyChanged(() => GradeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -317,6 +334,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.GradeName = value;
                     RaisePropertyChanged(() => GradeName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -333,6 +351,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -349,6 +368,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.NumericValue = value;
                     RaisePropertyChanged(() => NumericValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -365,6 +385,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PlkCategoryId = value;
                     RaisePropertyChanged(() => PlkCategoryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -381,6 +402,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PlkIdContainerConsumptionType = value;
                     RaisePropertyChanged(() => PlkIdContainerConsumptionType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -397,6 +419,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PlkIdFuelCorrectionTypeAttribute = value;
                     RaisePropertyChanged(() => PlkIdFuelCorrectionTypeAttribute);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -413,6 +436,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PlkIdFuelType = value;
                     RaisePropertyChanged(() => PlkIdFuelType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -429,6 +453,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PlkTypeId = value;
                     RaisePropertyChanged(() => PlkTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -445,6 +470,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PlkUnitId = value;
                     RaisePropertyChanged(() => PlkUnitId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -461,6 +487,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.Remarks = value;
                     RaisePropertyChanged(() => Remarks);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -477,6 +504,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -493,6 +521,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.TankCapacity = value;
                     RaisePropertyChanged(() => TankCapacity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -509,6 +538,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.TankId = value;
                     RaisePropertyChanged(() => TankId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -525,6 +555,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.TankName = value;
                     RaisePropertyChanged(() => TankName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -541,6 +572,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.TextValue = value;
                     RaisePropertyChanged(() => TextValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -557,6 +589,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.UniqueIdenifier = value;
                     RaisePropertyChanged(() => UniqueIdenifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -573,6 +606,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.UnitName = value;
                     RaisePropertyChanged(() => UnitName);
+                    AddConditionalIsDirty();
                 }
             }
         }

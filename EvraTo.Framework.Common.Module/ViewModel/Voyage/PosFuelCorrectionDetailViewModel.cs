@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.ActivityName = value;
                     RaisePropertyChanged(() => ActivityName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.AttachmentCount = value;
                     RaisePropertyChanged(() => AttachmentCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.AttributeDetails = value;
                     RaisePropertyChanged(() => AttributeDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.EndDate = value;
                     RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.EndLat2 = value;
                     RaisePropertyChanged(() => EndLat2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -118,6 +123,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.EndLatIndicator = value;
                     RaisePropertyChanged(() => EndLatIndicator);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -134,6 +140,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.EndLong2 = value;
                     RaisePropertyChanged(() => EndLong2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -150,6 +157,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.EndLongIndicator = value;
                     RaisePropertyChanged(() => EndLongIndicator);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -166,6 +174,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.EndtLat1 = value;
                     RaisePropertyChanged(() => EndtLat1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -182,6 +191,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.EndtLong1 = value;
                     RaisePropertyChanged(() => EndtLong1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -198,6 +208,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.FcdDistance = value;
                     RaisePropertyChanged(() => FcdDistance);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -214,6 +225,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.FcdId = value;
                     RaisePropertyChanged(() => FcdId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -230,6 +242,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -246,6 +259,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PlkIdFuelCorrectionParent = value;
                     RaisePropertyChanged(() => PlkIdFuelCorrectionParent);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -262,6 +276,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PlkIdFuelCorrectionType = value;
                     RaisePropertyChanged(() => PlkIdFuelCorrectionType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -278,6 +293,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PlkIdUnit = value;
                     RaisePropertyChanged(() => PlkIdUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -294,6 +310,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PosId = value;
                     RaisePropertyChanged(() => PosId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -310,6 +327,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PsfId = value;
                     RaisePropertyChanged(() => PsfId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -326,6 +344,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.Remark = value;
                     RaisePropertyChanged(() => Remark);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -342,6 +361,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.SpaId = value;
                     RaisePropertyChanged(() => SpaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -358,6 +378,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -374,6 +395,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.StartLat1 = value;
                     RaisePropertyChanged(() => StartLat1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -390,6 +412,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.StartLat2 = value;
                     RaisePropertyChanged(() => StartLat2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -406,6 +429,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.StartLatIndicator = value;
                     RaisePropertyChanged(() => StartLatIndicator);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -422,6 +446,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.StartLong1 = value;
                     RaisePropertyChanged(() => StartLong1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -438,6 +463,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.StartLong2 = value;
                     RaisePropertyChanged(() => StartLong2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -454,6 +480,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.StartLongIndicator = value;
                     RaisePropertyChanged(() => StartLongIndicator);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -470,6 +497,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.UniqueIdenifier = value;
                     RaisePropertyChanged(() => UniqueIdenifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -486,6 +514,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.UnitName = value;
                     RaisePropertyChanged(() => UnitName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -502,6 +531,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -67,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.Name = value;
                     RaisePropertyChanged(() => Name);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -138,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.DetailsViewName = value;
                     RaisePropertyChanged(() => DetailsViewName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.AttributeDetails = value;
                     RaisePropertyChanged(() => AttributeDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.EntryDetails = value;
                     RaisePropertyChanged(() => EntryDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.EventDate = value;
                     RaisePropertyChanged(() => EventDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.Lat1 = value;
                     RaisePropertyChanged(() => Lat1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.Lat2 = value;
                     RaisePropertyChanged(() => Lat2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -118,6 +123,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.Lat3 = value;
                     RaisePropertyChanged(() => Lat3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -134,6 +140,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.Long1 = value;
                     RaisePropertyChanged(() => Long1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -150,6 +157,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.Long2 = value;
                     RaisePropertyChanged(() => Long2);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -166,6 +174,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.Long3 = value;
                     RaisePropertyChanged(() => Long3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -182,6 +191,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PlaId = value;
                     RaisePropertyChanged(() => PlaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -198,6 +208,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PlaName = value;
                     RaisePropertyChanged(() => PlaName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -214,6 +225,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.PosId = value;
                     RaisePropertyChanged(() => PosId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -230,6 +242,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.SpaDesc = value;
                     RaisePropertyChanged(() => SpaDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -246,6 +259,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.SpaId = value;
                     RaisePropertyChanged(() => SpaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -262,6 +276,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.reviewerDate = value;
                     RaisePropertyChanged(() => reviewerDate);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.plaId = value;
                     RaisePropertyChanged(() => plaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.posId = value;
                     RaisePropertyChanged(() => posId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -76,6 +78,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.totalBreakHours = value;
                     RaisePropertyChanged(() => totalBreakHours);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -92,6 +95,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.totalDistance = value;
                     RaisePropertyChanged(() => totalDistance);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -108,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.totalTimeSailed = value;
                     RaisePropertyChanged(() => totalTimeSailed);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -124,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 {
                     Entity.vesId = value;
                     RaisePropertyChanged(() => vesId);
+                    AddConditionalIsDirty();
                 }
             }
         }

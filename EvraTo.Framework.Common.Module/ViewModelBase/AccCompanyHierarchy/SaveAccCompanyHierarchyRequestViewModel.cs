@@ -63,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccCompanyHierarchy
                 {
                     Entity.ACH_ID = value;
                     RaisePropertyChanged(() => ACH_ID);
+                    AddConditionalIsDirty();
                 }
             }
         }

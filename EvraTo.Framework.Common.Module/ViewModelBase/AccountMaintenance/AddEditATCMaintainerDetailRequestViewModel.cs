@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
                 {
                     Entity.ACCID = value;
                     RaisePropertyChanged(() => ACCID);
+                    AddConditionalIsDirty();
                 }
             }
         }

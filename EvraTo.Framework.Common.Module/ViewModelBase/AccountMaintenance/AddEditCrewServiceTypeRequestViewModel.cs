@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
                 {
                     Entity.FcsDescription = value;
                     RaisePropertyChanged(() => FcsDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
                 {
                     Entity.FcsId = value;
                     RaisePropertyChanged(() => FcsId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
                 {
                     Entity.FcsDescription = value;
                     RaisePropertyChanged(() => FcsDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
                 {
                     Entity.FcsId = value;
                     RaisePropertyChanged(() => FcsId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
                 {
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +83,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
                 {
                     Entity.IsHOB = value;
                     RaisePropertyChanged(() => IsHOB);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
                 {
                     Entity.AccCmpId = value;
                     RaisePropertyChanged(() => AccCmpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
                 {
                     Entity.BseCur = value;
                     RaisePropertyChanged(() => BseCur);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
                 {
                     Entity.AccCmpName = value;
                     RaisePropertyChanged(() => AccCmpName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
                 {
                     Entity.cmpId = value;
                     RaisePropertyChanged(() => cmpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
                 {
                     Entity.entChargeBearer = value;
                     RaisePropertyChanged(() => entChargeBearer);
+                    AddConditionalIsDirty();
                 }
             }
         }

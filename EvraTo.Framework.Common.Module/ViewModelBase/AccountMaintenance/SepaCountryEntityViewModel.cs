@@ -54,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
                 {
                     Entity.SpcId = value;
                     RaisePropertyChanged(() => SpcId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -87,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
                 {
                     Entity.CntIso = value;
                     RaisePropertyChanged(() => CntIso);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -104,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
                 {
                     Entity.CntDesc = value;
                     RaisePropertyChanged(() => CntDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -56,6 +57,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.DhmHfmC1 = value;
                     RaisePropertyChanged(() => DhmHfmC1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -72,6 +74,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.DhmHfmC3 = value;
                     RaisePropertyChanged(() => DhmHfmC3);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.EpxId = value;
                     RaisePropertyChanged(() => EpxId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.ManagerId = value;
                     RaisePropertyChanged(() => ManagerId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.CmpId = value;
                     RaisePropertyChanged(() => CmpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.ProjectId = value;
                     RaisePropertyChanged(() => ProjectId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.ProjectStatus = value;
                     RaisePropertyChanged(() => ProjectStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -105,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.ContractId = value;
                     RaisePropertyChanged(() => ContractId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -121,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.CopyToAux = value;
                     RaisePropertyChanged(() => CopyToAux);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -137,6 +143,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.EndDate = value;
                     RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -153,6 +160,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.ProjectDesc = value;
                     RaisePropertyChanged(() => ProjectDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -169,6 +177,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.ProjectStageId = value;
                     RaisePropertyChanged(() => ProjectStageId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -185,6 +194,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.ProjectTypeId = value;
                     RaisePropertyChanged(() => ProjectTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -201,6 +211,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }

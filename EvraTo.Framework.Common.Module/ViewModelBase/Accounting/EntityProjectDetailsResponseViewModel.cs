@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.ProjectDesc = value;
                     RaisePropertyChanged(() => ProjectDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.ProjectId = value;
                     RaisePropertyChanged(() => ProjectId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.EndDate = value;
                     RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -97,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }

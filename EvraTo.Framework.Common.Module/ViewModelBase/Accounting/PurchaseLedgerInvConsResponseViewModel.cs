@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.AccountingCompanyID = value;
                     RaisePropertyChanged(() => AccountingCompanyID);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.VoucherNumber = value;
                     RaisePropertyChanged(() => VoucherNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.InvoiceHeaderId = value;
                     RaisePropertyChanged(() => InvoiceHeaderId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.DocumentEttId = value;
                     RaisePropertyChanged(() => DocumentEttId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.RemittanceAdviceDocumentId = value;
                     RaisePropertyChanged(() => RemittanceAdviceDocumentId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 {
                     Entity.BatchId = value;
                     RaisePropertyChanged(() => BatchId);
+                    AddConditionalIsDirty();
                 }
             }
         }

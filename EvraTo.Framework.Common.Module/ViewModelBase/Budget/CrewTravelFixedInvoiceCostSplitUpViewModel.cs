@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.CostSplitupId = value;
                     RaisePropertyChanged(() => CostSplitupId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.SplitUpDescription = value;
                     RaisePropertyChanged(() => SplitUpDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.CrewComplement = value;
                     RaisePropertyChanged(() => CrewComplement);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.CtsSortOrder = value;
                     RaisePropertyChanged(() => CtsSortOrder);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.AccountCodeId = value;
                     RaisePropertyChanged(() => AccountCodeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.Nationality = value;
                     RaisePropertyChanged(() => Nationality);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.RankDescription = value;
                     RaisePropertyChanged(() => RankDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -158,6 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.ContractLength = value;
                     RaisePropertyChanged(() => ContractLength);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -174,6 +182,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.NationalityId = value;
                     RaisePropertyChanged(() => NationalityId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -190,6 +199,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.CrewMoves = value;
                     RaisePropertyChanged(() => CrewMoves);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -206,6 +216,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.RankType = value;
                     RaisePropertyChanged(() => RankType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -222,6 +233,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.RankSortOrder = value;
                     RaisePropertyChanged(() => RankSortOrder);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -238,6 +250,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.Remarks = value;
                     RaisePropertyChanged(() => Remarks);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -254,6 +267,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.Cost = value;
                     RaisePropertyChanged(() => Cost);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -270,6 +284,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.PostingDescription = value;
                     RaisePropertyChanged(() => PostingDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -286,6 +301,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.IsAlreadyExsistsInDatabase = value;
                     RaisePropertyChanged(() => IsAlreadyExsistsInDatabase);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.DaysAtSea = value;
                     RaisePropertyChanged(() => DaysAtSea);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.AuxiliaryEngineNCRRating = value;
                     RaisePropertyChanged(() => AuxiliaryEngineNCRRating);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.AuxiliaryEngineMCR = value;
                     RaisePropertyChanged(() => AuxiliaryEngineMCR);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.GensetsRunningAtSea = value;
                     RaisePropertyChanged(() => GensetsRunningAtSea);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -105,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.MainEngineMCR = value;
                     RaisePropertyChanged(() => MainEngineMCR);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -121,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.GensetsRunningAtPort = value;
                     RaisePropertyChanged(() => GensetsRunningAtPort);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -137,6 +143,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.BudgetYear = value;
                     RaisePropertyChanged(() => BudgetYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -153,6 +160,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.BudgetMonth = value;
                     RaisePropertyChanged(() => BudgetMonth);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -169,6 +177,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.MainEngineModel = value;
                     RaisePropertyChanged(() => MainEngineModel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -185,6 +194,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.MainEngineNumOfStrokes = value;
                     RaisePropertyChanged(() => MainEngineNumOfStrokes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -201,6 +211,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.MainEngineMaker = value;
                     RaisePropertyChanged(() => MainEngineMaker);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -217,6 +228,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.AuxiliaryEngineMaker = value;
                     RaisePropertyChanged(() => AuxiliaryEngineMaker);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -233,6 +245,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.AuxiliaryEngineModel = value;
                     RaisePropertyChanged(() => AuxiliaryEngineModel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -249,6 +262,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.Notes = value;
                     RaisePropertyChanged(() => Notes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -265,6 +279,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.LubOilId = value;
                     RaisePropertyChanged(() => LubOilId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -281,6 +296,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.CostPerSample = value;
                     RaisePropertyChanged(() => CostPerSample);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -297,6 +313,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.OilTestPerYear = value;
                     RaisePropertyChanged(() => OilTestPerYear);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -313,6 +330,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.AchievableLoadAtSea = value;
                     RaisePropertyChanged(() => AchievableLoadAtSea);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -329,6 +347,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                 {
                     Entity.AchievableLoadAtPort = value;
                     RaisePropertyChanged(() => AchievableLoadAtPort);
+                    AddConditionalIsDirty();
                 }
             }
         }

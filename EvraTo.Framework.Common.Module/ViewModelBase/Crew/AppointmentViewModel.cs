@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.ContactDetails = value;
                     RaisePropertyChanged(() => ContactDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.StartDateUTC = value;
                     RaisePropertyChanged(() => StartDateUTC);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.EndDateUTC = value;
                     RaisePropertyChanged(() => EndDateUTC);
+                    AddConditionalIsDirty();
                 }
             }
         }

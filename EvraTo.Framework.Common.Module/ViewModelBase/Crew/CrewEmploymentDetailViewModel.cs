@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.ClientId = value;
                     RaisePropertyChanged(() => ClientId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.TotalPayPeriod = value;
                     RaisePropertyChanged(() => TotalPayPeriod);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.ClientOwnerPoolId = value;
                     RaisePropertyChanged(() => ClientOwnerPoolId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.ClientLeaveFilter = value;
                     RaisePropertyChanged(() => ClientLeaveFilter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -105,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.IsContractActive = value;
                     RaisePropertyChanged(() => IsContractActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -121,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.LeaveType = value;
                     RaisePropertyChanged(() => LeaveType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -137,6 +143,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.BasicPayCurrency = value;
                     RaisePropertyChanged(() => BasicPayCurrency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -153,6 +160,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.TaxNumber = value;
                     RaisePropertyChanged(() => TaxNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -169,6 +177,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.SocialSecurityNumber = value;
                     RaisePropertyChanged(() => SocialSecurityNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -185,6 +194,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.TaxCountryId = value;
                     RaisePropertyChanged(() => TaxCountryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -201,6 +211,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.SocialSecurityCountryId = value;
                     RaisePropertyChanged(() => SocialSecurityCountryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -217,6 +228,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.PermEmploymentStartDate = value;
                     RaisePropertyChanged(() => PermEmploymentStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -233,6 +245,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.PermEmploymentEndDate = value;
                     RaisePropertyChanged(() => PermEmploymentEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -249,6 +262,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.LeaveStartDate = value;
                     RaisePropertyChanged(() => LeaveStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -265,6 +279,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.ClientName = value;
                     RaisePropertyChanged(() => ClientName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -281,6 +296,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.CrewId = value;
                     RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -297,6 +313,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.BasicSalary = value;
                     RaisePropertyChanged(() => BasicSalary);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -313,6 +330,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.ContractId = value;
                     RaisePropertyChanged(() => ContractId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.TemplateId = value;
                     RaisePropertyChanged(() => TemplateId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.IsOptimsationEnabled = value;
                     RaisePropertyChanged(() => IsOptimsationEnabled);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.ReliefRuleTemplateId = value;
                     RaisePropertyChanged(() => ReliefRuleTemplateId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.CombinedExperienceTemplateId = value;
                     RaisePropertyChanged(() => CombinedExperienceTemplateId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.ExperienceMatrixTypeId = value;
                     RaisePropertyChanged(() => ExperienceMatrixTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }

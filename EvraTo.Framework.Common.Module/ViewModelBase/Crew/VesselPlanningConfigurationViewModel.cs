@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.CMPCellMappingDetails = value;
                     RaisePropertyChanged(() => CMPCellMappingDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.IsVesselForwardPlanningApplicable = value;
                     RaisePropertyChanged(() => IsVesselForwardPlanningApplicable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.ConfigurationType = value;
                     RaisePropertyChanged(() => ConfigurationType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -105,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.SfcTypeId = value;
                     RaisePropertyChanged(() => SfcTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }

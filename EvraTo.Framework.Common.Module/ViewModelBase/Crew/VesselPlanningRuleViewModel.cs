@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.RuleType = value;
                     RaisePropertyChanged(() => RuleType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -50,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.ActiveFrom = value;
                     RaisePropertyChanged(() => ActiveFrom);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -66,6 +68,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.ApprovalType = value;
                     RaisePropertyChanged(() => ApprovalType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -82,6 +85,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
                 {
                     Entity.IsEnabled = value;
                     RaisePropertyChanged(() => IsEnabled);
+                    AddConditionalIsDirty();
                 }
             }
         }

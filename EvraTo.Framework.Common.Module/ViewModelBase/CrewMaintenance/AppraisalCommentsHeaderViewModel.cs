@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.CrewMaintenance
                 {
                     Entity.ActId = value;
                     RaisePropertyChanged(() => ActId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.CrewMaintenance
                 {
                     Entity.AfmId = value;
                     RaisePropertyChanged(() => AfmId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.CrewMaintenance
                 {
                     Entity.IsMandatory = value;
                     RaisePropertyChanged(() => IsMandatory);
+                    AddConditionalIsDirty();
                 }
             }
         }

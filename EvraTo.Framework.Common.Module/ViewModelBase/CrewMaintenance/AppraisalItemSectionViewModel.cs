@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.CrewMaintenance
                 {
                     Entity.AfmId = value;
                     RaisePropertyChanged(() => AfmId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.CrewViewModels
                 {
                     Entity.Page = value;
                     RaisePropertyChanged(() => Page);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.CrewViewModels
                 {
                     Entity.SignerType = value;
                     RaisePropertyChanged(() => SignerType);
+                    AddConditionalIsDirty();
                 }
             }
         }

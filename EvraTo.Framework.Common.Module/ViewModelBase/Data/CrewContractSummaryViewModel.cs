@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
                 {
                     Entity.IsContractActive = value;
                     RaisePropertyChanged(() => IsContractActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
                 {
                     Entity.ContractId = value;
                     RaisePropertyChanged(() => ContractId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
                 {
                     Entity.PayBasisContractTypeId = value;
                     RaisePropertyChanged(() => PayBasisContractTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
                 {
                     Entity.ServiceId = value;
                     RaisePropertyChanged(() => ServiceId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -105,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
                 {
                     Entity.ContractStartDate = value;
                     RaisePropertyChanged(() => ContractStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -121,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
                 {
                     Entity.IsContractExistsInPolicyPeriodTransHeader = value;
                     RaisePropertyChanged(() => IsContractExistsInPolicyPeriodTransHeader);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -137,6 +143,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
                 {
                     Entity.IsContractCancelled = value;
                     RaisePropertyChanged(() => IsContractCancelled);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -153,6 +160,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -169,6 +177,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
                 {
                     Entity.ContractEndDate = value;
                     RaisePropertyChanged(() => ContractEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -185,6 +194,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
                 {
                     Entity.TemplateDescription = value;
                     RaisePropertyChanged(() => TemplateDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -201,6 +211,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
                 {
                     Entity.ContractType = value;
                     RaisePropertyChanged(() => ContractType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -217,6 +228,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
                 {
                     Entity.ContractStatus = value;
                     RaisePropertyChanged(() => ContractStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }

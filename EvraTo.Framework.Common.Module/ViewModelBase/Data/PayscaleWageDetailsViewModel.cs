@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
                 {
                     Entity.PayscaleWageId = value;
                     RaisePropertyChanged(() => PayscaleWageId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
                 {
                     Entity.WageScaleHeaderDescription = value;
                     RaisePropertyChanged(() => WageScaleHeaderDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }

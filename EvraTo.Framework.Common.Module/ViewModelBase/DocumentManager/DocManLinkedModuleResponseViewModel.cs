@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                 {
                     Entity.SsmId = value;
                     RaisePropertyChanged(() => SsmId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -21,6 +21,57 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="DocumentFolderOfficeResponse.CompanyId"/>
+        /// </summary>
+        public string CompanyId
+        {
+            get { return Entity != null ? Entity.CompanyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyId, value))
+                {
+                    Entity.CompanyId = value;
+                    RaisePropertyChanged(() => CompanyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DocumentFolderOfficeResponse.DfoId"/>
+        /// </summary>
+        public string DfoId
+        {
+            get { return Entity != null ? Entity.DfoId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DfoId, value))
+                {
+                    Entity.DfoId = value;
+                    RaisePropertyChanged(() => DfoId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DocumentFolderOfficeResponse.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Framework.Common.Model.DocumentManager;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -20,6 +21,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
 
         #region Properties
 
+        private bool _changesAppliedToOffices;
+
+        public bool ChangesAppliedToOffices
+        {
+            get { return _changesAppliedToOffices; }
+            set { Set(() => ChangesAppliedToOffices, ref _changesAppliedToOffices, value); }
+        }
+
+        private bool _changesAppliedToUsers;
+
+        public bool ChangesAppliedToUsers
+        {
+            get { return _changesAppliedToUsers; }
+            set { Set(() => ChangesAppliedToUsers, ref _changesAppliedToUsers, value); }
+        }
+
         /// <summary>
         /// <see cref="DocumentManagerFolderDetailsResponse.InheritParentFolderSettings"/>
         /// </summary>
@@ -32,6 +49,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                 {
                     Entity.InheritParentFolderSettings = value;
                     RaisePropertyChanged(() => InheritParentFolderSettings);
+                    OnInheritParentDetailsChanged?.Invoke();
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                 {
                     Entity.IsApplicableForAllOfficeUsers = value;
                     RaisePropertyChanged(() => IsApplicableForAllOfficeUsers);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                 {
                     Entity.IsAutoDownload = value;
                     RaisePropertyChanged(() => IsAutoDownload);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                 {
                     Entity.IsApplicableToAllVessels = value;
                     RaisePropertyChanged(() => IsApplicableToAllVessels);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -96,6 +118,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                 {
                     Entity.ChangesAffectInSubFolders = value;
                     RaisePropertyChanged(() => ChangesAffectInSubFolders);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -112,6 +135,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                 {
                     Entity.ParentFolderId = value;
                     RaisePropertyChanged(() => ParentFolderId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -128,6 +152,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                 {
                     Entity.FolderName = value;
                     RaisePropertyChanged(() => FolderName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -144,6 +169,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                 {
                     Entity.BreadCrumb = value;
                     RaisePropertyChanged(() => BreadCrumb);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -160,6 +186,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                 {
                     Entity.HasChildFolders = value;
                     RaisePropertyChanged(() => HasChildFolders);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -176,6 +203,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                 {
                     Entity.IsOfficeOnly = value;
                     RaisePropertyChanged(() => IsOfficeOnly);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -192,6 +220,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                 {
                     Entity.FolderId = value;
                     RaisePropertyChanged(() => FolderId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -208,6 +237,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                 {
                     Entity.IsControlledFolder = value;
                     RaisePropertyChanged(() => IsControlledFolder);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -224,10 +254,41 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                 {
                     Entity.DmLabelTypeId = value;
                     RaisePropertyChanged(() => DmLabelTypeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DocumentManagerFolderDetailsResponse.MappedOfficeUsersCount"/>
+        /// </summary>
+        public int MappedOfficeUsersCount
+        {
+            get { return Entity != null ? Entity.MappedOfficeUsersCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MappedOfficeUsersCount, value))
+                {
+                    Entity.MappedOfficeUsersCount = value;
+                    RaisePropertyChanged(() => MappedOfficeUsersCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
 
         #endregion
+
+        /// <summary>
+        /// Raised when the folder starts or stops inheriting its parent's settings.
+        /// </summary>
+        public event Action OnInheritParentDetailsChanged;
+
+        /// <summary>
+        /// Shows how many users of the mapped offices the folder reaches.
+        /// </summary>
+        public void UpdateMappedOfficeUsersCount(int count)
+        {
+            MappedOfficeUsersCount = count;
+        }
     }
 }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Documents
                 {
                     Entity.InvoiceDocumentId = value;
                     RaisePropertyChanged(() => InvoiceDocumentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Documents
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Documents
                 {
                     Entity.InvoiceVoucherNumber = value;
                     RaisePropertyChanged(() => InvoiceVoucherNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Documents
                 {
                     Entity.InvoiceTotalAmount = value;
                     RaisePropertyChanged(() => InvoiceTotalAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }

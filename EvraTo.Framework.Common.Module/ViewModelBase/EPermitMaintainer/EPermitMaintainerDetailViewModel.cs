@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
                 {
                     Entity.Version = value;
                     RaisePropertyChanged(() => Version);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
                 {
                     Entity.EpmId = value;
                     RaisePropertyChanged(() => EpmId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
                 {
                     Entity.EpmName = value;
                     RaisePropertyChanged(() => EpmName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
                 {
                     Entity.LatestVersionEpmId = value;
                     RaisePropertyChanged(() => LatestVersionEpmId);
+                    AddConditionalIsDirty();
                 }
             }
         }

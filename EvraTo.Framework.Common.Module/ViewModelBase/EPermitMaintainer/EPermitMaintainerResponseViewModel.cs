@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
                 {
                     Entity.EpmId = value;
                     RaisePropertyChanged(() => EpmId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
                 {
                     Entity.EpmName = value;
                     RaisePropertyChanged(() => EpmName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
                 {
                     Entity.VersionStatusId = value;
                     RaisePropertyChanged(() => VersionStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EntitySalesOrders
                 {
                     Entity.SopId = value;
                     RaisePropertyChanged(() => SopId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EntitySalesOrders
                 {
                     Entity.SopDesc = value;
                     RaisePropertyChanged(() => SopDesc);
+                    AddConditionalIsDirty();
                 }
             }
         }

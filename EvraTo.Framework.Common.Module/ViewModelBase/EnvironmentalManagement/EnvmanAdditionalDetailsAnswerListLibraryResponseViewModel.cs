@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EnvironmentalManagement
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EnvironmentalManagement
                 {
                     Entity.EllName = value;
                     RaisePropertyChanged(() => EllName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EnvironmentalManagement
                 {
                     Entity.Sequence = value;
                     RaisePropertyChanged(() => Sequence);
+                    AddConditionalIsDirty();
                 }
             }
         }

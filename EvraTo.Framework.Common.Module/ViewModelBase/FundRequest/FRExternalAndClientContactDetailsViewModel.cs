@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.FccName = value;
                     RaisePropertyChanged(() => FccName);
+                    AddConditionalIsDirty();
                 }
             }
         }

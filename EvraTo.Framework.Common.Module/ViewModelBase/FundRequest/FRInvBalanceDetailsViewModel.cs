@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.Amount = value;
                     RaisePropertyChanged(() => Amount);
+                    AddConditionalIsDirty();
                 }
             }
         }

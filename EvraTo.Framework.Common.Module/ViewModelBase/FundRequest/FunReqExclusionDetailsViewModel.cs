@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.AccountIds = value;
                     RaisePropertyChanged(() => AccountIds);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.ToBeLoggedAccounts = value;
                     RaisePropertyChanged(() => ToBeLoggedAccounts);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.FrmId = value;
                     RaisePropertyChanged(() => FrmId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +59,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.VeiId = value;
                     RaisePropertyChanged(() => VeiId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -90,6 +93,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -39,6 +39,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.ExtraInfo = value;
                     RaisePropertyChanged(() => ExtraInfo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -55,6 +56,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.BudgetSplitId = value;
                     RaisePropertyChanged(() => BudgetSplitId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -71,6 +73,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.Frequency = value;
                     RaisePropertyChanged(() => Frequency);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -87,6 +90,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.AccountCodeDetails = value;
                     RaisePropertyChanged(() => AccountCodeDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -103,6 +107,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.InterVesselAccountCodeDetails = value;
                     RaisePropertyChanged(() => InterVesselAccountCodeDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -119,6 +124,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.OwnersAccountCodeDetails = value;
                     RaisePropertyChanged(() => OwnersAccountCodeDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -135,6 +141,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.MgmtOfficeDetailId = value;
                     RaisePropertyChanged(() => MgmtOfficeDetailId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -151,6 +158,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.CmpId = value;
                     RaisePropertyChanged(() => CmpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -167,6 +175,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.ApplicableBankAccList = value;
                     RaisePropertyChanged(() => ApplicableBankAccList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -183,6 +192,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.FrsId = value;
                     RaisePropertyChanged(() => FrsId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -199,6 +209,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.StartPeriod = value;
                     RaisePropertyChanged(() => StartPeriod);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -215,6 +226,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.EndPeriod = value;
                     RaisePropertyChanged(() => EndPeriod);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -231,6 +243,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.Recoverable = value;
                     RaisePropertyChanged(() => Recoverable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -247,6 +260,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.MgmtOfficeDetail = value;
                     RaisePropertyChanged(() => MgmtOfficeDetail);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -263,6 +277,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.CmpName = value;
                     RaisePropertyChanged(() => CmpName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -279,6 +294,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.CurId = value;
                     RaisePropertyChanged(() => CurId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -295,6 +311,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.FloatInc = value;
                     RaisePropertyChanged(() => FloatInc);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -311,6 +328,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.PrepDay = value;
                     RaisePropertyChanged(() => PrepDay);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -327,6 +345,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.DueDate = value;
                     RaisePropertyChanged(() => DueDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -343,6 +362,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.FundReqTypeId = value;
                     RaisePropertyChanged(() => FundReqTypeId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -359,6 +379,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.IsFundReqAutomation = value;
                     RaisePropertyChanged(() => IsFundReqAutomation);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -375,6 +396,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.IsShowVesselNameForSheet = value;
                     RaisePropertyChanged(() => IsShowVesselNameForSheet);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -391,6 +413,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.AllowBudgetRounding = value;
                     RaisePropertyChanged(() => AllowBudgetRounding);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -407,6 +430,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.ExcludeZeroBudgetItems = value;
                     RaisePropertyChanged(() => ExcludeZeroBudgetItems);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.FundAmount = value;
                     RaisePropertyChanged(() => FundAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }

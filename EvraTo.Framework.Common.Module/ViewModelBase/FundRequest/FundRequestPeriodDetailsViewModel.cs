@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.FrmOverrideBudgetAmount = value;
                     RaisePropertyChanged(() => FrmOverrideBudgetAmount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -50,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.BadId = value;
                     RaisePropertyChanged(() => BadId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -66,6 +68,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.BudgetStartDate = value;
                     RaisePropertyChanged(() => BudgetStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -82,6 +85,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.BudgetEndDate = value;
                     RaisePropertyChanged(() => BudgetEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -98,6 +102,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.BudgetSplit = value;
                     RaisePropertyChanged(() => BudgetSplit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -114,6 +119,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -130,6 +136,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.AccountCompanyId = value;
                     RaisePropertyChanged(() => AccountCompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.Days = value;
                     RaisePropertyChanged(() => Days);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.Amount = value;
                     RaisePropertyChanged(() => Amount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.Percent = value;
                     RaisePropertyChanged(() => Percent);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.GrossPayroll
                 {
                     Entity.PaidUptoDate = value;
                     RaisePropertyChanged(() => PaidUptoDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.GrossPayroll
                 {
                     Entity.IsPermanentEmployee = value;
                     RaisePropertyChanged(() => IsPermanentEmployee);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.GrossPayroll
                 {
                     Entity.IsServicePaiUpFully = value;
                     RaisePropertyChanged(() => IsServicePaiUpFully);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.GrossPayroll
                 {
                     Entity.PayId = value;
                     RaisePropertyChanged(() => PayId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -97,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.GrossPayroll
                 {
                     Entity.LastClosedPeriod = value;
                     RaisePropertyChanged(() => LastClosedPeriod);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -76,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
                 {
                     Entity.MtcId = value;
                     RaisePropertyChanged(() => MtcId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -93,6 +94,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -110,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
                 {
                     Entity.MtdId = value;
                     RaisePropertyChanged(() => MtdId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -127,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
                 {
                     Entity.MoaIdChecklist = value;
                     RaisePropertyChanged(() => MoaIdChecklist);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -144,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
                 {
                     Entity.ChecklistDescription = value;
                     RaisePropertyChanged(() => ChecklistDescription);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -161,6 +166,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -178,6 +184,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
                 {
                     Entity.IsRequired = value;
                     RaisePropertyChanged(() => IsRequired);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -195,6 +202,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -212,6 +220,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
                 {
                     Entity.ChecklistStatusId = value;
                     RaisePropertyChanged(() => ChecklistStatusId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -229,6 +238,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
                 {
                     Entity.ChecklistDctId = value;
                     RaisePropertyChanged(() => ChecklistDctId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }

@@ -44,6 +44,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
                 {
                     Entity.ComponentName = value;
                     RaisePropertyChanged(() => ComponentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
                 {
                     Entity.ReferencePtrId = value;
                     RaisePropertyChanged(() => ReferencePtrId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
                 {
                     Entity.CopyChildComponents = value;
                     RaisePropertyChanged(() => CopyChildComponents);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -50,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
                 {
                     Entity.NewComponentName = value;
                     RaisePropertyChanged(() => NewComponentName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
                 {
                     Entity.ComponentId = value;
                     RaisePropertyChanged(() => ComponentId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
                 {
                     Entity.ComponentName = value;
                     RaisePropertyChanged(() => ComponentName);
+                    AddConditionalIsDirty();
                 }
             }
         }

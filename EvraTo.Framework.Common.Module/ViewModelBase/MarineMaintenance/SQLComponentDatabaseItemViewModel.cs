@@ -43,6 +43,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
                 {
                     Entity.PtrId = value;
                     RaisePropertyChanged(() => PtrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -59,6 +60,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -75,6 +77,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
                 {
                     Entity.PtrCode = value;
                     RaisePropertyChanged(() => PtrCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -91,6 +94,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
                 {
                     Entity.PtrName = value;
                     RaisePropertyChanged(() => PtrName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -107,6 +111,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
                 {
                     Entity.PgrId = value;
                     RaisePropertyChanged(() => PgrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -123,6 +128,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
                 {
                     Entity.PptId = value;
                     RaisePropertyChanged(() => PptId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -139,6 +145,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
                 {
                     Entity.PptType = value;
                     RaisePropertyChanged(() => PptType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -155,6 +162,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
                 {
                     Entity.PtrManufacturerId = value;
                     RaisePropertyChanged(() => PtrManufacturerId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -171,6 +179,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
                 {
                     Entity.CmpName = value;
                     RaisePropertyChanged(() => CmpName);
+                    AddConditionalIsDirty();
                 }
             }
         }

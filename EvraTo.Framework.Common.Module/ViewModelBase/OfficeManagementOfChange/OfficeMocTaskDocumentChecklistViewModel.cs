@@ -76,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.OfficeManagementOfChange
                 {
                     Entity.MtcId = value;
                     RaisePropertyChanged(() => MtcId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -93,6 +94,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.OfficeManagementOfChange
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -110,6 +112,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.OfficeManagementOfChange
                 {
                     Entity.MtdId = value;
                     RaisePropertyChanged(() => MtdId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -127,6 +130,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.OfficeManagementOfChange
                 {
                     Entity.MoaIdChecklist = value;
                     RaisePropertyChanged(() => MoaIdChecklist);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -144,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.OfficeManagementOfChange
                 {
                     Entity.ChecklistDescription = value;
                     RaisePropertyChanged(() => ChecklistDescription);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -161,6 +166,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.OfficeManagementOfChange
                 {
                     Entity.Description = value;
                     RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -178,6 +184,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.OfficeManagementOfChange
                 {
                     Entity.IsRequired = value;
                     RaisePropertyChanged(() => IsRequired);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -195,6 +202,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.OfficeManagementOfChange
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }
@@ -212,6 +220,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.OfficeManagementOfChange
                 {
                     Entity.ChecklistStatusId = value;
                     RaisePropertyChanged(() => ChecklistStatusId);
+                    AddConditionalIsDirty();
                     OnChanged();
                 }
             }

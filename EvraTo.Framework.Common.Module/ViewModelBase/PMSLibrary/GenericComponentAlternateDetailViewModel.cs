@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 {
                     Entity.MlaIdAlternativeNumber = value;
                     RaisePropertyChanged(() => MlaIdAlternativeNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }

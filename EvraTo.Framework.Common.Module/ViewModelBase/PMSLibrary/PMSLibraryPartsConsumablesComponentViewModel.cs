@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 {
                     Entity.PtrId = value;
                     RaisePropertyChanged(() => PtrId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 {
                     Entity.PartName = value;
                     RaisePropertyChanged(() => PartName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 {
                     Entity.MakerReferenceNumber = value;
                     RaisePropertyChanged(() => MakerReferenceNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 {
                     Entity.PlateSheetNumber = value;
                     RaisePropertyChanged(() => PlateSheetNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 {
                     Entity.DrawingPosition = value;
                     RaisePropertyChanged(() => DrawingPosition);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -105,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 {
                     Entity.OperationalMinimumStock = value;
                     RaisePropertyChanged(() => OperationalMinimumStock);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -121,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 {
                     Entity.TechnicalMinimumStock = value;
                     RaisePropertyChanged(() => TechnicalMinimumStock);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -137,6 +143,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 {
                     Entity.IsTechnicalCritical = value;
                     RaisePropertyChanged(() => IsTechnicalCritical);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -153,6 +160,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 {
                     Entity.IsOperationalCritical = value;
                     RaisePropertyChanged(() => IsOperationalCritical);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -169,6 +177,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 {
                     Entity.MinimumStock = value;
                     RaisePropertyChanged(() => MinimumStock);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -185,6 +194,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 {
                     Entity.MinimumReorderLevel = value;
                     RaisePropertyChanged(() => MinimumReorderLevel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -201,6 +211,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 {
                     Entity.Comments = value;
                     RaisePropertyChanged(() => Comments);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 {
                     Entity.BitValue = value;
                     RaisePropertyChanged(() => BitValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 {
                     Entity.MlaIdAttribute = value;
                     RaisePropertyChanged(() => MlaIdAttribute);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 {
                     Entity.PlvId = value;
                     RaisePropertyChanged(() => PlvId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ProcurementMaintenance
                 {
                     Entity.CrAccount = value;
                     RaisePropertyChanged(() => CrAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ProcurementMaintenance
                 {
                     Entity.DrAccount = value;
                     RaisePropertyChanged(() => DrAccount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ProcurementMaintenance
                 {
                     Entity.MlaId = value;
                     RaisePropertyChanged(() => MlaId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdNationality = value;
                     RaisePropertyChanged(() => OrdNationality);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -56,6 +57,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdSeasonal = value;
                     RaisePropertyChanged(() => OrdSeasonal);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -72,6 +74,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdClaims = value;
                     RaisePropertyChanged(() => OrdClaims);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -88,6 +91,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdRank = value;
                     RaisePropertyChanged(() => OrdRank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -104,6 +108,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdAuxvessel = value;
                     RaisePropertyChanged(() => OrdAuxvessel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -120,6 +125,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdAuxgen1 = value;
                     RaisePropertyChanged(() => OrdAuxgen1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -136,6 +142,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdAuxgen3 = value;
                     RaisePropertyChanged(() => OrdAuxgen3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -152,6 +159,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -168,6 +176,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdOrderNo = value;
                     RaisePropertyChanged(() => OrdOrderNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -184,6 +193,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.AccId = value;
                     RaisePropertyChanged(() => AccId);
+                    AddConditionalIsDirty();
                 }
             }
         }

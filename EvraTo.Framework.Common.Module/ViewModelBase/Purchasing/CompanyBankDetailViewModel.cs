@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.BankDetail = value;
                     RaisePropertyChanged(() => BankDetail);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.DefaultBank = value;
                     RaisePropertyChanged(() => DefaultBank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.CompanyId = value;
                     RaisePropertyChanged(() => CompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.CompanyBankDetailId = value;
                     RaisePropertyChanged(() => CompanyBankDetailId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -35,6 +35,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.PsuppCmsId = value;
                     RaisePropertyChanged(() => PsuppCmsId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.CadId = value;
                     RaisePropertyChanged(() => CadId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.Cad_AttributeValue = value;
                     RaisePropertyChanged(() => Cad_AttributeValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +66,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.Mla_Id_Attribute = value;
                     RaisePropertyChanged(() => Mla_Id_Attribute);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -80,6 +83,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.VlkId = value;
                     RaisePropertyChanged(() => VlkId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.PortId = value;
                     RaisePropertyChanged(() => PortId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.PortName = value;
                     RaisePropertyChanged(() => PortName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.Country = value;
                     RaisePropertyChanged(() => Country);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -81,6 +84,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.PortUnCode = value;
                     RaisePropertyChanged(() => PortUnCode);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.ProductId = value;
                     RaisePropertyChanged(() => ProductId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdOrderNo = value;
                     RaisePropertyChanged(() => OrdOrderNo);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.IhpId = value;
                     RaisePropertyChanged(() => IhpId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -48,6 +49,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.IhpName = value;
                     RaisePropertyChanged(() => IhpName);
+                    AddConditionalIsDirty();
                 }
             }
         }

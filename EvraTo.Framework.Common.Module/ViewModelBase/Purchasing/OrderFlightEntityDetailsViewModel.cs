@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OfdId = value;
                     RaisePropertyChanged(() => OfdId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.TmdId = value;
                     RaisePropertyChanged(() => TmdId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -58,6 +59,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OfhId = value;
                     RaisePropertyChanged(() => OfhId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -74,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OtdId = value;
                     RaisePropertyChanged(() => OtdId);
+                    AddConditionalIsDirty();
                 }
             }
         }

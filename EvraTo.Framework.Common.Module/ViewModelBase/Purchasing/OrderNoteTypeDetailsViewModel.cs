@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OntId = value;
                     RaisePropertyChanged(() => OntId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OntName = value;
                     RaisePropertyChanged(() => OntName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OntReplyRequested = value;
                     RaisePropertyChanged(() => OntReplyRequested);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -56,6 +57,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdNotes = value;
                     RaisePropertyChanged(() => OrdNotes);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -72,6 +74,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdStage = value;
                     RaisePropertyChanged(() => OrdStage);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -88,6 +91,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdType = value;
                     RaisePropertyChanged(() => OrdType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -104,6 +108,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdOrderNo = value;
                     RaisePropertyChanged(() => OrdOrderNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -120,6 +125,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdNationality = value;
                     RaisePropertyChanged(() => OrdNationality);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -136,6 +142,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdSeasonal = value;
                     RaisePropertyChanged(() => OrdSeasonal);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -152,6 +159,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdClaims = value;
                     RaisePropertyChanged(() => OrdClaims);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -168,6 +176,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdRank = value;
                     RaisePropertyChanged(() => OrdRank);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -184,6 +193,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdAuxvessel = value;
                     RaisePropertyChanged(() => OrdAuxvessel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -200,6 +210,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdAuxgen1 = value;
                     RaisePropertyChanged(() => OrdAuxgen1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -216,6 +227,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdAuxgen3 = value;
                     RaisePropertyChanged(() => OrdAuxgen3);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -232,6 +244,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdDateExpectDelivery = value;
                     RaisePropertyChanged(() => OrdDateExpectDelivery);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -248,6 +261,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.Port1 = value;
                     RaisePropertyChanged(() => Port1);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -264,6 +278,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.Project = value;
                     RaisePropertyChanged(() => Project);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -280,6 +295,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdProjectNo = value;
                     RaisePropertyChanged(() => OrdProjectNo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -296,6 +312,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.LongTermStorage = value;
                     RaisePropertyChanged(() => LongTermStorage);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -312,6 +329,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdStatus = value;
                     RaisePropertyChanged(() => OrdStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -328,6 +346,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.PatIdPriorityReason = value;
                     RaisePropertyChanged(() => PatIdPriorityReason);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -344,6 +363,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdOrderStatus = value;
                     RaisePropertyChanged(() => OrdOrderStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -360,6 +380,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.SptId = value;
                     RaisePropertyChanged(() => SptId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -376,6 +397,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdExpectLocation = value;
                     RaisePropertyChanged(() => OrdExpectLocation);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -392,6 +414,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.AccId = value;
                     RaisePropertyChanged(() => AccId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -408,6 +431,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdDelivery = value;
                     RaisePropertyChanged(() => OrdDelivery);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -424,6 +448,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdPriorityJustification = value;
                     RaisePropertyChanged(() => OrdPriorityJustification);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -440,6 +465,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }

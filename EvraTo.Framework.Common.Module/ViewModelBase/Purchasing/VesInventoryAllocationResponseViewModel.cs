@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.vtiQuantity = value;
                     RaisePropertyChanged(() => vtiQuantity);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.vesIdDest = value;
                     RaisePropertyChanged(() => vesIdDest);
+                    AddConditionalIsDirty();
                 }
             }
         }

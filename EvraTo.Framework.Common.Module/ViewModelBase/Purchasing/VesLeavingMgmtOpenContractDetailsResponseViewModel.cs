@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.VCS_ID = value;
                     RaisePropertyChanged(() => VCS_ID);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.COY_ID = value;
                     RaisePropertyChanged(() => COY_ID);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrderNo = value;
                     RaisePropertyChanged(() => OrderNo);
+                    AddConditionalIsDirty();
                 }
             }
         }

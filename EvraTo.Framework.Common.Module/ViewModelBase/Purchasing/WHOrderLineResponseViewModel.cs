@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.RodDateReceived = value;
                     RaisePropertyChanged(() => RodDateReceived);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -62,6 +63,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.RodQuantityRecieved = value;
                     RaisePropertyChanged(() => RodQuantityRecieved);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -78,6 +80,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.RodQuantityOrdered = value;
                     RaisePropertyChanged(() => RodQuantityOrdered);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -94,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.RodPoorQuality = value;
                     RaisePropertyChanged(() => RodPoorQuality);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -110,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.RodIncorrectItem = value;
                     RaisePropertyChanged(() => RodIncorrectItem);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -126,6 +131,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.RodQuantityDamaged = value;
                     RaisePropertyChanged(() => RodQuantityDamaged);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -142,6 +148,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.RodQuantityDamagedRemark = value;
                     RaisePropertyChanged(() => RodQuantityDamagedRemark);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -39,6 +39,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -55,6 +56,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrderNumber = value;
                     RaisePropertyChanged(() => OrderNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -71,6 +73,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -87,6 +90,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -103,6 +107,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdDateDateEntered = value;
                     RaisePropertyChanged(() => OrdDateDateEntered);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -119,6 +124,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdDateExpectDelivery = value;
                     RaisePropertyChanged(() => OrdDateExpectDelivery);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -135,6 +141,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrdPort = value;
                     RaisePropertyChanged(() => OrdPort);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -151,6 +158,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrderId = value;
                     RaisePropertyChanged(() => OrderId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -167,6 +175,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrderName = value;
                     RaisePropertyChanged(() => OrderName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -183,6 +192,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrderPriority = value;
                     RaisePropertyChanged(() => OrderPriority);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -199,6 +209,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrderStage = value;
                     RaisePropertyChanged(() => OrderStage);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -215,6 +226,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.OrderStatus = value;
                     RaisePropertyChanged(() => OrderStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }

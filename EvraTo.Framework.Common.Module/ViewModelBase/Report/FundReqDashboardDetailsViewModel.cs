@@ -34,6 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Report
                 {
                     Entity.CurrId = value;
                     RaisePropertyChanged(() => CurrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -50,6 +51,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Report
                 {
                     Entity.FrdId = value;
                     RaisePropertyChanged(() => FrdId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -66,6 +68,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Report
                 {
                     Entity.SumOfFundReq = value;
                     RaisePropertyChanged(() => SumOfFundReq);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -82,6 +85,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Report
                 {
                     Entity.StartPeriod = value;
                     RaisePropertyChanged(() => StartPeriod);
+                    AddConditionalIsDirty();
                 }
             }
         }

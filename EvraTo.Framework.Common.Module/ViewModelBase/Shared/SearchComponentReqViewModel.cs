@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Shared
                 {
                     Entity.ComponentName = value;
                     RaisePropertyChanged(() => ComponentName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Shared
                 {
                     Entity.MakerId = value;
                     RaisePropertyChanged(() => MakerId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Shared
                 {
                     Entity.ClassCode = value;
                     RaisePropertyChanged(() => ClassCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -89,6 +92,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Shared
                 {
                     Entity.AlternateName = value;
                     RaisePropertyChanged(() => AlternateName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -105,6 +109,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Shared
                 {
                     Entity.AlternativeNumber = value;
                     RaisePropertyChanged(() => AlternativeNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -121,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Shared
                 {
                     Entity.ModelId = value;
                     RaisePropertyChanged(() => ModelId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -137,6 +143,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Shared
                 {
                     Entity.DesignerId = value;
                     RaisePropertyChanged(() => DesignerId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -153,6 +160,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Shared
                 {
                     Entity.IsCritical = value;
                     RaisePropertyChanged(() => IsCritical);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -169,6 +177,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Shared
                 {
                     Entity.IsAssigned = value;
                     RaisePropertyChanged(() => IsAssigned);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -185,6 +194,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Shared
                 {
                     Entity.OnlyWithClassCode = value;
                     RaisePropertyChanged(() => OnlyWithClassCode);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -14,6 +14,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ShipsureMaintainer
     {
         #region Constructors
 
+        public CreditControlDetailsViewModel()
+        {
+        }
+
         public CreditControlDetailsViewModel(CreditControlDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
@@ -35,6 +39,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ShipsureMaintainer
                 {
                     Entity.CompanyId = value;
                     RaisePropertyChanged(() => CompanyId);
+                    AddConditionalIsDirty();
                 }
             }
         }

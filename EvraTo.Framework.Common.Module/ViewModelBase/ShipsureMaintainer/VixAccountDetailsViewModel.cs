@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ShipsureMaintainer
                 {
                     Entity.BankDetail = value;
                     RaisePropertyChanged(() => BankDetail);
+                    AddConditionalIsDirty();
                 }
             }
         }

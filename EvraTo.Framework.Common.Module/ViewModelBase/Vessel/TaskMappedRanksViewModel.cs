@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Vessel
                 {
                     Entity.TmrId = value;
                     RaisePropertyChanged(() => TmrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +74,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Vessel
                 {
                     Entity.Rank = value;
                     RaisePropertyChanged(() => Rank);
+                    AddConditionalIsDirty();
                 }
             }
         }

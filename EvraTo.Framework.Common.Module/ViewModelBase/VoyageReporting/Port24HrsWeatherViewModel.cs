@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                 {
                     Entity.RecorderAt = value;
                     RaisePropertyChanged(() => RecorderAt);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -39,6 +39,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                 {
                     Entity.ActivityDetails = value;
                     RaisePropertyChanged(() => ActivityDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -55,6 +56,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                 {
                     Entity.TotalDistance = value;
                     RaisePropertyChanged(() => TotalDistance);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -71,6 +73,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                 {
                     Entity.TotalTime = value;
                     RaisePropertyChanged(() => TotalTime);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                 {
                     Entity.PositionListActivityType = value;
                     RaisePropertyChanged(() => PositionListActivityType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                 {
                     Entity.SeaPostionActivityId = value;
                     RaisePropertyChanged(() => SeaPostionActivityId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                 {
                     Entity.Date = value;
                     RaisePropertyChanged(() => Date);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -93,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                 {
                     Entity.Activity = value;
                     RaisePropertyChanged(() => Activity);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -40,6 +40,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                 {
                     Entity.PLK_ID_FuelType = value;
                     RaisePropertyChanged(() => PLK_ID_FuelType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -56,6 +57,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                 {
                     Entity.VocValue = value;
                     RaisePropertyChanged(() => VocValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -72,6 +74,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -88,6 +91,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                 {
                     Entity.FuelTypeDescription = value;
                     RaisePropertyChanged(() => FuelTypeDescription);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -104,6 +108,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                 {
                     Entity.VodId = value;
                     RaisePropertyChanged(() => VodId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
@@ -56,6 +57,54 @@ namespace EvraTo.Tests.Shell
                 Assert.True(module.IsLoaded);
                 Assert.Equal("CertificatesGeometry", module.Icon.Value);
                 Assert.True(modules.HasView("DundasBI", "DundasBIStartView"));
+            }
+        }
+
+        /// <summary>
+        /// The module parts whose assembly the build puts in Modules\: module name, assembly, and
+        /// the start view its ModuleInit registers.
+        /// </summary>
+        public static readonly object[][] ModuleParts =
+        {
+            new object[] { "AutoLog", "EvraTo.Framework.AutoLog", "AutoLogStartView" },
+            new object[] { "DundasBI", "EvraTo.Framework.DundasBI", "DundasBIStartView" },
+            new object[] { "ReplicationDashboard", "EvraTo.Framework.Dashboard.Replication", "ReplicationDashboardStartView" },
+            new object[] { "OfficeInspection", "EvraTo.Framework.OfficeInspection", "OfficeInspectionStartView" },
+            new object[] { "DrillsAndCampaigns", "EvraTo.Framework.DrillsAndCampaigns", "DrillsAndCampaignsStartView" },
+            new object[] { "RiskManager", "EvraTo.Framework.RiskManager", "RiskManagerStartView" },
+            new object[] { "Drydock", "EvraTo.Framework.Drydock", "DrydockStartView" },
+            new object[] { "Certificates", "EvraTo.Framework.Certificates", "CertificatesStartView" },
+            new object[] { "SentinelDashboard", "EvraTo.Framework.SentinelDashboard", "SentinelDashboardStartView" },
+            new object[] { "Demo", "EvraTo.Framework.Demo", "DemoStartView" },
+            new object[] { "ShipsureSeniorManagersAndDirectorsDashboard", "EvraTo.Framework.Dashboard.SSTechnicalManager", "SSTechnicalManagerDashboardStartView" },
+            new object[] { "FinanceDashboard", "EvraTo.Framework.Dashboard.Finance", "FinanceDashboardStartView" },
+            new object[] { "EntityR2RDashboard", "EvraTo.Framework.Dashboard.EntityR2R", "EntityR2RDashboardStartView" },
+        };
+
+        /// <summary>
+        /// The user's module list names every module part; asking for one's start view loads its
+        /// assembly from Modules\ and initializes its ModuleInit, which registers the view.
+        /// </summary>
+        [Theory]
+        [MemberData(nameof(ModuleParts))]
+        public async Task EveryModulePartOfTheUsersModuleList_IsLoadedFromTheModulesFolder_AndRegistersItsStartView(string moduleName, string assemblyName, string startView)
+        {
+            var moduleList = "[" + string.Join(",", ModuleParts.Select(x => $"{{\"ModuleName\":\"{x[0]}\",\"ModuleType\":\"{x[1]}.ModuleInit\",\"ModuleFilename\":\"{x[1]}.dll\"}}")) + "]";
+            using (var api = new LocalApi(r => r.Path == "/api/V1/SharedAPI/GetModulesForUser" ? Tuple.Create(200, moduleList) : Tuple.Create(404, "")))
+            {
+                var program = new ProgramServices(ProgramServices.Jwt("jwt-1"));
+                var modules = ModuleServiceOf(program);
+
+                await Record.ExceptionAsync(() => modules.GetView(moduleName, startView));
+
+                var module = modules.GetModule(moduleName);
+                // The tests reference some module parts too, so their assembly may already be
+                // loaded from beside the tests when the module is taken from Modules\.
+                Assert.NotNull(module);
+                Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Modules", assemblyName + ".dll")));
+                Assert.Equal(assemblyName + ".dll", Path.GetFileName(new Uri(module.Ref).LocalPath));
+                Assert.Equal(ModuleState.Initialized, module.State);
+                Assert.True(modules.HasView(moduleName, startView));
             }
         }
 

@@ -68,8 +68,8 @@ namespace EvraTo.Framework.AutoLog.ViewModels.Start
 
         protected override INavigationChild CreateDetail()
         {
-            // Details is set to whatever _listDetail holds, which may be null.
-            Details = _listDetail;
+            // The listing detail is made on first use and then reused.
+            Details = _listDetail ?? (_listDetail = new VesselListingDetailViewModel(NavigationContext, null));
             return Details;
         }
 

@@ -139,11 +139,12 @@ namespace EvraTo.Framework.AutoLog.ViewModels.VesselAIS
 
 		protected override async void Refresh(object parameter)
 		{
-			// A string parameter is resolved through the source parameters. Otherwise the cast
-			// allows only null, and any other type throws.
+			// A string parameter is resolved through the source parameters, and a plain vessel id
+			// that they do not resolve is used as it is. Otherwise the cast allows only null, and
+			// any other type throws.
 			if (parameter != null && parameter is string)
 			{
-				_vesselId = ContextDataHelper.GetAllSourceParameters("", parameter as string) as string;
+				_vesselId = ContextDataHelper.GetAllSourceParameters("", parameter as string) as string ?? (string)parameter;
 			}
 			else
 			{

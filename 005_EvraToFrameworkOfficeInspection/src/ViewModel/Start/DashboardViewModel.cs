@@ -1332,7 +1332,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start
                 return;
             }
 
-            DashboardSideView.Vessels.FilterByMenuItem(filter);
+            DashboardSideView.Vessels.SelectFilterByMenuItem(filter);
             FilterVessels();
         }
 

@@ -13,6 +13,7 @@ using EvraTo.Framework.Common.ModuleNavigation.OfficeInspection;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.OfficeInspection.ViewModel.Start
 {

@@ -19,6 +19,7 @@ using EvraTo.Framework.OfficeInspection.ViewModel.Start.Logs;
 using EvraTo.Framework.OfficeInspection.ViewModel.Start.Screenings;
 using EvraTo.Framework.OfficeInspection.ViewModel.Start.SubViewModels;
 using EvraTo.Framework.OfficeInspection.ViewModel.Start.SupportingDocuments;
+using EvraTo.Framework.Common.Module.ViewModel.Forms;
 
 namespace EvraTo.Framework.OfficeInspection.ViewModel.Start
 {

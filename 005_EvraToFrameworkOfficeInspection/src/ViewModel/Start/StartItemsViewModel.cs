@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.ModuleNavigation.OfficeInspection;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.OfficeInspection.Service.DataServices;
 using EvraTo.Framework.OfficeInspection.ViewModel.Data;
 using EvraTo.DataServices.Shared.Enumerations;
 
@@ -17,7 +16,6 @@ using EvraTo.Contracts;
 
 using System.Windows;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Framework.Common.ViewModel.BaseWrappers;
 using EvraTo.DataServices.Shared;
 
 using EvraTo.Contracts.Custom.OfficeInspection;
@@ -31,10 +29,7 @@ using EvraTo.Contracts.DtoClasses.ReportLightTypes;
 using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Common;
 using EvraTo.Framework.Common.Helpers;
-using EvraTo.Framework.Common.Module.ProvisionDx.ViewModel.Provision;
-using EvraTo.Framework.Common.Module.ViewModel.Common;
 using System.Linq;
 using System.Threading;
 using System.Collections.ObjectModel;
@@ -43,10 +38,8 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.OfficeInspection.ViewModel.Start.AddInspections;
 using EvraTo.Framework.OfficeInspection.ViewModel.Start.AdvancedSearch;
-using EvraTo.Framework.Common.Helpers.Helpers;
-using EvraTo.Framework.Common.LookupServices;
-using EvraTo.Framework.Common.Context;
 using GalaSoft.MvvmLight.Command;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 #endregion
 
 namespace EvraTo.Framework.OfficeInspection.ViewModel.Start
@@ -141,7 +134,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start
             set { Set(() => Progress, ref _progress, value); }
         }
 
-        public StartItemsViewModel()
+        public StartItemsViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "Office Inspections")
         {
 
             // Design mode shows fixed sample dates and rows so the designer has data without

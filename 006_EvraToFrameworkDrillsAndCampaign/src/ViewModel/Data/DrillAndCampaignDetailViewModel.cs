@@ -2,10 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using Telerik.Windows.Controls.GanttView;
+using EvraTo.Contracts.Custom.DrillCampaign;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Data
 {
@@ -24,6 +26,19 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Data
         /// null-safe if nothing subscribes.
         /// </summary>
         public Action SelectionChanged;
+
+        /// <summary>
+        /// One bar of the drill from startDate to endDate; the drill's detail is wrapped for the
+        /// bar's bindings.
+        /// </summary>
+        public DrillAndCampaignDetailViewModel(INavigationContext context, DrillCampaignVesselSearchDetail drillDetails, string title, DateTime? startDate, DateTime? endDate, Action selectionChanged)
+        {
+            DrillDetail = new DrillCampaignVesselSearchDetailViewModel(drillDetails, context);
+            Title = title;
+            Start = startDate.GetValueOrDefault();
+            End = endDate.GetValueOrDefault();
+            SelectionChanged = selectionChanged;
+        }
 
         private DrillCampaignVesselSearchDetailViewModel _drillDetail;
         public DrillCampaignVesselSearchDetailViewModel DrillDetail

@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModels;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -12,8 +11,6 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.ViewModelFactory;
-using EvraTo.Framework.Common.Module.Utilities;
 
 namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Data
 {

@@ -13,7 +13,6 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.CompanyMaintainer.Service;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation
 {

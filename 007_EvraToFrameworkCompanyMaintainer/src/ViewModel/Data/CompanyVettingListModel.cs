@@ -179,7 +179,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Data
         /// Initializes a new instance of the CompanyVettingListWrapper class.
         /// </summary>
         public CompanyVettingListWrapper(CompanyVettingDetails entity, INavigationContext context)
-            : base(entity, context, isInEditMode: true, isMandatory: true)
+            : base(entity, context, true, true)
         {
         }
 
@@ -392,7 +392,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Data
         /// Initializes a new instance of the MDMValidatorCompanyEntityWrapper class.
         /// </summary>
         public MDMValidatorCompanyEntityWrapper(MDMValidatorSummary entity, INavigationContext context)
-            : base(entity, context, isInEditMode: true, isMandatory: true) { }
+            : base(entity, context, true, true) { }
 
         /// <summary>
         /// Initializes a new instance of the MDMValidatorCompanyEntityWrapper class.

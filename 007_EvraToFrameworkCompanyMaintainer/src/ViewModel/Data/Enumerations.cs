@@ -148,7 +148,21 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Data
             [EnumValueData(Name = "90 Days", KeyValue = "90")]
             NinetyDays,
             [EnumValueData(Name = "None", KeyValue = "12")]
-            None
+            None,
+            [EnumValueData(Name = "All", KeyValue = "13")]
+            All,
+            [EnumValueData(Name = "New", KeyValue = "14")]
+            New,
+            [EnumValueData(Name = "Application Received", KeyValue = "15")]
+            ApplicationReceived,
+            [EnumValueData(Name = "Less Then 5 Days", KeyValue = "16")]
+            LessThen5Days,
+            [EnumValueData(Name = "Over 5 Days", KeyValue = "17")]
+            Over5Days,
+            [EnumValueData(Name = "Validation Failed", KeyValue = "18")]
+            ValidationFailed,
+            [EnumValueData(Name = "Validation Success", KeyValue = "19")]
+            ValidationSuccess
         }
 
         /// <summary>

@@ -11,15 +11,9 @@ using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Resource.Controls.VGrid;
 using EvraTo.Framework.Common.Extensions;
-using EvraTo.Framework.Common.Model.Data;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Utility;
-using EvraTo.Framework.Common.DataVisualization;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.RelayCommand;
-using EvraTo.Framework.Common.Model.ShipsureVetting;
 using EvraTo.Framework.CompanyMaintainer.ViewModel;
 #endregion
 

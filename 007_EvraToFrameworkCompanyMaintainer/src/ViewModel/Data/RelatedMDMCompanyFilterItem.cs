@@ -13,7 +13,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using System;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
-using EvraTo.Framework.Common.Client.ShipsureMaintainer;
 using EvraTo.DataServices.Shared.Contracts.Common;
 
 #endregion

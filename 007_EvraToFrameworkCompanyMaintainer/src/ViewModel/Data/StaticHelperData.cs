@@ -7,7 +7,6 @@ using EvraTo.Framework.CompanyMaintainer.Model;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Accounts;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.SignOff;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Start;
 

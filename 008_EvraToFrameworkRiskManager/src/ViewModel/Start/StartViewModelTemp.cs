@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.Command;
 
-using EvraTo.Framework.Common.Interface.Region;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment;

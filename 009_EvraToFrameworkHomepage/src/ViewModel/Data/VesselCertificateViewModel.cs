@@ -9,6 +9,8 @@ using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
+using EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;

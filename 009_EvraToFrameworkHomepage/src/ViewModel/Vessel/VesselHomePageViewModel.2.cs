@@ -23,6 +23,10 @@ using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification;
 using EvraTo.Framework.Common.Model.Marine.VesselDashboard;
+using EvraTo.Framework.Common.Module.ViewModel.DaughterCraft;
+using EvraTo.Framework.Common.Module.ViewModel.Marine.DaughterCraft;
+using VesselPreview = EvraTo.DataServices.Shared.Contracts.Vessel.VesselPreview;
+using Model = EvraTo.Framework.Common.Model;
 
 namespace EvraTo.Framework.Homepage.ViewModel.Vessel
 {

@@ -20,7 +20,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ModuleNavigation.EnvironmentalManagement;
 using EnvironmentManagerDC = EvraTo.Framework.Common.Model.Marine.EnvironmentManager;
-using VesselWorkRestAPIDC = EvraTo.Framework.Common.Model.Data.Vessel;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.DataServices.Shared.Contracts.Common;

@@ -13,6 +13,7 @@ using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model.Marine.PMSOrders;
 using EvraTo.Framework.Common.Model.Marine.VesselDashboard;
@@ -309,7 +310,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
             // Without the voyage reporting permission the attribute service is never called and
             // the tab stays hidden.
             bool IsTabVisible = false;
-            KPIServiceSecurity _sucurity;
+            EvraTo.Framework.Common.Model.SharedAPI.ControlPermission _sucurity;
             _sucurity = this.VMService.ModuleService.GetSecurityKey("VoyageReporting", "F47199E6-4855-4B57-B457-4F8F98396A33");
             if (_sucurity.Permission)
             {

@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Telerik.Windows.Controls;
 using EvraTo.Contracts.Custom.EnvironmentalManagement;
 using EvraTo.Contracts.Custom.Maintainer;
+using EvraTo.Contracts.Custom.DrillCampaign;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;

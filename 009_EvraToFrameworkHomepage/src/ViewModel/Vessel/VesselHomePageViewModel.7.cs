@@ -107,7 +107,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
             // finally.
             try
             {
-                data = await VMService.DataService.SSMarineAPI.GetVesDashboardOrderDetail(request, cancellationToken: cancelToken);
+                data = await VMService.DataService.SSMarineAPI.GetVesDashboardOrderDetail(request, token: cancelToken);
             }
             catch (OperationCanceledException)
             {
@@ -148,7 +148,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
             AddIsBusy();
             try
             {
-                data = await VMService.DataService.SSMarineAPI.GetVesDashboardWRKDetail(request, cancellationToken: cancelToken);
+                data = await VMService.DataService.SSMarineAPI.GetVesDashboardWRKDetail(request, token: cancelToken);
             }
             catch (OperationCanceledException)
             {
@@ -218,7 +218,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
                 // With no vessel id, no call is made and summaries stays null, so the section is
                 // left unchanged.
                 if (!string.IsNullOrWhiteSpace(_vesselId))
-                    summaries = await VMService.DataService.VesselServiceCoreAPI.GetVesselInspDashboardSummary(_vesselId, cancellationToken: cancelToken);
+                    summaries = await VMService.DataService.VesselServiceCoreAPI.GetVesselInspDashboardSummary(_vesselId, token: cancelToken);
             }
             catch (OperationCanceledException)
             {
@@ -292,7 +292,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
             };
             try
             {
-                data = await VMService.DataService.SSMarineAPI.GetVesselDashboartalteFenDetail(request, cancellationToken: cancelToken);
+                data = await VMService.DataService.SSMarineAPI.GetVesselDashboartalteFenDetail(request, token: cancelToken);
             }
             catch (OperationCanceledException)
             {
@@ -383,7 +383,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
             AddIsBusy();
             try
             {
-                summaries = await VMService.DataService.VesselHazoccService.GetVesHazOccDashboardSummary(request, cancellationToken: cancelToken);
+                summaries = await VMService.DataService.VesselHazoccService.GetVesHazOccDashboardSummary(request, token: cancelToken);
             }
             catch (OperationCanceledException)
             {

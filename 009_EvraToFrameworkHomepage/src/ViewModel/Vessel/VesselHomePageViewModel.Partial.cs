@@ -11,6 +11,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
     using EvraTo.Framework.Common.Module.ViewModel.Data;
     using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Common.Module.ViewModel.VesselDashboard;
+    using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Homepage.ViewModel.Data;
     using EvraTo.DataServices.Shared;

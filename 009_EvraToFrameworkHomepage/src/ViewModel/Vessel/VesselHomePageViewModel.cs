@@ -310,12 +310,6 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel {
         }
 
         /// <summary>
-        /// The modules available to the user; the access flags below say which dashboard areas may
-        /// be opened.
-        /// </summary>
-        private List<EvraTo.Framework.Common.Model.SharedAPI.Module> _moduleList;
-
-        /// <summary>
         /// One flag per dashboard area. Each flag decides whether its area may be opened from this
         /// page.
         /// </summary>
@@ -334,30 +328,9 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel {
         private bool _isInspectionManagerAccess;
         private bool _isDrillAccess;
         private bool _isHazoccAccess;
-        /// <summary>
-        /// Detail objects for performance appraisal, certificates, sentinel values, voyage extras,
-        /// craft and control of work are kept next to the access flags for the same areas.
-        /// </summary>
-        private PerformanceAppraisalOverviewDetailViewModel _performanceAppraisalDetail;
         private bool _isEngineLogBookAccess;
-        private CertificateDashboardCountCollectionViewModel _certificates;
         private bool _isMOCAccess;
         private bool _isLandingFormAccess;
-        private bool _isDigitalVerificationEnabled;
-        private VesselSentinelValueViewModel _vesselSentinelValue;
-        private VoyageDashboardDetailResponseViewModel _voyageDashboardExtraDetails;
-        /// <summary>
-        /// The craft list and the selected craft go together; the selection is expected to be an
-        /// item of this list.
-        /// </summary>
-        private SpecialisedObservableCollection<VesselOverviewCraftResponseViewModel> _craftList;
-        private VesselOverviewCraftResponseViewModel _selectedCraft;
-        private SpecialisedObservableCollection<VesselDashboardDaughterCraftDetailsResponseViewModel> _daughterCraftDetails;
-        private bool _isDaughterVessel;
-        private SpecialisedObservableCollection<WorkPlanningDashboardResponseViewModel> _controlOfWorkDetails;
-        private bool _isControlOfWorkAccess;
-        private bool _canNavigateToCOW;
-        private bool _showWorkRelatedText;
 
         #endregion
         #region Commands
@@ -377,49 +350,6 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel {
         private RelayCommand _vesselDefectManagerCommand;
 
         private RelayCommand _navigateToVesselCertificateCommand;
-
-        private RelayCommand _navigateJobSafetyAnalysisDetailsCommand;
-
-        private RelayCommand _navigateManagementOfChangeDetailsCommand;
-
-        private RelayCommand _navigateLandingFormCommand;
-
-        private RelayCommand _navigateEnviromentManagmentDetailCommand;
-
-        private RelayCommand _workAndRestAdminCommand;
-
-        private RelayCommand _navigateInspectionsCommand;
-
-        private RelayCommand _navigateDrillCampaignsCommand;
-
-        private RelayCommand _navigateToVesselDetailsCommand;
-
-        private RelayCommand _navigateVoyageReportingCommand;
-
-        private RelayCommand _navigateAcknowledgeAlertDialogCommand;
-
-        private RelayCommand _navigatePendingAcknowledgeAlertDialogCommand;
-
-        private RelayCommand _navigateDigitalVerificationTabCommand;
-
-        private RelayCommand _navigateToHazzoctDetailCommand;
-
-        private RelayCommand _refreshCommand;
-
-        private RelayCommand _navigateToPerformanceManagementCommand;
-
-        private RelayCommand _navigateToAwaitingVesselVerificationDialogCommand;
-
-        private RelayCommand _addPortCallLocationCommand;
-
-        private RelayCommand _navigateToControlOfWorkCommand;
-
-        private RelayCommand _navigateToELBCommand;
-
-        /// <summary>
-        /// Takes a string parameter that names which additional statistics to open.
-        /// </summary>
-        private RelayCommand<string> _navigateToAdditionalStatsCommand;
 
         #endregion
         #region Variables

@@ -106,6 +106,7 @@ namespace EvraTo.Framework.Drydock.ViewModel.ManageDrydock
                 // A new collection is built on every refresh; the previous one is replaced without
                 // Cleanup here, and only the current one is cleaned up in Cleanup.
                 DryDockVarianceOrders = new DrydockVarianceEntityCollection(NavigationContext, navParameter);
+                DryDockVarianceOrders.Refresh();
             }
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Base.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.Superintendent.Model;
 using EvraTo.Contracts.DtoClasses;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Dashboard.Superintendent.Controls.Vbi.Data;
 
 
 namespace EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels

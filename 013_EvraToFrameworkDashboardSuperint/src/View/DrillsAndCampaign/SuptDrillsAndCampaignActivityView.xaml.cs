@@ -3,7 +3,6 @@ namespace  EvraTo.Framework.Dashboard.Superintendent.View.DrillsAndCampaign
     #region References
 
 
-    using EvraTo.Framework.Resource.View;
 
     #endregion References
 

@@ -5,7 +5,6 @@ using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Enumerations;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Model;
-using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Safety;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities
 {

@@ -21,7 +21,6 @@ using EvraTo.Framework.Dashboard.Superintendent.Model;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Enumerations;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Model;
-using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Vessels;
 
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Certificates

@@ -45,7 +45,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Data
     }
 
     public COWDashboardDetailsScrollCollectionViewModel(INavigationContext context)
-        : base(context, autoSelect: false)
+        : base(context, enableFirstResultDefaultSelection: false)
     {
       // Further pages are fetched automatically as the list scrolls.
       AutoPage = true;

@@ -3,10 +3,8 @@ using Microsoft.Practices.Prism.PubSubEvents;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using EvraTo.DataServices.Shared.Contracts.Shipdesk.Quote;
 using EvraTo.Contracts;
 using EvraTo.Contracts.Common;
-using EvraTo.Contracts.Shipdesk;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Dashboard.Superintendent.Model;
@@ -16,9 +14,6 @@ using EvraTo.Framework.Dashboard.Superintendent.ViewModel.EquipmentCategories.En
 using System.Threading.Tasks;
 using System.Threading;
 using System;
-using EvraTo.Framework.Common.ViewModel.Shipdesk.Quote;
-using EvraTo.DataServices.Shared.Enumerations.Shipdesk;
-using EvraTo.DataServices.Shared.Enumerations.RequestToUpdate;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.EquipmentCategories
 {

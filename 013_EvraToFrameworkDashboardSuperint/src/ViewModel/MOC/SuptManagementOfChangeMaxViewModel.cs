@@ -7,14 +7,14 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.DataServices.Shared.Service.Web.Common;
 using EvraTo.Framework.Common.Model.MOC;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Dashboard.Superintendent.Model;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
 using EvraTo.Framework.Dashboard.Superintendent.View.MOC;
+using Enumerations = EvraTo.Framework.Dashboard.Superintendent.View.MOC.Enumerations;
+using ContentTabItemViewModel = EvraTo.Framework.Dashboard.Superintendent.View.MOC.ContentTabItemViewModel;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities;
-using EvraTo.DataServices.Shared.Enumerations.Shared;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.MOC
 {

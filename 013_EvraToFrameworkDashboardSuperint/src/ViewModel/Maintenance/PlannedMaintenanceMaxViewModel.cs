@@ -19,6 +19,7 @@ using EvraTo.Framework.Dashboard.Superintendent.Model;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Maintenance.Enumeration;
+using MaintenanceType = EvraTo.Framework.Dashboard.Superintendent.ViewModel.Maintenance.Enumeration.MaintenanceType;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Maintenance
 {
@@ -282,6 +283,39 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Maintenance
                           ContentType = MaintenanceType.PlannedForMaintenance,
                           Text = "Planned For ",
                           Tooltip = "Planned For Maintenance",
+                      }
+                  };
+        }
+
+        private List<FilterItemViewModel> CreateFilterItems()
+        {
+            // One filter per maintenance category; each hands the selected tab's list load to the
+            // superintendent dashboard service calls of its category.
+            var service = VMService.DataService.SuperintendentDashboardService;
+            return new List<FilterItemViewModel>
+                  {
+                      new FilterItemViewModel
+                      {
+                          FilterItemType = MaintenanceCategory.Maintenance,
+                          Text = "Maintenance",
+                          IsEnabled = true,
+                          IsSelected = true,
+                          RefreshForDue = service.GetDueMaintenanceActivities,
+                          RefreshOverdue = service.GetOverDueMaintenanceActivities,
+                          RefreshRescheduled = service.GetRescheduledMaintenanceActivities,
+                          RefreshForApproval = service.GetForApprovalMaintenanceActivities,
+                          RefreshPlannedFor = service.GetPlannedForMaintenanceDetails
+                      },
+                      new FilterItemViewModel
+                      {
+                          FilterItemType = MaintenanceCategory.CriticalMaintenance,
+                          Text = "Critical Maint.",
+                          IsEnabled = true,
+                          RefreshForDue = service.GetDueCriticalMaintenanceActivities,
+                          RefreshOverdue = service.GetOverDueCriticalMaintenanceActivities,
+                          RefreshRescheduled = service.GetRescheduledCriticalMaintenanceActivities,
+                          RefreshForApproval = service.GetForApprovalCriticalMaintenanceActivities,
+                          RefreshPlannedFor = service.GetPlannedForCriticalMaintenanceDetails
                       }
                   };
         }

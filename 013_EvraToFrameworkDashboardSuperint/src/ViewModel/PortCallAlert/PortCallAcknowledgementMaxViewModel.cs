@@ -10,12 +10,10 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Model;
 using static EvraTo.Framework.Common.Model.Marine.Enumerations;
-using EvraTo.Framework.Common.Model.Vessel.Request;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.Superintendent.Model;
-using EvraTo.Framework.Dashboard.Superintendent.Model.KPI;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.PortCallAlert

@@ -20,6 +20,7 @@ using EvraTo.Framework.Common.Chromium;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Module.ViewModel.Dashboard;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.Superintendent.Model;

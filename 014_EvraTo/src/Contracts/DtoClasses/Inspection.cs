@@ -40,13 +40,14 @@ namespace EvraTo.Contracts.DtoClasses
         public string CountryId { get; set; }
         public byte? ReportRequired { get; set; }
         public string StatusId { get; set; }
-        public string InspectionTypeDefaultInterval { get; set; }
+        public int? InspectionTypeDefaultInterval { get; set; }
+        public string Where { get; set; }
         public float? Rating { get; set; }
         public string VrpAbbr { get; set; }
         public string VesselRating { get; set; }
         public string RiskRating { get; set; }
         public string RiskRatingAction { get; set; }
         public DateTime? DateClosed { get; set; }
-        public List<InspectionTypeMappedQuestionResponse> MappedQuestions { get; set; }
+        public List<EvraTo.Contracts.Custom.Marine.MarineQuestionAnswerDetailResponse> MappedQuestions { get; set; }
     }
 }

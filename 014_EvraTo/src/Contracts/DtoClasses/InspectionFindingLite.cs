@@ -7,6 +7,7 @@ namespace EvraTo.Contracts.DtoClasses
     public class InspectionFindingLite
     {
         public string InspectionId { get; set; }
+        public string ChapterNumber { get; set; }
         public string VesselId { get; set; }
         public string VesselName { get; set; }
         public DateTime? DateIssued { get; set; }

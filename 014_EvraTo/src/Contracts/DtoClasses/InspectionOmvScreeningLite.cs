@@ -10,7 +10,7 @@ namespace EvraTo.Contracts.DtoClasses
         public DateTime? ActionDate { get; set; }
         public string ScreeningTypeId { get; set; }
         public string CompanyId { get; set; }
-        public string StatusId { get; set; }
+        public bool StatusId { get; set; }
         public string InspectionId { get; set; }
         public string OmvScreeningId { get; set; }
     }

@@ -16,7 +16,7 @@ namespace EvraTo.DataServices.Shared
         public DateTime? FromDate { get; set; }
         public DateTime? ToDate { get; set; }
         public CertificateRangeType? RangeType { get; set; }
-        public bool IsCertificateActive { get; set; }
+        public bool? IsCertificateActive { get; set; }
         public CertificateImpact CertificateImpactId { get; set; }
         public string CertificateImpactFilter { get; set; }
         public List<string> StatusList { get; set; }
@@ -26,16 +26,17 @@ namespace EvraTo.DataServices.Shared
         public List<string> CategoryIds { get; set; }
         public int InDays { get; set; }
         public int Criticality { get; set; }
-        public bool IsMandatory { get; set; }
-        public bool IsAttachmentMissing { get; set; }
-        public bool IsDeleted { get; set; }
+        public bool? IsMandatory { get; set; }
+        public bool? IsAttachmentMissing { get; set; }
+        public bool? IsDeleted { get; set; }
         public bool IncludeWindow { get; set; }
-        public CertificateType CertificateType { get; set; }
+        public CertificateType? CertificateType { get; set; }
         public string Identifier { get; set; }
         public string MenuType { get; set; }
         public string CertificateRangeType { get; set; }
         public string CertificateTypeFilter { get; set; }
-        public string PageNumber { get; set; }
+        public int PageNumber { get; set; }
+        public int PageSize { get; set; }
         public bool RequireShipVisit { get; set; }
         public string ParentId { get; set; }
         public string PosId { get; set; }

@@ -17,6 +17,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.Module.ViewModel.VesselCertificates;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start
 {

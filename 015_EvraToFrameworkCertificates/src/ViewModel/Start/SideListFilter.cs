@@ -9,17 +9,19 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Model;
-using EvraTo.Framework.Common.Module.ModelBase.Lookup;
 using EvraTo.Framework.Common.Module.ViewModel.DaughterCraft;
 using EvraTo.Framework.Common.Module.ViewModel.Filters;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
-using EvraTo.Framework.Common.Module.ViewModel.Marine.DaughterCraft;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Certificates;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
+using EvraTo.Framework.Common.Module.ViewModel.VesselCertificates;
+using EvraTo.Framework.Common.Module.ViewModel.Marine.DaughterCraft;
+using EvraTo.Framework.Common.Module.ModelBase.Lookup;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start;
 /// <summary>
@@ -199,6 +201,18 @@ public class SideListFilter : BaseFilterViewModel
         {
             RemoveIsBusy();
         }
+    }
+    /// <summary>
+    /// Creates the vessel tree, the vessel and certificate lookups and the status group the panel
+    /// filters by; the tree and the lookups report their picks to this filter.
+    /// </summary>
+    private void CreateLookup()
+    {
+        _vessels = new VesselFilters(NavigationContext, true);
+        _vessels.ValueChanged += VesselsOnValueChanged;
+        VesselLookup = new CommonVesselLookupControlViewModel(NavigationContext, VesselLookup_SelectedItemChanged, true);
+        CertificateLookup = new CertificateLookupControlViewModel(NavigationContext, null, null, CertificateLookup_SelectedItemChanged);
+        _certificateStatus = new MenuItemGroup("Status");
     }
     private void RaiseRightSideFilterChange()
     {

@@ -21,6 +21,7 @@ using EvraTo.Framework.Certificates.ViewModel.Start.Audit;
 using EvraTo.Framework.Certificates.ViewModel.Start.Attachments;
 using EvraTo.Framework.Certificates.ViewModel.Start.Details;
 using EvraTo.Framework.Certificates.ViewModel.Start.Timeline;
+using EvraTo.Framework.Common.Module.ViewModel.VesselCertificates;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start
 {

@@ -18,20 +18,12 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Module.ViewModel.DaughterCraft;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelBase.Filters;
-using EvraTo.Framework.Common.Module.ViewModelBase.Filters.Interfaces;
-using EvraTo.Framework.Common.Module.ViewModelBase.Filters.Properties;
-using EvraTo.Framework.Common.Module.ViewModelBase.Filters.VesselList;
-using EvraTo.Framework.Common.Module.ViewModelBase.NamedCommands;
-using EvraTo.Framework.Common.Module.ViewModelBase.Sorting;
-using EvraTo.Framework.Common.Module.ViewModelBase.Sorting.Interfaces;
-using EvraTo.Framework.Common.Module.ViewModelBase.Sorting.Properties;
-using EvraTo.Framework.Common.Module.ViewModelBase.Sorting.VesselList;
 using EvraTo.Framework.Common.ModuleNavigation.Certificates;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Resource;
+using EvraTo.Framework.Common.Module.ViewModel.VesselCertificates;
 
 #endregion
 

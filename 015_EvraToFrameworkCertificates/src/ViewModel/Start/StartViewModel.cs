@@ -26,6 +26,7 @@ using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
+using EvraTo.Framework.Common.Module.ViewModel.VesselCertificates;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start
 {

@@ -4,7 +4,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
-using EvraTo.Framework.Common.Services.NetworkService;
 using EvraTo.Framework.DocumentManager.ViewModel.Start.Overview;
 using EvraTo.Framework.DocumentManager.ViewModel.Start.Search;
 

@@ -3,8 +3,6 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 
 using System;
-using EvraTo.Framework.Common.Base.Interfaces;
-using EvraTo.Framework.Common.Misc;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

@@ -5,11 +5,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager;
-using EvraTo.Framework.Common.Module.Services.Home;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Contracts;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 

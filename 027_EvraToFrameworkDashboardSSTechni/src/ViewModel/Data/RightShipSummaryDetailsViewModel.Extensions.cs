@@ -3,7 +3,6 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data
     using System.Text.RegularExpressions;
 
     using EvraTo.Framework.Common.Services;
-    using EvraTo.Framework.Common.Validation;
     using EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager;
     
     public partial class RightShipSummaryDetailsViewModel

@@ -6,7 +6,6 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data
     
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.Validation;
     using EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager;
     
     public partial class RightShipSummaryDetailsViewModel : BaseEntityWrapper<RightShipSummaryDetails>

@@ -10,7 +10,6 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data
     using System.Threading.Tasks;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.Validation;
     using EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager;
 
     using Microsoft.Practices.ServiceLocation;

@@ -16,5 +16,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups.Data
             : base(entity)
         {
         }
+
+        /// <summary>
+        /// The certificate's name, as the lookup shows it.
+        /// </summary>
+        public string CertificateName => Entity?.Description;
     }
 }

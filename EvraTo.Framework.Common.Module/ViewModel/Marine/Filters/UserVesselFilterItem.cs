@@ -32,6 +32,16 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine.Filters
 
         public string UserSitId => _userSitId;
 
+        /// <summary>
+        /// Called when the node's vessels have been read and added.
+        /// </summary>
+        public Action OnFleetNodeLoaded { get; set; }
+
+        /// <summary>
+        /// Called when reading the node's vessels has ended, whether or not it found any.
+        /// </summary>
+        public Action OnFilteringCompleted { get; set; }
+
         protected override void Refresh(CancellationToken token)
         {
             var task = LoadChildren(token);
@@ -52,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine.Filters
                 {
                     Entity.Children = level.Children;
                     AddChildren(level);
+                    OnFleetNodeLoaded?.Invoke();
                 }
             }
             catch (OperationCanceledException)
@@ -60,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine.Filters
             finally
             {
                 RemoveIsBusy();
+                OnFilteringCompleted?.Invoke();
             }
         }
 

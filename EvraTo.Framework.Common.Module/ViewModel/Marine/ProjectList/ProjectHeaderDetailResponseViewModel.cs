@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList
                 {
                     Entity.categoryId = value;
                     RaisePropertyChanged(() => categoryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList
                 {
                     Entity.createdByUserId = value;
                     RaisePropertyChanged(() => createdByUserId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList
                 {
                     Entity.fromDate = value;
                     RaisePropertyChanged(() => fromDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList
                 {
                     Entity.isActive = value;
                     RaisePropertyChanged(() => isActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList
                 {
                     Entity.projectCode = value;
                     RaisePropertyChanged(() => projectCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList
                 {
                     Entity.projectId = value;
                     RaisePropertyChanged(() => projectId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList
                 {
                     Entity.projectName = value;
                     RaisePropertyChanged(() => projectName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList
                 {
                     Entity.projectStatusId = value;
                     RaisePropertyChanged(() => projectStatusId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList
                 {
                     Entity.toDate = value;
                     RaisePropertyChanged(() => toDate);
+                    AddConditionalIsDirty();
                 }
             }
         }

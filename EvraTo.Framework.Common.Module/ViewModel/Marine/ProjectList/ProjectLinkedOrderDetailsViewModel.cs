@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList
                 {
                     Entity.coyId = value;
                     RaisePropertyChanged(() => coyId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ReopenCount = value;
                     RaisePropertyChanged(() => ReopenCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ReportUtcDateTime = value;
                     RaisePropertyChanged(() => ReportUtcDateTime);
+                    AddConditionalIsDirty();
                 }
             }
         }

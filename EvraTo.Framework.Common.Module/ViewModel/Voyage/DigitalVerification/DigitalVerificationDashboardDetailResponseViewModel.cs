@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.IdentityId = value;
                     RaisePropertyChanged(() => IdentityId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.IdentityName = value;
                     RaisePropertyChanged(() => IdentityName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.IsDigitalVerificationApplicableForVessel = value;
                     RaisePropertyChanged(() => IsDigitalVerificationApplicableForVessel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }

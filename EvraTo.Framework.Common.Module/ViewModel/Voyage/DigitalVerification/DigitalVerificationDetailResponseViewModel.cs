@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ActualValue = value;
                     RaisePropertyChanged(() => ActualValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.AttributeStatusColor = value;
                     RaisePropertyChanged(() => AttributeStatusColor);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.AttributeStatusName = value;
                     RaisePropertyChanged(() => AttributeStatusName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -84,6 +87,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.EstLabel = value;
                     RaisePropertyChanged(() => EstLabel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -100,6 +104,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.EstValueMax = value;
                     RaisePropertyChanged(() => EstValueMax);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -116,6 +121,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.EstValueMin = value;
                     RaisePropertyChanged(() => EstValueMin);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -132,6 +138,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.Header = value;
                     RaisePropertyChanged(() => Header);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -148,6 +155,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.Info = value;
                     RaisePropertyChanged(() => Info);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -164,6 +172,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.IsAttributeStatusCalculated = value;
                     RaisePropertyChanged(() => IsAttributeStatusCalculated);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -180,6 +189,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.IsDeck = value;
                     RaisePropertyChanged(() => IsDeck);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -196,6 +206,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.IsEngine = value;
                     RaisePropertyChanged(() => IsEngine);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -212,6 +223,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.IsSynopsisRequired = value;
                     RaisePropertyChanged(() => IsSynopsisRequired);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -228,6 +240,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.MERunningHours = value;
                     RaisePropertyChanged(() => MERunningHours);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -244,6 +257,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.PlkIdAttribute = value;
                     RaisePropertyChanged(() => PlkIdAttribute);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -260,6 +274,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.PlkIdAttributeStatus = value;
                     RaisePropertyChanged(() => PlkIdAttributeStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -276,6 +291,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.Remarks = value;
                     RaisePropertyChanged(() => Remarks);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -292,6 +308,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.RunningHoursNote = value;
                     RaisePropertyChanged(() => RunningHoursNote);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -308,6 +325,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.Unit = value;
                     RaisePropertyChanged(() => Unit);
+                    AddConditionalIsDirty();
                 }
             }
         }

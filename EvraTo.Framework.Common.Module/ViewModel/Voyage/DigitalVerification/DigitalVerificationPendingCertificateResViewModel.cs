@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.dvbId = value;
                     RaisePropertyChanged(() => dvbId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.fromDate = value;
                     RaisePropertyChanged(() => fromDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.fromPortAlertAdded = value;
                     RaisePropertyChanged(() => fromPortAlertAdded);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.fromPortName = value;
                     RaisePropertyChanged(() => fromPortName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.submittedOn = value;
                     RaisePropertyChanged(() => submittedOn);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.toDate = value;
                     RaisePropertyChanged(() => toDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.toPortAlertAdded = value;
                     RaisePropertyChanged(() => toPortAlertAdded);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.toPortName = value;
                     RaisePropertyChanged(() => toPortName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.usrIdSubmittedBy = value;
                     RaisePropertyChanged(() => usrIdSubmittedBy);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -181,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.vesId = value;
                     RaisePropertyChanged(() => vesId);
+                    AddConditionalIsDirty();
                 }
             }
         }

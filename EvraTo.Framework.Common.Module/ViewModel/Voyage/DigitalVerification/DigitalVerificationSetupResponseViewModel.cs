@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.AttributeList = value;
                     RaisePropertyChanged(() => AttributeList);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.BoilerPerDayConsumption = value;
                     RaisePropertyChanged(() => BoilerPerDayConsumption);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.GeneratorPerDayConsumption = value;
                     RaisePropertyChanged(() => GeneratorPerDayConsumption);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.InertGasPerDayConsumption = value;
                     RaisePropertyChanged(() => InertGasPerDayConsumption);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.fromDate = value;
                     RaisePropertyChanged(() => fromDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.toDate = value;
                     RaisePropertyChanged(() => toDate);
+                    AddConditionalIsDirty();
                 }
             }
         }

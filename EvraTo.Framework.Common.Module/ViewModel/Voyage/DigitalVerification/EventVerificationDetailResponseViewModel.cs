@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.DigitalVerificationAttributeDetail = value;
                     RaisePropertyChanged(() => DigitalVerificationAttributeDetail);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ReopenCount = value;
                     RaisePropertyChanged(() => ReopenCount);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ReportUtcDateTime = value;
                     RaisePropertyChanged(() => ReportUtcDateTime);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.VesselAdditionalInfoReceived = value;
                     RaisePropertyChanged(() => VesselAdditionalInfoReceived);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -37,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.dvbId = value;
                     RaisePropertyChanged(() => dvbId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -53,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.dvrId = value;
                     RaisePropertyChanged(() => dvrId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -69,6 +71,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.enhancedNoonReportID = value;
                     RaisePropertyChanged(() => enhancedNoonReportID);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -85,6 +88,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.eventName = value;
                     RaisePropertyChanged(() => eventName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -101,6 +105,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.eventViewName = value;
                     RaisePropertyChanged(() => eventViewName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -117,6 +122,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.fromDate = value;
                     RaisePropertyChanged(() => fromDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -133,6 +139,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.isFuelConsumptionVerificationApplicable = value;
                     RaisePropertyChanged(() => isFuelConsumptionVerificationApplicable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -149,6 +156,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.isSeaPassage = value;
                     RaisePropertyChanged(() => isSeaPassage);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -165,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.plaId = value;
                     RaisePropertyChanged(() => plaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -181,6 +190,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.posId = value;
                     RaisePropertyChanged(() => posId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -197,6 +207,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ppfId = value;
                     RaisePropertyChanged(() => ppfId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -213,6 +224,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.psfId = value;
                     RaisePropertyChanged(() => psfId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -229,6 +241,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.spaId = value;
                     RaisePropertyChanged(() => spaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -245,6 +258,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.vesId = value;
                     RaisePropertyChanged(() => vesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -261,6 +275,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.viewName = value;
                     RaisePropertyChanged(() => viewName);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ActivityEndDate = value;
                     RaisePropertyChanged(() => ActivityEndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ActivityName = value;
                     RaisePropertyChanged(() => ActivityName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ActivityStartDate = value;
                     RaisePropertyChanged(() => ActivityStartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.AttributeDetails = value;
                     RaisePropertyChanged(() => AttributeDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.Charter = value;
                     RaisePropertyChanged(() => Charter);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -118,6 +123,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ChtId = value;
                     RaisePropertyChanged(() => ChtId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -134,6 +140,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ChtNum = value;
                     RaisePropertyChanged(() => ChtNum);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -150,6 +157,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ChtType = value;
                     RaisePropertyChanged(() => ChtType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -166,6 +174,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ChtVessel = value;
                     RaisePropertyChanged(() => ChtVessel);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -182,6 +191,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ChtVoyage = value;
                     RaisePropertyChanged(() => ChtVoyage);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -198,6 +208,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.DigitalVerificationId = value;
                     RaisePropertyChanged(() => DigitalVerificationId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -214,6 +225,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.EventDetails = value;
                     RaisePropertyChanged(() => EventDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -230,6 +242,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.EventName = value;
                     RaisePropertyChanged(() => EventName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -246,6 +259,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.EventViewName = value;
                     RaisePropertyChanged(() => EventViewName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -262,6 +276,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.FallbackViewName = value;
                     RaisePropertyChanged(() => FallbackViewName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -278,6 +293,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.FromDate = value;
                     RaisePropertyChanged(() => FromDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -294,6 +310,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.FromPortCountryCode = value;
                     RaisePropertyChanged(() => FromPortCountryCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -310,6 +327,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.FromPortName = value;
                     RaisePropertyChanged(() => FromPortName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -326,6 +344,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.FromStatus = value;
                     RaisePropertyChanged(() => FromStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -342,6 +361,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.IsDigitalVerificationApplicable = value;
                     RaisePropertyChanged(() => IsDigitalVerificationApplicable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -358,6 +378,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.IsFuelConsumptionVerificationApplicable = value;
                     RaisePropertyChanged(() => IsFuelConsumptionVerificationApplicable);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -374,6 +395,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.IsSeaPassage = value;
                     RaisePropertyChanged(() => IsSeaPassage);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -390,6 +412,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.IsVesselLoadedFlag = value;
                     RaisePropertyChanged(() => IsVesselLoadedFlag);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -406,6 +429,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.PlaId = value;
                     RaisePropertyChanged(() => PlaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -422,6 +446,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.PlkIdEventVerificationStatus = value;
                     RaisePropertyChanged(() => PlkIdEventVerificationStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -438,6 +463,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.PosId = value;
                     RaisePropertyChanged(() => PosId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -454,6 +480,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.PpfId = value;
                     RaisePropertyChanged(() => PpfId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -470,6 +497,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.PsfId = value;
                     RaisePropertyChanged(() => PsfId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -486,6 +514,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.SpaId = value;
                     RaisePropertyChanged(() => SpaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -502,6 +531,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ToPortCountryCode = value;
                     RaisePropertyChanged(() => ToPortCountryCode);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -518,6 +548,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ToPortName = value;
                     RaisePropertyChanged(() => ToPortName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -534,6 +565,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ToStatus = value;
                     RaisePropertyChanged(() => ToStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -550,6 +582,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.VerificationResponseId = value;
                     RaisePropertyChanged(() => VerificationResponseId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -566,6 +599,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -582,6 +616,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.ViewName = value;
                     RaisePropertyChanged(() => ViewName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -598,6 +633,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.VoyId = value;
                     RaisePropertyChanged(() => VoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -614,6 +650,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.VoyNumber = value;
                     RaisePropertyChanged(() => VoyNumber);
+                    AddConditionalIsDirty();
                 }
             }
         }

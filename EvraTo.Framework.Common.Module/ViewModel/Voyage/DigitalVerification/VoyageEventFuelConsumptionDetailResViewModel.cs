@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.consumptionValue = value;
                     RaisePropertyChanged(() => consumptionValue);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -52,6 +53,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.psfId = value;
                     RaisePropertyChanged(() => psfId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -68,6 +70,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 {
                     Entity.spaId = value;
                     RaisePropertyChanged(() => spaId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.ActivityFromPort = value;
                     RaisePropertyChanged(() => ActivityFromPort);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.ActivityToPort = value;
                     RaisePropertyChanged(() => ActivityToPort);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -70,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.AttributeDetails = value;
                     RaisePropertyChanged(() => AttributeDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -86,6 +89,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.CorrectionActivityName = value;
                     RaisePropertyChanged(() => CorrectionActivityName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -102,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.EndDate = value;
                     RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -118,6 +123,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.FcdDistance = value;
                     RaisePropertyChanged(() => FcdDistance);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -134,6 +140,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.FcdEndReading = value;
                     RaisePropertyChanged(() => FcdEndReading);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -150,6 +157,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.FcdStartReading = value;
                     RaisePropertyChanged(() => FcdStartReading);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -166,6 +174,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.FromPort = value;
                     RaisePropertyChanged(() => FromPort);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -182,6 +191,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -198,6 +208,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.PlkIdFuelCorrectionType = value;
                     RaisePropertyChanged(() => PlkIdFuelCorrectionType);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -214,6 +225,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.PlkIdReason = value;
                     RaisePropertyChanged(() => PlkIdReason);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -230,6 +242,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.PlkIdUnit = value;
                     RaisePropertyChanged(() => PlkIdUnit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -246,6 +259,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.PosActivityFromDate = value;
                     RaisePropertyChanged(() => PosActivityFromDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -262,6 +276,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.PosActivityFromStatus = value;
                     RaisePropertyChanged(() => PosActivityFromStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -278,6 +293,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.PosActivityName = value;
                     RaisePropertyChanged(() => PosActivityName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -294,6 +310,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.PosActivityToDate = value;
                     RaisePropertyChanged(() => PosActivityToDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -310,6 +327,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.PosActivityToStatus = value;
                     RaisePropertyChanged(() => PosActivityToStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -326,6 +344,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.PosId = value;
                     RaisePropertyChanged(() => PosId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -342,6 +361,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.RecordIdenifier = value;
                     RaisePropertyChanged(() => RecordIdenifier);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -358,6 +378,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.RecordStatus = value;
                     RaisePropertyChanged(() => RecordStatus);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -374,6 +395,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.Remark = value;
                     RaisePropertyChanged(() => Remark);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -390,6 +412,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.SpaId = value;
                     RaisePropertyChanged(() => SpaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -406,6 +429,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -422,6 +446,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.ToPort = value;
                     RaisePropertyChanged(() => ToPort);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -438,6 +463,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.TotalDo = value;
                     RaisePropertyChanged(() => TotalDo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -454,6 +480,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.TotalFo = value;
                     RaisePropertyChanged(() => TotalFo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -470,6 +497,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.TotalGo = value;
                     RaisePropertyChanged(() => TotalGo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -486,6 +514,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.TotalLng = value;
                     RaisePropertyChanged(() => TotalLng);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -502,6 +531,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.TotalLngCargo = value;
                     RaisePropertyChanged(() => TotalLngCargo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -518,6 +548,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.TotalLpgButane = value;
                     RaisePropertyChanged(() => TotalLpgButane);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -534,6 +565,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.TotalLpgPropane = value;
                     RaisePropertyChanged(() => TotalLpgPropane);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -550,6 +582,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.TotalLsfo = value;
                     RaisePropertyChanged(() => TotalLsfo);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -566,6 +599,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.UnitName = value;
                     RaisePropertyChanged(() => UnitName);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -582,6 +616,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 {
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -39,6 +39,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting.Generated
                 {
                     Entity.CoyId = value;
                     RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
                 }
             }
         }

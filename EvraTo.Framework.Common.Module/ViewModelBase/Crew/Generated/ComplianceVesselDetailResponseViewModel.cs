@@ -41,6 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated
                 {
                     Entity.Name = value;
                     RaisePropertyChanged(() => Name);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -57,6 +58,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated
                 {
                     Entity.VesselSetupId = value;
                     RaisePropertyChanged(() => VesselSetupId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -73,6 +75,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated
                 {
                     Entity.VesselId = value;
                     RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
                 }
             }
         }

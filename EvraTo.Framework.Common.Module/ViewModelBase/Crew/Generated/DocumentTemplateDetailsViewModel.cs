@@ -35,6 +35,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated
                 {
                     Entity.Id = value;
                     RaisePropertyChanged(() => Id);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -51,6 +52,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated
                 {
                     Entity.DocumentTemplateItemDetails = value;
                     RaisePropertyChanged(() => DocumentTemplateItemDetails);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -67,6 +69,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated
                 {
                     Entity.IsDefault = value;
                     RaisePropertyChanged(() => IsDefault);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -83,6 +86,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated
                 {
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -99,6 +103,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated
                 {
                     Entity.Name = value;
                     RaisePropertyChanged(() => Name);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -115,6 +120,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated
                 {
                     Entity.Type = value;
                     RaisePropertyChanged(() => Type);
+                    AddConditionalIsDirty();
                 }
             }
         }

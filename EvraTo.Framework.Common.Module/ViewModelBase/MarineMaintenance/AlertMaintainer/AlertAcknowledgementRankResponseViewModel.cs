@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance.AlertMa
                 {
                     Entity.RnkId = value;
                     RaisePropertyChanged(() => RnkId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -48,6 +48,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated
                 {
                     Entity.DeaId = value;
                     RaisePropertyChanged(() => DeaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -64,6 +65,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated
                 {
                     Entity.DeaDefault = value;
                     RaisePropertyChanged(() => DeaDefault);
+                    AddConditionalIsDirty();
                 }
             }
         }

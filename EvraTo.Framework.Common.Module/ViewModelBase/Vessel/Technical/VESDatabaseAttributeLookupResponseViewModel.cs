@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Vessel.Technical
                 {
                     Entity.VdaId = value;
                     RaisePropertyChanged(() => VdaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -61,6 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Vessel.Technical
                 {
                     Entity.Name = value;
                     RaisePropertyChanged(() => Name);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -77,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Vessel.Technical
                 {
                     Entity.SortOrder = value;
                     RaisePropertyChanged(() => SortOrder);
+                    AddConditionalIsDirty();
                 }
             }
         }

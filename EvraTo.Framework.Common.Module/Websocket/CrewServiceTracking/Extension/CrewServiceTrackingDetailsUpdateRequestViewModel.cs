@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.Websocket.CrewServiceTracking.Extension
                 {
                     Entity.Notes = value;
                     RaisePropertyChanged(() => Notes);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -11,16 +11,6 @@ namespace EvraTo.Framework.OfficeInspection.View.Start.Analysis
     /// </summary>
     public partial class RiskAnalysisStartView : UserControl
     {
-        #region Contructor
-        /// <summary>
-        /// This is public Contructor for RiskAnalysisStartView
-        /// </summary>
-        public RiskAnalysisStartView()
-        {
-            InitializeComponent();
-        }
-        #endregion
-
         #region Private Events
         /// <summary>
         /// This GridViewRisks Event

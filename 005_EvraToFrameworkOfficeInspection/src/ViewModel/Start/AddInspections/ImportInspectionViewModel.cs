@@ -18,8 +18,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeInspection;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.UserMenuItemModel;
-using EvraTo.Framework.OfficeInspection.Module.ViewModel;
 using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using Microsoft.Practices.ServiceLocation;

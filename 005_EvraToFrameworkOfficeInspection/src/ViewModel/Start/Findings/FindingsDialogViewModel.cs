@@ -9,7 +9,6 @@ using System.Xml.Linq;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.Custom.Inspections;
-using EvraTo.Contracts.Custom.Office;
 using EvraTo.Contracts.Custom.OfficeInspection;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.DtoClasses;
@@ -30,8 +29,6 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Popup;
-using EvraTo.Framework.Resources;
 using WorkContext = EvraTo.DataServices.Shared.Enumerations.Vessel.WorkContext;
 #endregion
 

@@ -3,22 +3,19 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 
-using EvraTo.Framework.OfficeInspection.Common;
-using EvraTo.Framework.Common.ModuleCommunication;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeInspection;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.OfficeInspection.Common.Resources.Images;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.Framework.OfficeInspection.Common.Resources.Strings;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
 using EvraTo.Contracts.DtoClasses.ReportLightTypes;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 
 namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Reports
 {

@@ -10,7 +10,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeInspection;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.OfficeInspection.Common;
 
 namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Reports
 {

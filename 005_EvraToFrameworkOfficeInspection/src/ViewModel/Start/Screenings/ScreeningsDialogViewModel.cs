@@ -1,4 +1,3 @@
-using DevExpress.Mvvm;
 using GalaSoft.MvvmLight.Command;
 using System;
 using System.Collections.Generic;

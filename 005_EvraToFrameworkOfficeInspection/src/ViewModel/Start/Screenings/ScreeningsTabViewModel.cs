@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Practices.Unity;
-using EvraTo.DataServices.Shared.Contracts.Inspections;
 
 namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Screenings
 {

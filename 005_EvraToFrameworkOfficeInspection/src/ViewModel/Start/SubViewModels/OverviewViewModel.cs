@@ -23,7 +23,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeInspection.ViewModel.Data;
-using EvraTo.Framework.OfficeInspection.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.OfficeInspection.ViewModel.Data.Enumerations;
 using EvraTo.Framework.OfficeInspection.ViewModel.Start.AddInspections;
 using VModels = EvraTo.Framework.Common.Module.ViewModelBase;
 using DefaultNavigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext;

@@ -20,8 +20,6 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Contracts.DtoClasses.ProcessPoints;
-using EvraTo.Contracts.Services.SolmeLixDocumentServiceAPI;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 
 #endregion

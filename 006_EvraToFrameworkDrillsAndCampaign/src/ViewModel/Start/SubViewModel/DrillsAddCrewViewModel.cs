@@ -7,12 +7,10 @@ using System.Linq;
 using EvraTo.Contracts.Custom.DrillCampaign;
 using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Enumerations.IndexView;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.DrillsAndCampaigns.Services;
 using EvraTo.Framework.DrillsAndCampaigns.ViewModel.Data;
 
 namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel

@@ -6,7 +6,6 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Interface;
 using System.Resources;
 using EvraTo.Framework.Common.Services;
 using System.Threading.Tasks;

@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.CompanyMaintainer.Model;
-using EvraTo.Framework.CompanyMaintainer.Service;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Compliance
 {

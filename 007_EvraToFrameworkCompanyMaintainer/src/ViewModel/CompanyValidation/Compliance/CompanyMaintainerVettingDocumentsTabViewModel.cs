@@ -15,7 +15,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.CompanyMaintainer.Model;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.Main;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Compliance
 {

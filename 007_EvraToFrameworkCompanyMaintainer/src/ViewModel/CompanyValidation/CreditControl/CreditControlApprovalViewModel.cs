@@ -10,8 +10,6 @@ using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Module.Extensions;
-using EvraTo.Framework.Common.Module.Interface;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase.ShipsureMaintainer;
@@ -251,7 +249,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.CreditC
             // set by the caller decides the outcome.
             CreditControlRequestDetails.Entity.IsCreditControl = false;
             AddIsBusy();
-            Common.Model.ShipsureMaintainer.CompanyMaintainer.UpdateResponse<bool> response = null;
+            DataServices.Shared.Contracts.UpdateResponse<bool> response = null;
             try
             {
                 response = await VMService.DataService.ShipsureMaintainerService.SaveCreditControlDetails(CreditControlRequestDetails.Entity);

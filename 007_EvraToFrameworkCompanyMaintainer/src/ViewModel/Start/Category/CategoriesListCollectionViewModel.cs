@@ -5,9 +5,7 @@ using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
-using EvraTo.Framework.Common.Model.ShipsureMaintainer.VesselMaintainer;
 using EvraTo.Framework.Common.Module.Model;
-using EvraTo.Framework.Common.Module.Resources;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel.Menu;
@@ -185,6 +183,22 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.Category
 
 
             }
+
+        /// <summary>
+        /// Opens the add/edit dialog on the selected category as a copy; the list reloads after
+        /// the dialog saves.
+        /// </summary>
+        private void Copy()
+        {
+            var parameters = new Dictionary<string, object>
+            {
+                { Constant.CategoryParam, SelectedItem },
+                { Constant.IsCopy, true },
+                { "RefreshAction", (Action)RefreshList }
+            };
+
+            VMService.ModuleNavigationService.CompanyMaintainerNavigation.CategoriesAddEditView(NavigationContext, parameters, RefreshList);
+        }
 
         private bool CanCopy()
         {

@@ -1,5 +1,4 @@
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.Category;
-using EvraTo.Framework.Common.Module.Resources;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 

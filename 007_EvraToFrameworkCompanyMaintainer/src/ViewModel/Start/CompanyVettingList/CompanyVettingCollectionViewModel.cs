@@ -5,18 +5,12 @@ using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
-using EvraTo.Framework.Common.Module.Navigation;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.CompanyVettingActionPlan;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.RenewalActionPlan;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Model.Security.Request;
-using EvraTo.Framework.Common.ViewModel.Navigator;
 using GalaSoft.MvvmLight.Command;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.CompanyVettingList
 {
-	using EvraTo.Framework.Common.ViewModel.Current;
 	using EvraTo.Framework.Common.Chromium;
 	using EvraTo.DataServices.Shared.Contracts.Common;
 

@@ -4,17 +4,9 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
-using EvraTo.Framework.Common.Module.Navigation;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Model.Shipsure.Company;
-using EvraTo.Framework.Common.Model.Shipsure.Company.Request;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Navigator;
-using EvraTo.Framework.Common.ViewModel.Current;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.CompanyVettingActionPlan;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.RenewalActionPlan;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.CompanyVettingDocument;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.CompanyVettingList
 {

@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.Common;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
 using static EvraTo.Framework.CompanyMaintainer.ViewModel.Data.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations;

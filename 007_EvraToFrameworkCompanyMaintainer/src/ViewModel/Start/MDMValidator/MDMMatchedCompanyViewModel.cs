@@ -4,15 +4,10 @@ using System.Collections.Generic;
 using System.Linq;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Event;
-using EvraTo.Framework.Common.Model.ShipsureMaintainer.CommonModel;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.ModuleNavigation.CompanyMaintainer;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.Factory;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.Factory;
-using EvraTo.Framework.ViewModel.Start;
 using static EvraTo.Framework.CompanyMaintainer.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator

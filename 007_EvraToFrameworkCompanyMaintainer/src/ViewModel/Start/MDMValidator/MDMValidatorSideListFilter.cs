@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.ModuleNavigation.CompanyMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.ViewModel.Factory;
 using static EvraTo.Framework.CompanyMaintainer.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator

@@ -11,7 +11,6 @@ using EvraTo.Framework.Common.ModuleNavigation.CompanyMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
-using EvraTo.Framework.CompanyMaintainer.Views.Start.MDMValidator;
 using EvraTo.Framework.Resource;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.DataServices.Shared.Contracts;

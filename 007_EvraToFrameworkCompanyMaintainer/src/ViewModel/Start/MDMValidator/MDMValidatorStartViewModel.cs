@@ -1,5 +1,4 @@
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.Definitions;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator
 {

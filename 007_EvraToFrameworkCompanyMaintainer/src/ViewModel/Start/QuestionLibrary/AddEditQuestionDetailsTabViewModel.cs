@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Model.LorrovikMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

@@ -3,7 +3,6 @@ using System.Linq;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.CompanyMaintainer.Views.Start.QuestionLibrary;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.QuestionLibrary
 {

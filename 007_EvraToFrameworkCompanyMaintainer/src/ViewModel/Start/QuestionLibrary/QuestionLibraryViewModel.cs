@@ -8,8 +8,6 @@ using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Resource;
-using CMResource = EvraTo.Framework.ModuleResource.CompanyMaintainerModule;
 using System.Windows;
 using Telerik.Windows.Controls;
 using EvraTo.DataServices.Shared.Contracts.Common;

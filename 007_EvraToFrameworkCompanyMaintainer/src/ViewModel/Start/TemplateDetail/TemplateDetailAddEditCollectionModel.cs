@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Microsoft.Practices.ObjectBuilder2;
 using EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
-using EvraTo.Framework.Common.Class;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;

@@ -5,22 +5,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Master;
-using EvraTo.DataServices.Shared.DataContracts.Master;
-using EvraTo.DataServices.Shared.Service.MasterAPI;
-using EvraTo.DataServices.Shared.Service.ShareAPI;
-using EvraTo.DataServices.Shared.Service.VesselAPI;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.ViewModel.CommonLookup;
-using EvraTo.Framework.Common.Module.ViewModel.Master;
-using EvraTo.Framework.Common.Module.ViewModel.MasterOwnerFleet;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Vessel;
 using EvraTo.Contracts.Custom.Risk_Assessment;
 using EvraTo.Framework.RiskManager.ViewModel.Start.Data;
-using EvraTo.DataServices.Shared.ModelView;
 
 namespace EvraTo.Framework.RiskManager.ViewModel.Start.AddRiskAssessment
 {

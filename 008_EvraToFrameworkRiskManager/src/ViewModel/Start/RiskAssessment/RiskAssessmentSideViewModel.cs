@@ -26,6 +26,7 @@ using EvraTo.Framework.RiskManager.ViewModel.Start.Data;
 namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
 {
     using RiskAssessment = EvraTo.DataServices.Shared.Enumerations.Vessel.RiskAssessment;
+    using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
     public class RiskAssessmentSideViewModel : BaseFilterViewModel
     {

@@ -8,7 +8,6 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
     using System.Threading;
     using System.Threading.Tasks;
     using EvraTo.DataServices.Shared.Enumerations.Common;
-    using EvraTo.DataServices.Shared.Model.Vessel;
     using EvraTo.Framework.Common.DataServices;
     using EvraTo.Framework.Common.Extensions;
     using EvraTo.Framework.Common.Model;

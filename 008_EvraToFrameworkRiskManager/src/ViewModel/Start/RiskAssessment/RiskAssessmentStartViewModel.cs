@@ -14,7 +14,6 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
     using EvraTo.Framework.Common.Module.ViewModel.Marine;
     using EvraTo.Framework.Common.Module.ViewModel.Vessel;
     using EvraTo.Framework.Common.Module.ViewModelBase;
-    using EvraTo.Framework.Common.Objects;
     using EvraTo.Framework.Common.ViewModel.Menu;
     using EvraTo.Framework.RiskManager.ViewModel.Start.Data;
     #endregion

@@ -13,6 +13,7 @@ using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Homepage.ViewModel.Purchasing.Data;
+using VesselPositionViewModel = EvraTo.Framework.Common.Module.ViewModelBase.VesselPositionViewModel;
 
 namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Buyer
 {

@@ -79,8 +79,8 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Data
             }
         }
 
-        private VesselPositionViewModel _position;
-        public VesselPositionViewModel Position
+        private Common.Module.ViewModelBase.VesselPositionViewModel _position;
+        public Common.Module.ViewModelBase.VesselPositionViewModel Position
         {
             get
             {

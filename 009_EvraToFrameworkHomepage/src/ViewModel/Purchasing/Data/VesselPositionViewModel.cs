@@ -172,7 +172,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Data
             if (!_hasDetails)
             {
                 _hasDetails = true;
-                Image = new BaseImageViewModel(this.NavigationContext,this.VMService.VesselInfoService.GetVesseImage(Entity.Imo));
+                Image = new BaseImageViewModel(this.NavigationContext,this.VMService.VesselInfoService.GetVesseImage(Entity.Imo, GetCurrentCancellationToken()));
             }
         }
 

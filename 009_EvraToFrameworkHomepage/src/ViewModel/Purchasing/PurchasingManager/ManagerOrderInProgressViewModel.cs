@@ -12,6 +12,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Homepage.ViewModel.Purchasing.Buyer;
 using EvraTo.Framework.Homepage.ViewModel.Purchasing.Data;
+using BuyerOrdersSummaryViewModel = EvraTo.Framework.Homepage.ViewModel.Purchasing.Data.BuyerOrdersSummaryViewModel;
 
 namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.PurchasingManager
 {

@@ -11,6 +11,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using System.Linq;
 using System.Collections.ObjectModel;
 using EvraTo.Framework.Homepage.ViewModel.Purchasing.Data;
+using BuyerOrdersSummaryViewModel = EvraTo.Framework.Homepage.ViewModel.Purchasing.Data.BuyerOrdersSummaryViewModel;
 using EvraTo.Framework.Homepage.ViewModel.Purchasing.Buyer;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;

@@ -18,6 +18,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Shared
     using System.Linq;
     using System.Threading;
     using System.Threading.Tasks;
+    using VesselPositionViewModel = EvraTo.Framework.Common.Module.ViewModelBase.VesselPositionViewModel;
 
     #endregion
 

@@ -19,6 +19,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Services.Default;
+using Location = Telerik.Windows.Controls.Map.Location;
 
 namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Shared
 {

@@ -26,7 +26,6 @@ using EvraTo.Framework.Dashboard.Superintendent.Shared.Events;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ModuleNavigation.CrewRiskAssessment;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview;
-using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Dialog;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.List
 {

@@ -5,5 +5,8 @@ namespace EvraTo.Contracts.Custom.Activities
     /// </summary>
     public class WorkBasketDueDetail
     {
+        public string VesselName { get; set; }
+        public string VesselId { get; set; }
+        public string WorkOrderId { get; set; }
     }
 }

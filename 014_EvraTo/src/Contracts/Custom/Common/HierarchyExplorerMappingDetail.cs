@@ -3,6 +3,7 @@ namespace EvraTo.Contracts.Custom.Common
     public class HierarchyExplorerMappingDetail
     {
         public string PtrId { get; set; }
+        public bool IsDeleted { get; set; }
         public string ComponentName { get; set; }
         public string Position { get; set; }
         public string Maker { get; set; }

@@ -9,7 +9,7 @@ namespace EvraTo.Contracts.Custom.Common
         public string VesId { get; set; }
         public bool IsDeleted { get; set; }
         public string WelnerenId { get; set; }
-        public bool ValueBit { get; set; }
+        public bool? ValueBit { get; set; }
         public int ValueInt { get; set; }
         public DateTime? ValueDate { get; set; }
         public List<EvraTo.Contracts.Custom.Inspections.InspectionAttributeDetails> AttributeDetail { get; set; }

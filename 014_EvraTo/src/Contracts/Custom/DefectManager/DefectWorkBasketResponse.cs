@@ -2,6 +2,8 @@ namespace EvraTo.Contracts.Custom.DefectManager
 {
     public class DefectWorkBasketResponse
     {
+        public string PosId { get; set; }
+
         public string DwoId { get; set; }
         public string Priority { get; set; }
         public string AccountCode { get; set; }

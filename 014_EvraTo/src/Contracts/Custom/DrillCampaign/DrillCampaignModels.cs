@@ -45,6 +45,9 @@ namespace EvraTo.Contracts.Custom.DrillCampaign
         [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
         public DataServices.Shared.Contracts.Common.UserMenuItem Item { get; set; } = DataServices.Shared.Contracts.Common.UserMenuItem.DrillAndCampaign;
         public string? VesselId { get; set; }
+        public string MenuType { get; set; }
+        public string FleetId { get; set; }
+        public List<string> VesselRatings { get; set; }
         public DateTime? FromDate { get; set; }
         public DateTime? ToDate { get; set; }
         /// <summary>

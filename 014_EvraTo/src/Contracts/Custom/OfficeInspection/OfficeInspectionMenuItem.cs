@@ -9,7 +9,9 @@ namespace EvraTo.Contracts.Custom.OfficeInspection
     {
         public string CompanyName { get; set; }
         public DateTime? DateClosed { get; set; }
-        public DateTime? InspectionDate { get; set; }
+        public DateTime InspectionDate { get; set; }
+        public string OMAId { get; set; }
+        public string ActionCode { get; set; }
         public string InspectionId { get; set; }
         public string InspectionTypeId { get; set; }
         public string InspectionTypeName { get; set; }

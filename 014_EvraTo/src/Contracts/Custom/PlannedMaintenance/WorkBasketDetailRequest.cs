@@ -8,10 +8,10 @@ namespace EvraTo.Contracts.Custom.PlannedMaintenance
     /// </summary>
     public class WorkBasketDetailRequest
     {
-        public bool? Criticality { get; set; }
+        public int? Criticality { get; set; }
         public DateTime? FromDate { get; set; }
         public List<string> JobTypeIds { get; set; }
-        public string OfficeApproval { get; set; }
+        public int? OfficeApproval { get; set; }
         public int PageNumber { get; set; }
         public int PageSize { get; set; }
         public bool ShowAllScheduleTask { get; set; }

@@ -10,6 +10,7 @@ namespace EvraTo.Contracts.Custom.PlannedMaintenance
         public string ComponentId { get; set; }
         public string ComponentName { get; set; }
         public DateTime? DueDate { get; set; }
+        public DateTime? LastCompletedDate { get; set; }
         public string DwoId { get; set; }
         public string Frequency { get; set; }
         public string FrequencyType { get; set; }

@@ -98,6 +98,7 @@ namespace EvraTo.Contracts.Custom.Risk_Assessment
     public class VesselRiskAssessmentList
     {
         public string RiskAssessmentVesselId { get; set; }
+        public int? RiskAssessmentVesseLReference { get; set; }
 
         public string Originator { get; set; }
 

@@ -7,7 +7,7 @@ namespace EvraTo.Contracts.Custom.Security
         public string OfficeId { get; set; }
         public bool IsActive { get; set; }
         public string UserId { get; set; }
-        public string FleetType { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.Common.FleetType FleetType { get; set; }
         public string FleetIdentifier { get; set; }
     }
 }

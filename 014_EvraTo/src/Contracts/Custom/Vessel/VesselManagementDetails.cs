@@ -84,6 +84,7 @@ namespace EvraTo.Contracts.Custom.Vessel
         public VesselCrewProfileDetail CrewProfile { get; set; }
         public VesselSpecificAttribute PaymentLimit { get; set; }
         public VesselSpecificAttribute EditTravelDays { get; set; }
+        public string VesId { get; set; }
     }
     /// <summary>
     /// One selectable management type. The mandatory flags are nullable, so null can be told apart

@@ -16,6 +16,15 @@ namespace EvraTo.Framework.Common.Model
         }
 
         /// <summary>
+        /// The value held under key, or the default (null for a reference) when the key is missing.
+        /// </summary>
+        public static TValue GetValue<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key)
+        {
+            TValue value;
+            return dictionary != null && key != null && dictionary.TryGetValue(key, out value) ? value : default(TValue);
+        }
+
+        /// <summary>
         /// Copies every entry of items into the dictionary; an existing key takes the new value.
         /// </summary>
         public static void AddRange<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, IDictionary<TKey, TValue> items)

@@ -24,6 +24,10 @@ namespace EvraTo.Framework.Common.Model
         DownloadInspectionAttachment,
         [EnumValueData(Name = "DownloadCashAccountDocByCoyAndVoucher", KeyValue = "DownloadCashAccountDocByCoyAndVoucher")]
         DownloadCashAccountDocByCoyAndVoucher,
+        [EnumValueData(Name = "DownloadFromArchivedDocumentService", KeyValue = "DownloadFromArchivedDocumentService")]
+        DownloadFromArchivedDocumentService,
+        [EnumValueData(Name = "DownloadFromCloud", KeyValue = "DownloadFromCloud")]
+        DownloadFromCloud,
         // The purchasing screen's name for the same download of technical (MD and SDoc) cloud
         // documents, with the same data.
         [EnumValueData(Name = "GetCustomCloudDocument", KeyValue = "GetCustomCloudDocument")]

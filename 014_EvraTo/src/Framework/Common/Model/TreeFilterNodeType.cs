@@ -18,7 +18,17 @@ namespace EvraTo.Framework.Common.Model
         [EnumValueDataAttribute(Name = "OrderStatus", KeyValue = "OrderStatus")]
         OrderStatus,
         [EnumValueDataAttribute(Name = "Group", KeyValue = "Group")]
-        Group
+        Group,
+        [EnumValueDataAttribute(Name = "ChildItem", KeyValue = "ChildItem")]
+        ChildItem,
+        [EnumValueDataAttribute(Name = "ParentItem", KeyValue = "ParentItem")]
+        ParentItem,
+        [EnumValueDataAttribute(Name = "Category", KeyValue = "Category")]
+        Category,
+        [EnumValueDataAttribute(Name = "Filter", KeyValue = "Filter")]
+        Filter,
+        [EnumValueDataAttribute(Name = "Item", KeyValue = "Item")]
+        Item
 
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
@@ -21,6 +22,16 @@ namespace EvraTo.Framework.Common.ViewModel
         /// null, after which Close and CloseAfterSave no longer raise it.
         /// </summary>
         public event EventHandler Closed = (a, b) => { };
+
+        private Stopwatch _performanceTimer;
+
+        /// <summary>
+        /// The signed-in user is a vessel office user: a vessel user with a crew id who holds the
+        /// vessel office user right.
+        /// </summary>
+        public bool IsVesselOfficeUserView => VMService.ModuleService.VesselUserDetail != null
+            && !string.IsNullOrWhiteSpace(VMService.ModuleService.VesselUserDetail.CrewId)
+            && VMService.ModuleService.GetSecurityKey(null, "49610780-5685-4A09-88AF-C547A1413B96").Permission;
 
         private string _title;
 
@@ -331,6 +342,34 @@ namespace EvraTo.Framework.Common.ViewModel
         public virtual async Task RefreshAsync(object parameter)
         {
             await Task.FromResult((object)null);
+        }
+
+        /// <summary>
+        /// Marks the screen busy while a refresh works outside the data services (a page that a
+        /// browser loads), until EndApplicationIdle.
+        /// </summary>
+        protected void StartApplicationIdle()
+        {
+            AddIsBusy();
+        }
+
+        /// <summary>
+        /// Times the refresh; EndApplicationIdle logs how long it took.
+        /// </summary>
+        protected void StartPerformanceTimer()
+        {
+            _performanceTimer = Stopwatch.StartNew();
+        }
+
+        protected void EndApplicationIdle()
+        {
+            RemoveIsBusy();
+            if (_performanceTimer != null)
+            {
+                _performanceTimer.Stop();
+                VMService?.LoggerService?.Debug($"{GetType().Name} refreshed in {_performanceTimer.ElapsedMilliseconds} ms");
+                _performanceTimer = null;
+            }
         }
 
         #endregion

@@ -1,3 +1,4 @@
+using EvraTo.Framework.Common.ViewModel.Data;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -189,6 +190,40 @@ namespace EvraTo.Framework.Common.ViewModel
         }
 
         /// <summary>
+        /// Removes one dirty mark of the screen: this view model's own, or else the latest mark of
+        /// its context, so that calling it until IsDirtyCount is 0 clears the screen.
+        /// </summary>
+        public void RemoveIsDirty()
+        {
+            if (IsDirty)
+            {
+                ClearIsDirty();
+            }
+            else
+            {
+                var latest = NavigationContext?.IsDirtyInfo?.LastOrDefault();
+                if (latest != null)
+                {
+                    NavigationContext.RemoveIsDirty(latest);
+                }
+            }
+        }
+
+        /// <summary>
+        /// How many dirty marks the view model's context holds.
+        /// </summary>
+        public int IsDirtyCount => NavigationContext?.IsDirtyInfo?.Count() ?? 0;
+
+        /// <summary>
+        /// Keeps a subscription of the view model to an event, so the event's subscriptions can be
+        /// found and released by event and view model name.
+        /// </summary>
+        protected void AddEventAggregatorDetails(string eventName, string vmName, object token)
+        {
+            ServiceLocator.Current.GetInstance<INavigationService>().AddEventData(new EventAggregatorData { EventName = eventName, VMName = vmName, Token = token });
+        }
+
+        /// <summary>
         /// Called after this view model's own dirty mark was added or removed (entity wrappers
         /// pass it on to their OnIsDirtyChanged).
         /// </summary>
@@ -269,6 +304,20 @@ namespace EvraTo.Framework.Common.ViewModel
             }
 
             _propertyValidations[memberExpression.Member.Name] = rule;
+        }
+
+        /// <summary>
+        /// Removes the rule of the property, and its error.
+        /// </summary>
+        protected void RemovePropertyValidation<T>(Expression<Func<T>> propertyExpression)
+        {
+            var memberExpression = propertyExpression.Body as MemberExpression;
+            if (memberExpression != null)
+            {
+                _propertyValidations.Remove(memberExpression.Member.Name);
+                _propertyErrors.Remove(memberExpression.Member.Name);
+                RaisePropertyChanged(memberExpression.Member.Name);
+            }
         }
 
         /// <summary>

@@ -78,7 +78,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.AddCertificates
                 CompanyLookupParameters _companyFilterParameter = new CompanyLookupParameters()
                 {
                     CompanyType = CompanyTypeEnum.Owner,
-                    SelectedItem = new CompanySearchResponse()
+                    SelectedItem = new BaseScrollItem<CompanySearchResponse>(new CompanySearchResponse())
                 };
 
                 List<CertificateViewModel> selectedCertificateList = new List<CertificateViewModel>()

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using EvraTo.DataServices.Services.ServiceProviders;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Certificates.ViewModel.Start.Data;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;

@@ -4,15 +4,12 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager;
-using EvraTo.Framework.Common.Model.Specifications.Marine;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModelMessage;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using System.Windows;
 using EvraTo.Framework.Common.Services;
 using Microsoft.Practices.ServiceLocation;
-using EvraTo.Framework.Common.Dispatcher;
 using EvraTo.Framework.Common.Model;
 using System.Windows.Forms;
 using EvraTo.Framework.Common.DataServices;
@@ -23,7 +20,6 @@ using EvraTo.Contracts.Custom.Document;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using System.IO;
-using EvraTo.DataServices.Shared.Enumerations.Document.Email;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Attachments
 {

@@ -2,11 +2,11 @@ using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Model.Specifications.Marine;
 using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager;
+using EvraTo.Framework.Common.Module.ViewModel.VesselCertificates;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Attachments
 {

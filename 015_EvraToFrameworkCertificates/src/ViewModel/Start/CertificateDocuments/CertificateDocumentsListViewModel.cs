@@ -201,7 +201,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.CertificateDocuments
             // skipped.
             if (this.IsDirty)
             {
-                this.RemoveIsDirty();
+                this.ClearIsDirty();
             }
 
             if (!this.IsDirty) // To ensure that we don't update the field directly after upsert entity failed

@@ -6,12 +6,9 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.ObjectBuilder2;
-using EvraTo.Contracts.Common.ModuleNavigation.PlannedMaintenance;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.Enumerations.Marine.DaughterCraft;
-using EvraTo.DataServices.Shared.Enumerations.Planned_Maintenance;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Enumerations;
@@ -28,8 +25,6 @@ using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.CertificatesDashboard;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.DaughterCraft;
-using EvraTo.Framework.Common.Module.ViewModel.Marine.DaughterCraft;
-using EvraTo.Framework.Common.Module.ViewModel.Marine.PMSOrders;
 using EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard;
 using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
 using EvraTo.Framework.Common.ModuleNavigation.Certificates;
@@ -37,7 +32,12 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Certificates.ViewModel.Start.Data;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.DataServices.Shared.Contracts.Marine;
+using VesselOrderSearchRequest = EvraTo.Framework.Common.Model.Marine.PMSOrders.VesselOrderSearchRequest;
+using EvraTo.Framework.Common.Module.ViewModel.Data;
+using EvraTo.DataServices.Shared;
+using EvraTo.Framework.Common.Module.ViewModel.Marine.DaughterCraft;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Dashboard
 {

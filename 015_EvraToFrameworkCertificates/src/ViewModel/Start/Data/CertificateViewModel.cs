@@ -4,11 +4,9 @@ using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelService;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Reporting;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
@@ -336,6 +334,11 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Data
             set { Set(() => IsCertificateWindowAfterExpiry, ref _isCertificateWindowAfterExpiry, value); }
         }
 
+        public CertificateViewModel(INavigationContext context, VesselCertificateDetail entity)
+            : base(entity, context)
+        {
+        }
+
         /// <summary>
         /// Each setter below still raises its own side effects. For example, clearing DateFrom also
         /// resets SelectableStartDate and marks the model dirty.
@@ -398,7 +401,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Data
 
             var parameters = new CompanyLookupParameters
             {
-                SelectedItem = lookupValue,
+                SelectedItem = new BaseScrollItem<CompanySearchResponse>(lookupValue),
                 CompanyTypes = companyTypes
             };
             CompanyLookupData = new CompanyLookupControlViewModel(NavigationContext, parameters, CompanyLookupOnSelectedItemChanged, false);

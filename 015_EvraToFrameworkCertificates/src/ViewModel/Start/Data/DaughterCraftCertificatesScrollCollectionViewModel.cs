@@ -1,4 +1,3 @@
-using EvraTo.Framework.Common.Module.ViewModel.Marine.DaughterCraft;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
@@ -7,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Model = EvraTo.Framework.Common.Model.Marine.DaughterCraft;
+using EvraTo.Framework.Common.Module.ViewModel.Marine.DaughterCraft;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Data
 {

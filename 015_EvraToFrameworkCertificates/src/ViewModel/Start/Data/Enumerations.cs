@@ -114,5 +114,17 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Data
             [EnumValueData(Name = "Passengers", KeyValue = "Passengers")]
             Passengers
         }
+
+        /// <summary>
+        /// Certificate Type Filters
+        /// </summary>
+        public enum CertificateTypeFilters
+        {
+            /// <summary>
+            /// The standard certificates, renewed at expiry
+            /// </summary>
+            [EnumValueData(Name = "Renewal", KeyValue = "Renewal")]
+            Standard
+        }
     }
 }

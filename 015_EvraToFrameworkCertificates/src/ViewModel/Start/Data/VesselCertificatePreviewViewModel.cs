@@ -4,7 +4,6 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Data
     using GalaSoft.MvvmLight.Command;
     using EvraTo.DataServices.Shared.Contracts.Vessel;
     using EvraTo.DataServices.Shared.Enumerations.Vessel;
-    using EvraTo.Framework.Certificates.Common;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Module.Model;
     using EvraTo.Framework.Common.Module.ViewModel.Data;
@@ -12,7 +11,6 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Data
     using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Resource.Localisation;
     using EvraTo.DataServices.Shared.Enumerations;
     using System;
     using System.Collections.Generic;
@@ -22,8 +20,8 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Data
     using EvraTo.Framework.Certificates.ViewModel.Start.Details;
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.DataServices.Shared.Enumerations.Common;
-    using EvraTo.Framework.Common.Module.Constant.Navigation.PortPlanning.Parameter;
-    using EvraTo.Framework.Common.Utilities;
+    using EvraTo.Framework.Common.Module.ViewModelBase;
+    using EvraTo.Framework.Common.Module.ViewModel.Marine;
 
     public class VesselCertificatePreviewViewModel : CertificatePreviewViewModel
     {

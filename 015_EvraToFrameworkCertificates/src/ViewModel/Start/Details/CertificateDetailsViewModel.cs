@@ -8,7 +8,6 @@ using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model.BaseContracts;
-using EvraTo.Framework.Common.Model.Enumerations;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Module.ViewModel;
@@ -18,14 +17,10 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Extensions;
-using EvraTo.Framework.Common.Module.ModuleNavigation;
-using EvraTo.Framework.Common.Module.ModuleNavigation.Navigation.viewModels;
-using EvraTo.Framework.Common.Module.Services;
-using EvraTo.Framework.Common.Module.Services.Default;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.Model.VesselSharedService;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.Common.Contracts;
+using CertificatePreview = EvraTo.Framework.Common.Model.Marine.CertificateManager.CertificatePreview;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Details
 {
@@ -71,6 +66,16 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Details
         {
             get { return _windowFormattedString; }
             set { Set(() => WindowFormattedString, ref _windowFormattedString, value); }
+        }
+
+        private double _gridWidth;
+        /// <summary>
+        /// Gets or sets the width of the details panel.
+        /// </summary>
+        public double GridWidth
+        {
+            get { return _gridWidth; }
+            set { Set(() => GridWidth, ref _gridWidth, value); }
         }
 
         private RelayCommand<CertificateIssueDetailViewModel> _viewDocumentListCommand;

@@ -18,9 +18,8 @@ using EvraTo.Framework.Certificates.ViewModel.Start.Data;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Certificates.ViewModel.Start.CertificateDocuments;
-using EvraTo.Framework.Certificates.Module;
-using EvraTo.Framework.Resource.Resources;
-using EvraTo.Framework.Certificates.ViewModel.Start.CertificateSummary;
+using EvraTo.Framework.Common.Module.ViewModel.VesselCertificates;
+using EvraTo.DataServices.Shared.Contracts;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Details
 {

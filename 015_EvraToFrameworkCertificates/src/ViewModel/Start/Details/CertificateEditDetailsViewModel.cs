@@ -14,6 +14,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Details
     using DataServices.Shared.Contracts.Common;
     using DataServices.Shared.Enumerations;
     using Certificates = Common.Model.Marine.CertificateManager;
+    using Vessel = DataServices.Shared.Enumerations.Vessel;
 
     public class CertificateEditDetailsViewModel : TabItemViewModel
     {

@@ -22,10 +22,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.ViewModel.Authorization;
-using EvraTo.Framework.Common.Authentication;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.ViewModel.Navigation;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Details
 {

@@ -10,17 +10,18 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Certificates.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Certificates.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model.BaseContracts;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager;
 using EvraTo.Framework.Common.Module.Model;
-using EvraTo.Framework.Common.Module.ModuleNavigation.Certificates;
 using EvraTo.Framework.Common.ModuleNavigation.Certificates;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.Module.ViewModel.VesselCertificates;
+using CertificatePreview = EvraTo.Framework.Common.Model.Marine.CertificateManager.CertificatePreview;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Details
 {

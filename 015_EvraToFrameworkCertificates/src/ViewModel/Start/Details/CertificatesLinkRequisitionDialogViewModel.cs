@@ -10,13 +10,11 @@ using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
-using EvraTo.DataServices.Shared.Contracts.UpdateRequest.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Marine.AttitudeModule;
 using EvraTo.Framework.Common.Model.Marine.PMSOrders;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
@@ -24,7 +22,7 @@ using EvraTo.Framework.Common.Module.ViewModel.PMSOrders;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Certificates.ViewModel.Start.Data;
-using EvraTo.Framework.Common.Menu;
+using EvraTo.DataServices.Shared;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Details
 {
@@ -163,14 +161,14 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Details
             //Initialize for Designer View
             if(this.IsInDesignMode)
             {
-                this.RequisitionList = new CertificatesLinkRequisitionCollectionViewModel(NavigationContext.DesignContext(), null, null, null, null);
-                this.RequisitionList.Add(new VesselOrderSearchResponseViewModel(new VesselOrderSearchResponse(),NavigationContext.DesignContext()) 
+                this.RequisitionList = new CertificatesLinkRequisitionCollectionViewModel(Common.Services.Default.NavigationContext.DesignContext(), null, null, null, null);
+                this.RequisitionList.Add(new VesselOrderSearchResponseViewModel(new VesselOrderSearchResponse(),Common.Services.Default.NavigationContext.DesignContext()) 
                 { 
                     DepartmentName = "Elect.",
                 });
              
                 //Testing certificate
-                this.SelectedVesselCertificate = new VesselCertificatePreviewViewModel(NavigationContext.DesignContext(), new Common.Model.Marine.CertificateManager.CertificatePreview { Name = "Test", Validity = 60, DateFrom = DateTime.Now, DateTo = DateTime.Now }, false);
+                this.SelectedVesselCertificate = new VesselCertificatePreviewViewModel(Common.Services.Default.NavigationContext.DesignContext(), new Common.Model.Marine.CertificateManager.CertificatePreview { Name = "Test", Validity = 60, DateFrom = DateTime.Now, DateTo = DateTime.Now }, false);
                 
             }
         }

@@ -14,7 +14,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.DataServices.Shared.View;
 using EvraTo.Framework.Certificates.ViewModel.Start.Data;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
@@ -47,13 +46,13 @@ using System.Windows.Forms;
 
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
 using System.Windows.Media;
-using EvraTo.Framework.Common.Module.ViewModelBase.DataItem;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using Telerik.Windows.Documents.Spreadsheet;
-using EvraTo.Contracts.WorkBasket;
 using Telerik.Windows.Data;
-using EvraTo.DataServices.Shared.Contracts.PortDetail;
+using EvraTo.Framework.Common.Module.ViewModel.VesselCertificates;
+using CertificatePreview = EvraTo.Framework.Common.Model.Marine.CertificateManager.CertificatePreview;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Details
 {
@@ -300,6 +299,13 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Details
         public CertificatesScrollCollectionViewModel(INavigationContext context, CertificatePreviewFilter filter, CertificateSummaryItemViewModel parameter, Action refreshAction, bool isActionsEnabled, bool isMultiSelect) : this(context, filter, parameter, refreshAction, isActionsEnabled)
         {
             _isMultiSelect = isMultiSelect;
+        }
+
+        /// <summary>
+        /// A plain list over the filter, without a summary row, refresh action or row actions.
+        /// </summary>
+        public CertificatesScrollCollectionViewModel(INavigationContext context, CertificatePreviewFilter filter) : this(context, filter, null, null, false)
+        {
         }
 
         #endregion

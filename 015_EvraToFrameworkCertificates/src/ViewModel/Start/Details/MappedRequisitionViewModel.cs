@@ -11,20 +11,12 @@ using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.Model.Marine.PMSOrders;
-using EvraTo.Framework.Common.Model.MasterData.Support.Urgency;
-using EvraTo.Framework.Common.Module.Service.Filter;
 using EvraTo.Framework.Certificates.ViewModel.Start.Data;
-using EvraTo.Framework.Common.Module.ViewModel.Fleet;
-using EvraTo.Framework.Common.Module.ViewModel.PurchaseOrder;
-using EvraTo.Framework.Common.Module.ViewModel.SuppCompany;
-using EvraTo.Framework.Common.Model.MasterData.SupplierCompany.Supplier;
-using EvraTo.Framework.Common.Model.Session;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Authorisation;
-using EvraTo.Framework.Common.ViewModel.Splash;
 using EvraTo.Framework.Resource;
 using System.Runtime.CompilerServices;
 using EvraTo.Framework.Common.Module.ViewModel.PMSOrders;
+using EvraTo.DataServices.Shared;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Details
 {

@@ -421,7 +421,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Details
 
 			// company Lookup in UI
 			var lookupparamters = new CompanyLookupParameters();
-			var selecteditem = new CompanySearchResponse();
+			var selecteditem = new BaseScrollItem<CompanySearchResponse>(new CompanySearchResponse());
 			lookupparamters.SelectedItem = selecteditem;
 			var companytypes = new List<CompanyTypeEnum>();
 

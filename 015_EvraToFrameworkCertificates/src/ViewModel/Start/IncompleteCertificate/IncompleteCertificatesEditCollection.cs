@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Framework.Certificates.Module;
 using EvraTo.Framework.Certificates.ViewModel.Start.Data;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager;

@@ -285,7 +285,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.IssueCertificate
 
                 var repairToParameters = new CompanyLookupParameters
                 {
-                    SelectedItem = comp,
+                    SelectedItem = new BaseScrollItem<DataServices.Shared.Contracts.Common.CompanySearchResponse>(comp),
                     CompanyTypes = companyTypes,
                     ShowCurrency = false,
                     ShowCredit = false

@@ -22,6 +22,8 @@ using EvraTo.Framework.Common.Model.Marine.CertificateManager;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Resource;
+using EvraTo.Framework.Common.Module.ViewModel.VesselCertificates;
+using EvraTo.DataServices.Shared;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Planning
 {

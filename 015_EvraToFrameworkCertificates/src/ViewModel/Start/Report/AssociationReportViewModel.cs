@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.EntityVm.Management;
 
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Report

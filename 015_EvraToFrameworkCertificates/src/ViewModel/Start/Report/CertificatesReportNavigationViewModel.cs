@@ -15,6 +15,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.DataServices.Shared;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Report
 {

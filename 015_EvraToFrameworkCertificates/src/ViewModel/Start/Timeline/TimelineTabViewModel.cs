@@ -6,21 +6,22 @@ using Telerik.Windows.Controls.Scheduling;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Certificates.ViewModel.Start.Data.Enumerations;
+using static EvraTo.Framework.Certificates.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Certificates.ViewModel.Start.Details;
-using EvraTo.Framework.Common.Extension;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Tracker;
 using EvraTo.Framework.Certificates.ViewModel.Start.Timeline.GanttView;
-using EvraTo.DataServices.Shared.Extensions;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using System.ComponentModel;
+using EvraTo.Framework.Common.Module.ViewModel.VesselCertificates;
+using EvraTo.DataServices.Shared;
+using Default = EvraTo.Framework.Common.Services.Default;
+using CertificatePreview = EvraTo.Framework.Common.Model.Marine.CertificateManager.CertificatePreview;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Timeline
 {

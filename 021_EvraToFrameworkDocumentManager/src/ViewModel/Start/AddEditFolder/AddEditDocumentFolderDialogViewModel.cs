@@ -21,7 +21,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager;
 using EvraTo.Framework.Common.ModuleNavigation.DocumentManager;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.DocumentManager.Data.Enumerations;
+using static EvraTo.Framework.DocumentManager.Data.Enumerations;
 using EvraTo.Framework.DocumentManager.ViewModel.Start.AddEditFolder.MapOffice;
 using EvraTo.Framework.DocumentManager.ViewModel.Start.AddEditFolder.MapUser;
 

@@ -16,7 +16,7 @@ using EvraTo.Framework.Common.Model.DocumentManager;
 using EvraTo.Framework.Common.Module.ViewModel.DocumentManager;
 using EvraTo.Framework.Common.ModuleNavigation.DocumentManager;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.DocumentManager.Data.Enumerations;
+using static EvraTo.Framework.DocumentManager.Data.Enumerations;
 
 using FolderChangesAppliedToOption = EvraTo.Framework.DocumentManager.Data.Enumerations.FolderChangesAppliedTo;
 

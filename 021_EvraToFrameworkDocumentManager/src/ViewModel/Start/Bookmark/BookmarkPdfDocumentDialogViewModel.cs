@@ -767,9 +767,9 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Bookmark
             }
         }
 
-        private Model.DialogParameters AlertDialogParameters()
+        private Common.Model.DialogParameters AlertDialogParameters()
         {
-            Model.DialogParameters alertDialog = new Model.DialogParameters()
+            Common.Model.DialogParameters alertDialog = new Common.Model.DialogParameters()
             {
                 Content = "Due to complexity of this document kindly use the download option.",
                 Closed = OnAlertClosed

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model.DocumentManager;
-using EvraTo.Framework.Common.Model.Exceptions;
-using EvraTo.Framework.Common.Module.Commands.CommandModels;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.DocumentManager;
 using EvraTo.Framework.Common.Services;

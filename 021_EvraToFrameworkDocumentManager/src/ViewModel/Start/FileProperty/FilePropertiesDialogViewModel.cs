@@ -1,6 +1,4 @@
 using EvraTo.Framework.Common.Model.DocumentManager;
-using EvraTo.Framework.Common.Module.ModuleNavigation;
-using EvraTo.Framework.Common.Module.Services.Custom;
 using EvraTo.Framework.Common.Module.ViewModel.DocumentManager;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.DataServices.Shared.Contracts;
@@ -10,8 +8,7 @@ using EvraTo.Framework.Common.Model.Marine.Document;
 using EvraTo.Framework.Common.ModuleNavigation.DocumentManager;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.DocumentManager.Data.Enumerations;
-using EvraTo.Framework.Resource.Mapper;
+using static EvraTo.Framework.DocumentManager.Data.Enumerations;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using System;

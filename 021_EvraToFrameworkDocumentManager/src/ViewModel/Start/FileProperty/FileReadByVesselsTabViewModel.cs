@@ -22,7 +22,6 @@ using Telerik.Windows.Documents.Spreadsheet.PropertySystem;
 
 using EvraTo.Framework.Common.Model.DocumentManager;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.Services;
 using EvraTo.Framework.Common.Module.ViewModel.DocumentManager;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.DocumentManager.Data;

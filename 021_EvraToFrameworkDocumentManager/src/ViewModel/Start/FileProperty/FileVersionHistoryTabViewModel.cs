@@ -13,7 +13,6 @@ using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Documents.Spreadsheet;
 using Telerik.Windows.Documents.Spreadsheet.Model;
 using Telerik.Windows.Documents.Spreadsheet.PropertySystem;
-using EvraTo.DataServices.Shared.Constants;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.DocumentManager;

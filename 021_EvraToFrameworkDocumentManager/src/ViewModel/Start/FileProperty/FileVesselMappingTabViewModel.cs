@@ -7,7 +7,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.ModuleNavigation.DocumentManager;
 using EvraTo.Framework.Common.Module.ViewModel.DocumentManager;
-using EvraTo.Framework.DocumentManager.Data.Enumerations;
+using static EvraTo.Framework.DocumentManager.Data.Enumerations;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileProperty

@@ -9,8 +9,6 @@ using Telerik.Windows.Controls.RichTextBoxUI;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Document;
-using EvraTo.DataServices.Shared.Model.Request;
-using EvraTo.DataServices.Shared.Model.Response;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Model.DocumentManager;

@@ -8,16 +8,11 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Grid;
-using EvraTo.AllianceDataServices.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Model.Cloud;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Model.DocumentManager;
-using EvraTo.Framework.Common.Model.Marine.NodeJs.ClosingDCR;
 using EvraTo.Framework.Common.Model.Marine.NodeJs.DocumentManager;
-using EvraTo.Framework.Common.Model.Marine.NodeJs.Forms;
-using EvraTo.Framework.Common.Module.CloudServices;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.DocumentManager;
@@ -25,14 +20,10 @@ using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.DocumentManager;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.Extensions;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.DocumentManager.Data;
-using EvraTo.Framework.DocumentManager.ViewModel.Start.Details;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Themes.Icons;
-using EvraTo.NodeJSAPI.Contracts.DocumentManager;
 
 namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Overview
 {

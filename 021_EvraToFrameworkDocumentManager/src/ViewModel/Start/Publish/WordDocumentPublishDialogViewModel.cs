@@ -9,7 +9,6 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
     using global::EvraTo.Framework.Common.ModuleNavigation.DocumentManager;
     using global::EvraTo.Framework.Common.Services;
     using global::EvraTo.Framework.Common.ViewModel;
-    using global::EvraTo.Framework.Common.ViewModel.Dashboard;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -8,7 +8,6 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.RetrieveFileFolder
     using System.Collections.Generic;
     using System.Windows;
     using Telerik.Windows.Controls;
-    using EvraTo.Framework.Common.Module.Mapper.DocumentManager;
     using EvraTo.Framework.Common.Module.ViewModel.DocumentManager;
     using EvraTo.Framework.Common.ModuleNavigation.DocumentManager;
     using EvraTo.Framework.Common.ViewModel;

@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.Module.ViewModel.Dialog;
 using EvraTo.Framework.Common.Module.ViewModel.DocumentManager;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.ModuleNavigation.DocumentManager;
@@ -25,13 +24,11 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.DocumentManager.Data;
-using EvraTo.Framework.DocumentManager.View.Document.Shared;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Common.Model.DocumentManager;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.DocumentManager.View.Start.Search;
-using EvraTo.Framework.Common.Module.ViewModel.View;
 
 namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Search
 {

@@ -23,17 +23,11 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.DocumentManager;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
-using EvraTo.Framework.Common.Module.ViewModel.TagSearch;
 using EvraTo.Framework.Common.ModuleNavigation.DocumentManager;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.Helper;
-using EvraTo.Framework.Common.Services.Security;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Command;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Common.ViewModel.Validator.Data;
-using EvraTo.Framework.Common.ViewModel.Validator.Singles;
 using EvraTo.Framework.DocumentManager.Data;
 using EvraTo.Framework.Resource.Controls;
 

@@ -8,7 +8,6 @@ using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.ModuleNavigation.DocumentManager;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.ModuleNavigation.Attachments;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModel.DocumentManager;
@@ -19,7 +18,6 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Model.DocumentManager;
-using EvraTo.Framework.Common.Model.VesselManager;
 
 namespace EvraTo.Framework.DocumentManager.ViewModel.Start.TemplateMaintainer
 {

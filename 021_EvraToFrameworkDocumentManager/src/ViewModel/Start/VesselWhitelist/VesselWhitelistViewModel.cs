@@ -14,8 +14,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Logger;
-using EvraTo.Framework.Common.Services.NetworkService;
 using EvraTo.Framework.Common.ViewModel;
 using System.Threading.Tasks;
 using System.Threading;

@@ -6,7 +6,9 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
+using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
+using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Services;
@@ -80,25 +82,22 @@ namespace EvraTo.Framework.Demo.ViewModel.PatternExample.ListDetail
                 Stage = PurchaseOrderStage.None
             };
 
-            var newRequest = new CorePagedRequest<PurchasingFilter>
-            {
-                Filter = filter,
-                Page = request.Page,
-                PageSize = request.PageSize,
-                SortInfo = new SortInfo("Order_Number", false)
-            };
+            // The page number, size and sorts come from the request; the orders are sorted by
+            // order number ascending.
+            filter.SortDetail = new PagingSortsFieldCore { ColumnName = "Order_Number", SortDirection = SortDirection.Ascending };
+            var newRequest = new CorePagedRequest<PurchasingFilter>(request, filter);
 
             // Task.Run keeps the service call off the UI thread; the token cancels only a task
             // that has not started yet.
-            var innerResult = await Task.Run(() => GetAll<PurchasingFilter, OrderPreview>(VMService, "Purchasing_GetOrderPreview", request, filter), token);
+            var innerResult = await Task.Run(() => VMService.DataService.PurchasingDataserviceAPI.GetFilteredOrderPreviewsPaged(newRequest, token), token);
 
             // The total count, not the page size, lets the scrolling list know how many items
             // exist beyond this page.
-            var innerTotal = innerResult.TotalItemCount;
+            var innerTotal = innerResult.TotalRecords;
 
-            var result = new ScrollResult<List<OrderPreviewViewModel>>(innerResult.Items.Select(x => new OrderPreviewViewModel(x)).ToList(), innerTotal);
+            var result = new ScrollResult<List<OrderPreviewViewModel>>(innerResult.Result.Select(x => new OrderPreviewViewModel(x)).ToList(), innerResult.TotalPages, innerTotal, innerResult.PageSize, innerResult.PageNumber);
 
-            Debug.WriteLine($"Loading Purchase Orders Completely {result.Items.Count} items");
+            Debug.WriteLine($"Loading Purchase Orders Completely {result.Result.Count} items");
             return result;
         }
 

@@ -4,7 +4,6 @@ using Microsoft.Practices.ServiceLocation;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Module.Util;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
@@ -24,8 +23,6 @@ using EvraTo.Framework.Resource.Properties;
 using System.IO;
 using System.Diagnostics;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Module.Entity;
-using EvraTo.Framework.Common.Global.Data.Language;
 using EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningManager

@@ -19,19 +19,15 @@ using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using Telerik.Windows.Documents.Spreadsheet.Model;
 using Telerik.Windows.Documents.Spreadsheet.PropertySystem;
 
-using EvraTo.Contracts.Custom.Berth;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.Attributes;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Document;
-using EvraTo.DataServices.Shared.Enumerations.MailPayload;
-using EvraTo.DataServices.Shared.Enumerations.Optimization;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
@@ -42,12 +38,12 @@ using EvraTo.Framework.Common.Module.Helper.Data;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Model;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Dashboard.PlanningManager.Model.Response;
 using EvraTo.Framework.Resource.Helpers;
 using EnumMetadataExtensions = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache.EnumMetadataExtensions;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningManager
 {
@@ -943,7 +939,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                     SignOffDate = serviceRecord.ServiceEndDate,
                     CrewServiceId = serviceRecord.ServiceId,
                     IsFetchBerthOverlap = true,
-                });
+                }, GetCurrentCancellationToken());
             }
             catch (OperationCanceledException)
             {

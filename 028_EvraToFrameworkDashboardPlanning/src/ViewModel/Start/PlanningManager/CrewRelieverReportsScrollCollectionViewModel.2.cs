@@ -1,20 +1,10 @@
 using Telerik.Windows.Documents.Spreadsheet.Formatting;
 using Telerik.Windows.Documents.Spreadsheet.Model;
 using EvraTo.Framework.Common.Extensions;
-using EvraTo.Framework.Common.Module.Base.Application;
-using EvraTo.Framework.Common.Module.Helper.Data.Interface.ContextMenu;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Resolver;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data;
 using EvraTo.Framework.Resource.Helpers;
-using EvraTo.Framework.Resource.Helpers.Enums;
-using EvraTo.Module.ChatModule.Contracts.Helper;
-using EvraTo.Module.Search.Contracts.Condition;
-using EvraTo.Module.Search.Contracts.Helpers;
-using EvraTo.Module.Search.Contracts.Helpers.ContextMenu;
-using static EvraTo.Framework.Common.Extensions.BitmapExtension;
-using static EvraTo.Framework.Common.Helper.RegionHelper;
 
 namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningManager
 {

@@ -8,8 +8,6 @@ using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Module.Helper.Data.Interface.ContextMenu;
-using EvraTo.Framework.Common.Module.IModuleNavigation;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.PlanningManagerDashboard;
 using EvraTo.Framework.Common.ViewModel;

@@ -6,30 +6,22 @@ using GalaSoft.MvvmLight.Command;
 using Telerik.Windows.Controls;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.DataServices.Shared.Contracts.Models.Crew;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Enumerations.AppSetting;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.DataServices.Shared.Model;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Const;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.Helper.Data.Interface;
-using EvraTo.Framework.Common.Module.Helper.Data.Interface.ContextMenu;
-using EvraTo.Framework.Common.Module.Helper.Operations;
-using EvraTo.Framework.Common.Module.Model.Common;
-using EvraTo.Framework.Common.Module.Navigation.Interface;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.Wrapper;
-using EvraTo.Framework.Common.Module.Wrapper.Interface;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningManager;
 using EvraTo.Framework.Resource;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningManager
 {
@@ -196,7 +188,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                 // found.
                 var statusId = SelectedItems.Where(y => y.Entity != null && !string.IsNullOrWhiteSpace(y.Entity.VesselStatusId)).Select(x=>x.Entity.VesselStatusId).FirstOrDefault();
                 VMService.ModuleNavigationService.Crew.CrewingNavigateCrewChangeB2B(NavigationContext,
-                    SelectedItems.First().OnBoardVesselId, SelectedItems.First().PlannedVesselName, selectedItems, statusId);
+                    SelectedItems.First().OnBoardVesselId, SelectedItems.First().PlannedVesselName, selectedItems, statusId, null, null);
                 return;
             }
             // The access check uses the first row's TPA flag and vessel. This holds for the whole

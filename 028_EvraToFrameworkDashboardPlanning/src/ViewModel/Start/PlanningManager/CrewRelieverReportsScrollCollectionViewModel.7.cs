@@ -12,19 +12,16 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.DataServices.Shared.Enumerations.Daims;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Module.Enumerations;
-using EvraTo.Framework.Common.Module.Helper.Data.Enumerations;
-using EvraTo.Framework.Common.Module.Helper.Data.Interface.ContextMenu;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Dashboard.PlanningManager.Resources;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningManager
 {

@@ -10,7 +10,6 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Module.Helper.Data.Interface.ContextMenu;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
@@ -297,7 +296,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                                                                                     SignOffDate = serviceRecord.RelieverEndDate,
                                                                                     CrewServiceId = serviceRecord.ReliverServiceId,
                                                                                     IsFetchBerthOverlap = true
-                                                                                });
+                                                                                }, this.GetCurrentCancellationToken());
             }
             catch (OperationCanceledException)
             {
@@ -341,7 +340,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
             try
             {
                 this.AddIsBusy();
-                response = await this.VMService.DataService.CrewingWestDataserviceAPI.CheckIfRecordLockedInOptimiser(lockRequest).ConfigureAwait(true);
+                response = await this.VMService.DataService.CrewingWestDataserviceAPI.CheckIfRecordLockedInOptimiser(lockRequest, this.GetCurrentCancellationToken()).ConfigureAwait(true);
             }
             catch (OperationCanceledException)
             {

@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.DataServices.Shared.Contracts;
 using Microsoft.Win32.SafeHandles;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.DataServices.Shared.Contracts.DomainModels;
 using EvraTo.Framework.Common.Model;
 using Telerik.Windows.Controls;
 using System.Diagnostics;
@@ -24,10 +23,9 @@ using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
 using Telerik.Windows.Documents.Spreadsheet.Model;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.DataServices;
-using EvraTo.Framework.Common.Module.Helper.Data.Interface.ContextMenu;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Common.Module.Helper.Enum;
 using EvraTo.Framework.Common.Messaging;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningManager
 {

@@ -7,7 +7,6 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Common;
 
 namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningManager
 {

@@ -4,16 +4,11 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
     using GalaSoft.MvvmLight.Command;
     using Microsoft.Practices.Unity;
     using Telerik.Windows.Controls;
-    using EvraTo.DataServices.Shared.Interface;
     using EvraTo.Framework.Common;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Icons;
-    using EvraTo.Framework.Common.NavigationServices;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Resource.MessageService;
-    using EvraTo.Framework.Resource.PlanningPicker;
-    using EvraTo.Framework.Resource.ShipCard;
 
     /// <summary>
     /// Lists the planning categories with fixed counts and colours, feeds their counts to the

@@ -15,11 +15,11 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data;
-using EvraTo.Contracts.Crew;
 using EvraTo.Contracts.Custom.Crew;
 using System.Threading;
 using System.Linq;
 using EvraTo.Framework.Common.Module.Helper;
+using EvraTo.Framework.Common.Model.SharedAPI;
 
 #endregion
 

@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Crew.Enums;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Navigation;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.EntityWrapper;

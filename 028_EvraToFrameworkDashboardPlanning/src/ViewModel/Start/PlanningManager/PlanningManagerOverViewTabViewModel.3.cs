@@ -16,33 +16,20 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
     using GalaSoft.MvvmLight.Command;
 
     using EvraTo.Framework.Common.Model;
-    using EvraTo.Framework.Common.Model.Crew.Entity;
     using EvraTo.Framework.Common.Model.Crew.Enums;
     using EvraTo.Framework.Common.Module.ViewModel.Data;
     using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Common.Module.ViewModelBase;
-    using EvraTo.Framework.Common.Module.ViewModelBase.SignOffScheduleViewModelManager;
-    using EvraTo.Framework.Common.Module.ViewModelBase.Wrapper;
-    using EvraTo.Framework.Common.Module.ViewModelBase.Wrapper.CrewPlanner;
-    using EvraTo.Framework.Common.Model.Crew.CrewAppraisal;
     using EvraTo.Framework.Common.Model.Crew;
-    using EvraTo.Framework.Common.Module.ViewModel.Crew.Commands;
-    using EvraTo.Framework.Common.Module.ViewModel.Data.Argument;
-    using EvraTo.Framework.Common.Module.ViewModel.Data.Planner.HandOverManager;
-    using EvraTo.Framework.Common.Module.ViewModel.SignOffScheduleViewModelManager;
-    using EvraTo.Framework.Common.Module.ViewModel.Wrapper.CrewPlanner;
-    using EvraTo.Framework.Common.Module.ViewModelBase.Wrapper.Crew;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data;
     using static EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data.Enumerations;
     using TravelSummaryFilterDays = EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data.Enumerations.TravelSummaryFilterDays;
     using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.EntityWrapper;
-    using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.States.PlanningManager;
     using GalaSoft.MvvmLight.Messaging;
     using EvraTo.Framework.Common.Messaging;
     using EvraTo.Framework.Common.Services;
-    using EvraTo.Framework.Common.ViewModel.Framework;
     using EvraTo.Framework.Common.Services.Default;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Crew;
@@ -471,7 +458,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
             // item or null entity does nothing beyond closing the callout.
             if (selectedItem != null && selectedItem.Entity !=null)
             {
-                VMService.ModuleNavigationService.Crew.NavigateToCrewlistLineupTab(selectedItem.Entity.VesselId, selectedItem.Entity.VesselName, selectedItem.Entity.LineupId);
+                VMService.ModuleNavigationService.Crew.NavigateToCrewlistLineupTab(selectedItem.Entity.VesselId, selectedItem.Entity.VesselName, selectedItem.Entity.LineupId, null);
             }
         }
 

@@ -8,16 +8,12 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
     using System.Threading;
     using System.Threading.Tasks;
     using EvraTo.Contracts;
-    using EvraTo.Contracts.Base;
     using EvraTo.Contracts.Custom.Crew;
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.DataServices.Shared.Enumerations.Crew;
     using EvraTo.Framework.Common.DataServices.WebApiServices;
     using EvraTo.Framework.Common.Model.Crew;
     using EvraTo.Framework.Common.Model.Crew.Enums;
-    using EvraTo.Framework.Common.Module.ExportHelper;
-    using EvraTo.Framework.Common.Module.ExportHelper.CommonFileStyles;
-    using EvraTo.Framework.Common.Module.Extension;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;
     using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -10,33 +10,22 @@ using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
-using EvraTo.DataServices.SS.Corresspondance.Shared.Entities.Mobilisation;
-using EvraTo.Framework.Common.Canvas;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.ViewModel.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Utilities;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Dashboard.PlanningManager.Extensions;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data;
 using static EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data.Enumerations;
 using EvraTo.Contracts;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.DataServices.Shared.Enumerations.Crew.Optimiser;
-using EvraTo.Contracts.Custom.Crew.Optimiser;
 using EvraTo.Framework.Common;
-using EvraTo.Module.Application.Planning.Shared.DomainObjects.Mobilisation;
 using EvraTo.Contracts.Custom.CMPDashboard;
-using EvraTo.Framework.Common.Helper.Crew;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Module.Application.CrewingForms.Shared.DomainObjects.Mobilisations;
 
 namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningManager
 {

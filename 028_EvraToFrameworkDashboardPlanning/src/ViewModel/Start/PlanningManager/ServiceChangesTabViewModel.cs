@@ -9,18 +9,12 @@ using EvraTo.Framework.Common.ViewModel;
 using System.Threading;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data;
-using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.CrewChange.SearchPanel.Base;
-using EvraTo.Contracts.Model.Crew;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts;
 using System.ComponentModel;
-using EvraTo.Framework.Common.Helper;
-using EvraTo.Framework.Common.Module.Models.Reports;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Framework.Common.Model.Grid;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Module.Helper.Reports;
 
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Module.Helper.Crew;

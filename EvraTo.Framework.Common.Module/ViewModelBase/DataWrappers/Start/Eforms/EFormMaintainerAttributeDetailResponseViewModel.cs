@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DataWrappers.Start.Eforms
                 {
                     Entity.EtaAttributeValueBit = value;
                     RaisePropertyChanged(() => EtaAttributeValueBit);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -49,6 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DataWrappers.Start.Eforms
                 {
                     Entity.EtaId = value;
                     RaisePropertyChanged(() => EtaId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -65,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DataWrappers.Start.Eforms
                 {
                     Entity.EtpId = value;
                     RaisePropertyChanged(() => EtpId);
+                    AddConditionalIsDirty();
                 }
             }
         }

@@ -9,7 +9,6 @@ using EvraTo.Contracts.Custom.DrillCampaign;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VesselDrillAndCampaign;
-using EvraTo.Framework.Common.LookupDataServices;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;

@@ -9,8 +9,6 @@ using EvraTo.Framework.Common.DataServices;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VesselDrillAndCampaign;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.VesselJobs;
-using EvraTo.Framework.Common.LookupDataServices;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
@@ -19,7 +17,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
-using EvraTo.Framework.Common.Mapper.DynamicMap;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 

@@ -6,7 +6,6 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Telerik.Windows.Controls;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Customization;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.ViewModel;

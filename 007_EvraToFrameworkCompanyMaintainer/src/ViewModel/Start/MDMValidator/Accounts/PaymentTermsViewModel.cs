@@ -12,7 +12,6 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Accoun
 	using Common.Model.Security;
 
 	using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
-	using EvraTo.Framework.Common.ViewModel.Current;
 
 	/// <summary>
 	/// Payment terms sub-tab: loads terms from the service and filters early-payment discounts to

@@ -7,15 +7,12 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Enumerations.Document;
-using EvraTo.Framework.Common.Messages.Navigation;
 
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Utility.Services;
-using EvraTo.Framework.Common.Utility.Services.Notation;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.CompanyMaintainer.Model;

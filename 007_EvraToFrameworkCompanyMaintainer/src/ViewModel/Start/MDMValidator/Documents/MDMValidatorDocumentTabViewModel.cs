@@ -1,7 +1,6 @@
 using GalaSoft.MvvmLight;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Utility.Services;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;

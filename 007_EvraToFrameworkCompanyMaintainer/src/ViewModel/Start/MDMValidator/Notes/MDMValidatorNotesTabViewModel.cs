@@ -7,7 +7,6 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
-using EvraTo.Contracts.Custom.ShipsureMaintainer.CompanyMaintainer;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,6 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment.RiskAssess
     #region Using
     using System;
     using EvraTo.DataServices.Shared.Enumerations.Common;
-    using EvraTo.Framework.Common.Global.Themes;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Services;

@@ -10,6 +10,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Vessel;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.Risk_Assessment;
 using EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.RiskManager.ViewModel.Start.Data;
 
 namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment.RiskAssessmentDetails
 {
@@ -60,9 +61,9 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment.RiskAssess
             if (IsInDesignMode)
             {
                 ShipboardEmergencyPlanList = new ShipboardEmergencyPlanCollectionViewModel();
-                ShipboardEmergencyPlanList.Add(new global::EvraTo.Framework.Common.Module.ViewModelBase.BookmarkDetailViewModel(new BookmarkDetail(), NavigationContext) { BklNumber = "SEP101", BklTitle = "Check the tool box.", IsSEPVisible = true });
-                ShipboardEmergencyPlanList.Add(new global::EvraTo.Framework.Common.Module.ViewModelBase.BookmarkDetailViewModel(new BookmarkDetail(), NavigationContext) { BklNumber = "SEP102", BklTitle = "Prepare the emergency boat.", IsSEPVisible = true });
-                ShipboardEmergencyPlanList.Add(new global::EvraTo.Framework.Common.Module.ViewModelBase.BookmarkDetailViewModel(new BookmarkDetail(), NavigationContext) { BklNumber = "SEP103", BklTitle = "Change the route", IsSEPVisible = false });
+                ShipboardEmergencyPlanList.Add(new global::EvraTo.Framework.Common.Module.ViewModel.Vessel.BookmarkDetailViewModel(new BookmarkDetail(), NavigationContext) { BklNumber = "SEP101", BklTitle = "Check the tool box.", IsSEPVisible = true });
+                ShipboardEmergencyPlanList.Add(new global::EvraTo.Framework.Common.Module.ViewModel.Vessel.BookmarkDetailViewModel(new BookmarkDetail(), NavigationContext) { BklNumber = "SEP102", BklTitle = "Prepare the emergency boat.", IsSEPVisible = true });
+                ShipboardEmergencyPlanList.Add(new global::EvraTo.Framework.Common.Module.ViewModel.Vessel.BookmarkDetailViewModel(new BookmarkDetail(), NavigationContext) { BklNumber = "SEP103", BklTitle = "Change the route", IsSEPVisible = false });
                 ShipboardEmergencyPlanList.SelectedItem = ShipboardEmergencyPlanList.FirstOrDefault();
                 // Matches the run-time rule: visible plans are available and hidden plans are
                 // selected.

@@ -8,11 +8,8 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using EvraTo.Contracts.Custom.Add_In;
-using EvraTo.Contracts.Custom.Report;
 using EvraTo.Contracts.Custom.Risk_Assessment;
 using EvraTo.Contracts.Custom.Vessel;
-using EvraTo.Contracts.Query;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Messaging;
@@ -24,7 +21,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.RiskManager.ViewModel.Start.Data;
-using EvraTo.Framework.RiskManager.ViewModel.Start.KeyStatus;
 
 #endregion Namespaces
 

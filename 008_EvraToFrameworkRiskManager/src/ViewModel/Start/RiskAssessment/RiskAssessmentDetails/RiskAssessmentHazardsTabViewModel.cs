@@ -264,7 +264,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment.RiskAssess
         }
 
         public RiskAssessmentHazardsTabViewModel(INavigationContext context)
-            : base(context, "HAZARDS", wrapParameter: true, isApplicationScoped: false)
+            : base(context, "HAZARDS")
         {
             // The "RefreshHazardList" message reloads the list after another view adds or edits a
             // hazard. It is unregistered in Cleanup so a discarded tab is no longer held by the

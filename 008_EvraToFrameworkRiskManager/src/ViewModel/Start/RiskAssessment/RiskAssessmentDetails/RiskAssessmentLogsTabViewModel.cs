@@ -12,15 +12,12 @@ using EvraTo.Contracts.Custom.Risk_Assessment;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.Patterns.Tabs.Static;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.RiskManager.Views.Start.RiskAssessment.RiskAssessmentDetails;
 using EvraTo.Framework.RiskManager.ViewModel.Start.Data;
-using EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment.RiskAssessmentDetails

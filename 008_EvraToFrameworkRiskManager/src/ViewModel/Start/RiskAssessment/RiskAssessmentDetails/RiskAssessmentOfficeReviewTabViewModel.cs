@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.RiskManager.ViewModel.Start.Data;
-using EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment.Common;
 
 namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment.RiskAssessmentDetails
 {

@@ -6,5 +6,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
     {
         public DateTime? MonthDate { get; set; }
         public string Identifier { get; set; }
+        public string MonthDescription { get; set; }
     }
 }

@@ -1,3 +1,6 @@
+using System;
+using EvraTo.DataServices.Shared.Enumerations.KpiCalculation;
+
 namespace EvraTo.DataServices.Shared.Contracts.Common
 {
     public class FleetPerformanceRequestparameter
@@ -6,7 +9,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string OfficeId { get; set; }
         public string FleetId { get; set; }
         public string UserId { get; set; }
-        public int ReportOutputType { get; set; }
-        public string SelectedMonth { get; set; }
+        public ReportOutputTypeEnum ReportOutputType { get; set; }
+        public DateTime? SelectedMonth { get; set; }
     }
 }

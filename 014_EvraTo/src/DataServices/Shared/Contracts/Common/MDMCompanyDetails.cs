@@ -29,11 +29,11 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string SkypeId { get; set; }
         public string SupportInformation { get; set; }
         public string ReasonForInclusion { get; set; }
-        public string B2BAccess { get; set; }
-        public string B2BQuotes { get; set; }
-        public string B2BInvoice { get; set; }
-        public string B2BFreight { get; set; }
-        public string B2BCatering { get; set; }
+        public bool B2BAccess { get; set; }
+        public bool B2BQuotes { get; set; }
+        public bool B2BInvoice { get; set; }
+        public bool B2BFreight { get; set; }
+        public bool B2BCatering { get; set; }
         public bool IsMarcusMember { get; set; }
         public string RFQreferenceNumber { get; set; }
         public string CmpInvoiceNumber { get; set; }

@@ -6,5 +6,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string NoteIdentifier { get; set; }
         public string UserId { get; set; }
         public bool IsEditVisible { get; set; }
+        public string UserDisplayName { get; set; }
     }
 }

@@ -1,10 +1,11 @@
+using System.Collections.Generic;
 namespace EvraTo.DataServices.Shared.Contracts.Common
 {
     public class RelatedCompanyResponse
     {
-        public string ChildrenCompanies { get; set; }
+        public List<RelatedCompanyResponse> ChildrenCompanies { get; set; }
         public string CompanyName { get; set; }
-        public string ParentCompany { get; set; }
+        public RelatedCompanyResponse ParentCompany { get; set; }
         public string CompanyId { get; set; }
     }
 }

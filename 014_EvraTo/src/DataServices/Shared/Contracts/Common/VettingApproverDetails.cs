@@ -30,13 +30,23 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string PastApproverNoteDescription { get; set; }
         public string PastApproverUserId { get; set; }
         public string PastApproverRoleId { get; set; }
-        public int PastApproverLevel { get; set; }
+        public int? PastApproverLevel { get; set; }
         public string CurrentApproverUserId { get; set; }
         public string CurrentApproverRoleId { get; set; }
-        public int CurrentLevel { get; set; }
+        public int? CurrentLevel { get; set; }
         public string CurrentApproverNoteId { get; set; }
         public string CurrentApproverNoteDescription { get; set; }
         public string CompanyId { get; set; }
         public string VtlId { get; set; }
+        public int AttachmentCount { get; set; }
+        public bool IsDocumentRequired { get; set; }
+        public bool IsRequiredOnlyOneApproval { get; set; }
+        public bool? CurrentUserActionIsPass { get; set; }
+        public bool? PastUserActionIsPass { get; set; }
+        public string SecondApproverRoleId { get; set; }
+        public string VettingQuestionId { get; set; }
+        public string VettingRequestId { get; set; }
+        public string VettingTitleName { get; set; }
+        public string ErrorMessage { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace EvraTo.DataServices.Shared.Contracts.Common
 {
     public class VettingApproverInformationDetails
@@ -5,5 +6,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string Author { get; set; }
         public string VettingType { get; set; }
         public string EvidenceType { get; set; }
+        public List<VettingTitleUserApprovelDetails> ApproverDetails { get; set; }
     }
 }

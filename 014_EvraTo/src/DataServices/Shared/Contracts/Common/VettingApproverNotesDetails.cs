@@ -8,5 +8,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string NoteDescription { get; set; }
         public string UserDisplayName { get; set; }
         public DateTime? NoteCreatedDate { get; set; }
+        public string UserId { get; set; }
+        public bool IsEditVisible { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
     {
         public string AttributeId { get; set; }
         public string AttributeName { get; set; }
+        public string AttributeShortCode { get; set; }
     }
 }

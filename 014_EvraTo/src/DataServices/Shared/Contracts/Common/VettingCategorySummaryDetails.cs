@@ -13,5 +13,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public bool IsStatusActive { get; set; }
         public string CategoryCreatedByUserName { get; set; }
         public DateTime? CategoryCreatedDate { get; set; }
+        public string CategoryId { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
     {
         public bool IsFromVmdm { get; set; }
         public bool IsDefault { get; set; }
+        public string TemplateId { get; set; }
     }
 }

@@ -14,5 +14,13 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public VettingAttributeDetails Status { get; set; }
         public string CreatedBy { get; set; }
         public DateTime? CreatedDate { get; set; }
+        public bool IsSelected { get; set; }
+
+        /// <summary>
+        /// Releases what a derived row holds; the template itself holds plain values.
+        /// </summary>
+        public virtual void Cleanup()
+        {
+        }
     }
 }

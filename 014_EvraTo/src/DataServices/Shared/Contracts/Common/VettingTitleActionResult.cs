@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace EvraTo.DataServices.Shared.Contracts.Common
 {
     public class VettingTitleActionResult
@@ -11,5 +12,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public bool IsForAllFail { get; set; }
         public bool IsActionSuccess { get; set; }
         public string ErrorMessage { get; set; }
+        public List<VettingApproverDetails> CompanyVettingTitleList { get; set; }
     }
 }

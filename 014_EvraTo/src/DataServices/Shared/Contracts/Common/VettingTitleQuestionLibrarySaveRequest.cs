@@ -5,14 +5,14 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
     public class VettingTitleQuestionLibrarySaveRequest
     {
         public string VTL_ID { get; set; }
-        public bool Description { get; set; }
-        public bool Title { get; set; }
+        public string Description { get; set; }
+        public string Title { get; set; }
         public string VettingTye { get; set; }
-        public bool VettingId { get; set; }
+        public string VettingId { get; set; }
         public bool IsApplicableForAmendment { get; set; }
         public bool IsOneTimeCheck { get; set; }
-        public bool Validity_Months { get; set; }
-        public bool Renewal_Days { get; set; }
+        public int Validity_Months { get; set; }
+        public int Renewal_Days { get; set; }
         public string FirstLevelApprovalRoleIdentifier { get; set; }
         public string SecondLevelApprovalRoleIdentifier { get; set; }
         public bool IsB2B { get; set; }

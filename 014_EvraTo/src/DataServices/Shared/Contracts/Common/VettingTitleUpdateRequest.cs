@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 
 namespace EvraTo.DataServices.Shared.Contracts.Common
@@ -10,7 +11,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public int Level { get; set; }
         public string RejectReason { get; set; }
         public string NoteDescription { get; set; }
-        public string VettingTitleIdList { get; set; }
+        public List<string> VettingTitleIdList { get; set; }
         public DateTime? EffectiveRenewalDate { get; set; }
     }
 }

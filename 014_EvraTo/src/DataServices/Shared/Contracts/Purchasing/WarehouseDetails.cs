@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace EvraTo.DataServices.Shared.Contracts.Purchasing
 {
     /// <summary>
@@ -13,7 +14,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public double? Longitude { get; set; }
         public string PostalCode { get; set; }
         public string State { get; set; }
-        public int StatuswiseOrderCount { get; set; }
+        public List<StatuswiseOrderCount> StatuswiseOrderCount { get; set; }
         public string Telephone { get; set; }
         public string Town { get; set; }
         public string WarehouseName { get; set; }

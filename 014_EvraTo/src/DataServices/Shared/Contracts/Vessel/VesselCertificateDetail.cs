@@ -13,6 +13,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Vessel
         public int? Section3 { get; set; }
         public int? ExtendedNumber { get; set; }
         public string CertificateName { get; set; }
+        public bool IsSelected { get; set; }
         public string VesselId { get; set; }
         /// <summary>
         /// Nested certificates of the same shape, so the structure can be any depth.

@@ -4,7 +4,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Vessel
 {
     public class VesselPosition
     {
-        public DateTime DateOfArrival { get; set; }
+        public DateTime? DateOfArrival { get; set; }
         public DateTime DateOfDeparture { get; set; }
         public string FromPort { get; set; }
         public string VesId { get; set; }

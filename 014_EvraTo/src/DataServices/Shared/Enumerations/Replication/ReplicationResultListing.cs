@@ -229,6 +229,25 @@ namespace EvraTo.DataServices.Shared.Enumerations.Replication
         [EnumValueData(Name = "Data Conflict", KeyValue = "91")]
         DataConflict,
         [EnumValueData(Name = "Status Pkg Received Not Delivered", KeyValue = "92")]
-        StatusPkgReceivedNotDelivered
+        StatusPkgReceivedNotDelivered,
+        // The dashboard's other counts; no file gives their ids, so they follow on.
+        [EnumValueData(Name = "Total Vessels", KeyValue = "93")]
+        TotalVessels,
+        [EnumValueData(Name = "Total Fb Vessels", KeyValue = "94")]
+        TotalFbVessels,
+        [EnumValueData(Name = "FB Finishing Login", KeyValue = "95")]
+        FBFinishingLogin,
+        [EnumValueData(Name = "OS In Vessel", KeyValue = "96")]
+        OSInVessel,
+        [EnumValueData(Name = "Shipsure Version In Vessel", KeyValue = "97")]
+        ShipsureVersionInVessel,
+        [EnumValueData(Name = "Uploaded Documents Count", KeyValue = "98")]
+        UploadedDocumentsCount,
+        [EnumValueData(Name = "Un Approved Documents Count", KeyValue = "99")]
+        UnApprovedDocumentsCount,
+        [EnumValueData(Name = "Empty Documents Count", KeyValue = "100")]
+        EmptyDocumentsCount,
+        [EnumValueData(Name = "Hub Offline Last Date", KeyValue = "101")]
+        HubOfflineLastDate
     }
 }

@@ -81,7 +81,14 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         [EnumValueData(Name = "In Progress", KeyValue = "InProgress")]
         InProgress = 29,
         [EnumValueData(Name = "Expired", KeyValue = "Expired")]
-        Expired = 30
+        Expired = 30,
+        // The vessel home page's review statuses; no file gives their codes, so the key is the name.
+        [EnumValueData(Name = "In Review", KeyValue = "InReview")]
+        InReview = 31,
+        [EnumValueData(Name = "Review Completed", KeyValue = "ReviewCompleted")]
+        ReviewCompleted = 32,
+        [EnumValueData(Name = "Under Edit", KeyValue = "UnderEdit")]
+        UnderEdit = 33
 
     }
 }

@@ -83,6 +83,17 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         BreakUp,
 
         [EnumValueData(Name = "Pending First Complete", KeyValue = "PendingFirstComplete")]
-        PendingFirstComplete
+        PendingFirstComplete,
+        // The vessel home page's job statuses; no file gives their keys, so the key is the name.
+        [EnumValueData(Name = "Not Started", KeyValue = "NotStarted")]
+        NotStarted,
+        [EnumValueData(Name = "In Progress Emergency", KeyValue = "InProgressEmergency")]
+        InProgressEmergency,
+        [EnumValueData(Name = "In Progress PMS Due Soon", KeyValue = "InProgressPMSdueSoon")]
+        InProgressPMSdueSoon,
+        [EnumValueData(Name = "Not Applicable", KeyValue = "NotApplicable")]
+        NotApplicable,
+        [EnumValueData(Name = "Postponed", KeyValue = "Postponed")]
+        Postponed
     }
 }

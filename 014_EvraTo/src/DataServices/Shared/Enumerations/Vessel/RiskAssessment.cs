@@ -49,7 +49,14 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         [EnumValueData(Name = "Is View Mode", KeyValue = "IsViewMode")]
         IsViewMode,
         [EnumValueData(Name = "Work Activity", KeyValue = "WorkActivity")]
-        WorkActivity
+        WorkActivity,
+        // The vessel home page's names; no file gives the keys of the two risk levels, so the key is the name.
+        [EnumValueData(Name = "High Risk", KeyValue = "HighRisk")]
+        HighRisk,
+        [EnumValueData(Name = "Medium Risk", KeyValue = "MediumRisk")]
+        MediumRisk,
+        [EnumValueData(Name = "Reduced Risk", KeyValue = "ReducedRisk")]
+        RiskReduced = ReducedRisk
     }
     /// <summary>
     /// Single-letter area codes, P and O.

@@ -17,6 +17,11 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         Current,
 
         [EnumValueData(Name = "Certificates Count", KeyValue = "CertificatesCount")]
-        CertificatesCount
+        CertificatesCount,
+        // The vessel home page's statistics; the key is the name.
+        [EnumValueData(Name = "Due Within 90 Days", KeyValue = "DueWithin90Days")]
+        DueWithin90Days,
+        [EnumValueData(Name = "Within Survey Range", KeyValue = "WithinSurveyRange")]
+        WithinSurveyRange
     }
 }

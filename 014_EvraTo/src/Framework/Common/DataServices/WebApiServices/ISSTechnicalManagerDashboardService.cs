@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager;
-using AttributeLookupDetailResponse = EvraTo.Framework.Common.Model.Marine.Maintainer.Project.AttributeLookupDetailResponse;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {
-    using AttributeLookupDetailResponse = EvraTo.Framework.Common.Model.Marine.Maintainer.Project.AttributeLookupDetailResponse;
     /// <summary>
     /// Dashboard client for the fleet performance API; the base address and token type come from
     /// the TechnicalManagerDashboardApi app settings, so both must be present in the config file.

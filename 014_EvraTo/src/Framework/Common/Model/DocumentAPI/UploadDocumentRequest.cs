@@ -14,7 +14,7 @@ namespace EvraTo.Framework.Common.Model.DocumentAPI
         public string Description { get; set; }
         public string Source { get; set; }
         public string Title { get; set; }
-        public System.IO.Stream DocumentStream { get; set; }
+        public byte[] DocumentStream { get; set; }
         public bool IsSkipUploadOnCloud { get; set; }
         public string RequestSource { get; set; }
     }

@@ -159,6 +159,104 @@ namespace EvraTo.Framework.Common.Model.Marine
 
             [EnumValueDataAttribute(KeyValue = "SC48", Name = "SC48")]
             SC48 = 47,
+
+            // The half-hour slots under the names of the times they start at.
+            [EnumValueDataAttribute(KeyValue = "SC1", Name = "SC1")]
+            _00Hours = SC1,
+            [EnumValueDataAttribute(KeyValue = "SC2", Name = "SC2")]
+            _0030Hours = SC2,
+            [EnumValueDataAttribute(KeyValue = "SC3", Name = "SC3")]
+            _0100Hours = SC3,
+            [EnumValueDataAttribute(KeyValue = "SC4", Name = "SC4")]
+            _0130Hours = SC4,
+            [EnumValueDataAttribute(KeyValue = "SC5", Name = "SC5")]
+            _0200Hours = SC5,
+            [EnumValueDataAttribute(KeyValue = "SC6", Name = "SC6")]
+            _0230Hours = SC6,
+            [EnumValueDataAttribute(KeyValue = "SC7", Name = "SC7")]
+            _0300Hours = SC7,
+            [EnumValueDataAttribute(KeyValue = "SC8", Name = "SC8")]
+            _0330Hours = SC8,
+            [EnumValueDataAttribute(KeyValue = "SC9", Name = "SC9")]
+            _0400Hours = SC9,
+            [EnumValueDataAttribute(KeyValue = "SC10", Name = "SC10")]
+            _0430Hours = SC10,
+            [EnumValueDataAttribute(KeyValue = "SC11", Name = "SC11")]
+            _0500Hours = SC11,
+            [EnumValueDataAttribute(KeyValue = "SC12", Name = "SC12")]
+            _0530Hours = SC12,
+            [EnumValueDataAttribute(KeyValue = "SC13", Name = "SC13")]
+            _0600Hours = SC13,
+            [EnumValueDataAttribute(KeyValue = "SC14", Name = "SC14")]
+            _0630Hours = SC14,
+            [EnumValueDataAttribute(KeyValue = "SC15", Name = "SC15")]
+            _0700Hours = SC15,
+            [EnumValueDataAttribute(KeyValue = "SC16", Name = "SC16")]
+            _0730Hours = SC16,
+            [EnumValueDataAttribute(KeyValue = "SC17", Name = "SC17")]
+            _0800Hours = SC17,
+            [EnumValueDataAttribute(KeyValue = "SC18", Name = "SC18")]
+            _0830Hours = SC18,
+            [EnumValueDataAttribute(KeyValue = "SC19", Name = "SC19")]
+            _0900Hours = SC19,
+            [EnumValueDataAttribute(KeyValue = "SC20", Name = "SC20")]
+            _0930Hours = SC20,
+            [EnumValueDataAttribute(KeyValue = "SC21", Name = "SC21")]
+            _1000Hours = SC21,
+            [EnumValueDataAttribute(KeyValue = "SC22", Name = "SC22")]
+            _1030Hours = SC22,
+            [EnumValueDataAttribute(KeyValue = "SC23", Name = "SC23")]
+            _1100Hours = SC23,
+            [EnumValueDataAttribute(KeyValue = "SC24", Name = "SC24")]
+            _1130Hours = SC24,
+            [EnumValueDataAttribute(KeyValue = "SC25", Name = "SC25")]
+            _1200Hours = SC25,
+            [EnumValueDataAttribute(KeyValue = "SC26", Name = "SC26")]
+            _1230Hours = SC26,
+            [EnumValueDataAttribute(KeyValue = "SC27", Name = "SC27")]
+            _1300Hours = SC27,
+            [EnumValueDataAttribute(KeyValue = "SC28", Name = "SC28")]
+            _1330Hours = SC28,
+            [EnumValueDataAttribute(KeyValue = "SC29", Name = "SC29")]
+            _1400Hours = SC29,
+            [EnumValueDataAttribute(KeyValue = "SC30", Name = "SC30")]
+            _1430Hours = SC30,
+            [EnumValueDataAttribute(KeyValue = "SC31", Name = "SC31")]
+            _1500Hours = SC31,
+            [EnumValueDataAttribute(KeyValue = "SC32", Name = "SC32")]
+            _1530Hours = SC32,
+            [EnumValueDataAttribute(KeyValue = "SC33", Name = "SC33")]
+            _1600Hours = SC33,
+            [EnumValueDataAttribute(KeyValue = "SC34", Name = "SC34")]
+            _1630Hours = SC34,
+            [EnumValueDataAttribute(KeyValue = "SC35", Name = "SC35")]
+            _1700Hours = SC35,
+            [EnumValueDataAttribute(KeyValue = "SC36", Name = "SC36")]
+            _1730Hours = SC36,
+            [EnumValueDataAttribute(KeyValue = "SC37", Name = "SC37")]
+            _1800Hours = SC37,
+            [EnumValueDataAttribute(KeyValue = "SC38", Name = "SC38")]
+            _1830Hours = SC38,
+            [EnumValueDataAttribute(KeyValue = "SC39", Name = "SC39")]
+            _1900Hours = SC39,
+            [EnumValueDataAttribute(KeyValue = "SC40", Name = "SC40")]
+            _1930Hours = SC40,
+            [EnumValueDataAttribute(KeyValue = "SC41", Name = "SC41")]
+            _2000Hours = SC41,
+            [EnumValueDataAttribute(KeyValue = "SC42", Name = "SC42")]
+            _2030Hours = SC42,
+            [EnumValueDataAttribute(KeyValue = "SC43", Name = "SC43")]
+            _2100Hours = SC43,
+            [EnumValueDataAttribute(KeyValue = "SC44", Name = "SC44")]
+            _2130Hours = SC44,
+            [EnumValueDataAttribute(KeyValue = "SC45", Name = "SC45")]
+            _2200Hours = SC45,
+            [EnumValueDataAttribute(KeyValue = "SC46", Name = "SC46")]
+            _2230Hours = SC46,
+            [EnumValueDataAttribute(KeyValue = "SC47", Name = "SC47")]
+            _2300Hours = SC47,
+            [EnumValueDataAttribute(KeyValue = "SC48", Name = "SC48")]
+            _2330Hours = SC48,
         }
         /// <summary>
         /// No attributes here, so these members carry no stored key or display name and the
@@ -252,6 +350,19 @@ namespace EvraTo.Framework.Common.Model.Marine
 
             [EnumValueDataAttribute(Name = "Low-Routine", KeyValue = "MRAA00000155")]
             Low,
+
+            // The port call alerts' priorities; no file gives their keys, so the key is the name.
+            [EnumValueDataAttribute(Name = "Action", KeyValue = "Action")]
+            Action,
+
+            [EnumValueDataAttribute(Name = "Warning", KeyValue = "Warning")]
+            Warning,
+
+            [EnumValueDataAttribute(Name = "Caution", KeyValue = "Caution")]
+            Caution,
+
+            [EnumValueDataAttribute(Name = "Notification", KeyValue = "Notification")]
+            Notification,
         }
 
         /// <summary>

@@ -347,6 +347,10 @@ namespace EvraTo.Framework.Common.Model.SharedAPI
 		public bool EnablePermitWithCOWSections { get; set; }
 		public int EnableDataCorrectionBasedOnNoOfDays { get; set; }
 		public decimal HSBCIndiaDomesticNEFTLimit { get; set; }
+		/// <summary>
+		/// How many days back the approvals list looks by default.
+		/// </summary>
+		public int DefaultApprovalLookBackDays { get; set; }
 	}
 
 	/// <summary>

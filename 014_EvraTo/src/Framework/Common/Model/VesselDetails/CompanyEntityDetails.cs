@@ -7,6 +7,16 @@ namespace EvraTo.Framework.Common.Model.VesselDetails
     /// </summary>
     public class CompanyEntityDetails
     {
+        public string CmpAddr { get; set; }
+        public string CmpTown { get; set; }
+        public string CmpState { get; set; }
+        public string CmpPostCode { get; set; }
+        public string CmpTelephone { get; set; }
+        public string CmpMobile { get; set; }
+        public string CmpFax { get; set; }
+        public string CmpEmail { get; set; }
+        public string CmpWww { get; set; }
+
         public string CmpId { get; set; }
 
         public string CmpName { get; set; }

@@ -22,6 +22,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
         public VesselCertificateFilter Filter { get; set; }
         public CertificatePreviewFilter CertificateFilter { get; set; }
         public string VesselId { get; set; }
+        public string PosId { get; set; }
         public string VesselName { get; set; }
         public string VesselCertificateId { get; set; }
         public string CertificateId { get; set; }
@@ -32,10 +33,10 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
         public CertificateRangeType? CertificateRangeTypes { get; set; }
         public CertificateImpactFilters CertificateImpact { get; set; }
         public bool IsFromVesselDashboard { get; set; }
-        public bool IsMandatory { get; set; }
-        public bool IsAttachmentMissing { get; set; }
-        public bool IsCertificateActive { get; set; }
-        public bool GetDeletedCertificates { get; set; }
+        public bool? IsMandatory { get; set; }
+        public bool? IsAttachmentMissing { get; set; }
+        public bool? IsCertificateActive { get; set; }
+        public bool? GetDeletedCertificates { get; set; }
         public bool? IsAllStatusSelected { get; set; }
         public bool IsFromOrders { get; set; }
         public bool IsFromPortPlanning { get; set; }

@@ -382,6 +382,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "CommonAddPortCallActivityDialogView", navigationContext, parameter1);
         }
 
+        public void NavigateToCommonAddPortCallActivityDialog(INavigationContext navigationContext, CommonViewNavigationParameter parameter)
+        {
+            NavigationService.NavigateDialog(ModuleName, "CommonAddPortCallActivityDialogView", navigationContext, parameter);
+        }
+
         public void NavigateToCommonAttachSupplierNavigationView(INavigationContext navigationContext, object commonNavigationParameter)
         {
             NavigationService.NavigateDialog(ModuleName, "CommonAttachSupplierNavigationView", navigationContext, commonNavigationParameter);
@@ -422,7 +427,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "EntityOrderSearchDialogView", navigationContext);
         }
 
-        public void NavigateToExportToPdfAndExcelView(INavigationContext navigationContext, string details, List<ReportExportTypes> exportTypes, Action<object> exportToPdfAndExcelFormat)
+        public void NavigateToExportToPdfAndExcelView(INavigationContext navigationContext, string details, List<ReportExportTypes> exportTypes, Action<ReportExportTypes> exportToPdfAndExcelFormat)
         {
             var parameters = new Dictionary<string, object>
             {

@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using System;
 using System.Collections.Generic;
 using EvraTo.Contracts.Custom.Common;
@@ -21,7 +22,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
         public string ParentId { get; set; }
         public DateTime? FromDate { get; set; }
         public DateTime? ToDate { get; set; }
-        public string ModuleName { get; set; }
+        public PortPlanningPosponeModules? ModuleName { get; set; }
         public List<string> SelectedIds { get; set; }
         public string VlkIdSource { get; set; }
         public bool IsSingleSelect { get; set; }

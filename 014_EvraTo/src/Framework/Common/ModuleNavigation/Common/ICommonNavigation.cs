@@ -85,6 +85,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
         void NavigateToCIIWithCorrectionDialogView(INavigationContext navigationContext, VoyageListParameter parameter);
         void NavigateToCommonAddMemoDialog(INavigationContext navigationContext, CrewMemoNavParam crewMemoParam);
         void NavigateToCommonAddPortCallActivityDialog(INavigationContext navigationContext, Action<object> parameter1);
+        void NavigateToCommonAddPortCallActivityDialog(INavigationContext navigationContext, CommonViewNavigationParameter parameter);
         void NavigateToCommonAttachSupplierNavigationView(INavigationContext navigationContext, object commonNavigationParameter);
         void NavigateToCommonExportCrewListToFidelioDialog(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void NavigateToCreateVChat(object navigationContext, object pageSourceDetails);
@@ -92,7 +93,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
         void NavigateToDocumentPreviewView(INavigationContext navigationContext, object request);
         void NavigateToDynamicReportListingView(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void NavigateToEntityOrderSearchDialogView(INavigationContext navigationContext);
-        void NavigateToExportToPdfAndExcelView(INavigationContext navigationContext, string details, List<ReportExportTypes> exportTypes, Action<object> exportToPdfAndExcelFormat);
+        void NavigateToExportToPdfAndExcelView(INavigationContext navigationContext, string details, List<ReportExportTypes> exportTypes, Action<ReportExportTypes> exportToPdfAndExcelFormat);
         void NavigateToLinkRankDialogView(INavigationContext navigationContext, object parameters);
         void NavigateToLinkVesselEPermitView(INavigationContext navigationContext, LinkEPermitNavigationParameter parameter);
         void NavigateToMakerDetailsView(INavigationContext navigationContext, string makerId);

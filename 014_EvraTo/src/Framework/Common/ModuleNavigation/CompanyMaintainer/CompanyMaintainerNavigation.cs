@@ -49,6 +49,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.CompanyMaintainer
             NavigationService.NavigateDialog(ModuleName, "TemplateDetailAddEditView", navigationContext, WithRefreshList(parameters, refreshList));
         }
 
+        public void CategoriesAddEditView(INavigationContext navigationContext, Dictionary<string, object> parameters, Action refreshList)
+        {
+            NavigationService.NavigateDialog(ModuleName, "CategoriesAddEditView", navigationContext, WithRefreshList(parameters, refreshList));
+        }
+
         public void AddEditQuestionDialog(INavigationContext navigationContext, Dictionary<string, object> parameters, Action refreshList)
         {
             NavigationService.NavigateDialog(ModuleName, "AddEditQuestionsDialogView", navigationContext, WithRefreshList(parameters, refreshList));

@@ -15,6 +15,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.CompanyMaintainer
         void QuestionLibraryView();
         void CategoriesListStartView(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void TemplateDetailAddEditView(INavigationContext navigationContext, Dictionary<string, object> parameters, Action refreshList);
+        void CategoriesAddEditView(INavigationContext navigationContext, Dictionary<string, object> parameters, Action refreshList);
         void AddEditQuestionDialog(INavigationContext navigationContext, Dictionary<string, object> parameters, Action refreshList);
         void VettingTemplateDialog(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void CompanyMaintainerAddAttachmentDialogView(INavigationContext navigationContext, Dictionary<string, object> parameters);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using EvraTo.Contracts.Custom.HazardousOccurrences;
 
@@ -24,6 +25,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.HazOcs
         public string ReportId { get; set; }
         public string VesselId { get; set; }
         public string VesselName { get; set; }
+        public List<EvraTo.Contracts.Custom.HazardousOccurrences.HazOccTypeDetailResponse> TypeClassificationIds { get; set; }
         public DateTime? StartDate { get; set; }
         public DateTime? EndDate { get; set; }
         public bool HasAccessToMedicalManager { get; set; }

@@ -24,7 +24,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.PlannedMaintenance
         /// workOrderId and isFromVesselDashBoard have no defaults and must always be supplied. Only
         /// locateComponent is optional, and it is false unless set.
         /// </summary>
-        void NavigateWorkBasket(UserMenuItem menuItem, WorkBasketDetailRequest request, string workOrderId, bool isFromVesselDashBoard, bool locateComponent = false);
+        void NavigateWorkBasket(UserMenuItem menuItem, WorkBasketDetailRequest request = null, string workOrderId = null, bool isFromVesselDashBoard = false, bool locateComponent = false);
 
         /// <summary>
         /// The parameters dictionary is untyped, so keys and value types must match what the

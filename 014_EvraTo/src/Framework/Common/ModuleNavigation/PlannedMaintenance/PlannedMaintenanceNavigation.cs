@@ -449,7 +449,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.PlannedMaintenance
         /// locateComponent defaults to false. The key "LocateComponent" is always present, so the
         /// work basket reads an explicit true or false.
         /// </summary>
-        public void NavigateWorkBasket(UserMenuItem menuItem, WorkBasketDetailRequest request, string workOrderId, bool isFromVesselDashBoard, bool locateComponent = false)
+        public void NavigateWorkBasket(UserMenuItem menuItem, WorkBasketDetailRequest request = null, string workOrderId = null, bool isFromVesselDashBoard = false, bool locateComponent = false)
         {
             var parameters = new Dictionary<string, object>
             {

@@ -11,6 +11,18 @@ namespace EvraTo.Framework.Common.ModuleNavigation.SentinelDashboard
         LowestScore,
         [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Highest Score", KeyValue = "HighestScore")]
         HighestScore,
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Fleet Name", KeyValue = "FleetName")]
+        FleetName,
+
+        // The names other screens give the same sorts.
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Lowest Score", KeyValue = "LowestScore")]
+        ASC = LowestScore,
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Highest Score", KeyValue = "HighestScore")]
+        DESC = HighestScore,
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Vessel Name (A-Z)", KeyValue = "AlphabeticalAscending")]
+        AtoZ = AlphabeticalAscending,
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Vessel Name (A-Z)", KeyValue = "AlphabeticalAscending")]
+        Name = AlphabeticalAscending,
 
     }
 }

@@ -37,5 +37,10 @@ namespace EvraTo.Framework.Common.ModuleNavigation.SentinelDashboard
         /// </summary>
         [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "ShipSure Usage", KeyValue = "SNTL10000008")]
         ShipSureUsage,
+        /// <summary>
+        /// The fleet pages' name for the overall dimension.
+        /// </summary>
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Overall", KeyValue = "SNTL10000000")]
+        FleetModuleHealth = Overall,
     }
 }

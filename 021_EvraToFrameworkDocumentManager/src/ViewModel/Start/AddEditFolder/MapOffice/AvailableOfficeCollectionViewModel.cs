@@ -8,12 +8,11 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Messages;
+using static EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.Model.DocumentManager;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager;
-using EvraTo.Framework.Common.Module.ViewModelBase.SharedAPI;
 
 namespace EvraTo.Framework.DocumentManager.ViewModel.Start.AddEditFolder.MapOffice
 {

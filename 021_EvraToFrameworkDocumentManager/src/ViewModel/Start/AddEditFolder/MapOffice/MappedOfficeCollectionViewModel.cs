@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Model.DocumentManager;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager;
-using EvraTo.Framework.Common.Module.ViewModelBase.SharedAPI;
 
 namespace EvraTo.Framework.DocumentManager.ViewModel.Start.AddEditFolder.MapOffice
 {

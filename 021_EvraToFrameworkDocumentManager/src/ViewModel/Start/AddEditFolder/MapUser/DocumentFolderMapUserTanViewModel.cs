@@ -15,8 +15,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager;
 using EvraTo.Framework.Common.ModuleNavigation.DocumentManager;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.DocumentManagerWindowResource;
-using EvraTo.Framework.Resource.LookupResource;
 
 namespace EvraTo.Framework.DocumentManager.ViewModel.Start.AddEditFolder.MapUser
 {

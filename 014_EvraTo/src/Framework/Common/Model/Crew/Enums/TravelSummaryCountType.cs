@@ -14,5 +14,28 @@ namespace EvraTo.Framework.Common.Model.Crew.Enums
         OffSignerAcceptedCount = 5,
         OffSignerAwaitingAcceptanceCount = 6,
         OffSignerMissingTravelCount = 7,
+
+        // The names the planning manager's overview gives the same counts.
+        OnSignerTotal = OnSignerTotalCount,
+        OnSignerAwaitingAccpetance = OnSignerAwaitingAcceptanceCount,
+        OffSignerTotal = OffSignerTotalCount,
+        OffSignerAwaitingAccpetance = OffSignerAwaitingAcceptanceCount,
+
+        // The overview's flight and planned travel counts; no file gives their values, so they
+        // follow on.
+        Scheduled = 8,
+        ReScheduled = 9,
+        UnScheduled = 10,
+        NewFlights = 11,
+        Missing = 12,
+        MissingNewFlights = 13,
+        TotalPlannedTravel = 14,
+        TotalPlannedTravelReimbursable = 15,
+        AcceptedPlannedTravel = 16,
+        AcceptedPlannedTravelReimbursable = 17,
+        AwaitingAcceptancePlannedTravel = 18,
+        AwaitingAcceptancePlannedTravelReimbursable = 19,
+        MissingPlannedTravel = 20,
+        MissingPlannedTravelReimbursable = 21,
     }
 }

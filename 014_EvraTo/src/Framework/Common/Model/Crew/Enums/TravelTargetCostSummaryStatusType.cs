@@ -8,6 +8,13 @@ namespace EvraTo.Framework.Common.Model.Crew.Enums
         OnboardBelowTarget = 1,
         OnboardAboveTarget = 2,
         RelieverBelowTarget = 3,
-        RelieverAboveTarget = 4
+        RelieverAboveTarget = 4,
+
+        // The overview's travel target statuses, in the same odd/even order; no file gives
+        // their values.
+        BelowOrAtTravelTarget = 5,
+        ExceedsTravelTarget = 6,
+        BelowOrAtTravelTargetHumanMedical = 7,
+        ExceedsTravelTargetHumanMedical = 8
     }
 }

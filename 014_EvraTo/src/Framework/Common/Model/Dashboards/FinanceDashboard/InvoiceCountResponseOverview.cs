@@ -6,6 +6,7 @@ namespace EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard
     public class InvoiceCountResponseOverview
     {
         public string CoyID { get; set; }
+        public string CoyName { get; set; }
         public string VesId { get; set; }
         public string VesselName { get; set; }
         public int DisputeInvoiceCount { get; set; }
@@ -32,5 +33,12 @@ namespace EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard
         public int JournalAwaitingApproval { get; set; }
         public int ProformaAuthPendingOrderCount { get; set; }
         public List<DashboardPiechartDetailsViewModel> VesselInvoicePieChartCountSummary { get; set; }
+
+        /// <summary>
+        /// Nothing to release: the tile's numbers are plain values.
+        /// </summary>
+        public void Cleanup()
+        {
+        }
     }
 }

@@ -1,14 +1,25 @@
 using System;
 using System.Collections.Generic;
+using EvraTo.Framework.Common.Services;
+using Microsoft.Practices.ServiceLocation;
+using Newtonsoft.Json;
 
 namespace EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard
 {
     public class InvoiceDetailsOverviewModel
     {
+        private IViewModelService _vmService;
+
+        /// <summary>
+        /// The program's view model service, for the rows that derive from this model.
+        /// </summary>
+        [JsonIgnore]
+        public IViewModelService VMService => _vmService ?? (_vmService = ServiceLocator.Current.GetInstance<IViewModelService>());
+
         public string CoyId { get; set; }
         public string CmpId { get; set; }
         public string SupplierCompanyName { get; set; }
-        public string InhStatus { get; set; }
+        public int? InhStatus { get; set; }
         public string InhId { get; set; }
         public DateTime? InvoiceSupplyDate { get; set; }
         public DateTime? InvoiceDueDate { get; set; }

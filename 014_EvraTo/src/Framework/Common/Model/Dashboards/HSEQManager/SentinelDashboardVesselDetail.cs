@@ -6,6 +6,8 @@ namespace EvraTo.Framework.Common.Model.Dashboards.HSEQManager
     public class SentinelDashboardVesselDetail
     {
         public string VesselId { get; set; }
+        public string FleetId { get; set; }
+        public string FleetName { get; set; }
         public string VesselName { get; set; }
         public string ModelDimensionId { get; set; }
         public string ModelDimensionName { get; set; }

@@ -28,5 +28,21 @@ namespace EvraTo.Framework.Common.Model.Marine.CertificateManager
         public string CertificateType { get; set; }
         public int? CertificateSection1 { get; set; }
         public int? CertificateSection2 { get; set; }
+        public int? CertificateSection3 { get; set; }
+        public string CertificateRangeType { get; set; }
+        public string PosId { get; set; }
+        public DateTime? PosStartDate { get; set; }
+        public DateTime? PosEndDate { get; set; }
+        public string Vessel { get; set; }
+        public string PortName { get; set; }
+        public string CountryCode { get; set; }
+        public bool IsActive { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsMandatoryCertificate { get; set; }
+        public string VesselCertificateLogId { get; set; }
+        public int? MappedOrderCount { get; set; }
+        public DateTime? UpdatedDate { get; set; }
+        public int? CertExtendedNo { get; set; }
+        public bool IsDocumentAvailable { get; set; }
     }
 }

@@ -12,6 +12,20 @@ namespace EvraTo.Framework.Common.Model.Marine.Common
         [EnumValueData(Name = "Carbon Intensity Indicator", KeyValue = "CII")]
         CII,
         [EnumValueData(Name = "Green House Gas", KeyValue = "GHG")]
-        GHG
+        GHG,
+        // The ownership ratings the drill and certificate dashboards filter by; no file gives
+        // their keys, so the key is the name.
+        [EnumValueData(Name = "Own", KeyValue = "Own")]
+        Own,
+        [EnumValueData(Name = "Demise", KeyValue = "Demise")]
+        Demise,
+        [EnumValueData(Name = "Bareboat", KeyValue = "Bareboat")]
+        Bareboat,
+        [EnumValueData(Name = "G1", KeyValue = "G1")]
+        G1,
+        [EnumValueData(Name = "G2", KeyValue = "G2")]
+        G2,
+        [EnumValueData(Name = "G3", KeyValue = "G3")]
+        G3
     }
 }

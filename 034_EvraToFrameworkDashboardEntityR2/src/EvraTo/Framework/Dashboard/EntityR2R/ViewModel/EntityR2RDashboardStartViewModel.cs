@@ -13,10 +13,9 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.Common.Common;
 using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.Model.Dashboards.EntitySeniorManagement;
 using EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard;
+using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
@@ -26,9 +25,6 @@ using EvraTo.Framework.Common.Module.ViewModel.EntityNavigationTree;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.ControllerView;
-using EvraTo.Framework.Common.ViewModel.CostApproval;
-using EvraTo.Framework.Common.ViewModel.InvoicesList;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Ledger.Model;
 using EvraTo.Framework.Dashboard.EntityR2R.Data;
@@ -1061,7 +1057,7 @@ namespace EvraTo.Framework.Dashboard.EntityR2R.ViewModel
 
         private void NavigateToInvoiceComparator()
         {
-            VMService.ModuleNavigationService.Invoicing.NavigateInvoiceComparator();
+            VMService.ModuleNavigationService.Invoicing.NavigateInvoiceComparator(null);
         }
 
         /// <summary>
@@ -1085,7 +1081,7 @@ namespace EvraTo.Framework.Dashboard.EntityR2R.ViewModel
 
         private void NavigateToVesselLedger()
         {
-            VMService.ModuleNavigationService.Ledger.TransactionEntityAccountLedgerNavigation();
+            VMService.ModuleNavigationService.Ledger.TransactionEntityAccountLedgerNavigation(null);
         }
 
         private MenuItem GetVesselCostApprovalAction()
@@ -1105,7 +1101,7 @@ namespace EvraTo.Framework.Dashboard.EntityR2R.ViewModel
 
         private void NavigateToCostApproval()
         {
-            VMService.ModuleNavigationService.Invoicing.InvoicingNavigateEntityInvoiceManagement();
+            VMService.ModuleNavigationService.Invoicing.InvoicingNavigateEntityInvoiceManagement(null);
         }
 
         private MenuItem GetAccountsPayableAction()
@@ -1178,7 +1174,7 @@ namespace EvraTo.Framework.Dashboard.EntityR2R.ViewModel
                                 // subtype is found by matching the tile's description, now in
                                 // SelectedItemHeader, against the period enum descriptions. A
                                 // description with no match makes Enum.Parse throw.
-                                _activitiesRequestParameter.PendingActivityType = IsControllerSelected ? EnumsHelper.GetKeyValue(PeriodEndProcessOverviewModule.Controller) : IsRollAndClearSelected ? EnumsHelper.GetKeyValue(PeriodEndProcessOverviewModule.RollAndClear) : (int?)null;
+                                _activitiesRequestParameter.PendingActivityType = IsControllerSelected ? EnumsHelper.GetKeyValue(PeriodEndProcessOverviewModule.Controller) : IsRollAndClearSelected ? EnumsHelper.GetKeyValue(PeriodEndProcessOverviewModule.RollAndClear) : null;
                                 PeriodEndProcessOverviewPeriod period = (PeriodEndProcessOverviewPeriod)Enum.Parse(typeof(PeriodEndProcessOverviewPeriod), EnumsHelper.GetEnumItemFromDescription(typeof(PeriodEndProcessOverviewPeriod), SelectedItemHeader));
                                 _activitiesRequestParameter.PendingActivitySubType = EnumsHelper.GetKeyValue(period);
                             }

@@ -1,6 +1,6 @@
 using System;
 
-namespace EvraTo.DataServices.Shared.Contracts
+namespace EvraTo.Framework.Common.Model.Marine.DaughterCraft
 {
     public class DaughterCraftCertificatesDashboardDetailsRequest
     {

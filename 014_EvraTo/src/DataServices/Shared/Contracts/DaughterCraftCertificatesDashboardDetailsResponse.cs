@@ -1,6 +1,0 @@
-namespace EvraTo.DataServices.Shared.Contracts
-{
-    public class DaughterCraftCertificatesDashboardDetailsResponse
-    {
-    }
-}

@@ -1,0 +1,31 @@
+using System;
+using EvraTo.Framework.Common.Module.Patterns.Tabs;
+
+namespace EvraTo.Framework.Common.Module.ViewModel.Forms
+{
+    /// <summary>
+    /// The forms tab of a detail screen: holds the record (its id and the table it belongs to)
+    /// that the generated forms are attached to, as the detail screen sets it when a record is
+    /// shown.
+    /// </summary>
+    public class FormsContainerViewModel : TabItemViewModel
+    {
+        #region Properties
+
+        public string ParentId { get; private set; }
+
+        public Enum ParentTable { get; private set; }
+
+        #endregion
+
+        #region Methods
+
+        public void SetParent(string parentId, Enum parentTable)
+        {
+            ParentId = parentId;
+            ParentTable = parentTable;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.Framework.Common.Messaging;
+using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Compliance.PassFailActionDialog;
+using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
+using EvraTo.Tests.FrameworkCommon;
+using GalaSoft.MvvmLight.Messaging;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace EvraTo.Tests.CompanyMaintainer
+{
+    /// <summary>
+    /// Passing vetting questions during company validation: the dialog asks whether the request's
+    /// status will change, sends the titles with the approver's note, and hands the result to the
+    /// compliance list; a failed call is reported instead.
+    /// </summary>
+    [Collection(FrameworkCommonCollection.Name)]
+    public class CompanyValidationTests
+    {
+        private const string PassPath = "/api/CompanyMaintainer/PassFailVettingTitle/";
+        private const string StatusPath = "/api/CompanyMaintainer/CheckVettingStatusUpdateToSignOff/";
+
+        private static async Task<ApproverPassDialogViewModel> OpenPassDialog(Action closed)
+        {
+            var dialog = new ApproverPassDialogViewModel();
+            dialog.Closed += (s, e) => closed();
+            dialog.NavigateTo(new NavigationInfo(CompanyMaintainerTestHost.DialogContext(), true), new Dictionary<string, object>
+            {
+                { "VettingPassFailRequest", new List<VettingTitleUpdateRequest> { new VettingTitleUpdateRequest { VettingRequestId = "VR1", VettingTitleId = "T1", IsVettingTitlePass = true } } },
+                { "IsForFailPassAll", false },
+            });
+            Assert.True(await CompanyMaintainerTestHost.Until(() => dialog.IsDataLoaded));
+            return dialog;
+        }
+
+        [Fact]
+        public async Task PassingAQuestion_SendsTheNote_AndHandsTheResultToTheList()
+        {
+            using (var api = new LocalApi(r =>
+                r.Path == StatusPath ? Tuple.Create(200, "true")
+                : r.Path == PassPath ? Tuple.Create(200, "{\"IsActionSuccess\":true}")
+                : Tuple.Create(404, "")))
+            {
+                CompanyMaintainerTestHost.Program();
+                PassActionParameter handed = null;
+                var listener = new object();
+                Messenger.Default.Register<EntityChangedMessage<PassActionParameter>>(listener, m => handed = m.Entity);
+                try
+                {
+                    var closed = false;
+                    var dialog = await OpenPassDialog(() => closed = true);
+                    Assert.True(await CompanyMaintainerTestHost.Until(() => dialog.IsRequestStatusGoingToChange));
+                    Assert.Equal("You are about to pass the vetting question. Click on Save to continue.", dialog.LabelText);
+
+                    dialog.Note = "Certificate checked";
+                    dialog.SaveCommand.Execute(null);
+
+                    Assert.True(await CompanyMaintainerTestHost.Until(() => closed && handed != null));
+                    var sent = (JObject)JArray.Parse(api.Requests.Single(r => r.Path == PassPath).Body).Single();
+                    Assert.Equal("T1", (string)sent["VettingTitleId"]);
+                    Assert.Equal("Certificate checked", (string)sent["NoteDescription"]);
+                    Assert.True(handed.ActionResult.IsActionSuccess);
+                    Assert.True(handed.ActionResult.IsRequestStatusGoingToChange);
+                    Assert.Equal(new[] { "T1" }, handed.SelectedTitleIds);
+                }
+                finally
+                {
+                    Messenger.Default.Unregister(listener);
+                }
+            }
+        }
+
+        [Fact]
+        public async Task AFailedPass_IsReported()
+        {
+            using (var api = new LocalApi(r => r.Path == PassPath ? Tuple.Create(500, "{\"Message\":\"Server error\"}") : Tuple.Create(200, "false")))
+            {
+                var program = CompanyMaintainerTestHost.Program();
+                var closed = false;
+                var dialog = await OpenPassDialog(() => closed = true);
+
+                dialog.SaveCommand.Execute(null);
+
+                Assert.True(await CompanyMaintainerTestHost.Until(() => closed));
+                program.Dialogs.Verify(d => d.AlertOnUI(MessageType.Fail, "Unable to pass title."));
+            }
+        }
+    }
+}

@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using EvraTo.Framework.Common.Model.DocumentAPI;
+using EvraTo.Framework.Common.Model.SharedAPI;
+using EvraTo.Framework.Common.ModuleNavigation.DocumentManager;
+using EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager;
+using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Common.ViewModel.Menu;
+using EvraTo.Framework.DocumentManager.ViewModel.Start.AddEditFolder.MapUser;
+using EvraTo.Framework.DocumentManager.ViewModel.Start.Overview;
+using EvraTo.Tests.FrameworkCommon;
+using Xunit;
+
+namespace EvraTo.Tests.DocumentManager
+{
+    /// <summary>
+    /// The document library's overview: its side filter offers the file types the library
+    /// allows, a folder's user mapping keeps the folder's owner fixed, and a vessel's unread
+    /// files report lists what the server returns for that vessel.
+    /// </summary>
+    [Collection(FrameworkCommonCollection.Name)]
+    public class DocumentLibraryTests
+    {
+        [Fact]
+        public void TheSideFilter_OffersEveryAllowedFileType_AllTicked_AndFiltersOnTheirExtensions()
+        {
+            new ProgramServices(ProgramServices.Jwt("jwt-1"));
+            var filter = new DocumentOverViewSideFilterViewModel(NavigationContext.DesignContext(), new List<CloudEntityExtensionDetail>
+            {
+                new CloudEntityExtensionDetail { DetExtension = ".pdf", DetName = "PDF" },
+                new CloudEntityExtensionDetail { DetExtension = ".docx", DetName = "Word" }
+            });
+
+            Assert.Same(filter.DocumentTypesList, filter.Filters.Single());
+            Assert.Equal(new[] { "PDF (.pdf)", "Word (.docx)" }, filter.DocumentTypesList.Items.Select(i => i.Label));
+            Assert.All(filter.DocumentTypesList.Items, i => Assert.True(i.IsChecked));
+            Assert.Equal(new[] { ".pdf", ".docx" }, filter.GetFilterDocumentTypeList());
+        }
+
+        [Fact]
+        public void WithNoAllowedFileTypes_TheSideFilterHasNoTypeFilter()
+        {
+            new ProgramServices(ProgramServices.Jwt("jwt-1"));
+            var filter = new DocumentOverViewSideFilterViewModel(NavigationContext.DesignContext(), null);
+
+            Assert.Null(filter.DocumentTypesList);
+            Assert.Null(filter.GetFilterDocumentTypeList());
+        }
+
+        [Fact]
+        public void AFoldersOwner_CannotBeUnmapped_UntilTheOwnershipIsRemoved()
+        {
+            new ProgramServices(ProgramServices.Jwt("jwt-1"));
+            var context = NavigationContext.DesignContext();
+            var owner = new ScrollableUserDetailsResponseViewModel(new UserDetailsResponseViewModel(new UserDetailsResponse { Identifier = "USR1", OwnerId = "USR1" }, context), context);
+            var member = new ScrollableUserDetailsResponseViewModel(new UserDetailsResponseViewModel(new UserDetailsResponse { Identifier = "USR2" }, context), context);
+
+            Assert.False(owner.IsEnabled);
+            Assert.True(member.IsEnabled);
+
+            owner.RemoveOwnerId();
+            Assert.True(owner.IsEnabled);
+            Assert.False(owner.Entity.IsOwner);
+        }
+
+        [Fact]
+        public async Task AVesselsUnreadFilesReport_ListsTheFilesTheServerReturnsForThatVessel()
+        {
+            const string path = "/api/V2/DocumentManager/GetUnreadFilesForVessel";
+            using (var api = new LocalApi(r => r.Path == path
+                ? Tuple.Create(200, "[{\"DmfId\":\"DMF1\",\"FileName\":\"Bridge manual.pdf\",\"FolderName\":\"Manuals\"}]")
+                : Tuple.Create(404, "")))
+            {
+                new ProgramServices(ProgramServices.Jwt("jwt-1"));
+                var report = new UnreadFilesReportVesselViewModel();
+
+                await report.RefreshAsync(new DocumentManagerParameter { VesselId = "VES1", VesselName = "Alpha" });
+
+                Assert.Contains("\"VesselId\":\"VES1\"", api.Requests.Single(r => r.Path == path).Body);
+                Assert.Equal("Alpha", report.VesselName);
+                Assert.Equal("Bridge manual.pdf", report.UnreadFiles.Single().FileName);
+
+                var none = new UnreadFilesReportVesselViewModel();
+                await none.RefreshAsync(new DocumentManagerParameter());
+                Assert.Null(none.UnreadFiles);
+                Assert.Single(api.Requests);
+            }
+        }
+    }
+}
