@@ -296,18 +296,13 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
         }
 
         /// <summary>
-        /// A tab whose header shows its icon and its valid/invalid status as asked.
+        /// The form callers use with named arguments; the header's icon and status indicator are
+        /// the tab view's to show.
         /// </summary>
         protected TabItemViewModel(INavigationContext navigationContext, string TabName, bool showIcon, bool showTabStatusIndicator, bool isSelected = false)
             : base(navigationContext, TabName, false, isSelected)
         {
-            ShowIcon = showIcon;
-            ShowTabStatusIndicator = showTabStatusIndicator;
         }
-
-        public bool ShowIcon { get; private set; }
-
-        public bool ShowTabStatusIndicator { get; private set; }
 
         public new T Parameter
         {

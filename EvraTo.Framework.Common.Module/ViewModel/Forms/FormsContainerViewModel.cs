@@ -10,11 +10,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Forms
     /// </summary>
     public class FormsContainerViewModel : TabItemViewModel
     {
-        #region Properties
+        #region Fields
 
-        public string ParentId { get; private set; }
-
-        public Enum ParentTable { get; private set; }
+        private string _parentId;
+        private Enum _parentTable;
 
         #endregion
 
@@ -22,8 +21,8 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Forms
 
         public void SetParent(string parentId, Enum parentTable)
         {
-            ParentId = parentId;
-            ParentTable = parentTable;
+            _parentId = parentId;
+            _parentTable = parentTable;
         }
 
         #endregion

@@ -195,7 +195,7 @@ namespace EvraTo.Tests.OfficeInspection
 
                 search.Execute(null);
 
-                Assert.True(await OfficeInspectionTestHost.Until(() => Read<object>(import, "NewInspections") != null));
+                Assert.True(await OfficeInspectionTestHost.Until(() => Read<object>(import, "SelectedNewInspection") != null));
                 Assert.Equal("SIRE1", Read<EvraTo.Contracts.Custom.Vessel.SireInspectionDetails>(import, "SelectedNewInspection").SireId);
                 Assert.Contains("\"StartDate\"", api.Requests.First(r => r.Path == "/api/v1/VesselAPI/RetrieveSireInspections").Body);
 
