@@ -79,7 +79,6 @@ using EvraTo.Framework.MarineMaintenance.View.Start.EPermitMaintainer.TemplatePe
 using EvraTo.Framework.MarineMaintenance.View.Start.EPermitMaintainer.VersionPermit;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.AlertMaintainer;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.CertificateMaintainer;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.OfficeCertificateMaintainer;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.GenericRiskAssessment;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.GenericRiskAssessment.Hazards;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.GeneratedFormsMaintainer;
@@ -142,7 +141,6 @@ using EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeLibra
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeLibrary.AddMOCLDailog;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeLibrary.AddMOCLDailog.Checklist;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeLibrary.MapRA;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeLibrary.MOCLFCM;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.ProjectList;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.OilBrandMaintainer;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.JSALibrary;

@@ -35,6 +35,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="AccountCompanyDetail.CmpAlternateCode"/>
+        /// </summary>
+        public string CmpAlternateCode
+        {
+            get { return Entity?.CmpAlternateCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CmpAlternateCode, value))
+                {
+                    Entity.CmpAlternateCode = value;
+                    RaisePropertyChanged(() => CmpAlternateCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -216,6 +216,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="AccountVessaccompDetails.VccMgmtStart"/>
+        /// </summary>
+        public DateTime? VccMgmtStart
+        {
+            get { return Entity != null ? Entity.VccMgmtStart : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VccMgmtStart, value))
+                {
+                    Entity.VccMgmtStart = value;
+                    RaisePropertyChanged(() => VccMgmtStart);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

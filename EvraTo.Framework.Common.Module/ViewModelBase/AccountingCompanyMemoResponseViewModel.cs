@@ -24,6 +24,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="AccountingCompanyMemoResponse.MemoId"/>
+        /// </summary>
+        public string MemoId
+        {
+            get { return Entity != null ? Entity.MemoId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MemoId, value))
+                {
+                    Entity.MemoId = value;
+                    RaisePropertyChanged(() => MemoId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

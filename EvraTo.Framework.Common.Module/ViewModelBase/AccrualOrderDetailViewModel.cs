@@ -14,6 +14,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public AccrualOrderDetailViewModel()
+        {
+        }
+
         public AccrualOrderDetailViewModel(AccrualOrderDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

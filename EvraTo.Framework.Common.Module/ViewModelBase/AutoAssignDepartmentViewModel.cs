@@ -118,6 +118,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="AutoAssignDepartment.HaoId"/>
+        /// </summary>
+        public string HaoId
+        {
+            get { return Entity != null ? Entity.HaoId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HaoId, value))
+                {
+                    Entity.HaoId = value;
+                    RaisePropertyChanged(() => HaoId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AutoAssignDepartment.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

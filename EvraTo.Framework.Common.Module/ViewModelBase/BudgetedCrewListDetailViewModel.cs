@@ -578,6 +578,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.RnkSequenceNumber"/>
+        /// </summary>
+        public int RnkSequenceNumber
+        {
+            get { return Entity != null ? Entity.RnkSequenceNumber : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RnkSequenceNumber, value))
+                {
+                    Entity.RnkSequenceNumber = value;
+                    RaisePropertyChanged(() => RnkSequenceNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

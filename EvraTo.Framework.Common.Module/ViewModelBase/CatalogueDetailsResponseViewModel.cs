@@ -189,6 +189,91 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CatalogueDetailsResponse.CatId"/>
+        /// </summary>
+        public string CatId
+        {
+            get { return Entity != null ? Entity.CatId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatId, value))
+                {
+                    Entity.CatId = value;
+                    RaisePropertyChanged(() => CatId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueDetailsResponse.EttId"/>
+        /// </summary>
+        public string EttId
+        {
+            get { return Entity != null ? Entity.EttId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EttId, value))
+                {
+                    Entity.EttId = value;
+                    RaisePropertyChanged(() => EttId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueDetailsResponse.InternalReferenceNumber"/>
+        /// </summary>
+        public string InternalReferenceNumber
+        {
+            get { return Entity != null ? Entity.InternalReferenceNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InternalReferenceNumber, value))
+                {
+                    Entity.InternalReferenceNumber = value;
+                    RaisePropertyChanged(() => InternalReferenceNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueDetailsResponse.PlateSheetNumber"/>
+        /// </summary>
+        public string PlateSheetNumber
+        {
+            get { return Entity != null ? Entity.PlateSheetNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlateSheetNumber, value))
+                {
+                    Entity.PlateSheetNumber = value;
+                    RaisePropertyChanged(() => PlateSheetNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueDetailsResponse.UnitCost"/>
+        /// </summary>
+        public string UnitCost
+        {
+            get { return Entity != null ? Entity.UnitCost : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UnitCost, value))
+                {
+                    Entity.UnitCost = value;
+                    RaisePropertyChanged(() => UnitCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -50,6 +50,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         /// <summary>
+        /// The document's file name (<see cref="CloudDocumentSearchResponse.DocumentFilename"/>).
+        /// </summary>
+        public string FileName
+        {
+            get { return Entity?.DocumentFilename; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocumentFilename, value))
+                {
+                    Entity.DocumentFilename = value;
+                    RaisePropertyChanged(() => FileName);
+                }
+            }
+        }
+
+        /// <summary>
         /// <see cref="CloudDocumentSearchResponse.CloudDocumentIdentifier"/>
         /// </summary>
         public string CloudDocumentIdentifier

@@ -167,6 +167,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsSelectionEnable, ref _isSelectionEnable, value); }
         }
 
+        /// <summary>
+        /// <see cref="CompanySearchResponse.SupplierType"/>
+        /// </summary>
+        public string SupplierType
+        {
+            get { return Entity != null ? Entity.SupplierType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierType, value))
+                {
+                    Entity.SupplierType = value;
+                    RaisePropertyChanged(() => SupplierType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
 
         #region Hooks

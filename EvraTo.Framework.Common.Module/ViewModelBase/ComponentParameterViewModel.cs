@@ -67,6 +67,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="ComponentParameter.ComponentParameterDatatype"/>
+        /// </summary>
+        public ComponentParameterDataType? ComponentParameterDatatype
+        {
+            get { return Entity != null ? Entity.ComponentParameterDatatype : default(ComponentParameterDataType?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentParameterDatatype, value))
+                {
+                    Entity.ComponentParameterDatatype = value;
+                    RaisePropertyChanged(() => ComponentParameterDatatype);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ComponentParameter.IsMandatory"/>
+        /// </summary>
+        public bool IsMandatory
+        {
+            get { return Entity != null ? Entity.IsMandatory : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsMandatory, value))
+                {
+                    Entity.IsMandatory = value;
+                    RaisePropertyChanged(() => IsMandatory);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ComponentParameter.ParameterValue"/>
+        /// </summary>
+        public string ParameterValue
+        {
+            get { return Entity != null ? Entity.ParameterValue : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParameterValue, value))
+                {
+                    Entity.ParameterValue = value;
+                    RaisePropertyChanged(() => ParameterValue);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

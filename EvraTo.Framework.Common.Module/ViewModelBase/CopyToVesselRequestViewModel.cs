@@ -3,6 +3,7 @@ using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -16,11 +17,44 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public CopyToVesselRequestViewModel(CopyToVesselRequest entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(IsSelected))
+                {
+                    SelectionChanged?.Invoke();
+                }
+            };
         }
 
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// Raised when the vessel is ticked or unticked.
+        /// </summary>
+        public Action SelectionChanged { get; set; }
+
+        /// <summary>
+        /// The components of the vessel that the copied item is mapped to.
+        /// </summary>
+        public List<SearchJobMapComponentResponseViewModel> MappedComponents { get; set; }
+
+        /// <summary>
+        /// Whether the components are copied to the vessel too.
+        /// </summary>
+        public bool CopyComponentsToVessel { get; set; }
+
+        private int _mappedComponentsCount;
+
+        /// <summary>
+        /// The number of components mapped to the vessel.
+        /// </summary>
+        public int MappedComponentsCount
+        {
+            get { return _mappedComponentsCount; }
+            set { Set(() => MappedComponentsCount, ref _mappedComponentsCount, value); }
+        }
 
         /// <summary>
         /// <see cref="CopyToVesselRequest.VesselId"/>
@@ -174,6 +208,88 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CopyToVesselRequest.ComponentId"/>
+        /// </summary>
+        public string ComponentId
+        {
+            get { return Entity != null ? Entity.ComponentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentId, value))
+                {
+                    Entity.ComponentId = value;
+                    RaisePropertyChanged(() => ComponentId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopyToVesselRequest.ParentPtrId"/>
+        /// </summary>
+        public string ParentPtrId
+        {
+            get { return Entity != null ? Entity.ParentPtrId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentPtrId, value))
+                {
+                    Entity.ParentPtrId = value;
+                    RaisePropertyChanged(() => ParentPtrId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopyToVesselRequest.PgrId"/>
+        /// </summary>
+        public string PgrId
+        {
+            get { return Entity != null ? Entity.PgrId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PgrId, value))
+                {
+                    Entity.PgrId = value;
+                    RaisePropertyChanged(() => PgrId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Adds the components not yet mapped to the vessel.
+        /// </summary>
+        public void MapComponents(List<SearchJobMapComponentResponseViewModel> components)
+        {
+            MappedComponents = MappedComponents ?? new List<SearchJobMapComponentResponseViewModel>();
+            MappedComponents.AddRange((components ?? new List<SearchJobMapComponentResponseViewModel>()).Where(c => !MappedComponents.Any(m => m.ComponentId == c.ComponentId)));
+            MappedComponentsCount = MappedComponents.Count;
+        }
+
+        /// <summary>
+        /// Unmaps every component of the vessel.
+        /// </summary>
+        public void RemoveAllMappedComponents()
+        {
+            MappedComponents?.Clear();
+            MappedComponentsCount = 0;
+        }
+
+        /// <summary>
+        /// The ids of the mapped components.
+        /// </summary>
+        public List<string> GetMappedComponentIds()
+        {
+            return MappedComponents?.Select(c => c.ComponentId).ToList() ?? new List<string>();
+        }
+
         #endregion
     }
 }

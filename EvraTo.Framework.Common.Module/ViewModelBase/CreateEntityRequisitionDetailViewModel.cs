@@ -69,6 +69,90 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CreateEntityRequisitionDetail.AccId"/>
+        /// </summary>
+        public string AccId
+        {
+            get { return Entity != null ? Entity.AccId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccId, value))
+                {
+                    Entity.AccId = value;
+                    RaisePropertyChanged(() => AccId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateEntityRequisitionDetail.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity != null ? Entity.AccountingCompanyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateEntityRequisitionDetail.OrderLines"/>
+        /// </summary>
+        public List<EntityRequisitionOrderLineDetail> OrderLines
+        {
+            get { return Entity != null ? Entity.OrderLines : default(List<EntityRequisitionOrderLineDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderLines, value))
+                {
+                    Entity.OrderLines = value;
+                    RaisePropertyChanged(() => OrderLines);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateEntityRequisitionDetail.OrderNotes"/>
+        /// </summary>
+        public string OrderNotes
+        {
+            get { return Entity != null ? Entity.OrderNotes : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNotes, value))
+                {
+                    Entity.OrderNotes = value;
+                    RaisePropertyChanged(() => OrderNotes);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateEntityRequisitionDetail.PatIdOrderType"/>
+        /// </summary>
+        public string PatIdOrderType
+        {
+            get { return Entity != null ? Entity.PatIdOrderType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PatIdOrderType, value))
+                {
+                    Entity.PatIdOrderType = value;
+                    RaisePropertyChanged(() => PatIdOrderType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -352,6 +352,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewAddressDetails.CntId"/>
+        /// </summary>
+        public string CntId
+        {
+            get { return Entity != null ? Entity.CntId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CntId, value))
+                {
+                    Entity.CntId = value;
+                    RaisePropertyChanged(() => CntId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.CountrySubDivisionISOCode"/>
+        /// </summary>
+        public CountrySubDivisionISOCodeDetails CountrySubDivisionISOCode
+        {
+            get { return Entity != null ? Entity.CountrySubDivisionISOCode : default(CountrySubDivisionISOCodeDetails); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CountrySubDivisionISOCode, value))
+                {
+                    Entity.CountrySubDivisionISOCode = value;
+                    RaisePropertyChanged(() => CountrySubDivisionISOCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.SdcId"/>
+        /// </summary>
+        public string SdcId
+        {
+            get { return Entity != null ? Entity.SdcId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SdcId, value))
+                {
+                    Entity.SdcId = value;
+                    RaisePropertyChanged(() => SdcId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

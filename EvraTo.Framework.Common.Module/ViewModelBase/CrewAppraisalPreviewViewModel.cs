@@ -152,6 +152,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CrewAppraisalPreview.AppraisalType"/>
+        /// </summary>
+        public string AppraisalType
+        {
+            get { return Entity != null ? Entity.AppraisalType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AppraisalType, value))
+                {
+                    Entity.AppraisalType = value;
+                    RaisePropertyChanged(() => AppraisalType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAppraisalPreview.AppraiserStatusId"/>
+        /// </summary>
+        public int? AppraiserStatusId
+        {
+            get { return Entity != null ? Entity.AppraiserStatusId : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AppraiserStatusId, value))
+                {
+                    Entity.AppraiserStatusId = value;
+                    RaisePropertyChanged(() => AppraiserStatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -1015,6 +1015,73 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewContractDetails.ConditionOfServiceType"/>
+        /// </summary>
+        public string ConditionOfServiceType
+        {
+            get { return Entity != null ? Entity.ConditionOfServiceType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ConditionOfServiceType, value))
+                {
+                    Entity.ConditionOfServiceType = value;
+                    RaisePropertyChanged(() => ConditionOfServiceType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.Currency"/>
+        /// </summary>
+        public string Currency
+        {
+            get { return Entity != null ? Entity.Currency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Currency, value))
+                {
+                    Entity.Currency = value;
+                    RaisePropertyChanged(() => Currency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.RankDescription"/>
+        /// </summary>
+        public string RankDescription
+        {
+            get { return Entity != null ? Entity.RankDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankDescription, value))
+                {
+                    Entity.RankDescription = value;
+                    RaisePropertyChanged(() => RankDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.SigningCompany"/>
+        /// </summary>
+        public string SigningCompany
+        {
+            get { return Entity != null ? Entity.SigningCompany : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SigningCompany, value))
+                {
+                    Entity.SigningCompany = value;
+                    RaisePropertyChanged(() => SigningCompany);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -72,6 +72,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewDebriefingPreview.ContactedOn"/>
+        /// </summary>
+        public DateTime? ContactedOn
+        {
+            get { return Entity != null ? Entity.ContactedOn : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContactedOn, value))
+                {
+                    Entity.ContactedOn = value;
+                    RaisePropertyChanged(() => ContactedOn);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDebriefingPreview.SetId"/>
+        /// </summary>
+        public string SetId
+        {
+            get { return Entity != null ? Entity.SetId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetId, value))
+                {
+                    Entity.SetId = value;
+                    RaisePropertyChanged(() => SetId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

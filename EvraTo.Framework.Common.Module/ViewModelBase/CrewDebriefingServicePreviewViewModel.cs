@@ -54,6 +54,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CrewDebriefingServicePreview.SetId"/>
+        /// </summary>
+        public string SetId
+        {
+            get { return Entity != null ? Entity.SetId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetId, value))
+                {
+                    Entity.SetId = value;
+                    RaisePropertyChanged(() => SetId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -242,6 +242,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.IsCurrentActive"/>
+        /// </summary>
+        public bool? IsCurrentActive
+        {
+            get { return Entity != null ? Entity.IsCurrentActive : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCurrentActive, value))
+                {
+                    Entity.IsCurrentActive = value;
+                    RaisePropertyChanged(() => IsCurrentActive);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

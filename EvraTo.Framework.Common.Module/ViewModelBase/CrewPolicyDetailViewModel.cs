@@ -128,6 +128,108 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CrewPolicyDetail.IsLatestPolicy"/>
+        /// </summary>
+        public bool IsLatestPolicy
+        {
+            get { return Entity != null ? Entity.IsLatestPolicy : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsLatestPolicy, value))
+                {
+                    Entity.IsLatestPolicy = value;
+                    RaisePropertyChanged(() => IsLatestPolicy);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPolicyDetail.PolicyAccessCode"/>
+        /// </summary>
+        public string PolicyAccessCode
+        {
+            get { return Entity != null ? Entity.PolicyAccessCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PolicyAccessCode, value))
+                {
+                    Entity.PolicyAccessCode = value;
+                    RaisePropertyChanged(() => PolicyAccessCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPolicyDetail.PolicyAssignmentDueDate"/>
+        /// </summary>
+        public DateTime? PolicyAssignmentDueDate
+        {
+            get { return Entity != null ? Entity.PolicyAssignmentDueDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PolicyAssignmentDueDate, value))
+                {
+                    Entity.PolicyAssignmentDueDate = value;
+                    RaisePropertyChanged(() => PolicyAssignmentDueDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPolicyDetail.PolicyHeaderId"/>
+        /// </summary>
+        public string PolicyHeaderId
+        {
+            get { return Entity != null ? Entity.PolicyHeaderId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PolicyHeaderId, value))
+                {
+                    Entity.PolicyHeaderId = value;
+                    RaisePropertyChanged(() => PolicyHeaderId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPolicyDetail.PolicyStatusId"/>
+        /// </summary>
+        public string PolicyStatusId
+        {
+            get { return Entity != null ? Entity.PolicyStatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PolicyStatusId, value))
+                {
+                    Entity.PolicyStatusId = value;
+                    RaisePropertyChanged(() => PolicyStatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPolicyDetail.ServiceId"/>
+        /// </summary>
+        public string ServiceId
+        {
+            get { return Entity != null ? Entity.ServiceId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceId, value))
+                {
+                    Entity.ServiceId = value;
+                    RaisePropertyChanged(() => ServiceId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -161,6 +161,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewScannedDocDetails.Type"/>
+        /// </summary>
+        public string Type
+        {
+            get { return Entity != null ? Entity.Type : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Type, value))
+                {
+                    Entity.Type = value;
+                    RaisePropertyChanged(() => Type);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

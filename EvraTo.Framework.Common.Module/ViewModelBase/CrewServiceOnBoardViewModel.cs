@@ -72,6 +72,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewServiceOnBoard.CrewServiceId"/>
+        /// </summary>
+        public string CrewServiceId
+        {
+            get { return Entity != null ? Entity.CrewServiceId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewServiceId, value))
+                {
+                    Entity.CrewServiceId = value;
+                    RaisePropertyChanged(() => CrewServiceId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceOnBoard.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -19,6 +19,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         private CrewBioDataSubTab? _subTabToBeSelected;
         private string _selectedRecordId;
         private SpecialisedObservableCollection<CrewTraingBookingDetails> _trainingBookingList;
+        private DateTime? _joiningDate;
 
         #endregion
 
@@ -195,6 +196,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _trainingBookingList; }
             set { Set(() => TrainingBookingList, ref _trainingBookingList, value); }
+        }
+
+        /// <summary>
+        /// The date the crew member is planned to join.
+        /// </summary>
+        public DateTime? JoiningDate
+        {
+            get { return _joiningDate; }
+            set { Set(() => JoiningDate, ref _joiningDate, value); }
         }
 
         /// <summary>

@@ -61,6 +61,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="DrillCampaignVesselTrackerResponse.TrackerStatusId"/>
+        /// </summary>
+        public string? TrackerStatusId
+        {
+            get { return Entity != null ? Entity.TrackerStatusId : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TrackerStatusId, value))
+                {
+                    Entity.TrackerStatusId = value;
+                    RaisePropertyChanged(() => TrackerStatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

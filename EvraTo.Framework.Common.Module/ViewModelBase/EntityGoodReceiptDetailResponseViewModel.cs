@@ -220,6 +220,175 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.DiscountPercent"/>
+        /// </summary>
+        public decimal? DiscountPercent
+        {
+            get { return Entity != null ? Entity.DiscountPercent : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DiscountPercent, value))
+                {
+                    Entity.DiscountPercent = value;
+                    RaisePropertyChanged(() => DiscountPercent);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.EpiId"/>
+        /// </summary>
+        public string EpiId
+        {
+            get { return Entity != null ? Entity.EpiId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EpiId, value))
+                {
+                    Entity.EpiId = value;
+                    RaisePropertyChanged(() => EpiId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.OrderLineId"/>
+        /// </summary>
+        public string OrderLineId
+        {
+            get { return Entity != null ? Entity.OrderLineId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderLineId, value))
+                {
+                    Entity.OrderLineId = value;
+                    RaisePropertyChanged(() => OrderLineId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.OrderLineNumber"/>
+        /// </summary>
+        public int OrderLineNumber
+        {
+            get { return Entity != null ? Entity.OrderLineNumber : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderLineNumber, value))
+                {
+                    Entity.OrderLineNumber = value;
+                    RaisePropertyChanged(() => OrderLineNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.PartName"/>
+        /// </summary>
+        public string PartName
+        {
+            get { return Entity != null ? Entity.PartName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartName, value))
+                {
+                    Entity.PartName = value;
+                    RaisePropertyChanged(() => PartName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.PartsUsedQuantity"/>
+        /// </summary>
+        public int PartsUsedQuantity
+        {
+            get { return Entity != null ? Entity.PartsUsedQuantity : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartsUsedQuantity, value))
+                {
+                    Entity.PartsUsedQuantity = value;
+                    RaisePropertyChanged(() => PartsUsedQuantity);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.PreviouslyReceivedQuantity"/>
+        /// </summary>
+        public int? PreviouslyReceivedQuantity
+        {
+            get { return Entity != null ? Entity.PreviouslyReceivedQuantity : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PreviouslyReceivedQuantity, value))
+                {
+                    Entity.PreviouslyReceivedQuantity = value;
+                    RaisePropertyChanged(() => PreviouslyReceivedQuantity);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.PsoDescription"/>
+        /// </summary>
+        public string PsoDescription
+        {
+            get { return Entity != null ? Entity.PsoDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsoDescription, value))
+                {
+                    Entity.PsoDescription = value;
+                    RaisePropertyChanged(() => PsoDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.QuotedAmount"/>
+        /// </summary>
+        public decimal? QuotedAmount
+        {
+            get { return Entity != null ? Entity.QuotedAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.QuotedAmount, value))
+                {
+                    Entity.QuotedAmount = value;
+                    RaisePropertyChanged(() => QuotedAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.Unit"/>
+        /// </summary>
+        public string Unit
+        {
+            get { return Entity != null ? Entity.Unit : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Unit, value))
+                {
+                    Entity.Unit = value;
+                    RaisePropertyChanged(() => Unit);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

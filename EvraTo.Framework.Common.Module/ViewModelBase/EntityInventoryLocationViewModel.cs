@@ -49,6 +49,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="EntityInventoryLocation.EilId"/>
+        /// </summary>
+        public string EilId
+        {
+            get { return Entity != null ? Entity.EilId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EilId, value))
+                {
+                    Entity.EilId = value;
+                    RaisePropertyChanged(() => EilId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityInventoryLocation.EpiId"/>
+        /// </summary>
+        public string EpiId
+        {
+            get { return Entity != null ? Entity.EpiId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EpiId, value))
+                {
+                    Entity.EpiId = value;
+                    RaisePropertyChanged(() => EpiId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityInventoryLocation.Quantity"/>
+        /// </summary>
+        public int? Quantity
+        {
+            get { return Entity != null ? Entity.Quantity : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Quantity, value))
+                {
+                    Entity.Quantity = value;
+                    RaisePropertyChanged(() => Quantity);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

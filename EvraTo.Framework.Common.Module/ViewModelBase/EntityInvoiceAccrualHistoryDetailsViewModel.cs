@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public EntityInvoiceAccrualHistoryDetailsViewModel()
+        {
+        }
+
         public EntityInvoiceAccrualHistoryDetailsViewModel(EntityInvoiceAccrualHistoryDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

@@ -128,6 +128,91 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="EntityOrderLineDetail.AccId"/>
+        /// </summary>
+        public string AccId
+        {
+            get { return Entity != null ? Entity.AccId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccId, value))
+                {
+                    Entity.AccId = value;
+                    RaisePropertyChanged(() => AccId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityOrderLineDetail.AuxiliaryDetail"/>
+        /// </summary>
+        public AuxiliaryDetail AuxiliaryDetail
+        {
+            get { return Entity != null ? Entity.AuxiliaryDetail : default(AuxiliaryDetail); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AuxiliaryDetail, value))
+                {
+                    Entity.AuxiliaryDetail = value;
+                    RaisePropertyChanged(() => AuxiliaryDetail);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityOrderLineDetail.EnquiredQuantity"/>
+        /// </summary>
+        public Nullable<int> EnquiredQuantity
+        {
+            get { return Entity != null ? Entity.EnquiredQuantity : default(Nullable<int>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EnquiredQuantity, value))
+                {
+                    Entity.EnquiredQuantity = value;
+                    RaisePropertyChanged(() => EnquiredQuantity);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityOrderLineDetail.EpiId"/>
+        /// </summary>
+        public string EpiId
+        {
+            get { return Entity != null ? Entity.EpiId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EpiId, value))
+                {
+                    Entity.EpiId = value;
+                    RaisePropertyChanged(() => EpiId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityOrderLineDetail.EquipmentDetail"/>
+        /// </summary>
+        public EntityOrderLineEquipmentDetail EquipmentDetail
+        {
+            get { return Entity != null ? Entity.EquipmentDetail : default(EntityOrderLineEquipmentDetail); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EquipmentDetail, value))
+                {
+                    Entity.EquipmentDetail = value;
+                    RaisePropertyChanged(() => EquipmentDetail);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

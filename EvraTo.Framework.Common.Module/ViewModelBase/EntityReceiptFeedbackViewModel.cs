@@ -29,6 +29,73 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="EntityReceiptFeedback.FeedbackTypeId"/>
+        /// </summary>
+        public string FeedbackTypeId
+        {
+            get { return Entity != null ? Entity.FeedbackTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FeedbackTypeId, value))
+                {
+                    Entity.FeedbackTypeId = value;
+                    RaisePropertyChanged(() => FeedbackTypeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityReceiptFeedback.OfrId"/>
+        /// </summary>
+        public string OfrId
+        {
+            get { return Entity != null ? Entity.OfrId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OfrId, value))
+                {
+                    Entity.OfrId = value;
+                    RaisePropertyChanged(() => OfrId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityReceiptFeedback.OrderComment"/>
+        /// </summary>
+        public string OrderComment
+        {
+            get { return Entity != null ? Entity.OrderComment : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderComment, value))
+                {
+                    Entity.OrderComment = value;
+                    RaisePropertyChanged(() => OrderComment);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityReceiptFeedback.OrderRating"/>
+        /// </summary>
+        public Nullable<int> OrderRating
+        {
+            get { return Entity != null ? Entity.OrderRating : default(Nullable<int>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderRating, value))
+                {
+                    Entity.OrderRating = value;
+                    RaisePropertyChanged(() => OrderRating);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -111,6 +111,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="EntityRequisitionOrderLineDetail.EpiId"/>
+        /// </summary>
+        public string EpiId
+        {
+            get { return Entity != null ? Entity.EpiId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EpiId, value))
+                {
+                    Entity.EpiId = value;
+                    RaisePropertyChanged(() => EpiId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityRequisitionOrderLineDetail.EquipmentDetail"/>
+        /// </summary>
+        public EntityOrderLineEquipmentDetail EquipmentDetail
+        {
+            get { return Entity != null ? Entity.EquipmentDetail : default(EntityOrderLineEquipmentDetail); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EquipmentDetail, value))
+                {
+                    Entity.EquipmentDetail = value;
+                    RaisePropertyChanged(() => EquipmentDetail);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

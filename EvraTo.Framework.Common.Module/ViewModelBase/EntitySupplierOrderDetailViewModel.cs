@@ -74,6 +74,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderDetail.SupplierOrderStatusId"/>
+        /// </summary>
+        public string SupplierOrderStatusId
+        {
+            get { return Entity != null ? Entity.SupplierOrderStatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierOrderStatusId, value))
+                {
+                    Entity.SupplierOrderStatusId = value;
+                    RaisePropertyChanged(() => SupplierOrderStatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

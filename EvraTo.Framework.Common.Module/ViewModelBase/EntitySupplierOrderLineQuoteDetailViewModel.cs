@@ -44,6 +44,57 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderLineQuoteDetail.OrderLineId"/>
+        /// </summary>
+        public string OrderLineId
+        {
+            get { return Entity != null ? Entity.OrderLineId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderLineId, value))
+                {
+                    Entity.OrderLineId = value;
+                    RaisePropertyChanged(() => OrderLineId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderLineQuoteDetail.QuantityEnquired"/>
+        /// </summary>
+        public int? QuantityEnquired
+        {
+            get { return Entity != null ? Entity.QuantityEnquired : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.QuantityEnquired, value))
+                {
+                    Entity.QuantityEnquired = value;
+                    RaisePropertyChanged(() => QuantityEnquired);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderLineQuoteDetail.UnitPrice"/>
+        /// </summary>
+        public decimal? UnitPrice
+        {
+            get { return Entity != null ? Entity.UnitPrice : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UnitPrice, value))
+                {
+                    Entity.UnitPrice = value;
+                    RaisePropertyChanged(() => UnitPrice);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -62,6 +62,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="FinPosStmntMappAccount.FsaId"/>
+        /// </summary>
+        public string FsaId
+        {
+            get { return Entity != null ? Entity.FsaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FsaId, value))
+                {
+                    Entity.FsaId = value;
+                    RaisePropertyChanged(() => FsaId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -140,6 +140,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="FinaliseInvoiceRequest.InvoiceAmount"/>
+        /// </summary>
+        public decimal InvoiceAmount
+        {
+            get { return Entity != null ? Entity.InvoiceAmount : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceAmount, value))
+                {
+                    Entity.InvoiceAmount = value;
+                    RaisePropertyChanged(() => InvoiceAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
 
         #region Hooks

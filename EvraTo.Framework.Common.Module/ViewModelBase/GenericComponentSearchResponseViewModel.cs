@@ -109,6 +109,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="GenericComponentSearchResponse.IsActive"/>
+        /// </summary>
+        public bool IsActive
+        {
+            get { return Entity != null ? Entity.IsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericComponentSearchResponse.PtrParentId"/>
+        /// </summary>
+        public string PtrParentId
+        {
+            get { return Entity != null ? Entity.PtrParentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PtrParentId, value))
+                {
+                    Entity.PtrParentId = value;
+                    RaisePropertyChanged(() => PtrParentId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -41,6 +41,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="GenericSpareAlternativePartNumber.ApnId"/>
+        /// </summary>
+        public string ApnId
+        {
+            get { return Entity != null ? Entity.ApnId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ApnId, value))
+                {
+                    Entity.ApnId = value;
+                    RaisePropertyChanged(() => ApnId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -100,6 +100,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="GenericSpareMappedComponentDetails.VaiId"/>
+        /// </summary>
+        public string VaiId
+        {
+            get { return Entity != null ? Entity.VaiId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VaiId, value))
+                {
+                    Entity.VaiId = value;
+                    RaisePropertyChanged(() => VaiId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

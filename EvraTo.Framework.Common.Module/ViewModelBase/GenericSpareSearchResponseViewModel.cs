@@ -224,6 +224,125 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.IsCertificateRequired"/>
+        /// </summary>
+        public bool IsCertificateRequired
+        {
+            get { return Entity != null ? Entity.IsCertificateRequired : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCertificateRequired, value))
+                {
+                    Entity.IsCertificateRequired = value;
+                    RaisePropertyChanged(() => IsCertificateRequired);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.IsDangerousGoods"/>
+        /// </summary>
+        public bool IsDangerousGoods
+        {
+            get { return Entity != null ? Entity.IsDangerousGoods : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDangerousGoods, value))
+                {
+                    Entity.IsDangerousGoods = value;
+                    RaisePropertyChanged(() => IsDangerousGoods);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.MappedComponentsCount"/>
+        /// </summary>
+        public int MappedComponentsCount
+        {
+            get { return Entity != null ? Entity.MappedComponentsCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MappedComponentsCount, value))
+                {
+                    Entity.MappedComponentsCount = value;
+                    RaisePropertyChanged(() => MappedComponentsCount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.MinimumStock"/>
+        /// </summary>
+        public int? MinimumStock
+        {
+            get { return Entity != null ? Entity.MinimumStock : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MinimumStock, value))
+                {
+                    Entity.MinimumStock = value;
+                    RaisePropertyChanged(() => MinimumStock);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.OperationalMinimumStock"/>
+        /// </summary>
+        public int? OperationalMinimumStock
+        {
+            get { return Entity != null ? Entity.OperationalMinimumStock : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OperationalMinimumStock, value))
+                {
+                    Entity.OperationalMinimumStock = value;
+                    RaisePropertyChanged(() => OperationalMinimumStock);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericSpareSearchResponse.RecommendedROB"/>
+        /// </summary>
+        public int? RecommendedROB
+        {
+            get { return Entity != null ? Entity.RecommendedROB : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RecommendedROB, value))
+                {
+                    Entity.RecommendedROB = value;
+                    RaisePropertyChanged(() => RecommendedROB);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -151,6 +151,124 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="InspectionTemplateScaleDetail.IALScaleDescription"/>
+        /// </summary>
+        public string IALScaleDescription
+        {
+            get { return Entity != null ? Entity.IALScaleDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IALScaleDescription, value))
+                {
+                    Entity.IALScaleDescription = value;
+                    RaisePropertyChanged(() => IALScaleDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateScaleDetail.IALScaleType"/>
+        /// </summary>
+        public string IALScaleType
+        {
+            get { return Entity != null ? Entity.IALScaleType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IALScaleType, value))
+                {
+                    Entity.IALScaleType = value;
+                    RaisePropertyChanged(() => IALScaleType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateScaleDetail.IsCommentRequired"/>
+        /// </summary>
+        public bool IsCommentRequired
+        {
+            get { return Entity != null ? Entity.IsCommentRequired : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCommentRequired, value))
+                {
+                    Entity.IsCommentRequired = value;
+                    RaisePropertyChanged(() => IsCommentRequired);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateScaleDetail.IsFindingRequired"/>
+        /// </summary>
+        public bool IsFindingRequired
+        {
+            get { return Entity != null ? Entity.IsFindingRequired : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsFindingRequired, value))
+                {
+                    Entity.IsFindingRequired = value;
+                    RaisePropertyChanged(() => IsFindingRequired);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateScaleDetail.ScaleDescription"/>
+        /// </summary>
+        public string ScaleDescription
+        {
+            get { return Entity != null ? Entity.ScaleDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ScaleDescription, value))
+                {
+                    Entity.ScaleDescription = value;
+                    RaisePropertyChanged(() => ScaleDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateScaleDetail.SclId"/>
+        /// </summary>
+        public string SclId
+        {
+            get { return Entity != null ? Entity.SclId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SclId, value))
+                {
+                    Entity.SclId = value;
+                    RaisePropertyChanged(() => SclId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InspectionTemplateScaleDetail.TplId"/>
+        /// </summary>
+        public string TplId
+        {
+            get { return Entity != null ? Entity.TplId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TplId, value))
+                {
+                    Entity.TplId = value;
+                    RaisePropertyChanged(() => TplId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

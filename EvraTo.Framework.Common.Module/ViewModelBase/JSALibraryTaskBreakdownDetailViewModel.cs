@@ -49,6 +49,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="JSALibraryTaskBreakdownDetail.Step"/>
+        /// </summary>
+        public string Step
+        {
+            get { return Entity != null ? Entity.Step : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Step, value))
+                {
+                    Entity.Step = value;
+                    RaisePropertyChanged(() => Step);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JSALibraryTaskBreakdownDetail.TaskDescription"/>
+        /// </summary>
+        public string TaskDescription
+        {
+            get { return Entity != null ? Entity.TaskDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaskDescription, value))
+                {
+                    Entity.TaskDescription = value;
+                    RaisePropertyChanged(() => TaskDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="JSALibraryTaskBreakdownDetail.TaskId"/>
+        /// </summary>
+        public string TaskId
+        {
+            get { return Entity != null ? Entity.TaskId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaskId, value))
+                {
+                    Entity.TaskId = value;
+                    RaisePropertyChanged(() => TaskId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

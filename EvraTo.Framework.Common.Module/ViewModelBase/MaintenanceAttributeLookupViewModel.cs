@@ -23,5 +23,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="MaintenanceAttributeLookup.AttributeId"/>
+        /// </summary>
+        public string AttributeId
+        {
+            get { return Entity != null ? Entity.AttributeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeId, value))
+                {
+                    Entity.AttributeId = value;
+                    RaisePropertyChanged(() => AttributeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -125,6 +125,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="MakerDesignerDetail.RelationTypeId"/>
+        /// </summary>
+        public string RelationTypeId
+        {
+            get { return Entity != null ? Entity.RelationTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelationTypeId, value))
+                {
+                    Entity.RelationTypeId = value;
+                    RaisePropertyChanged(() => RelationTypeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -58,6 +58,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="MakerSupplierDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MakerSupplierDetail.MslId"/>
+        /// </summary>
+        public string MslId
+        {
+            get { return Entity != null ? Entity.MslId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MslId, value))
+                {
+                    Entity.MslId = value;
+                    RaisePropertyChanged(() => MslId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

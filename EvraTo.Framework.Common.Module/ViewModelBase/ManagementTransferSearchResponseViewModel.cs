@@ -60,6 +60,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="ManagementTransferSearchResponse.InvoiceCount"/>
+        /// </summary>
+        public int InvoiceCount
+        {
+            get { return Entity != null ? Entity.InvoiceCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceCount, value))
+                {
+                    Entity.InvoiceCount = value;
+                    RaisePropertyChanged(() => InvoiceCount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -59,6 +59,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="MasterChartPreview.ChartDescription"/>
+        /// </summary>
+        public string ChartDescription
+        {
+            get { return Entity != null ? Entity.ChartDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartDescription, value))
+                {
+                    Entity.ChartDescription = value;
+                    RaisePropertyChanged(() => ChartDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

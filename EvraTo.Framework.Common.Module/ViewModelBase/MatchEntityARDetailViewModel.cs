@@ -18,6 +18,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A match request whose payment date must not fall before the ledger's cut-off date
+        /// (<paramref name="isConsolidated"/>: the consolidated receivables' match).
+        /// </summary>
+        public MatchEntityARDetailViewModel(MatchEntityARDetail entity, INavigationContext navigationContext, DateTime? generalLedgerCutoffDate, bool isConsolidated)
+            : this(entity, navigationContext)
+        {
+            IsConsolidated = isConsolidated;
+            AddPropertyValidation(() => PaymentDate, () => generalLedgerCutoffDate.HasValue && PaymentDate.HasValue && PaymentDate.Value.Date < generalLedgerCutoffDate.Value.Date
+                ? "Payment date cannot be before the general ledger cut-off date " + generalLedgerCutoffDate.Value.ToString("dd-MMM-yyyy") + "." : string.Empty);
+        }
+
+        /// <summary>
+        /// Whether the match is of the consolidated receivables.
+        /// </summary>
+        public bool IsConsolidated { get; }
+
         #endregion
 
         #region Properties
@@ -39,6 +56,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="MatchEntityARDetail.PaymentDate"/>
+        /// </summary>
+        public DateTime? PaymentDate
+        {
+            get { return Entity != null ? Entity.PaymentDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PaymentDate, value))
+                {
+                    Entity.PaymentDate = value;
+                    RaisePropertyChanged(() => PaymentDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

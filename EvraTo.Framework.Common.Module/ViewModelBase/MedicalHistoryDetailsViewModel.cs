@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -75,6 +76,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="MedicalHistoryDetails.MedicalHistoryDate"/>
+        /// </summary>
+        public DateTime? MedicalHistoryDate
+        {
+            get { return Entity != null ? Entity.MedicalHistoryDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MedicalHistoryDate, value))
+                {
+                    Entity.MedicalHistoryDate = value;
+                    RaisePropertyChanged(() => MedicalHistoryDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MedicalHistoryDetails.MedicalHistoryExpiryDate"/>
+        /// </summary>
+        public DateTime? MedicalHistoryExpiryDate
+        {
+            get { return Entity != null ? Entity.MedicalHistoryExpiryDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MedicalHistoryExpiryDate, value))
+                {
+                    Entity.MedicalHistoryExpiryDate = value;
+                    RaisePropertyChanged(() => MedicalHistoryExpiryDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MedicalHistoryDetails.MedicalUpdatedOn"/>
+        /// </summary>
+        public DateTime? MedicalUpdatedOn
+        {
+            get { return Entity != null ? Entity.MedicalUpdatedOn : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MedicalUpdatedOn, value))
+                {
+                    Entity.MedicalUpdatedOn = value;
+                    RaisePropertyChanged(() => MedicalUpdatedOn);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -12,6 +12,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public ModelDetailResponseViewModel()
+            : base(new ModelDetailResponse(), null, false)
+        {
+        }
+
         public ModelDetailResponseViewModel(ModelDetailResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

@@ -357,6 +357,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="NoonReportDetails.NoonReport24Weather"/>
+        /// </summary>
+        public string NoonReport24Weather
+        {
+            get { return Entity != null ? Entity.NoonReport24Weather : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NoonReport24Weather, value))
+                {
+                    Entity.NoonReport24Weather = value;
+                    RaisePropertyChanged(() => NoonReport24Weather);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

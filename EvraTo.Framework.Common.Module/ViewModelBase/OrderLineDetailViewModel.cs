@@ -1,4 +1,4 @@
-using EvraTo.Framework.Common.Model.Purchasing;
+using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -22,5 +22,158 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="OrderLineDetail.ComponentId"/>
+        /// </summary>
+        public string ComponentId
+        {
+            get { return Entity != null ? Entity.ComponentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentId, value))
+                {
+                    Entity.ComponentId = value;
+                    RaisePropertyChanged(() => ComponentId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderLineDetail.IsCritical"/>
+        /// </summary>
+        public bool? IsCritical
+        {
+            get { return Entity != null ? Entity.IsCritical : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCritical, value))
+                {
+                    Entity.IsCritical = value;
+                    RaisePropertyChanged(() => IsCritical);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderLineDetail.OrderLineId"/>
+        /// </summary>
+        public string OrderLineId
+        {
+            get { return Entity != null ? Entity.OrderLineId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderLineId, value))
+                {
+                    Entity.OrderLineId = value;
+                    RaisePropertyChanged(() => OrderLineId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderLineDetail.QuantityEnquired"/>
+        /// </summary>
+        public int? QuantityEnquired
+        {
+            get { return Entity != null ? Entity.QuantityEnquired : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.QuantityEnquired, value))
+                {
+                    Entity.QuantityEnquired = value;
+                    RaisePropertyChanged(() => QuantityEnquired);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderLineDetail.QuantityOrdered"/>
+        /// </summary>
+        public int? QuantityOrdered
+        {
+            get { return Entity != null ? Entity.QuantityOrdered : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.QuantityOrdered, value))
+                {
+                    Entity.QuantityOrdered = value;
+                    RaisePropertyChanged(() => QuantityOrdered);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderLineDetail.QuantityRequested"/>
+        /// </summary>
+        public int? QuantityRequested
+        {
+            get { return Entity != null ? Entity.QuantityRequested : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.QuantityRequested, value))
+                {
+                    Entity.QuantityRequested = value;
+                    RaisePropertyChanged(() => QuantityRequested);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderLineDetail.ROB"/>
+        /// </summary>
+        public int? ROB
+        {
+            get { return Entity != null ? Entity.ROB : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ROB, value))
+                {
+                    Entity.ROB = value;
+                    RaisePropertyChanged(() => ROB);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderLineDetail.SequenceNumber"/>
+        /// </summary>
+        public int SequenceNumber
+        {
+            get { return Entity != null ? Entity.SequenceNumber : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SequenceNumber, value))
+                {
+                    Entity.SequenceNumber = value;
+                    RaisePropertyChanged(() => SequenceNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderLineDetail.VesselInventoryId"/>
+        /// </summary>
+        public string VesselInventoryId
+        {
+            get { return Entity != null ? Entity.VesselInventoryId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselInventoryId, value))
+                {
+                    Entity.VesselInventoryId = value;
+                    RaisePropertyChanged(() => VesselInventoryId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -20,6 +20,124 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="PartSearchResponse.Component"/>
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Purchasing.ComponentDetail Component
+        {
+            get { return Entity != null ? Entity.Component : default(EvraTo.DataServices.Shared.Contracts.Purchasing.ComponentDetail); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Component, value))
+                {
+                    Entity.Component = value;
+                    RaisePropertyChanged(() => Component);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PartSearchResponse.ComponentId"/>
+        /// </summary>
+        public string ComponentId
+        {
+            get { return Entity != null ? Entity.ComponentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentId, value))
+                {
+                    Entity.ComponentId = value;
+                    RaisePropertyChanged(() => ComponentId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PartSearchResponse.DrawingPosition"/>
+        /// </summary>
+        public string DrawingPosition
+        {
+            get { return Entity != null ? Entity.DrawingPosition : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DrawingPosition, value))
+                {
+                    Entity.DrawingPosition = value;
+                    RaisePropertyChanged(() => DrawingPosition);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PartSearchResponse.MakersReference"/>
+        /// </summary>
+        public string MakersReference
+        {
+            get { return Entity != null ? Entity.MakersReference : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakersReference, value))
+                {
+                    Entity.MakersReference = value;
+                    RaisePropertyChanged(() => MakersReference);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PartSearchResponse.PartName"/>
+        /// </summary>
+        public string PartName
+        {
+            get { return Entity != null ? Entity.PartName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartName, value))
+                {
+                    Entity.PartName = value;
+                    RaisePropertyChanged(() => PartName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PartSearchResponse.UnitOfMeasurement"/>
+        /// </summary>
+        public string UnitOfMeasurement
+        {
+            get { return Entity != null ? Entity.UnitOfMeasurement : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UnitOfMeasurement, value))
+                {
+                    Entity.UnitOfMeasurement = value;
+                    RaisePropertyChanged(() => UnitOfMeasurement);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PartSearchResponse.VesselInventoryId"/>
+        /// </summary>
+        public string VesselInventoryId
+        {
+            get { return Entity != null ? Entity.VesselInventoryId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselInventoryId, value))
+                {
+                    Entity.VesselInventoryId = value;
+                    RaisePropertyChanged(() => VesselInventoryId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

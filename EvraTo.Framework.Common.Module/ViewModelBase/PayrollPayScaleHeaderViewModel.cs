@@ -126,6 +126,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="PayrollPayScaleHeader.SeniorityType"/>
+        /// </summary>
+        public int SeniorityType
+        {
+            get { return Entity != null ? Entity.SeniorityType : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SeniorityType, value))
+                {
+                    Entity.SeniorityType = value;
+                    RaisePropertyChanged(() => SeniorityType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

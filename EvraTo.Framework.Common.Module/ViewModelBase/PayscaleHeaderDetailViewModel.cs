@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -32,6 +33,57 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.PCMId = value;
                     RaisePropertyChanged(() => PCMId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayscaleHeaderDetail.EndDate"/>
+        /// </summary>
+        public DateTime? EndDate
+        {
+            get { return Entity != null ? Entity.EndDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndDate, value))
+                {
+                    Entity.EndDate = value;
+                    RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayscaleHeaderDetail.IsCBAAvailable"/>
+        /// </summary>
+        public bool IsCBAAvailable
+        {
+            get { return Entity != null ? Entity.IsCBAAvailable : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCBAAvailable, value))
+                {
+                    Entity.IsCBAAvailable = value;
+                    RaisePropertyChanged(() => IsCBAAvailable);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayscaleHeaderDetail.PayScaleHeaderId"/>
+        /// </summary>
+        public string PayScaleHeaderId
+        {
+            get { return Entity != null ? Entity.PayScaleHeaderId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayScaleHeaderId, value))
+                {
+                    Entity.PayScaleHeaderId = value;
+                    RaisePropertyChanged(() => PayScaleHeaderId);
                     AddConditionalIsDirty();
                 }
             }

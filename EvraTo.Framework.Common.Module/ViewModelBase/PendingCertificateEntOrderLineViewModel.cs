@@ -24,6 +24,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="PendingCertificateEntOrderLine.CertificateReceived"/>
+        /// </summary>
+        public bool? CertificateReceived
+        {
+            get { return Entity != null ? Entity.CertificateReceived : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CertificateReceived, value))
+                {
+                    Entity.CertificateReceived = value;
+                    RaisePropertyChanged(() => CertificateReceived);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

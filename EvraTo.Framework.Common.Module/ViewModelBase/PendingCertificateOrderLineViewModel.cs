@@ -25,6 +25,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="PendingCertificateOrderLine.CertificateReceived"/>
+        /// </summary>
+        public bool? CertificateReceived
+        {
+            get { return Entity != null ? Entity.CertificateReceived : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CertificateReceived, value))
+                {
+                    Entity.CertificateReceived = value;
+                    RaisePropertyChanged(() => CertificateReceived);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

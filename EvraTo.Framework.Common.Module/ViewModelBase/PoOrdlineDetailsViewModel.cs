@@ -25,6 +25,73 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="PoOrdlineDetails.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity != null ? Entity.CoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PoOrdlineDetails.OrdExpectLocation"/>
+        /// </summary>
+        public string OrdExpectLocation
+        {
+            get { return Entity != null ? Entity.OrdExpectLocation : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrdExpectLocation, value))
+                {
+                    Entity.OrdExpectLocation = value;
+                    RaisePropertyChanged(() => OrdExpectLocation);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PoOrdlineDetails.RodQtyEnquired"/>
+        /// </summary>
+        public int RodQtyEnquired
+        {
+            get { return Entity != null ? Entity.RodQtyEnquired : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RodQtyEnquired, value))
+                {
+                    Entity.RodQtyEnquired = value;
+                    RaisePropertyChanged(() => RodQtyEnquired);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PoOrdlineDetails.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity != null ? Entity.VesId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -22,5 +22,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="PortAvailableService.PstId"/>
+        /// </summary>
+        public string PstId
+        {
+            get { return Entity != null ? Entity.PstId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PstId, value))
+                {
+                    Entity.PstId = value;
+                    RaisePropertyChanged(() => PstId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -152,6 +152,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="PortCallHeaderDetail.EventDateForValidation"/>
+        /// </summary>
+        public DateTime? EventDateForValidation
+        {
+            get { return Entity != null ? Entity.EventDateForValidation : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EventDateForValidation, value))
+                {
+                    Entity.EventDateForValidation = value;
+                    RaisePropertyChanged(() => EventDateForValidation);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallHeaderDetail.MakeNoonDateEditable"/>
+        /// </summary>
+        public bool MakeNoonDateEditable
+        {
+            get { return Entity != null ? Entity.MakeNoonDateEditable : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakeNoonDateEditable, value))
+                {
+                    Entity.MakeNoonDateEditable = value;
+                    RaisePropertyChanged(() => MakeNoonDateEditable);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallHeaderDetail.LatestRobEventDate"/>
+        /// </summary>
+        public DateTime? LatestRobEventDate
+        {
+            get { return Entity != null ? Entity.LatestRobEventDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LatestRobEventDate, value))
+                {
+                    Entity.LatestRobEventDate = value;
+                    RaisePropertyChanged(() => LatestRobEventDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -230,6 +230,158 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.ApplicableForRob"/>
+        /// </summary>
+        public bool? ApplicableForRob
+        {
+            get { return Entity != null ? Entity.ApplicableForRob : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ApplicableForRob, value))
+                {
+                    Entity.ApplicableForRob = value;
+                    RaisePropertyChanged(() => ApplicableForRob);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.vesselId"/>
+        /// </summary>
+        public string vesselId
+        {
+            get { return Entity != null ? Entity.vesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.vesselId, value))
+                {
+                    Entity.vesselId = value;
+                    RaisePropertyChanged(() => vesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.ViewName"/>
+        /// </summary>
+        public string ViewName
+        {
+            get { return Entity != null ? Entity.ViewName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ViewName, value))
+                {
+                    Entity.ViewName = value;
+                    RaisePropertyChanged(() => ViewName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.PlkIdEventVerificationStatus"/>
+        /// </summary>
+        public string PlkIdEventVerificationStatus
+        {
+            get { return Entity != null ? Entity.PlkIdEventVerificationStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdEventVerificationStatus, value))
+                {
+                    Entity.PlkIdEventVerificationStatus = value;
+                    RaisePropertyChanged(() => PlkIdEventVerificationStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.PbnId"/>
+        /// </summary>
+        public string PbnId
+        {
+            get { return Entity != null ? Entity.PbnId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PbnId, value))
+                {
+                    Entity.PbnId = value;
+                    RaisePropertyChanged(() => PbnId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.IsInboundOutbound"/>
+        /// </summary>
+        public bool IsInboundOutbound
+        {
+            get { return Entity != null ? Entity.IsInboundOutbound : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsInboundOutbound, value))
+                {
+                    Entity.IsInboundOutbound = value;
+                    RaisePropertyChanged(() => IsInboundOutbound);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.positionListId"/>
+        /// </summary>
+        public string positionListId
+        {
+            get { return Entity != null ? Entity.positionListId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.positionListId, value))
+                {
+                    Entity.positionListId = value;
+                    RaisePropertyChanged(() => positionListId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.TemplateId"/>
+        /// </summary>
+        public string TemplateId
+        {
+            get { return Entity != null ? Entity.TemplateId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TemplateId, value))
+                {
+                    Entity.TemplateId = value;
+                    RaisePropertyChanged(() => TemplateId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.IsDataCorrected"/>
+        /// </summary>
+        public bool IsDataCorrected
+        {
+            get { return Entity != null ? Entity.IsDataCorrected : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDataCorrected, value))
+                {
+                    Entity.IsDataCorrected = value;
+                    RaisePropertyChanged(() => IsDataCorrected);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

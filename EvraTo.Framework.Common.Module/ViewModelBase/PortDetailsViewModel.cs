@@ -272,6 +272,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="PortDetails.Active"/>
+        /// </summary>
+        public bool? Active
+        {
+            get { return Entity != null ? Entity.Active : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Active, value))
+                {
+                    Entity.Active = value;
+                    RaisePropertyChanged(() => Active);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -42,6 +43,90 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="PortEngineRunningHours.Daily"/>
+        /// </summary>
+        public int Daily
+        {
+            get { return Entity != null ? Entity.Daily : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Daily, value))
+                {
+                    Entity.Daily = value;
+                    RaisePropertyChanged(() => Daily);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEngineRunningHours.Date"/>
+        /// </summary>
+        public DateTime? Date
+        {
+            get { return Entity != null ? Entity.Date : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Date, value))
+                {
+                    Entity.Date = value;
+                    RaisePropertyChanged(() => Date);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEngineRunningHours.PreviousHours"/>
+        /// </summary>
+        public int PreviousHours
+        {
+            get { return Entity != null ? Entity.PreviousHours : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PreviousHours, value))
+                {
+                    Entity.PreviousHours = value;
+                    RaisePropertyChanged(() => PreviousHours);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEngineRunningHours.PrhId"/>
+        /// </summary>
+        public string PrhId
+        {
+            get { return Entity != null ? Entity.PrhId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PrhId, value))
+                {
+                    Entity.PrhId = value;
+                    RaisePropertyChanged(() => PrhId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEngineRunningHours.Total"/>
+        /// </summary>
+        public int Total
+        {
+            get { return Entity != null ? Entity.Total : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Total, value))
+                {
+                    Entity.Total = value;
+                    RaisePropertyChanged(() => Total);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

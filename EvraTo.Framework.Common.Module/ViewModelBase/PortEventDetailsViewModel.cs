@@ -36,6 +36,61 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         /// <summary>
+        /// The FAOP date, or the latest date the event may take.
+        /// </summary>
+        public DateTime? FaopOrMaxDate { get; set; }
+
+        /// <summary>
+        /// The date of the last event before this one (EOSP).
+        /// </summary>
+        public DateTime? LastUpdatedEventDate { get; set; }
+
+        /// <summary>
+        /// The message shown when the event date passes the FAOP date.
+        /// </summary>
+        public string FaopValidationMessage { get; set; }
+
+        /// <summary>
+        /// The date of the last noon report of the port call.
+        /// </summary>
+        public DateTime? LastPortCallNoonDate { get; set; }
+
+        /// <summary>
+        /// The date of the next noon report of the port call.
+        /// </summary>
+        public DateTime? NextPortNoonDate { get; set; }
+
+        /// <summary>
+        /// The id of the latest noon report.
+        /// </summary>
+        public string LastNoonReportId { get; set; }
+
+        /// <summary>
+        /// Whether a noon report is required before the event.
+        /// </summary>
+        public bool IsNoonReportMandatory { get; set; }
+
+        /// <summary>
+        /// Whether the event is completed (not left in progress).
+        /// </summary>
+        public bool IsCompleted { get; set; }
+
+        /// <summary>
+        /// The vessel's maximum draft.
+        /// </summary>
+        public float? MaxVesselDraft { get; set; }
+
+        /// <summary>
+        /// Asks the owning screen for the event's name.
+        /// </summary>
+        public event Func<string> GetEventName;
+
+        /// <summary>
+        /// Asks the owning screen to validate the engine details.
+        /// </summary>
+        public event Func<bool> ValidateEngineDetails;
+
+        /// <summary>
         /// <see cref="PortEventDetails.AftDraft"/>
         /// </summary>
         public decimal? AftDraft
@@ -319,6 +374,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.FreshWaterRobBreakDown = value;
                     RaisePropertyChanged(() => FreshWaterRobBreakDown);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.FromDate"/>, as the date and time pickers edit it.
+        /// </summary>
+        public DateTime? FromDateTime
+        {
+            get { return Entity?.FromDate; }
+            set
+            {
+                if (Entity != null && value.HasValue && Entity.FromDate != value.Value)
+                {
+                    Entity.FromDate = value.Value;
+                    RaisePropertyChanged(() => FromDateTime);
                     AddConditionalIsDirty();
                 }
             }

@@ -58,6 +58,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="PurchOrdAccrualConsolidatedRes.OrderBalanceAmountBaseCurrency"/>
+        /// </summary>
+        public decimal? OrderBalanceAmountBaseCurrency
+        {
+            get { return Entity != null ? Entity.OrderBalanceAmountBaseCurrency : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderBalanceAmountBaseCurrency, value))
+                {
+                    Entity.OrderBalanceAmountBaseCurrency = value;
+                    RaisePropertyChanged(() => OrderBalanceAmountBaseCurrency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -33,6 +33,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="PurchaseBasketResponse.PurchaseBasketId"/>
+        /// </summary>
+        public string PurchaseBasketId
+        {
+            get { return Entity != null ? Entity.PurchaseBasketId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PurchaseBasketId, value))
+                {
+                    Entity.PurchaseBasketId = value;
+                    RaisePropertyChanged(() => PurchaseBasketId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

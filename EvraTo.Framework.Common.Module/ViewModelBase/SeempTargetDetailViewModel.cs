@@ -58,6 +58,108 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="SeempTargetDetail.Comment"/>
+        /// </summary>
+        public string Comment
+        {
+            get { return Entity != null ? Entity.Comment : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Comment, value))
+                {
+                    Entity.Comment = value;
+                    RaisePropertyChanged(() => Comment);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeempTargetDetail.EndDate"/>
+        /// </summary>
+        public DateTime EndDate
+        {
+            get { return Entity != null ? Entity.EndDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndDate, value))
+                {
+                    Entity.EndDate = value;
+                    RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeempTargetDetail.StartDate"/>
+        /// </summary>
+        public DateTime StartDate
+        {
+            get { return Entity != null ? Entity.StartDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartDate, value))
+                {
+                    Entity.StartDate = value;
+                    RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeempTargetDetail.Target"/>
+        /// </summary>
+        public string Target
+        {
+            get { return Entity != null ? Entity.Target : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Target, value))
+                {
+                    Entity.Target = value;
+                    RaisePropertyChanged(() => Target);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeempTargetDetail.TargetTypeId"/>
+        /// </summary>
+        public string TargetTypeId
+        {
+            get { return Entity != null ? Entity.TargetTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TargetTypeId, value))
+                {
+                    Entity.TargetTypeId = value;
+                    RaisePropertyChanged(() => TargetTypeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeempTargetDetail.TargetTypeName"/>
+        /// </summary>
+        public string TargetTypeName
+        {
+            get { return Entity != null ? Entity.TargetTypeName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TargetTypeName, value))
+                {
+                    Entity.TargetTypeName = value;
+                    RaisePropertyChanged(() => TargetTypeName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

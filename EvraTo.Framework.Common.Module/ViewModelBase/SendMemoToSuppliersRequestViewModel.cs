@@ -22,6 +22,73 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="SendMemoToSuppliersRequest.Category"/>
+        /// </summary>
+        public OrderMemoType? Category
+        {
+            get { return Entity != null ? Entity.Category : default(OrderMemoType?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Category, value))
+                {
+                    Entity.Category = value;
+                    RaisePropertyChanged(() => Category);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SendMemoToSuppliersRequest.IncludeOrderNotes"/>
+        /// </summary>
+        public bool IncludeOrderNotes
+        {
+            get { return Entity != null ? Entity.IncludeOrderNotes : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IncludeOrderNotes, value))
+                {
+                    Entity.IncludeOrderNotes = value;
+                    RaisePropertyChanged(() => IncludeOrderNotes);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SendMemoToSuppliersRequest.Message"/>
+        /// </summary>
+        public string Message
+        {
+            get { return Entity != null ? Entity.Message : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Message, value))
+                {
+                    Entity.Message = value;
+                    RaisePropertyChanged(() => Message);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SendMemoToSuppliersRequest.Title"/>
+        /// </summary>
+        public string Title
+        {
+            get { return Entity != null ? Entity.Title : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Title, value))
+                {
+                    Entity.Title = value;
+                    RaisePropertyChanged(() => Title);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -167,6 +167,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="UTAdditionalData.IsForDelete"/>
+        /// </summary>
+        public bool IsForDelete
+        {
+            get { return Entity != null ? Entity.IsForDelete : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsForDelete, value))
+                {
+                    Entity.IsForDelete = value;
+                    RaisePropertyChanged(() => IsForDelete);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

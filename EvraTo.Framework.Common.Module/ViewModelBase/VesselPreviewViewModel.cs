@@ -155,6 +155,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="VesselPreview.Type"/>
+        /// </summary>
+        public string Type
+        {
+            get { return Entity != null ? Entity.Type : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Type, value))
+                {
+                    Entity.Type = value;
+                    RaisePropertyChanged(() => Type);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselPreview.VesselBuiltDate"/>
+        /// </summary>
+        public DateTime? VesselBuiltDate
+        {
+            get { return Entity != null ? Entity.VesselBuiltDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselBuiltDate, value))
+                {
+                    Entity.VesselBuiltDate = value;
+                    RaisePropertyChanged(() => VesselBuiltDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -35,6 +35,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         /// <summary>
+        /// Whether the bunkering's LCV is missing.
+        /// </summary>
+        public bool IsBunkeringLCVMissing { get; set; }
+
+        /// <summary>
+        /// The start date of the bunkering whose LCV is missing.
+        /// </summary>
+        public DateTime? LcvStartDate { get; set; }
+
+        /// <summary>
+        /// Whether the activity has ice operations.
+        /// </summary>
+        public bool IsInIceOperation { get; set; }
+
+        /// <summary>
+        /// Whether an off-hire of the activity is still open.
+        /// </summary>
+        public bool IsOffHireOpen { get; set; }
+
+        /// <summary>
         /// <see cref="VoyageActivityReport.ActivityDescription"/>
         /// </summary>
         public string ActivityDescription
@@ -289,6 +309,141 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="VoyageActivityReport.FromDate"/>
+        /// </summary>
+        public DateTime? FromDate
+        {
+            get { return Entity != null ? Entity.FromDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromDate, value))
+                {
+                    Entity.FromDate = value;
+                    RaisePropertyChanged(() => FromDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.ToDate"/>
+        /// </summary>
+        public DateTime? ToDate
+        {
+            get { return Entity != null ? Entity.ToDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToDate, value))
+                {
+                    Entity.ToDate = value;
+                    RaisePropertyChanged(() => ToDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.TotalDistance"/>
+        /// </summary>
+        public float? TotalDistance
+        {
+            get { return Entity != null ? Entity.TotalDistance : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TotalDistance, value))
+                {
+                    Entity.TotalDistance = value;
+                    RaisePropertyChanged(() => TotalDistance);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.IsSeaPassageEvent"/>
+        /// </summary>
+        public bool IsSeaPassageEvent
+        {
+            get { return Entity != null ? Entity.IsSeaPassageEvent : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSeaPassageEvent, value))
+                {
+                    Entity.IsSeaPassageEvent = value;
+                    RaisePropertyChanged(() => IsSeaPassageEvent);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.IsOffHire"/>
+        /// </summary>
+        public bool IsOffHire
+        {
+            get { return Entity != null ? Entity.IsOffHire : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsOffHire, value))
+                {
+                    Entity.IsOffHire = value;
+                    RaisePropertyChanged(() => IsOffHire);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.IsDelay"/>
+        /// </summary>
+        public bool IsDelay
+        {
+            get { return Entity != null ? Entity.IsDelay : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDelay, value))
+                {
+                    Entity.IsDelay = value;
+                    RaisePropertyChanged(() => IsDelay);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.IsEditable"/>
+        /// </summary>
+        public bool IsEditable
+        {
+            get { return Entity != null ? Entity.IsEditable : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsEditable, value))
+                {
+                    Entity.IsEditable = value;
+                    RaisePropertyChanged(() => IsEditable);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.CargoDocsMissing"/>
+        /// </summary>
+        public bool CargoDocsMissing
+        {
+            get { return Entity != null ? Entity.CargoDocsMissing : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CargoDocsMissing, value))
+                {
+                    Entity.CargoDocsMissing = value;
+                    RaisePropertyChanged(() => CargoDocsMissing);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -151,6 +151,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="WorkFlowDetails.Parameter3"/>
+        /// </summary>
+        public string Parameter3
+        {
+            get { return Entity != null ? Entity.Parameter3 : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Parameter3, value))
+                {
+                    Entity.Parameter3 = value;
+                    RaisePropertyChanged(() => Parameter3);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -25,6 +25,73 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="WorkFlowMaintainerListResponse.ModuleIdentifier"/>
+        /// </summary>
+        public string ModuleIdentifier
+        {
+            get { return Entity != null ? Entity.ModuleIdentifier : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ModuleIdentifier, value))
+                {
+                    Entity.ModuleIdentifier = value;
+                    RaisePropertyChanged(() => ModuleIdentifier);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WorkFlowMaintainerListResponse.ModuleName"/>
+        /// </summary>
+        public string ModuleName
+        {
+            get { return Entity != null ? Entity.ModuleName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ModuleName, value))
+                {
+                    Entity.ModuleName = value;
+                    RaisePropertyChanged(() => ModuleName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WorkFlowMaintainerListResponse.WorkFlowId"/>
+        /// </summary>
+        public string WorkFlowId
+        {
+            get { return Entity != null ? Entity.WorkFlowId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WorkFlowId, value))
+                {
+                    Entity.WorkFlowId = value;
+                    RaisePropertyChanged(() => WorkFlowId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WorkFlowMaintainerListResponse.WorkFlowMaintainerModuleId"/>
+        /// </summary>
+        public string WorkFlowMaintainerModuleId
+        {
+            get { return Entity != null ? Entity.WorkFlowMaintainerModuleId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WorkFlowMaintainerModuleId, value))
+                {
+                    Entity.WorkFlowMaintainerModuleId = value;
+                    RaisePropertyChanged(() => WorkFlowMaintainerModuleId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

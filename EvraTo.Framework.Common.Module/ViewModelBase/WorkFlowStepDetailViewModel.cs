@@ -1,7 +1,9 @@
 using EvraTo.Contracts.Custom.WorkFlowMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -17,9 +19,30 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A step of a workflow; <paramref name="isEdit"/> is true when the workflow is a saved one.
+        /// </summary>
+        public WorkFlowStepDetailViewModel(bool isEdit, WorkFlowStepDetail entity, INavigationContext navigationContext)
+            : this(entity, navigationContext)
+        {
+            _isEdit = isEdit;
+        }
+
+        #endregion
+
+        #region Fields
+
+        private readonly bool _isEdit;
+        private bool _isStepDirty;
+
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// Raised when the step's roles are edited, so the owning screen refreshes its commands.
+        /// </summary>
+        public Action ExternalChanges { get; set; }
 
         /// <summary>
         /// <see cref="WorkFlowStepDetail.RoleList"/>
@@ -105,6 +128,59 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// True when the step or its roles changed since it was loaded.
+        /// </summary>
+        public bool IsStepDirty()
+        {
+            return _isStepDirty || IsDirty;
+        }
+
+        /// <summary>
+        /// Maps the roles chosen for the step: a role no longer chosen is marked deleted on a saved
+        /// workflow (dropped on a new one), a chosen role not yet in the list is added.
+        /// </summary>
+        public void MapRolesWithStep(List<WorkFlowMaintainerRoleResponse> roleList)
+        {
+            if (Entity == null)
+            {
+                return;
+            }
+            var chosen = roleList ?? new List<WorkFlowMaintainerRoleResponse>();
+            var roles = Entity.RoleList ?? new List<WorkFlowRoleDetail>();
+            foreach (var role in roles.Where(r => !chosen.Any(c => c.RoleId == r.RoleId)).ToList())
+            {
+                if (_isEdit && !string.IsNullOrWhiteSpace(role.WfaId))
+                {
+                    role.IsDeleted = true;
+                }
+                else
+                {
+                    roles.Remove(role);
+                }
+            }
+            foreach (var c in chosen)
+            {
+                var role = roles.FirstOrDefault(r => r.RoleId == c.RoleId);
+                if (role != null)
+                {
+                    role.IsDeleted = false;
+                }
+                else
+                {
+                    roles.Add(new WorkFlowRoleDetail { RoleId = c.RoleId, RoleName = c.RoleName, StatusId = StatusId, Priority = StatusStepNo });
+                }
+            }
+            Entity.RoleList = roles;
+            _isStepDirty = true;
+            RaisePropertyChanged(() => RoleList);
+            ExternalChanges?.Invoke();
+        }
+
         #endregion
     }
 }

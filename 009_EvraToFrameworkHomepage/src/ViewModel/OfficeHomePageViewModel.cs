@@ -118,7 +118,7 @@ namespace EvraTo.Framework.Homepage.ViewModel
 
         private void ProcurementLogistics()
         {
-            VMService.ModuleNavigationService.Purchasing.PurchasingNavigateProcurementLogistics();
+            VMService.ModuleNavigationService.Purchasing.PurchasingNavigateProcurementLogistics(null);
         }
 
         private void InvoiceSearch()
@@ -239,17 +239,17 @@ namespace EvraTo.Framework.Homepage.ViewModel
         }
         private void CreateRequisition()
         {
-            VMService.ModuleNavigationService.Purchasing.PurchasingNavigateCreateRequisition();
+            VMService.ModuleNavigationService.Purchasing.PurchasingNavigateCreateRequisition(null);
         }
 
         private void CreateService()
         {
-            VMService.ModuleNavigationService.Purchasing.PurchasingNavigateCreateService();
+            VMService.ModuleNavigationService.Purchasing.PurchasingNavigateCreateService(null);
         }
 
         private void CreateFreightOrder()
         {
-            VMService.ModuleNavigationService.Purchasing.PurchasingNavigateCreateFreightOrder();
+            VMService.ModuleNavigationService.Purchasing.PurchasingNavigateCreateFreightOrder(null);
         }
 
         private void UserFleet()

@@ -6,9 +6,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.Model
     using EvraTo.Framework.Common.Model.Accounts;
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Model.Marine.DefectManager;
-    using EvraTo.Framework.Common.Model.Marine.Ncr;
     using EvraTo.Framework.Common.Model.MOC;
-    using EvraTo.Framework.Common.Model.SmartMessaging;
     using EvraTo.Framework.Common.Module.Helper.Data.Interface;
     using EvraTo.Framework.Common.ViewModel;
     using Newtonsoft.Json;
@@ -16,10 +14,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.Model
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview;
     using EvraTo.DataServices.Shared.Contracts.Common;
-    using EvraTo.Framework.Common.Model.JSA;
-    using EvraTo.Framework.Common.Model.SMS;
     using EvraTo.Framework.Common.Module.ViewModel.Filters;
-    using EvraTo.Framework.Common.Model.Superintendent;
 
     /// <summary>
     /// Builds dashboard parameters from a JSON string; any other input yields a default instance.

@@ -23,7 +23,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.Accident;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.Attachments;

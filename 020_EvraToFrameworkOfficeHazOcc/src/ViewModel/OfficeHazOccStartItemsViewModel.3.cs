@@ -30,7 +30,7 @@ using EvraTo.Contracts.Custom.Security.Responses;
 using EvraTo.Contracts.Custom.HazardousOccurrences;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeHazOcc;
 using EvraTo.Framework.Common.ViewModel;
-using static EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
+using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel
 {

@@ -34,6 +34,7 @@ using EvraTo.Framework.Common.ModuleNavigation.HazOcs;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeHazOcc;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
+using MenuItem = EvraTo.Framework.Common.ViewModel.Menu.MenuItem;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.Data;
 using MessageType = EvraTo.Framework.Common.Model.MessageType;
 

@@ -61,5 +61,17 @@ namespace EvraTo.Contracts.DtoClasses
 		[DataMember]
         public Int32 TotalOverdue { get; set; }
             
+		[DataMember]
+		public string VesselName { get; set; }
+		[DataMember]
+		public string VesId { get; set; }
+		[DataMember]
+		public string VstId { get; set; }
+		[DataMember]
+		public string VrpId { get; set; }
+		[DataMember]
+		public DateTime? DateFrom { get; set; }
+		[DataMember]
+		public DateTime? DateTo { get; set; }
 	}
 }

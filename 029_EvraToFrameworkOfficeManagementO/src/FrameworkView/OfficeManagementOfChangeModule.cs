@@ -1,6 +1,5 @@
 using Microsoft.Practices.Unity;
 using System.Collections.Generic;
-using EvraTo.Framework.OfficeManagementOfChange.View.Start.CreateChange.CreateChangeWizardPages;
 using EvraTo.Framework.OfficeManagementOfChange.View.Start.Logs;
 using EvraTo.Framework.OfficeManagementOfChange.View.Start.Reopen;
 using EvraTo.Framework.OfficeManagementOfChange.View.Start.ReviewAndApprove;

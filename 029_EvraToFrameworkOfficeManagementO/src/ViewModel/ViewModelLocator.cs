@@ -1,8 +1,6 @@
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
-using EvraTo.Framework.Common.Module.ViewModelLocator;
-using EvraTo.Framework.Common.ViewModel.BaseEntityModel;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel

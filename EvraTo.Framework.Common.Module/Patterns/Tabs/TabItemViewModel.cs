@@ -33,6 +33,11 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
         /// </summary>
         public event EventHandler VisiblityChanged = delegate { };
 
+        /// <summary>
+        /// Raised when the tab is selected or unselected (IsSelected changes).
+        /// </summary>
+        public event EventHandler SelectedChanged = delegate { };
+
         #endregion
 
         #region Constructors
@@ -111,6 +116,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
             {
                 if (Set(() => IsSelected, ref _isSelected, value))
                 {
+                    SelectedChanged(this, EventArgs.Empty);
                     if (value)
                     {
                         OnSelected();

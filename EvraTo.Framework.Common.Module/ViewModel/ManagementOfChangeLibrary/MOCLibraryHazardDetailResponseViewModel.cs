@@ -34,6 +34,76 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
         #region Properties
 
         /// <summary>
+        /// The risk assessment's number and work activity, as the mapped entry shows them.
+        /// </summary>
+        public string RiskArea { get; set; }
+
+        /// <summary>
+        /// The assessment's highest risk factor.
+        /// </summary>
+        public string ParentriskFactorDescription { get; set; }
+
+        /// <summary>
+        /// The colour band of the assessment's highest risk factor.
+        /// </summary>
+        public EvraTo.Framework.Common.Model.KPI ParentRiskColor { get; set; }
+
+        /// <summary>
+        /// The assessment's next review date.
+        /// </summary>
+        public DateTime? NextAssessment { get; set; }
+
+        /// <summary>
+        /// The assessment's system area.
+        /// </summary>
+        public string SystemAreaDescription { get; set; }
+
+        /// <summary>
+        /// The id of the assessment's system area.
+        /// </summary>
+        public string SystemAreaId { get; set; }
+
+        /// <summary>
+        /// The assessment's hazards.
+        /// </summary>
+        public SpecialisedObservableCollection<MOCLibraryHazardDetailResponseViewModel> Hazards { get; set; }
+
+        /// <summary>
+        /// The assessment's hazards that are active.
+        /// </summary>
+        public SpecialisedObservableCollection<MOCLibraryHazardDetailResponseViewModel> ActiveHazards { get; set; }
+
+        /// <summary>
+        /// The assessment's average risk count, as text.
+        /// </summary>
+        public string AvgCount { get; set; }
+
+        /// <summary>
+        /// The id of the risk assessment group.
+        /// </summary>
+        public string RAGId { get; set; }
+
+        /// <summary>
+        /// The assessment's reference number.
+        /// </summary>
+        public int RefNum { get; set; }
+
+        /// <summary>
+        /// The assessment's work activity.
+        /// </summary>
+        public string WorkActivityDescription { get; set; }
+
+        /// <summary>
+        /// The id of the assessment's work activity.
+        /// </summary>
+        public string WorkActivityId { get; set; }
+
+        /// <summary>
+        /// The key the hazard is grouped under.
+        /// </summary>
+        public string ParentId { get; set; }
+
+        /// <summary>
         /// <see cref="MOCLibraryHazardDetailResponse.Consequences"/>
         /// </summary>
         public string Consequences
@@ -271,6 +341,294 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
             }
         }
 
+        /// <summary>
+        /// <see cref="MOCLibraryHazardDetailResponse.InitialLikelihoodDescription"/>
+        /// </summary>
+        public string InitialLikelihoodDescription
+        {
+            get { return Entity != null ? Entity.InitialLikelihoodDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InitialLikelihoodDescription, value))
+                {
+                    Entity.InitialLikelihoodDescription = value;
+                    RaisePropertyChanged(() => InitialLikelihoodDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryHazardDetailResponse.InitialLikelihoodId"/>
+        /// </summary>
+        public string InitialLikelihoodId
+        {
+            get { return Entity != null ? Entity.InitialLikelihoodId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InitialLikelihoodId, value))
+                {
+                    Entity.InitialLikelihoodId = value;
+                    RaisePropertyChanged(() => InitialLikelihoodId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryHazardDetailResponse.InitialRiskCount"/>
+        /// </summary>
+        public int InitialRiskCount
+        {
+            get { return Entity != null ? Entity.InitialRiskCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InitialRiskCount, value))
+                {
+                    Entity.InitialRiskCount = value;
+                    RaisePropertyChanged(() => InitialRiskCount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryHazardDetailResponse.InitialRiskFactorDescription"/>
+        /// </summary>
+        public string InitialRiskFactorDescription
+        {
+            get { return Entity != null ? Entity.InitialRiskFactorDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InitialRiskFactorDescription, value))
+                {
+                    Entity.InitialRiskFactorDescription = value;
+                    RaisePropertyChanged(() => InitialRiskFactorDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryHazardDetailResponse.InitialSeverityDescription"/>
+        /// </summary>
+        public string InitialSeverityDescription
+        {
+            get { return Entity != null ? Entity.InitialSeverityDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InitialSeverityDescription, value))
+                {
+                    Entity.InitialSeverityDescription = value;
+                    RaisePropertyChanged(() => InitialSeverityDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryHazardDetailResponse.InitialSeverityId"/>
+        /// </summary>
+        public string InitialSeverityId
+        {
+            get { return Entity != null ? Entity.InitialSeverityId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InitialSeverityId, value))
+                {
+                    Entity.InitialSeverityId = value;
+                    RaisePropertyChanged(() => InitialSeverityId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryHazardDetailResponse.IsAdditionalHazard"/>
+        /// </summary>
+        public string IsAdditionalHazard
+        {
+            get { return Entity != null ? Entity.IsAdditionalHazard : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAdditionalHazard, value))
+                {
+                    Entity.IsAdditionalHazard = value;
+                    RaisePropertyChanged(() => IsAdditionalHazard);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryHazardDetailResponse.LikelihoodDefinition"/>
+        /// </summary>
+        public string LikelihoodDefinition
+        {
+            get { return Entity != null ? Entity.LikelihoodDefinition : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LikelihoodDefinition, value))
+                {
+                    Entity.LikelihoodDefinition = value;
+                    RaisePropertyChanged(() => LikelihoodDefinition);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryHazardDetailResponse.ModId"/>
+        /// </summary>
+        public string ModId
+        {
+            get { return Entity != null ? Entity.ModId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ModId, value))
+                {
+                    Entity.ModId = value;
+                    RaisePropertyChanged(() => ModId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryHazardDetailResponse.MrkId"/>
+        /// </summary>
+        public string MrkId
+        {
+            get { return Entity != null ? Entity.MrkId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MrkId, value))
+                {
+                    Entity.MrkId = value;
+                    RaisePropertyChanged(() => MrkId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryHazardDetailResponse.RagId"/>
+        /// </summary>
+        public string RagId
+        {
+            get { return Entity != null ? Entity.RagId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RagId, value))
+                {
+                    Entity.RagId = value;
+                    RaisePropertyChanged(() => RagId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryHazardDetailResponse.RahId"/>
+        /// </summary>
+        public string RahId
+        {
+            get { return Entity != null ? Entity.RahId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RahId, value))
+                {
+                    Entity.RahId = value;
+                    RaisePropertyChanged(() => RahId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryHazardDetailResponse.RavId"/>
+        /// </summary>
+        public string RavId
+        {
+            get { return Entity != null ? Entity.RavId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RavId, value))
+                {
+                    Entity.RavId = value;
+                    RaisePropertyChanged(() => RavId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryHazardDetailResponse.RghId"/>
+        /// </summary>
+        public string RghId
+        {
+            get { return Entity != null ? Entity.RghId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RghId, value))
+                {
+                    Entity.RghId = value;
+                    RaisePropertyChanged(() => RghId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryHazardDetailResponse.RiskFactorDefinition"/>
+        /// </summary>
+        public string RiskFactorDefinition
+        {
+            get { return Entity != null ? Entity.RiskFactorDefinition : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RiskFactorDefinition, value))
+                {
+                    Entity.RiskFactorDefinition = value;
+                    RaisePropertyChanged(() => RiskFactorDefinition);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryHazardDetailResponse.SeverityDefinition"/>
+        /// </summary>
+        public string SeverityDefinition
+        {
+            get { return Entity != null ? Entity.SeverityDefinition : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SeverityDefinition, value))
+                {
+                    Entity.SeverityDefinition = value;
+                    RaisePropertyChanged(() => SeverityDefinition);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCLibraryHazardDetailResponse.StatusId"/>
+        /// </summary>
+        public string StatusId
+        {
+            get { return Entity != null ? Entity.StatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusId, value))
+                {
+                    Entity.StatusId = value;
+                    RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -21,5 +22,209 @@ namespace EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.IncidentCommon"/>
+        /// </summary>
+        public IncidentCommon IncidentCommon
+        {
+            get { return Entity != null ? Entity.IncidentCommon : default(IncidentCommon); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IncidentCommon, value))
+                {
+                    Entity.IncidentCommon = value;
+                    RaisePropertyChanged(() => IncidentCommon);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.Identifier"/>
+        /// </summary>
+        public string Identifier
+        {
+            get { return Entity != null ? Entity.Identifier : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Identifier, value))
+                {
+                    Entity.Identifier = value;
+                    RaisePropertyChanged(() => Identifier);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.StatusId"/>
+        /// </summary>
+        public string StatusId
+        {
+            get { return Entity != null ? Entity.StatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusId, value))
+                {
+                    Entity.StatusId = value;
+                    RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.TypeId"/>
+        /// </summary>
+        public string TypeId
+        {
+            get { return Entity != null ? Entity.TypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TypeId, value))
+                {
+                    Entity.TypeId = value;
+                    RaisePropertyChanged(() => TypeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity != null ? Entity.VesselName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.IncidentDate"/>
+        /// </summary>
+        public DateTime? IncidentDate
+        {
+            get { return Entity != null ? Entity.IncidentDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IncidentDate, value))
+                {
+                    Entity.IncidentDate = value;
+                    RaisePropertyChanged(() => IncidentDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.ActualSeverityId"/>
+        /// </summary>
+        public string ActualSeverityId
+        {
+            get { return Entity != null ? Entity.ActualSeverityId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActualSeverityId, value))
+                {
+                    Entity.ActualSeverityId = value;
+                    RaisePropertyChanged(() => ActualSeverityId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.PotentialSeverityId"/>
+        /// </summary>
+        public string PotentialSeverityId
+        {
+            get { return Entity != null ? Entity.PotentialSeverityId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PotentialSeverityId, value))
+                {
+                    Entity.PotentialSeverityId = value;
+                    RaisePropertyChanged(() => PotentialSeverityId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.ShipReferenceNumber"/>
+        /// </summary>
+        public string ShipReferenceNumber
+        {
+            get { return Entity != null ? Entity.ShipReferenceNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ShipReferenceNumber, value))
+                {
+                    Entity.ShipReferenceNumber = value;
+                    RaisePropertyChanged(() => ShipReferenceNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.HasChildReports"/>
+        /// </summary>
+        public bool HasChildReports
+        {
+            get { return Entity != null ? Entity.HasChildReports : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HasChildReports, value))
+                {
+                    Entity.HasChildReports = value;
+                    RaisePropertyChanged(() => HasChildReports);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.IsFromPendingActions"/>
+        /// </summary>
+        public bool IsFromPendingActions
+        {
+            get { return Entity != null ? Entity.IsFromPendingActions : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsFromPendingActions, value))
+                {
+                    Entity.IsFromPendingActions = value;
+                    RaisePropertyChanged(() => IsFromPendingActions);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccCompanyHierarchy
     {
         #region Constructors
 
+        public AccCompanyResponseViewModel()
+        {
+        }
+
         public AccCompanyResponseViewModel(AccCompanyResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

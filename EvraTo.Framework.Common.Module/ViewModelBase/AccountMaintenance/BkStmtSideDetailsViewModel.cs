@@ -13,6 +13,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
     {
         #region Constructors
 
+        public BkStmtSideDetailsViewModel()
+        {
+        }
+
         public BkStmtSideDetailsViewModel(BkStmtSideDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
     {
         #region Constructors
 
+        public EntAccCompResponseViewModel()
+        {
+        }
+
         public EntAccCompResponseViewModel(EntAccCompResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

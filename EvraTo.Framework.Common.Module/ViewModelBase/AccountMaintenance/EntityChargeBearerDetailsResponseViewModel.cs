@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
     {
         #region Constructors
 
+        public EntityChargeBearerDetailsResponseViewModel()
+        {
+        }
+
         public EntityChargeBearerDetailsResponseViewModel(EntityChargeBearerDetailsResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

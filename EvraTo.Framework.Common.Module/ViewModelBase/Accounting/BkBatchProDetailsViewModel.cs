@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
     {
         #region Constructors
 
+        public BkBatchProDetailsViewModel()
+        {
+        }
+
         public BkBatchProDetailsViewModel(BkBatchProDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

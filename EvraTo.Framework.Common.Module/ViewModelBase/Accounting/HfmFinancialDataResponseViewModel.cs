@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
     {
         #region Constructors
 
+        public HfmFinancialDataResponseViewModel()
+        {
+        }
+
         public HfmFinancialDataResponseViewModel(HfmFinancialDataResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

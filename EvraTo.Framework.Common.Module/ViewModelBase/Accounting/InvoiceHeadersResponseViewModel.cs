@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
     {
         #region Constructors
 
+        public InvoiceHeadersResponseViewModel()
+        {
+        }
+
         public InvoiceHeadersResponseViewModel(InvoiceHeadersResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

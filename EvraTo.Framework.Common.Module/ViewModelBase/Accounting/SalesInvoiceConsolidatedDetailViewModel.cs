@@ -109,6 +109,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="SalesInvoiceConsolidatedDetail.VATAmount"/>
+        /// </summary>
+        public decimal? VATAmount
+        {
+            get { return Entity != null ? Entity.VATAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VATAmount, value))
+                {
+                    Entity.VATAmount = value;
+                    RaisePropertyChanged(() => VATAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

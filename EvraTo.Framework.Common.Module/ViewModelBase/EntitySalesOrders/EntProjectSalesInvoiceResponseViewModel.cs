@@ -21,6 +21,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EntitySalesOrders
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="EntProjectSalesInvoiceResponse.SalesOrderNo"/>
+        /// </summary>
+        public string SalesOrderNo
+        {
+            get { return Entity != null ? Entity.SalesOrderNo : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SalesOrderNo, value))
+                {
+                    Entity.SalesOrderNo = value;
+                    RaisePropertyChanged(() => SalesOrderNo);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntProjectSalesInvoiceResponse.SrcCoyId"/>
+        /// </summary>
+        public string SrcCoyId
+        {
+            get { return Entity != null ? Entity.SrcCoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SrcCoyId, value))
+                {
+                    Entity.SrcCoyId = value;
+                    RaisePropertyChanged(() => SrcCoyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -22,5 +22,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EntitySalesOrders
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="SalesOrderDetailsByProductIdResponse.StatusId"/>
+        /// </summary>
+        public string StatusId
+        {
+            get { return Entity != null ? Entity.StatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusId, value))
+                {
+                    Entity.StatusId = value;
+                    RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -84,6 +84,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EnvironmentalManagement
             }
         }
 
+        /// <summary>
+        /// <see cref="EnvmanAdditionalDetailsAnswerListLibraryResponse.EllId"/>
+        /// </summary>
+        public string EllId
+        {
+            get { return Entity != null ? Entity.EllId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EllId, value))
+                {
+                    Entity.EllId = value;
+                    RaisePropertyChanged(() => EllId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EnvmanAdditionalDetailsAnswerListLibraryResponse.IsActive"/>
+        /// </summary>
+        public bool IsActive
+        {
+            get { return Entity != null ? Entity.IsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

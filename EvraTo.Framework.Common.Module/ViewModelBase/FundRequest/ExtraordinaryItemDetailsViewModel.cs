@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
     {
         #region Constructors
 
+        public ExtraordinaryItemDetailsViewModel()
+        {
+        }
+
         public ExtraordinaryItemDetailsViewModel(ExtraordinaryItemDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
     {
         #region Constructors
 
+        public FRConfigSchedulePaymentRequestViewModel()
+        {
+        }
+
         public FRConfigSchedulePaymentRequestViewModel(FRConfigSchedulePaymentRequest entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

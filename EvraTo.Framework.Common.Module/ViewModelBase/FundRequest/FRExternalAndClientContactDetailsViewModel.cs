@@ -13,6 +13,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
     {
         #region Constructors
 
+        public FRExternalAndClientContactDetailsViewModel()
+        {
+        }
+
         public FRExternalAndClientContactDetailsViewModel(FRExternalAndClientContactDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

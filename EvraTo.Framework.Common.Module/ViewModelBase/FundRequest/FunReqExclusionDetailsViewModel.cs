@@ -10,6 +10,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
     /// </summary>
     public class FunReqExclusionDetailsViewModel : BaseEntityWrapper<FunReqExclusionDetails>
     {
+        #region Fields
+
+        private bool _isShowHideButtonEnabled;
+        private bool _toggleProperty;
+        private bool _isNodesExpanded;
+
+        #endregion
+
         #region Constructors
 
         public FunReqExclusionDetailsViewModel(FunReqExclusionDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
@@ -53,6 +61,33 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// Whether the show/hide button of the exclusion tree can be used.
+        /// </summary>
+        public bool IsShowHideButtonEnabled
+        {
+            get { return _isShowHideButtonEnabled; }
+            set { Set(() => IsShowHideButtonEnabled, ref _isShowHideButtonEnabled, value); }
+        }
+
+        /// <summary>
+        /// The show/hide toggle of the exclusion tree.
+        /// </summary>
+        public bool ToggleProperty
+        {
+            get { return _toggleProperty; }
+            set { Set(() => ToggleProperty, ref _toggleProperty, value); }
+        }
+
+        /// <summary>
+        /// Whether the tree's nodes are expanded.
+        /// </summary>
+        public bool IsNodesExpanded
+        {
+            get { return _isNodesExpanded; }
+            set { Set(() => IsNodesExpanded, ref _isNodesExpanded, value); }
         }
 
         #endregion

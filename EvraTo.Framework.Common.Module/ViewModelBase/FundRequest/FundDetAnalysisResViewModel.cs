@@ -22,6 +22,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="FundDetAnalysisRes.OfficeName"/>
+        /// </summary>
+        public string OfficeName
+        {
+            get { return Entity != null ? Entity.OfficeName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OfficeName, value))
+                {
+                    Entity.OfficeName = value;
+                    RaisePropertyChanged(() => OfficeName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -13,6 +13,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
     {
         #region Constructors
 
+        public FundReqNOIDetailsViewModel()
+        {
+        }
+
         public FundReqNOIDetailsViewModel(FundReqNOIDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

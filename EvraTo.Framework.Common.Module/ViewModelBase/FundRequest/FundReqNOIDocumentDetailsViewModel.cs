@@ -21,5 +21,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="FundReqNOIDocumentDetails.FrdId"/>
+        /// </summary>
+        public string FrdId
+        {
+            get { return Entity != null ? Entity.FrdId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FrdId, value))
+                {
+                    Entity.FrdId = value;
+                    RaisePropertyChanged(() => FrdId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -66,6 +66,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
             }
         }
 
+        /// <summary>
+        /// <see cref="CopyLibraryChildComponent.ReferenceParentPtrId"/>
+        /// </summary>
+        public string ReferenceParentPtrId
+        {
+            get { return Entity != null ? Entity.ReferenceParentPtrId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReferenceParentPtrId, value))
+                {
+                    Entity.ReferenceParentPtrId = value;
+                    RaisePropertyChanged(() => ReferenceParentPtrId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -41,6 +41,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
             }
         }
 
+        /// <summary>
+        /// <see cref="GenericComponentAlternateDetail.CadId"/>
+        /// </summary>
+        public string CadId
+        {
+            get { return Entity != null ? Entity.CadId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CadId, value))
+                {
+                    Entity.CadId = value;
+                    RaisePropertyChanged(() => CadId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="GenericComponentAlternateDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -12,6 +12,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
     {
         #region Constructors
 
+        public PMSLibraryPartsConsumablesViewModel()
+            : base(new PMSLibraryPartsConsumables(), null, false)
+        {
+        }
+
         public PMSLibraryPartsConsumablesViewModel(PMSLibraryPartsConsumables entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

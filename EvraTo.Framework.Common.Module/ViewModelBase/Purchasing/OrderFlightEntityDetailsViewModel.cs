@@ -50,6 +50,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
             }
         }
 
+        /// <summary>
+        /// <see cref="OrderFlightEntityDetails.OfdDateArv"/>
+        /// </summary>
+        public DateTime OfdDateArv
+        {
+            get { return Entity != null ? Entity.OfdDateArv : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OfdDateArv, value))
+                {
+                    Entity.OfdDateArv = value;
+                    RaisePropertyChanged(() => OfdDateArv);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderFlightEntityDetails.OfdDateDep"/>
+        /// </summary>
+        public DateTime OfdDateDep
+        {
+            get { return Entity != null ? Entity.OfdDateDep : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OfdDateDep, value))
+                {
+                    Entity.OfdDateDep = value;
+                    RaisePropertyChanged(() => OfdDateDep);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -24,6 +24,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="SearchWMSparePartResponse.RequestedOrderQty"/>
+        /// </summary>
+        public int? RequestedOrderQty
+        {
+            get { return Entity != null ? Entity.RequestedOrderQty : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RequestedOrderQty, value))
+                {
+                    Entity.RequestedOrderQty = value;
+                    RaisePropertyChanged(() => RequestedOrderQty);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchWMSparePartResponse.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity != null ? Entity.VesId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

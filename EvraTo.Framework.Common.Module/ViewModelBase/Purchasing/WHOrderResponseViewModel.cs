@@ -93,6 +93,57 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="WHOrderResponse.NumberOfPieces"/>
+        /// </summary>
+        public int? NumberOfPieces
+        {
+            get { return Entity != null ? Entity.NumberOfPieces : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NumberOfPieces, value))
+                {
+                    Entity.NumberOfPieces = value;
+                    RaisePropertyChanged(() => NumberOfPieces);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WHOrderResponse.OrderCbm"/>
+        /// </summary>
+        public decimal? OrderCbm
+        {
+            get { return Entity != null ? Entity.OrderCbm : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderCbm, value))
+                {
+                    Entity.OrderCbm = value;
+                    RaisePropertyChanged(() => OrderCbm);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WHOrderResponse.OrderWeight"/>
+        /// </summary>
+        public decimal? OrderWeight
+        {
+            get { return Entity != null ? Entity.OrderWeight : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderWeight, value))
+                {
+                    Entity.OrderWeight = value;
+                    RaisePropertyChanged(() => OrderWeight);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

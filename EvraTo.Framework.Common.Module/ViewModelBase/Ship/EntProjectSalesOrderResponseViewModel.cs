@@ -21,6 +21,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Ship
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="EntProjectSalesOrderResponse.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity != null ? Entity.CoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntProjectSalesOrderResponse.OrderNo"/>
+        /// </summary>
+        public string OrderNo
+        {
+            get { return Entity != null ? Entity.OrderNo : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNo, value))
+                {
+                    Entity.OrderNo = value;
+                    RaisePropertyChanged(() => OrderNo);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

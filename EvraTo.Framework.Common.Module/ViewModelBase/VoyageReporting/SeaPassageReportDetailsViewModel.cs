@@ -101,6 +101,209 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
             }
         }
 
+        /// <summary>
+        /// <see cref="SeaPassageReportDetails.TemplateName"/>
+        /// </summary>
+        public string TemplateName
+        {
+            get { return Entity != null ? Entity.TemplateName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TemplateName, value))
+                {
+                    Entity.TemplateName = value;
+                    RaisePropertyChanged(() => TemplateName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageReportDetails.PlkIdEventVerificationStatus"/>
+        /// </summary>
+        public string PlkIdEventVerificationStatus
+        {
+            get { return Entity != null ? Entity.PlkIdEventVerificationStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdEventVerificationStatus, value))
+                {
+                    Entity.PlkIdEventVerificationStatus = value;
+                    RaisePropertyChanged(() => PlkIdEventVerificationStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageReportDetails.TemplateDescription"/>
+        /// </summary>
+        public string TemplateDescription
+        {
+            get { return Entity != null ? Entity.TemplateDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TemplateDescription, value))
+                {
+                    Entity.TemplateDescription = value;
+                    RaisePropertyChanged(() => TemplateDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageReportDetails.TemplateId"/>
+        /// </summary>
+        public string TemplateId
+        {
+            get { return Entity != null ? Entity.TemplateId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TemplateId, value))
+                {
+                    Entity.TemplateId = value;
+                    RaisePropertyChanged(() => TemplateId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageReportDetails.PositionListId"/>
+        /// </summary>
+        public string PositionListId
+        {
+            get { return Entity != null ? Entity.PositionListId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PositionListId, value))
+                {
+                    Entity.PositionListId = value;
+                    RaisePropertyChanged(() => PositionListId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageReportDetails.IsNoonIncomplete"/>
+        /// </summary>
+        public bool IsNoonIncomplete
+        {
+            get { return Entity != null ? Entity.IsNoonIncomplete : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsNoonIncomplete, value))
+                {
+                    Entity.IsNoonIncomplete = value;
+                    RaisePropertyChanged(() => IsNoonIncomplete);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageReportDetails.FOROB"/>
+        /// </summary>
+        public float? FOROB
+        {
+            get { return Entity != null ? Entity.FOROB : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FOROB, value))
+                {
+                    Entity.FOROB = value;
+                    RaisePropertyChanged(() => FOROB);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageReportDetails.FoCharterRequirementLoaded"/>
+        /// </summary>
+        public float? FoCharterRequirementLoaded
+        {
+            get { return Entity != null ? Entity.FoCharterRequirementLoaded : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FoCharterRequirementLoaded, value))
+                {
+                    Entity.FoCharterRequirementLoaded = value;
+                    RaisePropertyChanged(() => FoCharterRequirementLoaded);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageReportDetails.GOROB"/>
+        /// </summary>
+        public float? GOROB
+        {
+            get { return Entity != null ? Entity.GOROB : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GOROB, value))
+                {
+                    Entity.GOROB = value;
+                    RaisePropertyChanged(() => GOROB);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageReportDetails.GoCharterRequirementLoaded"/>
+        /// </summary>
+        public float? GoCharterRequirementLoaded
+        {
+            get { return Entity != null ? Entity.GoCharterRequirementLoaded : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GoCharterRequirementLoaded, value))
+                {
+                    Entity.GoCharterRequirementLoaded = value;
+                    RaisePropertyChanged(() => GoCharterRequirementLoaded);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageReportDetails.DOROB"/>
+        /// </summary>
+        public float? DOROB
+        {
+            get { return Entity != null ? Entity.DOROB : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DOROB, value))
+                {
+                    Entity.DOROB = value;
+                    RaisePropertyChanged(() => DOROB);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageReportDetails.DoCharterRequirementLoaded"/>
+        /// </summary>
+        public float? DoCharterRequirementLoaded
+        {
+            get { return Entity != null ? Entity.DoCharterRequirementLoaded : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DoCharterRequirementLoaded, value))
+                {
+                    Entity.DoCharterRequirementLoaded = value;
+                    RaisePropertyChanged(() => DoCharterRequirementLoaded);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

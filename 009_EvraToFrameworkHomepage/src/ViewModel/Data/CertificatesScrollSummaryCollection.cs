@@ -11,6 +11,7 @@ using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
+using EvraTo.Framework.Common.Module.ViewModel.VesselCertificates;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

@@ -117,11 +117,10 @@ namespace EvraTo.Framework.Homepage.ViewModel.Finance
         public ExchangeRateViewModel()
             : base("D8A8C4C2-3633-49C9-B950-43230A0E2C6F", "Exchange Rate")
         {
-            // Task.WhenAll does not wait, so the refresh runs in the background. IsVisible is set
-            // to false straight after, which can hide the result if the currency defaults were
-            // already applied synchronously.
-            Task.WhenAll(this.Refresh());
+            // The widget stays hidden until the currency defaults are applied. Task.WhenAll does
+            // not wait, so the refresh runs in the background.
             this.IsVisible = false;
+            Task.WhenAll(this.Refresh());
         }
 
         /// <summary>

@@ -27,6 +27,7 @@ using EvraTo.Framework.Common.ModuleNavigation.Home;
 using EvraTo.Framework.Common.ModuleNavigation.Inspection;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Homepage.ViewModel.Data;
+using VesselPreview = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview;
 
 namespace EvraTo.Framework.Homepage.ViewModel.Vessel
 {

@@ -108,7 +108,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
         {
             if (_selectedVessel != null)
             {
-                VMService.ModuleNavigationService.PlannedMaintenance.NavigateVesselOrders(_selectedVessel);
+                VMService.ModuleNavigationService.PlannedMaintenance.NavigateVesselOrders(_selectedVessel, null);
             }
         }
 

@@ -19,6 +19,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.VesselDashboard;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Homepage.ViewModel.Data;
+using VesselDischargeResponse = EvraTo.Contracts.Custom.EnvironmentalManagement.VesselDischargeResponse;
 
 
 namespace EvraTo.Framework.Homepage.ViewModel.Vessel

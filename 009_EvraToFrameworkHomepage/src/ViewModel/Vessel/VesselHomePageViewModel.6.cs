@@ -26,6 +26,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Resource;
 using VesselEnums = EvraTo.DataServices.Shared.Enumerations.Vessel;
+using VesselOrderSearchRequest = EvraTo.Framework.Common.Model.Marine.PMSOrders.VesselOrderSearchRequest;
 
 namespace EvraTo.Framework.Homepage.ViewModel.Vessel
 {

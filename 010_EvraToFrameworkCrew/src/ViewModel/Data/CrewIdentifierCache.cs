@@ -45,7 +45,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                 CrewIdentifiers.Add(crewId);
                 VMService.DialogService.AlertOnUI(MessageType.Information, "Success! This crew has been added to the Experience Matrix.");
                 // A fresh empty instance is sent only to notify listeners; it carries no data.
-                Messenger.Default.Send(new EntityChangedMessage<CrewIdentifierCache>(new CrewIdentifierCache(), ChangeTypes.Submitted));
+                Messenger.Default.Send(new EntityChangedMessage<CrewIdentifierCache>(new CrewIdentifierCache(), ChangeTypes.Submitted, null));
             }
             else
             {
@@ -62,7 +62,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
             if (!string.IsNullOrWhiteSpace(crewId) && !CrewIdentifiers.Any(id => id.Contains(crewId)))
             {
                 SelectedCrewId = crewId;
-                Messenger.Default.Send(new EntityChangedMessage<CrewIdentifierCache>(new CrewIdentifierCache(), ChangeTypes.Submitted));
+                Messenger.Default.Send(new EntityChangedMessage<CrewIdentifierCache>(new CrewIdentifierCache(), ChangeTypes.Submitted, null));
             }
         }
 

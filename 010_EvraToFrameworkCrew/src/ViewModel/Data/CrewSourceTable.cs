@@ -15,6 +15,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
         [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Crew Addresses", KeyValue = "CRWAddresses")]
         CrewAddresses,
         [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Crew Contact Details", KeyValue = "CRWContactDetails")]
-        CrewContactDetails
+        CrewContactDetails,
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "SDMS Crew Source", KeyValue = "SDMS_CRW_SOURCE")]
+        SDMS_CRW_SOURCE
     }
 }

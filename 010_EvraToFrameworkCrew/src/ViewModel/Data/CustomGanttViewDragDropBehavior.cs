@@ -397,7 +397,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                         }
 
                         // Not awaited; the save runs in the background.
-                        var task = draggedItem.UpdateCrewServiceRecordAsync(false, servicePlanned);
+                        var task = draggedItem.UpdateCrewServiceRecordAsync(false, servicePlanned, null);
                     }
                     else
                     {

@@ -104,7 +104,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
         private bool CanAddRunwayTemplate()
         {
             // Add needs at least one item in the available list and at least one of them selected.
-            return Any() && SelectedItems != null && SelectedItems.Any();
+            return this.Any() && SelectedItems != null && SelectedItems.Any();
         }
 
         private void AddRunwayTemplate()

@@ -474,7 +474,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             // lineup id. It is the base type in another namespace, not this class.
             var result = new EvraTo.Framework.Common.Module.ViewModelBase.CrewListDetailViewModel(new EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail
             {
-                VesselId = base.VesselId,
+                VesselId = VesselId,
                 VesselName = VesselName,
                 LineupId = LineupId,
             }, base.NavigationContext)
@@ -496,7 +496,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             // The off signer lineup uses the onboard crew's lineup id, not LineupId.
             var result = new EvraTo.Framework.Common.Module.ViewModelBase.CrewListDetailViewModel(new EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail
             {
-                VesselId = base.VesselId,
+                VesselId = VesselId,
                 VesselName = VesselName,
                 LineupId = OnboardCrewLineupId,
             }, base.NavigationContext)

@@ -1,7 +1,6 @@
 using EvraTo.Contracts.Enums;
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Practices.Prism.PubSubEvents;
-using EvraTo.Contracts.Enums.ProcurementBudget;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -11,13 +11,11 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.DefectManager;
-using EvraTo.Contracts.Custom.UserManager;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
-using EvraTo.Framework.Common.Module.ViewModel.CrewReports.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
@@ -27,7 +25,6 @@ using EvraTo.Framework.Dashboard.Superintendent.Model;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects.Enumerations;
-using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Home;
 using DefectWorkBasketResponse = EvraTo.Contracts.Custom.Activities.DefectWorkBasketResponse;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects

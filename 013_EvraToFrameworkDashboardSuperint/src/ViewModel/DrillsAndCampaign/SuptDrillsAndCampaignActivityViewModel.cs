@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
-using EvraTo.Framework.Common.ViewModels;
 using EvraTo.Framework.Dashboard.Superintendent.Model;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.DrillsAndCampaign.Enumerations;

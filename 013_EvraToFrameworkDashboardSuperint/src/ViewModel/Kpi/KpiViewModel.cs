@@ -4,7 +4,6 @@ using GalaSoft.MvvmLight.Messaging;
 using System;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Helpers;
-using EvraTo.Framework.Common.Service;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Kpi

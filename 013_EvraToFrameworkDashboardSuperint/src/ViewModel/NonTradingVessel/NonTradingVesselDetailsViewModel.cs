@@ -8,10 +8,8 @@ using System.Linq;
 using System;
 using Microsoft.Practices.Prism.PubSubEvents;
 using Microsoft.Practices.Prism.Regions;
-using EvraTo.Framework.Dashboard.Superintendent.Base;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.Events;
 using EvraTo.Framework.Dashboard.Superintendent.Model;
-using EvraTo.Framework.Dashboard.Superintendent.Shared.Enumerations;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.NonTradingVessel

@@ -1,29 +1,13 @@
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.DataServices.Shared;
-using EvraTo.Framework.Dashboard.Superintendent.Service;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
-using EvraTo.Framework.Dashboard.Superintendent.Shared.Modal;
-using EvraTo.Framework.DataService.BusinessInterface.Mpms;
-using EvraTo.Framework.Dashboard.API;
-using EvraTo.Framework.Dashboard.Superintendent.EventHandler;
-using EvraTo.Framework.Dashboard.Superintendent.Event;
 using EvraTo.Framework.Dashboard.Superintendent.Common;
-using EvraTo.Framework.Dashboard.Superintendent.Common.ViewModels;
-using EvraTo.Framework.Dashboard.Superintendent.Shared.Helper;
-using EvraTo.Framework.Dashboard.Superintendent.Charts;
-using EvraTo.Framework.Dashboard.Superintendent.ViewModel.MajorNonConformity;
-using EvraTo.Framework.Dashboard.Superintendent.PostSignOff;
 using DotService.API;
 using System.Windows.Controls;
 using VSService.VesselComparator.BusinessInterface;
 using VSService.SupplyDivision.BusinessInterfaces;
-using EvraTo.Framework.DataService.BusinessInterface.DMS;
-using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Crew;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.NonTradingVessel;
-using EvraTo.Framework.Dashboard.Superintendent.Modal;
-using EvraTo.Framework.Dashboard.Superintendent.Shared.Modal.Certificate;
-using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Sentinel;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
 {

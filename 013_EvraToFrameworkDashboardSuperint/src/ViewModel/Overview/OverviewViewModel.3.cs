@@ -3,29 +3,17 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Framework.Report;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.Diagnostics;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.WorkAndRest;
-using EvraTo.Framework.Common.Model.Dashboards.OverviewDashboard;
-using EvraTo.Framework.Common.Model.Dashboards.Superintendent.CriticalSpares;
-using EvraTo.Framework.Common.Model.Dashboards.Superintendent.MaintenanceAssets;
-using EvraTo.Framework.Common.Model.Vessels.Superintendent;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
-using EvraTo.Framework.Dashboard.Superintendent.Resources.Strings;
 using Telerik.Windows.Controls.Navigation;
 using System.Threading.Tasks;
-using EvraTo.DataServices.Shared.Contracts.Framework.Dashboard.OverviewDashboard.Superintendent.Voyage;
-using EvraTo.DataServices.Shared.Contracts.Fleet.Vessels.Maintenance.Voyage;
 using EvraTo.Contracts.Custom.Accounts;
-using EvraTo.Framework.Common.Model.Dashboards.Superintendent.ControlOfWork;
 using static EvraTo.Framework.Common.Model.Dashboards.Sentinel.CommonComponents;
 using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
 using VoayageReportingCD = EvraTo.Framework.Common.Model.Dashboards.Crewing;
 using EvraTo.Contracts.Custom.JobSafetyAnalysis;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
-using EvraTo.Framework.Common.Model.Dashboards.Crewing.VoyageReport;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
 {

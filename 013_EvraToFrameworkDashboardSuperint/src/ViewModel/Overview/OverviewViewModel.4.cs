@@ -8,9 +8,6 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
     using Common.Model.Dashboards.HSEQManager;
     using global::Contracts.Enums;
     using Common.Module.ViewModel.SentinelDashboard;
-    using EvraTo.Contracts.DC.Criteria;
-    using EvraTo.Contracts.DC.Custom;
-    using EvraTo.Contracts.DC.Item;
     using EvraTo.Contracts.Enums.Activities;
     using Data.Common;
     using DataServices.Shared.Contracts.Common;

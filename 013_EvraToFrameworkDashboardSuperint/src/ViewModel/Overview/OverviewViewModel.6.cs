@@ -11,7 +11,6 @@ using EvraTo.Framework.Common.Model.MOC;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Module.ViewModel.Filters;
 using EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard;
-using EvraTo.Framework.Common.Module.ViewModel.TaskManager;
 using EvraTo.Framework.Common.ModuleNavigation.SentinelDashboard;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;

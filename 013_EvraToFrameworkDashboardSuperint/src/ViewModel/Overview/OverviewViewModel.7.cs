@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.Enums.Common;
-using EvraTo.Contracts.Enums.Dashboard.Superintendent;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,7 +12,6 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using EvraTo.Framework.Dashboard.Superintendent.Model;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
-using EvraTo.Framework.Dashboard.Superintendent.ViewModel.ShoreSide.Overview;
 using DataServicesEnums = EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview

@@ -5,16 +5,12 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Helpers;
-using EvraTo.Framework.Common.Infrastructure.ViewModels;
-using EvraTo.Framework.Common.Interfaces;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using EvraTo.Framework.Common.Model.Marine.DefectManager;
 using EvraTo.Framework.Common.Model.MOC;
 using EvraTo.Framework.Common.Model.VesselDetails;
-using EvraTo.Framework.Common.Module.Structures;
 using EvraTo.Framework.Common.Module.ViewModel.Filters;
 using EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard;
 using EvraTo.Framework.Common.ModuleNavigation.CrewRiskAssessment;
@@ -31,27 +27,17 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 
 
 using Invoice = EvraTo.DataServices.Shared.Contracts.Accounts.Invoices.GetInvoicesData;
-using EvraTo.DataServices.Shared.Contracts.Accounts.Invoices;
-using EvraTo.DataServices.Shared.Enumerations.Inspection;
 using EvraTo.DataServices.Shared.Helpers;
-using EvraTo.Framework.Common.Model.Inspection;
-using EvraTo.Framework.Common.ViewModel.Inspection;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.Custom;
 using System.IO.Compression;
 using EvraTo.Framework.Common.Model.Dashboards;
-using EvraTo.Framework.Dashboard.Superintendent.Shared.ChartGroups;
 using EvraTo.Framework.Dashboard.Superintendent;
 using CefSharp;
-using EvraTo.Framework.Dashboard.Superintendent.Util.Enums;
 using Microsoft.Practices.Unity;
 using Newtonsoft.Json;
-using EvraTo.AppServices.Contracts;
-using EvraTo.DataServices.Shared.Contracts.ManagementOfChange;
-using EvraTo.DataServices.Shared.Contracts.Plm;
-using EvraTo.Framework.Dashboard.Superintendent.StartPage.ViewModels;
 
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview

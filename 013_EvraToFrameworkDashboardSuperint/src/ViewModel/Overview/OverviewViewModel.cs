@@ -8,23 +8,16 @@ using System.Windows.Threading;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Helpers;
-using EvraTo.Framework.Common.Helpers.Reporting;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Configuration;
-using EvraTo.Framework.Common.Model.DashboardTileSetting;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using EvraTo.Framework.Common.Model.Marine.DefectManager;
 using EvraTo.Framework.Common.Model.MOC;
 using EvraTo.Framework.Common.Model.VesselDetails;
-using EvraTo.Framework.Common.Module.Model.PortCallWorkflow;
 using EvraTo.Framework.Common.Module.ViewModel.Filters;
 using EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard;
-using EvraTo.Framework.Common.Security;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.Superintendent.Model;
-using EvraTo.Framework.Dashboard.Superintendent.Popup.ViewModel;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.Events;
-using EvraTo.Framework.Dashboard.Superintendent.Shared.Helpers;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview

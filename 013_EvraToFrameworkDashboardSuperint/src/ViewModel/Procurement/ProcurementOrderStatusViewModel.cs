@@ -7,7 +7,6 @@ using System.Windows.Input;
 using EvraTo.Contracts.Enums;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Enums.Common;
-using EvraTo.Contracts.Enums.ProcurementBudget;
 using Microsoft.Practices.Prism.PubSubEvents;
 using Microsoft.Practices.Prism.Regions;
 using GalaSoft.MvvmLight.Command;

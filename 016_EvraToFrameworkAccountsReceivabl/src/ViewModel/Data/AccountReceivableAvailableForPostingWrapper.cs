@@ -16,6 +16,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.DataTemplates;
+using EvraTo.Framework.Common.Model.VesselDetails;
 
 namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data
 {

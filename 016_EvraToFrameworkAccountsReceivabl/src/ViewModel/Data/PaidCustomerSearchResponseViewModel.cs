@@ -11,6 +11,7 @@ using GalaSoft.MvvmLight.Messaging;
 using System;
 using System.Linq.Expressions;
 using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.Framework.Common.Model.VesselDetails;
 
 namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data
 {

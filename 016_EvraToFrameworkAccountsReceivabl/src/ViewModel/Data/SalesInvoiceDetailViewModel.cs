@@ -673,7 +673,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data
                 ReleaseCurrentCancelationToken();
                 var token = CreateCurrentCancelationToken();
 
-                EvraTo.Framework.Common.Model.Accounts.CompanyEntityDetails result = null;
+                EvraTo.Framework.Common.Model.VesselDetails.CompanyEntityDetails result = null;
 
                 AddIsBusy();
                 try

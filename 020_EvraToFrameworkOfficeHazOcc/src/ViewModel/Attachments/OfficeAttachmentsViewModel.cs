@@ -41,7 +41,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Attachments
         }
 
         public OfficeAttachmentsViewModel()
-            : base(Default.NavigationContext.DesignContext(), "ATTACHMENTS", false)
+            : base(NavigationContext.DesignContext(), "ATTACHMENTS", false)
         {
             if (IsInDesignMode)
             {

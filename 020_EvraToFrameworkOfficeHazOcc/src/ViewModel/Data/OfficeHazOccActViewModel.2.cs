@@ -161,7 +161,7 @@ namespace EvraTo.Framework.OfficeHazOcc.Model
                 {
                     // FirstOrDefault is safe here only because HasItems is checked first; the
                     // value type is read from the first child alone.
-                    if (_item.Items.FirstOrDefault().Type != ValueType.None && _item.Items.Where(x => x.Value.HasValue).Any() && _item.Items.Where(x => !x.Value.HasValue).Any())
+                    if (_item.Items.FirstOrDefault().Type != QuestionTypes.NoAnswer && _item.Items.Where(x => x.Value.HasValue).Any() && _item.Items.Where(x => !x.Value.HasValue).Any())
                     {
                         return false;
                     }

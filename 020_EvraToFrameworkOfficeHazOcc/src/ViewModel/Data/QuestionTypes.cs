@@ -18,5 +18,8 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Data
 
         [EnumValueData(Name = "Yes/No/Na", KeyValue = "Yes/No/Na")]
         YesNoNa,
+
+        // The level from which the No button shows (ShowNo => Type >= No): the Yes/No level.
+        No = YesNo,
     }
 }

@@ -11,6 +11,7 @@ using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Contracts.Custom.HazardousOccurrences;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Data
 {

@@ -23,6 +23,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.Data;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
+using EvraTo.Contracts.Custom.HazardousOccurrences;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.PendingActions
 {

@@ -16,6 +16,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.Data;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Summary

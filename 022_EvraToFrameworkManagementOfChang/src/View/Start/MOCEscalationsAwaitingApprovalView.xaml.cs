@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using EvraTo.Framework.ManagementOfChange.ViewModel;
-using EvraTo.Framework.ManagementOfChange.ViewModel.HelperClasses;
 using EvraTo.Framework.Resource.Controls;
 
 namespace EvraTo.Framework.ManagementOfChange.View.Start

@@ -5,7 +5,6 @@ using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using EvraTo.Framework.ManagementOfChange.ViewModel;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Start;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Start.MOCStartTab;
 
 namespace EvraTo.Framework.ManagementOfChange.View.Start
 {

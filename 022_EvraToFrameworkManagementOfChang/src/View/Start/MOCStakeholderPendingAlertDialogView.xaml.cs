@@ -1,8 +1,6 @@
 using Telerik.Windows.Controls;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Start.MOCStartTab;
 using System.Windows;
 using EvraTo.Framework.ManagementOfChange.ViewModel;
-using EvraTo.Framework.ManagementOfChange.Classes;
 using Telerik.Windows.Controls.GridView;
 using System.Runtime.CompilerServices;
 using System.Windows.Controls;

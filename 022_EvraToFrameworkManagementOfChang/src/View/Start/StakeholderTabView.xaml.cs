@@ -5,10 +5,8 @@ using System.Windows.Controls.Primitives;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Data;
 using TableStyleColumn = EvraTo.Framework.Resource.Classes.TableStyleColumn;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Start.MOCStartTab;
 using System.Runtime.CompilerServices;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.ManagementOfChange.Classes;
 
 namespace EvraTo.Framework.ManagementOfChange.View.Start
 {

@@ -15,8 +15,6 @@ using EvraTo.Framework.Common.Model.Icons;
 
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Entries;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Lookups;
 
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data

@@ -13,8 +13,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Entries;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Lookups;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
 {

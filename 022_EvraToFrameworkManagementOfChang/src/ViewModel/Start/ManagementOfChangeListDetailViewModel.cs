@@ -13,7 +13,6 @@ using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.ManagementOfChange.ViewModel.MocDetail;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
 {

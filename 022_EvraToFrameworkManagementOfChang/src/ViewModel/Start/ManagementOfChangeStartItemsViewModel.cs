@@ -23,7 +23,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.ManagementOfChange.Resources;
 using EvraTo.Framework.ManagementOfChange.View;
 using EvraTo.Framework.ManagementOfChange.View.Start;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Data;

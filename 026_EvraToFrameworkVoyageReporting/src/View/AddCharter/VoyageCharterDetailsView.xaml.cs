@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using EvraTo.Framework.VoyageReporting.ViewModel.AddCharter;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.VoyageReporting.ViewModel.VoyageReportView;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.VoyageReporting.View.AddCharter

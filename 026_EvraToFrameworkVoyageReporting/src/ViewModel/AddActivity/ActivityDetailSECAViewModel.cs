@@ -1,25 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.DataServices.Shared.Contracts.Background;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.Support;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.ContextMenus;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Contracts;
-using EvraTo.DataServices.Shared.Core;
-using EvraTo.DataServices.Shared.Adapters.Common;
-using EvraTo.Enumerations;
-using EvraTo.Framework.Common.Interfaces;
-using EvraTo.Framework.Common.Selectors;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Start;
-using EvraTo.Framework.VoyageReporting.ViewModel.Activity;
 using System.ComponentModel;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.AddActivity

@@ -6,7 +6,6 @@ using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Interface;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -14,16 +14,9 @@ using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
-using EvraTo.Framework.Common.Model.RemoteAccess;
-using EvraTo.Framework.Common.Model.TableDirectEntity;
-using EvraTo.Framework.Common.Model.Templates;
-using EvraTo.Framework.Common.Model.UserSettings;
 using EvraTo.Framework.Common.Model.VesselDetails;
-using EvraTo.Framework.Common.Model.VesselJourney;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.RemoteAccess;
-using EvraTo.Framework.Common.ViewModel.Support;
 using EvraTo.Framework.VoyageReporting.Model;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.CreateReport

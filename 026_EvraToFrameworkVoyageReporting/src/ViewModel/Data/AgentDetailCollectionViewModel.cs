@@ -9,7 +9,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
     using Microsoft.Practices.Unity;
 
     using EvraTo.Contracts.Custom.VoyageReporting;
-    using EvraTo.DataServices.Shared.Constants;
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.Framework.Common.Services.Default;
     using EvraTo.Framework.Common.Module.ViewModelBase;

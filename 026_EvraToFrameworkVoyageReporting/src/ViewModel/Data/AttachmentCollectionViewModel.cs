@@ -18,14 +18,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
     using EvraTo.Framework.Common.Messaging;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Icons;
-    using EvraTo.Framework.Common.Module.Configs.Base;
     using EvraTo.Framework.Common.Module.ViewModel.Documents;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.Services.Default;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.ViewModel.Menu;
     using EvraTo.DataServices.ShipSure.DAL;
-    using EvraTo.Framework.Common.ViewModel.Module;
     using EvraTo.Contracts.Custom.Document;
     /// <summary>
     /// Attachment list for one sea passage: files come in by dialog or drag and drop, and the

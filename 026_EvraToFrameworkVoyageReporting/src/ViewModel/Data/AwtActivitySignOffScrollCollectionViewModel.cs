@@ -9,6 +9,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data {
     using EvraTo.DataServices.Shared.Contracts;
     using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
     using EvraTo.Framework.Common.Module.ViewModel.Voyage;
+    using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Resource;
@@ -103,6 +104,15 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data {
             }
         }
 
+        /// <summary>
+        /// Opens the review and sign-off dialog on the selected activity; a save there reloads the list.
+        /// </summary>
+        private void NavigateToReviewAndSignOff() {
+            VMService.ModuleNavigationService.VoyageReporting.NavigateToReviewAndSignOffDialogView(NavigationContext, new VoyageListParameter {
+                VerificationAwtSignOffResponseEntity = SelectedItem.Entity,
+                OnSaveAction = Refresh
+            });
+        }
         private bool CanNavigateToReviewAndSign() {
             return SelectedItem != null;
         }

@@ -2,15 +2,12 @@ using System.Collections.Generic;
 using System.Linq;
 using GalaSoft.MvvmLight.CommandWpf;
 using System; using System.Threading.Tasks;
-using EvraTo.Framework.Common.Module.ViewModel.MA_Job_Planning;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.DataServices.ShipSure.DAL;
 using System.Threading;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
-using EvraTo.Framework.Common.Module.ViewModel.Voyage.Digital_Verification;
-using EvraTo.Framework.Common.Module.ViewModel.MA.Job_Planning;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification;
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 {

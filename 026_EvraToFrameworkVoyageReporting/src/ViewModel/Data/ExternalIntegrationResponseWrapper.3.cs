@@ -1,5 +1,4 @@
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.Contracts.Enumenurations;
 using EvraTo.Contracts.Custom.VoyageReporting;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data

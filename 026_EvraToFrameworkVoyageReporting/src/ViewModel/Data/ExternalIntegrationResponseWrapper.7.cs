@@ -6,14 +6,10 @@ using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Helpers;
-using EvraTo.DataServices.Shared.Interfaces.Complements;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
-using EvraTo.Framework.Common.Enumerations.VoyageReporting;
-using EvraTo.Framework.VoyageReporting.Enumerations;
 using EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
-using Resources = EvraTo.Framework.Common.Module.Properties.Resources;
 using EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data

@@ -15,7 +15,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.ViewModel.Exceptions;
     using EvraTo.Framework.Common.Module.ViewModel.Voyage;
 
     /// <summary>

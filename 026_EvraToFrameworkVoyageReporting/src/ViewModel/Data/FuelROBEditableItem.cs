@@ -7,7 +7,6 @@ using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Resources;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using GalaSoft.MvvmLight;
@@ -16,7 +15,6 @@ using EvraTo.Framework.Resource;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Contracts.Models;
 using EvraTo.Contracts;
 using System.Windows.Media.TextFormatting;
 

@@ -290,6 +290,21 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                 Set(() => IsCellReadOnly, ref _isCellReadOnly, value);
             }
         }
+        private string _isReadOnlyBinding;
+        /// <summary>
+        /// Name of the cell property the grid binds the column's read-only state to (e.g. "IsCellReadOnly").
+        /// </summary>
+        public string IsReadOnlyBinding
+        {
+            get
+            {
+                return _isReadOnlyBinding;
+            }
+            set
+            {
+                Set(() => IsReadOnlyBinding, ref _isReadOnlyBinding, value);
+            }
+        }
         /// <summary>
         /// This and IsGrade never both hold. A GradeName cell shows a drop-down when the tank is
         /// new or has no grade yet, and a fixed grade otherwise.

@@ -9,16 +9,9 @@ using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
-using EvraTo.Framework.Common.Model.Marine.VoyagePlanning;
-using EvraTo.Framework.Common.Module.ViewModel.Data.ClassSocietyIntegration;
-using EvraTo.Framework.Common.Module.ViewModel.Data.CommonData;
-using EvraTo.Framework.Common.Module.ViewModel.Data.IRMarine.Voyage.ClassSociety;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Common;
-using EvraTo.Framework.Resource.Language;
-using EvraTo.Framework.Resource.Services;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 {

@@ -7,17 +7,11 @@ using System.Threading.Tasks;
 using System.Linq;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.DataServices.Shared.Enumerations.Logging;
-using EvraTo.Framework.Common.Enumerations.Resource;
-using EvraTo.Framework.Common.Exceptions;
-using EvraTo.Framework.Common.Log;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Resource;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.VoyageReporting.Common.Module.ViewModelBase;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Services.Default;
 

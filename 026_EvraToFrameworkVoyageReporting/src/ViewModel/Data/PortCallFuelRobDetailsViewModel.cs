@@ -239,7 +239,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
             // Listeners are told only about user edits on editable rows.
             if (currentAttribute != null && !currentAttribute.IsReadOnly && ValueChanged != null)
             {
-                (ValueChanged)(this, EventArgs.Empty);
+                ValueChanged(this, EventArgs.Empty);
             }
         }
 

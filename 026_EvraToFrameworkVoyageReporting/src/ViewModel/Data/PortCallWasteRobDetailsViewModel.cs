@@ -97,13 +97,13 @@ public class PortCallWasteRobDetailsViewModel : BaseViewModel
       return;
     if (!isConsumptionModeEnable && !isEospFaopModeEnable)
     {
-      PortEventAttributeDetail eventAttributeDetail1 = sortedListOfWasteRobDetails.FirstOrDefault<PortEventAttributeDetail>((Func<PortEventAttributeDetail, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Capacity)));
-      PortEventAttributeDetail eventAttributeDetail2 = sortedListOfWasteRobDetails.FirstOrDefault<PortEventAttributeDetail>((Func<PortEventAttributeDetail, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.FreeCapacity)));
-      PortEventAttributeDetail eventAttributeDetail3 = sortedListOfWasteRobDetails.FirstOrDefault<PortEventAttributeDetail>((Func<PortEventAttributeDetail, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.OpeningROB)));
-      PortEventAttributeDetail eventAttributeDetail4 = sortedListOfWasteRobDetails.FirstOrDefault<PortEventAttributeDetail>((Func<PortEventAttributeDetail, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Receipt)));
-      PortEventAttributeDetail eventAttributeDetail5 = sortedListOfWasteRobDetails.FirstOrDefault<PortEventAttributeDetail>((Func<PortEventAttributeDetail, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Discharge)));
-      PortEventAttributeDetail eventAttributeDetail6 = sortedListOfWasteRobDetails.FirstOrDefault<PortEventAttributeDetail>((Func<PortEventAttributeDetail, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Consumption)));
-      PortEventAttributeDetail eventAttributeDetail7 = sortedListOfWasteRobDetails.FirstOrDefault<PortEventAttributeDetail>((Func<PortEventAttributeDetail, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Production)));
+      PortEventAttributeDetail eventAttributeDetail1 = sortedListOfWasteRobDetails.FirstOrDefault<PortEventAttributeDetail>((Func<PortEventAttributeDetail, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Capacity)));
+      PortEventAttributeDetail eventAttributeDetail2 = sortedListOfWasteRobDetails.FirstOrDefault<PortEventAttributeDetail>((Func<PortEventAttributeDetail, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.FreeCapacity)));
+      PortEventAttributeDetail eventAttributeDetail3 = sortedListOfWasteRobDetails.FirstOrDefault<PortEventAttributeDetail>((Func<PortEventAttributeDetail, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.OpeningROB)));
+      PortEventAttributeDetail eventAttributeDetail4 = sortedListOfWasteRobDetails.FirstOrDefault<PortEventAttributeDetail>((Func<PortEventAttributeDetail, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Receipt)));
+      PortEventAttributeDetail eventAttributeDetail5 = sortedListOfWasteRobDetails.FirstOrDefault<PortEventAttributeDetail>((Func<PortEventAttributeDetail, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Discharge)));
+      PortEventAttributeDetail eventAttributeDetail6 = sortedListOfWasteRobDetails.FirstOrDefault<PortEventAttributeDetail>((Func<PortEventAttributeDetail, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Consumption)));
+      PortEventAttributeDetail eventAttributeDetail7 = sortedListOfWasteRobDetails.FirstOrDefault<PortEventAttributeDetail>((Func<PortEventAttributeDetail, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Production)));
       // FreeCapacity is overwritten only when all six of these entries are present. Otherwise the
       // loaded value is kept as it is.
       if (eventAttributeDetail4 != null && eventAttributeDetail3 != null && eventAttributeDetail5 != null && eventAttributeDetail6 != null && eventAttributeDetail7 != null && eventAttributeDetail2 != null)
@@ -151,7 +151,7 @@ public class PortCallWasteRobDetailsViewModel : BaseViewModel
     {
       // In EOSP/FAOP mode, capacity is found by the ConsumptionCategoryAttribute key, not the
       // WasteROBBreakDown key. Its value feeds the FreeCapacity limit in validation.
-      PortEventAttributeDetail eventAttributeDetail = sortedListOfWasteRobDetails.FirstOrDefault<PortEventAttributeDetail>((Func<PortEventAttributeDetail, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<ConsumptionCategoryAttribute>(ConsumptionCategoryAttribute.Capacity)));
+      PortEventAttributeDetail eventAttributeDetail = sortedListOfWasteRobDetails.FirstOrDefault<PortEventAttributeDetail>((Func<PortEventAttributeDetail, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<ConsumptionCategoryAttribute>(ConsumptionCategoryAttribute.Capacity)));
       if (eventAttributeDetail != null)
         this.TankCapacity = eventAttributeDetail.Value;
     }
@@ -173,13 +173,13 @@ public class PortCallWasteRobDetailsViewModel : BaseViewModel
     // the handler could react to its own update.
     if (!this.IsEospFaopModeEnable && !this.IsConsumptionModeEnable && eventAttributeDetailViewModel != null && !eventAttributeDetailViewModel.IsReadOnly)
     {
-      PortEventAttributeDetailViewModel eventAttributeDetailViewModel1 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Capacity)));
-      PortEventAttributeDetailViewModel eventAttributeDetailViewModel2 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.FreeCapacity)));
-      PortEventAttributeDetailViewModel eventAttributeDetailViewModel3 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.OpeningROB)));
-      PortEventAttributeDetailViewModel eventAttributeDetailViewModel4 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Receipt)));
-      PortEventAttributeDetailViewModel eventAttributeDetailViewModel5 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Discharge)));
-      PortEventAttributeDetailViewModel eventAttributeDetailViewModel6 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Consumption)));
-      PortEventAttributeDetailViewModel eventAttributeDetailViewModel7 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Production)));
+      PortEventAttributeDetailViewModel eventAttributeDetailViewModel1 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Capacity)));
+      PortEventAttributeDetailViewModel eventAttributeDetailViewModel2 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.FreeCapacity)));
+      PortEventAttributeDetailViewModel eventAttributeDetailViewModel3 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.OpeningROB)));
+      PortEventAttributeDetailViewModel eventAttributeDetailViewModel4 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Receipt)));
+      PortEventAttributeDetailViewModel eventAttributeDetailViewModel5 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Discharge)));
+      PortEventAttributeDetailViewModel eventAttributeDetailViewModel6 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Consumption)));
+      PortEventAttributeDetailViewModel eventAttributeDetailViewModel7 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Production)));
       if (eventAttributeDetailViewModel1 != null && eventAttributeDetailViewModel4 != null && eventAttributeDetailViewModel3 != null && eventAttributeDetailViewModel5 != null && eventAttributeDetailViewModel6 != null && eventAttributeDetailViewModel7 != null && eventAttributeDetailViewModel2 != null)
       {
         PortEventAttributeDetailViewModel eventAttributeDetailViewModel8 = eventAttributeDetailViewModel2;
@@ -223,9 +223,9 @@ public class PortCallWasteRobDetailsViewModel : BaseViewModel
     }
     else if (!this.IsEospFaopModeEnable && this.IsConsumptionModeEnable && eventAttributeDetailViewModel != null && !eventAttributeDetailViewModel.IsReadOnly)
     {
-      PortEventAttributeDetailViewModel eventAttributeDetailViewModel10 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.FreeCapacity)));
-      PortEventAttributeDetailViewModel eventAttributeDetailViewModel11 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Discharge)));
-      PortEventAttributeDetailViewModel eventAttributeDetailViewModel12 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Production)));
+      PortEventAttributeDetailViewModel eventAttributeDetailViewModel10 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.FreeCapacity)));
+      PortEventAttributeDetailViewModel eventAttributeDetailViewModel11 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Discharge)));
+      PortEventAttributeDetailViewModel eventAttributeDetailViewModel12 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Production)));
       if (eventAttributeDetailViewModel10 != null && eventAttributeDetailViewModel11 != null && eventAttributeDetailViewModel12 != null)
       {
         PortEventAttributeDetailViewModel eventAttributeDetailViewModel13 = eventAttributeDetailViewModel10;
@@ -248,7 +248,7 @@ public class PortCallWasteRobDetailsViewModel : BaseViewModel
   {
     // In EOSP/FAOP mode, only the FreeCapacity entry is checked. A blank is rejected. A value
     // above TankCapacity is rejected only when a capacity was loaded.
-    if (this.IsEospFaopModeEnable && !this.IsConsumptionModeEnable && attribute != null && (long) attribute.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.FreeCapacity))
+    if (this.IsEospFaopModeEnable && !this.IsConsumptionModeEnable && attribute != null && attribute.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.FreeCapacity))
     {
       decimal? nullable1 = attribute.Value;
       if (!nullable1.HasValue)
@@ -281,25 +281,25 @@ public class PortCallWasteRobDetailsViewModel : BaseViewModel
     {
       decimal? nullable;
       // This rule applies only to rows of the Production waste type, and only in the default mode.
-      if (!this.IsEospFaopModeEnable && !this.IsConsumptionModeEnable && attribute != null && (long) attribute.RobTypeId == (long) EnumsHelper.GetKeyValue<WasteType>(WasteType.Production) && (long) attribute.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Discharge))
+      if (!this.IsEospFaopModeEnable && !this.IsConsumptionModeEnable && attribute != null && attribute.RobTypeId == EnumsHelper.GetKeyValue<WasteType>(WasteType.Production) && attribute.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Discharge))
       {
         nullable = attribute.Value;
         if (!nullable.HasValue)
           return "Production quantity cannot be blank";
       }
-      if (!this.IsEospFaopModeEnable && !this.IsConsumptionModeEnable && attribute != null && (long) attribute.RobTypeId == (long) EnumsHelper.GetKeyValue<WasteType>(WasteType.Production) && (long) attribute.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Production))
+      if (!this.IsEospFaopModeEnable && !this.IsConsumptionModeEnable && attribute != null && attribute.RobTypeId == EnumsHelper.GetKeyValue<WasteType>(WasteType.Production) && attribute.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Production))
       {
         nullable = attribute.Value;
         if (!nullable.HasValue)
           return "Discharge quantity cannot be blank";
       }
-      if (!this.IsEospFaopModeEnable && !this.IsConsumptionModeEnable && attribute != null && (long) attribute.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Discharge))
+      if (!this.IsEospFaopModeEnable && !this.IsConsumptionModeEnable && attribute != null && attribute.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Discharge))
       {
-        PortEventAttributeDetailViewModel eventAttributeDetailViewModel1 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Capacity)));
-        PortEventAttributeDetailViewModel eventAttributeDetailViewModel2 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Receipt)));
-        PortEventAttributeDetailViewModel eventAttributeDetailViewModel3 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Production)));
-        PortEventAttributeDetailViewModel eventAttributeDetailViewModel4 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.OpeningROB)));
-        PortEventAttributeDetailViewModel eventAttributeDetailViewModel5 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Consumption)));
+        PortEventAttributeDetailViewModel eventAttributeDetailViewModel1 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Capacity)));
+        PortEventAttributeDetailViewModel eventAttributeDetailViewModel2 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Receipt)));
+        PortEventAttributeDetailViewModel eventAttributeDetailViewModel3 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Production)));
+        PortEventAttributeDetailViewModel eventAttributeDetailViewModel4 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.OpeningROB)));
+        PortEventAttributeDetailViewModel eventAttributeDetailViewModel5 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Consumption)));
         if (eventAttributeDetailViewModel1 != null && eventAttributeDetailViewModel2 != null && eventAttributeDetailViewModel3 != null && eventAttributeDetailViewModel4 != null && eventAttributeDetailViewModel5 != null)
         {
           // The limit is Capacity - Receipt + Production - Consumption + OpeningROB, with blanks
@@ -311,12 +311,12 @@ public class PortCallWasteRobDetailsViewModel : BaseViewModel
             return "Production quantity cannot be more than free capacity.";
         }
       }
-      else if (!this.IsEospFaopModeEnable && !this.IsConsumptionModeEnable && attribute != null && (long) attribute.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Production))
+      else if (!this.IsEospFaopModeEnable && !this.IsConsumptionModeEnable && attribute != null && attribute.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Production))
       {
-        PortEventAttributeDetailViewModel eventAttributeDetailViewModel6 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Receipt)));
-        PortEventAttributeDetailViewModel eventAttributeDetailViewModel7 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Discharge)));
-        PortEventAttributeDetailViewModel eventAttributeDetailViewModel8 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Consumption)));
-        PortEventAttributeDetailViewModel eventAttributeDetailViewModel9 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => (long) obj.AttributeId == (long) EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.OpeningROB)));
+        PortEventAttributeDetailViewModel eventAttributeDetailViewModel6 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Receipt)));
+        PortEventAttributeDetailViewModel eventAttributeDetailViewModel7 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Discharge)));
+        PortEventAttributeDetailViewModel eventAttributeDetailViewModel8 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.Consumption)));
+        PortEventAttributeDetailViewModel eventAttributeDetailViewModel9 = this.RobDetails.FirstOrDefault<PortEventAttributeDetailViewModel>((Func<PortEventAttributeDetailViewModel, bool>) (obj => obj.AttributeId == EnumsHelper.GetKeyValue<WasteROBBreakDown>(WasteROBBreakDown.OpeningROB)));
         // If any of the four entries is missing, the quantity is accepted without a limit.
         if (eventAttributeDetailViewModel6 != null && eventAttributeDetailViewModel7 != null && eventAttributeDetailViewModel8 != null && eventAttributeDetailViewModel9 != null)
         {

@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.ViewModel.Page;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;

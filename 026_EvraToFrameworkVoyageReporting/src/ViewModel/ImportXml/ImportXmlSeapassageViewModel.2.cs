@@ -7,16 +7,12 @@ using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Contracts.Custom.VoyageReporting.TRES;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Common.DataServices.AzureStorage;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
-using EvraTo.Framework.Common.Enums;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
 using EvraTo.Framework.Common.Model.VesselDetails;
-using EvraTo.Framework.Common.Utility;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Core;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 

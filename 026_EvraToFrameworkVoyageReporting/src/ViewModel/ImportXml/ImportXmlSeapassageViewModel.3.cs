@@ -13,14 +13,10 @@ using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Resources;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.PositionEntry;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Model.VesselDetails;
-using EvraTo.Framework.Resource.Datagridhelp;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.Framework.Common.ViewModel.DatagridHelper;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
 {

@@ -1,62 +1,28 @@
 using System.Linq.Expressions;
-using EvraTo.Framework.VoyageReporting.UserControls;
-using EvraTo.Framework.VoyageReporting.View.PopupWindow;
 using EvraTo.Framework.Common.ViewModel;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common;
 
 using System.Windows;
 
-using ExceptionHandler;
-using EvraTo.Framework.VoyageReporting.Helpers;
-using EvraTo.DataServices.Interfaces;
-using EvraTo.Framework.Common.ViewModel.Base;
 using EvraTo.Framework.VoyageReporting.View;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Reporting;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Utility;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.Contracts.Internal;
 using System.Windows.Controls;
-using EvraTo.Helpers.Exceptions;
-using EvraTo.Framework.Common.Service.Message;
 
-using EvraTo.Contracts.Custom.ExternalIntegration;
-using EvraTo.Helpers.Messages;
 
-using EvraTo.DataServices.Shared.Contracts.VoyageReporting;
 
-using EvraTo.Framework.VoyageReporting.UserControls.Faop;
-using EnumHelper;
-using EvraTo.Contracts.Custom.Cary;
 
-using EvraTo.Contracts.Internal.VoyageReporting;
 using Newtonsoft.Json;
 using System.Windows.Controls.Primitives;
-using EvraTo.Framework.Common.Model.Base;
-using EvraTo.Framework.Common.ViewModel.Business;
-using EvraTo.Framework.VoyageReporting.Service;
-using EvraTo.VoyageReporting.Service.Request;
-using EvraTo.Framework.VoyageReporting.ViewModel.Custom;
-using EvraTo.Framework.VoyageReporting.ViewModel.ContainerShipsData;
-using EvraTo.WebAPI.Models.VoyageReporting;
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.Enumerations.Cost;
-using EvraTo.Contracts.ShipSure;
 using Microsoft.Practices.ServiceLocation;
 using ServiceLocator = Microsoft.Practices.ServiceLocation.ServiceLocator;
-using EvraTo.Contracts.EngineeringHub;
 using EvraTo.Contracts;
 using EvraTo.DataServices.Shared.Helpers;
-using EvraTo.VoyageReporting.Service.Response;
-using EvraTo.Framework.VoyageReporting.ViewModel.ContainerShipData;
 using SCP = EvraTo.DataServices.Shared.Enumerations.VoyageReporting.SeaCarriageProductivity;
-using EvraTo.DataServices.Shared.Contracts.Siemens;
-using VME = EvraTo.Framework.VoyageReporting.ViewModel.Helpers.ExternalIntegrationHelper;
-using static EvraTo.Framework.VoyageReporting.ViewModel.Helpers.ExternalIntegrationHelper;
-using HC = EvraTo.Framework.Common.Helpers.HelperFunctions;
-using EvraTo.Framework.VoyageReporting.Helpers.Speedslip;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
 {

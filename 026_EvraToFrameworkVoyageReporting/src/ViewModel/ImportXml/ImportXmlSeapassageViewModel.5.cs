@@ -15,9 +15,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.Helper;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Warnings;
 using EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs;
 using EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data;
 

@@ -8,8 +8,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs;
 using EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data;
-using EvraTo.Framework.Resource.UserResources;
-using EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.LightHouse;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;

@@ -13,11 +13,9 @@ using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
-using EvraTo.Framework.Common.Localisation;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Model.VesselDetails;
-using EvraTo.Framework.Common.Model.VesselDetails.Request;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
@@ -25,7 +23,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using VoyageProfileType = EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.VesselProfileType;
+using VoyageProfileType = EvraTo.DataServices.Shared.Enumerations.Vessel.VesselProfileType;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.MasterSpeedOrder
 {

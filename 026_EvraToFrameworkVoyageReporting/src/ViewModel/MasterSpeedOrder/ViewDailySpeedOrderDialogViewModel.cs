@@ -7,7 +7,6 @@ using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.DataServices.Shared.ServiceCommunicator.RequestResponse.Vessel;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Enumerations;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
@@ -17,8 +16,6 @@ using EvraTo.Framework.Common.Module.ViewModel.VesselDashboard;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.PageManagement;
-using EvraTo.Framework.VoyageReporting.Enumerations;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 namespace EvraTo.Framework.VoyageReporting.ViewModel.MasterSpeedOrder
 {

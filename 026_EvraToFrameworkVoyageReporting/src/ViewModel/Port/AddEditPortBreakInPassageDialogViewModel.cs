@@ -11,10 +11,7 @@ using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Custom.Common;
-using EvraTo.DataServices.Shared.Contracts.Custom.Voy;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
-using EvraTo.DataServices.Shared.DataCorrection.DataObjects;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
@@ -28,10 +25,7 @@ using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ModuleNavigation.DefectManager;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModels.Common;
-using EvraTo.Framework.Resource.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using DataCorrectionEnums = EvraTo.DataServices.Shared.Enumerations.EnumerationClasses.DataCorrection;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
 {

@@ -9,16 +9,11 @@ using EvraTo.Framework.Common.Enumerations;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
-using EvraTo.Framework.Common.Model.Marine.VoyageReporting.SeaPassage;
-using EvraTo.Framework.Common.Model.Voyage;
-using EvraTo.Framework.Common.Model.Voyage.SeaPassage;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
-using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting.SeaPassage;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Enumerations.DialogControls;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 {

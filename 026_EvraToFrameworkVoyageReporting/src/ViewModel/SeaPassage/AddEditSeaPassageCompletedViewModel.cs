@@ -15,9 +15,7 @@ using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Model.VesselDetails;
-using EvraTo.Framework.Common.Module.Attachment.ViewModel;
 using EvraTo.Framework.Common.Module.Bookmark;
-using EvraTo.Framework.Common.Module.ModuleKeys;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModelBase;
@@ -28,12 +26,9 @@ using EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Models;
 using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.Widget.Marine.VoyageReporting;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage;
-using EvraTo.Framework.Common.Widget.Marine.ConsumptionDetails.ViewModel;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 {

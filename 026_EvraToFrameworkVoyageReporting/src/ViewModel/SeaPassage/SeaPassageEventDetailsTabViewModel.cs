@@ -28,7 +28,6 @@ using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Dialogue;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 {

@@ -4,26 +4,15 @@ using System.Linq;
 using System.Threading.Tasks;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using EvraTo.Contracts.Custom.Enumerations;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Common.Model.Marine.SeaPassageEventsReport;
-using EvraTo.Framework.Common.Model.Marine.Vessel;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.Patterns.Toolbar;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Metadata;
-using EvraTo.Framework.Common.Windows.Displays.GridView;
-using EvraTo.Framework.Resource.Messages;
-using EvraTo.Framework.Resource.Tooltips.VoyageReporting;
-using EvraTo.Framework.VoyageReporting.Enum;
-using EvraTo.Framework.VoyageReporting.Helper;
-using EvraTo.Framework.VoyageReporting.ModuleStarter;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage

@@ -18,18 +18,11 @@ using Telerik.Windows.Data;
 using EvraTo.Framework.Common.Model.Marine;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.Contracts.User;
-using EvraTo.Framework.Common.Services.Interface;
-using EvraTo.Framework.Common.Model.Marine.DigitalNoonVerification;
-using EvraTo.DataServices.Shared.Enumerations.Service;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Contracts.Custom.VoyageReporting.Voyage;
-using EvraTo.Framework.Common.ModuleNavigation.DrillingOps;
 using EvraTo.Framework.Common.ModuleNavigation;
-using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting.Arrival;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 {

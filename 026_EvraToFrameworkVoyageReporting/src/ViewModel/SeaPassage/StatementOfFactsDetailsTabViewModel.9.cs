@@ -11,15 +11,11 @@ using Telerik.Windows;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Helpers;
-using EvraTo.Framework.Common.Messages;
-using EvraTo.Framework.Common.Messages.Marine;
-using EvraTo.Framework.Common.Messages.VesselDetails;
+using static EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
-using EvraTo.Framework.Common.Model.TableValueParam;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
@@ -31,13 +27,9 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Resource.Controls;
-using EvraTo.Framework.Resource.Controls.Dialogs;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using GenericDialogsResources = EvraTo.Framework.Resource.DialogHandler.NotificationDialog.Resources;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.Framework.Common.Model.Voyage;
-using EvraTo.Framework.Common.Constants.Marine;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 {

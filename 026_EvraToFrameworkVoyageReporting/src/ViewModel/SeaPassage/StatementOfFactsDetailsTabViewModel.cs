@@ -7,11 +7,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using EvraTo.Contracts.Custom.Operation;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.Framework.Common.Commands;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Design.Definition.Controls;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Module;
@@ -23,14 +20,11 @@ using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Resources;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using ShipSureDataAccess.ProcedureResultDAO.CustomEntities;
-using EvraTo.DataServices.ShipSure.DAL.CollectionClasses;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 {

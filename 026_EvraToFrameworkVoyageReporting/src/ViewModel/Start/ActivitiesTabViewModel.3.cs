@@ -11,23 +11,18 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
     using Microsoft.Practices.Unity;
     using EvraTo.Contracts.Custom;
     using EvraTo.Contracts.Custom.VoyageReporting;
-    using EvraTo.Contracts.Marine.VoyageReporting;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
     using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
-    using EvraTo.Framework.Common.Extension.Language;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
     using EvraTo.Framework.Common.Model.VesselDetails;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
-    using EvraTo.Framework.Common.MVVMLight;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-    using EvraTo.Framework.VoyageReporting.ViewModel.Event;
-    using EvraTo.Framework.VoyageReporting.Views.Start;
     using EvraTo.DataServices.Shared.Contracts;
 
     public partial class ActivitiesTabViewModel : TabItemViewModel<VoyageListParameter>

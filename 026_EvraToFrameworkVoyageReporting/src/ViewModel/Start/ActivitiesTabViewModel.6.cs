@@ -8,30 +8,19 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
     using EvraTo.Contracts.Custom.Common;
     using EvraTo.Contracts.Custom.VoyageReporting;
     using EvraTo.DataServices.Shared.Contracts.Common;
-    using EvraTo.DataServices.Shared.Contracts.Marine;
-    using EvraTo.DataServices.Shared.Contracts.Marine.VoyageReporting;
-    using EvraTo.DataServices.Shared.Contracts.Saillog;
     using EvraTo.DataServices.Shared.Enumerations.Common;
-    using EvraTo.Framework.Common.Interface.ModuleInterface.Marine.VesselReporting;
     using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
-    using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting.Parameter;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Framework.Common.ViewModel.EventAggregatorMessage;
-    using EvraTo.Framework.VoyageReporting.ModuleServices;
     using EvraTo.Framework.VoyageReporting.View.Data;
     using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-    using EvraTo.Framework.VoyageReporting.ViewModel.Data.Enumeration;
     using global::EvraTo.Framework.Common;
-    using global::EvraTo.Framework.Common.EventId;
     using global::EvraTo.Framework.Common.Model;
     using global::EvraTo.Framework.Common.Module;
     using global::EvraTo.Framework.Common.Module.Patterns;
     using global::EvraTo.Framework.Common.Module.Patterns.Tabs;
     using global::EvraTo.Framework.Common.Module.ViewModel;
     using global::EvraTo.Framework.Common.Module.ViewModelBase;
-    using global::EvraTo.Framework.Common.Service.Services;
     using global::EvraTo.Framework.Common.ViewModel.Data;
-    using global::EvraTo.Framework.Resource.CustomMessageBox.ViewModel;
 
     public partial class ActivitiesTabViewModel : TabItemViewModel<VoyageListParameter>
     {

@@ -32,7 +32,6 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Model.Enum;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Vessel;
@@ -41,8 +40,6 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Common;
 using EvraTo.Framework.Common.Module.Model;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Framework.Common.Module.ViewModel.Algorithm;
-using IModuleDataService = EvraTo.Framework.Common.DataServiceContracts.IModuleDataService;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
 {

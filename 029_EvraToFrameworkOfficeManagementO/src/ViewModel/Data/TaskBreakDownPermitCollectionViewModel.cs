@@ -2,7 +2,6 @@ using GalaSoft.MvvmLight.Messaging;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Exceptions;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;

@@ -14,9 +14,7 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Routed;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.OfficeManagementOfChange.Resources;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data;
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
 {

@@ -8,15 +8,11 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Common.Davit;
-using EvraTo.Framework.Common.Module.ModuleBase;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Routed;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.OfficeManagementOfChange.Authentication;
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
 {
     /// <summary>

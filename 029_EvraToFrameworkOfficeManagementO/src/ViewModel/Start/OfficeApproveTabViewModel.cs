@@ -18,15 +18,11 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.Events.Common;
-using EvraTo.Framework.Common.Policies;
-using EvraTo.Framework.Common.Extension;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.OfficeManagementOfChange;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
-using EvraTo.DataServices.Shared.Common.Models;
 using EvraTo.Framework.Common.Module.ViewModel.Vessel;
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
 {

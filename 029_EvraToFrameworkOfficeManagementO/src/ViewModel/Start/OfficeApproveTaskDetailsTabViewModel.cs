@@ -12,8 +12,6 @@ using EvraTo.Contracts.Custom.OfficeManagementOfChange;
 using System.Threading.Tasks;
 using System.Collections.ObjectModel;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data;
-using EvraTo.Framework.Common.StandardResource.Properties;
-using EvraTo.Framework.Common.Module.ViewModel.User;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
 {

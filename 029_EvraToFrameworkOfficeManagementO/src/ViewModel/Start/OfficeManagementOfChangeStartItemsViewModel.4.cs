@@ -15,8 +15,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.OfficeManagementOfChange.View.Office.MOC;
-using EvraTo.Framework.OfficeManagementOfChange.View.Ship.MOC;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
 {

@@ -7,11 +7,9 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts;
-using EvraTo.Contracts.Logging;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
-using EvraTo.Framework.Common.Module.Patterns.VesselSelectionDialogView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange;
 using EvraTo.Framework.Common.ViewModel;
@@ -21,7 +19,6 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Resource.Localization;
 using EvraTo.Contracts.Custom.OfficeManagementOfChange;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start

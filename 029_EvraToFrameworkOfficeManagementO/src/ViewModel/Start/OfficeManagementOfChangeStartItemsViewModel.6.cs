@@ -11,21 +11,15 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Common.ExtensionMethods;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Marine.OfficeMoc;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
-using EvraTo.Framework.Common.Module.Resources;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelSAAB;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange;
-using EvraTo.Framework.Common.ModuleNavigation.ShipToOfficeShareExchange;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.OfficeManagementOfChange.Wrapper.Start;
-using EvraTo.Resource.Base;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
 {

@@ -4,18 +4,15 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Requests.OfficeManagementOfChange;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
-using EvraTo.Framework.Common.Module.ViewModel.Lookups.Model;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Contracts.Custom.OfficeManagementOfChange;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ModuleNavigation.Marine.OfficeMOC;
 using EvraTo.Framework.Common.Model.Marine.OfficeMoc;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start

@@ -10,26 +10,17 @@ using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.DataServices.Shared.Logger;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.OfficeMoc;
-using EvraTo.Framework.Common.Module.ApplicationMessages;
-using EvraTo.Framework.Common.Module.ExportReport;
-using EvraTo.Framework.Common.Module.ModuleMappers;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Common.ViewModel.ServiceBased;
 using EvraTo.Framework.OfficeManagementOfChange.View;
-using EvraTo.Framework.OfficeManagementOfChange.View.Dialog;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data;
-using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Dialog;
-using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Dialogs;
-using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Proceed;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
 {

@@ -3,14 +3,11 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.Custom.OfficeManagementOfChange;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Filter;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange;
-using EvraTo.Framework.Common.ModuleNavigation.QAN;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.OfficeManagementOfChange.View.Task;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
 {

@@ -5,20 +5,15 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.OfficeManagementOfChange;
-using EvraTo.Framework.Common.Common;
-using EvraTo.Framework.Common.Client.Data;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.Utilities;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Permissions;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.MapRA;
-using EvraTo.Framework.Resource.Base;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
 {

@@ -2,6 +2,7 @@ using GalaSoft.MvvmLight.Command;
 using System.Collections.Generic;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
+using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;

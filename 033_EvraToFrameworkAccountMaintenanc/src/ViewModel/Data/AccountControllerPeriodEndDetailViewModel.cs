@@ -4,6 +4,7 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using Services = EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
 {

@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated
     {
         #region Constructors
 
+        public CrewVesselStateMappingDetailsViewModel()
+        {
+        }
+
         public CrewVesselStateMappingDetailsViewModel(CrewVesselStateMappingDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

@@ -36,6 +36,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance.AlertMa
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="AlertAcknowledgementRankResponse.AarId"/>
+        /// </summary>
+        public string AarId
+        {
+            get { return Entity != null ? Entity.AarId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AarId, value))
+                {
+                    Entity.AarId = value;
+                    RaisePropertyChanged(() => AarId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AlertAcknowledgementRankResponse.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -70,6 +70,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance.AlertMa
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CountryPortResponse.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CountryPortResponse.MmaId"/>
+        /// </summary>
+        public string MmaId
+        {
+            get { return Entity != null ? Entity.MmaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MmaId, value))
+                {
+                    Entity.MmaId = value;
+                    RaisePropertyChanged(() => MmaId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -154,7 +154,7 @@ namespace EvraTo.Framework.Crew.Module.ViewModel.Lookups
         /// </summary>
         public async Task UpdateSelectionFromId(string userId)
         {
-            var user = await this.VMService.DataService.SSSharedAPI.GetUserSearchResponseById(userId);
+            var user = await this.VMService.DataService.SSSharedAPI.GetUserSearchResponseById(userId, GetCurrentCancellationToken());
             if(user != null)
             {
                 SelectedItem = new BaseScrollItem<UserSearchResponse>(user, NavigationContext);

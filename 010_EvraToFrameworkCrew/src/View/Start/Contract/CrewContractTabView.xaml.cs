@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Navigation;
+using System.Windows.Documents;
 using EvraTo.Framework.Resource.Helpers;
 
 namespace EvraTo.Framework.Crew.View.Start.Contract

@@ -209,7 +209,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Attachment
             {
                 // A new wrapper is built from the edited document. The dialog only closes when the
                 // save reports success; a failure leaves it open for another try.
-                AttachmentWrapper attachment = new AttachmentWrapper(NavigationContext, SelectedDocument);
+                AttachmentWrapper attachment = new AttachmentWrapper(NavigationContext, SelectedDocument, null);
                 AddIsBusy();
                 attachment.SaveExecuted += new EventHandler<Common.Events.EventArgs<bool>>((sender, e) =>
                 {

@@ -59,7 +59,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Attachment
         /// registers no messenger handler.
         /// </summary>
         public AttachmentViewModel()
-            : base(Default.NavigationContext.DesignContext())
+            : base(Common.Services.Default.NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {

@@ -50,7 +50,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Banking
 
         [ExcludeFromCodeCoverage]
         public AllotmentsAttachmentViewModel()
-            : base(Services.Default.NavigationContext.DesignContext())
+            : base(Common.Services.Default.NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {                

@@ -1,3 +1,4 @@
+using EnumMetadataCache = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
 {
     using System;

@@ -1,3 +1,4 @@
+using EnumMetadataCache = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using System;
 using System.Collections.Generic;
 using GalaSoft.MvvmLight.Command;
@@ -149,7 +150,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
         /// context and skips the sample refresh, registers no messages and builds no working list.
         /// </summary>
         public CrewBioDataItemViewModel()
-            : base(Default.NavigationContext.DesignContext())
+            : base(Common.Services.Default.NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {

@@ -69,7 +69,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 
         #region Constructors
         public LinkContractDialogViewModel()
-            : base("Link Contract", "Link Contract", new Model.Icons.ResourceIcon(string.Empty))
+            : base("Link Contract", "Link Contract", new Common.Model.Icons.ResourceIcon(string.Empty))
         {
 
         }

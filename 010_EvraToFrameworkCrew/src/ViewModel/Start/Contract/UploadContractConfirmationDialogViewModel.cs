@@ -99,7 +99,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 
         #region Constructors
         public UploadContractConfirmationDialogViewModel()
-            : base("Contract Confirmation", "Contract Confirmation", new Model.Icons.ResourceIcon(string.Empty))
+            : base("Contract Confirmation", "Contract Confirmation", new Common.Model.Icons.ResourceIcon(string.Empty))
         {
             this.AddPropertyValidation(() => ConfirmedOn, () =>
             {

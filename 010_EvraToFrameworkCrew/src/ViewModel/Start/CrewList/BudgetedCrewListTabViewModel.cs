@@ -137,7 +137,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
         /// otherwise does nothing.
         /// </summary>
         public BudgetedCrewListTabViewModel()
-            : base(Services.Default.NavigationContext.DesignContext(), "", false)
+            : base(Common.Services.Default.NavigationContext.DesignContext(), "", false)
         {
             if (IsInDesignMode)
             {

@@ -1,5 +1,6 @@
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {
+    using EvraTo.Framework.Common.Model.SharedAPI;
     using System;
     using System.Collections.Generic;
     using System.IO;

@@ -50,7 +50,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             }
         }
 
-        public CrewListStartItemSummaryGroupDeatilsViewModel() : base(NavigationContext.DesignContext())
+        public CrewListStartItemSummaryGroupDeatilsViewModel() : base(Common.Services.Default.NavigationContext.DesignContext())
         {
             // VesselSelected is still null here, so the design-time vessels view gets no callback.
             VesselsDetails = new CrewListStartItemSummaryVesselsViewModel(NavigationContext, VesselSelected);

@@ -25,7 +25,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 
         private UserMenuItemType _userMenuItemType;
 
-        public CrewListStartItemSummaryGroupsViewModel() : base(NavigationContext.DesignContext())
+        public CrewListStartItemSummaryGroupsViewModel() : base(Common.Services.Default.NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {

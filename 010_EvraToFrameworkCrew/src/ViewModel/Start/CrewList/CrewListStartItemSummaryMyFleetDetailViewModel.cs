@@ -25,7 +25,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 
         private UserMenuItemType _userMenuItemType;
 
-        public CrewListStartItemSummaryMyFleetDetailViewModel() : base(NavigationContext.DesignContext())
+        public CrewListStartItemSummaryMyFleetDetailViewModel() : base(Common.Services.Default.NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {

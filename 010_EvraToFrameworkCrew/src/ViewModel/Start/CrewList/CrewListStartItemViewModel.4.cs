@@ -17,7 +17,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
     /// Start-screen item for the crew list: builds the action and report menus from the current
     /// user's security keys and caches the user's primary role and id.
     /// </summary>
-    public class CrewListStartItemViewModel : DetailViewModel
+    public partial class CrewListStartItemViewModel : DetailViewModel
     {
         #region Fields
         private string _userRole;

@@ -584,7 +584,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             {
                 VMService.DialogService.AlertOnUI(MessageType.Message, "Success! Optimisation details saved successfully.");
                 // Send Message to CrewListViewModel to Refresh on Save
-                Messenger.Default.Send<EntityChangedMessage<VesselOptimisationDetail>>(new EntityChangedMessage<VesselOptimisationDetail>(entity: updateResponse.Result, changeType: ChangeTypes.Update, id: NavigationContext?.ID), "UpdateBudgetedCrewList");
+                Messenger.Default.Send<EntityChangedMessage<VesselOptimisationDetail>>(new EntityChangedMessage<VesselOptimisationDetail>(entity: updateResponse.Result, changeType: ChangeTypes.Update, contextId: NavigationContext?.ID), "UpdateBudgetedCrewList");
                 // Reloads the tab from the current parameter, so the saved values become the new
                 // clean baseline.
                 Cancel();

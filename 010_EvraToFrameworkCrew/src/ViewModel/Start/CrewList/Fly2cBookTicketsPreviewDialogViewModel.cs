@@ -1,5 +1,6 @@
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {
+    using EvraTo.Framework.Common.Model.SharedAPI;
     using GalaSoft.MvvmLight.Command;
     using System;
     using System.Collections.Generic;

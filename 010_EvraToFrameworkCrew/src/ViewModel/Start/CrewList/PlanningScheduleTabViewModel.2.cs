@@ -78,7 +78,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList {
         /// base constructor, so fields and collections set in the runtime constructor stay unset.
         /// </summary>
         public PlanningScheduleTabViewModel()
-            : base(Default.NavigationContext.DesignContext(), "GANTT VIEW")
+            : base(Common.Services.Default.NavigationContext.DesignContext(), "GANTT VIEW")
         {            
             if (IsInDesignMode)
             {

@@ -1,3 +1,4 @@
+using EvraTo.Framework.Common.Model.SharedAPI;
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Practices.Prism;
 using System;

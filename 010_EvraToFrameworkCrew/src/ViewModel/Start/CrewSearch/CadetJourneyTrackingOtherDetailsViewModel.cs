@@ -510,7 +510,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
         /// Raise property changed
         /// </summary>
         /// <param name="propertyName"></param>
-        protected override void RaisePropertyChanged(string propertyName = null)
+        public override void RaisePropertyChanged(string propertyName = null)
         {
             // Every property change re-queries ShowContactDetails, which keeps the command in step
             // with SelectedCrew. The getter creates the command on first use, so the null check

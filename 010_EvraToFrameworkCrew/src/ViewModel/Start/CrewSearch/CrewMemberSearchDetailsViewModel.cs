@@ -440,7 +440,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
         ///  Called when a controlled property has changed.
         /// </summary>
         /// <param name="propertyName">Name of the property.</param>
-        protected override void RaisePropertyChanged(string propertyName = null)
+        public override void RaisePropertyChanged(string propertyName = null)
         {
 
             // Every property change on this view model re-queries ShowContactDetails. The property

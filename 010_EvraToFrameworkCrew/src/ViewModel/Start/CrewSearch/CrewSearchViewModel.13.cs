@@ -111,7 +111,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
         /// Every property change re-evaluates the filter and grid commands before the notice goes
         /// out, so their enabled state follows the filter values.
         /// </summary>
-        protected override void RaisePropertyChanged(string propertyName = null)
+        public override void RaisePropertyChanged(string propertyName = null)
         {
             this.RaiseFilterGridSourceCommandChanges();
             base.RaisePropertyChanged(propertyName);

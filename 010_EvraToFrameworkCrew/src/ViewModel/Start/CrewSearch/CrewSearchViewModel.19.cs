@@ -13,7 +13,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
     using System.Linq;
     using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 
-    public class CrewSearchViewModel : DetailViewModel
+    public partial class CrewSearchViewModel : DetailViewModel
     {
         private RelayCommand _detailsToggleCommand;
         private RelayCommand _crewComplianceCommand;

@@ -280,7 +280,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
                 // The first document is selected after every refresh, or null when the list is
                 // empty. This runs through the setter, so the dirty-context check and the
                 // selection messages apply.
-                SelectedArchivedItem = FirstOrDefault();
+                SelectedArchivedItem = this.FirstOrDefault();
                 // Grouping is applied again after the list is reloaded so the view matches the
                 // current toggle state.
                 ViewByGroupUpdated(IsViewByGroupSelected);

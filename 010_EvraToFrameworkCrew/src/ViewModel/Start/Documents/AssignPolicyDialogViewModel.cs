@@ -1,3 +1,4 @@
+using EvraTo.Framework.Common.Model.SharedAPI;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+using EnumMetadataCache = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
 {
     using Contracts.Custom.Crew;

@@ -68,7 +68,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
 
         public override void Initialise()
         {
-            CentrailizedRequestCollection = new CentralizedRequestsCollectionViewModel(NavigationContext);
+            CentrailizedRequestCollection = new CentralizedRequestsCollectionViewModel(NavigationContext, false, null);
 
         }
 

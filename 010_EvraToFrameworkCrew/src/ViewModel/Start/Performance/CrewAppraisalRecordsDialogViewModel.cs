@@ -174,15 +174,15 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
                     {
                         // AppraisalTypeString tags each row with its source, so the caller can
                         // tell the three kinds apart after selection.
-                        Items.AddRange(collection: vmsAppraisals.Select(selector: x => new CrewAppraisalPreviewViewModel(entity: x, navigationContext: NavigationContext) { AppraisalTypeString = EnumsHelper.GetDescription(enumItem: AppraisalType.VMS) }));
+                        Items.AddRange(collection: vmsAppraisals.Select(selector: x => new CrewAppraisalPreviewViewModel(entity: x, navigationContext: NavigationContext) { AppraisalTypeString = EnumsHelper.GetDescription(AppraisalType.VMS) }));
                     }
                     if (externalAppraisals != null && externalAppraisals.Any())
                     {
-                        Items.AddRange(collection: externalAppraisals.Select(selector: x => new CrewAppraisalPreviewViewModel(entity: x, navigationContext: NavigationContext) { AppraisalTypeString = EnumsHelper.GetDescription(enumItem: AppraisalType.External) }));
+                        Items.AddRange(collection: externalAppraisals.Select(selector: x => new CrewAppraisalPreviewViewModel(entity: x, navigationContext: NavigationContext) { AppraisalTypeString = EnumsHelper.GetDescription(AppraisalType.External) }));
                     }
                     if (onboardAppraisals != null && onboardAppraisals.Any())
                     {
-                        Items.AddRange(collection: onboardAppraisals.Select(selector: x => new CrewAppraisalPreviewViewModel(entity: x, navigationContext: NavigationContext) { AppraisalTypeString = EnumsHelper.GetDescription(enumItem: AppraisalType.VMS3) }));
+                        Items.AddRange(collection: onboardAppraisals.Select(selector: x => new CrewAppraisalPreviewViewModel(entity: x, navigationContext: NavigationContext) { AppraisalTypeString = EnumsHelper.GetDescription(AppraisalType.VMS3) }));
                     }
                 }
             }

@@ -50,7 +50,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
         public bool IsIncludeTrainingNeeds
         {
             get => _isIncludeTrainingNeeds;
-            set => Set(() => IsIncludeTrainingNeeds, ref _isIncludeTrainingNeeds, value: value);
+            set => Set(() => IsIncludeTrainingNeeds, ref _isIncludeTrainingNeeds, value);
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
         public bool IsIncludeReviewObjectives
         {
             get => _isIncludeReviewObjectives;
-            set => Set(() => IsIncludeReviewObjectives, ref _isIncludeReviewObjectives, value: value);
+            set => Set(() => IsIncludeReviewObjectives, ref _isIncludeReviewObjectives, value);
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
         public bool IsIncludeOnboardBreifingDetails
         {
             get => _isIncludeOnboardBreifingDetails;
-            set => Set(() => IsIncludeOnboardBreifingDetails, ref _isIncludeOnboardBreifingDetails, value: value);
+            set => Set(() => IsIncludeOnboardBreifingDetails, ref _isIncludeOnboardBreifingDetails, value);
         }      
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
         public bool IsReviewNotes
         {
             get => _isReviewNotes;
-            set => Set(() => IsReviewNotes, ref _isReviewNotes, value: value);
+            set => Set(() => IsReviewNotes, ref _isReviewNotes, value);
         }
 
         public RelayCommand ExportCommand
@@ -154,12 +154,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
                 // The download is queued before the dialog closes, because the message uses this
                 // view's NavigationContext.ID.
                 SendRequestMessengerForF11Report(reportId);
-                VMService.DialogService.AlertOnUI(messageType: MessageType.Information, message: "Report will be downloaded shortly.");
+                VMService.DialogService.AlertOnUI(messageType: MessageType.Information, content: "Report will be downloaded shortly.");
                 CloseAfterSave();
             }
             else
             {
-                VMService.DialogService.AlertOnUI(messageType: MessageType.Error, message: "The request could not be completed. Please try again.");
+                VMService.DialogService.AlertOnUI(messageType: MessageType.Error, content: "The request could not be completed. Please try again.");
             }
         }
 

@@ -43,7 +43,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
         public AttachmentViewModel GenericAppraisalsAttachment
         {
             get => _genericAppraisalsAttachment;
-            set => Set(() => GenericAppraisalsAttachment, ref _genericAppraisalsAttachment, value: value);
+            set => Set(() => GenericAppraisalsAttachment, ref _genericAppraisalsAttachment, value);
         }
 
         #endregion Properties
@@ -59,7 +59,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
             // The panel starts hidden; the label and toggle label drive showing and hiding it.
             IsVisible = false;
             _refreshGenericAppraisal = RefreshGenericAppraisal;
-            GenericAppraisalsAttachment = new AttachmentViewModel(navigationContext: NavigationContext, RefreshGenericAppraisal:_refreshGenericAppraisal);
+            GenericAppraisalsAttachment = new AttachmentViewModel(NavigationContext, _refreshGenericAppraisal);
             // All views share the default messenger, so the handler filters on the context id to
             // react only to its own list's selections.
             Messenger.Default.Register<SelectionMessage<GenericCrewAppraisalPreviewViewModel>>(recipient: this, action: RefreshOnLastItemDeleted);
@@ -105,7 +105,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
         {
             // A new attachment view is created on every refresh, so the previous one is replaced
             // rather than reused.
-            GenericAppraisalsAttachment = new AttachmentViewModel(navigationContext: NavigationContext, RefreshGenericAppraisal:_refreshGenericAppraisal);
+            GenericAppraisalsAttachment = new AttachmentViewModel(NavigationContext, _refreshGenericAppraisal);
             if (entity != null && entity.Entity != null)
             {
                 // Attachments are keyed by AppraisalId and crew id; the linked description reads

@@ -191,7 +191,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
 
 		protected override void Initialise()
 		{
-			this.ScheduledContactsList = new CrewContactsScheduledEditableCollectionViewModel(this.NavigationContext, this.RaiseCommandChanges);
+			this.ScheduledContactsList = new CrewContactsScheduledEditableCollectionViewModel(this.NavigationContext, this.RaiseCommandChanges, null, null);
 		}
 
 		/// <summary>

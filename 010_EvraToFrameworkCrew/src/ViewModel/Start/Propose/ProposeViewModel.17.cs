@@ -1,3 +1,4 @@
+using EnumMetadataCache = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -136,7 +136,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
 
         #region Constructors
 
-        public LinkedServiceDetailsViewModel() : base("View Linked Details", "View Linked Details", new ResourceIcon("MapGeometry"))
+        public LinkedServiceDetailsViewModel() : base("View Linked Details", "View Linked Details", new Common.Model.Icons.ResourceIcon("MapGeometry"))
         {
 
         }

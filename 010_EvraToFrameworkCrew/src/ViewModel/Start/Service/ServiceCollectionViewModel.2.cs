@@ -1,3 +1,4 @@
+using EnumMetadataCache = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using Newtonsoft.Json;
 using Telerik.Windows.Documents.Spreadsheet.Model;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;

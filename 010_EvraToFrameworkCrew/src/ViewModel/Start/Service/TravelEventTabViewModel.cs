@@ -1,3 +1,4 @@
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,7 @@
 namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
 {
     #region Using Statements
+    using UserTaskStatus = EvraTo.DataServices.Shared.Enumerations.Crew.UserTaskStatus;
 
     using System.Threading;
 

@@ -43,7 +43,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Training
         /// called on this instance.
         /// </summary>
         public TrainingNeedsViewModel()
-            : base(Services.Default.NavigationContext.DesignContext(), "")
+            : base(Common.Services.Default.NavigationContext.DesignContext(), "")
         {
         }
         public override void Refresh(BaseScrollItem<CrewWorkingList> parameter)

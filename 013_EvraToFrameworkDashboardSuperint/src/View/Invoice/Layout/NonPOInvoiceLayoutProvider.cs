@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Infragistics.Windows.DataPresenter;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using EvraTo.Framework.Resource.Common.Behaviors;
-using EvraTo.Framework.Resource.Common.Layout;
 using System.Windows;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.View.Invoice.Layout

@@ -1,13 +1,6 @@
-using EvraTo.DataServices.Shared.Contracts.Administration.RoleManagement;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Shipdesk.Inventory;
-using EvraTo.DataServices.Shared.Enumerations.Shipdesk;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.CustomObject;
-using EvraTo.DataServices.Shared.CustomObject.Inventory;
-using EvraTo.DataServices.Shared.Enumerations.Administration.RoleManagement;
-using EvraTo.DataServices.Shared.Contracts.Expenses;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 

@@ -8,5 +8,8 @@ namespace EvraTo.Contracts.Custom.Activities
         public string VesselId { get; set; }
         public DateTime Date { get; set; }
         public ActivityType ActivityType { get; set; }
+        public string Id { get; set; }
+        public string Details { get; set; }
+        public string VesselName { get; set; }
     }
 }

@@ -1,9 +1,11 @@
+using EvraTo.DataServices.Shared.Enumerations.Crew;
+
 namespace EvraTo.Contracts.Custom.Crew
 {
     public class CrewServiceHistoryRequest
     {
         public string CrewId { get; set; }
-        public string ServiceStatusType { get; set; }
+        public CrewServiceStatusFilter? ServiceStatusType { get; set; }
         public bool IsOnBoardServiceEvent { get; set; }
         public string FlightType { get; set; }
         public bool FetchAttachmentDetails { get; set; }

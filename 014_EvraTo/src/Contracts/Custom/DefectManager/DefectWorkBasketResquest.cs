@@ -17,5 +17,7 @@ namespace EvraTo.Contracts.Custom.DefectManager
         public List<string> CocStatus { get; set; }
         public List<string> FlagStatus { get; set; }
         public List<string> VoiRatingIds { get; set; }
+        public bool AddedInDamageForm { get; set; }
+        public bool IsOffHire { get; set; }
     }
 }

@@ -14,5 +14,8 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public DateTime? LatestNoonReportDate { get; set; }
         public string LatestNoonReportId { get; set; }
         public DateTime? NextNoonReportDate { get; set; }
+        public DateTime? EventDateForValidation { get; set; }
+        public bool MakeNoonDateEditable { get; set; }
+        public DateTime? LatestRobEventDate { get; set; }
     }
 }

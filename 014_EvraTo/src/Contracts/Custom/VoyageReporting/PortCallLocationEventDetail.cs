@@ -25,5 +25,12 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public decimal? FwDomestic { get; set; }
         public decimal? FwTechnical { get; set; }
         public string vesselId { get; set; }
+        public string ViewName { get; set; }
+        public string PlkIdEventVerificationStatus { get; set; }
+        public string PbnId { get; set; }
+        public bool IsInboundOutbound { get; set; }
+        public string positionListId { get; set; }
+        public string TemplateId { get; set; }
+        public bool IsDataCorrected { get; set; }
     }
 }

@@ -13,5 +13,17 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string PositionListActivityType { get; set; }
         public string SeaPostionActivityId { get; set; }
         public string TimeSailed { get; set; }
+        public string TemplateName { get; set; }
+        public string PlkIdEventVerificationStatus { get; set; }
+        public string TemplateDescription { get; set; }
+        public string TemplateId { get; set; }
+        public string PositionListId { get; set; }
+        public bool IsNoonIncomplete { get; set; }
+        public float? FOROB { get; set; }
+        public float? FoCharterRequirementLoaded { get; set; }
+        public float? GOROB { get; set; }
+        public float? GoCharterRequirementLoaded { get; set; }
+        public float? DOROB { get; set; }
+        public float? DoCharterRequirementLoaded { get; set; }
     }
 }

@@ -19,7 +19,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string PlaId { get; set; }
         public DateTime? PortEventToDate { get; set; }
         public string ShipVoyageNumber { get; set; }
-        public string SrvPpeValue { get; set; }
+        public decimal? SrvPpeValue { get; set; }
         public string SrvPpfId { get; set; }
         public string SrvROBTypeId { get; set; }
         public string ToPortName { get; set; }
@@ -29,5 +29,13 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public float? Distance { get; set; }
         public DateTime? AlertAcknowledgementStartDate { get; set; }
         public string PlkIdActivityStatus { get; set; }
+        public DateTime? FromDate { get; set; }
+        public DateTime? ToDate { get; set; }
+        public float? TotalDistance { get; set; }
+        public bool IsSeaPassageEvent { get; set; }
+        public bool IsOffHire { get; set; }
+        public bool IsDelay { get; set; }
+        public bool IsEditable { get; set; }
+        public bool CargoDocsMissing { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace EvraTo.DataServices.Shared.Contracts
     public class OutstandingFindingRequest
     {
         public int PageSize { get; set; }
-        public string PageNumber { get; set; }
+        public int PageNumber { get; set; }
         public string VesselId { get; set; }
         public DateTime? StartDate { get; set; }
         public DateTime? EndDate { get; set; }

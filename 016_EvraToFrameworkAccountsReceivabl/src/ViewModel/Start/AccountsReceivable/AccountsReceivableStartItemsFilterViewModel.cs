@@ -10,7 +10,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts;
 using System;
 using EvraTo.Framework.AccountsReceivable.ViewModel.Data;
-using EvraTo.Framework.Common.Resources.AccountsReceivable;
 
 namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
 {

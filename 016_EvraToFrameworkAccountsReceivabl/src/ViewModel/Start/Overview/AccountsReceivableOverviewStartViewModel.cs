@@ -20,8 +20,8 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.AccountsReceivable.ViewModel.Data.Enumerations;
 using EvraTo.Contracts.Custom.Suez;
+using static EvraTo.Framework.AccountsReceivable.ViewModel.Data.Enumerations;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Framework.Common.Model.Accounts;
 

@@ -19,6 +19,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.Overview
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.DataServices.Shared.Helpers;
+    using EvraTo.Framework.Common.Model.VesselDetails;
 
     public class SalesInvoiceDetailViewModelWrapper : SalesInvoiceDetailViewModel
     {

@@ -1,4 +1,5 @@
 using System.Windows;
+using Telerik.Windows;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Animation;
 

@@ -14,24 +14,14 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.Exceptions;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.Lookup;
 using EvraTo.Framework.Common.Model.Marine.HazOcc;
-using EvraTo.Framework.Common.Model.PaymentRequest;
-using EvraTo.Framework.Common.Model.ShoresideJob;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.PlannedMaintenance;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.MarineMaintenance.Navigation;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditAdditionalServices;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobOrderCosting;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditPreSea;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditShoresideJobs;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 #endregion
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintainer

@@ -1,17 +1,13 @@
 using GalaSoft.MvvmLight.Command;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.Common.DataServiceContracts.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Library;
-using EvraTo.Framework.Common.DataServiceContracts.Custom.Marine;
 using EvraTo.Framework.Common.Services.Default;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Framework.Common.Response;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.Framework.Common.Module.ViewModel.PMSLibrary;

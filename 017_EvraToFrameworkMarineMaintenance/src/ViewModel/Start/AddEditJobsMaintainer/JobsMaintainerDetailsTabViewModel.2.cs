@@ -9,11 +9,7 @@ using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Core.Attributes;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Module;
-using EvraTo.Framework.Common.Module.DataService;
-using EvraTo.Framework.Common.Module.MessengerMessage;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
@@ -21,12 +17,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.RemotingService;
-using EvraTo.Framework.Common.Utility;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.DataService.MessengerMessage;
-using EvraTo.Framework.MarineMaintenance.Module.DataService.CustomProxy;
-using EvraTo.Framework.MarineMaintenance.MonitoringCore.DataService.CustomProxy;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 
@@ -43,27 +34,10 @@ using Commands.PMS.SharedCommand.AttachmentAndLinks.GetAttachmentsByTargetIdInHi
 using Commands.PMS.SharedCommand.AttachmentAndLinks.GetLinksByTargetId;
 using Commands.PMS.SharedCommand.AttachmentAndLinks.GetLinksByTargetIdInHierarchy;
 using Commands.PMSLibrary.TopParentGlobalAndShared.GetTopParentNameByDetailId;
-using EvraTo.Contracts.Custom.Critical;
-using EvraTo.Contracts.Custom.Jobs;
 using EvraTo.Contracts.Custom.PMSLibrary;
-using EvraTo.Framework.Common.Services.ModalService;
-using EvraTo.Framework.Common.Services.ModalService.Enums;
 using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.ViewModel.UI.Data.Enumeration;
-using EvraTo.Framework.MarineMaintenance.Module.DataService.CustomProxy.Library;
-using EvraTo.Framework.MarineMaintenance.Monitoring.DataService.CustomProxy;
-using EvraTo.Framework.MarineMaintenance.ViewModel.ConditionMonitoring;
-using EvraTo.Framework.MarineMaintenance.ViewModel.PlannedMaintenance.CommonModule;
-using EvraTo.Framework.MarineMaintenance.ViewModel.PlannedMaintenance.CreateWorkOrder.ManualWorkOrder;
-using EvraTo.Framework.MarineMaintenance.ViewModel.PlannedMaintenance.PlannedMaintenanceModuleRemoval;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintainer;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.JobsMaintainer.AddEditJobsMaintainer.Dialogs;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.JobsMaintainer.GenericJobMaintainer;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.JobsMaintainer.KeyTaskDetailsViewer;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.MaintenanceSupport;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.RoundsJobMaintainer;
-using EvraTo.Framework.Resource.Helper;
 
 
 #endregion AppInclude

@@ -7,27 +7,18 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.DocumentManager;
-using EvraTo.DataServices.Shared.DTO.DocumentManager;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
-using EvraTo.Framework.Common.Module.Services.UserDataService;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
-using EvraTo.Framework.Common.Module.ViewModel.Data.Attachment;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.Module.ViewModel.DialogService;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Validation;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModelBase;
-using EvraTo.Framework.MarineMaintenance.Resource;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Base;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintainer

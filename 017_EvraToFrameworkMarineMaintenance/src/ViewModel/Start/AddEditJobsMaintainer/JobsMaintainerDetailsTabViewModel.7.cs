@@ -8,27 +8,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
-using EvraTo.Framework.Common.ExtensionMethod;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.Utilities;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.Module.ViewModel.Facade;
-using EvraTo.Framework.Common.Utility;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.FacadeStructures;
-using EvraTo.DataServices.Shared.BusinessFacade.ScheduledMaintenance;
-using EvraTo.DataServices.Shared.Configuration;
-using EvraTo.DataServices.Shared.Constant;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Config;
-using EvraTo.DataServices.Shared.Contracts.ScheduledMaintenance;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Module.ViewModel.Message;
 using EvraTo.Framework.Resource;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using FormId = EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations.FormId;
 using EvraTo.Contracts.Custom.PMSLibrary;
-using EvraTo.Framework.Common.Module.ViewModel.Data.HubObj.Task;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintainer
 {

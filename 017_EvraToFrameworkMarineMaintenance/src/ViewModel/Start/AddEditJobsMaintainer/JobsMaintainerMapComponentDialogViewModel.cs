@@ -8,18 +8,10 @@ using GalaSoft.MvvmLight.Command;
 
 using EvraTo.Contracts.Custom.ComponentMaintainer;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
-using EvraTo.Framework.Common.Attribute;
 using EvraTo.Framework.Common.Extensions;
-using EvraTo.Framework.Common.Messaging.Messages.Dialog;
-using EvraTo.Framework.Common.Messaging.Messages.Pane;
-using EvraTo.Framework.Common.Module.Dialogs.NonModal;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Implementation.Document;
-using EvraTo.Framework.Constant;
-using EvraTo.Framework.MarineMaintenance.DataObject.NonMenu.Data;
-using EvraTo.Framework.MarineMaintenance.View.Start.Data;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using EvraTo.Framework.Resource;
 

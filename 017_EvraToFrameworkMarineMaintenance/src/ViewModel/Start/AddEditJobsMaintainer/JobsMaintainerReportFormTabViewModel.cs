@@ -16,7 +16,6 @@ using EvraTo.Contracts.DtoClasses.FormAssignmentTypes;
 using EvraTo.Contracts.DtoClasses.FormTemplateTypes;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelBase.Forms;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Helpers;
 using EvraTo.Framework.Common.Services;

@@ -14,34 +14,19 @@ using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Enum;
-using EvraTo.Framework.Common.Model.Enum.DialogButtons;
-using EvraTo.Framework.Common.Model.Enum.Marine;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.Linq;
-using EvraTo.Framework.Common.Model.Resources.RichTextBox;
 using EvraTo.Framework.Common.Model.Marine.Maintainer.CIIMaintainer;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
-using EvraTo.Framework.Common.ModuleNavigation.LandingPage;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
-using EvraTo.Framework.Common.ReviewMessage.ViewModel;
 using EvraTo.Framework.Common.ViewModel;
 
-using EvraTo.Framework.Common.Local.PdfViewer;
 using EvraTo.Framework.Common.Module.TemplateSelector.Marine;
-using EvraTo.Framework.Common.ViewModel.Marine;
-using EvraTo.Framework.Common.Workspace;
-using EvraTo.Framework.MarineMaintenance.ModuleNavigation.Common;
-using EvraTo.Framework.MarineMaintenance.Views.Dialog.Level3._2General;
-using EvraTo.Framework.Common.Module.ViewModel.Filter;
 using EvraTo.Framework.Common.Model.Marine;
-using EvraTo.Framework.Common.Module.ViewModel.Filter.Filter;
-using EvraTo.Framework.Common.Model.CommandCenter.Message;
-using EvraTo.Framework.Common.Module.ViewModel.CIIMaintainer;
 using EvraTo.Framework.Common.Model.Marine.Maintainer;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
+using EvraTo.DataServices.Shared.Contracts;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CIIMaintainer;
 

@@ -16,6 +16,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Collections.Specialized;
 using EvraTo.Framework.Common.Module.ViewModel.Completion;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CertificateMaintainer
 {

@@ -16,6 +16,7 @@ using EvraTo.Framework.Common.Module.ViewModel.VesselCertificates;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CertificateMaintainer
 {

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance;
 using EvraTo.Framework.Common.Services;
 using System.Collections.Generic;
@@ -34,6 +36,12 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer
             return newItem;
         }
         
+        public override Task RefreshItems(CancellationToken token)
+        {
+            // Items come only from AddItems, so refreshing loads nothing.
+            return Task.FromResult<CopyLibraryChildComponentViewModel>(null);
+        }
+
         protected override bool ValidateItem(CopyLibraryChildComponentViewModel item, IDictionary<string, object> oldValues)
         {
             bool validate = item.Validate();

@@ -13,17 +13,13 @@ using Microsoft.Practices.ObjectBuilder2;
 using Telerik.Windows.Controls.TreeView;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.PMSLibrary;
-using EvraTo.DataServices.Shared.Facade;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
-using EvraTo.Framework.Common.Patterns.Navigation;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Common;
-using EvraTo.Framework.Common.Views.Asset.Calendar;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.CopyToVessel.Components;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 

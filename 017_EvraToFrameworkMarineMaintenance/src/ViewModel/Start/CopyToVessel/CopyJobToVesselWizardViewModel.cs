@@ -7,18 +7,14 @@ using System.Windows;
 
 using GalaSoft.MvvmLight.Ioc;
 
-using EvraTo.DataServices.Shared.Facade;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
-using EvraTo.Framework.Common.Patterns.Navigation;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Common;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.CopyToVessel.Jobs;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.MarineMaintenance.Views.Start.CopyToVessel;
 using VServices = EvraTo.DataServices;
 using Telerik.Windows.Controls.Wizard;
 using Microsoft.Practices.ObjectBuilder2;

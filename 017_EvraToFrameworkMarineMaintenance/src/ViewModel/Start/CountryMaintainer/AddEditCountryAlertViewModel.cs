@@ -7,18 +7,11 @@ using EvraTo.Contracts.Custom.Maintainer;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Newtonsoft;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.DataViewModel.Common.Maintainer;
-using EvraTo.Framework.Common.Module.ViewModelBase.Maintainer;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.ModuleNavigation.Document;
-using EvraTo.Framework.Common.ViewModel.MessengerMessage;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
-using EvraTo.Framework.Common.Module.ViewModelBase.Document;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CountryMaintainer

@@ -3,28 +3,15 @@ using System.Collections.Generic;
 using System.Windows;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Module.Enumeration;
 using EvraTo.Framework.Common.Extensions;
-using EvraTo.Framework.Common.Model.General;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Module.Patterns.Common;
-using EvraTo.Framework.Common.Module.Patterns.Commands;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Services.ModuleNavigation;
-using EvraTo.Contracts.Service;
 using EvraTo.Contracts.Custom;
-using EvraTo.Contracts.Type;
-using EvraTo.Contracts.Type.Hub;
-using EvraTo.Contracts.Type.Common;
-using EvraTo.Contracts.Type.Maintainer;
-using EvraTo.Contracts.Custom.Hub;
 using EvraTo.Contracts.Custom.Maintainer;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.ShipSure.Contracts.Service;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.DataServices.Shared.Contracts.Common.Record;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CountryMaintainer
 {

@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.Command;
 using System.Linq;
-using EvraTo.Contracts._Base;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;

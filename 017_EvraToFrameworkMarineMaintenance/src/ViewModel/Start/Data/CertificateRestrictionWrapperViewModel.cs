@@ -2,6 +2,7 @@ using System.Linq.Expressions;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager;
 using EvraTo.Framework.Common.Module.ViewModel.VesselCertificates;
 using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 {

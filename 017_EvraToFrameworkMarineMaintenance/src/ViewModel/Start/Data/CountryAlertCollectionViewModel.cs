@@ -6,7 +6,6 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 
 using EvraTo.Contracts.Custom.Maintainer;
-using EvraTo.Framework.Common.KendoEnums;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.ViewModel;
@@ -14,7 +13,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Telemetry;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data

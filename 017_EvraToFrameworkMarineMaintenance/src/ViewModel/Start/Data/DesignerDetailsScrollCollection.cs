@@ -15,7 +15,6 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Resource.Properties;
-using EvraTo.Settings;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Model;

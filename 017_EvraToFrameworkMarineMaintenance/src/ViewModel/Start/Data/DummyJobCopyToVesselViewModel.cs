@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GalaSoft.MvvmLight;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
@@ -16,7 +17,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
     /// Holds the shared copy-to-vessel settings; a new last completion date is pushed to every
     /// selected vessel.
     /// </summary>
-    public class DummyJobCopyToVesselViewModel :BaseViewModel
+    public class JobCopyToVesselViewModel :BaseViewModel
     {
         #region Declarations
         private string _scheduleBasedOn;
@@ -85,6 +86,23 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             }
         }
 
+        /// <summary>
+        /// Job details step values that each vessel's copy request carries.
+        /// </summary>
+        public string RankId { get; set; }
+        public string ResponsibleDepartmentId { get; set; }
+        public bool IsCritical { get; set; }
+        public string ApproverRankId { get; set; }
+        public string SelectedAnalysisByCompanyId { get; set; }
+        public BaseScrollItem<Lookup> SelectedOilGrade { get; set; }
+        public string OilGradeSourceId { get; set; }
+        public string TtcId { get; set; }
+
+        /// <summary>
+        /// Set by the vessel mapping step to refresh its commands when vessels are removed.
+        /// </summary>
+        public Action OnVesselsRemoved;
+
         public GenericJobDetailViewModel SharedObject
         {
             get { return _sharedObject; }
@@ -96,14 +114,14 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         #endregion
 
         #region COnstructors
-        public DummyJobCopyToVesselViewModel(INavigationContext context) : base(context)
+        public JobCopyToVesselViewModel(INavigationContext context) : base(context)
         {
         }
         /// <summary>
         /// Parameterless constructor uses the design-time navigation context so views can create it
         /// without a real context.
         /// </summary>
-        public DummyJobCopyToVesselViewModel():base(Framework.Common.Services.Default.NavigationContext.DesignContext())
+        public JobCopyToVesselViewModel():base(Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
             
 

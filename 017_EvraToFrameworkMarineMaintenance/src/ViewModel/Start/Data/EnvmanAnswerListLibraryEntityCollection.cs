@@ -15,9 +15,6 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.DataServiceContracts.EnvironmentalManagement;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Equipements;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Machinery;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.CriticalEquipments;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data

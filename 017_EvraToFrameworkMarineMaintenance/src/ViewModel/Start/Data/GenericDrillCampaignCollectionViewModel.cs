@@ -11,7 +11,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using System.Threading;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Common.ViewModel.Data.NavigationParameters;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VesselDrillAndCampaign;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModel.VesselReports;

@@ -13,7 +13,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Contracts.Custom.SpareMaintainer;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Navigation;
 using EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data

@@ -12,11 +12,9 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Contracts.Custom.SpareMaintainer;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Navigation;
 using System.Windows;
 using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.DataServices.Shared.Enumerations.Vessel.Maintenance;
 using EvraTo.Framework.Common.Messaging;
 
 using EvraTo.Framework.Common.Services.Default;

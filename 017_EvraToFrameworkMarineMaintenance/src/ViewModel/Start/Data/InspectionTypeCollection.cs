@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.MarineMaintenance.Model;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 {

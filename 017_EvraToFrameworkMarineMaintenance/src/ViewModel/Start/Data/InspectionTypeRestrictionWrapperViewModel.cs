@@ -3,15 +3,11 @@ using GalaSoft.MvvmLight.Command;
 using Telerik.Windows.Controls;
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.Inspections;
-using EvraTo.Contracts.Custom.VesselRegister;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.DataServices.Shared.Utils;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.MarineMaintenance.Enumerations;
 using EvraTo.Contracts.Custom.Maintainer;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Contracts.Custom.PositionCheck;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data

@@ -11,7 +11,6 @@ using GalaSoft.MvvmLight.Messaging;
 using Telerik.Windows.Controls;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Collection;
 using static EvraTo.Framework.Common.Model.Marine.Enumerations;
 using EvraTo.Framework.Common.Model.Marine.Maintainer.InspectionTypeMaintainer;
 using EvraTo.Framework.Common.Model.SharedAPI;

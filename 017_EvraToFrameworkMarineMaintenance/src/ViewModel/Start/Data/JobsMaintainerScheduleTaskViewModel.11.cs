@@ -11,7 +11,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase.Vessel;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Language;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Data;
 using System.Collections.Generic;
@@ -19,23 +18,11 @@ using System.Linq;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using EvraTo.DataServices.Shared.Contracts.PlannedMaintenance;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Document;
-using EvraTo.DataServices.Shared.Services.PlannedMaintenance;
-using EvraTo.DataServices.Shared.Services.Vessel;
-using EvraTo.Framework.Common.ModuleNavigation.Account;
-using EvraTo.Framework.Common.ViewModel.Lookups;
-using EvraTo.Framework.Common.ViewModel.Window;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.MarineMaintenance.Helpers;
-using EvraTo.Framework.MarineMaintenance.Helpers.Delegates;
-using EvraTo.Framework.MarineMaintenance.Helpers.Enums;
-using EvraTo.Framework.MarineMaintenance.Helpers.EventArgs;
-using EvraTo.Framework.MarineMaintenance.Helpers.Global;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Logbook;
-using EvraTo.Framework.MarineMaintenance.ViewModel.SystemSetup.LogbookSetup.TemplateMaster;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 {

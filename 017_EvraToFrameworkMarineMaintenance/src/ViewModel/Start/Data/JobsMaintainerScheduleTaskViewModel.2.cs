@@ -1,29 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.FilterControl.Contracts;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.MarineMaintenance.MarineMaintenanceService;
 using DataControlInfo = EvraTo.Framework.Common.ViewModel.DataControlInfo;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Framework.Common.Interfaces;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Resource.Dialog;
 using EvraTo.Framework.Common.Helpers;
-using EvraTo.Framework.Common.Module.Views.Dialogs;
-using EvraTo.DataServices.Shared.Infra;
 using MM = EvraTo.Framework.MarineMaintenance;
-using EvraTo.DataServices.Shared.Contracts.Marine.MarineEquipment;
-using EvraTo.DataServices.Shared.Enumerations.ShipSureFleet;
-using EvraTo.DataServices.Shared.Contracts.Common.ResourceImage;
-using EvraTo.DataServices.Shared.Enumerations.Settings;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data

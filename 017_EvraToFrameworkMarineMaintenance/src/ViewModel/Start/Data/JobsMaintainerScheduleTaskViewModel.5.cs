@@ -7,7 +7,6 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.MarineMaintenance.Interfaces.ViewModel;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 {

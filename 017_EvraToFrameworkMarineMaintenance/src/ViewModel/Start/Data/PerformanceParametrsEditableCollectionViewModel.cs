@@ -1,6 +1,8 @@
+using System.Threading;
+using System.Threading.Tasks;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
-using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Enumerations;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 {
@@ -213,6 +215,12 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             }
 
 
+        }
+    
+        public override Task RefreshItems(CancellationToken token)
+        {
+            // Rows are added by the caller, so refreshing loads nothing.
+            return Task.FromResult<PerformanceParametrsViewModel>(null);
         }
     }
 }

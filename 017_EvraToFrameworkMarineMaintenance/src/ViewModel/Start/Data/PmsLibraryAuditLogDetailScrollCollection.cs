@@ -10,6 +10,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage;
 using EvraTo.DataServices.Shared;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 {

@@ -7,7 +7,6 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Telerik.Windows.Controls;
 using EvraTo.Contracts.Custom.Maintainer;
-using EvraTo.Framework.Common.Enums.SSGenericActions;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.AlertMaintainer;

@@ -16,6 +16,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Shared;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeLibrary.MapVesselOffice;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 {

@@ -12,8 +12,6 @@ using EvraTo.Contracts.Custom.MakerMaintainer;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.Model.AdvanceSearch;
-using EvraTo.Framework.Common.Model.Base;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;

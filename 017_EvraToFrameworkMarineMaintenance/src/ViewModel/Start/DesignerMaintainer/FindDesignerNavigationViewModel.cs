@@ -1,14 +1,11 @@
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.PlannedMaintenance.TaskGroup;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Contracts.Custom.ForeignVoyageCrew;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Framework.Common.Module.ViewModel.Start;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DesignerMaintainer
 {

@@ -9,16 +9,12 @@ using System.Threading.Tasks;
 using System.Xml.XPath;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.Common.Model.AdvanceSearch;
-using EvraTo.Framework.Common.Model.Base;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Marine.Document;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Data;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.AdvanceSearch;
 using static EvraTo.Framework.Common.ViewModel.AdvanceSearch.AdvanceSearchViewModel;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DocumentMaintainer

@@ -20,8 +20,6 @@ using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMaintainer.Tabs.Logs;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMaintainer.Tabs.Summary;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
 

@@ -17,20 +17,14 @@ using Telerik.Windows.Controls;
 using EvraTo.Framework.Common.Model.Marine;
 using EvraTo.Framework.Common.Model.Marine.Eforms;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Validations;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Common.EFormMaintainer;
-using EvraTo.DataServices.Shared.Contracts.Marine;
-using EvraTo.DataServices.Shared.Contracts.Marine.EForms;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.Common.Module.ViewModel.ListItem;
-using EvraTo.Framework.Common.Module.ViewModel.Eforms;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.DataServices.Shared.Enumerations.Marine.Eform;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaintainer
 {

@@ -22,7 +22,6 @@ using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumeration
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts.DtoClasses;
 using System.Collections;
-using EvraTo.Framework.Common.Module.ViewModel.Eforms;
 using System.Windows.Forms;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
@@ -31,6 +30,7 @@ using EvraTo.Framework.Resource.Helpers;
 using Telerik.Windows.Documents.Spreadsheet.Model;
 using GalaSoft.MvvmLight.Messaging;
 using MenuItem = EvraTo.Framework.Common.ViewModel.Menu.MenuItem;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaintainer
 {

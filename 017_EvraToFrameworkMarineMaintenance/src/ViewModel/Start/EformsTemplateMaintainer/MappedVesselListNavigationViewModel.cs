@@ -1,21 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Module.Patterns.AttachableItemsControl;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaintainer;
-using EvraTo.Framework.Common.DataServiceExtension;
-using EvraTo.DataServices.Shared.Common.CommonModels.MetaData;
-using EvraTo.DataServices.Shared.Contracts.Common.Common;
-using EvraTo.Framework.Common.ViewModel.Columns;
-using EvraTo.Framework.Common.Module.ViewActivationStrategy.ActivityManagement;
-using EvraTo.DataServices.Shared.Contracts.Common.VesselMaintainer;
 using EvraTo.DataServices.Shared.Contracts.Common.EFormMaintainer;
-using EvraTo.Framework.Common.Model.Marine.VesselMaintainer;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Extentions;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaintainer

@@ -6,8 +6,8 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Contracts.Common.EFormMaintainer;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.Framework.Common.Module.ViewModel.Eforms;
 using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaintainer
 {

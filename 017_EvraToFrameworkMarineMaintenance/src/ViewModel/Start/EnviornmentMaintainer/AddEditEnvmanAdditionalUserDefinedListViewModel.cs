@@ -12,7 +12,6 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EnviornmentMaintain
     using System.Threading;
     using System.Threading.Tasks;
 
-    using EvraTo.Framework.Common.Configuration;
     using EvraTo.Framework.Common.DataServiceContracts.EnvironmentalManagement;
     using EvraTo.Framework.Common.Events;
     using EvraTo.Framework.Common.Model;

@@ -13,9 +13,7 @@ using EvraTo.Framework.Common.Model.VesselPMS;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.EntityDetails;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModel.Start.Data;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.GeneratedFormsMaintainer.Data;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.PmsForms.Data;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.GeneratedFormsMaintainer
 {

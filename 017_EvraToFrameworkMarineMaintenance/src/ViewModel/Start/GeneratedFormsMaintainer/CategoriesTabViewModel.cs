@@ -1,7 +1,6 @@
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.GeneratedFormsMaintainer;
 
 using EvraTo.Contracts.Custom.Common;
-using EvraTo.Framework.Common.Models;
 using Microsoft.Practices.Unity;
 using System;
 using System.Linq;
@@ -10,9 +9,7 @@ using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Models.Vessel;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.GeneratedFormsMaintainer.Data;
-using EvraTo.Framework.Resource.Entities;
 using EvraTo.Framework.Resource.Helpers;
 using System.Collections.Generic;
 using System.ComponentModel;

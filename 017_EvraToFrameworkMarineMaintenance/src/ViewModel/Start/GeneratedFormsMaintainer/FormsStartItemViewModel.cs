@@ -2,7 +2,6 @@ using System.ComponentModel;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.ViewModel.Start.PMSMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 

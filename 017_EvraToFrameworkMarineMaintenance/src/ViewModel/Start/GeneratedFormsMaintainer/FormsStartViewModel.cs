@@ -3,22 +3,13 @@ using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.Authorisation.ViewModel;
-using EvraTo.Framework.Common.Module.Extensions;
-using EvraTo.Framework.Common.Module.Forms.PmsForm;
-using EvraTo.Framework.Common.Module.Modules;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.Reporting;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Documents;
-using EvraTo.Framework.Common.Module.ViewModel.ShipSure;
-using EvraTo.Framework.Common.Module.ViewModel.Users;
-using EvraTo.Framework.Common.ProgressManager;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Resource.Services;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.GeneratedFormsMaintainer
 {

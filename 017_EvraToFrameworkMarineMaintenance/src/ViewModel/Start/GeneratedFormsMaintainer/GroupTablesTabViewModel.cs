@@ -1,7 +1,6 @@
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.GeneratedFormsMaintainer;
 
 using EvraTo.Contracts.Custom.Common;
-using EvraTo.Framework.Common.Models;
 using Microsoft.Practices.Unity;
 using System;
 using System.Linq;
@@ -10,13 +9,11 @@ using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Models.Vessel;
 using System.Collections.Generic;
 using System.ComponentModel;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Module.ViewModel.Forms.Data;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.GeneratedFormsMaintainer.Data;
-using EvraTo.Framework.Resource.Entities;
 using EvraTo.Framework.Resource.Helpers;
 
     /// <summary>

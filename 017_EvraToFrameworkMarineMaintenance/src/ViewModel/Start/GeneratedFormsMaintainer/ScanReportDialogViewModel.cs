@@ -4,14 +4,10 @@ using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModel.Start.Data;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Filters;
 using EvraTo.Framework.Common.Model.VesselPMS;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.PmsForms.Data;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.GeneratedFormsMaintainer.Data;
-using EvraTo.Framework.Common.Module.ViewModel.VesselPMS.Data;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.GeneratedFormsMaintainer
 {

@@ -25,7 +25,6 @@ using EvraTo.Framework.Resource;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.VPMS.CommonServices;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.HDMMaintainer

@@ -17,7 +17,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Contracts.Custom.ComponentMaintainer;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.MarineMaintenance.Model.Icons;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.HierarchyExplorer
 {

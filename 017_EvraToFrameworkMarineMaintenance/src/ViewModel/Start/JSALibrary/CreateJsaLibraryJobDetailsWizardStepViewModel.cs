@@ -20,11 +20,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JSALibrary
     using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Common.Module.ViewModel.Data;
     using EvraTo.Framework.Common.Module.ViewModel.EPermitMaintainer;
-    using EvraTo.Framework.Common.Module.ViewModel.JSA;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.Services;
-    using EvraTo.Framework.Common.Resources;
     using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
     using EvraTo.Contracts.Custom.JSALibrary;
     using EvraTo.DataServices.Shared.Enumerations;

@@ -4,17 +4,13 @@ using System.Linq;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
-using EvraTo.Framework.Common.Module.ViewModel.MaintainerRA;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.Common.Module.ViewModel.CommonMaintainerRA;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Module.Job;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.MaintainerRA;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JSALibrary
 {

@@ -8,7 +8,6 @@ using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Resource.Strings;
 using EvraTo.Contracts.Custom.JSALibrary;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JSALibrary

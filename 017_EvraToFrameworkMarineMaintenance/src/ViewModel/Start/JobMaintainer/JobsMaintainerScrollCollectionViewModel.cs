@@ -3,32 +3,23 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using EvraTo.DataServices.InventoryManagement.Contracts;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Module;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.Paging;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelBase.EnumerationDescription;
-using EvraTo.Framework.Common.Module.ViewModelBase.GenericPicklist.StockPicker;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Units;
-using EvraTo.Framework.Common.Utility.Persistence;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Form = EvraTo.DataServices.ShipSure.DAL.DBModels.Form;
 using ServiceProvider = EvraTo.Framework.Common.ModuleNavigation.Start.ServiceProvider;
-using EvraTo.Contracts.Ship;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Contracts.Custom.MasterData;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JobMaintainer
 {

@@ -15,7 +15,6 @@ using EvraTo.Framework.Common.ModuleNavigation.PlannedMaintenance;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model.VesselSharedService;
 using EvraTo.Contracts.Custom.Maintainer;
-using EvraTo.DataServices.Shared.Model.Maintainer;
 using EvraTo.Contracts.Custom.MakerMaintainer;
 using EvraTo.DataServices.Shared.Contracts.Common;
 

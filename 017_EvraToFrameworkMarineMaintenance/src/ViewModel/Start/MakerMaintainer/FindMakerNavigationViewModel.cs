@@ -6,14 +6,12 @@ using GalaSoft.MvvmLight.Command;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.Patterns.Main.ScrollView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using System.Linq;
-using EvraTo.Framework.Common.Module.Patterns.ScrollView;
 using GalaSoft.MvvmLight.Messaging;
 using GalaSoft.MvvmLight;
 

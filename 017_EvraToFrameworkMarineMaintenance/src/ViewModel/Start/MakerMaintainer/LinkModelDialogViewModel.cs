@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Contracts.Custom.MakerMaintainer;
-using EvraTo.Framework.Common.Module.Patterns.ScrollView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;

@@ -6,7 +6,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Menu.Search.PersonalContact;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.MakerMaintainer
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using EvraTo.DataServices.ShipSure.DAL.Helper;
 using EvraTo.Contracts.Custom.MakerMaintainer;
 using System.Linq;
 using GalaSoft.MvvmLight;

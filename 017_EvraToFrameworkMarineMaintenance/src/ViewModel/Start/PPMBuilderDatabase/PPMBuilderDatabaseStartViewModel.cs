@@ -1,10 +1,8 @@
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.ListDetailView;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.VesselsMissingHours;
 
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase

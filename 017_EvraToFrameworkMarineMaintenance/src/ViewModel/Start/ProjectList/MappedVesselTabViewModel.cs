@@ -6,7 +6,6 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Module.ViewInterface;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Module.ViewModel.Marine.Start;
 using EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList;
 using EvraTo.Framework.Common.Model.Marine.ProjectList;
 using System.Threading;

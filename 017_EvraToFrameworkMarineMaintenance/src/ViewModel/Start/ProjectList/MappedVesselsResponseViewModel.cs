@@ -1,9 +1,7 @@
 using System;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.ViewInterface;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.Module.ViewModel.Common;
 using EvraTo.Framework.Common.Model;
 using System.Linq.Expressions;
 using EvraTo.Framework.Common.Model.Marine.ProjectList;

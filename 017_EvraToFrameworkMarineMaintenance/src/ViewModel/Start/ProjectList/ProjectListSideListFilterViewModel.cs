@@ -13,11 +13,9 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Common.ViewModel.Shared;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
-using EvraTo.Framework.Resource.Translations.Extensions;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ProjectList
 {

@@ -8,18 +8,13 @@ using Microsoft.Practices.ObjectBuilder2;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Framework.Common.Model.Marine.Maintainer.Project;
 using EvraTo.Framework.Common.Model.Marine.ProjectList;
-using EvraTo.Framework.Common.Model.PlannedMaintenance.Defect;
 using EvraTo.Framework.Common.Model.Security;
-using EvraTo.Framework.Common.Model.Spares;
 using EvraTo.Framework.Common.Module.PlannedMaintenanceExtensions;
 using EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList;
 using EvraTo.Framework.Common.Module.ViewModel.Security;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Dialog;
-using EvraTo.Framework.Resource.App.Message.Information;
-using EvraTo.Framework.Resource.App.Message.Validation;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ProjectMaintainer
 {

@@ -7,7 +7,6 @@ using EvraTo.Framework.Common.Model.Marine.Maintainer.Project;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.MarineMaintenance.ViewModelBase;
 using EnumsHelper = EvraTo.DataServices.Shared.Enumerations.EnumsHelper;
 using Common = EvraTo.Framework.Common;
 using EnumValueConverter = EvraTo.Framework.Common.Model.EnumValueConverter;

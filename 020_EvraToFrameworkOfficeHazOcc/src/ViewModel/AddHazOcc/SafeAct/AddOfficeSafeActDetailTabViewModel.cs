@@ -15,6 +15,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.Data;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.SafeAct
 {

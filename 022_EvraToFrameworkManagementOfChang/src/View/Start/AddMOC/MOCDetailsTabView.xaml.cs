@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.ManagementOfChange.View.Component;
-using EvraTo.Framework.ManagementOfChange.View.Component.JobDefinition;
 
 namespace EvraTo.Framework.ManagementOfChange.View.Start.AddMOC
 {

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EvraTo.Framework.ManagementOfChange.View.Component.JobDefinition.TaskDetails.File;
 namespace EvraTo.Framework.ManagementOfChange.View.Start.AddMOC
 {
     /// <summary>

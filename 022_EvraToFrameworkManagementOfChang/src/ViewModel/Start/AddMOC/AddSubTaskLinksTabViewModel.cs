@@ -24,7 +24,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Data;
 using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Data.Enumeration;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
 {

@@ -11,7 +11,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.ManagementOfChange.Enums;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
 
 

@@ -15,7 +15,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Data.Enumeration;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.ChangeDetails
 {

@@ -34,7 +34,6 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.CompleteTask
     using EvraTo.Framework.Common.ViewModel.Data;
     using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
     using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
-    using EvraTo.Framework.ManagementOfChange.ViewModel.Data.Enumeration;
 
     /// <summary>
     /// View model for completing a change-management task: loads the task's completion fields,

@@ -19,12 +19,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Actions.AddEditHazard;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Actions.CommonDeckOperation;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Actions.CommonEngineOperation;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Actions.Confirm;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
-using EvraTo.Framework.ManagementOfChange.ViewModel.Dialog.AddFCM;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Start.MapRA;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.RiskAssessment

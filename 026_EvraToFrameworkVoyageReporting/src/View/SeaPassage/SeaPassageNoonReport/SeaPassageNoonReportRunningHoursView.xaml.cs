@@ -1,6 +1,4 @@
-using EvraTo.Framework.VoyageReporting.Services;
 using EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonReport;
-using EvraTo.Framework.VoyageReporting.ViewModel.SharedUtilityViewModel;
 using System.Windows;
 using System.Windows.Controls;
 

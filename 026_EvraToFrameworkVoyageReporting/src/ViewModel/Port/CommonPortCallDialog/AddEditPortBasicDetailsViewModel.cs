@@ -6,7 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.ComponentModel;
 using EvraTo.DataServices.Shared.Enumerations.Document;
-using EvraTo.Framework.Common.Enums.Custom.Vessel;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module;

@@ -18,13 +18,10 @@ using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.DefectManager;
 using EvraTo.Framework.Common.Model.Marine;
-using EvraTo.Framework.Common.Model.Marine.HazardousOccurrence;
 using EvraTo.Framework.Common.Model.Marine.Common;
 using EvraTo.Framework.Common.Model.Marine.PMSWorkBasket;
 using EvraTo.Framework.Common.Model.VesselDetails;
-using EvraTo.Framework.Common.Model.Vessels.WorkList;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
@@ -35,7 +32,6 @@ using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ModuleNavigation.DefectManager;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Port.Dialog;
 using EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Contracts.Custom.Common;
@@ -43,11 +39,9 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Contracts.Custom.HazardousOccurrences;
 using EvraTo.Framework.Common.Module.ViewModel;
-using EvraTo.Framework.Common.Module.Services;
 
 using Enums = EvraTo.DataServices.Shared.Enumerations;
 using ModuleAssociationTable = EvraTo.Framework.Common.ViewModel.Data.Enumerations.VesselModuleAssociationTable;
-using VesModuleAssociationDetail = EvraTo.Framework.Common.Model.Marine.VesModuleAssociationDetail;
 using VesModuleAssociationDetail = EvraTo.Framework.Common.Model.Marine.VesModuleAssociationDetail;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.CommonPortCallDialog

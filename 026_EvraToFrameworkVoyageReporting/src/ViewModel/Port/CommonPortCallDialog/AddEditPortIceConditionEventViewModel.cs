@@ -8,9 +8,7 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.Framework.Common.Infrastructure.MsgBox;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
-using EvraTo.Framework.Common.Module.ViewModel.Common;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage;
 using EvraTo.Framework.Common.Module.ViewModelBase;
@@ -19,7 +17,7 @@ using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using static EvraTo.DataServices.Shared.Enumerations.EnumsHelper;
-using static EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
+using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 
 #endregion
 

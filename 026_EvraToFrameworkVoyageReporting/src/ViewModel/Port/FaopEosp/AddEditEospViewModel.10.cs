@@ -12,23 +12,16 @@ using EvraTo.Contracts.Custom.Marine;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Criteria.Common;
-using EvraTo.DataServices.Shared.Contracts.Criteria.Marine;
-using EvraTo.DataServices.Shared.Contracts.Criteria.VoyageReporting;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.DataServices.Shared.Exceptions;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Helper;
-using EvraTo.Framework.Common.Module.ModuleNavigation;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.Model;
-using EvraTo.Framework.VoyageReporting.Source;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModelBase;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
 {

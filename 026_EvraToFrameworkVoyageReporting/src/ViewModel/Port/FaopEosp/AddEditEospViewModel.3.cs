@@ -6,10 +6,8 @@ using System.Threading.Tasks;
 using System.Windows;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.Contracts.EntityClasses;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.Framework.Common.Constants;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model;
@@ -17,10 +15,6 @@ using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Helpers;
-using EvraTo.Framework.VoyageReporting.Module.Constants;
-using EvraTo.Framework.VoyageReporting.Module.ETypes;
-using EvraTo.Framework.VoyageReporting.Module.Models;
-using EvraTo.Framework.VoyageReporting.ViewModel.Base;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp

@@ -7,15 +7,11 @@ using System.Windows;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Enumerations.SaveFunctionality;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.ResourceManager;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.BaseViewModel;
-using EvraTo.Framework.Resources;
-using EventArgs = EvraTo.Framework.Common.Events.EventArgs;
+using static EvraTo.Framework.Common.ViewModel.BaseViewModel;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
 {

@@ -13,24 +13,15 @@ using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.DataServices.Shared.Helpers;
-using EvraTo.Framework.Common.Module.Constants;
 using EvraTo.Framework.Common.Module.Helper;
-using EvraTo.Framework.Common.Module.Interfaces.DataService.ShipSure;
 using EvraTo.Framework.Common.Module.ViewModel.Vessel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Enums;
-using EvraTo.Framework.Common.Model.Exceptions;
-using EvraTo.Framework.Common.Model.Interface;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
-using EvraTo.Framework.Common.ValidationRules.VesselPositionReport;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.VoyageReporting.Common.Constants;
-using EvraTo.Framework.VoyageReporting.Common.Utilities;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.Models;
 
 #endregion
 

@@ -10,10 +10,7 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.Utilities;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Event;
-using EvraTo.Framework.VoyageReporting.Views.Port.FaopEosp;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
 {

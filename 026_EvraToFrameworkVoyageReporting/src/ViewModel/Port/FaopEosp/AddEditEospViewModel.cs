@@ -9,24 +9,21 @@ using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using System.Reflection;
 using System.Configuration;
 using EvraTo.Framework.Common.Model.VesselDetails;
-using EvraTo.Framework.Common.Messages;
+using static EvraTo.Framework.Common.Messages;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Common.Services;
 using System.Windows;
 using System.ComponentModel;
-using EvraTo.Framework.Common.Services.Implementation;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Application.ViewModels;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Resource.Messages;
 using Newtonsoft.Json;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp

@@ -10,27 +10,16 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.VesselDetails;
-using EvraTo.DataServices.Shared.Contracts.VesselDetails.Response;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Enumerations.Manner;
-using EvraTo.DataServices.Shared.Enumerations.PMS;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.DataServices.Shared.Exceptions.Base;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.DataServices.Contracts;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
-using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting.Results;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.Services;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Window;
-using EvraTo.Framework.VoyageReporting.Visitor;
-using EvraTo.Framework.VoyageReporting.Visitor.Extensions;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
 {

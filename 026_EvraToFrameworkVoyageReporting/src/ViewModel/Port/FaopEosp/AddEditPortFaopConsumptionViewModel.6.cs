@@ -17,25 +17,17 @@ using Telerik.Windows.Controls;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.Framework.Common.Enumeration;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Module.Helper;
-using EvraTo.Framework.Common.Module.Services.NavigationService;
 using EvraTo.Framework.Common.Module.View;
 using EvraTo.Framework.Common.Module.ViewModel.Vessel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.VoyageReporting.View.BDNReport;
-using EvraTo.Framework.VoyageReporting.View.ENOA;
-using EvraTo.Framework.VoyageReporting.View.NoonReport;
 using EvraTo.Framework.VoyageReporting.View.Port.FaopEosp;
-using EvraTo.Framework.VoyageReporting.ViewModel.Bunker;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Noon;
-using static EvraTo.Framework.VoyageReporting.ViewModel.Activity.RobViewModel;
 
 #endregion
 

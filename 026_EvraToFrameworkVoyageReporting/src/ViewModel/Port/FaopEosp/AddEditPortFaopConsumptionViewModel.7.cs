@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Custom;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.Framework.Common;
@@ -14,7 +13,6 @@ using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Localization.Language;
 using EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp

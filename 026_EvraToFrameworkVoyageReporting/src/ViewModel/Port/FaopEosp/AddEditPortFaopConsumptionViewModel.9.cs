@@ -1,16 +1,11 @@
 using System.Linq;
-using EvraTo.Framework.Common.Module.Contract;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Language;
-using EvraTo.Framework.VoyageReporting.CommonHelper;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Prompts.GeneralPort;
 using EvraTo.Contracts;
 using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.Contracts.Interfaces;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using System;
@@ -25,11 +20,6 @@ using Telerik.Windows.Controls.RadWindowConfirmBox;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using GalaSoft.MvvmLight.CommandWpf;
 using EvraTo.Framework.Common.Module.View;
-using EvraTo.Framework.Common.ValidationExtension;
-using EvraTo.Framework.VoyageReporting.ViewModel.Validator.Port;
-using EvraTo.Contracts.Message.VoyageReporting;
-using EvraTo.Framework.VoyageReporting.ViewModel.Power;
-using EvraTo.Framework.Common.Helper;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
 {

@@ -7,7 +7,6 @@ using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Port.Dialog;
 using EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp

@@ -15,12 +15,9 @@ using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.Constants;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox;
-using EvraTo.Framework.VoyageReporting.ViewModel.TabLevelViewModel;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.ShipSure.DAL.DatabaseSpecific;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp

@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel.Vessel;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.Views.Port.FaopEosp;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,13 +18,8 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.ModuleNavigation;
-using EvraTo.Framework.VoyageReporting.Reports;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
-using EvraTo.Framework.VoyageReporting.ViewModel.PortCallReports;
-using EvraTo.Framework.Common.Model.Policy;
-using EvraTo.Framework.Common.Model.VesselDetails.GeoLocation;
 using GalaSoft.MvvmLight.CommandWpf;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp

@@ -3,25 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.CustomConverters.Common;
-using EvraTo.Framework.Common.CustomConverters.Port;
-using EvraTo.Framework.Common.Extenstions;
-using EvraTo.Framework.Common.ModuleDataService;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.CustomControls.VoyageReporting;
-using EvraTo.Framework.VoyageReporting.CustomControls.Validation;
-using CommonDataService = EvraTo.Framework.Common.DataServices.CommonDataService;
-using CustomConverters = EvraTo.Framework.Common.CustomConverters;
-using ModuleDataService = EvraTo.Framework.VoyageReporting.ModuleDataService;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.DataServices.Shared.Contracts.VoyageReporting;
-using EvraTo.DataServices.Shared.VoyageReporting;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp

@@ -9,25 +9,12 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Managers;
 using EvraTo.Framework.Resource.Properties;
 using Telerik.Windows.Controls;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.DataServices.Shared.Services.VoyageReporting;
-using EvraTo.DataServices.Shared.Messages.Navigation.Services;
-using EvraTo.DataServices.Shared.Messages.Navigation;
-using EvraTo.DataServices.Shared.Messages.Services;
-using EvraTo.DataServices.Shared.Messages.Results;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.DataServices.Shared.Contracts.VoyageReports;
 using Telerik.Windows.Controls.Input;
-using EvraTo.Framework.VoyageReporting.ViewModel.Cargo;
-using EvraTo.Framework.Common.Services.Cargo;
-using EvraTo.DataServices.Shared.Contracts.VoyageReporting;
-using EvraTo.Framework.VoyageReporting.ViewModel.Commons;
-using EvraTo.Framework.VoyageReporting.ViewModel.Stowage;
-using EvraTo.Framework.VoyageReporting.Services;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
 {

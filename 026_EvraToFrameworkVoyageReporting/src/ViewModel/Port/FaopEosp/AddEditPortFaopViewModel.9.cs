@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resources;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox;
 

@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
-using EvraTo.Framework.Common.Services.VoyageReportInterfaces;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Services.Default;

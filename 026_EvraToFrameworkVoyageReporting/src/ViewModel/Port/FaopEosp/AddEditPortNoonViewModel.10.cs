@@ -6,26 +6,15 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Threading;
 using Microsoft.Practices.ObjectBuilder2;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.DataServices.Shared.Constants;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.Framework.Common.Constants;
-using EvraTo.Framework.Common.Converters;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Bookmark;
-using EvraTo.Framework.Common.Module.Constants;
-using EvraTo.Framework.Common.Module.Enums;
-using EvraTo.Framework.Common.Module.Events;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.Module.Constants;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Data.PreArrival;
-using EvraTo.Framework.VoyageReporting.ViewModel.EOSP;
-using EvraTo.Framework.VoyageReporting.ViewModel.Navigation;
-using EvraTo.Resource;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
 {

@@ -4,27 +4,17 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 
 using EvraTo.Contracts.Custom.Common;
-using EvraTo.Contracts.Custom.DataMonitoring;
-using EvraTo.Contracts.Custom.DataServices;
-using EvraTo.Contracts.Custom.Shared;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Contracts;
-using EvraTo.Framework.Common.EditableWrappers;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.Extensions;
-using EvraTo.Framework.Common.Module.Models;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
-using EvraTo.Contracts.Custom.Enum;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Module.Behaviours;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox;
 using Telerik.Windows.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedEcdis;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
 {

@@ -6,7 +6,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
     using DataServices.Shared.Enumerations.VoyageReporting;
     using Framework.Common.Model;
     using Framework.Common.Module.Bookmark;
-    using Framework.Common.Module.ReportAttributes;
     using Framework.Common.Module.ViewModel.Marine;
     using Framework.Common.Module.ViewModelBase;
     using Framework.Common.ModuleNavigation.VoyageReporting;

@@ -15,26 +15,16 @@ using Telerik.Windows.Controls.Navigation;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared;
-using EvraTo.DataServices.Shared.API;
-using EvraTo.DataServices.Shared.API.Modules.VesselAPI.Interface;
-using EvraTo.DataServices.Shared.API.Modules.VoyageReporting.Interface;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.Enumerations.Configuration;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.Framework.Common.Module.FieldModifier;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Configuration;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Utility;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.VoyageReporting.Helper;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Grid;
-using EvraTo.Framework.VoyageReporting.ViewModel.Helper;
-using EvraTo.Framework.VoyageReporting.ViewModel.Interface;
 
 #region NameSpace
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp

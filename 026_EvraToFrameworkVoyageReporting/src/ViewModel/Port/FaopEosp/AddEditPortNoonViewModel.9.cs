@@ -11,9 +11,7 @@ using Telerik.Windows.Controls;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModels.Modules.Port.FaopEosp;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.ShipSure.DAL;
@@ -21,21 +19,12 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.Framework.VoyageReporting.Helper;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.View.UserControls;
 using EvraTo.Framework.VoyageReporting.View.Port;
 using EvraTo.DataServices.Shared.Helpers;
-using EvraTo.DataServices.Shared.Constants;
-using EvraTo.Framework.Common.ServicesClient;
-using EvraTo.Framework.Common.Constants;
-using EvraTo.Framework.Common.Enumerations.Helpers;
-using EvraTo.DataServices.Shared.Enumerations.Ship;
 using EvraTo.Contracts.Custom.Vessel;
-using EvraTo.Contracts.Custom.ShipServices.VesselDetail;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.Contracts.SDEnums;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
 {

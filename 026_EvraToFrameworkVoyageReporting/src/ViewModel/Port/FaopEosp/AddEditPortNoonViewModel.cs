@@ -7,28 +7,19 @@ using System.Windows.Data;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Enums;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resources.Utilities;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox;
 using EvraTo.Framework.VoyageReporting.View.Port.FaopEosp;
 using System.Windows.Threading;
 using System.Windows;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.Framework.Resources.Controls.Dialog;
-using EvraTo.Framework.Common.Utilities;
-using EvraTo.Framework.Common.Workspace;
-using EvraTo.Framework.VoyageReporting.DataServices;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Helper;
-using EvraTo.DataServices.ShipSure.BusinessLogic;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.Bookmark;
 using System.Configuration;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.VoyageReporting.Util;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
 {

@@ -7,27 +7,17 @@ using EvraTo.Contracts.Custom.Document;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Document;
-using EvraTo.DataServices.Shared.Enumerations.NodAuto;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.DataServices.Shared.Resources.Common;
-using EvraTo.Framework.Common.Enumerations.VoyageReporting;
 using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.Model.Vessel;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
-using EvraTo.Framework.Common.Module.ViewModel.Module;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelBase.Module;
-using EvraTo.Framework.Common.Module.ViewModelList;
-using EvraTo.Framework.Common.Module.ViewModelList.Module;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ModuleNavigation;
-using EvraTo.Framework.Common.Datatemplate.Marine;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
-using EvraTo.Framework.Common.Resources.Common;
 using EvraTo.Framework.Resource.Common;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using System.Collections.Generic;
@@ -39,7 +29,6 @@ using System;
 using System.ComponentModel;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Model.VoyageReporting;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
 {

@@ -5,19 +5,15 @@ using Microsoft.Practices.ObjectBuilder2;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.Enums.VoyageReporting;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Validation;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.DataServices.Shared.Helpers.Extensions;
 using System.Threading.Tasks;
 using System.Threading;
-using EvraTo.Framework.Common.Service;
 using EvraTo.Contracts.DtoClasses;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents

@@ -4,24 +4,16 @@ using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.Framework.Common.Module.Core;
-using EvraTo.Framework.Common.Module.NavigationArgs;
-using EvraTo.Framework.Common.Module.Service.VMProvider;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox;
-using End = EvraTo.Framework.Common.Module.NavigationArgs.End;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Linq;
-using EvraTo.Framework.Common.Module.ViewModelBase.SharedViewModels;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Contracts.Custom;
-using EvraTo.DataServices.Shared.Contracts.Custom.VoyageReporting.Noon;
 using EvraTo.Framework.Common.Events;
 using System.Threading;
-using EvraTo.DataServices.Shared.Contracts.Custom.VoyageReporting.Common;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
 {

@@ -1,4 +1,3 @@
-using DataProvider;
 using GalaSoft.MvvmLight.Command;
 using System;
 using System.Collections.Generic;
@@ -7,31 +6,20 @@ using System.Threading.Tasks;
 using System.Windows.Controls;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.Framework.Common.Common.ViewModel;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
-using EvraTo.Framework.Common.DataServiceContracts.Enumerations.Marine;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Data;
 using EvraTo.Framework.Common.Model.Marine;
 using EvraTo.Framework.Common.Model.Marine.Common;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
-using EvraTo.Framework.Common.Module.ViewModel.Common;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage;
-using EvraTo.Framework.Common.Module.ViewModel.VoyageReporting.Port;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Common.ViewModel.VoyageReporting.Marine.PortCall.Data;
-using EvraTo.Framework.Common.ViewModel.VoyageReporting.SeaPassage.ViewModelBase;
-using EvraTo.Framework.VoyageReporting.View.Port.PortCallEvents.AddEditDailyEventLog;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Port.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.Report.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Shared;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
 {

@@ -6,26 +6,18 @@ using System;
 using System.Linq;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.ChoosePopupHandler;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.Interface.Contracts;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Bookmark;
-using EvraTo.Framework.Common.Module.NoonReport;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelBase.NoonReport;
 using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Helpers;
-using EvraTo.Framework.VoyageReporting.Extension;
-using EvraTo.Framework.VoyageReporting.Module.HelperClass;
-using EvraTo.Framework.VoyageReporting.Validation.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents.PortActivity;
 
 using EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox;
 

@@ -15,14 +15,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
     using Common.Module.ViewModel.Marine;
     using Common.Module.ViewModelBase;
     using Common.Services;
-    using Common.Services.Abstract;
-    using Common.Services.Abstract.Voyage;
-    using Common.Services.Implementation.Marine;
-    using Common.Services.Implementation.Voyage;
-    using Common.Services.Interface;
-    using Common.Services.Interface.Voyage;
-    using Common.UIService.Constants;
-    using Common.UIService.Enums;
     using Common.ViewModel;
 
     using GalaSoft.MvvmLight;
@@ -35,9 +27,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
     using EvraTo.Framework.Common;
-    using EvraTo.Framework.Common.Enumerations.Cms;
     using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
-    using EvraTo.Framework.Common.UIService.Extensions;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.VoyageReporting.ViewModel.Data;
     using EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox;

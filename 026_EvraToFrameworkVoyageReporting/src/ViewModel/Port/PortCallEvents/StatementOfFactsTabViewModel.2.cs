@@ -14,19 +14,10 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Common.Model.DashboardModel;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Models;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Common.Module.ViewModelBase.Commands;
 using Telerik.Windows.Controls;
-using EvraTo.Contracts.Request.VoyageReporting;
-using EvraTo.Contracts.Request.VesselAccount;
-using EvraTo.Contracts.Request.Configuration;
-using EvraTo.Framework.Common.Utility;
-using EvraTo.Framework.Common.Enums;
-using EvraTo.Framework.Common.Model.Vessel;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
 {

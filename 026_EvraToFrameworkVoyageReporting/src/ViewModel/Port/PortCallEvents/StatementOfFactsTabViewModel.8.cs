@@ -15,8 +15,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
     using System;
     using System.Linq;
     using Common.Module.ViewModel.Marine;
-    using Resource.ResourceKeys;
-    using Common.Module.DataServices.ShipSure.Const.UserOperations;
     using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
     using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
     using System.Windows.Forms;
@@ -27,7 +25,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
     using System.Threading;
     using Framework.Resource.Controls;
     using Common.Model.VesselDetails;
-    using Common.Model.SubModels;
     using DataServices.Shared.Enumerations.VoyageReporting;
     using DataServices.Shared.Enumerations.Vessel;
     using Framework.Resource.Helpers;
@@ -35,9 +32,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
     using DataServices.Shared.Enumerations;
     using Framework.Resource;
     using Contracts.Custom.VoyageReporting;
-    using Contracts.DataContracts;
-    using Common.Model.Marine.VoyageReporting.Base;
-    using Wrappers;
 
     public partial class StatementOfFactsTabViewModel : TabItemViewModel<VoyageListParameter>
     {

@@ -7,7 +7,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox
     using DataServices.Shared.Enumerations;
     using DataServices.Shared.Enumerations.VoyageReporting;
     using Framework.VoyageReporting.ViewModel.Data;
-    using Framework.VoyageReporting.ViewModel.Interface;
     using Common.Module.ViewModelBase;
     using Common.Services;
     using DefaultNavigationContext = Common.Services.Default.NavigationContext;
@@ -294,6 +293,16 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox
         public void SetFreshWaterRobBreakDowns(List<Lookup> freshWaterRobBreakDowns)
         {
             _freshWaterRobBreakDowns = freshWaterRobBreakDowns;
+        }
+
+        /// <summary>
+        /// Fills the designer's sample: one type with a row for each breakdown member.
+        /// </summary>
+        public void SetDesignTimeDate(bool isEospFaopModeEnable, bool canEdit = true)
+        {
+            IsEospFaopModeEnable = isEospFaopModeEnable;
+            SetFreshWaterTypes(DesignTimeData.Types);
+            SetChildOject(DesignTimeData.Rows<FreshWaterROBBreakDown>(canEdit), null);
         }
 
         public override void Cleanup()

@@ -11,8 +11,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Model;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Framework.Common.ViewModel.CustomHelper;
-using EvraTo.Framework.Common.Module.DialogService;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Services.Default;
 
@@ -397,6 +395,16 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox
         /// <summary>
         /// Performs cleanup of inner object data
         /// </summary>
+        /// <summary>
+        /// Fills the designer's sample: one type with a row for each breakdown member.
+        /// </summary>
+        public void SetDesignTimeDate(bool isEospFaopModeEnable, bool canEdit = true)
+        {
+            IsEospFaopModeEnable = isEospFaopModeEnable;
+            SetFuelTypes(DesignTimeData.Types);
+            SetChildOject(DesignTimeData.Rows<ConsumptionCategoryAttribute>(canEdit), null);
+        }
+
         public override void Cleanup()
         {
             // The lookup lists are cleared and released, so SetFuelTypes and

@@ -9,9 +9,7 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Utilities.Utilities;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Resources;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 
 #endregion
@@ -377,6 +375,16 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox
         public void SetLubeOilRobBreakDowns(List<Lookup> lubeOilRobBreakDowns)
         {
             _lubeOilRobBreakDowns = lubeOilRobBreakDowns;
+        }
+
+        /// <summary>
+        /// Fills the designer's sample: one type with a row for each breakdown member.
+        /// </summary>
+        public void SetDesignTimeDate(bool isEospFaopModeEnable, bool canEdit = true)
+        {
+            IsEospFaopModeEnable = isEospFaopModeEnable;
+            SetLubeOilTypes(DesignTimeData.Types);
+            SetChildOject(DesignTimeData.Rows<LubOilROBBreakDown>(canEdit), null);
         }
 
         public override void Cleanup()

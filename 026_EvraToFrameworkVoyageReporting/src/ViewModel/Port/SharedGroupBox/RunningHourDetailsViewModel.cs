@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.VoyageReporting.Helpers;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox

@@ -1,5 +1,4 @@
 using Telerik.Windows.Data;
-using SystemInterface = EvraTo.DataServices.Shared.Enumerations.SystemInterface.SystemInterface;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox
 {
@@ -12,7 +11,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox
     using Contracts.Custom.VoyageReporting;
     using Data;
     using DataServices.Shared.Contracts.Common;
-    using DataServices.Shared.DataService.StaticDataService.Custom;
     using DataServices.Shared.Enumerations;
     using DataServices.Shared.Enumerations.VoyageReporting;
 
@@ -318,6 +316,16 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox
         /// The lookups are cleared as well as released, so the lists handed to SetWasteTypes and
         /// SetWasteRobBreakDowns are empty afterwards for any other holder.
         /// </summary>
+        /// <summary>
+        /// Fills the designer's sample: one type with a row for each breakdown member.
+        /// </summary>
+        public void SetDesignTimeDate(bool isEospFaopModeEnable, bool canEdit = true)
+        {
+            IsEospFaopModeEnable = isEospFaopModeEnable;
+            SetWasteTypes(DesignTimeData.Types);
+            SetChildOject(DesignTimeData.Rows<WasteROBBreakDown>(canEdit), null);
+        }
+
         public override void Cleanup()
         {
 

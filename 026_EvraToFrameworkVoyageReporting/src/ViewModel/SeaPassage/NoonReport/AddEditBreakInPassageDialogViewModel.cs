@@ -13,22 +13,18 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-    using EvraTo.Framework.Common.Helper.Extensions;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Icons;
     using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
-    using EvraTo.Framework.Common.Module.Services;
     using EvraTo.Framework.Common.Module.ViewModel;
     using EvraTo.Framework.Common.Module.ViewModel.Data;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
-    using EvraTo.Framework.Common.Module.Views.Data;
     using EvraTo.Framework.Common.ModuleNavigation.Common;
     using EvraTo.Framework.Common.ModuleNavigation.DefectManager;
     using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-    using EvraTo.Framework.VoyageReporting.Views.SeaPassage.NoonReport;
 
     public class AddEditBreakInPassageDialogViewModel : BaseNavigationViewModel
     {

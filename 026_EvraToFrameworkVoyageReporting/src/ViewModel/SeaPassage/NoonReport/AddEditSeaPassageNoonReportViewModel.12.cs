@@ -6,13 +6,10 @@ using System.Linq;
 using System.Windows;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.Framework.Common.FilterService;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Messages;
-using static EvraTo.Framework.VoyageReporting.ViewModel.Common.Function.NoonExtensions;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
 {

@@ -6,25 +6,12 @@ using GalaSoft.MvvmLight.CommandWpf;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Bookmark;
-using EvraTo.Framework.Common.Module.Navigation;
-using EvraTo.Framework.Common.Module.Service;
-using EvraTo.Framework.Common.Module.Unity;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Utils;
-using EvraTo.Framework.Common.Utils.Extension;
-using EvraTo.Framework.Common.Utils.Helper;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.View.SeaPassage.NoonReport.Tabs;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.Noon.Tabs;
-using Helper = EvraTo.Framework.VoyageReporting.Utils.Helper;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage;
-using EvraTo.Contracts.Bll.VoyageReporting;
-using IVoyageServiceProxy = EvraTo.Framework.Common.Module.Service.IVoyageServiceProxy;
 using App = System.Windows.Application;
 using DialogResult = System.Windows.Forms.DialogResult;
-using EvraTo.Framework.VoyageReporting.ModuleNavigation.DailyEvents;
-using EvraTo.Framework.Common.Module.Extension;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
 {

@@ -2,17 +2,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
 {
     using Contracts.DtoClasses;
 
-    using DataServices.Shared.Enumerations.Core;
     using DataServices.Shared.Enumerations.VoyageReporting;
     using DataServices.ShipSure.DAL.TypedViewClasses;
 
     using Framework.Common;
-    using Framework.Common.Module.Service;
     using Framework.Common.Module.ViewModelBase;
     using Framework.Common.ModuleNavigation.VoyageReporting;
     using Framework.Common.ViewModel;
     using Framework.VoyageReporting.ViewModel.Data;
-    using Framework.VoyageReporting.ViewModel.VoyageReportingSummary;
 
     using Microsoft.Practices.ObjectBuilder2;
 

@@ -11,27 +11,20 @@ using EvraTo.Contracts;
 using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
-using EvraTo.Framework.Common.Base.View.Interface;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.Bookmark;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.DataServices.Shared.Enumerations.MaintenanceActivity;
-using EvraTo.Log.Tools;
-using EvraTo.Log;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.ObjectBuilder2;
-using EvraTo.Framework.VoyageReporting.View.SeaPassages.NoonAndRunningHrs;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
 using Newtonsoft.Json;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage;
-using EvraTo.Framework.Common.Module.ToolTip;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
 {

@@ -17,26 +17,11 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.DataServices.Shared.Model;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Const;
-using EvraTo.Framework.Common.EntityWrapper.VoyageReporting.NoonReport;
-using EvraTo.Framework.Common.Enums;
 using EvraTo.Framework.Common.Extensions;
-using EvraTo.Framework.Common.Interface;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
-using EvraTo.Framework.Common.Services.ServiceCallback.VoyageReporting;
-using EvraTo.Framework.Common.Services.ServiceFactory.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Const;
-using EvraTo.Framework.VoyageReporting.Helper;
-using EvraTo.Framework.VoyageReporting.Logger;
 using EvraTo.Framework.VoyageReporting.View.SeaPassage.NoonReport;
-using EvraTo.Framework.VoyageReporting.WfService;
-using ContractConstList = EvraTo.Contracts.Constants.ConstList;
-using ContractConstString = EvraTo.Contracts.Constants.ConstString;
-using FrameworkVoyageReportingCommonConst = EvraTo.Framework.VoyageReporting.Helper.Const;
-using ResourceImages = EvraTo.Resources.Resource.Images;
-using Resx = EvraTo.Resources.Language.Resx;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
 {

@@ -7,24 +7,14 @@ using Microsoft.Practices.ObjectBuilder2;
 using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
 using System.ServiceModel;
-using EvraTo.Contracts.Constants.VoyageReporting;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.DataServices.Shared.EntityClasses.VoyageReporting;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.Framework.Common.Constants;
-using EvraTo.Framework.Common.Constants.Common;
 using EvraTo.Framework.Common.Enumerations;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Properties;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Views;
-using EvraTo.Framework.Resource.Messages;
-using EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport.Helper;
-using EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport.Interface;
-using EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport.Models;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
-using EvraTo.Framework.Common.Module.Localization;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
@@ -17,8 +16,6 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
-using EvraTo.Framework.VoyageReporting.Localization;
-using EvraTo.Framework.VoyageReporting.Module.Dialog;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport

@@ -14,15 +14,8 @@ using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.DataServices.Shared.Models;
-using EvraTo.Framework.Common.IBase;
-using EvraTo.Framework.Common.Module.Models;
-using EvraTo.Framework.Common.Module.Models.Common;
-using EvraTo.Framework.Common.Module.DataServiceHelper.Common;
-using EvraTo.Framework.Common.Module.DataServiceHelper.VoyageReporting;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.PubSubEvents;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Resource.Properties;
 

@@ -7,20 +7,13 @@ using Telerik.Windows.Documents.FormatProviders.Html;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.DataServices.Shared.ProxyHelper.VoyageReporting;
-using EvraTo.DataServices.Shared.Services.VoyageReporting;
-using EvraTo.Framework.Common.Messages;
-using EvraTo.Framework.Common.Message;
+using static EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.Helper;
-using EvraTo.Framework.VoyageReporting.Message.SeaPassage.NoonReport;
 using EvraTo.Framework.VoyageReporting.View.SeaPassage.NoonReport;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.Contracts.ProxyUtility;
 using DayPart = EvraTo.DataServices.Shared.Enumerations.VoyageReporting.DayPart;
 using WeatherFactor = EvraTo.DataServices.Shared.Enumerations.VoyageReporting.WeatherFactorValue;
 using EvraTo.Framework.Resource;
-using EvraTo.Framework.Common.DataModel;
 using System.Timers;
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
 {

@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.View.Regions;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;

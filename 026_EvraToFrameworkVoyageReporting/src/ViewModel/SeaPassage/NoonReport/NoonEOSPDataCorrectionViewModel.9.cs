@@ -3,29 +3,19 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight;
-using EvraTo.Framework.Common.Extension;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Framework.Common.Module.Bookmark;
-using EvraTo.Framework.Common.ModuleNavigation.MySpace;
 using Microsoft.Practices.ObjectBuilder2;
 using EvraTo.Contracts.Custom.Marine;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.Framework.Common.ViewModelParameter;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Vessel;
-using EvraTo.Framework.Common.Component.Vessel.VesselParticular;
 using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
-using EvraTo.DataServices.Shared.Contracts.PreArrivalReport;
-using EvraTo.DataServices.Shared.Contracts.RecieveReportChartData;
-using EvraTo.DataServices.Shared.Messages;
-using EvraTo.DataServices.Shared.InMemoryConfiguration;
-using EvraTo.DataServices.Shared.Exceptionbase;
-using EvraTo.Framework.VoyageReporting.UIComponent.BunkerROBComponent;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
 {

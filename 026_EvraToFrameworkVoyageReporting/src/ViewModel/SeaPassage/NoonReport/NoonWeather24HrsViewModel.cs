@@ -9,13 +9,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
   using System.Linq;
   using System.Threading;
   using System.Threading.Tasks;
-  using EvraTo.Framework.Common.Common;
   using EvraTo.Framework.Common.Module.ViewModelBase;
   using EvraTo.Framework.Common.Services;
   using EvraTo.Framework.Common.ViewModel;
-  using EvraTo.Framework.VoyageReporting.Common.Utility;
   using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-  using EvraTo.Contracts.BaseClasses;
   using EvraTo.Contracts.DtoClasses;
   using EvraTo.Contracts.Custom.VoyageReporting;
   using EvraTo.DataServices.Shared.Enumerations;

@@ -5,21 +5,11 @@ using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx.SharedS
 using Telerik.Windows.Documents.Spreadsheet.Tools;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.Framework.Common.Message.VoyageReporting;
-using EvraTo.Framework.Common.Module.Shared;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.MvvmLight;
-using EvraTo.Framework.Common.OMMessage.VoyageReporting;
-using EvraTo.Framework.Common.OMMessage.VoyageReporting.SeaPassage.NoonReport;
-using EvraTo.Framework.Common.OMModel.VoyageReporting;
-using EvraTo.Framework.Common.OMModelClasses.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Metadata.VoyageReporting;
-using EvraTo.Framework.VoyageReporting.ViewModel.VoyageList;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.VoyageReporting.View.SeaPassage.NoonReport;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Contracts.Custom.CommonFunctionParemeters;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonReport
 {

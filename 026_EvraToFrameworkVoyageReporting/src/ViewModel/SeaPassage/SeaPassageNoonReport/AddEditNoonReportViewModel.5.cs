@@ -2,21 +2,8 @@ using System.Collections.Generic;
 using System.Windows;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
-using EvraTo.DataServices.Shared.Model.VoyageReporting.Response;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Messenger;
-using EvraTo.Framework.Common.ViewModel.Messenger.Payloads;
-using EvraTo.Framework.Contracts.Constants;
-using EvraTo.Framework.Contracts.Interfaces.Framework;
-using EvraTo.Framework.Contracts.Interfaces.VoyageReporting;
-using EvraTo.Framework.VoyageReporting.Constants;
-using EvraTo.Framework.VoyageReporting.HelperController.UIHelper.Extensions;
-using EvraTo.Framework.VoyageReporting.HelperController.UIHelper.InputController;
-using EvraTo.Framework.VoyageReporting.HelperController.UIHelper.VoyageConfirmation.Configuration;
-using EvraTo.Framework.VoyageReporting.HelperController.UIHelper.VoyageConfirmation.DBEntityHelpers.Helpers.SeaPassage.Helper;
-using EvraTo.Framework.VoyageReporting.Views.SeaPassage.SeaPassageNoonReport;
-using Resources = EvraTo.Framework.VoyageReporting.Properties.Resources;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonReport
 {

@@ -5,33 +5,21 @@ using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Windows;
 using EvraTo.Contracts.Custom.VoyageReporting;
-using EvraTo.Database.LLBLGen.EntityClasses;
-using EvraTo.DataServices.Shared.Services;
-using EvraTo.DataServices.ShipSure.DAL.Common;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Helpers;
-using EvraTo.Framework.Common.Helpers.BuildConfiguration;
-using EvraTo.Framework.Common.Helpers.Extension;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Marine;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Bookmark;
-using EvraTo.Framework.Common.Module.ModuleNavigation;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Resources;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.Enum;
-using EvraTo.Framework.VoyageReporting.Enum.VoyageList;
-using EvraTo.Framework.VoyageReporting.Messages;
-using EvraTo.Framework.VoyageReporting.Messages.UpdateVoyageReporting;
+using static EvraTo.Framework.VoyageReporting.Messages;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using CommonResource = EvraTo.Framework.VoyageReporting.Resources.Resource;
 using GenericModuleNavigation = EvraTo.Framework.Common.ModuleNavigation;
-using VesselDataServicesUtility = EvraTo.DataServices.Shared.Utility;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonReport
 {

@@ -1,17 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.Contracts.Custom.NoonReport;
-using EvraTo.DataServices.Shared.Contracts.VoyageIndex;
-using EvraTo.Framework.Common.Module.Custom.VoyageReporting;
-using EvraTo.Framework.Common.Module.Custom.VoyageReporting.Providers;
-using EvraTo.Framework.Common.Module.Voyage;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.Default.Controls;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.Model.DataMannipulation;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage;

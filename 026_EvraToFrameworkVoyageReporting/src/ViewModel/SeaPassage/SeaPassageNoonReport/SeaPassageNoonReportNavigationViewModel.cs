@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.VoyageReporting.View.Common.CommonControl;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;

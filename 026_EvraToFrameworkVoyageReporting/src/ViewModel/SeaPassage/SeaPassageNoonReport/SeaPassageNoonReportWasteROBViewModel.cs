@@ -13,7 +13,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
     using global::EvraTo.Framework.Common.Services.Default;
     using global::EvraTo.Framework.Common.ViewModel;
     using global::EvraTo.Framework.Resource;
-    using global::EvraTo.Framework.Resource.Global;
     using global::EvraTo.Framework.VoyageReporting.ViewModel.Data;
     using EvraTo.Contracts.Custom.VoyageReporting;
     using EvraTo.Contracts.DtoClasses;

@@ -8,13 +8,10 @@ using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.VMService;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Lists;
 using EvraTo.Framework.VoyageReporting.View.Start;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification

@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Voyage;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Selectable.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using System.Threading.Tasks;
 using System.Threading;

@@ -13,6 +13,7 @@ using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ModuleNavigation.PlanningManagerDashboard;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningManager
 {

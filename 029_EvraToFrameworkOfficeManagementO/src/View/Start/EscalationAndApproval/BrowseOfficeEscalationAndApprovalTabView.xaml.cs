@@ -1,5 +1,4 @@
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.Framework.Resource.Controls;
 using System.Windows;
 using EvraTo.Framework.Resource.Converters;

@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.ChangeReport;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.RiskAssessment;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.View.Start.Summary

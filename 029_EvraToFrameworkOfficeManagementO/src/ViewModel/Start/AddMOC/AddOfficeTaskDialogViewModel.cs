@@ -13,7 +13,6 @@ using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.OfficeMOC;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Module.Patterns.FileManager;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Common;

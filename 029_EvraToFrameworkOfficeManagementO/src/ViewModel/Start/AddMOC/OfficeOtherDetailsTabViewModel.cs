@@ -10,7 +10,6 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.OfficeManagementOfChange.ViewService;
 using EvraTo.Framework.Common.Services;
 using System;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
@@ -20,7 +19,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Linq;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
-using EvraTo.Framework.Common.Helper;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
 {

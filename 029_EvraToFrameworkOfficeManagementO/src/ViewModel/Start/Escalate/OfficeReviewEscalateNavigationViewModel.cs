@@ -6,18 +6,15 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.OfficeManagementOfChange;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
-using EvraTo.DataServices.Shared.Enumerations.Marine;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using static EvraTo.Framework.Common.Messages;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.Tabs.Marine.ServiceExpense;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange;
 using EvraTo.Framework.Common.ModuleNavigation.Vessel;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Tabs.Marine;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.Escalate

@@ -3,14 +3,12 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.OfficeMoc;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.Default.UriMapping;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Common.Model.Common.CommentAndAttachment.Attachment;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.FinalOfficeMOCReview
 {

@@ -18,9 +18,7 @@ using System.Threading;
 
 using EvraTo.Contracts.Custom.OfficeManagementOfChange;
 
-using EvraTo.Contracts.Custom.Vessel_Particulars;
 
-using EvraTo.Contracts.Custom.Crew_Matrix;
 
 using EvraTo.Contracts.Custom.Risk_Assessment;
 

@@ -29,7 +29,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.AuthorizeQuote
                 // leaves nothing to show if none was loaded before.
                 if(! string.IsNullOrWhiteSpace(_supplierOrderId) )
                 {
-                    OrderLines = new EntSupOrderLineQuoteCollection(NavigationContext, _supplierOrderId, OrderLineQuoteType.UnQuotedOrderLinesOnly);
+                    OrderLines = new EntSupOrderLineQuoteCollection(NavigationContext, _supplierOrderId, OrderLineQuoteType.UnQuotedOrderLinesOnly, null);
                 }
                 if (OrderLines != null)
                 {

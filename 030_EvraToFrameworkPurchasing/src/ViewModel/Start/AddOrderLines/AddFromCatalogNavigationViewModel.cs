@@ -367,7 +367,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AddOrderLines
             OrderLines = new CatalogItemCollectionViewModel(NavigationContext, RaiseCommandChanges);
             // _localPartCollection gets no change callback. It is a staging list, and command
             // state follows only the two collections that the view binds to.
-            _localPartCollection = new CatalogItemCollectionViewModel(NavigationContext);
+            _localPartCollection = new CatalogItemCollectionViewModel(NavigationContext, null);
 
 
             if (CataloguePartCollection != null && OrderLines != null)

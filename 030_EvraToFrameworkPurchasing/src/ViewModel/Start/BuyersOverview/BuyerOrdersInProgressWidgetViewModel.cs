@@ -220,6 +220,35 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.BuyersOverview
             }
         }
 
+        /// <summary>
+        /// Loads the vessels with orders in progress of the buyer (the current user when no buyer id
+        /// was given) for the selected order types, then their memo flags and positions.
+        /// </summary>
+        protected override async Task Refresh(CancellationToken token)
+        {
+            List<BuyerVesselsOrderSummary> vesselOrderSummary = null;
+            try
+            {
+                vesselOrderSummary = await VMService.DataService.PurchasingDataserviceAPI.GetBuyerVesselOrderSummary(
+                    new GetBuyerVesselOrderSummaryRequest
+                    {
+                        BuyerId = string.IsNullOrWhiteSpace(_buyerId) && _user != null ? _user.UserId : _buyerId,
+                        OrderTypes = _orderType
+                    }, token);
+            }
+            catch (OperationCanceledException) { }
+
+            // A cancelled call leaves the shown vessels and counts as they were.
+            if (vesselOrderSummary != null)
+            {
+                Summary?.UpdateItems(vesselOrderSummary, _buyerId, _orderType);
+                VesselOrders?.Cleanup();
+                VesselOrders = new SpecialisedObservableCollection<BuyerVesselsOrderSummaryViewModelWrapper>(NavigationContext, vesselOrderSummary.Select(CreateBuyerVesselOrder));
+                await CheckMemoCounts(VesselOrders.Select(x => new VesselMemoRequest { VesselId = x.Entity.VesId, AccountingCompanyId = x.Entity.CoyId }).ToList(), token);
+                await GetVesselPosition(VesselOrders.Select(x => x.Entity.VesId).Distinct().ToList(), token);
+            }
+        }
+
         private BuyerVesselsOrderSummaryViewModelWrapper CreateBuyerVesselOrder(BuyerVesselsOrderSummary x)
         {
             // The shared _orderType list is passed in, not a copy, so later filter changes clear

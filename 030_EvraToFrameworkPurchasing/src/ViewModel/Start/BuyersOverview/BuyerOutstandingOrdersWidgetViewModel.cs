@@ -235,6 +235,38 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.BuyersOverview
             }
         }
 
+        /// <summary>
+        /// Loads the vessels with posted orders still outstanding of the buyer (the current user
+        /// when no buyer id was given) for the selected order types, then their memo flags, next
+        /// supply dates and positions.
+        /// </summary>
+        protected override async Task Refresh(CancellationToken token)
+        {
+            List<BuyerVesselsOrderSummary> vesselOrderSummary = null;
+            try
+            {
+                vesselOrderSummary = await this.VMService.DataService.PurchasingDataserviceAPI.GetBuyerVesselOrderSummary(
+                    new GetBuyerVesselOrderSummaryRequest
+                    {
+                        BuyerId = string.IsNullOrWhiteSpace(this._buyerId) && this._user != null ? this._user.UserId : this._buyerId,
+                        RequiredStatusCodes = new[] { PurchaseOrderStatus.InTransmit, PurchaseOrderStatus.Transmitted, PurchaseOrderStatus.Confirmed },
+                        OrderTypes = this._orderType
+                    }, token);
+            }
+            catch (OperationCanceledException) { }
+
+            // A cancelled call leaves the shown vessels and counts as they were.
+            if (vesselOrderSummary != null)
+            {
+                this.Summary?.UpdateItems(vesselOrderSummary, this._buyerId, this._orderType);
+                this.VesselOrders?.Cleanup();
+                this.VesselOrders = new SpecialisedObservableCollection<BuyerVesselsOrderSummaryViewModelWrapper>(this.NavigationContext, vesselOrderSummary.Select(x => new BuyerVesselsOrderSummaryViewModelWrapper(x, this._orderType, this.NavigationContext, null)));
+                await this.CheckMemoCounts(this.VesselOrders.Select(x => new VesselMemoRequest { VesselId = x.Entity.VesId, AccountingCompanyId = x.Entity.CoyId }).ToList(), token);
+                await this.GetSupplierNextDate(this.VesselOrders.Select(x => new VesselCoyDetails { VesselId = x.Entity.VesId, CoyId = x.Entity.CoyId }).ToList(), token);
+                await this.GetVesselPosition(this.VesselOrders.Select(x => x.Entity.VesId).Distinct().ToList(), token);
+            }
+        }
+
         private async Task CheckMemoCounts(List<VesselMemoRequest> memoRequests, CancellationToken cancelToken)
         {
             if (memoRequests != null && memoRequests.Any())

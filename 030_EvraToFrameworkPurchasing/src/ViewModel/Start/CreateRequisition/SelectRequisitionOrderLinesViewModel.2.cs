@@ -79,7 +79,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
                         ComponentDetailViewModelWrapper test = new ComponentDetailViewModelWrapper(componentDetail, this.NavigationContext);
                     }
                 }
-                this.SharedData = new CreateRequisitionRequestWrapper(new CreateRequisitionRequest(), NavigationContext.DesignContext())
+                this.SharedData = new CreateRequisitionRequestWrapper(new CreateRequisitionRequest(), NavigationContext.DesignContext(), false, null)
                 {
                     CatalogueIds = new List<AvailableCatalogResponseViewModel>()
                         {

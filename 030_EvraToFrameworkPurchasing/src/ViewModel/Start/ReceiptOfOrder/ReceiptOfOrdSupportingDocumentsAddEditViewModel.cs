@@ -150,7 +150,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReceiptOfOrder
                         }
                     }
                     List<string> fileNames = (List<string>)valuesDictionary["FilesToUpload"]; 
-                    Attachment = new ReceiptOfOrdSupportingDocumentsDataViewModel(NavigationContext, valuesDictionary, fileNames, Close, maxAttachmentSizeInKb: _maxAttachmentSizeInKb);
+                    Attachment = new ReceiptOfOrdSupportingDocumentsDataViewModel(NavigationContext, valuesDictionary, fileNames, Close, 0, 0, _maxAttachmentSizeInKb);
                 }
                 else
                 {

@@ -136,7 +136,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccCompanyHierarch
             // An empty path means no file was saved, so no message appears and nothing is opened.
             if (!string.IsNullOrWhiteSpace(path))
             {
-                VMService.DialogService.AlertOnUI("Data Exported successfully.");
+                VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Success, "Data Exported successfully.");
                 // Opens the saved file with the application registered for its extension.
                 Process.Start(path);
             }

@@ -155,11 +155,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccCompanyHierarch
                             // The list reloads before the success message appears. The
                             // refresh-complete handler then selects a row again.
                             Refresh();
-                            VMService.DialogService.AlertOnUI("Parent Coy Deleted Successfully.");
+                            VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Success, "Parent Coy Deleted Successfully.");
                         }
                         else
                         {
-                            VMService.DialogService.AlertOnUI("Parent Coy Delete Unsuccessfully.", EvraTo.Framework.Common.Model.MessageType.Error);
+                            VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Error, "Parent Coy Delete Unsuccessfully.");
                         }
                     }
                 });

@@ -14,6 +14,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 
 using WEBMessaging = GalaSoft.MvvmLight.Messaging;
+using EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyAutoAccount
 {

@@ -13,6 +13,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
+using EvraTo.DataServices.Shared.Enumerations.Common;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
 {

@@ -8,6 +8,7 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using Services = EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.PurchaseOrderAccruals
 {

@@ -14,6 +14,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using DataServiceEnums = EvraTo.DataServices.Shared.Enumerations.Common;
 using GalaSoftMessenger = GalaSoft.MvvmLight.Messaging.Messenger;
+using ReportLightTypes = EvraTo.Contracts.DtoClasses.ReportLightTypes;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 {

@@ -28,6 +28,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselAccountConro
     using EvraTo.Framework.Common.Services.Default;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Resource.Controls;
+    using static EvraTo.Framework.Common.Services.Default.NavigationContext;
 
     /// <summary>
     /// Logs tab listing the audit trail of an accounting company, with PDF print through the report

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselAccountConro
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.ViewModel.Menu;
     using EvraTo.Framework.Resource.Controls;
+    using static EvraTo.Framework.Common.Services.Default.NavigationContext;
 
     /// <summary>
     /// Detail pane for one consolidated controller or vessel accounting company, hosting a settings

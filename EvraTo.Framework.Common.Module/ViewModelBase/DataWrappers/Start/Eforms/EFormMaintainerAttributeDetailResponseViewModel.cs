@@ -72,6 +72,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DataWrappers.Start.Eforms
             }
         }
 
+        /// <summary>
+        /// <see cref="EFormMaintainerAttributeDetailResponse.VlkIdAttribute"/>
+        /// </summary>
+        public string VlkIdAttribute
+        {
+            get { return Entity != null ? Entity.VlkIdAttribute : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VlkIdAttribute, value))
+                {
+                    Entity.VlkIdAttribute = value;
+                    RaisePropertyChanged(() => VlkIdAttribute);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EFormMaintainerAttributeDetailResponse.VlkSortOrder"/>
+        /// </summary>
+        public int VlkSortOrder
+        {
+            get { return Entity != null ? Entity.VlkSortOrder : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VlkSortOrder, value))
+                {
+                    Entity.VlkSortOrder = value;
+                    RaisePropertyChanged(() => VlkSortOrder);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

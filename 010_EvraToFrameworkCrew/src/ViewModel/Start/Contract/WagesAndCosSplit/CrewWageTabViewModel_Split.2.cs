@@ -1,3 +1,4 @@
+using EnumMetadataCache = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using GalaSoft.MvvmLight.Command;
 using System;
 using System.Linq;

@@ -181,7 +181,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents.CrewInterviewSubViewMo
         {
             if (IsInDesignMode)
             {
-                HookContext(Default.NavigationContext.DesignContext());
+                HookContext(Common.Services.Default.NavigationContext.DesignContext());
                 Initialise();
                 LoadDesignTimeData();
             }

@@ -1,3 +1,4 @@
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 using GalaSoft.MvvmLight.Command;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model;

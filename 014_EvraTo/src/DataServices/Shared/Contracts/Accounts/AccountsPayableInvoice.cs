@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using System;
 
@@ -39,5 +40,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string InvoiceStatusCodeId { get; set; }
         public string MatchingInvoiceId { get; set; }
         public DateTime? PostedDate { get; set; }
+        public List<string> PostingValidationErrors { get; set; }
     }
 }

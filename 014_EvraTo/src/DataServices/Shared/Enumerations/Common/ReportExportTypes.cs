@@ -133,6 +133,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         [EnumValueData(Name = "E", KeyValue = "E")]
         E,
 
+        [EnumValueData(Name = "P", KeyValue = "P")]
+        P,
+
+        [EnumValueData(Name = "W", KeyValue = "W")]
+        W,
+
         [EnumValueData(Name = "Excelopenxml", KeyValue = "Excelopenxml")]
         Excelopenxml,
 

@@ -704,6 +704,24 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         [EnumValueData(Name = "AE", KeyValue = "AE")]
         AE = 278,
         [EnumValueData(Name = "INCINERATOR", KeyValue = "INCINERATOR")]
-        INCINERATOR = 279
+        INCINERATOR = 279,
+
+        [EnumValueData(Name = "RobCurrent", KeyValue = "RobCurrent")]
+        RobCurrent = 280,
+
+        [EnumValueData(Name = "MainengineME", KeyValue = "MainengineME")]
+        MainengineME = 281,
+
+        [EnumValueData(Name = "InPortConsumption", KeyValue = "InPortConsumption")]
+        InPortConsumption = 282,
+
+        [EnumValueData(Name = "FueldSoundingTotalAmount", KeyValue = "FueldSoundingTotalAmount")]
+        FueldSoundingTotalAmount = 283,
+
+        [EnumValueData(Name = "BoilerOilConsumption", KeyValue = "BoilerOilConsumption")]
+        BoilerOilConsumption = 284,
+
+        [EnumValueData(Name = "MeAndAux", KeyValue = "MeAndAux")]
+        MeAndAux = 285
     }
 }

@@ -99,6 +99,15 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         [EnumValueData(Name = "Claims Submitted To Verifier", KeyValue = "ClaimsSubmittedToVerifier")]
         ClaimsSubmittedToVerifier,
         [EnumValueData(Name = "To Be Verify", KeyValue = "ToBeVerify")]
-        ToBeVerify
+        ToBeVerify,
+
+        [EnumValueData(Name = "PendingOfficeAcknowledge", KeyValue = "PendingOfficeAcknowledge")]
+        PendingOfficeAcknowledge,
+
+        [EnumValueData(Name = "NotVerifiable", KeyValue = "NotVerifiable")]
+        NotVerifiable,
+
+        [EnumValueData(Name = "LastVerified", KeyValue = "LastVerified")]
+        LastVerified
     }
 }

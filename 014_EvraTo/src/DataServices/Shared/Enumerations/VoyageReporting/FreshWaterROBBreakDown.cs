@@ -65,6 +65,30 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         [EnumValueData(Name = "Closing ROB", KeyValue = "ClosingROB")]
         ClosingROB = 12,
         [EnumValueData(Name = "Fresh Water", KeyValue = "FreshWater")]
-        FreshWater = 13
+        FreshWater = 13,
+
+        [EnumValueData(Name = "Production", KeyValue = "Production")]
+        Production = 14,
+
+        [EnumValueData(Name = "Consumption", KeyValue = "Consumption")]
+        Consumption = 15,
+
+        [EnumValueData(Name = "Received", KeyValue = "Received")]
+        Received = 16,
+
+        [EnumValueData(Name = "Discharged", KeyValue = "Discharged")]
+        Discharged = 17,
+
+        [EnumValueData(Name = "HFOBurntFW", KeyValue = "HFOBurntFW")]
+        HFOBurntFW = 18,
+
+        [EnumValueData(Name = "TotalBDP", KeyValue = "TotalBDP")]
+        TotalBDP = 19,
+
+        [EnumValueData(Name = "TotalBDPC", KeyValue = "TotalBDPC")]
+        TotalBDPC = 20,
+
+        [EnumValueData(Name = "AddtoFreshWater", KeyValue = "AddtoFreshWater")]
+        AddtoFreshWater = 21
     }
 }

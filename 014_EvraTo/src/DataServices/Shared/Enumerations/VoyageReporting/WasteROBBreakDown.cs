@@ -60,6 +60,18 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         [EnumValueData(Name = "Generated", KeyValue = "Generated")]
         Generated = 21,
         [EnumValueData(Name = "On Board", KeyValue = "OnBoard")]
-        OnBoard = 22
+        OnBoard = 22,
+
+        [EnumValueData(Name = "ROB", KeyValue = "ROB")]
+        ROB = 23,
+
+        [EnumValueData(Name = "ARR", KeyValue = "ARR")]
+        ARR = 24,
+
+        [EnumValueData(Name = "Rcvd", KeyValue = "Rcvd")]
+        Rcvd = 25,
+
+        [EnumValueData(Name = "Consd", KeyValue = "Consd")]
+        Consd = 26
     }
 }

@@ -316,6 +316,7 @@ namespace EvraTo.Framework.Common.Model.Finance
     public class FundReqDocumentDetails
     {
         public string EttId { get; set; }
+        public string FrdId { get; set; }
         public string FileName { get; set; }
         public DateTime? CreatedOn { get; set; }
         public string CreatedBy { get; set; }
@@ -425,6 +426,7 @@ namespace EvraTo.Framework.Common.Model.Finance
     public class FundReqNOIDocumentDetails
     {
         public string EttId { get; set; }
+        public string FrdId { get; set; }
         public string CoyId { get; set; }
         public string VesselName { get; set; }
         public DateTime? CreatedOn { get; set; }

@@ -192,6 +192,7 @@ namespace EvraTo.Framework.Common.Model.SharedAPI
 		public string LatestVesselReleaseVersion { get; set; }
 		public int AccVesselTransactionThresholdDays { get; set; }
 		public int AccEntityTransactionThresholdDays { get; set; }
+		public int SupplyScheduleDays { get; set; }
 		public bool AccEntityRecharges { get; set; }
 		public bool AccEntityRecoveries { get; set; }
 		public string EGroupINVCurrRestriction { get; set; }

@@ -139,7 +139,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.PlannedMaintenance
             UserMenuItem selectedVessel,
             string selectedSpareId,
             string componentId,
-            object systemAreaHierarchyList,
+            object systemAreaHierarchyList = null,
             bool isViewMode = false);
 
         void NavigateUpdateInventoryByLocationView(UserMenuItem selectedVessel, string componentId, object systemAreaHierarchyList);

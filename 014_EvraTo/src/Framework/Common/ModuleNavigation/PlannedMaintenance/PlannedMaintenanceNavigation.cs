@@ -311,7 +311,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.PlannedMaintenance
         /// unless the caller asks for view-only.
         /// </summary>
         public void NavigateAddOrEditSpares(INavigationContext navigationContext,
-            UserMenuItem selectedVessel, string selectedSpareId, string componentId, object systemAreaHierarchyList, bool isViewMode = false)
+            UserMenuItem selectedVessel, string selectedSpareId, string componentId, object systemAreaHierarchyList = null, bool isViewMode = false)
         {
             var parameters = new Dictionary<string, object>
             {

@@ -1,9 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.DataServices.Shared.Core.CommonUtility;
-using EvraTo.DataServices.Shared.DAL.Core;
-using EvraTo.Framework.Common.Utility;
 
 namespace EvraTo.Framework.AccountsReceivable.View.Start.AccountsReceivable.Unpaid
 {

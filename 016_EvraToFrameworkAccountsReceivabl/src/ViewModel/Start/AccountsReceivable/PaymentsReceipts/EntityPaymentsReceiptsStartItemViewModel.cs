@@ -21,6 +21,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
     using EvraTo.Framework.Common.Module.Helper.Data;
     using EvraTo.Framework.Common.Module.Model;
     using EvraTo.Framework.Common.Module.Model.Data.Finance;
+    using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
     using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
     using EvraTo.Framework.Common.Module.UIExtension;
     using EvraTo.Framework.Common.Module.ViewModel.Data;

@@ -82,7 +82,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
                 _customerDetail?.Cleanup();
                 ReleaseCurrentCancelationToken();
                 var token = CreateCurrentCancelationToken();
-                Common.Model.Accounts.CompanyEntityDetails result = null;
+                Common.Model.VesselDetails.CompanyEntityDetails result = null;
                 AddIsBusy();
                 try
                 {

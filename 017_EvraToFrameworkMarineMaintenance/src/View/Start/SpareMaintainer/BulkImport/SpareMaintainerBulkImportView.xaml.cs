@@ -8,7 +8,6 @@ namespace EvraTo.Framework.MarineMaintenance.View.Start.SpareMaintainer.BulkImpo
     using System.Windows.Media.Animation;
 
     using EvraTo.Framework.Common;
-    using EvraTo.Framework.Common.Converter;
     using EvraTo.Framework.Resource.Controls;
 
     using EvraTo.Framework.MarineMaintenance.ViewModel.Start.SpareMaintainer.BulkImport;

@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.Command;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.Log4Net;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.ViewModel;
@@ -14,20 +13,14 @@ using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.Shared.Interfaces;
-using EvraTo.Framework.Common.Common;
 using EvraTo.Framework.Common.Enumerations;
 using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.Model.Documents.Spreadsheet;
-using EvraTo.Framework.Common.Model.ToolBars;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using Constant = EvraTo.Framework.Common.Common.Constant;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
-using EvraTo.DataServices.Shared.Enumerations.User;
-using EvraTo.DataServices.Shared.Model.ViewModel.PlannedMaintenance;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.DataServices.Shared.Model.Custom.PMSLibrary;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer.AddEditComponent
 {

@@ -1,13 +1,10 @@
-using EvraTo.Framework.Common.Module.Enumerations;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Port.TaskMaintainer;
 using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer.AuditLog;
 using DefaultNavigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer.AddEditComponent

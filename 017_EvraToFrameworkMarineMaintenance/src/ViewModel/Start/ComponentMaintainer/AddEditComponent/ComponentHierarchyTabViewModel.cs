@@ -4,18 +4,11 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Threading.Tasks;
-using EvraTo.DataService.Service.MarinePM.Contracts;
-using EvraTo.DataService.Service.MarinePM.Contracts.Custom;
-using EvraTo.DataService.Service.ShipSure.Contracts;
 using EvraTo.DataServices;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Message;
-using EvraTo.Framework.Common.Services.UI;
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Shared;
 using EvraTo.Framework.Resource.Controls;
 
 using System;

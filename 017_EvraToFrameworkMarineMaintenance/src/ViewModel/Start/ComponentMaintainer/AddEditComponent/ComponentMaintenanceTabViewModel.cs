@@ -1,16 +1,10 @@
 using System;
-using EvraTo.Framework.Common.Model.Responses.ComponentMaintenance;
 using System.Diagnostics.CodeAnalysis;
 using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Model.Responses.Framework;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Message;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Services.UI;
-using EvraTo.Framework.Common.Utilities;
-using EvraTo.Framework.Common.ViewModel.Shared;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -15,13 +15,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer
 	using EvraTo.Framework.Common.DataServices.CoreApiServices;
 	using EvraTo.Framework.Common.Model;
 	using EvraTo.Framework.Common.Model.VesselSharedService;
-	using EvraTo.Framework.Common.Module.Message;
 	using EvraTo.Framework.Common.Module.Patterns.Tabs;
-	using EvraTo.Framework.Common.Module.Patterns.ViewModel;
 	using EvraTo.Framework.Common.Module.ViewModelBase;
 	using EvraTo.Framework.Common.Services;
-	using EvraTo.Framework.Common.Services.Dialog;
-	using EvraTo.Framework.Contract;
 	using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 
 	/// <summary>

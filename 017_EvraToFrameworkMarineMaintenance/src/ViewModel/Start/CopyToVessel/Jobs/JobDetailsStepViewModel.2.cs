@@ -10,7 +10,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Contracts.ViewModel.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel;
@@ -18,7 +17,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Marine.PMS.Generic_Job_Wizard.EJobs;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CopyToVessel.Jobs

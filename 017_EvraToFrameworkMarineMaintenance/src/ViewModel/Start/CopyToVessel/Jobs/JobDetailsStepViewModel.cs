@@ -9,27 +9,18 @@ using System.Windows.Threading;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.Framework.Common.ModuleNavigation.PlannedMaintenance;
-using EvraTo.Framework.Common.ModuleNavigation.Start;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Info.Core;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Compliance.Certificates;
-using EvraTo.DataServices.Shared.Contracts.Compliance.Certificates.Request;
-using EvraTo.DataServices.Shared.Contracts.MasterData.Request;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
-using EvraTo.Framework.Common.RuleEngine.Common.Core;
-using EvraTo.Framework.Common.RuleEngine.Common.Core.DataSources;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Request.SysAdmin;
-using EvraTo.DataServices.Shared.Request.PlannedMaintenance.Request;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CopyToVessel.Jobs
 {

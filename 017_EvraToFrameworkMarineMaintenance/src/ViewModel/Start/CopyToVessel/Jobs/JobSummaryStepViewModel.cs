@@ -1,7 +1,5 @@
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Contracts.Custom.Core;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.Messages.SaveState;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;

@@ -4,13 +4,11 @@ using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.Common.Module.ViewModel.CopyToVessel;
 using System.Linq;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
-using EvraTo.Contracts.Custom.AFC;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 

@@ -2,7 +2,6 @@ using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.Common.Module.ViewModel.CopyToVessel;
 using System.Linq;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Contracts.Custom.PMSLibrary;

@@ -11,22 +11,11 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.VesselCache;
-using EvraTo.Contracts.Custom.AFC;
-using EvraTo.Framework.Common.Module.Patterns.MVVMLight;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
-using EvraTo.DataServices.Shared.Contracts.PlannedMaintenance;
 using EvraTo.Contracts.Custom.ComponentMaintainer;
 using EvraTo.Contracts.Custom.PMSLibrary;
 using System;
-using EvraTo.DataServices.Shared.DatabaseSynchronizationService;
-using EvraTo.DataServices.Shared.DatabaseSynchronizationService.Add.Journals;
 using System.ComponentModel;
-using EvraTo.Framework.Common.Model.Views;
-using EvraTo.Framework.Common.Module.Patterns.Grouper;
-using EvraTo.Framework.Common.ViewModel.Search;
-using EvraTo.Framework.Resource.Resources.Default;
-using EvraTo.Framework.Resource.Resources.Default.Icons;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CopyToVessel.Jobs
 {

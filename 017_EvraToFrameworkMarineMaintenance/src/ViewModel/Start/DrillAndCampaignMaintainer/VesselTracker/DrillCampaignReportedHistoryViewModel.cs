@@ -13,12 +13,10 @@ using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.ModuleDataSource;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.DrillsAndCampaigns;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Enum;
 
 using NavigationContext = EvraTo.Framework.Common.ViewModel.NavigationContext;
 

@@ -11,7 +11,6 @@ using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using System.Threading;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Logon;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EPermitMaintainer.TemplatePermit

@@ -1,16 +1,9 @@
 using GalaSoft.MvvmLight.Command;
 using System;
-using EvraTo.Contracts.Models;
-using EvraTo.Framework.Common.Message;
 using static EvraTo.Framework.Common.Messages;
-using EvraTo.Framework.Common.Model.ApplicationProperties;
-using EvraTo.Framework.Common.Model.Icons.EPermitMaintainer;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Resource.Colors;
-using EvraTo.Framework.Resource.Icons.DeepBlueIcons.Maintenance.EPermitIcons;
-using EvraTo.Framework.Resource.Icons.Miscellaneous.Text;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EPermitMaintainer.TemplatePermit {
     /// <summary>

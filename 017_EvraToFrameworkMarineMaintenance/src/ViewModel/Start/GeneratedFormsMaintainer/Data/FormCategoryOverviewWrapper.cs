@@ -10,7 +10,6 @@ using EvraTo.Framework.Common.Services;
 using Microsoft.Practices.Unity;
 using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Resource.Helpers;
-using EvraTo.Framework.Common.ViewModel.Forms;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.GeneratedFormsMaintainer.Data
 {

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Contracts.DtoClasses;
-using EvraTo.Contracts.DtoClasses.GroupOverview;
-using EvraTo.DataServices.ShipSure.DAL.Services;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModel.Forms.Data;

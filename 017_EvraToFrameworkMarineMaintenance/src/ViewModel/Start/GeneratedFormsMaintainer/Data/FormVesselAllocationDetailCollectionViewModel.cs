@@ -15,7 +15,6 @@ using EvraTo.Framework.Common.Model.VesselPMS;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Forms;
 using EvraTo.Framework.Resource.Helpers;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.GeneratedFormsMaintainer.Data

@@ -7,11 +7,9 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Risk_Assessment;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Extensions;
-using EvraTo.Framework.Common.Extensions.Diagnostics;
 using EvraTo.Framework.Common.Module.ViewModel.Vessel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Const;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.GenericRiskAssessment.Hazards
 {

@@ -4,7 +4,6 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.Custom.Maintainer;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Common.Module.Helpers;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.InspectionMaintainer;
 using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -12,15 +12,12 @@ using EvraTo.Contracts.Custom.Maintainer;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.Maintainer;
-using EvraTo.DataServices.Shared.Enumerations.Vms;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using p = Newtonsoft.Json.JsonConvert;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.InspectionManager;
 using HApps = EvraTo.Framework.Common.Module.ViewModel.Inspection.HardcodeValues.HardcodeApplication;
-using EvraTo.DataServices.Shared.Enumerations.Common.Logging;
-using EvraTo.Framework.Common.Helper;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionTypeMaintainer.AddEditInspectionType
 {

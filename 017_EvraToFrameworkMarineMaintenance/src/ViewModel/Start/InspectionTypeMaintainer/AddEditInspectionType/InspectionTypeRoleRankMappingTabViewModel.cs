@@ -1,5 +1,4 @@
 using GalaSoft.MvvmLight.CommandWpf;
-using EvraTo.Framework.Common.Module.Patterns.DialogService;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Model;
 using System.Threading.Tasks;
@@ -15,7 +14,6 @@ using EvraTo.Framework.Common.Module.ViewModel.InspectionMaintainer;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Threading;
-using EvraTo.Framework.Common.Module.Constants.Configuration;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionTypeMaintainer.AddEditInspectionType

@@ -7,8 +7,6 @@ using System.Windows;
 
 using GalaSoft.MvvmLight.Command;
 
-using EvraTo.Framework.Common.Cache;
-using EvraTo.Framework.Common.Enums;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager;
 using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -4,7 +4,6 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JobMaintainer.PushJ
     using System.Linq;
     using System.Threading.Tasks;
     using EvraTo.DataServices.Shared.Enumerations;
-    using EvraTo.Framework.Common.DataServiceContracts.Custom.NewPlanMaintenance;
     using EvraTo.Framework.Common.DataServiceContracts.Custom.PMSLibrary;
     using EvraTo.Framework.Common.Module.ViewModel.PMSLibrary;
     using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -1,29 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.Framework.Common.Infrastructure;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Module.Handler.Common;
 using EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary;
 using EvraTo.Framework.Common.Module.ViewModel.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.MarineMaintenance.Helper;
-using EvraTo.Framework.MarineMaintenance.ViewModel.CMMS.FP3.Inspection;
-using EvraTo.Framework.MarineMaintenance.ViewModel.ShipSide.TestReport.Add;
-using EvraTo.Framework.MarineMaintenance.ViewModel.ShipSide.TestReport.Data;
-using EvraTo.Framework.Repository.Entity.Marine.Permits;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model.Marine.MOCLibrary;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
-using EvraTo.DataServices.Shared.Entities;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Contracts.Constants;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeLibrary.Add;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.ShipToShore.JobBook.Frd.Add;
-using EvraTo.Framework.MarineMaintenance.ViewModel.Start.ShipToShore.JobBook.Frd.Data;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeLibrary.Data
 {

@@ -19,6 +19,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Shared;
 using EvraTo.Framework.Common.Module.ViewModel.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 #endregion Using Directives
 

@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Marine.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Model;
@@ -21,6 +20,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Shared;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 #endregion
 

@@ -13,7 +13,6 @@ using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.RichTextBoxUI;
 using Telerik.Windows.Controls.GridView;
 
-using EvraTo.Framework.Module.Contracts;
 
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations;
@@ -25,10 +24,8 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.Patterns.CRUD;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.ModuleEnumerations;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.Model.PMSBuilder;
 using EvraTo.Contracts.Custom.VesselDatabaseMaintainer;

@@ -6,18 +6,12 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Collections.Generic;
-using EvraTo.Contracts.Marine.Parameters.Requests.Vessel;
-using EvraTo.Framework.Resource.Enums;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager;
 using System.Linq;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.AppNavigation;
 using EvraTo.Contracts.Custom.VesselDatabaseMaintainer;
-using EvraTo.Framework.Common.Model.Marine.ManageVesselInformation;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.MarineMaintenance.Data;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Common.Model.Marine.VesselInformation;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.CreateDatabase
 {

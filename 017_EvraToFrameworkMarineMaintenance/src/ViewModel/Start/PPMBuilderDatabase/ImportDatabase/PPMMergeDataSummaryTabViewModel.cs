@@ -14,7 +14,6 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
     using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
-    using EvraTo.Framework.Common.Module.Helpers;
     using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;
     using System.Reflection;

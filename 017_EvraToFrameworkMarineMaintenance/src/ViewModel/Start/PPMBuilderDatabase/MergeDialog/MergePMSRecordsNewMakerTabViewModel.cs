@@ -8,16 +8,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model.PMSBuilder;
-using EvraTo.Framework.Common.Model.ShipSure;
-using EvraTo.Framework.Common.Module.DependencyInjectionServices;
-using EvraTo.Framework.Common.Module.Helpers.MarineMaintenance;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.Resource.Language.Languages.MarineMaintenance;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.MergeDialog
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.PlannedMaintenance.Project;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Document;
@@ -15,9 +14,9 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.MarineMaintenance.ViewModelBase;
 using Common = EvraTo.Framework.Common;
 using EnumsHelper = EvraTo.DataServices.Shared.Enumerations.EnumsHelper;
+using MaintenanceAttributeLookup = EvraTo.Contracts.Custom.PlannedMaintenance.MaintenanceAttributeLookup;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ProjectMaintainer.AddProject
 {

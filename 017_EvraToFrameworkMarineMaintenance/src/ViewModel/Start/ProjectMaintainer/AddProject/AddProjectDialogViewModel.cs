@@ -25,6 +25,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model.Marine.Shared;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using EvraTo.DataServices.ShipSure.DAL;
+using MaintenanceAttributeLookup = EvraTo.Contracts.Custom.PlannedMaintenance.MaintenanceAttributeLookup;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ProjectMaintainer.AddProject
 {

@@ -4,16 +4,12 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Telerik.Windows.Documents.Model;
 using EvraTo.Contracts.Custom.SpareMaintainer;
-using EvraTo.Contracts.PlannedMaintenance;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Commands;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Document;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.Resource.Configuration;
 using EvraTo.Framework.Resource.Properties;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.SpareMaintainer.AddSpare

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Telerik.Windows.Documents.Proofing.Dictionaries.En_US;
-using EvraTo.Contracts.PlannedMaintenance;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
@@ -11,9 +10,7 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Framework.Resource.Configuration;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Module.Controls;
 using System.Windows;
 using EvraTo.Framework.Resource.Properties;
 

@@ -27,23 +27,14 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.DataServices.DataServicesFactory;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
-using EvraTo.Framework.Common.Messages.ModuleMessages;
-using EvraTo.Framework.MarineMaintenance.Services.DataServiceContracts;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.Resource.Resources.Icons;
 using EvraTo.Framework.Common.ViewModel;
 using static EvraTo.Framework.Common.Messages;
-using EvraTo.Framework.Common.Messages.ModuleMessages;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
-using EvraTo.Framework.Common.ModuleNavigation.SmartConnect;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.WpfInfra.Common.Exceptions;
-using EvraTo.Framework.MarineMaintenance.Services.DataServiceContracts;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
-using EvraTo.Framework.Resource.Resources.Dictionary;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 
 #endregion

@@ -14,6 +14,7 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.HazardousOccurrences;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Contracts.Custom.HazardousOccurrences;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.WorkFlowMaintainer.AddEditWorkflow
 {

@@ -16,7 +16,6 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Events;
 using WorkFlowMaintainerAttributeEnum = EvraTo.DataServices.Shared.Enumerations.Vessel.WorkFlowMaintainerAttributeEnum;
-using EvraTo.Framework.Common.ViewModel.Model;
 using EvraTo.Framework.Common.Model;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.WorkFlowMaintainer.AddEditWorkflow

@@ -7,10 +7,7 @@ using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewModelBase.Organisation;
-using EvraTo.Framework.Common.Module.ViewModelBase.WorkFlowMaintainer;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.WorkFlowMaintainer;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using System;
 using System.Collections.Generic;
@@ -18,8 +15,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Common;
-using EvraTo.Contracts.Custom.Shipsure;
-using EvraTo.Framework.Common.Module.ModuleNavigation.ShipSure;
 
 
 

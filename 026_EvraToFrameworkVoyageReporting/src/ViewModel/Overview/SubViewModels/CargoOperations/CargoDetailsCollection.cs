@@ -32,7 +32,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
-using EvraTo.Framework.VoyageReporting.ViewModel.Data.Enumeration;
 #endregion
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Overview.SubViewModels.CargoOperations

@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Enums;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;

@@ -17,7 +17,6 @@ using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.Module.ViewModel.Documents;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting.Enumeration;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents.CIICorrection

@@ -16,12 +16,10 @@ using EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.View.Start.DigitalVerification;
-using EvraTo.Framework.VoyageReporting.Model.Start.HistoricalVerification;
 
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using EvraTo.Framework.Resource.Language.ResourceProvider;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.Dashboard
 {

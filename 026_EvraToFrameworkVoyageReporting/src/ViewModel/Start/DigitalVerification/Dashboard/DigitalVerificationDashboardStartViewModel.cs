@@ -1,7 +1,6 @@
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.Dashboard
 {
     using GalaSoft.MvvmLight.Command;
-    using EvraTo.DataServices.SSMarineService.Interface;
     using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
     using EvraTo.Framework.Common.Module.Model;
     using EvraTo.Framework.Common.Module.ViewModel.VesselDashboard;

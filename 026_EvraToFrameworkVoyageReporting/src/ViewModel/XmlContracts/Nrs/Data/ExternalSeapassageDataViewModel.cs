@@ -11,7 +11,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
     using EvraTo.Contracts.Custom.VoyageReporting;
     using EvraTo.Contracts.DtoClasses;
     using EvraTo.DataServices.Shared.Contracts.Vessel;
-    using EvraTo.DataServices.Shared.Entities;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Vessel;
     using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;

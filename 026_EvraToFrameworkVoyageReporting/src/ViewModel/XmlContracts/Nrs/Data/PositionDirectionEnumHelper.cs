@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data

@@ -29,7 +29,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReturnOfGoods.LandingForm
 		public RelayCommand<LandingFormResponseViewModel> NavigateViewLandingFormCommand => _navigateViewLandingFormCommand ?? (_navigateViewLandingFormCommand = new RelayCommand<LandingFormResponseViewModel>(NavigateViewLandingForm));
 
 		public LandingItemsScrollCollectionViewModel(INavigationContext navigationContext, string vessleId)
-			: base(navigationContext, autoRefresh: false)
+			: base(navigationContext, autoLoad: false)
 		{
 			this._vesselId = vessleId;
 			base.AutoPage = true;

@@ -19,5 +19,22 @@ namespace EvraTo.Framework.Common.Model.Marine.MOCLibrary
         public int? RiskCount { get; set; }
         public DateTime? ReportedDate { get; set; }
         public bool IsDeleted { get; set; }
+        public string ModId { get; set; }
+        public string MrkId { get; set; }
+        public string RahId { get; set; }
+        public string RavId { get; set; }
+        public string RghId { get; set; }
+        public string RagId { get; set; }
+        public string IsAdditionalHazard { get; set; }
+        public string InitialLikelihoodId { get; set; }
+        public string InitialSeverityId { get; set; }
+        public string InitialLikelihoodDescription { get; set; }
+        public string InitialSeverityDescription { get; set; }
+        public int InitialRiskCount { get; set; }
+        public string InitialRiskFactorDescription { get; set; }
+        public string SeverityDefinition { get; set; }
+        public string LikelihoodDefinition { get; set; }
+        public string RiskFactorDefinition { get; set; }
+        public string StatusId { get; set; }
     }
 }

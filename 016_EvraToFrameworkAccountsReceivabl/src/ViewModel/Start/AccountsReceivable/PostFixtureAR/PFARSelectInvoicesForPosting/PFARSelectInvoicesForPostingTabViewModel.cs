@@ -13,7 +13,6 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountsReceivable.Model;
 using EvraTo.Framework.AccountsReceivable.ViewModel.Data;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Model.Enumerations;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.Helper.Data;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;

@@ -22,6 +22,7 @@ using EvraTo.DataServices.Shared.Enumerations.Document;
 using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.ViewModelBase;
+using Services = EvraTo.Framework.Common.Services;
 
 #endregion
 
