@@ -13,7 +13,6 @@ using EvraTo.Framework.Budget.View.Start.BudgetOptionDetails.Budget.Crews;
 using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Crews;
 using EvraTo.Framework.Budget.View.Start.Maintainer.Seniority;
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.Seniority;
-using EvraTo.Framework.Budget.View.Start.Maintainer.Seniority.CommonActions;
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.Seniority.CommonActions;
 using EvraTo.Framework.Budget.View.Start.Maintainer.OtherCrewCost;
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.OtherCrewCost;
@@ -55,7 +54,6 @@ using EvraTo.Framework.Budget.View.Start.Maintainer.BudgetAssumption.CommonActio
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.BudgetAssumption.CommonActions;
 using EvraTo.Framework.Budget.View.Start.Maintainer.GlobalAssumption;
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.GlobalAssumption;
-using EvraTo.Framework.Budget.View.Start.Maintainer.PortAgencyMaintainer;
 using EvraTo.Framework.Budget.View.Start.Maintainer.CommonActions;
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CommonActions;
 

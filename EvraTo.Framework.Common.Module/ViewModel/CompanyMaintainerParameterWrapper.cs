@@ -75,5 +75,25 @@ namespace EvraTo.Framework.Common.Module.ViewModel
             get { return _isVesselServiceSelected; }
             set { Set(() => IsVesselServiceSelected, ref _isVesselServiceSelected, value); }
         }
+
+        private string _sourceModule;
+
+        /// <summary>
+        /// The module the request was opened from (e.g. "MDM").
+        /// </summary>
+        public string SourceModule
+        {
+            get { return _sourceModule; }
+            set { Set(() => SourceModule, ref _sourceModule, value); }
+        }
+
+        /// <summary>
+        /// Raises the change notice of every property, after the entity's fields were copied
+        /// into it directly.
+        /// </summary>
+        public void RaisePropertyChangePropertiesAtUpdate()
+        {
+            RaisePropertyChanged(string.Empty);
+        }
     }
 }

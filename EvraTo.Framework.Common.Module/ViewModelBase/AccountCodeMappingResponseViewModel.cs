@@ -76,6 +76,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="AccountCodeMappingResponse.AdjustmentCost"/>
+        /// </summary>
+        public decimal? AdjustmentCost
+        {
+            get { return Entity != null ? Entity.AdjustmentCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AdjustmentCost, value))
+                {
+                    Entity.AdjustmentCost = value;
+                    RaisePropertyChanged(() => AdjustmentCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -111,6 +112,33 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private LandingPageDetails _accountTransactionType = new LandingPageDetails();
+        /// <summary>
+        /// The clickable cell of this amount on the landing page.
+        /// </summary>
+        public LandingPageDetails AccountTransactionType
+        {
+            get { return _accountTransactionType; }
+            set { Set(() => AccountTransactionType, ref _accountTransactionType, value); }
+        }
+
+        /// <summary>
+        /// <see cref="AccountTransactionAmountOverview.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity != null ? Entity.VesId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

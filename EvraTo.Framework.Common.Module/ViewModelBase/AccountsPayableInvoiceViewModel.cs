@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Enumerations;
 using System;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
@@ -94,6 +95,98 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="AccountsPayableInvoice.CurrencyId"/>
+        /// </summary>
+        public string CurrencyId
+        {
+            get { return Entity != null ? Entity.CurrencyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrencyId, value))
+                {
+                    Entity.CurrencyId = value;
+                    RaisePropertyChanged(() => CurrencyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountsPayableInvoice.InvoiceNumber"/>
+        /// </summary>
+        public string InvoiceNumber
+        {
+            get { return Entity != null ? Entity.InvoiceNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceNumber, value))
+                {
+                    Entity.InvoiceNumber = value;
+                    RaisePropertyChanged(() => InvoiceNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountsPayableInvoice.InvoiceDate"/>
+        /// </summary>
+        public DateTime? InvoiceDate
+        {
+            get { return Entity != null ? Entity.InvoiceDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceDate, value))
+                {
+                    Entity.InvoiceDate = value;
+                    RaisePropertyChanged(() => InvoiceDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountsPayableInvoice.InvoiceStatusCodeId"/>
+        /// </summary>
+        public string InvoiceStatusCodeId
+        {
+            get { return Entity != null ? Entity.InvoiceStatusCodeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceStatusCodeId, value))
+                {
+                    Entity.InvoiceStatusCodeId = value;
+                    RaisePropertyChanged(() => InvoiceStatusCodeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountsPayableInvoice.InvoicePaymentType"/> as its key value.
+        /// </summary>
+        public string InvoicePaymentType
+        {
+            get { return Entity != null ? Entity.InvoicePaymentType.GetKeyValue() : null; }
+        }
+
+        /// <summary>
+        /// <see cref="AccountsPayableInvoice.AstId"/>
+        /// </summary>
+        public string AstId
+        {
+            get { return Entity != null ? Entity.AstId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AstId, value))
+                {
+                    Entity.AstId = value;
+                    RaisePropertyChanged(() => AstId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -637,6 +637,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isCrewGeometryVisible;
+        /// <summary>
+        /// Whether the crew member's picture shows.
+        /// </summary>
+        public bool IsCrewGeometryVisible
+        {
+            get { return _isCrewGeometryVisible; }
+            set { Set(() => IsCrewGeometryVisible, ref _isCrewGeometryVisible, value); }
+        }
+
+        private bool _isLastAppraisalLink;
+        /// <summary>
+        /// Whether the last appraisal link shows.
+        /// </summary>
+        public bool IsLastAppraisalLink
+        {
+            get { return _isLastAppraisalLink; }
+            set { Set(() => IsLastAppraisalLink, ref _isLastAppraisalLink, value); }
+        }
         #endregion
     }
 }

@@ -75,6 +75,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BankStatementTransactionDetailsResponse.BankStatementDetailedDescription"/>
+        /// </summary>
+        public BankStatementDetailedDescription BankStatementDetailedDescription
+        {
+            get { return Entity != null ? Entity.BankStatementDetailedDescription : default(BankStatementDetailedDescription); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankStatementDetailedDescription, value))
+                {
+                    Entity.BankStatementDetailedDescription = value;
+                    RaisePropertyChanged(() => BankStatementDetailedDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -680,6 +680,76 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private DateTime? _selectedYear;
+        /// <summary>
+        /// The budget year picked.
+        /// </summary>
+        public DateTime? SelectedYear
+        {
+            get { return _selectedYear; }
+            set { Set(() => SelectedYear, ref _selectedYear, value); }
+        }
+
+        private string _optionAOfficersNationality;
+        /// <summary>
+        /// The officers' nationality of option A.
+        /// </summary>
+        public string OptionAOfficersNationality
+        {
+            get { return _optionAOfficersNationality; }
+            set { Set(() => OptionAOfficersNationality, ref _optionAOfficersNationality, value); }
+        }
+
+        private string _optionARatingsNationality;
+        /// <summary>
+        /// The ratings' nationality of option A.
+        /// </summary>
+        public string OptionARatingsNationality
+        {
+            get { return _optionARatingsNationality; }
+            set { Set(() => OptionARatingsNationality, ref _optionARatingsNationality, value); }
+        }
+
+        private string _optionBOfficersNationality;
+        /// <summary>
+        /// The officers' nationality of option B.
+        /// </summary>
+        public string OptionBOfficersNationality
+        {
+            get { return _optionBOfficersNationality; }
+            set { Set(() => OptionBOfficersNationality, ref _optionBOfficersNationality, value); }
+        }
+
+        private string _optionBRatingsNationality;
+        /// <summary>
+        /// The ratings' nationality of option B.
+        /// </summary>
+        public string OptionBRatingsNationality
+        {
+            get { return _optionBRatingsNationality; }
+            set { Set(() => OptionBRatingsNationality, ref _optionBRatingsNationality, value); }
+        }
+
+        private string _optionCOfficersNationality;
+        /// <summary>
+        /// The officers' nationality of option C.
+        /// </summary>
+        public string OptionCOfficersNationality
+        {
+            get { return _optionCOfficersNationality; }
+            set { Set(() => OptionCOfficersNationality, ref _optionCOfficersNationality, value); }
+        }
+
+        private string _optionCRatingsNationality;
+        /// <summary>
+        /// The ratings' nationality of option C.
+        /// </summary>
+        public string OptionCRatingsNationality
+        {
+            get { return _optionCRatingsNationality; }
+            set { Set(() => OptionCRatingsNationality, ref _optionCRatingsNationality, value); }
+        }
         #endregion
     }
 }

@@ -41,6 +41,36 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isActualFlag;
+        /// <summary>
+        /// Whether actual figures are shown.
+        /// </summary>
+        public bool IsActualFlag
+        {
+            get { return _isActualFlag; }
+            set { Set(() => IsActualFlag, ref _isActualFlag, value); }
+        }
+
+        private decimal? _budgetHighAmount;
+        /// <summary>
+        /// The highest budget amount.
+        /// </summary>
+        public decimal? BudgetHighAmount
+        {
+            get { return _budgetHighAmount; }
+            set { Set(() => BudgetHighAmount, ref _budgetHighAmount, value); }
+        }
+
+        private int _pageIndex;
+        /// <summary>
+        /// The page shown.
+        /// </summary>
+        public int PageIndex
+        {
+            get { return _pageIndex; }
+            set { Set(() => PageIndex, ref _pageIndex, value); }
+        }
         #endregion
     }
 }

@@ -29,6 +29,158 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="BudgetDocument.BudgetId"/>
+        /// </summary>
+        public string BudgetId
+        {
+            get { return Entity != null ? Entity.BudgetId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetId, value))
+                {
+                    Entity.BudgetId = value;
+                    RaisePropertyChanged(() => BudgetId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDocument.Title"/>
+        /// </summary>
+        public string Title
+        {
+            get { return Entity != null ? Entity.Title : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Title, value))
+                {
+                    Entity.Title = value;
+                    RaisePropertyChanged(() => Title);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDocument.Comment"/>
+        /// </summary>
+        public string Comment
+        {
+            get { return Entity != null ? Entity.Comment : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Comment, value))
+                {
+                    Entity.Comment = value;
+                    RaisePropertyChanged(() => Comment);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDocument.CreatedOn"/>
+        /// </summary>
+        public Nullable<DateTime> CreatedOn
+        {
+            get { return Entity != null ? Entity.CreatedOn : default(Nullable<DateTime>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CreatedOn, value))
+                {
+                    Entity.CreatedOn = value;
+                    RaisePropertyChanged(() => CreatedOn);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDocument.DocumentId"/>
+        /// </summary>
+        public string DocumentId
+        {
+            get { return Entity != null ? Entity.DocumentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocumentId, value))
+                {
+                    Entity.DocumentId = value;
+                    RaisePropertyChanged(() => DocumentId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDocument.FilePath"/>
+        /// </summary>
+        public string FilePath
+        {
+            get { return Entity != null ? Entity.FilePath : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FilePath, value))
+                {
+                    Entity.FilePath = value;
+                    RaisePropertyChanged(() => FilePath);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDocument.FileType"/>
+        /// </summary>
+        public string FileType
+        {
+            get { return Entity != null ? Entity.FileType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FileType, value))
+                {
+                    Entity.FileType = value;
+                    RaisePropertyChanged(() => FileType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDocument.FileSize"/>
+        /// </summary>
+        public Nullable<int> FileSize
+        {
+            get { return Entity != null ? Entity.FileSize : default(Nullable<int>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FileSize, value))
+                {
+                    Entity.FileSize = value;
+                    RaisePropertyChanged(() => FileSize);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetDocument.CloudStatus"/>
+        /// </summary>
+        public int CloudStatus
+        {
+            get { return Entity != null ? Entity.CloudStatus : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CloudStatus, value))
+                {
+                    Entity.CloudStatus = value;
+                    RaisePropertyChanged(() => CloudStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

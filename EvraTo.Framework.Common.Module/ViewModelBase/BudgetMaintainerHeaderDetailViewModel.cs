@@ -188,6 +188,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private DateTime? _cloneFromYear;
+        /// <summary>
+        /// The year picked to clone from.
+        /// </summary>
+        public DateTime? CloneFromYear
+        {
+            get { return _cloneFromYear; }
+            set { Set(() => CloneFromYear, ref _cloneFromYear, value); }
+        }
+
+        private string _rankCategoryId;
+        /// <summary>
+        /// The rank category the grid is refreshed for.
+        /// </summary>
+        public string RankCategoryId
+        {
+            get { return _rankCategoryId; }
+            set { Set(() => RankCategoryId, ref _rankCategoryId, value); }
+        }
         #endregion
     }
 }

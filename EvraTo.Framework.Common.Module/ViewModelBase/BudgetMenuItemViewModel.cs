@@ -26,6 +26,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="BudgetMenuItem.HasChildren"/>
+        /// </summary>
+        public bool HasChildren
+        {
+            get { return Entity != null ? Entity.HasChildren : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HasChildren, value))
+                {
+                    Entity.HasChildren = value;
+                    RaisePropertyChanged(() => HasChildren);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetMenuItem.DisplayText"/>
+        /// </summary>
+        public string DisplayText
+        {
+            get { return Entity != null ? Entity.DisplayText : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DisplayText, value))
+                {
+                    Entity.DisplayText = value;
+                    RaisePropertyChanged(() => DisplayText);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -13,6 +13,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public BudgetOptionDetailViewModel()
+        {
+        }
+
         public BudgetOptionDetailViewModel(BudgetOptionDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
@@ -47,6 +51,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BudgetOptionDetail.BudgetOptionStatus"/>
+        /// </summary>
+        public string BudgetOptionStatus
+        {
+            get { return Entity != null ? Entity.BudgetOptionStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetOptionStatus, value))
+                {
+                    Entity.BudgetOptionStatus = value;
+                    RaisePropertyChanged(() => BudgetOptionStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionDetail.BidRequestType"/>
+        /// </summary>
+        public BudgetBidRequestType BidRequestType
+        {
+            get { return Entity != null ? Entity.BidRequestType : default(BudgetBidRequestType); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidRequestType, value))
+                {
+                    Entity.BidRequestType = value;
+                    RaisePropertyChanged(() => BidRequestType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -26,6 +26,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="BudgetSummaryDetail.IsPosting"/>
+        /// </summary>
+        public bool IsPosting
+        {
+            get { return Entity != null ? Entity.IsPosting : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPosting, value))
+                {
+                    Entity.IsPosting = value;
+                    RaisePropertyChanged(() => IsPosting);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

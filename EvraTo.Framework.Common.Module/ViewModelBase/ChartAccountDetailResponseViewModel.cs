@@ -75,6 +75,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="ChartAccountDetailResponse.ChartCurrencyType"/>
+        /// </summary>
+        public EvraTo.DataServices.Shared.Enumerations.Accounts.ChartDetailCurrencyType ChartCurrencyType
+        {
+            get { return Entity != null ? Entity.ChartCurrencyType : default(EvraTo.DataServices.Shared.Enumerations.Accounts.ChartDetailCurrencyType); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartCurrencyType, value))
+                {
+                    Entity.ChartCurrencyType = value;
+                    RaisePropertyChanged(() => ChartCurrencyType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartAccountDetailResponse.ChartCurrencyId"/>
+        /// </summary>
+        public string ChartCurrencyId
+        {
+            get { return Entity != null ? Entity.ChartCurrencyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartCurrencyId, value))
+                {
+                    Entity.ChartCurrencyId = value;
+                    RaisePropertyChanged(() => ChartCurrencyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartAccountDetailResponse.IsBankAccount"/>
+        /// </summary>
+        public bool IsBankAccount
+        {
+            get { return Entity != null ? Entity.IsBankAccount : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsBankAccount, value))
+                {
+                    Entity.IsBankAccount = value;
+                    RaisePropertyChanged(() => IsBankAccount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

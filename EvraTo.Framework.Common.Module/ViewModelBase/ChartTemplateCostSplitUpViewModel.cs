@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public ChartTemplateCostSplitUpViewModel()
+        {
+        }
+
         public ChartTemplateCostSplitUpViewModel(ChartTemplateCostSplitUp entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

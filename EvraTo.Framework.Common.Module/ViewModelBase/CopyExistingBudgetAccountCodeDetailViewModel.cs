@@ -32,6 +32,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CopyExistingBudgetAccountCodeDetail.BudgetAmount"/>
+        /// </summary>
+        public decimal BudgetAmount
+        {
+            get { return Entity != null ? Entity.BudgetAmount : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetAmount, value))
+                {
+                    Entity.BudgetAmount = value;
+                    RaisePropertyChanged(() => BudgetAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopyExistingBudgetAccountCodeDetail.IsNewCostElement"/>
+        /// </summary>
+        public bool IsNewCostElement
+        {
+            get { return Entity != null ? Entity.IsNewCostElement : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsNewCostElement, value))
+                {
+                    Entity.IsNewCostElement = value;
+                    RaisePropertyChanged(() => IsNewCostElement);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopyExistingBudgetAccountCodeDetail.TemplateDesc"/>
+        /// </summary>
+        public string TemplateDesc
+        {
+            get { return Entity != null ? Entity.TemplateDesc : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TemplateDesc, value))
+                {
+                    Entity.TemplateDesc = value;
+                    RaisePropertyChanged(() => TemplateDesc);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -13,6 +13,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public CrewAccountsPayableInvoiceViewModel()
+        {
+        }
+
         public CrewAccountsPayableInvoiceViewModel(CrewAccountsPayableInvoice entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
@@ -73,6 +77,73 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewAccountsPayableInvoice.InvoiceNumber"/>
+        /// </summary>
+        public string InvoiceNumber
+        {
+            get { return Entity != null ? Entity.InvoiceNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceNumber, value))
+                {
+                    Entity.InvoiceNumber = value;
+                    RaisePropertyChanged(() => InvoiceNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAccountsPayableInvoice.PtaId"/>
+        /// </summary>
+        public string PtaId
+        {
+            get { return Entity != null ? Entity.PtaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PtaId, value))
+                {
+                    Entity.PtaId = value;
+                    RaisePropertyChanged(() => PtaId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAccountsPayableInvoice.BeneficiaryName"/>
+        /// </summary>
+        public string BeneficiaryName
+        {
+            get { return Entity != null ? Entity.BeneficiaryName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BeneficiaryName, value))
+                {
+                    Entity.BeneficiaryName = value;
+                    RaisePropertyChanged(() => BeneficiaryName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAccountsPayableInvoice.PostingValidationErrorsList"/>
+        /// </summary>
+        public System.Collections.Generic.List<string> PostingValidationErrorsList
+        {
+            get { return Entity != null ? Entity.PostingValidationErrorsList : default(System.Collections.Generic.List<string>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PostingValidationErrorsList, value))
+                {
+                    Entity.PostingValidationErrorsList = value;
+                    RaisePropertyChanged(() => PostingValidationErrorsList);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

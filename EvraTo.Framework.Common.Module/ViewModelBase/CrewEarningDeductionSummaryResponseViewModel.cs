@@ -21,5 +21,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="CrewEarningDeductionSummaryResponse.SasId"/>
+        /// </summary>
+        public int? SasId
+        {
+            get { return Entity != null ? Entity.SasId : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SasId, value))
+                {
+                    Entity.SasId = value;
+                    RaisePropertyChanged(() => SasId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewEarningDeductionSummaryResponse.IsLeaver"/>
+        /// </summary>
+        public bool? IsLeaver
+        {
+            get { return Entity != null ? Entity.IsLeaver : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsLeaver, value))
+                {
+                    Entity.IsLeaver = value;
+                    RaisePropertyChanged(() => IsLeaver);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -14,9 +14,44 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public CrewInvoiceBeneficiaryDetailViewModel()
+        {
+        }
+
         public CrewInvoiceBeneficiaryDetailViewModel(CrewInvoiceBeneficiaryDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+        }
+
+        /// <summary>
+        /// A row whose selection changes call selectionChanged.
+        /// </summary>
+        public CrewInvoiceBeneficiaryDetailViewModel(CrewInvoiceBeneficiaryDetail entity, INavigationContext navigationContext, Action selectionChanged, bool isCalledFromFinalise)
+            : this(entity, navigationContext)
+        {
+            IsCalledFromFinalise = isCalledFromFinalise;
+            if (selectionChanged != null)
+            {
+                PropertyChanged += (sender, e) =>
+                {
+                    if (e.PropertyName == nameof(IsSelected))
+                    {
+                        selectionChanged();
+                    }
+                };
+            }
+        }
+
+        /// <summary>
+        /// A row of a finalise payment run made with the given payment method.
+        /// </summary>
+        public CrewInvoiceBeneficiaryDetailViewModel(CrewInvoiceBeneficiaryDetail entity, INavigationContext navigationContext, Action selectionChanged, AccountsPaymentMethod paymentMethod)
+            : this(entity, navigationContext, selectionChanged, true)
+        {
+            if (Entity != null)
+            {
+                Entity.PaymentMethod = paymentMethod;
+            }
         }
 
         #endregion
@@ -324,6 +359,94 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierBankSwiftCode = value;
                     RaisePropertyChanged(() => SupplierBankSwiftCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isCalledFromFinalise;
+        /// <summary>
+        /// Whether the row is shown by the finalise payment screens.
+        /// </summary>
+        public bool IsCalledFromFinalise
+        {
+            get { return _isCalledFromFinalise; }
+            set { Set(() => IsCalledFromFinalise, ref _isCalledFromFinalise, value); }
+        }
+
+        private string _accountingCompanyId;
+        /// <summary>
+        /// The accounting company of the payment.
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return _accountingCompanyId; }
+            set { Set(() => AccountingCompanyId, ref _accountingCompanyId, value); }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.SettlementDate"/>
+        /// </summary>
+        public DateTime? SettlementDate
+        {
+            get { return Entity != null ? Entity.SettlementDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SettlementDate, value))
+                {
+                    Entity.SettlementDate = value;
+                    RaisePropertyChanged(() => SettlementDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.SettledAmount"/>
+        /// </summary>
+        public decimal? SettledAmount
+        {
+            get { return Entity != null ? Entity.SettledAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SettledAmount, value))
+                {
+                    Entity.SettledAmount = value;
+                    RaisePropertyChanged(() => SettledAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.ExchangeDifferenceAmount"/>
+        /// </summary>
+        public decimal? ExchangeDifferenceAmount
+        {
+            get { return Entity != null ? Entity.ExchangeDifferenceAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExchangeDifferenceAmount, value))
+                {
+                    Entity.ExchangeDifferenceAmount = value;
+                    RaisePropertyChanged(() => ExchangeDifferenceAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.ConfirmValidationErrorsList"/>
+        /// </summary>
+        public System.Collections.Generic.List<string> ConfirmValidationErrorsList
+        {
+            get { return Entity != null ? Entity.ConfirmValidationErrorsList : default(System.Collections.Generic.List<string>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ConfirmValidationErrorsList, value))
+                {
+                    Entity.ConfirmValidationErrorsList = value;
+                    RaisePropertyChanged(() => ConfirmValidationErrorsList);
                     AddConditionalIsDirty();
                 }
             }

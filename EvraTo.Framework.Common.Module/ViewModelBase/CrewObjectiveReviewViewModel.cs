@@ -262,6 +262,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isTeamStructureApplicable;
+        /// <summary>
+        /// Whether the team structure applies.
+        /// </summary>
+        public bool IsTeamStructureApplicable
+        {
+            get { return _isTeamStructureApplicable; }
+            set { Set(() => IsTeamStructureApplicable, ref _isTeamStructureApplicable, value); }
+        }
         #endregion
     }
 }

@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public CrewPaymentRunDetailViewModel()
+        {
+        }
+
         public CrewPaymentRunDetailViewModel(CrewPaymentRunDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
@@ -80,6 +84,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _selectionBeforeFilter;
+        /// <summary>
+        /// Whether the row was selected before the grid's filter changed.
+        /// </summary>
+        public bool SelectionBeforeFilter
+        {
+            get { return _selectionBeforeFilter; }
+            set { Set(() => SelectionBeforeFilter, ref _selectionBeforeFilter, value); }
+        }
         #endregion
     }
 }

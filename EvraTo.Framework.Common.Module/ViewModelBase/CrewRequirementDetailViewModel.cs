@@ -599,6 +599,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private int _serialNumber;
+        /// <summary>
+        /// The row's serial number in the list.
+        /// </summary>
+        public int SerialNumber
+        {
+            get { return _serialNumber; }
+            set { Set(() => SerialNumber, ref _serialNumber, value); }
+        }
+
+        private string _requirementStatusDescription;
+        /// <summary>
+        /// The description of the requirement's status.
+        /// </summary>
+        public string RequirementStatusDescription
+        {
+            get { return _requirementStatusDescription; }
+            set { Set(() => RequirementStatusDescription, ref _requirementStatusDescription, value); }
+        }
         #endregion
     }
 }

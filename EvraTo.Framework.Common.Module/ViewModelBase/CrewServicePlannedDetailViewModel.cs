@@ -635,6 +635,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.LOIStatus"/>
+        /// </summary>
+        public string LOIStatus
+        {
+            get { return Entity != null ? Entity.LOIStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LOIStatus, value))
+                {
+                    Entity.LOIStatus = value;
+                    RaisePropertyChanged(() => LOIStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.IsResend"/>
+        /// </summary>
+        public bool IsResend
+        {
+            get { return Entity != null ? Entity.IsResend : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsResend, value))
+                {
+                    Entity.IsResend = value;
+                    RaisePropertyChanged(() => IsResend);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -195,6 +195,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isCollectionChanged;
+        /// <summary>
+        /// Whether the row's list was changed.
+        /// </summary>
+        public bool IsCollectionChanged
+        {
+            get { return _isCollectionChanged; }
+            set { Set(() => IsCollectionChanged, ref _isCollectionChanged, value); }
+        }
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
@@ -339,6 +340,27 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private decimal _summaryTotalAmount;
+        /// <summary>
+        /// The row's summary total.
+        /// </summary>
+        public decimal SummaryTotalAmount
+        {
+            get { return _summaryTotalAmount; }
+            set
+            {
+                if (Set(() => SummaryTotalAmount, ref _summaryTotalAmount, value))
+                {
+                    SummaryTotalAmountChanged?.Invoke(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Raised when <see cref="SummaryTotalAmount"/> changes.
+        /// </summary>
+        public event Action<CrewWagesDetailsViewModel> SummaryTotalAmountChanged;
         #endregion
     }
 }

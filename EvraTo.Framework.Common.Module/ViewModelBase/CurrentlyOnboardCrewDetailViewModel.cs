@@ -314,6 +314,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isPcnNumberChanged;
+        /// <summary>
+        /// Whether the PCN number was changed.
+        /// </summary>
+        public bool IsPcnNumberChanged
+        {
+            get { return _isPcnNumberChanged; }
+            set { Set(() => IsPcnNumberChanged, ref _isPcnNumberChanged, value); }
+        }
+
+        private bool _isEnabled;
+        /// <summary>
+        /// Whether the row can be picked.
+        /// </summary>
+        public bool IsEnabled
+        {
+            get { return _isEnabled; }
+            set { Set(() => IsEnabled, ref _isEnabled, value); }
+        }
         #endregion
     }
 }

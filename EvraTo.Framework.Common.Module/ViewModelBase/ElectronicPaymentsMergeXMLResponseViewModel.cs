@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public ElectronicPaymentsMergeXMLResponseViewModel()
+        {
+        }
+
         public ElectronicPaymentsMergeXMLResponseViewModel(ElectronicPaymentsMergeXMLResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
@@ -54,6 +58,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="ElectronicPaymentsMergeXMLResponse.EpxId"/>
+        /// </summary>
+        public string EpxId
+        {
+            get { return Entity != null ? Entity.EpxId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EpxId, value))
+                {
+                    Entity.EpxId = value;
+                    RaisePropertyChanged(() => EpxId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

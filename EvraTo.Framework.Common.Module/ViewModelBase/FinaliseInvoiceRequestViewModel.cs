@@ -156,6 +156,261 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="FinaliseInvoiceRequest.InvoiceCurrencyId"/>
+        /// </summary>
+        public string InvoiceCurrencyId
+        {
+            get { return Entity != null ? Entity.InvoiceCurrencyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceCurrencyId, value))
+                {
+                    Entity.InvoiceCurrencyId = value;
+                    RaisePropertyChanged(() => InvoiceCurrencyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FinaliseInvoiceRequest.Remarks"/>
+        /// </summary>
+        public string Remarks
+        {
+            get { return Entity != null ? Entity.Remarks : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Remarks, value))
+                {
+                    Entity.Remarks = value;
+                    RaisePropertyChanged(() => Remarks);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FinaliseInvoiceRequest.PayType"/>
+        /// </summary>
+        public string PayType
+        {
+            get { return Entity != null ? Entity.PayType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayType, value))
+                {
+                    Entity.PayType = value;
+                    RaisePropertyChanged(() => PayType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FinaliseInvoiceRequest.PayMethod"/>
+        /// </summary>
+        public string PayMethod
+        {
+            get { return Entity != null ? Entity.PayMethod : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayMethod, value))
+                {
+                    Entity.PayMethod = value;
+                    RaisePropertyChanged(() => PayMethod);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FinaliseInvoiceRequest.PayRunNumber"/>
+        /// </summary>
+        public string PayRunNumber
+        {
+            get { return Entity != null ? Entity.PayRunNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayRunNumber, value))
+                {
+                    Entity.PayRunNumber = value;
+                    RaisePropertyChanged(() => PayRunNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FinaliseInvoiceRequest.PayNoteNumber"/>
+        /// </summary>
+        public string PayNoteNumber
+        {
+            get { return Entity != null ? Entity.PayNoteNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayNoteNumber, value))
+                {
+                    Entity.PayNoteNumber = value;
+                    RaisePropertyChanged(() => PayNoteNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FinaliseInvoiceRequest.CustomerBankAccountNumber"/>
+        /// </summary>
+        public string CustomerBankAccountNumber
+        {
+            get { return Entity != null ? Entity.CustomerBankAccountNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CustomerBankAccountNumber, value))
+                {
+                    Entity.CustomerBankAccountNumber = value;
+                    RaisePropertyChanged(() => CustomerBankAccountNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FinaliseInvoiceRequest.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity != null ? Entity.AccountingCompanyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FinaliseInvoiceRequest.CustomerId"/>
+        /// </summary>
+        public string CustomerId
+        {
+            get { return Entity != null ? Entity.CustomerId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CustomerId, value))
+                {
+                    Entity.CustomerId = value;
+                    RaisePropertyChanged(() => CustomerId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FinaliseInvoiceRequest.InvoiceAmountBase"/>
+        /// </summary>
+        public decimal InvoiceAmountBase
+        {
+            get { return Entity != null ? Entity.InvoiceAmountBase : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceAmountBase, value))
+                {
+                    Entity.InvoiceAmountBase = value;
+                    RaisePropertyChanged(() => InvoiceAmountBase);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FinaliseInvoiceRequest.ReceivedAmountBase"/>
+        /// </summary>
+        public decimal ReceivedAmountBase
+        {
+            get { return Entity != null ? Entity.ReceivedAmountBase : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReceivedAmountBase, value))
+                {
+                    Entity.ReceivedAmountBase = value;
+                    RaisePropertyChanged(() => ReceivedAmountBase);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FinaliseInvoiceRequest.BankChargesBase"/>
+        /// </summary>
+        public decimal BankChargesBase
+        {
+            get { return Entity != null ? Entity.BankChargesBase : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankChargesBase, value))
+                {
+                    Entity.BankChargesBase = value;
+                    RaisePropertyChanged(() => BankChargesBase);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FinaliseInvoiceRequest.ExchangeDifferenceBase"/>
+        /// </summary>
+        public decimal ExchangeDifferenceBase
+        {
+            get { return Entity != null ? Entity.ExchangeDifferenceBase : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExchangeDifferenceBase, value))
+                {
+                    Entity.ExchangeDifferenceBase = value;
+                    RaisePropertyChanged(() => ExchangeDifferenceBase);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FinaliseInvoiceRequest.WithholdingTaxBase"/>
+        /// </summary>
+        public decimal WithholdingTaxBase
+        {
+            get { return Entity != null ? Entity.WithholdingTaxBase : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WithholdingTaxBase, value))
+                {
+                    Entity.WithholdingTaxBase = value;
+                    RaisePropertyChanged(() => WithholdingTaxBase);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FinaliseInvoiceRequest.CustomerPaidDate"/>
+        /// </summary>
+        public DateTime? CustomerPaidDate
+        {
+            get { return Entity != null ? Entity.CustomerPaidDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CustomerPaidDate, value))
+                {
+                    Entity.CustomerPaidDate = value;
+                    RaisePropertyChanged(() => CustomerPaidDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
 
         #region Hooks

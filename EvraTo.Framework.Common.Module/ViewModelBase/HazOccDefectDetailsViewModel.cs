@@ -20,6 +20,66 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="HazOccDefectDetails.DefectId"/>
+        /// </summary>
+        public string DefectId
+        {
+            get { return Entity != null ? Entity.DefectId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DefectId, value))
+                {
+                    Entity.DefectId = value;
+                    RaisePropertyChanged(() => DefectId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="HazOccDefectDetails.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="HazOccDefectDetails.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity != null ? Entity.VesselName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private string _damageFormLabel;
+        /// <summary>
+        /// The label of the defect's damage form.
+        /// </summary>
+        public string DamageFormLabel
+        {
+            get { return _damageFormLabel; }
+            set { Set(() => DamageFormLabel, ref _damageFormLabel, value); }
+        }
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -10,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     public class InvoicePayRunResponseViewModel : BaseEntityWrapper<InvoicePayRunResponse>
     {
         #region Constructors
+
+        public InvoicePayRunResponseViewModel()
+        {
+        }
 
         public InvoicePayRunResponseViewModel(InvoicePayRunResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
@@ -37,6 +42,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="InvoicePayRunResponse.PayRunNo"/>
+        /// </summary>
+        public string PayRunNo
+        {
+            get { return Entity != null ? Entity.PayRunNo : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayRunNo, value))
+                {
+                    Entity.PayRunNo = value;
+                    RaisePropertyChanged(() => PayRunNo);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoicePayRunResponse.PaidDate"/>
+        /// </summary>
+        public DateTime? PaidDate
+        {
+            get { return Entity != null ? Entity.PaidDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PaidDate, value))
+                {
+                    Entity.PaidDate = value;
+                    RaisePropertyChanged(() => PaidDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
 
         #region Hooks

@@ -20,6 +20,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="LinkedInsuranceClaimResponse.ClaimId"/>
+        /// </summary>
+        public string ClaimId
+        {
+            get { return Entity != null ? Entity.ClaimId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClaimId, value))
+                {
+                    Entity.ClaimId = value;
+                    RaisePropertyChanged(() => ClaimId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LinkedInsuranceClaimResponse.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LinkedInsuranceClaimResponse.VmaId"/>
+        /// </summary>
+        public string VmaId
+        {
+            get { return Entity != null ? Entity.VmaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VmaId, value))
+                {
+                    Entity.VmaId = value;
+                    RaisePropertyChanged(() => VmaId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -26,6 +27,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         public LookupViewModel()
         {
+        }
+
+        /// <summary>
+        /// A row whose selection changes call onChanged with the row.
+        /// </summary>
+        public LookupViewModel(Lookup entity, INavigationContext navigationContext, Action<LookupViewModel> onChanged)
+            : this(entity, navigationContext)
+        {
+            if (onChanged != null)
+            {
+                PropertyChanged += (sender, e) =>
+                {
+                    if (e.PropertyName == nameof(IsSelected))
+                    {
+                        onChanged(this);
+                    }
+                };
+            }
         }
 
         #endregion
@@ -117,6 +136,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="Lookup.ShortCode"/>
+        /// </summary>
+        public string ShortCode
+        {
+            get { return Entity != null ? Entity.ShortCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ShortCode, value))
+                {
+                    Entity.ShortCode = value;
+                    RaisePropertyChanged(() => ShortCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

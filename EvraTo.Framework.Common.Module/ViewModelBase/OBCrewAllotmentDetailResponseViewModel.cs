@@ -732,6 +732,57 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.ObaId"/>
+        /// </summary>
+        public string ObaId
+        {
+            get { return Entity != null ? Entity.ObaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ObaId, value))
+                {
+                    Entity.ObaId = value;
+                    RaisePropertyChanged(() => ObaId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.AccountId"/>
+        /// </summary>
+        public string AccountId
+        {
+            get { return Entity != null ? Entity.AccountId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountId, value))
+                {
+                    Entity.AccountId = value;
+                    RaisePropertyChanged(() => AccountId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.SasId"/>
+        /// </summary>
+        public int? SasId
+        {
+            get { return Entity != null ? Entity.SasId : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SasId, value))
+                {
+                    Entity.SasId = value;
+                    RaisePropertyChanged(() => SasId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
 
         #region Allotment Grid

@@ -561,6 +561,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isPayCentreValidation;
+        /// <summary>
+        /// Whether the pay centre rules apply to the row.
+        /// </summary>
+        public bool IsPayCentreValidation
+        {
+            get { return _isPayCentreValidation; }
+            set { Set(() => IsPayCentreValidation, ref _isPayCentreValidation, value); }
+        }
         #endregion
     }
 }

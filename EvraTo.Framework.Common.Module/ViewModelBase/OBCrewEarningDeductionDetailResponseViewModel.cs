@@ -331,6 +331,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isExcluded;
+        /// <summary>
+        /// Whether the row is left out.
+        /// </summary>
+        public bool IsExcluded
+        {
+            get { return _isExcluded; }
+            set { Set(() => IsExcluded, ref _isExcluded, value); }
+        }
+
+        private bool _isDocumentAdded;
+        /// <summary>
+        /// Whether a document was added to the row.
+        /// </summary>
+        public bool IsDocumentAdded
+        {
+            get { return _isDocumentAdded; }
+            set { Set(() => IsDocumentAdded, ref _isDocumentAdded, value); }
+        }
         #endregion
     }
 }

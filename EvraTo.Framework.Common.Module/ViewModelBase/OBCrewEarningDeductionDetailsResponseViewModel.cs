@@ -365,6 +365,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isOffsignerSubmitted;
+        /// <summary>
+        /// Whether the crew member's entries were already submitted for an offsigner.
+        /// </summary>
+        public bool IsOffsignerSubmitted
+        {
+            get { return _isOffsignerSubmitted; }
+            set { Set(() => IsOffsignerSubmitted, ref _isOffsignerSubmitted, value); }
+        }
         #endregion
     }
 }

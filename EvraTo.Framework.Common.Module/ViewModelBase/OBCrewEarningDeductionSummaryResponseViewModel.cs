@@ -26,6 +26,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionSummaryResponse.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity != null ? Entity.CrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionSummaryResponse.SetId"/>
+        /// </summary>
+        public string SetId
+        {
+            get { return Entity != null ? Entity.SetId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetId, value))
+                {
+                    Entity.SetId = value;
+                    RaisePropertyChanged(() => SetId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -424,6 +424,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isExcluded;
+        /// <summary>
+        /// Whether the row is left out.
+        /// </summary>
+        public bool IsExcluded
+        {
+            get { return _isExcluded; }
+            set { Set(() => IsExcluded, ref _isExcluded, value); }
+        }
         #endregion
     }
 }

@@ -13,6 +13,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public OBCrewListDetailViewModel()
+        {
+        }
+
         public OBCrewListDetailViewModel(OBCrewListDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
@@ -591,6 +595,36 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isCheckBoxEnable;
+        /// <summary>
+        /// Whether the row's tick box is enabled.
+        /// </summary>
+        public bool IsCheckBoxEnable
+        {
+            get { return _isCheckBoxEnable; }
+            set { Set(() => IsCheckBoxEnable, ref _isCheckBoxEnable, value); }
+        }
+
+        private bool _isViewMode;
+        /// <summary>
+        /// Whether the row is only shown, not edited.
+        /// </summary>
+        public bool IsViewMode
+        {
+            get { return _isViewMode; }
+            set { Set(() => IsViewMode, ref _isViewMode, value); }
+        }
+
+        private bool _isChecked;
+        /// <summary>
+        /// Whether the row is ticked.
+        /// </summary>
+        public bool IsChecked
+        {
+            get { return _isChecked; }
+            set { Set(() => IsChecked, ref _isChecked, value); }
+        }
         #endregion
     }
 }

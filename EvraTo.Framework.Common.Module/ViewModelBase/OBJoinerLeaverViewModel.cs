@@ -272,6 +272,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isCrewSelected;
+        /// <summary>
+        /// Whether the crew member is ticked.
+        /// </summary>
+        public bool IsCrewSelected
+        {
+            get { return _isCrewSelected; }
+            set { Set(() => IsCrewSelected, ref _isCrewSelected, value); }
+        }
         #endregion
     }
 }

@@ -561,6 +561,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isMappedToPayrollClient;
+        /// <summary>
+        /// Whether the transaction is mapped to a payroll client.
+        /// </summary>
+        public bool IsMappedToPayrollClient
+        {
+            get { return _isMappedToPayrollClient; }
+            set { Set(() => IsMappedToPayrollClient, ref _isMappedToPayrollClient, value); }
+        }
+
+        private bool _isTransferToGalley;
+        /// <summary>
+        /// Whether the transaction is a transfer to the galley.
+        /// </summary>
+        public bool IsTransferToGalley
+        {
+            get { return _isTransferToGalley; }
+            set { Set(() => IsTransferToGalley, ref _isTransferToGalley, value); }
+        }
         #endregion
     }
 }

@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public OnboardAvailableBerthResponseViewModel()
+        {
+        }
+
         public OnboardAvailableBerthResponseViewModel(OnboardAvailableBerthResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
@@ -208,6 +212,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isCrewSelected;
+        /// <summary>
+        /// Whether the crew member is ticked.
+        /// </summary>
+        public bool IsCrewSelected
+        {
+            get { return _isCrewSelected; }
+            set { Set(() => IsCrewSelected, ref _isCrewSelected, value); }
+        }
         #endregion
     }
 }

@@ -406,6 +406,400 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity != null ? Entity.CoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity != null ? Entity.VesselName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.PayeeType"/>
+        /// </summary>
+        public CompanyTypePriorityEnum PayeeType
+        {
+            get { return Entity != null ? Entity.PayeeType : default(CompanyTypePriorityEnum); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayeeType, value))
+                {
+                    Entity.PayeeType = value;
+                    RaisePropertyChanged(() => PayeeType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.InvoiceCount"/>
+        /// </summary>
+        public int InvoiceCount
+        {
+            get { return Entity != null ? Entity.InvoiceCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceCount, value))
+                {
+                    Entity.InvoiceCount = value;
+                    RaisePropertyChanged(() => InvoiceCount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.RemittanceAdviceDocumentId"/>
+        /// </summary>
+        public string RemittanceAdviceDocumentId
+        {
+            get { return Entity != null ? Entity.RemittanceAdviceDocumentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RemittanceAdviceDocumentId, value))
+                {
+                    Entity.RemittanceAdviceDocumentId = value;
+                    RaisePropertyChanged(() => RemittanceAdviceDocumentId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.FunctionalAmount"/>
+        /// </summary>
+        public decimal? FunctionalAmount
+        {
+            get { return Entity != null ? Entity.FunctionalAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FunctionalAmount, value))
+                {
+                    Entity.FunctionalAmount = value;
+                    RaisePropertyChanged(() => FunctionalAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.ErrorList"/>
+        /// </summary>
+        public List<string> ErrorList
+        {
+            get { return Entity != null ? Entity.ErrorList : default(List<string>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ErrorList, value))
+                {
+                    Entity.ErrorList = value;
+                    RaisePropertyChanged(() => ErrorList);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.SupplierBankCountryCode"/>
+        /// </summary>
+        public string SupplierBankCountryCode
+        {
+            get { return Entity != null ? Entity.SupplierBankCountryCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierBankCountryCode, value))
+                {
+                    Entity.SupplierBankCountryCode = value;
+                    RaisePropertyChanged(() => SupplierBankCountryCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.IsSupplierEmailIdMissing"/>
+        /// </summary>
+        public bool IsSupplierEmailIdMissing
+        {
+            get { return Entity != null ? Entity.IsSupplierEmailIdMissing : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSupplierEmailIdMissing, value))
+                {
+                    Entity.IsSupplierEmailIdMissing = value;
+                    RaisePropertyChanged(() => IsSupplierEmailIdMissing);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.AstId"/>
+        /// </summary>
+        public string AstId
+        {
+            get { return Entity != null ? Entity.AstId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AstId, value))
+                {
+                    Entity.AstId = value;
+                    RaisePropertyChanged(() => AstId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.IsMultiCurrency"/>
+        /// </summary>
+        public bool IsMultiCurrency
+        {
+            get { return Entity != null ? Entity.IsMultiCurrency : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsMultiCurrency, value))
+                {
+                    Entity.IsMultiCurrency = value;
+                    RaisePropertyChanged(() => IsMultiCurrency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.AgedDays"/>
+        /// </summary>
+        public int AgedDays
+        {
+            get { return Entity != null ? Entity.AgedDays : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AgedDays, value))
+                {
+                    Entity.AgedDays = value;
+                    RaisePropertyChanged(() => AgedDays);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.DiscountedPaymentAmount"/>
+        /// </summary>
+        public decimal DiscountedPaymentAmount
+        {
+            get { return Entity != null ? Entity.DiscountedPaymentAmount : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DiscountedPaymentAmount, value))
+                {
+                    Entity.DiscountedPaymentAmount = value;
+                    RaisePropertyChanged(() => DiscountedPaymentAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.DiscountedBankAmount"/>
+        /// </summary>
+        public decimal DiscountedBankAmount
+        {
+            get { return Entity != null ? Entity.DiscountedBankAmount : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DiscountedBankAmount, value))
+                {
+                    Entity.DiscountedBankAmount = value;
+                    RaisePropertyChanged(() => DiscountedBankAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.InvoiceDate"/>
+        /// </summary>
+        public DateTime? InvoiceDate
+        {
+            get { return Entity != null ? Entity.InvoiceDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceDate, value))
+                {
+                    Entity.InvoiceDate = value;
+                    RaisePropertyChanged(() => InvoiceDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.VoucherNumber"/>
+        /// </summary>
+        public string VoucherNumber
+        {
+            get { return Entity != null ? Entity.VoucherNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoucherNumber, value))
+                {
+                    Entity.VoucherNumber = value;
+                    RaisePropertyChanged(() => VoucherNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.ListOfVoucherDiscountAmt"/>
+        /// </summary>
+        public Dictionary<string, decimal> ListOfVoucherDiscountAmt
+        {
+            get { return Entity != null ? Entity.ListOfVoucherDiscountAmt : default(Dictionary<string, decimal>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ListOfVoucherDiscountAmt, value))
+                {
+                    Entity.ListOfVoucherDiscountAmt = value;
+                    RaisePropertyChanged(() => ListOfVoucherDiscountAmt);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.IsBankAccount"/>
+        /// </summary>
+        public bool IsBankAccount
+        {
+            get { return Entity != null ? Entity.IsBankAccount : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsBankAccount, value))
+                {
+                    Entity.IsBankAccount = value;
+                    RaisePropertyChanged(() => IsBankAccount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.FuncCurrency"/>
+        /// </summary>
+        public string FuncCurrency
+        {
+            get { return Entity != null ? Entity.FuncCurrency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FuncCurrency, value))
+                {
+                    Entity.FuncCurrency = value;
+                    RaisePropertyChanged(() => FuncCurrency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.PayType"/>
+        /// </summary>
+        public string PayType
+        {
+            get { return Entity != null ? Entity.PayType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PayType, value))
+                {
+                    Entity.PayType = value;
+                    RaisePropertyChanged(() => PayType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.PostingDate"/>
+        /// </summary>
+        public DateTime? PostingDate
+        {
+            get { return Entity != null ? Entity.PostingDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PostingDate, value))
+                {
+                    Entity.PostingDate = value;
+                    RaisePropertyChanged(() => PostingDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetailResponse.InhKidNumber"/>
+        /// </summary>
+        public string InhKidNumber
+        {
+            get { return Entity != null ? Entity.InhKidNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InhKidNumber, value))
+                {
+                    Entity.InhKidNumber = value;
+                    RaisePropertyChanged(() => InhKidNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private string _payeeTypeDescription;
+        /// <summary>
+        /// The description of the payee type.
+        /// </summary>
+        public string PayeeTypeDescription
+        {
+            get { return _payeeTypeDescription; }
+            set { Set(() => PayeeTypeDescription, ref _payeeTypeDescription, value); }
+        }
+
+        private string _payeeTypeKey;
+        /// <summary>
+        /// The key value of the payee type.
+        /// </summary>
+        public string PayeeTypeKey
+        {
+            get { return _payeeTypeKey; }
+            set { Set(() => PayeeTypeKey, ref _payeeTypeKey, value); }
+        }
         #endregion
 
         #region Hooks

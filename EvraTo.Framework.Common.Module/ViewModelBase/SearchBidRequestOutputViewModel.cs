@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -32,6 +33,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="SearchBidRequestOutput.CreatedDate"/>
+        /// </summary>
+        public DateTime? CreatedDate
+        {
+            get { return Entity != null ? Entity.CreatedDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CreatedDate, value))
+                {
+                    Entity.CreatedDate = value;
+                    RaisePropertyChanged(() => CreatedDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchBidRequestOutput.DueDate"/>
+        /// </summary>
+        public DateTime? DueDate
+        {
+            get { return Entity != null ? Entity.DueDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DueDate, value))
+                {
+                    Entity.DueDate = value;
+                    RaisePropertyChanged(() => DueDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchBidRequestOutput.BidRequestId"/>
+        /// </summary>
+        public string BidRequestId
+        {
+            get { return Entity != null ? Entity.BidRequestId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidRequestId, value))
+                {
+                    Entity.BidRequestId = value;
+                    RaisePropertyChanged(() => BidRequestId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -126,6 +126,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isUnsyncCrew;
+        /// <summary>
+        /// Whether the document belongs to a crew member not synced yet.
+        /// </summary>
+        public bool IsUnsyncCrew
+        {
+            get { return _isUnsyncCrew; }
+            set { Set(() => IsUnsyncCrew, ref _isUnsyncCrew, value); }
+        }
+
+        private bool _isFromAdd;
+        /// <summary>
+        /// Whether the document was opened from the add screen.
+        /// </summary>
+        public bool IsFromAdd
+        {
+            get { return _isFromAdd; }
+            set { Set(() => IsFromAdd, ref _isFromAdd, value); }
+        }
         #endregion
     }
 }

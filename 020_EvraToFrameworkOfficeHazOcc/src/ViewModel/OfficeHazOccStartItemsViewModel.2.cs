@@ -1,18 +1,14 @@
 #region Usings
 
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Framework.Common.Extension;
 using EvraTo.Framework.Common.Model.Marine.OfficeHazOcc;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.Contracts.Ship.HazOcc;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel.Vessel;
 using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;
-using EvraTo.Framework.Common.ModuleNavigation.Navigation;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeHazOcc;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Resource.ModuleResContent.OfficeHazOccRes;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.Data;
 using System;
 using System.Threading;

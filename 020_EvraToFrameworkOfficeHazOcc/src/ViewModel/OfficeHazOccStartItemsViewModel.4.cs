@@ -8,25 +8,15 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.HazardousOccurrences;
 using EvraTo.Contracts.Custom.Security;
-using EvraTo.DataServices.Shared.Constants;
-using EvraTo.DataServices.Shared.Constants.Common;
-using EvraTo.DataServices.Shared.Constants.Security;
-using EvraTo.DataServices.Shared.Constants.Vessel;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Defect;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.Enumerations.Security;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Enumeration;
-using EvraTo.Framework.Common.Helper.KendoFilterHelper;
-using EvraTo.Framework.Common.LocalData;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.OfficeHazOcc;
-using EvraTo.Framework.Common.Model.Responder;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;
 using EvraTo.Framework.Common.Module.ViewModelBase;
@@ -36,10 +26,8 @@ using EvraTo.Framework.Common.ModuleNavigation.OfficeHazOcc;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.DataGrid;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.Data;
-using EvraTo.Framework.OfficeHazOcc.ViewModel.ManageHazOcc;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel
 {

@@ -14,15 +14,10 @@ using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Marine.OfficeHazOcc;
-using EvraTo.Framework.Common.Model.SideFilters;
 using EvraTo.Framework.Common.Model.VesselDetails;
-using EvraTo.Framework.Common.Module.Contracts;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;
-using EvraTo.Framework.Common.Module.ViewModel.PublicNotice;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeHazOcc;
-using EvraTo.Framework.Common.ModuleNavigation.PublicNotice;
-using EvraTo.Framework.Common.Resource.Constant.Framework;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel

@@ -89,7 +89,18 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
         /// <summary>
         /// The key of the company's AccountingCompanyType.
         /// </summary>
-        public string AccountingCompanyType => Entity?.AccountingCompanyType;
+        public string AccountingCompanyType
+        {
+            get { return Entity?.AccountingCompanyType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyType, value))
+                {
+                    Entity.AccountingCompanyType = value;
+                    RaisePropertyChanged(() => AccountingCompanyType);
+                }
+            }
+        }
 
         public string AccountingCompanyDisplay => Entity?.AccountingCompanyId;
 
@@ -100,6 +111,16 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
                 : string.Format("{0} - {1}", Entity.AccountingCompanyId, Entity.AccountingCompanyName);
 
         public string AccountingCompanyTitle => CoyAndCoyNameDisplay;
+
+        public string AccountingCompanyIdAndName => CoyAndCoyNameDisplay;
+
+        /// <summary>
+        /// Raises the change notice of every property.
+        /// </summary>
+        public void RaiseProperties()
+        {
+            RaisePropertyChanged(string.Empty);
+        }
 
         public bool IsCoyInactive => Entity != null && Entity.IsInactive;
 
@@ -119,9 +140,50 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
 
         public DateTime? FinancialYearStartDate => Entity?.FinancialYearStartDate;
 
-        public DateTime? SalesLedgerCutOffDate => _accountingCompanyDetail != null ? _accountingCompanyDetail.SalesLedgerCutOffDate : Entity?.SalesLedgerCutOffDate;
+        public DateTime? SalesLedgerCutOffDate
+        {
+            get { return _accountingCompanyDetail != null ? _accountingCompanyDetail.SalesLedgerCutOffDate : Entity?.SalesLedgerCutOffDate; }
+            set
+            {
+                if (_accountingCompanyDetail != null)
+                {
+                    _accountingCompanyDetail.SalesLedgerCutOffDate = value;
+                }
+                else if (Entity != null)
+                {
+                    Entity.SalesLedgerCutOffDate = value;
+                }
+                RaisePropertyChanged(() => SalesLedgerCutOffDate);
+            }
+        }
 
-        public DateTime? GeneralLedgerCutOffDate => _accountingCompanyDetail != null ? _accountingCompanyDetail.GeneralLedgerCutOffDate : Entity?.GeneralLedgerCutOffDate;
+        public DateTime? GeneralLedgerCutOffDate
+        {
+            get { return _accountingCompanyDetail != null ? _accountingCompanyDetail.GeneralLedgerCutOffDate : Entity?.GeneralLedgerCutOffDate; }
+            set
+            {
+                if (_accountingCompanyDetail != null)
+                {
+                    _accountingCompanyDetail.GeneralLedgerCutOffDate = value.GetValueOrDefault();
+                }
+                else if (Entity != null)
+                {
+                    Entity.GeneralLedgerCutOffDate = value.GetValueOrDefault();
+                }
+                RaisePropertyChanged(() => GeneralLedgerCutOffDate);
+            }
+        }
+
+        /// <summary>
+        /// True when the transaction date is on or after both the first date open to agent
+        /// advances (after the ledger cut-off) and the first date open to orders.
+        /// </summary>
+        public bool CalculateValidations(DateTime? transactionDate, DateTime leastAgentADVSelectableDate, DateTime poAllowedDate)
+        {
+            return transactionDate.HasValue
+                && transactionDate.Value.Date >= leastAgentADVSelectableDate.Date
+                && transactionDate.Value.Date >= poAllowedDate.Date;
+        }
 
         #endregion
 

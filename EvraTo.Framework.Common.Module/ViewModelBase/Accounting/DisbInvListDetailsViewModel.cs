@@ -13,6 +13,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
     {
         #region Constructors
 
+        public DisbInvListDetailsViewModel()
+        {
+        }
+
         public DisbInvListDetailsViewModel(DisbInvListDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

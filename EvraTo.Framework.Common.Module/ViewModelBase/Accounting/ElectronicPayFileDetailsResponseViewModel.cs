@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
     {
         #region Constructors
 
+        public ElectronicPayFileDetailsResponseViewModel()
+        {
+        }
+
         public ElectronicPayFileDetailsResponseViewModel(ElectronicPayFileDetailsResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

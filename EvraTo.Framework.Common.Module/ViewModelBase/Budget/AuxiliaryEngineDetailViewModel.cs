@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
     {
         #region Constructors
 
+        public AuxiliaryEngineDetailViewModel()
+        {
+        }
+
         public AuxiliaryEngineDetailViewModel(AuxiliaryEngineDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

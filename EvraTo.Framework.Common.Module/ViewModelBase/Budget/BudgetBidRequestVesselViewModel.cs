@@ -12,6 +12,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
     {
         #region Constructors
 
+        public BudgetBidRequestVesselViewModel()
+        {
+        }
+
         public BudgetBidRequestVesselViewModel(BudgetBidRequestVessel entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

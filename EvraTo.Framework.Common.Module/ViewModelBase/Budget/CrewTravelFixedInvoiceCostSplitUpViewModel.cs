@@ -268,6 +268,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
                     Entity.Cost = value;
                     RaisePropertyChanged(() => Cost);
                     AddConditionalIsDirty();
+                    CostChanged?.Invoke(this);
                 }
             }
         }
@@ -306,6 +307,31 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
             }
         }
 
+
+        private decimal _total;
+        /// <summary>
+        /// The row's total, which the grid footer sums.
+        /// </summary>
+        public decimal Total
+        {
+            get { return _total; }
+            set { Set(() => Total, ref _total, value); }
+        }
+
+        private decimal _monthlyTotal;
+        /// <summary>
+        /// The row's monthly total, which the grid footer sums.
+        /// </summary>
+        public decimal MonthlyTotal
+        {
+            get { return _monthlyTotal; }
+            set { Set(() => MonthlyTotal, ref _monthlyTotal, value); }
+        }
+
+        /// <summary>
+        /// Raised when <see cref="Cost"/> changes.
+        /// </summary>
+        public event Action<CrewTravelFixedInvoiceCostSplitUpViewModel> CostChanged;
         #endregion
     }
 }

@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Costing
     {
         #region Constructors
 
+        public CrewSeniorityAssumDetailViewModel()
+        {
+        }
+
         public CrewSeniorityAssumDetailViewModel(CrewSeniorityAssumDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

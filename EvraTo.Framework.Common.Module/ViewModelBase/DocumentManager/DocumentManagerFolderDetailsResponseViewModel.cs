@@ -276,6 +276,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
             }
         }
 
+
+        private bool _isMappedRolesChanged;
+        /// <summary>
+        /// Whether the folder's role ticks were changed.
+        /// </summary>
+        public bool IsMappedRolesChanged
+        {
+            get { return _isMappedRolesChanged; }
+            set { Set(() => IsMappedRolesChanged, ref _isMappedRolesChanged, value); }
+        }
         #endregion
 
         /// <summary>

@@ -21,6 +21,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
         {
         }
 
+        /// <summary>
+        /// A row grouped under its bank.
+        /// </summary>
+        public CompanyBankDetailViewModel(CompanyBankDetail entity, INavigationContext navigationContext, CompanyBankDetailGroupData bankGroup)
+            : this(entity, navigationContext)
+        {
+            BankGroup = bankGroup;
+        }
+
         #endregion
 
         #region Properties
@@ -92,6 +101,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 }
             }
         }
+
+        /// <summary>
+        /// The bank the row is grouped under.
+        /// </summary>
+        public CompanyBankDetailGroupData BankGroup { get; }
         #endregion
     }
 }

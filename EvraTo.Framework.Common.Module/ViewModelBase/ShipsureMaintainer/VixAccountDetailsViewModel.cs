@@ -1,3 +1,4 @@
+using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
 using System;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
 using EvraTo.Framework.Common.Services;
@@ -15,6 +16,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ShipsureMaintainer
         public VixAccountDetailsViewModel(VixAccountDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+        }
+
+        /// <summary>
+        /// A row grouped under its bank.
+        /// </summary>
+        public VixAccountDetailsViewModel(VixAccountDetails entity, INavigationContext navigationContext, CompanyBankDetailGroupData bankGroup)
+            : this(entity, navigationContext)
+        {
+            BankGroup = bankGroup;
         }
 
         #endregion
@@ -38,6 +48,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ShipsureMaintainer
             }
         }
 
+
+        /// <summary>
+        /// The bank the row is grouped under.
+        /// </summary>
+        public CompanyBankDetailGroupData BankGroup { get; }
         #endregion
     }
 }

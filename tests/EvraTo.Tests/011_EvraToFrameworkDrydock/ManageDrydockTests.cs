@@ -49,7 +49,7 @@ namespace EvraTo.Tests.Drydock
 
                 var manage = Open("VDI1");
 
-                Assert.True(await DrydockTestHost.Until(() => manage.TabItems != null));
+                Assert.True(await DrydockTestHost.Until(() => manage.TabItems != null && manage.TabItems.Skip(1).All(t => t.Parameter != null)));
                 Assert.Equal("North Yard", manage.DrydockDetail.Entity.Yard);
                 Assert.Contains("\"VdiId\":\"VDI1\"", api.Requests.Single(r => r.Path == DetailPath).Body);
                 Assert.Equal(new[] { "DETAILS", "DEFECTS", "PMS WORK BASKET", "ORDERS", "LOGS" }, manage.TabItems.Select(t => t.Header).ToArray());

@@ -4,12 +4,11 @@ using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.Budget.Model;
-using EvraTo.Framework.Common.Module.Model.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
+using EvraTo.Framework.Budget.Model;
 
 namespace EvraTo.Framework.Budget.ViewModel.Data
 {
@@ -220,12 +219,12 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
         /// Wraps an existing entity, passing false where the other constructor passes true for a
         /// new entity.
         /// </summary>
-        public AddLineItemViewModel(AddLineItem entity, EvraTo.Framework.Common.Services.INavigationContext context, bool isStartMarkingDirty) : base(entity, context, false, isStartMarkingDirty, true)
+        public AddLineItemViewModel(AddLineItem entity, EvraTo.Framework.Common.Services.INavigationContext context, bool isStartMarkingDirty = true) : base(entity, context, false, isStartMarkingDirty, true)
         {
             OnInitialised();
         }
 
-        public AddLineItemViewModel(EvraTo.Framework.Common.Services.INavigationContext context, bool isStartMarkingDirty) : base(new AddLineItem(), context, true, isStartMarkingDirty, true)
+        public AddLineItemViewModel(EvraTo.Framework.Common.Services.INavigationContext context, bool isStartMarkingDirty = true) : base(new AddLineItem(), context, true, isStartMarkingDirty, true)
         {
             OnInitialised();
         }

@@ -7,10 +7,10 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.System;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Converters;
 using EvraTo.Contracts.Custom.Budget;
+using BudgetSummaryDetail = EvraTo.Contracts.Custom.Budget.BudgetSummaryDetail;
 
 namespace EvraTo.Framework.Budget.ViewModel.Data
 {

@@ -11,13 +11,10 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Budget.Service;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Framework.Resource;
 using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Contracts.Custom.Budget;
-using EvraTo.Framework.Common.ViewModel.DataGrid;
-using EvraTo.Contracts.Generics;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start
 {

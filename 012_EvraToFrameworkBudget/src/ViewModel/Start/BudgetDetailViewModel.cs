@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts;
-using EvraTo.Contracts.Accounts;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts;
@@ -19,15 +18,13 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.Common.Model.Global;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Accounts;
 using System.Windows;
 using EvraTo.Framework.Common.Messaging;
-using EvraTo.DataServices.Shared.Enumerations.Module;
-using EvraTo.Framework.Common.View.Controls.Lookups.Grid.EquipmentSearchByItemNumberAndType;
+using EvraTo.Framework.Budget.ViewModel.Start.Filter;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start
 {

@@ -7,16 +7,16 @@ using Microsoft.Practices.Unity;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.Common.Controls;
 using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.Factory;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using EvraTo.Framework.Budget.ViewModel.Start.Filter;
+using BidRequestStatus = EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BidRequestStatus;
+using BudgetOptionStatus = EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionStatus;
 
 #endregion //Using Directives
 

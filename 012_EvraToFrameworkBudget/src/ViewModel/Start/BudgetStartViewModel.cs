@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
-using EvraTo.Framework.Common.IoC;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;

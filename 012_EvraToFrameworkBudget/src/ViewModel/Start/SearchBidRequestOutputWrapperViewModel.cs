@@ -3,6 +3,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Budget.ViewModel.Start.Data;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start
 {

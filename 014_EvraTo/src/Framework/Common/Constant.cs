@@ -62,6 +62,16 @@ namespace EvraTo.Framework.Common
         public const string ApplicationDateFormat = "dd MMM yyyy";
 
         /// <summary>
+        /// The defect form used when the global setting names none.
+        /// </summary>
+        public const string Tec01 = "Technical Defect";
+
+        /// <summary>
+        /// The header of the dialog that unlinks a defect.
+        /// </summary>
+        public const string UnlinkDefect = "Unlink Defect";
+
+        /// <summary>
         /// The JPEG quality an image is saved with when it is compressed before upload.
         /// </summary>
         public const int JPEGCompressQualityPercentage = 75;

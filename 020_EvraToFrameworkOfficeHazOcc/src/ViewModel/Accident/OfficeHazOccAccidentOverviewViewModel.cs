@@ -14,8 +14,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Enumerations;
-using EvraTo.Framework.Resource.Collection;
-using EvraTo.Framework.Resource.Localizable.Common;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -23,6 +21,7 @@ using System.Threading.Tasks;
 using System;
 using EvraTo.Framework.Common.Services;
 using System.ComponentModel;
+using OfficeHazOccIncidentCommon = EvraTo.DataServices.Shared.Contracts.IncidentCommon;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Accident
 {

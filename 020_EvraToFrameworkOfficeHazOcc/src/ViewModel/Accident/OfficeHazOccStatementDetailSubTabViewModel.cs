@@ -1,9 +1,7 @@
 using GalaSoft.MvvmLight;
 using EvraTo.Framework.Common.Model.Marine.OfficeHazOcc;
 using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;
-using EvraTo.Framework.Common.Module.ViewModel.StyleTemplate;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.Data;
 using listItem = Telerik.Windows.Controls.RadListBoxItem;
 using nodeItem = Telerik.Windows.Controls.RadTreeViewItem;

@@ -375,7 +375,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Accident
                     new UserDepartmentViewModel(Departments.Technical, NavigationContext),
                     new UserDepartmentViewModel(Departments.Crewing, NavigationContext),
                     new UserDepartmentViewModel(Departments.Unknown, NavigationContext)
-                }, callback: SetDetailsOnRefresh);
+                }, null, SetDetailsOnRefresh);
                 // This releases the busy count right after construction, and the first callback
                 // releases it again. Each open lookup load is counted twice.
                 this.RemoveIsBusy();

@@ -16,8 +16,8 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeHazOcc;
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.Framework.Common.ViewModel;
+using OfficeHazOccIncidentCommon = EvraTo.DataServices.Shared.Contracts.IncidentCommon;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Accident
 {

@@ -1,8 +1,6 @@
-using EvraTo.Framework.Common.Model.EventArgs;
 using EvraTo.Framework.Common.Model.Marine.OfficeHazOcc;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;
-using EvraTo.Framework.Common.Module.ViewModel.StyleTemplate;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.Data;
 using EvraTo.Framework.Common.Services.Default;

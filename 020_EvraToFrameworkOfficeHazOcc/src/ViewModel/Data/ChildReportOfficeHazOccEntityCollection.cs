@@ -7,26 +7,19 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
-using static EvraTo.Framework.Common.ModuleNavigation.Imo.ImoNavigationService;
-using EvraTo.Framework.Common.Module.ViewModel.LinkHazocc;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Module.Patterns.Edit;
-using EvraTo.Framework.Common.ViewModelBase;
 using EvraTo.Framework.Common.Model.Common;
-using EvraTo.Contracts.LinkedReport;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using static EvraTo.Framework.Common.ModuleNavigation.HazOcs.HazOcsNavigationService;
+using static EvraTo.Framework.Common.ModuleNavigation.HazOcs.HazOcsNavigation;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Enumerations.LinkedReport;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Common.Model.Vessel;
-using EvraTo.Contracts.VesselAttribute;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.ModuleNavigation.HazOcs;
 
+using EvraTo.Framework.Common.Module.ViewModel.LinkHazocc;
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Data
 {
 

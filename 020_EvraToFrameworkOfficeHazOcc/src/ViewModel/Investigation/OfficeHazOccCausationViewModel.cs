@@ -1,6 +1,5 @@
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Vessel.Lookup;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.OfficeHazOcc;
 using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;

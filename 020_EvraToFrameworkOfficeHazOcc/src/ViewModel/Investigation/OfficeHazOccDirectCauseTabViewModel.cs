@@ -11,7 +11,6 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Events;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Common.Module.Enums;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations;

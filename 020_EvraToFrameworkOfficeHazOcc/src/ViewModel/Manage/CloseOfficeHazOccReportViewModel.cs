@@ -16,6 +16,7 @@ using EvraTo.Framework.Common.Model;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
+using OfficeHazOccIncidentCommon = EvraTo.DataServices.Shared.Contracts.IncidentCommon;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Manage
 {

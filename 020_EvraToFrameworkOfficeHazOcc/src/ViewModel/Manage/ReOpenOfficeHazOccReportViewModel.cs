@@ -7,13 +7,11 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;
-using EvraTo.DataServices.Shared.Contracts.PI;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Model.Marine.OfficeHazOcc;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeHazOcc;
-using EvraTo.Framework.Common.Module.HazOcc.ViewModel.Enums;
 using EvraTo.DataServices.Shared.Enumerations;
 
 

@@ -138,7 +138,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Notification
                     _innId = _hazOccParameter.InnId;
                     _parentId = _hazOccParameter.ParentId;
                     _notificationParameter = _hazOccParameter.SelectedNotification;
-                    IncidentDate = _hazOccParameter.IncidentDate;
+                    IncidentDate = _hazOccParameter.IncidentDate.GetValueOrDefault();
 
                     if (!string.IsNullOrWhiteSpace(_innId))
                     {

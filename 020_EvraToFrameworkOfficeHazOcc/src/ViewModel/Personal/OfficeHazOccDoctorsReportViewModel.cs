@@ -13,6 +13,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeHazOcc.Model;
+using SharedFunctions = EvraTo.Framework.OfficeHazOcc.Model.SharedFunctions;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
 {

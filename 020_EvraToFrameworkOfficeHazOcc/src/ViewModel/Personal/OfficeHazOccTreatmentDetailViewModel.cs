@@ -4,7 +4,6 @@ using System.Linq;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.Helper;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
@@ -15,6 +14,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using Wrapper = EvraTo.Framework.Common.ViewModel.BaseWrapper<EvraTo.Contracts.DtoClasses.IncidentDetailedAcc>;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.OfficeHazOcc.Model;
+using SharedFunctions = EvraTo.Framework.OfficeHazOcc.Model.SharedFunctions;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
 {

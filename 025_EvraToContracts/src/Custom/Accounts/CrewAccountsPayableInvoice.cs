@@ -93,5 +93,7 @@ namespace EvraTo.Contracts.Custom.Accounts
 
         [DataMember]
         public string DeferReason { get; set; }
+        public System.Collections.Generic.List<string> PostingValidationErrorsList { get; set; }
+        public string DocumentEttId { get; set; }
     }
 }

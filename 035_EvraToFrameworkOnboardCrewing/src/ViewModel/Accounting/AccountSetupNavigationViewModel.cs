@@ -5,6 +5,7 @@ using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.Module.ViewModel.OnboardCrewing;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -23,6 +23,7 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Accounting;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 using EvraTo.Framework.Resource.Helpers;
+using Constants = EvraTo.Framework.Resource.Helpers.Constants;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Allotments
 {

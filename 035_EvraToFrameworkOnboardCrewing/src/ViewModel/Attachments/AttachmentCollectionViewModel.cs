@@ -26,6 +26,7 @@ using EvraTo.Contracts.Custom.Document;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data.Helper;
 using EvraTo.Framework.Common.Extensions;
 using System.Diagnostics;
+using AttachmentParameter = EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing.AttachmentParameter;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Attachments
 {

@@ -24,6 +24,7 @@ using EvraTo.Framework.Common.Model.Marine.Document;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.OnboardCrewing.Model;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
+using EvraTo.Framework.Common.Module.ViewModel.Common;
 using GalaSoft.MvvmLight.Ioc;
 using Microsoft.Practices.ServiceLocation;
 using EvraTo.DataServices.Shared.Enumerations.Document;

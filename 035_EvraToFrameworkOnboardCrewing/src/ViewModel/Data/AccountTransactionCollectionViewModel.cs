@@ -432,7 +432,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                 {
                     if (SelectedItem.TransactionTypeId == EnumsHelper.GetKeyValue(EarningDeductionTransactionType.Deductions))
                     {
-                        var parameter = new Model.CrewOnboardParameters()
+                        var parameter = new CrewOnboardParameters()
                         {
                             AccountCurrencyId = _selectedAccount.AccountCurrency,
                             IsEditMode = true,
@@ -464,7 +464,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                     else if (SelectedItem.TransactionTypeId == EnumsHelper.GetKeyValue(OBTransactionType.SalesSlopchestTransferredToGalley))
                     {
                         VMService.ModuleNavigationService.OnboardCrewing.TransferToGalleyNavigation(NavigationContext, SelectedItem.TransactionTypeId, SelectedItem.ObaId, _selectedAccount.VesselId,
-                            _selectableStartDate ?? default(DateTime), new Model.CrewOnboardParameters()
+                            _selectableStartDate ?? default(DateTime), new CrewOnboardParameters()
                             {
                                 AccountCurrencyId = SelectedItem.AccountCurId,
                                 OahId = _selectedAccount.OahId
@@ -473,7 +473,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                     else if (SelectedItem.DebitAmount.HasValue)
                     {
                         VMService.ModuleNavigationService.OnboardCrewing.NavigateAccountingReceiptsNavigationView(NavigationContext,
-                            _selectedAccount.VesselId, _selectedAccount.AccountType, SelectedItem.ObaId, _selectableStartDate, new Model.CrewOnboardParameters()
+                            _selectedAccount.VesselId, _selectedAccount.AccountType, SelectedItem.ObaId, _selectableStartDate, new CrewOnboardParameters()
                             {
                                 AccountCurrencyId = _selectedAccount.AccountCurrency,
                                 OahId = _selectedAccount.OahId,
@@ -484,7 +484,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                     else if (SelectedItem.CreditAmount.HasValue)
                     {
                         VMService.ModuleNavigationService.OnboardCrewing.NavigateAccountingPaymentsNavigationView(NavigationContext,
-                            _selectedAccount.VesselId, _selectedAccount.AccountType, SelectedItem.ObaId, _selectableStartDate, new Model.CrewOnboardParameters()
+                            _selectedAccount.VesselId, _selectedAccount.AccountType, SelectedItem.ObaId, _selectableStartDate, new CrewOnboardParameters()
                             {
                                 AccountCurrencyId = SelectedItem.AccountCurId,
                                 OahId = _selectedAccount.OahId,
@@ -496,7 +496,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                 }
                 else if (_selectedAccount.AccountType == OBAccountType.WelfareAccount && _selectedItem.TransactionTypeId == EnumsHelper.GetKeyValue(EarningDeductionTransactionType.OtherTransfer))
                 {
-                    var parameter = new Model.CrewOnboardParameters()
+                    var parameter = new CrewOnboardParameters()
                     {
                         AccountCurrencyId = _selectedAccount.AccountCurrency,
                         IsEditMode = true,
@@ -517,7 +517,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                     if (SelectedItem.DebitAmount.HasValue)
                     {
                         VMService.ModuleNavigationService.OnboardCrewing.NavigateAccountingReceiptsNavigationView(NavigationContext,
-                            _selectedAccount.VesselId, _selectedAccount.AccountType, SelectedItem.ObaId, _selectableStartDate, new Model.CrewOnboardParameters()
+                            _selectedAccount.VesselId, _selectedAccount.AccountType, SelectedItem.ObaId, _selectableStartDate, new CrewOnboardParameters()
                             {
                                 AccountCurrencyId = _selectedAccount.AccountCurrency,
                                 OahId = _selectedAccount.OahId,
@@ -528,7 +528,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                     else
                     {
                         VMService.ModuleNavigationService.OnboardCrewing.NavigateAccountingPaymentsNavigationView(NavigationContext,
-                             _selectedAccount.VesselId, _selectedAccount.AccountType, SelectedItem.ObaId, _selectableStartDate, new Model.CrewOnboardParameters()
+                             _selectedAccount.VesselId, _selectedAccount.AccountType, SelectedItem.ObaId, _selectableStartDate, new CrewOnboardParameters()
                              {
                                  AccountCurrencyId = SelectedItem.AccountCurId,
                                  OahId = _selectedAccount.OahId,

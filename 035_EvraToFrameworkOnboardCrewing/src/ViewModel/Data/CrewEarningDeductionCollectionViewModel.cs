@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
-using Model = EvraTo.Contracts.Custom.Document;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.Document;
@@ -23,6 +22,7 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
 {
+    using Model = EvraTo.Contracts.Custom.Document;
     /// <summary>
     /// ViewModel to manage a collection of crew earning / deductions on-board
     /// </summary>

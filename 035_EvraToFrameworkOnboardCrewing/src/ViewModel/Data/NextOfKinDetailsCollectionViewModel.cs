@@ -11,6 +11,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Crew;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
 {

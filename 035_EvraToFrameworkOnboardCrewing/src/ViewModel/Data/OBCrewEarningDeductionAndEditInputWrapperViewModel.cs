@@ -3,6 +3,7 @@ using EvraTo.Framework.Common.Model.Marine.OnboardCrewing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
 {
@@ -14,10 +15,17 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
         private SpecialisedObservableCollection<AmountGenericColumn> _columns;
         private bool ? _isLeaver;
         private bool ? _isExcluded;
+        private string _obAccountDetailsStatus;
+        private Common.Model.KPI _obAccountDetailsStatusColour;
         
         public SpecialisedObservableCollection<AmountGenericColumn> Columns { get => _columns; set => Set(() => Columns, ref _columns, value); }
         public bool? IsLeaver { get => _isLeaver; set => Set(() => IsLeaver, ref _isLeaver, value); }
         public bool? IsExcluded { get => _isExcluded; set => Set(() => IsExcluded, ref _isExcluded, value); }
+        /// <summary>
+        /// The status of the crew member's account entries, and the colour it is shown in.
+        /// </summary>
+        public string ObAccountDetailsStatus { get => _obAccountDetailsStatus; set => Set(() => ObAccountDetailsStatus, ref _obAccountDetailsStatus, value); }
+        public Common.Model.KPI ObAccountDetailsStatusColour { get => _obAccountDetailsStatusColour; set => Set(() => ObAccountDetailsStatusColour, ref _obAccountDetailsStatusColour, value); }
         /// <summary>
         /// Dirty marking starts by default unless the caller passes false.
         /// </summary>

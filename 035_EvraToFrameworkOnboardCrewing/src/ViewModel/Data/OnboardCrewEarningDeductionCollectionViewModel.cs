@@ -660,7 +660,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                         MailTelecomAmount = -30.00M,
                         CashAdvanceAmount = -20.00M,
                         ExtraAllotmentAmount = 0.00M,
-                    }, navigationContext:Framework.Common.Services.Default.NavigationContext.DesignContext(), isEditable:true),
+                    }, context:Framework.Common.Services.Default.NavigationContext.DesignContext(), isStartMarkingDirty:true),
 
                     new OBCrewEarningDeductionAndEditInputWrapperViewModel(new OBCrewEarningDeductionDetailsResponse
                     {
@@ -676,7 +676,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                         MailTelecomAmount = -90.21M,
                         CashAdvanceAmount = -60.00M,
                         ExtraAllotmentAmount = 0.00M
-                    }, navigationContext:Framework.Common.Services.Default.NavigationContext.DesignContext(), isEditable:true),
+                    }, context:Framework.Common.Services.Default.NavigationContext.DesignContext(), isStartMarkingDirty:true),
 
                     new OBCrewEarningDeductionAndEditInputWrapperViewModel(new OBCrewEarningDeductionDetailsResponse
                     {
@@ -690,7 +690,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                         SlopChestAmount = -20.00M,
                         MailTelecomAmount = -60.00M,
                         CashAdvanceAmount = -52.00M
-                    }, navigationContext:Framework.Common.Services.Default.NavigationContext.DesignContext(), isEditable:true),
+                    }, context:Framework.Common.Services.Default.NavigationContext.DesignContext(), isStartMarkingDirty:true),
 
                     new OBCrewEarningDeductionAndEditInputWrapperViewModel(new OBCrewEarningDeductionDetailsResponse
                     {
@@ -704,7 +704,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                         SlopChestAmount = -10.00M,
                         MailTelecomAmount = -96.21M,
                         CashAdvanceAmount = -64.58M
-                    }, navigationContext:Framework.Common.Services.Default.NavigationContext.DesignContext(), isEditable:true),
+                    }, context:Framework.Common.Services.Default.NavigationContext.DesignContext(), isStartMarkingDirty:true),
 
                     new OBCrewEarningDeductionAndEditInputWrapperViewModel(new OBCrewEarningDeductionDetailsResponse
                     {
@@ -718,7 +718,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                         SlopChestAmount = -100.00M,
                         MailTelecomAmount = -90.00M,
                         CashAdvanceAmount = -0.0M
-                    }, navigationContext:Framework.Common.Services.Default.NavigationContext.DesignContext(), isEditable:true),
+                    }, context:Framework.Common.Services.Default.NavigationContext.DesignContext(), isStartMarkingDirty:true),
 
                     new OBCrewEarningDeductionAndEditInputWrapperViewModel(new OBCrewEarningDeductionDetailsResponse
                     {
@@ -732,7 +732,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                         SlopChestAmount = -98.76M,
                         MailTelecomAmount = -200.00M,
                         CashAdvanceAmount = -30.58M
-                    }, navigationContext:Framework.Common.Services.Default.NavigationContext.DesignContext(), isEditable:true),
+                    }, context:Framework.Common.Services.Default.NavigationContext.DesignContext(), isStartMarkingDirty:true),
 
                     new OBCrewEarningDeductionAndEditInputWrapperViewModel(new OBCrewEarningDeductionDetailsResponse
                     {
@@ -746,7 +746,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                         SlopChestAmount = -50.62M,
                         MailTelecomAmount = -96.21M,
                         CashAdvanceAmount = -55.38M,
-                    }, navigationContext:Framework.Common.Services.Default.NavigationContext.DesignContext(), isEditable:true),
+                    }, context:Framework.Common.Services.Default.NavigationContext.DesignContext(), isStartMarkingDirty:true),
                 };
 
             this.AddRange(data);

@@ -201,7 +201,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
             }
             if (data != null && data.Any())
             {
-                AddRange(data.Select(x => new OBCrewExpensesSummaryResponseWrapperViewModel(x, NavigationContext)));
+                AddRange(data.Select(x => new OBCrewExpensesSummaryResponseWrapperViewModel(x, NavigationContext, true)));
 
                 // The columns are built once, on the first load that returns data. Later refreshes
                 // reuse the same headers and only recompute the amounts and footers.
@@ -328,7 +328,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
         {
             var temp = new List<OBCrewExpensesSummaryResponseWrapperViewModel>()
             {
-                new OBCrewExpensesSummaryResponseWrapperViewModel(new OBCrewExpensesSummaryResponse{ FirstName = "JOHN", MiddleName = "PETER", Surname = "DOE", RankDescription = "Master", DepartmentName = "Engg" }, Framework.Common.Services.Default.NavigationContext.DesignContext())
+                new OBCrewExpensesSummaryResponseWrapperViewModel(new OBCrewExpensesSummaryResponse{ FirstName = "JOHN", MiddleName = "PETER", Surname = "DOE", RankDescription = "Master", DepartmentName = "Engg" }, Framework.Common.Services.Default.NavigationContext.DesignContext(), true)
             };
 
             AddRange(temp);

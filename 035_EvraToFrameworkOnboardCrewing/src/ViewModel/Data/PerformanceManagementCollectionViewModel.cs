@@ -20,8 +20,10 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
 {
@@ -145,7 +147,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
         /// <summary>
         /// Design-time constructor. It shows one sample row and does no service calls.
         /// </summary>
-        public PerformanceManagementCollectionViewModel() : base(Services.Default.NavigationContext.DesignContext())
+        public PerformanceManagementCollectionViewModel() : base(Common.Services.Default.NavigationContext.DesignContext())
         {
             GetDummyData();
         }

@@ -17,6 +17,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
+using AppraisalAttributeLookupCode = EvraTo.Framework.Common.Model.Marine.Common.AppraisalAttributeLookupCode;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
 {

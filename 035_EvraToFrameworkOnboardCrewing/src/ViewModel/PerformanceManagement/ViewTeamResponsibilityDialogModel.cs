@@ -22,7 +22,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
         #region Private Variable
         private string _vesselId;
         private string _cthId;
-        private Framework.Common.ViewModel.SpecialisedObservableCollection<Framework.Common.Module.ViewModelBase.TeamApproverDetailResponseViewModel> teamApproverList;
+        private Framework.Common.ViewModel.SpecialisedObservableCollection<Framework.Common.Module.ViewModelBase.OnboardCrewing.TeamApproverDetailResponseViewModel> teamApproverList;
         private string _assignedTeamName;
         private Framework.Common.Module.ViewModel.Marine.VesselHeaderDetailViewModel _vesselHeaderDetail;
         private bool _isWorkAndRestRoleColumnVisible;
@@ -31,7 +31,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
         #endregion
 
         #region Public Properties
-        public Framework.Common.ViewModel.SpecialisedObservableCollection<Framework.Common.Module.ViewModelBase.TeamApproverDetailResponseViewModel> TeamApproverList
+        public Framework.Common.ViewModel.SpecialisedObservableCollection<Framework.Common.Module.ViewModelBase.OnboardCrewing.TeamApproverDetailResponseViewModel> TeamApproverList
         {
             get { return teamApproverList; }
             set { Set(() => TeamApproverList, ref teamApproverList, value); }
@@ -160,8 +160,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
             AssignedTeamName = detail != null && detail.Any() ? detail.FirstOrDefault().AssignedTeamName + " Details" : "Details";
             if (detail != null && detail.Any())
             {
-                TeamApproverList = new Framework.Common.ViewModel.SpecialisedObservableCollection<Framework.Common.Module.ViewModelBase.TeamApproverDetailResponseViewModel>(NavigationContext);
-                TeamApproverList.AddRange(detail.Select(x => new Framework.Common.Module.ViewModelBase.TeamApproverDetailResponseViewModel(x, NavigationContext) { VesselId = _vesselId }));
+                TeamApproverList = new Framework.Common.ViewModel.SpecialisedObservableCollection<Framework.Common.Module.ViewModelBase.OnboardCrewing.TeamApproverDetailResponseViewModel>(NavigationContext);
+                TeamApproverList.AddRange(detail.Select(x => new Framework.Common.Module.ViewModelBase.OnboardCrewing.TeamApproverDetailResponseViewModel(x, NavigationContext) { VesselId = _vesselId }));
             }
             else
                 TeamApproverList = null;

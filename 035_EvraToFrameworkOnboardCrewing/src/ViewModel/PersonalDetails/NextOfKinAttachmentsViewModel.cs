@@ -5,6 +5,7 @@ using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Attachments;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
 {

@@ -16,6 +16,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 using static EvraTo.Framework.OnboardCrewing.ViewModel.Data.Enumerations;
+using CrewContactDetailResponse = EvraTo.Framework.Common.Model.Crew.CrewContactDetailResponse;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
 {

@@ -11,7 +11,6 @@ using Telerik.Windows.Controls.TreeListView;
 using EvraTo.Framework.Budget;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
-using EvraTo.Framework.Resource.Messages;
 
 namespace EvraTo.Framework.Budget.View.Start.DataTemplates
 {

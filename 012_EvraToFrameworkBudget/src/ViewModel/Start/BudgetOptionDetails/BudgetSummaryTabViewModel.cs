@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Budget.Model.Common;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.BudgetAnalysis;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
@@ -22,8 +21,7 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Budget;
-using EvraTo.Framework.Common.Model.Contracts;
-using EvraTo.Framework.Common.Patterns.ViewModel;
+using BudgetSummaryDetail = EvraTo.Contracts.Custom.Budget.BudgetSummaryDetail;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
 {

@@ -14,16 +14,13 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Module.ViewModelBase.Budget;
-using EvraTo.Contracts.ViewModelContracts.Budget.Crews;
 using EvraTo.Framework.Common.Messaging;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.Custom.Budget;
-using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Crews.Data;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Technical.Account;
 using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Technical.Lubeoils;
 using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
-using EvraTo.Framework.Common.ViewModel.ListItemComparers;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
 {

@@ -6,11 +6,8 @@ using EvraTo.Framework.Common.Messaging;
 using GalaSoft.MvvmLight.Messaging;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Messaging.Navigations;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Budget;
-using EvraTo.Framework.Common.Messaging.ChangeTracking;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Model.EventAggregator;
 using System.Threading;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 
-using EvraTo.Framework.Common.Extension;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;

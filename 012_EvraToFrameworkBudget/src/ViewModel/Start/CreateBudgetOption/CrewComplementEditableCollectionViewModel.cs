@@ -69,7 +69,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.CreateBudgetOption
         /// This constructor takes the dirty-marking flag used for loaded rows and the callback that
         /// runs after a delete. It does not take the validation callback.
         /// </summary>
-        public CrewComplementEditableCollectionViewModel(BudgetOptionCrewComplementRequest budgetOptionCrewComplement, INavigationContext navigationContext, Action changeCrewComplementChangedFlagOnDelete, bool isStartMarkingDirty)
+        public CrewComplementEditableCollectionViewModel(BudgetOptionCrewComplementRequest budgetOptionCrewComplement, INavigationContext navigationContext, Action changeCrewComplementChangedFlagOnDelete = null, bool isStartMarkingDirty = true)
             : base(navigationContext)
         {
             BudgetOptionCrewComplementDetails = new List<BudgetOptionCrewComplementViewModel>();

@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 
 using EvraTo.Contracts.Custom.Budget;
-using EvraTo.Framework.Common.Entity;
 using EvraTo.Framework.Common.Module.ViewModelBase.Budget;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

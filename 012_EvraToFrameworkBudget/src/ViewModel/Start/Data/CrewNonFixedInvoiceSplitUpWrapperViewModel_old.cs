@@ -3,7 +3,6 @@ using GalaSoft.MvvmLight.Messaging;
 using System;
 using System.Linq;
 using EvraTo.Contracts.Custom.Budget;
-using EvraTo.Framework.Common.Entity;
 using EvraTo.Framework.Common.Module.ViewModelBase.Budget;
 
 using EvraTo.Framework.Common.Services;

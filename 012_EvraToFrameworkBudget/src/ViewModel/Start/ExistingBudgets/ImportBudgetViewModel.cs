@@ -10,11 +10,11 @@ using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
-using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data.VesselLookup;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
 using Spire.Xls;
 using Spire.Xls.Core.Spreadsheet;
+using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets
 {

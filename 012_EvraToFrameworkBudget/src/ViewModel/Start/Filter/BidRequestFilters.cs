@@ -7,7 +7,6 @@ using EvraTo.Contracts.Custom.Budget;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.ViewModel.Shared.LocalData;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Filter
 {

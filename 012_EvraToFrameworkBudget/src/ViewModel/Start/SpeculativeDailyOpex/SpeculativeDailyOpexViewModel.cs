@@ -9,16 +9,10 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Enumerations.Planning;
-using GetBestQuotationRequest = EvraTo.DataServices.Shared.Contracts.Crewing.V1.GetBestQuotationRequest;
-using EvraTo.DataServices.Shared.Contracts.Crewing.V1;
 using EvraTo.Contracts.Custom.Budget;
-using EvraTo.DataServices.Shared.Contracts.Crewing.V3;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.DataServices.Shared.Contracts.Crewing.V2;
 using EvraTo.Framework.Budget.ViewModel.Start.CreateBudgetOption;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Common.Enum;
 using Telerik.Windows.Controls.Data.Collections;
 using EvraTo.Framework.Common.Model.Finance;
 

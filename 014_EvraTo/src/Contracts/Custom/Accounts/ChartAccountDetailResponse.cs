@@ -5,5 +5,8 @@ namespace EvraTo.Contracts.Custom.Accounts
         public string AccountId { get; set; }
         public string ChartHeaderId { get; set; }
         public string ChartDescription { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.Accounts.ChartDetailCurrencyType ChartCurrencyType { get; set; }
+        public string ChartCurrencyId { get; set; }
+        public bool IsBankAccount { get; set; }
     }
 }

@@ -63,5 +63,7 @@ namespace EvraTo.Contracts.Custom.Accounts
         public string CrewMiddlename { get; set; }
         public string CrewLastname { get; set; }
         public string BeneficiaryBankName { get; set; }
+        public decimal? ExchangeDifferenceAmount { get; set; }
+        public System.Collections.Generic.List<string> ConfirmValidationErrorsList { get; set; }
     }
 }

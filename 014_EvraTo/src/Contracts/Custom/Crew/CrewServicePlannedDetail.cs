@@ -114,5 +114,7 @@ namespace EvraTo.Contracts.Custom.Crew
         public bool IsKeepStartEndDateSame { get; set; }
         public bool IsPlanForTBASlots { get; set; }
         public string SetExternalRecordId { get; set; }
+        public string LOIStatus { get; set; }
+        public bool IsResend { get; set; }
     }
 }

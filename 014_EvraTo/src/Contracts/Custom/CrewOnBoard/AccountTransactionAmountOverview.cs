@@ -62,5 +62,6 @@ namespace EvraTo.Contracts.Custom.CrewOnBoard
         /// Gets or Sets IsDeduction
         /// </summary>
         public bool IsDeduction { get; set; }
+        public string VesId { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.Document
 {
     /// <summary>
@@ -5,5 +7,9 @@ namespace EvraTo.Contracts.Custom.Document
     /// </summary>
     public class OnboardDocumentDetails
     {
+        public DateTime? CreatedOn { get; set; }
+        public string EttId { get; set; }
+        public string EtxId { get; set; }
+        public bool? IsDeleted { get; set; }
     }
 }

@@ -5,5 +5,8 @@ namespace EvraTo.Contracts.Custom.Insurance
     /// </summary>
     public class LinkedInsuranceClaimResponse
     {
+        public string ClaimId { get; set; }
+        public string VesselId { get; set; }
+        public string VmaId { get; set; }
     }
 }

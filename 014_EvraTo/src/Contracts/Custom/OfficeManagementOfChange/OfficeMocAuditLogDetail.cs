@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.Contracts.Custom.OfficeManagementOfChange
 {
     /// <summary>
@@ -5,5 +7,12 @@ namespace EvraTo.Contracts.Custom.OfficeManagementOfChange
     /// </summary>
     public class OfficeMocAuditLogDetail
     {
+        public DateTime LogDateLocal { get; set; }
+        public DateTime LogDateUTC { get; set; }
+        public string Description { get; set; }
+        public string Event { get; set; }
+        public string OldValue { get; set; }
+        public string UserName { get; set; }
+        public string UserRole { get; set; }
     }
 }

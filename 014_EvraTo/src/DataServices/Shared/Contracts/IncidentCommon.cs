@@ -14,5 +14,24 @@ namespace EvraTo.DataServices.Shared.Contracts
         public bool IsIncident { get; set; }
         public bool IsCrewAccident { get; set; }
         public bool IsPassengerAccident { get; set; }
+        public bool IsIllnessReport { get; set; }
+        public bool IsUnsafeObs { get; set; }
+        public bool IsThirdPartyAccident { get; set; }
+        public bool IsPassengerVessel { get; set; }
+
+        /// <summary>
+        /// An observation or a near miss (reports rated by potential severity).
+        /// </summary>
+        public bool IsObservationOrNearMs => IsObservation || IsNearMiss;
+
+        /// <summary>
+        /// An accident or an incident.
+        /// </summary>
+        public bool IsAccidentIncident => IsAccident || IsIncident;
+
+        /// <summary>
+        /// A crew or third party accident.
+        /// </summary>
+        public bool IsCrewOrThirtyPrtyAccident => IsCrewAccident || IsThirdPartyAccident;
     }
 }

@@ -40,6 +40,22 @@ namespace EvraTo.DataServices.Shared.Enumerations
         }
 
         /// <summary>
+        /// The label of the member of T whose stored code is keyValue; null when none has it.
+        /// </summary>
+        public static string GetDescription<T>(string keyValue) where T : struct
+        {
+            return GetValues<T>().Where(x => GetKeyValue(x) == keyValue).Select(x => GetDescription(x)).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// The stored code of the member of T whose stored code is keyValue; null when none has it.
+        /// </summary>
+        public static string GetKeyValue<T>(string keyValue) where T : struct
+        {
+            return GetValues<T>().Where(x => GetKeyValue(x) == keyValue).Select(x => GetKeyValue(x)).FirstOrDefault();
+        }
+
+        /// <summary>
         /// The labels of all members in declaration order.
         /// </summary>
         public static IEnumerable<string> GetDescriptions<T>() where T : struct

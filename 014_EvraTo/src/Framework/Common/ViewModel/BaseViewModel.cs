@@ -67,6 +67,11 @@ namespace EvraTo.Framework.Common.ViewModel
         public bool IsVesselView => Convert.ToBoolean(EndPoints.GetAppSetting("IsVesselApplication"));
 
         /// <summary>
+        /// True when the user's modules include the daughter craft module.
+        /// </summary>
+        public bool IsDaughterCraftApplicable => VMService.ModuleService.GetModule(ModuleNavigation.Vessel.Constants.DaughterModuleName) != null;
+
+        /// <summary>
         /// True when the program signs in with JWT tokens, as set by the UseJWTToken setting.
         /// </summary>
         public bool UsesJwtToken => Convert.ToBoolean(EndPoints.GetAppSetting("UseJWTToken"));

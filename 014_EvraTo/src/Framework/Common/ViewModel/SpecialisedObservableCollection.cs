@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.ViewModel
         private T _selectedItem;
         private ObservableCollection<T> _selectedItems;
         private int _selectedItemCount;
+        private SpecialisedObservableCollection<T> _filteredList;
 
         #endregion
 
@@ -128,6 +129,23 @@ namespace EvraTo.Framework.Common.ViewModel
         /// list).
         /// </summary>
         public List<T> ItemsUnFiltered => this.ToList();
+
+        /// <summary>
+        /// The items the view's filter leaves, with the selected ones among them; the collection
+        /// itself while no filter is set.
+        /// </summary>
+        public SpecialisedObservableCollection<T> FilteredList
+        {
+            get
+            {
+                if (_filteredList == null)
+                {
+                    return this;
+                }
+                _filteredList.SelectedItemsChanged(SelectedItems == null ? null : new ObservableCollection<T>(SelectedItems.Where(_filteredList.Contains)));
+                return _filteredList;
+            }
+        }
 
         /// <summary>
         /// How many items are selected: set when the selection changes, and by owners that count
@@ -322,6 +340,39 @@ namespace EvraTo.Framework.Common.ViewModel
             else
             {
                 dispatcher.Invoke(Reset);
+            }
+        }
+
+        /// <summary>
+        /// Called by the view when its filter changes, with the items it leaves (null: no filter).
+        /// </summary>
+        public void SetFilteredItems(IEnumerable<T> items)
+        {
+            _filteredList = items == null ? null : new SpecialisedObservableCollection<T>(_navigationContext, items);
+            OnFilterChanged();
+        }
+
+        /// <summary>
+        /// Called when the view's filter changes.
+        /// </summary>
+        protected virtual void OnFilterChanged()
+        {
+        }
+
+        /// <summary>
+        /// Cleans up the items on the UI thread (the dispatcher of the application), as ClearOnUI
+        /// empties the list there.
+        /// </summary>
+        public void CleanupItemsOnUI()
+        {
+            var dispatcher = System.Windows.Application.Current?.Dispatcher;
+            if (dispatcher == null || dispatcher.CheckAccess())
+            {
+                CleanupItems();
+            }
+            else
+            {
+                dispatcher.Invoke(CleanupItems);
             }
         }
 

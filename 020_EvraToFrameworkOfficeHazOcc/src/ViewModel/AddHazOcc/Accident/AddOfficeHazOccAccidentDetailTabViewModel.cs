@@ -10,23 +10,15 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.HazardousOccurrences;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using EvraTo.Framework.Common.Messages.Module;
-using EvraTo.Framework.Common.Messages.Module.Archive;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.OfficeHazOcc;
-using EvraTo.Framework.Common.Module.Model.Lookups;
-using EvraTo.Framework.Common.Module.Model.Marine;
-using EvraTo.Framework.Common.Module.Model.Marine.Lookups.OfficeHazOcc;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;
-using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc.Lookups;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Common.Validations;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Module.ViewModel.Vessel.Lookups;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.Accident
 {

@@ -7,7 +7,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Model.Icons.SilkAndBreeze;
 using EvraTo.Framework.Common.Model.Marine.OfficeHazOcc;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;

@@ -11,14 +11,9 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using EvraTo.Framework.Common.Comparisons;
 using EvraTo.Framework.Common.Events;
-using EvraTo.Framework.Common.Extension;
-using EvraTo.Framework.Common.Service;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
-using EvraTo.Framework.Common.Module.ViewModel.HazOcc;
-using EvraTo.Framework.Common.Controls.MessageBox;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeHazOcc;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.UnsafeAct

@@ -7,12 +7,9 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.UnsafeCondition
 
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Contracts.Common;
-    using EvraTo.Framework.Common.Business.VesselOperations;
     using EvraTo.Framework.Common.Model;
-    using EvraTo.Framework.Common.Model.HazOcc;
     using EvraTo.Framework.Common.Model.Marine.HazOcc;
     using EvraTo.Framework.Common.Model.Marine.OfficeHazOcc;
-    using EvraTo.Framework.Common.Module.ViewModel.HazOcc;
     using EvraTo.Framework.Common.Module.ViewModel.Lookups;
     using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
     using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;

@@ -1380,7 +1380,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileProperty
                 DctId = EnumsHelper.GetKeyValue(DocumentCategoryType.CompanyFileDetails)
             };
 
-            DocumentDetailViewModel link = new DocumentDetailViewModel(this.NavigationContext, param, this.ID, false)
+            DocumentDetailViewModel link = new DocumentDetailViewModel(this.NavigationContext, param, null, this.ID, false)
             {
                 DocumentType = Convert.ToInt32(EnumsHelper.GetKeyValue(DocumentType.WebLink)),
                 WebAddress = this.FilePathUrl,
@@ -1491,7 +1491,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileProperty
                     etxDetail = this._cloudEntityExtensionDetails.FirstOrDefault(x => x.DetExtension != null && x.DetExtension.ToLower() == new FileInfo(this._savedDocument.FilePath).Extension.ToLower());
                 }
 
-                ApiCloudDocumentUploadResponse response = await this.VMService.DataService.SolmeLixDocumentServiceAPI.UploadCloudDocument(cloudFileRequest, this._savedDocument.DatId, this._savedDocument.FilePath, this._savedDocument.Title, this._savedDocument.RequiredToSync, etxDetail, this.GetCurrentCancellationToken());
+                ApiCloudDocumentUploadResponse response = await this.VMService.DataService.SolmeLixDocumentServiceAPI.UploadCloudDocument(cloudFileRequest, this._savedDocument.DatId, this._savedDocument.FilePath, this._savedDocument.Title, this._savedDocument.RequiredToSync == true, etxDetail, this.GetCurrentCancellationToken());
 
                 // An empty id is used when there is no response. The rollback below then deletes
                 // using that empty id.

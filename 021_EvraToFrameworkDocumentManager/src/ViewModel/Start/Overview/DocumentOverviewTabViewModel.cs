@@ -1171,7 +1171,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Overview
             {
                 if (request != null)
                 {
-                    response = await VMService.DataService.DocumentManagerAPI.GetDocumentBreadCrumb(request);
+                    response = await VMService.DataService.DocumentManagerAPI.GetDocumentBreadCrumb(request, GetCurrentCancellationToken());
                 }
             }
             catch (Exception)

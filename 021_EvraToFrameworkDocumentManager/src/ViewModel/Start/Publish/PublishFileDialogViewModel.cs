@@ -777,7 +777,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
                 DctId = DocumentCategoryType.Main.GetKeyValue()
             };
 
-            var link = new DocumentDetailViewModel(NavigationContext, param, this.ID);
+            var link = new DocumentDetailViewModel(NavigationContext, param, null, this.ID);
             // The link is saved as a document of type Link, titled with the file name and tied to
             // the new version's DmcId.
             link.DocumentType = Convert.ToInt32(DocumentType.Link.GetKeyValue());

@@ -71,7 +71,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
         /// Initializes a new instance of the <see cref="WordDocumentPublishDialogViewModel"/> class.
         /// </summary>
         public WordDocumentPublishDialogViewModel()
-               : base(title: "Publish", contentId: "Publish")
+               : base(title: "Publish", description: "Publish")
         {
         }
 

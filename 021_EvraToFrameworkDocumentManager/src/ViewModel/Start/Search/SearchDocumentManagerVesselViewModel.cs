@@ -955,7 +955,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Search
         {
             // Relies on ToDate being non-null. The end is stretched to 23:59:59 of that day, as in
             // the EttId request.
-            _searchScrollCollection.SetCommonSearchParameters(FromDate, ToDate.Value.Date.AddDays(1).AddSeconds(-1));
+            _searchScrollCollection.SetCommonSearchParameters(FromDate, ToDate.Value.Date.AddDays(1).AddSeconds(-1), null);
             _searchScrollCollection.SetContentSearchParameters(_searchText, IsExactMatch, _ettIds);
             _searchScrollCollection.SetNonContentSearchParameters(_folderName, _fileName, _userId);
         }

@@ -171,7 +171,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Search
                     // files. Any other selection, including none, gets a freshly built menu.
                     if (SelectedDocument != null && SelectedDocument.IsFolder && _contextMenu != null)
                     {
-                        _contextMenu.RemoveAll();
+                        _contextMenu.Clear();
                         RaisePropertyChanged(() => ContextMenu);
                     }
                     else
@@ -1009,7 +1009,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Search
                 List<UserDepartmentViewModel> userDepartments = new List<UserDepartmentViewModel>(departments.Select(x => new UserDepartmentViewModel(x, NavigationContext)));
                 // All departments are offered, none is preselected, and CreatedByUserChanged keeps
                 // UserId in step with the lookup selection.
-                UserLookupData = new UserLookupControlViewModel(NavigationContext, userDepartments: userDepartments, defaultDepartment: null, CreatedByUserChanged);
+                UserLookupData = new UserLookupControlViewModel(NavigationContext, departmentList: userDepartments, selectedDepartment: null, CreatedByUserChanged);
             }
         }
 

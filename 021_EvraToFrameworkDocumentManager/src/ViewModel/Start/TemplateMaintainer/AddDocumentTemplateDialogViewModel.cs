@@ -334,7 +334,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.TemplateMaintainer
             {
                 _items.Parameters.SourceId = this.FileObject != null ? this.FileObject.DmcId : null;
             }
-            var document = new DocumentDetailViewModel(this.NavigationContext, _items.Parameters, this.FileDocument?.FilePath);
+            var document = new DocumentDetailViewModel(this.NavigationContext, _items.Parameters, this.FileDocument?.FilePath, null);
             _items.Add(document);
             // Only documents without an EttId are saved to storage; an EttId means the file is
             // already stored.

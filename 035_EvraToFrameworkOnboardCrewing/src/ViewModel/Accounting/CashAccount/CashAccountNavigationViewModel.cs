@@ -143,8 +143,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CashAccount
                 Set(() => SelectedVessel, ref _selectedVessel, value);
             }
         }
-        Model.KPI _statusKPI;
-        public Model.KPI StatusKPI
+        Common.Model.KPI _statusKPI;
+        public Common.Model.KPI StatusKPI
         {
             get { return _statusKPI; }
             set
@@ -968,7 +968,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CashAccount
                 {
                     // Open shows green, PendingFinalApproval shows amber, and every other status,
                     // including none, shows red.
-                    StatusKPI = SelectedAccountDetails.AccountStatus == OBAccountStatus.Open ? Model.KPI.GreenDot : SelectedAccountDetails.AccountStatus == OBAccountStatus.PendingFinalApproval ? Model.KPI.AmberDot : Model.KPI.RedDot;
+                    StatusKPI = SelectedAccountDetails.AccountStatus == OBAccountStatus.Open ? Common.Model.KPI.GreenDot : SelectedAccountDetails.AccountStatus == OBAccountStatus.PendingFinalApproval ? Common.Model.KPI.AmberDot : Common.Model.KPI.RedDot;
                 }
             }
         }
@@ -978,7 +978,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CashAccount
             DateTime now = DateTime.Today;         
             DateTime first = new DateTime(now.Year, now.Month, 1);
             
-            StatusKPI = Model.KPI.AmberDot;
+            StatusKPI = Common.Model.KPI.AmberDot;
         }
 
         private void NavigatePayments()

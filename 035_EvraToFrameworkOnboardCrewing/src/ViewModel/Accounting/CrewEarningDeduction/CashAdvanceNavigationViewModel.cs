@@ -346,7 +346,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
                 CashAdvanceData.OnPropertyChange += this.RaiseCommandChanges;
                 // Each row's selection change is subscribed here so that Save re-evaluates
                 // CanSave. Only rows present at this moment are hooked.
-                CashAdvanceData.ForEach(x => x.SelectionChanged += this.RaiseCommandChanges);
+                CashAdvanceData.ToList().ForEach(x => x.SelectionChanged += this.RaiseCommandChanges);
 
                 RaisePropertyChanged(() => SelectableEndDate);
                 RaisePropertyChanged(() => SelectableStartDate);

@@ -127,7 +127,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
                 // _accountStatus is never assigned here, so the collection always receives its
                 // default value. The collection is built after vessel, crew, month and selection
                 // are set because it takes them as constructor arguments.
-                EarningDeductionDetails = new CrewEarningDeductionCollectionViewModel(NavigationContext, _vesselId, _crewId, SelectedMonth, SelectedItem, _accountStatus);
+                EarningDeductionDetails = new CrewEarningDeductionCollectionViewModel(NavigationContext, _vesselId, _crewId, SelectedMonth, SelectedItem, _accountStatus, false, null);
                 EarningDeductionDetails.Refresh();
                 // The handler is attached after the first Refresh, so changes raised during that
                 // initial load do not reach RaiseCommandChanges.
@@ -139,7 +139,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
             // A blank attachment id does nothing instead of opening an empty attachments view.
             if (!string.IsNullOrWhiteSpace(obaId))
             {
-                VMService.ModuleNavigationService.OnboardCrewing.AttachmentsNavigationView(NavigationContext, _vesselId, obaId);
+                VMService.ModuleNavigationService.OnboardCrewing.AttachmentsNavigationView(NavigationContext, _vesselId, obaId, null);
             }
         }
         /// <summary>

@@ -162,7 +162,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
                 // SelectedDeductionDetails and SelectedEarningDetails are still null in design
                 // mode, so this line throws a NullReferenceException when it runs.
                 EarningDeductionCollection = new OnboardCrewEarningDeductionCollectionViewModel(Framework.Common.Services.Default.NavigationContext.DesignContext(), _vesselId, null, null,
-                    null, null, null, _payId, _selectedTransactionMonth, SelectedDeductionDetails.AccountStatus, SelectedEarningDetails.AccountStatus, obColumnHeaderList, "USD");
+                    null, null, null, _payId, _selectedTransactionMonth, SelectedDeductionDetails.AccountStatus, SelectedEarningDetails.AccountStatus, obColumnHeaderList, "USD", null, null);
             }
         }
         /// <summary>
@@ -283,7 +283,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
             {
                 EarningDeductionCollection = new OnboardCrewEarningDeductionCollectionViewModel(NavigationContext, _vesselId, null, null,
                     null, null, null, _payId, _selectedTransactionMonth, SelectedDeductionDetails.AccountStatus, SelectedEarningDetails.AccountStatus,
-                    _obColumnHeaderList.OrderByDescending(x => x.GroupName).ToList(), SelectedAccountDetails.AccountCurrency);
+                    _obColumnHeaderList.OrderByDescending(x => x.GroupName).ToList(), SelectedAccountDetails.AccountCurrency, null, null);
             }
             else
             {

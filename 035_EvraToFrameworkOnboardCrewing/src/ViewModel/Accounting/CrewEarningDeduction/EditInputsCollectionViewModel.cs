@@ -11,6 +11,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 using System.Threading.Tasks;
 using System.Threading;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduction
 {

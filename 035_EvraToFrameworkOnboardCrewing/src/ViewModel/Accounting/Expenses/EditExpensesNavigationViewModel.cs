@@ -160,7 +160,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
                     // OBCrewExpensesSummaryResponse, the id is null and the wrapper gets a null
                     // response.
                     _crewId = selOBCrewExpensesSummaryResponse?.CrewId;
-                    SelectedItem = new OBCrewExpensesSummaryResponseWrapperViewModel(selOBCrewExpensesSummaryResponse, NavigationContext);
+                    SelectedItem = new OBCrewExpensesSummaryResponseWrapperViewModel(selOBCrewExpensesSummaryResponse, NavigationContext, true);
                     selOBCrewExpensesSummaryResponse = null;
                 }
                

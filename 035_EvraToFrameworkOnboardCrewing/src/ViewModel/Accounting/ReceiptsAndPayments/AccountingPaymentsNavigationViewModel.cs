@@ -83,7 +83,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.ReceiptsAndPaymen
 
             if (IsInDesignMode)
             {
-                INavigationContext context = Default.NavigationContext.DesignContext();
+                INavigationContext context = Common.Services.Default.NavigationContext.DesignContext();
 
                 TransactionTypeList = new List<TransactionTypeDetail>()
                 {

@@ -24,6 +24,7 @@ using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.Contracts.Custom.GrossPayroll;
 using OBCrewEarningDeductionSummaryResponse = EvraTo.Framework.Common.Model.Marine.OnboardCrewing.OBCrewEarningDeductionSummaryResponse;
 using CloseTransactionResponse = EvraTo.Framework.Common.Model.Marine.OnboardCrewing.CloseTransactionResponse;
+using OBCrewVesselSummary = EvraTo.Contracts.Custom.CrewOnBoard.OBCrewVesselSummary;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
 {

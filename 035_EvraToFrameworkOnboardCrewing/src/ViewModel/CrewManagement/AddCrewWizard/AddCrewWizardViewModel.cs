@@ -112,7 +112,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.AddCrewWizard
         /// The add-in-crew command is refreshed together with the base commands, so its
         /// ticked-count rule is re-checked on every change.
         /// </summary>
-        protected override void RaiseCommandChanges()
+        public override void RaiseCommandChanges()
         {
             if (AddInCrewListCommand != null)
             {

@@ -18,7 +18,6 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
-    using EvraTo.Contracts.Budget;
     using EvraTo.Contracts.Custom.Budget;
     using EvraTo.Framework.Common.Model.Finance;
 

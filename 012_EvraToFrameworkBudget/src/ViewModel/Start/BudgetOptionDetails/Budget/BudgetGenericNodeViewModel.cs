@@ -6,9 +6,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
     using Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Crews;
     using Framework.Budget.ViewModel.Start.Data;
     using static Framework.Budget.ViewModel.Start.Data.Enumerations;
-    using Framework.Common.Module.Patterns.GlobalSearch;
     using Framework.Common.Module.Patterns.ListDetailView;
-    using Framework.Common.Module.Patterns.Report;
     using Framework.Common.ViewModel;
     using Framework.Common.Module.ViewModelBase;
     using Framework.Common.Services;
@@ -22,6 +20,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
     using EvraTo.Contracts.Custom.Accounts;
     using EvraTo.Contracts.Custom.Budget;
     using EvraTo.Framework.Common.Model;
+    using BidRequestStatus = EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BidRequestStatus;
 
     public class BudgetGenericNodeViewModel : DetailViewModel
     {

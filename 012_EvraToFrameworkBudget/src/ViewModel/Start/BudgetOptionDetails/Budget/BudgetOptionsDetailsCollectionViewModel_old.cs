@@ -8,8 +8,6 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.Budget.Model.Invoice;
-using EvraTo.Framework.Budget.ViewModel.Common.Menu;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Framework.Common.Messaging;

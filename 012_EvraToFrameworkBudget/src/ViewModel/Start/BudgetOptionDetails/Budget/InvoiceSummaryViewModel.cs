@@ -7,12 +7,12 @@ using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
-using EvraTo.Framework.Common.Common;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using BudgetSummaryDetail = EvraTo.Contracts.Custom.Budget.BudgetSummaryDetail;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
 {

@@ -7,12 +7,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.BudgetAnal
     using System.Threading.Tasks;
     using System.Windows;
     using EvraTo.Contracts.Custom.Budget;
-    using EvraTo.Framework.Common.Module.Data.VesselAndFleet;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Services;
-    using EvraTo.Framework.Common.Services.Data;
-    using EvraTo.Framework.Common.Services.Language;
-    using EvraTo.Framework.Common.Services.Mediator;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Resource;
 

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Navigation;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 

@@ -3,16 +3,12 @@ using System.Linq;
 using System.Windows;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Contracts.Common.Services;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.Common.Module.EntityWrapper;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.HelperClass.AttributeBuilder.ParameterInfoAttributes;
-using EvraTo.Framework.Common.ViewModel.ParameterInfoAttributes;
 using EvraTo.Framework.Resource.Properties;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Data.OLD

@@ -3,28 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Module;
-using EvraTo.Framework.Common.Module.Constants;
-using EvraTo.Framework.Common.Module.Region;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.View.Design.Icon;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Budget.View.Start.Data.Controls;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.DataServices.Shared.Contracts.OperationalTasks;
-using EvraTo.DataServices.Shared.Exceptions;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.Framework.Budget.Module.Constants;
-using EvraTo.DataServices.Shared.Contracts.Crewing;
 using GalaSoft.MvvmLight.Command;
-using EvraTo.Framework.Resource.Resources;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
-using MessageBox = EvraTo.Framework.Resource.Controls.MessageBox;
-using EvraTo.Framework.Common.Util;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.DataServices.Shared.Enumerations.Account;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.CloneRenewBudget
 {

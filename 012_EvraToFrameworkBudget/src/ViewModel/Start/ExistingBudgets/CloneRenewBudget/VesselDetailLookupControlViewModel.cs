@@ -5,15 +5,11 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.DataServices.Shared.Exceptions;
-using EvraTo.DataServices.Shared.Contracts.OperationalTasks;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.View.Design.Icon;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Resources;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
-using EvraTo.DataServices.Shared.Contracts.Fleet;
+using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.CloneRenewBudget
 {

@@ -7,13 +7,10 @@ using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.DataServices.Shared.Enumerations.Budget;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.Views.StatusMessage;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Resources;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.NewVesselBudget
 {

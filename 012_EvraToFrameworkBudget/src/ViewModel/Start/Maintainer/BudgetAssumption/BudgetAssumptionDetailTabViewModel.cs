@@ -175,7 +175,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.BudgetAssumption
             }
             // ShowFileDialog returns a nullable result; null, presumably the user cancelling,
             // shows no message.
-            var result = CommonActions.ShowFileDialog(BudgetAssumptionDetailTabViewModel._dataGrid, sheetName, FilteredBudgetDetailsList.ToList(), AddFilterData);
+            var result = ViewModel.Data.CommonActions.ShowFileDialog(BudgetAssumptionDetailTabViewModel._dataGrid, sheetName, FilteredBudgetDetailsList.ToList(), AddFilterData);
             if (result == true)
             {
                 base.VMService.DialogService.AlertOnUI(MessageType.Success, "Data exported succesfully");
@@ -195,7 +195,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.BudgetAssumption
             MasterAssumptionRequestWrapperViewModel MasterAssumptionFilterViewModel = null;
             // Registers the "StyleBold" name that the SetStyleName calls below depend on.
             var boldstyle = workbook.Styles.Add("StyleBold", CellStyleCategory.Custom, true);
-            boldstyle = CommonActions.SetBold(boldstyle);
+            boldstyle = ViewModel.Data.CommonActions.SetBold(boldstyle);
 
             if (BudgetAssumptionMasterAssumption != null && BudgetAssumptionMasterAssumption.Any() && BudgetAssumptionMasterAssumption.RefreshGridRequestObj != null)
             {

@@ -19,7 +19,6 @@ using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.BudgetAssumption.Common
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.FixedInvoices;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Module.Patterns.Data.Enumerations;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;

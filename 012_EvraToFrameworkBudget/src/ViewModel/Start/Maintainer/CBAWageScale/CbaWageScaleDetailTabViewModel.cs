@@ -3,12 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Budget.Services;
-using EvraTo.Framework.Budget.View.Common;
-using EvraTo.Framework.Budget.View.Maintainer.CbaWageScale;
 using EvraTo.Framework.Budget.ViewModel.Data;
-using EvraTo.Framework.Budget.ViewModel.Maintainer.CbaWageScale;
-using EvraTo.Framework.Budget.ViewModel.Maintainer.MasterAssumptions;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.ViewModel;
@@ -24,12 +19,11 @@ using Telerik.Windows.Documents.Spreadsheet.Model;
 using Telerik.Windows.Documents.Spreadsheet.PropertySystem;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails;
-using EvraTo.DataServices.Shared.Services;
-using EvraTo.Framework.Resource.ExtendedControl.Controls;
 using Telerik.Windows.Controls.Navigation;
 using EvraTo.Framework.Common.Helpers;
 using System.Windows.Controls;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Budget.Services;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CBAWageScale
 {

@@ -15,7 +15,6 @@ using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Services.Model;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CBAWageScale

@@ -15,7 +15,6 @@ using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CommonActions;
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.FixedInvoices;
 using EvraTo.Framework.Common.Messaging;
-using EvraTo.Framework.Common.Messaging.Messages.Instance.Framework.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Services;

@@ -1,15 +1,10 @@
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CBAWageScale
 {
-    using Common.Module.Commands;
     using Common.Module.ViewModelBase;
-    using Common.Resource.Custom;
     using Common.Services;
     using Common.Model;
     using Common.ViewModel;
-    using Common.ViewModel.Collections;
     using Contracts.Custom.Budget;
-    using Contracts.Service.Module;
-    using Contracts.ViewModel.Interface;
     using ViewModel.Data;
     using DataServices.Shared.Contracts.Common;
     using DataServices.Shared.Enumerations.Accounts;
@@ -25,7 +20,6 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CBAWageScale
     using System.Threading;
     using System.Threading.Tasks;
     using System.Xml.Linq;
-    using ExpressionHelper = Common.ViewModel.ExpressionHelper;
 
     public class SeniorityMasterEditableCollection : BaseEditableCollection<PayScaleYearLookupWrapperViewModel>
     {

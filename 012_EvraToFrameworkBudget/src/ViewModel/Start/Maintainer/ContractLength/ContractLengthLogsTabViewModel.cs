@@ -6,7 +6,6 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails;
-using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CostRegister.AssignMasterCostCategory;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;

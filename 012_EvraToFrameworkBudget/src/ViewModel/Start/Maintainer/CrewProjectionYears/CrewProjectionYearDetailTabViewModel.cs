@@ -19,6 +19,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewProjectionYears
 {
+    using CommonActions = EvraTo.Framework.Budget.ViewModel.Data.CommonActions;
     /// <summary>
     /// Details tab of the crew projection years screen: loads the yearly percentage grid, saves
     /// edited cells, cancels edits and exports the grid.

@@ -9,6 +9,7 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Common.Model.Icons;
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewProjectionYears
 {
+    using CommonActions = EvraTo.Framework.Budget.ViewModel.Data.CommonActions;
     /// <summary>
     /// Navigation item for the projection years screen: hosts the Details and Logs tabs and the Add
     /// action.

@@ -6,14 +6,11 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
-using EvraTo.Framework.Budget.Common.Interface.Start;
-using EvraTo.Framework.Budget.ViewModel.Common;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Command.Commands;
 using EvraTo.Framework.Resource;
 using EvraTo.Contracts;
 using EvraTo.Contracts.Custom.Budget;
@@ -21,8 +18,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.DataServices.Shared.Enumerations.Common.Module;
-using EvraTo.DataServices.Shared.Enumerations.Finance;
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.FixedInvoices
 {
     public class FixedInvoiceMasterAssumptionEditableCollection : BaseEditableCollection<BudgetTemplateHierarchyWrapperViewModel>

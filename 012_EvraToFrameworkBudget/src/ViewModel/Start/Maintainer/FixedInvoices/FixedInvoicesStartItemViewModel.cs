@@ -1,7 +1,5 @@
 using System.Dynamic;
 using GalaSoft.MvvmLight.Messaging;
-using EvraTo.Contracts.Custom.AccountsReceivable;
-using EvraTo.Contracts.Resources;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Module.Patterns;

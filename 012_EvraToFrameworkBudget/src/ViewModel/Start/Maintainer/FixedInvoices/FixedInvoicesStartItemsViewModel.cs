@@ -5,33 +5,26 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Common.DataServices.Messaging;
-using EvraTo.Framework.Common.Module.Patterns.List;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.ViewState;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
-using EvraTo.DataServices.Shared.Enumerations.Budget;
 using EvraTo.Contracts.Custom.Budget;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.Common.Telerik.ClipBoardService;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.ViewModel.Start;
-using EvraTo.Framework.Budget.ViewModel.Start.Extensions;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.Common.Module.Services;
 
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.FixedInvoices
 {
+    using CommonActions = EvraTo.Framework.Budget.ViewModel.Data.CommonActions;
     /// <summary>
     /// Side list of vessel types for the fixed-invoice maintainer. Year, nationality, vessel flag,
     /// wage agreement and the selected vessel type are all written into one shared request object,

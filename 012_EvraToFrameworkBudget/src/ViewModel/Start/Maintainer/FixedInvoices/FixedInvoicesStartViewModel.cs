@@ -1,5 +1,3 @@
-using EvraTo.Contracts.Resources;
-using EvraTo.Framework.Budget.ViewModel.ListViewModel;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;

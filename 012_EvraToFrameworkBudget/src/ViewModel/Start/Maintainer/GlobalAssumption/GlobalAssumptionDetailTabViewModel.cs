@@ -39,15 +39,12 @@ using System;
 using System.Collections.Generic;
 using global::Microsoft.Practices.ServiceLocation;
 using global::EvraTo.Contracts.DtoClasses;
-using global::EvraTo.DataServices.Shared.Contracts.Header;
 using global::EvraTo.Framework.Resource.Controls;
 using global::EvraTo.DataServices.Shared.Enumerations.Accounts;
 using global::System.Collections.Specialized;
 using global::EvraTo.DataServices.Shared.Enumerations;
 using global::System.IO;
-using global::EvraTo.Contracts.Generic;
 using Telerik.Windows;
-using EvraTo.Contracts.Custom.Crewing;
 
 #endregion
 

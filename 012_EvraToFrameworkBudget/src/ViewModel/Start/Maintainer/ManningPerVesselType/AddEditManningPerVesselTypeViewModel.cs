@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Messaging;using System.Threading;
-using EvraTo.Framework.Part;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;

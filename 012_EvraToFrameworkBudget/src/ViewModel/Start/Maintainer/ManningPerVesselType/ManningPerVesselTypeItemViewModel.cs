@@ -1,7 +1,6 @@
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails;
-using EvraTo.Framework.Budget.ViewModel.Start.VesselMaintainer;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -4,16 +4,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Budget.ViewModel.Data;
-using EvraTo.Framework.Budget.Views.Start.ManningPerVesselType;
 using EvraTo.Framework.Common.Messaging;
-using EvraTo.Framework.Common.Module.ConfigurationSection;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
-using EvraTo.Framework.Common.Module.PositionRelatedConfigurations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Resource;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations;
@@ -22,6 +18,7 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.ManningPerVesselType
 {
+    using CommonActions = EvraTo.Framework.Budget.ViewModel.Data.CommonActions;
     /// <summary>
     /// Side list of crew complement versions, newest effective date first. The rank filter buttons
     /// drive the linked grid through SendGridRefreshMessenger, and the search box narrows the

@@ -4,7 +4,6 @@ using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.ViewModel.Workflow;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Resource.Properties;
 using System;

@@ -6,21 +6,16 @@ using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using EvraTo.Framework.Common.ViewModel.Validation;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Resource;
 using GalaSoft.MvvmLight.Command;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using EvraTo.Framework.Budget.ViewModel.Data.Enumerations;
 using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
-using EvraTo.Framework.Common.Module.Constant;
-using EvraTo.Framework.Resource.Response;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Contracts.Custom.Budget;
-using EvraTo.Contracts.Custom.Crewing;
 using EvraTo.Framework.Common.Module.ViewModelBase.Budget;
 using System.Threading.Tasks;
 using System.Windows;
@@ -28,6 +23,7 @@ using System;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.OtherCrewCost
 {
+    using CommonActions = EvraTo.Framework.Budget.ViewModel.Data.CommonActions;
     /// <summary>
     /// OtherCrewCostAssumptionItemsViewModel.
     /// </summary>

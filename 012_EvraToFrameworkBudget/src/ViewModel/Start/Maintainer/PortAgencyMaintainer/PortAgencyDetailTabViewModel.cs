@@ -22,6 +22,7 @@ using EvraTo.Framework.Resource.Controls;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.PortAgencyMaintainer
 {
+    using CommonActions = EvraTo.Framework.Budget.ViewModel.Data.CommonActions;
     public class PortAgencyDetailTabViewModel : TabItemViewModel
     {
         private Action _refreshOnSave;

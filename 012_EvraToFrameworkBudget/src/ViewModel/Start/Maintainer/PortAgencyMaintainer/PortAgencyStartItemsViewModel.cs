@@ -9,7 +9,6 @@ using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
-using EvraTo.Framework.Common.Data.Service;
 using EvraTo.Framework.Common.Enumerations;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
@@ -20,6 +19,7 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.PortAgencyMaintainer
 {
+    using CommonActions = EvraTo.Framework.Budget.ViewModel.Data.CommonActions;
     /// <summary>
     /// Side list of budget years for port agency costs, with local search plus add, edit and clone
     /// actions.

@@ -4,10 +4,8 @@ using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.DataServices.Shared.Contracts.Budget;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Framework.Budget.ViewModel.Service;
 using System;
 using System.Collections.Generic;
 

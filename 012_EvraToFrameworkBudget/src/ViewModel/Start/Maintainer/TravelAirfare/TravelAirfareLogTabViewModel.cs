@@ -2,13 +2,11 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
 using EvraTo.Contracts.Custom.Budget;
-using EvraTo.DataServices.Shared.Contracts.Budget;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
-using EvraTo.Framework.Common.Enums;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;

@@ -20,6 +20,8 @@ using EvraTo.Framework.Common.Module.ViewModelBase.Costing;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.TravelAirfare
 {
+    using CommonActions = EvraTo.Framework.Budget.ViewModel.Data.CommonActions;
+    using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 
     /// <summary>
     /// Side list of yearly airfare headers. Only the first fetch goes to the service; later

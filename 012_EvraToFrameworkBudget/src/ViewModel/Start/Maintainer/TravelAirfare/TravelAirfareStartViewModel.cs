@@ -1,4 +1,3 @@
-using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.ExchangeRate;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;

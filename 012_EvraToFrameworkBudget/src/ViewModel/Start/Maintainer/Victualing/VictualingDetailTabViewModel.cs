@@ -258,7 +258,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.Victualing
             }
             // result is a nullable bool: null means the user dismissed the dialog, so no message
             // is shown in that case.
-            var result = CommonActions.ShowFileDialog(_dataGrid, filename, FilteredBudgetDetailsList.ToList(), AddFilterData);
+            var result = ViewModel.Data.CommonActions.ShowFileDialog(_dataGrid, filename, FilteredBudgetDetailsList.ToList(), AddFilterData);
             if (result == true)
             {
                 VMService.DialogService.AlertOnUI(MessageType.Success, "Data exported succesfully");
@@ -277,7 +277,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.Victualing
             // The styles are added to the workbook under fixed names so the cells below can refer
             // to them by name through SetStyleName.
             CellStyle stylebold = workbook.Styles.Add("StyleBold", CellStyleCategory.General, true);
-            stylebold = CommonActions.SetBold(stylebold);
+            stylebold = ViewModel.Data.CommonActions.SetBold(stylebold);
             CellStyle cellstylewrap = workbook.Styles.Add("CellStyleWrap", CellStyleCategory.General, true);
 
             if (Parameter != null && Parameter is BudgetMaintainerHeaderViewModel)

@@ -19,7 +19,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public bool IsDefaultBank { get; set; }
         public string AccountDesc { get; set; }
         public decimal? BankBalance { get; set; }
-        public string BankBalanceConvertedAmount { get; set; }
+        public decimal? BankBalanceConvertedAmount { get; set; }
         public string ChartDetailAccountNo { get; set; }
         public string InvoicePaymentTypeId { get; set; }
         public string InvoicePaymentType { get; set; }

@@ -28,7 +28,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string PayeeId { get; set; }
         public string BankAccountNo { get; set; }
         public string SupplierId { get; set; }
-        public int InvoiceStatusCode { get; set; }
+        public string InvoiceStatusCode { get; set; }
         public InvoicePaymentTypeEnum InvoicePaymentType { get; set; }
         public string AccountNumber { get; set; }
         public int AccountNumberCount { get; set; }
@@ -41,5 +41,15 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string MatchingInvoiceId { get; set; }
         public DateTime? PostedDate { get; set; }
         public List<string> PostingValidationErrors { get; set; }
+        public string BSPRef { get; set; }
+        public decimal? BSPAmount { get; set; }
+        public string JournalTypeShortDescription { get; set; }
+        public string ACC_ID { get; set; }
+        public bool? IsProformaInv { get; set; }
+        public DateTime? SchedulePaymentDate { get; set; }
+        public string FunctionalCurrency { get; set; }
+        public bool? DisableInvoiceRollback { get; set; }
+        public string Origin { get; set; }
+        public string AccountingCompanyTitle { get; set; }
     }
 }

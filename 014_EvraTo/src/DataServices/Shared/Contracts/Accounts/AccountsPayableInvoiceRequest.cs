@@ -4,6 +4,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
     {
         public int? InvoiceType { get; set; }
         public string InputId { get; set; }
-        public int MenuItem { get; set; }
+        public int? MenuItem { get; set; }
     }
 }

@@ -20,5 +20,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
             }
             return copy;
         }
+        public string AccountId { get; set; }
     }
 }

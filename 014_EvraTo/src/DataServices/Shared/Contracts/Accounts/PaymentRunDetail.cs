@@ -1,3 +1,5 @@
+using System;
+
 namespace EvraTo.DataServices.Shared.Contracts.Accounts
 {
     /// <summary>
@@ -5,5 +7,12 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
     /// </summary>
     public class PaymentRunDetail
     {
+        public int AccountNumberCount { get; set; }
+        public string AccountingCompanyId { get; set; }
+        public string VoucherNumber { get; set; }
+        public int Order { get; set; }
+        public string RemittanceAdviceDocumentId { get; set; }
+        public string AccountNumber { get; set; }
+        public DateTime? DatePosted { get; set; }
     }
 }

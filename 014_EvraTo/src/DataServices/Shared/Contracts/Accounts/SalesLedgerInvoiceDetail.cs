@@ -34,5 +34,13 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string JournalType { get; set; }
         public string MemoExists { get; set; }
         public string CustomerAccountingCompanyId { get; set; }
+        public string InvoicePayType { get; set; }
+        public string InvoicePayMethod { get; set; }
+        public string BankAccount { get; set; }
+        public decimal? OutstandingAmount { get; set; }
+        public decimal? FuctionalOutstandingAmount { get; set; }
+        public bool IsUnallocatedCash { get; set; }
+        public string InvoiceHeaderId { get; set; }
+        public decimal? Amount { get; set; }
     }
 }

@@ -14,5 +14,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public int RequestedAmt { get; set; }
         public string FlnId { get; set; }
         public string FieldIdentifier { get; set; }
+        public decimal ConversionRate { get; set; }
     }
 }

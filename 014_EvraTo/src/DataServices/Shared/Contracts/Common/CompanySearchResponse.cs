@@ -24,5 +24,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string PostCode { get; set; }
         public DateTime? StartDate { get; set; }
         public List<string> SupplierCurrencies { get; set; }
+        public string CompanyTypeAssigned { get; set; }
+        public int? CreditDays { get; set; }
+        public bool? IsAPValid { get; set; }
     }
 }

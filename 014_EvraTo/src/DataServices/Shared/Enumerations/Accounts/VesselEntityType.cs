@@ -89,6 +89,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Accounts
         Account_Company,
 
         [EnumValueData(Name = "Controller", KeyValue = "Controller")]
-        Controller
+        Controller,
+
+        [EnumValueData(Name = "Vessel Entity", KeyValue = "VesselEntity")]
+        VesselEntity
     }
 }

@@ -203,6 +203,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Crew
         ContractPool,
 
         [EnumValueData(Name = "Planning Pool", KeyValue = "65")]
-        PlanningPool
+        PlanningPool,
+
+        [EnumValueData(Name = "Crew Reliever", KeyValue = "CrewReliever")]
+        CrewReliever
     }
 }

@@ -599,6 +599,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         MOCApprovalPending,
 
         [EnumValueData(Name = "Moc Request Change Final RA", KeyValue = "MocRequestChangeFinalRA")]
-        MocRequestChangeFinalRA
+        MocRequestChangeFinalRA,
+
+        [EnumValueData(Name = "Office Approved", KeyValue = "OfficeApproved")]
+        OfficeApproved,
+
+        [EnumValueData(Name = "Office Rejected", KeyValue = "OfficeRejected")]
+        OfficeRejected
     }
 }

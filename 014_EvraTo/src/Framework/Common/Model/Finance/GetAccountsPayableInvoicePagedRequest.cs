@@ -22,6 +22,9 @@ namespace EvraTo.Framework.Common.Model.Finance
     /// </summary>
     public class InvoiceSearchRequest
     {
+        public string InputId { get; set; }
+        public int? MenuItem { get; set; }
+        public string PayMethod { get; set; }
         public string InvoiceStatusCodeId { get; set; }
         //(The invoice is fetched for the company. The company can be Billing company or Source company based on the intercompany billing)
         public string AccountingCompanyId { get; set; }

@@ -33,5 +33,6 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OfficeHazOcc
         public bool IsStatusFilterAll { get; set; }
         public bool IsSeverityFilterAll { get; set; }
         public EvraTo.Contracts.Custom.HazardousOccurrences.IncidentFilter IncidentFilter { get; set; }
+        public List<EvraTo.Contracts.Custom.HazardousOccurrences.HazOccTypeDetailResponse> TypeClassificationIds { get; set; }
     }
 }

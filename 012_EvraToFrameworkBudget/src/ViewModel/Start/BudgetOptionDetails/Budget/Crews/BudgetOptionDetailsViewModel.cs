@@ -1,7 +1,6 @@
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Budget;
-using EvraTo.Framework.Common.Model.BudgetOption;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;

@@ -9,28 +9,19 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
     using EvraTo.Contracts.Custom.Accounts;
     using EvraTo.Contracts.Custom.Budget;
     using EvraTo.Contracts.DtoClasses;
-    using EvraTo.DataServices.Shared.Assets;
     using EvraTo.DataServices.Shared.Contracts.Common;
-    using EvraTo.DataServices.Shared.Contracts.FilterParameters;
     using EvraTo.DataServices.Shared.Enumerations.Accounts;
-    using EvraTo.DataServices.Shared.Enumerations.Assets;
-    using EvraTo.Framework.Budget.Properties;
     using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails;
     using EvraTo.Framework.Budget.ViewModel.Start.Data;
     using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
-    using EvraTo.Framework.Common.Common;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Services;
-    using EvraTo.Framework.Common.Services.AssetService;
     using EvraTo.Framework.Common.Services.Default;
-    using EvraTo.Framework.Common.Services.DialogService;
-    using EvraTo.Framework.Common.Services.DialogService.MessageBoxContent;
-    using EvraTo.Framework.Common.Services.ViewService;
-    using EvraTo.Framework.Common.View;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using GalaSoft.MvvmLight.Command;
+    using BidRequestStatus = EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BidRequestStatus;
 
     /// <summary>
     /// CrewTrainingCostsViewModel

@@ -5,7 +5,6 @@ using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Messaging;
-using EvraTo.Framework.Common.Messaging.MessageTypes;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
@@ -13,7 +12,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
-using EvraTo.Framework.Budget.ViewModel.Start.Validation;
 using Telerik.Windows.Controls;
 using GalaSoft.MvvmLight.Messaging;
 

@@ -13,10 +13,8 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 
-using EvraTo.Framework.Budget.Model;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget;
-using EvraTo.Framework.Budget.ViewModel.Start.Budget;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
@@ -29,11 +27,10 @@ using EvraTo.Framework.Common.Module.ViewModelBase.Budget;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Theme;
-using EvraTo.Framework.Theme.Formatters;
 using EvraTo.Contracts.Custom.Budget;
 
 using Telerik.Windows.Controls;
+using EvraTo.Framework.Budget.Model;
 
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Crews

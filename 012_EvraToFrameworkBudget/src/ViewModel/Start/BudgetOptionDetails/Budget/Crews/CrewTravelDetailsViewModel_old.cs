@@ -12,7 +12,6 @@ using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget;
-using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Components;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Messaging;

@@ -10,13 +10,11 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using EvraTo.DataServices.Shared.Contracts.Common.Budget;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
-using EvraTo.Framework.Budget.ViewModel.Start.PropertyPanelSelections;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module;
@@ -26,6 +24,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Controls;
 using Telerik.Windows.Controls;
 using System.Windows.Controls;
+using BidRequestStatus = EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BidRequestStatus;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Crews
 {

@@ -15,7 +15,6 @@ using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
-using EvraTo.Framework.Budget.Model;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
@@ -23,14 +22,11 @@ using EvraTo.Framework.Common.Module.Helper.Data;
 using EvraTo.Framework.Common.Module.Helper.Data.Interface.GridView;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using EvraTo.Framework.Common.Module.Views;
 using EvraTo.Framework.Common.Services;
-using EvraTo.Framework.Common.Utility;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Resource.Language;
-using EvraTo.Framework.Resource.Resources;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Budget.Model;
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Crews
 {
     public class CrewWagesDetailsCollectionViewModel : BaseEditableCollection<BudgetCrewWagesWrapperViewModel>

@@ -11,7 +11,6 @@ using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.Common.Module.Validator;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;

@@ -14,7 +14,6 @@ using Telerik.Windows.Controls.TransitionEffects;
 using Telerik.Windows.Data;
 
 using EvraTo.Contracts.Custom.Budget;
-using EvraTo.Framework.Budget.Resource.Contracts;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
@@ -26,7 +25,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.Framework.Budget.Resource.Helper;
 
 #endregion Using Directives
 

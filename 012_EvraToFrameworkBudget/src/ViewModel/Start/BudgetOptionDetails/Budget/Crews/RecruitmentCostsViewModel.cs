@@ -16,7 +16,6 @@ using Telerik.Windows.Controls.TransitionEffects;
 using Telerik.Windows.Data;
 
 using EvraTo.Contracts.Custom.Budget;
-using EvraTo.Framework.Budget.Resource.Contracts;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;

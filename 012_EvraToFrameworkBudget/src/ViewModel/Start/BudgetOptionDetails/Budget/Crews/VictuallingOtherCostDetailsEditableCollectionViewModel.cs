@@ -6,14 +6,10 @@ using System.Threading.Tasks;
 using System.ComponentModel;
 using System.Collections.Specialized;
 using GalaSoft.MvvmLight;
-using EvraTo.Framework.Common.Module.Const;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
-using EvraTo.DataServices.Shared.Enumerations.Budget;
 using EvraTo.Contracts.Custom.Budget;
-using EvraTo.DataServices.Shared.Contracts.Budget;
 using EvraTo.DataServices.Shared.Enumerations;
-using EvraTo.DataServices.Shared.Exceptions;
 using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
@@ -21,7 +17,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Messaging;
-using EvraTo.Framework.Common.Dao.Accounts;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Crews
 {

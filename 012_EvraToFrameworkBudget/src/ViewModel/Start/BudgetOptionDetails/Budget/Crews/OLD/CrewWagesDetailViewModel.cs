@@ -15,13 +15,13 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.Data.OLD;
-using EvraTo.Framework.Budget.ViewModel.Start.Messaging;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Resource.Controls;
+using BudgetCrewWagesWrapperViewModel = EvraTo.Framework.Budget.ViewModel.Start.Data.OLD.BudgetCrewWagesWrapperViewModel;
 #endregion
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Crews.OLD

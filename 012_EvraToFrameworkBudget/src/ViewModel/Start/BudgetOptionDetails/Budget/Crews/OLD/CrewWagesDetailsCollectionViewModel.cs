@@ -19,6 +19,7 @@ using EvraTo.Framework.Resource.Converters;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.Data.OLD;
+using BudgetCrewWagesWrapperViewModel = EvraTo.Framework.Budget.ViewModel.Start.Data.OLD.BudgetCrewWagesWrapperViewModel;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Crews.OLD
 {

@@ -10,7 +10,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Contracts.Custom.Budget;
-using EvraTo.Services.IService.CoreAPI.Accounts;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Technical.Account
 {
