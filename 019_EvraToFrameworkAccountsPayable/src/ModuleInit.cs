@@ -2,6 +2,7 @@ using EvraTo.Framework.AccountsPayable.View;
 using EvraTo.Framework.AccountsPayable.View.Start.AccountsPayable.AccountsPayableEntity;
 using EvraTo.Framework.AccountsPayable.View.Start.AccountsPayable.AccountsPayableVessel;
 using EvraTo.Framework.AccountsPayable.View.Start.AccountsPayable.AccountsPayableVesselConsilidated;
+using EvraTo.Framework.AccountsPayable.View.Start.AccountsPayable.AvailableForPostingConsolidated;
 using EvraTo.Framework.AccountsPayable.View.Start.AccountsPayable.AwaitingFinalisationConsolidated;
 using EvraTo.Framework.AccountsPayable.View.Start.AccountsPayable.BSPImport;
 using EvraTo.Framework.AccountsPayable.View.Start.AccountsPayable.ConfirmPaymentConsolidated;

@@ -617,36 +617,36 @@ namespace EvraTo.Framework.AccountsPayable.Model
                     new AccountsPayablePayeeAndBankWrapper(new PayeeBankDetail
                     {
                         PayeeName = "Drew Marin UK",PayeeId = "GLAS000024821",PaymentDate = new DateTime(2016,6,22),BankAccountNo="121100",BankAmount= 4520.00M,BankCurrency="USD",PaymentAmount=450.00M,PaymentCurrency="GBP"
-                    },NavigationContext.DesignContext()),
+                    },NavigationContext.DesignContext(), null, false, null),
                     new AccountsPayablePayeeAndBankWrapper(new PayeeBankDetail
                     {
                         PayeeName = "Krohne Skarpenord",PayeeId = "MIAM00000632",PaymentDate = new DateTime(2016,8,15),BankAccountNo="1211820",BankAmount= 15642.00M,BankCurrency="USD",PaymentAmount=235.44M,PaymentCurrency="USD"
-                    },NavigationContext.DesignContext()),
+                    },NavigationContext.DesignContext(), null, false, null),
 
                       new AccountsPayablePayeeAndBankWrapper(new PayeeBankDetail
                     {
                         PayeeName = "Polaris Electronics AS",PayeeId = "LIMA00001643",PaymentDate = new DateTime(2016,3,5),BankAccountNo="121100",BankAmount= 3265.00M,BankCurrency="GBP",PaymentAmount=1240.50M,PaymentCurrency="GBP"
-                    },NavigationContext.DesignContext()),
+                    },NavigationContext.DesignContext(), null, false, null),
 
                        new AccountsPayablePayeeAndBankWrapper(new PayeeBankDetail
                     {
                         PayeeName = "OCL OCEANIC CATERING LTD",PayeeId = "ENTITY000531",PaymentDate = new DateTime(2016,2,2),BankAccountNo="1211819",BankAmount= 112546.00M,BankCurrency="EUR",PaymentAmount=2256.00M,PaymentCurrency="EUR"
-                    },NavigationContext.DesignContext()),
+                    },NavigationContext.DesignContext(), null, false, null),
 
                         new AccountsPayablePayeeAndBankWrapper(new PayeeBankDetail
                     {
                         PayeeName = "MAN Diesel & Turbo (Copenhagen)",PayeeId = "GLAS00006262",PaymentDate = new DateTime(2015,4,16),BankAccountNo="1211820",BankAmount= 900.00M,BankCurrency="USD",PaymentAmount=310M,PaymentCurrency="EUR"
-                    },NavigationContext.DesignContext()),
+                    },NavigationContext.DesignContext(), null, false, null),
 
                          new AccountsPayablePayeeAndBankWrapper(new PayeeBankDetail
                     {
                         PayeeName = "RMS Martine Service Company Ltd. - Shanghai stores",PayeeId = "IMCS00000258",PaymentDate = new DateTime(2015,2,13),BankAccountNo="1211820",BankAmount= 12120.00M,BankCurrency="GBP",PaymentAmount=1650.00M,PaymentCurrency="GBP"
-                    },NavigationContext.DesignContext()),
+                    },NavigationContext.DesignContext(), null, false, null),
 
                           new AccountsPayablePayeeAndBankWrapper(new PayeeBankDetail
                     {
                         PayeeName = "Wartsila Cyprus LTD.",PayeeId = "LIMA00002345",PaymentDate = new DateTime(2015,9,15),BankAccountNo="1225610",BankAmount= 3254.00M,BankCurrency="USD",PaymentAmount=150.00M,PaymentCurrency="USD"
-                    },NavigationContext.DesignContext()),
+                    },NavigationContext.DesignContext(), null, false, null),
                 };
 
             // Seven entries, returned in the order they are listed.

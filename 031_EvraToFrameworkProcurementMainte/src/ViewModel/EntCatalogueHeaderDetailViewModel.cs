@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.EntityCatalogue;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

@@ -33,7 +33,6 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Compliance;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.CreditControl;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
-using EvraTo.Framework.CompanyMaintainer.ViewModel.ShipPortalValidation.Approve;
 using EvraTo.DataServices.Shared.Model;
 using static EvraTo.Framework.CompanyMaintainer.ViewModel.Data.Enumerations;
 

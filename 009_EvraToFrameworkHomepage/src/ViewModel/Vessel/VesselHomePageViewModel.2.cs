@@ -27,6 +27,7 @@ using EvraTo.Framework.Common.Module.ViewModel.DaughterCraft;
 using EvraTo.Framework.Common.Module.ViewModel.Marine.DaughterCraft;
 using VesselPreview = EvraTo.DataServices.Shared.Contracts.Vessel.VesselPreview;
 using Model = EvraTo.Framework.Common.Model;
+using VesselCertificateSummaryStatResponse = EvraTo.DataServices.Shared.Contracts.Vessel.VesselCertificateSummaryStatResponse;
 
 namespace EvraTo.Framework.Homepage.ViewModel.Vessel
 {

@@ -538,7 +538,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
                 // active, scheduled and draft items that are due or overdue.
                 navigateToItem.NavigateToBrowsePage(new DrillsAndCampaignsParameter
                 {
-                    VesselDetail = new VesselPreview()
+                    VesselDetail = new EvraTo.Framework.Common.Model.Marine.VesselDashboard.VesselPreview()
                     {
                         Id = _selectedVessel.Identifier,
                         Name = _selectedVessel.DisplayText,

@@ -20,6 +20,7 @@ using EvraTo.Framework.Common.Module.ViewModel.VesselDashboard;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Homepage.ViewModel.Data;
 using VesselDischargeResponse = EvraTo.Contracts.Custom.EnvironmentalManagement.VesselDischargeResponse;
+using DrillCampaignStatisticsResponse = EvraTo.Framework.Common.Model.Marine.VesselDashboard.DrillCampaignStatisticsResponse;
 
 
 namespace EvraTo.Framework.Homepage.ViewModel.Vessel

@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.AccountsReceivable.Model;
 using Telerik.Windows.Data;
 using EvraTo.DataServices.Shared.Contracts;
-using EvraTo.Framework.Common.ResourceFiles;
 using System.Text;
 
 namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.AccountsReceivable.Model;
-using EvraTo.Framework.Common.Model.ViewModelValidationRules;
-using EvraTo.Framework.Common.Module.DialogBox;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;

@@ -11,7 +11,6 @@ using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model.Common;
 using Telerik.Windows.Documents.Spreadsheet.Expressions.Functions;
-using EvraTo.Framework.Common.DataServiceContracts.Task;
 
 namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data
 {

@@ -12,12 +12,10 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 using EvraTo.Framework.Common.Model;
-using EvraTo.Framework.Common.Service;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.AccountsReceivable.Model;
 using EvraTo.Contracts.Custom.Accounts;
 using System.Globalization;
-using EvraTo.Framework.Resource.VesselOperations;
 
 namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data
 {

@@ -12,22 +12,16 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Helpers;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
-using EvraTo.DataServices.ShipSure.Manager.Accounts;
 using EvraTo.Framework.AccountsReceivable.Model;
 using EvraTo.Framework.Common;
-using EvraTo.Framework.Common.Messenger;
-using EvraTo.Framework.Common.Module.Models;
-using EvraTo.Framework.Common.Module.ViewModel.AuxiliaryControls;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Purchasing;
-using EvraTo.Framework.Common.Module.Messenger;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
-using EvraTo.Framework.Common.Utilities;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Model.Ownership;
+using Messages = EvraTo.Framework.AccountsReceivable.Model.Messages;
 
 namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data
 {

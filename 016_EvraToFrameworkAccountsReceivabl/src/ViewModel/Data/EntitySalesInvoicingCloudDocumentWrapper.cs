@@ -15,7 +15,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.DataServices.ShipSure.DAL;
-using EvraTo.DataServices.Shared.Common;
 using EvraTo.Framework.Common.ViewModel.Menu;
 
 namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data

@@ -1,10 +1,8 @@
 using Telerik.Windows.Controls;
-using EvraTo.DataServices.Shared.Contracts.Common.AdditionalInformation;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

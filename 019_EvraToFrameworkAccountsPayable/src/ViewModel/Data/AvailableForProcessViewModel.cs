@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Resource;
-using SelectionMode = EvraTo.Framework.Common.Model.SelectionMode;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
 {

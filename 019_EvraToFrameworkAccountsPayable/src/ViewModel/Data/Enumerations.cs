@@ -400,5 +400,36 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
             [EnumValueData(Name = "Unrecorded Assets Ledger", KeyValue = nameof(UnrecordedAssetsLedger))]
             UnrecordedAssetsLedger = 18,
         }
+
+        /// <summary>
+        /// Debtor bank groups of electronic payments: a payee belongs to the group whose name its
+        /// bank swift code starts with.
+        /// </summary>
+        public enum AccBankGroupSwiftCode
+        {
+            BBMEAEAD = 0,
+            BEGODEHH = 1,
+            BOFSGB = 2,
+            BOPIPHMM = 3,
+            CCFRFRPP = 4,
+            CITIBRBR = 5,
+            CITIDE = 6,
+            CITIDK = 7,
+            CITIGB = 8,
+            CITIGR = 9,
+            CITINO = 10,
+            CITIRO = 11,
+            CITISG = 12,
+            CITITR = 13,
+            CITIUS = 14,
+            DABADKKK = 15,
+            DNBANOKK = 16,
+            HSBCINBB = 17,
+            HSBCPHMM = 18,
+            HSHNDEHH = 19,
+            HYVEDEMM = 20,
+            RBOSGB = 21,
+            WBWCDEHH = 22,
+        }
     }
 }

@@ -39,6 +39,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
 
         }
 
+        public InvoicePayeeResponseWrapper(EvraTo.DataServices.Shared.Contracts.Accounts.InvoicePayeeResponse entity, EvraTo.Framework.Common.Services.INavigationContext navigationContext)
+            : base(entity, navigationContext)
+        {
+        }
+
 
         public override void Cleanup()
         {

@@ -1,4 +1,5 @@
 using GalaSoft.MvvmLight;
+using static EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Data

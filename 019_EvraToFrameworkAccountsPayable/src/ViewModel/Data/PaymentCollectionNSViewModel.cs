@@ -13,7 +13,6 @@ using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using SelectionMode = EvraTo.Framework.Common.Model.SelectionMode;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
 {
@@ -97,7 +96,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
 
                         if (response != null && response.Result != null)
                         {
-                            var vms = response.Result.Select(item => new AvailableForPostingWrapper(item, base.NavigationContext, new Action(this.OnPaymentsOnHoldSelectionChanged), item.PostingValidationErrors)).ToList();
+                            var vms = response.Result.Select(item => new AvailableForPostingWrapper(item, base.NavigationContext, new Action(this.OnPaymentsOnHoldSelectionChanged), item.PostingValidationErrors, false)).ToList();
                             return new ScrollResult<List<AvailableForPostingWrapper>>(vms.ToList(), response.TotalPages, response.TotalRecords, response.PageSize, response.PageNumber);
                         }
                     }
@@ -140,12 +139,12 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
                             // callback; the others pass the intercompany flag instead.
                             if (_isFuturePosted)
                             {
-                                var vms = response.Result.Select(item => new AvailableForPostingWrapper(item, base.NavigationContext, new Action(this.OnPaymentsOnHoldSelectionChanged), item.PostingValidationErrors, Voided: false, false)).ToList();
+                                var vms = response.Result.Select(item => new AvailableForPostingWrapper(item, base.NavigationContext, new Action(this.OnPaymentsOnHoldSelectionChanged), item.PostingValidationErrors, isForEntity: false, false)).ToList();
                                 return new ScrollResult<List<AvailableForPostingWrapper>>(vms.ToList(), response.TotalPages, response.TotalRecords, response.PageSize, response.PageNumber);
                             }
                             else
                             {
-                                var vms = response.Result.Select(item => new AvailableForPostingWrapper(item, base.NavigationContext, null, item.PostingValidationErrors, Voided: false, _isInterCompany ?? false)).ToList();
+                                var vms = response.Result.Select(item => new AvailableForPostingWrapper(item, base.NavigationContext, null, item.PostingValidationErrors, isForEntity: false, _isInterCompany ?? false)).ToList();
                                 return new ScrollResult<List<AvailableForPostingWrapper>>(vms.ToList(), response.TotalPages, response.TotalRecords, response.PageSize, response.PageNumber);
                             }
 						}

@@ -4,7 +4,6 @@ using EvraTo.Framework.ManagementOfChange.ViewModel;
 using System.Windows.Controls.Primitives;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Data;
-using TableStyleColumn = EvraTo.Framework.Resource.Classes.TableStyleColumn;
 using System.Runtime.CompilerServices;
 using Telerik.Windows.Controls;
 

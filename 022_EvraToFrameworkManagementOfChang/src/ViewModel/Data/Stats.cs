@@ -146,8 +146,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
         /// <summary>
         /// Nullable, so "no MOC status yet" is told apart from any enum value.
         /// </summary>
-        private Enumeration.MOCStatus? _mocStatus;
-        public Enumeration.MOCStatus? MocStatus
+        private global::EvraTo.DataServices.Shared.Enumerations.Vessel.MOCStatus? _mocStatus;
+        public global::EvraTo.DataServices.Shared.Enumerations.Vessel.MOCStatus? MocStatus
         {
             get { return _mocStatus; }
             set { Set(() => MocStatus, ref _mocStatus, value); }

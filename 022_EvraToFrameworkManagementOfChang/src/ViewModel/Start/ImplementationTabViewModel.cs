@@ -9,6 +9,7 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using static EvraTo.DataServices.Shared.Enumerations.EnumsHelper;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using static EvraTo.Framework.ManagementOfChange.ViewModel.Data.Enumeration;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;

@@ -22,6 +22,7 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using MarineLookup = EvraTo.Framework.Common.Model.MarineLookup;
 using EvraTo.Framework.Common.Module.Model;
 
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
 {
     public class ManagementOfChangeSideViewModel : BaseFilterViewModel

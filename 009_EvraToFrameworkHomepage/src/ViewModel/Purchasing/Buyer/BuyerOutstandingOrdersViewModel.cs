@@ -129,7 +129,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Buyer
             // rather than left stale.
             if (summaries != null && summaries.Any())
             {
-                var viewWrappers = summaries.Select(x => new BuyerVesselsOrderSummaryViewModelWrapper(x, _orderType, NavigationContext)).ToList();
+                var viewWrappers = summaries.Select(x => new BuyerVesselsOrderSummaryViewModelWrapper(x, _orderType, NavigationContext, null)).ToList();
                 VesselOrders = new SpecialisedObservableCollection<BuyerVesselsOrderSummaryViewModelWrapper>(viewWrappers);
                 // One memo request per wrapper, keyed by vessel and accounting company, since a
                 // vessel can appear under several companies.

@@ -132,6 +132,15 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Data
         {
             _purchaseOrderStatusType = purchaseOrderStatusType;
         }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SummaryMenuItem"/> class with its total.
+        /// </summary>
+        public SummaryMenuItem(DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStatusTypes purchaseOrderStatusType, int total)
+            : this(purchaseOrderStatusType)
+        {
+            Total = total;
+        }
         #endregion
 
         /// <summary>

@@ -1,11 +1,8 @@
 using EvraTo.Framework.Common.Module.Patterns;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel.VesAccComConsolidatedList;
-using EvraTo.Framework.Common.Patterns.Window;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
-using EvraTo.Framework.Common.Model.ParameterObject;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Resource.Icons.SVGs;
 
 namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountReceivableConsolidated
 {

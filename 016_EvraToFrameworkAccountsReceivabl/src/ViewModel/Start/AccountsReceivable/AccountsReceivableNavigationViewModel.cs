@@ -1,9 +1,5 @@
-using EvraTo.DataServices.Shared.Contracts.Ship;
-using EvraTo.DataServices.Shared.Contracts.ShipSure;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
-using EvraTo.Framework.Common.Module.AccountingCompany.ViewModel.Filters;
-using EvraTo.Framework.Common.Module.ViewModel.Vessel.Navigation;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel.Filters;
 using EvraTo.Framework.Common.Module.ViewModel.VesselAccountingCompanyList;
@@ -13,7 +9,6 @@ using EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.Module.Patterns;
-using EvraTo.Framework.Common.Module.ViewModel.Start;
 using EvraTo.Framework.AccountsReceivable.ViewModel.Data;
 
 namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable

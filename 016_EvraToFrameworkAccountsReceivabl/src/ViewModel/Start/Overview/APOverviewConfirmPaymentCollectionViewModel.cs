@@ -17,7 +17,6 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.Overview
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.Services.Default;
-    using EvraTo.Framework.Common.Services.Interface;
     using EvraTo.Framework.Common.ViewModel;
 
     /// <summary>

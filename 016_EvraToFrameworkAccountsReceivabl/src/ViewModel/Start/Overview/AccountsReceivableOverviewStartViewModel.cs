@@ -20,7 +20,6 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
-using EvraTo.Contracts.Custom.Suez;
 using static EvraTo.Framework.AccountsReceivable.ViewModel.Data.Enumerations;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Framework.Common.Model.Accounts;
@@ -599,7 +598,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.Overview
                 // leaves the list empty.
                 if (invoiceList != null && invoiceList.Any())
                 {
-                    InvoiceDetailsList.AddRange(invoiceList.Select(x => new SalesInvoiceDetailViewModel(x, NavigationContext)));
+                    InvoiceDetailsList.AddRange(invoiceList.Select(x => new SalesInvoiceDetailViewModel(x, NavigationContext, null, false, false)));
                 }
             }
 

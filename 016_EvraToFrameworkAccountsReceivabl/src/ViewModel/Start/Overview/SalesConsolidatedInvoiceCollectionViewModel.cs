@@ -15,7 +15,6 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.Overview
     using EvraTo.DataServices.Shared.Helpers;
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Services;
-    using EvraTo.Framework.Common.Services.Interface;
     using EvraTo.Framework.Common.ViewModel;
 
     /// <summary>

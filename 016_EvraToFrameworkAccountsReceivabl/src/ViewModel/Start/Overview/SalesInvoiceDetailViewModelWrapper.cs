@@ -6,14 +6,13 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.Overview
     using EvraTo.DataServices.Shared.Contracts.Accounts;
     using EvraTo.DataServices.Shared.Enumerations.Accounts;
     using EvraTo.Framework.AccountsReceivable.Model;
-    using EvraTo.Framework.Common.Controls.Extension.Telerik;
+    using EvraTo.Framework.AccountsReceivable.ViewModel.Data;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Accounts;
     using EvraTo.Framework.Common.Module;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.Services.Default;
-    using EvraTo.Framework.Common.Services.Interface;
     using EvraTo.Framework.Common.ViewModel;
 
     using EvraTo.DataServices.Shared.Enumerations;

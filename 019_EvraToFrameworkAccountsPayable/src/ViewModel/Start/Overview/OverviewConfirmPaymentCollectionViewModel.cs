@@ -68,7 +68,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.Overview
 
                     if (result != null && result.Any())
                     {
-                        var discountedInvoices = result.Select(item => new AvailableForPostingWrapper(item, NavigationContext, null, item.PostingValidationErrors)).ToList();
+                        var discountedInvoices = result.Select(item => new AvailableForPostingWrapper(item, NavigationContext, null, item.PostingValidationErrors, false)).ToList();
 
                         return new ScrollResult<List<AvailableForPostingWrapper>>(discountedInvoices, 1, discountedInvoices.Count(), discountedInvoices.Count(), 1);
                     }
@@ -86,7 +86,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.Overview
 
                     if (data?.Result != null)
                     {
-                        var vms = data.Result.Select(item => new AvailableForPostingWrapper(item, NavigationContext, null, item.PostingValidationErrors));
+                        var vms = data.Result.Select(item => new AvailableForPostingWrapper(item, NavigationContext, null, item.PostingValidationErrors, false));
                         return new ScrollResult<List<AvailableForPostingWrapper>>(vms.ToList(), data.TotalPages, data.TotalRecords, data.PageSize, data.PageNumber);
                     }
                 }

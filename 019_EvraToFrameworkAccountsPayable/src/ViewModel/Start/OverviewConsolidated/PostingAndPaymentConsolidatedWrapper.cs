@@ -261,7 +261,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.OverviewConsolidated
                     _supplierDetail.Cleanup();
                 }
 
-                Common.Model.Accounts.CompanyEntityDetails supplier = null;
+                Common.Model.VesselDetails.CompanyEntityDetails supplier = null;
 
                 AddIsBusy();
                 try { supplier = await VMService.DataService.ShipsureMaintainerService.GetCompanyEntityDetails(selectedSupplierId, CreateCurrentCancelationToken()); }

@@ -25,6 +25,8 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
 using DefaultNavigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext;
 
+using MocStatusDetail = EvraTo.Contracts.Custom.ManagementOfChange.MocStatusDetail;
+using static EvraTo.Framework.ManagementOfChange.ViewModel.Data.Enumeration;
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Implementation
 {
     #region Public Methods and Operators

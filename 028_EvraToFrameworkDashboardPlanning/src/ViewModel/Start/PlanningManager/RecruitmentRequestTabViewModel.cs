@@ -1300,7 +1300,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
             if (Parameter != null)
             {
                 Parameter.SelectedTabTitle = Title;
-                VChatNavigationUrlSetter.Default.ExecuteSetUrl<TabRefreshParameter>(NavigationContext.ID, Parameter);
+                VChatNavigationUrlSetter.Default.ExecuteSetUrl(NavigationContext.ID, Parameter);
             }
         }
 

@@ -10,6 +10,7 @@ using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Navigation;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer;
+using CompanyType = EvraTo.Contracts.DtoClasses.CompanyType;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer
 {

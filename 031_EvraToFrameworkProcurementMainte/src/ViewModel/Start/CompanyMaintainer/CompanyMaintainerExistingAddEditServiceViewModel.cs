@@ -13,6 +13,7 @@ using EvraTo.Framework.Resource;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Navigation;
 using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
+using CompanyType = EvraTo.Contracts.DtoClasses.CompanyType;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer
 {

@@ -18,6 +18,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
     using Microsoft.Practices.Unity;
     using Microsoft.Practices.ServiceLocation;
     using EvraTo.DataServices.Shared.Model;
+    using EvraTo.DataServices.Shared.Contracts.Common;
     using static EvraTo.Framework.ProcurementMaintenance.ViewModel.Data.Enumerations;
 
     /// <summary>

@@ -17,6 +17,8 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Navigation;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using Default = EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer
 {

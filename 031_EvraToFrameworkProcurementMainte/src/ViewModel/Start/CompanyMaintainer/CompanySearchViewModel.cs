@@ -657,7 +657,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
         /// </summary>
         /// <param name="filterList">list to be converted</param>
         /// <returns>Lookup</returns>
-        private List<Lookup> ConvertListToLookup(List<Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.VettingAttributeDetails> filterList)
+        private List<Lookup> ConvertListToLookup(List<EvraTo.DataServices.Shared.Contracts.Common.VettingAttributeDetails> filterList)
         {
             List<Lookup> lookuplist = new List<Lookup>();
 

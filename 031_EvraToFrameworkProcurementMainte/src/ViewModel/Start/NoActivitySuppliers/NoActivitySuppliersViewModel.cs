@@ -17,6 +17,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.NoActivitySupp
     using EvraTo.Contracts.Custom.Document;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Common;
+    using EvraTo.DataServices.Shared.Contracts;
     using EvraTo.Framework.Common.Model.Icons;
     using EvraTo.Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.Request;
     using EvraTo.Framework.Common.Module.Helper.Data;

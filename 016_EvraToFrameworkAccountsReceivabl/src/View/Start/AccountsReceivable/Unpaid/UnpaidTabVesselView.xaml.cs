@@ -1,16 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using EvraTo.DataServices.Shared.Core.DAL;
-using EvraTo.Framework.AccountsReceivable.UIController.UnpaidInvoices;
-using EvraTo.Framework.AccountsReceivable.UIModel.Start.AccountsReceivable.Unpaid;
 using EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable.Unpaid;
-using EvraTo.Framework.Common.Utility;
 using EvraTo.Framework.Resource;
 using System.Windows.Media.Animation;
-using EvraTo.DataServices.Shared.AppExitCheckA;
-using EvraTo.DataServices.Shared.Core.CommonUtility;
-using EvraTo.Framework.AccountsReceivable.UIController.AccountsReceivable;
 
 namespace EvraTo.Framework.AccountsReceivable.View.Start.AccountsReceivable.Unpaid
 {

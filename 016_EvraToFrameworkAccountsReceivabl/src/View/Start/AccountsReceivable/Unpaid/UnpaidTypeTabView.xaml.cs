@@ -3,11 +3,7 @@ using System.Windows.Controls;
 using EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable.Unpaid;
 using EvraTo.Framework.Resource;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Common.Utility;
 using System.Windows.Media.Animation;
-using EvraTo.Framework.AccountsReceivable.UIModel.Start.AccountsReceivable.Unpaid;
-using EvraTo.Framework.AccountsReceivable.UIController.UnpaidInvoices;
-using EvraTo.DataServices.Shared.Core.DAL;
 
 
 namespace EvraTo.Framework.AccountsReceivable.View.Start.AccountsReceivable.Unpaid

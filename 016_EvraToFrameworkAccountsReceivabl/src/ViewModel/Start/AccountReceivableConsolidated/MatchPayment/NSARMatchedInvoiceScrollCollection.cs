@@ -23,7 +23,6 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountReceivableC
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Model.Icons;
-    using EvraTo.Framework.Common.Model.Services;
     using EvraTo.Framework.Common.Module.Helper.Data;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Services;

@@ -20,7 +20,6 @@ using EvraTo.Contracts.Custom.Document;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountsReceivable.Model;
-using EvraTo.Framework.AccountsReceivable.Model.NSQueryObjects;
 using EvraTo.Framework.AccountsReceivable.ViewModel.Data;
 using EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable.Unpaid;
 using EvraTo.Framework.Common.Model;
@@ -35,6 +34,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 
 namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountReceivableConsolidated.Unpaid

@@ -127,7 +127,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
                     // the pay-run branch, which builds a list even when it is empty.
                     if (result != null && result.Any())
                     {
-                        VesselPayRunNos = new Common.ViewModel.SpecialisedObservableCollection<SalesInvoiceDetailViewModel>(result.Select(x => new SalesInvoiceDetailViewModel(x, NavigationContext)).ToList());
+                        VesselPayRunNos = new Common.ViewModel.SpecialisedObservableCollection<SalesInvoiceDetailViewModel>(result.Select(x => new SalesInvoiceDetailViewModel(x, NavigationContext, null, false, false)).ToList());
                         VesselPayRunNos.ToList().ForEach(x =>
                         {
                             // The handler is attached to each row created here; Cleanup clears the

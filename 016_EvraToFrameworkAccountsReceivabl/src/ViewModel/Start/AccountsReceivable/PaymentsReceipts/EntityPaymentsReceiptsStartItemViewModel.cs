@@ -20,10 +20,8 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
     using EvraTo.Framework.Common.Model.Finance;
     using EvraTo.Framework.Common.Module.Helper.Data;
     using EvraTo.Framework.Common.Module.Model;
-    using EvraTo.Framework.Common.Module.Model.Data.Finance;
     using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
     using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
-    using EvraTo.Framework.Common.Module.UIExtension;
     using EvraTo.Framework.Common.Module.ViewModel.Data;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;

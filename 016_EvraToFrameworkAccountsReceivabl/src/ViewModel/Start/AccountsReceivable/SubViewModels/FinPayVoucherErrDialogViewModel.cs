@@ -59,7 +59,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
                                     InvoiceDate = invoice.InvoiceDate,
                                     InvoiceNumber = invoice.InvoiceNumber,
                                     Customer = invoice.Customer
-                                }, NavigationContext
+                                }, NavigationContext, null, false, false
                             );
 
                             Invoices.Add(item);

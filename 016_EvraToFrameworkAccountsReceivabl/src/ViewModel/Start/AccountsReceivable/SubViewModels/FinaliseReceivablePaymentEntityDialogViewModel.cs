@@ -21,6 +21,7 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Contracts;
 using EvraTo.Framework.Common.Module.ViewModelBase;
+using Messages = EvraTo.Framework.AccountsReceivable.Model.Messages;
 
 namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable.SubViewModels
 {

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using EvraTo.DataServices.ShipSure.DAL;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
-using EvraTo.DataServices.Shared.Contracts.Document;
-using EvraTo.Framework.Common.Contracts;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Module.ViewModel;
 using EvraTo.Framework.Common.Services;
@@ -16,16 +14,13 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.AccountsReceivable.Model;
 using System;
 using Microsoft.Practices.ServiceLocation;
-using EvraTo.DataServices.Shared.Contracts.Masters;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.DataServices.Shared;
 using System.IO;
-using EvraTo.Framework.Common.Services.UI;
 using System.Threading;
 using System.Diagnostics;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Contracts;
-using System.Windows.Async;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Contracts.Custom.Accounts;
@@ -40,12 +35,12 @@ using System.Windows;
 using System.Globalization;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
-using System.Threading.Tasks.Schedulers;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Resource.Helpers;
 using Telerik.Windows.Documents.Spreadsheet.PropertySystem;
+using PurchaseLedgerInvoiceRequest = EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts.PurchaseLedgerInvoiceRequest;
 
 namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable.SubViewModels
 {
@@ -282,7 +277,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
                 // An empty or cancelled result leaves InvoiceList null rather than an empty list.
                 if (invoiceList != null && invoiceList.Any())
                 {
-                    InvoiceList = invoiceList.Select(x => new SalesInvoiceDetailViewModel(x, NavigationContext, true, OnSelectionChanged)).ToList();
+                    InvoiceList = invoiceList.Select(x => new SalesInvoiceDetailViewModel(x, NavigationContext, true, OnSelectionChanged, false)).ToList();
                 }
             }
             else
@@ -320,7 +315,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
 
                         if (invoiceList != null && invoiceList.Any())
                         {
-                            InvoiceList = invoiceList.Select(x => new SalesInvoiceDetailViewModel(x, NavigationContext, true, OnSelectionChanged)).ToList();
+                            InvoiceList = invoiceList.Select(x => new SalesInvoiceDetailViewModel(x, NavigationContext, true, OnSelectionChanged, false)).ToList();
                         }
                     }
                     else

@@ -20,16 +20,11 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.BaseContracts;
-using EvraTo.Framework.Common.Model.Close;
-using EvraTo.Framework.Common.Model.EntityARInvoiceDetails;
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.Common.Model.View;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
-using EvraTo.Framework.Common.Module.Services;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.EntityARInvoiceDetails;
-using EvraTo.Framework.Common.Module.ViewModel.ViewModelList.SalesInvoice;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
@@ -47,6 +42,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Media;
+using ComparisonOperator = Telerik.Windows.Documents.Spreadsheet.Model.DataValidation.ComparisonOperator;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable.Unpaid
 {

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Documents;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
-using EvraTo.Framework.AccountsReceivable.Model.SalesInvoice;
 using EvraTo.Framework.AccountsReceivable.ViewModel.Data;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.DocumentAPI;

@@ -8,6 +8,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Accou
     using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
     using Telerik.Windows.Documents.Spreadsheet.Model;
     using Telerik.Windows.Documents.Spreadsheet.PropertySystem;
+    using PropertySystem = Telerik.Windows.Documents.Spreadsheet.PropertySystem;
     using EvraTo.Contracts.Custom.Document;
     using EvraTo.DataServices.Shared.Contracts.Accounts;
     using EvraTo.DataServices.Shared.Enumerations;

@@ -103,7 +103,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Avail
                     // list shows no rows instead of failing.
                     if (response != null && response.Result != null)
                     {
-                        var vms = response.Result.Select(item => new AvailableForPostingWrapper(item, NavigationContext, null, item.PostingValidationErrors)).ToList();
+                        var vms = response.Result.Select(item => new AvailableForPostingWrapper(item, NavigationContext, null, item.PostingValidationErrors, false)).ToList();
                         return new ScrollResult<List<AvailableForPostingWrapper>>(vms.ToList(), response.TotalPages, response.TotalRecords, response.PageSize, response.PageNumber);
                     }
                 }

@@ -114,7 +114,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Avail
             foreach (var failedInvoice in crewAPFailedInvoiceList)
             {
                 AvailableForPostingWrapper apw = new AvailableForPostingWrapper(new DataServices.Shared.Contracts.Accounts.AccountsPayableInvoice() { VoucherNumber = failedInvoice.VoucherNumber, InvoiceNumber = failedInvoice.InvoiceNumber, SupplierName = failedInvoice.BeneficiaryName }
-                                                                                , NavigationContext, null, new List<string>(failedInvoice.PostingValidationErrorsList));
+                                                                                , NavigationContext, null, new List<string>(failedInvoice.PostingValidationErrorsList), false);
 
                 failedCrewInvoiceList.Add(apw);
             }

@@ -565,7 +565,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
             AddIsBusy();
             try
             {
-                _reportRequestId = await VMService.DataService.SSSharedAPI.InitiateReportRequest(reportRequest);
+                _reportRequestId = await VMService.DataService.SSSharedAPI.InitiateReportRequest(reportRequest, token);
             }
             catch (OperationCanceledException) {
             }

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
-using Rule = EvraTo.Framework.Resource.Localisation.Rule;
-using Model = EvraTo.DataServices.Shared.Models;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;

@@ -71,7 +71,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Entit
                 Items = new TabCollectionViewModel(
                     NavigationContext,
                     new EntConfirmPaymentTypeTabViewModel(NavigationContext, true, true),
-                    new EntConfirmPaymentTypeTabViewModel(NavigationContext, false)
+                    new EntConfirmPaymentTypeTabViewModel(NavigationContext, false, false)
                 );
             }
         }
@@ -108,7 +108,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Entit
         {
             // The manual tab takes an extra true flag that the electronic tab does not.
             _confirmPaymentManualTab = new EntConfirmPaymentTypeTabViewModel(NavigationContext, true, true);
-            _confirmPaymentElectronicTab = new EntConfirmPaymentTypeTabViewModel(NavigationContext, false);
+            _confirmPaymentElectronicTab = new EntConfirmPaymentTypeTabViewModel(NavigationContext, false, false);
             Items = new TabCollectionViewModel(
                     NavigationContext,
                     _confirmPaymentManualTab,

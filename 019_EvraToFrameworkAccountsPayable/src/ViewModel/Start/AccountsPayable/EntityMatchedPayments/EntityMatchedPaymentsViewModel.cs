@@ -445,7 +445,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Entit
             // dropped. Validate() runs first, which is what makes it safe to read _fromDate.Value
             // and _toDate.Value here.
             InvoiceList = new Data.EntitySelectForPaymentCollection(NavigationContext, SeletedAccCompanyId, RaiseCommandChanges, false, null, false, true, new DateTime(_fromDate.Value.Year, _fromDate.Value.Month, _fromDate.Value.Day, 0, 0, 0, DateTimeKind.Unspecified), new DateTime(_toDate.Value.Year, _toDate.Value.Month, _toDate.Value.Day, 0, 0, 0, DateTimeKind.Unspecified));
-            var result = InvoiceList.GetInvoiceItems();
+            var result = InvoiceList.GetInvoiceItems(null);
             // The callback is assigned after GetInvoiceItems has started, so grouping happens only
             // once the load reports completion. The grouping reads InvoiceList again, which by
             // then may be a newer collection if another search was started.

@@ -616,7 +616,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Finan
                 {
                     AccountingCompanyId = obj.CoyID
                 };
-                VMService.ModuleNavigationService.Invoicing.InvoicingNavigateInvoiceManagement(managementVesselDetail);
+                VMService.ModuleNavigationService.Invoicing.InvoicingNavigateInvoiceManagement(managementVesselDetail, null, null, false, false);
             }
         }
 

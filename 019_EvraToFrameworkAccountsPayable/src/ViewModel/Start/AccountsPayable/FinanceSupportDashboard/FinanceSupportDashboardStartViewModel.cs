@@ -95,7 +95,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Finan
             // finished.
             await Task.WhenAll(GetInprogressBatchSalesInvList(), GetSalesInvToRegenerateDocList());
             if (HyperlinkTabs!=null)
-                HyperlinkTabs.Refresh();
+                HyperlinkTabs.Refresh(null);
         }
         private async Task GetInprogressBatchSalesInvList()
         {

@@ -385,7 +385,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Invoi
             {
                 // A cancelled request leaves creditNote null. In that case the old view model is
                 // cleaned up but not replaced.
-                creditNote = await VMService.DataService.AccountsServiceCoreAPI.GetInvoiceHeaderByInvoiceId(invoiceHeaderId);
+                creditNote = await VMService.DataService.AccountsServiceCoreAPI.GetInvoiceHeaderByInvoiceId(invoiceHeaderId, GetCurrentCancellationToken());
             }
             catch (OperationCanceledException) { }
 
@@ -635,7 +635,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Invoi
                     VMService.ModuleNavigationService.Invoicing.InvoicingNavigateEntityInvoiceManagement(paramData);
                 }
                 else
-                VMService.ModuleNavigationService.Invoicing.InvoicingNavigateInvoiceManagement(_vesselDetails, invoice.Entity.VoucherNumber, null, false);
+                VMService.ModuleNavigationService.Invoicing.InvoicingNavigateInvoiceManagement(_vesselDetails, invoice.Entity.VoucherNumber, null, false, false);
             }
             else if (invoice.InvoiceStatusCodeId == InvoiceStatus.JointApproval.GetKeyValue().ToString())
             {

@@ -50,6 +50,8 @@ using Microsoft.Practices.ServiceLocation;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Contracts.DtoClasses.ReportLightTypes;
 using EvraTo.Framework.Resource.Controls;
+using Messages = EvraTo.Framework.AccountsPayable.Model.Messages;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 using MenuItem = EvraTo.Framework.Common.ViewModel.Menu.MenuItem;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SelectionForPaymentConsolidated
@@ -288,7 +290,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Selec
                 if (addColumnWrapper.AdditionalColumn == AccountsPayableListAdditionalColumnsEnum.Account)
                 {
                     this.IsAccountVisible = addColumnWrapper.IsSelected;
-                    this.InvoiceList = new PaymentCollectionNSViewModel(this.NavigationContext, this.Parameter.AccountingCompanyId, IsAccountVisible, this.RaiseCommandChanges, InvoiceStatusCategory.Payment, false, DefaultSelectedInvoice);
+                    this.InvoiceList = new PaymentCollectionNSViewModel(this.NavigationContext, this.Parameter.AccountingCompanyId, IsAccountVisible, this.RaiseCommandChanges, InvoiceStatusCategory.Payment, false, DefaultSelectedInvoice, null);
                     Search();
                 }
                 else if (addColumnWrapper.AdditionalColumn == AccountsPayableListAdditionalColumnsEnum.EnteredBy)
@@ -403,7 +405,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Selec
 
                 // A new collection is built on each refresh. DefaultSelectedInvoice is consumed by
                 // that one collection and then cleared, so the preselection applies only once.
-                this.InvoiceList = new PaymentCollectionNSViewModel(this.NavigationContext, parameter.AccountingCompanyId, this.IsAccountVisible, this.RaiseCommandChanges, InvoiceStatusCategory.Payment, false, DefaultSelectedInvoice);
+                this.InvoiceList = new PaymentCollectionNSViewModel(this.NavigationContext, parameter.AccountingCompanyId, this.IsAccountVisible, this.RaiseCommandChanges, InvoiceStatusCategory.Payment, false, DefaultSelectedInvoice, null);
                 DefaultSelectedInvoice = null;
 
                 Search();

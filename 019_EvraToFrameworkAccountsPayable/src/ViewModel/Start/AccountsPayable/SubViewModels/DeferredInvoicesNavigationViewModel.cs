@@ -663,7 +663,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                 if (!string.IsNullOrEmpty(_coyId))
                 {
                     InvoiceList = new PaymentCollectionViewModel(NavigationContext, _coyId, IsAccountVisible, OnSelectionChange, InvoiceStatusCategory.PendingApproval, false, _selectedVoucher, 
-                        isCalledFromEntity: _isCalledFromEntity);
+                        null, isEntity: _isCalledFromEntity);
                     InvoiceList.Refresh();
                 }
 
@@ -752,7 +752,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                     IsAccountVisible = currentWrapper.IsSelected;
                     // Toggling the Account column rebuilds the list with the account flag passed
                     // as true, even when the column is being unchecked, and then reloads the data.
-                    InvoiceList = new PaymentCollectionViewModel(NavigationContext, _coyId, true, OnSelectionChange, InvoiceStatusCategory.PendingApproval, false, _selectedVoucher, isCalledFromEntity:_isCalledFromEntity);
+                    InvoiceList = new PaymentCollectionViewModel(NavigationContext, _coyId, true, OnSelectionChange, InvoiceStatusCategory.PendingApproval, false, _selectedVoucher, null, isEntity:_isCalledFromEntity);
                         //Update the data by calling search again
                         Search();
                 }

@@ -310,7 +310,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
         /// </summary>
         public async Task<CompanyEntityDetailsViewModel> GetSupplierDetail(string cmpId, CancellationToken token)
         {
-            Framework.Common.Model.Accounts.CompanyEntityDetails response = await this.VMService.DataService.ShipsureMaintainerService.GetCompanyEntityDetails(cmpId, token);
+            Framework.Common.Model.VesselDetails.CompanyEntityDetails response = await this.VMService.DataService.ShipsureMaintainerService.GetCompanyEntityDetails(cmpId, token);
 
             if (response != null)
             {

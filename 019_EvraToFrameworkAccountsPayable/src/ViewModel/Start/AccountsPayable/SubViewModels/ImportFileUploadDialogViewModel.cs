@@ -298,7 +298,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                     AddIsBusy();
                     try
                     {
-                        result = await VMService.DataService.AccountsServiceCoreAPI.ImportFinalisationFile(request);
+                        result = await VMService.DataService.AccountsServiceCoreAPI.ImportFinalisationFile(request, GetCurrentCancellationToken());
                     }
                     catch (OperationCanceledException)
                     {

@@ -47,7 +47,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
         {
             if (parameter != null)
             {
-                var item = new AccountingCompanyMenuItem(parameter.AccountingCompanyId, null, parameter.AccountingCompanyDisplay);
+                var item = new AccountingCompanyMenuItem(parameter.AccountingCompanyId, null, parameter.AccountingCompanyDisplay, false);
 
                 Items.Refresh(item);
             }

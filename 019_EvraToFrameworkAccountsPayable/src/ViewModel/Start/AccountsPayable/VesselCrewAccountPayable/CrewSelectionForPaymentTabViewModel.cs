@@ -47,6 +47,7 @@ using System.Windows.Controls;
 using Telerik.Windows.Documents.Spreadsheet.Utilities;
 using Telerik.Windows.Documents.UnitConversion;
 using System.Windows.Media;
+using Messages = EvraTo.Framework.AccountsPayable.Model.Messages;
 using MenuItem = EvraTo.Framework.Common.ViewModel.Menu.MenuItem;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.VesselCrewAccountPayable
@@ -287,7 +288,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
         {
             if (IsInDesignMode)
             {
-                InvoiceList = new CrewAvailableForPostingCollectionViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "3480", true, null, InvoiceStatusCategory.Payable);
+                InvoiceList = new CrewAvailableForPostingCollectionViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "3480", true, null, InvoiceStatusCategory.Payable, null, false);
             }
         }
 
@@ -310,7 +311,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
             SetActionsVisibility();
             if (parameter != null)
             {
-                InvoiceList = new CrewAvailableForPostingCollectionViewModel(NavigationContext, parameter.AccountingCompanyId, IsAccountColumnVisible, RaiseCommandChanges, InvoiceStatusCategory.Payable, DefaultSelectedInvoice);
+                InvoiceList = new CrewAvailableForPostingCollectionViewModel(NavigationContext, parameter.AccountingCompanyId, IsAccountColumnVisible, RaiseCommandChanges, InvoiceStatusCategory.Payable, DefaultSelectedInvoice, false);
                 DefaultSelectedInvoice = null;
                 // Set after construction so the command states and the total are recalculated
                 // whenever the list finishes loading.
@@ -411,7 +412,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
                     IsAccountColumnVisible = additionalColumn.IsSelected;
                     // The old list is replaced here without Reset, so it is neither cleaned up nor
                     // detached from OnRefreshComplete first.
-                    InvoiceList = new CrewAvailableForPostingCollectionViewModel(NavigationContext, Parameter.AccountingCompanyId, IsAccountColumnVisible, RaiseCommandChanges, InvoiceStatusCategory.Payable, DefaultSelectedInvoice);
+                    InvoiceList = new CrewAvailableForPostingCollectionViewModel(NavigationContext, Parameter.AccountingCompanyId, IsAccountColumnVisible, RaiseCommandChanges, InvoiceStatusCategory.Payable, DefaultSelectedInvoice, false);
                     Search();
                 }
                 else if (additionalColumn.AdditionalColumn == AccountsPayableListAdditionalColumnsEnum.EnteredBy)

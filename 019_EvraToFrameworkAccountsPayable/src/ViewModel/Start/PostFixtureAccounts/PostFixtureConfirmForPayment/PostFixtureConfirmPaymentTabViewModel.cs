@@ -44,7 +44,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
             {
                 // Design-time sample content, built with the same constructor arguments Initialise
                 // uses for each sub-tab.
-                Items = new TabCollectionViewModel(NavigationContext, new TabItemViewModel[] { new PostFixtureConfirmPaymentTypeTabViewModel(NavigationContext, true, true), new PostFixtureConfirmPaymentTypeTabViewModel(NavigationContext) });
+                Items = new TabCollectionViewModel(NavigationContext, new TabItemViewModel[] { new PostFixtureConfirmPaymentTypeTabViewModel(NavigationContext, true, true), new PostFixtureConfirmPaymentTypeTabViewModel(NavigationContext, false, false) });
             }
         }
         
@@ -61,7 +61,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
         {
             // Both sub-tabs are also kept in fields so Cleanup can release each one directly.
             _confirmPaymentTypeTabInvoices = new PostFixtureConfirmPaymentTypeTabViewModel(NavigationContext, true, true);
-            _confirmPaymentTypeTabAgentsPayment = new PostFixtureConfirmPaymentTypeTabViewModel(NavigationContext);
+            _confirmPaymentTypeTabAgentsPayment = new PostFixtureConfirmPaymentTypeTabViewModel(NavigationContext, false, false);
                         
             // The array order sets the tab order, with invoices first.
             Items = new TabCollectionViewModel(NavigationContext, new TabItemViewModel[] { _confirmPaymentTypeTabInvoices, _confirmPaymentTypeTabAgentsPayment });

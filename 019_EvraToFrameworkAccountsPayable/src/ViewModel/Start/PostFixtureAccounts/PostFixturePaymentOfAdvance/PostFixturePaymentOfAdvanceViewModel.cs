@@ -36,6 +36,7 @@ using EvraTo.Framework.Resource.Helpers;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations;
+using Messages = EvraTo.Framework.AccountsPayable.Model.Messages;
 using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.PostFixturePaymentOfAdvance

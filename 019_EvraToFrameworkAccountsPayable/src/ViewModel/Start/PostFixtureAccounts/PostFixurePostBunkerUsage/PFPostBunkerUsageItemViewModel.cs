@@ -34,6 +34,7 @@ using EvraTo.Framework.Common.Module.Helper.Data;
 using System.IO;
 using System.Diagnostics;
 using System.Windows.Media.Converters;
+using Messages = EvraTo.Framework.AccountsPayable.Model.Messages;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.PostFixurePostBunkerUsage
 {

@@ -561,7 +561,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
             {
                 // Only the most recent request id is kept, so ReportCreated opens the file for the
                 // last printed note only when several are queued.
-                _reportRequestId = await VMService.DataService.SSSharedAPI.InitiateReportRequest(reportRequest);
+                _reportRequestId = await VMService.DataService.SSSharedAPI.InitiateReportRequest(reportRequest, token);
             }
             catch (OperationCanceledException taskEx)
             {

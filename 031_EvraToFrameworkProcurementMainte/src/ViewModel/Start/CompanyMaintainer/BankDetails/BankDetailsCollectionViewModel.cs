@@ -16,6 +16,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.ProcurementMaintenance.View.Start.CompanyMaintainer.BankDetails;
 using MessageType = EvraTo.Framework.Common.Model.MessageType;
+using Services = EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.BankDetails;
 

@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using static EvraTo.Framework.ProcurementMaintenance.Model.Constants;
 using EvraTo.Contracts.DtoClasses;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.BlockedReason

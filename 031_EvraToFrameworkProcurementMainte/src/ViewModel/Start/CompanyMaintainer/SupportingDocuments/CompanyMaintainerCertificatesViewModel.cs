@@ -9,6 +9,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.ProcurementMaintenance.View.Start.CompanyMaintainer.SupportingDocuments;
+using Services = EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.SupportingDocuments;
 

@@ -66,7 +66,7 @@ public sealed partial class SupportingDocumentCollectionViewModel : BaseEntityCo
 
         private void AddAttachments(IEnumerable<string> files)
     {
-        VMService.ModuleNavigationService.ProcurementMaintenance.ProcurementMaintenanceNavigateAddAttachments(NavigationContext, _companyId, files);
+        VMService.ModuleNavigationService.ProcurementMaintenance.ProcurementMaintenanceNavigateAddAttachments(NavigationContext, _companyId, files, null);
     }
 
     /// <summary>
@@ -143,6 +143,14 @@ public sealed partial class SupportingDocumentCollectionViewModel : BaseEntityCo
         {
             AddRange(companyCertificates.Select(CreateDocumentViewModel));
         }
+    }
+
+    /// <summary>
+    /// One row per certificate; a row that saves or deletes reloads the list.
+    /// </summary>
+    private SupportingDocumentViewModel CreateDocumentViewModel(CompanyCertificateDocumentDetail certificate)
+    {
+        return new SupportingDocumentViewModel(NavigationContext, certificate, Refresh);
     }
 
     protected override bool CanAdd()

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Framework.AccountsReceivable.Model;
 using EvraTo.Framework.AccountsReceivable.ViewModel.Data;
-using EvraTo.Framework.AccountsReceivable.ViewModel.Polish;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;

@@ -31,6 +31,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
+using Messages = EvraTo.Framework.AccountsPayable.Model.Messages;
 using static EvraTo.DataServices.Shared.Enumerations.EnumsHelper;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.AwaitingFinalisationConsolidated.AwaitingFinalisationSubTabConsolidated

@@ -292,7 +292,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Invoi
             // payables.
             if (invoice.Entity.InvoiceStatusCodeId == EnumsHelper.GetKeyValue(InvoiceStatus.AwaitingApproval).ToString() || invoice.Entity.InvoiceStatusCodeId == EnumsHelper.GetKeyValue(InvoiceStatus.Approved).ToString())
             {
-                this.VMService.ModuleNavigationService.Invoicing.InvoicingNavigateInvoiceManagement(Parameter, invoice.Entity.VoucherNumber);
+                this.VMService.ModuleNavigationService.Invoicing.InvoicingNavigateInvoiceManagement(Parameter, invoice.Entity.VoucherNumber, null, false, false);
             }
             else if (invoice.Entity.InvoiceStatusCodeId == EnumsHelper.GetKeyValue(InvoiceStatus.FinalInvoice).ToString())
             {

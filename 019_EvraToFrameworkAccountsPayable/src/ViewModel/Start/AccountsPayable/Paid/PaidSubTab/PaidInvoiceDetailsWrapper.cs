@@ -199,6 +199,14 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.
         {
         }
 
+        public PaidInvoiceDetailsWrapper(EvraTo.Framework.Common.Services.INavigationContext navigationContext, EvraTo.DataServices.Shared.Contracts.Accounts.PaymentRunDetail entity, Action<PaidInvoiceDetailsWrapper> selectionChanged, bool isForEntity)
+            : base(entity, navigationContext)
+        {
+            _selectionChanged = selectionChanged;
+            _isForEntity = isForEntity;
+            AccountDetails = new Common.Module.CalloutViewModel<PaidInvoiceDetailsWrapper, List<Lookup>>(NavigationContext, GetLineDetailsList);
+        }
+
         /// <summary>
         /// Returns null when the row, company id or voucher number is missing. Otherwise each
         /// account line's LongDescription is set to the voucher number, which

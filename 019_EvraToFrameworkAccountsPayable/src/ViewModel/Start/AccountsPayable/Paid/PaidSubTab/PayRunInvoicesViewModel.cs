@@ -11,8 +11,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Diagnostics;
 using System.Windows;
-using DataAccess = EvraTo.Framework.Common.DataAccess;
-using ConnectorMessaging = EvraTo.Framework.Common.Connector.ConnectorMessaging;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared;

@@ -10,7 +10,6 @@ using System.Threading;
 using System;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.PaidSubTab;
-using static EvraTo.Framework.Resource.Enumeration;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Model;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;

@@ -438,7 +438,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
                     // The list is rebuilt rather than refreshed because the Account column flag is
                     // passed to its constructor; RaiseCommandChanges is handed over so selection
                     // changes in the list re-evaluate this screen's commands.
-                    InvoiceList = new CrewAvailableForPostingCollectionViewModel(NavigationContext, _coyId, IsAccountColumnVisible, RaiseCommandChanges, InvoiceStatusCategory.OnHoldPayment, _selectedVoucher);
+                    InvoiceList = new CrewAvailableForPostingCollectionViewModel(NavigationContext, _coyId, IsAccountColumnVisible, RaiseCommandChanges, InvoiceStatusCategory.OnHoldPayment, _selectedVoucher, false);
                     InvoiceList.Refresh();
                 }
                 RaiseCommandChanges();
@@ -515,7 +515,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
                     // flag is fixed when the list is constructed. The Entered By column only
                     // changes a visibility flag and needs no reload. The old list is not cleaned
                     // up here, unlike in Reset.
-                    InvoiceList = new CrewAvailableForPostingCollectionViewModel(NavigationContext, _coyId, IsAccountColumnVisible, RaiseCommandChanges, InvoiceStatusCategory.OnHoldPayment, _selectedVoucher);
+                    InvoiceList = new CrewAvailableForPostingCollectionViewModel(NavigationContext, _coyId, IsAccountColumnVisible, RaiseCommandChanges, InvoiceStatusCategory.OnHoldPayment, _selectedVoucher, false);
                     Search();
                 }
 

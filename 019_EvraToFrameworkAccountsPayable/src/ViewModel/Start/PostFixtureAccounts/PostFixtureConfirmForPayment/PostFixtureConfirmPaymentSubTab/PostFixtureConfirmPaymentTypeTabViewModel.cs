@@ -38,6 +38,7 @@ using Telerik.Windows.Documents.Spreadsheet.Model;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
 using System.IO;
+using Messages = EvraTo.Framework.AccountsPayable.Model.Messages;
 #endregion
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.PostFixtureConfirmForPayment.PostFixtureConfirmPaymentSubTab

@@ -136,6 +136,12 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
 
         }
 
+        public PFPaidInvoiceDetailsWrapper(INavigationContext navigationContext, PaymentRunDetail entity, Action<PFPaidInvoiceDetailsWrapper> selectionChanged)
+            : base(entity, navigationContext) {
+            _selectionChanged = selectionChanged;
+            AccountDetails = new CalloutViewModel<PFPaidInvoiceDetailsWrapper, List<Lookup>>(NavigationContext, GetLineDetailsList);
+        }
+
         #region Internal process
 
         /// <summary>

@@ -28,6 +28,7 @@ using Telerik.Windows.Documents.Spreadsheet.Model;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Module.Helper.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
@@ -48,6 +49,8 @@ using EvraTo.Framework.Common.Module.ViewModel.Filters;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Controls;
+using Messages = EvraTo.Framework.AccountsPayable.Model.Messages;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.PostFixtureSelectionForPayment.PostFixtureSelectionForPaymentSubTab
 {
@@ -254,6 +257,22 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
         #endregion
 
         #region Constructor
+        /// <summary>
+        /// One tab of post fixture selection for payment: invoices or agent payments. The invoice
+        /// list is made on Refresh; the extra columns offered are those SetSelectedColumnsNumber
+        /// handles.
+        /// </summary>
+        public PostFixtureSelectionForPaymentTypeTabViewModel(EvraTo.Framework.Common.Services.INavigationContext context, bool isSelected, bool isInvoiceTab)
+            : base(context, isInvoiceTab ? "INVOICES" : "AGENT PAYMENTS", isSelected)
+        {
+            _isInvoiceSelected = isSelected;
+            _isInvoiceTab = isInvoiceTab;
+            AdditionalColumnsWrapper = new SpecialisedObservableCollection<PFAdditionalColumnsWrapper>(EnumsHelper.GetValues<PFAccountsPayableAdditionalColumnsEnum>()
+                .Where(x => x == PFAccountsPayableAdditionalColumnsEnum.Account || x == PFAccountsPayableAdditionalColumnsEnum.EnteredBy || x == PFAccountsPayableAdditionalColumnsEnum.ShipSureVoucherNo
+                    || x == PFAccountsPayableAdditionalColumnsEnum.SupplierReferenceNumber || x == PFAccountsPayableAdditionalColumnsEnum.DueDate)
+                .Select(x => new PFAdditionalColumnsWrapper() { IsSelected = false, PFAdditionalColumn = x }).ToList());
+        }
+
         /// <summary>
         /// Design-time constructor: it uses a design navigation context and an empty list so
         /// bindings resolve without data.

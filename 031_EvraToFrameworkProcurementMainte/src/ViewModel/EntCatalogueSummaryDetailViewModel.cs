@@ -1,23 +1,23 @@
-using EvraTo.Contracts.Custom.Catalogue;
+using EvraTo.Contracts.Custom.EntityCatalogue;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel
 {
     /// <summary>
-    /// Catalog summary detail, as its maintainer screen shows and edits it.
-    /// Its properties read from and write to the wrapped CatalogSummaryDetail;
+    /// Entity catalogue summary, as its maintainer screen shows and edits it.
+    /// Its properties read from and write to the wrapped EntCatalogueSummaryDetail;
     /// those setters do nothing while Entity is null.
     /// </summary>
-    public class CatalogSummaryDetailViewModel : BaseEntityWrapper<CatalogSummaryDetail>
+    public class EntCatalogueSummaryDetailViewModel : BaseEntityWrapper<EntCatalogueSummaryDetail>
     {
-        public CatalogSummaryDetailViewModel(CatalogSummaryDetail entity, INavigationContext context)
+        public EntCatalogueSummaryDetailViewModel(EntCatalogueSummaryDetail entity, INavigationContext context)
             : base(entity, context, false)
         {
         }
 
         /// <summary>
-        /// <see cref="CatalogSummaryDetail.CatalogUrl"/>
+        /// <see cref="EntCatalogueSummaryDetail.CatalogUrl"/>
         /// </summary>
         public string CatalogUrl
         {
