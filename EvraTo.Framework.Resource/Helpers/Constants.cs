@@ -14,5 +14,10 @@ namespace EvraTo.Framework.Resource.Helpers
         /// The date and time format of the application, e.g. 05 Mar 2024 14:30.
         /// </summary>
         public const string ApplicationLongDateTimeFormat = "dd MMM yyyy HH:mm";
+
+        /// <summary>
+        /// The currency shown when an amount has none.
+        /// </summary>
+        public const string DefaultCurrencyTargetNullValue = "";
     }
 }
