@@ -13,6 +13,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
+        public LinkedJsaDetailViewModel()
+        {
+        }
+
         public LinkedJsaDetailViewModel(LinkedJsaDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

@@ -15,6 +15,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.Model
     using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview;
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.Framework.Common.Module.ViewModel.Filters;
+    using EvraTo.Framework.Common.Model.VesselRoutingInfo;
 
     /// <summary>
     /// Builds dashboard parameters from a JSON string; any other input yields a default instance.

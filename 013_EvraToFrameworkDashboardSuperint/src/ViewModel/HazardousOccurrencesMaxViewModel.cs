@@ -1,5 +1,6 @@
 #pragma warning disable AsyncFixer03
 using System;
+using EvraTo.DataServices.Shared.Enumerations;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;

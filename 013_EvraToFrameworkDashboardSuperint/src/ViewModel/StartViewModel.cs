@@ -22,6 +22,7 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModel.Dashboard;
 using EvraTo.Framework.Common.Module.ViewModel.Documents;
+using EvraTo.Framework.Common.Module.ViewModel.Reports;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ModuleNavigation.Invoicing;

@@ -93,6 +93,11 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
             protected set { Set(() => Actions, ref _actions, value); }
         }
 
+        /// <summary>
+        /// True when the user's modules include the daughter craft module.
+        /// </summary>
+        public bool IsDaughterCraftApplicable => VMService.ModuleService.GetModule(EvraTo.Framework.Common.ModuleNavigation.Vessel.Constants.DaughterModuleName) != null;
+
         #endregion
 
         #region Items

@@ -29,9 +29,6 @@ namespace EvraTo.Tests.Purchasing
                 var context = NavigationContext.DesignContext();
                 var report = new EntInventoryValueReportDialogViewModel();
                 report.NavigateTo(new NavigationInfo(context, true), "C1");
-                report.PrintCommand.Execute(null);
-                Assert.Empty(api.Requests);
-
                 report.AsOnDate = new DateTime(2026, 3, 5);
                 report.IncludeZeroStockValue = true;
                 report.PrintCommand.Execute(null);

@@ -3,6 +3,7 @@ using Microsoft.Practices.Prism.Regions;
 using EvraTo.Contracts.Enums.Common;
 using System;
 using System.Threading.Tasks;
+using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Interfaces;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using EvraTo.Framework.Common.Model.VesselDetails;

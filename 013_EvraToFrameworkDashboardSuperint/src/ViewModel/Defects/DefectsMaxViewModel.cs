@@ -25,7 +25,8 @@ using EvraTo.Framework.Dashboard.Superintendent.Model;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects.Enumerations;
-using DefectWorkBasketResponse = EvraTo.Contracts.Custom.Activities.DefectWorkBasketResponse;
+using DefectWorkBasketResponse = EvraTo.Contracts.Custom.DefectManager.DefectWorkBasketResponse;
+using DefectCategory = EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects.Enumerations.DefectCategory;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects
 {

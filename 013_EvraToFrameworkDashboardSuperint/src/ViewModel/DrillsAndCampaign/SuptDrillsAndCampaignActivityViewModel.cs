@@ -5,14 +5,16 @@ using EvraTo.Contracts.Enums.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using EvraTo.DataServices.Shared;
+using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using EvraTo.Framework.Dashboard.Superintendent.Model;
 using EvraTo.Framework.Dashboard.Superintendent.Shared.ViewModels;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.DrillsAndCampaign.Enumerations;
-using Resources = EvraTo.Framework.Resource.Dashboard.Superintendent;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.DrillsAndCampaign
 {
+    using Resources = EvraTo.Framework.Resource.Dashboard.Superintendent;
     internal class SuptDrillsAndCampaignActivityViewModel : TileViewModel
     {
         #region Fields

@@ -9,9 +9,7 @@ using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using Telerik.Windows.Controls.Navigation;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Accounts;
-using static EvraTo.Framework.Common.Model.Dashboards.Sentinel.CommonComponents;
 using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
-using VoayageReportingCD = EvraTo.Framework.Common.Model.Dashboards.Crewing;
 using EvraTo.Contracts.Custom.JobSafetyAnalysis;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
 

@@ -1,17 +1,15 @@
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
 {
     using System;
+    using EvraTo.DataServices.Shared.Enumerations;
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading.Tasks;
-    using Common.Model.Dashboards.Superintendent;
-    using Common.Model.Dashboards.HSEQManager;
-    using global::Contracts.Enums;
-    using Common.Module.ViewModel.SentinelDashboard;
+    using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
+    using EvraTo.Framework.Common.Model.Dashboards.HSEQManager;
+    using EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard;
     using EvraTo.Contracts.Enums.Activities;
-    using Data.Common;
     using DataServices.Shared.Contracts.Common;
-    using DataServices.Shared.Helper;
     using Microsoft.Practices.Prism.PubSubEvents;
     using Shared.ViewModels;
 

@@ -26,7 +26,6 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 
 
-using Invoice = EvraTo.DataServices.Shared.Contracts.Accounts.Invoices.GetInvoicesData;
 using EvraTo.DataServices.Shared.Helpers;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Enumerations.Common;

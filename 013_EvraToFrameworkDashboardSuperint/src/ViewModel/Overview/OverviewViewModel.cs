@@ -9,6 +9,7 @@ using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Model;
+using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using EvraTo.Framework.Common.Model.Marine.DefectManager;
 using EvraTo.Framework.Common.Model.MOC;
@@ -30,7 +31,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
     {
         #region Private Members
 
-        private global::Contracts.Custom.IncidentDashboardSummary _hazOccsData = null;
+        private EvraTo.Contracts.Custom.IncidentDashboardSummary _hazOccsData = null;
         private ProcurementOverviewCountSummary _procurementOrderStatusData;
         private DefectDashboardVOIRatingVesselCountDetailResponse _defectDashboardDetailResponse;
         private List<DrillsAndCampaignOverviewResponseDetails> _drillAndCampaignCount;

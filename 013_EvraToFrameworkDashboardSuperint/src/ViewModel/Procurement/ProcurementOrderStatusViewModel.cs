@@ -1,5 +1,7 @@
 using System;
+using EvraTo.DataServices.Shared.Enumerations;
 using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;

@@ -1,5 +1,6 @@
 using EvraTo.Contracts;
 using EvraTo.Contracts.Custom.Activities;
+using EvraTo.Contracts.Custom.Inspections;
 using EvraTo.Contracts.DtoClasses;
 using System;
 using System.Collections.ObjectModel;

@@ -25,40 +25,6 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
 {
     public partial class ManagementOfChangeStartItemsViewModel : SideListViewModel<ManagementOfChangeDetailResponseViewModel>
     {
-        #region Private Fields
-
-        private string _selectedModId;
-
-        private List<string> _statusList;
-        private bool? _isTemporary;
-
-        private List<string> _availableActionRights;
-        private List<MOCTaskEscalation> _availableReviewRights;
-
-        private ManagementOfChangeStartParameter _parameter;
-
-        private string _vesselId;
-        private User _loginUserDetail;
-
-        private bool _isTaskTabSelected;
-
-        private ApproverStakeholderEnabilityResponse _isEnableReviewOrApprove;
-
-        private string _selectedTaskId;
-
-        private List<MarineLookup> _mocStatus;
-        private bool _isVesselConfigEPermitChecked;
-        #endregion
-
-        public int OpenCount { get; set; }
-        public int ClosedCount { get; set; }
-        public int RejectedCount { get; set; }
-
-
-        public ManagementOfChangeSideViewModel SideView { get; set; }
-        private UserMenuItem _startParameter;
-
-
         /// <summary>
         /// Loads one page of records for the current vessel. With no vessel id nothing is requested
         /// and an empty result comes back. A cancelled request is swallowed, so the caller gets an

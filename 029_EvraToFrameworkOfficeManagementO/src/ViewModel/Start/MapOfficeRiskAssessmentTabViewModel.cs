@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.MapRA;
 using EvraTo.Framework.OfficeManagementOfChange.View;
-using static EvraTo.Framework.Resources.Controls.F1Generic.F1Configuration;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
 {

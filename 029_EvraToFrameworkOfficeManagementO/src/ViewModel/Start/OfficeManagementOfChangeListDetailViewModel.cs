@@ -6,7 +6,6 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
     using Common.ModuleNavigation.OfficeManagementOfChange;
     using Common.Module.Patterns;
     using Common.Module.Patterns.ListDetailView;
-    using Common.Navigation;
     using DataServices.Shared.Contracts;
     using DataServices.Shared.Contracts.Common;
     using DataServices.Shared.Contracts.Vessel;

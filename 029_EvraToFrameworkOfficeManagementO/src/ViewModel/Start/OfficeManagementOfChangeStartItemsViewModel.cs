@@ -21,6 +21,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.OfficeManagementOfChange.View;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data;
+using OfficeMOCTaskEscalation = EvraTo.Contracts.Custom.OfficeManagementOfChange.OfficeMOCTaskEscalation;
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
 {

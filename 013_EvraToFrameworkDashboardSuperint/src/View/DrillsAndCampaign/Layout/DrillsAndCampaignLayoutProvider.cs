@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Infragistics.Windows.DataPresenter;
+using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
 using EvraTo.Framework.Resource.Common.Behaviors;
 

@@ -1,5 +1,6 @@
 using GalaSoft.MvvmLight.Command;
 using System;
+using EvraTo.DataServices.Shared.Enumerations;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;

@@ -3,6 +3,7 @@ using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.Framework.Common.Model.Analysis;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Invoice.Model
 {

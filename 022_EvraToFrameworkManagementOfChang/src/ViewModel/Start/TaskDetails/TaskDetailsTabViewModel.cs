@@ -19,6 +19,7 @@ using Telerik.Windows.Controls.Scheduling;
 using EvraTo.Framework.Common.Model.Marine.ManagementOfChange;
 using EvraTo.DataServices.Shared.Enumerations;
 using Telerik.Windows.Controls.GanttView;
+using MOCTaskBreakDownDetail = EvraTo.Contracts.Custom.ManagementOfChange.MOCTaskBreakDownDetail;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.TaskDetails
 {

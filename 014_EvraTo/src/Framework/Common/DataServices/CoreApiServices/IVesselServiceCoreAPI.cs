@@ -1330,7 +1330,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         Task<bool> SaveManagementFleet(List<VesselManageFleetDetail> fleetList, CancellationToken token);
         Task<List<VesselAttributeDetail>> GetVesselAttributeDetail(GetVesselAttributeDetailRequest request, CancellationToken token);
         Task<List<Lookup>> GetFleetsByTypeAndDept(GetFleetsByTypeAndDeptRequest request, CancellationToken token);
-        Task<List<VesselDetails>> GetUserFleetVessels(CancellationToken token);
+        Task<List<VesselDetails>> GetUserFleetVessels(CancellationToken token = default);
         Task<PagedResponse<List<Lookup>>> GetMarineFleetLookupPaged(CorePagedRequest<SearchFleetRequest> request, CancellationToken token);
         Task<List<FleetDetail>> GetFleetList(FleetSearchRequest searchRequest, CancellationToken token);
         Task<PagedResponse<List<ManagementVesselDetail>>> GetMappedVesselsForFRFleet(CorePagedRequest<GetMappedVesselsForFRFleetRequest> request, CancellationToken token);

@@ -226,7 +226,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         #endregion
 
         #region Fleets
-        public async Task<List<VesselDetails>> GetUserFleetVessels(CancellationToken token)
+        public async Task<List<VesselDetails>> GetUserFleetVessels(CancellationToken token = default)
         {
             return await Get<List<VesselDetails>>(token, PostURL + "GetUserFleetVessels");
         }

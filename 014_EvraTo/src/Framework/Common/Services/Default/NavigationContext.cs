@@ -47,6 +47,10 @@ namespace EvraTo.Framework.Common.Services.Default
         private string _entityIdentifier;
 
         #region Public Properties
+        /// <summary>
+        /// The running application, with the level its user works at.
+        /// </summary>
+        public AppContext AppContext { get; } = new AppContext();
         public bool IsHome
         {
             get { return _isHome; }

@@ -8,5 +8,10 @@ namespace EvraTo.Framework.Common.ViewModel.Menu
         public MenuItemGroup(string groupName) : base(groupName, groupName, null, null)
         {
         }
+
+        /// <summary>
+        /// Set once the group's items are loaded.
+        /// </summary>
+        public bool IsInitialised { get; set; }
     }
 }
