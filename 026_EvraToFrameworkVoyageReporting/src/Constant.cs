@@ -20,6 +20,12 @@ namespace EvraTo.Framework.VoyageReporting
         public const string XmlFileFormat = "Xml Files|*.xml";
 
         /// <summary>
+        /// The vessel core API's address, from the "VesselServiceCoreAPI" app setting as the vessel
+        /// core API service reads it; queued tasks call report endpoints under it.
+        /// </summary>
+        public static string VesselServiceCoreAPIBaseUrl => System.Configuration.ConfigurationManager.AppSettings["VesselServiceCoreAPI"];
+
+        /// <summary>
         /// Messenger token: the activities tab reloads the port alert header details when it is sent.
         /// </summary>
         public const string RefeshPortAlertHeaderDetails = "RefeshPortAlertHeaderDetails";

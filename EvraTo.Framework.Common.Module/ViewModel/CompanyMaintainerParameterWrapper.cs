@@ -95,5 +95,25 @@ namespace EvraTo.Framework.Common.Module.ViewModel
         {
             RaisePropertyChanged(string.Empty);
         }
+
+        private System.Windows.Media.ImageSource _companyLogo;
+        /// <summary>
+        /// The company's logo.
+        /// </summary>
+        public System.Windows.Media.ImageSource CompanyLogo
+        {
+            get { return _companyLogo; }
+            set { Set(() => CompanyLogo, ref _companyLogo, value); }
+        }
+
+        private bool _isLogoAvailable;
+        /// <summary>
+        /// True when the company has a logo.
+        /// </summary>
+        public bool IsLogoAvailable
+        {
+            get { return _isLogoAvailable; }
+            set { Set(() => IsLogoAvailable, ref _isLogoAvailable, value); }
+        }
     }
 }

@@ -92,6 +92,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="AccountCodeMappingResponse.BudgetAccountId"/>
+        /// </summary>
+        public string BudgetAccountId
+        {
+            get { return Entity != null ? Entity.BudgetAccountId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetAccountId, value))
+                {
+                    Entity.BudgetAccountId = value;
+                    RaisePropertyChanged(() => BudgetAccountId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

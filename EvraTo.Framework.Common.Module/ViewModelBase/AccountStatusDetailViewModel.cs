@@ -204,6 +204,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="AccountStatusDetail.IsSetupNotDone"/>
+        /// </summary>
+        public bool IsSetupNotDone
+        {
+            get { return Entity != null ? Entity.IsSetupNotDone : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSetupNotDone, value))
+                {
+                    Entity.IsSetupNotDone = value;
+                    RaisePropertyChanged(() => IsSetupNotDone);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -310,6 +310,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.AccountingCompanyType"/>
+        /// </summary>
+        public EvraTo.DataServices.Shared.Enumerations.Accounts.AccountingCompanyType AccountingCompanyType
+        {
+            get { return Entity != null ? Entity.AccountingCompanyType : default(EvraTo.DataServices.Shared.Enumerations.Accounts.AccountingCompanyType); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyType, value))
+                {
+                    Entity.AccountingCompanyType = value;
+                    RaisePropertyChanged(() => AccountingCompanyType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.WELNERENOwner"/>
+        /// </summary>
+        public string WELNERENOwner
+        {
+            get { return Entity != null ? Entity.WELNERENOwner : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WELNERENOwner, value))
+                {
+                    Entity.WELNERENOwner = value;
+                    RaisePropertyChanged(() => WELNERENOwner);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

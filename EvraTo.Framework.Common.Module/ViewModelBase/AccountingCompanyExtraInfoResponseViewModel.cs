@@ -117,6 +117,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="AccountingCompanyExtraInfoResponse.PurchasingTax2Description"/>
+        /// </summary>
+        public string PurchasingTax2Description
+        {
+            get { return Entity != null ? Entity.PurchasingTax2Description : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PurchasingTax2Description, value))
+                {
+                    Entity.PurchasingTax2Description = value;
+                    RaisePropertyChanged(() => PurchasingTax2Description);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -36,6 +37,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.MemoId = value;
                     RaisePropertyChanged(() => MemoId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyMemoResponse.Title"/>
+        /// </summary>
+        public string Title
+        {
+            get { return Entity != null ? Entity.Title : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Title, value))
+                {
+                    Entity.Title = value;
+                    RaisePropertyChanged(() => Title);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyMemoResponse.MemoDate"/>
+        /// </summary>
+        public DateTime? MemoDate
+        {
+            get { return Entity != null ? Entity.MemoDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MemoDate, value))
+                {
+                    Entity.MemoDate = value;
+                    RaisePropertyChanged(() => MemoDate);
                     AddConditionalIsDirty();
                 }
             }

@@ -47,9 +47,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="AccountsPayableInvoice.Amount"/>
         /// </summary>
-        public decimal? Amount
+        public decimal Amount
         {
-            get { return Entity?.Amount; }
+            get { return Entity != null ? Entity.Amount : default(decimal); }
             set
             {
                 if (Entity != null && !Equals(Entity.Amount, value))
@@ -168,7 +168,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public string InvoicePaymentType
         {
-            get { return Entity != null ? Entity.InvoicePaymentType.GetKeyValue() : null; }
+            get { return Entity?.InvoicePaymentType; }
         }
 
         /// <summary>
@@ -183,6 +183,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AstId = value;
                     RaisePropertyChanged(() => AstId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountsPayableInvoice.PostedDate"/>
+        /// </summary>
+        public DateTime? PostedDate
+        {
+            get { return Entity != null ? Entity.PostedDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PostedDate, value))
+                {
+                    Entity.PostedDate = value;
+                    RaisePropertyChanged(() => PostedDate);
                     AddConditionalIsDirty();
                 }
             }

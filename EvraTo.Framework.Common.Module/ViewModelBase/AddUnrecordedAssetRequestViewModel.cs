@@ -297,6 +297,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="AddUnrecordedAssetRequest.AccountDescription"/>
+        /// </summary>
+        public string AccountDescription
+        {
+            get { return Entity != null ? Entity.AccountDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountDescription, value))
+                {
+                    Entity.AccountDescription = value;
+                    RaisePropertyChanged(() => AccountDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

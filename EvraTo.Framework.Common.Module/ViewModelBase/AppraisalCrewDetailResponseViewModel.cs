@@ -657,6 +657,28 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isLastAppraisalLink; }
             set { Set(() => IsLastAppraisalLink, ref _isLastAppraisalLink, value); }
         }
+
+        /// <summary>
+        /// The crew member's first name and surname.
+        /// </summary>
+        public string CrewFullName => string.Format("{0} {1}", FirstName, SurName).Trim();
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -134,6 +134,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private int _trainingRequiredCount;
+        /// <summary>
+        /// The number of ratings of this item that call for training.
+        /// </summary>
+        public int TrainingRequiredCount
+        {
+            get { return _trainingRequiredCount; }
+            set { Set(() => TrainingRequiredCount, ref _trainingRequiredCount, value); }
+        }
         #endregion
     }
 }

@@ -349,6 +349,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private string _tempTndId;
+        /// <summary>
+        /// The id a training need not saved yet has in its list.
+        /// </summary>
+        public string TempTndId
+        {
+            get { return _tempTndId; }
+            set { Set(() => TempTndId, ref _tempTndId, value); }
+        }
         #endregion
     }
 }

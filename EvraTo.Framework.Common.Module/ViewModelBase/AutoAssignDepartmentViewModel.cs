@@ -151,6 +151,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isInEditMode;
+        /// <summary>
+        /// True while the row is edited.
+        /// </summary>
+        public bool IsInEditMode
+        {
+            get { return _isInEditMode; }
+            set { Set(() => IsInEditMode, ref _isInEditMode, value); }
+        }
         #endregion
     }
 }

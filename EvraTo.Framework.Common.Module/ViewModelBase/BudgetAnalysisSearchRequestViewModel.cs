@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -228,6 +229,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BudgetAnalysisSearchRequest.BudgetFromBuiltDate"/>
+        /// </summary>
+        public DateTime? BudgetFromBuiltDate
+        {
+            get { return Entity != null ? Entity.BudgetFromBuiltDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetFromBuiltDate, value))
+                {
+                    Entity.BudgetFromBuiltDate = value;
+                    RaisePropertyChanged(() => BudgetFromBuiltDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

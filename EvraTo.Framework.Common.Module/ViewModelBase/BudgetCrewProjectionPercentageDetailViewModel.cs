@@ -82,6 +82,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="BudgetCrewProjectionPercentageDetail.Identifier"/>
+        /// </summary>
+        public string Identifier
+        {
+            get { return Entity != null ? Entity.Identifier : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Identifier, value))
+                {
+                    Entity.Identifier = value;
+                    RaisePropertyChanged(() => Identifier);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -24,6 +24,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="BudgetCrewTrainingCostsMain.BtcTotalCost"/>
+        /// </summary>
+        public decimal? BtcTotalCost
+        {
+            get { return Entity != null ? Entity.BtcTotalCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BtcTotalCost, value))
+                {
+                    Entity.BtcTotalCost = value;
+                    RaisePropertyChanged(() => BtcTotalCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

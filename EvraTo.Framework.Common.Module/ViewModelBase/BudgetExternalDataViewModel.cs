@@ -53,6 +53,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="BudgetExternalData.Description"/>
+        /// </summary>
+        public string Description
+        {
+            get { return Entity != null ? Entity.Description : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -24,6 +24,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="BudgetGenericNodeCostDetails.BgcTotalCost"/>
+        /// </summary>
+        public decimal? BgcTotalCost
+        {
+            get { return Entity != null ? Entity.BgcTotalCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BgcTotalCost, value))
+                {
+                    Entity.BgcTotalCost = value;
+                    RaisePropertyChanged(() => BgcTotalCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -67,6 +67,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isDuplicate;
+        /// <summary>
+        /// True when another row of the list holds the same assumption.
+        /// </summary>
+        public bool IsDuplicate
+        {
+            get { return _isDuplicate; }
+            set { Set(() => IsDuplicate, ref _isDuplicate, value); }
+        }
         #endregion
     }
 }

@@ -65,6 +65,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.EffectiveFrom = value;
                     RaisePropertyChanged(() => EffectiveFrom);
                     AddConditionalIsDirty();
+                    GetDetails?.Invoke();
                 }
             }
         }
@@ -208,6 +209,28 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _rankCategoryId; }
             set { Set(() => RankCategoryId, ref _rankCategoryId, value); }
         }
+
+        /// <summary>
+        /// <see cref="BudgetMaintainerHeaderDetail.RankCategoryDescription"/>
+        /// </summary>
+        public string RankCategoryDescription
+        {
+            get { return Entity != null ? Entity.RankCategoryDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankCategoryDescription, value))
+                {
+                    Entity.RankCategoryDescription = value;
+                    RaisePropertyChanged(() => RankCategoryDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Run when the effective from date changes, to load what the chosen year already holds.
+        /// </summary>
+        public Action GetDetails { get; set; }
         #endregion
     }
 }

@@ -150,6 +150,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// When set, the row's changes are not passed on to the budget totals.
+        /// </summary>
+        public bool SupressNotification { get; set; }
         #endregion
     }
 }

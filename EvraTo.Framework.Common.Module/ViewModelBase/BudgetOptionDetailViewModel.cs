@@ -84,6 +84,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="BudgetOptionDetail.BidRequestNumber"/>
+        /// </summary>
+        public string BidRequestNumber
+        {
+            get { return Entity != null ? Entity.BidRequestNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidRequestNumber, value))
+                {
+                    Entity.BidRequestNumber = value;
+                    RaisePropertyChanged(() => BidRequestNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -42,6 +42,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="BudgetSummaryDetail.Amount"/>
+        /// </summary>
+        public decimal? Amount
+        {
+            get { return Entity != null ? Entity.Amount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Amount, value))
+                {
+                    Entity.Amount = value;
+                    RaisePropertyChanged(() => Amount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -55,6 +55,43 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="BudgetVesselDetail.BidId"/>
+        /// </summary>
+        public string BidId
+        {
+            get { return Entity != null ? Entity.BidId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidId, value))
+                {
+                    Entity.BidId = value;
+                    RaisePropertyChanged(() => BidId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private DateTime? _selectedYear;
+        /// <summary>
+        /// The built year chosen for the new vessel.
+        /// </summary>
+        public DateTime? SelectedYear
+        {
+            get { return _selectedYear; }
+            set { Set(() => SelectedYear, ref _selectedYear, value); }
+        }
+
+        private object _masterChartItems;
+        /// <summary>
+        /// The budget option filters of the master chart chosen for the vessel.
+        /// </summary>
+        public object MasterChartItems
+        {
+            get { return _masterChartItems; }
+            set { Set(() => MasterChartItems, ref _masterChartItems, value); }
+        }
         #endregion
     }
 }

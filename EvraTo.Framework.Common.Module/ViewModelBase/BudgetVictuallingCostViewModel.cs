@@ -111,6 +111,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BudgetVictuallingCost.SummaryTotal"/>
+        /// </summary>
+        public decimal? SummaryTotal
+        {
+            get { return Entity != null ? Entity.SummaryTotal : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SummaryTotal, value))
+                {
+                    Entity.SummaryTotal = value;
+                    RaisePropertyChanged(() => SummaryTotal);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetVictuallingCost.VictuallingRate"/>
+        /// </summary>
+        public decimal? VictuallingRate
+        {
+            get { return Entity != null ? Entity.VictuallingRate : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VictuallingRate, value))
+                {
+                    Entity.VictuallingRate = value;
+                    RaisePropertyChanged(() => VictuallingRate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -595,6 +595,43 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.NationalitySubType"/>
+        /// </summary>
+        public List<string> NationalitySubType
+        {
+            get { return Entity != null ? Entity.NationalitySubType : default(List<string>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NationalitySubType, value))
+                {
+                    Entity.NationalitySubType = value;
+                    RaisePropertyChanged(() => NationalitySubType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private int _serialNumber;
+        /// <summary>
+        /// The row's serial number: rows of one berth share it.
+        /// </summary>
+        public int SerialNumber
+        {
+            get { return _serialNumber; }
+            set { Set(() => SerialNumber, ref _serialNumber, value); }
+        }
+
+        private bool _skipCrewListRefresh;
+        /// <summary>
+        /// When set, a change of the row does not refresh the crew list.
+        /// </summary>
+        public bool SkipCrewListRefresh
+        {
+            get { return _skipCrewListRefresh; }
+            set { Set(() => SkipCrewListRefresh, ref _skipCrewListRefresh, value); }
+        }
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -73,6 +74,34 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="BuyerVessel.CanChangeBuyer"/>
+        /// </summary>
+        public bool CanChangeBuyer
+        {
+            get { return Entity != null ? Entity.CanChangeBuyer : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CanChangeBuyer, value))
+                {
+                    Entity.CanChangeBuyer = value;
+                    RaisePropertyChanged(() => CanChangeBuyer);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Run when the row's dirty state changes, so the owning screen refreshes its commands.
+        /// </summary>
+        public Action RaiseCustomCommandChanges { get; set; }
+
+        protected override void OnIsDirtyChanged()
+        {
+            base.OnIsDirtyChanged();
+            RaiseCustomCommandChanges?.Invoke();
         }
         #endregion
     }

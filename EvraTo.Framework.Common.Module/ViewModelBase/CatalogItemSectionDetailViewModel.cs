@@ -85,6 +85,62 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CatalogItemSectionDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isFromMappedItems;
+        /// <summary>
+        /// True for a section taken from the mapped items.
+        /// </summary>
+        public bool IsFromMappedItems
+        {
+            get { return _isFromMappedItems; }
+            set { Set(() => IsFromMappedItems, ref _isFromMappedItems, value); }
+        }
+
+        private bool _isSection;
+        /// <summary>
+        /// True for a section, false for a sub section.
+        /// </summary>
+        public bool IsSection
+        {
+            get { return _isSection; }
+            set { Set(() => IsSection, ref _isSection, value); }
+        }
+
+        private string _oldCgsParentId;
+        /// <summary>
+        /// The parent section the section had before it was moved.
+        /// </summary>
+        public string OldCgsParentId
+        {
+            get { return _oldCgsParentId; }
+            set { Set(() => OldCgsParentId, ref _oldCgsParentId, value); }
+        }
+
+        private string _oldSectionName;
+        /// <summary>
+        /// The section's name before it was renamed.
+        /// </summary>
+        public string OldSectionName
+        {
+            get { return _oldSectionName; }
+            set { Set(() => OldSectionName, ref _oldSectionName, value); }
+        }
         #endregion
     }
 }

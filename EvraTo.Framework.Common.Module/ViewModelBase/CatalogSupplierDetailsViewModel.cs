@@ -267,6 +267,44 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CatalogSupplierDetails.IsApplicableForAllOffice"/>
+        /// </summary>
+        public bool IsApplicableForAllOffice
+        {
+            get { return Entity != null ? Entity.IsApplicableForAllOffice : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsApplicableForAllOffice, value))
+                {
+                    Entity.IsApplicableForAllOffice = value;
+                    RaisePropertyChanged(() => IsApplicableForAllOffice);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isSupplierExists;
+        /// <summary>
+        /// True when the supplier is already on the catalogue.
+        /// </summary>
+        public bool IsSupplierExists
+        {
+            get { return _isSupplierExists; }
+            set { Set(() => IsSupplierExists, ref _isSupplierExists, value); }
+        }
+
+        /// <summary>
+        /// Run when the row's dirty state changes, so the owning screen refreshes its commands.
+        /// </summary>
+        public Action RaiseCommandChange { get; set; }
+
+        protected override void OnIsDirtyChanged()
+        {
+            base.OnIsDirtyChanged();
+            RaiseCommandChange?.Invoke();
+        }
         #endregion
     }
 }

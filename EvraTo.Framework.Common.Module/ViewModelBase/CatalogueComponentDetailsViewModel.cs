@@ -24,6 +24,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CatalogueComponentDetails.PtrId"/>
+        /// </summary>
+        public string PtrId
+        {
+            get { return Entity != null ? Entity.PtrId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PtrId, value))
+                {
+                    Entity.PtrId = value;
+                    RaisePropertyChanged(() => PtrId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueComponentDetails.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -105,6 +105,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CatalogueDurationDetail.CatalogueStatus"/>
+        /// </summary>
+        public string CatalogueStatus
+        {
+            get { return Entity != null ? Entity.CatalogueStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogueStatus, value))
+                {
+                    Entity.CatalogueStatus = value;
+                    RaisePropertyChanged(() => CatalogueStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -133,6 +133,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CatalogueHeaderDetail.CatIsActive"/>
+        /// </summary>
+        public bool CatIsActive
+        {
+            get { return Entity != null ? Entity.CatIsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatIsActive, value))
+                {
+                    Entity.CatIsActive = value;
+                    RaisePropertyChanged(() => CatIsActive);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

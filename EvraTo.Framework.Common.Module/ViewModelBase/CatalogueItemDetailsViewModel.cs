@@ -508,6 +508,113 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.DangerousGoodId"/>
+        /// </summary>
+        public string DangerousGoodId
+        {
+            get { return Entity != null ? Entity.DangerousGoodId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DangerousGoodId, value))
+                {
+                    Entity.DangerousGoodId = value;
+                    RaisePropertyChanged(() => DangerousGoodId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.DatId"/>
+        /// </summary>
+        public string DatId
+        {
+            get { return Entity != null ? Entity.DatId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DatId, value))
+                {
+                    Entity.DatId = value;
+                    RaisePropertyChanged(() => DatId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.PartDiscription"/>
+        /// </summary>
+        public string PartDiscription
+        {
+            get { return Entity != null ? Entity.PartDiscription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartDiscription, value))
+                {
+                    Entity.PartDiscription = value;
+                    RaisePropertyChanged(() => PartDiscription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.UOM"/>
+        /// </summary>
+        public string UOM
+        {
+            get { return Entity != null ? Entity.UOM : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UOM, value))
+                {
+                    Entity.UOM = value;
+                    RaisePropertyChanged(() => UOM);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isDeleted;
+        /// <summary>
+        /// True when the item is removed from the catalogue.
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return _isDeleted; }
+            set { Set(() => IsDeleted, ref _isDeleted, value); }
+        }
+
+        private bool _isItemValid;
+        /// <summary>
+        /// True when the imported item passed validation.
+        /// </summary>
+        public bool IsItemValid
+        {
+            get { return _isItemValid; }
+            set { Set(() => IsItemValid, ref _isItemValid, value); }
+        }
+
+        private bool _hasAttachment;
+        /// <summary>
+        /// True when the item has an attachment.
+        /// </summary>
+        public bool HasAttachment
+        {
+            get { return _hasAttachment; }
+            set { Set(() => HasAttachment, ref _hasAttachment, value); }
+        }
+
+        private string _validationMsgDuplicateCatalogoue;
+        /// <summary>
+        /// The message shown when the item repeats one already in the list.
+        /// </summary>
+        public string ValidationMsgDuplicateCatalogoue
+        {
+            get { return _validationMsgDuplicateCatalogoue; }
+            set { Set(() => ValidationMsgDuplicateCatalogoue, ref _validationMsgDuplicateCatalogoue, value); }
+        }
         #endregion
     }
 }

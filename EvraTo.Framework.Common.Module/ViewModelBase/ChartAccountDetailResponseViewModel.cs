@@ -125,6 +125,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="ChartAccountDetailResponse.ChartDetailParentId"/>
+        /// </summary>
+        public string ChartDetailParentId
+        {
+            get { return Entity != null ? Entity.ChartDetailParentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartDetailParentId, value))
+                {
+                    Entity.ChartDetailParentId = value;
+                    RaisePropertyChanged(() => ChartDetailParentId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -107,6 +107,295 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdAltRevalAccount"/>
+        /// </summary>
+        public string ChdAltRevalAccount
+        {
+            get { return Entity != null ? Entity.ChdAltRevalAccount : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdAltRevalAccount, value))
+                {
+                    Entity.ChdAltRevalAccount = value;
+                    RaisePropertyChanged(() => ChdAltRevalAccount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdBudget"/>
+        /// </summary>
+        public byte ChdBudget
+        {
+            get { return Entity != null ? Entity.ChdBudget : default(byte); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdBudget, value))
+                {
+                    Entity.ChdBudget = value;
+                    RaisePropertyChanged(() => ChdBudget);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdDeprecAccumAcc"/>
+        /// </summary>
+        public string ChdDeprecAccumAcc
+        {
+            get { return Entity != null ? Entity.ChdDeprecAccumAcc : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdDeprecAccumAcc, value))
+                {
+                    Entity.ChdDeprecAccumAcc = value;
+                    RaisePropertyChanged(() => ChdDeprecAccumAcc);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdDeprecChgAcc"/>
+        /// </summary>
+        public string ChdDeprecChgAcc
+        {
+            get { return Entity != null ? Entity.ChdDeprecChgAcc : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdDeprecChgAcc, value))
+                {
+                    Entity.ChdDeprecChgAcc = value;
+                    RaisePropertyChanged(() => ChdDeprecChgAcc);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdDeprecRate"/>
+        /// </summary>
+        public Nullable<float> ChdDeprecRate
+        {
+            get { return Entity != null ? Entity.ChdDeprecRate : default(Nullable<float>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdDeprecRate, value))
+                {
+                    Entity.ChdDeprecRate = value;
+                    RaisePropertyChanged(() => ChdDeprecRate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdDeprecType"/>
+        /// </summary>
+        public string ChdDeprecType
+        {
+            get { return Entity != null ? Entity.ChdDeprecType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdDeprecType, value))
+                {
+                    Entity.ChdDeprecType = value;
+                    RaisePropertyChanged(() => ChdDeprecType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdDesc"/>
+        /// </summary>
+        public string ChdDesc
+        {
+            get { return Entity != null ? Entity.ChdDesc : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdDesc, value))
+                {
+                    Entity.ChdDesc = value;
+                    RaisePropertyChanged(() => ChdDesc);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdFixedAssetRollClearOpeningBalanceAccount"/>
+        /// </summary>
+        public string ChdFixedAssetRollClearOpeningBalanceAccount
+        {
+            get { return Entity != null ? Entity.ChdFixedAssetRollClearOpeningBalanceAccount : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdFixedAssetRollClearOpeningBalanceAccount, value))
+                {
+                    Entity.ChdFixedAssetRollClearOpeningBalanceAccount = value;
+                    RaisePropertyChanged(() => ChdFixedAssetRollClearOpeningBalanceAccount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdId"/>
+        /// </summary>
+        public string ChdId
+        {
+            get { return Entity != null ? Entity.ChdId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdId, value))
+                {
+                    Entity.ChdId = value;
+                    RaisePropertyChanged(() => ChdId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdInactive"/>
+        /// </summary>
+        public byte ChdInactive
+        {
+            get { return Entity != null ? Entity.ChdInactive : default(byte); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdInactive, value))
+                {
+                    Entity.ChdInactive = value;
+                    RaisePropertyChanged(() => ChdInactive);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdLevel"/>
+        /// </summary>
+        public Nullable<int> ChdLevel
+        {
+            get { return Entity != null ? Entity.ChdLevel : default(Nullable<int>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdLevel, value))
+                {
+                    Entity.ChdLevel = value;
+                    RaisePropertyChanged(() => ChdLevel);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdMgaOpeningClosingAcc"/>
+        /// </summary>
+        public Nullable<bool> ChdMgaOpeningClosingAcc
+        {
+            get { return Entity != null ? Entity.ChdMgaOpeningClosingAcc : default(Nullable<bool>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdMgaOpeningClosingAcc, value))
+                {
+                    Entity.ChdMgaOpeningClosingAcc = value;
+                    RaisePropertyChanged(() => ChdMgaOpeningClosingAcc);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdMgaOpeningClosingId"/>
+        /// </summary>
+        public string ChdMgaOpeningClosingId
+        {
+            get { return Entity != null ? Entity.ChdMgaOpeningClosingId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdMgaOpeningClosingId, value))
+                {
+                    Entity.ChdMgaOpeningClosingId = value;
+                    RaisePropertyChanged(() => ChdMgaOpeningClosingId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdNotSubjectToDepreciation"/>
+        /// </summary>
+        public Nullable<bool> ChdNotSubjectToDepreciation
+        {
+            get { return Entity != null ? Entity.ChdNotSubjectToDepreciation : default(Nullable<bool>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdNotSubjectToDepreciation, value))
+                {
+                    Entity.ChdNotSubjectToDepreciation = value;
+                    RaisePropertyChanged(() => ChdNotSubjectToDepreciation);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdParent"/>
+        /// </summary>
+        public string ChdParent
+        {
+            get { return Entity != null ? Entity.ChdParent : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdParent, value))
+                {
+                    Entity.ChdParent = value;
+                    RaisePropertyChanged(() => ChdParent);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdPosting"/>
+        /// </summary>
+        public string ChdPosting
+        {
+            get { return Entity != null ? Entity.ChdPosting : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdPosting, value))
+                {
+                    Entity.ChdPosting = value;
+                    RaisePropertyChanged(() => ChdPosting);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdVoyAccGroup"/>
+        /// </summary>
+        public Nullable<VoyageGroupTypeEnum> ChdVoyAccGroup
+        {
+            get { return Entity != null ? Entity.ChdVoyAccGroup : default(Nullable<VoyageGroupTypeEnum>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChdVoyAccGroup, value))
+                {
+                    Entity.ChdVoyAccGroup = value;
+                    RaisePropertyChanged(() => ChdVoyAccGroup);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
 
         #region Hooks

@@ -125,6 +125,33 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="ChartHeaderResponse.ChhCoyType"/>
+        /// </summary>
+        public string ChhCoyType
+        {
+            get { return Entity != null ? Entity.ChhCoyType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChhCoyType, value))
+                {
+                    Entity.ChhCoyType = value;
+                    RaisePropertyChanged(() => ChhCoyType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private string _selectedReportId;
+        /// <summary>
+        /// The report definition chosen for the chart.
+        /// </summary>
+        public string SelectedReportId
+        {
+            get { return _selectedReportId; }
+            set { Set(() => SelectedReportId, ref _selectedReportId, value); }
+        }
         #endregion
     }
 }

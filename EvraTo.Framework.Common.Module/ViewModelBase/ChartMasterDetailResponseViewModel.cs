@@ -151,6 +151,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isSummaryAccount;
+        /// <summary>
+        /// True for a summary account.
+        /// </summary>
+        public bool IsSummaryAccount
+        {
+            get { return _isSummaryAccount; }
+            set { Set(() => IsSummaryAccount, ref _isSummaryAccount, value); }
+        }
+
+        private bool _isRootAccount;
+        /// <summary>
+        /// True for a root account.
+        /// </summary>
+        public bool IsRootAccount
+        {
+            get { return _isRootAccount; }
+            set { Set(() => IsRootAccount, ref _isRootAccount, value); }
+        }
         #endregion
     }
 }

@@ -84,6 +84,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isNewlyAdded;
+        /// <summary>
+        /// True for a row added in this edit.
+        /// </summary>
+        public bool IsNewlyAdded
+        {
+            get { return _isNewlyAdded; }
+            set { Set(() => IsNewlyAdded, ref _isNewlyAdded, value); }
+        }
+
+        private bool _isNewRecord;
+        /// <summary>
+        /// True for a row not saved yet.
+        /// </summary>
+        public bool IsNewRecord
+        {
+            get { return _isNewRecord; }
+            set { Set(() => IsNewRecord, ref _isNewRecord, value); }
+        }
         #endregion
     }
 }

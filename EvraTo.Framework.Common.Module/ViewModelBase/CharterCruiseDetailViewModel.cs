@@ -663,6 +663,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isPassengerVessel;
+        /// <summary>
+        /// True when the vessel carries passengers.
+        /// </summary>
+        public bool IsPassengerVessel
+        {
+            get { return _isPassengerVessel; }
+            set { Set(() => IsPassengerVessel, ref _isPassengerVessel, value); }
+        }
         #endregion
     }
 }

@@ -263,6 +263,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CharterDetailLookup.AppendedCharterNumber"/>
+        /// </summary>
+        public string AppendedCharterNumber
+        {
+            get { return Entity != null ? Entity.AppendedCharterNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AppendedCharterNumber, value))
+                {
+                    Entity.AppendedCharterNumber = value;
+                    RaisePropertyChanged(() => AppendedCharterNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -92,6 +92,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private string _selectedReportId;
+        /// <summary>
+        /// The report definition chosen for the chart.
+        /// </summary>
+        public string SelectedReportId
+        {
+            get { return _selectedReportId; }
+            set { Set(() => SelectedReportId, ref _selectedReportId, value); }
+        }
         #endregion
     }
 }

@@ -195,6 +195,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CombineCrewDetailResponse.ShipsureLoginEmail"/>
+        /// </summary>
+        public string ShipsureLoginEmail
+        {
+            get { return Entity != null ? Entity.ShipsureLoginEmail : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ShipsureLoginEmail, value))
+                {
+                    Entity.ShipsureLoginEmail = value;
+                    RaisePropertyChanged(() => ShipsureLoginEmail);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

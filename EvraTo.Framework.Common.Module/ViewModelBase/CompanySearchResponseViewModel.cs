@@ -183,6 +183,67 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CompanySearchResponse.Email"/>
+        /// </summary>
+        public string Email
+        {
+            get { return Entity != null ? Entity.Email : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Email, value))
+                {
+                    Entity.Email = value;
+                    RaisePropertyChanged(() => Email);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanySearchResponse.IsBELVITO"/>
+        /// </summary>
+        public bool? IsBELVITO
+        {
+            get { return Entity != null ? Entity.IsBELVITO : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsBELVITO, value))
+                {
+                    Entity.IsBELVITO = value;
+                    RaisePropertyChanged(() => IsBELVITO);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanySearchResponse.Town"/>
+        /// </summary>
+        public string Town
+        {
+            get { return Entity != null ? Entity.Town : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Town, value))
+                {
+                    Entity.Town = value;
+                    RaisePropertyChanged(() => Town);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isAvailable;
+        /// <summary>
+        /// True when the company can still be chosen.
+        /// </summary>
+        public bool IsAvailable
+        {
+            get { return _isAvailable; }
+            set { Set(() => IsAvailable, ref _isAvailable, value); }
+        }
         #endregion
 
         #region Hooks

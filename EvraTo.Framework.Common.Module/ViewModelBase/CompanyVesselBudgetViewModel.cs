@@ -1,3 +1,4 @@
+using System;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -20,6 +21,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CompanyVesselBudget.BudgetStartDate"/>
+        /// </summary>
+        public DateTime BudgetStartDate
+        {
+            get { return Entity != null ? Entity.BudgetStartDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetStartDate, value))
+                {
+                    Entity.BudgetStartDate = value;
+                    RaisePropertyChanged(() => BudgetStartDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyVesselBudget.YtdAmount"/>
+        /// </summary>
+        public decimal YtdAmount
+        {
+            get { return Entity != null ? Entity.YtdAmount : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.YtdAmount, value))
+                {
+                    Entity.YtdAmount = value;
+                    RaisePropertyChanged(() => YtdAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

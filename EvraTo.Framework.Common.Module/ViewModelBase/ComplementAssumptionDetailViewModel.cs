@@ -48,6 +48,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="ComplementAssumptionDetail.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity != null ? Entity.RankId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -117,6 +117,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private int _recordCount;
+        /// <summary>
+        /// The number of records a List parameter holds.
+        /// </summary>
+        public int RecordCount
+        {
+            get { return _recordCount; }
+            set { Set(() => RecordCount, ref _recordCount, value); }
+        }
+
+        private bool _isTextBox;
+        /// <summary>
+        /// True when the parameter's value is typed in a text box.
+        /// </summary>
+        public bool IsTextBox
+        {
+            get { return _isTextBox; }
+            set { Set(() => IsTextBox, ref _isTextBox, value); }
+        }
         #endregion
     }
 }

@@ -153,6 +153,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isFromInventory;
+        /// <summary>
+        /// True when the requisition's items are taken from inventory.
+        /// </summary>
+        public bool IsFromInventory
+        {
+            get { return _isFromInventory; }
+            set { Set(() => IsFromInventory, ref _isFromInventory, value); }
+        }
         #endregion
     }
 }

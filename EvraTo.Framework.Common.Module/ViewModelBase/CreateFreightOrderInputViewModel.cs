@@ -225,6 +225,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.DeliveryToCompanyId"/>
+        /// </summary>
+        public string DeliveryToCompanyId
+        {
+            get { return Entity != null ? Entity.DeliveryToCompanyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeliveryToCompanyId, value))
+                {
+                    Entity.DeliveryToCompanyId = value;
+                    RaisePropertyChanged(() => DeliveryToCompanyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.ManagementVesselDetail _selectedVessel;
+        /// <summary>
+        /// The vessel the freight order is for.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.ManagementVesselDetail SelectedVessel
+        {
+            get { return _selectedVessel; }
+            set { Set(() => SelectedVessel, ref _selectedVessel, value); }
+        }
+
+        private EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated.DeliveryAddressDetailsViewModel _freightCarrier;
+        /// <summary>
+        /// The freight carrier the order goes to.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated.DeliveryAddressDetailsViewModel FreightCarrier
+        {
+            get { return _freightCarrier; }
+            set { Set(() => FreightCarrier, ref _freightCarrier, value); }
+        }
+
+        private EvraTo.Contracts.Custom.Accounts.CmpCurrDetail _currency;
+        /// <summary>
+        /// The currency of the freight order.
+        /// </summary>
+        public EvraTo.Contracts.Custom.Accounts.CmpCurrDetail Currency
+        {
+            get { return _currency; }
+            set { Set(() => Currency, ref _currency, value); }
+        }
         #endregion
     }
 }

@@ -402,6 +402,50 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity != null ? Entity.CrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isEditAllowed;
+        /// <summary>
+        /// True when the address may be edited here.
+        /// </summary>
+        public bool IsEditAllowed
+        {
+            get { return _isEditAllowed; }
+            set { Set(() => IsEditAllowed, ref _isEditAllowed, value); }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAddressDetails.IsPrimaryAddress"/>
+        /// </summary>
+        public bool IsPrimaryAddress
+        {
+            get { return Entity != null ? Entity.IsPrimaryAddress : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPrimaryAddress, value))
+                {
+                    Entity.IsPrimaryAddress = value;
+                    RaisePropertyChanged(() => IsPrimaryAddress);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

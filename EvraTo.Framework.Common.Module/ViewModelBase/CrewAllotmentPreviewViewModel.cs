@@ -93,6 +93,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewAllotmentPreview.IsSalaryAccount"/>
+        /// </summary>
+        public bool? IsSalaryAccount
+        {
+            get { return Entity != null ? Entity.IsSalaryAccount : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSalaryAccount, value))
+                {
+                    Entity.IsSalaryAccount = value;
+                    RaisePropertyChanged(() => IsSalaryAccount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -186,6 +186,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CrewAppraisalPreview.AppraisalReportDate"/>
+        /// </summary>
+        public DateTime AppraisalReportDate
+        {
+            get { return Entity != null ? Entity.AppraisalReportDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AppraisalReportDate, value))
+                {
+                    Entity.AppraisalReportDate = value;
+                    RaisePropertyChanged(() => AppraisalReportDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

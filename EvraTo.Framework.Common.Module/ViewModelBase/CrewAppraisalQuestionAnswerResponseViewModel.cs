@@ -26,6 +26,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+
+        /// <summary>
+        /// Run when the row's dirty state changes, so the owning screen refreshes its commands.
+        /// </summary>
+        public Action ExternalChange { get; set; }
+
+        protected override void OnIsDirtyChanged()
+        {
+            base.OnIsDirtyChanged();
+            ExternalChange?.Invoke();
+        }
         #endregion
     }
 }

@@ -253,6 +253,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isCovidVaccineTypeDocument;
+        /// <summary>
+        /// True when the document is of a covid vaccine type.
+        /// </summary>
+        public bool IsCovidVaccineTypeDocument
+        {
+            get { return _isCovidVaccineTypeDocument; }
+            set { Set(() => IsCovidVaccineTypeDocument, ref _isCovidVaccineTypeDocument, value); }
+        }
         #endregion
     }
 }

@@ -43,6 +43,32 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewCashAdvanceDetails.CashAdvanceRequiredDate"/>
+        /// </summary>
+        public DateTime? CashAdvanceRequiredDate
+        {
+            get { return Entity != null ? Entity.CashAdvanceRequiredDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CashAdvanceRequiredDate, value))
+                {
+                    Entity.CashAdvanceRequiredDate = value;
+                    RaisePropertyChanged(() => CashAdvanceRequiredDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isCrewSelected;
+        /// <summary>
+        /// True when the crew member is ticked in the list.
+        /// </summary>
+        public bool IsCrewSelected
+        {
+            get { return _isCrewSelected; }
+            set { Set(() => IsCrewSelected, ref _isCrewSelected, value); }
+        }
         #endregion
     }
 }

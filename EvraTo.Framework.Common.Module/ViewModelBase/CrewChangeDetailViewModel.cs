@@ -875,6 +875,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewChangeDetail.IsRankConflict"/>
+        /// </summary>
+        public bool IsRankConflict
+        {
+            get { return Entity != null ? Entity.IsRankConflict : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsRankConflict, value))
+                {
+                    Entity.IsRankConflict = value;
+                    RaisePropertyChanged(() => IsRankConflict);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -148,6 +148,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewCompatibilityDetail.IsCancelled"/>
+        /// </summary>
+        public bool? IsCancelled
+        {
+            get { return Entity != null ? Entity.IsCancelled : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCancelled, value))
+                {
+                    Entity.IsCancelled = value;
+                    RaisePropertyChanged(() => IsCancelled);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewCompatibilityDetail.IsLinkedRecocord"/>
+        /// </summary>
+        public bool IsLinkedRecocord
+        {
+            get { return Entity != null ? Entity.IsLinkedRecocord : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsLinkedRecocord, value))
+                {
+                    Entity.IsLinkedRecocord = value;
+                    RaisePropertyChanged(() => IsLinkedRecocord);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

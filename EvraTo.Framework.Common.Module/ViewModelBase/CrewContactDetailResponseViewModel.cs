@@ -250,6 +250,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewContactDetailResponse.Country"/>
+        /// </summary>
+        public CountryDetails Country
+        {
+            get { return Entity != null ? Entity.Country : default(CountryDetails); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Country, value))
+                {
+                    Entity.Country = value;
+                    RaisePropertyChanged(() => Country);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

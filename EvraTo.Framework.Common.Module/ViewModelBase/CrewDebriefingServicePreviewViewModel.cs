@@ -71,6 +71,74 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CrewDebriefingServicePreview.EndDate"/>
+        /// </summary>
+        public DateTime? EndDate
+        {
+            get { return Entity != null ? Entity.EndDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndDate, value))
+                {
+                    Entity.EndDate = value;
+                    RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDebriefingServicePreview.RankDescription"/>
+        /// </summary>
+        public string RankDescription
+        {
+            get { return Entity != null ? Entity.RankDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankDescription, value))
+                {
+                    Entity.RankDescription = value;
+                    RaisePropertyChanged(() => RankDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDebriefingServicePreview.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity != null ? Entity.RankId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDebriefingServicePreview.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity != null ? Entity.VesselName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

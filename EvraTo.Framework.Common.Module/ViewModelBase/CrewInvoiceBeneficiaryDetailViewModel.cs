@@ -451,6 +451,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isForFinalisePayment;
+        /// <summary>
+        /// True when the row is shown for finalising payment.
+        /// </summary>
+        public bool IsForFinalisePayment
+        {
+            get { return _isForFinalisePayment; }
+            set { Set(() => IsForFinalisePayment, ref _isForFinalisePayment, value); }
+        }
         #endregion
     }
 }

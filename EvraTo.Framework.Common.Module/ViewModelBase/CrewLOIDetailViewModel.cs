@@ -279,6 +279,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewLOIDetail.ResponseStatusDescription"/>
+        /// </summary>
+        public string ResponseStatusDescription
+        {
+            get { return Entity != null ? Entity.ResponseStatusDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ResponseStatusDescription, value))
+                {
+                    Entity.ResponseStatusDescription = value;
+                    RaisePropertyChanged(() => ResponseStatusDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

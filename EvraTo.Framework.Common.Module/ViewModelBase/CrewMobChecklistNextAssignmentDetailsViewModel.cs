@@ -258,6 +258,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.HeaderStatusId"/>
+        /// </summary>
+        public string? HeaderStatusId
+        {
+            get { return Entity != null ? Entity.HeaderStatusId : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HeaderStatusId, value))
+                {
+                    Entity.HeaderStatusId = value;
+                    RaisePropertyChanged(() => HeaderStatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.LineupId"/>
+        /// </summary>
+        public string LineupId
+        {
+            get { return Entity != null ? Entity.LineupId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LineupId, value))
+                {
+                    Entity.LineupId = value;
+                    RaisePropertyChanged(() => LineupId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -312,6 +312,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewNextOfKinDetailsResponse.NokDependant"/>
+        /// </summary>
+        public bool? NokDependant
+        {
+            get { return Entity != null ? Entity.NokDependant : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NokDependant, value))
+                {
+                    Entity.NokDependant = value;
+                    RaisePropertyChanged(() => NokDependant);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
 
         public override void Cleanup()

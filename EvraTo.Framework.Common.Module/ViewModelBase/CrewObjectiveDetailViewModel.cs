@@ -236,6 +236,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private int? _id;
+        /// <summary>
+        /// The number an objective not saved yet has in its list (null once it is saved or for a new one).
+        /// </summary>
+        public int? Id
+        {
+            get { return _id; }
+            set { Set(() => Id, ref _id, value); }
+        }
         #endregion
     }
 }

@@ -109,6 +109,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isInRankRequirement;
+        /// <summary>
+        /// True when the crew member's in-rank experience meets the requirement.
+        /// </summary>
+        public bool IsInRankRequirement
+        {
+            get { return _isInRankRequirement; }
+            set { Set(() => IsInRankRequirement, ref _isInRankRequirement, value); }
+        }
         #endregion
     }
 }

@@ -230,6 +230,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isMapped;
+        /// <summary>
+        /// True when the policy is mapped.
+        /// </summary>
+        public bool IsMapped
+        {
+            get { return _isMapped; }
+            set { Set(() => IsMapped, ref _isMapped, value); }
+        }
         #endregion
     }
 }

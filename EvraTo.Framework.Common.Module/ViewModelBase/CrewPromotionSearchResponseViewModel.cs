@@ -59,6 +59,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewPromotionSearchResponse.IsCrewExcluded"/>
+        /// </summary>
+        public bool? IsCrewExcluded
+        {
+            get { return Entity != null ? Entity.IsCrewExcluded : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCrewExcluded, value))
+                {
+                    Entity.IsCrewExcluded = value;
+                    RaisePropertyChanged(() => IsCrewExcluded);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPromotionSearchResponse.PromotionRankName"/>
+        /// </summary>
+        public string PromotionRankName
+        {
+            get { return Entity != null ? Entity.PromotionRankName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PromotionRankName, value))
+                {
+                    Entity.PromotionRankName = value;
+                    RaisePropertyChanged(() => PromotionRankName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -169,6 +169,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewRecruitmentDetails.RecruitmentStatus"/>
+        /// </summary>
+        public string RecruitmentStatus
+        {
+            get { return Entity != null ? Entity.RecruitmentStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RecruitmentStatus, value))
+                {
+                    Entity.RecruitmentStatus = value;
+                    RaisePropertyChanged(() => RecruitmentStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -118,6 +118,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewScheduledContactResponse.AssignedBy"/>
+        /// </summary>
+        public string AssignedBy
+        {
+            get { return Entity != null ? Entity.AssignedBy : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AssignedBy, value))
+                {
+                    Entity.AssignedBy = value;
+                    RaisePropertyChanged(() => AssignedBy);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

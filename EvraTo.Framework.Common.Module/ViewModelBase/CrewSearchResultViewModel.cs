@@ -1,3 +1,4 @@
+using System;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -32,6 +33,124 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return Entity?.CrewId; }
         }
 
+        /// <summary>
+        /// <see cref="CrewSearchResult.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity != null ? Entity.RankId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewSearchResult.VesselEndDate"/>
+        /// </summary>
+        public DateTime? VesselEndDate
+        {
+            get { return Entity != null ? Entity.VesselEndDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselEndDate, value))
+                {
+                    Entity.VesselEndDate = value;
+                    RaisePropertyChanged(() => VesselEndDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewSearchResult.EmploymentType"/>
+        /// </summary>
+        public string EmploymentType
+        {
+            get { return Entity != null ? Entity.EmploymentType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EmploymentType, value))
+                {
+                    Entity.EmploymentType = value;
+                    RaisePropertyChanged(() => EmploymentType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewSearchResult.IsB2BRelationPresent"/>
+        /// </summary>
+        public bool IsB2BRelationPresent
+        {
+            get { return Entity != null ? Entity.IsB2BRelationPresent : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsB2BRelationPresent, value))
+                {
+                    Entity.IsB2BRelationPresent = value;
+                    RaisePropertyChanged(() => IsB2BRelationPresent);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewSearchResult.NotToBeReEmployedId"/>
+        /// </summary>
+        public string NotToBeReEmployedId
+        {
+            get { return Entity != null ? Entity.NotToBeReEmployedId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NotToBeReEmployedId, value))
+                {
+                    Entity.NotToBeReEmployedId = value;
+                    RaisePropertyChanged(() => NotToBeReEmployedId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewSearchResult.PersonalCompanyNumber"/>
+        /// </summary>
+        public string PersonalCompanyNumber
+        {
+            get { return Entity != null ? Entity.PersonalCompanyNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PersonalCompanyNumber, value))
+                {
+                    Entity.PersonalCompanyNumber = value;
+                    RaisePropertyChanged(() => PersonalCompanyNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewSearchResult.ReadyForPromotion"/>
+        /// </summary>
+        public bool? ReadyForPromotion
+        {
+            get { return Entity != null ? Entity.ReadyForPromotion : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReadyForPromotion, value))
+                {
+                    Entity.ReadyForPromotion = value;
+                    RaisePropertyChanged(() => ReadyForPromotion);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -105,6 +105,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CrewServiceOnBoard.StxId"/>
+        /// </summary>
+        public string StxId
+        {
+            get { return Entity != null ? Entity.StxId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StxId, value))
+                {
+                    Entity.StxId = value;
+                    RaisePropertyChanged(() => StxId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -668,6 +668,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isApprovedOverlap;
+        /// <summary>
+        /// True when the overlap of this plan with another has been approved.
+        /// </summary>
+        public bool IsApprovedOverlap
+        {
+            get { return _isApprovedOverlap; }
+            set { Set(() => IsApprovedOverlap, ref _isApprovedOverlap, value); }
+        }
         #endregion
     }
 }

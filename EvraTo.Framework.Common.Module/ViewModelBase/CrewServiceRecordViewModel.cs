@@ -270,6 +270,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CrewServiceRecord.IsTravelRecord"/>
+        /// </summary>
+        public bool IsTravelRecord
+        {
+            get { return Entity != null ? Entity.IsTravelRecord : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsTravelRecord, value))
+                {
+                    Entity.IsTravelRecord = value;
+                    RaisePropertyChanged(() => IsTravelRecord);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -21,6 +21,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CrewTrainingNeedDetail.TrainingNeedId"/>
+        /// </summary>
+        public string TrainingNeedId
+        {
+            get { return Entity != null ? Entity.TrainingNeedId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TrainingNeedId, value))
+                {
+                    Entity.TrainingNeedId = value;
+                    RaisePropertyChanged(() => TrainingNeedId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTrainingNeedDetail.IsMandatory"/>
+        /// </summary>
+        public bool IsMandatory
+        {
+            get { return Entity != null ? Entity.IsMandatory : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsMandatory, value))
+                {
+                    Entity.IsMandatory = value;
+                    RaisePropertyChanged(() => IsMandatory);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTrainingNeedDetail.ValidationStatusId"/>
+        /// </summary>
+        public int? ValidationStatusId
+        {
+            get { return Entity != null ? Entity.ValidationStatusId : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ValidationStatusId, value))
+                {
+                    Entity.ValidationStatusId = value;
+                    RaisePropertyChanged(() => ValidationStatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

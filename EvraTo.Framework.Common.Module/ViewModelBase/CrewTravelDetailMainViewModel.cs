@@ -390,6 +390,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewTravelDetailMain.IsCrewOnSigner"/>
+        /// </summary>
+        public bool IsCrewOnSigner
+        {
+            get { return Entity != null ? Entity.IsCrewOnSigner : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCrewOnSigner, value))
+                {
+                    Entity.IsCrewOnSigner = value;
+                    RaisePropertyChanged(() => IsCrewOnSigner);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -274,6 +274,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private string _incompatibleSlots;
+        /// <summary>
+        /// The slots the crew member cannot be planned in, comma separated.
+        /// </summary>
+        public string IncompatibleSlots
+        {
+            get { return _incompatibleSlots; }
+            set { Set(() => IncompatibleSlots, ref _incompatibleSlots, value); }
+        }
+
+        private string _appraisalId;
+        /// <summary>
+        /// The appraisal the crew member is planned from.
+        /// </summary>
+        public string AppraisalId
+        {
+            get { return _appraisalId; }
+            set { Set(() => AppraisalId, ref _appraisalId, value); }
+        }
         #endregion
 
         public override void Cleanup()

@@ -25,6 +25,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CurrencyHistoryPreview.EffectiveDate"/>
+        /// </summary>
+        public DateTime? EffectiveDate
+        {
+            get { return Entity != null ? Entity.EffectiveDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EffectiveDate, value))
+                {
+                    Entity.EffectiveDate = value;
+                    RaisePropertyChanged(() => EffectiveDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

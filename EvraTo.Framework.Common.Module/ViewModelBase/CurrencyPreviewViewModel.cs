@@ -75,6 +75,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CurrencyPreview.DailyUpdate"/>
+        /// </summary>
+        public bool? DailyUpdate
+        {
+            get { return Entity != null ? Entity.DailyUpdate : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DailyUpdate, value))
+                {
+                    Entity.DailyUpdate = value;
+                    RaisePropertyChanged(() => DailyUpdate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

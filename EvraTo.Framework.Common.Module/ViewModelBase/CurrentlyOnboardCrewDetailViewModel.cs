@@ -334,6 +334,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isEnabled; }
             set { Set(() => IsEnabled, ref _isEnabled, value); }
         }
+
+        private bool _isNameChanged;
+        /// <summary>
+        /// True when the crew member's name was changed by the combine.
+        /// </summary>
+        public bool IsNameChanged
+        {
+            get { return _isNameChanged; }
+            set { Set(() => IsNameChanged, ref _isNameChanged, value); }
+        }
         #endregion
     }
 }

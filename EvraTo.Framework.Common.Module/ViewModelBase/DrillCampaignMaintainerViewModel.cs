@@ -368,6 +368,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             RaisePropertyChanged(() => GroupLabel);
         }
 
+
+        private bool _isValidated;
+        /// <summary>
+        /// True once the validation rules are added.
+        /// </summary>
+        public bool IsValidated
+        {
+            get { return _isValidated; }
+            set { Set(() => IsValidated, ref _isValidated, value); }
+        }
+
+        private bool _isDueDateMandatory;
+        /// <summary>
+        /// True when the due date must be given.
+        /// </summary>
+        public bool IsDueDateMandatory
+        {
+            get { return _isDueDateMandatory; }
+            set { Set(() => IsDueDateMandatory, ref _isDueDateMandatory, value); }
+        }
         #endregion
     }
 }

@@ -48,6 +48,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private string _vesselId;
+        /// <summary>
+        /// The vessel of the history row.
+        /// </summary>
+        public string VesselId
+        {
+            get { return _vesselId; }
+            set { Set(() => VesselId, ref _vesselId, value); }
+        }
         #endregion
     }
 }

@@ -24,6 +24,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="EntCatalogueComponentDetails.EppId"/>
+        /// </summary>
+        public string EppId
+        {
+            get { return Entity != null ? Entity.EppId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EppId, value))
+                {
+                    Entity.EppId = value;
+                    RaisePropertyChanged(() => EppId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntCatalogueComponentDetails.CoyId"/>
+        /// </summary>
+        public string? CoyId
+        {
+            get { return Entity != null ? Entity.CoyId : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -188,6 +188,44 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="EntCatalogueSupplierDetails.CatalogueId"/>
+        /// </summary>
+        public string CatalogueId
+        {
+            get { return Entity != null ? Entity.CatalogueId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogueId, value))
+                {
+                    Entity.CatalogueId = value;
+                    RaisePropertyChanged(() => CatalogueId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isSupplierExists;
+        /// <summary>
+        /// True when the supplier is already on the catalogue.
+        /// </summary>
+        public bool IsSupplierExists
+        {
+            get { return _isSupplierExists; }
+            set { Set(() => IsSupplierExists, ref _isSupplierExists, value); }
+        }
+
+        /// <summary>
+        /// Run when the row's dirty state changes, so the owning screen refreshes its commands.
+        /// </summary>
+        public Action RaiseCommandChange { get; set; }
+
+        protected override void OnIsDirtyChanged()
+        {
+            base.OnIsDirtyChanged();
+            RaiseCommandChange?.Invoke();
+        }
         #endregion
     }
 }

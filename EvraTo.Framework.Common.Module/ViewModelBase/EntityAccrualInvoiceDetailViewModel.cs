@@ -92,6 +92,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="EntityAccrualInvoiceDetail.IsAccountIdsWithZpAccount"/>
+        /// </summary>
+        public bool IsAccountIdsWithZpAccount
+        {
+            get { return Entity != null ? Entity.IsAccountIdsWithZpAccount : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAccountIdsWithZpAccount, value))
+                {
+                    Entity.IsAccountIdsWithZpAccount = value;
+                    RaisePropertyChanged(() => IsAccountIdsWithZpAccount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -123,6 +123,72 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="EntityCatalogItemSectionDetail.PartName"/>
+        /// </summary>
+        public string PartName
+        {
+            get { return Entity != null ? Entity.PartName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartName, value))
+                {
+                    Entity.PartName = value;
+                    RaisePropertyChanged(() => PartName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private string _oldEcsParentId;
+        /// <summary>
+        /// The parent section the section had before it was moved.
+        /// </summary>
+        public string OldEcsParentId
+        {
+            get { return _oldEcsParentId; }
+            set { Set(() => OldEcsParentId, ref _oldEcsParentId, value); }
+        }
+
+        private string _oldSectionName;
+        /// <summary>
+        /// The section's name before it was renamed.
+        /// </summary>
+        public string OldSectionName
+        {
+            get { return _oldSectionName; }
+            set { Set(() => OldSectionName, ref _oldSectionName, value); }
+        }
+
+        private bool _isExpanded;
+        /// <summary>
+        /// True when the section's tree node is expanded.
+        /// </summary>
+        public bool IsExpanded
+        {
+            get { return _isExpanded; }
+            set { Set(() => IsExpanded, ref _isExpanded, value); }
+        }
+
+        private bool _isFromMappedItems;
+        /// <summary>
+        /// True for a section taken from the mapped items.
+        /// </summary>
+        public bool IsFromMappedItems
+        {
+            get { return _isFromMappedItems; }
+            set { Set(() => IsFromMappedItems, ref _isFromMappedItems, value); }
+        }
+
+        private bool _isSection;
+        /// <summary>
+        /// True for a section, false for a sub section.
+        /// </summary>
+        public bool IsSection
+        {
+            get { return _isSection; }
+            set { Set(() => IsSection, ref _isSection, value); }
+        }
         #endregion
 
         public override void Cleanup()

@@ -75,6 +75,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isExpanded;
+        /// <summary>
+        /// True when the component's tree node is expanded.
+        /// </summary>
+        public bool IsExpanded
+        {
+            get { return _isExpanded; }
+            set { Set(() => IsExpanded, ref _isExpanded, value); }
+        }
         #endregion
     }
 }

@@ -389,6 +389,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.IsGoodsReceiptEnable"/>
+        /// </summary>
+        public bool IsGoodsReceiptEnable
+        {
+            get { return Entity != null ? Entity.IsGoodsReceiptEnable : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsGoodsReceiptEnable, value))
+                {
+                    Entity.IsGoodsReceiptEnable = value;
+                    RaisePropertyChanged(() => IsGoodsReceiptEnable);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -99,6 +99,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="EntityInventoryLocation.ReceivedQuantity"/>
+        /// </summary>
+        public decimal? ReceivedQuantity
+        {
+            get { return Entity != null ? Entity.ReceivedQuantity : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReceivedQuantity, value))
+                {
+                    Entity.ReceivedQuantity = value;
+                    RaisePropertyChanged(() => ReceivedQuantity);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -54,6 +54,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="EntityPOReceiptOrderLineDetailResponse.IsAssetOrInvoice"/>
+        /// </summary>
+        public bool IsAssetOrInvoice
+        {
+            get { return Entity != null ? Entity.IsAssetOrInvoice : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAssetOrInvoice, value))
+                {
+                    Entity.IsAssetOrInvoice = value;
+                    RaisePropertyChanged(() => IsAssetOrInvoice);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -91,6 +91,50 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderDetail.BaseCurrency"/>
+        /// </summary>
+        public string BaseCurrency
+        {
+            get { return Entity != null ? Entity.BaseCurrency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BaseCurrency, value))
+                {
+                    Entity.BaseCurrency = value;
+                    RaisePropertyChanged(() => BaseCurrency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderDetail.IsPreferred"/>
+        /// </summary>
+        public bool IsPreferred
+        {
+            get { return Entity != null ? Entity.IsPreferred : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPreferred, value))
+                {
+                    Entity.IsPreferred = value;
+                    RaisePropertyChanged(() => IsPreferred);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isVisible;
+        /// <summary>
+        /// True when the supplier's quote is shown in the analysis.
+        /// </summary>
+        public bool IsVisible
+        {
+            get { return _isVisible; }
+            set { Set(() => IsVisible, ref _isVisible, value); }
+        }
         #endregion
     }
 }

@@ -41,6 +41,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="EntitySupplierOrderDetails.SupplierOrderCurrency"/>
+        /// </summary>
+        public string SupplierOrderCurrency
+        {
+            get { return Entity != null ? Entity.SupplierOrderCurrency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierOrderCurrency, value))
+                {
+                    Entity.SupplierOrderCurrency = value;
+                    RaisePropertyChanged(() => SupplierOrderCurrency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -109,6 +109,101 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderQuoteDetail.DiscountPercent"/>
+        /// </summary>
+        public decimal? DiscountPercent
+        {
+            get { return Entity != null ? Entity.DiscountPercent : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DiscountPercent, value))
+                {
+                    Entity.DiscountPercent = value;
+                    RaisePropertyChanged(() => DiscountPercent);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderQuoteDetail.ExWorkCountryId"/>
+        /// </summary>
+        public string ExWorkCountryId
+        {
+            get { return Entity != null ? Entity.ExWorkCountryId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExWorkCountryId, value))
+                {
+                    Entity.ExWorkCountryId = value;
+                    RaisePropertyChanged(() => ExWorkCountryId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isSupplierSummaryVisible;
+        /// <summary>
+        /// True when the supplier summary is shown.
+        /// </summary>
+        public bool IsSupplierSummaryVisible
+        {
+            get { return _isSupplierSummaryVisible; }
+            set { Set(() => IsSupplierSummaryVisible, ref _isSupplierSummaryVisible, value); }
+        }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderQuoteDetail.OrderStatusId"/>
+        /// </summary>
+        public string OrderStatusId
+        {
+            get { return Entity != null ? Entity.OrderStatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderStatusId, value))
+                {
+                    Entity.OrderStatusId = value;
+                    RaisePropertyChanged(() => OrderStatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderQuoteDetail.SubTotal"/>
+        /// </summary>
+        public decimal? SubTotal
+        {
+            get { return Entity != null ? Entity.SubTotal : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SubTotal, value))
+                {
+                    Entity.SubTotal = value;
+                    RaisePropertyChanged(() => SubTotal);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderQuoteDetail.SupplierOrderStatusId"/>
+        /// </summary>
+        public string SupplierOrderStatusId
+        {
+            get { return Entity != null ? Entity.SupplierOrderStatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierOrderStatusId, value))
+                {
+                    Entity.SupplierOrderStatusId = value;
+                    RaisePropertyChanged(() => SupplierOrderStatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

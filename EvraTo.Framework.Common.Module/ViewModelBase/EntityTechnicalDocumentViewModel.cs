@@ -46,6 +46,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="EntityTechnicalDocument.IsDocumentInCloud"/>
+        /// </summary>
+        public bool IsDocumentInCloud
+        {
+            get { return Entity != null ? Entity.IsDocumentInCloud : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDocumentInCloud, value))
+                {
+                    Entity.IsDocumentInCloud = value;
+                    RaisePropertyChanged(() => IsDocumentInCloud);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

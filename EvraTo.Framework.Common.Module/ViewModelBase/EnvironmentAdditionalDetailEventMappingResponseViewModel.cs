@@ -169,6 +169,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isSelectionEnabled;
+        /// <summary>
+        /// True while the event can be ticked.
+        /// </summary>
+        public bool IsSelectionEnabled
+        {
+            get { return _isSelectionEnabled; }
+            set { Set(() => IsSelectionEnabled, ref _isSelectionEnabled, value); }
+        }
         #endregion
     }
 }

@@ -144,6 +144,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="ExchangeRevalBatchResponse.SuccessCount"/>
+        /// </summary>
+        public int SuccessCount
+        {
+            get { return Entity != null ? Entity.SuccessCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SuccessCount, value))
+                {
+                    Entity.SuccessCount = value;
+                    RaisePropertyChanged(() => SuccessCount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -58,6 +58,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="FixedAssetProjectCodeResponse.FapId"/>
+        /// </summary>
+        public string FapId
+        {
+            get { return Entity != null ? Entity.FapId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FapId, value))
+                {
+                    Entity.FapId = value;
+                    RaisePropertyChanged(() => FapId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

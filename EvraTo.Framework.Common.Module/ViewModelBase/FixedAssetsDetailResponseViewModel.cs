@@ -446,6 +446,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="FixedAssetsDetailResponse.NetBookValue"/>
+        /// </summary>
+        public decimal? NetBookValue
+        {
+            get { return Entity != null ? Entity.NetBookValue : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NetBookValue, value))
+                {
+                    Entity.NetBookValue = value;
+                    RaisePropertyChanged(() => NetBookValue);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -299,6 +299,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.Identifier"/>
+        /// </summary>
+        public string Identifier
+        {
+            get { return Entity != null ? Entity.Identifier : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Identifier, value))
+                {
+                    Entity.Identifier = value;
+                    RaisePropertyChanged(() => Identifier);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

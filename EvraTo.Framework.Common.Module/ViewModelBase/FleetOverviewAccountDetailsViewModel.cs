@@ -25,6 +25,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="FleetOverviewAccountDetails.AccountCurrency"/>
+        /// </summary>
+        public string AccountCurrency
+        {
+            get { return Entity != null ? Entity.AccountCurrency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountCurrency, value))
+                {
+                    Entity.AccountCurrency = value;
+                    RaisePropertyChanged(() => AccountCurrency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -42,6 +42,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _hasError;
+        /// <summary>
+        /// True when the template failed validation.
+        /// </summary>
+        public bool HasError
+        {
+            get { return _hasError; }
+            set { Set(() => HasError, ref _hasError, value); }
+        }
+
+        private string _errorString;
+        /// <summary>
+        /// The template's validation errors.
+        /// </summary>
+        public string ErrorString
+        {
+            get { return _errorString; }
+            set { Set(() => ErrorString, ref _errorString, value); }
+        }
         #endregion
     }
 }

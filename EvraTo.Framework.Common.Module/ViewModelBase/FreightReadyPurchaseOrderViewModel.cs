@@ -53,6 +53,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="FreightReadyPurchaseOrder.FreightCoyId"/>
+        /// </summary>
+        public string FreightCoyId
+        {
+            get { return Entity != null ? Entity.FreightCoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FreightCoyId, value))
+                {
+                    Entity.FreightCoyId = value;
+                    RaisePropertyChanged(() => FreightCoyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -289,6 +290,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private DateTime? _latestChangeOverDate;
+        /// <summary>
+        /// The date of the latest change over before this one.
+        /// </summary>
+        public DateTime? LatestChangeOverDate
+        {
+            get { return _latestChangeOverDate; }
+            set { Set(() => LatestChangeOverDate, ref _latestChangeOverDate, value); }
+        }
         #endregion
     }
 }

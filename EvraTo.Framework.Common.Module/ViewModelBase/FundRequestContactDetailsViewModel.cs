@@ -42,6 +42,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="FundRequestContactDetails.FrcId"/>
+        /// </summary>
+        public string FrcId
+        {
+            get { return Entity != null ? Entity.FrcId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FrcId, value))
+                {
+                    Entity.FrcId = value;
+                    RaisePropertyChanged(() => FrcId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -425,6 +425,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="GeneralLedgerReportDefinitionDetail.IsSummaryAccount"/>
+        /// </summary>
+        public bool IsSummaryAccount
+        {
+            get { return Entity != null ? Entity.IsSummaryAccount : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSummaryAccount, value))
+                {
+                    Entity.IsSummaryAccount = value;
+                    RaisePropertyChanged(() => IsSummaryAccount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

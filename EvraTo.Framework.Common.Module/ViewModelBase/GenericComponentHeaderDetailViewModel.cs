@@ -83,6 +83,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _hasLinkedHeader;
+        /// <summary>
+        /// True when the component header is linked to another.
+        /// </summary>
+        public bool HasLinkedHeader
+        {
+            get { return _hasLinkedHeader; }
+            set { Set(() => HasLinkedHeader, ref _hasLinkedHeader, value); }
+        }
         #endregion
     }
 }

@@ -142,6 +142,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private string _systemArea;
+        /// <summary>
+        /// The component's system area.
+        /// </summary>
+        public string SystemArea
+        {
+            get { return _systemArea; }
+            set { Set(() => SystemArea, ref _systemArea, value); }
+        }
+
+        private int? _numberFitted;
+        /// <summary>
+        /// The number of the component fitted.
+        /// </summary>
+        public int? NumberFitted
+        {
+            get { return _numberFitted; }
+            set { Set(() => NumberFitted, ref _numberFitted, value); }
+        }
         #endregion
     }
 }

@@ -75,6 +75,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isJobSelectable;
+        /// <summary>
+        /// False when the job is chosen already.
+        /// </summary>
+        public bool IsJobSelectable
+        {
+            get { return _isJobSelectable; }
+            set { Set(() => IsJobSelectable, ref _isJobSelectable, value); }
+        }
         #endregion
     }
 }

@@ -3,6 +3,7 @@ using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.PMSLibrary;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System;
 using System.Collections.Generic;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
@@ -30,6 +31,190 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// Called when JSA required changes, so the tab updates what depends on it.
+        /// </summary>
+        public Action IsJsaRequiredChanged { get; set; }
+
+        /// <summary>
+        /// Called when permit required changes.
+        /// </summary>
+        public Action IsPermitRequiredChanged { get; set; }
+
+        /// <summary>
+        /// Called when the job becomes or stops being a rounds job.
+        /// </summary>
+        public Action IsRoundsJobChanged { get; set; }
+
+        /// <summary>
+        /// Whether a permit is required with the JSA (<see cref="GenericJobDetail.IsJsaPermit"/>), as the Yes/No choice shows it.
+        /// </summary>
+        public bool IsJsaPermitYes
+        {
+            get { return Entity != null && Entity.IsJsaPermit; }
+            set
+            {
+                if (Entity != null && Entity.IsJsaPermit != value)
+                {
+                    Entity.IsJsaPermit = value;
+                    RaisePropertyChanged(() => IsJsaPermitYes);
+                    AddConditionalIsDirty();
+                    IsPermitRequiredChanged?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whether the job is critical (<see cref="GenericJobDetail.Criticality"/>), as the Yes/No choice shows it.
+        /// </summary>
+        public bool IsCriticalityYes
+        {
+            get { return Entity != null && Entity.Criticality; }
+            set
+            {
+                if (Entity != null && Entity.Criticality != value)
+                {
+                    Entity.Criticality = value;
+                    RaisePropertyChanged(() => IsCriticalityYes);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whether the job needs an HSE assessment (<see cref="GenericJobDetail.HSEAssessment"/>), as the Yes/No choice shows it.
+        /// </summary>
+        public bool IsHseAssessmentYes
+        {
+            get { return Entity != null && Entity.HSEAssessment; }
+            set
+            {
+                if (Entity != null && Entity.HSEAssessment != value)
+                {
+                    Entity.HSEAssessment = value;
+                    RaisePropertyChanged(() => IsHseAssessmentYes);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whether the head of department approves the job (<see cref="GenericJobDetail.RequiredHODApproval"/>), as the Yes/No choice shows it.
+        /// </summary>
+        public bool IsHeadofDepartmentYes
+        {
+            get { return Entity != null && Entity.RequiredHODApproval; }
+            set
+            {
+                if (Entity != null && Entity.RequiredHODApproval != value)
+                {
+                    Entity.RequiredHODApproval = value;
+                    RaisePropertyChanged(() => IsHeadofDepartmentYes);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whether the office approves the job (<see cref="GenericJobDetail.RequiredOfficeApproval"/>), as the Yes/No choice shows it.
+        /// </summary>
+        public bool IsOfficeApprovalRequiredYes
+        {
+            get { return Entity != null && Entity.RequiredOfficeApproval; }
+            set
+            {
+                if (Entity != null && Entity.RequiredOfficeApproval != value)
+                {
+                    Entity.RequiredOfficeApproval = value;
+                    RaisePropertyChanged(() => IsOfficeApprovalRequiredYes);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isRoundsJob;
+
+        /// <summary>
+        /// Whether the job is a rounds job.
+        /// </summary>
+        public bool IsRoundsJob
+        {
+            get { return _isRoundsJob; }
+            set
+            {
+                if (Set(() => IsRoundsJob, ref _isRoundsJob, value))
+                {
+                    IsRoundsJobChanged?.Invoke();
+                }
+            }
+        }
+
+        private bool _isComponentMapped;
+
+        /// <summary>
+        /// Whether any component is mapped to the job.
+        /// </summary>
+        public bool IsComponentMapped
+        {
+            get { return _isComponentMapped; }
+            set { Set(() => IsComponentMapped, ref _isComponentMapped, value); }
+        }
+
+        private bool _isAllComponentsCalendarBased;
+
+        /// <summary>
+        /// Whether every mapped component is calendar based.
+        /// </summary>
+        public bool IsAllComponentsCalendarBased
+        {
+            get { return _isAllComponentsCalendarBased; }
+            set { Set(() => IsAllComponentsCalendarBased, ref _isAllComponentsCalendarBased, value); }
+        }
+
+        private bool _isCertificatesSelected;
+
+        /// <summary>
+        /// Whether the job type is certificates.
+        /// </summary>
+        public bool IsCertificatesSelected
+        {
+            get { return _isCertificatesSelected; }
+            set { Set(() => IsCertificatesSelected, ref _isCertificatesSelected, value); }
+        }
+
+        private bool _isAdditionalParameterEnable;
+
+        /// <summary>
+        /// Whether the additional parameters can be edited.
+        /// </summary>
+        public bool IsAdditionalParameterEnable
+        {
+            get { return _isAdditionalParameterEnable; }
+            set { Set(() => IsAdditionalParameterEnable, ref _isAdditionalParameterEnable, value); }
+        }
+
+        private string _jobTypeName;
+
+        /// <summary>
+        /// The name of the job type shown.
+        /// </summary>
+        public string JobTypeName
+        {
+            get { return _jobTypeName; }
+            set { Set(() => JobTypeName, ref _jobTypeName, value); }
+        }
+
+        private string _jobSubTypeName;
+
+        /// <summary>
+        /// The name of the job sub type (CBM test) shown.
+        /// </summary>
+        public string JobSubTypeName
+        {
+            get { return _jobSubTypeName; }
+            set { Set(() => JobSubTypeName, ref _jobSubTypeName, value); }
+        }
 
         /// <summary>
         /// <see cref="GenericJobDetail.CbtId"/>
@@ -265,6 +450,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.IsJsaRequired = value;
                     RaisePropertyChanged(() => IsJsaRequired);
                     AddConditionalIsDirty();
+                    IsJsaRequiredChanged?.Invoke();
                 }
             }
         }
@@ -336,6 +522,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// Makes the job no longer a rounds job.
+        /// </summary>
+        public void SetRoundsJobToNo()
+        {
+            IsRoundsJob = false;
+        }
+
         #endregion
     }
 }

@@ -191,6 +191,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private string _genericSerialNo;
+        /// <summary>
+        /// The assessment's serial number.
+        /// </summary>
+        public string GenericSerialNo
+        {
+            get { return _genericSerialNo; }
+            set { Set(() => GenericSerialNo, ref _genericSerialNo, value); }
+        }
+
+        private EvraTo.Framework.Common.Model.KPI _riskColor;
+        /// <summary>
+        /// The colour of the assessment's residual risk.
+        /// </summary>
+        public EvraTo.Framework.Common.Model.KPI RiskColor
+        {
+            get { return _riskColor; }
+            set { Set(() => RiskColor, ref _riskColor, value); }
+        }
         #endregion
     }
 }

@@ -92,6 +92,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isEvents;
+        /// <summary>
+        /// True for a job triggered by events.
+        /// </summary>
+        public bool IsEvents
+        {
+            get { return _isEvents; }
+            set { Set(() => IsEvents, ref _isEvents, value); }
+        }
+
+        private bool _isRevolution;
+        /// <summary>
+        /// True for a job triggered by revolutions.
+        /// </summary>
+        public bool IsRevolution
+        {
+            get { return _isRevolution; }
+            set { Set(() => IsRevolution, ref _isRevolution, value); }
+        }
         #endregion
     }
 }

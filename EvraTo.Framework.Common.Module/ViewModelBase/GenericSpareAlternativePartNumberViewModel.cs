@@ -57,6 +57,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isDuplicate;
+        /// <summary>
+        /// True when another row holds the same part number.
+        /// </summary>
+        public bool IsDuplicate
+        {
+            get { return _isDuplicate; }
+            set { Set(() => IsDuplicate, ref _isDuplicate, value); }
+        }
         #endregion
     }
 }

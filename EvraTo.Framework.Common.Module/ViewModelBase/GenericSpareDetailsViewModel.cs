@@ -284,6 +284,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private int? _quantityRequired;
+        /// <summary>
+        /// The quantity of the part required.
+        /// </summary>
+        public int? QuantityRequired
+        {
+            get { return _quantityRequired; }
+            set { Set(() => QuantityRequired, ref _quantityRequired, value); }
+        }
         #endregion
     }
 }

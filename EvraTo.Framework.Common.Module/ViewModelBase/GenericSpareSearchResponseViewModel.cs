@@ -343,6 +343,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isFirstTimeAdded;
+        /// <summary>
+        /// True for a part added in this edit.
+        /// </summary>
+        public bool IsFirstTimeAdded
+        {
+            get { return _isFirstTimeAdded; }
+            set { Set(() => IsFirstTimeAdded, ref _isFirstTimeAdded, value); }
+        }
+
+        private bool _isPartSelectable;
+        /// <summary>
+        /// False when the part is chosen already.
+        /// </summary>
+        public bool IsPartSelectable
+        {
+            get { return _isPartSelectable; }
+            set { Set(() => IsPartSelectable, ref _isPartSelectable, value); }
+        }
         #endregion
     }
 }

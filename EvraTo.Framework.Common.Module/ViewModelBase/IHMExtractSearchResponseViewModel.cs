@@ -24,6 +24,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="IHMExtractSearchResponse.Provider"/>
+        /// </summary>
+        public string Provider
+        {
+            get { return Entity != null ? Entity.Provider : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Provider, value))
+                {
+                    Entity.Provider = value;
+                    RaisePropertyChanged(() => Provider);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="IHMExtractSearchResponse.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity != null ? Entity.VesId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="IHMExtractSearchResponse.ProviderId"/>
+        /// </summary>
+        public string ProviderId
+        {
+            get { return Entity != null ? Entity.ProviderId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ProviderId, value))
+                {
+                    Entity.ProviderId = value;
+                    RaisePropertyChanged(() => ProviderId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

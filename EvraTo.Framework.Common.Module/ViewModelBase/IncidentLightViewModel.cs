@@ -2,6 +2,7 @@ using System;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
 
@@ -133,6 +134,72 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private string _vesselName;
+        /// <summary>
+        /// The name of the vessel the report is for.
+        /// </summary>
+        public string VesselName
+        {
+            get { return _vesselName; }
+            set { Set(() => VesselName, ref _vesselName, value); }
+        }
+
+        private bool _createDefect;
+        /// <summary>
+        /// True when a defect is to be created with the report.
+        /// </summary>
+        public bool CreateDefect
+        {
+            get { return _createDefect; }
+            set { Set(() => CreateDefect, ref _createDefect, value); }
+        }
+
+        private HierarchyExplorerMappingDetailViewModel _componentToCreateDefect;
+        /// <summary>
+        /// The component the defect is created for.
+        /// </summary>
+        public HierarchyExplorerMappingDetailViewModel ComponentToCreateDefect
+        {
+            get { return _componentToCreateDefect; }
+            set { Set(() => ComponentToCreateDefect, ref _componentToCreateDefect, value); }
+        }
+
+        private VesselLookupWrapper _selectedVessel;
+        /// <summary>
+        /// The vessel the report is for; choosing it sets <see cref="VesselId"/> and <see cref="VesselName"/>.
+        /// </summary>
+        public VesselLookupWrapper SelectedVessel
+        {
+            get { return _selectedVessel; }
+            set
+            {
+                if (Set(() => SelectedVessel, ref _selectedVessel, value))
+                {
+                    VesselId = value?.VesselId;
+                    VesselName = value?.VesselName;
+                    RaisePropertyChanged(() => IsSelectedVesselInManagement);
+                }
+            }
+        }
+
+        /// <summary>
+        /// True when a vessel is chosen and today lies within its management dates.
+        /// </summary>
+        public bool IsSelectedVesselInManagement => SelectedVessel != null
+            && (!SelectedVessel.ManagementStartDate.HasValue || SelectedVessel.ManagementStartDate.Value.Date <= DateTime.Today)
+            && (!SelectedVessel.ManagementEndDate.HasValue || SelectedVessel.ManagementEndDate.Value.Date >= DateTime.Today);
+
+        /// <summary>
+        /// Run when the report's dirty state changes, so the owning screen refreshes its commands.
+        /// </summary>
+        public Action ExternalChanges { get; set; }
+
+        protected override void OnIsDirtyChanged()
+        {
+            base.OnIsDirtyChanged();
+            ExternalChanges?.Invoke();
+        }
         #endregion
     }
 }

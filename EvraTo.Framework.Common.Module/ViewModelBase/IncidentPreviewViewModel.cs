@@ -20,6 +20,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="IncidentPreview.Identifier"/>
+        /// </summary>
+        public string Identifier
+        {
+            get { return Entity != null ? Entity.Identifier : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Identifier, value))
+                {
+                    Entity.Identifier = value;
+                    RaisePropertyChanged(() => Identifier);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="IncidentPreview.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="IncidentPreview.IncidentCommon"/>
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.IncidentCommon IncidentCommon
+        {
+            get { return Entity != null ? Entity.IncidentCommon : default(EvraTo.DataServices.Shared.Contracts.IncidentCommon); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IncidentCommon, value))
+                {
+                    Entity.IncidentCommon = value;
+                    RaisePropertyChanged(() => IncidentCommon);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

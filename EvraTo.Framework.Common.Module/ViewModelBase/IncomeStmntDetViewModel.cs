@@ -83,6 +83,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="IncomeStmntDet.IsaId"/>
+        /// </summary>
+        public string IsaId
+        {
+            get { return Entity != null ? Entity.IsaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsaId, value))
+                {
+                    Entity.IsaId = value;
+                    RaisePropertyChanged(() => IsaId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.InspectionComponent;
 using EvraTo.Contracts.Custom.Maintainer;
 using EvraTo.Framework.Common.Services;
@@ -323,6 +324,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        /// <summary>
+        /// Run when the row's dirty state changes, so the owning screen refreshes its commands.
+        /// </summary>
+        public Action ExternalChange { get; set; }
+
+        protected override void OnIsDirtyChanged()
+        {
+            base.OnIsDirtyChanged();
+            ExternalChange?.Invoke();
+        }
         #endregion
     }
 }

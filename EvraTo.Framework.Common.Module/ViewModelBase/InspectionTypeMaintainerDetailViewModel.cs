@@ -319,6 +319,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isApplicableForAllOfficeRolesChecked;
+        /// <summary>
+        /// True when the type applies to all office roles.
+        /// </summary>
+        public bool IsApplicableForAllOfficeRolesChecked
+        {
+            get { return _isApplicableForAllOfficeRolesChecked; }
+            set { Set(() => IsApplicableForAllOfficeRolesChecked, ref _isApplicableForAllOfficeRolesChecked, value); }
+        }
+
+        private bool _isApplicableForAllVesselRolesChecked;
+        /// <summary>
+        /// True when the type applies to all vessel roles.
+        /// </summary>
+        public bool IsApplicableForAllVesselRolesChecked
+        {
+            get { return _isApplicableForAllVesselRolesChecked; }
+            set { Set(() => IsApplicableForAllVesselRolesChecked, ref _isApplicableForAllVesselRolesChecked, value); }
+        }
         #endregion
     }
 }

@@ -22,6 +22,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+
+        private string _jobName;
+        /// <summary>
+        /// The job's name.
+        /// </summary>
+        public string JobName
+        {
+            get { return _jobName; }
+            set { Set(() => JobName, ref _jobName, value); }
+        }
+
+        private string _pstId;
+        /// <summary>
+        /// The job's schedule task id.
+        /// </summary>
+        public string PstId
+        {
+            get { return _pstId; }
+            set { Set(() => PstId, ref _pstId, value); }
+        }
         #endregion
     }
 }

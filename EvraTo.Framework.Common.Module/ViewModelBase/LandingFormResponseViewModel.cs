@@ -59,6 +59,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="LandingFormResponse.IsReturnToVessel"/>
+        /// </summary>
+        public bool IsReturnToVessel
+        {
+            get { return Entity != null ? Entity.IsReturnToVessel : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsReturnToVessel, value))
+                {
+                    Entity.IsReturnToVessel = value;
+                    RaisePropertyChanged(() => IsReturnToVessel);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

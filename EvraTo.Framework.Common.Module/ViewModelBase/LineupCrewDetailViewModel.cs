@@ -311,6 +311,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="LineupCrewDetail.PlanningStatusShortCode"/>
+        /// </summary>
+        public string PlanningStatusShortCode
+        {
+            get { return Entity != null ? Entity.PlanningStatusShortCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlanningStatusShortCode, value))
+                {
+                    Entity.PlanningStatusShortCode = value;
+                    RaisePropertyChanged(() => PlanningStatusShortCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

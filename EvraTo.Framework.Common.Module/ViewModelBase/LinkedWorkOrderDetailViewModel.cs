@@ -37,6 +37,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private string _vesselId;
+        /// <summary>
+        /// The vessel of the linked record.
+        /// </summary>
+        public string VesselId
+        {
+            get { return _vesselId; }
+            set { Set(() => VesselId, ref _vesselId, value); }
+        }
         #endregion
     }
 }

@@ -29,5 +29,25 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private string _makerId;
+        /// <summary>
+        /// The maker's id.
+        /// </summary>
+        public string MakerId
+        {
+            get { return _makerId; }
+            set { Set(() => MakerId, ref _makerId, value); }
+        }
+
+        private string _makerName;
+        /// <summary>
+        /// The maker's name.
+        /// </summary>
+        public string MakerName
+        {
+            get { return _makerName; }
+            set { Set(() => MakerName, ref _makerName, value); }
+        }
     }
 }

@@ -91,6 +91,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="MakerSupplierDetail.PurchasingOfficeId"/>
+        /// </summary>
+        public string PurchasingOfficeId
+        {
+            get { return Entity != null ? Entity.PurchasingOfficeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PurchasingOfficeId, value))
+                {
+                    Entity.PurchasingOfficeId = value;
+                    RaisePropertyChanged(() => PurchasingOfficeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

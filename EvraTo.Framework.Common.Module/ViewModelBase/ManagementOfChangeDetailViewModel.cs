@@ -376,6 +376,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isAddMOC;
+        /// <summary>
+        /// True while the MOC is being added.
+        /// </summary>
+        public bool IsAddMOC
+        {
+            get { return _isAddMOC; }
+            set { Set(() => IsAddMOC, ref _isAddMOC, value); }
+        }
         #endregion
     }
 }

@@ -18,6 +18,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// The same, with the context first.
+        /// </summary>
+        public MappedBankAccountsMainViewModel(INavigationContext navigationContext, MappedBankAccountsMain entity, bool isStartMarkingDirty = true)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+        }
+
+        /// <summary>
         /// A new record; the entity starts empty.
         /// </summary>
         public MappedBankAccountsMainViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
@@ -80,6 +88,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isCountryUK;
+        /// <summary>
+        /// True when the bank's country is the United Kingdom.
+        /// </summary>
+        public bool IsCountryUK
+        {
+            get { return _isCountryUK; }
+            set { Set(() => IsCountryUK, ref _isCountryUK, value); }
+        }
         #endregion
     }
 }

@@ -17,6 +17,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        public MappingVesselDetailsViewModel()
+        {
+        }
+
         #endregion
 
         #region Properties
@@ -50,6 +54,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselName = value;
                     RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappingVesselDetails.BuiltDate"/>
+        /// </summary>
+        public DateTime? BuiltDate
+        {
+            get { return Entity != null ? Entity.BuiltDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BuiltDate, value))
+                {
+                    Entity.BuiltDate = value;
+                    RaisePropertyChanged(() => BuiltDate);
                     AddConditionalIsDirty();
                 }
             }

@@ -117,6 +117,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private string _parentNavigationId;
+        /// <summary>
+        /// The id of the parent in the navigation tree.
+        /// </summary>
+        public string ParentNavigationId
+        {
+            get { return _parentNavigationId; }
+            set { Set(() => ParentNavigationId, ref _parentNavigationId, value); }
+        }
+
+        private bool _isAttachment;
+        /// <summary>
+        /// True for an attachment, false for a folder.
+        /// </summary>
+        public bool IsAttachment
+        {
+            get { return _isAttachment; }
+            set { Set(() => IsAttachment, ref _isAttachment, value); }
+        }
         #endregion
     }
 }

@@ -33,6 +33,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="MasterCertificatePreview.IsParent"/>
+        /// </summary>
+        public bool? IsParent
+        {
+            get { return Entity != null ? Entity.IsParent : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsParent, value))
+                {
+                    Entity.IsParent = value;
+                    RaisePropertyChanged(() => IsParent);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MasterCertificatePreview.CertificateId"/>
+        /// </summary>
+        public string CertificateId
+        {
+            get { return Entity != null ? Entity.CertificateId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CertificateId, value))
+                {
+                    Entity.CertificateId = value;
+                    RaisePropertyChanged(() => CertificateId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MasterCertificatePreview.ParentCertificateId"/>
+        /// </summary>
+        public string ParentCertificateId
+        {
+            get { return Entity != null ? Entity.ParentCertificateId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentCertificateId, value))
+                {
+                    Entity.ParentCertificateId = value;
+                    RaisePropertyChanged(() => ParentCertificateId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

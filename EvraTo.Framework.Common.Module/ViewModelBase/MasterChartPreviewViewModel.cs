@@ -76,6 +76,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="MasterChartPreview.ChartType"/>
+        /// </summary>
+        public string ChartType
+        {
+            get { return Entity != null ? Entity.ChartType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartType, value))
+                {
+                    Entity.ChartType = value;
+                    RaisePropertyChanged(() => ChartType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MasterChartPreview.ChartDeleted"/>
+        /// </summary>
+        public bool ChartDeleted
+        {
+            get { return Entity != null ? Entity.ChartDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartDeleted, value))
+                {
+                    Entity.ChartDeleted = value;
+                    RaisePropertyChanged(() => ChartDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -68,6 +68,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isExisting;
+        /// <summary>
+        /// True when the mapping is already saved.
+        /// </summary>
+        public bool IsExisting
+        {
+            get { return _isExisting; }
+            set { Set(() => IsExisting, ref _isExisting, value); }
+        }
         #endregion
     }
 }

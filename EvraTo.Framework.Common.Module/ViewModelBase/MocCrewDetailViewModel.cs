@@ -22,5 +22,25 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private bool _isCrewSelectionEnable;
+        /// <summary>
+        /// True while the crew member can be ticked.
+        /// </summary>
+        public bool IsCrewSelectionEnable
+        {
+            get { return _isCrewSelectionEnable; }
+            set { Set(() => IsCrewSelectionEnable, ref _isCrewSelectionEnable, value); }
+        }
+
+        private bool _isDeleted;
+        /// <summary>
+        /// True when the crew member is removed from the list.
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return _isDeleted; }
+            set { Set(() => IsDeleted, ref _isDeleted, value); }
+        }
     }
 }

@@ -85,6 +85,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="ModelDetailResponse.MakerId"/>
+        /// </summary>
+        public string MakerId
+        {
+            get { return Entity != null ? Entity.MakerId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerId, value))
+                {
+                    Entity.MakerId = value;
+                    RaisePropertyChanged(() => MakerId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -18,6 +18,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// The same, with the context first.
+        /// </summary>
+        public MtsInterfaceAuditRequestViewModel(INavigationContext navigationContext, MtsInterfaceAuditRequest entity, bool isStartMarkingDirty = true)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+        }
+
+        /// <summary>
         /// A new record; the entity starts empty.
         /// </summary>
         public MtsInterfaceAuditRequestViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)

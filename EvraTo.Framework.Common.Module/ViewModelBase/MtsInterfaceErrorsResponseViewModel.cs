@@ -22,6 +22,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// The same, with the context first.
+        /// </summary>
+        public MtsInterfaceErrorsResponseViewModel(INavigationContext navigationContext, MtsInterfaceErrorsResponse entity, bool isStartMarkingDirty = true)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+        }
+
+        /// <summary>
         /// A new record; the entity starts empty.
         /// </summary>
         public MtsInterfaceErrorsResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)

@@ -156,6 +156,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isDuplicateReason;
+        /// <summary>
+        /// True when the comment repeats a reason given already.
+        /// </summary>
+        public bool IsDuplicateReason
+        {
+            get { return _isDuplicateReason; }
+            set { Set(() => IsDuplicateReason, ref _isDuplicateReason, value); }
+        }
         #endregion
     }
 }

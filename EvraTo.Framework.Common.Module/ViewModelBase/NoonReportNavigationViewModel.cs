@@ -645,6 +645,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="NoonReportNavigation.IsCrossedIDL"/>
+        /// </summary>
+        public bool IsCrossedIDL
+        {
+            get { return Entity != null ? Entity.IsCrossedIDL : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCrossedIDL, value))
+                {
+                    Entity.IsCrossedIDL = value;
+                    RaisePropertyChanged(() => IsCrossedIDL);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

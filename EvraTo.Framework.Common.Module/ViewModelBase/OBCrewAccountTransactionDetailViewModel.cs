@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Contracts.Custom.CrewOnBoard;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -20,6 +21,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             : base(entity ?? new OBCrewAccountTransactionDetail(), context, false)
         {
         }
+
+        /// <summary>
+        /// A transaction of the account of the given type on the given vessel.
+        /// </summary>
+        public OBCrewAccountTransactionDetailViewModel(OBCrewAccountTransactionDetail entity, INavigationContext context, string vesselId, OBAccountType accountType)
+            : this(entity, context)
+        {
+            VesselId = vesselId;
+            AccountType = accountType;
+        }
+
+        /// <summary>
+        /// The vessel whose account holds the transaction.
+        /// </summary>
+        public string VesselId { get; }
+
+        /// <summary>
+        /// The account the transaction is on.
+        /// </summary>
+        public OBAccountType? AccountType { get; }
 
         /// <summary>
         /// A new, empty transaction; the caller fills it in.

@@ -212,6 +212,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private int _sortIndex;
+        /// <summary>
+        /// The row's place in the export, within its crew member's rows.
+        /// </summary>
+        public int SortIndex
+        {
+            get { return _sortIndex; }
+            set { Set(() => SortIndex, ref _sortIndex, value); }
+        }
         #endregion
     }
 }

@@ -571,6 +571,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isPayCentreValidation; }
             set { Set(() => IsPayCentreValidation, ref _isPayCentreValidation, value); }
         }
+
+        /// <summary>
+        /// <see cref="OBCrewBankingDetails.IsBeneficiary"/>
+        /// </summary>
+        public bool IsBeneficiary
+        {
+            get { return Entity != null ? Entity.IsBeneficiary : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsBeneficiary, value))
+                {
+                    Entity.IsBeneficiary = value;
+                    RaisePropertyChanged(() => IsBeneficiary);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -230,6 +230,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isPrimaryVisible;
+        /// <summary>
+        /// True when the document type can be marked primary.
+        /// </summary>
+        public bool IsPrimaryVisible
+        {
+            get { return _isPrimaryVisible; }
+            set { Set(() => IsPrimaryVisible, ref _isPrimaryVisible, value); }
+        }
         #endregion
     }
 }

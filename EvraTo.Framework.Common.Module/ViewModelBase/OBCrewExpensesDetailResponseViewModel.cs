@@ -434,6 +434,33 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isExcluded; }
             set { Set(() => IsExcluded, ref _isExcluded, value); }
         }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.Category"/>
+        /// </summary>
+        public string Category
+        {
+            get { return Entity != null ? Entity.Category : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Category, value))
+                {
+                    Entity.Category = value;
+                    RaisePropertyChanged(() => Category);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _hasMultipleEntries;
+        /// <summary>
+        /// True when the expense is one of several entries of a group.
+        /// </summary>
+        public bool HasMultipleEntries
+        {
+            get { return _hasMultipleEntries; }
+            set { Set(() => HasMultipleEntries, ref _hasMultipleEntries, value); }
+        }
         #endregion
     }
 }

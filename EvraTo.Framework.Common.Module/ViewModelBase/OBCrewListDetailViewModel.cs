@@ -625,6 +625,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isChecked; }
             set { Set(() => IsChecked, ref _isChecked, value); }
         }
+
+        private bool _dueDateValidateOnCurrentDate;
+        /// <summary>
+        /// When set, the due date is checked against today's date.
+        /// </summary>
+        public bool DueDateValidateOnCurrentDate
+        {
+            get { return _dueDateValidateOnCurrentDate; }
+            set { Set(() => DueDateValidateOnCurrentDate, ref _dueDateValidateOnCurrentDate, value); }
+        }
+
+        private bool _isCrewSelected;
+        /// <summary>
+        /// True when the crew member is ticked in the list.
+        /// </summary>
+        public bool IsCrewSelected
+        {
+            get { return _isCrewSelected; }
+            set { Set(() => IsCrewSelected, ref _isCrewSelected, value); }
+        }
+
+        private bool _isDueDateToValidate;
+        /// <summary>
+        /// When set, the due date is validated.
+        /// </summary>
+        public bool IsDueDateToValidate
+        {
+            get { return _isDueDateToValidate; }
+            set { Set(() => IsDueDateToValidate, ref _isDueDateToValidate, value); }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -339,6 +339,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="OBCrewVesselSummary.AccountStatusId"/>
+        /// </summary>
+        public string AccountStatusId
+        {
+            get { return Entity != null ? Entity.AccountStatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountStatusId, value))
+                {
+                    Entity.AccountStatusId = value;
+                    RaisePropertyChanged(() => AccountStatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

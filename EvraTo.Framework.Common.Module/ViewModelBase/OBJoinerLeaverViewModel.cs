@@ -282,6 +282,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isCrewSelected; }
             set { Set(() => IsCrewSelected, ref _isCrewSelected, value); }
         }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.OffSignerFullName"/>
+        /// </summary>
+        public string OffSignerFullName
+        {
+            get { return Entity != null ? Entity.OffSignerFullName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerFullName, value))
+                {
+                    Entity.OffSignerFullName = value;
+                    RaisePropertyChanged(() => OffSignerFullName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -581,6 +581,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isTransferToGalley; }
             set { Set(() => IsTransferToGalley, ref _isTransferToGalley, value); }
         }
+
+        /// <summary>
+        /// <see cref="OBTransaction.TransactionTypeName"/>
+        /// </summary>
+        public string TransactionTypeName
+        {
+            get { return Entity != null ? Entity.TransactionTypeName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransactionTypeName, value))
+                {
+                    Entity.TransactionTypeName = value;
+                    RaisePropertyChanged(() => TransactionTypeName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

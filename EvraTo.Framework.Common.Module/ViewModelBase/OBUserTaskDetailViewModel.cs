@@ -85,6 +85,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="OBUserTaskDetail.LenghtOfContractUnit"/>
+        /// </summary>
+        public ContractLengthUnit? LenghtOfContractUnit
+        {
+            get { return Entity != null ? Entity.LenghtOfContractUnit : default(ContractLengthUnit?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LenghtOfContractUnit, value))
+                {
+                    Entity.LenghtOfContractUnit = value;
+                    RaisePropertyChanged(() => LenghtOfContractUnit);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

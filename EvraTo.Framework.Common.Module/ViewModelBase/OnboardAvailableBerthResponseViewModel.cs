@@ -222,6 +222,48 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isCrewSelected; }
             set { Set(() => IsCrewSelected, ref _isCrewSelected, value); }
         }
+
+        private bool _isSelectionEnable;
+        /// <summary>
+        /// True while the berth's crew member can be ticked.
+        /// </summary>
+        public bool IsSelectionEnable
+        {
+            get { return _isSelectionEnable; }
+            set { Set(() => IsSelectionEnable, ref _isSelectionEnable, value); }
+        }
+
+        private int _serialNumber;
+        /// <summary>
+        /// The row's serial number in the team structure.
+        /// </summary>
+        public int SerialNumber
+        {
+            get { return _serialNumber; }
+            set { Set(() => SerialNumber, ref _serialNumber, value); }
+        }
+
+        /// <summary>
+        /// Run when the crew member's tick changes.
+        /// </summary>
+        public Action CrewSelectionChanged { get; set; }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -58,6 +58,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="PaidCrewInvoiceResponse.CrewFullName"/>
+        /// </summary>
+        public string CrewFullName
+        {
+            get { return Entity != null ? Entity.CrewFullName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewFullName, value))
+                {
+                    Entity.CrewFullName = value;
+                    RaisePropertyChanged(() => CrewFullName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -22,5 +22,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private string _barcodeText;
+        /// <summary>
+        /// The text the part's barcode encodes.
+        /// </summary>
+        public string BarcodeText
+        {
+            get { return _barcodeText; }
+            set { Set(() => BarcodeText, ref _barcodeText, value); }
+        }
     }
 }

@@ -297,6 +297,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private string _wageScaleStatus;
+        /// <summary>
+        /// The wage scale's place against the crew member's (e.g. "Next").
+        /// </summary>
+        public string WageScaleStatus
+        {
+            get { return _wageScaleStatus; }
+            set { Set(() => WageScaleStatus, ref _wageScaleStatus, value); }
+        }
         #endregion
     }
 }

@@ -41,6 +41,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="PendingCertificateOrderLine.OrderNo"/>
+        /// </summary>
+        public string OrderNo
+        {
+            get { return Entity != null ? Entity.OrderNo : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNo, value))
+                {
+                    Entity.OrderNo = value;
+                    RaisePropertyChanged(() => OrderNo);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PendingCertificateOrderLine.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -92,6 +92,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="PoOrdlineDetails.OrdPort"/>
+        /// </summary>
+        public string OrdPort
+        {
+            get { return Entity != null ? Entity.OrdPort : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrdPort, value))
+                {
+                    Entity.OrdPort = value;
+                    RaisePropertyChanged(() => OrdPort);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

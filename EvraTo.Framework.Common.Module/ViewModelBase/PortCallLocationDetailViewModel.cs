@@ -663,6 +663,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isNoCharter;
+        /// <summary>
+        /// True when the port call has no charter.
+        /// </summary>
+        public bool IsNoCharter
+        {
+            get { return _isNoCharter; }
+            set { Set(() => IsNoCharter, ref _isNoCharter, value); }
+        }
         #endregion
     }
 }

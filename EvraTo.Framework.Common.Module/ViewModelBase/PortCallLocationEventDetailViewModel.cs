@@ -382,6 +382,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.IsDelay"/>
+        /// </summary>
+        public bool IsDelay
+        {
+            get { return Entity != null ? Entity.IsDelay : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDelay, value))
+                {
+                    Entity.IsDelay = value;
+                    RaisePropertyChanged(() => IsDelay);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.IsInComplete"/>
+        /// </summary>
+        public bool IsInComplete
+        {
+            get { return Entity != null ? Entity.IsInComplete : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsInComplete, value))
+                {
+                    Entity.IsInComplete = value;
+                    RaisePropertyChanged(() => IsInComplete);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -288,6 +288,27 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// Run when the row's dirty state changes, so the owning screen refreshes its commands.
+        /// </summary>
+        public Action ExternalChanges { get; set; }
+
+        protected override void OnIsDirtyChanged()
+        {
+            base.OnIsDirtyChanged();
+            ExternalChanges?.Invoke();
+        }
+
+        private bool _isEndDateMandatory;
+        /// <summary>
+        /// True when the end date must be given.
+        /// </summary>
+        public bool IsEndDateMandatory
+        {
+            get { return _isEndDateMandatory; }
+            set { Set(() => IsEndDateMandatory, ref _isEndDateMandatory, value); }
+        }
         #endregion
     }
 }

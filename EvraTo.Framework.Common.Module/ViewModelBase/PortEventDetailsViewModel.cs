@@ -210,6 +210,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// Raised when the event's from date changes.
+        /// </summary>
+        public event EventHandler FromDateChanged;
+
+        /// <summary>
+        /// Raised when the event's comment changes.
+        /// </summary>
+        public event EventHandler CommentChanged;
+
+        /// <summary>
         /// <see cref="PortEventDetails.Comment"/>
         /// </summary>
         public string Comment
@@ -222,6 +232,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.Comment = value;
                     RaisePropertyChanged(() => Comment);
                     AddConditionalIsDirty();
+                    CommentChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -392,6 +403,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.FromDate = value.Value;
                     RaisePropertyChanged(() => FromDateTime);
                     AddConditionalIsDirty();
+                    FromDateChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -409,6 +421,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.FromDate = value;
                     RaisePropertyChanged(() => FromDate);
                     AddConditionalIsDirty();
+                    FromDateChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -1093,6 +1106,109 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="PortEventDetails.EOSPDate"/>
+        /// </summary>
+        public DateTime? EOSPDate
+        {
+            get { return Entity != null ? Entity.EOSPDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EOSPDate, value))
+                {
+                    Entity.EOSPDate = value;
+                    RaisePropertyChanged(() => EOSPDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.EstimateDate"/>
+        /// </summary>
+        public DateTime? EstimateDate
+        {
+            get { return Entity != null ? Entity.EstimateDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EstimateDate, value))
+                {
+                    Entity.EstimateDate = value;
+                    RaisePropertyChanged(() => EstimateDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private DateTime? _faopValidationDate;
+        /// <summary>
+        /// The date of the latest port call, which the event's date is checked against.
+        /// </summary>
+        public DateTime? FaopValidationDate
+        {
+            get { return _faopValidationDate; }
+            set { Set(() => FaopValidationDate, ref _faopValidationDate, value); }
+        }
+
+        private bool _isCommentsRequired;
+        /// <summary>
+        /// True when the running hours call for a comment.
+        /// </summary>
+        public bool IsCommentsRequired
+        {
+            get { return _isCommentsRequired; }
+            set { Set(() => IsCommentsRequired, ref _isCommentsRequired, value); }
+        }
+
+        private bool _isDataCorrectionView;
+        /// <summary>
+        /// True when the event is shown for data correction.
+        /// </summary>
+        public bool IsDataCorrectionView
+        {
+            get { return _isDataCorrectionView; }
+            set { Set(() => IsDataCorrectionView, ref _isDataCorrectionView, value); }
+        }
+
+        private bool _isReasonToValidate;
+        /// <summary>
+        /// True when the ROB reason must be given.
+        /// </summary>
+        public bool IsReasonToValidate
+        {
+            get { return _isReasonToValidate; }
+            set { Set(() => IsReasonToValidate, ref _isReasonToValidate, value); }
+        }
+
+        private int _reeferCountCapacity;
+        /// <summary>
+        /// The reefer plugs of the cargo, in total.
+        /// </summary>
+        public int ReeferCountCapacity
+        {
+            get { return _reeferCountCapacity; }
+            set { Set(() => ReeferCountCapacity, ref _reeferCountCapacity, value); }
+        }
+
+        private bool _isViewMode;
+        /// <summary>
+        /// True when the event is only viewed.
+        /// </summary>
+        public bool IsViewMode
+        {
+            get { return _isViewMode; }
+            set { Set(() => IsViewMode, ref _isViewMode, value); }
+        }
+
+        private string _faopValidationMaxMessage;
+        /// <summary>
+        /// The name of the latest event the event's date may not pass, for the validation message.
+        /// </summary>
+        public string FaopValidationMaxMessage
+        {
+            get { return _faopValidationMaxMessage; }
+            set { Set(() => FaopValidationMaxMessage, ref _faopValidationMaxMessage, value); }
+        }
         #endregion
     }
 }

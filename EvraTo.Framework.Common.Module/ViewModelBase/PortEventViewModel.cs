@@ -335,6 +335,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="PortEvent.IsPsfLop"/>
+        /// </summary>
+        public bool IsPsfLop
+        {
+            get { return Entity != null ? Entity.IsPsfLop : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPsfLop, value))
+                {
+                    Entity.IsPsfLop = value;
+                    RaisePropertyChanged(() => IsPsfLop);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEvent.LastUpdatedEventDate"/>
+        /// </summary>
+        public DateTime? LastUpdatedEventDate
+        {
+            get { return Entity != null ? Entity.LastUpdatedEventDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastUpdatedEventDate, value))
+                {
+                    Entity.LastUpdatedEventDate = value;
+                    RaisePropertyChanged(() => LastUpdatedEventDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

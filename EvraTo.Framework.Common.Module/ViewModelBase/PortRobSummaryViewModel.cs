@@ -20,6 +20,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="PortRobSummary.CalculatedBunkeredQty"/>
+        /// </summary>
+        public decimal? CalculatedBunkeredQty
+        {
+            get { return Entity != null ? Entity.CalculatedBunkeredQty : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CalculatedBunkeredQty, value))
+                {
+                    Entity.CalculatedBunkeredQty = value;
+                    RaisePropertyChanged(() => CalculatedBunkeredQty);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -88,6 +88,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isLastItem;
+        /// <summary>
+        /// True for the last supplier of the list.
+        /// </summary>
+        public bool IsLastItem
+        {
+            get { return _isLastItem; }
+            set { Set(() => IsLastItem, ref _isLastItem, value); }
+        }
         #endregion
     }
 }

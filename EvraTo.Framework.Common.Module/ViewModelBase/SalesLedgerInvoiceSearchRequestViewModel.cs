@@ -22,5 +22,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="SalesLedgerInvoiceSearchRequest.StatusCategory"/>
+        /// </summary>
+        public EvraTo.DataServices.Shared.Enumerations.Accounts.SalesInvoiceStatusViewCategory StatusCategory
+        {
+            get { return Entity != null ? Entity.StatusCategory : default(EvraTo.DataServices.Shared.Enumerations.Accounts.SalesInvoiceStatusViewCategory); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusCategory, value))
+                {
+                    Entity.StatusCategory = value;
+                    RaisePropertyChanged(() => StatusCategory);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -312,6 +312,67 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="SaveCatalogueRequest.IsContract"/>
+        /// </summary>
+        public bool IsContract
+        {
+            get { return Entity != null ? Entity.IsContract : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsContract, value))
+                {
+                    Entity.IsContract = value;
+                    RaisePropertyChanged(() => IsContract);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SaveCatalogueRequest.DurationId"/>
+        /// </summary>
+        public string DurationId
+        {
+            get { return Entity != null ? Entity.DurationId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DurationId, value))
+                {
+                    Entity.DurationId = value;
+                    RaisePropertyChanged(() => DurationId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isSchedule;
+        /// <summary>
+        /// True when a schedule is added or edited.
+        /// </summary>
+        public bool IsSchedule
+        {
+            get { return _isSchedule; }
+            set { Set(() => IsSchedule, ref _isSchedule, value); }
+        }
+
+        /// <summary>
+        /// <see cref="SaveCatalogueRequest.SuppliersXml"/>
+        /// </summary>
+        public string SuppliersXml
+        {
+            get { return Entity != null ? Entity.SuppliersXml : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SuppliersXml, value))
+                {
+                    Entity.SuppliersXml = value;
+                    RaisePropertyChanged(() => SuppliersXml);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
 
         #region Type

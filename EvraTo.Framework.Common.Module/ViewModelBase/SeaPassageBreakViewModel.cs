@@ -322,6 +322,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private DateTime? _currentNoonDate;
+        /// <summary>
+        /// The date of the noon report the break belongs to.
+        /// </summary>
+        public DateTime? CurrentNoonDate
+        {
+            get { return _currentNoonDate; }
+            set { Set(() => CurrentNoonDate, ref _currentNoonDate, value); }
+        }
         #endregion
     }
 }

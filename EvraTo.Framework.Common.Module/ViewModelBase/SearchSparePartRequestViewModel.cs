@@ -149,6 +149,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isDangerousGoodsSearch;
+        /// <summary>
+        /// True to search dangerous goods only.
+        /// </summary>
+        public bool IsDangerousGoodsSearch
+        {
+            get { return _isDangerousGoodsSearch; }
+            set { Set(() => IsDangerousGoodsSearch, ref _isDangerousGoodsSearch, value); }
+        }
+
+        private bool _isCertificateRequiredSearch;
+        /// <summary>
+        /// True to search parts that need a certificate only.
+        /// </summary>
+        public bool IsCertificateRequiredSearch
+        {
+            get { return _isCertificateRequiredSearch; }
+            set { Set(() => IsCertificateRequiredSearch, ref _isCertificateRequiredSearch, value); }
+        }
         #endregion
     }
 }

@@ -160,6 +160,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isTargetAvailble;
+        /// <summary>
+        /// True when a target is set.
+        /// </summary>
+        public bool IsTargetAvailble
+        {
+            get { return _isTargetAvailble; }
+            set { Set(() => IsTargetAvailble, ref _isTargetAvailble, value); }
+        }
         #endregion
     }
 }

@@ -127,6 +127,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private string _faopValidationMessage;
+        /// <summary>
+        /// The message shown when the event's date is before the latest port call.
+        /// </summary>
+        public string FaopValidationMessage
+        {
+            get { return _faopValidationMessage; }
+            set { Set(() => FaopValidationMessage, ref _faopValidationMessage, value); }
+        }
         #endregion
     }
 }

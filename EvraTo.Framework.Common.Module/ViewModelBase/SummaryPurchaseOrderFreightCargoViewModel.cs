@@ -58,6 +58,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private decimal? _totalBaseAmount;
+        /// <summary>
+        /// The freight cargo's total in base currency.
+        /// </summary>
+        public decimal? TotalBaseAmount
+        {
+            get { return _totalBaseAmount; }
+            set { Set(() => TotalBaseAmount, ref _totalBaseAmount, value); }
+        }
         #endregion
     }
 }

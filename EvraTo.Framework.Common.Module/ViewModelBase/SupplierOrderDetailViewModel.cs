@@ -92,6 +92,91 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.BaseCurrency"/>
+        /// </summary>
+        public string BaseCurrency
+        {
+            get { return Entity != null ? Entity.BaseCurrency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BaseCurrency, value))
+                {
+                    Entity.BaseCurrency = value;
+                    RaisePropertyChanged(() => BaseCurrency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.BaseTotalCost"/>
+        /// </summary>
+        public decimal? BaseTotalCost
+        {
+            get { return Entity != null ? Entity.BaseTotalCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BaseTotalCost, value))
+                {
+                    Entity.BaseTotalCost = value;
+                    RaisePropertyChanged(() => BaseTotalCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.OrderNumber"/>
+        /// </summary>
+        public string OrderNumber
+        {
+            get { return Entity != null ? Entity.OrderNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNumber, value))
+                {
+                    Entity.OrderNumber = value;
+                    RaisePropertyChanged(() => OrderNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.SupplierCompanyName"/>
+        /// </summary>
+        public string SupplierCompanyName
+        {
+            get { return Entity != null ? Entity.SupplierCompanyName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierCompanyName, value))
+                {
+                    Entity.SupplierCompanyName = value;
+                    RaisePropertyChanged(() => SupplierCompanyName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.SupplierOrderCurrency"/>
+        /// </summary>
+        public string SupplierOrderCurrency
+        {
+            get { return Entity != null ? Entity.SupplierOrderCurrency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierOrderCurrency, value))
+                {
+                    Entity.SupplierOrderCurrency = value;
+                    RaisePropertyChanged(() => SupplierOrderCurrency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

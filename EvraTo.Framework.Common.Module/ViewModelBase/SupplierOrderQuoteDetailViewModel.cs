@@ -356,6 +356,70 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isPortRequired;
+        /// <summary>
+        /// True when the quote must name a port.
+        /// </summary>
+        public bool IsPortRequired
+        {
+            get { return _isPortRequired; }
+            set { Set(() => IsPortRequired, ref _isPortRequired, value); }
+        }
+
+        private bool _isSubmitForAuthorisation;
+        /// <summary>
+        /// True when the quote is submitted for authorisation.
+        /// </summary>
+        public bool IsSubmitForAuthorisation
+        {
+            get { return _isSubmitForAuthorisation; }
+            set { Set(() => IsSubmitForAuthorisation, ref _isSubmitForAuthorisation, value); }
+        }
+
+        private bool _isSupplierSummaryVisible;
+        /// <summary>
+        /// True when the supplier summary is shown.
+        /// </summary>
+        public bool IsSupplierSummaryVisible
+        {
+            get { return _isSupplierSummaryVisible; }
+            set { Set(() => IsSupplierSummaryVisible, ref _isSupplierSummaryVisible, value); }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.SubTotal"/>
+        /// </summary>
+        public decimal? SubTotal
+        {
+            get { return Entity != null ? Entity.SubTotal : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SubTotal, value))
+                {
+                    Entity.SubTotal = value;
+                    RaisePropertyChanged(() => SubTotal);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderQuoteDetail.SupplierOrderId"/>
+        /// </summary>
+        public string SupplierOrderId
+        {
+            get { return Entity != null ? Entity.SupplierOrderId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierOrderId, value))
+                {
+                    Entity.SupplierOrderId = value;
+                    RaisePropertyChanged(() => SupplierOrderId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

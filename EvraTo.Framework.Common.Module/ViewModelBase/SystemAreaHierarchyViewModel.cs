@@ -17,6 +17,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A new system area; the entity starts empty.
+        /// </summary>
+        public SystemAreaHierarchyViewModel(INavigationContext navigationContext)
+            : base(new SystemAreaHierarchy(), navigationContext, true, true, true)
+        {
+        }
+
         public SystemAreaHierarchyViewModel()
         {
         }

@@ -18,6 +18,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// The same, with the context first.
+        /// </summary>
+        public TravelInterfaceAuditRequestViewModel(INavigationContext navigationContext, TravelInterfaceAuditRequest entity, bool isStartMarkingDirty = true)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+        }
+
+        /// <summary>
         /// A new record; the entity starts empty.
         /// </summary>
         public TravelInterfaceAuditRequestViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)

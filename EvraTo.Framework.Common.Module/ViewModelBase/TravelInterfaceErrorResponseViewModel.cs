@@ -22,6 +22,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// The same, with the context first.
+        /// </summary>
+        public TravelInterfaceErrorResponseViewModel(INavigationContext navigationContext, TravelInterfaceErrorResponse entity, bool isStartMarkingDirty = true)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+        }
+
+        /// <summary>
         /// A new record; the entity starts empty.
         /// </summary>
         public TravelInterfaceErrorResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
@@ -33,6 +41,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="TravelInterfaceErrorResponse.RowId"/>
+        /// </summary>
+        public string RowId
+        {
+            get { return Entity != null ? Entity.RowId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RowId, value))
+                {
+                    Entity.RowId = value;
+                    RaisePropertyChanged(() => RowId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -146,6 +146,33 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isFromAdd; }
             set { Set(() => IsFromAdd, ref _isFromAdd, value); }
         }
+
+        /// <summary>
+        /// <see cref="UnsyncCrewDocumentDetail.DocumentType"/>
+        /// </summary>
+        public string DocumentType
+        {
+            get { return Entity != null ? Entity.DocumentType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocumentType, value))
+                {
+                    Entity.DocumentType = value;
+                    RaisePropertyChanged(() => DocumentType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isNewDoc;
+        /// <summary>
+        /// True for a document added here, not yet synchronised.
+        /// </summary>
+        public bool IsNewDoc
+        {
+            get { return _isNewDoc; }
+            set { Set(() => IsNewDoc, ref _isNewDoc, value); }
+        }
         #endregion
     }
 }

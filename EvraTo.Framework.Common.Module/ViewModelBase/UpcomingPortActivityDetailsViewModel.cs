@@ -37,6 +37,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="UpcomingPortActivityDetails.PortFullName"/>
+        /// </summary>
+        public string PortFullName
+        {
+            get { return Entity != null ? Entity.PortFullName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortFullName, value))
+                {
+                    Entity.PortFullName = value;
+                    RaisePropertyChanged(() => PortFullName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

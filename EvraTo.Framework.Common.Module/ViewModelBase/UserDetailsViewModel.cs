@@ -22,5 +22,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="UserDetails.Identifier"/>
+        /// </summary>
+        public string Identifier
+        {
+            get { return Entity != null ? Entity.Identifier : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Identifier, value))
+                {
+                    Entity.Identifier = value;
+                    RaisePropertyChanged(() => Identifier);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

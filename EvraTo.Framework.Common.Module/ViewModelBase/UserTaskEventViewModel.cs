@@ -22,5 +22,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private bool _isLastItem;
+        /// <summary>
+        /// True for the last event of the list.
+        /// </summary>
+        public bool IsLastItem
+        {
+            get { return _isLastItem; }
+            set { Set(() => IsLastItem, ref _isLastItem, value); }
+        }
     }
 }

@@ -26,6 +26,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         /// <summary>
+        /// Whether the row can be ticked (a vessel already in the group cannot).
+        /// </summary>
+        public bool IsSelectionEnabled { get; set; }
+
+        /// <summary>
         /// <see cref="VesDatabaseMaintainerDetailsResponse.CallSign"/>
         /// </summary>
         public string CallSign

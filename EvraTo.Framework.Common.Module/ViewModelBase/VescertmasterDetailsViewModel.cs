@@ -433,6 +433,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isDuplicate;
+        /// <summary>
+        /// True when another row holds the same certificate.
+        /// </summary>
+        public bool IsDuplicate
+        {
+            get { return _isDuplicate; }
+            set { Set(() => IsDuplicate, ref _isDuplicate, value); }
+        }
+
+        private bool _isDuplicateCertificateName;
+        /// <summary>
+        /// True when another row holds the same certificate name.
+        /// </summary>
+        public bool IsDuplicateCertificateName
+        {
+            get { return _isDuplicateCertificateName; }
+            set { Set(() => IsDuplicateCertificateName, ref _isDuplicateCertificateName, value); }
+        }
         #endregion
     }
 }

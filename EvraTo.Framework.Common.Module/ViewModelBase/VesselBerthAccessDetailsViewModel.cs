@@ -83,6 +83,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="VesselBerthAccessDetails.VesselBerthAccessDetailsId"/>
+        /// </summary>
+        public string VesselBerthAccessDetailsId
+        {
+            get { return Entity != null ? Entity.VesselBerthAccessDetailsId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselBerthAccessDetailsId, value))
+                {
+                    Entity.VesselBerthAccessDetailsId = value;
+                    RaisePropertyChanged(() => VesselBerthAccessDetailsId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

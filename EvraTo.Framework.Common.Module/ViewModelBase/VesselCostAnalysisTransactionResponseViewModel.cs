@@ -21,5 +21,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="VesselCostAnalysisTransactionResponse.PONumber"/>
+        /// </summary>
+        public string PONumber
+        {
+            get { return Entity != null ? Entity.PONumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PONumber, value))
+                {
+                    Entity.PONumber = value;
+                    RaisePropertyChanged(() => PONumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -28,6 +29,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="VesselDeliveryFeedbackDetailRequest.CmpId"/>
+        /// </summary>
+        public string CmpId
+        {
+            get { return Entity != null ? Entity.CmpId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CmpId, value))
+                {
+                    Entity.CmpId = value;
+                    RaisePropertyChanged(() => CmpId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselDeliveryFeedbackDetailRequest.StartDate"/>
+        /// </summary>
+        public DateTime? StartDate
+        {
+            get { return Entity != null ? Entity.StartDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartDate, value))
+                {
+                    Entity.StartDate = value;
+                    RaisePropertyChanged(() => StartDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselDeliveryFeedbackDetailRequest.EndDate"/>
+        /// </summary>
+        public DateTime? EndDate
+        {
+            get { return Entity != null ? Entity.EndDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndDate, value))
+                {
+                    Entity.EndDate = value;
+                    RaisePropertyChanged(() => EndDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -21,11 +21,36 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A blank responsible user.
+        /// </summary>
+        public VesselResponsibleUserViewModel(INavigationContext context, bool isNew)
+            : base(new VesselResponsibleUser(), context, isNew)
+        {
+        }
+
         public VesselResponsibleUserViewModel()
             : base(new VesselResponsibleUser(), null, false)
         {
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="VesselResponsibleUser.VesselManagementIdentifier"/>
+        /// </summary>
+        public string VesselManagementIdentifier
+        {
+            get { return Entity != null ? Entity.VesselManagementIdentifier : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselManagementIdentifier, value))
+                {
+                    Entity.VesselManagementIdentifier = value;
+                    RaisePropertyChanged(() => VesselManagementIdentifier);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -444,6 +444,142 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.ActivityName"/>
+        /// </summary>
+        public string ActivityName
+        {
+            get { return Entity != null ? Entity.ActivityName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActivityName, value))
+                {
+                    Entity.ActivityName = value;
+                    RaisePropertyChanged(() => ActivityName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.FromPortId"/>
+        /// </summary>
+        public string FromPortId
+        {
+            get { return Entity != null ? Entity.FromPortId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromPortId, value))
+                {
+                    Entity.FromPortId = value;
+                    RaisePropertyChanged(() => FromPortId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.HasPortAgent"/>
+        /// </summary>
+        public bool HasPortAgent
+        {
+            get { return Entity != null ? Entity.HasPortAgent : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HasPortAgent, value))
+                {
+                    Entity.HasPortAgent = value;
+                    RaisePropertyChanged(() => HasPortAgent);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.HasPortAlert"/>
+        /// </summary>
+        public bool HasPortAlert
+        {
+            get { return Entity != null ? Entity.HasPortAlert : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HasPortAlert, value))
+                {
+                    Entity.HasPortAlert = value;
+                    RaisePropertyChanged(() => HasPortAlert);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.IsBadWeather"/>
+        /// </summary>
+        public bool IsBadWeather
+        {
+            get { return Entity != null ? Entity.IsBadWeather : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsBadWeather, value))
+                {
+                    Entity.IsBadWeather = value;
+                    RaisePropertyChanged(() => IsBadWeather);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.PlkIdEventVerificationStatus"/>
+        /// </summary>
+        public string PlkIdEventVerificationStatus
+        {
+            get { return Entity != null ? Entity.PlkIdEventVerificationStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdEventVerificationStatus, value))
+                {
+                    Entity.PlkIdEventVerificationStatus = value;
+                    RaisePropertyChanged(() => PlkIdEventVerificationStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity != null ? Entity.VesselName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.FromPortCountryCode"/>
+        /// </summary>
+        public string FromPortCountryCode
+        {
+            get { return Entity != null ? Entity.FromPortCountryCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromPortCountryCode, value))
+                {
+                    Entity.FromPortCountryCode = value;
+                    RaisePropertyChanged(() => FromPortCountryCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -72,6 +72,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool? _isValitalteFenCode;
+        /// <summary>
+        /// When true, the FEN code is validated on save.
+        /// </summary>
+        public bool? IsValitalteFenCode
+        {
+            get { return _isValitalteFenCode; }
+            set { Set(() => IsValitalteFenCode, ref _isValitalteFenCode, value); }
+        }
         #endregion
     }
 }

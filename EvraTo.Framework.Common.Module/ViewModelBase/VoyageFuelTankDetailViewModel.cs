@@ -41,6 +41,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isChecked;
+        /// <summary>
+        /// True when the tank is ticked.
+        /// </summary>
+        public bool IsChecked
+        {
+            get { return _isChecked; }
+            set { Set(() => IsChecked, ref _isChecked, value); }
+        }
+
+        private bool _isSelectionEnable;
+        /// <summary>
+        /// True while the tank can be ticked.
+        /// </summary>
+        public bool IsSelectionEnable
+        {
+            get { return _isSelectionEnable; }
+            set { Set(() => IsSelectionEnable, ref _isSelectionEnable, value); }
+        }
         #endregion
     }
 }

@@ -67,6 +67,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isExpandable;
+        /// <summary>
+        /// True when the menu item has sub items to expand.
+        /// </summary>
+        public bool IsExpandable
+        {
+            get { return _isExpandable; }
+            set { Set(() => IsExpandable, ref _isExpandable, value); }
+        }
         #endregion
 
         #region Menu

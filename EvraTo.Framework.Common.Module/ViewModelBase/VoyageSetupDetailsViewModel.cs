@@ -459,6 +459,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _isValidated;
+        /// <summary>
+        /// True once the setup's validation rules are added.
+        /// </summary>
+        public bool IsValidated
+        {
+            get { return _isValidated; }
+            set { Set(() => IsValidated, ref _isValidated, value); }
+        }
         #endregion
     }
 }

@@ -274,6 +274,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private bool _showCertificateIndication;
+        /// <summary>
+        /// True when the voyage's certificate indication is shown.
+        /// </summary>
+        public bool ShowCertificateIndication
+        {
+            get { return _showCertificateIndication; }
+            set { Set(() => ShowCertificateIndication, ref _showCertificateIndication, value); }
+        }
+
+        private int _certificateReceiviedCount;
+        /// <summary>
+        /// How many of the voyage's verification certificates were received.
+        /// </summary>
+        public int CertificateReceiviedCount
+        {
+            get { return _certificateReceiviedCount; }
+            set { Set(() => CertificateReceiviedCount, ref _certificateReceiviedCount, value); }
+        }
         #endregion
     }
 }

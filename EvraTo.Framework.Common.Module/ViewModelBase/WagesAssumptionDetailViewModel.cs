@@ -59,6 +59,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="WagesAssumptionDetail.WageScaleCostId"/>
+        /// </summary>
+        public string WageScaleCostId
+        {
+            get { return Entity != null ? Entity.WageScaleCostId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WageScaleCostId, value))
+                {
+                    Entity.WageScaleCostId = value;
+                    RaisePropertyChanged(() => WageScaleCostId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -58,6 +58,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="WorkFlowAttributeByLookupResponse.ParentId"/>
+        /// </summary>
+        public string ParentId
+        {
+            get { return Entity != null ? Entity.ParentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentId, value))
+                {
+                    Entity.ParentId = value;
+                    RaisePropertyChanged(() => ParentId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -44,20 +44,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public Action ExternalChanges { get; set; }
 
+        private List<WorkFlowRoleDetailViewModel> _roleList;
+
         /// <summary>
-        /// <see cref="WorkFlowStepDetail.RoleList"/>
+        /// The step's roles (<see cref="WorkFlowStepDetail.RoleList"/>), each wrapped.
         /// </summary>
-        public List<WorkFlowRoleDetail> RoleList
+        public List<WorkFlowRoleDetailViewModel> RoleList
         {
-            get { return Entity?.RoleList; }
-            set
+            get
             {
-                if (Entity != null && !Equals(Entity.RoleList, value))
+                if (_roleList == null && Entity?.RoleList != null)
                 {
-                    Entity.RoleList = value;
-                    RaisePropertyChanged(() => RoleList);
-                    AddConditionalIsDirty();
+                    _roleList = Entity.RoleList.Select(x => new WorkFlowRoleDetailViewModel(x, NavigationContext, false)).ToList();
                 }
+                return _roleList;
             }
         }
 
@@ -176,6 +176,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
             Entity.RoleList = roles;
+            _roleList = null;
             _isStepDirty = true;
             RaisePropertyChanged(() => RoleList);
             ExternalChanges?.Invoke();

@@ -30,7 +30,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using static EvraTo.Framework.ResourceAssets.Resources;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel
 {

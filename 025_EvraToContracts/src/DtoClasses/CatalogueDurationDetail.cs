@@ -35,5 +35,6 @@ namespace EvraTo.Contracts.DtoClasses
         [DataMember(Order = 7)]
         [StringLength(12)][Required]
         public string Status { get; set; }
+        public string CatalogueStatus { get; set; }
     }
 }

@@ -21,6 +21,12 @@ namespace EvraTo.Contracts.DtoClasses
         /// and holds the description of the first form tab found incomplete.
         /// </summary>
         public string IncompleteTabName { get; set; }
+
+        /// <summary>
+        /// The report's flags (closed, safe observation, ...), as on IncidentPreview.
+        /// </summary>
+        [DataMember]
+        public EvraTo.DataServices.Shared.Contracts.IncidentCommon IncidentCommon { get; set; }
         /// <summary>
         /// Checks the tabs in form order and stops at the first gap, so only one tab name is
         /// reported. For example, a missing Surname together with a missing TreatmentDesc reports

@@ -158,5 +158,7 @@ namespace EvraTo.Contracts.DtoClasses
         [StringLength(12)]
         [Required]
         public string VesId { get; set; }
+        public bool IsPsfLop { get; set; }
+        public DateTime? LastUpdatedEventDate { get; set; }
     }
 }

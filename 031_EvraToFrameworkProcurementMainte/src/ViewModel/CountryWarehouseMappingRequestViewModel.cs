@@ -12,10 +12,11 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel
     public class CountryWarehouseMappingRequestViewModel : BaseEntityWrapper<CountryWarehouseMappingRequest>
     {
         /// <summary>
-        /// A new, empty record.
+        /// A new, empty record; its edits count as changes once SetStartMarkDirty is called, after
+        /// the screen has loaded it.
         /// </summary>
         public CountryWarehouseMappingRequestViewModel(INavigationContext context)
-            : base(new CountryWarehouseMappingRequest(), context, true)
+            : base(new CountryWarehouseMappingRequest(), context, true, false, true)
         {
         }
 
@@ -31,6 +32,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel
                 {
                     Entity.CountryId = value;
                     RaisePropertyChanged(() => CountryId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -47,6 +49,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel
                 {
                     Entity.DefWarehouseId = value;
                     RaisePropertyChanged(() => DefWarehouseId);
+                    AddConditionalIsDirty();
                 }
             }
         }
@@ -63,6 +66,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel
                 {
                     Entity.PcwId = value;
                     RaisePropertyChanged(() => PcwId);
+                    AddConditionalIsDirty();
                 }
             }
         }

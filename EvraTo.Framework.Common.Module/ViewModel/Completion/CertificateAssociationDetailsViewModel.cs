@@ -100,6 +100,16 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Completion
             }
         }
 
+
+        private bool _isDuplicate;
+        /// <summary>
+        /// True when another row holds the same association.
+        /// </summary>
+        public bool IsDuplicate
+        {
+            get { return _isDuplicate; }
+            set { Set(() => IsDuplicate, ref _isDuplicate, value); }
+        }
         #endregion
     }
 }

@@ -428,6 +428,16 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
             }
         }
 
+
+        private bool _isAPSupplierGroup;
+        /// <summary>
+        /// True for an AP supplier group company.
+        /// </summary>
+        public bool IsAPSupplierGroup
+        {
+            get { return _isAPSupplierGroup; }
+            set { Set(() => IsAPSupplierGroup, ref _isAPSupplierGroup, value); }
+        }
         #endregion
     }
 }

@@ -15,5 +15,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.DocumentManager
         public string FileName { get; set; }
 
         public string FileType { get; set; }
+
+        /// <summary>
+        /// True when the file lies in a controlled folder.
+        /// </summary>
+        public bool IsControlledFolder { get; set; }
     }
 }

@@ -126,6 +126,26 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Finance
             }
         }
 
+
+        private string _currency;
+        /// <summary>
+        /// The invoice's currency.
+        /// </summary>
+        public string Currency
+        {
+            get { return _currency; }
+            set { Set(() => Currency, ref _currency, value); }
+        }
+
+        private string _vesId;
+        /// <summary>
+        /// The invoice's vessel.
+        /// </summary>
+        public string VesId
+        {
+            get { return _vesId; }
+            set { Set(() => VesId, ref _vesId, value); }
+        }
         #endregion
     }
 }

@@ -58,6 +58,16 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Finance
             }
         }
 
+
+        private int? _totalCount;
+        /// <summary>
+        /// The number of linked records.
+        /// </summary>
+        public int? TotalCount
+        {
+            get { return _totalCount; }
+            set { Set(() => TotalCount, ref _totalCount, value); }
+        }
         #endregion
     }
 }

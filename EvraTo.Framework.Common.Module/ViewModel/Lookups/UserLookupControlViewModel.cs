@@ -28,6 +28,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
         private List<string> _departmentIds;
         private string _searchText;
         private bool _canSelectDepartment;
+        private bool _showSeafarerUserOnly;
 
         /// <summary>
         /// departmentList: the departments whose users are searched (all when empty);
@@ -38,6 +39,15 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
             Action<BaseScrollItem<UserSearchResponse>> selectedItemChanged, bool isFilterTpa = false)
             : this(context, selectedDepartment, departmentList, null, selectedItemChanged, isFilterTpa)
         {
+        }
+
+        /// <summary>
+        /// showSeafarerUserOnly: only seafarer users of the departments are searched.
+        /// </summary>
+        public UserLookupControlViewModel(INavigationContext context, List<UserDepartmentViewModel> departmentList, bool showSeafarerUserOnly)
+            : this(context, null, departmentList, null, null, false)
+        {
+            _showSeafarerUserOnly = showSeafarerUserOnly;
         }
 
         /// <summary>
@@ -105,6 +115,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
                     : _departmentList.Select(x => x.Entity).ToList(),
                 DepartmentIds = _departmentIds,
                 IsFilterThirdPartyUser = _isFilterTpa,
+                ShowSeafarerUserOnly = _showSeafarerUserOnly,
                 RoleList = _userRoles
             };
         }

@@ -135,6 +135,26 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
             }
         }
 
+
+        private bool _isAddMOC;
+        /// <summary>
+        /// True while the MOC is being added.
+        /// </summary>
+        public bool IsAddMOC
+        {
+            get { return _isAddMOC; }
+            set { Set(() => IsAddMOC, ref _isAddMOC, value); }
+        }
+
+        private bool? _isTemporaryNullable;
+        /// <summary>
+        /// Whether the change is temporary, null when not said.
+        /// </summary>
+        public bool? IsTemporaryNullable
+        {
+            get { return _isTemporaryNullable; }
+            set { Set(() => IsTemporaryNullable, ref _isTemporaryNullable, value); }
+        }
         #endregion
     }
 }

@@ -92,6 +92,16 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
             }
         }
 
+
+        private int _serialNo;
+        /// <summary>
+        /// The row's serial number in the list.
+        /// </summary>
+        public int SerialNo
+        {
+            get { return _serialNo; }
+            set { Set(() => SerialNo, ref _serialNo, value); }
+        }
         #endregion
     }
 }

@@ -226,5 +226,90 @@ namespace EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.Type"/>
+        /// </summary>
+        public string Type
+        {
+            get { return Entity != null ? Entity.Type : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Type, value))
+                {
+                    Entity.Type = value;
+                    RaisePropertyChanged(() => Type);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.ReopenAuthorisedBy"/>
+        /// </summary>
+        public string ReopenAuthorisedBy
+        {
+            get { return Entity != null ? Entity.ReopenAuthorisedBy : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReopenAuthorisedBy, value))
+                {
+                    Entity.ReopenAuthorisedBy = value;
+                    RaisePropertyChanged(() => ReopenAuthorisedBy);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.CategoryId"/>
+        /// </summary>
+        public string CategoryId
+        {
+            get { return Entity != null ? Entity.CategoryId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CategoryId, value))
+                {
+                    Entity.CategoryId = value;
+                    RaisePropertyChanged(() => CategoryId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.HasParent"/>
+        /// </summary>
+        public bool HasParent
+        {
+            get { return Entity != null ? Entity.HasParent : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HasParent, value))
+                {
+                    Entity.HasParent = value;
+                    RaisePropertyChanged(() => HasParent);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.ParentReportId"/>
+        /// </summary>
+        public string ParentReportId
+        {
+            get { return Entity != null ? Entity.ParentReportId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentReportId, value))
+                {
+                    Entity.ParentReportId = value;
+                    RaisePropertyChanged(() => ParentReportId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

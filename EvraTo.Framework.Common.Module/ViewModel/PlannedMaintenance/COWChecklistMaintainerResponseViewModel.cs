@@ -170,6 +170,16 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PlannedMaintenance
             }
         }
 
+
+        private bool _isPermitRequired;
+        /// <summary>
+        /// True when the checklist needs a permit.
+        /// </summary>
+        public bool IsPermitRequired
+        {
+            get { return _isPermitRequired; }
+            set { Set(() => IsPermitRequired, ref _isPermitRequired, value); }
+        }
         #endregion
     }
 }

@@ -17,6 +17,14 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Planner
         {
         }
 
+        /// <summary>
+        /// A new form; the entity starts empty.
+        /// </summary>
+        public FormOverviewViewModel(INavigationContext navigationContext)
+            : this(new FormOverview(), navigationContext)
+        {
+        }
+
         public FormOverviewViewModel()
         {
         }

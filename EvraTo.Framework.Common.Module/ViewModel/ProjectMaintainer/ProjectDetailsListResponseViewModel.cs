@@ -2,6 +2,8 @@ using EvraTo.Framework.Common.Model.Marine.Maintainer.Project;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace EvraTo.Framework.Common.Module.ViewModel.ProjectMaintainer
 {
@@ -133,6 +135,121 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ProjectMaintainer
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="ProjectDetailsListResponse.projectId"/>
+        /// </summary>
+        public string ProjectId
+        {
+            get { return Entity?.projectId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.projectId, value))
+                {
+                    Entity.projectId = value;
+                    RaisePropertyChanged(() => ProjectId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ProjectDetailsListResponse.mlaIdStatus"/>
+        /// </summary>
+        public string MlaIdStatus
+        {
+            get { return Entity?.mlaIdStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.mlaIdStatus, value))
+                {
+                    Entity.mlaIdStatus = value;
+                    RaisePropertyChanged(() => MlaIdStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ProjectDetailsListResponse.mlaIdCategory"/>
+        /// </summary>
+        public string MlaIdCategory
+        {
+            get { return Entity?.mlaIdCategory; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.mlaIdCategory, value))
+                {
+                    Entity.mlaIdCategory = value;
+                    RaisePropertyChanged(() => MlaIdCategory);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private int _serialNo;
+
+        /// <summary>
+        /// The row number in the list.
+        /// </summary>
+        public int SerialNo
+        {
+            get { return _serialNo; }
+            set { Set(() => SerialNo, ref _serialNo, value); }
+        }
+
+        private int _linkedDefectsCount;
+
+        /// <summary>
+        /// How many defects are linked to the project.
+        /// </summary>
+        public int LinkedDefectsCount
+        {
+            get { return _linkedDefectsCount; }
+            set { Set(() => LinkedDefectsCount, ref _linkedDefectsCount, value); }
+        }
+
+        private int _linkedOrdersCount;
+
+        /// <summary>
+        /// How many orders are linked to the project.
+        /// </summary>
+        public int LinkedOrdersCount
+        {
+            get { return _linkedOrdersCount; }
+            set { Set(() => LinkedOrdersCount, ref _linkedOrdersCount, value); }
+        }
+
+        private int _linkedInvoicesCount;
+
+        /// <summary>
+        /// How many invoices are linked to the project.
+        /// </summary>
+        public int LinkedInvoicesCount
+        {
+            get { return _linkedInvoicesCount; }
+            set { Set(() => LinkedInvoicesCount, ref _linkedInvoicesCount, value); }
+        }
+
+        private int _sortIndex;
+
+        /// <summary>
+        /// The sort order of the project's status.
+        /// </summary>
+        public int SortIndex
+        {
+            get { return _sortIndex; }
+            set { Set(() => SortIndex, ref _sortIndex, value); }
+        }
+
+        /// <summary>
+        /// Saves the project; returns the saved project (with its id), or null when the save failed.
+        /// </summary>
+        public async Task<ProjectDetailsListResponse> SaveDetails(ProjectDetailsListResponse project, CancellationToken token)
+        {
+            var response = await VMService.DataService.SSMarineAPI.SaveProjectDetails(project, token);
+            return response != null && response.OperationSuccess ? response.Result : null;
         }
 
         #endregion

@@ -126,6 +126,22 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
             }
         }
 
+        /// <summary>
+        /// <see cref="DaughterCraftLaunchReturnLogResponse.MotherVesId"/>
+        /// </summary>
+        public string MotherVesId
+        {
+            get { return Entity != null ? Entity.MotherVesId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MotherVesId, value))
+                {
+                    Entity.MotherVesId = value;
+                    RaisePropertyChanged(() => MotherVesId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -323,6 +323,16 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
             }
         }
 
+
+        private string _personInCharge;
+        /// <summary>
+        /// The person in charge of the launch or return.
+        /// </summary>
+        public string PersonInCharge
+        {
+            get { return _personInCharge; }
+            set { Set(() => PersonInCharge, ref _personInCharge, value); }
+        }
         #endregion
     }
 }

@@ -134,6 +134,56 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
             }
         }
 
+        /// <summary>
+        /// <see cref="VerificationAwtSignOffResponse.PlaId"/>
+        /// </summary>
+        public string PlaId
+        {
+            get { return Entity != null ? Entity.PlaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlaId, value))
+                {
+                    Entity.PlaId = value;
+                    RaisePropertyChanged(() => PlaId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VerificationAwtSignOffResponse.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity != null ? Entity.VesId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VerificationAwtSignOffResponse.ClarificationRequestedRemarks"/>
+        /// </summary>
+        public string ClarificationRequestedRemarks
+        {
+            get { return Entity != null ? Entity.ClarificationRequestedRemarks : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClarificationRequestedRemarks, value))
+                {
+                    Entity.ClarificationRequestedRemarks = value;
+                    RaisePropertyChanged(() => ClarificationRequestedRemarks);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

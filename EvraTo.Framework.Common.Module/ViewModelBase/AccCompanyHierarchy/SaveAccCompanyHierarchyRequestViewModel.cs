@@ -67,6 +67,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccCompanyHierarchy
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="SaveAccCompanyHierarchyRequest.WelnerenVesselName"/>
+        /// </summary>
+        public string WelnerenVesselName
+        {
+            get { return Entity != null ? Entity.WelnerenVesselName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WelnerenVesselName, value))
+                {
+                    Entity.WelnerenVesselName = value;
+                    RaisePropertyChanged(() => WelnerenVesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -20,6 +20,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CollectorCountryMappedResponse.CntId"/>
+        /// </summary>
+        public string CntId
+        {
+            get { return Entity != null ? Entity.CntId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CntId, value))
+                {
+                    Entity.CntId = value;
+                    RaisePropertyChanged(() => CntId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CollectorCountryMappedResponse.CucmId"/>
+        /// </summary>
+        public string CucmId
+        {
+            get { return Entity != null ? Entity.CucmId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CucmId, value))
+                {
+                    Entity.CucmId = value;
+                    RaisePropertyChanged(() => CucmId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -76,6 +76,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
             }
         }
 
+
+        /// <summary>
+        /// The company's id and name, "id - name" (the id alone when it has no name).
+        /// </summary>
+        public string CoyAndCoyNameDisplay => Entity == null
+            ? string.Empty
+            : string.IsNullOrWhiteSpace(AccCmpName) ? AccCmpId : string.Format("{0} - {1}", AccCmpId, AccCmpName);
         #endregion
     }
 }

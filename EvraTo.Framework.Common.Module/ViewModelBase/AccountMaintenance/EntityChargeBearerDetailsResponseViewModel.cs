@@ -67,6 +67,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
             }
         }
 
+        /// <summary>
+        /// <see cref="EntityChargeBearerDetailsResponse.isDeleted"/>
+        /// </summary>
+        public bool isDeleted
+        {
+            get { return Entity != null ? Entity.isDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.isDeleted, value))
+                {
+                    Entity.isDeleted = value;
+                    RaisePropertyChanged(() => isDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -23,6 +23,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="GenerateTaxCertificateCoyListResponse.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity != null ? Entity.AccountingCompanyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

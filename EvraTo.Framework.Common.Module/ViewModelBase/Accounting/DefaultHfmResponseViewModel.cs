@@ -24,6 +24,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="DefaultHfmResponse.DhmId"/>
+        /// </summary>
+        public string DhmId
+        {
+            get { return Entity != null ? Entity.DhmId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DhmId, value))
+                {
+                    Entity.DhmId = value;
+                    RaisePropertyChanged(() => DhmId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -110,6 +110,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
             }
         }
 
+        /// <summary>
+        /// <see cref="EntityProjectDetailsResponse.StatusId"/>
+        /// </summary>
+        public string StatusId
+        {
+            get { return Entity != null ? Entity.StatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusId, value))
+                {
+                    Entity.StatusId = value;
+                    RaisePropertyChanged(() => StatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

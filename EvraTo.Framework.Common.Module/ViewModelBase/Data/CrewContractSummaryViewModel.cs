@@ -233,6 +233,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Data
             }
         }
 
+
+        private bool _isActiveContract;
+        /// <summary>
+        /// True for the crew member's active contract.
+        /// </summary>
+        public bool IsActiveContract
+        {
+            get { return _isActiveContract; }
+            set { Set(() => IsActiveContract, ref _isActiveContract, value); }
+        }
         #endregion
     }
 }

@@ -96,6 +96,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
                 }
             }
         }
+
+        private bool _isInViewMode;
+        /// <summary>
+        /// True when the permit is only viewed.
+        /// </summary>
+        public bool IsInViewMode
+        {
+            get { return _isInViewMode; }
+            set { Set(() => IsInViewMode, ref _isInViewMode, value); }
+        }
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -24,6 +25,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="FRConfigSchedulePaymentRequest.FspId"/>
+        /// </summary>
+        public string FspId
+        {
+            get { return Entity != null ? Entity.FspId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FspId, value))
+                {
+                    Entity.FspId = value;
+                    RaisePropertyChanged(() => FspId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FRConfigSchedulePaymentRequest.DueOn"/>
+        /// </summary>
+        public DateTime? DueOn
+        {
+            get { return Entity != null ? Entity.DueOn : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DueOn, value))
+                {
+                    Entity.DueOn = value;
+                    RaisePropertyChanged(() => DueOn);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -51,6 +51,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
             }
         }
 
+        /// <summary>
+        /// <see cref="FRExternalAndClientContactDetails.FccId"/>
+        /// </summary>
+        public string FccId
+        {
+            get { return Entity != null ? Entity.FccId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FccId, value))
+                {
+                    Entity.FccId = value;
+                    RaisePropertyChanged(() => FccId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -39,6 +39,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
             }
         }
 
+        /// <summary>
+        /// <see cref="FRInvBalanceDetails.FnlId"/>
+        /// </summary>
+        public string FnlId
+        {
+            get { return Entity != null ? Entity.FnlId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FnlId, value))
+                {
+                    Entity.FnlId = value;
+                    RaisePropertyChanged(() => FnlId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

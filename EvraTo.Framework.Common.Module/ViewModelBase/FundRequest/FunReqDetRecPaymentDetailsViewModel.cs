@@ -34,6 +34,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="FunReqDetRecPaymentDetails.Amount"/>
+        /// </summary>
+        public decimal? Amount
+        {
+            get { return Entity != null ? Entity.Amount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Amount, value))
+                {
+                    Entity.Amount = value;
+                    RaisePropertyChanged(() => Amount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

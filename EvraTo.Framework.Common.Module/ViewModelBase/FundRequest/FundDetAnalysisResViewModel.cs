@@ -38,6 +38,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="FundDetAnalysisRes.RequestedAmt"/>
+        /// </summary>
+        public decimal? RequestedAmt
+        {
+            get { return Entity != null ? Entity.RequestedAmt : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RequestedAmt, value))
+                {
+                    Entity.RequestedAmt = value;
+                    RaisePropertyChanged(() => RequestedAmt);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -38,5 +38,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 }
             }
         }
+
+        private bool _isNOI;
+        /// <summary>
+        /// True for a notice of intent document.
+        /// </summary>
+        public bool IsNOI
+        {
+            get { return _isNOI; }
+            set { Set(() => IsNOI, ref _isNOI, value); }
+        }
     }
 }

@@ -38,6 +38,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 }
             }
         }
+
+        private decimal? _totalPendingAmt;
+        /// <summary>
+        /// What is still to be received of the fund amount.
+        /// </summary>
+        public decimal? TotalPendingAmt
+        {
+            get { return _totalPendingAmt; }
+            set { Set(() => TotalPendingAmt, ref _totalPendingAmt, value); }
+        }
         #endregion
     }
 }

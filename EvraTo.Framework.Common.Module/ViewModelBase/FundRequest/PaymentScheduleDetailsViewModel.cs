@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -75,6 +76,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
             }
         }
 
+        /// <summary>
+        /// <see cref="PaymentScheduleDetails.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PaymentScheduleDetails.DueOn"/>
+        /// </summary>
+        public DateTime? DueOn
+        {
+            get { return Entity != null ? Entity.DueOn : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DueOn, value))
+                {
+                    Entity.DueOn = value;
+                    RaisePropertyChanged(() => DueOn);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -24,6 +24,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="MOCAttributeDetail.MsaId"/>
+        /// </summary>
+        public string MsaId
+        {
+            get { return Entity != null ? Entity.MsaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MsaId, value))
+                {
+                    Entity.MsaId = value;
+                    RaisePropertyChanged(() => MsaId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -21,6 +21,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.OnboardCrewing
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="TeamApproverDetailResponse.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -74,6 +74,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 }
             }
         }
+
+        private bool _isDuplicate;
+        /// <summary>
+        /// True when another row holds the same alternate.
+        /// </summary>
+        public bool IsDuplicate
+        {
+            get { return _isDuplicate; }
+            set { Set(() => IsDuplicate, ref _isDuplicate, value); }
+        }
         #endregion
     }
 }

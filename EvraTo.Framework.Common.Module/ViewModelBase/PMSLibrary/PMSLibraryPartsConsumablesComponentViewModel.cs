@@ -46,6 +46,43 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
             }
         }
 
+
+        private bool _isComponentSelectable;
+        /// <summary>
+        /// False when the component is chosen already.
+        /// </summary>
+        public bool IsComponentSelectable
+        {
+            get { return _isComponentSelectable; }
+            set { Set(() => IsComponentSelectable, ref _isComponentSelectable, value); }
+        }
+
+        private string _componentName;
+        /// <summary>
+        /// The component's name.
+        /// </summary>
+        public string ComponentName
+        {
+            get { return _componentName; }
+            set { Set(() => ComponentName, ref _componentName, value); }
+        }
+
+        /// <summary>
+        /// <see cref="PMSLibraryPartsConsumablesComponent.Deleted"/>
+        /// </summary>
+        public bool Deleted
+        {
+            get { return Entity != null ? Entity.Deleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Deleted, value))
+                {
+                    Entity.Deleted = value;
+                    RaisePropertyChanged(() => Deleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

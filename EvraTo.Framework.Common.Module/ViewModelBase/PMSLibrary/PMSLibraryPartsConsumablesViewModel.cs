@@ -221,6 +221,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
             }
         }
 
+        /// <summary>
+        /// <see cref="PMSLibraryPartsConsumables.IsCritical"/>
+        /// </summary>
+        public bool IsCritical
+        {
+            get { return Entity != null ? Entity.IsCritical : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCritical, value))
+                {
+                    Entity.IsCritical = value;
+                    RaisePropertyChanged(() => IsCritical);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

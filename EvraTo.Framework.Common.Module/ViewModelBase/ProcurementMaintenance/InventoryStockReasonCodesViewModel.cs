@@ -71,6 +71,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ProcurementMaintenance
                 }
             }
         }
+
+        private string _crAccountDesc;
+        /// <summary>
+        /// The credit account with its description.
+        /// </summary>
+        public string CrAccountDesc
+        {
+            get { return _crAccountDesc; }
+            set { Set(() => CrAccountDesc, ref _crAccountDesc, value); }
+        }
+
+        private string _drAccountDesc;
+        /// <summary>
+        /// The debit account with its description.
+        /// </summary>
+        public string DrAccountDesc
+        {
+            get { return _drAccountDesc; }
+            set { Set(() => DrAccountDesc, ref _drAccountDesc, value); }
+        }
         #endregion
     }
 }

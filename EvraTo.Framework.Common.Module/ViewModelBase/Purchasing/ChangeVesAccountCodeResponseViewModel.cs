@@ -198,6 +198,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
             }
         }
 
+
+        private string _prevAccId;
+        /// <summary>
+        /// The account the order line had before the change.
+        /// </summary>
+        public string PrevAccId
+        {
+            get { return _prevAccId; }
+            set { Set(() => PrevAccId, ref _prevAccId, value); }
+        }
         #endregion
     }
 }

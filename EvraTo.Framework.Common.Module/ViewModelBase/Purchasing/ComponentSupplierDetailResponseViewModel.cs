@@ -87,6 +87,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 }
             }
         }
+
+        private bool _isDeleted;
+        /// <summary>
+        /// True when the supplier is removed from the component.
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return _isDeleted; }
+            set { Set(() => IsDeleted, ref _isDeleted, value); }
+        }
         #endregion
     }
 }

@@ -36,6 +36,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 }
             }
         }
+
+        private int _itemCountInBasket;
+        /// <summary>
+        /// How many of the item the basket holds.
+        /// </summary>
+        public int ItemCountInBasket
+        {
+            get { return _itemCountInBasket; }
+            set { Set(() => ItemCountInBasket, ref _itemCountInBasket, value); }
+        }
         #endregion
     }
 }

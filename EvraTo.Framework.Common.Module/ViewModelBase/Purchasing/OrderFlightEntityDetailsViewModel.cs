@@ -83,6 +83,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 }
             }
         }
+
+        private DateTime? _departureDate;
+        /// <summary>
+        /// The flight's departure date (its time is DepartureTime).
+        /// </summary>
+        public DateTime? DepartureDate
+        {
+            get { return _departureDate; }
+            set { Set(() => DepartureDate, ref _departureDate, value); }
+        }
         #endregion
     }
 }

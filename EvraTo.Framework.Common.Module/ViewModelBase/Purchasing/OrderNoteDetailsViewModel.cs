@@ -73,6 +73,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="OrderNoteDetails.ReplyPending"/>
+        /// </summary>
+        public bool ReplyPending
+        {
+            get { return Entity != null ? Entity.ReplyPending : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReplyPending, value))
+                {
+                    Entity.ReplyPending = value;
+                    RaisePropertyChanged(() => ReplyPending);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -57,6 +57,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 }
             }
         }
+
+        private bool _isAddToPurchaseBasket;
+        /// <summary>
+        /// True when the part is to be added to the purchase basket.
+        /// </summary>
+        public bool IsAddToPurchaseBasket
+        {
+            get { return _isAddToPurchaseBasket; }
+            set { Set(() => IsAddToPurchaseBasket, ref _isAddToPurchaseBasket, value); }
+        }
         #endregion
     }
 }

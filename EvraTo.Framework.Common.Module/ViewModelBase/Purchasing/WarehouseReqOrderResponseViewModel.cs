@@ -230,6 +230,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="WarehouseReqOrderResponse.WarehouseId"/>
+        /// </summary>
+        public string WarehouseId
+        {
+            get { return Entity != null ? Entity.WarehouseId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WarehouseId, value))
+                {
+                    Entity.WarehouseId = value;
+                    RaisePropertyChanged(() => WarehouseId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -78,6 +78,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
             }
         }
 
+        /// <summary>
+        /// <see cref="SeaPassageActivity.StartPortName"/>
+        /// </summary>
+        public string StartPortName
+        {
+            get { return Entity != null ? Entity.StartPortName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartPortName, value))
+                {
+                    Entity.StartPortName = value;
+                    RaisePropertyChanged(() => StartPortName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

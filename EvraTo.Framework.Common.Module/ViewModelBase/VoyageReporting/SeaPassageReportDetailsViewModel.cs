@@ -304,6 +304,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="SeaPassageReportDetails.IsDataCorrected"/>
+        /// </summary>
+        public bool IsDataCorrected
+        {
+            get { return Entity != null ? Entity.IsDataCorrected : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDataCorrected, value))
+                {
+                    Entity.IsDataCorrected = value;
+                    RaisePropertyChanged(() => IsDataCorrected);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

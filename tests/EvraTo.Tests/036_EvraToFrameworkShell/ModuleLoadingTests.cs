@@ -77,6 +77,7 @@ namespace EvraTo.Tests.Shell
             new object[] { "SentinelDashboard", "EvraTo.Framework.SentinelDashboard", "SentinelDashboardStartView" },
             new object[] { "Demo", "EvraTo.Framework.Demo", "DemoStartView" },
             new object[] { "ShipsureSeniorManagersAndDirectorsDashboard", "EvraTo.Framework.Dashboard.SSTechnicalManager", "SSTechnicalManagerDashboardStartView" },
+            new object[] { "PlanningManagerDashboard", "EvraTo.Framework.Dashboard.PlanningManager", "PlanningManagerDashboardStartView" },
             new object[] { "FinanceDashboard", "EvraTo.Framework.Dashboard.Finance", "FinanceDashboardStartView" },
             new object[] { "EntityR2RDashboard", "EvraTo.Framework.Dashboard.EntityR2R", "EntityR2RDashboardStartView" },
         };

@@ -4,7 +4,6 @@ using EvraTo.Framework.Common.Services;
 using System.Windows;
 using DataServicesContracts = EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.ShipSure.DAL;
-using DataServices = EvraTo.DataServices.ShipSure.DAL.DataAccess;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 using DataServicesShared = EvraTo.DataServices.Shared;
 using Departments = EvraTo.DataServices.Shared.Enumerations.Common.Departments;

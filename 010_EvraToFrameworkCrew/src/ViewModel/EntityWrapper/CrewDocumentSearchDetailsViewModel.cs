@@ -857,7 +857,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             /// context-only overload passes true for a new empty entity. Both pass isSaved true.
             /// </summary>
             public CrewDocumentSearchDetailsViewModel(Framework.Common.Model.Crew.CrewDocumentSearchDetails entity, INavigationContext context, bool isStartMarkingDirty)
-            : base(entity, context, isPopulateDirectly: false, isStartMarkingDirty: isStartMarkingDirty, isSaved: true)
+            : base(entity, context, isNew: false, isStartMarkingDirty: isStartMarkingDirty, showDeleteConfirmation: true)
         {
             OnInitialised();
         }
@@ -876,7 +876,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             /// flags false.
             /// </summary>
             public CrewDocumentSearchDetailsViewModel(INavigationContext context, bool isStartMarkingDirty)
-            : base(new Framework.Common.Model.Crew.CrewDocumentSearchDetails(), context, isPopulateDirectly: true, isStartMarkingDirty: isStartMarkingDirty, isSaved: true)
+            : base(new Framework.Common.Model.Crew.CrewDocumentSearchDetails(), context, isNew: true, isStartMarkingDirty: isStartMarkingDirty, showDeleteConfirmation: true)
         {
             OnInitialised();
         }

@@ -958,7 +958,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
         /// Wraps an entity that already exists, so fields are not all marked dirty at the start.
         /// </summary>
         public RecruitmentTrackingSearchResponseViewModel(RecruitmentTrackingSearchResponse entity, INavigationContext context, bool isStartMarkingDirty)
-          : base(entity, context, markEverythingDirty: false, isStartMarkingDirty: isStartMarkingDirty)
+          : base(entity, context, isNew: false, isStartMarkingDirty: isStartMarkingDirty, showDeleteConfirmation: true)
         {
             OnInitialised();
         }
@@ -973,7 +973,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
         /// changed.
         /// </summary>
         public RecruitmentTrackingSearchResponseViewModel(INavigationContext context, bool isStartMarkingDirty)
-          : base(new RecruitmentTrackingSearchResponse(), context, markEverythingDirty: true, isStartMarkingDirty: isStartMarkingDirty)
+          : base(new RecruitmentTrackingSearchResponse(), context, isNew: true, isStartMarkingDirty: isStartMarkingDirty, showDeleteConfirmation: true)
         {
             OnInitialised();
         }

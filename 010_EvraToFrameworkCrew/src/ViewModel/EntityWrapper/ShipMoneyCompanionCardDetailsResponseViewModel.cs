@@ -256,7 +256,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
         /// </summary>
         public ShipMoneyCompanionCardDetailsResponseViewModel(ShipMoneyCompanionCardDetailsResponse entity, INavigationContext context) : this(entity, context, isStartMarkingDirty: true) { }
         public ShipMoneyCompanionCardDetailsResponseViewModel(ShipMoneyCompanionCardDetailsResponse entity, INavigationContext context, bool isStartMarkingDirty) :
-         base(entity: entity, context: context, isModelWrapper: false, isStartMarkingDirty: isStartMarkingDirty, shouldInitializeObject: true) { }
+         base(entity: entity, context: context, isNew: false, isStartMarkingDirty: isStartMarkingDirty, showDeleteConfirmation: true) { }
 
         public ShipMoneyCompanionCardDetailsResponseViewModel(INavigationContext context) : this(context, isStartMarkingDirty: true) { }
 
@@ -265,8 +265,8 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
         /// where the entity overloads pass false.
         /// </summary>
         public ShipMoneyCompanionCardDetailsResponseViewModel(INavigationContext context, bool isStartMarkingDirty) :
-            base(new ShipMoneyCompanionCardDetailsResponse(), context, isModelWrapper: true, isStartMarkingDirty: isStartMarkingDirty,
-                shouldInitializeObject: true)
+            base(new ShipMoneyCompanionCardDetailsResponse(), context, isNew: true, isStartMarkingDirty: isStartMarkingDirty,
+                showDeleteConfirmation: true)
         {
         }
 

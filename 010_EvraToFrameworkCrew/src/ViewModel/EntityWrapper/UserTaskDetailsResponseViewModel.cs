@@ -7,7 +7,6 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
     using global::EvraTo.Framework.Common.Model.Crew;
     using global::EvraTo.Framework.Common.Services;
     using global::EvraTo.Framework.Common.ViewModel;
-    using static global::EvraTo.Framework.Common.CommonConstants;
 
     /// <summary>
     /// Wraps a user task response and adds display-only status and priority text and colours,
@@ -195,7 +194,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
         }
 
         public UserTaskDetailsResponseViewModel(UserTaskDetailsResponse entity, INavigationContext context, bool isStartMarkingDirty) :
-            base(entity: entity, context: context, isModelWrapper: false, isStartMarkingDirty: isStartMarkingDirty, shouldInitializeObject: true)
+            base(entity: entity, context: context, isNew: false, isStartMarkingDirty: isStartMarkingDirty, showDeleteConfirmation: true)
         {
             // Runs after the base has attached the entity, so the status and priority ids it reads
             // come from the wrapped response.
@@ -205,8 +204,8 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
         public UserTaskDetailsResponseViewModel(INavigationContext context) : this(context, isStartMarkingDirty: true) { }
 
         public UserTaskDetailsResponseViewModel(INavigationContext context, bool isStartMarkingDirty) :
-            base(new UserTaskDetailsResponse(), context, isModelWrapper: true, isStartMarkingDirty: isStartMarkingDirty,
-                shouldInitializeObject: true)
+            base(new UserTaskDetailsResponse(), context, isNew: true, isStartMarkingDirty: isStartMarkingDirty,
+                showDeleteConfirmation: true)
         {
             OnInitialised();
         }

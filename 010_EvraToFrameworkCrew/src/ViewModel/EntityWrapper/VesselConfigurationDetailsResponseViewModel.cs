@@ -151,7 +151,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
         }
 
         public VesselConfigurationDetailsResponseViewModel(VesselConfigurationDetailsResponse entity, INavigationContext context, bool isStartMarkingDirty) :
-            base(entity: entity, context: context, isModelWrapper: false, isStartMarkingDirty: isStartMarkingDirty, shouldInitializeObject: true)
+            base(entity: entity, context: context, isNew: false, isStartMarkingDirty: isStartMarkingDirty, showDeleteConfirmation: true)
         {
             // Registers the rules after the base constructor has run, so they read the wrapped
             // entity.
@@ -161,8 +161,8 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
         public VesselConfigurationDetailsResponseViewModel(INavigationContext context) : this(context, isStartMarkingDirty: true) { }
 
         public VesselConfigurationDetailsResponseViewModel(INavigationContext context, bool isStartMarkingDirty) :
-            base(new VesselConfigurationDetailsResponse(), context, isModelWrapper: true, isStartMarkingDirty: isStartMarkingDirty,
-                shouldInitializeObject: true)
+            base(new VesselConfigurationDetailsResponse(), context, isNew: true, isStartMarkingDirty: isStartMarkingDirty,
+                showDeleteConfirmation: true)
         {
             OnInitialised();
         }

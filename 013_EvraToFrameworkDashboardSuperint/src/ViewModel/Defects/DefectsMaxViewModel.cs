@@ -229,6 +229,35 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects
                     Text = "New Defects", Tooltip = "Created in last 30 days" }
             };
         /// <summary>
+        /// One filter per defect category. Critical and CoC Awaiting load through the ...Default
+        /// calls (no defect type); the others pass _defectType to the shared defect calls.
+        /// </summary>
+        private List<FilterItemViewModel> CreateFilterItems()
+        {
+            var service = VMService.DataService.SuperintendentDashboardService;
+            FilterItemViewModel Typed(DefectCategory category, string text) => new FilterItemViewModel
+            {
+                FilterItemType = category, Text = text, IsEnabled = true,
+                RefreshOverdue = service.GetOverDueDefectActivities, RefreshForDue = service.GetDueDefectActivities,
+                RefreshForApproval = service.GetPendingApprovalDefectActivities, RefreshRescheduled = service.GetRescheduledDefectActivities
+            };
+            var defects = Typed(DefectCategory.Defects, "Defects");
+            defects.IsSelected = true;
+            return new List<FilterItemViewModel>
+            {
+                defects,
+                new FilterItemViewModel { FilterItemType = DefectCategory.CriticalDefects, Text = "Critical", IsEnabled = true,
+                    RefreshOverdueDefault = service.GetOverDueCriticalDefectActivities, RefreshDueDefault = service.GetDueCriticalDefectActivities,
+                    RefreshApprovalDefault = service.GetPendingApprovalCriticalDefectActivities, RefreshRescheduledDefault = service.GetRescheduledCriticalDefectActivities },
+                new FilterItemViewModel { FilterItemType = DefectCategory.CocAwaitingDefects, Text = "CoC Awaiting", IsEnabled = true,
+                    RefreshOverdueDefault = service.GetCocAwaitingDefects },
+                Typed(DefectCategory.Below4VOIDefects, "Below 4 VOI"),
+                Typed(DefectCategory.CocApprovedDefects, "CoC Approved"),
+                Typed(DefectCategory.AwaitingFlagDefects, "Awaiting Flag"),
+                Typed(DefectCategory.FlagIssuedDefects, "Flag Issued")
+            };
+        }
+        /// <summary>
         /// Loads the rows for the selected tab and filter into SelectedDefects. The IsSelected*
         /// flags set here drive which columns or lists the view shows. A cancellation leaves
         /// SelectedDefects null.

@@ -97,7 +97,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.DrillsAndCampaign
         public System.Windows.Input.ICommand SelectLegendFilterCommand { get; private set; }
         #endregion Commands
         public SuptDrillsAndCampaignActivityViewModel(IRegionManager regionManager, IEventAggregator eventAggregator)
-           : base(eventAggregator, Resources.ViewKey.SuptDrillsAndCampaignActivitiesView, isSelectionPublisher: true)
+           : base(eventAggregator, Resources.ViewKey.SuptDrillsAndCampaignActivitiesView)
         {
             _regionManager = regionManager;
             _eventAggregator = eventAggregator;

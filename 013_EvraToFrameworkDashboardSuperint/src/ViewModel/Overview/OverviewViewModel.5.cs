@@ -116,7 +116,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             // group shows 0 rather than being left out.
             SelectedVOIVessels = new List<OverviewVOIVesselDetailsViewModel>
             {
-                new OverviewVOIVesselDetailsViewModel("VOIVesselsContentKey")
+                new OverviewVOIVesselDetailsViewModel("VOIVesselsContentKey", 0)
                 {
                     // The Id is the same key used for matching groups, which ties each tile back
                     // to its rating.
@@ -125,28 +125,28 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
                     Count = groups.Any(x => x.VOIRating == EnumsHelper.GetKeyValue(VOIRatings.VOI1))
               ? groups.FirstOrDefault(x => x.VOIRating == EnumsHelper.GetKeyValue(VOIRatings.VOI1)).VesselCount : 0,
                 },
-                new OverviewVOIVesselDetailsViewModel("VOIVesselsContentKey")
+                new OverviewVOIVesselDetailsViewModel("VOIVesselsContentKey", 0)
                 {
                     Id = EnumsHelper.GetKeyValue(VOIRatings.VOI2),
                     Statistic = EnumsHelper.GetDescription(VOIRatings.VOI2),
                     Count = groups.Any(x => x.VOIRating == EnumsHelper.GetKeyValue(VOIRatings.VOI2))
               ? groups.FirstOrDefault(x => x.VOIRating == EnumsHelper.GetKeyValue(VOIRatings.VOI2)).VesselCount : 0,
                 },
-                new OverviewVOIVesselDetailsViewModel("VOIVesselsContentKey")
+                new OverviewVOIVesselDetailsViewModel("VOIVesselsContentKey", 0)
                 {
                     Id = EnumsHelper.GetKeyValue(VOIRatings.VOI3),
                     Statistic = EnumsHelper.GetDescription(VOIRatings.VOI3),
                     Count = groups.Any(x => x.VOIRating == EnumsHelper.GetKeyValue(VOIRatings.VOI3))
               ? groups.FirstOrDefault(x => x.VOIRating == EnumsHelper.GetKeyValue(VOIRatings.VOI3)).VesselCount : 0,
                 },
-                new OverviewVOIVesselDetailsViewModel("VOIVesselsContentKey")
+                new OverviewVOIVesselDetailsViewModel("VOIVesselsContentKey", 0)
                 {
                     Id = EnumsHelper.GetKeyValue(VOIRatings.VOI4),
                     Statistic = EnumsHelper.GetDescription(VOIRatings.VOI4),
                     Count = groups.Any(x => x.VOIRating == EnumsHelper.GetKeyValue(VOIRatings.VOI4))
               ? groups.FirstOrDefault(x => x.VOIRating == EnumsHelper.GetKeyValue(VOIRatings.VOI4)).VesselCount : 0,
                 },
-                new OverviewVOIVesselDetailsViewModel("VOIVesselsContentKey")
+                new OverviewVOIVesselDetailsViewModel("VOIVesselsContentKey", 0)
                 {
                     Id = EnumsHelper.GetKeyValue(VOIRatings.VOI5),
                     Statistic = EnumsHelper.GetDescription(VOIRatings.VOI5),

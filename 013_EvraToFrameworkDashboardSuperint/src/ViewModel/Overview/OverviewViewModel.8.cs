@@ -101,19 +101,19 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             // Closes the procurement actions popup before leaving the overview.
             IsProcurementActionsOpen = false;
-            VMService.ModuleNavigationService.Purchasing.PurchasingNavigateCreateRequisition();
+            VMService.ModuleNavigationService.Purchasing.PurchasingNavigateCreateRequisition(null);
         }
 
         private void NavigateToFreightOrderView()
         {
             IsProcurementActionsOpen = false;
-            VMService.ModuleNavigationService.Purchasing.PurchasingNavigateCreateFreightOrder();
+            VMService.ModuleNavigationService.Purchasing.PurchasingNavigateCreateFreightOrder(null);
         }
 
         private void NavigateToLogisticView()
         {
             IsProcurementActionsOpen = false;
-            VMService.ModuleNavigationService.Purchasing.PurchasingNavigateProcurementLogistics();
+            VMService.ModuleNavigationService.Purchasing.PurchasingNavigateProcurementLogistics(null);
         }
 
         private void NavigateToComparatorView()

@@ -769,7 +769,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateReplicationCommand ?? (_navigateReplicationCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateToReplication(o);
+                    NavigateReplicationExecute(o);
                 }));
             }
         }
@@ -788,7 +788,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 // The parameter from the view is passed through unchanged; the invoice method
                 // decides what it filters on.
-                return _navigateToPOInvoiceCommand ?? (_navigateToPOInvoiceCommand = new RelayCommand<object>(o => NavigateToPOInvoiceModule(o)));
+                return _navigateToPOInvoiceCommand ?? (_navigateToPOInvoiceCommand = new RelayCommand<object>(o => NavigateToPOInvoiceExecute(o)));
             }
         }
         #endregion
@@ -799,7 +799,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateToNonPOInvoiceCommand ?? (_navigateToNonPOInvoiceCommand = new RelayCommand<object>(o => NavigateToNonPOInvoiceModule(o)));
+                return _navigateToNonPOInvoiceCommand ?? (_navigateToNonPOInvoiceCommand = new RelayCommand<object>(o => NavigateToNonPOInvoiceExecute(o)));
             }
         }
         #endregion
@@ -810,32 +810,32 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateToAgentsInvoiceCommand ?? (_navigateToAgentsInvoiceCommand = new RelayCommand<object>(o => NavigateToAgentsProformaInvoiceModule(o)));
+                return _navigateToAgentsInvoiceCommand ?? (_navigateToAgentsInvoiceCommand = new RelayCommand<object>(o => NavigateToAgentsInvoiceExecute(o)));
             }
         }
         #endregion
 
-        #region NavigateToPerformanceOffHireModule
+        #region NavigateToPerformanceExecute
         private RelayCommand<object> _navigateToPerformanceOffHireModuleCommand;
         public RelayCommand<object> NavigateToPerformanceOffHireModuleCommand
         {
             get
             {
-                return _navigateToPerformanceOffHireModuleCommand ?? (_navigateToPerformanceOffHireModuleCommand = new RelayCommand<object>(o => NavigateToPerformanceOffHireModule(o)));
+                return _navigateToPerformanceOffHireModuleCommand ?? (_navigateToPerformanceOffHireModuleCommand = new RelayCommand<object>(o => NavigateToPerformanceExecute(o)));
             }
         }
         #endregion CommandPerformanceOffHire
 
-        #region NavigateToNonTradingVesselModule
+        #region NavigateToNonTradingVesselExecute
         private RelayCommand<object> _navigateToNonTradingVesselModuleCommand;
         public RelayCommand<object> NavigateToNonTradingVesselModuleCommand
         {
             get
             {
-                return _navigateToNonTradingVesselModuleCommand ?? (_navigateToNonTradingVesselModuleCommand = new RelayCommand<object>(o => NavigateToNonTradingVesselModule(o)));
+                return _navigateToNonTradingVesselModuleCommand ?? (_navigateToNonTradingVesselModuleCommand = new RelayCommand<object>(o => NavigateToNonTradingVesselExecute(o)));
             }
         }
-        #endregion NavigateToNonTradingVesselModule
+        #endregion NavigateToNonTradingVesselExecute
         #region NavigateMaintenance
 
         #region NavigateOverdueMaintenance
@@ -1060,7 +1060,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         private RelayCommand _navigateToSentinelDashboardCommand;
         public RelayCommand NavigateToSentinelDashboardCommand
         {
-            get { return _navigateToSentinelDashboardCommand ?? (_navigateToSentinelDashboardCommand = new RelayCommand(NavigateSentinelDashboardExecute)); }
+            get { return _navigateToSentinelDashboardCommand ?? (_navigateToSentinelDashboardCommand = new RelayCommand(NavigateToSentinelDashboard)); }
         }
 
         private RelayCommand<object> _navigateSentinelDashboardExecute;
@@ -1088,7 +1088,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         private RelayCommand _navigateToJSAModuleCommand;
         public RelayCommand NavigateToJSAModuleCommand
         {
-            get { return _navigateToJSAModuleCommand ?? (_navigateToJSAModuleCommand = new RelayCommand(NavigateToJSAModuleExecute)); }
+            get { return _navigateToJSAModuleCommand ?? (_navigateToJSAModuleCommand = new RelayCommand(NavigateToJSAModule)); }
         }
         #endregion
 
@@ -1133,7 +1133,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
                 // The second argument is MVVM Light's keepTargetAlive; true keeps a strong
                 // reference to the action's target, so the command keeps working even when only
                 // the command holds that target.
-                return _navigateToCreateRequisitionCommand ?? (_navigateToCreateRequisitionCommand = new RelayCommand(NavigateCreateRequisition, true));
+                return _navigateToCreateRequisitionCommand ?? (_navigateToCreateRequisitionCommand = new RelayCommand(NavigateToCreateRequistionView, true));
             }
         }
         #endregion
@@ -1151,7 +1151,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateToFreightOrderCommand ?? (_navigateToFreightOrderCommand = new RelayCommand(NavigatetoManageFreightOrder, true));
+                return _navigateToFreightOrderCommand ?? (_navigateToFreightOrderCommand = new RelayCommand(NavigateToFreightOrderView, true));
             }
         }
         #endregion
@@ -1169,7 +1169,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateToLogisticCommand ?? (_navigateToLogisticCommand = new RelayCommand(NavigateToLogisticHistory, true));
+                return _navigateToLogisticCommand ?? (_navigateToLogisticCommand = new RelayCommand(NavigateToLogisticView, true));
             }
         }
         #endregion
@@ -1187,7 +1187,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateToComparatorCommand ?? (_navigateToComparatorCommand = new RelayCommand(NavigateToQuatationComparison, true));
+                return _navigateToComparatorCommand ?? (_navigateToComparatorCommand = new RelayCommand(NavigateToComparatorView, true));
             }
         }
         #endregion
@@ -1198,29 +1198,29 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         private RelayCommand _navigateWorkBasketCommand;
         public RelayCommand NavigateWorkBasketCommand
         {
-            get { return _navigateWorkBasketCommand ?? (_navigateWorkBasketCommand = new RelayCommand(NavigateToWorkBasketCommandExecute)); }
+            get { return _navigateWorkBasketCommand ?? (_navigateWorkBasketCommand = new RelayCommand(NavigateToWorkBasketView)); }
         }
 
         private RelayCommand _navigateJobsCommand;
         public RelayCommand NavigateJobsCommand
         {
-            get { return _navigateJobsCommand ?? (_navigateJobsCommand = new RelayCommand(NavigateToJobs)); }
+            get { return _navigateJobsCommand ?? (_navigateJobsCommand = new RelayCommand(NavigateToJobsView)); }
         }
 
         private RelayCommand _navigateComponentCounterCommand;
         public RelayCommand NavigateComponentCounterCommand
         {
-            get { return _navigateComponentCounterCommand ?? (_navigateComponentCounterCommand = new RelayCommand(NavigateToComponentCounter)); }
+            get { return _navigateComponentCounterCommand ?? (_navigateComponentCounterCommand = new RelayCommand(NavigateToComponentCounterView)); }
         }
         private RelayCommand _navigateComponentCommand;
         public RelayCommand NavigateComponentCommand
         {
-            get { return _navigateComponentCommand ?? (_navigateComponentCommand = new RelayCommand(NavigateToComponent)); }
+            get { return _navigateComponentCommand ?? (_navigateComponentCommand = new RelayCommand(NavigateToComponentView)); }
         }
         private RelayCommand _navigateSparesCommand;
         public RelayCommand NavigateSparesCommand
         {
-            get { return _navigateSparesCommand ?? (_navigateSparesCommand = new RelayCommand(NavigateToSpares)); }
+            get { return _navigateSparesCommand ?? (_navigateSparesCommand = new RelayCommand(NavigateToSparesView)); }
         }
         private RelayCommand _navigateComponentRotationCommand;
         public RelayCommand NavigateComponentRotationCommand
@@ -1230,12 +1230,12 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         private RelayCommand _navigateOrdersCommand;
         public RelayCommand NavigateOrdersCommand
         {
-            get { return _navigateOrdersCommand ?? (_navigateOrdersCommand = new RelayCommand(NavigateToOrders)); }
+            get { return _navigateOrdersCommand ?? (_navigateOrdersCommand = new RelayCommand(NavigateToOrdersView)); }
         }
         private RelayCommand _navigateWorkHistoryCommand;
         public RelayCommand NavigateWorkHistoryCommand
         {
-            get { return _navigateWorkHistoryCommand ?? (_navigateWorkHistoryCommand = new RelayCommand(NavigateToWorkHistory)); }
+            get { return _navigateWorkHistoryCommand ?? (_navigateWorkHistoryCommand = new RelayCommand(NavigateToWorkHistoryView)); }
         }
         #endregion
         private RelayCommand _navigateToHazOccReportCommand;
@@ -1250,7 +1250,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateToHazOccReportCommand ?? (_navigateToHazOccReportCommand = new RelayCommand(NavigateToIncidentReport, true));
+                return _navigateToHazOccReportCommand ?? (_navigateToHazOccReportCommand = new RelayCommand(NavigateToCreateHazOccReportView, true));
             }
         }
 
@@ -1266,7 +1266,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateToControlOfWorkModuleCommand ?? (_navigateToControlOfWorkModuleCommand = new RelayCommand(NavigateControlOfWorkModule, true));
+                return _navigateToControlOfWorkModuleCommand ?? (_navigateToControlOfWorkModuleCommand = new RelayCommand(NavigateControlOfWorkOverviewModule, true));
             }
         }
 
@@ -1283,7 +1283,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateToHazOccModuleCommand ?? (_navigateToHazOccModuleCommand = new RelayCommand(NavigateHazOccModule, true));
+                return _navigateToHazOccModuleCommand ?? (_navigateToHazOccModuleCommand = new RelayCommand(NavigateToHazOccModule, true));
             }
         }
 
@@ -1299,7 +1299,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateToCrewModuleCommand ?? (_navigateToCrewModuleCommand = new RelayCommand(NavigateCrewModule, true));
+                return _navigateToCrewModuleCommand ?? (_navigateToCrewModuleCommand = new RelayCommand(NavigateToCrewModule, true));
             }
         }
 
@@ -1315,7 +1315,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateToPortAlertCommand ?? (_navigateToPortAlertCommand = new RelayCommand(NavigatePortAlertModule, true));
+                return _navigateToPortAlertCommand ?? (_navigateToPortAlertCommand = new RelayCommand(NavigateToPortAlert, true));
             }
         }
 
@@ -1324,7 +1324,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateToReplicationModuleCommand ?? (_navigateToReplicationModuleCommand = new RelayCommand(NavigateReplicationModule, true));
+                return _navigateToReplicationModuleCommand ?? (_navigateToReplicationModuleCommand = new RelayCommand(NavigateToReplicationModule, true));
             }
         }
 
@@ -1333,7 +1333,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateToVesselCostViewModuleCommand ?? (_navigateToVesselCostViewModuleCommand = new RelayCommand(NavigateVesselCostViewModule, true));
+                return _navigateToVesselCostViewModuleCommand ?? (_navigateToVesselCostViewModuleCommand = new RelayCommand(NavigateToVesselCostModule, true));
             }
         }
 
@@ -1348,7 +1348,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
                 {
                     // Drill and campaign category numbers: 0 not planned, 1 due, 2 overdue and 3
                     // rescheduled.
-                    NavigateToDrillAndCampaign(o, 0);
+                    NavigateToDrillsAndCampaign(o, 0);
                 }));
             }
         }
@@ -1361,7 +1361,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateToDueDrillsCampaignCommand ?? (_navigateToDueDrillsCampaignCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateToDrillAndCampaign(o, 1);
+                    NavigateToDrillsAndCampaign(o, 1);
                 }));
             }
         }
@@ -1373,7 +1373,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateToOverdueDrillsCampaignCommand ?? (_navigateToOverdueDrillsCampaignCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateToDrillAndCampaign(o, 2);
+                    NavigateToDrillsAndCampaign(o, 2);
                 }));
             }
         }
@@ -1386,7 +1386,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateToRescheduleDrillsCampaignCommand ?? (_navigateToRescheduleDrillsCampaignCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateToDrillAndCampaign(o, 3);
+                    NavigateToDrillsAndCampaign(o, 3);
                 }));
             }
         }
@@ -1404,7 +1404,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateToDrillAndCampignModuleCommand ?? (_navigateToDrillAndCampignModuleCommand = new RelayCommand(NavigateDrillAndCignModule, true));
+                return _navigateToDrillAndCampignModuleCommand ?? (_navigateToDrillAndCampignModuleCommand = new RelayCommand(NavigateDrillAndCampignModule, true));
             }
         }
 
@@ -1420,7 +1420,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateToVesselListingModuleCommand ?? (_navigateToVesselListingModuleCommand = new RelayCommand(NavigateVesselListing, true));
+                return _navigateToVesselListingModuleCommand ?? (_navigateToVesselListingModuleCommand = new RelayCommand(NavigateToVesselListingModule, true));
             }
         }
 
@@ -1436,7 +1436,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateToDefectsModuleCommand ?? (_navigateToDefectsModuleCommand = new RelayCommand(NavigateDefectsModule, true));
+                return _navigateToDefectsModuleCommand ?? (_navigateToDefectsModuleCommand = new RelayCommand(NavigateToDefectsModule, true));
             }
         }
 
@@ -1452,7 +1452,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateToInspectionManagerModuleCommand ?? (_navigateToInspectionManagerModuleCommand = new RelayCommand(NavigateInspectionManagerModule, true));
+                return _navigateToInspectionManagerModuleCommand ?? (_navigateToInspectionManagerModuleCommand = new RelayCommand(NavigateToInspectionManagerModule, true));
             }
         }
 
@@ -1468,14 +1468,14 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateToPlannedMaintenanceModuleCommand ?? (_navigateToPlannedMaintenanceModuleCommand = new RelayCommand(NavigatePlannedMaintenanceModule, true));
+                return _navigateToPlannedMaintenanceModuleCommand ?? (_navigateToPlannedMaintenanceModuleCommand = new RelayCommand(NavigateToPlannedMaintenanceModule, true));
             }
         }
         #region NavigateToCriticalSparesModuleCommand
         private RelayCommand _navigateToCriticalSparesModuleCommand;
         public RelayCommand NavigateToCriticalSparesModuleCommand
         {
-            get { return _navigateToCriticalSparesModuleCommand ?? (_navigateToCriticalSparesModuleCommand = new RelayCommand(NavigateCriticalSpares)); }
+            get { return _navigateToCriticalSparesModuleCommand ?? (_navigateToCriticalSparesModuleCommand = new RelayCommand(NavigateToCriticalSparesModule)); }
         }
         private RelayCommand<object> _navigateToNotOrderedSparesCommand;
 
@@ -1484,25 +1484,25 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             // All four critical spares commands call the same method with the bound parameter, so
             // the not ordered, all, below minimum and ordered views differ only by the
             // CommandParameter set in the view.
-            get { return _navigateToNotOrderedSparesCommand ?? (_navigateToNotOrderedSparesCommand = new RelayCommand<object>(o => NavigateCriticalSparesModule(o))); }
+            get { return _navigateToNotOrderedSparesCommand ?? (_navigateToNotOrderedSparesCommand = new RelayCommand<object>(o => NavigateToCriticalSpares(o))); }
         }
         private RelayCommand<object> _navigateToAllCriticalSparesCommand;
 
         public RelayCommand<object> NavigateToAllCriticalSparesCommand
         {
-            get { return _navigateToAllCriticalSparesCommand ?? (_navigateToAllCriticalSparesCommand = new RelayCommand<object>(o => NavigateCriticalSparesModule(o))); }
+            get { return _navigateToAllCriticalSparesCommand ?? (_navigateToAllCriticalSparesCommand = new RelayCommand<object>(o => NavigateToCriticalSpares(o))); }
         }
         private RelayCommand<object> _navigateToBelowMinCriticalSparesCommand;
 
         public RelayCommand<object> NavigateToBelowMinCriticalSparesCommand
         {
-            get { return _navigateToBelowMinCriticalSparesCommand ?? (_navigateToBelowMinCriticalSparesCommand = new RelayCommand<object>(o => NavigateCriticalSparesModule(o))); }
+            get { return _navigateToBelowMinCriticalSparesCommand ?? (_navigateToBelowMinCriticalSparesCommand = new RelayCommand<object>(o => NavigateToCriticalSpares(o))); }
         }
         private RelayCommand<object> _navigateToOrderedSparesCommand;
 
         public RelayCommand<object> NavigateToOrderedSparesCommand
         {
-            get { return _navigateToOrderedSparesCommand ?? (_navigateToOrderedSparesCommand = new RelayCommand<object>(o => NavigateCriticalSparesModule(o))); }
+            get { return _navigateToOrderedSparesCommand ?? (_navigateToOrderedSparesCommand = new RelayCommand<object>(o => NavigateToCriticalSpares(o))); }
         }
         #endregion
         #region NavigateToCardCommand
@@ -1512,7 +1512,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             // Receives the clicked overview item, so the port call card opened depends on the row
             // the user selected.
-            get { return _navigatePortCallAlertAcknowledgement ?? (_navigatePortCallAlertAcknowledgement = new RelayCommand<BaseOverviewViewModel>(NavigateToCardExecute)); }
+            get { return _navigatePortCallAlertAcknowledgement ?? (_navigatePortCallAlertAcknowledgement = new RelayCommand<BaseOverviewViewModel>(o => NavigatePortCallAcknowledgement(o))); }
         }
 
         #endregion

@@ -727,6 +727,21 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement
             }
         }
 
+        /// <summary>
+        /// One filter per procurement type; each loads through the dashboard's order list call
+        /// and opens the selected order.
+        /// </summary>
+        private Dictionary<ActivityType, FilterItemViewModel> CreateAllFilters()
+        {
+            var service = VMService.DataService.SuperintendentDashboardService;
+            return new[] { ActivityType.Requisition, ActivityType.Enquiry, ActivityType.AuthorisedEnquiry, ActivityType.PurchaseOrder, ActivityType.MarpolOrder }
+                .ToDictionary(type => type, type => new FilterItemViewModel
+                {
+                    FilterItemType = type, Text = EnumsHelper.GetKeyValue(type), IsEnabled = true,
+                    Refresh = service.GetProcurementPurchaseOrderDetails, RefreshAll = service.GetPurchaseOrderDetailsAllVessels, Navigate = NavigateToOrder
+                });
+        }
+
         private List<FilterItemViewModel> GetFilters()
         {
             // The positions here are the FilterIndex values used by Refresh: 0 Requisition, 1

@@ -1,6 +1,13 @@
+using System;
 namespace EvraTo.Contracts.DtoClasses
 {
     public class ClientChartAuditLogDetail
     {
+        public string Event { get; set; }
+        public string ActionMessage { get; set; }
+        public DateTime LogDate { get; set; }
+        public DateTime LogDateUTC { get; set; }
+        public string UpdatedBy { get; set; }
+        public string UpdatorRole { get; set; }
     }
 }

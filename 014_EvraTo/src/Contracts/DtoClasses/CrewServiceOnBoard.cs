@@ -11,5 +11,6 @@ namespace EvraTo.Contracts.DtoClasses
         public string ContractCompanyName { get; set; }
         public string CrewServiceId { get; set; }
         public string VesselId { get; set; }
+        public string StxId { get; set; }
     }
 }

@@ -81,5 +81,6 @@ namespace EvraTo.Contracts.DtoClasses
         public int? TriNumberOfFlights { get; set; }
         
         public string TriResponsibleForTravel { get; set; }
+        public bool IsCrewOnSigner { get; set; }
     }
 }

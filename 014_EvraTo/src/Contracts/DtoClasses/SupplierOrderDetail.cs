@@ -11,5 +11,10 @@ namespace EvraTo.Contracts.DtoClasses
         public string SupplierOrderId { get; set; }
         public string SupplierCompanyId { get; set; }
         public PurchaseOrderStatus SupplierOrderStatus { get; set; }
+        public string BaseCurrency { get; set; }
+        public decimal? BaseTotalCost { get; set; }
+        public string OrderNumber { get; set; }
+        public string SupplierCompanyName { get; set; }
+        public string SupplierOrderCurrency { get; set; }
     }
 }

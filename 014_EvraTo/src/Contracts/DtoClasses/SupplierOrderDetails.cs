@@ -8,5 +8,6 @@ namespace EvraTo.Contracts.DtoClasses
         public string PortName { get; set; }
         public string SupplierCompanyId { get; set; }
         public string SupplierCompanyName { get; set; }
+        public string SupplierOrderCurrency { get; set; }
     }
 }

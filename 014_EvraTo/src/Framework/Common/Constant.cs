@@ -25,6 +25,11 @@ namespace EvraTo.Framework.Common
         public static readonly string OfficeUpdaterPath = Path.Combine(ParentApplicationPath, "AppUpdater", "EvraTo.Framework.OfficeUpdater.exe");
         #endregion
 
+        /// <summary>
+        /// The vessel core API's address, the "VesselServiceCoreAPI" app setting.
+        /// </summary>
+        public static string VesselServiceCoreAPIBaseUrl => System.Configuration.ConfigurationManager.AppSettings["VesselServiceCoreAPI"];
+
         #region Updater download folders
         /// <summary>
         /// Holds the downloaded updater packages and their extracted files.

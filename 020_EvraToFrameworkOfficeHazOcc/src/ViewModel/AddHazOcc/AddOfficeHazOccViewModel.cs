@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.ModuleNavigation.OfficeHazOcc;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;
-using Default = EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc
 {

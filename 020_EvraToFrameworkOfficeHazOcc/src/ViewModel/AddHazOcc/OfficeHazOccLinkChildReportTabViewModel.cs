@@ -6,7 +6,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.Data;
-using Default = EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc
 {

@@ -6,7 +6,6 @@ using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using Default = EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AuditLog
 {

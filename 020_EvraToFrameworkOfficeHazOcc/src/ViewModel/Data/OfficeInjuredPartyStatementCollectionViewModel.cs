@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using Default = EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Data
 {

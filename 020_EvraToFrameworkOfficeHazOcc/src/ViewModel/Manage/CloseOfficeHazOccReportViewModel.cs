@@ -454,7 +454,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Manage
             {
                 // Roles are matched by comparing the mapping Identifier with the enum key value.
                 // If the lookup returns nothing, both flags keep their current values.
-                IsFleetManager = _mappings.Any(x => x.Identifier == EnumsHelper.GetKeyValue(HazOccClosureRoles.FleetManager));
+                IsFleetManager = _mappings.Any(x => x.Identifier == EnumsHelper.GetKeyValue(HazOccClosureRoles.FLeetManager));
                 IsHSEQManager = _mappings.Any(x => x.Identifier == EnumsHelper.GetKeyValue(HazOccClosureRoles.HSEQManager));
             }
         }

@@ -72,6 +72,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Summary
             }
         }
         private BaseScrollItem<hazOccLookupWrapper> _selectedParent;
+        private HazOccControlViewModel _parentLookup;
 
         public HazOccControlViewModel ParentLookup
         {

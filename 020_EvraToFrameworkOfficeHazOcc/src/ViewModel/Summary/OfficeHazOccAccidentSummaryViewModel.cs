@@ -17,6 +17,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.Data;
 using EvraTo.DataServices.Shared.Contracts.Common;
+using OfficeAccidentSummary = EvraTo.Contracts.Custom.HazardousOccurrences.OfficeAccidentSummary;
 
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Summary
@@ -424,7 +425,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Summary
         }
 
         //Dummy Constructor for Design Mode
-        public OfficeHazOccAccidentSummaryViewModel() : base(Services.Default.NavigationContext.DesignContext())
+        public OfficeHazOccAccidentSummaryViewModel() : base(Common.Services.Default.NavigationContext.DesignContext())
         {
             if (IsInDesignMode)
             {

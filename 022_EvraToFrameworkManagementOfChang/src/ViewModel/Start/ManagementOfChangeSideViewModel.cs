@@ -124,6 +124,14 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
         }
 
         /// <summary>
+        /// The landing page's side panel: the vessel is kept, the tree loads when first opened.
+        /// </summary>
+        public ManagementOfChangeSideViewModel(INavigationContext context, string vesselId) : base(context)
+        {
+            _vesselId = vesselId;
+        }
+
+        /// <summary>
         /// This parameterless constructor is used by the designer. It builds a vessel tree only in
         /// design mode.
         /// </summary>

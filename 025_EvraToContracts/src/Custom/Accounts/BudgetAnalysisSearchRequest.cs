@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace EvraTo.Contracts.Custom.Accounts
@@ -47,5 +48,6 @@ namespace EvraTo.Contracts.Custom.Accounts
 
         [DataMember]
         public string ChartOfAccountId { get; set; }
+        public DateTime? BudgetFromBuiltDate { get; set; }
     }
 }

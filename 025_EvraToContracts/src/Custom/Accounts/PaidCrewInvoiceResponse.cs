@@ -20,5 +20,6 @@ namespace EvraTo.Contracts.Custom.Accounts
 
         [System.Runtime.Serialization.DataMember()]
         public string InvoiceCurId { get; set; }
+        public string CrewFullName { get; set; }
     }
 }

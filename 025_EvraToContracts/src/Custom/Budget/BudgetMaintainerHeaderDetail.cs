@@ -53,5 +53,6 @@ namespace EvraTo.Contracts.Custom.Budget
         [DataMember]
         public BudgetAuditLogEventType AuditLogEventType { get; set; }
 
+        public string RankCategoryDescription { get; set; }
     }
 }

@@ -79,5 +79,6 @@ namespace EvraTo.Contracts.Custom.Budget
         [DataMember]
         public decimal? MEMCR { get; set; }
 
+        public string BidId { get; set; }
     }
 }

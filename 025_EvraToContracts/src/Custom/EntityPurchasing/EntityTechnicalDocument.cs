@@ -46,5 +46,6 @@ namespace EvraTo.Contracts.Custom.EntityPurchasing
 
         [DataMember]
         public string FileName { get; set; }
+        public bool IsDocumentInCloud { get; set; }
     }
 }

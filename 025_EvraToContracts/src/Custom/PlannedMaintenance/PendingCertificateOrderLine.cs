@@ -72,5 +72,6 @@ namespace EvraTo.Contracts.Custom.PlannedMaintenance
         [DataMember]
         public int AttachmentCount { get; set; }
 
+        public string VesselId { get; set; }
     }
 }

@@ -60,5 +60,6 @@ namespace EvraTo.Contracts.Custom.Purchasing
         /// </summary>
         [DataMember]
         public int MappedOfficeCount { get; set; }
+        public bool IsApplicableForAllOffice { get; set; }
     }
 }

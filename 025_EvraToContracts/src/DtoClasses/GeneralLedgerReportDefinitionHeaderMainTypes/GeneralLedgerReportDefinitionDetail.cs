@@ -491,5 +491,6 @@ namespace EvraTo.Contracts.DtoClasses.GeneralLedgerReportDefinitionHeaderMainTyp
             }
         }
 
+        public bool IsSummaryAccount { get; set; }
     }
 }

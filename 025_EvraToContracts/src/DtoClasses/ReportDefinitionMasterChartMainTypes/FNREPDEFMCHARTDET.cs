@@ -191,5 +191,6 @@ namespace EvraTo.Contracts.DtoClasses.ReportDefinitionMasterChartMainTypes
 			set;
 		}
 		
+		public bool IsSummaryAccount { get; set; }
 	}
 }

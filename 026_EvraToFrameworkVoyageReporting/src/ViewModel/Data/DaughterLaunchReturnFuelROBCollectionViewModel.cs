@@ -61,7 +61,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
         /// <summary>
         /// Initializes a new instance of the DaughterLaunchReturnFuelROBCollectionViewModel
         /// </summary>
-        public DaughterLaunchReturnFuelROBCollectionViewModel() : base(Services.Default.NavigationContext.DesignContext())
+        public DaughterLaunchReturnFuelROBCollectionViewModel() : base(Common.Services.Default.NavigationContext.DesignContext())
         {
         }
 

@@ -59,7 +59,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
         /// fetch, so later changes the caller makes to the list show up on the next load.
         /// </summary>
         public FuelTankListCollectionViewModel(EvraTo.Framework.Common.Services.INavigationContext navigationContext, string vesId, string searchText, List<string> selectedIds, System.Action raiseChanges, bool isUnSelectFuelTank)
-            : base(navigationContext, autoPaging: false)
+            : base(navigationContext)
         {
             SearchText = searchText;
             FuelTypeValues = new List<string>() {
@@ -86,7 +86,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
         /// comes back enabled and unchecked.
         /// </summary>
         public FuelTankListCollectionViewModel(EvraTo.Framework.Common.Services.INavigationContext navigationContext, string vesId, bool isAutoPage)
-            : base(navigationContext, autoPaging: false)
+            : base(navigationContext)
         {
             AutoPage = isAutoPage;
             FuelTypeValues = new List<string>() {

@@ -37,7 +37,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
         }
 
         public HistoryActivitiesForClarificationCollection(EvraTo.Framework.Common.Services.INavigationContext navigationContext)
-            : base(navigationContext, autoPaging: false)
+            : base(navigationContext)
         {
             // Turns on auto paging after the base constructor, which was given autoPaging false.
             AutoPage = true;

@@ -1,6 +1,7 @@
 using GalaSoft.MvvmLight.Command;
 using System;
 using System.Threading.Tasks;
+using EvraTo.Framework.Common.Module.ViewModel.CommonAddSurveyAndServices;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

@@ -28,6 +28,7 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
+using static EvraTo.Framework.VoyageReporting.Enumeration;
 
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start

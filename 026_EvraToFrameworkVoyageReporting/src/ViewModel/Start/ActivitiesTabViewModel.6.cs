@@ -21,6 +21,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
     using global::EvraTo.Framework.Common.Module.ViewModel;
     using global::EvraTo.Framework.Common.Module.ViewModelBase;
     using global::EvraTo.Framework.Common.ViewModel.Data;
+    using static EvraTo.Framework.VoyageReporting.Enumeration;
 
     public partial class ActivitiesTabViewModel : TabItemViewModel<VoyageListParameter>
     {

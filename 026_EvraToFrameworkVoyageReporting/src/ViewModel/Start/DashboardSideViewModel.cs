@@ -13,6 +13,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.Services.Default;
     using EvraTo.Framework.Common.ViewModel;
+    using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
     /// <summary>
     /// Dashboard sidebar that filters by a node in the office/vessel tree or by a vessel picked in

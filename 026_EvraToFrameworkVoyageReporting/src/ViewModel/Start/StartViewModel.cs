@@ -40,6 +40,8 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Common;
 using EvraTo.Framework.Common.Module.Model;
 using GalaSoft.MvvmLight.Messaging;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
+using VesselPreview = EvraTo.DataServices.Shared.Contracts.Vessel.VesselPreview;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
 {
@@ -998,13 +1000,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
         private void PrintAgentListReport()
         {
             VMService.ModuleNavigationService.VoyageReporting.NavigateVoyageAgentListReportNavigationView(
-                 NavigationContext, isExport: false);
+                 NavigationContext, isExportToExcel: false);
         }
 
         private void ExportToExcelAgentListReport()
         {
             VMService.ModuleNavigationService.VoyageReporting.NavigateVoyageAgentListReportNavigationView(
-                NavigationContext, isExport: true);
+                NavigationContext, isExportToExcel: true);
         }
 
         private bool CanPrintNoonReport()
@@ -1019,7 +1021,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
         private void PrintNoonReport()
         {
             VMService.ModuleNavigationService.VoyageReporting.NavigateVoyageNoonReportNavigationView(
-               NavigationContext, selectedItem: SelectedVessel);
+               NavigationContext, selectedVessel: SelectedVessel);
         }
 
 
@@ -1950,7 +1952,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
         private void VoyageOffhireReport()
         {
             // The offhire report opens for the whole vessel, with no position or event.
-            VMService.ModuleNavigationService.VoyageReporting.NavigateVoyageOffhireReportNavigationView(NavigationContext, _vesselId, postId: null, eventId: null);
+            VMService.ModuleNavigationService.VoyageReporting.NavigateVoyageOffhireReportNavigationView(NavigationContext, _vesselId, null, null);
         }
 
         private bool CanPrintPerformanceAnalysisReport()
@@ -2008,7 +2010,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
         private void PrintCargoPerformanceReport()
         {
             VMService.ModuleNavigationService.VoyageReporting.NavigateVoyageCargoPerformanceReportView(NavigationContext,
-                GetVesselId(), cargoId: null, isExportToExcel: false);
+                GetVesselId(), posId: null, isExportToExcel: false);
         }
 
         private bool CanExportToExcelCargoPerformanceReport()
@@ -2021,7 +2023,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
             if (CanExportToExcelCargoPerformanceReport())
             {
                 VMService.ModuleNavigationService.VoyageReporting.NavigateVoyageCargoPerformanceReportView(NavigationContext,
-                    GetVesselId(), cargoId: null, isExportToExcel: true);
+                    GetVesselId(), posId: null, isExportToExcel: true);
             }
         }
 

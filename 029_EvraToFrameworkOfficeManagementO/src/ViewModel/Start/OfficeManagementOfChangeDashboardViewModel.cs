@@ -27,6 +27,8 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange;
+using OfficeManagementOfChangeDashboardResponse = EvraTo.Framework.Common.Model.Marine.OfficeMoc.OfficeManagementOfChangeDashboardResponse;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start

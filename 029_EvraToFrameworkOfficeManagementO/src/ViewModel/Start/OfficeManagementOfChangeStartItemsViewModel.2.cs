@@ -20,6 +20,7 @@ using EvraTo.Contracts.Custom.OfficeManagementOfChange;
 using EvraTo.Framework.Common.Model.Marine.OfficeMoc;
 using EvraTo.Framework.Common.Model.Marine;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using OfficeMOCTaskEscalation = EvraTo.Contracts.Custom.OfficeManagementOfChange.OfficeMOCTaskEscalation;
 #endregion
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start

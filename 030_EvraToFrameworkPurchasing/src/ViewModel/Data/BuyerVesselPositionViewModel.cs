@@ -167,7 +167,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             if (_hasDetails == false)
             {
                 _hasDetails = true;
-                Image = new BaseImageViewModel(NavigationContext, VMService.VesselInfoService.GetVesseImage(Entity.Imo));
+                Image = new BaseImageViewModel(NavigationContext, VMService.VesselInfoService.GetVesseImage(Entity.Imo, GetCurrentCancellationToken()));
             }
         }
         private void OnIsOpenChanged()

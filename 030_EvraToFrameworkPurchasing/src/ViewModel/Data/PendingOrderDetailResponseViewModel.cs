@@ -47,5 +47,28 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
                 }
             }
         }
+            /// <summary>
+        /// <see cref="PendingOrderDetailResponse.OrderStatusShortCode"/>, as the pending orders grid shows it.
+        /// </summary>
+        public object Status
+        {
+            get { return Entity?.OrderStatusShortCode; }
+        }
+
+        /// <summary>
+        /// <see cref="PendingOrderDetailResponse.OrderQuanity"/>
+        /// </summary>
+        public int? OrderQuantity
+        {
+            get { return Entity?.OrderQuanity; }
+        }
+
+        /// <summary>
+        /// <see cref="PendingOrderDetailResponse.ExpectedDelieveryDate"/>
+        /// </summary>
+        public System.DateTime? ExpectedDeliveryDate
+        {
+            get { return Entity?.ExpectedDelieveryDate; }
+        }
     }
 }

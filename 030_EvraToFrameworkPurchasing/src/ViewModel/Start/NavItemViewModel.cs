@@ -17,6 +17,7 @@ using EvraTo.Framework.Common.Module.Helper;
 using EvraTo.Framework.Common.Module.Patterns.NavigationDetailView;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
+using EvraTo.Framework.Common.Module.ViewModel.VChat;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels;

@@ -17,6 +17,7 @@ using System.Diagnostics;
 using System.Text.RegularExpressions;
 using EvraTo.Framework.Resource.Helpers;
 using EvraTo.Framework.Common.Module.Model;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 using EvraTo.Contracts.Custom.Document;
 using System.Globalization;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;

@@ -449,12 +449,12 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                     else if (SelectedItem.TransactionTypeId == EnumsHelper.GetKeyValue(OBTransactionType.GalleyPurchasesPaidByCash))
                     {
                         VMService.ModuleNavigationService.OnboardCrewing.SalesToCharteresAndOwnersNavigation(NavigationContext, _selectedAccount.VesselId, true, SelectedItem.ObaId, true,
-                            OBAccountType.CrewEarningDeduction, OBTransactionType.GalleyPurchasesPaidByCash, _selectableStartDate ?? default(DateTime), _selectedAccount.AccountCurrency);
+                            OBAccountType.CrewEarningDeduction, OBTransactionType.GalleyPurchasesPaidByCash, _selectableStartDate ?? default(DateTime), _selectedAccount.AccountCurrency, false);
                     }
                     else if (SelectedItem.TransactionTypeId == EnumsHelper.GetKeyValue(OBTransactionType.GalleyPurchasesPaidByOwners))
                     {
                         VMService.ModuleNavigationService.OnboardCrewing.SalesToCharteresAndOwnersNavigation(NavigationContext, _selectedAccount.VesselId, false, SelectedItem.ObaId, true,
-                            OBAccountType.CrewEarningDeduction, OBTransactionType.GalleyPurchasesPaidByOwners, _selectableStartDate ?? default(DateTime), _selectedAccount.AccountCurrency);
+                            OBAccountType.CrewEarningDeduction, OBTransactionType.GalleyPurchasesPaidByOwners, _selectableStartDate ?? default(DateTime), _selectedAccount.AccountCurrency, false);
                     }
                     else if (SelectedItem.TransactionTypeId == EnumsHelper.GetKeyValue(OBTransactionType.CommissionEarnedOnSaleOfSlopchest))
                     {

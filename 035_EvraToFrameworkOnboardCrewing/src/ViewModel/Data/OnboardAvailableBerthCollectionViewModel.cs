@@ -65,7 +65,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                         VesselId = SearchRequest.VesselId
                     }).ToList();                    
                     return new ScrollResult<List<OnboardAvailableBerthResponseViewModel>>(
-                        scrollData: baseScrollItemList,
+                        result: baseScrollItemList,
                         totalPages: response.TotalPages,
                         totalRecords: response.TotalRecords, 
                         pageSize: response.PageSize, 

@@ -128,13 +128,13 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 IsAgreed = true,
                 ObjectiveDescription = "One should have an ability to adopt key safety behaviors in work and tasks. Next review meeting has been set. Need to work more towards this objective.",
                 ObjectiveDueDate = DateTime.Now,
-            }, NavigationContext.DesignContext()));
+            }, Common.Services.Default.NavigationContext.DesignContext()));
             temp.Add(new CrewObjectiveReviewViewModel(new CrewObjectiveReview()
             {
                 IsAgreed = true,
                 ObjectiveDescription = "One should Communicate and Co-Operate with peers.Insppire others through positive and dynamic communication. Show engaged and self-driven attitude",
                 ObjectiveDueDate = DateTime.Now.AddDays(25),
-            }, NavigationContext.DesignContext()));
+            }, Common.Services.Default.NavigationContext.DesignContext()));
 
             // Replaces the collection built by Initialise, so the designer shows these two
             // samples.

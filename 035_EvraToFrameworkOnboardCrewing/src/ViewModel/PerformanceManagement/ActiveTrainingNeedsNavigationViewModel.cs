@@ -163,7 +163,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
             try
             {
                 result = await this.VMService.DataService.VesselOnboardCrewService.GetTrainingDetailListByCrewId(
-                        crewId,
+                        crewId, null,
                         token: token);
 
             }

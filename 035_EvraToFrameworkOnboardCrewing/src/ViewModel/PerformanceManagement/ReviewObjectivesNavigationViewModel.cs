@@ -21,6 +21,7 @@ using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Custom.Request;
 using EvraTo.Contracts.Custom.Vessel;
+using AppraisalAttributeLookupCode = EvraTo.Framework.Common.Model.Marine.Common.AppraisalAttributeLookupCode;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
 {

@@ -66,7 +66,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
                     IsAttachmentAllowed = true,
                     IsAttachmentFromAdditionalSection = true,
                     LinkedDescription = parameter.NokSurname + ", " + parameter.NokName + " - " + parameter.RelationDiscription,
-                });
+                }, null);
             }
             else
             {
@@ -79,7 +79,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
                     DocumentCategoryType = DocumentCategory.Fpd,
                     IsAttachmentAllowed = false,
                     IsAttachmentFromAdditionalSection = true,
-                });
+                }, null);
             }
 
 

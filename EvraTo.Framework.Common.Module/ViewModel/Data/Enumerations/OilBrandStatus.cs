@@ -1,3 +1,5 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+
 namespace EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations
 {
     /// <summary>
@@ -5,8 +7,11 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations
     /// </summary>
     public enum OilBrandStatus
     {
+        [EnumValueData(Name = "Deactive", KeyValue = "Deactive")]
         Deactive,
+        [EnumValueData(Name = "Active", KeyValue = "Active")]
         Active,
+        [EnumValueData(Name = "Inactive", KeyValue = "Inactive")]
         Inactive
     }
 }

@@ -21,5 +21,22 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="ProjectLinkedDefectDetails.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity != null ? Entity.VesId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

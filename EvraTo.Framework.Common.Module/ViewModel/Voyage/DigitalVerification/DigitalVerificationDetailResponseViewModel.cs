@@ -330,6 +330,16 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
             }
         }
 
+
+        private string _radioButtonGroupName;
+        /// <summary>
+        /// The group name of the row's radio buttons, one group per row.
+        /// </summary>
+        public string RadioButtonGroupName
+        {
+            get { return _radioButtonGroupName; }
+            set { Set(() => RadioButtonGroupName, ref _radioButtonGroupName, value); }
+        }
         #endregion
     }
 }

@@ -195,6 +195,27 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
             }
         }
 
+        /// <summary>
+        /// <see cref="DigitalVerificationPendingCertificateRes.DvbId"/>
+        /// </summary>
+        public string DvbId
+        {
+            get { return Entity != null ? Entity.DvbId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DvbId, value))
+                {
+                    Entity.DvbId = value;
+                    RaisePropertyChanged(() => DvbId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Run to refresh the list after the row's certificate changed.
+        /// </summary>
+        public Action RefreshAction { get; set; }
         #endregion
     }
 }

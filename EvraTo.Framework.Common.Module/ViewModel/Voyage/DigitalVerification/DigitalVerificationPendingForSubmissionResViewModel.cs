@@ -93,6 +93,22 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
             }
         }
 
+        /// <summary>
+        /// <see cref="DigitalVerificationPendingForSubmissionRes.IsActivity"/>
+        /// </summary>
+        public bool IsActivity
+        {
+            get { return Entity != null ? Entity.IsActivity : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActivity, value))
+                {
+                    Entity.IsActivity = value;
+                    RaisePropertyChanged(() => IsActivity);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

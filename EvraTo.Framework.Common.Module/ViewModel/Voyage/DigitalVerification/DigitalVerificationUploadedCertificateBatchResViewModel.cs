@@ -59,6 +59,11 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
             }
         }
 
+
+        /// <summary>
+        /// Run to refresh the list after the batch changed.
+        /// </summary>
+        public Action RefreshAction { get; set; }
         #endregion
     }
 }

@@ -75,6 +75,11 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
             }
         }
 
+
+        /// <summary>
+        /// The event's fuel consumption (<see cref="consumptionValue"/>).
+        /// </summary>
+        public decimal? ConsumptionValue => consumptionValue;
         #endregion
     }
 }

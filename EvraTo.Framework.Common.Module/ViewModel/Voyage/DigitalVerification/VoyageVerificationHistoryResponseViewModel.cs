@@ -331,6 +331,22 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
             }
         }
 
+        /// <summary>
+        /// <see cref="VoyageVerificationHistoryResponse.VoyNumber"/>
+        /// </summary>
+        public string VoyNumber
+        {
+            get { return Entity != null ? Entity.VoyNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoyNumber, value))
+                {
+                    Entity.VoyNumber = value;
+                    RaisePropertyChanged(() => VoyNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -621,6 +621,39 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
             }
         }
 
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionImportDetail.IsCreated"/>
+        /// </summary>
+        public bool IsCreated
+        {
+            get { return Entity != null ? Entity.IsCreated : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCreated, value))
+                {
+                    Entity.IsCreated = value;
+                    RaisePropertyChanged(() => IsCreated);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionImportDetail.ActivityStatus"/>
+        /// </summary>
+        public string ActivityStatus
+        {
+            get { return Entity != null ? Entity.ActivityStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActivityStatus, value))
+                {
+                    Entity.ActivityStatus = value;
+                    RaisePropertyChanged(() => ActivityStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -125,6 +125,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated
             }
         }
 
+        /// <summary>
+        /// <see cref="DocumentTemplateDetails.IsSystemTemplate"/>
+        /// </summary>
+        public bool IsSystemTemplate
+        {
+            get { return Entity != null ? Entity.IsSystemTemplate : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSystemTemplate, value))
+                {
+                    Entity.IsSystemTemplate = value;
+                    RaisePropertyChanged(() => IsSystemTemplate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -104,6 +104,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance.AlertMa
                 }
             }
         }
+
+        private bool _hasPortAlert;
+        /// <summary>
+        /// True when the port has an alert.
+        /// </summary>
+        public bool HasPortAlert
+        {
+            get { return _hasPortAlert; }
+            set { Set(() => HasPortAlert, ref _hasPortAlert, value); }
+        }
+
+        private bool _isInViewMode;
+        /// <summary>
+        /// True when the row is only viewed.
+        /// </summary>
+        public bool IsInViewMode
+        {
+            get { return _isInViewMode; }
+            set { Set(() => IsInViewMode, ref _isInViewMode, value); }
+        }
         #endregion
     }
 }

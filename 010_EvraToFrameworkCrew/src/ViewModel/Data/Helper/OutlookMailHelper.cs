@@ -90,7 +90,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data.Helper
             var tempPath = Path.Combine(saveDir, "UserMailInformation_" + GetCurrentTimeStamp() + ".eml");
 
             //Save the message to a file. This does not send the message.
-            MailsUtility.Save(mail, tempPath, saveOption: true);
+            MailsUtility.Save(mail, tempPath, addUnsentHeader: true);
 
             // The saved .eml file is opened through the shell, so it goes to whatever application
             // is registered for that extension.

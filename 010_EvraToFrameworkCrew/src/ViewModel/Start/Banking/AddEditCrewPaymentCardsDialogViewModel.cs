@@ -284,7 +284,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Banking
         /// <param name="navigationContext">The navigation context.</param>
         public AddEditCrewPaymentCardsDialogViewModel(string crewId, string paymentCardId, bool isInViewMode, Action<string> onCrewPaymentCardsSaved,
                 INavigationContext navigationContext, string crewPCN)
-                : base("Crew Payments Cards Details", "Crew Payments Cards Details", navigationContext)
+                : base("Crew Payments Cards Details", "Crew Payments Cards Details", navigationContext, null)
         {
             this._crewId = crewId;
             this._crewPCN = crewPCN;

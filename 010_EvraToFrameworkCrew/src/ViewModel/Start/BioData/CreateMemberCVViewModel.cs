@@ -25,6 +25,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
     using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Crew.ViewModel.Data.Helper;
     using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
+    using CrewSearchResultViewModel = EvraTo.Framework.Common.Module.ViewModelBase.CrewSearchResultViewModel;
 
     /// <summary>
     /// View Model for Create Member CV Window

@@ -42,6 +42,7 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.Helper;
+using CrewListDetailViewModel = EvraTo.Framework.Crew.ViewModel.EntityWrapper.CrewListDetailViewModel;
 
 #endregion Referenced Namespaces
 

@@ -14,6 +14,7 @@ using EvraTo.Framework.Resource.Helpers;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Resource.Controls;
+using CrewListDetailViewModel = EvraTo.Framework.Crew.ViewModel.EntityWrapper.CrewListDetailViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

@@ -33,6 +33,7 @@ using Telerik.Windows.Controls.RichTextBoxUI.Commands;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
 using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
+using CrewListDetailViewModel = EvraTo.Framework.Crew.ViewModel.EntityWrapper.CrewListDetailViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

@@ -24,6 +24,7 @@ using EvraTo.Framework.Common.Model;
 using System.Diagnostics;
 using EvraTo.Framework.Crew.Model;
 using EvraTo.DataServices.Shared.Contracts;
+using CrewListDetailViewModel = EvraTo.Framework.Crew.ViewModel.EntityWrapper.CrewListDetailViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

@@ -20,6 +20,7 @@ using System.Globalization;
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {
     using Module = EvraTo.Framework.Common.Model.SharedAPI.Module;
+    using CrewListDetailViewModel = EvraTo.Framework.Crew.ViewModel.EntityWrapper.CrewListDetailViewModel;
     public partial class CrewListTabViewModel : TabItemViewModel<UserVesselHierarchyItem>
     {
         #region Variable 

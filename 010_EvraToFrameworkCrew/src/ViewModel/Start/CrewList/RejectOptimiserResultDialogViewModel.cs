@@ -402,7 +402,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             AddIsBusy();
             try
             {
-                VesselSummaryDetails = await VMService.DataService.CrewingDataserviceAPI.GetVesselDetailForCrewList(vesselId, ct: token);
+                VesselSummaryDetails = await VMService.DataService.CrewingDataserviceAPI.GetVesselDetailForCrewList(vesselId, null, token);
             }
             catch (OperationCanceledException)
             {

@@ -343,7 +343,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             AddIsBusy();
             try
             {
-                resultList = await VMService.DataService.CrewingDataserviceAPI.GetCrewDocTypeGroupDetails(isConsiderOnBoard: true, token);
+                resultList = await VMService.DataService.CrewingDataserviceAPI.GetCrewDocTypeGroupDetails(isFetchDocTypeOfCriticalQualification: true, token);
             }
             catch (OperationCanceledException)
             {

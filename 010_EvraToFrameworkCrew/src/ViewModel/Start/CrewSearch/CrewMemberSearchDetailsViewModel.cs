@@ -29,6 +29,7 @@ using EvraTo.Framework.Common.Model.CrewCompliance;
 using System.Threading;
 using System.Threading.Tasks;
 using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
+using CrewSearchResultViewModel = EvraTo.Framework.Common.Module.ViewModelBase.CrewSearchResultViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 {

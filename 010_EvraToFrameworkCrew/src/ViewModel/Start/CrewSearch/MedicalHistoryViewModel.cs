@@ -662,7 +662,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             {
                 // The style is added to a new workbook on each export, so the name
                 // "GridDataRowStyle" is added only once per workbook.
-                CellStyle dataRowStyle = workbook.Styles.Add("GridDataRowStyle", CellStyleCategory.Custom, createAsActive: true);
+                CellStyle dataRowStyle = workbook.Styles.Add("GridDataRowStyle", CellStyleCategory.Custom, isCustom: true);
                 dataRowStyle = dataRowStyle.SetGridDataRowStyle();
                 for (int i = 0; i < items.Count; i++)
                 {

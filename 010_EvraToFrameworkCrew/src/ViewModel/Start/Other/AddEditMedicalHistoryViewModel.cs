@@ -281,7 +281,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Other
         /// existing record once it is loaded.
         /// </summary>
         public AddEditMedicalHistoryViewModel(string medicalId, string crewId, bool isForcedMedicalDisplay, bool isInViewMode, 
-            string departmentId, string departmentName, INavigationContext context) : base("Add Training", "Add Training", context)
+            string departmentId, string departmentName, INavigationContext context) : base("Add Training", "Add Training", context, null)
         {
             _medicalId = medicalId;
             _crewId = crewId;

@@ -18,6 +18,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Lookups;
+using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
 {
@@ -89,7 +90,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
         /// read-only is not in edit mode.
         /// </summary>
         public AddEditCompatibilityDialogViewModel(CrewCompatibilityDetail selectedCompatibilityItem, string crewId, bool isInViewMode, INavigationContext navigationContext, List<CrewCompatibilityDetail> crewCompatibilityDetail)
-            : base("", "", navigationContext)
+            : base("", "", navigationContext, null)
         {
             if (selectedCompatibilityItem == null)
                 IsInEditMode = isInViewMode;

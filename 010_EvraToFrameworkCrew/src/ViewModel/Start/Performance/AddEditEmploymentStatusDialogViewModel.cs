@@ -135,7 +135,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
 
         }
         public AddEditEmploymentStatusDialogViewModel(INavigationContext navigationContext, string crewId)
-            : base("Employment Status","Employment Status",navigationContext)
+            : base("Employment Status","Employment Status",navigationContext, null)
         {
             _crewId = crewId;
             GetDropDownData();
@@ -145,7 +145,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
         /// row shown in the list as well as the dialog.
         /// </summary>
         public AddEditEmploymentStatusDialogViewModel(INavigationContext navigationContext, DummyEntityEmploymentStatus selectedEmploymentStatus, string crewId)
-          : base("Employment Status", "Employment Status",navigationContext)
+          : base("Employment Status", "Employment Status",navigationContext, null)
         {
             _crewId = crewId;
             GetDropDownData();

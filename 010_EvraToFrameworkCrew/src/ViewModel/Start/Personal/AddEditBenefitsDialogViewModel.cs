@@ -18,6 +18,7 @@ using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Crew.ViewModel.Lookups;
 using System.Dynamic;
 using System.Linq.Expressions;
+using CrewSearchResultViewModel = EvraTo.Framework.Common.Module.ViewModelBase.CrewSearchResultViewModel;
 
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Personal

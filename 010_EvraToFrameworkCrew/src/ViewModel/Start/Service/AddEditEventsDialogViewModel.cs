@@ -203,7 +203,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
         #endregion AddEditEventsDialogViewModel
 
         #region AddEditEventsDialogViewModel
-        public AddEditEventsDialogViewModel(INavigationContext context, String crewId) : base("Add Events", "Add Events", context)
+        public AddEditEventsDialogViewModel(INavigationContext context, String crewId) : base("Add Events", "Add Events", context, null)
         {
             EventDetails = new CrewServiceEventDetailViewModel(NavigationContext);
             // Every property change of the details re-evaluates CanSave, which is how Save becomes
@@ -221,7 +221,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
         #endregion AddEditEventsDialogViewModel
 
         #region AddEditEventsDialogViewModel
-        public AddEditEventsDialogViewModel(INavigationContext context, CrewServiceEventDetailViewModel EventDetail,  String crewId, Boolean isView) : base("Edit Events", "Edit Events", context)
+        public AddEditEventsDialogViewModel(INavigationContext context, CrewServiceEventDetailViewModel EventDetail,  String crewId, Boolean isView) : base("Edit Events", "Edit Events", context, null)
         {
             FillEventTypeList();
             // Edits a copy built from EventDetail.Clone, so changes made here are not written to

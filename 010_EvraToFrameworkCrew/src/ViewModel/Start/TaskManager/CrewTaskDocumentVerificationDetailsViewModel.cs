@@ -250,7 +250,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
 		/// <param name="context">The navigation context.</param>
 		/// <param name="selectedItem">The selected document item.</param>
 		public CrewTaskDocumentVerificationDetailsViewModel(INavigationContext context, CrewDocumentSummaryViewModel selectedItem)
-			: base(null, null, context)
+			: base(null, null, context, null)
 		{
 			// The same DocumentNameChanged handler serves both the lookup control and the
 			// SelectedDocument setter.

@@ -44,7 +44,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager {
         #region Constructors
 
         public UserNotesDialogViewModel ()
-        : base("Assignee Notes", "Assignee Notes", NavigationContext.DesignContext()) {
+        : base("Assignee Notes", "Assignee Notes", NavigationContext.DesignContext(), null) {
             if (IsInDesignMode) {
                 GetDesignTimeNotesList();
             }

@@ -24,11 +24,13 @@ using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Crew.ViewModel.Lookups;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.Data.Helper;
+using EvraTo.Framework.Crew.ViewModel.Reports.Data;
 using EvraTo.Framework.Resource.Helpers;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using System.Linq.Expressions;
 using System.ComponentModel;
+using CrewSearchResultViewModel = EvraTo.Framework.Common.Module.ViewModelBase.CrewSearchResultViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Training
 {
@@ -492,7 +494,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Training
 
         #region --Public Methods --
 
-        public AddEditTrainingBookingViewModel(INavigationContext context) : base("Add Booking", "Add Booking", context)
+        public AddEditTrainingBookingViewModel(INavigationContext context) : base("Add Booking", "Add Booking", context, null)
         {
             _canSaveCrewTrainingBooking = new CanAddCrewTrainingResponse();
             _crewServiceRecords = new List<CrewServiceDetailResponse>();

@@ -28,6 +28,7 @@ using Microsoft.Practices.Prism.Regions;
 using Telerik.Windows.Controls;
 using System.Windows;
 using Newtonsoft.Json;
+using CrewListDetailViewModel = EvraTo.Framework.Crew.ViewModel.EntityWrapper.CrewListDetailViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
 {

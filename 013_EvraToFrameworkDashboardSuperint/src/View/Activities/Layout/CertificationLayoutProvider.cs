@@ -45,7 +45,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.View.Activities.Layout
         {
             // Exact type equality, not IsAssignableFrom: a subclass of CertificateDetails is not
             // handled.
-            return type == typeof(EvraTo.Contracts.DtoClasses.CertificateDetails);
+            return type == typeof(EvraTo.Contracts.Custom.PlannedMaintenance.CertificateDetails);
         }
 
         #endregion

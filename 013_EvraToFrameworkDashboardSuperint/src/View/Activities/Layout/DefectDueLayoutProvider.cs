@@ -4,6 +4,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.View.Activities.Layout
     using System.ComponentModel;
     using System.Collections.Generic;
     using EvraTo.Contracts.Custom.Activities;
+    using DefectWorkBasketResponse = EvraTo.Contracts.Custom.DefectManager.DefectWorkBasketResponse;
     using EvraTo.Framework.Resource.Common.Behaviors;
 
     using Infragistics.Windows.DataPresenter;

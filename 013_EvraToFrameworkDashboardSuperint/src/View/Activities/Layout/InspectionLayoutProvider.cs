@@ -75,7 +75,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.View.Activities.Layout
             if (type != null && type.Name == "InspectionsDueSummary")
             {
                 isInspectionsOverdue = false;
-                return type == typeof(EvraTo.Contracts.Custom.Activities.InspectionsDueSummary);
+                return type == typeof(EvraTo.Contracts.Custom.Inspections.InspectionsDueSummary);
             }
             else
             {

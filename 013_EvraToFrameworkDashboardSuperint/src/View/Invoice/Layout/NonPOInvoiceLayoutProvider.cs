@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Infragistics.Windows.DataPresenter;
 using EvraTo.Framework.Common.Model.Dashboards.Superintendent;
+using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Resource.Common.Behaviors;
 using System.Windows;
 

@@ -496,6 +496,26 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Calenda
             }
         }
 
+        /// <summary>
+        /// One filter per activity type the service lists by date range; the calendar reads
+        /// only RefreshDue.
+        /// </summary>
+        private void CreateAllFilters()
+        {
+            var service = VMService.DataService.SuperintendentDashboardService;
+            FilterItemViewModel Due(ActivityType type, Func<DateTime, DateTime, QueryParameterType, string, Task<List<ActivitySummary>>> refresh)
+                => new FilterItemViewModel { FilterItemType = type, RefreshDue = refresh };
+            _allFilters = new[]
+            {
+                Due(ActivityType.Maintenance, service.GetDueMaintenanceActivities),
+                Due(ActivityType.CriticalMaintenance, service.GetDueCriticalMaintenanceActivities),
+                Due(ActivityType.Inspection, service.GetDueInspectionActivities),
+                Due(ActivityType.Finding, service.GetDueFindingActivities),
+                Due(ActivityType.Defect, service.GetDueDefectActivities),
+                Due(ActivityType.Certification, service.GetDueCertificateActivities)
+            }.ToDictionary(x => x.FilterItemType);
+        }
+
         // Interface implementation
         public bool IsNavigationTarget(NavigationContext navigationContext)
         {

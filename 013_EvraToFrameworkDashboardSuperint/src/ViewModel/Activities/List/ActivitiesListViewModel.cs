@@ -8,6 +8,7 @@ using Microsoft.Practices.Prism.PubSubEvents;
 using Microsoft.Practices.Prism.Regions;
 using EvraTo.Contracts.Enums.Activities;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Dialog;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Enumerations;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Events;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Model;
@@ -27,6 +28,8 @@ using EvraTo.Framework.Dashboard.Superintendent.Shared.Events;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ModuleNavigation.CrewRiskAssessment;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview;
+using InspectionsDueSummary = EvraTo.Contracts.Custom.Inspections.InspectionsDueSummary;
+using DefectWorkBasketResponse = EvraTo.Contracts.Custom.DefectManager.DefectWorkBasketResponse;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.List
 {
@@ -537,7 +540,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.List
             detailRequest.WorkOrderStatusIds = lstStatus;
             detailRequest.JobTypeIds = lstTypes;
 
-            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest, activity.WorkOrderId);
+            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest, activity.WorkOrderId, false);
         }
 
         void NavigateToPMSManagedOverdueCertificateMaintenance()
@@ -576,7 +579,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.List
             detailRequest.WorkOrderStatusIds = lstStatus;
             detailRequest.JobTypeIds = lstTypes;
 
-            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest, activity.WorkOrderId);
+            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest, activity.WorkOrderId, false);
         }
 
         void NavigateToDueMaintenance()
@@ -613,7 +616,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.List
 
             detailRequest.WorkOrderStatusIds = lstStatus;
 
-            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest, activity.WorkOrderId);
+            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest, activity.WorkOrderId, false);
         }
 
         void NavigateToDueCriticalMaintenance()
@@ -647,7 +650,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.List
 
             detailRequest.WorkOrderStatusIds = lstStatus;
 
-            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest, activity.WorkOrderId);
+            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest, activity.WorkOrderId, false);
         }
 
         void NavigateToOverdueMaintenance()
@@ -690,7 +693,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.List
 
             detailRequest.WorkOrderStatusIds = lstStatus;
 
-            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest, activity.WorkOrderId);
+            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest, activity.WorkOrderId, false);
         }
 
         void NavigateToOverdueCriticalMaintenance()
@@ -732,7 +735,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.List
 
             detailRequest.WorkOrderStatusIds = lstStatus;
 
-            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest,  activity.WorkOrderId);
+            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest,  activity.WorkOrderId, false);
         }
 
         void NavigateToRescheduledMaintenance()
@@ -767,7 +770,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.List
 
             detailRequest.WorkOrderStatusIds = lstStatus;
 
-            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest, activity.WorkOrderId);
+            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest, activity.WorkOrderId, false);
         }
 
         void NavigateToRescheduledCriticalMaintenance()
@@ -801,7 +804,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.List
 
             detailRequest.WorkOrderStatusIds = lstStatus;
 
-            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest,  activity.WorkOrderId);
+            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest,  activity.WorkOrderId, false);
         }
 
         void NavigateToPendingApprovalMaintenance()
@@ -837,7 +840,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.List
 
             detailRequest.WorkOrderStatusIds = lstStatus;
 
-            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest,  activity.PwoId);
+            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest,  activity.PwoId, false);
         }
 
         void NavigateToPendingApprovalCriticalMaintenance()
@@ -868,7 +871,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.List
 
             detailRequest.WorkOrderStatusIds = lstStatus;
 
-            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest,  activity.PwoId);
+            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateMaintenance(userMenuItem, detailRequest,  activity.PwoId, false);
         }
 
         void NavigateToInspections()
@@ -1179,7 +1182,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.List
                 defectWorkBasketFilter.IsOverdue = false;
             }
 
-            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateDefects(userMenuItem, defectWorkBasketFilter, defWorkOrderId, true);
+            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateDefects(userMenuItem, defectWorkBasketFilter, defWorkOrderId, true, false);
         }
 
         void NavigateToCriticalDefects()
@@ -1270,7 +1273,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.List
                 defectWorkBasketFilter.IsShowAllDefect = false;
             }
 
-            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateDefects(userMenuItem, defectWorkBasketFilter, defWorkOrderId, true);
+            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateDefects(userMenuItem, defectWorkBasketFilter, defWorkOrderId, true, false);
 
         }
 
@@ -1322,7 +1325,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.List
             defectWorkBasketFilter.IsShowAllDefect = true;
             defectWorkBasketFilter.CocStatus = new List<string> { EnumsHelper.GetKeyValue(DefectCocStatus.AWAITING_RM) };
 
-            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateDefects(userMenuItem, defectWorkBasketFilter, defWorkOrderId: defWorkOrderId, isToNavigate: true);
+            VMService.ModuleNavigationService.SuperintendentDashboardNavigation.NavigateDefects(userMenuItem, defectWorkBasketFilter, defWorkOrderId, true, false);
         }
 
         void NavigateToCertification()

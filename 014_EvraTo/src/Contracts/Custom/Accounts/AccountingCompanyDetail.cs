@@ -27,5 +27,8 @@ namespace EvraTo.Contracts.Custom.Accounts
         public DateTime? DisbursementsCommitDate { get; set; }
         public DateTime? SundyCommitDate { get; set; }
         public DateTime GeneralLedgerCutOffDate { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.Accounts.AccountingCompanyType AccountingCompanyType { get; set; }
+        public string WELNERENOwner { get; set; }
+        public string AccountingCompanyName { get; set; }
     }
 }

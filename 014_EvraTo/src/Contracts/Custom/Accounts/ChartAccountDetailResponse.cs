@@ -8,5 +8,6 @@ namespace EvraTo.Contracts.Custom.Accounts
         public EvraTo.DataServices.Shared.Enumerations.Accounts.ChartDetailCurrencyType ChartCurrencyType { get; set; }
         public string ChartCurrencyId { get; set; }
         public bool IsBankAccount { get; set; }
+        public string ChartDetailParentId { get; set; }
     }
 }

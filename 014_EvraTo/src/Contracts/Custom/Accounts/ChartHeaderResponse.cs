@@ -11,5 +11,6 @@ namespace EvraTo.Contracts.Custom.Accounts
         public string ChartTypeShortCode { get; set; }
         public string ChartTypeDescription { get; set; }
         public string ChartCoyType { get; set; }
+        public string ChhCoyType { get; set; }
     }
 }

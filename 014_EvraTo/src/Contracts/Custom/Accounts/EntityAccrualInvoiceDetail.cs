@@ -121,5 +121,6 @@ namespace EvraTo.Contracts.Custom.Accounts
         /// Auto generated Property
         /// </summary>
         public string VesselName { get; set; }
+        public bool IsAccountIdsWithZpAccount { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 namespace EvraTo.Contracts.Custom.Accounts
 {
     /// <summary>
@@ -5,5 +6,11 @@ namespace EvraTo.Contracts.Custom.Accounts
     /// </summary>
     public class OperatingChartAuditLogDetail
     {
+        public string Event { get; set; }
+        public string ActionMessage { get; set; }
+        public DateTime LogDate { get; set; }
+        public DateTime LogDateUTC { get; set; }
+        public string UpdatedBy { get; set; }
+        public string UpdatorRole { get; set; }
     }
 }

@@ -69,5 +69,6 @@ namespace EvraTo.Contracts.Custom.AppraisalManagement
 		/// </summary>
 		public DateTime? NextAppraisalDate { get; set; }
 		public DateTime? NextAppraisalDueDate { get; set; }
+		public string VesselId { get; set; }
 	}
 }

@@ -12,6 +12,6 @@ namespace EvraTo.Contracts.Custom.Common
         public bool? ValueBit { get; set; }
         public int ValueInt { get; set; }
         public DateTime? ValueDate { get; set; }
-        public List<EvraTo.Contracts.Custom.Inspections.InspectionAttributeDetails> AttributeDetail { get; set; }
+        public EvraTo.Framework.Common.Model.VesselDetails.VesselSpecificAttributeDetail AttributeDetail { get; set; }
     }
 }

@@ -156,5 +156,6 @@ namespace EvraTo.Contracts.Custom.Crew
         public DateTime? OffSignerTransitStartDate { get; set; }
         public string OnSignerSetExternalRecordId { get; set; }
         public string OffSignerSetExternalRecordId { get; set; }
+        public bool IsRankConflict { get; set; }
     }
 }

@@ -45,5 +45,6 @@ namespace EvraTo.Contracts.Custom.Crew
         /// Non-nullable, so a missing value deserialises to DateTime.MinValue rather than null.
         /// </summary>
         public DateTime ServiceUpdatedOn { get; set; }
+        public string CrewId { get; set; }
     }
 }

@@ -50,5 +50,6 @@ namespace EvraTo.Contracts.Custom.Crew
         public int? NANExpiryDays { get; set; }
         public string? ContractRate { get; set; }
         public string? SetExternalRecordId { get; set; }
+        public string ResponseStatusDescription { get; set; }
     }
 }

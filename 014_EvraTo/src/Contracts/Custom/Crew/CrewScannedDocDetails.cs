@@ -1,4 +1,5 @@
 using System;
+using EvraTo.DataServices.Shared.Enumerations.Document;
 
 namespace EvraTo.Contracts.Custom.Crew
 {
@@ -20,5 +21,16 @@ namespace EvraTo.Contracts.Custom.Crew
         public string Type { get; set; }
         public DateTime? IssueDate { get; set; }
         public string Country { get; set; }
+        public string DocumentTypeDescription { get; set; }
+        public string AtsType { get; set; }
+        public string AttachmentSubTypeId { get; set; }
+        public string CloudExtensionId { get; set; }
+        public string CloudExtensionNotes { get; set; }
+        public string EntityReference1 { get; set; }
+        public string EntityReference2 { get; set; }
+        public string LinkedDescription { get; set; }
+        public bool IsSentToSeafarer { get; set; }
+        public bool IsCrewPersonalNotesLocked { get; set; }
+        public DocumentCategory? EntityTableEnum { get; set; }
     }
 }

@@ -47,5 +47,6 @@ namespace EvraTo.Contracts.Custom.Crew
         public string CrewId { get; set; }
         public int? RestrictType { get; set; }
 
+        public bool IsTravelRecord { get; set; }
     }
 }

@@ -51,5 +51,6 @@ namespace EvraTo.Contracts.Custom.CrewOBTeamStructure
         public string Description { get; set; }
         public bool IsWKRApprover { get; set; }
         public bool IsWKRDataAdmin { get; set; }
+        public string VesselId { get; set; }
     }
 }

@@ -33,5 +33,6 @@ namespace EvraTo.Contracts.Custom.CrewOBTeamStructure
         public DateTime? SignOffDate { get; set; }
         public string SvlId { get; set; }
         public bool IsWKRDataAdmin { get; set; }
+        public string VesselId { get; set; }
     }
 }

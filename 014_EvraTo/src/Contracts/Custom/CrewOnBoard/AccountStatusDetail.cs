@@ -83,5 +83,6 @@ namespace EvraTo.Contracts.Custom.CrewOnBoard
             get;
             set;
         }
+        public bool IsSetupNotDone { get; set; }
     }
 }

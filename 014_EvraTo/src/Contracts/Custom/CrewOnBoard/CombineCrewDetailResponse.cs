@@ -39,5 +39,6 @@ namespace EvraTo.Contracts.Custom.CrewOnBoard
         public bool IsUnsyncEmailUseForLogin { get; set; }
         public string SyncSetId { get; set; }
         public string SyncSvlId { get; set; }
+        public string ShipsureLoginEmail { get; set; }
     }
 }

@@ -58,5 +58,6 @@ namespace EvraTo.Contracts.Custom.CrewOnBoard
         public bool IsAllotmentDeleted { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public string UpdatedBy { get; set; }
+        public bool IsBeneficiary { get; set; }
     }
 }

@@ -72,5 +72,6 @@ namespace EvraTo.Contracts.Custom.CrewOnBoard
         public string TransactionStatusId { get; set; }
         public bool? IsLeaver { get; set; }
 
+        public string Category { get; set; }
     }
 }

@@ -58,5 +58,6 @@ namespace EvraTo.Contracts.Custom.CrewOnBoard
         public string ShipsureRole { get; set; }
         public string SvlId { get; set; }
         public string UserId { get; set; }
+        public string VesselId { get; set; }
     }
 }

@@ -47,5 +47,6 @@ namespace EvraTo.Contracts.Custom.CrewOnBoard
         public string PayId { get; set; }
         public string VesGenType { get; set; }
         public int OBSubmissionDay { get; set; }
+        public string AccountStatusId { get; set; }
     }
 }

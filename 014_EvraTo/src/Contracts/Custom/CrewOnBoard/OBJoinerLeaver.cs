@@ -71,5 +71,7 @@ namespace EvraTo.Contracts.Custom.CrewOnBoard
         public bool IsActive { get; set; }
         public string OblIdSupplyType { get; set; }
         public string TeamName { get; set; }
+        public string VesselId { get; set; }
+        public string OffSignerFullName { get; set; }
     }
 }

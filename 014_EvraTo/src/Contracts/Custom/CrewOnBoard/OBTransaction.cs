@@ -60,5 +60,6 @@ namespace EvraTo.Contracts.Custom.CrewOnBoard
         public string RankShortCode { get; set; }
         [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
         public LinkedAccountTypes LinkedAccountType { get; set; }
+        public string TransactionTypeName { get; set; }
     }
 }

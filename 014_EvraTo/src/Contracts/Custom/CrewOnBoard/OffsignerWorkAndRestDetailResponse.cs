@@ -24,5 +24,6 @@ namespace EvraTo.Contracts.Custom.CrewOnBoard
         public int RankSequenceNumber { get; set; }
         public DateTime? SignOnDate { get; set; }
         public DateTime? SignOffDate { get; set; }
+        public string VesselId { get; set; }
     }
 }

@@ -20,5 +20,6 @@ namespace EvraTo.Contracts.Custom.CrewOnBoard
         /// "RowGuiId" is the key as spelled.
         /// </summary>
         public System.Guid RowGuiId { get; set; }
+        public string VesselId { get; set; }
     }
 }

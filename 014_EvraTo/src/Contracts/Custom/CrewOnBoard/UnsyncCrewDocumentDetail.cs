@@ -8,5 +8,6 @@ namespace EvraTo.Contracts.Custom.CrewOnBoard
         public string OblIdDocumentType { get; set; }
         public string IsSycnCrewDocument { get; set; }
         public string DocumentId { get; set; }
+        public string DocumentType { get; set; }
     }
 }

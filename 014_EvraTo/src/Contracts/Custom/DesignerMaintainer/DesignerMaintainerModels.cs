@@ -22,6 +22,7 @@ namespace EvraTo.Contracts.Custom.DesignerMaintainer
         public string? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public int UsageCount { get; set; }
+        public string MakerId { get; set; }
     }
 
     public class SaveDesignerDetailRequest

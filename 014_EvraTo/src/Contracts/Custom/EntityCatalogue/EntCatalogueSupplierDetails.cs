@@ -33,5 +33,6 @@ namespace EvraTo.Contracts.Custom.EntityCatalogue
         /// </summary>
         public DateTime? CatalogStartDate { get; set; }
         public DateTime? CatalogEndDate { get; set; }
+        public string CatalogueId { get; set; }
     }
 }

@@ -222,5 +222,6 @@ namespace EvraTo.Contracts.Custom.EntityPurchasing
         /// Total amount from earlier receipts.
         /// </summary>
         public decimal? PreviouslyReceivedTotalAmount { get; set; }
+        public bool IsGoodsReceiptEnable { get; set; }
     }
 }

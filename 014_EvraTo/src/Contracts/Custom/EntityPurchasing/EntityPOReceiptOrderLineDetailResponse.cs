@@ -30,5 +30,6 @@ namespace EvraTo.Contracts.Custom.EntityPurchasing
         public string EpiId { get; set; }
         public string EppId { get; set; }
         public string StatusDescription { get; set; }
+        public bool IsAssetOrInvoice { get; set; }
     }
 }

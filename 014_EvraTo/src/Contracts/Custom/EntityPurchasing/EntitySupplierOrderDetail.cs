@@ -6,5 +6,7 @@ namespace EvraTo.Contracts.Custom.EntityPurchasing
         public string AccountingCompanyId { get; set; }
         public string OrderNumber { get; set; }
         public string SupplierOrderStatusId { get; set; }
+        public string BaseCurrency { get; set; }
+        public bool IsPreferred { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace EvraTo.Contracts.Custom.EntityPurchasing
     {
         public string SupplierCompanyId { get; set; }
         public string SupplierCompanyName { get; set; }
+        public string SupplierOrderCurrency { get; set; }
     }
 }

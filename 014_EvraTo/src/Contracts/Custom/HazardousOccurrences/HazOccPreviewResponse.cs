@@ -7,5 +7,6 @@ namespace EvraTo.Contracts.Custom.HazardousOccurrences
         public DateTime? ReportDate { get; set; }
         public string Status { get; set; }
         public string Type { get; set; }
+        public string Identifier { get; set; }
     }
 }

@@ -4,5 +4,8 @@ namespace EvraTo.Contracts.Custom.HazardousOccurrences
     {
         public string ShipReferenceNumber { get; set; }
         public string Type { get; set; }
+        public string Identifier { get; set; }
+        public string VesselId { get; set; }
+        public EvraTo.DataServices.Shared.Contracts.IncidentCommon IncidentCommon { get; set; }
     }
 }

@@ -24,5 +24,6 @@ namespace EvraTo.Contracts.Custom.LandingForm
         public string LandingFormReferenceNumber { get; set; }
         public int LandingItemCount { get; set; }
         public int CountReturnToVessel { get; set; }
+        public bool IsReturnToVessel { get; set; }
     }
 }

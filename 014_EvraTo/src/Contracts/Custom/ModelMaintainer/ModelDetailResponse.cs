@@ -10,5 +10,6 @@ namespace EvraTo.Contracts.Custom.ModelMaintainer
         public DateTime UpdatedOn { get; set; }
         public string PPTId { get; set; }
         public string ModelId { get; set; }
+        public string MakerId { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace EvraTo.Contracts.Custom.ProcurementAndBudget
 {
     public class VesselCostAnalysisTransactionResponse
     {
+        public string PONumber { get; set; }
     }
 }

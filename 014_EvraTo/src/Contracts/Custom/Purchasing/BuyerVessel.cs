@@ -8,5 +8,6 @@ namespace EvraTo.Contracts.Custom.Purchasing
         public string AccountingCompanyId { get; set; }
         public string VesselName { get; set; }
         public string VesselResponsibilityId { get; set; }
+        public bool CanChangeBuyer { get; set; }
     }
 }

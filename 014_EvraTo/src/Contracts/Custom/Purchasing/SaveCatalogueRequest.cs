@@ -43,5 +43,6 @@ namespace EvraTo.Contracts.Custom.Purchasing
         /// This is nullable, so null is distinct from false.
         /// </summary>
         public bool? GotoMarketPlace { get; set; }
+        public string DurationId { get; set; }
     }
 }

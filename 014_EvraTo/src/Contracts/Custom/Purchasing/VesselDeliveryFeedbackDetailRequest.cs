@@ -1,3 +1,4 @@
+using System;
 namespace EvraTo.Contracts.Custom.Purchasing
 {
     /// <summary>
@@ -5,5 +6,8 @@ namespace EvraTo.Contracts.Custom.Purchasing
     /// </summary>
     public class VesselDeliveryFeedbackDetailRequest
     {
+        public string CmpId { get; set; }
+        public DateTime? StartDate { get; set; }
+        public DateTime? EndDate { get; set; }
     }
 }

@@ -36,5 +36,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string VesselName { get; set; }
         public string CharterRefNumber { get; set; }
         public int? ProjectCrewCount { get; set; }
+        public string AppendedCharterNumber { get; set; }
     }
 }

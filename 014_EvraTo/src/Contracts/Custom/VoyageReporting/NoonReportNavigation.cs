@@ -57,5 +57,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string TimeZone { get; set; }
         public decimal? TimeZoneClock { get; set; }
         public string VesId { get; set; }
+        public bool IsCrossedIDL { get; set; }
     }
 }

@@ -32,5 +32,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string positionListId { get; set; }
         public string TemplateId { get; set; }
         public bool IsDataCorrected { get; set; }
+        public bool IsDelay { get; set; }
+        public bool IsInComplete { get; set; }
     }
 }

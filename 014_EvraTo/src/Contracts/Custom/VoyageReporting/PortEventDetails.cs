@@ -156,5 +156,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         
         public string EquipmentName { get; set; }
         public string TemplateId { get; set; }
+        public DateTime? EOSPDate { get; set; }
+        public DateTime? EstimateDate { get; set; }
     }
 }

@@ -25,5 +25,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         /// </summary>
         public decimal? LatestRob { get; set; }
         public decimal? DeBunkeredQty { get; set; }
+        public decimal? CalculatedBunkeredQty { get; set; }
     }
 }

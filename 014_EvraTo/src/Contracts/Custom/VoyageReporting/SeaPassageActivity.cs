@@ -12,5 +12,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public decimal? TotalFo { get; set; }
         public decimal? TotalGo { get; set; }
         public string TotalTime { get; set; }
+        public string StartPortName { get; set; }
     }
 }

@@ -25,5 +25,8 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public float? GoCharterRequirementLoaded { get; set; }
         public float? DOROB { get; set; }
         public float? DoCharterRequirementLoaded { get; set; }
+        public bool IsDataCorrected { get; set; }
+        public bool IsIDL { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.Vessel.SeaPassageActivityType ReportType { get; set; }
     }
 }

@@ -33,5 +33,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string VoyId { get; set; }
         public string VoyCode { get; set; }
 
+        public string PortFullName { get; set; }
     }
 }

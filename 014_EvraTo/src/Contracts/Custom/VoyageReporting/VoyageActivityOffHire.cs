@@ -156,5 +156,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         /// Property identifying the Job Name
         /// </summary>
         public string JobName { get; set; }
+        public string PosId { get; set; }
     }
 }

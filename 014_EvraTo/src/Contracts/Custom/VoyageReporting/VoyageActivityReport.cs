@@ -37,5 +37,13 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public bool IsDelay { get; set; }
         public bool IsEditable { get; set; }
         public bool CargoDocsMissing { get; set; }
+        public string ActivityName { get; set; }
+        public string FromPortId { get; set; }
+        public bool HasPortAgent { get; set; }
+        public bool HasPortAlert { get; set; }
+        public bool IsBadWeather { get; set; }
+        public string PlkIdEventVerificationStatus { get; set; }
+        public string VesselName { get; set; }
+        public string FromPortCountryCode { get; set; }
     }
 }

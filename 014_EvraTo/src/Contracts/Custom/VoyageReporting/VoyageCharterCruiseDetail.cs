@@ -67,5 +67,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
 
         /// <inheritdoc cref="EvraTo.Model.Entity.Marine.VoyageReporting.Cruise.VoyageCharterCruiseDetail"/>
         public DateTime? CPStartDate { get; set; }
+        public string VesselId { get; set; }
     }
 }

@@ -13,5 +13,6 @@ namespace EvraTo.Contracts.Custom.WorkFlowMaintainer
         public string ShortCode { get; set; }
         public string ReferenceId { get; set; }
         public string WalIdParent { get; set; }
+        public string ParentId { get; set; }
     }
 }

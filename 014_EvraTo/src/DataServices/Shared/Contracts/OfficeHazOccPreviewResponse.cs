@@ -21,5 +21,8 @@ namespace EvraTo.DataServices.Shared.Contracts
         public bool HasParent { get; set; }
         public bool IsFromPendingActions { get; set; }
         public IncidentCommon IncidentCommon { get; set; }
+        public string Type { get; set; }
+        public string ReopenAuthorisedBy { get; set; }
+        public string CategoryId { get; set; }
     }
 }

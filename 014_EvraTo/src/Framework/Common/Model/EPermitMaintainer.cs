@@ -35,6 +35,9 @@ namespace EvraTo.Framework.Common.Model
         Active,
         [EnumValueData(Name = "InActive", KeyValue = "SYST00000339")]
         InActive,
+
+        [EnumValueData(Name = "Draft", KeyValue = "Draft")]
+        Draft
     }
 
     /// <summary>

@@ -71,5 +71,20 @@ namespace EvraTo.Framework.Common.Model
         /// </summary>
         [EnumValueDataAttribute(Name = "Inspection Template Vessel Mapping", KeyValue = "MRAA00000195")]
         InspectionTemplateVesselMapping,
+
+        [EnumValueData(Name = "EPermit", KeyValue = "EPermit")]
+        EPermit,
+
+        [EnumValueData(Name = "MOC", KeyValue = "MOC")]
+        MOC,
+
+        [EnumValueData(Name = "MOCLibrary", KeyValue = "MOCLibrary")]
+        MOCLibrary,
+
+        [EnumValueData(Name = "MocLibrary", KeyValue = "MocLibrary")]
+        MocLibrary,
+
+        [EnumValueData(Name = "Project", KeyValue = "Project")]
+        Project
     }
 }

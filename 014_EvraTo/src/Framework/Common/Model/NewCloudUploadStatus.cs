@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Model
         InCloud =1,        
         InFileSystem = 3,
         Deleted = 4,
-        LocalFileNotFound = 5
+        LocalFileNotFound = 5,
+
+        New = 6,
+
+        Scanned = 7
     }
 }

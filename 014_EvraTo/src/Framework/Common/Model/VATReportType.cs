@@ -7,6 +7,10 @@ namespace EvraTo.Framework.Common.Model
     {
         SalesInvoice,
         PurchaseInvoice,
-        GeneralLedger
+        GeneralLedger,
+
+        AccountSummary,
+
+        SalesLedgerReport
     }
 }

@@ -582,6 +582,14 @@ namespace EvraTo.Framework.Common.ViewModel
         #region Cleanup
 
         /// <summary>
+        /// Empties the selection.
+        /// </summary>
+        public void CleanupSelectedItems()
+        {
+            SelectedItems?.Clear();
+        }
+
+        /// <summary>
         /// Cleans up every item that can be cleaned up.
         /// </summary>
         public virtual void CleanupItems()

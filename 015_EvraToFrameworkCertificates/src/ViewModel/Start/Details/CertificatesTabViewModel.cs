@@ -30,7 +30,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Module.ViewModel.VesselCertificates;
-using Default = EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Details
 {

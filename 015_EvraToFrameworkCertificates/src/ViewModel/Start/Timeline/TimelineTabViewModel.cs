@@ -20,7 +20,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using System.ComponentModel;
 using EvraTo.Framework.Common.Module.ViewModel.VesselCertificates;
 using EvraTo.DataServices.Shared;
-using Default = EvraTo.Framework.Common.Services.Default;
 using CertificatePreview = EvraTo.Framework.Common.Model.Marine.CertificateManager.CertificatePreview;
 
 namespace EvraTo.Framework.Certificates.ViewModel.Start.Timeline

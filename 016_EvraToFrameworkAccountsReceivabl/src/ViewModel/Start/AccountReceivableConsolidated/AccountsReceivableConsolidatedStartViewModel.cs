@@ -3,6 +3,7 @@ using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel.VesAccComConsolidatedList;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Model.Icons;
+using EvraTo.Framework.Resource.Icons.SVGs;
 
 namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountReceivableConsolidated
 {

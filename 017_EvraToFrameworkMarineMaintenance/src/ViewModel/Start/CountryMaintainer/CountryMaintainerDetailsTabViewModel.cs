@@ -11,6 +11,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;

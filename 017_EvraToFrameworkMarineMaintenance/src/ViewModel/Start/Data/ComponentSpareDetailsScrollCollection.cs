@@ -89,7 +89,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         /// </summary>
         public ComponentSpareDetailsScrollCollection(INavigationContext context, string componentId) : base(context, false)
         {
-            SpareDetailsView = new GenericSparesDetailsViewModel(NavigationContext, false);
+            SpareDetailsView = new GenericSparesDetailsViewModel(NavigationContext, false, null);
             _componentId = componentId;
         }
 

@@ -9,7 +9,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations;
-using static EvraTo.DataServices.Shared.Enumerations.Enumerations;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Common.Model.Marine.CertificateManager;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data

@@ -16,7 +16,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using Module = EvraTo.Framework.Common.Model.Module;
+using Module = EvraTo.Framework.Common.Model.SharedAPI.Module;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 {

@@ -1,4 +1,3 @@
-using Patagames.Pdf.Wpf.Controls;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using EvraTo.DataServices.Shared.Contracts;

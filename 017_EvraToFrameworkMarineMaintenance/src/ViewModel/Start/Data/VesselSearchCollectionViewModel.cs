@@ -15,7 +15,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using static EvraTo.DataServices.Shared.Enumerations.Enumerations;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 using static EvraTo.Framework.Common.Services.Default.NavigationContext;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data

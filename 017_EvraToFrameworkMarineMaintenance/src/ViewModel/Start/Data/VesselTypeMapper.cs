@@ -764,7 +764,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
                 if (_selectedMenuItems != null && _selectedMenuItems.Count > 1)
                 {
                     AddSkipCheck(_selectedMenuItems.Count - 1);
-                    VesselGroups.SetIsChecked(new List<CheckableUserMenuItem>() { source });
+                    VesselGroups.SetIsChecked(new List<CheckableUserMenuItem>() { source }, false);
                 }
             }
         }

@@ -206,6 +206,13 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 
         #endregion
 
+        /// <summary>
+        /// An entry with no selection callback.
+        /// </summary>
+        public VesselTypeViewModel(INavigationContext context) : this(context, null)
+        {
+        }
+
         public VesselTypeViewModel(INavigationContext context, Action<VesselTypeViewModel> selectionChange) : base(context)
         {
             _selectionChangedAction = selectionChange;

@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.ViewModel;
-using static EvraTo.Framework.Common.ViewModel.AdvanceSearch.AdvanceSearchViewModel;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DesignerMaintainer
 {

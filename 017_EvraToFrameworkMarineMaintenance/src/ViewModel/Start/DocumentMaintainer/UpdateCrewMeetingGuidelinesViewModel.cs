@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using static EvraTo.Framework.Common.ViewModel.AdvanceSearch.AdvanceSearchViewModel;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DocumentMaintainer
 {

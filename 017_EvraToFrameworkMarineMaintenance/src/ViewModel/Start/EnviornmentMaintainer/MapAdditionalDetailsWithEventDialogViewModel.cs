@@ -69,7 +69,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EnviornmentMaintain
         {
             if (IsInDesignMode)
             {
-                AdditionalDetailsScrollCollection = new MappedAdditionalDetailsScrollCollection(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+                AdditionalDetailsScrollCollection = new MappedAdditionalDetailsScrollCollection(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), null)
                 {
                     new EnvironmentAdditionalDetailEventMappingResponseViewModel(
                         new EnvironmentAdditionalDetailEventMappingResponse()

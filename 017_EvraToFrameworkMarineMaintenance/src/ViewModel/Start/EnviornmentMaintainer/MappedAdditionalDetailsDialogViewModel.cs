@@ -64,7 +64,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EnviornmentMaintain
             // receives an attribute.
             if (IsInDesignMode)
             {
-                var collection = new MappedAdditionalDetailsScrollCollection(NavigationContext.DesignContext());
+                var collection = new MappedAdditionalDetailsScrollCollection(NavigationContext.DesignContext(), null);
                 collection.Add(new EnvironmentAdditionalDetailEventMappingResponseViewModel(new EnvironmentAdditionalDetailEventMappingResponse(),NavigationContext.DesignContext()));
                 collection.Add(new EnvironmentAdditionalDetailEventMappingResponseViewModel(new EnvironmentAdditionalDetailEventMappingResponse(), NavigationContext.DesignContext()));
                 collection.Add(new EnvironmentAdditionalDetailEventMappingResponseViewModel(new EnvironmentAdditionalDetailEventMappingResponse(), NavigationContext.DesignContext()));

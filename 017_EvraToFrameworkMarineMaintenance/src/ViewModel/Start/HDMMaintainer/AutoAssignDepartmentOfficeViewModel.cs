@@ -136,7 +136,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.HDMMaintainer
             if (AutoAssignDepartments != null)
             {
                 AddIsBusy();
-                await AutoAssignDepartments.InitLookupsAsync();
+                await AutoAssignDepartments.InitLookupsAsync(null);
                 RemoveIsBusy();
                 AutoAssignDepartments.AddAutoAssignDepartments(_autoAssignDepartmentsForOffice);
                 RaiseCommandChanges();

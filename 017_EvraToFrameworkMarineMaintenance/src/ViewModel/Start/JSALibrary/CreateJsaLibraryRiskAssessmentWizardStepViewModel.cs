@@ -27,7 +27,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JSALibrary
     /// <param name="raiseCommandChanges">The Action that will be invoked after the Command gets Executed (Can be NULL).</param>
     /// <param name="sharedData">Shared data instance to store data during Wizard Process.</param>
     public CreateJsaLibraryRiskAssessmentWizardStepViewModel(INavigationContext navigationContext, Action raiseCommandChanges, JsaLibraryJobDetailViewModel sharedData)
-      : base(navigationContext, "Risk Assessment", raiseCommandChanges, sharedData, stepNo: 3)
+      : base(navigationContext, "Risk Assessment", raiseCommandChanges, sharedData, index: 3)
     {
       InitialiseRiskAssessment();
       

@@ -21,7 +21,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JSALibrary
     /// <param name="raiseCommandChanges">The Action that will be invoked after the Command gets Executed (Can be NULL).</param>
     /// <param name="sharedData">Shared data instance to store data during Wizard Process.</param>
     public CreateJsaLibrarySummaryWizardStepViewModel(INavigationContext navigationContext, Action raiseCommandChanges, JsaLibraryJobDetailViewModel sharedData)
-      : base(navigationContext, "Summary", raiseCommandChanges, sharedData, stepNo: 4)
+      : base(navigationContext, "Summary", raiseCommandChanges, sharedData, index: 4)
     {
     }
     #endregion

@@ -24,7 +24,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JSALibrary
     /// <param name="raiseCommandChanges">The Action that will be invoked after the Command gets Executed (Can be NULL).</param>
     /// <param name="sharedData">Shared data instance to store data during Wizard Process.</param>
     public CreateJsaLibraryTaskDetailsWizardStepViewModel(INavigationContext navigationContext, Action raiseCommandChanges, JsaLibraryJobDetailViewModel sharedData)
-      : base(navigationContext, "Task Details", raiseCommandChanges, sharedData, stepNo: 2)
+      : base(navigationContext, "Task Details", raiseCommandChanges, sharedData, index: 2)
     {
       // The collection is created before SetTaskListDetails runs because that method adds to it
       // without checking for null.

@@ -80,7 +80,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PortMaintainer
 
         #region Constructors
 
-        public PortMaintainerAlertsTabViewModel(INavigationContext context, PortDetailsViewModel portDetail, bool isInViewMode) : base(context, "ALERTS", enableClose: true, enableRefresh: false)
+        public PortMaintainerAlertsTabViewModel(INavigationContext context, PortDetailsViewModel portDetail, bool isInViewMode) : base(context, "ALERTS", true, false)
         {
             PortDetail = portDetail;
             IsInViewMode = isInViewMode;

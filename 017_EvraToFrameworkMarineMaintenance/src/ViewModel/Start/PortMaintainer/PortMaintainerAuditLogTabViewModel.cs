@@ -41,7 +41,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PortMaintainer
 
         #region Constructors
 
-        public PortMaintainerAuditLogTabViewModel(INavigationContext navigationContext, string portId) : base(navigationContext, "LOGS", enableClose: true, enableRefresh: false)
+        public PortMaintainerAuditLogTabViewModel(INavigationContext navigationContext, string portId) : base(navigationContext, "LOGS", true, false)
         {
             this._prtId = portId;
 

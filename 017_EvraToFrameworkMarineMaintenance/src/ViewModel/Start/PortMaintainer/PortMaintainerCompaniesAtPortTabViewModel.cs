@@ -77,7 +77,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PortMaintainer
 
         #region Constructors
 
-        public PortMaintainerCompaniesAtPortTabViewModel(INavigationContext context, PortDetailsViewModel portDetail, bool isInViewMode) : base(context, "COMPANIES AT PORT", enableClose: true, enableRefresh: false)
+        public PortMaintainerCompaniesAtPortTabViewModel(INavigationContext context, PortDetailsViewModel portDetail, bool isInViewMode) : base(context, "COMPANIES AT PORT", true, false)
         {
             PortDetail = portDetail;
             IsInViewMode = isInViewMode;

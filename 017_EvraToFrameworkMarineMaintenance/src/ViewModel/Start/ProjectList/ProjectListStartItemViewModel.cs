@@ -12,7 +12,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Finance;
 using EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList;
 using EvraTo.Framework.Common.Services;
-using Vship.Framework.Marine.ViewModel.PMS.Maintainer.Tasks;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model.Marine.Maintainer.Project;
 using EvraTo.Framework.Common.Model.Marine.ProjectList;

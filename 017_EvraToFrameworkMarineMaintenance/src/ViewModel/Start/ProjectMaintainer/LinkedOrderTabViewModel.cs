@@ -22,7 +22,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ProjectMaintainer
             set => Set(() => LinkedOrderDetailsList, ref _linkedOrderDetailsList, value);
         }
 
-        public LinkedOrderTabViewModel(INavigationContext context,string projectId ,SpecialisedObservableCollection<ProjectLinkedOrderDetailsViewModel> linkedOrderDetailsList) : base(context, "Orders", allowClose: true)
+        public LinkedOrderTabViewModel(INavigationContext context,string projectId ,SpecialisedObservableCollection<ProjectLinkedOrderDetailsViewModel> linkedOrderDetailsList) : base(context, "Orders", true)
         {
             _projectId = projectId;
             LinkedOrderDetailsList = linkedOrderDetailsList;

@@ -27,7 +27,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ReportFormMaintaine
         /// <summary>
         /// Report form Scroll collection
         /// </summary>
-        public MapReportFormsScrollCollection(INavigationContext navigationContext, string systemAreaId, Action selectionChangeAction) : base(navigationContext, isDefaultLoadingRequired: false)
+        public MapReportFormsScrollCollection(INavigationContext navigationContext, string systemAreaId, Action selectionChangeAction) : base(navigationContext, autoLoad: false)
         {
             AutoPage = true;
             _systemAreaId = systemAreaId; 
@@ -37,7 +37,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ReportFormMaintaine
         /// <summary>
         /// Report form Scroll collection
         /// </summary>
-        public MapReportFormsScrollCollection() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), isDefaultLoadingRequired: false)
+        public MapReportFormsScrollCollection() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), autoLoad: false)
         {
             if (IsInDesignMode)
             {

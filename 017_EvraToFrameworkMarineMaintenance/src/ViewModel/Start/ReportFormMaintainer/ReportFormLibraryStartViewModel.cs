@@ -103,7 +103,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ReportFormMaintaine
 
                 CategoryComponent.Add(masterCategory);
 
-                ReportFormLibraryScrollCollection mappedReportForms = new ReportFormLibraryScrollCollection(navigationContext);
+                ReportFormLibraryScrollCollection mappedReportForms = new ReportFormLibraryScrollCollection(navigationContext, null);
 
                 mappedReportForms.Add(new EvraTo.Framework.Common.Module.ViewModelBase.ReportFormLibraryViewModel(new ReportFormLibrary()
                 {

@@ -219,7 +219,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.SpareMaintainer
         {
             // The details view gets the navigation context. The second argument is passed as
             // false.
-            SpareDetailsView = new GenericSparesDetailsViewModel(NavigationContext, false);
+            SpareDetailsView = new GenericSparesDetailsViewModel(NavigationContext, false, null);
         }
 
         public override async Task RefreshAsync(object parameter)

@@ -1,4 +1,5 @@
 using System;
+using Messages = EvraTo.Framework.AccountsPayable.Model.Messages;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Resource.DataTemplates;

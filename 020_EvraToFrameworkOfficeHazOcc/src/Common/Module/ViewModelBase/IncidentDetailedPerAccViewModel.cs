@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -27,6 +29,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// The genders the person's Gender can take (its Identifier is the stored code).
+        /// </summary>
+        public List<MarineLookup> GenderList { get; } = new List<MarineLookup>
+        {
+            new MarineLookup { Identifier = "M", Description = "Male" },
+            new MarineLookup { Identifier = "F", Description = "Female" }
+        };
 
         public string VesselId
         {

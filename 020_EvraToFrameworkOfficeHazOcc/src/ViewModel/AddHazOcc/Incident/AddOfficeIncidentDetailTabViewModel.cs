@@ -11,7 +11,6 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.DataServices.Shared.Contracts.HazardousOccurrences;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using Default = EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.Incident
 {

@@ -189,7 +189,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.UnsafeAct
         }
 
         public AddOfficeUnsafeActDetailTabViewModel()
-            : base(Services.Default.NavigationContext.DesignContext(), "DETAILS", true)
+            : base(Common.Services.Default.NavigationContext.DesignContext(), "DETAILS", true)
         {
             if (IsInDesignMode) { }
         }

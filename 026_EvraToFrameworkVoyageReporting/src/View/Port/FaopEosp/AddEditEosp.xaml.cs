@@ -9,6 +9,7 @@ namespace EvraTo.Framework.VoyageReporting.View.Port.FaopEosp
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
     using EvraTo.Framework.Common.Module.ViewModelBase;
+    using EvraTo.Framework.Common.View.BaseView;
 
     /// <summary>
     /// Interaction logic for AddEditEosp.xaml.

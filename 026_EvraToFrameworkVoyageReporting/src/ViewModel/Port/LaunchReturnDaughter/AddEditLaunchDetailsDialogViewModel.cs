@@ -23,6 +23,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
+using CrewType = EvraTo.Framework.Common.Model.Marine.Enumerations.CrewType;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.LaunchReturnDaughter
 {

@@ -19,6 +19,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
+using static EvraTo.Framework.VoyageReporting.Enumeration;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
 {
@@ -96,7 +97,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
             // mode.
             if (IsInDesignMode)
             {
-                HookContext(Services.Default.NavigationContext.DesignContext());
+                HookContext(Common.Services.Default.NavigationContext.DesignContext());
 
                 _parameter = new VoyageListParameter();
 

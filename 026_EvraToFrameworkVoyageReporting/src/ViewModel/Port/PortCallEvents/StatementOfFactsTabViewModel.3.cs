@@ -103,7 +103,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
                             TemplateName = selectedItem.ViewName,
                             EventDescs = (ParentMenuItem != null) ? GetEventDesc(ParentMenuItem.ToList()) : null,
                             ActivityEventIds = (EventList != null && EventList.Any()) ? EventList.Select(x => x.PpfId).Distinct().ToList() : null,
-                            PreviousNoonDate = GetLastEventDateForNoonReports(),
+                            PreviousNoonDate = GetLastEventDateForNoonReports(null),
                             PreviousRobEventDate = GetLastRobEventDateForNoonReports(),
                             PreviousEventDate = GetPreviousEventDate(true),
                             IsLastEvent = true,

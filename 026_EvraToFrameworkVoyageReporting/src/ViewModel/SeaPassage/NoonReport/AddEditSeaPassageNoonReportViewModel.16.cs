@@ -25,6 +25,7 @@ using Newtonsoft.Json;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Module.ViewModel.Voyage;
+using EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
 {

@@ -48,7 +48,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
         /// it only sets the base context.
         /// </summary>
         public SeaPassageNoonReportLubeOilViewModel()
-            : base(Services.Default.NavigationContext.DesignContext())
+            : base(Common.Services.Default.NavigationContext.DesignContext())
         {
             const int consumptionQty = 10;
             const int productionQty = 20;

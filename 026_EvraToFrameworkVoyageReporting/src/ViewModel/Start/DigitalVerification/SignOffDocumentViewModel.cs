@@ -511,7 +511,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
                 grid.Columns.OfType<GridViewBoundColumnBase>().OrderBy(c => c.DisplayIndex).ToList();
             // Hidden columns are dropped so that the column positions line up one-to-one with the
             // exported cells.
-            columns.RemoveAll(x => x.IsVisible == false);
+            CollectionExtensions.RemoveAll(columns, x => x.IsVisible == false);
 
             // The extension helpers return the worksheet, so it is reassigned at each step to keep
             // the chain.

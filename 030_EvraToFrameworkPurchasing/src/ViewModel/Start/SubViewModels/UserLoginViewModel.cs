@@ -114,7 +114,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
                     // before the remote call; the local check takes them as entered.
                     var username = Common.Helpers.SecurityDecryptor.Encrypt(UserName);
                     var userpassword = Common.Helpers.SecurityDecryptor.Encrypt(_password.Password);
-                    IsLoginFailed = !await _apiResult.ReAuthenticateUser(username, userpassword);
+                    IsLoginFailed = !await _apiResult.ReAuthenticateUser(username, userpassword, System.Threading.CancellationToken.None);
                 }
                 else
                 {

@@ -368,7 +368,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
         /// </summary>
         private void AddCatalogue()
         {
-            VMService.ModuleNavigationService.ProcurementMaintenance.ProcurementMaintenanceNavigateAddEditCatalogue(NavigationContext);
+            VMService.ModuleNavigationService.ProcurementMaintenance.ProcurementMaintenanceNavigateAddEditCatalogue(NavigationContext, null);
         }
 
         /// <summary>

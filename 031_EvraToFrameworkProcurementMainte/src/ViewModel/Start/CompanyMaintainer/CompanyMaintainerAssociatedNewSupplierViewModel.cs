@@ -4,7 +4,6 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
     using Common.Module.ViewModel.AttachSupplier;
     using Common.Module.ViewModel.Lookups;
     using Common.Module.ViewModelBase;
-    using Common.Services.FetchRequest;
     using Common.ViewModel;
     using Contracts.Custom.Accounts;
     using Contracts.DtoClasses;

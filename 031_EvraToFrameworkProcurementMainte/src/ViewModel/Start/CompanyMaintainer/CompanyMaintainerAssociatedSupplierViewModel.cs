@@ -3,7 +3,6 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
     #region using    
     using Common.Module.Patterns.Tabs;
     using Common.Module.ViewModelBase;
-    using Common.ViewModel.AttachFolder;
     using Common.ViewModel;
     #endregion using
 

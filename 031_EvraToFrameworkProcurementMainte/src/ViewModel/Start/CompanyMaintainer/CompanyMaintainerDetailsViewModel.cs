@@ -24,7 +24,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Threading;
 using EvraTo.DataServices.Shared.Contracts;
-using Default = EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer
 {

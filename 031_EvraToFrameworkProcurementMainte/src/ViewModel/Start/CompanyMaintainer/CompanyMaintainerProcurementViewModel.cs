@@ -23,6 +23,7 @@ using EvraTo.Framework.Common.Module;
 using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
+using EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.VesselDelivery.Data;
 using DesignNavigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer

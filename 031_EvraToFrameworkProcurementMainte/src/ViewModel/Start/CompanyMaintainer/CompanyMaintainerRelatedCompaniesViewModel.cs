@@ -122,7 +122,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             _companiesTypes.AddRange((CompanyTypeEnum[])Enum.GetValues(typeof(CompanyTypeEnum)));
         }
         public CompanyMaintainerRelatedCompaniesViewModel()
-            : base(NavigationContext.DesignContext(), "RELATED COMPANIES", false)
+            : base(Common.Services.Default.NavigationContext.DesignContext(), "RELATED COMPANIES", false)
         {
             if (IsInDesignMode == true)
             {

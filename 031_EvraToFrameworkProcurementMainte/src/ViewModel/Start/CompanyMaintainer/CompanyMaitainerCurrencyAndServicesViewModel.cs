@@ -18,7 +18,6 @@ using EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
 using EvraTo.DataServices.Shared.Contracts.Common;
-using Default = EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer
 {

@@ -561,7 +561,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             {
                 // This call is not given cancelToken. Only an OperationCanceledException it throws
                 // by itself is swallowed here.
-                List<Framework.Common.Model.ShipsureMaintainer.CompanyMaintainer.VettingAttributeDetails> vettingStatus = await VMService.DataService.ShipsureMaintainerService.GetAllVettingStatus();
+                List<EvraTo.DataServices.Shared.Contracts.Common.VettingAttributeDetails> vettingStatus = await VMService.DataService.ShipsureMaintainerService.GetAllVettingStatus();
 
                 VettingStatus = ConvertListToLookup(vettingStatus);
             }

@@ -7,6 +7,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CreateCompany
     using System.Threading.Tasks;
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.Framework.Common.Services;
+    using Services = EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.Module.ViewModel;
     using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;

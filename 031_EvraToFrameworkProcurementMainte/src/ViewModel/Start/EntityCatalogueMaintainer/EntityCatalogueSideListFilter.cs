@@ -85,7 +85,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
                 {
                     _typeList.Items.Add(
                         new MenuItemCheckbox<PurchasingAttributeLookupCodeDetail>(
-                            purchasingAttributeLookupCodeDetail.PatName, topItemClicked: null,
+                            purchasingAttributeLookupCodeDetail.PatName, icon: null,
                             (Action<MenuItem, bool>)delegate(MenuItem item, bool b)
                             {
                                 // Keeps "All" in step with the individual boxes. Checking the last
@@ -181,7 +181,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
             params PurchasingAttributeLookupCodeDetail[] catalogueType)
         {
             MenuItemCheckbox<List<PurchasingAttributeLookupCodeDetail>> menuItemCheckbox =
-                new MenuItemCheckbox<List<PurchasingAttributeLookupCodeDetail>>(name, topItemClicked: null,
+                new MenuItemCheckbox<List<PurchasingAttributeLookupCodeDetail>>(name, icon: null,
                     delegate(MenuItem menuItem, bool isChecked)
                     {
                         // Snapshot of the individual type checkboxes, taken each time the item is
@@ -252,7 +252,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
                 foreach (Lookup lookup in _filterStatusList)
                 {
                     _statusList.Items.Add(
-                        new MenuItemCheckbox<Lookup>(lookup.Description, topItemClicked: null,
+                        new MenuItemCheckbox<Lookup>(lookup.Description, icon: null,
                             (Action<MenuItem, bool>)delegate(MenuItem item, bool b)
                             {
                                 // Same "All" syncing rule as the type checkboxes.
@@ -311,7 +311,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
         private MenuItemCheckbox CreateTypeMultiCheckBoxItemStatusFilter(string name, params Lookup[] statuses)
         {
             MenuItemCheckbox<List<Lookup>> menuItemCheckbox =
-                new MenuItemCheckbox<List<Lookup>>(name, topItemClicked: null,
+                new MenuItemCheckbox<List<Lookup>>(name, icon: null,
                     delegate(MenuItem menuItem, bool isChecked)
                     {
                         List<MenuItemCheckbox<Lookup>> list =

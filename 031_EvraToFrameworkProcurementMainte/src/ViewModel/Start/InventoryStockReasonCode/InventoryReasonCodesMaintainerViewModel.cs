@@ -17,7 +17,6 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.InventoryStock
     using EvraTo.Framework.Resource.Controls;
     using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
     using System.Diagnostics;
-    using Common.ViewModel.ShipSure;
 
     /// <summary>
     /// View model for InventoryReasonCodes Maintainer

@@ -16,6 +16,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.InventoryStock
     using EvraTo.DataServices.Shared.Helpers;
     using EvraTo.Framework.Common.DataServiceContracts.Custom.PlannedMaintenance;
     using EvraTo.Framework.Common.Model.Icons;
+    using Model = EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Module.ViewModel.Lookups;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ViewModel;

@@ -7,6 +7,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.InvoiceAddress
     using EvraTo.Framework.Common.Model.Icons;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.ViewModel.Menu;
+    using ModuleKeyModel = EvraTo.Framework.Common.Model.SharedAPI.ControlPermission;
     using EvraTo.Framework.ProcurementMaintenance.ViewModel.Data;
 
     /// <summary>

@@ -8,7 +8,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using Default = EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.VesselResponsibility
 {

@@ -9,7 +9,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using Default = EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyMemo
 {

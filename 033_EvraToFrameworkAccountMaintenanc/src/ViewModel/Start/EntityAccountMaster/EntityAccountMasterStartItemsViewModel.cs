@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Resource.Helpers;
-using Default = EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaster
 {

@@ -16,7 +16,6 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using Default = EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaster
 {

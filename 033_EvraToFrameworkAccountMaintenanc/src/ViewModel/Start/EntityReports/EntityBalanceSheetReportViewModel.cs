@@ -22,7 +22,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
-using Default = EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
 {

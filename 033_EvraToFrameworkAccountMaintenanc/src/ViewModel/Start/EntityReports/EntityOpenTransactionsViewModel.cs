@@ -23,7 +23,6 @@ using GalaSoft.MvvmLight.Threading;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Custom.Accounts;
-using Default = EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
 {

@@ -16,6 +16,7 @@ using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Common.Model;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using EvraTo.Framework.Common.Module.Helper.Data;
+using AccountDetailsRequest = EvraTo.Framework.Common.Model.Finance.AccountDetailsRequest;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAccounts
 {
@@ -166,7 +167,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
             // The stream is rewound after export so that the download service reads the workbook
             // from the start.
             Stream stream = new MemoryStream();
-            var workbook = ExportGridHelper.CreateWorkbook(dataGrid, header, isExportToSchedule: false);
+            var workbook = ExportGridHelper.CreateWorkbook(dataGrid, header);
             formatProvider.Export(workbook, stream);
             stream.Seek(0, SeekOrigin.Begin);
 

@@ -24,7 +24,6 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Resource;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Model.Finance;
-using Default = EvraTo.Framework.Common.Services.Default;
 #endregion
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 {

@@ -115,7 +115,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.ReceiptsAndPaymen
                     CountryCode = "012"
                 });
 
-                CrewLookup = new OnBoardCrewLookupControlViewModel(context, null);
+                CrewLookup = new OnBoardCrewLookupControlViewModel(context, null, false);
                 CrewLookup.SelectedItem = new BaseScrollItem<OnboardCrewSearchResponseViewModel>(
                     new OnboardCrewSearchResponseViewModel
                     {
@@ -855,7 +855,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.ReceiptsAndPaymen
         {
             await Task.WhenAll(GetTransactionType(token), GetAccountDetails(token));
 
-            CrewLookup = new OnBoardCrewLookupControlViewModel(NavigationContext, SelectedCrewChanged)
+            CrewLookup = new OnBoardCrewLookupControlViewModel(NavigationContext, SelectedCrewChanged, false)
             {
                 VesselId = _vesselId
             };

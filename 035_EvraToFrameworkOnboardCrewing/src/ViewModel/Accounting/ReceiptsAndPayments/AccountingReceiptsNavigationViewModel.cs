@@ -805,7 +805,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.ReceiptsAndPaymen
                 CompanyLookupControl = new CompanyLookupControlViewModel(this.NavigationContext, companyLookupParameters, null);
                 CompanyLookupControl.SelectedItem = new BaseScrollItem<CompanySearchResponse>(new CompanySearchResponse() { CompanyId = "123", CompanyName = "CompanyABC" });
 
-                CrewLookup = new OnBoardCrewLookupControlViewModel(context, null);
+                CrewLookup = new OnBoardCrewLookupControlViewModel(context, null, false);
                 CrewLookup.SelectedItem = new BaseScrollItem<OnboardCrewSearchResponseViewModel>(new OnboardCrewSearchResponseViewModel() { CrewId = "1", FullName = "ABC" }, context);
                 this.ReceiptDetails = new OBTransactionViewModel(context) { TransactionDate = DateTime.Now, TransactionTypeId = "1", InputCurAmount = 91.6m, PaidInCash = true, InputCurId = "USD", ExchangeRateInputToAccount = 1, Remarks = "Description", IsValidateAccountCurrencyAmount = true };
 

@@ -508,7 +508,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.SlopchestAccount
 
         void NavigateToAttachments(string obaId)
         {
-            VMService.ModuleNavigationService.OnboardCrewing.AttachmentsNavigationView(NavigationContext, _vesselId, obaId);
+            VMService.ModuleNavigationService.OnboardCrewing.AttachmentsNavigationView(NavigationContext, _vesselId, obaId, null);
         }
 
         #endregion

@@ -1314,7 +1314,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.SlopchestAccount
 
         private void NavigateToCharterers()
         {
-            VMService.ModuleNavigationService.OnboardCrewing.SalesToCharteresAndOwnersNavigation(NavigationContext, _vesselId, true, null, false, OBAccountType.Slopchest, OBTransactionType.SlopchestSaleToCharterers, SelectedMonth, _selectedAccountDetails?.AccountCurrency);
+            VMService.ModuleNavigationService.OnboardCrewing.SalesToCharteresAndOwnersNavigation(NavigationContext, _vesselId, true, null, false, OBAccountType.Slopchest, OBTransactionType.SlopchestSaleToCharterers, SelectedMonth, _selectedAccountDetails?.AccountCurrency, false);
         }
 
         private bool CanNavigateToOwners()
@@ -1325,7 +1325,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.SlopchestAccount
 
         private void NavigateToOwners()
         {
-            VMService.ModuleNavigationService.OnboardCrewing.SalesToCharteresAndOwnersNavigation(NavigationContext, _vesselId, false, null, false, OBAccountType.Slopchest, OBTransactionType.SlopchestSaleToOwners, SelectedMonth, _selectedAccountDetails?.AccountCurrency);
+            VMService.ModuleNavigationService.OnboardCrewing.SalesToCharteresAndOwnersNavigation(NavigationContext, _vesselId, false, null, false, OBAccountType.Slopchest, OBTransactionType.SlopchestSaleToOwners, SelectedMonth, _selectedAccountDetails?.AccountCurrency, false);
         }
 
         private bool CanNavigateToSalesToCrew()

@@ -321,7 +321,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
             if (IsAccountOpen)
             {
                 // Unlike receipts, payments also pass the month as StartDate.
-                VMService.ModuleNavigationService.OnboardCrewing.NavigateAccountingPaymentsNavigationView(NavigationContext, vesselId, OBAccountType.WELFARE_ACCOUNT, currentOBTAId: null, selectedDate: this.selectedTransactionMonth, parameters: new CrewOnboardParameters { AccountCurrencyId = selectedAccountDetails?.AccountCurrency, OahId = selectedAccountDetails?.OahId, StartDate = this.selectedTransactionMonth, AccountingCompanyId = this.accountingCompanyId }
+                VMService.ModuleNavigationService.OnboardCrewing.NavigateAccountingPaymentsNavigationView(NavigationContext, vesselId, OBAccountType.WELFARE_ACCOUNT, transactionId: null, startDate: this.selectedTransactionMonth, parameters: new CrewOnboardParameters { AccountCurrencyId = selectedAccountDetails?.AccountCurrency, OahId = selectedAccountDetails?.OahId, StartDate = this.selectedTransactionMonth, AccountingCompanyId = this.accountingCompanyId }
                    );
             }
             else
@@ -340,7 +340,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
             bool IsAccountOpen = this.SelectedAccountDetails != null && this.SelectedAccountDetails.IsAccountOpen.GetValueOrDefault();
             if (IsAccountOpen)
             {
-                VMService.ModuleNavigationService.OnboardCrewing.NavigateAccountingReceiptsNavigationView(NavigationContext, vesselId, OBAccountType.WELFARE_ACCOUNT, currentOBTAId: null, selectedDate: this.selectedTransactionMonth, parameters: new CrewOnboardParameters { AccountCurrencyId = selectedAccountDetails?.AccountCurrency, OahId = selectedAccountDetails?.OahId, AccountingCompanyId = this.accountingCompanyId }
+                VMService.ModuleNavigationService.OnboardCrewing.NavigateAccountingReceiptsNavigationView(NavigationContext, vesselId, OBAccountType.WELFARE_ACCOUNT, transactionId: null, startDate: this.selectedTransactionMonth, parameters: new CrewOnboardParameters { AccountCurrencyId = selectedAccountDetails?.AccountCurrency, OahId = selectedAccountDetails?.OahId, AccountingCompanyId = this.accountingCompanyId }
                    );
             }
             else
@@ -703,7 +703,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
 
         private void NavigateToAttachments(string obaId)
         {
-            VMService.ModuleNavigationService.OnboardCrewing.AttachmentsNavigationView(NavigationContext, vesselId, obaId);
+            VMService.ModuleNavigationService.OnboardCrewing.AttachmentsNavigationView(NavigationContext, vesselId, obaId, null);
         }
 
         private MenuItemGroup CreateCurrencyList()

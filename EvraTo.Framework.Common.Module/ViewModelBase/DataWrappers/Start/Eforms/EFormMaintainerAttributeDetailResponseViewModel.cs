@@ -105,6 +105,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DataWrappers.Start.Eforms
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="EFormMaintainerAttributeDetailResponse.VlkAttributeName"/>
+        /// </summary>
+        public string VlkAttributeName
+        {
+            get { return Entity != null ? Entity.VlkAttributeName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VlkAttributeName, value))
+                {
+                    Entity.VlkAttributeName = value;
+                    RaisePropertyChanged(() => VlkAttributeName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -141,7 +141,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
         #endregion
 
         public SummaryNotesViewModel(INavigationContext navigationContext, string crewId)
-            : base(string.Empty, string.Empty, navigationContext)
+            : base(string.Empty, string.Empty, navigationContext, null)
         {
             _crewId = crewId;
             #region Desigtime implementation

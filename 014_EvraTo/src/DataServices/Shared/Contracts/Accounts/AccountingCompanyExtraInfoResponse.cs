@@ -7,5 +7,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string PurchasingTax3 { get; set; }
         public string PurchasingTax1Description { get; set; }
         public string PurchasingTax3Description { get; set; }
+        public string PurchasingTax2Description { get; set; }
     }
 }

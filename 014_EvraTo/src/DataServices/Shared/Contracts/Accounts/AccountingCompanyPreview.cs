@@ -25,5 +25,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string ChartHeaderId { get; set; }
         public bool IncludeMonthlyDistrReport { get; set; }
         public List<VesManagementDetail> VesselManagements { get; set; }
+        public DateTime? LastPOAccrualDate { get; set; }
     }
 }

@@ -14,14 +14,14 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public DateTime? InvoiceDate { get; set; }
         public DateTime? RecordedDate { get; set; }
         public string EnteredBy { get; set; }
-        public decimal? Amount { get; set; }
+        public decimal Amount { get; set; }
         public string CurrencyId { get; set; }
-        public decimal? FunctionalAmount { get; set; }
+        public decimal FunctionalAmount { get; set; }
         public string VoucherNumber { get; set; }
         public string InvoiceHeaderId { get; set; }
         public string AstId { get; set; }
         public string AccountingCompanyID { get; set; }
-        public int Order { get; set; }
+        public string Order { get; set; }
         public string InvoicePaymentMethod { get; set; }
         public DateTime? SelectedForPaymentDate { get; set; }
         public string PaymentCurrency { get; set; }
@@ -29,7 +29,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string BankAccountNo { get; set; }
         public string SupplierId { get; set; }
         public string InvoiceStatusCode { get; set; }
-        public InvoicePaymentTypeEnum InvoicePaymentType { get; set; }
+        public string InvoicePaymentType { get; set; }
         public string AccountNumber { get; set; }
         public int AccountNumberCount { get; set; }
         public string ApPriority { get; set; }
@@ -51,5 +51,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public bool? DisableInvoiceRollback { get; set; }
         public string Origin { get; set; }
         public string AccountingCompanyTitle { get; set; }
+        public string VoyageNumber { get; set; }
     }
 }

@@ -53,5 +53,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         /// /UI Usage Only... We need this to sort the Fixed Asset header record against the one in the grid in case of edit from multiple entry unrecorded records... If it is there already..
         /// </summary>
         public string FahId { get; set; }
+        public string AccountDescription { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string CurId { get; set; }
         public string CurDesc { get; set; }
         public decimal? Rate { get; set; }
+        public bool? DailyUpdate { get; set; }
     }
 }

@@ -5,5 +5,9 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
     /// </summary>
     public class PFARRevInvRequest
     {
+        public string ChhAccId { get; set; }
+        public string CoyId { get; set; }
+        public string DloyVoucher { get; set; }
+        public string GltID { get; set; }
     }
 }

@@ -14,5 +14,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string RemittanceAdviceDocumentId { get; set; }
         public string AccountNumber { get; set; }
         public DateTime? DatePosted { get; set; }
+        public string PayeeName { get; set; }
+        public string AstId { get; set; }
+        public string InhOrigin { get; set; }
     }
 }

@@ -2,5 +2,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
 {
     public class PurchaseLedgerInvoiceSearchRequest
     {
+        public string AccountingCompanyId { get; set; }
     }
 }

@@ -42,5 +42,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public bool IsUnallocatedCash { get; set; }
         public string InvoiceHeaderId { get; set; }
         public decimal? Amount { get; set; }
+        public string CustomerInvoiceHeaderId { get; set; }
+        public string InvoiceNotes { get; set; }
     }
 }

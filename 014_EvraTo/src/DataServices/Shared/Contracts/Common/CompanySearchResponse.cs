@@ -27,5 +27,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string CompanyTypeAssigned { get; set; }
         public int? CreditDays { get; set; }
         public bool? IsAPValid { get; set; }
+        public bool? IsBELVITO { get; set; }
+        public string Town { get; set; }
     }
 }

@@ -7,5 +7,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
     {
         public string Identifier { get; set; }
         public string ImvId { get; set; }
+        public string Description { get; set; }
     }
 }

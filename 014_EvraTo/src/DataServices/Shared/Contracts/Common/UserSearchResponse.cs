@@ -13,5 +13,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string UserEmail { get; set; }
         public string UserLocation { get; set; }
         public string RoleIdentifier { get; set; }
+        public string CompanyName { get; set; }
     }
 }

@@ -15,8 +15,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string SecondApproverResponsibility { get; set; }
         public string FirstApproverUserId { get; set; }
         public DateTime? VettingDueDate { get; set; }
-        public int Frequency { get; set; }
-        public int RenewalDays { get; set; }
+        public int? Frequency { get; set; }
+        public int? RenewalDays { get; set; }
         public bool IsOneTimeCheckRequired { get; set; }
         public bool IsTitleMarkedAsPass { get; set; }
         public string Notes { get; set; }

@@ -94,6 +94,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew {
         public bool CrewLockedDueToOfficeMismatch { get; set; }
         public bool ShowCrewPersonalRank { get; set; }
         public bool IsExternalRecruitement { get; set; }
+        public List<string> NationalitySubType { get; set; }
     }
     public class CRWBerthNationalityMapping {
         public string BerthNationalityMapping_Id { get; set; }

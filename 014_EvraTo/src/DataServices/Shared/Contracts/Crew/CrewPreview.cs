@@ -34,5 +34,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public string Title { get; set; }
         public string APIClientUserId { get; set; }
         public string CrewCell { get; set; }
+        public string PlaceOfBirth { get; set; }
+        public string CrewPromotionHeaderId { get; set; }
     }
 }

@@ -30,5 +30,9 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public bool AllowServiceOverlap { get; set; }
         public bool IsOneDayOverlap { get; set; }
         public string RankDescription { get; set; }
+        public bool ExcludeFromPayroll { get; set; }
+        public string PayId { get; set; }
+        public int DebriefingCount { get; set; }
+        public int? ContractCount { get; set; }
     }
 }

@@ -24,5 +24,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public bool IncludeOrderNotes { get; set; }
         public bool IsEmailCommunicationSelected { get; set; }
         public List<string> PurchaseOrderIds { get; set; }
+        public string DeliveryToCompanyId { get; set; }
     }
 }

@@ -12,5 +12,10 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public DateTime? DateReceived { get; set; }
         public DateTime? QuoteValidTillDate { get; set; }
         public List<EntitySupplierOrderLineQuote> SupplierOrderLineQuotes { get; set; }
+        public decimal? DiscountPercent { get; set; }
+        public string ExWorkCountryId { get; set; }
+        public string OrderStatusId { get; set; }
+        public decimal? SubTotal { get; set; }
+        public string SupplierOrderStatusId { get; set; }
     }
 }

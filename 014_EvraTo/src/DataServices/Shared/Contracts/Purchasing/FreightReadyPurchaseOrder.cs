@@ -4,5 +4,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
     {
         public string AccountingCompanyId { get; set; }
         public string OrderNumber { get; set; }
+        public string FreightCoyId { get; set; }
     }
 }

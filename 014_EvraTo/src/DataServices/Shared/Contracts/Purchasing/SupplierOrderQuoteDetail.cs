@@ -25,5 +25,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public decimal? TotalCost { get; set; }
         public bool? IsProformaRequested { get; set; }
         public string SupplierName { get; set; }
+        public decimal? SubTotal { get; set; }
+        public string SupplierOrderId { get; set; }
     }
 }

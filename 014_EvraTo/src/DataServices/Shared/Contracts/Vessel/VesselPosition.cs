@@ -5,7 +5,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Vessel
     public class VesselPosition
     {
         public DateTime? DateOfArrival { get; set; }
-        public DateTime DateOfDeparture { get; set; }
+        public DateTime? DateOfDeparture { get; set; }
         public string FromPort { get; set; }
         public string VesId { get; set; }
         public string VesName { get; set; }

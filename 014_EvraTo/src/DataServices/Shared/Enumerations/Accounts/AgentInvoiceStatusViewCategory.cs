@@ -68,6 +68,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Accounts
         Pa_Out,
 
         [EnumValueData(Name = "Othercosts OVT", KeyValue = "OthercostsOVT")]
-        OthercostsOVT
+        OthercostsOVT,
+
+        [EnumValueData(Name = "not_clearance", KeyValue = "not_clearance")]
+        not_clearance
     }
 }

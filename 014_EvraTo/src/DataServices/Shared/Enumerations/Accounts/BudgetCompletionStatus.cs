@@ -200,6 +200,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Accounts
         ActualsComplete,
 
         [EnumValueData(Name = "Actuals Over And Partial", KeyValue = "ActualsOverAndPartial")]
-        ActualsOverAndPartial
+        ActualsOverAndPartial,
+
+        [EnumValueData(Name = "Returned", KeyValue = "Returned")]
+        Returned
     }
 }

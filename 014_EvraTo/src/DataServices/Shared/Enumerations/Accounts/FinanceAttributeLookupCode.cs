@@ -35,6 +35,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Accounts
         FundReqType,
 
         [EnumValueData(Name = "RESAUTHLOOKUPCODE", KeyValue = "RESAUTHLOOKUPCODE")]
-        RESAUTHLOOKUPCODE
+        RESAUTHLOOKUPCODE,
+
+        [EnumValueData(Name = "FundRequestStatus", KeyValue = "FundRequestStatus")]
+        FundRequestStatus
     }
 }

@@ -41,6 +41,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         BUDGET_VESSEL,
 
         [EnumValueData(Name = "Budget Crew Rank", KeyValue = "Budget_CrewRank")]
-        Budget_CrewRank
+        Budget_CrewRank,
+
+        [EnumValueData(Name = "CBA", KeyValue = "CBA")]
+        CBA
     }
 }

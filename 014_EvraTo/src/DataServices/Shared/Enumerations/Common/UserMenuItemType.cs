@@ -1700,6 +1700,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         RootFolder,
 
         [EnumValueData(Name = "Vessel List", KeyValue = "VesselList")]
-        VesselList
+        VesselList,
+
+        [EnumValueData(Name = "AccountsPayablePayable", KeyValue = "AccountsPayablePayable")]
+        AccountsPayablePayable
     }
 }

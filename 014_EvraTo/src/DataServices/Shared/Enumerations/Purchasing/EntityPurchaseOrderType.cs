@@ -56,6 +56,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Purchasing
         Unspecified,
 
         [EnumValueData(Name = "None", KeyValue = "None")]
-        None
+        None,
+
+        [EnumValueData(Name = "Consumable", KeyValue = "Consumable")]
+        Consumable
     }
 }

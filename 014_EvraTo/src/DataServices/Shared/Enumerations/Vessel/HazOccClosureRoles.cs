@@ -19,8 +19,6 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 
         [EnumValueData(Name = "HSEQ Manager", KeyValue = "GLAS00000095")]
         HSEQManager = 3,
-        [EnumValueData(Name = "Fleet Manager", KeyValue = "FleetManager")]
-        FleetManager = 4,
         [EnumValueData(Name = "MS Early", KeyValue = "MSEarly")]
         MSEarly = 5,
         [EnumValueData(Name = "MS Final", KeyValue = "MSFinal")]

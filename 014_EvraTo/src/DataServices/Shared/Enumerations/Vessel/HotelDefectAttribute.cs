@@ -24,5 +24,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 
         [EnumValueData(Name = "StaffType", KeyValue = "StaffType")]
         StaffType,
+
+        [EnumValueData(Name = "TypeOfDefect", KeyValue = "TypeOfDefect")]
+        TypeOfDefect
     }
 }

@@ -234,6 +234,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         [EnumValueDataAttribute(Name = "Discharge Arrival", KeyValue = "DischargeArrival")]
         DischargeArrival,
         [EnumValueDataAttribute(Name = "ESP", KeyValue = "ESP")]
-        ESP
+        ESP,
+
+        [EnumValueData(Name = "STOP_DEPARTURE", KeyValue = "STOP_DEPARTURE")]
+        STOP_DEPARTURE
     }
 }

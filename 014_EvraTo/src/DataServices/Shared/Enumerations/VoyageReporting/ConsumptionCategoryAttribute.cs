@@ -722,6 +722,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         BoilerOilConsumption = 284,
 
         [EnumValueData(Name = "MeAndAux", KeyValue = "MeAndAux")]
-        MeAndAux = 285
+        MeAndAux = 285,
+
+        [EnumValueData(Name = "FAOPRob", KeyValue = "FAOPRob")]
+        FAOPRob = 286,
+
+        [EnumValueData(Name = "TPCN", KeyValue = "TPCN")]
+        TPCN = 287
     }
 }

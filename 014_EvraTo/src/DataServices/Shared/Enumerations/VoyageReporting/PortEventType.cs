@@ -326,6 +326,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         NOONREPORT,
 
         [EnumValueData(Name = "At Sea End", KeyValue = "AtSeaEnd")]
-        AtSeaEnd
+        AtSeaEnd,
+
+        [EnumValueData(Name = "IceConditionExit", KeyValue = "IceConditionExit")]
+        IceConditionExit
     }
 }

@@ -34,6 +34,10 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// </summary>
         Task<DocumentManagerFileCommentRequest> GetCurrentFileVersion(string dmfId, CancellationToken token);
         Task<List<DocumentManagerFileCommentRequest>> GetFileVersionHistory(string dmfId, CancellationToken token);
+        /// <summary>
+        /// The labels under the parent label (type) of that id.
+        /// </summary>
+        Task<List<EvraTo.Framework.Common.Model.Marine.NodeJs.DocumentManager.SearchLabelResponseDto>> GetLabelListbyParentId(int parentLabelId);
         Task<DocumentManagerFolderDetailsResponse> GetDocumentManagerFolderDetails(DocumentManagerFolderDetailsRequest request, CancellationToken token);
         /// <summary>
         /// The folder save takes the response type from GetDocumentManagerFolderDetails, so fetched

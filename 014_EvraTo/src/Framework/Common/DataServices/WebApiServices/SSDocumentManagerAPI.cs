@@ -157,6 +157,19 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             }
         }
 
+        public async Task<List<EvraTo.Framework.Common.Model.Marine.NodeJs.DocumentManager.SearchLabelResponseDto>> GetLabelListbyParentId(int parentLabelId)
+        {
+            try
+            {
+                var uri = $@"api/V1/DocumentManager/GetLabelListbyParentId?parentLabelId={parentLabelId}";
+                return await Get<List<EvraTo.Framework.Common.Model.Marine.NodeJs.DocumentManager.SearchLabelResponseDto>>(CancellationToken.None, uri);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
         #endregion
 
         #region Folder

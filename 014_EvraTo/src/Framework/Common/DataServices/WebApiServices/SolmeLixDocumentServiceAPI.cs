@@ -41,7 +41,6 @@ using System.Windows;
 using EvraTo.Framework.Common.Model.Finance;
 using CloudFileVersionRequest = EvraTo.Contracts.Custom.Document.CloudFileVersionRequest;
 using ShipSureDocumentUploadRequest = EvraTo.Framework.Common.Model.DocumentAPI.ShipSureDocumentUploadRequest;
-using Default = EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

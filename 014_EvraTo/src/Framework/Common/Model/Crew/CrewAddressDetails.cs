@@ -45,6 +45,8 @@ namespace EvraTo.Framework.Common.Model.Crew
         public List<CrewAddresses> CrewAddresses { get; set; }
         public CountryDetails Country { get; set; }
         public CountrySubDivisionISOCodeDetails CountrySubDivisionISOCode { get; set; }
+        public string CrewId { get; set; }
+        public bool IsPrimaryAddress { get; set; }
     }
 
     /// <summary>

@@ -90,6 +90,7 @@ namespace EvraTo.Framework.Common.Model.Crew
     {
         public string UsrId { get; set; }
         public string UsrDisplayName { get; set; }
+        public string Identifier { get; set; }
     }
     /// <summary>
     /// Settings of a document type that govern what is allowed for the documents under it.

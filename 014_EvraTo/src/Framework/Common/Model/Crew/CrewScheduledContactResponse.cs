@@ -35,6 +35,7 @@ namespace EvraTo.Framework.Common.Model.Crew
         /// </summary>
         public CrewContactReasonDetails CrewContactReason { get; set; }
         public UserDetailAssignedUserDetails UserDetailAssignedUser { get; set; }
+        public string AssignedBy { get; set; }
     }
 
     public class CrewContactReasonDetails

@@ -111,5 +111,6 @@ namespace EvraTo.Framework.Common.Model.Crew
         public List<AttributeSearchFilterDetails> AttributeSearchFilterDetails { get; set; }
         public string VesselName { get; set; }
         public List<SaveSearchParameterForCrewSearchExperienceType> CrewSearchExperienceTypesList { get; set; }
+        public bool IsCrewLookup { get; set; }
     }
 }

@@ -114,6 +114,11 @@ namespace EvraTo.Framework.Common.Model.Crew
         public bool FilterPrimaryRoleOnly { get; set; }
 
         /// <summary>
+        /// Whether only seafarer users are searched.
+        /// </summary>
+        public bool ShowSeafarerUserOnly { get; set; }
+
+        /// <summary>
         /// JsonIgnore keeps DepartmentListInternal out of Newtonsoft serialization, so it is never
         /// sent or read back; only DepartmentList crosses the wire, and the internal list has to be
         /// filled again after deserializing. Departments are carried twice, as typed DepartmentList

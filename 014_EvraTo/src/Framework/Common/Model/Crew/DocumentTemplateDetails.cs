@@ -37,5 +37,6 @@ namespace EvraTo.Framework.Common.Model.Crew
         /// List containing contract type doc details.
         /// </summary>
         public List<DocumentTemplateItemDetails> DocumentTemplateItemDetails { get; set; }
+        public bool IsSystemTemplate { get; set; }
     }
 }

@@ -193,6 +193,7 @@ namespace EvraTo.Framework.Common.Model.Crew
         public DateTime? TravelAcceptedOn { get; set; }
         public string TravelAcceptedBy { get; set; }
         public string TravelPIC { get; set; }
+        public string PlanningStatusShortCode { get; set; }
     }
    /// <summary>
    /// A lineup header; its crew change rows are split into OffSigners and OnSigners.

@@ -9,5 +9,6 @@ namespace EvraTo.Framework.Common.Model.Finance
         public string DigId { get; set; }
         public string DgcId { get; set; }
         public string AccountCode { get; set; }
+        public string AccountDescription { get; set; }
     }
 }

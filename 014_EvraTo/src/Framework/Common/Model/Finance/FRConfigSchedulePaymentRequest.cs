@@ -1,3 +1,4 @@
+using System;
 namespace EvraTo.Framework.Common.Model.Finance
 {
     public class FRConfigSchedulePaymentRequest
@@ -10,5 +11,6 @@ namespace EvraTo.Framework.Common.Model.Finance
         public decimal? Percent { get; set; }
         public int? NoOfDays { get; set; }
         public bool IsDeleted { get; set; }
+        public DateTime? DueOn { get; set; }
     }
 }

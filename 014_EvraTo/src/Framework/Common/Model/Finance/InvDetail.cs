@@ -19,5 +19,15 @@ namespace EvraTo.Framework.Common.Model.Finance
         public bool HasRecoveryLines { get; set; }
         public string? IndId { get; set; }
         public bool IsCreditLine { get; set; }
+
+        /// <summary>
+        /// Long names of AccId, Amt, AmtBase, AuxCount, Cur and Ref, as some screens fill them.
+        /// </summary>
+        public string? AccountId { get => AccId; set => AccId = value; }
+        public decimal? Amount { get => Amt; set => Amt = value; }
+        public decimal? AmountBase { get => AmtBase; set => AmtBase = value; }
+        public int? AuxiliaryCount { get => AuxCount; set => AuxCount = value; }
+        public string? Currency { get => Cur; set => Cur = value; }
+        public string? Reference { get => Ref; set => Ref = value; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 namespace EvraTo.Framework.Common.Model.Finance
 {
     /// <summary>
@@ -15,5 +16,6 @@ namespace EvraTo.Framework.Common.Model.Finance
         public bool IsDeleted { get; set; }
 
         public decimal? Amount { get; set; }
+        public DateTime? DueOn { get; set; }
     }
 }

@@ -9,6 +9,7 @@ namespace EvraTo.Framework.Common.Model.Finance
         public string ParentCoy { get; set; }
         public string ChildCoy { get; set; }
         public bool IsForAdd { get; set; }
+        public string WelnerenVesselName { get; set; }
     }
 
 }

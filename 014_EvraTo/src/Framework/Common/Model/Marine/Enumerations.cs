@@ -375,13 +375,32 @@ namespace EvraTo.Framework.Common.Model.Marine
 
             [EnumValueDataAttribute(Name = "Active", KeyValue = "MRAA00000153")]
             Active,
+
+            [EnumValueData(Name = "Open", KeyValue = "Open")]
+            Open,
+
+            [EnumValueData(Name = "Published", KeyValue = "Published")]
+            Published,
+
+            [EnumValueData(Name = "Draft", KeyValue = "Draft")]
+            Draft,
+
+            [EnumValueData(Name = "De_Acitve", KeyValue = "De_Acitve")]
+            De_Acitve
         }
         public enum CrewType
         {
             [EnumValueDataAttribute(KeyValue = "GLAS00000445", Name = "OnboardCrew")]
             OnboardCrew = 0,
             [EnumValueDataAttribute(KeyValue = "GLAS00000446", Name = "ThirdParty")]
-            ThirdParty = 1
+            ThirdParty = 1,
+            // Other names the callers give the two types.
+            [EnumValueDataAttribute(KeyValue = "GLAS00000445", Name = "OnboardCrew")]
+            Onboard = OnboardCrew,
+            [EnumValueDataAttribute(KeyValue = "GLAS00000445", Name = "OnboardCrew")]
+            OnBoard = OnboardCrew,
+            [EnumValueDataAttribute(KeyValue = "GLAS00000446", Name = "ThirdParty")]
+            ThirdPartyCrew = ThirdParty
         }
 
         public enum DaughterLaunchReturnType
@@ -415,7 +434,16 @@ namespace EvraTo.Framework.Common.Model.Marine
             [EnumValueDataAttribute(KeyValue = "PortEvent", Name = "PortEvent")]
             PortEvent = 1,
             [EnumValueDataAttribute(KeyValue = "BreakInPassage", Name = "BreakInPassage")]
-            BreakInPassage = 2
+            BreakInPassage = 2,
+
+            [EnumValueData(Name = "VisBadFactor", KeyValue = "VisBadFactor")]
+            VisBadFactor = 3,
+
+            [EnumValueData(Name = "ExternalEventType", KeyValue = "ExternalEventType")]
+            ExternalEventType = 4,
+
+            [EnumValueData(Name = "SeaStateCode", KeyValue = "SeaStateCode")]
+            SeaStateCode = 5
         }
         /// <summary>
         /// Other is the only member and is value 0, so an unset ScreeningReasons field reads as
@@ -436,7 +464,13 @@ namespace EvraTo.Framework.Common.Model.Marine
             [EnumValueDataAttribute(KeyValue = "JSALibraryJobDetail", Name ="JSALibraryJobDetail")]
             JSALibraryJobDetail = 1,
             [EnumValueDataAttribute(KeyValue = "EPermitMaintainer", Name ="EPermitMaintainer")]
-            EPermitMaintainer = 2
+            EPermitMaintainer = 2,
+
+            [EnumValueData(Name = "EVRATO_OFFICE_ROLES", KeyValue = "EVRATO_OFFICE_ROLES")]
+            EVRATO_OFFICE_ROLES = 3,
+
+            [EnumValueData(Name = "VesselRolePermission", KeyValue = "VesselRolePermission")]
+            VesselRolePermission = 4
         }
         /// <summary>
         /// Key codes are not consecutive (339, 348, 349, 506, 507, 581) while the integers run 0 to
@@ -455,7 +489,10 @@ namespace EvraTo.Framework.Common.Model.Marine
             [EnumValueDataAttribute(KeyValue = "GLAS00000507", Name ="Inspection Type And Role Mapping")]
             InspectionTypeAndRoleMapping = 4,
             [EnumValueDataAttribute(KeyValue = "GLAS00000581", Name ="JSA Library And EPermit Mapping")]
-            JSALibraryAndEpermitMapping = 5
+            JSALibraryAndEpermitMapping = 5,
+
+            [EnumValueData(Name = "Office", KeyValue = "Office")]
+            Office = 6
         }
         /// <summary>
         /// Keys run SYST00000395 to SYST00000404 for values 0 to 9, then jump to SYST00000456 for

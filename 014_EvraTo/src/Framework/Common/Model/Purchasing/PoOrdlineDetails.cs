@@ -21,5 +21,6 @@ namespace EvraTo.Framework.Common.Model.Purchasing
         /// </summary>
         public DateTime OrdDateEntered { get; set; }
         public string OrdExpectLocation { get; set; }
+        public string OrdPort { get; set; }
     }
 }

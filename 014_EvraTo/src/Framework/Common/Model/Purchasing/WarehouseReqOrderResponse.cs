@@ -35,5 +35,6 @@ namespace EvraTo.Framework.Common.Model.Purchasing
         public int OrderCount { get; set; }
         public int OrderCountSw { get; set; }
         public int OrderCountOther { get; set; }
+        public string WarehouseId { get; set; }
     }
 }

@@ -352,6 +352,20 @@ namespace EvraTo.Framework.Common.Model.SharedAPI
 		/// How many days back the approvals list looks by default.
 		/// </summary>
 		public int DefaultApprovalLookBackDays { get; set; }
+		public bool CopyAlternativeNumberToComponentCode { get; set; }
+		public bool? GBLFNFundRequestAutomation { get; set; }
+		public string CopyAlternativeNumberTypeComponentCode { get; set; }
+		public int PMSLibrarySpareBulkImportValidationBatchSize { get; set; }
+		public string VRuleHeader { get; set; }
+		public bool OfficeHazoccSafeActShowPotentialConsequence { get; set; }
+		public bool OfficeHazoccUnsafeActShowPotentialConsequence { get; set; }
+		public bool OfficeHazoccUnsafeConditionShowPotentialConsequence { get; set; }
+		public bool OfficeHazoccSafeActShowOfficeOperation { get; set; }
+		public bool OfficeHazoccUnsafeActShowOfficeOperation { get; set; }
+		public bool OfficeHazoccUnsafeConditionShowOfficeOperation { get; set; }
+		public bool OfficeHazoccSafeActShowPositiveObservation { get; set; }
+		public bool OfficeHazoccUnsafeActShowUnsafeActDropdown { get; set; }
+		public bool OfficeHazoccUnsafeConditionShowUnsafeConditionDropdown { get; set; }
 	}
 
 	/// <summary>

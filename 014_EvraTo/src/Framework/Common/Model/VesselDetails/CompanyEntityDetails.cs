@@ -25,5 +25,9 @@ namespace EvraTo.Framework.Common.Model.VesselDetails
         /// Whether the company has a logo to show.
         /// </summary>
         public bool IsLogoAvailable { get; set; }
+        public string CmpLocaloffice { get; set; }
+        public string CntId { get; set; }
+        public bool? CmpBlocked { get; set; }
+        public bool? IsOneTimeSupplier { get; set; }
     }
 }

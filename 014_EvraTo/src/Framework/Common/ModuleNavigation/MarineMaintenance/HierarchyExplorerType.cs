@@ -8,6 +8,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance
     {
         ComponentMaintainer = 0,
         SpareMaintainer = 1,
-        ChangeSystemArea = 2
+        ChangeSystemArea = 2,
+
+        Category = 3,
+
+        Context = 4,
+
+        Component = 5
     }
 }

@@ -225,7 +225,76 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             [EnumValueData(Name = "Gender", KeyValue = "Gender")]
             CrewGender = 28,
             [EnumValueData(Name = "Global ID", KeyValue = "GlobalID")]
-            GlobalID = 29
+            GlobalID = 29,
+
+            [EnumValueData(Name = "ADDITIONALCOLUMN2", KeyValue = "ADDITIONALCOLUMN2")]
+            ADDITIONALCOLUMN2 = 30,
+
+            [EnumValueData(Name = "ADDITIONALCOLUMN3", KeyValue = "ADDITIONALCOLUMN3")]
+            ADDITIONALCOLUMN3 = 31,
+
+            [EnumValueData(Name = "ADDITIONALCOLUMN4", KeyValue = "ADDITIONALCOLUMN4")]
+            ADDITIONALCOLUMN4 = 32,
+
+            [EnumValueData(Name = "ADDITIONALCOLUMN5", KeyValue = "ADDITIONALCOLUMN5")]
+            ADDITIONALCOLUMN5 = 33,
+
+            [EnumValueData(Name = "ADDITIONALCOLUMN6", KeyValue = "ADDITIONALCOLUMN6")]
+            ADDITIONALCOLUMN6 = 34,
+
+            [EnumValueData(Name = "ADDITIONALCOLUMN7", KeyValue = "ADDITIONALCOLUMN7")]
+            ADDITIONALCOLUMN7 = 35,
+
+            [EnumValueData(Name = "ADDITIONALCOLUMN8", KeyValue = "ADDITIONALCOLUMN8")]
+            ADDITIONALCOLUMN8 = 36,
+
+            [EnumValueData(Name = "ADDITIONALCOLUMN9", KeyValue = "ADDITIONALCOLUMN9")]
+            ADDITIONALCOLUMN9 = 37,
+
+            [EnumValueData(Name = "ADDITIONALCOLUMN10", KeyValue = "ADDITIONALCOLUMN10")]
+            ADDITIONALCOLUMN10 = 38,
+
+            [EnumValueData(Name = "ADDITIONALCOLUMN11", KeyValue = "ADDITIONALCOLUMN11")]
+            ADDITIONALCOLUMN11 = 39,
+
+            [EnumValueData(Name = "ADDITIONALCOLUMN12", KeyValue = "ADDITIONALCOLUMN12")]
+            ADDITIONALCOLUMN12 = 40,
+
+            [EnumValueData(Name = "ADDITIONALCOLUMN13", KeyValue = "ADDITIONALCOLUMN13")]
+            ADDITIONALCOLUMN13 = 41,
+
+            [EnumValueData(Name = "CMP", KeyValue = "CMP")]
+            CMP = 42,
+
+            [EnumValueData(Name = "DWTCurrentVessel", KeyValue = "DWTCurrentVessel")]
+            DWTCurrentVessel = 43,
+
+            [EnumValueData(Name = "DWTPreviousVessel", KeyValue = "DWTPreviousVessel")]
+            DWTPreviousVessel = 44,
+
+            [EnumValueData(Name = "EmployeeId", KeyValue = "EmployeeId")]
+            EmployeeId = 45,
+
+            [EnumValueData(Name = "IsAttachmentCheckedForSelectedVessel", KeyValue = "IsAttachmentCheckedForSelectedVessel")]
+            IsAttachmentCheckedForSelectedVessel = 46,
+
+            [EnumValueData(Name = "MOB", KeyValue = "MOB")]
+            MOB = 47,
+
+            [EnumValueData(Name = "MOBCell", KeyValue = "MOBCell")]
+            MOBCell = 48,
+
+            [EnumValueData(Name = "Planning", KeyValue = "Planning")]
+            Planning = 49,
+
+            [EnumValueData(Name = "RecFlag", KeyValue = "RecFlag")]
+            RecFlag = 50,
+
+            [EnumValueData(Name = "Recruitment", KeyValue = "Recruitment")]
+            Recruitment = 51,
+
+            [EnumValueData(Name = "VesselManagementType", KeyValue = "VesselManagementType")]
+            VesselManagementType = 52
         }
         #endregion
         /// <summary>
@@ -236,7 +305,9 @@ namespace EvraTo.Framework.Common.ViewModel.Data
         {
             Add,
             Edit,
-            Delete
+            Delete,
+
+        CrewService
         }
         /// <summary>
         /// KeyValue matches the implicit ordinal, from 0 to 2.
@@ -362,6 +433,12 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             DocumentUpdated,
             [EnumValueData(Name = "Document Deleted", KeyValue = "2")]
             DocumentDeleted,
+
+            [EnumValueData(Name = "DELETE", KeyValue = "DELETE")]
+            DELETE,
+
+            [EnumValueData(Name = "ADD", KeyValue = "ADD")]
+            ADD
         }
 
         #endregion
@@ -401,7 +478,10 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             /// case-sensitive match must use KeyValue.
             /// </summary>
             [EnumValueData(Name = "POSPORTBREAK", KeyValue = "POSPORTBREAK")]
-            PosPortBreak
+            PosPortBreak,
+
+            [EnumValueData(Name = "PermitHeaderTable", KeyValue = "PermitHeaderTable")]
+            PermitHeaderTable
         }
         /// <summary>
         /// KeyValue mixes two code prefixes and is not ordered. The member ordinals follow
@@ -471,6 +551,8 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             [EnumValueData(Name = "PortWorkOrderBreaks", KeyValue = "MRAA00000152")]
             PortWorkOrderBreaks,
 
+            [EnumValueData(Name = "MOCTasksOpenAction", KeyValue = "MOCTasksOpenAction")]
+            MOCTasksOpenAction
         }
 
         /// <summary>

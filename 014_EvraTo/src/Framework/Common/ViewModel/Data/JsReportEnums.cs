@@ -128,6 +128,30 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             [EnumValueData(Name = "FleetMasterProfitLossExcelReport", KeyValue = "c8hjTtm6q")]
             FleetMasterProfitLossExcelReport = 51,
             #endregion
+
+            [EnumValueData(Name = "CrewList", KeyValue = "CrewList")]
+            CrewList = 52,
+
+            [EnumValueData(Name = "CrewListWithDocuments", KeyValue = "CrewListWithDocuments")]
+            CrewListWithDocuments = 53,
+
+            [EnumValueData(Name = "FRComparison3MonthlyReport", KeyValue = "FRComparison3MonthlyReport")]
+            FRComparison3MonthlyReport = 54,
+
+            [EnumValueData(Name = "ISSUEDINVOICESHOB", KeyValue = "ISSUEDINVOICESHOB")]
+            ISSUEDINVOICESHOB = 55,
+
+            [EnumValueData(Name = "JN__Job_Related_Vessel_List_EShips_", KeyValue = "JN__Job_Related_Vessel_List_EShips_")]
+            JN__Job_Related_Vessel_List_EShips_ = 56,
+
+            [EnumValueData(Name = "MasBalSheet", KeyValue = "MasBalSheet")]
+            MasBalSheet = 57,
+
+            [EnumValueData(Name = "UnlockedInvoices", KeyValue = "UnlockedInvoices")]
+            UnlockedInvoices = 58,
+
+            [EnumValueData(Name = "UserRoleEntity", KeyValue = "UserRoleEntity")]
+            UserRoleEntity = 59
         }
         /// <summary>
         /// Paper size for PDF output. A4 is the only option.

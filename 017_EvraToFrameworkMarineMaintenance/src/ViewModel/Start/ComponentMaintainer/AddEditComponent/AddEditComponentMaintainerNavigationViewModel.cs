@@ -18,7 +18,7 @@ using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using Constant = EvraTo.Framework.Common.Common.Constant;
+using Constant = EvraTo.Framework.MarineMaintenance.Constant;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using GalaSoft.MvvmLight.Messaging;
 

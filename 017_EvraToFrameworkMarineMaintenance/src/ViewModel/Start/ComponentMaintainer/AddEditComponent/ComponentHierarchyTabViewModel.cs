@@ -13,7 +13,7 @@ using EvraTo.Framework.Resource.Controls;
 
 using System;
 
-using System.Linq.Expressions;using GalaSoft.MvvmLight.Messaging;using EvraTo.Framework.Common.Module.ViewModel.Shared;using EvraTo.Contracts.Custom.PMSLibrary;using EvraTo.Contracts.Custom.ComponentMaintainer;using EvraTo.Framework.Common.ViewModel.Base;
+using System.Linq.Expressions;using GalaSoft.MvvmLight.Messaging;using EvraTo.Framework.Common.Module.ViewModel.Shared;using EvraTo.Contracts.Custom.PMSLibrary;using EvraTo.Contracts.Custom.ComponentMaintainer;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer.AddEditComponent
 {
@@ -48,7 +48,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer
         public ComponentMaintainerScrollCollectionViewModel ComponentList { get { return _componentList; } set { Set(() => ComponentList, ref _componentList, value); } }
 
         public ComponentHierarchyTabViewModel(INavigationContext context, GenericComponentDetailViewModel sharedObject)
-            : base(context, "COMPONENT HIERARCHY", isCloseButtonVisible: true, isRefreshEnabled: false)
+            : base(context, "COMPONENT HIERARCHY", true, false)
         {
             // Any bool sent under the "RefreshComponentListing" token reloads the selected node
             // and the listing; the bool is passed on as the refresh flag. Cleanup must unregister

@@ -42,7 +42,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer
         #region Constructor
 
         public ComponentMaintenanceTabViewModel(INavigationContext context, string systemAreaId, string componentId, GenericComponentDetailViewModel sharedObject)
-            : base(context, "MAINTENANCE", isCloseButtonVisible: true, isRefreshEnabled: false)
+            : base(context, "MAINTENANCE", true, false)
         {
             // The message token is this tab's own ID, so only messages aimed at this instance set
             // the job id.
@@ -54,7 +54,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer
         }
 
         public ComponentMaintenanceTabViewModel()
-            : base(NavigationContext.DesignContext(), "MAINTENANCE", isCloseButtonVisible: true)
+            : base(NavigationContext.DesignContext(), "MAINTENANCE", true)
         {
             if (IsInDesignMode)
             {

@@ -31,7 +31,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer
 
         #region Constructor
         public ComponentMappedVesselsTabViewModel(INavigationContext context, GenericComponentDetailViewModel sharedObject)
-            : base(context, "MAPPED VESSELS", isCloseButtonVisible: true, isRefreshEnabled: false)
+            : base(context, "MAPPED VESSELS", true, false)
         {
             if (sharedObject != null)
             {

@@ -18,7 +18,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.DrillsAndCampaigns;
 using EvraTo.Framework.Common.ViewModel;
 
-using NavigationContext = EvraTo.Framework.Common.ViewModel.NavigationContext;
+using NavigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext;
 
 #endregion Using Directives
 

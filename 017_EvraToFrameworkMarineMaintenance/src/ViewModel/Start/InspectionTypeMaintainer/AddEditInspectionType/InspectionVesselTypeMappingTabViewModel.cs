@@ -300,7 +300,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionTypeMaint
 
             if (SelectedVesselTypes == null || !SelectedVesselTypes.Any())
             {
-                VMService.DialogService.AlertOnUI(Framework.Common.Model.MessageType.Error, MessageDescription: $"At least one vessel type must be selected.");
+                VMService.DialogService.AlertOnUI(Framework.Common.Model.MessageType.Error, content: $"At least one vessel type must be selected.");
                 IsTabValid = false;
             }
 

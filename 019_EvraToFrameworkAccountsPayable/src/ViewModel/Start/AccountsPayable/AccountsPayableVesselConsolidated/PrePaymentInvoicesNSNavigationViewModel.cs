@@ -391,7 +391,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Accou
                         EttId = selectedDocument.Entity.EttId,
                         CoyId = selectedDocument.Entity.AccountingCompanyID,
                         InhVoucher = selectedDocument.Entity.VoucherNumber
-                    }, cancelToken: cancelToken);
+                    }, customQueue: null, token: cancelToken);
                     if (!string.IsNullOrWhiteSpace(path))
                     {
                         Process.Start(path);

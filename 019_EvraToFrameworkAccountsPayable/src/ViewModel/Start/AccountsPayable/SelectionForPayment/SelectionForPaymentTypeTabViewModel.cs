@@ -688,7 +688,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Selec
                       RaiseCommandChanges,
                       _isInterCompany,
                       _sessionId,
-                      IsProbableMatch);
+                      IsProbableMatch, false, null, null);
 
                 if (InvoiceList != null)
                 {

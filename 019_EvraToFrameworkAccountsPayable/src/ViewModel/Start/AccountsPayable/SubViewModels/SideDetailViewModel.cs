@@ -674,7 +674,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                         _accCmpCurrRateHelper.IsAccCompanyRateApplicable &&
                         _accCmpCurrRateHelper.CheckIfRateAvailable(Entity.PaymentCurrency, BaseCur, Entity.PaymentDate))
                     {
-                        PaymentFuncAmount = _accCmpCurrRateHelper.ConvertAmountInToCurrency(Entity.PaymentCurrency, BaseCur, Entity.PaymentDate, Entity.PaymentAmount);
+                        PaymentFuncAmount = _accCmpCurrRateHelper.ConvertAmountInToCurrency(Entity.PaymentCurrency, BaseCur, Entity.PaymentDate, Entity.PaymentAmount, null);
                     }
                     else
                     {
@@ -692,10 +692,10 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                         _accCmpCurrRateHelper.IsAccCompanyRateApplicable &&
                         _accCmpCurrRateHelper.CheckIfRateAvailable(Entity.BankCurrency, BaseCur, Entity.PaymentDate))
                     {
-                        BankFuncAmount = _accCmpCurrRateHelper.ConvertAmountInToCurrency(Entity.BankCurrency, BaseCur, Entity.PaymentDate, Entity.BankAmount);
-                        SettledFuncAmount = _accCmpCurrRateHelper.ConvertAmountInToCurrency(Entity.BankCurrency, BaseCur, Entity.PaymentDate, SettlementAmount);
-                        BankChargesFuncAmount = _accCmpCurrRateHelper.ConvertAmountInToCurrency(Entity.BankCurrency, BaseCur, Entity.PaymentDate, BankChargesAmount);
-                        FXFuncAmount = _accCmpCurrRateHelper.ConvertAmountInToCurrency(Entity.BankCurrency, BaseCur, Entity.PaymentDate, FxAmount);
+                        BankFuncAmount = _accCmpCurrRateHelper.ConvertAmountInToCurrency(Entity.BankCurrency, BaseCur, Entity.PaymentDate, Entity.BankAmount, null);
+                        SettledFuncAmount = _accCmpCurrRateHelper.ConvertAmountInToCurrency(Entity.BankCurrency, BaseCur, Entity.PaymentDate, SettlementAmount, null);
+                        BankChargesFuncAmount = _accCmpCurrRateHelper.ConvertAmountInToCurrency(Entity.BankCurrency, BaseCur, Entity.PaymentDate, BankChargesAmount, null);
+                        FXFuncAmount = _accCmpCurrRateHelper.ConvertAmountInToCurrency(Entity.BankCurrency, BaseCur, Entity.PaymentDate, FxAmount, null);
                     }
                     else
                     {

@@ -515,7 +515,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
                         IndId = selectedDocument.Entity.DocumentId,
                         CoyId = selectedDocument.Entity.AccountingCompanyID,
                         InhVoucher = selectedDocument.Entity.VoucherNumber
-                    }, CustomQueueRequest: null, cancelationToken: cancelToken);
+                    }, customQueue: null, token: cancelToken);
                     if (!String.IsNullOrWhiteSpace(path))
                     {
                         // The downloaded file opens with the program Windows links to its type; an

@@ -33,7 +33,6 @@ using EvraTo.Contracts.Custom.Document;
 using EvraTo.Framework.Common.ViewModel;
 using System.Globalization;
 using System.Threading;
-using Default = EvraTo.Framework.Common.Services.Default;
 using MenuItem = EvraTo.Framework.Common.ViewModel.Menu.MenuItem;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.VesselCrewAccountPayable

@@ -191,7 +191,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PaymentEnquiry.CrewPa
                         // the header is never left empty.
                         HeaderTitle = EnumsHelper.GetDescription(SelectedVessel.Entity.UserMenuItemType);
                     }
-                    AccountingCompanyMenuItem accountingCompanyMenuItem = new AccountingCompanyMenuItem(null, SelectedVessel.Entity, HeaderTitle);
+                    AccountingCompanyMenuItem accountingCompanyMenuItem = new AccountingCompanyMenuItem(null, SelectedVessel.Entity, HeaderTitle, false);
                     if (SelectedVessel != null && SelectedVessel.Entity != null &&
                        SelectedVessel.Entity.OtherIdentifiers != null && SelectedVessel.Entity.OtherIdentifiers.Any())
                     {

@@ -32,6 +32,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
+using static EvraTo.Framework.VoyageReporting.Enumeration;
 #endregion
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Overview.SubViewModels.CargoOperations

@@ -48,12 +48,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.PendingCerti
         /// <summary>
         /// Here the base receives false as the last flag, while the spares tab passes true.
         /// </summary>
-        public ServiceCertificateWHTabViewModel(INavigationContext context, string vesselId) : base(context, localizationKey: "SERVICES", true, false)
+        public ServiceCertificateWHTabViewModel(INavigationContext context, string vesselId) : base(context, header: "SERVICES", true, false)
         {
             this._vesselId = vesselId;
         }
 
-        public ServiceCertificateWHTabViewModel() : base(DesignContext.NavigationContext.DesignContext(), localizationKey: "SERVICES", true, true)
+        public ServiceCertificateWHTabViewModel() : base(DesignContext.NavigationContext.DesignContext(), header: "SERVICES", true, true)
         {
             if (this.IsInDesignMode)
             {

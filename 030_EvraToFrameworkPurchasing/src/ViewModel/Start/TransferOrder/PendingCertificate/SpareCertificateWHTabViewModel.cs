@@ -45,7 +45,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.PendingCerti
 
         #region Constructor and Destructor
 
-        public SpareCertificateWHTabViewModel(INavigationContext context, string vesselId) : base(context, localizationKey: "SPARES", true, true)
+        public SpareCertificateWHTabViewModel(INavigationContext context, string vesselId) : base(context, header: "SPARES", true, true)
         {
             this._vesselId = vesselId;
         }

@@ -8,6 +8,7 @@ using EvraTo.Contracts;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.Contracts.DtoClasses;
+using CompanyPaymentTermsTypes = EvraTo.Contracts.DtoClasses.CompanyPaymentTermsTypes;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;

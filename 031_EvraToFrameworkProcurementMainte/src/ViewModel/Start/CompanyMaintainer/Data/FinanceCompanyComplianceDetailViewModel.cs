@@ -1,7 +1,6 @@
 using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
-using Default = EvraTo.Framework.Common.Services.Default;
 
 
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintainer.Data

@@ -26,6 +26,7 @@ using EvraTo.DataServices.Shared.Enumerations;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using EvraTo.Contracts.Custom.Document;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders;
+using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.Client { 
     /// <summary>

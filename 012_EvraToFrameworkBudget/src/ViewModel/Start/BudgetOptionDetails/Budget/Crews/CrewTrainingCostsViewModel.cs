@@ -21,7 +21,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
     using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using GalaSoft.MvvmLight.Command;
-    using BidRequestStatus = EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BidRequestStatus;
+    using BidRequestStatus = EvraTo.DataServices.Shared.Enumerations.Accounts.BidRequestStatus;
 
     /// <summary>
     /// CrewTrainingCostsViewModel

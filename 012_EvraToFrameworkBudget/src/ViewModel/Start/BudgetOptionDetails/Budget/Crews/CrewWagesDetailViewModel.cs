@@ -24,7 +24,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Controls;
 using Telerik.Windows.Controls;
 using System.Windows.Controls;
-using BidRequestStatus = EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BidRequestStatus;
+using BidRequestStatus = EvraTo.DataServices.Shared.Enumerations.Accounts.BidRequestStatus;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Crews
 {

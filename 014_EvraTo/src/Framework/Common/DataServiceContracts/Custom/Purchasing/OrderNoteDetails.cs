@@ -39,5 +39,6 @@ namespace EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing
         public int OntReplyRequested { set; get; }
 
         public string UsrDisplayName { get; set; }
+        public bool ReplyPending { get; set; }
     }
 }

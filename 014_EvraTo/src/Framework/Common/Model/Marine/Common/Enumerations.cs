@@ -43,7 +43,9 @@ namespace EvraTo.Framework.Common.Model.Marine.Common
         /// written to match stored codes.
         /// </summary>
         [EnumValueData(KeyValue ="Apparisal Type",Name ="Apparisal Type")]
-        ApparisalType = 9
-        
+        ApparisalType = 9,
+
+        [EnumValueData(Name = "RankNotApplicable", KeyValue = "RankNotApplicable")]
+        RankNotApplicable = 10
     }
 }

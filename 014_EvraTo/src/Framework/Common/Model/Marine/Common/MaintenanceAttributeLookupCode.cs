@@ -201,6 +201,15 @@ namespace EvraTo.Framework.Common.Model.Marine.Common
         ProjectStatus,
 
         [EnumValueData(Name = "OrderIncorrectItemUsability", KeyValue = "OrderIncorrectItemUsability")]
-        OrderIncorrectItemUsability
+        OrderIncorrectItemUsability,
+
+        [EnumValueData(Name = "CAT", KeyValue = "CAT")]
+        CAT,
+
+        [EnumValueData(Name = "Performance_Authority", KeyValue = "Performance_Authority")]
+        Performance_Authority,
+
+        [EnumValueData(Name = "REPORTS", KeyValue = "REPORTS")]
+        REPORTS
     }
 }

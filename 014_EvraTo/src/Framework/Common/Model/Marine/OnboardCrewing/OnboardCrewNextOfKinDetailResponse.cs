@@ -45,5 +45,6 @@ namespace EvraTo.Framework.Common.Model.Marine.OnboardCrewing
         public string RelationDiscription { get; set; }
         public List<CrewKinContactDetails> ContactDetails { get; set; }
         public int NoOfAttachments { get; set; }
+        public string CrewId { get; set; }
     }
 }

@@ -29,5 +29,6 @@ namespace EvraTo.Framework.Common.Model.Marine.ProjectList
         public string priority { get; set; }
         public string accId { get; set; }
 
+        public string VesId { get; set; }
     }
 }

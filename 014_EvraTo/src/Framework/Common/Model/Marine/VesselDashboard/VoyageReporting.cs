@@ -1,3 +1,4 @@
+using System;
 namespace EvraTo.Framework.Common.Model.Marine.VesselDashboard
 {
     /// <summary>
@@ -6,5 +7,13 @@ namespace EvraTo.Framework.Common.Model.Marine.VesselDashboard
     /// </summary>
     public class VoyageReporting
     {
+        public string POS_ID { get; set; }
+        public string PLA_ID { get; set; }
+        public string VES_ID { get; set; }
+        public string VesselName { get; set; }
+        public DateTime? VesselBuiltDate { get; set; }
+        public DateTime? FromDate { get; set; }
+        public DateTime? ToDate { get; set; }
+        public int AwtVesselConfirmationCount { get; set; }
     }
 }

@@ -62,5 +62,6 @@ namespace EvraTo.Framework.Common.Model.Marine.VoyageReporting
         public DateTime UpdatedOn { get; set; }
 
         public string Responsibility { get; set; }
+        public string MotherVesId { get; set; }
     }
 }

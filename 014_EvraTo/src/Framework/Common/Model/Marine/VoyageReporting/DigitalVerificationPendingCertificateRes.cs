@@ -96,5 +96,6 @@ namespace EvraTo.Framework.Common.Model.Marine.VoyageReporting
         /// Gets or sets toPortServiceMapped.
         /// </summary>
         public bool? toPortServiceMapped { get; set; }
+        public string DvbId { get; set; }
     }
 }

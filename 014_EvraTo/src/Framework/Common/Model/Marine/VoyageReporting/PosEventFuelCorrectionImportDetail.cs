@@ -72,5 +72,7 @@ namespace EvraTo.Framework.Common.Model.Marine.VoyageReporting
         public Guid RecordIdenifier { get; set; }
         public string? PlkIdReason { get; set; }
         public string? ReasonName { get; set; }
+        public bool IsCreated { get; set; }
+        public string ActivityStatus { get; set; }
     }
 }

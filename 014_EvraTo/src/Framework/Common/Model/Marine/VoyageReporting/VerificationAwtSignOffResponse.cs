@@ -182,5 +182,8 @@ namespace EvraTo.Framework.Common.Model.Marine.VoyageReporting
         /// Clarification Received Remarks 
         /// </summary>
         public string clarificationReceivedRemarks { get; set; }
+        public string PlaId { get; set; }
+        public string VesId { get; set; }
+        public string ClarificationRequestedRemarks { get; set; }
     }
 }

@@ -227,7 +227,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
             }
             if (items != null)
             {
-                List<AccountsPayablePayeeAndBankNSWrapper> vms = items.Select(x => new AccountsPayablePayeeAndBankNSWrapper(x, NavigationContext)
+                List<AccountsPayablePayeeAndBankNSWrapper> vms = items.Select(x => new AccountsPayablePayeeAndBankNSWrapper(x, NavigationContext, null, true, null)
                 {
                     AccountingCompanyId = _parameter?.AccountingCompanyId,
                 }).ToList();

@@ -245,7 +245,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
                         base.NavigationContext,
                         base.Parameter,
                         this._accountsPaymentMethod,
-                        this.InitialContextMenu);
+                        this.InitialContextMenu, null);
                 }
 
                 // Invoices received through the "Refresh Selected" message are preselected once,

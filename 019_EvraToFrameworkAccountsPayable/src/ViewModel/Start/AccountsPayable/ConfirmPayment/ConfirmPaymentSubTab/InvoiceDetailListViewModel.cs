@@ -15,6 +15,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
+using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
 using EvraTo.Contracts.Custom.Common;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.ConfirmPayment.ConfirmPaymentSubTab

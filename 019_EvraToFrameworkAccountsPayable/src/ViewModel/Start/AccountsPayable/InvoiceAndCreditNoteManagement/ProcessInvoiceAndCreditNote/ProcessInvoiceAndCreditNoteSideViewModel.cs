@@ -1,3 +1,4 @@
+using AccountsPayableString = EvraTo.Framework.AccountsPayable.Model.Messages;
 using static EvraTo.Framework.AccountsPayable.Model.Messages;
 using EvraTo.Framework.AccountsPayable.ViewModel.Data;
 using EvraTo.Framework.Common.Model;

@@ -362,7 +362,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.
                     };
 
                     // An empty or blank path means nothing is opened.
-                    path = await VMService.DataService.SolmeLixDocumentServiceAPI.DownloadInvoiceDocument(request, cancelToken: cancelToken);
+                    path = await VMService.DataService.SolmeLixDocumentServiceAPI.DownloadInvoiceDocument(request, customQueue: null, token: cancelToken);
                     if (!string.IsNullOrWhiteSpace(path))
                     {
                         // The downloaded file is opened in the application the system associates
@@ -421,7 +421,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.
 
                     // The token is read back from the current-token holder instead of the local
                     // one. A cancellation in between therefore affects this call.
-                    path = await VMService.DataService.SolmeLixDocumentServiceAPI.DownloadDocument(request, cancelToken: this.GetCurrentCancellationToken());
+                    path = await VMService.DataService.SolmeLixDocumentServiceAPI.DownloadDocument(request, customQueue: null, token: this.GetCurrentCancellationToken());
                 }
                 catch (OperationCanceledException)
                 {

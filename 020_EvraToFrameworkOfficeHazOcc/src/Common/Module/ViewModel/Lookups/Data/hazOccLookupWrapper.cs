@@ -21,5 +21,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups.Data
         /// The text the lookup shows for the report: its ship reference number.
         /// </summary>
         public string Display => Entity != null ? Entity.ShipReferenceNumber : string.Empty;
+
+        /// <summary>
+        /// The id of the report, which a summary keeps as its parent report id.
+        /// </summary>
+        public string ReportID => Entity != null ? Entity.Identifier : null;
     }
 }

@@ -24,5 +24,15 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChange
         public string VesselId => Entity?.VesselId;
 
         public string VesselName => Entity?.VesselName;
+
+        private bool _isChecked;
+        /// <summary>
+        /// True for the row whose vessel the dashboard shows; the first row on load.
+        /// </summary>
+        public bool IsChecked
+        {
+            get { return _isChecked; }
+            set { Set(() => IsChecked, ref _isChecked, value); }
+        }
     }
 }

@@ -385,7 +385,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
             AddIsBusy();
             try
             {
-                response = await VMService.DataService.SSMarineAPI.GetVesselAttributeLookup(enumList);
+                response = await VMService.DataService.SSMarineAPI.GetVesselAttributeLookup(enumList, GetCurrentCancellationToken());
             }
             catch (OperationCanceledException)
             {   

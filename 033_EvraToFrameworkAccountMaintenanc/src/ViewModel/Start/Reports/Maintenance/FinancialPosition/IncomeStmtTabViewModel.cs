@@ -27,6 +27,8 @@ using EvraTo.Framework.Resource.Controls;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Contracts.Custom.Document;
+using MenuItem = EvraTo.Framework.Common.ViewModel.Menu.MenuItem;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.Maintenance.FinancialPosition
 {

@@ -89,6 +89,7 @@ namespace EvraTo.Framework.Common.Model.Marine.NodeJs.VoyageReporting
         public int totalRecordCount { get; set; }
         public bool ciiWithCorrection { get; set; }
         
+        public bool IsActivity { get; set; }
     }
 
     public class VerificationSubmissionFailedEventsReq
