@@ -420,7 +420,7 @@ namespace EvraTo.Framework.SentinelDashboard.ViewModel.FleetDetails
         private void GetSortDropdownData()
         {
             VesselSortBy = new List<Lookup>();
-            foreach (SentinelDashboardVesselSort opt in Enum.GetValues(typeof(SentinelDashboardVesselSort)).OfType<SentinelDashboardVesselSort>())
+            foreach (SentinelDashboardVesselSort opt in Enum.GetValues(typeof(SentinelDashboardVesselSort)).OfType<SentinelDashboardVesselSort>().Distinct())
             {
                 VesselSortBy.Add(new Lookup()
                 {

@@ -286,7 +286,7 @@ namespace EvraTo.Framework.SentinelDashboard.ViewModel.Office
             // only because this runs in the constructor before the view binds.
             FleetVesselSortBy = new List<Lookup>();
 
-            foreach (var vesselSort in Enum.GetValues(typeof(SentinelDashboardVesselSort)).OfType<SentinelDashboardVesselSort>())
+            foreach (var vesselSort in Enum.GetValues(typeof(SentinelDashboardVesselSort)).OfType<SentinelDashboardVesselSort>().Distinct())
             {
                 FleetVesselSortBy.Add(new Lookup()
                 {
