@@ -1,4 +1,5 @@
 using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -21,9 +22,28 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// An agent row with the company picked for it (null when none is picked yet).
+        /// </summary>
+        public AgentDetailViewModel(AgentDetail entity, INavigationContext navigationContext, CompanySearchResponse selectedCompany, bool isStartMarkingDirty)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+            SelectedCompany = selectedCompany;
+        }
+
         #endregion
 
         #region Properties
+
+        private CompanySearchResponse _selectedCompany;
+        /// <summary>
+        /// The agent's company, as the company search gave it.
+        /// </summary>
+        public CompanySearchResponse SelectedCompany
+        {
+            get { return _selectedCompany; }
+            set { Set(() => SelectedCompany, ref _selectedCompany, value); }
+        }
 
         /// <summary>
         /// <see cref="AgentDetail.AgentType"/>

@@ -1,5 +1,6 @@
 using System;
 using EvraTo.Contracts.DtoClasses;
+using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -395,6 +396,108 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.CurId"/>
+        /// </summary>
+        public string CurId
+        {
+            get { return Entity != null ? Entity.CurId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurId, value))
+                {
+                    Entity.CurId = value;
+                    RaisePropertyChanged(() => CurId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+        /// <summary>
+        /// <see cref="ChartDetail.ChdCurrType"/> as its enum member.
+        /// </summary>
+        public ChartDetailCurrencyType? CurrencyType
+        {
+            get { return ChdCurrType.TryGetEnumById<ChartDetailCurrencyType>(); }
+            set
+            {
+                ChdCurrType = value.HasValue ? value.Value.GetKeyValue() : null;
+                RaisePropertyChanged(() => CurrencyType);
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdPosting"/>: a summary or a posting account.
+        /// </summary>
+        public AccountType ChartAccountType
+        {
+            get { return ChdPosting == AccountType.Summary.GetKeyValue() ? AccountType.Summary : AccountType.Posting; }
+            set
+            {
+                ChdPosting = value.GetKeyValue();
+                RaisePropertyChanged(() => ChartAccountType);
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartDetail.ChdType"/> as its enum member.
+        /// </summary>
+        public ChartDetailAccountType? DetailAccountType
+        {
+            get { return Entity?.ChdType.TryGetEnumById<ChartDetailAccountType>(); }
+            set
+            {
+                if (Entity != null && !Equals(DetailAccountType, value))
+                {
+                    Entity.ChdType = value.HasValue ? value.Value.GetKeyValue() : null;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => DetailAccountType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChdFixedAsset"/> as a tick.
+        /// </summary>
+        public bool IsFixedAsset
+        {
+            get { return ChdFixedAsset != 0; }
+            set
+            {
+                ChdFixedAsset = (byte)(value ? 1 : 0);
+                RaisePropertyChanged(() => IsFixedAsset);
+            }
+        }
+
+        private bool _isVessel;
+        /// <summary>
+        /// The account belongs to a vessel chart.
+        /// </summary>
+        public bool IsVessel
+        {
+            get { return _isVessel; }
+            set { Set(() => IsVessel, ref _isVessel, value); }
+        }
+
+        private bool _isVoyage;
+        /// <summary>
+        /// The account is a voyage account, which needs its voyage group.
+        /// </summary>
+        public bool IsVoyage
+        {
+            get { return _isVoyage; }
+            set { Set(() => IsVoyage, ref _isVoyage, value); }
+        }
+
+        private bool _oldIsBudget;
+        /// <summary>
+        /// Whether the account was a budget account when it was read.
+        /// </summary>
+        public bool OldIsBudget
+        {
+            get { return _oldIsBudget; }
+            set { Set(() => OldIsBudget, ref _oldIsBudget, value); }
         }
         #endregion
 

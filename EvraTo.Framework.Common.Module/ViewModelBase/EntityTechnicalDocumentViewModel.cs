@@ -1,6 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations.Document;
+using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.Model.DocumentAPI;
+using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -9,8 +18,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     /// <summary>
     /// An entity technical document, as its views show and edit it.
     /// </summary>
-    public class EntityTechnicalDocumentViewModel : BaseEntityWrapper<EntityTechnicalDocument>
+    public class EntityTechnicalDocumentViewModel : BaseEntityWrapper<EntityTechnicalDocument>, IDocumentUpload
     {
+        #region Fields
+
+        /// <summary>
+        /// The extensions the document store accepts, kept from the file dialog or fetched at the
+        /// first upload.
+        /// </summary>
+        private static List<CloudEntityExtensionDetail> _cloudEntityExtensionDetails;
+        private readonly string _fileName;
+        private readonly BaseImageViewModel _thumbnail;
+        private ProgressIndicator _progress;
+        private UploadStates _uploadState;
+
+        #endregion
+
         #region Constructors
 
         public EntityTechnicalDocumentViewModel(EntityTechnicalDocument entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
@@ -24,6 +47,27 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public EntityTechnicalDocumentViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new EntityTechnicalDocument(), navigationContext, true, isStartMarkingDirty, true)
         {
+        }
+
+        /// <summary>
+        /// A local file picked for upload as a supporting document of the company's entity order.
+        /// </summary>
+        public EntityTechnicalDocumentViewModel(string accountingCompanyId, string orderNumber, INavigationContext navigationContext, string fileName)
+            : base(new EntityTechnicalDocument
+            {
+                CoyId = accountingCompanyId,
+                EpoOrderNo = orderNumber,
+                FileName = fileName,
+                Title = string.IsNullOrWhiteSpace(fileName) ? null : Path.GetFileNameWithoutExtension(fileName),
+                CreatedOn = DateTime.Now
+            }, navigationContext, true, true, true)
+        {
+            _fileName = fileName;
+            _uploadState = UploadStates.Valid;
+            if (!string.IsNullOrWhiteSpace(fileName))
+            {
+                _thumbnail = new BaseImageViewModel(navigationContext, VMService.ThumbnailService.GetThumbnailFromFile(fileName));
+            }
         }
 
         #endregion
@@ -63,6 +107,162 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="EntityTechnicalDocument.Title"/>
+        /// </summary>
+        public string Title
+        {
+            get { return Entity != null ? Entity.Title : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Title, value))
+                {
+                    Entity.Title = value;
+                    RaisePropertyChanged(() => Title);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityTechnicalDocument.CategoryId"/>
+        /// </summary>
+        public string CategoryId
+        {
+            get { return Entity != null ? Entity.CategoryId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CategoryId, value))
+                {
+                    Entity.CategoryId = value;
+                    RaisePropertyChanged(() => CategoryId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityTechnicalDocument.CategoryName"/>
+        /// </summary>
+        public string CategoryName
+        {
+            get { return Entity != null ? Entity.CategoryName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CategoryName, value))
+                {
+                    Entity.CategoryName = value;
+                    RaisePropertyChanged(() => CategoryName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+        /// <summary>
+        /// The full path of the local file picked for upload.
+        /// </summary>
+        public string FileName
+        {
+            get { return _fileName; }
+        }
+
+        public string ShortFileName
+        {
+            get { return string.IsNullOrWhiteSpace(_fileName) ? Entity?.FileName : Path.GetFileName(_fileName); }
+        }
+
+        public ProgressIndicator Progress
+        {
+            get { return _progress; }
+            set { Set(() => Progress, ref _progress, value); }
+        }
+
+        public UploadStates UploadState
+        {
+            get { return _uploadState; }
+            set { Set(() => UploadState, ref _uploadState, value); }
+        }
+
+        public BaseImageViewModel Thumbnail
+        {
+            get { return _thumbnail; }
+        }
+        #endregion
+        #region Methods
+
+        /// <summary>
+        /// A document needs its title.
+        /// </summary>
+        public void AddValidationRules()
+        {
+            AddPropertyValidation(() => Title, () => string.IsNullOrWhiteSpace(Title) ? "Title cannot be blank." : null);
+        }
+
+        /// <summary>
+        /// The open-file dialog for supporting documents; keeps the accepted extensions for the upload.
+        /// </summary>
+        public static FileDialogParameters GetDialogParameters(string fileFilters, List<CloudEntityExtensionDetail> cloudEntityExtensionDetails)
+        {
+            if (cloudEntityExtensionDetails != null)
+            {
+                _cloudEntityExtensionDetails = cloudEntityExtensionDetails;
+            }
+
+            var parameters = new FileDialogParameters(true)
+            {
+                Filter = !string.IsNullOrWhiteSpace(fileFilters) ? fileFilters : "All Files|*.*",
+                Title = "Open",
+                Multiselect = true
+            };
+            parameters.FilterIndex = parameters.Filter.Split('|').Length / 2;
+            return parameters;
+        }
+
+        /// <summary>
+        /// Only a saved document can be fetched to view.
+        /// </summary>
+        public bool CanViewFile()
+        {
+            return Entity != null && !string.IsNullOrWhiteSpace(Entity.TechnicalDocumentId);
+        }
+
+        /// <summary>
+        /// Saves the document's record, then uploads a newly picked file to the document store under
+        /// the id the save gave it.
+        /// </summary>
+        protected override async Task<UpdateResponse<EntityTechnicalDocument>> ExecuteSave(EntityTechnicalDocument entity, CancellationToken token)
+        {
+            bool isNew = string.IsNullOrWhiteSpace(entity.TechnicalDocumentId);
+            var saved = await VMService.DataService.PurchasingDataserviceAPI.SaveEntityTechnicalDocument(new SaveEntityTechnicalDocumentRequest { Item = entity, RefetchAfterSave = true }, token);
+            if (saved == null || saved.Result == null)
+            {
+                UploadState = UploadStates.Error;
+                return saved;
+            }
+
+            if (isNew && File.Exists(FileName) && !string.IsNullOrWhiteSpace(saved.Result.TechnicalDocumentId))
+            {
+                Progress = Progress ?? new ProgressIndicator();
+                if (_cloudEntityExtensionDetails == null || !_cloudEntityExtensionDetails.Any())
+                {
+                    _cloudEntityExtensionDetails = await VMService.DataService.SolmeLixDocumentServiceAPI.GetAllowedExtension("GLAS00000148", null, token);
+                }
+
+                string extension = Path.GetExtension(FileName).ToLower();
+                CloudEntityExtensionDetail extDetail = _cloudEntityExtensionDetails?.FirstOrDefault(x => x.DetExtension != null && x.DetExtension.ToLower() == extension);
+                await VMService.DataService.SolmeLixDocumentServiceAPI.UploadCloudDocument(new CloudFileRequestNew { CoyId = entity.CoyId, EtxId = "GLAS00000148" }, saved.Result.TechnicalDocumentId, FileName, saved.Result.Title, false, extDetail, token);
+                Progress = null;
+            }
+
+            UploadState = UploadStates.Completed;
+            return saved;
+        }
+
+        Task IDocumentUpload.Save()
+        {
+            return Save();
+        }
+
         #endregion
     }
 }

@@ -21,6 +21,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public Action SelectionChanged;
 
+        /// <summary>
+        /// Run with the row after its amount changed.
+        /// </summary>
+        public Action<OBCrewAllotmentDetailResponseViewModel> ConfirmAllotmentAmountChanged;
+
         #endregion
 
         #region Constructors
@@ -338,6 +343,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.Amount = value;
                     AddConditionalIsDirty();
                     RaisePropertyChanged(() => Amount);
+                    ConfirmAllotmentAmountChanged?.Invoke(this);
                 }
             }
         }
@@ -783,6 +789,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.MCRNumber"/>
+        /// </summary>
+        public string MCRNumber
+        {
+            get { return Entity != null ? Entity.MCRNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MCRNumber, value))
+                {
+                    Entity.MCRNumber = value;
+                    RaisePropertyChanged(() => MCRNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.HDMFNumber"/>
+        /// </summary>
+        public string HDMFNumber
+        {
+            get { return Entity != null ? Entity.HDMFNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HDMFNumber, value))
+                {
+                    Entity.HDMFNumber = value;
+                    RaisePropertyChanged(() => HDMFNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
 
         #region Allotment Grid
@@ -793,7 +833,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         private MergedCellValueViewModel _crewNationalityMergeCellValue;
         private decimal? _originalAvailableBalance;
         private decimal? _availableBalance;
-        private bool? _isAllotmentSelected;
+        private bool _isAllotmentSelected;
 
         /// <summary>
         /// The crew member's name as the allotment grids show it.
@@ -852,12 +892,31 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// The tick in the allotment grid.
         /// </summary>
-        public bool? IsAllotmentSelected
+        public bool IsAllotmentSelected
         {
             get { return _isAllotmentSelected; }
             set { Set(() => IsAllotmentSelected, ref _isAllotmentSelected, value); }
         }
 
+        private bool _isConfirmAllotmentSelected;
+        /// <summary>
+        /// The tick in the confirmed allotments grid.
+        /// </summary>
+        public bool IsConfirmAllotmentSelected
+        {
+            get { return _isConfirmAllotmentSelected; }
+            set { Set(() => IsConfirmAllotmentSelected, ref _isConfirmAllotmentSelected, value); }
+        }
+
+        private bool _isCrewGeometryVisible;
+        /// <summary>
+        /// Whether the crew member's marker shows in the crew list.
+        /// </summary>
+        public bool IsCrewGeometryVisible
+        {
+            get { return _isCrewGeometryVisible; }
+            set { Set(() => IsCrewGeometryVisible, ref _isCrewGeometryVisible, value); }
+        }
         #endregion
     
         #region Methods
@@ -870,10 +929,19 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// The row's rules: an allotment that is kept needs an amount above zero.
+        /// </summary>
+        public void CreateValidations()
+        {
+            AddPropertyValidation(() => Amount, () => !IsDeleted && (Amount ?? 0) <= 0 ? "Amount should be greater than zero." : null);
+        }
+
         public override void Cleanup()
         {
             PropertyChanged -= OnOwnPropertyChanged;
             SelectionChanged = null;
+            ConfirmAllotmentAmountChanged = null;
             base.Cleanup();
         }
 

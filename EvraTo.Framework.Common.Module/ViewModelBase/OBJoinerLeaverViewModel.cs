@@ -273,6 +273,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// Run after the row's tick changed.
+        /// </summary>
+        public Action IsSelectionChanged;
+
         private bool _isCrewSelected;
         /// <summary>
         /// Whether the crew member is ticked.
@@ -280,7 +285,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public bool IsCrewSelected
         {
             get { return _isCrewSelected; }
-            set { Set(() => IsCrewSelected, ref _isCrewSelected, value); }
+            set
+            {
+                if (Set(() => IsCrewSelected, ref _isCrewSelected, value))
+                {
+                    IsSelectionChanged?.Invoke();
+                }
+            }
         }
 
         /// <summary>
@@ -312,6 +323,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.OffSignerFullName = value;
                     RaisePropertyChanged(() => OffSignerFullName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.OnSignerFullName"/>
+        /// </summary>
+        public string OnSignerFullName
+        {
+            get { return Entity != null ? Entity.OnSignerFullName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnSignerFullName, value))
+                {
+                    Entity.OnSignerFullName = value;
+                    RaisePropertyChanged(() => OnSignerFullName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.Nationality"/>
+        /// </summary>
+        public string Nationality
+        {
+            get { return Entity != null ? Entity.Nationality : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Nationality, value))
+                {
+                    Entity.Nationality = value;
+                    RaisePropertyChanged(() => Nationality);
                     AddConditionalIsDirty();
                 }
             }

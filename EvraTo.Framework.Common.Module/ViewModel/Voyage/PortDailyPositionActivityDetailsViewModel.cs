@@ -21,6 +21,14 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
         {
         }
 
+        /// <summary>
+        /// A new activity; the entity starts empty.
+        /// </summary>
+        public PortDailyPositionActivityDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty)
+            : base(new PortDailyPositionActivityDetails(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
         #endregion
 
         #region Properties

@@ -21,6 +21,84 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="TemplateSummaryResponse.IsAutoAssigned"/>
+        /// </summary>
+        public bool IsAutoAssigned
+        {
+            get { return Entity != null ? Entity.IsAutoAssigned : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAutoAssigned, value))
+                {
+                    Entity.IsAutoAssigned = value;
+                    RaisePropertyChanged(() => IsAutoAssigned);
+                    AddConditionalIsDirty();
+                    OnIsAutoAssignedChangedImpl();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="TemplateSummaryResponse.IsPermanentExclude"/>
+        /// </summary>
+        public bool IsPermanentExclude
+        {
+            get { return Entity != null ? Entity.IsPermanentExclude : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPermanentExclude, value))
+                {
+                    Entity.IsPermanentExclude = value;
+                    RaisePropertyChanged(() => IsPermanentExclude);
+                    AddConditionalIsDirty();
+                    OnIsPermanentExcludeChangedImpl();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="TemplateSummaryResponse.ExcludeToDate"/>
+        /// </summary>
+        public DateTime? ToDate
+        {
+            get { return Entity != null ? Entity.ExcludeToDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExcludeToDate, value))
+                {
+                    Entity.ExcludeToDate = value;
+                    RaisePropertyChanged(() => ToDate);
+                    AddConditionalIsDirty();
+                    OnToDateChangedImpl();
+                }
+            }
+        }
+        #endregion
+
+        #region Hooks
+
+        /// <summary>
+        /// Called after IsAutoAssigned changed.
+        /// </summary>
+        protected virtual void OnIsAutoAssignedChangedImpl()
+        {
+        }
+
+        /// <summary>
+        /// Called after IsPermanentExclude changed.
+        /// </summary>
+        protected virtual void OnIsPermanentExcludeChangedImpl()
+        {
+        }
+
+        /// <summary>
+        /// Called after ToDate changed.
+        /// </summary>
+        protected virtual void OnToDateChangedImpl()
+        {
+        }
+
         #endregion
     }
 }

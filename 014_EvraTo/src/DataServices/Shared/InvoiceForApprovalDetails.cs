@@ -11,7 +11,9 @@ namespace EvraTo.DataServices.Shared
         public string InhOrder { get; set; }
         public decimal? InhTotalCurr { get; set; }
         public decimal? TotalUSDAmount { get; set; }
-        public string AmountGroupCurrency { get; set; }
+        public decimal? AmountGroupCurrency { get; set; }
+        public int cntacc { get; set; }
+        public string maxacc { get; set; }
         public string InhVoucher { get; set; }
         public DateTime? InhDateSupInv { get; set; }
         public string JrnShortDesc { get; set; }

@@ -37,6 +37,9 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations
         Insp_Template_8,
 
         [EnumValueData(Name = "PSC Inspection Deficiency", KeyValue = "10")]
-        PSC_InspectionDefinency
+        PSC_InspectionDefinency,
+
+        [EnumValueData(Name = "Cyber Audit", KeyValue = "CYBER_AUDIT")]
+        CYBER_AUDIT
     }
 }

@@ -22,6 +22,20 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
         {
         }
 
+        /// <summary>
+        /// A row whose screens run onEventVerified once its event is verified.
+        /// </summary>
+        public VoyageDigitalVerificationResponseViewModel(VoyageDigitalVerificationResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty, Action onEventVerified)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+            OnEventVerified = onEventVerified;
+        }
+
+        /// <summary>
+        /// Run once the row's event is verified.
+        /// </summary>
+        public Action OnEventVerified { get; }
+
         #endregion
 
         #region Properties

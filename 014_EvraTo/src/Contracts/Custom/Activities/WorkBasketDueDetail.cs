@@ -8,5 +8,6 @@ namespace EvraTo.Contracts.Custom.Activities
         public string VesselName { get; set; }
         public string VesselId { get; set; }
         public string WorkOrderId { get; set; }
+        public System.DateTime DueDate { get; set; }
     }
 }

@@ -73,5 +73,7 @@ namespace EvraTo.Contracts.Custom.CrewOnBoard
         public string TeamName { get; set; }
         public string VesselId { get; set; }
         public string OffSignerFullName { get; set; }
+        public string OnSignerFullName { get; set; }
+        public string Nationality { get; set; }
     }
 }

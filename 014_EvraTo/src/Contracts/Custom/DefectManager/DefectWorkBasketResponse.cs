@@ -10,5 +10,8 @@ namespace EvraTo.Contracts.Custom.DefectManager
         public string DefectName { get; set; }
         public string DefectNumber { get; set; }
         public int? RequisitionCount { get; set; }
+        public string VesId { get; set; }
+        public string VesselName { get; set; }
+        public System.DateTime? EstimatedCompleteDate { get; set; }
     }
 }

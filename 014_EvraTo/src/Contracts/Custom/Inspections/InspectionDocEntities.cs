@@ -190,6 +190,7 @@ namespace EvraTo.Contracts.Custom.Inspections {
         public string LastOccurranceInspectionId { get; set; }
         public int InspectionInterval { get; set; }
         public DateTime NextDue { get; set; }
+        public string VesselName { get; set; }
     }
 
     public class InspectionSectionPhotographDetail {

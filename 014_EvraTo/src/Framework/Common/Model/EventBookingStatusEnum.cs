@@ -11,6 +11,7 @@ namespace EvraTo.Framework.Common.Model
         Booked,
         Cancelled,
         Requested,
-        Completed
+        Completed,
+        created
     }
 }

@@ -8,7 +8,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
     public class PFARPostInvRequest
     {
         public string CoyId { get; set; }
-        public string DatePost { get; set; }
+        public DateTime? DatePost { get; set; }
         public DateTime? DateStateChange { get; set; }
         public string Voucher { get; set; }
     }

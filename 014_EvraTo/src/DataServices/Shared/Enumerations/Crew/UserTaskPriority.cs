@@ -20,6 +20,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Crew
         Normal,
 
         [EnumValueData(Name = "Medium", KeyValue = "4")]
-        Medium
+        Medium,
+
+        [EnumValueData(Name = "High", KeyValue = "High")]
+        High,
+
+        [EnumValueData(Name = "Low", KeyValue = "Low")]
+        Low
     }
 }

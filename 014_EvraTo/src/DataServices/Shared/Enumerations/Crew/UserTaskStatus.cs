@@ -35,6 +35,15 @@ namespace EvraTo.DataServices.Shared.Enumerations.Crew
         Snoozed = 8,
 
         [EnumValueData(Name = "Due Soon", KeyValue = "9")]
-        DueSoon = 9
+        DueSoon = 9,
+
+        [EnumValueData(Name = "Unknown", KeyValue = "Unknown")]
+        Unknown = 10,
+
+        [EnumValueData(Name = "Acknowledgement Received", KeyValue = "AcknowledgementReceived")]
+        AcknowledgementReceived = 11,
+
+        [EnumValueData(Name = "Acknowledgement Auto Sent", KeyValue = "AcknowledgementAutoSent")]
+        AcknowledgementAutoSent = 12
     }
 }

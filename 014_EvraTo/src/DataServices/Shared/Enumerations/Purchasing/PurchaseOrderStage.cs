@@ -251,6 +251,18 @@ namespace EvraTo.DataServices.Shared.Enumerations.Purchasing
         PriceNegotiation,
 
         [EnumValueData(Name = "Prepare Order", KeyValue = "PrepareOrder")]
-        PrepareOrder
+        PrepareOrder,
+
+        [EnumValueData(Name = "Authorised Purchase", KeyValue = "AuthorisedPurchase")]
+        AuthorisedPurchase,
+
+        [EnumValueData(Name = "PO RFQ", KeyValue = "PO_RFQ")]
+        PO_RFQ,
+
+        [EnumValueData(Name = "Received Temp", KeyValue = "ReceivedTemp")]
+        ReceivedTemp,
+
+        [EnumValueData(Name = "Received", KeyValue = "Received")]
+        Received
     }
 }

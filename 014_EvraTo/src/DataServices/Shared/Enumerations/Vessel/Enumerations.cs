@@ -625,7 +625,15 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 		[EnumValueData(Name = "PURCHASING MODULE COMPONENT SELECT AVLBLE MARKET PLACE", KeyValue = "PURCHASING_MODULE_COMPONENT_SELECT_AVLBLE_MARKET_PLACE")]
 		PURCHASING_MODULE_COMPONENT_SELECT_AVLBLE_MARKET_PLACE,
 		[EnumValueData(Name = "PURCHASING MODULE COMPONENT SELECT ACTIVATED MARKET PLACE", KeyValue = "PURCHASING_MODULE_COMPONENT_SELECT_ACTIVATED_MARKET_PLACE")]
-		PURCHASING_MODULE_COMPONENT_SELECT_ACTIVATED_MARKET_PLACE
+		PURCHASING_MODULE_COMPONENT_SELECT_ACTIVATED_MARKET_PLACE,
+		[EnumValueData(Name = "MarketPlacePartText", KeyValue = "MarketPlacePartText")]
+		MarketPlacePartText,
+		[EnumValueData(Name = "MarketPlaceActivatedText", KeyValue = "MarketPlaceActivatedText")]
+		MarketPlaceActivatedText,
+		[EnumValueData(Name = "MarketPlaceProductItemName", KeyValue = "MarketPlaceProductItemName")]
+		MarketPlaceProductItemName,
+		[EnumValueData(Name = "MarketPlaceActivateText", KeyValue = "MarketPlaceActivateText")]
+		MarketPlaceActivateText
 	}
 
 	public enum MeasurementUnitType

@@ -292,7 +292,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
             NavigationService.NavigateDialog("Crew", "UserRankGroupView", navigationContext);
         }
 
-        public void CrewingNavigateOverlapServiceRecord(INavigationContext navigationContext, List<CrewServiceHistory> overlapDetail, string crewId, bool isOverlapDetailExists, Action<object> setOnboardDetail, DateTime? fromStartDate, CrewZENNOZAFlightType? flightType, bool isFromDispensationTab, bool isIncludePlanningRecords, bool fetchAllServiceRecords = false, bool isOneDayOverlapPresent = false, Action raiseCommandChanges = null)
+        public void CrewingNavigateOverlapServiceRecord(INavigationContext navigationContext, List<CrewServiceHistory> overlapDetail, string crewId, bool isOverlapDetailExists = false, Action<object> setOnboardDetail = null, DateTime? fromStartDate = null, CrewZENNOZAFlightType? flightType = null, bool isFromDispensationTab = false, bool isIncludePlanningRecords = false, bool fetchAllServiceRecords = false, bool isOneDayOverlapPresent = false, Action raiseCommandChanges = null)
         {
             var parameters = new Dictionary<string, object>
             {

@@ -108,7 +108,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
         /// supplied even when null. Any new parameter should go after raiseCommandChanges, or
         /// existing positional calls will shift.
         /// </summary>
-        void CrewingNavigateOverlapServiceRecord(INavigationContext navigationContext, List<CrewServiceHistory> overlapDetail, string crewId, bool isOverlapDetailExists, Action<object> setOnboardDetail, DateTime? fromStartDate, CrewZENNOZAFlightType? flightType, bool isFromDispensationTab, bool isIncludePlanningRecords, bool fetchAllServiceRecords = false, bool isOneDayOverlapPresent = false, Action raiseCommandChanges = null);
+        void CrewingNavigateOverlapServiceRecord(INavigationContext navigationContext, List<CrewServiceHistory> overlapDetail, string crewId, bool isOverlapDetailExists = false, Action<object> setOnboardDetail = null, DateTime? fromStartDate = null, CrewZENNOZAFlightType? flightType = null, bool isFromDispensationTab = false, bool isIncludePlanningRecords = false, bool fetchAllServiceRecords = false, bool isOneDayOverlapPresent = false, Action raiseCommandChanges = null);
         /// <summary>
         /// The screen column list defaults to null. The address, contact and next-of-kin dialogs
         /// share this shape.
