@@ -2,11 +2,11 @@ using System;
 using System.Linq;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.Framework.Budget.Model;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
-using EvraTo.Framework.Budget.Model;
 
 namespace EvraTo.Framework.Budget.ViewModel.Data
 {

@@ -4,11 +4,11 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using EvraTo.Framework.Budget.Model;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Budget.Model;
 
 namespace EvraTo.Framework.Budget.ViewModel.Data
 {

@@ -7,19 +7,19 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
+using EvraTo.Framework.Common.Module.ViewModel.LinkHazocc;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using static EvraTo.Framework.Common.ModuleNavigation.HazOcs.HazOcsNavigation;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.ModuleNavigation.HazOcs;
 
-using EvraTo.Framework.Common.Module.ViewModel.LinkHazocc;
+using static EvraTo.Framework.Common.ModuleNavigation.HazOcs.HazOcsNavigation;
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Data
 {
 

@@ -6,10 +6,10 @@ using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Extensions;
+using EvraTo.Framework.Common.Module.ViewModelBase.HazOcs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Common.Module.ViewModelBase.HazOcs;
 using EvraTo.Framework.Common.ViewModel.Menu;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal

@@ -22,12 +22,12 @@ using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Module.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using ReportMaster = EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.ReportMaster;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.DtoClasses.ReportLightTypes;
-using EvraTo.Framework.Module.ViewModel;
 using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents

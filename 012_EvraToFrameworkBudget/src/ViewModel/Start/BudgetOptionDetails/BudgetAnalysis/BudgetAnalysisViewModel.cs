@@ -29,9 +29,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.BudgetAnal
     using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Accounts;
+    using EvraTo.Framework.Budget.Model;
     using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget;
     using EvraTo.Framework.Budget.ViewModel.Start.Data;
-    using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
     using EvraTo.Framework.Common.Messaging;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Finance;
@@ -44,7 +44,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.BudgetAnal
     using EvraTo.Framework.Resource.Helpers;
 
     using Convert = System.Convert;
-    using EvraTo.Framework.Budget.Model;
+    using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 
     /// <summary>
     /// View model for the budget analysis screen. It loads earlier budgets for similar vessels,

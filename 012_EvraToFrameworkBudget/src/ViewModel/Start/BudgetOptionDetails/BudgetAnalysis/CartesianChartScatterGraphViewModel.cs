@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using EvraTo.Framework.Budget.Model;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
-using EvraTo.Framework.Budget.Model;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.BudgetAnalysis
     {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.Framework.Budget.Services;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
@@ -23,7 +24,6 @@ using Telerik.Windows.Controls.Navigation;
 using EvraTo.Framework.Common.Helpers;
 using System.Windows.Controls;
 using EvraTo.Framework.Common.Services.Default;
-using EvraTo.Framework.Budget.Services;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CBAWageScale
 {

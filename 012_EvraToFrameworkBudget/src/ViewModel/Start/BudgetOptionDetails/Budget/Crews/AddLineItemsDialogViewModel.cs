@@ -1,14 +1,14 @@
 using System.Collections.Generic;
 using System.Linq;
 using GalaSoft.MvvmLight.Command;
+using EvraTo.Framework.Budget.Model;
+using EvraTo.Framework.Budget.Services;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Framework.Budget.Model;
-using EvraTo.Framework.Budget.Services;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Crews
 {

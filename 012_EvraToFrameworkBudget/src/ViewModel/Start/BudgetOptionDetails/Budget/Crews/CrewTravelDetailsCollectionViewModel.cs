@@ -13,6 +13,7 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 
+using EvraTo.Framework.Budget.Model;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
@@ -27,10 +28,9 @@ using EvraTo.Framework.Common.Module.ViewModelBase.Budget;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
-using EvraTo.Contracts.Custom.Budget;
 
+using EvraTo.Contracts.Custom.Budget;
 using Telerik.Windows.Controls;
-using EvraTo.Framework.Budget.Model;
 
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Crews

@@ -15,6 +15,7 @@ using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Budget.Model;
 using EvraTo.Framework.Budget.ViewModel.Data;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
@@ -26,7 +27,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Finance;
-using EvraTo.Framework.Budget.Model;
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Crews
 {
     public class CrewWagesDetailsCollectionViewModel : BaseEditableCollection<BudgetCrewWagesWrapperViewModel>
