@@ -10,6 +10,8 @@ namespace EvraTo.Framework.Common.Module.Patterns
     {
         int Count { get; }
 
+        object this[int index] { get; }
+
         void Add(object item);
 
         void Clear();

@@ -17,6 +17,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// The company detail as a view model, for callers that assign the plain detail.
+        /// </summary>
+        public static implicit operator AccountingCompanyDetailViewModel(AccountingCompanyDetail entity)
+        {
+            return entity == null ? null : new AccountingCompanyDetailViewModel(entity, null, false);
+        }
+
         #endregion
 
         #region Properties
@@ -339,6 +347,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.WELNERENOwner = value;
                     RaisePropertyChanged(() => WELNERENOwner);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.LocalCurrency"/>
+        /// </summary>
+        public string LocalCurrency
+        {
+            get { return Entity != null ? Entity.LocalCurrency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LocalCurrency, value))
+                {
+                    Entity.LocalCurrency = value;
+                    RaisePropertyChanged(() => LocalCurrency);
                     AddConditionalIsDirty();
                 }
             }

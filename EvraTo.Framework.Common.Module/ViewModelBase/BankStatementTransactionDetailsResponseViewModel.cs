@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -23,6 +24,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Properties
+
+        private DateTime _formattedDate;
+
+        /// <summary>
+        /// The transaction's date as parsed from the statement.
+        /// </summary>
+        public DateTime FormattedDate
+        {
+            get { return _formattedDate; }
+            set { Set(() => FormattedDate, ref _formattedDate, value); }
+        }
 
         /// <summary>
         /// <see cref="BankStatementTransactionDetailsResponse.Debit"/>

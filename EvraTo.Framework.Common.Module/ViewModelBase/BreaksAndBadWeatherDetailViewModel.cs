@@ -21,6 +21,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="BreaksAndBadWeatherDetail.SpaId"/>
+        /// </summary>
+        public string SpaId
+        {
+            get { return Entity != null ? Entity.SpaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaId, value))
+                {
+                    Entity.SpaId = value;
+                    RaisePropertyChanged(() => SpaId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BreaksAndBadWeatherDetail.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity != null ? Entity.VesId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -34,6 +34,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        private SpecialisedObservableCollection<CatalogItemSectionDetailViewModel> _childSectionItems;
+
+        /// <summary>
+        /// The sub-sections of this section.
+        /// </summary>
+        public SpecialisedObservableCollection<CatalogItemSectionDetailViewModel> ChildSectionItems
+        {
+            get { return _childSectionItems; }
+            set { Set(() => ChildSectionItems, ref _childSectionItems, value); }
+        }
+
+        private bool _isExpanded;
+        public bool IsExpanded
+        {
+            get { return _isExpanded; }
+            set { Set(() => IsExpanded, ref _isExpanded, value); }
+        }
+
         /// <summary>
         /// <see cref="CatalogItemSectionDetail.CgsId"/>
         /// </summary>

@@ -11,6 +11,45 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     /// </summary>
     public class CatalogSupplierDetailsViewModel : BaseEntityWrapper<CatalogSupplierDetails>
     {
+        private EvraTo.Framework.Common.Module.ViewModel.Lookups.PortLookupControlViewModel _portLookupControl;
+        public EvraTo.Framework.Common.Module.ViewModel.Lookups.PortLookupControlViewModel PortLookupControl
+        {
+            get { return _portLookupControl; }
+            set { Set(() => PortLookupControl, ref _portLookupControl, value); }
+        }
+
+        private EvraTo.Contracts.Custom.Accounts.CmpCurrDetail _selectedCurrency;
+        /// <summary>
+        /// The supplier's currency picked from the company's currencies; it sets Currency (its id).
+        /// </summary>
+        public EvraTo.Contracts.Custom.Accounts.CmpCurrDetail SelectedCurrency
+        {
+            get { return _selectedCurrency; }
+            set
+            {
+                if (Set(() => SelectedCurrency, ref _selectedCurrency, value))
+                {
+                    Currency = value?.CurId;
+                }
+            }
+        }
+
+        private EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing.SparePartType _selectedSparePartType;
+        /// <summary>
+        /// The spare part type picked; it sets SparePartID (its id).
+        /// </summary>
+        public EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing.SparePartType SelectedSparePartType
+        {
+            get { return _selectedSparePartType; }
+            set
+            {
+                if (Set(() => SelectedSparePartType, ref _selectedSparePartType, value))
+                {
+                    SparePartID = value?.SptId;
+                }
+            }
+        }
+
         #region Constructors
 
         public CatalogSupplierDetailsViewModel(CatalogSupplierDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)

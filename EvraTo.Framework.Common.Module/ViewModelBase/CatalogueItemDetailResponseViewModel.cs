@@ -10,6 +10,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     /// </summary>
     public class CatalogueItemDetailResponseViewModel : BaseEntityWrapper<CatalogueItemDetailResponse>
     {
+        private EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel _attachments;
+        public EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel Attachments
+        {
+            get { return _attachments; }
+            set { Set(() => Attachments, ref _attachments, value); }
+        }
+
+        private DocumentDetailViewModel _imageAttachment;
+        public DocumentDetailViewModel ImageAttachment
+        {
+            get { return _imageAttachment; }
+            set { Set(() => ImageAttachment, ref _imageAttachment, value); }
+        }
+
         #region Constructors
 
         public CatalogueItemDetailResponseViewModel()

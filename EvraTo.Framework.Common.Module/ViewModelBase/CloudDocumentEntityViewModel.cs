@@ -21,6 +21,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A new document; the entity starts empty.
+        /// </summary>
+        public CloudDocumentEntityViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CloudDocumentEntity(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
         #endregion
 
         #region Properties
@@ -47,6 +55,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public System.DateTime EttCreatedOn
         {
             get { return Entity != null ? Entity.EttCreatedOn : default(System.DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EttCreatedOn, value))
+                {
+                    Entity.EttCreatedOn = value;
+                    RaisePropertyChanged(() => EttCreatedOn);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         /// <summary>
@@ -55,6 +72,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public System.String EttDesc
         {
             get { return Entity != null ? Entity.EttDesc : default(System.String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EttDesc, value))
+                {
+                    Entity.EttDesc = value;
+                    RaisePropertyChanged(() => EttDesc);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         /// <summary>
@@ -63,6 +89,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public System.String EttFileName
         {
             get { return Entity != null ? Entity.EttFileName : default(System.String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EttFileName, value))
+                {
+                    Entity.EttFileName = value;
+                    RaisePropertyChanged(() => EttFileName);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         /// <summary>
@@ -79,6 +114,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public System.String FkMatchedId
         {
             get { return Entity != null ? Entity.FkMatchedId : default(System.String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FkMatchedId, value))
+                {
+                    Entity.FkMatchedId = value;
+                    RaisePropertyChanged(() => FkMatchedId);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         /// <summary>
@@ -95,6 +139,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public System.String VesId
         {
             get { return Entity != null ? Entity.VesId : default(System.String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         #endregion

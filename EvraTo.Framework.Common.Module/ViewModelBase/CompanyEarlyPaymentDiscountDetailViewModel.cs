@@ -10,6 +10,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     /// </summary>
     public class CompanyEarlyPaymentDiscountDetailViewModel : BaseEntityWrapper<CompanyEarlyPaymentDiscountDetail>
     {
+        /// <summary>
+        /// Re-announces the row's values after its office list was written to the entity directly.
+        /// </summary>
+        public void UpdateCount()
+        {
+            RaisePropertyChanged(() => IsForAllOffice);
+            RaisePropertyChanged(() => Entity);
+        }
+
         #region Constructors
 
         public CompanyEarlyPaymentDiscountDetailViewModel(CompanyEarlyPaymentDiscountDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)

@@ -67,7 +67,45 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public bool IsCrewSelected
         {
             get { return _isCrewSelected; }
-            set { Set(() => IsCrewSelected, ref _isCrewSelected, value); }
+            set
+            {
+                if (Set(() => IsCrewSelected, ref _isCrewSelected, value))
+                {
+                    SelectionChanged?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewCashAdvanceDetails.TransactionStatus"/>
+        /// </summary>
+        public OBTransactionStatus? TransactionStatus
+        {
+            get { return Entity != null ? Entity.TransactionStatus : default(OBTransactionStatus?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransactionStatus, value))
+                {
+                    Entity.TransactionStatus = value;
+                    RaisePropertyChanged(() => TransactionStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Run after the row's tick changed.
+        /// </summary>
+        public Action SelectionChanged;
+
+        private EvraTo.Framework.Common.Module.ViewModel.Lookups.Data.PortLookupWrapper _selectedPort;
+        /// <summary>
+        /// The port where the cash advance is paid, as chosen in the port lookup.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Lookups.Data.PortLookupWrapper SelectedPort
+        {
+            get { return _selectedPort; }
+            set { Set(() => SelectedPort, ref _selectedPort, value); }
         }
         #endregion
     }

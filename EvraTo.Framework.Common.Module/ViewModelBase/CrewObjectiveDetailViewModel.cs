@@ -246,6 +246,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _id; }
             set { Set(() => Id, ref _id, value); }
         }
+
+        /// <summary>
+        /// Whether the objective was added from the office (<see cref="IsAddedByOffice"/>).
+        /// </summary>
+        public bool IsAddedFromOffice
+        {
+            get { return IsAddedByOffice; }
+        }
+
+        private string _objectiveType;
+        /// <summary>
+        /// Where the objective was set, as the list shows it ("Onboard" or "Onshore").
+        /// </summary>
+        public string ObjectiveType
+        {
+            get { return _objectiveType; }
+            set { Set(() => ObjectiveType, ref _objectiveType, value); }
+        }
         #endregion
     }
 }

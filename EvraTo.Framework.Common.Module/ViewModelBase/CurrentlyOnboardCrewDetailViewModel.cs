@@ -344,6 +344,43 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isNameChanged; }
             set { Set(() => IsNameChanged, ref _isNameChanged, value); }
         }
+
+        private bool _isRankChanged;
+        /// <summary>
+        /// Whether combining the records changes the crew member's rank.
+        /// </summary>
+        public bool IsRankChanged
+        {
+            get { return _isRankChanged; }
+            set { Set(() => IsRankChanged, ref _isRankChanged, value); }
+        }
+
+        /// <summary>
+        /// Run after the record's tick changed (the screen refreshes its commands).
+        /// </summary>
+        public Action OnCheckChanged;
+
+        /// <summary>
+        /// Run after the record's tick changed (the screen enables or disables the other records).
+        /// </summary>
+        public Action OnSelect;
+
+        private bool _isChecked;
+        /// <summary>
+        /// Whether the record is ticked to be combined.
+        /// </summary>
+        public bool IsChecked
+        {
+            get { return _isChecked; }
+            set
+            {
+                if (Set(() => IsChecked, ref _isChecked, value))
+                {
+                    OnSelect?.Invoke();
+                    OnCheckChanged?.Invoke();
+                }
+            }
+        }
         #endregion
     }
 }

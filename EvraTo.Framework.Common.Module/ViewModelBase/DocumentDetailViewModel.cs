@@ -69,6 +69,19 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// A view model whose entity the caller sets.
         /// </summary>
+        /// <summary>
+        /// A document already stored, joined to the record parentId, with the given parameters.
+        /// </summary>
+        public DocumentDetailViewModel(DocumentDetail entity, INavigationContext navigationContext, AttachmentParameters parameters, string parentId, bool isStartMarkingDirty)
+            : base(entity, navigationContext, false, isStartMarkingDirty, true)
+        {
+            _parameters = parameters;
+            _parentId = parentId;
+            _fileName = entity != null ? entity.FilePath : null;
+            _isDocumentUploaded = entity != null && !entity.IsNewDocument;
+            _uploadState = _isDocumentUploaded ? UploadStates.Uploaded : UploadStates.Valid;
+        }
+
         public DocumentDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty)
             : base(null, navigationContext, true, isStartMarkingDirty, true)
         {

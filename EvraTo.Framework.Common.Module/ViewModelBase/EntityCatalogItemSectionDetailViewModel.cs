@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -52,7 +53,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public bool IsSelected
         {
             get { return _isSelected; }
-            set { Set(() => IsSelected, ref _isSelected, value); }
+            set
+            {
+                if (Set(() => IsSelected, ref _isSelected, value))
+                {
+                    IsselectedChanged?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Called when the user changes IsSelected (not through UpdateIsSelectedInternally).
+        /// </summary>
+        public Action IsselectedChanged { get; set; }
+
+        /// <summary>
+        /// Sets IsSelected without calling IsselectedChanged (select-all of the list).
+        /// </summary>
+        public void UpdateIsSelectedInternally(bool value)
+        {
+            Set(() => IsSelected, ref _isSelected, value);
         }
 
         /// <summary>

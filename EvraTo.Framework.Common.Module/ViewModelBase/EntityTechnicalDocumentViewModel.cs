@@ -254,7 +254,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 Progress = null;
             }
 
-            UploadState = UploadStates.Completed;
+            UploadState = UploadStates.Uploaded;
             return saved;
         }
 

@@ -113,6 +113,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="HierarchyExplorerMappingDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="HierarchyExplorerMappingDetail.HemId"/>
+        /// </summary>
+        public string HemId
+        {
+            get { return Entity?.HemId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HemId, value))
+                {
+                    Entity.HemId = value;
+                    RaisePropertyChanged(() => HemId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.HazardousOccurrences;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -71,5 +74,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// The report's detailed conditions of one causation group (lookup code); null on failure.
+        /// </summary>
+        public Task<List<EvraTo.Contracts.DtoClasses.IncidentDetConditions>> RetreiveCausations(string lookupCode, CancellationToken token)
+        {
+            return VMService.DataService.VesselHazoccService.GetIncidentDetailedConditions(lookupCode, Identifier, token);
+        }
     }
 }

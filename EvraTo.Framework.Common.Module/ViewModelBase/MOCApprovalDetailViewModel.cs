@@ -110,6 +110,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="MOCApprovalDetail.StatusId"/>
+        /// </summary>
+        public string StatusId
+        {
+            get { return Entity?.StatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusId, value))
+                {
+                    Entity.StatusId = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => StatusId);
+                }
+            }
+        }
         #endregion
     }
 }

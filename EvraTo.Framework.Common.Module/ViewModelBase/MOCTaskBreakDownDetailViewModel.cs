@@ -182,6 +182,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// <see cref="MOCTaskBreakDownDetail.StepDescription"/>
+        /// </summary>
+        public string StepDescription
+        {
+            get { return Entity?.StepDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StepDescription, value))
+                {
+                    Entity.StepDescription = value;
+                    RaisePropertyChanged(() => StepDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
         /// <see cref="MOCTaskBreakDownDetail.TaskDescription"/>
         /// </summary>
         public string TaskDescription
@@ -744,6 +761,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 if (Set(() => IsTaskSelected, ref _isTaskSelected, value))
                 {
                     _selectionChanged?.Invoke(this);
+                    OnSelectionChanged?.Invoke();
                 }
             }
         }
@@ -815,6 +833,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public Action RefreshTab { get; set; }
 
+        /// <summary>
+        /// Called when the task is selected or unselected.
+        /// </summary>
+        public Action OnSelectionChanged { get; set; }
+
         #endregion
 
         #region Methods
@@ -868,6 +891,46 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 ChildDetail = new SpecialisedObservableCollection<MOCTaskBreakDownDetailViewModel>(NavigationContext);
             }
             ChildDetail.Add(child);
+        }
+
+        /// <summary>
+        /// Forgets the stored ids of the task and its sub-tasks, so that they save as new tasks.
+        /// </summary>
+        public void ClearMtdId()
+        {
+            MtdId = null;
+            ChildDetail?.ToList().ForEach(child => child.ClearMtdId());
+        }
+
+        /// <summary>
+        /// From now on, changes to the task and its sub-tasks mark them dirty.
+        /// </summary>
+        public void SetAllStarMarkDirty()
+        {
+            SetStartMarkDirty();
+            ChildDetail?.ToList().ForEach(child => child.SetAllStarMarkDirty());
+        }
+
+        /// <summary>
+        /// Passes the task's external-changes hook on to its sub-tasks, and starts marking them dirty.
+        /// </summary>
+        public void RegisterExteranalChanges()
+        {
+            SetStartMarkDirty();
+            ChildDetail?.ToList().ForEach(child =>
+            {
+                child.ExternalChanges = ExternalChanges;
+                child.RegisterExteranalChanges();
+            });
+        }
+
+        /// <summary>
+        /// Sets whether the vessel uses e-permits, for the task and its sub-tasks.
+        /// </summary>
+        public void SetIsVesselConfigEPermitChecked(bool isChecked)
+        {
+            IsVesselConfigEPermitChecked = isChecked;
+            ChildDetail?.ToList().ForEach(child => child.SetIsVesselConfigEPermitChecked(isChecked));
         }
 
         /// <summary>
@@ -1046,6 +1109,19 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 SetPermits(detail.TaskPermits);
                 HasTaskDetails = true;
                 RaisePropertyChanged(string.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Sets the vessel of the task and of all its sub-tasks.
+        /// </summary>
+        public void SetVesselId(string vesselId, string vesselName)
+        {
+            VesId = vesselId;
+            VesselName = vesselName;
+            if (ChildDetail != null)
+            {
+                ChildDetail.ToList().ForEach(child => child.SetVesselId(vesselId, vesselName));
             }
         }
 

@@ -415,6 +415,144 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => AssociatedJobsToReschedule, ref _associatedJobsToReschedule, value); }
         }
 
+        /// <summary>
+        /// <see cref="ManagementOfChangeDetailResponse.Originator"/>
+        /// </summary>
+        public string Originator
+        {
+            get { return Entity?.Originator; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Originator, value))
+                {
+                    Entity.Originator = value;
+                    RaisePropertyChanged(() => Originator);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ManagementOfChangeDetailResponse.ReferenceNumber"/>
+        /// </summary>
+        public int ReferenceNumber
+        {
+            get { return Entity != null ? Entity.ReferenceNumber : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReferenceNumber, value))
+                {
+                    Entity.ReferenceNumber = value;
+                    RaisePropertyChanged(() => ReferenceNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ManagementOfChangeDetailResponse.ObjectOfChange"/>
+        /// </summary>
+        public string ObjectOfChange
+        {
+            get { return Entity?.ObjectOfChange; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ObjectOfChange, value))
+                {
+                    Entity.ObjectOfChange = value;
+                    RaisePropertyChanged(() => ObjectOfChange);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ManagementOfChangeDetailResponse.IsMOCEscalated"/>
+        /// </summary>
+        public bool IsMOCEscalated
+        {
+            get { return Entity != null ? Entity.IsMOCEscalated : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsMOCEscalated, value))
+                {
+                    Entity.IsMOCEscalated = value;
+                    RaisePropertyChanged(() => IsMOCEscalated);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private DateTime? _nextDueDate;
+        /// <summary>
+        /// The next due date of the work order the change reschedules (approved or requested).
+        /// </summary>
+        public DateTime? NextDueDate
+        {
+            get { return _nextDueDate; }
+            set { Set(() => NextDueDate, ref _nextDueDate, value); }
+        }
+
+        private bool _isMOCAdded;
+        /// <summary>
+        /// True right after the change was added from the start page.
+        /// </summary>
+        public bool IsMOCAdded
+        {
+            get { return _isMOCAdded; }
+            set { Set(() => IsMOCAdded, ref _isMOCAdded, value); }
+        }
+
+        private bool _isApprovalToProceed;
+        /// <summary>
+        /// The change is at the approval to proceed stage.
+        /// </summary>
+        public bool IsApprovalToProceed
+        {
+            get { return _isApprovalToProceed; }
+            set { Set(() => IsApprovalToProceed, ref _isApprovalToProceed, value); }
+        }
+
+        private bool _isCreateRA;
+        /// <summary>
+        /// The change is at (or past) the risk assessment stage.
+        /// </summary>
+        public bool IsCreateRA
+        {
+            get { return _isCreateRA; }
+            set { Set(() => IsCreateRA, ref _isCreateRA, value); }
+        }
+
+        private bool _isApproveRA;
+        /// <summary>
+        /// The change is at the risk assessment approval stage.
+        /// </summary>
+        public bool IsApproveRA
+        {
+            get { return _isApproveRA; }
+            set { Set(() => IsApproveRA, ref _isApproveRA, value); }
+        }
+
+        private bool _isImplementChange;
+        /// <summary>
+        /// The change is at the implementation stage.
+        /// </summary>
+        public bool IsImplementChange
+        {
+            get { return _isImplementChange; }
+            set { Set(() => IsImplementChange, ref _isImplementChange, value); }
+        }
+
+        private bool _isClose;
+        /// <summary>
+        /// The change is at the closing stage.
+        /// </summary>
+        public bool IsClose
+        {
+            get { return _isClose; }
+            set { Set(() => IsClose, ref _isClose, value); }
+        }
+
         public override void Cleanup()
         {
             CloseAndNavigateToInvolvement = null;

@@ -1,10 +1,14 @@
 using System;
+using System.Linq;
+using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
+using EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -386,6 +390,274 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isAddMOC; }
             set { Set(() => IsAddMOC, ref _isAddMOC, value); }
         }
+
+        /// <summary>
+        /// <see cref="ManagementOfChangeDetail.EstCost"/>
+        /// </summary>
+        public string EstCost
+        {
+            get { return Entity?.EstCost; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EstCost, value))
+                {
+                    Entity.EstCost = value;
+                    RaisePropertyChanged(() => EstCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The proposed start, date and time (<see cref="ManagementOfChangeDetail.ProposedStartDate"/>).
+        /// </summary>
+        public DateTime? ProposedStartDateTime
+        {
+            get { return Entity?.ProposedStartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ProposedStartDate, value))
+                {
+                    Entity.ProposedStartDate = value;
+                    RaisePropertyChanged(() => ProposedStartDateTime);
+                    RaisePropertyChanged(() => ProposedStartDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The estimated end, date and time (<see cref="ManagementOfChangeDetail.EstimatedEndDate"/>).
+        /// </summary>
+        public DateTime? EstimatedEndDateTime
+        {
+            get { return Entity?.EstimatedEndDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EstimatedEndDate, value))
+                {
+                    Entity.EstimatedEndDate = value;
+                    RaisePropertyChanged(() => EstimatedEndDateTime);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Ticked when the budget is in place (<see cref="ManagementOfChangeDetail.BudgetInPlace"/> true).
+        /// </summary>
+        public bool BudgetIsInPlace
+        {
+            get { return Entity?.BudgetInPlace == true; }
+            set
+            {
+                if (Entity != null && BudgetIsInPlace != value)
+                {
+                    Entity.BudgetInPlace = value ? true : (bool?)null;
+                    RaisePropertyChanged(() => BudgetIsInPlace);
+                    RaisePropertyChanged(() => BudgetNotInPlace);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Ticked when the budget is not in place (<see cref="ManagementOfChangeDetail.BudgetInPlace"/> false).
+        /// </summary>
+        public bool BudgetNotInPlace
+        {
+            get { return Entity?.BudgetInPlace == false; }
+            set
+            {
+                if (Entity != null && BudgetNotInPlace != value)
+                {
+                    Entity.BudgetInPlace = value ? false : (bool?)null;
+                    RaisePropertyChanged(() => BudgetIsInPlace);
+                    RaisePropertyChanged(() => BudgetNotInPlace);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ManagementOfChangeDetail.IsTemporary"/>, as the type picker sets it.
+        /// </summary>
+        public bool? IsTemporaryNullable
+        {
+            get { return Entity?.IsTemporary; }
+            set
+            {
+                IsTemporary = value ?? false;
+                RaisePropertyChanged(() => IsTemporaryNullable);
+            }
+        }
+
+        private bool _isBudgetInPlaceRequired;
+        /// <summary>
+        /// True while approving: one of the budget boxes must then be ticked.
+        /// </summary>
+        public bool IsBudgetInPlaceRequired
+        {
+            get { return _isBudgetInPlaceRequired; }
+            private set { Set(() => IsBudgetInPlaceRequired, ref _isBudgetInPlaceRequired, value); }
+        }
+
+        private bool _isPostponeWorkOrderViaMoc;
+        /// <summary>
+        /// True when the change postpones a work order (a reschedule linked through the MOC).
+        /// </summary>
+        public bool IsPostponeWorkOrderViaMoc
+        {
+            get { return _isPostponeWorkOrderViaMoc; }
+            set { Set(() => IsPostponeWorkOrderViaMoc, ref _isPostponeWorkOrderViaMoc, value); }
+        }
+
+        private SpecialisedObservableCollection<HierarchyExplorerMappingDetailViewModel> _componentList;
+        /// <summary>
+        /// The components the change touches (<see cref="ManagementOfChangeDetail.HierarchyExplorerMapping"/>).
+        /// </summary>
+        public SpecialisedObservableCollection<HierarchyExplorerMappingDetailViewModel> ComponentList
+        {
+            get
+            {
+                if (_componentList == null && Entity?.HierarchyExplorerMapping != null)
+                {
+                    _componentList = new SpecialisedObservableCollection<HierarchyExplorerMappingDetailViewModel>(NavigationContext,
+                        Entity.HierarchyExplorerMapping.Select(x => new HierarchyExplorerMappingDetailViewModel(x, NavigationContext)));
+                }
+                return _componentList;
+            }
+            set
+            {
+                Set(() => ComponentList, ref _componentList, value);
+                SetComponentListCount();
+            }
+        }
+
+        private int _componentListCount;
+        /// <summary>
+        /// How many components (not deleted) the change touches.
+        /// </summary>
+        public int ComponentListCount
+        {
+            get { return _componentListCount; }
+            set { Set(() => ComponentListCount, ref _componentListCount, value); }
+        }
+
+        private SpecialisedObservableCollection<MOCApproverStakeholderDetailViewModel> _stakeholderList;
+        /// <summary>
+        /// The change's stakeholders, internal and external (<see cref="ManagementOfChangeDetail.ApproverStakeholderDetail"/>).
+        /// </summary>
+        public SpecialisedObservableCollection<MOCApproverStakeholderDetailViewModel> StakeholderList
+        {
+            get
+            {
+                if (_stakeholderList == null && Entity?.ApproverStakeholderDetail != null)
+                {
+                    _stakeholderList = new SpecialisedObservableCollection<MOCApproverStakeholderDetailViewModel>(NavigationContext,
+                        Entity.ApproverStakeholderDetail.Where(x => IsStakeholder(x.MoaId)).Select(x => new MOCApproverStakeholderDetailViewModel(x, NavigationContext)));
+                }
+                return _stakeholderList;
+            }
+            set { Set(() => StakeholderList, ref _stakeholderList, value); }
+        }
+
+        /// <summary>
+        /// The first stakeholder that commented: the saved stakeholder review.
+        /// </summary>
+        public MOCApproverStakeholderDetailViewModel StakeholderDetails
+        {
+            get { return StakeholderList?.FirstOrDefault(x => !string.IsNullOrWhiteSpace(x.Comments)); }
+        }
+
+        /// <summary>
+        /// The approver's row of the change: the first row that is no stakeholder and no final approval.
+        /// </summary>
+        public MOCApproverStakeholderDetailViewModel ApproverDetails
+        {
+            get
+            {
+                var approver = Entity?.ApproverStakeholderDetail?.FirstOrDefault(x => !IsStakeholder(x.MoaId) && x.MoaId != MOCApproverType.FinalApproval.GetKeyValue());
+                return approver != null ? new MOCApproverStakeholderDetailViewModel(approver, NavigationContext, false, false) : null;
+            }
+        }
+
+        private SpecialisedObservableCollection<MOCAttributeDetailViewModel> _approvalRequiredList;
+        /// <summary>
+        /// The third-party approvals the change needs (<see cref="ManagementOfChangeDetail.AttributeDetail"/> rows of <see cref="MOCAttribute.ApprovalRequired"/>).
+        /// </summary>
+        public SpecialisedObservableCollection<MOCAttributeDetailViewModel> ApprovalRequiredList
+        {
+            get
+            {
+                if (_approvalRequiredList == null && Entity?.AttributeDetail != null)
+                {
+                    _approvalRequiredList = new SpecialisedObservableCollection<MOCAttributeDetailViewModel>(NavigationContext,
+                        Entity.AttributeDetail.Where(x => x.MoaId == MOCAttribute.ApprovalRequired.GetKeyValue()).Select(x => new MOCAttributeDetailViewModel(x, NavigationContext)));
+                }
+                return _approvalRequiredList;
+            }
+            set { Set(() => ApprovalRequiredList, ref _approvalRequiredList, value); }
+        }
+        #endregion
+
+        #region Methods
+
+        private static bool IsStakeholder(string moaId)
+        {
+            return moaId == MOCApproverType.Internal.GetKeyValue() || moaId == MOCApproverType.External.GetKeyValue()
+                || moaId == MOCApproverType.InternalStakeholder.GetKeyValue() || moaId == MOCApproverType.ExternalStakeholder.GetKeyValue()
+                || moaId == MOCApproverType.Stakeholder.GetKeyValue();
+        }
+
+        /// <summary>
+        /// Counts the components (not deleted) into <see cref="ComponentListCount"/>.
+        /// </summary>
+        public void SetComponentListCount()
+        {
+            ComponentListCount = _componentList != null ? _componentList.Count(x => !x.IsDeleted) : 0;
+        }
+
+        /// <summary>
+        /// The budget boxes become required only while approving.
+        /// </summary>
+        public void SetBudgetInPlaceRequired(bool required)
+        {
+            IsBudgetInPlaceRequired = required;
+        }
+
+        /// <summary>
+        /// True when a stakeholder has not reviewed yet.
+        /// </summary>
+        public bool IsStakeholderReviewPending()
+        {
+            return StakeholderList != null && StakeholderList.Any(x => !x.IsDeleted && x.MoaIdStatus == StakeholderStatus.Pending.GetKeyValue());
+        }
+
+        /// <summary>
+        /// True when a third-party approval is still pending.
+        /// </summary>
+        public bool IsRequiredApprovalPending()
+        {
+            return ApprovalRequiredList != null && ApprovalRequiredList.Any(x => x.StatusName == MOCApprovalRequiredStatus.Pending.GetDescription());
+        }
+
+        /// <summary>
+        /// True when a stakeholder review or a third-party approval is pending, before the approver reviews.
+        /// </summary>
+        public bool IsApproverReviewPending()
+        {
+            return IsStakeholderReviewPending() || IsRequiredApprovalPending();
+        }
+
+        /// <summary>
+        /// True when a stakeholder sent the change back.
+        /// </summary>
+        public bool IsStakeholderOrApprovalRejected()
+        {
+            return StakeholderList != null && StakeholderList.Any(x => !x.IsDeleted && x.MoaIdStatus == StakeholderStatus.SendBack.GetKeyValue());
+        }
+
         #endregion
     }
 }

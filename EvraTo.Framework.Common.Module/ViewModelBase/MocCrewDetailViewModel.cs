@@ -42,5 +42,32 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isDeleted; }
             set { Set(() => IsDeleted, ref _isDeleted, value); }
         }
+
+        /// <summary>
+        /// <see cref="MocCrewDetail.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isCrewRemoveCheck;
+        /// <summary>
+        /// Ticked to take the crew member off the selection.
+        /// </summary>
+        public bool IsCrewRemoveCheck
+        {
+            get { return _isCrewRemoveCheck; }
+            set { Set(() => IsCrewRemoveCheck, ref _isCrewRemoveCheck, value); }
+        }
     }
 }

@@ -34,6 +34,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         /// <summary>
+        /// <see cref="MocStatusDetail.EventDescription"/>
+        /// </summary>
+        public string EventDescription
+        {
+            get { return Entity?.EventDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EventDescription, value))
+                {
+                    Entity.EventDescription = value;
+                    RaisePropertyChanged(() => EventDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
         /// <see cref="MocStatusDetail.MOCStatus"/>
         /// </summary>
         public MOCStatus MOCStatus

@@ -19,7 +19,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// Called when the row is ticked or unticked.
         /// </summary>
-        public Action SelectionChanged;
+        public Action<OBCrewAllotmentDetailResponseViewModel> SelectionChanged;
 
         /// <summary>
         /// Run with the row after its amount changed.
@@ -925,7 +925,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             if (e.PropertyName == nameof(IsSelected))
             {
-                SelectionChanged?.Invoke();
+                SelectionChanged?.Invoke(this);
             }
         }
 
@@ -945,6 +945,274 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             base.Cleanup();
         }
 
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.AccumulativeBalance"/>
+        /// </summary>
+        public decimal? AccumulativeBalance
+        {
+            get { return Entity != null ? Entity.AccumulativeBalance : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccumulativeBalance, value))
+                {
+                    Entity.AccumulativeBalance = value;
+                    RaisePropertyChanged(() => AccumulativeBalance);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.Currency"/>
+        /// </summary>
+        public string Currency
+        {
+            get { return Entity != null ? Entity.Currency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Currency, value))
+                {
+                    Entity.Currency = value;
+                    RaisePropertyChanged(() => Currency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.Deductions"/>
+        /// </summary>
+        public decimal? Deductions
+        {
+            get { return Entity != null ? Entity.Deductions : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Deductions, value))
+                {
+                    Entity.Deductions = value;
+                    RaisePropertyChanged(() => Deductions);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.DepartmentName"/>
+        /// </summary>
+        public string DepartmentName
+        {
+            get { return Entity != null ? Entity.DepartmentName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartmentName, value))
+                {
+                    Entity.DepartmentName = value;
+                    RaisePropertyChanged(() => DepartmentName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.DepartmentShortCode"/>
+        /// </summary>
+        public string DepartmentShortCode
+        {
+            get { return Entity != null ? Entity.DepartmentShortCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartmentShortCode, value))
+                {
+                    Entity.DepartmentShortCode = value;
+                    RaisePropertyChanged(() => DepartmentShortCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.Earnings"/>
+        /// </summary>
+        public decimal? Earnings
+        {
+            get { return Entity != null ? Entity.Earnings : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Earnings, value))
+                {
+                    Entity.Earnings = value;
+                    RaisePropertyChanged(() => Earnings);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.EstContractualEarnings"/>
+        /// </summary>
+        public decimal? EstContractualEarnings
+        {
+            get { return Entity != null ? Entity.EstContractualEarnings : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EstContractualEarnings, value))
+                {
+                    Entity.EstContractualEarnings = value;
+                    RaisePropertyChanged(() => EstContractualEarnings);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.Expenses"/>
+        /// </summary>
+        public decimal? Expenses
+        {
+            get { return Entity != null ? Entity.Expenses : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Expenses, value))
+                {
+                    Entity.Expenses = value;
+                    RaisePropertyChanged(() => Expenses);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.HasFixedAllotment"/>
+        /// </summary>
+        public bool? HasFixedAllotment
+        {
+            get { return Entity != null ? Entity.HasFixedAllotment : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HasFixedAllotment, value))
+                {
+                    Entity.HasFixedAllotment = value;
+                    RaisePropertyChanged(() => HasFixedAllotment);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.IsAddedBySeafarer"/>
+        /// </summary>
+        public bool? IsAddedBySeafarer
+        {
+            get { return Entity != null ? Entity.IsAddedBySeafarer : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAddedBySeafarer, value))
+                {
+                    Entity.IsAddedBySeafarer = value;
+                    RaisePropertyChanged(() => IsAddedBySeafarer);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.IsCrewOffSign"/>
+        /// </summary>
+        public bool? IsCrewOffSign
+        {
+            get { return Entity != null ? Entity.IsCrewOffSign : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCrewOffSign, value))
+                {
+                    Entity.IsCrewOffSign = value;
+                    RaisePropertyChanged(() => IsCrewOffSign);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.PCNNumber"/>
+        /// </summary>
+        public string PCNNumber
+        {
+            get { return Entity != null ? Entity.PCNNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PCNNumber, value))
+                {
+                    Entity.PCNNumber = value;
+                    RaisePropertyChanged(() => PCNNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.RnkId"/>
+        /// </summary>
+        public string RnkId
+        {
+            get { return Entity != null ? Entity.RnkId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RnkId, value))
+                {
+                    Entity.RnkId = value;
+                    RaisePropertyChanged(() => RnkId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewAllotmentDetailResponse.RollOverBalance"/>
+        /// </summary>
+        public decimal? RollOverBalance
+        {
+            get { return Entity != null ? Entity.RollOverBalance : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RollOverBalance, value))
+                {
+                    Entity.RollOverBalance = value;
+                    RaisePropertyChanged(() => RollOverBalance);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isAllotmentUnderProcess;
+        /// <summary>
+        /// Whether a confirmed allotment of the same crew member and account is still being processed.
+        /// </summary>
+        public bool IsAllotmentUnderProcess
+        {
+            get { return _isAllotmentUnderProcess; }
+            set { Set(() => IsAllotmentUnderProcess, ref _isAllotmentUnderProcess, value); }
+        }
+
+        private bool _hasMultipleEntries;
+        /// <summary>
+        /// Whether the crew member has more than one allotment to the same account in the list.
+        /// </summary>
+        public bool HasMultipleEntries
+        {
+            get { return _hasMultipleEntries; }
+            set { Set(() => HasMultipleEntries, ref _hasMultipleEntries, value); }
+        }
+
+        private decimal? _lastAmount;
+        /// <summary>
+        /// The amount of the allotment last confirmed for the same crew member and account.
+        /// </summary>
+        public decimal? LastAmount
+        {
+            get { return _lastAmount; }
+            set { Set(() => LastAmount, ref _lastAmount, value); }
+        }
         #endregion
     }
 }

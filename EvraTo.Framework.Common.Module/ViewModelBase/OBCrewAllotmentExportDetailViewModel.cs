@@ -1,3 +1,4 @@
+using System.Linq;
 using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -221,6 +222,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _sortIndex; }
             set { Set(() => SortIndex, ref _sortIndex, value); }
+        }
+
+        private string _crewFullName;
+        /// <summary>
+        /// The crew member's name as the lists show it ("LAST, FIRST MIDDLE"), unless set.
+        /// </summary>
+        public string CrewFullName
+        {
+            get { return _crewFullName ?? (Entity == null ? null : string.Join(", ", new[] { Entity.CrewLastName, string.Join(" ", new[] { Entity.CrewFirstName, Entity.CrewMiddleName }.Where(x => !string.IsNullOrWhiteSpace(x))) }.Where(x => !string.IsNullOrWhiteSpace(x)))); }
+            set { Set(() => CrewFullName, ref _crewFullName, value); }
+        }
+
+        /// <summary>
+        /// The allotment's kind as the export shows it, from <see cref="OBCrewAllotmentExportDetail.IsFixedAllotment"/>.
+        /// </summary>
+        public string AllotmentType
+        {
+            get { return Entity == null ? null : Entity.IsFixedAllotment ? "Fixed Allotment" : "Extra Allotment"; }
         }
         #endregion
     }

@@ -351,6 +351,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isDocumentAdded; }
             set { Set(() => IsDocumentAdded, ref _isDocumentAdded, value); }
         }
+
+        /// <summary>
+        /// <see cref="OBCrewEarningDeductionDetailResponse.TransactionDate"/>
+        /// </summary>
+        public DateTime? TransactionDate
+        {
+            get { return Entity != null ? Entity.TransactionDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransactionDate, value))
+                {
+                    Entity.TransactionDate = value;
+                    RaisePropertyChanged(() => TransactionDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -375,6 +375,19 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isOffsignerSubmitted; }
             set { Set(() => IsOffsignerSubmitted, ref _isOffsignerSubmitted, value); }
         }
+
+        /// <summary>
+        /// The vessel's most overtime hours and travel days one crew member may be given; set once
+        /// for every earning and deduction row.
+        /// </summary>
+        public static int? MaxStaticOverTimeHrs { get; private set; }
+        public static int? MaxStaticTravelDays { get; private set; }
+
+        public static void SetMaxStaticInputs(int? maxOverTimeHrs, int? maxTravelDays)
+        {
+            MaxStaticOverTimeHrs = maxOverTimeHrs;
+            MaxStaticTravelDays = maxTravelDays;
+        }
         #endregion
     }
 }

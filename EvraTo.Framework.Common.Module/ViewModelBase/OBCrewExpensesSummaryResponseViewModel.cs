@@ -20,6 +20,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesSummaryResponse.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity != null ? Entity.CrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesSummaryResponse.IsLeaver"/>
+        /// </summary>
+        public bool? IsLeaver
+        {
+            get { return Entity != null ? Entity.IsLeaver : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsLeaver, value))
+                {
+                    Entity.IsLeaver = value;
+                    RaisePropertyChanged(() => IsLeaver);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
 
         /// <summary>

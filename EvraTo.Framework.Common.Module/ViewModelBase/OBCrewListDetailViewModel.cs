@@ -672,6 +672,57 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.DepartmentShortName"/>
+        /// </summary>
+        public string DepartmentShortName
+        {
+            get { return Entity != null ? Entity.DepartmentShortName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartmentShortName, value))
+                {
+                    Entity.DepartmentShortName = value;
+                    RaisePropertyChanged(() => DepartmentShortName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.RelieverId"/>
+        /// </summary>
+        public string RelieverId
+        {
+            get { return Entity != null ? Entity.RelieverId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RelieverId, value))
+                {
+                    Entity.RelieverId = value;
+                    RaisePropertyChanged(() => RelieverId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.ServiceActiveStatusId"/>
+        /// </summary>
+        public int ServiceActiveStatusId
+        {
+            get { return Entity != null ? Entity.ServiceActiveStatusId : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceActiveStatusId, value))
+                {
+                    Entity.ServiceActiveStatusId = value;
+                    RaisePropertyChanged(() => ServiceActiveStatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

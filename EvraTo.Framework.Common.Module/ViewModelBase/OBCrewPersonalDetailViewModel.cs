@@ -1,3 +1,4 @@
+using System.Linq;
 using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -331,6 +332,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private string _crewFullName;
+        /// <summary>
+        /// The crew member's name as the lists show it ("LAST, FIRST MIDDLE"), unless set.
+        /// </summary>
+        public string CrewFullName
+        {
+            get { return _crewFullName ?? (Entity == null ? null : string.Join(", ", new[] { Entity.LastName, string.Join(" ", new[] { Entity.FirstName, Entity.MiddleName }.Where(x => !string.IsNullOrWhiteSpace(x))) }.Where(x => !string.IsNullOrWhiteSpace(x)))); }
+            set { Set(() => CrewFullName, ref _crewFullName, value); }
+        }
         #endregion
     }
 }

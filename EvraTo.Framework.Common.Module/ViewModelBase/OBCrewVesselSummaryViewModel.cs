@@ -2,6 +2,7 @@ using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
+using Newtonsoft.Json;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -14,6 +15,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         public OBCrewVesselSummaryViewModel(OBCrewVesselSummary entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        /// <summary>
+        /// The summary as the onboard crew API returns it (the same JSON fields as the contract).
+        /// </summary>
+        public OBCrewVesselSummaryViewModel(EvraTo.Framework.Common.Model.Marine.OnboardCrewing.OBCrewVesselSummary entity, INavigationContext navigationContext)
+            : this(JsonConvert.DeserializeObject<OBCrewVesselSummary>(JsonConvert.SerializeObject(entity)), navigationContext)
         {
         }
 
@@ -351,6 +360,74 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.AccountStatusId = value;
                     RaisePropertyChanged(() => AccountStatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewVesselSummary.EarningDeductionStatusId"/>
+        /// </summary>
+        public string EarningDeductionStatusId
+        {
+            get { return Entity != null ? Entity.EarningDeductionStatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EarningDeductionStatusId, value))
+                {
+                    Entity.EarningDeductionStatusId = value;
+                    RaisePropertyChanged(() => EarningDeductionStatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewVesselSummary.OnboardPeriodHeaderId"/>
+        /// </summary>
+        public string OnboardPeriodHeaderId
+        {
+            get { return Entity != null ? Entity.OnboardPeriodHeaderId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnboardPeriodHeaderId, value))
+                {
+                    Entity.OnboardPeriodHeaderId = value;
+                    RaisePropertyChanged(() => OnboardPeriodHeaderId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewVesselSummary.VesselMasterForeName"/>
+        /// </summary>
+        public string? VesselMasterForeName
+        {
+            get { return Entity != null ? Entity.VesselMasterForeName : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselMasterForeName, value))
+                {
+                    Entity.VesselMasterForeName = value;
+                    RaisePropertyChanged(() => VesselMasterForeName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewVesselSummary.VesselMasterLastName"/>
+        /// </summary>
+        public string? VesselMasterLastName
+        {
+            get { return Entity != null ? Entity.VesselMasterLastName : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselMasterLastName, value))
+                {
+                    Entity.VesselMasterLastName = value;
+                    RaisePropertyChanged(() => VesselMasterLastName);
                     AddConditionalIsDirty();
                 }
             }

@@ -361,6 +361,218 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.CurrentAppraisalStatusId"/>
+        /// </summary>
+        public string CurrentAppraisalStatusId
+        {
+            get { return Entity != null ? Entity.CurrentAppraisalStatusId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrentAppraisalStatusId, value))
+                {
+                    Entity.CurrentAppraisalStatusId = value;
+                    RaisePropertyChanged(() => CurrentAppraisalStatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.IsEmailUseForLogin"/>
+        /// </summary>
+        public bool IsEmailUseForLogin
+        {
+            get { return Entity != null ? Entity.IsEmailUseForLogin : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsEmailUseForLogin, value))
+                {
+                    Entity.IsEmailUseForLogin = value;
+                    RaisePropertyChanged(() => IsEmailUseForLogin);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.OffSignerCrewId"/>
+        /// </summary>
+        public string OffSignerCrewId
+        {
+            get { return Entity != null ? Entity.OffSignerCrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerCrewId, value))
+                {
+                    Entity.OffSignerCrewId = value;
+                    RaisePropertyChanged(() => OffSignerCrewId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.OffSignerCrewSignOn"/>
+        /// </summary>
+        public DateTime? OffSignerCrewSignOn
+        {
+            get { return Entity != null ? Entity.OffSignerCrewSignOn : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OffSignerCrewSignOn, value))
+                {
+                    Entity.OffSignerCrewSignOn = value;
+                    RaisePropertyChanged(() => OffSignerCrewSignOn);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.SignOffType"/>
+        /// </summary>
+        public string SignOffType
+        {
+            get { return Entity != null ? Entity.SignOffType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SignOffType, value))
+                {
+                    Entity.SignOffType = value;
+                    RaisePropertyChanged(() => SignOffType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBJoinerLeaver.TravelDays"/>
+        /// </summary>
+        public int TravelDays
+        {
+            get { return Entity != null ? Entity.TravelDays : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TravelDays, value))
+                {
+                    Entity.TravelDays = value;
+                    RaisePropertyChanged(() => TravelDays);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private int? _crewTravelDays;
+        /// <summary>
+        /// The crew member's travel days, as the crew record gives them.
+        /// </summary>
+        public int? CrewTravelDays
+        {
+            get { return _crewTravelDays; }
+            set { Set(() => CrewTravelDays, ref _crewTravelDays, value); }
+        }
+
+        private DateTime? _date;
+        /// <summary>
+        /// The date of the crew change (sign on / sign off).
+        /// </summary>
+        public DateTime? Date
+        {
+            get { return _date; }
+            set { Set(() => Date, ref _date, value); }
+        }
+
+        private bool _isFromManageCrew;
+        /// <summary>
+        /// Whether the row was changed from the manage crew screen.
+        /// </summary>
+        public bool IsFromManageCrew
+        {
+            get { return _isFromManageCrew; }
+            set { Set(() => IsFromManageCrew, ref _isFromManageCrew, value); }
+        }
+
+        private bool _isOffSigner;
+        /// <summary>
+        /// Whether the row is an off signer (else an on signer).
+        /// </summary>
+        public bool IsOffSigner
+        {
+            get { return _isOffSigner; }
+            set { Set(() => IsOffSigner, ref _isOffSigner, value); }
+        }
+
+        private bool _isStatus;
+        /// <summary>
+        /// Whether the task is done.
+        /// </summary>
+        public bool IsStatus
+        {
+            get { return _isStatus; }
+            set { Set(() => IsStatus, ref _isStatus, value); }
+        }
+
+        private bool _isUnsyncCrew;
+        /// <summary>
+        /// Whether the crew member is not yet synchronised with the office.
+        /// </summary>
+        public bool IsUnsyncCrew
+        {
+            get { return _isUnsyncCrew; }
+            set { Set(() => IsUnsyncCrew, ref _isUnsyncCrew, value); }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedOffsignerReason;
+        /// <summary>
+        /// The off signer's sign off reason.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedOffsignerReason
+        {
+            get { return _selectedOffsignerReason; }
+            set { Set(() => SelectedOffsignerReason, ref _selectedOffsignerReason, value); }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedReason;
+        /// <summary>
+        /// The sign off reason chosen for the crew change.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedReason
+        {
+            get { return _selectedReason; }
+            set { Set(() => SelectedReason, ref _selectedReason, value); }
+        }
+
+        private string _task;
+        /// <summary>
+        /// The tasks done of the tasks due, as "1/3".
+        /// </summary>
+        public string Task
+        {
+            get { return _task; }
+            set { Set(() => Task, ref _task, value); }
+        }
+
+        private List<OBJoinerLeaverViewModel> _taskList;
+        /// <summary>
+        /// The tasks of the crew change.
+        /// </summary>
+        public List<OBJoinerLeaverViewModel> TaskList
+        {
+            get { return _taskList; }
+            set { Set(() => TaskList, ref _taskList, value); }
+        }
+
+        private string _taskName;
+        /// <summary>
+        /// The task's name.
+        /// </summary>
+        public string TaskName
+        {
+            get { return _taskName; }
+            set { Set(() => TaskName, ref _taskName, value); }
+        }
         #endregion
     }
 }

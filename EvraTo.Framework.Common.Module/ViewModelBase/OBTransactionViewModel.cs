@@ -598,6 +598,66 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isCrewLookupEnable;
+        /// <summary>
+        /// Whether the crew lookup can be used (the transaction names a crew member).
+        /// </summary>
+        public bool IsCrewLookupEnable
+        {
+            get { return _isCrewLookupEnable; }
+            set { Set(() => IsCrewLookupEnable, ref _isCrewLookupEnable, value); }
+        }
+
+        private bool _isEarningDeductionSubmitted;
+        /// <summary>
+        /// Whether the period's earnings and deductions were already submitted.
+        /// </summary>
+        public bool IsEarningDeductionSubmitted
+        {
+            get { return _isEarningDeductionSubmitted; }
+            set { Set(() => IsEarningDeductionSubmitted, ref _isEarningDeductionSubmitted, value); }
+        }
+
+        private bool _isPayrollClosed;
+        /// <summary>
+        /// Whether the period's payroll is closed.
+        /// </summary>
+        public bool IsPayrollClosed
+        {
+            get { return _isPayrollClosed; }
+            set { Set(() => IsPayrollClosed, ref _isPayrollClosed, value); }
+        }
+
+        private bool _isReceiptType;
+        /// <summary>
+        /// Whether the transaction is a receipt (else a payment).
+        /// </summary>
+        public bool IsReceiptType
+        {
+            get { return _isReceiptType; }
+            set { Set(() => IsReceiptType, ref _isReceiptType, value); }
+        }
+
+        private bool _isSaved;
+        /// <summary>
+        /// Whether the transaction was saved.
+        /// </summary>
+        public bool IsSaved
+        {
+            get { return _isSaved; }
+            set { Set(() => IsSaved, ref _isSaved, value); }
+        }
+
+        private bool _isValidateAccountCurrencyAmount;
+        /// <summary>
+        /// Whether the amount is validated against the account currency.
+        /// </summary>
+        public bool IsValidateAccountCurrencyAmount
+        {
+            get { return _isValidateAccountCurrencyAmount; }
+            set { Set(() => IsValidateAccountCurrencyAmount, ref _isValidateAccountCurrencyAmount, value); }
+        }
         #endregion
     }
 }

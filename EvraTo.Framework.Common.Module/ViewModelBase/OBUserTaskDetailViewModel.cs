@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
@@ -100,6 +101,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        private string _crewFullName;
+        /// <summary>
+        /// The crew member's name as the lists show it ("LAST, FIRST MIDDLE"), unless set.
+        /// </summary>
+        public string CrewFullName
+        {
+            get { return _crewFullName ?? (Entity == null ? null : string.Join(", ", new[] { Entity.CrewLastName, string.Join(" ", new[] { Entity.CrewFirstName, Entity.CrewMiddleName }.Where(x => !string.IsNullOrWhiteSpace(x))) }.Where(x => !string.IsNullOrWhiteSpace(x)))); }
+            set { Set(() => CrewFullName, ref _crewFullName, value); }
         }
         #endregion
     }

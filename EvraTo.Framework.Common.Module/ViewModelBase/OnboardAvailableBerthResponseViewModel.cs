@@ -54,6 +54,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsAppraiser = value;
                     RaisePropertyChanged(() => IsAppraiser);
+                    TeamAccessChanges?.Invoke(this);
                     AddConditionalIsDirty();
                 }
             }
@@ -71,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsApprover = value;
                     RaisePropertyChanged(() => IsApprover);
+                    TeamAccessChanges?.Invoke(this);
                     AddConditionalIsDirty();
                 }
             }
@@ -88,6 +90,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsSignOff = value;
                     RaisePropertyChanged(() => IsSignOff);
+                    TeamAccessChanges?.Invoke(this);
                     AddConditionalIsDirty();
                 }
             }
@@ -105,6 +108,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsWKRApprover = value;
                     RaisePropertyChanged(() => IsWKRApprover);
+                    TeamAccessChanges?.Invoke(this);
                     AddConditionalIsDirty();
                 }
             }
@@ -122,6 +126,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsWKRDataAdmin = value;
                     RaisePropertyChanged(() => IsWKRDataAdmin);
+                    TeamAccessChanges?.Invoke(this);
                     AddConditionalIsDirty();
                 }
             }
@@ -220,7 +225,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public bool IsCrewSelected
         {
             get { return _isCrewSelected; }
-            set { Set(() => IsCrewSelected, ref _isCrewSelected, value); }
+            set
+            {
+                if (Set(() => IsCrewSelected, ref _isCrewSelected, value))
+                {
+                    CrewSelectionChanged?.Invoke(this);
+                }
+            }
         }
 
         private bool _isSelectionEnable;
@@ -246,7 +257,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// Run when the crew member's tick changes.
         /// </summary>
-        public Action CrewSelectionChanged { get; set; }
+        public Action<OnboardAvailableBerthResponseViewModel> CrewSelectionChanged { get; set; }
 
         /// <summary>
         /// <see cref="OnboardAvailableBerthResponse.VesselId"/>
@@ -264,6 +275,79 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity != null ? Entity.CrewId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.CrewIdTemp"/>
+        /// </summary>
+        public string CrewIdTemp
+        {
+            get { return Entity != null ? Entity.CrewIdTemp : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewIdTemp, value))
+                {
+                    Entity.CrewIdTemp = value;
+                    RaisePropertyChanged(() => CrewIdTemp);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.IsBerthAccessDeleted"/>
+        /// </summary>
+        public bool IsBerthAccessDeleted
+        {
+            get { return Entity != null ? Entity.IsBerthAccessDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsBerthAccessDeleted, value))
+                {
+                    Entity.IsBerthAccessDeleted = value;
+                    RaisePropertyChanged(() => IsBerthAccessDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OnboardAvailableBerthResponse.RankSequenceNumber"/>
+        /// </summary>
+        public int RankSequenceNumber
+        {
+            get { return Entity != null ? Entity.RankSequenceNumber : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankSequenceNumber, value))
+                {
+                    Entity.RankSequenceNumber = value;
+                    RaisePropertyChanged(() => RankSequenceNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Run when one of the crew member's team accesses (approver, appraiser, sign off, work and rest) changes.
+        /// </summary>
+        public Action<OnboardAvailableBerthResponseViewModel> TeamAccessChanges;
         #endregion
     }
 }

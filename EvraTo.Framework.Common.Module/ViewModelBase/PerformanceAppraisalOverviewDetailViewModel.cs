@@ -28,6 +28,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// The overview as the marine service's vessel dashboard call returns it (the same counts).
+        /// </summary>
+        public PerformanceAppraisalOverviewDetailViewModel(Common.Model.Marine.VesselDashboard.PerformanceAppraisalOverviewDetail detail, INavigationContext navigationContext)
+            : this(detail != null ? new PerformanceAppraisalOverviewDetail
+            {
+                AppraisalCompletedCount = detail.AppraisalCompletedCount,
+                MidTermReviewOverdueCount = detail.MidTermReviewOverdueCount,
+                MidTermReviewDueCount = detail.MidTermReviewDueCount,
+                SignOnMeetingOverdueCount = detail.SignOnMeetingOverdueCount,
+                SignOnMeetingDueCount = detail.SignOnMeetingDueCount,
+                AppraisalDueDateCount = detail.AppraisalDueDateCount,
+                AppraisalOverdueDateCount = detail.AppraisalOverdueDateCount
+            } : null, navigationContext)
+        {
+        }
+
         #endregion
     }
 }

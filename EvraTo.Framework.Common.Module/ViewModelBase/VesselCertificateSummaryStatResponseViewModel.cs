@@ -1,5 +1,7 @@
+using System;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -22,9 +24,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A statistic as the marine service's dashboard call returns it (the same two fields).
+        /// </summary>
+        public VesselCertificateSummaryStatResponseViewModel(Common.Model.Marine.VesselDashboard.VesselCertificateSummaryStatResponse response, INavigationContext navigationContext)
+            : this(response != null ? new VesselCertificateSummaryStatResponse { Statistic = response.Statistic, CertificateCount = response.CertificateCount } : null, navigationContext)
+        {
+        }
+
         #endregion
 
         #region Properties
+
+        private Action<LandingPageDetails> _actionCommandMethod;
+
+        /// <summary>
+        /// Runs when a tile is clicked, with the tile (its Type is the CertificateRangeType).
+        /// </summary>
+        public Action<LandingPageDetails> ActionCommandMethod
+        {
+            get { return _actionCommandMethod; }
+            set
+            {
+                _actionCommandMethod = value;
+                OverDueCertificate.CommandData = ExpiringInThirtyDaysCertificate.CommandData = WithinSurveyRangeCertificate.CommandData = UnSyncedCertificate.CommandData = TotalCertificate.CommandData = value;
+            }
+        }
+
+        public LandingPageDetails OverDueCertificate { get; } = new LandingPageDetails { Type = CertificateRangeType.OverDue };
+        public LandingPageDetails ExpiringInThirtyDaysCertificate { get; } = new LandingPageDetails { Type = CertificateRangeType.ExpiringInThirtyDays };
+        public LandingPageDetails WithinSurveyRangeCertificate { get; } = new LandingPageDetails { Type = CertificateRangeType.WithinSurveyRange };
+        public LandingPageDetails UnSyncedCertificate { get; } = new LandingPageDetails { Type = CertificateRangeType.UnSynced };
+        public LandingPageDetails TotalCertificate { get; } = new LandingPageDetails { Type = CertificateRangeType.Total };
 
         /// <summary>
         /// <see cref="VesselCertificateSummaryStatResponse.Statistic"/>

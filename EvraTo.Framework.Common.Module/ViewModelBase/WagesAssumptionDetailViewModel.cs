@@ -75,6 +75,57 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="WagesAssumptionDetail.CtsId"/>
+        /// </summary>
+        public string CtsId
+        {
+            get { return Entity != null ? Entity.CtsId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CtsId, value))
+                {
+                    Entity.CtsId = value;
+                    RaisePropertyChanged(() => CtsId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WagesAssumptionDetail.Cost"/>
+        /// </summary>
+        public decimal? Cost
+        {
+            get { return Entity != null ? Entity.Cost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Cost, value))
+                {
+                    Entity.Cost = value;
+                    RaisePropertyChanged(() => Cost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WagesAssumptionDetail.WageScaleDetailId"/>
+        /// </summary>
+        public string WageScaleDetailId
+        {
+            get { return Entity != null ? Entity.WageScaleDetailId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WageScaleDetailId, value))
+                {
+                    Entity.WageScaleDetailId = value;
+                    RaisePropertyChanged(() => WageScaleDetailId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

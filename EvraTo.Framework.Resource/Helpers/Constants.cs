@@ -11,6 +11,11 @@ namespace EvraTo.Framework.Resource.Helpers
         public const string ApplicationDateFormat = "dd MMM yyyy";
 
         /// <summary>
+        /// The month and year format of the application, e.g. Mar 2024.
+        /// </summary>
+        public const string ApplicationMonthYearDateFormat = "MMM yyyy";
+
+        /// <summary>
         /// The date and time format of the application, e.g. 05 Mar 2024 14:30.
         /// </summary>
         public const string ApplicationLongDateTimeFormat = "dd MMM yyyy HH:mm";

@@ -351,6 +351,9 @@ namespace Telerik.Windows.Controls.GridView
     public class GridViewRowItem : RadRowItem
     {
     }
+    public class DetailsPresenter : ContentControl
+    {
+    }
     public class GridViewRow : GridViewRowItem
     {
         public static readonly DependencyProperty IsExpandedProperty = DependencyProperty.Register("IsExpanded", typeof(bool), typeof(GridViewRow), new FrameworkPropertyMetadata(default(bool)));

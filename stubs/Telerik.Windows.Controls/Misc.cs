@@ -25,7 +25,7 @@ namespace Telerik.Windows.Controls
             foreach (var item in items)
                 collection.Add(item);
         }
-        public static void RemoveAll<T>(ICollection<T> collection, Func<T, bool> predicate)
+        public static void RemoveAll<T>(this ICollection<T> collection, Func<T, bool> predicate)
         {
             foreach (var item in collection.Where(predicate).ToList())
                 collection.Remove(item);

@@ -7,6 +7,7 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
+using SearchableDropDownItem = EvraTo.Framework.Crew.ViewModel.Data.SearchableDropDownItem;
 
 namespace EvraTo.Framework.CompanyMaintainer.Model
 {

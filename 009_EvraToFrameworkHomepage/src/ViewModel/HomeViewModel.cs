@@ -99,9 +99,9 @@ namespace EvraTo.Framework.Homepage.ViewModel
 
                     // The link is published only once the header has a loaded entity, so a failed
                     // or partial load leaves the previous link in place.
-                    if (HomePageDetail != null && _vesselHeaderDetail != null && _vesselHeaderDetail.VesselDetail != null && _vesselHeaderDetail.VesselDetail.Entity != null)
+                    if (HomePageDetail != null && _vesselHeaderDetail != null && _vesselHeaderDetail.VesselDetail != null && _vesselHeaderDetail.VesselDetail != null)
                     {
-                        ((VesselHomePageViewModel)HomePageDetail).VesselHeaderDetail = _vesselHeaderDetail.VesselDetail;
+                        ((VesselHomePageViewModel)HomePageDetail).VesselHeaderDetail = new Common.Module.ViewModelBase.VesselPreviewViewModel(_vesselHeaderDetail.VesselDetail, NavigationContext);
                         ((VesselHomePageViewModel)HomePageDetail).SetVesselName(_vesselHeaderDetail.VesselDetail.Name);
                         SetUrlDetail();
                     }

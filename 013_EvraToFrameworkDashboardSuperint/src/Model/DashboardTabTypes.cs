@@ -6,7 +6,8 @@ namespace EvraTo.Framework.Dashboard.Superintendent.Model
     /// </summary>
     public enum HazardDashboardType
     {
-        Open = 0
+        // The maximised HazOcc view reads tab 0 as new, 1 open, 2 closed, 3 mobile observations.
+        Open = 1
     }
 
     public enum CriticalSparesDashboardTabType
@@ -21,7 +22,8 @@ namespace EvraTo.Framework.Dashboard.Superintendent.Model
 
     public enum PlannedMaintenanceTabIndex
     {
-        Overdue = 0
+        // PlannedMaintenanceMaxViewModel.SetSelectedTabItem's order.
+        Overdue = 0, Reschedule, Approval, Due, PlannedFor
     }
 
     public enum ControlOfWorksTabType

@@ -14,6 +14,7 @@ using EvraTo.Framework.Dashboard.Superintendent.Model;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Enumerations;
 
 using EvraTo.Contracts.Enums;
+using EvraTo.Contracts.Enums.HazOcs;
 using EvraTo.Contracts.Enums.Common;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel

@@ -27,6 +27,7 @@ using EvraTo.Framework.OfficeHazOcc.ViewModel.Attachments;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.AuditLog;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.Investigation;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.Notification;
+using EvraTo.Framework.OfficeHazOcc.ViewModel.Personal.ThirdPartyDetail;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.Personal.UserAccident;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.Recommendations;
 using EvraTo.Framework.OfficeHazOcc.ViewModel.Summary;

@@ -35,45 +35,6 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
     {
         #region methodsspace
 
-        /// <summary>
-        /// Refresh order matters: dirty flags are cleared first so reloading cannot leave a stale
-        /// unsaved-changes prompt, then filters and side filters are rebuilt before the vessel
-        /// header, access list and user mapping load, and only after those awaits are the side
-        /// filter items initialised, because they depend on the medical-manager access flag set
-        /// from that data.
-        /// </summary>
-        public override async void Refresh(object parameter)
-        {
-            // Stays null unless the parameter is an OfficeHazOccNavigationParameter; a null filter
-            // is passed on to InitialseFilterItems as is.
-            IncidentFilter filter = null;
-
-            if (parameter != null && parameter is OfficeHazOccNavigationParameter)
-                filter = (parameter as OfficeHazOccNavigationParameter).IncidentFilter;
-
-            ClearIsDirty();
-            if (NavigationContext != null)
-                NavigationContext.ClearIsDirty();
-
-            ExtractParameters(parameter);
-            InitialseFilter();
-            InitialiseSideFilters();
-            await GetVesselHeaderDetail();
-            await GetVesselAccessList();
-            await GetUserMapping();
-
-            if (this.SideFilters != null)
-            {
-                this.SideFilters.HasAccessToMedicalManager = this._hasAccessToMedicalManager;
-                await this.SideFilters.InitialseFilterItems(filter);
-            }
-
-            // Command availability depends on the freshly loaded selection and rights, so it is
-            // re-evaluated before the base refresh runs.
-            RaiseCommandChange();
-            base.Refresh(parameter);
-        }
-
         private void ProgressIndicatorOnProgressComplete(object sender, EventArgs eventArgs)
         {
             CleanupProgess();

@@ -21,6 +21,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Document;
 using EvraTo.Framework.Common.Model.Marine.OfficeHazOcc;
+using OfficeHazOccPreviewResponse = EvraTo.DataServices.Shared.Contracts.OfficeHazOccPreviewResponse;
 using EvraTo.Framework.Common.Model.Security;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
@@ -238,7 +239,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
 
             Messenger.Default.Register<OfficeHazOccReportViewModel>(this, ID, AddHazOccReport);
             Messenger.Default.Register<bool>(this, ID, RefreshListing);
-            Messenger.Default.Register<EntityChangedMessage<OfficeHazOccPreviewResponse>>(this, HazOccListingChanged);
+            Messenger.Default.Register<EntityChangedMessage<EvraTo.Framework.Common.Model.Marine.OfficeHazOcc.OfficeHazOccPreviewResponse>>(this, HazOccListingChanged);
             Messenger.Default.Register<Dictionary<string, object>>(this, ID + "NavigateToHierarchyExplorer", NavigateToHierarchyExplorer);
             Messenger.Default.Register<AddDefectNavigationViewParameters>(this, ID + "NavigateToAddDefect", NavigateToCreateDefect);
             Messenger.Default.Register<Dictionary<string, object>>(this, ID, NavigateAddDefect);

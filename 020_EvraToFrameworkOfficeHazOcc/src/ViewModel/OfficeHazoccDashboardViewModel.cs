@@ -16,6 +16,7 @@ using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
@@ -1928,7 +1929,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
         private string GetVesselMenuType()
         {
             var itemType = FindSelectedItemType();
-            var userMenuType = itemType.GetSelectedUserMenuType();
+            var userMenuType = Common.Module.Model.SharedFunctions.GetSelectedUserMenuType(itemType);
             return userMenuType;
         }
 

@@ -18,5 +18,70 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel
             : base(new UserSearchRequest(), context, isNew)
         {
         }
+
+        public string UserName
+        {
+            get { return Entity?.UserName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UserName, value))
+                {
+                    Entity.UserName = value;
+                    RaisePropertyChanged(() => UserName);
+                }
+            }
+        }
+
+        public string OfficeId
+        {
+            get { return Entity?.OfficeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OfficeId, value))
+                {
+                    Entity.OfficeId = value;
+                    RaisePropertyChanged(() => OfficeId);
+                }
+            }
+        }
+
+        public string FirstName
+        {
+            get { return Entity?.FirstName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FirstName, value))
+                {
+                    Entity.FirstName = value;
+                    RaisePropertyChanged(() => FirstName);
+                }
+            }
+        }
+
+        public string LastName
+        {
+            get { return Entity?.LastName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastName, value))
+                {
+                    Entity.LastName = value;
+                    RaisePropertyChanged(() => LastName);
+                }
+            }
+        }
+
+        public bool IsDeleted
+        {
+            get { return Entity != null && Entity.IsDeleted; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
     }
 }

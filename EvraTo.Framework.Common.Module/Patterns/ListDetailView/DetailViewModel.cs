@@ -1,6 +1,8 @@
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.ViewModel.Chat;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
 {
@@ -57,7 +59,28 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
             }
         }
 
+        private VChatViewModel _chatDetails;
+
+        public VChatViewModel ChatDetails
+        {
+            get => _chatDetails;
+            set => Set(() => ChatDetails, ref _chatDetails, value);
+        }
+
         #endregion
+
+        /// <summary>
+        /// Record chat of the shown record, as BaseNavigationViewModel.InitializeChatDetails: only
+        /// with the chat permission.
+        /// </summary>
+        public void InitializeChatDetails(MessageCategoryEnum category, string recordIdentifiers, INavigationContext navigationContext)
+        {
+            if (VMService.ModuleService.GetSecurityKey(null, "33FCEC99-1DC4-4C0A-94C4-FCC59123C116").Permission)
+            {
+                ChatDetails = new VChatViewModel { Category = category, ReferenceIds = recordIdentifiers };
+                ChatDetails.OnLoad();
+            }
+        }
 
         #region Items
 
@@ -152,5 +175,10 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
             : base(navigationContext)
         {
         }
+
+        /// <summary>
+        /// The parameter the list navigated with, as T (default when it is another type).
+        /// </summary>
+        public T NavParameter => Parameter is T parameter ? parameter : default(T);
     }
 }

@@ -28,6 +28,8 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
     public abstract class SideListViewModel<T> : BaseScrollCollection<T>, INavigationChildCollection, ISideList
         where T : IScrollItem, new()
     {
+        object INavigationChildCollection.this[int index] => this[index];
+
         #region Fields
 
         private string _title;

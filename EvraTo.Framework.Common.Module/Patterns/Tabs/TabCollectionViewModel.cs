@@ -14,6 +14,8 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
     /// </summary>
     public class TabCollectionViewModel : SpecialisedObservableCollection<TabItemViewModel>, INavigationChildCollection
     {
+        object INavigationChildCollection.this[int index] => this[index];
+
         #region Fields
 
         private readonly bool _isSingleSelect;

@@ -310,6 +310,37 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
         {
         }
 
+        /// <summary>
+        /// The form the receivables tabs use with named arguments: isNaCache (the tab's content is
+        /// not cached) and collapseEmptyUI (an empty tab collapses) are the tab view's to use.
+        /// </summary>
+        protected TabItemViewModel(INavigationContext context, string header, bool? isNaCache, bool? collapseEmptyUI = null)
+            : base(context, header)
+        {
+        }
+
+        /// <summary>
+        /// A tab that must be filled; the flag is kept in IsMandatory for the tab view. Only a named
+        /// isMandatory reaches this form (the params tail keeps positional calls on the first one).
+        /// </summary>
+        protected TabItemViewModel(INavigationContext navigationContext, string header, bool isMandatory, params object[] unused)
+            : base(navigationContext, header)
+        {
+            IsMandatory = isMandatory;
+        }
+
+        /// <summary>
+        /// A tab that may (or may not) be opened more than once; kept in AllowMultipleTabs.
+        /// </summary>
+        protected TabItemViewModel(INavigationContext navigationContext, string header, bool allowMultipleTabs, bool isSelected = false, params object[] unused)
+            : base(navigationContext, header, false, isSelected)
+        {
+            AllowMultipleTabs = allowMultipleTabs;
+        }
+
+        public bool IsMandatory { get; }
+        public bool AllowMultipleTabs { get; }
+
         public new T Parameter
         {
             get { return _parameter; }

@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -175,14 +179,15 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
         }
 
         /// <summary>
-        /// True when the transaction date is on or after both the first date open to agent
-        /// advances (after the ledger cut-off) and the first date open to orders.
+        /// True when the transaction date is on or after the first date open to agent advances
+        /// (after the ledger cut-off) and before the limit the callers pass (the day after the
+        /// last allowed date).
         /// </summary>
         public bool CalculateValidations(DateTime? transactionDate, DateTime leastAgentADVSelectableDate, DateTime poAllowedDate)
         {
             return transactionDate.HasValue
                 && transactionDate.Value.Date >= leastAgentADVSelectableDate.Date
-                && transactionDate.Value.Date >= poAllowedDate.Date;
+                && transactionDate.Value.Date < poAllowedDate.Date;
         }
 
         #endregion
@@ -438,6 +443,66 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
             get { return _isAPSupplierGroup; }
             set { Set(() => IsAPSupplierGroup, ref _isAPSupplierGroup, value); }
         }
+
+        private SpecialisedObservableCollection<AccCompanyHierarchyResponse> _parentChildCoyList;
+
+        public SpecialisedObservableCollection<AccCompanyHierarchyResponse> ParentChildCoyList
+        {
+            get { return _parentChildCoyList; }
+            set { Set(() => ParentChildCoyList, ref _parentChildCoyList, value); }
+        }
+
+        private bool _isChildCoy;
+
+        public bool IsChildCoy
+        {
+            get { return _isChildCoy; }
+            set { Set(() => IsChildCoy, ref _isChildCoy, value); }
+        }
         #endregion
+
+        /// <summary>
+        /// Loads the company's parent and child companies; IsChildCoy tells whether any came back.
+        /// </summary>
+        public async Task ShowCoyDetails(string coyId, CancellationToken token)
+        {
+            if (ParentChildCoyList != null)
+            {
+                ParentChildCoyList.Reset();
+            }
+            else
+            {
+                ParentChildCoyList = new SpecialisedObservableCollection<AccCompanyHierarchyResponse>(NavigationContext);
+            }
+
+            List<AccCompanyHierarchyResponse> response = null;
+            ParentChildCoyList.AddIsBusy();
+            try
+            {
+                response = await VMService.DataService.SSFinanceAPI.GetAccCompanyHierarchyDetail(coyId, false, token);
+            }
+            catch (OperationCanceledException)
+            {
+            }
+            finally
+            {
+                ParentChildCoyList.RemoveIsBusy();
+            }
+
+            IsChildCoy = response != null && response.Any();
+            if (IsChildCoy)
+            {
+                ParentChildCoyList.AddRange(response);
+            }
+        }
+
+        /// <summary>
+        /// The same company as the plain preview view model, for callers that read the tab
+        /// parameter as that type.
+        /// </summary>
+        public static explicit operator ViewModelBase.AccountingCompanyPreviewViewModel(AccountingCompanyPreviewWrapperViewModel wrapper)
+        {
+            return wrapper == null ? null : new ViewModelBase.AccountingCompanyPreviewViewModel(wrapper.Entity, wrapper.NavigationContext);
+        }
     }
 }

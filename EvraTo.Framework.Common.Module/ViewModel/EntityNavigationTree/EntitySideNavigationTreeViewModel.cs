@@ -81,6 +81,8 @@ namespace EvraTo.Framework.Common.Module.ViewModel.EntityNavigationTree
 
         public int Count => _entityCompany != null ? _entityCompany.Count : 0;
 
+        object INavigationChildCollection.this[int index] => _entityCompany[index];
+
         #endregion
 
         #region INavigationChild

@@ -19,14 +19,25 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
     {
         private AccountingCompanyPreviewWrapperViewModel _selectedAccountingCompanyPreviewWrapperViewModel;
         private Task _loadChildren;
+        private readonly Action<FilterItemTree<UserMenuItem>> _onChildrenLoaded;
 
         /// <summary>
         /// lazyLoad: the node's children are read from the vessel service when it is expanded;
         /// otherwise it has the children the menu item carries.
         /// </summary>
         public VesselFilterItem(INavigationContext context, VesselFilterItem parentTree, UserMenuItem item, bool lazyLoad = true)
+            : this(context, parentTree, item, lazyLoad, null)
+        {
+        }
+
+        /// <summary>
+        /// onChildrenLoaded is called with the node once its children are added (it may prune them);
+        /// the node's children get it too.
+        /// </summary>
+        public VesselFilterItem(INavigationContext context, VesselFilterItem parentTree, UserMenuItem item, bool lazyLoad, Action<FilterItemTree<UserMenuItem>> onChildrenLoaded)
             : base(context, parentTree, item != null ? item.DisplayText : null, null, null, item, lazyLoad && item != null && item.HasChildren)
         {
+            _onChildrenLoaded = onChildrenLoaded;
             if (item != null && item.Children != null && item.Children.Any())
             {
                 AddChildren(item);
@@ -86,8 +97,9 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
         {
             foreach (var child in item.Children)
             {
-                Items.Add(new VesselFilterItem(NavigationContext, this, child, child.HasChildren && (child.Children == null || !child.Children.Any())));
+                Items.Add(new VesselFilterItem(NavigationContext, this, child, child.HasChildren && (child.Children == null || !child.Children.Any()), _onChildrenLoaded));
             }
+            _onChildrenLoaded?.Invoke(this);
         }
 
         /// <summary>

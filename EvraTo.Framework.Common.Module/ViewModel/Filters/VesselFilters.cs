@@ -65,6 +65,18 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
             _exclusions = exclusions != null ? exclusions.ToList() : new List<UserMenuItemType>();
         }
 
+        /// <summary>
+        /// onChildrenLoaded is handed to every node: it is called with a node once its children are
+        /// added.
+        /// </summary>
+        public VesselFilters(INavigationContext context, bool showVessels, Action<FilterItemTree<UserMenuItem>> onChildrenLoaded, params UserMenuItemType[] exclusions)
+            : this(context, showVessels, exclusions)
+        {
+            _onChildrenLoaded = onChildrenLoaded;
+        }
+
+        private readonly Action<FilterItemTree<UserMenuItem>> _onChildrenLoaded;
+
         #endregion
 
         #region Properties
@@ -116,7 +128,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
                 {
                     foreach (var menuItem in topLevel.Where(x => x != null && !_exclusions.Contains(x.UserMenuItemType)))
                     {
-                        Add(new VesselFilterItem(NavigationContext, null, menuItem));
+                        Add(new VesselFilterItem(NavigationContext, null, menuItem, true, _onChildrenLoaded));
                     }
                 }
 

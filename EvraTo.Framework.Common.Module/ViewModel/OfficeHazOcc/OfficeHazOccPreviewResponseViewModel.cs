@@ -311,5 +311,56 @@ namespace EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.MsqCommentDate"/>
+        /// </summary>
+        public DateTime? MsqCommentDate
+        {
+            get { return Entity != null ? Entity.MsqCommentDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MsqCommentDate, value))
+                {
+                    Entity.MsqCommentDate = value;
+                    RaisePropertyChanged(() => MsqCommentDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeHazOccPreviewResponse.FleetManagerCommentDate"/>
+        /// </summary>
+        public DateTime? FleetManagerCommentDate
+        {
+            get { return Entity != null ? Entity.FleetManagerCommentDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FleetManagerCommentDate, value))
+                {
+                    Entity.FleetManagerCommentDate = value;
+                    RaisePropertyChanged(() => FleetManagerCommentDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -36,12 +36,17 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PMSWorkBasket
             get { return _isSelected; }
             set
             {
-                if (IsEnabledForSelection || !value)
+                if ((IsEnabledForSelection || !value) && Set(() => IsSelected, ref _isSelected, value))
                 {
-                    Set(() => IsSelected, ref _isSelected, value);
+                    OnSelectionChanged?.Invoke(this);
                 }
             }
         }
+
+        /// <summary>
+        /// Called when the user picks or unpicks the work order.
+        /// </summary>
+        public Action<RescheduleViaMocAssociatedJobsResponseViewModel> OnSelectionChanged { get; set; }
 
         /// <summary>
         /// Picks or unpicks the work order whether or not it may be picked by the user.

@@ -17,6 +17,8 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PostFixtureSidelist
     /// </summary>
     public class PostFixtureSideListOfVesselFilterItemsViewModel : VesselFilters, INavigationChildCollection, ISideList
     {
+        object INavigationChildCollection.this[int index] => this[index];
+
         public PostFixtureSideListOfVesselFilterItemsViewModel(INavigationContext navigationContext)
             : base(navigationContext, true)
         {

@@ -27,5 +27,6 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Vessel
         Ready,
         InProgress,
         Completed,
+        StakeholderReviewed,
     }
 }

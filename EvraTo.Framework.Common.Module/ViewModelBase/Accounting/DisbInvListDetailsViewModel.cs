@@ -1,4 +1,5 @@
 using System;
+using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -25,6 +26,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// The comparator's warning colour: High priority is Red, Medium Amber, any other Green.
+        /// </summary>
+        public KPI ComparatorWarningTypeColor => Entity?.PriorityErr == "High" ? KPI.Red : Entity?.PriorityErr == "Medium" ? KPI.Amber : KPI.Green;
+
+        /// <summary>
+        /// The comparator's warning messages.
+        /// </summary>
+        public string WarningList => Entity?.ErrorMsg ?? string.Empty;
 
         #endregion
     }

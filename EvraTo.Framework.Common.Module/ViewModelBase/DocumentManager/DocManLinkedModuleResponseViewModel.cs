@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using EvraTo.Contracts.Custom.Common;
 using EvraTo.Framework.Common.Model.DocumentManager;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -16,9 +20,34 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
         {
         }
 
+        /// <summary>
+        /// A linked module of the file dmfId.
+        /// </summary>
+        public DocManLinkedModuleResponseViewModel(DocManLinkedModuleResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty, string dmfId)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+            DmfId = dmfId;
+        }
+
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// The file whose links this module lists.
+        /// </summary>
+        public string DmfId { get; }
+
+        private List<LinkedDocumentManagerResponse> _linkedModuleDetails;
+
+        /// <summary>
+        /// The records of this module that link to the file, once LoadLinkedModuleDetailListing ran.
+        /// </summary>
+        public List<LinkedDocumentManagerResponse> LinkedModuleDetails
+        {
+            get { return _linkedModuleDetails; }
+            set { Set(() => LinkedModuleDetails, ref _linkedModuleDetails, value); }
+        }
 
         /// <summary>
         /// <see cref="DocManLinkedModuleResponse.SsmId"/>
@@ -38,5 +67,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
         }
 
         #endregion
+
+        /// <summary>
+        /// Loads the records of this module linked to the file.
+        /// </summary>
+        public async Task LoadLinkedModuleDetailListing()
+        {
+            AddIsBusy();
+            try
+            {
+                LinkedModuleDetails = await VMService.DataService.DocumentManagerCoreAPI.GetLinkedDocumentManagerDetails(new LinkedModuleDetailRequest { RelatedId = DmfId, ModId = SsmId }, CancellationToken.None);
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
+        }
     }
 }

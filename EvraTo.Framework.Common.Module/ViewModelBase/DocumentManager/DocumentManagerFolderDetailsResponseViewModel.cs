@@ -68,6 +68,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                     Entity.IsApplicableForAllOfficeUsers = value;
                     RaisePropertyChanged(() => IsApplicableForAllOfficeUsers);
                     AddConditionalIsDirty();
+                    ChangesAppliedToDetails = true;
+                    ExternalChanges?.Invoke(value != true);
                 }
             }
         }
@@ -85,6 +87,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                     Entity.IsAutoDownload = value;
                     RaisePropertyChanged(() => IsAutoDownload);
                     AddConditionalIsDirty();
+                    ChangesAppliedToDetails = true;
+                    OnSettingsChanged?.Invoke();
+                    ExternalChanges?.Invoke(null);
                 }
             }
         }
@@ -204,6 +209,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                     Entity.IsOfficeOnly = value;
                     RaisePropertyChanged(() => IsOfficeOnly);
                     AddConditionalIsDirty();
+                    ChangesAppliedToDetails = true;
+                    OnSettingsChanged?.Invoke();
+                    ExternalChanges?.Invoke(null);
                 }
             }
         }
@@ -255,6 +263,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
                     Entity.DmLabelTypeId = value;
                     RaisePropertyChanged(() => DmLabelTypeId);
                     AddConditionalIsDirty();
+                    IsCategoryChanged = true;
+                    ChangesAppliedToDetails = true;
+                    ExternalChanges?.Invoke(null);
                 }
             }
         }
@@ -289,9 +300,76 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
         #endregion
 
         /// <summary>
-        /// Raised when the folder starts or stops inheriting its parent's settings.
+        /// Called when the folder starts or stops inheriting its parent's settings.
         /// </summary>
-        public event Action OnInheritParentDetailsChanged;
+        public Action OnInheritParentDetailsChanged;
+
+        /// <summary>
+        /// Raised when the folder changes: with whether the map-user tab shows (the folder is not
+        /// for all office users) when that flag changed, else with null.
+        /// </summary>
+        public Action<bool?> ExternalChanges;
+
+        /// <summary>
+        /// Raised when auto-download or office-only changes.
+        /// </summary>
+        public Action OnSettingsChanged;
+
+        private bool _isCategoryChanged;
+        public bool IsCategoryChanged
+        {
+            get { return _isCategoryChanged; }
+            set { Set(() => IsCategoryChanged, ref _isCategoryChanged, value); }
+        }
+
+        private bool _changesAppliedToDetails;
+        public bool ChangesAppliedToDetails
+        {
+            get { return _changesAppliedToDetails; }
+            set { Set(() => ChangesAppliedToDetails, ref _changesAppliedToDetails, value); }
+        }
+
+        private bool _changesAppliedToVessels;
+        public bool ChangesAppliedToVessels
+        {
+            get { return _changesAppliedToVessels; }
+            set { Set(() => ChangesAppliedToVessels, ref _changesAppliedToVessels, value); }
+        }
+
+        /// <summary>
+        /// Takes the parent folder's auto-download and office-only settings.
+        /// </summary>
+        public void UpdateSettings(bool isAutoDownload, bool isOfficeOnly)
+        {
+            IsAutoDownload = isAutoDownload;
+            IsOfficeOnly = isOfficeOnly;
+        }
+
+        private bool _isViewMode;
+        /// <summary>
+        /// The folder is shown read-only.
+        /// </summary>
+        public bool IsViewMode
+        {
+            get { return _isViewMode; }
+            set { Set(() => IsViewMode, ref _isViewMode, value); }
+        }
+
+        /// <summary>
+        /// Takes the all-office-users flag of the parent folder (or false) when the inherit flag flips.
+        /// </summary>
+        public void UpdateIsApplicableForAllOfficeUsers(bool? value)
+        {
+            IsApplicableForAllOfficeUsers = value;
+        }
+
+        /// <summary>
+        /// Takes the controlled-folder flag of the parent folder (or false) when the inherit flag flips.
+        /// </summary>
+        public void UpdateIsControlledFolderSettings(bool value)
+        {
+            IsControlledFolder = value;
+        }
 
         /// <summary>
         /// Shows how many users of the mapped offices the folder reaches.

@@ -24,6 +24,33 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EnvironmentalManagement
 
         #region Properties
 
+        private DateTime? _dueDate;
+
+        /// <summary>
+        /// When the logbook figures were counted.
+        /// </summary>
+        public DateTime? DueDate
+        {
+            get { return _dueDate; }
+            set { Set(() => DueDate, ref _dueDate, value); }
+        }
+
+        /// <summary>
+        /// Runs when a logbook figure is clicked, with the figure.
+        /// </summary>
+        public Action<EnvironmentLandingPageDetails> ActionCommandMethod { get; set; }
+
+        /// <summary>
+        /// The logbook status colours (lookup LOGBOOK_STATUS_COLOR) the figures are drawn in.
+        /// </summary>
+        public List<EnvironmentalManagerAttributeLookup> LogbookStatusColors { get; private set; }
+
         #endregion
+
+        public void SetLogbookStatusColor(List<EnvironmentalManagerAttributeLookup> logbookStatusColorList)
+        {
+            LogbookStatusColors = logbookStatusColorList;
+            RaisePropertyChanged(() => LogbookStatusColors);
+        }
     }
 }

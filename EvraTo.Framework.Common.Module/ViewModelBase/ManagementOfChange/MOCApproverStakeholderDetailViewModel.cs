@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
@@ -22,6 +23,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
 
         public MOCApproverStakeholderDetailViewModel(MOCApproverStakeholderDetail entity, INavigationContext context, bool isNew, bool isStartMarkingDirty)
             : base(entity ?? new MOCApproverStakeholderDetail(), context, isNew, isStartMarkingDirty, true)
+        {
+        }
+
+        public MOCApproverStakeholderDetailViewModel(MOCApproverStakeholderDetail entity, INavigationContext context, bool isStartMarkingDirty)
+            : this(entity, context, false, isStartMarkingDirty)
         {
         }
 
@@ -260,6 +266,27 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
 
         private bool _isPending;
         private bool _isNewStakeholder;
+
+        /// <summary>
+        /// Run when the review row's dirty state changes, so the review dialog refreshes its commands.
+        /// </summary>
+        public Action RaiseReviewCommandChanges { get; set; }
+
+        protected override void OnIsDirtyChanged()
+        {
+            base.OnIsDirtyChanged();
+            RaiseReviewCommandChanges?.Invoke();
+        }
+
+        private string _status;
+        /// <summary>
+        /// The review state shown for the row: "Reviewed" once commented, else "Pending".
+        /// </summary>
+        public string Status
+        {
+            get { return _status; }
+            set { Set(() => Status, ref _status, value); }
+        }
 
         /// <summary>
         /// Whether the stakeholder has still to review the change.

@@ -40,6 +40,32 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
                 }
             }
         }
+        /// <summary>
+        /// <see cref="MOCAttributeDetail.StatusName"/>
+        /// </summary>
+        public string StatusName
+        {
+            get { return Entity?.StatusName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusName, value))
+                {
+                    Entity.StatusName = value;
+                    RaisePropertyChanged(() => StatusName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+        /// <summary>
+        /// Run when the row's dirty state changes, so the owning screen refreshes its commands.
+        /// </summary>
+        public Action ExternalChanges { get; set; }
+
+        protected override void OnIsDirtyChanged()
+        {
+            base.OnIsDirtyChanged();
+            ExternalChanges?.Invoke();
+        }
         #endregion
     }
 }

@@ -37,6 +37,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.OnboardCrewing
                 }
             }
         }
+
+        private int _serialNumber;
+        /// <summary>
+        /// The row's number in the list.
+        /// </summary>
+        public int SerialNumber
+        {
+            get { return _serialNumber; }
+            set { Set(() => SerialNumber, ref _serialNumber, value); }
+        }
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -9,6 +10,18 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ProcurementMaintenance
     /// </summary>
     public class ChaseSettingsListResponseViewModel : BaseEntityWrapper<ChaseSettingsListResponse>
     {
+        private readonly Action _raiseCommandChanges;
+
+        /// <summary>
+        /// A row of the chase settings list; a change of any of its values refreshes the list's commands.
+        /// </summary>
+        public ChaseSettingsListResponseViewModel(ChaseSettingsListResponse entity, INavigationContext navigationContext, Action raiseCommandChanges)
+            : this(entity, navigationContext)
+        {
+            _raiseCommandChanges = raiseCommandChanges;
+            PropertyChanged += (sender, e) => _raiseCommandChanges?.Invoke();
+        }
+
         #region Constructors
 
         public ChaseSettingsListResponseViewModel()

@@ -35,6 +35,19 @@ namespace EvraTo.Tests.FrameworkCommon
             return program;
         }
 
+        /// <summary>
+        /// Waits until the API has had no new request for a second, so a screen's background loads
+        /// end before its test's API stops (and reach no later test's API).
+        /// </summary>
+        public static async Task Settle(LocalApi api)
+        {
+            for (int count = -1, quiet = 0; quiet < 2; quiet = count == api.Requests.Count ? quiet + 1 : 0)
+            {
+                count = api.Requests.Count;
+                await Task.Delay(500);
+            }
+        }
+
         /// <summary>Waits up to five seconds for work the screens start without awaiting it.</summary>
         public static async Task<bool> Until(Func<bool> condition)
         {

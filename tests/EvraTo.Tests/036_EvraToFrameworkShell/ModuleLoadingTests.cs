@@ -80,6 +80,9 @@ namespace EvraTo.Tests.Shell
             new object[] { "PlanningManagerDashboard", "EvraTo.Framework.Dashboard.PlanningManager", "PlanningManagerDashboardStartView" },
             new object[] { "FinanceDashboard", "EvraTo.Framework.Dashboard.Finance", "FinanceDashboardStartView" },
             new object[] { "EntityR2RDashboard", "EvraTo.Framework.Dashboard.EntityR2R", "EntityR2RDashboardStartView" },
+            new object[] { "CompanyMaintainer", "EvraTo.Framework.CompanyMaintainer", "CompanyMaintainerStartView" },
+            new object[] { "AccountsReceivable", "EvraTo.Framework.AccountsReceivable", "AccountsReceivableStartView" },
+            new object[] { "OfficeHazOcc", "EvraTo.Framework.OfficeHazOcc", "OfficeHazOccStartView" },
         };
 
         /// <summary>

@@ -497,9 +497,9 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
                 // it gives 20.
                 RaisePropertyChanged(() => LastUpdatedDays);
 
-                JobSafetyAnalysis = new JobSafetyAnalysisViewModel(new Model.Marine.VesselDashboard.JobSafetyAnalysis()
+                JobSafetyAnalysis = new JobSafetyAnalysisViewModel(new EvraTo.Contracts.Custom.VesselDashboard.JobSafetyAnalysis()
                 {
-                    PendingOfficeApprovalCount = 10,
+                    OfficeAwaitingApprovalCount = 10,
                     VesselAwaitingApprovalCount = 3
                 }, NavigationContext.DesignContext());
 
@@ -530,7 +530,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
                     PlannedMaintenance.NonCriticalWOPriorOverdueCount
                 };
                 InventoryManager = new InventoryManagerViewModel(
-                    new Model.Marine.VesselDashboard.InventoryManager()
+                    new EvraTo.Contracts.Custom.VesselDashboard.InventoryManager()
                     {
                         OrderDeliveryOnTheWayCount = 12,
                         OrderedCount = 11,

@@ -587,7 +587,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
         {
             DateTime dt = DateTime.Now;
             dt = new DateTime(dt.Year, dt.Month, dt.Day, 0, 0, 0);
-            var vesselDischargeRequest = new EnvironmentManagerDC.VesselDischargeRequest()
+            var vesselDischargeRequest = new EvraTo.Contracts.Custom.EnvironmentalManagement.VesselDischargeRequest()
             {
                 Item = new UserMenuItem()
                 {

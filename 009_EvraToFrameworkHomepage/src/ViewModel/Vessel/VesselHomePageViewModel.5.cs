@@ -35,7 +35,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
             // cancellation or on any exception. A cancelled call is swallowed and leaves response
             // null, and the code below handles that.
             AddIsBusy();
-            List<EvraTo.Framework.Common.Model.Marine.VesselDashboard.EnvironmentLogbookStatisticResponse> response = null;
+            List<EvraTo.Framework.Common.Model.Marine.EnvironmentManager.EnvironmentLogbookStatisticResponse> response = null;
             VesselDashboardRequest request = new VesselDashboardRequest { VesselId = _vesselId };
             try
             {
@@ -88,7 +88,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
         /// Copies each dashboard model into the contract type that VesselDischargeResponse expects.
         /// Null input gives an empty list, never null.
         /// </summary>
-        private List<EvraTo.Contracts.Custom.EnvironmentalManagement.EnvironmentLogbookStatisticResponse> SetLogbookDetails(List<EvraTo.Framework.Common.Model.Marine.VesselDashboard.EnvironmentLogbookStatisticResponse> response)
+        private List<EvraTo.Contracts.Custom.EnvironmentalManagement.EnvironmentLogbookStatisticResponse> SetLogbookDetails(List<EvraTo.Framework.Common.Model.Marine.EnvironmentManager.EnvironmentLogbookStatisticResponse> response)
         {
             List<EvraTo.Contracts.Custom.EnvironmentalManagement.EnvironmentLogbookStatisticResponse> responseList = new List<EvraTo.Contracts.Custom.EnvironmentalManagement.EnvironmentLogbookStatisticResponse>();
             if (response!=null)

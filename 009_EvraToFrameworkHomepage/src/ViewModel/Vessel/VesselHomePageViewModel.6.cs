@@ -27,6 +27,7 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Resource;
 using VesselEnums = EvraTo.DataServices.Shared.Enumerations.Vessel;
 using VesselOrderSearchRequest = EvraTo.Framework.Common.Model.Marine.PMSOrders.VesselOrderSearchRequest;
+using JobSafetyAnalysis = EvraTo.Contracts.Custom.VesselDashboard.JobSafetyAnalysis;
 
 namespace EvraTo.Framework.Homepage.ViewModel.Vessel
 {

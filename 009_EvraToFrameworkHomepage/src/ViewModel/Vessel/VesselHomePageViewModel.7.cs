@@ -11,6 +11,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.VesselDashboard;
 using EvraTo.Framework.Common.ViewModel;
 using EnumsHelper = EvraTo.DataServices.Shared.Enumerations.EnumsHelper;
+using VesselDischargeRequest = EvraTo.Contracts.Custom.EnvironmentalManagement.VesselDischargeRequest;
 
 namespace EvraTo.Framework.Homepage.ViewModel.Vessel
 {
@@ -83,7 +84,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
         private async Task GetVesDashboardOrderDetail(CancellationToken cancelToken)
         {
 
-            Common.Model.Marine.VesselDashboard.InventoryManager data = null;
+            EvraTo.Contracts.Custom.VesselDashboard.InventoryManager data = null;
 
             // Current calendar month from the local clock. FromDate is the first day at midnight,
             // and ToDate is the last day at midnight, so the time of day on the last day is not

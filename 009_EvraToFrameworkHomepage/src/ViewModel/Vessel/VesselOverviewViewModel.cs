@@ -87,9 +87,9 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
 
                     // The page URL is set only when header details with an entity are available,
                     // because they supply the page tags and navigation parameter.
-                    if (this._vesselHeaderDetail != null && this._vesselHeaderDetail.VesselDetail != null && this._vesselHeaderDetail.VesselDetail.Entity != null)
+                    if (this._vesselHeaderDetail != null && this._vesselHeaderDetail.VesselDetail != null && this._vesselHeaderDetail.VesselDetail != null)
                     {
-                        this.VesselOverview.VesselHeaderDetail = this._vesselHeaderDetail.VesselDetail;
+                        this.VesselOverview.VesselHeaderDetail = new Common.Module.ViewModelBase.VesselPreviewViewModel(this._vesselHeaderDetail.VesselDetail, this.NavigationContext);
 
                         this.SetUrlDetail(vesselId);
                     }

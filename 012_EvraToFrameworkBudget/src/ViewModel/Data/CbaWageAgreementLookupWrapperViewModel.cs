@@ -9,7 +9,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
     /// </summary>
     public class CbaWageAgreementLookupWrapperViewModel : BaseEntityWrapper<Lookup>
     {
-        public CbaWageAgreementLookupWrapperViewModel(Lookup entity, INavigationContext navigationContext) : base(entity, navigationContext, canUpdateIdentifier: false, defaultValueRequired: true)
+        public CbaWageAgreementLookupWrapperViewModel(Lookup entity, INavigationContext navigationContext) : base(entity, navigationContext, isNew: false)
         {
         }
 

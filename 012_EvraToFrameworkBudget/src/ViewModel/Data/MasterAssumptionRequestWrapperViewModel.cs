@@ -345,6 +345,37 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             set { Set(() => WageGroupDescripton, ref _wageGroupDescripton, value); }
         }
 
+        private string _status;
+        private EvraTo.Framework.Common.Model.KPI _statusColor;
+
+        /// <summary>
+        /// The selected header's status as the screen shows it; set by SetStatusDetails.
+        /// </summary>
+        public string Status
+        {
+            get { return _status; }
+            set { Set(() => Status, ref _status, value); }
+        }
+
+        /// <summary>
+        /// The colour of the header's status; set by SetStatusDetails.
+        /// </summary>
+        public EvraTo.Framework.Common.Model.KPI StatusColor
+        {
+            get { return _statusColor; }
+            set { Set(() => StatusColor, ref _statusColor, value); }
+        }
+
+        /// <summary>
+        /// Derives the status from HeaderIsActive before the request is sent to the screens that
+        /// show it: an active header is "Active" (green), any other "Inactive" (red).
+        /// </summary>
+        public void SetStatusDetails()
+        {
+            Status = HeaderIsActive == true ? "Active" : "Inactive";
+            StatusColor = HeaderIsActive == true ? EvraTo.Framework.Common.Model.KPI.Green : EvraTo.Framework.Common.Model.KPI.Red;
+        }
+
         #endregion
     }
 }

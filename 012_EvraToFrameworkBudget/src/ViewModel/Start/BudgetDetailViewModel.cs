@@ -180,7 +180,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start
             Messenger.Default.Register<EntityChangedMessage<BudgetStartViewModel>>(this, RefreshBidRequestListAfterSumitBudgetToGMAndBD_ImportBidRequests);
             Messenger.Default.Register<EntityChangedMessage<BudgetOptionStartViewModel>>(this, RefreshBidRequestListAfterSumitBudgetToGMAndBD_ImportBidRequests);
 
-            NavigateTo(new EvraTo.Framework.Common.Services.Default.NavigationInfo(NavigationContext, false));
+            NavigateTo(new EvraTo.Framework.Common.Services.Default.NavigationInfo(NavigationContext, false), null);
             
             _parentRaiseCommandChanges = parentRaiseCommandChanges;
 

@@ -159,7 +159,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start
 
                             // Builds a minimal option holding only the two ids and the status,
                             // enough for the navigation that follows.
-                            _budgetViewModel.SelectedBudgetOption = new BudgetOptionDetailWrapperViewModel(new BudgetOptionDetail()
+                            _budgetViewModel.SelectedBudgetOption = new Data.BudgetOptionDetailWrapperViewModel(new BudgetOptionDetail()
                             { BidRequestId = _createdBudget.Entity.BidRequestId, BudgetOptionId = _createdBudget.Entity.BudgetOptionId }, selectedBid.Status, NavigationContext)
                             { BidRequestStatus = selectedBid.Status };
                         }

@@ -33,7 +33,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.DrillsAndCampaign
             await LoadDetails(new DrillAndCampaignDetailsRequestParameter
             {
                 Identifier = parameters["SelectedVessel"] as string,
-                TypeId = Convert.ToString(parameters["TypeId"]),
+                TypeId = Convert.ToInt32(parameters["TypeId"]),
                 IsEnteringMgmt = (bool)parameters["IsEnteringMgmt"],
                 IsLeavingMgmt = (bool)parameters["IsLeavingMgmt"],
                 IsLeftMgmt = (bool)parameters["IsLeftMgmt"]

@@ -126,49 +126,55 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             // Closes the activities actions popup before leaving the overview.
             IsActivitiesActionsOpen = false;
-            VMService.ModuleNavigationService.PlannedMaintenance.NavigateWorkBasket();
+            VMService.ModuleNavigationService.PlannedMaintenance.NavigateWorkBasket(null);
         }
 
         private void NavigateToJobsView()
         {
             IsActivitiesActionsOpen = false;
-            VMService.ModuleNavigationService.PlannedMaintenance.NavigateJobs();
+            VMService.ModuleNavigationService.PlannedMaintenance.NavigateJobs(null);
         }
 
         private void NavigateToComponentCounterView()
         {
             IsActivitiesActionsOpen = false;
-            VMService.ModuleNavigationService.PlannedMaintenance.NavigateComponentCounter();
+            VMService.ModuleNavigationService.PlannedMaintenance.NavigateComponentCounter(null);
         }
 
         private void NavigateToComponentView()
         {
             IsActivitiesActionsOpen = false;
-            VMService.ModuleNavigationService.PlannedMaintenance.NavigateComponent();
+            VMService.ModuleNavigationService.PlannedMaintenance.NavigateComponent(null);
         }
 
         private void NavigateToSparesView()
         {
             IsActivitiesActionsOpen = false;
-            VMService.ModuleNavigationService.PlannedMaintenance.NavigateSpares();
+            VMService.ModuleNavigationService.PlannedMaintenance.NavigateSpares(null, null, null);
         }
 
         private void NavigateToComponentGroupView()
         {
             IsActivitiesActionsOpen = false;
-            VMService.ModuleNavigationService.PlannedMaintenance.NavigateComponentGroup();
+            VMService.ModuleNavigationService.PlannedMaintenance.NavigateComponentGroup(null);
+        }
+
+        private void NavigateToComponentRotation()
+        {
+            IsActivitiesActionsOpen = false;
+            VMService.ModuleNavigationService.PlannedMaintenance.NavigateComponentRotation(null);
         }
 
         private void NavigateToOrdersView()
         {
             IsActivitiesActionsOpen = false;
-            VMService.ModuleNavigationService.PlannedMaintenance.NavigateVesselOrders();
+            VMService.ModuleNavigationService.PlannedMaintenance.NavigateVesselOrders(null, null);
         }
 
         private void NavigateToWorkHistoryView()
         {
             IsActivitiesActionsOpen = false;
-            VMService.ModuleNavigationService.PlannedMaintenance.NavigateWorkHistory();
+            VMService.ModuleNavigationService.PlannedMaintenance.NavigateWorkHistory(null);
         }
 
         private async void NavigateToCreateHazOccReportView()
@@ -295,7 +301,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
 
         private void NavigateToPortAlert()
         {
-            VMService.ModuleNavigationService.VoyageReporting.NavigateToVoyageReportingLandingPage();
+            VMService.ModuleNavigationService.VoyageReporting.NavigateToVoyageReportingLandingPage(null);
         }
 
         private void NavigateToReplicationModule()
@@ -306,7 +312,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             VMService.ModuleNavigationService.Invoicing.InvoicingNavigateInvoiceManagement
                 (null, null, new List<EvraTo.DataServices.Shared.Enumerations.Accounts.InvoiceApprovalStatus>(), false, true,
-                SideListFilter.Vessels.SelectedItem);
+                SideListFilter.Vessels.SelectedItem, default(AwaitingApprovalInvoiceTypeEnum));
         }
 
         private void NavigateToPOInvoiceExecute(object obj)
@@ -634,7 +640,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
                 // request at a time, so only the latest request stays cancellable.
                 ReleaseCurrentCancelationToken();
                 System.Threading.CancellationToken token = CreateCurrentCancelationToken();
-                UserMenuItem res = await VMService.DataService.VesselServiceCoreAPI.GetNavigationTreeLevel(new Common.Model.VesselSharedService.GetNavigationTreeLevelRequest
+                UserMenuItem res = await VMService.DataService.VesselServiceCoreAPI.GetNavigationTreeLevel(new Framework.Common.Model.VesselSharedService.GetNavigationTreeLevelRequest
                 {
                     Item = item,
                     ShowVessels = false

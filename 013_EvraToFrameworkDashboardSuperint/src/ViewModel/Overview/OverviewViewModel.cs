@@ -533,7 +533,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
                 {
                     // Null opens activities without a category; the numbered commands below pass 1
                     // overdue, 2 due, 3 rescheduled, 4 for approval and 5 never done.
-                    NavigateActivities(o, null);
+                    NavigateToActivities(o);
                 }));
             }
         }
@@ -547,7 +547,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateOverdueCommand ?? (_navigateOverdueCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateActivities(o, 1);
+                    NavigateOverdueExecute(o);
                 }));
             }
         }
@@ -562,7 +562,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateRescheduledCommand ?? (_navigateRescheduledCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateActivities(o, 3);
+                    NavigateRescheduledExecute(o);
                 }));
             }
         }
@@ -577,7 +577,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateForApprovalCommand ?? (_navigateForApprovalCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateActivities(o, 4);
+                    NavigateForApprovalExecute(o);
                 }));
             }
         }
@@ -592,7 +592,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateNeverDoneCommand ?? (_navigateNeverDoneCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateActivities(o, 5);
+                    NavigateNeverDoneExecute(o);
                 }));
             }
         }
@@ -607,7 +607,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateDueCommand ?? (_navigateDueCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateActivities(o, 2);
+                    NavigateDueExecute(o);
                 }));
             }
         }
@@ -625,7 +625,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
                 {
                     // Null opens open incidents with no category; the other incident commands pass
                     // 0, 3 for closed and 5 for mobile observations.
-                    NavigateHazOcs(o, null);
+                    NavigateHazOcsExecute(o);
                 }));
             }
         }
@@ -638,7 +638,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateMobileObservationsHazOcsCommand ?? (_navigateMobileObservationsHazOcsCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateHazOcs(o, 5);
+                    NavigateHazOcsExecute(o, 5);
                 }));
             }
         }
@@ -656,7 +656,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
                 {
                     // This command alone supplies a can-execute delegate, and it always returns
                     // true, so the binding never disables it.
-                    NavigateHazOcs(o, 0);
+                    NavigateHazOcsExecute(o, 0);
                 }, (o) => true));
             }
         }
@@ -669,7 +669,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateClosedHazOcsCommand ?? (_navigateClosedHazOcsCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateHazOcs(o, 3);
+                    NavigateHazOcsExecute(o, 3);
                 }));
             }
         }
@@ -687,7 +687,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
                 {
                     // Procurement category numbers are not in name order: 1 normal, 0 urgent, 5
                     // approval, 6 senior manager and 7 accrual.
-                    NavigateProcurement(o, 1);
+                    NavigateProcurementNormalExecute(o);
                 }));
             }
         }
@@ -700,7 +700,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateProcuremenUrgentCommand ?? (_navigateProcuremenUrgentCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateProcurement(o, 0);
+                    NavigateProcurementUrgentExecute(o);
                 }));
             }
         }
@@ -713,7 +713,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateProcurementApprovalCommand ?? (_navigateProcurementApprovalCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateProcurement(o, 5);
+                    NavigateProcurementApprovalExecute(o);
                 }));
             }
         }
@@ -725,7 +725,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateProcurementSrManagerCommand ?? (_navigateProcurementSrManagerCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateProcurement(o, 6);
+                    NavigateProcurementSrManagerExecute(o);
                 }));
             }
         }
@@ -737,7 +737,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateProcurementAccrualCommand ?? (_navigateProcurementAccrualCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateProcurement(o, 7);
+                    NavigateProcurementAccrualExecute(o);
                 }));
             }
         }
@@ -754,7 +754,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateCrewCommand ?? (_navigateCrewCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateToCrew(o);
+                    NavigateCrewExecute(o);
                 }));
             }
         }
@@ -849,7 +849,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
                 {
                     // Maintenance commands pass a typed job category instead of a raw number, so
                     // the category is checked at compile time.
-                    NavigatePlannedMaintenance(o, CommonEnum.EquipmentJobCategoryType.Overdue);
+                    NavigateMaintenanceExecute(o, (int)PlannedMaintenanceTabIndex.Overdue);
                 }));
             }
         }
@@ -863,7 +863,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateRescheduledMaintenance ?? (_navigateRescheduledMaintenance = new RelayCommand<object>((o) =>
                 {
-                    NavigatePlannedMaintenance(o, CommonEnum.EquipmentJobCategoryType.Reschedule);
+                    NavigateMaintenanceExecute(o, (int)PlannedMaintenanceTabIndex.Reschedule);
                 }));
             }
         }
@@ -877,7 +877,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateApprovalMaintenance ?? (_navigateApprovalMaintenance = new RelayCommand<object>((o) =>
                 {
-                    NavigatePlannedMaintenance(o, CommonEnum.EquipmentJobCategoryType.Approval);
+                    NavigateMaintenanceExecute(o, (int)PlannedMaintenanceTabIndex.Approval);
                 }));
             }
         }
@@ -890,7 +890,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateDueMaintenance ?? (_navigateDueMaintenance = new RelayCommand<object>((o) =>
                 {
-                    NavigatePlannedMaintenance(o, CommonEnum.EquipmentJobCategoryType.Due);
+                    NavigateMaintenanceExecute(o, (int)PlannedMaintenanceTabIndex.Due);
                 }));
             }
         }
@@ -903,7 +903,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigatePlannedForMaintenance ?? (_navigatePlannedForMaintenance = new RelayCommand<object>((o) =>
                 {
-                    NavigatePlannedMaintenance(o, CommonEnum.EquipmentJobCategoryType.PlannedFor);
+                    NavigateMaintenanceExecute(o, (int)PlannedMaintenanceTabIndex.PlannedFor);
                 }));
             }
         }
@@ -923,7 +923,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
                 {
                     // Defect category numbers: 0 overdue, 1 due, 2 rescheduled, 3 new and 4
                     // pending closure.
-                    NavigateDefects(o, 0);
+                    NavigateDefectsExecute(o, 0);
                 }));
             }
         }
@@ -935,7 +935,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateDueDefects ?? (_navigateDueDefects = new RelayCommand<object>((o) =>
                 {
-                    NavigateDefects(o, 1);
+                    NavigateDefectsExecute(o, 1);
                 }));
             }
         }
@@ -947,7 +947,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigatePendingClosureDefects ?? (_navigatePendingClosureDefects = new RelayCommand<object>((o) =>
                 {
-                    NavigateDefects(o, 4);
+                    NavigateDefectsExecute(o, 4);
                 }));
             }
         }
@@ -959,7 +959,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateRescheduleDefects ?? (_navigateRescheduleDefects = new RelayCommand<object>((o) =>
                 {
-                    NavigateDefects(o, 2);
+                    NavigateDefectsExecute(o, 2);
                 }));
             }
         }
@@ -971,7 +971,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateNewDefects ?? (_navigateNewDefects = new RelayCommand<object>((o) =>
                 {
-                    NavigateDefects(o, 3);
+                    NavigateDefectsExecute(o, 3);
                 }));
             }
         }
@@ -988,7 +988,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
                 {
                     // JSA commands pass a screen type, which picks the approval list the JSA
                     // module opens.
-                    NavigateToJSAExecute(o, CommonEnum.JSAModuleScreenType.AwaitingApproval);
+                    NavigateJSAExecute(o, 1);
                 }));
             }
         }
@@ -1000,7 +1000,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateHighRiskJsaCommand ?? (_navigateHighRiskJsaCommand = new RelayCommand<BaseOverviewViewModel>(o => { NavigateToJSAExecute(o, CommonEnum.JSAModuleScreenType.AwaitingIASApproval); }));
+                return _navigateHighRiskJsaCommand ?? (_navigateHighRiskJsaCommand = new RelayCommand<BaseOverviewViewModel>(o => { NavigateJSAExecute(o, 0); }));
             }
         }
 
@@ -1010,7 +1010,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             get
             {
-                return _navigateVesselApprovalCommand ?? (_navigateVesselApprovalCommand = new RelayCommand<BaseOverviewViewModel>(o => { NavigateToJSAExecute(o, CommonEnum.JSAModuleScreenType.JSAVesselApproval); }));
+                return _navigateVesselApprovalCommand ?? (_navigateVesselApprovalCommand = new RelayCommand<BaseOverviewViewModel>(o => { NavigateJSAExecute(o, 2); }));
             }
         }
         #endregion
@@ -1021,7 +1021,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
 
         public RelayCommand<BaseOverviewViewModel> NavigateReopenedCountCommand
         {
-            get { return _navigateReopenedCountCommand ?? (_navigateReopenedCountCommand = new RelayCommand<BaseOverviewViewModel>(NavigateReopenedCountCommandExecute));
+            get { return _navigateReopenedCountCommand ?? (_navigateReopenedCountCommand = new RelayCommand<BaseOverviewViewModel>(o => NavigateJSAExecute(o, 3)));
             }
         }
 
@@ -1029,7 +1029,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
 
         public RelayCommand<BaseOverviewViewModel> NavigateReducedRiskCountCommand
         {
-            get { return _navigateReducedRiskCountCommand ?? (_navigateReducedRiskCountCommand = new RelayCommand<BaseOverviewViewModel>(NavigateReducedRiskCountCommandExecute));
+            get { return _navigateReducedRiskCountCommand ?? (_navigateReducedRiskCountCommand = new RelayCommand<BaseOverviewViewModel>(o => NavigateJSAExecute(o, 4)));
             }
         }
 
@@ -1043,14 +1043,14 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         {
             // Certificate commands receive the clicked overview item, so the target vessel or
             // fleet comes from the bound row.
-            get { return _navigateOverdueCertificatesCommand ?? (_navigateOverdueCertificatesCommand = new RelayCommand<BaseOverviewViewModel>(NavigateOverdueCertificatesCommandExecute)); }
+            get { return _navigateOverdueCertificatesCommand ?? (_navigateOverdueCertificatesCommand = new RelayCommand<BaseOverviewViewModel>(o => NavigateCertificatesExecute(o, 0))); }
         }
 
         private RelayCommand<BaseOverviewViewModel> _navigateDueCertificatesCommand;
 
         public RelayCommand<BaseOverviewViewModel> NavigateDueCertificatesCommand
         {
-            get { return _navigateDueCertificatesCommand ?? (_navigateDueCertificatesCommand = new RelayCommand<BaseOverviewViewModel>(NavigateDueCertificatesCommandExecute)); }
+            get { return _navigateDueCertificatesCommand ?? (_navigateDueCertificatesCommand = new RelayCommand<BaseOverviewViewModel>(o => NavigateCertificatesExecute(o, 1))); }
         }
 
         #endregion
@@ -1077,7 +1077,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateVOIVesselDefectsCommand ?? (_navigateVOIVesselDefectsCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateVOIDefects(o);
+                    NavigateVOIVesselsExecute(o);
                 }));
             }
         }
@@ -1098,21 +1098,21 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
 
         public RelayCommand<BaseOverviewViewModel> NavigateMOCApprovalPending
         {
-            get { return _navigateMOCApprovalPending ?? (_navigateMOCApprovalPending = new RelayCommand<BaseOverviewViewModel>(NavigateToMocApprovalPendingExecute)); }
+            get { return _navigateMOCApprovalPending ?? (_navigateMOCApprovalPending = new RelayCommand<BaseOverviewViewModel>(o => NavigateManagementOfChangeExecute(o, 0))); }
         }
 
         private RelayCommand<BaseOverviewViewModel> _navigateMOCRequestForChange;
 
         public RelayCommand<BaseOverviewViewModel> NavigateMOCRequestForChange
         {
-            get { return _navigateMOCRequestForChange ?? (_navigateMOCRequestForChange = new RelayCommand<BaseOverviewViewModel>(NavigateToMocRequestForChangeExecute)); }
+            get { return _navigateMOCRequestForChange ?? (_navigateMOCRequestForChange = new RelayCommand<BaseOverviewViewModel>(o => NavigateManagementOfChangeExecute(o, 1))); }
         }
 
         private RelayCommand<BaseOverviewViewModel> _navigateMOCFinalApproval;
 
         public RelayCommand<BaseOverviewViewModel> NavigateMOCFinalApproval
         {
-            get { return _navigateMOCFinalApproval ?? (_navigateMOCFinalApproval = new RelayCommand<BaseOverviewViewModel>(NavigateToMocFinalApprovalExecute)); }
+            get { return _navigateMOCFinalApproval ?? (_navigateMOCFinalApproval = new RelayCommand<BaseOverviewViewModel>(o => NavigateManagementOfChangeExecute(o, 2))); }
         }
 
         #endregion

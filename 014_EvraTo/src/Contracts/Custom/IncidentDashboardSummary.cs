@@ -10,5 +10,11 @@ namespace EvraTo.Contracts.Custom
         public int? NearMissOpen { get; set; }
         public int? ObservationClosed { get; set; }
         public int? ObservationOpen { get; set; }
+        public int? AccidentNew { get; set; }
+        public int? IncidentNew { get; set; }
+        public int? NearMissNew { get; set; }
+        public int? ObservationNew { get; set; }
+        public int? MobileObservationNew { get; set; }
+        public string Label { get; set; }
     }
 }

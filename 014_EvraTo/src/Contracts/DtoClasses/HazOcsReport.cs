@@ -12,5 +12,7 @@ namespace EvraTo.Contracts.DtoClasses
         public string ReportStatusId { get; set; }
         public DateTime? ReportDate { get; set; }
         public string Status { get; set; }
+        public string ReportTypeId { get; set; }
+        public string VesselName { get; set; }
     }
 }

@@ -2,7 +2,7 @@ namespace EvraTo.DataServices.Shared
 {
     public class CrewPendingWaiverRequest
     {
-        public string TypeId { get; set; }
+        public int TypeId { get; set; }
         public string Identifier { get; set; }
         public bool IsEnteringMgmt { get; set; }
         public bool IsLeftMgmt { get; set; }

@@ -14,6 +14,7 @@ using EvraTo.DataServices.Shared.Helpers;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
 using EvraTo.Framework.AccountsReceivable.Model;
 using EvraTo.Framework.Common;
+using EvraTo.Framework.Common.Module.ViewModel.AuxiliaryControls;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Purchasing;

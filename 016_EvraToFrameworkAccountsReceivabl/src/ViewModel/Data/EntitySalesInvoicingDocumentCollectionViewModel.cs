@@ -279,7 +279,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data
                 MatchedIdentifiers = MatchIds,
                 DocumentCategories = new List<DocumentCategory> { DocumentCategory.EntitySalesInvoice },
                 Status = CloudUploadStatus.CloudFinishedUploading,
-                FieldInfo = new DataServices.Shared.Contracts.Common.FieldInfo(CloudDocumentFieldIndex.DocCoyID),
+                FieldInfo = new DataServices.Shared.Contracts.Common.FieldInfo(CloudDocumentFieldIndex.CoyId),
                 FieldValue = accountingCompanyId,
             }, token);
         }

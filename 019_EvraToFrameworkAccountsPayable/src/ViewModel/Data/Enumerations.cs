@@ -319,6 +319,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
             /// </summary>
             [EnumValueData(Name = "1 Month", KeyValue = "Controller1Month")]
             ControllerOneMonth = 3,
+            /// <summary>
+            /// Controller, whatever the date set.
+            /// </summary>
+            [EnumValueData(Name = "Controller", KeyValue = nameof(Controller))]
+            Controller = 19,
 
             /// <summary>
             /// Roll and Clear twelve months date set.

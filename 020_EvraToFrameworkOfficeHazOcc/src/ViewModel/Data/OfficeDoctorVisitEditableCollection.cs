@@ -10,6 +10,7 @@ using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Contracts.Common;
+using DoctorVisitReport = EvraTo.Contracts.Custom.HazardousOccurrences.DoctorVisitReport;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Data
 {

@@ -7,6 +7,7 @@ using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Marine.OfficeHazOcc;
+using OfficeHazOccPreviewResponse = EvraTo.DataServices.Shared.Contracts.OfficeHazOccPreviewResponse;
 using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;

@@ -255,7 +255,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Recommendations
                     new UserDepartmentViewModel(Departments.Master, NavigationContext),
                     new UserDepartmentViewModel(Departments.Operations,NavigationContext),
                     new UserDepartmentViewModel(Departments.Shore,NavigationContext),
-                }, refreshAction: null);
+                }, null, null);
 
                 UserLookup.OnRefreshComplete += SetDetailsOnRefresh;
                 RemoveIsBusy();

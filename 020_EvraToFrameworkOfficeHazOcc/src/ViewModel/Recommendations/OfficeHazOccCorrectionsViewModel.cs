@@ -11,6 +11,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
+using OfficeHazOccCausation = EvraTo.Contracts.Custom.HazardousOccurrences.OfficeHazOccCausation;
 
 namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Recommendations
 {

@@ -13,6 +13,7 @@ using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
+using Services = EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
 {
@@ -73,7 +74,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
         /// <param name="context">This will be passed by the framework at the time of new instance creation in 
         /// reflection operation</param>
         public ApproveTaskDetailsTabViewModel(INavigationContext context) :
-            base(context: context, header: "TASK DETAILS", setCommandHooks: true, loadData: false)
+            base(context, "TASK DETAILS")
         {
         }
 
@@ -81,7 +82,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
         /// Default constructor of ApproveTaskDetailsTabViewModel
         /// </summary>
         public ApproveTaskDetailsTabViewModel() :
-            base(context: Services.Default.NavigationContext.DesignContext(), header: "TASK DETAILS", setCommandHooks: false)
+            base(Services.Default.NavigationContext.DesignContext(), "TASK DETAILS")
         {
             if (IsInDesignMode)
             {

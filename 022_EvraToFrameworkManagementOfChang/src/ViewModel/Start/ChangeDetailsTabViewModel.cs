@@ -169,7 +169,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
         /// they are null or blank those lookups are skipped and their panels stay empty.
         /// </summary>
         public ChangeDetailsTabViewModel(INavigationContext context, ManagementOfChangeDetailViewModel managementOfChangeDetail, string vesId = null, string componentId = null, string workOrderId = null)
-            : base(context, "CHANGE DETAILS", modifyParameterWhenClosing: false)
+            : base(context, "CHANGE DETAILS")
         {
             _vesId = vesId;
             _componentId = componentId;

@@ -90,7 +90,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
         /// collections stay null until Refresh runs.
         /// </summary>
         public CloseMOCImplementationTabViewModel(INavigationContext navigationContext, List<MocCheckListDetail> implementationCheckList)
-            : base(navigationContext, "IMPLEMENTATION", true, expanded: false)
+            : base(navigationContext, "IMPLEMENTATION", true)
         {
             if (implementationCheckList != null && implementationCheckList.Any())
             {

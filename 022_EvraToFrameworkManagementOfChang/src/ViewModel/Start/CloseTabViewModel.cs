@@ -440,7 +440,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
                         // QuestionId comes from matching MoaId against the descriptions of
                         // CloseCheckListIdEnum. Validate uses it to find the exempt
                         // "ChangeProcessFollowed" row.
-                        checkDetail.QuestionId = EnumsHelper.GetEnumItemFromDescription(typeof(Data.Enumeration.CloseCheckListIdEnum), checkDetail.MoaId);
+                        checkDetail.QuestionId = EnumsHelper.GetEnumItemFromDescription(typeof(ViewModel.Data.Enumeration.CloseCheckListIdEnum), checkDetail.MoaId);
                         checkDetail.QuestionText = question.QuestionText;
                         checkDetail.Remarks = question.Remarks;
                         checkDetail.IsChecked = question.IsChecked;

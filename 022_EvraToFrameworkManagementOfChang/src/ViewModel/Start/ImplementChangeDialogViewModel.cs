@@ -311,7 +311,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
 		{
 			_implementationTab = new ImplementationTabViewModel(NavigationContext,
 				SharedObject,
-				RaiseCommandChanges)
+				RaiseCommandChanges, null, null)
 			{
 				IsPostponeWorkOrderViaMoc = _isPostponeWorkOrderViaMoc
 			};

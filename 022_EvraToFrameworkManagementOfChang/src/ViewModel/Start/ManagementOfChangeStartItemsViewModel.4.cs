@@ -11,6 +11,7 @@ using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel.PMSWorkBasket;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Resource;
 using System;
 using System.Collections.Generic;
@@ -357,13 +358,13 @@ public partial class ManagementOfChangeStartItemsViewModel :
       this.ApproveChangeCommand.RaiseCanExecuteChanged();
     if (this.CompleteImplementationCommand != null)
       this.CompleteImplementationCommand.RaiseCanExecuteChanged();
-    RelayCommand finalReviewCommand = this._finalReviewCommand;
+    var finalReviewCommand = this._finalReviewCommand;
     if (finalReviewCommand != null)
       finalReviewCommand.RaiseCanExecuteChanged();
-    RelayCommand changeFinalChangeCommand = this._rejectFinalChangeCommand;
+    var changeFinalChangeCommand = this._rejectFinalChangeCommand;
     if (changeFinalChangeCommand != null)
       changeFinalChangeCommand.RaiseCanExecuteChanged();
-    RelayCommand mocCommand = this._initialReopenMOCCommand;
+    var mocCommand = this._initialReopenMOCCommand;
     if (mocCommand == null)
       return;
     mocCommand.RaiseCanExecuteChanged();

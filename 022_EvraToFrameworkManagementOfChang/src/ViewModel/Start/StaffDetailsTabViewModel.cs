@@ -34,7 +34,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
             set => Set(() => SharedObject, ref _sharedObject, value);
         }
 
-        public StaffDetailsTabViewModel(INavigationContext context, MocImplementationDetailViewModel sharedObject, Action raiseCommandChanges, string vesselId, Action<string> closeAndNavigateToInvolvement, string modId) : base(context, "PARTICIPATING INDIVIDUALS", true, allowClose: false)
+        public StaffDetailsTabViewModel(INavigationContext context, MocImplementationDetailViewModel sharedObject, Action raiseCommandChanges, string vesselId, Action<string> closeAndNavigateToInvolvement, string modId) : base(context, "PARTICIPATING INDIVIDUALS", true)
         {
             PropertyChange = raiseCommandChanges;
             SharedObject = sharedObject;
@@ -46,7 +46,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
             InitialiseCrewItems();
         }
 
-        public StaffDetailsTabViewModel() : base(Common.Services.Default.NavigationContext.DesignContext(), "PARTICIPATING INDIVIDUALS", true, allowClose: false)
+        public StaffDetailsTabViewModel() : base(Common.Services.Default.NavigationContext.DesignContext(), "PARTICIPATING INDIVIDUALS", true)
         {
             if (IsInDesignMode)
             {

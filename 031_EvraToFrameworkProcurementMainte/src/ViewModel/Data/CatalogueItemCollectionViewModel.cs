@@ -62,10 +62,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
 
             set
             {
-                Set(() =>
-                {
-                    return AddMethodAction;
-                }, ref _addMethodAction, value);
+                Set(() => AddMethodAction, ref _addMethodAction, value);
             }
         }
 
@@ -80,12 +77,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
 
             set
             {
-                Set(() =>
-                {
-                    // This raises the change notification under the name of AddMethodAction, not
-                    // this property.
-                    return AddMethodAction;
-                }, ref _onAllItemsLoadAction, value);
+                Set(() => OnAllItemsLoadAction, ref _onAllItemsLoadAction, value);
             }
         }
 
@@ -100,10 +92,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
 
             set
             {
-                Set(() =>
-                {
-                    return RaiseCommand;
-                }, ref _raiseCommand, value);
+                Set(() => RaiseCommand, ref _raiseCommand, value);
             }
         }
         /// <summary>
@@ -133,10 +122,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
-                Set(() =>
-                {
-                    return DGLList;
-                }, ref _dGlList, value);
+                Set(() => DGLList, ref _dGlList, value);
             }
         }
 
@@ -149,10 +135,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
-                Set(() =>
-                {
-                    return UOMList;
-                }, ref _uOMList, value);
+                Set(() => UOMList, ref _uOMList, value);
             }
         }
 
@@ -170,10 +153,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
-                Set(() =>
-                {
-                    return ExportFileName;
-                }, ref _exportFileName, value);
+                Set(() => ExportFileName, ref _exportFileName, value);
             }
         }
         private int _itemCounts;
@@ -185,10 +165,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
-                Set(() =>
-                {
-                    return ItemCounts;
-                }, ref _itemCounts, value);
+                Set(() => ItemCounts, ref _itemCounts, value);
             }
         }
 
@@ -201,10 +178,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
-                Set(() =>
-                {
-                    return RemovedItemsFromGrid;
-                }, ref _removedItemsFromGrid, value);
+                Set(() => RemovedItemsFromGrid, ref _removedItemsFromGrid, value);
             }
         }
 
@@ -217,10 +191,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
-                Set(() =>
-                {
-                    return IsDummyTemplate;
-                }, ref _isDummyTemplate, value);
+                Set(() => IsDummyTemplate, ref _isDummyTemplate, value);
             }
         }
 
@@ -233,10 +204,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
-                Set(() =>
-                {
-                    return ShelfLifeUnitList;
-                }, ref _shelfLifeUnitList, value);
+                Set(() => ShelfLifeUnitList, ref _shelfLifeUnitList, value);
             }
         }
 
@@ -249,10 +217,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
-                Set(() =>
-                {
-                    return CatalogueHeaderDetail;
-                }, ref _catalogueHeaderDetail, value);
+                Set(() => CatalogueHeaderDetail, ref _catalogueHeaderDetail, value);
             }
         }
 
@@ -265,10 +230,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
-                Set(() =>
-                {
-                    return CatlogueTypeList;
-                }, ref _catlogueTypeList, value);
+                Set(() => CatlogueTypeList, ref _catlogueTypeList, value);
             }
         }
 
@@ -281,10 +243,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
-                Set(() =>
-                {
-                    return MakerLookup;
-                }, ref _makerLookup, value);
+                Set(() => MakerLookup, ref _makerLookup, value);
             }
         }
 
@@ -297,10 +256,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
-                Set(() =>
-                {
-                    return SectionList;
-                }, ref _sectionList, value);
+                Set(() => SectionList, ref _sectionList, value);
             }
         }
 
@@ -313,10 +269,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
-                Set(() =>
-                {
-                    return SubSectionList;
-                }, ref _subSectionList, value);
+                Set(() => SubSectionList, ref _subSectionList, value);
             }
         }
 
@@ -329,10 +282,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
-                Set(() =>
-                {
-                    return CatalogSections;
-                }, ref _catalogSections, value);
+                Set(() => CatalogSections, ref _catalogSections, value);
             }
         }
 

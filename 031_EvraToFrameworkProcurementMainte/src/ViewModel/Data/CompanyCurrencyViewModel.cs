@@ -19,5 +19,47 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
         public CompanyCurrencyViewModel()
         {
         }
+
+        public string CurrencyCode
+        {
+            get { return Entity?.CurrencyCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrencyCode, value))
+                {
+                    Entity.CurrencyCode = value;
+                    RaisePropertyChanged(() => CurrencyCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        public EvraTo.Contracts.DtoClasses.CompanyCurrencyTypes.Currency Currency
+        {
+            get { return Entity?.Currency; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Currency, value))
+                {
+                    Entity.Currency = value;
+                    RaisePropertyChanged(() => Currency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        public bool? Default
+        {
+            get { return Entity?.Default; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Default, value))
+                {
+                    Entity.Default = value;
+                    RaisePropertyChanged(() => Default);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -217,6 +217,17 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
         }
 
+
+        /// <summary>
+        /// The company's on-hold flag (CopIsOnHold); an unset flag reads as false.
+        /// </summary>
+        public bool IsCompanyOnHold
+        {
+            get
+            {
+                return Entity != null && Entity.CopIsOnHold == true;
+            }
+        }
  
         #endregion CompanyPaymentTermsViewModel Fields
     }

@@ -47,6 +47,39 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
         public CompanyProcurementDetailViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
         }
+
+        /// <summary>
+        /// isStartMarkingDirty false: edits made while loading do not mark the screen dirty until
+        /// SetStartMarkDirty is called.
+        /// </summary>
+        public CompanyProcurementDetailViewModel(CompanyProcurementDetail companyProcurementDetail, INavigationContext context, bool isStartMarkingDirty) : this(companyProcurementDetail, context)
+        {
+            _isMarkDirty = isStartMarkingDirty;
+        }
+
+        public CompanyProcurementDetailViewModel(INavigationContext context, bool isStartMarkingDirty) : this(context)
+        {
+            _isMarkDirty = isStartMarkingDirty;
+        }
+
+        private bool _isMarkDirty = true;
+
+        public void SetStartMarkDirty()
+        {
+            _isMarkDirty = true;
+        }
+
+        /// <summary>
+        /// The setters' dirty mark, held back until SetStartMarkDirty when the view model was
+        /// built with isStartMarkingDirty false.
+        /// </summary>
+        private new void AddIsDirty()
+        {
+            if (_isMarkDirty)
+            {
+                base.AddIsDirty();
+            }
+        }
         #endregion
         #region CompanyProcurementDetailViewModel Fields
         public string EcommerceId

@@ -16,6 +16,19 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
         {
         }
 
+        public PurchaseOrderTextDetailViewModel(PurchaseOrderTextDetail entity, INavigationContext context, bool isStartMarkingDirty)
+            : base(entity, context, false, isStartMarkingDirty, true)
+        {
+        }
+
+        /// <summary>
+        /// A new record; the entity starts empty.
+        /// </summary>
+        public PurchaseOrderTextDetailViewModel(INavigationContext context, bool isStartMarkingDirty)
+            : base(new PurchaseOrderTextDetail(), context, true, isStartMarkingDirty, true)
+        {
+        }
+
         public PurchaseOrderTextDetailViewModel()
         {
         }

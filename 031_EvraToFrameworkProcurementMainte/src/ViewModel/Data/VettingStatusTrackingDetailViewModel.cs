@@ -13,6 +13,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
   using EvraTo.Framework.Common.ViewModel;
   using Telerik.Windows.Controls;
   using EvraTo.DataServices.Shared.Contracts.Common;
+  using static EvraTo.Framework.ProcurementMaintenance.ViewModel.Data.Enumerations;
 
   /// <summary>
   /// View Model class For VettingStatusTrackingDetailView

@@ -39,6 +39,36 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
         }
         #endregion
         #endregion
+
+        private bool? _isPFColumnVisible;
+        /// <summary>
+        /// Whether the provident fund column shows.
+        /// </summary>
+        public bool? IsPFColumnVisible
+        {
+            get { return _isPFColumnVisible; }
+            set { Set(() => IsPFColumnVisible, ref _isPFColumnVisible, value); }
+        }
+
+        private decimal? _pFMax;
+        /// <summary>
+        /// The client's maximum provident fund contribution.
+        /// </summary>
+        public decimal? PFMax
+        {
+            get { return _pFMax; }
+            set { Set(() => PFMax, ref _pFMax, value); }
+        }
+
+        private EvraTo.Framework.Common.Model.Marine.OnboardCrewing.CrewPayrollVCAStatusResponse _crewStatus;
+        /// <summary>
+        /// The crew member's payroll status on the vessel cash account.
+        /// </summary>
+        public EvraTo.Framework.Common.Model.Marine.OnboardCrewing.CrewPayrollVCAStatusResponse CrewStatus
+        {
+            get { return _crewStatus; }
+            set { Set(() => CrewStatus, ref _crewStatus, value); }
+        }
         #region Constructors
 
         /// <summary>

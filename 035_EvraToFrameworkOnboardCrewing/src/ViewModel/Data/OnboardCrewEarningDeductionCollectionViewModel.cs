@@ -23,6 +23,7 @@ using EvraTo.Framework.Resource.Converters;
 using EvraTo.Framework.Resource.Helpers;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
+using OBCrewEarningDeductionDetailsResponseViewModel = EvraTo.Framework.Common.Module.ViewModelBase.OBCrewEarningDeductionDetailsResponseViewModel;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
 {

@@ -24,5 +24,15 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data.FinanceOverview
         public string Description => Entity?.Description;
 
         public string CoyCurrency => Entity?.CoyCurrency;
+
+        public string Identifier => Entity?.Identifier;
+
+        public int AvailableForPostingInvoiceCount => Entity?.AvailableForPostingInvoiceCount ?? 0;
+
+        public int SelectForPaymentInvoiceCount => Entity?.SelectForPaymentInvoiceCount ?? 0;
+
+        public int ConfirmPaymentInvoiceCount => Entity?.ConfirmPaymentInvoiceCount ?? 0;
+
+        public int FinalisePaymentInvoiceCount => Entity?.FinalisePaymentInvoiceCount ?? 0;
     }
 }

@@ -13,6 +13,14 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups.Data
         {
         }
 
+        /// <summary>
+        /// A vessel known by its details only (a stored selection put back into the lookup).
+        /// </summary>
+        public VesselLookupWrapper(EvraTo.DataServices.Shared.Contracts.Vessel.VesselDetails vessel, EvraTo.Framework.Common.Services.INavigationContext context)
+            : this(vessel == null ? null : new ManagementVesselDetail { VesselId = vessel.VesselId, VesselName = vessel.VesselName, AccountingCompanyId = vessel.AccountingCompanyId })
+        {
+        }
+
         public VesselLookupWrapper(ManagementVesselDetail entity)
             : base(entity)
         {

@@ -10,6 +10,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.CompanyMaintainer.Model;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
+using SearchableDropDownItem = EvraTo.Framework.Crew.ViewModel.Data.SearchableDropDownItem;
 
 namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.Category
 {

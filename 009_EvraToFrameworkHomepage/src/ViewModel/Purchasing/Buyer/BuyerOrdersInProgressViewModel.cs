@@ -160,7 +160,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Buyer
             //Get vessel order summary
             try
             {
-                vesselOrderSummary = await VMService.DataService.PurchasingDataserviceAPI.GetBuyerVesselsOrderSummary(
+                vesselOrderSummary = await VMService.DataService.PurchasingDataserviceAPI.GetBuyerVesselOrderSummary(
                     new GetBuyerVesselOrderSummaryRequest
                     {
                         BuyerId = BuyerId,
@@ -316,6 +316,15 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Buyer
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Tells the listeners (the purchasing side menu) that the buyer's orders change: first
+        /// the widget, before it reloads, then the summary and vessel rows it loaded.
+        /// </summary>
+        private void PublishBuyerOrderChangeEvent(BuyerMenuItemClickHolder holder)
+        {
+            MessengerInstance.Send(holder);
         }
         #endregion
 

@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Buyer
         private readonly string _buyerName;
         private SummaryMenuItem _summary;
         private SpecialisedObservableCollection<BuyerVesselsOrderSummaryViewModelWrapper> _vesselOrders;
+        private bool _isEmpty;
         private List<LookupViewModel> _orderTypeList;
         private LookupViewModel _selectedOrderType;
         private List<PurchaseOrderType> _orderType;
@@ -42,6 +43,10 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Buyer
         public string BuyerName { get { return _buyerName; } }
         public SummaryMenuItem Summary { get { return _summary; } set { Set(() => Summary, ref _summary, value); } }
         public SpecialisedObservableCollection<BuyerVesselsOrderSummaryViewModelWrapper> VesselOrders { get { return _vesselOrders; } set { Set(() => VesselOrders, ref _vesselOrders, value); } }
+        /// <summary>
+        /// True when the last refresh found no vessel with outstanding orders.
+        /// </summary>
+        public bool IsEmpty { get { return _isEmpty; } set { Set(() => IsEmpty, ref _isEmpty, value); } }
         public List<LookupViewModel> OrderTypeList { get { return _orderTypeList; } set { Set(() => OrderTypeList, ref _orderTypeList, value); } }
         public LookupViewModel SelectedOrderType
         {

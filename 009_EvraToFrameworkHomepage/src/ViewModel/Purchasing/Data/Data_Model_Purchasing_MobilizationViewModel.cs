@@ -178,6 +178,37 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Data
             }
 
         }
+
+        bool _allBuyer;
+        /// <summary>
+        /// Gets whether the summary counts the orders of all the buyers of a manager.
+        /// </summary>
+        public bool AllBuyer
+        {
+            get { return this._allBuyer; }
+
+            private set { this.Set(() => this.AllBuyer, ref this._allBuyer, value); }
+        }
+
+        /// <summary>
+        /// Counts the orders of the buyers given (all buyers of a manager) in the summary.
+        /// </summary>
+        /// <param name="buyers">The buyers' order summaries; null gives empty counts.</param>
+        public void AddBuyer(List<DataServices.Shared.Contracts.Purchasing.BuyerOrdersSummary> buyers)
+        {
+            this.UpdateItems(buyers, null, this.OrderType);
+            this.AllBuyer = true;
+            this.UpdateAllBuyer(true);
+        }
+
+        /// <summary>
+        /// Counts the orders of the buyers given in the summary, unless the refresh was cancelled.
+        /// </summary>
+        public void UpdateAllBuyer(List<DataServices.Shared.Contracts.Purchasing.BuyerOrdersSummary> buyers, System.Threading.CancellationToken token)
+        {
+            if (!token.IsCancellationRequested)
+                this.AddBuyer(buyers);
+        }
         /// <summary>
         /// Updates the stage items.
         /// </summary>

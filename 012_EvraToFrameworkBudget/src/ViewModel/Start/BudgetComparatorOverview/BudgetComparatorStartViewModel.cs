@@ -7,12 +7,14 @@ using GalaSoft.MvvmLight.Command;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.Framework.Budget.ViewModel.Data.BudgetOpexWrapperEntities;
 using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.VesselSharedService;
 using EvraTo.Framework.Common.ViewModel;
+using SearchableDropDownItem = EvraTo.Framework.Crew.ViewModel.Data.SearchableDropDownItem;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetComparatorOverview
 {

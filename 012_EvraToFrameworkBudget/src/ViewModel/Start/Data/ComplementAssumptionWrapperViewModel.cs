@@ -27,6 +27,16 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Data
             }
         }
 
+        private string _vesselType;
+        /// <summary>
+        /// The vessel type the row stands for, as the user reads it.
+        /// </summary>
+        public string VesselType
+        {
+            get { return _vesselType; }
+            set { this.Set(() => VesselType, ref _vesselType, value); }
+        }
+
         public bool IsSelected
         {
             get { return _isSelected; }

@@ -4,6 +4,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.View.Activities.Layout
     using System.Collections.Generic;
     using EvraTo.Contracts.Custom.Activities;
     using EvraTo.Framework.Resource.Common.Behaviors;
+    using DefectPendingApproval = EvraTo.Framework.Common.Model.Dashboards.Superintendent.PendingApprovalDefectsSummary;
 
     using Infragistics.Windows.DataPresenter;
 

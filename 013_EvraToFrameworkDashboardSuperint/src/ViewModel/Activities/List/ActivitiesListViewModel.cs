@@ -30,6 +30,7 @@ using EvraTo.Framework.Common.ModuleNavigation.CrewRiskAssessment;
 using EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview;
 using InspectionsDueSummary = EvraTo.Contracts.Custom.Inspections.InspectionsDueSummary;
 using DefectWorkBasketResponse = EvraTo.Contracts.Custom.DefectManager.DefectWorkBasketResponse;
+using DefectPendingApproval = EvraTo.Framework.Common.Model.Dashboards.Superintendent.PendingApprovalDefectsSummary;
 
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.List
 {
@@ -283,6 +284,43 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.List
             dictionary.Add(ActivityType.CocInspection, typeof(CocInspectionActivity));
 
             return dictionary;
+        }
+
+        /// <summary>
+        /// One filter per activity type the list counts, titled as the service's count rows
+        /// name them; each loads its rows through the dashboard service for its category and
+        /// opens the selected row.
+        /// </summary>
+        private Dictionary<ActivityType, FilterItemViewModel> CreateAllFilters()
+        {
+            var service = VMService.DataService.SuperintendentDashboardService;
+            return new List<FilterItemViewModel>
+            {
+                new FilterItemViewModel { FilterItemType = ActivityType.Maintenance, Text = "Maintenance", RefreshForDue = service.GetDueMaintenanceActivities, RefreshOverdue = service.GetOverDueMaintenanceActivities, RefreshRescheduled = service.GetRescheduledMaintenanceActivities, RefreshForApproval = service.GetForApprovalMaintenanceActivities,
+                    NavigateDue = NavigateToDueMaintenance, NavigateOverdue = NavigateToOverdueMaintenance, NavigateRescheduled = NavigateToRescheduledMaintenance, NavigateApproval = NavigateToPendingApprovalMaintenance },
+                new FilterItemViewModel { FilterItemType = ActivityType.CriticalMaintenance, Text = "Critical Maint.", RefreshForDue = service.GetDueCriticalMaintenanceActivities, RefreshOverdue = service.GetOverDueCriticalMaintenanceActivities, RefreshRescheduled = service.GetRescheduledCriticalMaintenanceActivities, RefreshForApproval = service.GetForApprovalCriticalMaintenanceActivities,
+                    NavigateDue = NavigateToDueCriticalMaintenance, NavigateOverdue = NavigateToOverdueCriticalMaintenance, NavigateRescheduled = NavigateToRescheduledCriticalMaintenance, NavigateApproval = NavigateToPendingApprovalCriticalMaintenance },
+                new FilterItemViewModel { FilterItemType = ActivityType.Inspection, Text = "Insp./Audit", RefreshForDue = service.GetDueInspectionActivities, RefreshOverdue = service.GetOverDueInspectionActivities, RefreshForApproval = service.GetForApprovalInspectionActivities, RefreshNeverDone = service.GetNeverDoneInspectionActivities,
+                    NavigateDue = NavigateToInspections, NavigateOverdue = NavigateToInspections, NavigateApproval = NavigateToApprovalInspections },
+                new FilterItemViewModel { FilterItemType = ActivityType.VirInspection, Text = "VIR", RefreshForDue = service.GetDueVirInspectionActivities, RefreshOverdue = service.GetOverDueVirInspectionActivities, RefreshForApproval = service.GetForApprovalVirInspectionActivities, RefreshNeverDone = service.GetNeverDoneVirInspectionActivities,
+                    NavigateDue = NavigateToInspections, NavigateOverdue = NavigateToInspections, NavigateApproval = NavigateToApprovalInspections },
+                new FilterItemViewModel { FilterItemType = ActivityType.AnnualInspection, Text = "Annual Insp.", RefreshForDue = service.GetDueAnnualInspectionActivities, RefreshOverdue = service.GetOverDueAnnualInspectionActivities, RefreshForApproval = service.GetForApprovalAnnualInspectionActivities, RefreshNeverDone = service.GetNeverDoneAnnualInspectionActivities,
+                    NavigateDue = NavigateToInspections, NavigateOverdue = NavigateToInspections, NavigateApproval = NavigateToApprovalAnnualInspections },
+                new FilterItemViewModel { FilterItemType = ActivityType.InspectionFinding, Text = "Insp. Finding", RefreshForDue = service.GetDueInspectionFindingActivities, RefreshOverdue = service.GetOverDueFindingActivities,
+                    NavigateDue = NavigateToFindings, NavigateOverdue = NavigateToFindings },
+                new FilterItemViewModel { FilterItemType = ActivityType.Certified, Text = "Certificates", RefreshForDue = service.GetDueCertificatesActivities, RefreshOverdue = service.GetOverDueCertificateActivities,
+                    NavigateDue = NavigateToCertification, NavigateOverdue = NavigateToCertification },
+                new FilterItemViewModel { FilterItemType = ActivityType.PmsManagedCertificates, Text = "PMS Managed Certificates", RefreshForDue = service.GetDuePMSCertificatesActivities, RefreshOverdue = service.GetOverDuePMSCertificateActivities,
+                    NavigateDue = NavigateToPMSManagedDueCertificateMaintenance, NavigateOverdue = NavigateToPMSManagedOverdueCertificateMaintenance },
+                new FilterItemViewModel { FilterItemType = ActivityType.CyberAudit, Text = "Cyber Security", RefreshForDue = service.GetDueCyberSecurityInspectionActivities, RefreshOverdue = service.GetOverdueCyberScurityInspections, RefreshForApproval = service.GetForCyberSecurityApproval, RefreshNeverDone = service.GetNeverDoneForCyberSecurity,
+                    NavigateDue = NavigateToCyberAuditInspection, NavigateOverdue = NavigateToCyberAuditInspection, NavigateApproval = NavigateToApprovalCyberAuditInspection },
+                new FilterItemViewModel { FilterItemType = ActivityType.LiveEngineeringAudit, Text = "Engineering Audit", RefreshForDue = service.GetEngineeringAuditInspectionActivities, RefreshOverdue = service.GetOverdueLiveEngineeringAuditInspections, RefreshForApproval = service.GetLiveEngineeringAuditInspectionsForApproval, RefreshNeverDone = service.GetNeverDoneLiveEngineeringAuditInspections,
+                    NavigateDue = NavigateToLiveAuditInspection, NavigateOverdue = NavigateToLiveAuditInspection, NavigateApproval = NavigateToApprovalLiveEngineeringAuditInspection },
+                new FilterItemViewModel { FilterItemType = ActivityType.CocInspection, Text = "Coc", RefreshForDue = service.GetDueCocInspectionActivities, RefreshOverdue = service.GetOverDueCocInspectionActivities, RefreshForApproval = service.GetForApprovalCocInspectionActivities, RefreshNeverDone = service.GetNeverDoneCocInspectionActivities,
+                    NavigateDue = NavigateToInspections, NavigateOverdue = NavigateToInspections, NavigateApproval = NavigateToApprovalInspections },
+                new FilterItemViewModel { FilterItemType = ActivityType.JobSafety, Text = "JSA", RefreshForApproval = service.GetForApprovalJobSafetyActivities, NavigateApproval = NavigateToJobSafetyAnalysis },
+                new FilterItemViewModel { FilterItemType = ActivityType.OfficeSafety, Text = "TORVALIX", RefreshForApproval = service.GetTORVALIXActivityOverviewDetail, NavigateApproval = NavigateToOfficeSafetyAnalysis }
+            }.ToDictionary(x => x.FilterItemType);
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ namespace EvraTo.Contracts.Custom.Accounts
 {
     public class AccountingCompanyDetail
     {
+        public string LocalCurrency { get; set; }
         public bool? WelnerenDeleted { get; set; }
         public DateTime? ManagementEndDate { get; set; }
         public DateTime? PurchMgmtEndDate { get; set; }

@@ -10,5 +10,6 @@ namespace EvraTo.Contracts.Custom.Common
         public string Model { get; set; }
         public string ClassCode { get; set; }
         public string PgrId { get; set; }
+        public string HemId { get; set; }
     }
 }

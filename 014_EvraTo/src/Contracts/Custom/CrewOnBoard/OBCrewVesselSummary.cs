@@ -48,5 +48,9 @@ namespace EvraTo.Contracts.Custom.CrewOnBoard
         public string VesGenType { get; set; }
         public int OBSubmissionDay { get; set; }
         public string AccountStatusId { get; set; }
+        public string OnboardPeriodHeaderId { get; set; }
+        public string EarningDeductionStatusId { get; set; }
+        public string VesselMasterForeName { get; set; }
+        public string VesselMasterLastName { get; set; }
     }
 }

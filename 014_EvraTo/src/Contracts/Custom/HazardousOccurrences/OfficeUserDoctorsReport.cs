@@ -5,6 +5,6 @@ namespace EvraTo.Contracts.Custom.HazardousOccurrences
     /// </summary>
     public class OfficeUserDoctorsReport
     {
-        public string Visits { get; set; }
+        public System.Collections.Generic.List<DoctorVisitReport> Visits { get; set; }
     }
 }

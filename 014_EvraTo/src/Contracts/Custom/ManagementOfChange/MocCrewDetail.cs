@@ -2,5 +2,6 @@ namespace EvraTo.Contracts.Custom.ManagementOfChange
 {
     public class MocCrewDetail
     {
+        public string CrewId { get; set; }
     }
 }

@@ -10,5 +10,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string CharterSeaPassageSwellLengthDescription { get; set; }
         public string MaxSeaPassageSwellLengthDescription { get; set; }
         public List<VoyageActivityDelay> ListOfBreaks { get; set; }
+        public string SpaId { get; set; }
+        public string VesId { get; set; }
     }
 }

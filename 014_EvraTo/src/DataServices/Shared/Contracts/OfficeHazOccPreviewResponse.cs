@@ -19,6 +19,9 @@ namespace EvraTo.DataServices.Shared.Contracts
         public bool HasChildReports { get; set; }
         public string ParentReportId { get; set; }
         public bool HasParent { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime? MsqCommentDate { get; set; }
+        public DateTime? FleetManagerCommentDate { get; set; }
         public bool IsFromPendingActions { get; set; }
         public IncidentCommon IncidentCommon { get; set; }
         public string Type { get; set; }

@@ -75,6 +75,8 @@ namespace EvraTo.Framework.Common.DataServices
 
         public ISSSharedAPI SSSharedAPI => _ssSharedAPI;
 
+        public ISSSharedAPI SharedViewDataserviceAPI => _ssSharedAPI;
+
         private ISSMarineAPI _ssMarineAPI;
 
         public ISSMarineAPI SSMarineAPI => _ssMarineAPI;

@@ -53,6 +53,11 @@ namespace EvraTo.Framework.Common.DataServices
         /// </summary>
         ICrewingServiceCoreAPI CrewingDataserviceAPI { get; }
         ISSSharedAPI SSSharedAPI { get; }
+
+        /// <summary>
+        /// The shared API as the views ask it for the user's control permissions.
+        /// </summary>
+        ISSSharedAPI SharedViewDataserviceAPI { get; }
         ISSMarineAPI SSMarineAPI { get; }
         IProcurementServiceAPI ProcurementServiceAPI { get; }
         IAccountsServiceAPI AccountServiceAPI { get; }

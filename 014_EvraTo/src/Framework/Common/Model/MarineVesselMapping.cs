@@ -85,6 +85,27 @@ namespace EvraTo.Framework.Common.Model
         MocLibrary,
 
         [EnumValueData(Name = "Project", KeyValue = "Project")]
-        Project
+        Project,
+
+        [EnumValueData(Name = "AddDocument", KeyValue = "AddDocument")]
+        AddDocument,
+
+        [EnumValueData(Name = "DM", KeyValue = "DM")]
+        DM,
+
+        [EnumValueData(Name = "DocumentMap", KeyValue = "DocumentMap")]
+        DocumentMap,
+
+        [EnumValueData(Name = "Both", KeyValue = "Both")]
+        Both,
+
+        [EnumValueData(Name = "InspectionsMapping", KeyValue = "InspectionsMapping")]
+        InspectionsMapping,
+
+        [EnumValueData(Name = "MarineElementReviewMOCLibrary", KeyValue = "MarineElementReviewMOCLibrary")]
+        MarineElementReviewMOCLibrary,
+
+        [EnumValueData(Name = "MarineMaintainerInspection", KeyValue = "MarineMaintainerInspection")]
+        MarineMaintainerInspection
     }
 }

@@ -27,9 +27,9 @@ namespace EvraTo.Framework.Common.Model
         NotReady,
         Selected,
         Existing,
+        Completed,
         // The other names the modules give the same states.
         None = Valid,
-        Completed = Uploaded,
         Failure = Error,
         UploadedSuccessfully = Uploaded,
         SUSSECFULLY_UPLOADED = Uploaded,

@@ -41,6 +41,8 @@ namespace EvraTo.Framework.Common.Services
         
         IMapService MapService { get; }
 
+        SchemaData SchemaData { get; }
+
         ITimeService TimeService { get; }
 
         IVesselInfoService VesselInfoService { get; }

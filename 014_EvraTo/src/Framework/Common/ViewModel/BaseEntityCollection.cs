@@ -142,7 +142,7 @@ namespace EvraTo.Framework.Common.ViewModel
             return SelectedItem != null;
         }
 
-        private void Edit()
+        protected void Edit()
         {
             if (CanEdit())
             {

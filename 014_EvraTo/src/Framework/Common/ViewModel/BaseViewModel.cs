@@ -326,10 +326,16 @@ namespace EvraTo.Framework.Common.ViewModel
         }
 
         /// <summary>
+        /// True once Validate has run, so edits re-check the rules only after the user first tried to save.
+        /// </summary>
+        public bool IsValidated { get; protected set; }
+
+        /// <summary>
         /// Runs every rule, so the view shows all errors at once; true when none failed.
         /// </summary>
         public virtual bool Validate()
         {
+            IsValidated = true;
             _propertyErrors.Clear();
 
             foreach (var validation in _propertyValidations)

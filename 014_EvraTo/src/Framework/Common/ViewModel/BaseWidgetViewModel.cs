@@ -5,7 +5,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Events;
+using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Common.ViewModel
@@ -57,6 +59,14 @@ namespace EvraTo.Framework.Common.ViewModel
         }
 
         protected abstract Task Refresh(CancellationToken token);
+
+        /// <summary>
+        /// The current user's permission on the control, as the shared view service gives it.
+        /// </summary>
+        protected ControlPermission ValidateControlPermission(ControlPermissionTypes control)
+        {
+            return Task.Run(() => VMService.DataService.SharedViewDataserviceAPI.GetCredentialsByControlForUser(EnumsHelper.GetKeyValue(control), NavigationContext?.ID, CancellationToken.None)).Result;
+        }
 
         protected virtual bool CanRefresh()
         {

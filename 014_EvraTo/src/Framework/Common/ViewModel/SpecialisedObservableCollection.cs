@@ -17,8 +17,13 @@ namespace EvraTo.Framework.Common.ViewModel
     /// ranges with one notification, keeps the selected item and items, and shares busy and dirty
     /// state, the services and the current cancellation token the way BaseViewModel does.
     /// </summary>
-    public class SpecialisedObservableCollection<T> : ObservableCollection<T>, INotifyCollectionRangeChanged<T>, ICleanup
+    public class SpecialisedObservableCollection<T> : ObservableCollection<T>, INotifyCollectionRangeChanged<T>, ICleanup, Model.IResetGroup
     {
+        /// <summary>
+        /// The collection takes part in its view model's group dirty resets.
+        /// </summary>
+        public bool IsResetGroup { get; set; }
+
         #region Fields
 
         /// <summary>
@@ -344,6 +349,14 @@ namespace EvraTo.Framework.Common.ViewModel
         }
 
         /// <summary>
+        /// Sets the items a list's own search leaves; FilteredList returns them.
+        /// </summary>
+        protected void Filtered(IEnumerable<T> items)
+        {
+            SetFilteredItems(items);
+        }
+
+        /// <summary>
         /// Called by the view when its filter changes, with the items it leaves (null: no filter).
         /// </summary>
         public void SetFilteredItems(IEnumerable<T> items)
@@ -520,6 +533,26 @@ namespace EvraTo.Framework.Common.ViewModel
         public void AddIsDirty()
         {
             NavigationContext?.AddIsDirty(_id);
+        }
+
+        /// <summary>
+        /// Removes one dirty mark of the screen: this collection's own, or else the latest mark of
+        /// its context.
+        /// </summary>
+        public void RemoveIsDirty()
+        {
+            if (IsDirty)
+            {
+                ClearIsDirty();
+            }
+            else
+            {
+                var latest = NavigationContext?.IsDirtyInfo?.LastOrDefault();
+                if (latest != null)
+                {
+                    NavigationContext.RemoveIsDirty(latest);
+                }
+            }
         }
 
         public void ClearIsDirty()

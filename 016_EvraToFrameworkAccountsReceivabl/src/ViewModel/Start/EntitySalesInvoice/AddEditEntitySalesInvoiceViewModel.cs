@@ -21,12 +21,13 @@ using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
-using static EvraTo.Framework.AccountsReceivable.Module.AccountsReceivable;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.DtoClasses.ReportLightTypes;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
+using GlobalSettings = EvraTo.Framework.Common.Model.SharedAPI.GlobalSettings;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using System.IO;
 
@@ -554,7 +555,7 @@ public class AddEditEntitySalesInvoiceViewModel : BaseNavigationViewModel
                         FKMatchedId = result.InvoiceDocumentId,
                         CloudUploadStatus = NewCloudUploadStatus.File_Uploaded_TO_Cloud,
                         ThbIds = !string.IsNullOrWhiteSpace(docUploadResult.ThumbnailId) ? new List<string>() { docUploadResult.ThumbnailId } : null,
-                    });
+                    }, GetCurrentCancellationToken());
                 }
             }
             catch (OperationCanceledException) { }

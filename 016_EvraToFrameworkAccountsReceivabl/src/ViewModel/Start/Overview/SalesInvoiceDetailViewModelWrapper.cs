@@ -112,6 +112,25 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.Overview
         #endregion
 
         /// <summary>
+        /// A row of the sales invoice search: the invoice's ledger fields are taken from the
+        /// search result.
+        /// </summary>
+        public SalesInvoiceDetailViewModelWrapper(INavigationContext navigationContext, SalesInvoiceDetail entity)
+            : base(new SalesLedgerInvoiceDetail
+            {
+                Amount = entity.Amount,
+                CurrencyID = entity.CurrencyId,
+                CustomerId = entity.CustomerId,
+                DueDate = entity.DueDate,
+                InvoiceDate = entity.InvoiceDate,
+                InvoiceNotes = entity.InvoiceNotes,
+                InvoiceNumber = entity.InvoiceNumber,
+                VoucherNumber = entity.VoucherNumber
+            }, navigationContext, null, false, false)
+        {
+        }
+
+        /// <summary>
         /// Days are counted on dates only, e.g. due yesterday is -1 and Overdue; from 0 up to the
         /// payable threshold is NearingOverdue.
         /// </summary>

@@ -26,6 +26,16 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         private List<SearchJobMapComponentResponseViewModel> _mappedComponents;
         private int _mappedComponentsCount;
         private RelayCommand _viewComponentsCommand;
+        private bool? _isSelected;
+
+        /// <summary>
+        /// The user's tick on the vessel row (null: not ticked yet).
+        /// </summary>
+        public new bool? IsSelected
+        {
+            get => _isSelected;
+            set => Set(() => IsSelected, ref _isSelected, value);
+        }
 
         public List<SearchJobMapComponentResponseViewModel> MappedComponents
         {

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.DtoClasses;
+using EformTemplate = EvraTo.Contracts.DtoClasses.EformTemplate;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common.EFormMaintainer;
 using EvraTo.DataServices.Shared.Enumerations;

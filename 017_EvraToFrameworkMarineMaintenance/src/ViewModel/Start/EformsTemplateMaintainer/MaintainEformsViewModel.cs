@@ -21,6 +21,7 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts.DtoClasses;
+using EformTemplate = EvraTo.Contracts.DtoClasses.EformTemplate;
 using System.Collections;
 using System.Windows.Forms;
 using Telerik.Windows.Controls;

@@ -39,7 +39,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ProjectList
         private LinksTabViewModel _linksTab;
         private string _projectId;
 
-        public ProjectListStartItemViewModel() : base(NavigationContext.DesignContext())
+        public ProjectListStartItemViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
         {
         }
 

@@ -195,6 +195,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.OverviewConsolidated
         {
         }
 
+        public APOverviewConsolidatedInvoicesWrapper(EvraTo.Framework.Common.Model.Finance.InvoicesConsolidatedPagedResponse entity, EvraTo.Framework.Common.Services.INavigationContext context)
+            : base(entity, context)
+        {
+        }
+
         protected override void OnEntityChanged()
         {
             if (Entity == null)

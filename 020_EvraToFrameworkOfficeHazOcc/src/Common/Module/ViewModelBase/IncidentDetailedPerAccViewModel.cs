@@ -39,6 +39,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             new MarineLookup { Identifier = "F", Description = "Female" }
         };
 
+        /// <summary>
+        /// The report's flags (closed, safe observation ...).
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.IncidentCommon IncidentCommon
+        {
+            get { return Entity?.IncidentCommon; }
+        }
+
         public string VesselId
         {
             get { return Entity != null ? Entity.VesselId : default(string); }

@@ -127,7 +127,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.Incident
         private bool _areComponentsMapped = true;
 
         public AddOfficeIncidentDetailTabViewModel(INavigationContext navigationContext, string vesselId)
-            : base(navigationContext, "DETAILS", areComponentsMapped: true, areTabEffectsRequired: true)
+            : base(navigationContext, "DETAILS")
         {
             _vesselId = vesselId;
 
@@ -137,7 +137,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.Incident
         }
 
         public AddOfficeIncidentDetailTabViewModel() :
-            base(Default.NavigationContext.DesignContext(), "DETAILS", areComponentsMapped: true)
+            base(Default.NavigationContext.DesignContext(), "DETAILS")
         {
             if (IsInDesignMode)
             {

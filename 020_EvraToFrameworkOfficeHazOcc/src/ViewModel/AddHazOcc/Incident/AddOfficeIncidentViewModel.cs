@@ -7,7 +7,9 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.Incident
     using System.Threading.Tasks;
     using GalaSoft.MvvmLight.Command;
     using GalaSoft.MvvmLight.Messaging;
+    using EvraTo.DataServices.Shared.Contracts.Common;
     using EvraTo.DataServices.Shared.Contracts.Vessel;
+    using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Vessel;
     using EvraTo.Framework.Common.Events;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;

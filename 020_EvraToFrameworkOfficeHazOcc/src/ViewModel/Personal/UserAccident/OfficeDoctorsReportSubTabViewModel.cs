@@ -6,6 +6,7 @@ using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Model.Marine.OfficeHazOcc;
+using OfficeUserDoctorsReport = EvraTo.Contracts.Custom.HazardousOccurrences.OfficeUserDoctorsReport;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc;
 using EvraTo.Framework.Common.Services;

@@ -30,6 +30,11 @@ namespace EvraTo.Framework.Common.Module.ViewModel.DocumentManager
 
         #region Properties
 
+        /// <summary>
+        /// Raised when the user picks another vessel mapping type for the file.
+        /// </summary>
+        public Action OnVlkIdVesselMappingChangedAction;
+
         public string DmfId
         {
             get { return Entity?.DmfId; }
@@ -45,7 +50,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.DocumentManager
         public string VlkIdVesselMappingType
         {
             get { return Entity?.VlkIdVesselMappingType; }
-            set { if (Entity != null && !Equals(Entity.VlkIdVesselMappingType, value)) { Entity.VlkIdVesselMappingType = value; RaisePropertyChanged(() => VlkIdVesselMappingType); AddConditionalIsDirty(); } }
+            set { if (Entity != null && !Equals(Entity.VlkIdVesselMappingType, value)) { Entity.VlkIdVesselMappingType = value; RaisePropertyChanged(() => VlkIdVesselMappingType); AddConditionalIsDirty(); OnVlkIdVesselMappingChangedAction?.Invoke(); } }
         }
 
         public string VesId

@@ -612,7 +612,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
             {
                 if (!string.IsNullOrWhiteSpace(componentId))
                 {
-                    componentDetail = await VMService.DataService.VesselServiceCoreAPI.GetComponentHeaderDetails(componentId);
+                    componentDetail = await VMService.DataService.VesselServiceCoreAPI.GetComponentHeaderDetails(componentId, System.Threading.CancellationToken.None);
                 }
             }
             catch (OperationCanceledException)

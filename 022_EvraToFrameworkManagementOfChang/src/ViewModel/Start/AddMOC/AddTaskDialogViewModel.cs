@@ -20,6 +20,7 @@ using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Start;
+using Services = EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
 {

@@ -386,7 +386,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Attachment
                     ModId = FkMatchedId
                 }, NavigationContext);
                 IsDocumentUploaded = true;
-                UploadState = UploadStates.Completed;
+                UploadState = UploadStates.Uploaded;
                 Messenger.Default.Send(new EntityChangedMessage<MocDocumentDetailViewModel>(mocDetail,
                                                                     ChangeTypes.Updated, NavigationContext != null ? NavigationContext.ID : string.Empty), "AddDocument" + ParentId);
                 // A null response means the base save does not report a stored entity in this

@@ -15,6 +15,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
+using static EvraTo.Framework.ManagementOfChange.ViewModel.Data.Enumeration;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.ChangeDetails
 {

@@ -34,6 +34,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.CompleteTask
     using EvraTo.Framework.Common.ViewModel.Data;
     using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
     using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
+    using VesselModuleAssociationType = EvraTo.DataServices.Shared.Enumerations.Common.VesselModuleAssociationType;
+    using VesselModuleAssociationTable = EvraTo.DataServices.Shared.Enumerations.Common.VesselModuleAssociationTable;
 
     /// <summary>
     /// View model for completing a change-management task: loads the task's completion fields,

@@ -351,7 +351,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate
             // refreshes reuse the same collection.
             if (_items == null)
             {
-                Items = new TabCollectionViewModel(NavigationContext, AddProfile: true, TabViewItems: new TabItemViewModel[]
+                Items = new TabCollectionViewModel(NavigationContext, new TabItemViewModel[]
                 {
                     _detailsTab, _taskDetailsTab
                 });

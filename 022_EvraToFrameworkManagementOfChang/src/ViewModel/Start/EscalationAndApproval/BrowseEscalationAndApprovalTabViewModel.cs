@@ -16,6 +16,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.EscalationAndAppro
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
+    using static EvraTo.Framework.ManagementOfChange.ViewModel.Data.Enumeration;
     using EvraTo.Framework.Common.Module.Patterns;
     using System.Windows;
 

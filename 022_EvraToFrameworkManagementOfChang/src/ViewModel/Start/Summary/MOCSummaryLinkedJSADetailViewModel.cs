@@ -13,6 +13,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using Services = EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Summary
 {

@@ -157,7 +157,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Summary
                                                   bool canUnlinkLinks,
                                                   bool canAddLinks,
                                                   bool isVesselConfigEPermitChecked)
-            : base(navigationContext, managementOfChangeDetail, "Links")
+            : base(navigationContext, managementOfChangeDetail, "Links", false)
         {
             _vesId = vesId;
             _taskIds = taskIds;

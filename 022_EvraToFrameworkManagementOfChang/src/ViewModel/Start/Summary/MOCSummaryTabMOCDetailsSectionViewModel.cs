@@ -67,7 +67,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Summary
         /// <param name="mocDetail">MOC Details</param>
         /// <param name="status">Status</param>
         public MOCSummaryTabMOCDetailsSectionViewModel(INavigationContext navigationContext, ManagementOfChangeDetailViewModel mocDetail, string status)
-            : base(navigationContext,mocDetail, "MOC Details") { }
+            : base(navigationContext,mocDetail, "MOC Details", false) { }
 
         #region Private Methods
 

@@ -147,7 +147,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Summary
             {
                 ModId = ManagementOfChangeDetail.ModId,
                 IsNavigateReview = true,
-                Status = (MOCStatus?)MOCStatus.IssueRaisedChangeProposed,
+                Status = MOCStatus.IssueRaisedChangeProposed,
                 VesselId = _vesId,
                 IsExternalStakeholderReviewPending = _isExternalStakeholderReviewPending,
                 IsInternalStakeholderReviewPending = _isInternalStakeholderReviewPending,

@@ -276,7 +276,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Summary
             // navigation callback.
             if (MocStatusTrackerDetails == null)
             {
-                this.MocStatusTrackerDetails = new MOCStatusTrackerDetailsViewModel(this.NavigationContext)
+                this.MocStatusTrackerDetails = new MOCStatusTrackerDetailsViewModel(this.NavigationContext, true)
                 {
                     NavigateToSummarySectionAction = this.NavigateToSection
                 };

@@ -20,6 +20,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data;
+using SearchableDropDownItem = EvraTo.Framework.Crew.ViewModel.Data.SearchableDropDownItem;
 using static EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Resource;
 using EvraTo.DataServices.Shared.Contracts.Common;

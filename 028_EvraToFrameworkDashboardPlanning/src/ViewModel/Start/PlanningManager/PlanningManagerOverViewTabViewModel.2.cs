@@ -10,6 +10,7 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data;
+using SearchableDropDownItem = EvraTo.Framework.Crew.ViewModel.Data.SearchableDropDownItem;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.EntityWrapper;
 namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningManager
 {

@@ -9,6 +9,7 @@ using EvraTo.Framework.Common.ViewModel;
 using System.Threading;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Data;
+using SearchableDropDownItem = EvraTo.Framework.Crew.ViewModel.Data.SearchableDropDownItem;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts;
 using System.ComponentModel;

@@ -615,9 +615,9 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.VesProcureSetu
             // reload this list.
             var param = new Dictionary<string, object>
             {
-                { NavigationConstants.VesselId, _vesselId },
-                { NavigationConstants.Action, new Action(SearchComponent) },
-                { NavigationConstants.ComponentIds, ComponentList.SelectedItem.ComponentId },
+                { Constant.VesselId, _vesselId },
+                { Constant.Action, new Action(SearchComponent) },
+                { Constant.ComponentIds, ComponentList.SelectedItem.ComponentId },
                 { "View", false }
             };
 
@@ -1197,9 +1197,9 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.VesProcureSetu
         {
             var param = new Dictionary<string, object>
             {
-                { NavigationConstants.VesselId, _vesselId },
-                { NavigationConstants.Action, new Action(SearchComponent) },
-                { NavigationConstants.ComponentIds, ComponentList.SelectedItem.ComponentId },
+                { Constant.VesselId, _vesselId },
+                { Constant.Action, new Action(SearchComponent) },
+                { Constant.ComponentIds, ComponentList.SelectedItem.ComponentId },
                 { "View", true }
             };
 

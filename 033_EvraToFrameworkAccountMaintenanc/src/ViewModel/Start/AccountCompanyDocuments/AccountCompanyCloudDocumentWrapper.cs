@@ -301,7 +301,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyDocu
 
                     if (result)
                     {
-                        UploadState = UploadStates.Completed;
+                        UploadState = UploadStates.Uploaded;
                         // The field is reset before the message below is built, so that message
                         // carries ChangeTypes.None, not Added.
                         _changeType = ChangeTypes.None;

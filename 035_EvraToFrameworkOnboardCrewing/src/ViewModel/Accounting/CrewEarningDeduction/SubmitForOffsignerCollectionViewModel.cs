@@ -18,6 +18,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 using EvraTo.Framework.Resource.Converters;
+using OBCrewEarningDeductionSummaryResponse = EvraTo.Contracts.Custom.CrewOnBoard.OBCrewEarningDeductionSummaryResponse;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduction
 {

@@ -32,6 +32,7 @@ using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.Contracts.DtoClasses;
+using OBCrewVesselSummary = EvraTo.Framework.Common.Model.Marine.OnboardCrewing.OBCrewVesselSummary;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.ReceiptsAndPayments
 {

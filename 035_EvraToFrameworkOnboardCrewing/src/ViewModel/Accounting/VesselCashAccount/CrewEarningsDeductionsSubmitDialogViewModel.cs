@@ -25,6 +25,7 @@ using EvraTo.Contracts.Custom.GrossPayroll;
 using OBCrewEarningDeductionSummaryResponse = EvraTo.Framework.Common.Model.Marine.OnboardCrewing.OBCrewEarningDeductionSummaryResponse;
 using CloseTransactionResponse = EvraTo.Framework.Common.Model.Marine.OnboardCrewing.CloseTransactionResponse;
 using OBCrewVesselSummary = EvraTo.Contracts.Custom.CrewOnBoard.OBCrewVesselSummary;
+using VesselAccountTransactionRequest = EvraTo.Framework.Common.Model.Marine.OnboardCrewing.VesselAccountTransactionRequest;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
 {

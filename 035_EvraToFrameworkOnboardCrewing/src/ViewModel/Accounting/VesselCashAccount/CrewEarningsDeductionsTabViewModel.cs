@@ -196,7 +196,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
             _onCurrencySelectionChanged = onCurrencySelectionChanged;
         }
 
-        public CrewEarningsDeductionsTabViewModel() : base(global::EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "DETAILS", isClosable: false, isDesignMode: true)
+        public CrewEarningsDeductionsTabViewModel() : base(global::EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "DETAILS")
         {
             if (IsInDesignMode)
             {
@@ -209,7 +209,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
                     new Contracts.Custom.CrewOnBoard.OBColumnHeader { GroupName = "Deduction", HeaderId = "GS000003", HeaderName = "Fixed/Allotment", IncludeInDropdown = true, IsFixed = false },
                     new Contracts.Custom.CrewOnBoard.OBColumnHeader { GroupName = "Deduction", HeaderId = "GS000003", HeaderName = "Extra Allotment", IncludeInDropdown = true, IsFixed = false }
                 };
-                EarningDeductionCollection = new OnboardCrewEarningDeductionCollectionViewModel(global::EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), _vesselId, _clientId, _vesselName, _startDate, _endDate, _payId, _accountCompanyId, _selectedTransactionMonth, SelectedDeductionDetails.AccountStatus, SelectedEarningDetails.AccountStatus, earningDeductionTest, "USD", _ophId);
+                EarningDeductionCollection = new OnboardCrewEarningDeductionCollectionViewModel(global::EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), _vesselId, _clientId, _vesselName, _startDate, _endDate, _payId, _accountCompanyId, _selectedTransactionMonth, SelectedDeductionDetails.AccountStatus, SelectedEarningDetails.AccountStatus, earningDeductionTest, "USD", _ophId, null);
             }
         }
 

@@ -24,6 +24,7 @@ using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
+using OBCrewVesselSummary = EvraTo.Framework.Common.Model.Marine.OnboardCrewing.OBCrewVesselSummary;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
 {

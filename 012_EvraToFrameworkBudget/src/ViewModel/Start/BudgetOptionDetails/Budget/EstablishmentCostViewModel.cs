@@ -72,7 +72,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
             _budgetId = budgetId;
             _viewid = viewId;
 
-            var viewModel = new EstablishmentCostDetailViewModel(context, accountViewName, viewId, parentViewId, budgetId, budgetOptionStartViewInstance, RefreshTabs, RaiseCommandChanges);
+            var viewModel = new EstablishmentCostDetailViewModel(context, accountViewName, viewId, parentViewId, budgetId, budgetOptionStartViewInstance, RefreshTabs, RaiseCommandChanges, 0);
 
             // Passing on the cost tab's commands lets buttons outside the tabs run them.
             AddRemarksCommand = viewModel.AddRemarksCommand;

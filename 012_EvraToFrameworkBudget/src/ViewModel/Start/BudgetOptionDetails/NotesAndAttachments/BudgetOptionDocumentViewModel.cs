@@ -150,7 +150,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.NotesAndAt
         /// </summary>
         public void AddValidationRules()
         {
-            ValidationRules.Add(ObservableObject.GetPropertyName(() => Title),
+            ValidationRules.Add(GalaSoft.MvvmLight.ObservableObject.GetPropertyName(() => Title),
                 () => string.IsNullOrWhiteSpace(Title) ? "Title cannot be blank." : null);
         }
 
@@ -326,7 +326,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.NotesAndAt
                     // Success depends only on the database save, not on the upload.
                     if (savedBudgetDocument is not null and { RecordsAffected: > 0 })
                     {
-                        UploadState = UploadStates.Completed;
+                        UploadState = UploadStates.Uploaded;
                     }
                     else
                     {
@@ -343,7 +343,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.NotesAndAt
             }
             else
             {
-                UploadState = UploadStates.Completed;
+                UploadState = UploadStates.Uploaded;
             }
 
             // Sent in every case, including errors, so that lists refresh.

@@ -39,7 +39,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.BudgetAssumption
         }
 
         public BudgetAssumptionDetailCollection(INavigationContext navigationContext)
-            : base(navigationContext, isEditable: false)
+            : base(navigationContext, false)
         {
             // AutoPage lets the base collection ask for further pages without an explicit call.
             this.AutoPage = true;

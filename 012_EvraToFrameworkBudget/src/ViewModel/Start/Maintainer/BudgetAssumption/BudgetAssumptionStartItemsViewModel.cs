@@ -881,10 +881,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.BudgetAssumption
                     List<MasterTableMappingResponseViewModel> filteredList = _backupWageGroupList.Where(x => x.Entity != null && x.Entity.Description != null && x.Entity.Description.ToUpper().Contains(SideListFilter.SearchText.ToUpper())).ToList();
                     // The whole filtered list is returned as page 1, with the total equal to its
                     // count.
-                    return new ScrollResult<List<MasterTableMappingResponseViewModel>>(filteredList, 1, filteredList.Count);
+                    return new ScrollResult<List<MasterTableMappingResponseViewModel>>(filteredList, 1, filteredList.Count, 1, 1);
                 }
 
-                return new ScrollResult<List<MasterTableMappingResponseViewModel>>(_backupWageGroupList, 1, _backupWageGroupList.Count);
+                return new ScrollResult<List<MasterTableMappingResponseViewModel>>(_backupWageGroupList, 1, _backupWageGroupList.Count, 1, 1);
             }
 
             return ScrollResult<List<MasterTableMappingResponseViewModel>>.EmptyResult();

@@ -27,6 +27,7 @@ using EvraTo.Framework.Common.Services.Default;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CBAWageScale
 {
+    using CommonActions = EvraTo.Framework.Budget.ViewModel.Data.CommonActions;
     /// <summary>
     /// Detail tab for one wage scale. Loads the editable assumption grid for the request passed to
     /// Refresh, saves edits, and exports the rows together with the filter values.

@@ -18,6 +18,7 @@ using EvraTo.Framework.Common.Model;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewBudgetCostElement
 {
+    using CommonActions = EvraTo.Framework.Budget.ViewModel.Data.CommonActions;
     public class CrewBudgetCostElementDetailTabViewModel : TabItemViewModel
     {
         #region Private Members

@@ -25,6 +25,7 @@ using System.Windows.Media;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.FixedInvoices
 {
+    using CommonActions = EvraTo.Framework.Budget.ViewModel.Data.CommonActions;
     /// <summary>
     /// View model for the details tab: loads fixed invoice assumptions for one filter request, lets
     /// permitted users edit, save or cancel, and exports the grid with the filter values written

@@ -50,6 +50,7 @@ using Telerik.Windows;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.GlobalAssumption
 {
+    using CommonActions = EvraTo.Framework.Budget.ViewModel.Data.CommonActions;
     public class GlobalAssumptionDetailTabViewModel : TabItemViewModel
     {
         #region Private Members
@@ -293,7 +294,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.GlobalAssumption
                     // Cancel through the IsDirtyChanged handler before the parent tabs are
                     // refreshed.
                     ClearDirty();
-                    VMService.DialogService.AlertOnUI(type: MessageType.Success, messagebody: "Changes saved successfully.");
+                    VMService.DialogService.AlertOnUI(messageType: MessageType.Success, content: "Changes saved successfully.");
                     if (_refreshTabsAfterSave != null)
                     {
                         _refreshTabsAfterSave();
@@ -301,7 +302,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.GlobalAssumption
                 }
                 else
                 {
-                    VMService.DialogService.AlertOnUI(type: MessageType.Error, messagebody: "There is some problem saving your changes. Please try again later.");
+                    VMService.DialogService.AlertOnUI(messageType: MessageType.Error, content: "There is some problem saving your changes. Please try again later.");
 
                 }
             }
@@ -369,11 +370,11 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.GlobalAssumption
             // A null result (dialog dismissed) shows no alert. Only true or false give feedback.
             if (result == true)
             {
-                VMService.DialogService.AlertOnUI(type: MessageType.Success, messagebody: "Data exported succesfully");
+                VMService.DialogService.AlertOnUI(messageType: MessageType.Success, content: "Data exported succesfully");
             }
             else if (result == false)
             {
-                VMService.DialogService.AlertOnUI(type: MessageType.Error, messagebody: "Data export failed");
+                VMService.DialogService.AlertOnUI(messageType: MessageType.Error, content: "Data export failed");
             }
         }
 

@@ -28,6 +28,7 @@ using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.ManningPerVesselType
 {
+    using CommonActions = EvraTo.Framework.Budget.ViewModel.Data.CommonActions;
     /// <summary>
     /// Details tab for the minimum safe manning per vessel type and crew rank.
     /// </summary>

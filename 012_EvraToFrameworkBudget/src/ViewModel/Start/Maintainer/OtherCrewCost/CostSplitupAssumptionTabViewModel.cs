@@ -24,6 +24,7 @@ using Telerik.Windows.Documents.Spreadsheet.Model;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.OtherCrewCost
 {
+    using CommonActions = EvraTo.Framework.Budget.ViewModel.Data.CommonActions;
     public class CostSplitupAssumptionTabViewModel : TabItemViewModel
     {
 

@@ -271,7 +271,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.Seniority
 
             // ExportStatus is a nullable bool. Neither true nor false (the cancelled dialog case)
             // shows no message.
-            var ExportStatus = CommonActions.ShowFileDialog(_dataGrid, filename, FilteredBudgetDetailsList.ToList(), AddFilterData);
+            var ExportStatus = ViewModel.Data.CommonActions.ShowFileDialog(_dataGrid, filename, FilteredBudgetDetailsList.ToList(), AddFilterData);
 
             if (ExportStatus == true)
             {
@@ -292,7 +292,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.Seniority
             MasterAssumptionRequestWrapperViewModel RefreshGridRequestObj = null;
 
             var titleStyge = workbook.Styles.Add("StyleBold", CellStyleCategory.Custom, true);
-            titleStyge = CommonActions.SetBold(titleStyge);
+            titleStyge = ViewModel.Data.CommonActions.SetBold(titleStyge);
 
             if (this.SeniorityMasterAssumption != null && this.SeniorityMasterAssumption.Any() && this.SeniorityMasterAssumption.RefreshGridRequestObj != null)
             {

@@ -28,6 +28,7 @@ using static EvraTo.Framework.Budget.ViewModel.Data.MasterTableMappingResponseWr
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.TravelAirfare
 {
+    using CommonActions = EvraTo.Framework.Budget.ViewModel.Data.CommonActions;
     /// <summary>
     /// Details tab for the travel airfare assumption grid: edit, add nationalities, save or
     /// discard, and export. Save and Cancel are enabled only while the navigation context is dirty.

@@ -6,6 +6,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
 {
     public class AccountsPayableInvoice
     {
+        public string CHD_Desc { get; set; }
+        public string GLT_ID { get; set; }
         public string SupplierType { get; set; }
         public string JournalType { get; set; }
         public string SupplierName { get; set; }

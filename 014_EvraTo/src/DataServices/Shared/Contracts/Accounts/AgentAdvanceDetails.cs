@@ -11,7 +11,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public string BankCurrency { get; set; }
         public string AccountingCompanyId { get; set; }
         public string VoucherNo { get; set; }
-        public decimal OriginalAmount { get; set; }
+        public decimal? OriginalAmount { get; set; }
         public decimal? AgentCurrencyRate { get; set; }
     }
 }

@@ -6,7 +6,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
     {
         public string OriginalCurrency { get; set; }
         public string CmpId { get; set; }
-        public decimal OriginalAmount { get; set; }
+        public decimal? OriginalAmount { get; set; }
         public DateTime? TransactionDate { get; set; }
         public string TransactionText { get; set; }
         public string AccountingCompanyId { get; set; }

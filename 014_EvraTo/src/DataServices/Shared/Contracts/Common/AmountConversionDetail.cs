@@ -5,7 +5,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
     public class AmountConversionDetail
     {
         public string FromCurrency { get; set; }
-        public DateTime? ConversionDate { get; set; }
+        public DateTime ConversionDate { get; set; }
         public decimal FromCurrencyAmount { get; set; }
         public string ToCurrency { get; set; }
         public decimal ToCurrencyAmount { get; set; }

@@ -9,5 +9,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string Identifier { get; set; }
         public string LookupCode { get; set; }
         public string RoleIdentifier { get; set; }
+        public string ShortCode { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 
 namespace EvraTo.DataServices.Shared.Contracts.Purchasing
 {
@@ -21,5 +22,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string VesselName { get; set; }
         public DateTime? WarehouseExpectedDate { get; set; }
         public decimal? Weight { get; set; }
+        public PurchaseOrderPriority OrderPriority { get; set; }
+        public PurchaseOrderStatus OrderStatus { get; set; }
     }
 }

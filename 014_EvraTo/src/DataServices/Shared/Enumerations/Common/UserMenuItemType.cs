@@ -1703,6 +1703,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         VesselList,
 
         [EnumValueData(Name = "AccountsPayablePayable", KeyValue = "AccountsPayablePayable")]
-        AccountsPayablePayable
+        AccountsPayablePayable,
+
+        [EnumValueData(Name = "Categories", KeyValue = "Categories")]
+        Categories
     }
 }

@@ -18,5 +18,14 @@ namespace EvraTo.DataServices.Shared.Enumerations.Replication
         /// </summary>
         [EnumValueData(Name = "Not replicated in last 5 day or more", KeyValue = "3")]
         NotReplMoreThan5days,
+
+        [EnumValueData(Name = "Within 24 hours", KeyValue = "Within_24_Hours")]
+        Within_24_Hours,
+
+        [EnumValueData(Name = "Within 2 to 4 days", KeyValue = "Within_2To4_Days")]
+        Within_2To4_Days,
+
+        [EnumValueData(Name = "Within 4 to 30 days", KeyValue = "Within_4_To_30_Days")]
+        Within_4_To_30_Days,
     }
 }

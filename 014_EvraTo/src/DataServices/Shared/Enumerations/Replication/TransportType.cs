@@ -25,6 +25,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Replication
         Manual,
 
         [EnumValueData(Name = "Auto", KeyValue = "2")]
-        Auto
+        Auto,
+
+        [EnumValueData(Name = "Shuttle", KeyValue = "Shuttle")]
+        Shuttle,
+
+        [EnumValueData(Name = "EMail", KeyValue = "EMail")]
+        EMail
     }
 }

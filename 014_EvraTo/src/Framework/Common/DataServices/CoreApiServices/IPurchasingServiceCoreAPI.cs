@@ -152,6 +152,12 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         Task<List<PurchasingAttributeLookupCodeDetail>> GetPurchAttributeByLookupCode(GetPurchAttributeByLookupCodeRequest request, CancellationToken token);
         Task<List<GroupedItemSummary>> GetFilteredOrderPreviewGroupInfo(GetFilteredOrderPreviewGroupInfoRequest request, CancellationToken token);
         Task<List<BuyerVesselsOrderSummary>> GetBuyerVesselOrderSummary(GetBuyerVesselOrderSummaryRequest request, CancellationToken token);
+        Task<List<BuyerVesselsOrderSummary>> GetBuyerVesselsOrderSummary(GetBuyerVesselsOrderSummaryRequest request, CancellationToken token);
+        Task<List<BuyerVesselsOrderSummary>> GetBuyerVesselsOutstandingOrdersSummary(GetBuyerVesselsOrderSummaryRequest request, CancellationToken token);
+        Task<List<BuyerVesselsOrderSummary>> GetBuyerOrderSummary(string buyerId, bool isSuperintendent, List<EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStatusTypes> status, List<EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderType> orderTypes, CancellationToken token);
+        Task<List<BuyerOrdersSummary>> GetAllBuyersAssignedOrderSummary(CancellationToken token);
+        Task<List<BuyerOrdersSummary>> GetUserSubordinatesSummary(CancellationToken token);
+        Task<List<BuyerOrdersSummary>> GetOutstandingBuyersCountForPurchasingManager(EvraTo.DataServices.Shared.API.Messages.Request.PurchasingRead.OutstandingBuyersRequest request, CancellationToken token);
         Task<string> GetSupplierOrderNotes(GetSupplierOrderNotesRequest request, CancellationToken token);
         Task<List<CatalogueSystemareaDetail>> GetCatalogueMappedSystemArea(GetCatalogueMappedSystemAreaRequest request, CancellationToken token);
         Task<List<OrderLineHistory>> GetOrderLineHistory(GetOrderLineHistoryRequest request, CancellationToken token);

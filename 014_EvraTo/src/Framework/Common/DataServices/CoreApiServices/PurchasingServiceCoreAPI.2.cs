@@ -132,6 +132,40 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 			return await PostAsJSon<List<BuyerVesselsOrderSummary>, GetBuyerVesselOrderSummaryRequest>("api/v1/PurchasingAPI/GetBuyerVesselOrderSummary", request, token);
 		}
 
+        public async Task<List<BuyerVesselsOrderSummary>> GetBuyerVesselsOrderSummary(GetBuyerVesselsOrderSummaryRequest request, CancellationToken token)
+        {
+            return await PostAsJSon<List<BuyerVesselsOrderSummary>, GetBuyerVesselsOrderSummaryRequest>("api/v1/PurchasingAPI/GetBuyerVesselsOrderSummary", request, token);
+        }
+
+        public async Task<List<BuyerVesselsOrderSummary>> GetBuyerVesselsOutstandingOrdersSummary(GetBuyerVesselsOrderSummaryRequest request, CancellationToken token)
+        {
+            return await PostAsJSon<List<BuyerVesselsOrderSummary>, GetBuyerVesselsOrderSummaryRequest>("api/v1/PurchasingAPI/GetBuyerVesselsOutstandingOrdersSummary", request, token);
+        }
+
+        /// <summary>
+        /// The vessels with orders of a buyer (blank: of all buyers) as the superintendent's
+        /// procurement widget asks for them.
+        /// </summary>
+        public async Task<List<BuyerVesselsOrderSummary>> GetBuyerOrderSummary(string buyerId, bool isSuperintendent, List<EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStatusTypes> status, List<EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderType> orderTypes, CancellationToken token)
+        {
+            return await GetBuyerVesselsOrderSummary(new GetBuyerVesselsOrderSummaryRequest { BuyerId = buyerId, IsSuperintendent = isSuperintendent, Status = status, Type = orderTypes }, token);
+        }
+
+        public async Task<List<BuyerOrdersSummary>> GetAllBuyersAssignedOrderSummary(CancellationToken token)
+        {
+            return await Get<List<BuyerOrdersSummary>>(token, "api/v1/PurchasingAPI/GetAllBuyersAssignedOrderSummary");
+        }
+
+        public async Task<List<BuyerOrdersSummary>> GetUserSubordinatesSummary(CancellationToken token)
+        {
+            return await Get<List<BuyerOrdersSummary>>(token, "api/v1/PurchasingAPI/GetUserSubordinatesSummary");
+        }
+
+        public async Task<List<BuyerOrdersSummary>> GetOutstandingBuyersCountForPurchasingManager(EvraTo.DataServices.Shared.API.Messages.Request.PurchasingRead.OutstandingBuyersRequest request, CancellationToken token)
+        {
+            return await PostAsJSon<List<BuyerOrdersSummary>, EvraTo.DataServices.Shared.API.Messages.Request.PurchasingRead.OutstandingBuyersRequest>("api/v1/PurchasingAPI/GetOutstandingBuyersCountForPurchasingManager", request, token);
+        }
+
         /// <summary>
         /// The body is read as a JSON string, so the server must send a quoted JSON string. Raw
         /// text in the body will not deserialise into a string.

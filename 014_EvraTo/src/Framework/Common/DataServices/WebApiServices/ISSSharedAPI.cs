@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         Task<List<string>> GetUserMenuParentsId(CancellationToken token);
         Task<EvraTo.Framework.Common.Model.SharedAPI.Module> GetStartupModuleforUser(CancellationToken token);
         Task<List<ControlPermission>> GetControlPermissionsByName(string module, CancellationToken token = default);
+        Task<ControlPermission> GetCredentialsByControlForUser(string controlKey, string contextId, CancellationToken token);
         Task<List<EvraTo.Framework.Common.Model.SharedAPI.Report>> GetUserReportsByModuleName(string module, CancellationToken token);
         /// <summary>
         /// This call and the next take no CancellationToken, unlike the rest of this interface. A

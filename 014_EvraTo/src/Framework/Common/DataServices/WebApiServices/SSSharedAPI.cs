@@ -165,6 +165,22 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         }
 
         /// <summary>
+        /// The current user's permission on one control in the given context; null on failure.
+        /// </summary>
+        public async Task<ControlPermission> GetCredentialsByControlForUser(string controlKey, string contextId, CancellationToken token)
+        {
+            try
+            {
+                var uri = "/api/V1/SharedAPI/GetCredentialsByControlForUser?controlKey=" + Uri.EscapeDataString(controlKey ?? string.Empty) + "&contextId=" + Uri.EscapeDataString(contextId ?? string.Empty);
+                return await Get<ControlPermission>(token, uri);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
         /// A successful call that yields null becomes an empty list. An exception still yields
         /// null, so callers must handle both outcomes.
         /// </summary>

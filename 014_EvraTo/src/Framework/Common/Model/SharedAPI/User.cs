@@ -90,6 +90,9 @@ namespace EvraTo.Framework.Common.Model.SharedAPI
     {
 		public Guid ControlId { get; set; }
 		public bool Permission { get; set; }
+		public bool IsHidden { get; set; }
+		public bool IsReadOnly { get; set; }
+		public int CanCreate { get; set; }
     }
 
 	public class ControlsRequest
@@ -366,6 +369,13 @@ namespace EvraTo.Framework.Common.Model.SharedAPI
 		public bool OfficeHazoccSafeActShowPositiveObservation { get; set; }
 		public bool OfficeHazoccUnsafeActShowUnsafeActDropdown { get; set; }
 		public bool OfficeHazoccUnsafeConditionShowUnsafeConditionDropdown { get; set; }
+		public int PaymentTerms { get; set; }
+		public int DefaultCreditDays { get; set; }
+		public bool PurchEnableWarehouseMgmt { get; set; }
+		public bool AccountCodeChangePoStage { get; set; }
+		public int CrwHistoricalChecklistLastXMonthRecords { get; set; }
+		public string CrewOwnerStartInstruction { get; set; }
+		public string CrewChangeB2BDefaultSignOffReason { get; set; }
 	}
 
 	/// <summary>

@@ -54,6 +54,14 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
             NavigationService.NavigateDialog(ModuleName, "AddCostElementView", navigationContext, parameter1);
         }
 
+        public void NavigateAddCostElementView(INavigationContext navigationContext, List<string> existingDataList, Action<List<EvraTo.DataServices.Shared.Contracts.Common.Lookup>> action, BudgetMenuItemType budgetMenuItemType, bool isWages)
+        {
+            NavigationService.NavigateDialog(ModuleName, "AddCostElementView", navigationContext, new Dictionary<string, object>
+            {
+                { "ExistingDataList", existingDataList }, { "Action", action }, { "BudgetMenuItemType", budgetMenuItemType }, { "IsWages", isWages }
+            });
+        }
+
         public void NavigateAddEditBidRequestView(INavigationContext navigationContext, Dictionary<object, object> navigationParameters)
         {
             NavigationService.NavigateDialog(ModuleName, "AddEditBidRequestView", navigationContext, navigationParameters);

@@ -17,6 +17,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
         void ImportBudgetValidationView(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void ImportBudgetView(INavigationContext navigationContext);
         void NavigateAddCostElementView(INavigationContext navigationContext, Action<object> parameter1);
+        void NavigateAddCostElementView(INavigationContext navigationContext, List<string> existingDataList, Action<List<EvraTo.DataServices.Shared.Contracts.Common.Lookup>> action, BudgetMenuItemType budgetMenuItemType, bool isWages);
         void NavigateAddEditBidRequestView(INavigationContext navigationContext, Dictionary<object, object> navigationParameters);
         void NavigateAddEditCloneYearView(INavigationContext navigationContext, Dictionary<string, object> navigateTo);
         void NavigateAddEditManningPerVesselType(INavigationContext navigationContext, Dictionary<string, object> parameters);

@@ -12,5 +12,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.SentinelDashboard
         Amber,
         [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Green", KeyValue = "Green")]
         Green,
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Orange", KeyValue = "Orange")]
+        Orange,
     }
 }

@@ -56,6 +56,9 @@ namespace EvraTo.Framework.Common.Services.Default
         /// </summary>
         public IMapService MapService => _mapService ?? (_mapService = Get<IMapService>());
 
+        private SchemaData _schemaData;
+        public SchemaData SchemaData => _schemaData ?? (_schemaData = new SchemaData(DataService));
+
         public ITimeService TimeService => _timeService ?? (_timeService = Get<ITimeService>());
 
         public IVesselInfoService VesselInfoService => _vesselInfoService ?? (_vesselInfoService = Get<IVesselInfoService>());

@@ -78,7 +78,9 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             [EnumValueData(Name = "Entity Purchase Order", KeyValue = "15")]
             EntityPurchaseOrder,
             [EnumValueData(Name = "Entity Purchase Invoice", KeyValue = "16")]
-            EntityPurchaseInvoice
+            EntityPurchaseInvoice,
+            [EnumValueData(Name = "Office HazOcc", KeyValue = "OfficeHazOcc")]
+            OfficeHazOcc
         }
 
         #endregion

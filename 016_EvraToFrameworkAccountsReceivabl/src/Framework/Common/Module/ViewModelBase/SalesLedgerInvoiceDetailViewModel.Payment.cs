@@ -125,5 +125,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="SalesLedgerInvoiceDetail.InvoiceNotes"/>
+        /// </summary>
+        public string InvoiceNotes
+        {
+            get { return Entity?.InvoiceNotes; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceNotes, value))
+                {
+                    Entity.InvoiceNotes = value;
+                    RaisePropertyChanged(() => InvoiceNotes);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SalesLedgerInvoiceDetail.CustomerInvoiceHeaderId"/>
+        /// </summary>
+        public string CustomerInvoiceHeaderId
+        {
+            get { return Entity?.CustomerInvoiceHeaderId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CustomerInvoiceHeaderId, value))
+                {
+                    Entity.CustomerInvoiceHeaderId = value;
+                    RaisePropertyChanged(() => CustomerInvoiceHeaderId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

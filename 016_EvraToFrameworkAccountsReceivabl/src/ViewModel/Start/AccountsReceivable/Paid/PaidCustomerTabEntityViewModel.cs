@@ -8,6 +8,7 @@ using Telerik.Windows.Controls;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.AccountsReceivable.ViewModel.Data;
 using EvraTo.Framework.Common.Services;
+using Services = EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Contracts.Common;

@@ -7,6 +7,7 @@ using Telerik.Windows.Controls;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.AccountsReceivable.ViewModel.Data;
 using EvraTo.Framework.Common.Services;
+using Services = EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.Model.Finance;
@@ -67,7 +68,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
 		}
 
 		public PaidPayRunTabEntityViewModel()
-			: base(context: Services.Default.NavigationContext.DesignContext(), header: "Pay Run")
+			: base(navigationContext: Services.Default.NavigationContext.DesignContext(), header: "Pay Run")
 		{
 			if (IsInDesignMode)
 			{

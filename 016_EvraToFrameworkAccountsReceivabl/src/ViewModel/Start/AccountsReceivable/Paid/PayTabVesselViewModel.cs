@@ -298,7 +298,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             List<SalesLedgerInvoiceDetail> data = Randomizer.GetCustomersInvoiceDetails();
 
             InvoiceGroups = new SpecialisedObservableCollection<SalesInvoiceDetailViewModel>(NavigationContext);
-            InvoiceGroups.AddRange(data.Select(i => new SalesInvoiceDetailViewModel(i, NavigationContext, notifyDirty: true, selectionChanged: null, isPortCompany: false)));
+            InvoiceGroups.AddRange(data.Select(i => new SalesInvoiceDetailViewModel(i, NavigationContext, isPaidType: true, onSelectionChanged: null, isInterCompany: false)));
 
             SelectedInvoiceList = new ObservableCollection<InvoiceLookupResponseViewModel>();
             SelectedInvoiceList.Add(new InvoiceLookupResponseViewModel { InvoiceNumber = "INV9992425h" });
@@ -375,7 +375,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
                 if (invoiceList != null && invoiceList.Any())
                 {
                     InvoiceDetailsList.AddRange(invoiceList.Select(x => new SalesInvoiceDetailViewModel(x, NavigationContext,
-                        notifyDirty: true, selectionChanged: OnSelectionChanged, isPortCompany: false)));
+                        isPaidType: true, onSelectionChanged: OnSelectionChanged, isInterCompany: false)));
                 }
             }
 
@@ -462,7 +462,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
 
                     if (invoicesGroup != null && invoicesGroup.Any())
                     {
-                        _invoiceGroups.AddRange(invoicesGroup.Select(i => new SalesInvoiceDetailViewModel(i, NavigationContext, notifyDirty: true, selectionChanged: OnSelectionChanged, isPortCompany: false)));
+                        _invoiceGroups.AddRange(invoicesGroup.Select(i => new SalesInvoiceDetailViewModel(i, NavigationContext, isPaidType: true, onSelectionChanged: OnSelectionChanged, isInterCompany: false)));
                     }
 
                 }
@@ -506,7 +506,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
 
                 if (invoicesGroup != null && invoicesGroup.Any())
                 {
-                    _invoiceGroups.AddRange(invoicesGroup.Select(i => new SalesInvoiceDetailViewModel(i, NavigationContext, notifyDirty: true, selectionChanged: OnSelectionChanged, isPortCompany: false)));
+                    _invoiceGroups.AddRange(invoicesGroup.Select(i => new SalesInvoiceDetailViewModel(i, NavigationContext, isPaidType: true, onSelectionChanged: OnSelectionChanged, isInterCompany: false)));
                 }
             }
 
@@ -673,7 +673,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
                 {
                     // A search replaces the whole grid with the result. An empty or cancelled
                     // search sets it to null.
-                    InvoiceGroups = new SpecialisedObservableCollection<SalesInvoiceDetailViewModel>(result.Select(i => new SalesInvoiceDetailViewModel(i, NavigationContext, notifyDirty: true, selectionChanged: OnSelectionChanged, isPortCompany: false)).ToList());
+                    InvoiceGroups = new SpecialisedObservableCollection<SalesInvoiceDetailViewModel>(result.Select(i => new SalesInvoiceDetailViewModel(i, NavigationContext, isPaidType: true, onSelectionChanged: OnSelectionChanged, isInterCompany: false)).ToList());
                 }
                 else
                 {

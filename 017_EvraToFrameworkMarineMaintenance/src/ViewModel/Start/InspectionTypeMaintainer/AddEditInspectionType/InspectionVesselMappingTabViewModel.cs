@@ -63,7 +63,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionTypeMaint
             var reftask = RefreshVesselTypeMapper();
         }
 
-        public InspectionVesselMappingTabViewModel() : base(NavigationContext.DesignContext(), "VESSEL MAPPING", false, true)
+        public InspectionVesselMappingTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "VESSEL MAPPING", false, true)
         {
             if (IsInDesignMode)
             {

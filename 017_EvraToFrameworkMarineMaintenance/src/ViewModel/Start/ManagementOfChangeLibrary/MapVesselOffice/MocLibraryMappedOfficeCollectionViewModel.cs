@@ -39,7 +39,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
                     // Only vessels in View are set, so with a filter active, hidden vessels keep
                     // their state. The count and select-all are then worked out over the whole
                     // collection, not the view.
-                    foreach (var vessel in View)
+                    foreach (MarineVesselDetailResponseViewModel vessel in View)
                         vessel.SetIsSelectedInternally(value.GetValueOrDefault());
 
                     RaiseIsSelectedChanged();

@@ -42,7 +42,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
                 if (Set(() => IsSelectAll, ref _isSelectAll, value))
                 {
                     AddIsDirty();
-                    foreach (var vessel in View)
+                    foreach (MarineVesselDetailResponseViewModel vessel in View)
                         vessel.SetIsSelectedInternally(value.GetValueOrDefault());
 
                     RaiseIsSelectedChanged();

@@ -897,7 +897,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Finan
         }
         private void NavigateToInvoiceComparator()
         {
-            VMService.ModuleNavigationService.Invoicing.NavigateInvoiceComparator();
+            VMService.ModuleNavigationService.Invoicing.NavigateInvoiceComparator(null);
         }
         private MenuItem GetRunnincCostRecalculationAction()
         {

@@ -17,5 +17,10 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
         public BankDetailsViewModel()
         {
         }
+
+        /// <summary>
+        /// <see cref="BankDetails.abgId"/>
+        /// </summary>
+        public string abgId => Entity?.abgId;
     }
 }

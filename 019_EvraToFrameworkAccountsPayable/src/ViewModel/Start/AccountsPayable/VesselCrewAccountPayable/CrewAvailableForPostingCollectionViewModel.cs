@@ -18,6 +18,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
     using System;
     using System.Threading.Tasks;
     using System.Threading;
+    using InvoiceSearchRequest = EvraTo.Framework.Common.Model.Finance.InvoiceSearchRequest;
 
     public class CrewAvailableForPostingCollectionViewModel : BaseScrollCollection<CrewAccountsPayableInvoiceViewModel>
     {

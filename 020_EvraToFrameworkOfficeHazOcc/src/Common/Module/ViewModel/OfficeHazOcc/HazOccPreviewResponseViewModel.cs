@@ -28,6 +28,12 @@ namespace EvraTo.Framework.Common.Module.ViewModel.OfficeHazOcc
 
         #region Properties
 
+        public string Identifier
+        {
+            get { return Entity != null ? Entity.Identifier : default(string); }
+            set { if (Entity != null && !Equals(Entity.Identifier, value)) { Entity.Identifier = value; RaisePropertyChanged(() => Identifier); AddConditionalIsDirty(); } }
+        }
+
         #endregion
     }
 }

@@ -50,7 +50,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
             {
                 // The collection is created once and reused across refreshes; only its filter,
                 // name and data change.
-                if (CatalogueItems == null) { CatalogueItems = new EntityCatalogueItemCollectionViewModel(NavigationContext, isFromSearchEntityCatalogue: false); }
+                if (CatalogueItems == null) { CatalogueItems = new EntityCatalogueItemCollectionViewModel(NavigationContext); }
                 // With a blank id the previous filter stays in place, so the list may still show
                 // the last catalogue's items.
                 if (!string.IsNullOrWhiteSpace(parameter.EchId)) { CatalogueItems.SetFilter(parameter.EchId); }

@@ -67,7 +67,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
         /// Instantiates a new instance of RecruitmentCostsLogViewModel Class which
         /// </summary>
 		public RecruitmentCostsLogViewModel()
-            : base(DesignContext(), "LOGS", false)
+            : base(NavigationContext.DesignContext(), "LOGS", false)
         {
         }
 

@@ -108,7 +108,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
 
             // RefreshTabs and RaiseCommandChanges are passed in as callbacks, which lets the
             // detail model trigger a tab reload or a command state update on this screen.
-            var model = new RecruitmentCostsDetailViewModel(context, accountViewName, budgetId, viewId, parentViewId, budgetOptionStartViewInstance, invoiceViewId, RefreshTabs, RaiseCommandChanges);
+            var model = new RecruitmentCostsDetailViewModel(context, accountViewName, budgetId, viewId, parentViewId, budgetOptionStartViewInstance, invoiceViewId, RefreshTabs, RaiseCommandChanges, 0);
             this.AddRemarksCommand = model.AddRemarksCommand;
             this.CopyDataFromAssumptionCommand = model.CopyDataFromAssumptionCommand;
             this.InclusionExclusionCommand = model.InclusionExclusionCommand;
@@ -151,7 +151,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
         /// Instantiates a new instance of RecruitmentCostsViewModel Class which is
         /// </summary>
         public RecruitmentCostsViewModel()
-            : base(DesignContext())
+            : base(NavigationContext.DesignContext())
         {
         }
 

@@ -8,6 +8,7 @@ namespace EvraTo.Framework.Common.Model.Dashboards.FinanceDashboard
         public string CoyId { get; set; }
         public string VesId { get; set; }
         public string VesselName { get; set; }
+        public string VesselDiplayName { get; set; }
         public string OfficeId { get; set; }
     }
 }

@@ -26,6 +26,20 @@ namespace EvraTo.Framework.Common.Model.Marine.Common
         [EnumValueData(Name = "G2", KeyValue = "G2")]
         G2,
         [EnumValueData(Name = "G3", KeyValue = "G3")]
-        G3
+        G3,
+        [EnumValueData(Name = "Operational", KeyValue = "Operational")]
+        Operational,
+        [EnumValueData(Name = "Laid Up", KeyValue = "Laid_Up")]
+        Laid_Up,
+        [EnumValueData(Name = "New Build", KeyValue = "New_Build")]
+        New_Build,
+        // The rating colours the management of change dashboard asks for; no file gives their
+        // keys, so the key is the name.
+        [EnumValueData(Name = "Red", KeyValue = "Red")]
+        Red,
+        [EnumValueData(Name = "Yellow", KeyValue = "Yellow")]
+        Yellow,
+        [EnumValueData(Name = "Green", KeyValue = "Green")]
+        Green
     }
 }

@@ -25,6 +25,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Helpers;
 using Constants = EvraTo.Framework.Resource.Helpers.Constants;
 using SharedFunctions = EvraTo.Framework.AccountsPayable.Model.SharedFunctions;
+using ReportLightTypes = EvraTo.Contracts.DtoClasses.ReportLightTypes;
 
 namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.EntityConfirmPayment.EntityConfirmPaymentSubTab
 {

@@ -506,7 +506,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.NOIDas
                     CleanupProgess();
                     if (res != null && res.OperationSuccess)
                     {
-                        UploadState = UploadStates.Completed;
+                        UploadState = UploadStates.Uploaded;
                         // An upload is reported as Modified, not as a create.
                         _changeType = ChangeTypes.Modified;
 

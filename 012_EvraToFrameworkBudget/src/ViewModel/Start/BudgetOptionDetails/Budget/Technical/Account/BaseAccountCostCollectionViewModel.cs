@@ -723,10 +723,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
                 TechnicalCostSplitUp splitup2 = new TechnicalCostSplitUp { ChartTemplateId = "3", AccountCode = "5411000", OperationalCost = 0M, Description = "Moore/ Roping wires", ParentChartTemplateId = "1" };
                 TechnicalCostSplitUp splitup4 = new TechnicalCostSplitUp { ChartTemplateId = "4", AccountCode = "5411000", OperationalCost = 0M, Description = "Moore/ Roping wires", ParentChartTemplateId = "1" };
 
-                _accountDetails.Add(new TechnicalCostSplitUpWrapperViewModel(splitup, NavigationContext, ColumnList, "1", null, 2018, 1, false, BudgetOptionId, null, HasRights));
-                _accountDetails.Add(new TechnicalCostSplitUpWrapperViewModel(splitup1, NavigationContext, ColumnList, "2", null, 2018, 1, false, BudgetOptionId, null, HasRights));
-                _accountDetails.Add(new TechnicalCostSplitUpWrapperViewModel(splitup4, NavigationContext, ColumnList, "3", null, 2018, 1, false, BudgetOptionId, null, HasRights));
-                _accountDetails.Add(new TechnicalCostSplitUpWrapperViewModel(splitup2, NavigationContext, ColumnList, "4", null, 2018, 1, false, BudgetOptionId, null, HasRights));
+                _accountDetails.Add(new TechnicalCostSplitUpWrapperViewModel(splitup, NavigationContext, ColumnList, "1", null, 2018, 1, false, BudgetOptionId, null, HasRights, null, null, false));
+                _accountDetails.Add(new TechnicalCostSplitUpWrapperViewModel(splitup1, NavigationContext, ColumnList, "2", null, 2018, 1, false, BudgetOptionId, null, HasRights, null, null, false));
+                _accountDetails.Add(new TechnicalCostSplitUpWrapperViewModel(splitup4, NavigationContext, ColumnList, "3", null, 2018, 1, false, BudgetOptionId, null, HasRights, null, null, false));
+                _accountDetails.Add(new TechnicalCostSplitUpWrapperViewModel(splitup2, NavigationContext, ColumnList, "4", null, 2018, 1, false, BudgetOptionId, null, HasRights, null, null, false));
             }
             catch (OperationCanceledException)
             {

@@ -15,7 +15,8 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
-using BidRequestStatus = EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BidRequestStatus;
+using BidRequestStatus = EvraTo.DataServices.Shared.Enumerations.Accounts.BidRequestStatus;
+using BudgetOptionStatus = EvraTo.DataServices.Shared.Enumerations.Accounts.BudgetOptionStatus;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Technical.Account
 {
@@ -491,7 +492,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
                 _canAutoExpand = false;
                 // A throwaway root wraps the collection so the recursive search can start from a
                 // single node.
-                var startPointForRecursion = new TechnicalCostSplitUpWrapperViewModel(new TechnicalCostSplitUp(), NavigationContext, null)
+                var startPointForRecursion = new TechnicalCostSplitUpWrapperViewModel(new TechnicalCostSplitUp(), NavigationContext, null, null, null, null, 0, false, null, null, false, null, null, false)
                 {
                     ChildBaseTechnicalSplitUp = BaseAccountDetailsCollection
                 };

@@ -1,0 +1,58 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.AccountsReceivable.ViewModel.Start.Overview;
+using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Tests.FrameworkCommon;
+using Xunit;
+
+namespace EvraTo.Tests.AccountsReceivable
+{
+    /// <summary>
+    /// The receivables overview's invoice lists: a company's invoices in one overview state, as the
+    /// accounts API pages them; without a company nothing is asked.
+    /// </summary>
+    [Collection(FrameworkCommonCollection.Name)]
+    public class OverviewTests
+    {
+        private const string OverviewPath = "/api/v1/AccountsAPI/GetAROverviewSupplierDetail";
+
+        [Fact]
+        public async Task TheOverview_ListsTheCompanysInvoicesInTheChosenState()
+        {
+            using (var api = new LocalApi(r => r.Path == OverviewPath
+                ? Tuple.Create(200, "{\"Result\":[{\"InvoiceNumber\":\"SI-1\",\"Customer\":\"Acme Charterers\",\"InvoiceAmount\":1200.5},{\"InvoiceNumber\":\"SI-2\",\"Customer\":\"Blue Line\"}],\"TotalRecords\":2,\"TotalPages\":1,\"PageSize\":50,\"PageNumber\":1}")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var invoices = new ArInvoicesCollectionViewModel(NavigationContext.DesignContext(), "COY1", AROverviewRequestStatus.PartialOutstandingInvoices);
+
+                invoices.Refresh();
+
+                Assert.True(await PartTestHost.Until(() => invoices.Count == 2));
+                Assert.Equal(new[] { "Acme Charterers", "Blue Line" }, invoices.Select(i => i.Entity.Customer));
+                Assert.Equal(1200.5m, invoices[0].Entity.InvoiceAmount);
+                var body = api.Requests.Single().Body;
+                Assert.Contains("\"AccountingCompanyIdentifier\":\"COY1\"", body);
+                Assert.Contains("\"RequestStatus\":" + (int)AROverviewRequestStatus.PartialOutstandingInvoices, body);
+            }
+        }
+
+        [Fact]
+        public async Task WithoutACompany_TheOverviewAsksForNothing()
+        {
+            using (var api = new LocalApi(r => Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var invoices = new ArInvoicesCollectionViewModel(NavigationContext.DesignContext(), null, AROverviewRequestStatus.PostedOutstandingInvoices);
+
+                invoices.Refresh();
+
+                await Task.Delay(300);
+                Assert.Empty(invoices);
+                Assert.Empty(api.Requests);
+            }
+        }
+    }
+}
