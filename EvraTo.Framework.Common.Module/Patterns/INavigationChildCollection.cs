@@ -14,6 +14,10 @@ namespace EvraTo.Framework.Common.Module.Patterns
 
         void Add(object item);
 
+        bool Contains(object item);
+
+        void Remove(object item);
+
         void Clear();
     }
 }

@@ -368,6 +368,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.AccountingCompanyName"/>
+        /// </summary>
+        public string AccountingCompanyName
+        {
+            get { return Entity != null ? Entity.AccountingCompanyName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyName, value))
+                {
+                    Entity.AccountingCompanyName = value;
+                    RaisePropertyChanged(() => AccountingCompanyName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

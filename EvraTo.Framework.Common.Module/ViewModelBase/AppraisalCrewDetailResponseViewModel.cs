@@ -658,6 +658,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsLastAppraisalLink, ref _isLastAppraisalLink, value); }
         }
 
+        private bool _isMidTerm;
+        /// <summary>
+        /// Whether the mid-term review is held (set from MidTermReviewDate on loading).
+        /// </summary>
+        public bool IsMidTerm
+        {
+            get { return _isMidTerm; }
+            set { Set(() => IsMidTerm, ref _isMidTerm, value); }
+        }
+
         /// <summary>
         /// The crew member's first name and surname.
         /// </summary>

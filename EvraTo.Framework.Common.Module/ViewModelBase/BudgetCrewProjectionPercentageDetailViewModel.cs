@@ -69,9 +69,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="BudgetCrewProjectionPercentageDetail.Year"/>
         /// </summary>
-        public int Year
+        public int? Year
         {
-            get { return Entity != null ? Entity.Year : default(int); }
+            get { return Entity != null ? Entity.Year : default(int?); }
             set
             {
                 if (Entity != null && !Equals(Entity.Year, value))

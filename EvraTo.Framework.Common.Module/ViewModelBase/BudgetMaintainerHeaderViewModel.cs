@@ -93,6 +93,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BudgetMaintainerHeader.Description"/>
+        /// </summary>
+        public string Description
+        {
+            get { return Entity != null ? Entity.Description : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -59,6 +59,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="BudgetSummaryDetail.AssumptionCost"/>
+        /// </summary>
+        public decimal? AssumptionCost
+        {
+            get { return Entity != null ? Entity.AssumptionCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AssumptionCost, value))
+                {
+                    Entity.AssumptionCost = value;
+                    RaisePropertyChanged(() => AssumptionCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

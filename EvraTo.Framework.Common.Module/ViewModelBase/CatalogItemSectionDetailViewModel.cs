@@ -70,6 +70,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// <see cref="CatalogItemSectionDetail.PartName"/>
+        /// </summary>
+        public string PartName
+        {
+            get { return Entity?.PartName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartName, value))
+                {
+                    Entity.PartName = value;
+                    RaisePropertyChanged(() => PartName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
         /// <see cref="CatalogItemSectionDetail.SectionDescription"/>
         /// </summary>
         public string SectionDescription

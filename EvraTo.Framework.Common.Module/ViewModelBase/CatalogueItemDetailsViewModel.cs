@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
+using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.Purchasing;
+using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -576,6 +580,207 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        #region Picks
+
+        /// <summary>
+        /// Called when the row's attachment is added or edited.
+        /// </summary>
+        public Action OnAttachmentAddEdit { get; set; }
+
+        /// <summary>
+        /// Called with the row when its section is picked.
+        /// </summary>
+        public Action<CatalogueItemDetailsViewModel> OnSectionChanged { get; set; }
+
+        /// <summary>
+        /// Called with the row when its sub-section is picked.
+        /// </summary>
+        public Action<CatalogueItemDetailsViewModel> OnSubSectionChanged { get; set; }
+
+        /// <summary>
+        /// The units of measure the row's unit pickers offer.
+        /// </summary>
+        public SpecialisedObservableCollection<LookupViewModel> UOMList { get; set; }
+
+        /// <summary>
+        /// The dangerous goods the row offers.
+        /// </summary>
+        public List<LookupViewModel> DGLList { get; set; }
+
+        /// <summary>
+        /// The sub-sections of the row's section.
+        /// </summary>
+        public SpecialisedObservableCollection<LookupViewModel> SubSectionList { get; } = new SpecialisedObservableCollection<LookupViewModel>();
+
+        private DocumentDetailCollectionViewModel _items;
+
+        /// <summary>
+        /// The row's attachments.
+        /// </summary>
+        public DocumentDetailCollectionViewModel Items
+        {
+            get { return _items; }
+            set { Set(() => Items, ref _items, value); }
+        }
+
+        private LookupViewModel _selectedSection;
+
+        /// <summary>
+        /// The section picked; it sets SectionName.
+        /// </summary>
+        public LookupViewModel SelectedSection
+        {
+            get { return _selectedSection; }
+            set
+            {
+                if (Set(() => SelectedSection, ref _selectedSection, value))
+                {
+                    SectionName = value?.Description;
+                    OnSectionChanged?.Invoke(this);
+                }
+            }
+        }
+
+        private LookupViewModel _selectedSubSection;
+
+        /// <summary>
+        /// The sub-section picked; it sets SubSectionName.
+        /// </summary>
+        public LookupViewModel SelectedSubSection
+        {
+            get { return _selectedSubSection; }
+            set
+            {
+                if (Set(() => SelectedSubSection, ref _selectedSubSection, value))
+                {
+                    SubSectionName = value?.Description;
+                    OnSubSectionChanged?.Invoke(this);
+                }
+            }
+        }
+
+        private LookupViewModel _selectedUOM;
+
+        /// <summary>
+        /// The unit of measure picked; it sets UOM.
+        /// </summary>
+        public LookupViewModel SelectedUOM
+        {
+            get { return _selectedUOM; }
+            set
+            {
+                if (Set(() => SelectedUOM, ref _selectedUOM, value))
+                {
+                    UOM = value?.Identifier;
+                }
+            }
+        }
+
+        private LookupViewModel _selecteddGlItem;
+
+        /// <summary>
+        /// The dangerous good picked; it sets DangerousGoodId and DangerousGoodDiscription.
+        /// </summary>
+        public LookupViewModel SelecteddGlItem
+        {
+            get { return _selecteddGlItem; }
+            set
+            {
+                if (Set(() => SelecteddGlItem, ref _selecteddGlItem, value))
+                {
+                    DangerousGoodId = value?.Identifier;
+                    DangerousGoodDiscription = value?.Description;
+                }
+            }
+        }
+
+        private LookupViewModel _selectedPackSizeUnitId;
+
+        /// <summary>
+        /// The pack size unit picked; it sets PackSizeUnitId.
+        /// </summary>
+        public LookupViewModel SelectedPackSizeUnitId
+        {
+            get { return _selectedPackSizeUnitId; }
+            set
+            {
+                if (Set(() => SelectedPackSizeUnitId, ref _selectedPackSizeUnitId, value))
+                {
+                    PackSizeUnitId = value?.Identifier;
+                }
+            }
+        }
+
+        private LookupViewModel _selectedWeightUnit;
+
+        /// <summary>
+        /// The weight unit picked; it sets WeightUnitId.
+        /// </summary>
+        public LookupViewModel SelectedWeightUnit
+        {
+            get { return _selectedWeightUnit; }
+            set
+            {
+                if (Set(() => SelectedWeightUnit, ref _selectedWeightUnit, value))
+                {
+                    WeightUnitId = value?.Identifier;
+                }
+            }
+        }
+
+        private LookupViewModel _selectedVolumeUnit;
+
+        /// <summary>
+        /// The volume unit picked; it sets VolumeUnitId.
+        /// </summary>
+        public LookupViewModel SelectedVolumeUnit
+        {
+            get { return _selectedVolumeUnit; }
+            set
+            {
+                if (Set(() => SelectedVolumeUnit, ref _selectedVolumeUnit, value))
+                {
+                    VolumeUnitId = value?.Identifier;
+                }
+            }
+        }
+
+        private LookupViewModel _selectedMeasurementsUnit;
+
+        /// <summary>
+        /// The length, width and height unit picked; it sets LengthWidthHeightUnitId.
+        /// </summary>
+        public LookupViewModel SelectedMeasurementsUnit
+        {
+            get { return _selectedMeasurementsUnit; }
+            set
+            {
+                if (Set(() => SelectedMeasurementsUnit, ref _selectedMeasurementsUnit, value))
+                {
+                    LengthWidthHeightUnitId = value?.Identifier;
+                }
+            }
+        }
+
+        private MaintenanceAttributeLookup _selectedShelfLifeUnit;
+
+        /// <summary>
+        /// The shelf life unit picked; it sets ShelfLifeUnitId.
+        /// </summary>
+        public MaintenanceAttributeLookup SelectedShelfLifeUnit
+        {
+            get { return _selectedShelfLifeUnit; }
+            set
+            {
+                if (Set(() => SelectedShelfLifeUnit, ref _selectedShelfLifeUnit, value))
+                {
+                    ShelfLifeUnitId = value?.AttributeId;
+                }
+            }
+        }
+
+        #endregion
+
         private bool _isDeleted;
         /// <summary>
         /// True when the item is removed from the catalogue.
@@ -614,6 +819,108 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _validationMsgDuplicateCatalogoue; }
             set { Set(() => ValidationMsgDuplicateCatalogoue, ref _validationMsgDuplicateCatalogoue, value); }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.ParentCgsId"/>
+        /// </summary>
+        public string ParentCgsId
+        {
+            get { return Entity != null ? Entity.ParentCgsId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentCgsId, value))
+                {
+                    Entity.ParentCgsId = value;
+                    RaisePropertyChanged(() => ParentCgsId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.WeightUnitId"/>
+        /// </summary>
+        public string WeightUnitId
+        {
+            get { return Entity != null ? Entity.WeightUnitId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WeightUnitId, value))
+                {
+                    Entity.WeightUnitId = value;
+                    RaisePropertyChanged(() => WeightUnitId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.VolumeUnitId"/>
+        /// </summary>
+        public string VolumeUnitId
+        {
+            get { return Entity != null ? Entity.VolumeUnitId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VolumeUnitId, value))
+                {
+                    Entity.VolumeUnitId = value;
+                    RaisePropertyChanged(() => VolumeUnitId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.LengthWidthHeightUnitId"/>
+        /// </summary>
+        public string LengthWidthHeightUnitId
+        {
+            get { return Entity != null ? Entity.LengthWidthHeightUnitId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LengthWidthHeightUnitId, value))
+                {
+                    Entity.LengthWidthHeightUnitId = value;
+                    RaisePropertyChanged(() => LengthWidthHeightUnitId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.ShelfLifeUnitId"/>
+        /// </summary>
+        public string ShelfLifeUnitId
+        {
+            get { return Entity != null ? Entity.ShelfLifeUnitId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ShelfLifeUnitId, value))
+                {
+                    Entity.ShelfLifeUnitId = value;
+                    RaisePropertyChanged(() => ShelfLifeUnitId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CatalogueItemDetails.PackSizeUnitId"/>
+        /// </summary>
+        public string PackSizeUnitId
+        {
+            get { return Entity != null ? Entity.PackSizeUnitId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PackSizeUnitId, value))
+                {
+                    Entity.PackSizeUnitId = value;
+                    RaisePropertyChanged(() => PackSizeUnitId);
+                    AddConditionalIsDirty();
+                }
+            }
         }
         #endregion
     }

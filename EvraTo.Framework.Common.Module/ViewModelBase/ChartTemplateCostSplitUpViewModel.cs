@@ -104,6 +104,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isNewRecord; }
             set { Set(() => IsNewRecord, ref _isNewRecord, value); }
         }
+
+        /// <summary>
+        /// <see cref="ChartTemplateCostSplitUp.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -1,4 +1,5 @@
 using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -230,6 +231,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.Town = value;
                     RaisePropertyChanged(() => Town);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanySearchResponse.SupplierRating"/>
+        /// </summary>
+        public SupplierRating? SupplierRating
+        {
+            get { return Entity?.SupplierRating; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierRating, value))
+                {
+                    Entity.SupplierRating = value;
+                    RaisePropertyChanged(() => SupplierRating);
                     AddConditionalIsDirty();
                 }
             }

@@ -65,6 +65,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="ComplementAssumptionDetail.RankDescription"/>
+        /// </summary>
+        public string RankDescription
+        {
+            get { return Entity != null ? Entity.RankDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankDescription, value))
+                {
+                    Entity.RankDescription = value;
+                    RaisePropertyChanged(() => RankDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

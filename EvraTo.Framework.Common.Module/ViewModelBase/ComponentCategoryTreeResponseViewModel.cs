@@ -199,6 +199,87 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #endregion
 
+        #region PMS tree
+
+        /// <summary>
+        /// The top system area of the branch this node is in.
+        /// </summary>
+        public string TopLevelSystemAreaId => _parentNode == null || _parentNode._parentNode == null ? CategoryId : _parentNode.TopLevelSystemAreaId;
+
+        /// <summary>
+        /// True when a component of this node is picked under a parent component.
+        /// </summary>
+        public bool ParentComponentRequired { get; set; }
+
+        /// <summary>
+        /// Loads the library's system areas under this node (job maintainer, report forms, explorers).
+        /// </summary>
+        public Task RefreshSystemAreaTreeForJobMaintainer(CancellationToken token)
+        {
+            return RefreshPMSTree(VMService.DataService.VesselServiceCoreAPI.GetPMSMasterSysAreaTree, new ComponentCategoryTreeRequest { TopSystemAreaId = TopLevelSystemAreaId, SystemAreaId = CategoryId, ComponentId = ComponentId }, token, false);
+        }
+
+        /// <summary>
+        /// Loads the library's system areas and components under this node; refresh reloads loaded
+        /// children; isComponentOnly keeps the components only.
+        /// </summary>
+        public Task RefreshSystemAreaForComponentMaintainer(CancellationToken token, bool isComponentOnly, bool refresh)
+        {
+            return RefreshPMSTree(VMService.DataService.VesselServiceCoreAPI.GetPMSMasterSysAreaComponentTree, new ComponentCategoryTreeRequest { TopSystemAreaId = TopLevelSystemAreaId, SystemAreaId = CategoryId, ComponentId = ComponentId }, token, refresh, isComponentOnly);
+        }
+
+        /// <summary>
+        /// Loads the children of this node from the planned maintenance tree (the master tree or the
+        /// vessel's, as the request says), as the inventory tree does.
+        /// </summary>
+        public Task RefreshPMSComponentSystemAreaTree(SystemAreaTreeSearchRequest request, CancellationToken token)
+        {
+            if (request == null)
+            {
+                return Task.FromResult(0);
+            }
+
+            var api = VMService.DataService.VesselServiceCoreAPI;
+            var treeRequest = new ComponentCategoryTreeRequest
+            {
+                VesselId = request.VesselId,
+                ModuleId = request.ModuleId,
+                UseTreeWithComponentHierarchy = request.UseTreeWithComponentHierarchy,
+                HierarchyTemplateId = request.HierarchyTemplateId,
+                TopSystemAreaId = request.TopSystemAreaId,
+                SystemAreaId = CategoryId ?? request.SyatemAreaId,
+                ComponentId = ComponentId ?? request.ComponentId
+            };
+            return request.ShowMasterTree
+                ? RefreshPMSTree(api.GetPMSMasterSysAreaComponentTree, treeRequest, token, request.RefreshTree)
+                : RefreshPMSTree(api.GetPMSVesselSysAreaComponentTree, treeRequest, token, request.RefreshTree);
+        }
+
+        private async Task RefreshPMSTree(Func<ComponentCategoryTreeRequest, CancellationToken, Task<System.Collections.Generic.List<ComponentCategoryTreeResponse>>> load, ComponentCategoryTreeRequest request, CancellationToken token, bool refresh, bool isComponentOnly = false)
+        {
+            if (_childCategoryComponent == null || (!refresh && _childCategoryComponent.Any()))
+            {
+                return;
+            }
+
+            var nodes = await load(request, token);
+            if (token.IsCancellationRequested || _childCategoryComponent == null)
+            {
+                return;
+            }
+
+            _childCategoryComponent.CleanupItems();
+            _childCategoryComponent.Clear();
+            if (nodes != null)
+            {
+                _childCategoryComponent.AddRange(nodes.Where(x => !isComponentOnly || !string.IsNullOrWhiteSpace(x.ComponentId)).Select(x => new ComponentCategoryTreeResponseViewModel(x, NavigationContext, _parameters) { _parentNode = this }).ToList());
+            }
+
+            OnChildCategoryComponentLoaded?.Invoke();
+        }
+
+        #endregion
+
         #region Inventory tree
 
         /// <summary>

@@ -36,6 +36,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public Action SelectionChanged { get; set; }
 
         /// <summary>
+        /// Whether the copied job or spare itself goes to the vessel.
+        /// </summary>
+        public bool CopyJobToVessel { get; set; }
+
+        /// <summary>
         /// The components of the vessel that the copied item is mapped to.
         /// </summary>
         public List<SearchJobMapComponentResponseViewModel> MappedComponents { get; set; }

@@ -22,6 +22,29 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A row whose selection changes call selectionChanged, with the posting errors it shows.
+        /// </summary>
+        public CrewAccountsPayableInvoiceViewModel(CrewAccountsPayableInvoice entity, INavigationContext navigationContext, Action selectionChanged, List<string> postingValidationErrors = null)
+            : base(entity, navigationContext, false, false, true)
+        {
+            if (postingValidationErrors != null)
+            {
+                PostingValidationErrorsList = postingValidationErrors;
+            }
+
+            if (selectionChanged != null)
+            {
+                PropertyChanged += (sender, e) =>
+                {
+                    if (e.PropertyName == nameof(IsSelected))
+                    {
+                        selectionChanged();
+                    }
+                };
+            }
+        }
+
         #endregion
 
         #region Properties

@@ -58,6 +58,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        private string _errorMessageSettledDate;
+
+        /// <summary>
+        /// The message shown under the row's settlement date.
+        /// </summary>
+        public string ErrorMessageSettledDate
+        {
+            get { return _errorMessageSettledDate; }
+            set { Set(() => ErrorMessageSettledDate, ref _errorMessageSettledDate, value); }
+        }
+
+        public bool SelectionBeforeFilter { get; set; }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.BankAccountName"/>
+        /// </summary>
+        public string BankAccountName
+        {
+            get { return Entity?.BankAccountName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BankAccountName, value))
+                {
+                    Entity.BankAccountName = value;
+                    RaisePropertyChanged(() => BankAccountName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewInvoiceBeneficiaryDetail.PaymentMethod"/>
+        /// </summary>
+        public AccountsPaymentMethod PaymentMethod
+        {
+            get { return Entity != null ? Entity.PaymentMethod : default(AccountsPaymentMethod); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PaymentMethod, value))
+                {
+                    Entity.PaymentMethod = value;
+                    RaisePropertyChanged(() => PaymentMethod);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         /// <summary>
         /// <see cref="CrewInvoiceBeneficiaryDetail.PaymentDate"/>
         /// </summary>

@@ -49,6 +49,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsReadOnly, ref _readOnly, value); }
         }
 
+        private bool _isCompensationEnabled;
+
+        /// <summary>
+        /// Whether the compensation entry is open (a next of kin who is a beneficiary).
+        /// </summary>
+        public bool IsCompensationEnabled
+        {
+            get { return _isCompensationEnabled; }
+            set { Set(() => IsCompensationEnabled, ref _isCompensationEnabled, value); }
+        }
+
         private CrewAddressDetailsViewModel _addressMaster;
 
         /// <summary>

@@ -29,6 +29,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A row whose selection changes call selectionChanged with the row.
+        /// </summary>
+        public CrewPaymentRunDetailViewModel(INavigationContext navigationContext, CrewPaymentRunDetail entity, Action<CrewPaymentRunDetailViewModel> selectionChanged)
+            : this(entity, navigationContext, false)
+        {
+            if (selectionChanged != null)
+            {
+                PropertyChanged += (sender, e) =>
+                {
+                    if (e.PropertyName == nameof(IsSelected))
+                    {
+                        selectionChanged(this);
+                    }
+                };
+            }
+        }
+
         #endregion
 
         #region Properties
@@ -93,6 +111,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _selectionBeforeFilter; }
             set { Set(() => SelectionBeforeFilter, ref _selectionBeforeFilter, value); }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentRunDetail.InvoiceNumber"/>
+        /// </summary>
+        public string InvoiceNumber
+        {
+            get { return Entity != null ? Entity.InvoiceNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceNumber, value))
+                {
+                    Entity.InvoiceNumber = value;
+                    RaisePropertyChanged(() => InvoiceNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPaymentRunDetail.InvoiceHeaderId"/>
+        /// </summary>
+        public string InvoiceHeaderId
+        {
+            get { return Entity != null ? Entity.InvoiceHeaderId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceHeaderId, value))
+                {
+                    Entity.InvoiceHeaderId = value;
+                    RaisePropertyChanged(() => InvoiceHeaderId);
+                    AddConditionalIsDirty();
+                }
+            }
         }
         #endregion
     }

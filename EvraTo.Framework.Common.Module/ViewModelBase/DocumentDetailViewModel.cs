@@ -82,6 +82,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             _uploadState = _isDocumentUploaded ? UploadStates.Uploaded : UploadStates.Valid;
         }
 
+        /// <summary>
+        /// A document already stored, edited on its own (no list parameters, no parent record).
+        /// </summary>
+        public DocumentDetailViewModel(DocumentDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty)
+            : this(entity, navigationContext, null, null, isStartMarkingDirty)
+        {
+        }
+
         public DocumentDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty)
             : base(null, navigationContext, true, isStartMarkingDirty, true)
         {
@@ -102,6 +110,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             {
                 _thumbnail = new BaseImageViewModel(navigationContext, LoadThumbnail(filePath));
             }
+        }
+
+        /// <summary>
+        /// A web link (no file) added to the record parentId; the caller sets its address.
+        /// </summary>
+        public DocumentDetailViewModel(INavigationContext navigationContext, AttachmentParameters parameters, string parentId, bool isStartMarkingDirty)
+            : this(navigationContext, parameters, null, parentId, isStartMarkingDirty)
+        {
+        }
+
+        /// <summary>
+        /// The document being edited needs a name.
+        /// </summary>
+        public void AddValidationRules()
+        {
+            AddPropertyValidation(() => Title, () => string.IsNullOrWhiteSpace(Title) ? "Document name is mandatory." : null);
         }
 
         private static DocumentDetail NewDocument(AttachmentParameters parameters, string filePath)

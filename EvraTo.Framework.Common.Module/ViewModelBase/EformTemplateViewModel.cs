@@ -36,6 +36,33 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         /// <summary>
+        /// Raised when the row is ticked or unticked.
+        /// </summary>
+        public Action OnFormSelectionChanged { get; set; }
+
+        private bool _isFormSelected;
+
+        /// <summary>
+        /// The user's tick on the row of the e-form list.
+        /// </summary>
+        public bool IsFormSelected
+        {
+            get { return _isFormSelected; }
+            set
+            {
+                if (Set(() => IsFormSelected, ref _isFormSelected, value))
+                {
+                    OnFormSelectionChanged?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Raised after IsActiveSs2 changes.
+        /// </summary>
+        public Action OnIsActiveSs2ValueChanged { get; set; }
+
+        /// <summary>
         /// <see cref="EformTemplate.AttributesList"/>
         /// </summary>
         public List<EFormMaintainerAttributeDetailResponse> AttributesList
@@ -252,6 +279,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.IsActiveSs2 = value;
                     RaisePropertyChanged(() => IsActiveSs2);
                     AddConditionalIsDirty();
+                    OnIsActiveSs2ValueChanged?.Invoke();
                 }
             }
         }

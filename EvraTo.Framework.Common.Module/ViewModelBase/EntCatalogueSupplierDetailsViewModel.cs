@@ -1,5 +1,7 @@
 using EvraTo.Contracts.Custom.Accounts;
 using System;
+using System.Threading.Tasks;
+using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Contracts.Custom.EntityCatalogue;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Services;
@@ -51,6 +53,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.Currency = value?.CurId;
                 }
             }
+        }
+
+        private EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing.SparePartType _selectedSparePartType;
+
+        /// <summary>
+        /// The spare part type picked; it sets SparePartTypeID (its id).
+        /// </summary>
+        public EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing.SparePartType SelectedSparePartType
+        {
+            get { return _selectedSparePartType; }
+            set
+            {
+                if (Set(() => SelectedSparePartType, ref _selectedSparePartType, value))
+                {
+                    SparePartTypeID = value?.SptId;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Asks the server whether this supplier is already on the catalogue; the answer goes to
+        /// IsSupplierExists.
+        /// </summary>
+        public async Task CheckSupplierExistsForCatalogueAsync()
+        {
+            IsSupplierExists = await VMService.DataService.PurchasingDataserviceAPI.CheckSupplierExistsForEntCatalog(new EntAttachCatalogueSupplier
+            {
+                EntCatSupplierId = EcsId,
+                CatalogueId = CatalogueId,
+                CompanyId = CompanyId,
+                CurrencyId = Currency,
+                SparePartId = SparePartTypeID,
+                PatIdQuality = PatIdQuality
+            }, GetCurrentCancellationToken());
         }
 
         /// <summary>

@@ -20,6 +20,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public EnvironmentAdditionalDetailEventMappingResponseViewModel(EnvironmentAdditionalDetailEventMappingResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(IsSelected))
+                {
+                    IsSelectionChanged?.Invoke(this);
+                }
+                else if (e.PropertyName == nameof(EamIsActive))
+                {
+                    IsActiveChanged?.Invoke(this);
+                }
+            };
         }
 
         /// <summary>
@@ -34,6 +45,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// The row's number in the list, from 1.
+        /// </summary>
+        public int AdditionalDetailNumber { get; set; }
+
+        /// <summary>
+        /// Raised with the row when it is ticked or unticked.
+        /// </summary>
+        public Action<EnvironmentAdditionalDetailEventMappingResponseViewModel> IsSelectionChanged { get; set; }
+
+        /// <summary>
+        /// Raised with the row when its EamIsActive changes.
+        /// </summary>
+        public Action<EnvironmentAdditionalDetailEventMappingResponseViewModel> IsActiveChanged { get; set; }
         /// <summary>
         /// <see cref="EnvironmentAdditionalDetailEventMappingResponse.EalIdAnswerType"/>
         /// </summary>

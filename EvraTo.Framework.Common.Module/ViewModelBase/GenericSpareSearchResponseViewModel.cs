@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.SpareMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -22,6 +24,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// A spare with the measurement units and part types the user picks its unit and type from.
+        /// </summary>
+        public GenericSpareSearchResponseViewModel(GenericSpareSearchResponse entity, INavigationContext navigationContext, List<EvraTo.DataServices.Shared.Contracts.Common.Lookup> unitList, List<MaintenanceAttributeLookup> partTypeList)
+            : this(entity, navigationContext)
+        {
+            UnitList = unitList ?? new List<EvraTo.DataServices.Shared.Contracts.Common.Lookup>();
+            PartTypeList = partTypeList ?? new List<MaintenanceAttributeLookup>();
+        }
+
+        /// <summary>
         /// A new record; the entity starts empty.
         /// </summary>
         public GenericSpareSearchResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
@@ -32,6 +44,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Properties
+
+        public List<EvraTo.DataServices.Shared.Contracts.Common.Lookup> UnitList { get; set; }
+
+        public List<MaintenanceAttributeLookup> PartTypeList { get; set; }
+
+        private string _partTypeName;
+        public string PartTypeName
+        {
+            get { return _partTypeName; }
+            set { Set(() => PartTypeName, ref _partTypeName, value); }
+        }
+
+        private string _unitName;
+        public string UnitName
+        {
+            get { return _unitName; }
+            set { Set(() => UnitName, ref _unitName, value); }
+        }
 
         /// <summary>
         /// The inventoryView flag the view model was built with.

@@ -3,6 +3,8 @@ using EvraTo.Contracts.Custom.AppraisalManagement;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -128,6 +130,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.BriefingAttendanceType = value;
                     RaisePropertyChanged(() => BriefingAttendanceType);
                     AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private ObjectiveReviewedByRanks? _selectedReviewer;
+        /// <summary>
+        /// The rank picked as reviewer; its key is what <see cref="ReviewedById"/> saves.
+        /// </summary>
+        public ObjectiveReviewedByRanks? SelectedReviewer
+        {
+            get { return _selectedReviewer; }
+            set
+            {
+                if (Set(() => SelectedReviewer, ref _selectedReviewer, value))
+                {
+                    ReviewedById = value?.GetKeyValue();
                 }
             }
         }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System;
 using EvraTo.Contracts.Custom.Common;
+using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -126,6 +127,35 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        private string _vesselId;
+        private string _vesselName;
+
+        /// <summary>
+        /// The vessel the analysis belongs to.
+        /// </summary>
+        public string VesselId
+        {
+            get { return _vesselId; }
+            set { Set(() => VesselId, ref _vesselId, value); }
+        }
+
+        /// <summary>
+        /// The name of the vessel the analysis belongs to.
+        /// </summary>
+        public string VesselName
+        {
+            get { return _vesselName; }
+            set { Set(() => VesselName, ref _vesselName, value); }
+        }
+
+        /// <summary>
+        /// The analysis' status, from <see cref="LinkedJsaDetail.StatusId"/>.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Enumerations.Vessel.JSAStatus JobStatus
+        {
+            get { return EnumsHelper.TryGetEnumById<EvraTo.DataServices.Shared.Enumerations.Vessel.JSAStatus>(Entity?.StatusId) ?? default(EvraTo.DataServices.Shared.Enumerations.Vessel.JSAStatus); }
         }
 
         #endregion

@@ -348,6 +348,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             return workActivity;
         }
 
+        /// <summary>
+        /// Marks every hazard of the assessment deleted, so that they go out deleted with it.
+        /// </summary>
+        public void DeleteHazards()
+        {
+            _hazardList?.ToList().ForEach(hazard => hazard.IsDeleted = true);
+            Entity?.HazardList?.ForEach(hazard => hazard.IsDeleted = true);
+        }
+
         public override void Cleanup()
         {
             if (_hazardList != null)

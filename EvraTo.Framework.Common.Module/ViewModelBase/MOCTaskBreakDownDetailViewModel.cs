@@ -7,6 +7,7 @@ using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -35,6 +36,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         private string _vesselName;
         private decimal? _previousTaskSequenceNumber;
         private decimal? _nextTaskSequenceNumber;
+        private int _sequenceNo;
+        private DocumentDetailCollectionViewModel _attachments;
 
         #endregion
 
@@ -824,6 +827,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// The task's number in the list as shown (1, 2, 3 ... with no gaps).
+        /// </summary>
+        public int SequenceNo
+        {
+            get { return _sequenceNo; }
+            set { Set(() => SequenceNo, ref _sequenceNo, value); }
+        }
+
+        /// <summary>
+        /// The task's documents, uploaded under the task's id.
+        /// </summary>
+        public DocumentDetailCollectionViewModel Attachments
+        {
+            get { return _attachments; }
+            set { Set(() => Attachments, ref _attachments, value); }
+        }
+
+        /// <summary>
         /// Called after the user changes the task.
         /// </summary>
         public Action ExternalChanges { get; set; }
@@ -1115,6 +1136,92 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// Sets the vessel of the task and of all its sub-tasks.
         /// </summary>
+        /// <summary>
+        /// Points the task's documents at the vessel and the saved task.
+        /// </summary>
+        public void SetAttachmentsParameters(string vesselId, string mtdId)
+        {
+            if (Attachments?.Parameters != null)
+            {
+                Attachments.Parameters.VesselId = vesselId;
+                Attachments.Parameters.SourceId = mtdId;
+            }
+        }
+
+        /// <summary>
+        /// Points each permit's documents at the saved permit: an unsaved permit is matched by its
+        /// row identifier, a saved one by its id.
+        /// </summary>
+        public void SetPermitAttachmentsParameter(List<MOCTaskPermit> permits)
+        {
+            if (permits == null || TaskPermits == null)
+            {
+                return;
+            }
+
+            foreach (var permit in permits)
+            {
+                TaskPermits.FirstOrDefault(x => string.IsNullOrWhiteSpace(x.MtpId) ? x.RowIdentifier == permit.RowIdentifier : x.MtpId == permit.MtpId)
+                    ?.SetAttachmentsParameters(VesId, permit.MtpId);
+            }
+        }
+
+        /// <summary>
+        /// Points the sub-tasks' documents (and their permits' and sub-tasks') at the saved sub-tasks.
+        /// </summary>
+        public void SetChildAttachmentParameters(List<MOCTaskBreakDownDetail> children)
+        {
+            if (children == null || ChildDetail == null)
+            {
+                return;
+            }
+
+            foreach (var child in children)
+            {
+                var item = ChildDetail.FirstOrDefault(x => string.IsNullOrWhiteSpace(x.MtdId) ? x.RowIdentifier == child.RowIdentifier : x.MtdId == child.MtdId);
+                if (item != null)
+                {
+                    item.SetAttachmentsParameters(VesId, child.MtdId);
+                    item.SetPermitAttachmentsParameter(child.TaskPermits);
+                    item.SetChildAttachmentParameters(child.ChildDetail);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Uploads the documents of the task, of its permits and of its sub-tasks, each under the
+        /// saved id its parameters hold.
+        /// </summary>
+        public async Task UploadAttachments()
+        {
+            if (Attachments?.Parameters != null && !string.IsNullOrWhiteSpace(Attachments.Parameters.SourceId))
+            {
+                await Attachments.UploadAttachments(Attachments.Parameters.VesselId ?? VesId, Attachments.Parameters.SourceId, Attachments.Parameters.Category);
+            }
+
+            foreach (var permit in TaskPermits?.ToList() ?? new List<MOCTaskPermitViewModel>())
+            {
+                if (!string.IsNullOrWhiteSpace(permit.DocumentItems?.Parameters?.SourceId))
+                {
+                    await permit.UploadAttachments(permit.DocumentItems.Parameters.SourceId);
+                }
+            }
+
+            foreach (var child in ChildDetail?.ToList() ?? new List<MOCTaskBreakDownDetailViewModel>())
+            {
+                await child.UploadAttachments();
+            }
+        }
+
+        /// <summary>
+        /// Marks the task and all its sub-tasks unchanged.
+        /// </summary>
+        public void ClearChildDirty()
+        {
+            ClearIsDirty();
+            ChildDetail?.ToList().ForEach(x => x.ClearChildDirty());
+        }
+
         public void SetVesselId(string vesselId, string vesselName)
         {
             VesId = vesselId;

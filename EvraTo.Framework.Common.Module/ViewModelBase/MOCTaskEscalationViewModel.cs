@@ -272,6 +272,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         private List<MOCRiskAssessmentDetailViewModel> _riskAssessmentList;
         private List<Lookup> _escalatorList;
         private bool _isEdited;
+        private string _vesselName;
 
         /// <summary>
         /// The escalated tasks, as shown; see <see cref="SetTaskList"/>.
@@ -314,6 +315,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _escalatorList; }
             set { Set(() => EscalatorList, ref _escalatorList, value); }
+        }
+
+        /// <summary>
+        /// The name of the escalation's vessel, as shown.
+        /// </summary>
+        public string VesselName
+        {
+            get { return _vesselName; }
+            set { Set(() => VesselName, ref _vesselName, value); }
         }
 
         /// <summary>

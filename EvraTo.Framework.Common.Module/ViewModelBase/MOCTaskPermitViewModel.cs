@@ -1,5 +1,8 @@
 using System;
+using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.ManagementOfChange;
+using EvraTo.DataServices.Shared.Enumerations.Document;
+using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -15,6 +18,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Fields
 
         private bool _isPermitDirty;
+        private DateTime? _taskStartDateTime;
+        private DateTime? _taskEndDateTime;
 
         #endregion
 
@@ -53,6 +58,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// Called after the permit changes, for the page that lists it.
         /// </summary>
         public Action RaiseExternalCommandChanges { get; set; }
+
+        /// <summary>
+        /// The permit's documents, uploaded under the permit's id.
+        /// </summary>
+        public DocumentDetailCollectionViewModel DocumentItems { get; set; }
 
         /// <summary>
         /// A permit that came with a linked job safety analysis (it carries the analysis' job id);
@@ -326,11 +336,48 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             return _isPermitDirty;
         }
 
+        /// <summary>
+        /// The dates of the task the permit belongs to; the permit's validity must lie within them.
+        /// </summary>
+        public void SetTaskDates(DateTime? taskStartDateTime, DateTime? taskEndDateTime)
+        {
+            _taskStartDateTime = taskStartDateTime;
+            _taskEndDateTime = taskEndDateTime;
+        }
+
+        /// <summary>
+        /// Points the permit's documents at the vessel and the saved permit.
+        /// </summary>
+        public void SetAttachmentsParameters(string vesselId, string mtpId)
+        {
+            if (DocumentItems?.Parameters != null)
+            {
+                DocumentItems.Parameters.VesselId = vesselId;
+                DocumentItems.Parameters.SourceId = mtpId;
+            }
+        }
+
+        /// <summary>
+        /// Uploads the permit's new, changed and deleted documents under the saved permit's id.
+        /// </summary>
+        public async Task UploadAttachments(string mtpId)
+        {
+            if (DocumentItems != null)
+            {
+                await DocumentItems.UploadAttachments(VesId ?? DocumentItems.Parameters?.VesselId, mtpId,
+                    DocumentItems.Parameters?.Category ?? DocumentCategory.MOC_PermitToWork_Documents);
+            }
+        }
+
         private void AddValidations()
         {
             AddPropertyValidation(() => PermitType, () => string.IsNullOrWhiteSpace(PermitType) ? "Permit type cannot be blank." : string.Empty);
             AddPropertyValidation(() => ValidToDate, () => ValidFromDate.HasValue && ValidToDate.HasValue && ValidToDate.Value < ValidFromDate.Value
-                ? "Valid to date cannot be before the valid from date." : string.Empty);
+                ? "Valid to date cannot be before the valid from date."
+                : ValidToDate.HasValue && _taskEndDateTime.HasValue && ValidToDate.Value > _taskEndDateTime.Value
+                ? "Valid to date cannot be after the task end date." : string.Empty);
+            AddPropertyValidation(() => ValidFromDate, () => ValidFromDate.HasValue && _taskStartDateTime.HasValue && ValidFromDate.Value < _taskStartDateTime.Value
+                ? "Valid from date cannot be before the task start date." : string.Empty);
         }
 
         private void OnChanged()
@@ -345,6 +392,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             ExternalChanges = null;
             RaiseExternalCommandChanges = null;
+            DocumentItems?.Cleanup();
             base.Cleanup();
         }
 

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.MakerMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -18,11 +19,49 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public MakerModelDetailViewModel(MakerModelDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(IsSelected))
+                {
+                    SelectionChanged?.Invoke();
+                }
+            };
         }
 
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// The makers that use the row (the usage dialog lists them).
+        /// </summary>
+        public SpecialisedObservableCollection<MakerMaintainerDetailViewModel> MakerList { get; set; }
+
+        /// <summary>
+        /// True when the usage dialog is opened from the maintainer's list.
+        /// </summary>
+        public bool IsFromMaintainer { get; set; }
+
+        /// <summary>
+        /// The opening collection's id, the token of the dialog's answer.
+        /// </summary>
+        public string ParentId { get; set; }
+
+        /// <summary>
+        /// Raised when the row is ticked or unticked.
+        /// </summary>
+        public Action SelectionChanged { get; set; }
+
+        private bool _isEnabled = true;
+
+        /// <summary>
+        /// False when the row is already linked and cannot be ticked.
+        /// </summary>
+        public bool IsEnabled
+        {
+            get { return _isEnabled; }
+            set { Set(() => IsEnabled, ref _isEnabled, value); }
+        }
 
         /// <summary>
         /// <see cref="MakerModelDetail.MakerId"/>

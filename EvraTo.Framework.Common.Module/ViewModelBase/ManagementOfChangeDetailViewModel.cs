@@ -563,11 +563,12 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
-        /// The first stakeholder that commented: the saved stakeholder review.
+        /// The stakeholder row of the change, whose review the stakeholder step sends (and whose
+        /// saved comment it loads back).
         /// </summary>
         public MOCApproverStakeholderDetailViewModel StakeholderDetails
         {
-            get { return StakeholderList?.FirstOrDefault(x => !string.IsNullOrWhiteSpace(x.Comments)); }
+            get { return StakeholderList?.FirstOrDefault(); }
         }
 
         /// <summary>
@@ -616,6 +617,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public void SetComponentListCount()
         {
             ComponentListCount = _componentList != null ? _componentList.Count(x => !x.IsDeleted) : 0;
+        }
+
+        /// <summary>
+        /// The estimated cost, when given, must be a number and needs its currency.
+        /// </summary>
+        public void AddEstimateCostPropertyValidations()
+        {
+            AddPropertyValidation(() => EstCost, () => !string.IsNullOrWhiteSpace(EstCost) && !decimal.TryParse(EstCost, out _) ? "Estimated cost must be a number." : string.Empty);
+            AddPropertyValidation(() => EstCostCurr, () => !string.IsNullOrWhiteSpace(EstCost) && string.IsNullOrWhiteSpace(EstCostCurr) ? "Currency cannot be blank." : string.Empty);
         }
 
         /// <summary>

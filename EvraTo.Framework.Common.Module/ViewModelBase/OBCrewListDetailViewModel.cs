@@ -656,6 +656,58 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsDueDateToValidate, ref _isDueDateToValidate, value); }
         }
 
+        private string _supplyTypeDescription;
+        /// <summary>
+        /// The description of the supply type (OblIdSupplyType) as the lookup gives it.
+        /// </summary>
+        public string SupplyTypeDescription
+        {
+            get { return _supplyTypeDescription; }
+            set { Set(() => SupplyTypeDescription, ref _supplyTypeDescription, value); }
+        }
+
+        private string _nationalityDescription;
+        /// <summary>
+        /// The description of the nationality as the lookup gives it.
+        /// </summary>
+        public string NationalityDescription
+        {
+            get { return _nationalityDescription; }
+            set { Set(() => NationalityDescription, ref _nationalityDescription, value); }
+        }
+
+        /// <summary>
+        /// The rules of a crew member added or edited on board: name, rank, nationality, birth
+        /// date, supply type and sign-on are needed; with IsDueDateToValidate the due relief date
+        /// too, not before the sign-on (nor before today with DueDateValidateOnCurrentDate).
+        /// </summary>
+        public void CreateAddCrewValidations()
+        {
+            AddPropertyValidation(() => CrewFirstName, () => string.IsNullOrWhiteSpace(CrewFirstName) ? "First name is required." : null);
+            AddPropertyValidation(() => CrewLastName, () => string.IsNullOrWhiteSpace(CrewLastName) ? "Last name is required." : null);
+            AddPropertyValidation(() => RankId, () => string.IsNullOrWhiteSpace(RankId) ? "Rank is required." : null);
+            AddPropertyValidation(() => Nationality, () => string.IsNullOrWhiteSpace(Nationality) ? "Nationality is required." : null);
+            AddPropertyValidation(() => DateOfBirth, () => DateOfBirth == null ? "Date of birth is required." : null);
+            AddPropertyValidation(() => OblIdSupplyType, () => string.IsNullOrWhiteSpace(OblIdSupplyType) ? "Supply type is required." : null);
+            AddPropertyValidation(() => CrewSignOn, () => CrewSignOn == null ? "Sign on date is required." : null);
+            AddPropertyValidation(() => CrewDueRelief, () =>
+            {
+                if (!IsDueDateToValidate)
+                {
+                    return null;
+                }
+                if (CrewDueRelief == null)
+                {
+                    return "Due date is required.";
+                }
+                if (CrewSignOn != null && CrewDueRelief.Value.Date < CrewSignOn.Value.Date)
+                {
+                    return "Due date cannot be before the sign on date.";
+                }
+                return DueDateValidateOnCurrentDate && CrewDueRelief.Value.Date < DateTime.Today ? "Due date cannot be before today." : null;
+            });
+        }
+
         /// <summary>
         /// <see cref="OBCrewListDetail.VesselId"/>
         /// </summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using EvraTo.Contracts.Custom.OfficeManagementOfChange;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
@@ -656,6 +657,27 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Methods
+
+        /// <summary>
+        /// The description of the highest risk factor among the active hazards that is above
+        /// <paramref name="count"/>; count is raised to that level. Null when none is higher.
+        /// </summary>
+        public string GetMaxRiskFactorDescription(ref int count)
+        {
+            string description = null;
+            if (Hazards != null)
+            {
+                foreach (var hazard in Hazards.Where(x => x.HazardActive))
+                {
+                    if (hazard.RiskCount > count)
+                    {
+                        count = hazard.RiskCount;
+                        description = hazard.RiskFactorDescription;
+                    }
+                }
+            }
+            return description;
+        }
 
         /// <summary>
         /// The colour of a risk factor text such as "2.Low Risk", from its leading digit.

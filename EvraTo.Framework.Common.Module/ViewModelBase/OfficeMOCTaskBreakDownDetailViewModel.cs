@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         private string _vesselName;
         private decimal? _previousTaskSequenceNumber;
         private decimal? _nextTaskSequenceNumber;
+        private int _sequenceNo;
 
         #endregion
 
@@ -194,6 +195,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.TaskDescription = value;
                     RaisePropertyChanged(() => TaskDescription);
+                    AddConditionalIsDirty();
+                    OnChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.StepDescription"/>
+        /// </summary>
+        public string StepDescription
+        {
+            get { return Entity?.StepDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StepDescription, value))
+                {
+                    Entity.StepDescription = value;
+                    RaisePropertyChanged(() => StepDescription);
                     AddConditionalIsDirty();
                     OnChanged();
                 }
@@ -735,12 +754,31 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// The step's number in the list as shown, counting from 1.
+        /// </summary>
+        public int SequenceNo
+        {
+            get { return _sequenceNo; }
+            set { Set(() => SequenceNo, ref _sequenceNo, value); }
+        }
+
+        /// <summary>
         /// Whether the task came from an escalation (it carries the escalation task id).
         /// </summary>
         public bool IsEscalated
         {
             get { return Entity != null && !string.IsNullOrWhiteSpace(Entity.EtdId); }
         }
+
+        /// <summary>
+        /// Checks an estimated completion against the change's estimated end; true when it passes.
+        /// </summary>
+        public Func<DateTime, bool> ValidateEstimationDateWithEndDate { get; set; }
+
+        /// <summary>
+        /// Checks an estimated completion against the change's proposed start; true when it passes.
+        /// </summary>
+        public Func<DateTime, bool> ValidateEstimationDateWithProposedDate { get; set; }
 
         /// <summary>
         /// Called after the user changes the task.
@@ -769,7 +807,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             AddPropertyValidation(() => Forename, () => IsThirdParty() && string.IsNullOrWhiteSpace(Forename) ? "Forename cannot be blank." : string.Empty);
             AddPropertyValidation(() => Surname, () => IsThirdParty() && string.IsNullOrWhiteSpace(Surname) ? "Surname cannot be blank." : string.Empty);
             AddPropertyValidation(() => EstCompletionDateTime, () => StartDateTime.HasValue && EstCompletionDateTime.HasValue && EstCompletionDateTime.Value < StartDateTime.Value
-                ? "Estimated completion cannot be before the start." : string.Empty);
+                ? "Estimated completion cannot be before the start."
+                : EstCompletionDateTime.HasValue && ValidateEstimationDateWithProposedDate != null && !ValidateEstimationDateWithProposedDate(EstCompletionDateTime.Value)
+                    ? "Estimated completion cannot be before the change's proposed start."
+                    : EstCompletionDateTime.HasValue && ValidateEstimationDateWithEndDate != null && !ValidateEstimationDateWithEndDate(EstCompletionDateTime.Value)
+                        ? "Estimated completion cannot be after the change's estimated end." : string.Empty);
         }
 
         private bool IsThirdParty()
@@ -980,6 +1022,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 HasTaskDetails = true;
                 RaisePropertyChanged(string.Empty);
             }
+        }
+
+        /// <summary>
+        /// From now on, changes to the task and its sub-tasks mark them dirty.
+        /// </summary>
+        public void SetAllStarMarkDirty()
+        {
+            SetStartMarkDirty();
+            ChildDetail?.ToList().ForEach(child => child.SetAllStarMarkDirty());
+        }
+
+        /// <summary>
+        /// Clears the dirty mark of the task and its sub-tasks.
+        /// </summary>
+        public void ClearChildDirty()
+        {
+            ClearIsDirty();
+            ChildDetail?.ToList().ForEach(child => child.ClearChildDirty());
         }
 
         /// <summary>

@@ -272,6 +272,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         private List<OfficeMOCRiskAssessmentDetailViewModel> _riskAssessmentList;
         private List<Lookup> _escalatorList;
         private bool _isEdited;
+        private string _vesselName;
+        private List<string> _roleList;
 
         /// <summary>
         /// The escalated tasks, as shown; see <see cref="SetTaskList"/>.
@@ -314,6 +316,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _escalatorList; }
             set { Set(() => EscalatorList, ref _escalatorList, value); }
+        }
+
+        /// <summary>
+        /// The name of the escalation's vessel, as the escalation list shows it.
+        /// </summary>
+        public string VesselName
+        {
+            get { return _vesselName; }
+            set { Set(() => VesselName, ref _vesselName, value); }
+        }
+
+        /// <summary>
+        /// The ids of the roles the change is escalated to.
+        /// </summary>
+        public List<string> RoleList
+        {
+            get { return _roleList; }
+            set { Set(() => RoleList, ref _roleList, value); }
         }
 
         /// <summary>

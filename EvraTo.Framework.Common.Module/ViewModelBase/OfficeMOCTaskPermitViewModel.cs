@@ -15,6 +15,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Fields
 
         private bool _isPermitDirty;
+        private DateTime? _taskStartDateTime;
+        private DateTime? _taskEndDateTime;
 
         #endregion
 
@@ -324,6 +326,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public bool IsPermitDirty()
         {
             return _isPermitDirty;
+        }
+
+        /// <summary>
+        /// The window of the permit's task: the permit may not start after the task ends nor end
+        /// before it starts (checked on the valid from date). Either date may be null.
+        /// </summary>
+        public void SetTaskDates(DateTime? taskStartDateTime, DateTime? taskEndDateTime)
+        {
+            _taskStartDateTime = taskStartDateTime;
+            _taskEndDateTime = taskEndDateTime;
+            AddPropertyValidation(() => ValidFromDate, () => ValidFromDate.HasValue && _taskEndDateTime.HasValue && ValidFromDate.Value > _taskEndDateTime.Value
+                ? "Valid from date cannot be after the task end date."
+                : ValidToDate.HasValue && _taskStartDateTime.HasValue && ValidToDate.Value < _taskStartDateTime.Value
+                    ? "Valid to date cannot be before the task start date." : string.Empty);
         }
 
         private void AddValidations()

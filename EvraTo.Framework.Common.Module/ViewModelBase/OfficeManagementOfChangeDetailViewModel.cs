@@ -4,6 +4,10 @@ using EvraTo.Contracts.Custom.OfficeManagementOfChange;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using System.Linq;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.Framework.Common.Module.ViewModel.OfficeManagementOfChange;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -202,6 +206,29 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// <see cref="OfficeManagementOfChangeDetail.IsTemporary"/>, as the type picker sets it.
+        /// </summary>
+        public bool? IsTemporaryNullable
+        {
+            get { return Entity?.IsTemporary; }
+            set
+            {
+                IsTemporary = value ?? false;
+                RaisePropertyChanged(() => IsTemporaryNullable);
+            }
+        }
+
+        private bool _isAddMOC;
+        /// <summary>
+        /// True while the MOC is being added.
+        /// </summary>
+        public bool IsAddMOC
+        {
+            get { return _isAddMOC; }
+            set { Set(() => IsAddMOC, ref _isAddMOC, value); }
+        }
+
+        /// <summary>
         /// <see cref="OfficeManagementOfChangeDetail.NextReviewDate"/>
         /// </summary>
         public DateTime? NextReviewDate
@@ -250,6 +277,72 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// The proposed start, date and time (<see cref="OfficeManagementOfChangeDetail.ProposedStartDate"/>).
+        /// </summary>
+        public DateTime? ProposedStartDateTime
+        {
+            get { return Entity?.ProposedStartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ProposedStartDate, value))
+                {
+                    Entity.ProposedStartDate = value;
+                    RaisePropertyChanged(() => ProposedStartDateTime);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The estimated end, date and time (<see cref="OfficeManagementOfChangeDetail.EstimatedEndDate"/>).
+        /// </summary>
+        public DateTime? EstimatedEndDateTime
+        {
+            get { return Entity?.EstimatedEndDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EstimatedEndDate, value))
+                {
+                    Entity.EstimatedEndDate = value;
+                    RaisePropertyChanged(() => EstimatedEndDateTime);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The stakeholder row of the change, whose review the stakeholder step sends (and whose
+        /// saved comment it loads back).
+        /// </summary>
+        public OfficeMOCApproverStakeholderDetailViewModel StakeholderDetails
+        {
+            get
+            {
+                var stakeholder = Entity?.ApproverStakeholderDetail?.FirstOrDefault(x => IsStakeholder(x.MoaId));
+                return stakeholder != null ? new OfficeMOCApproverStakeholderDetailViewModel(stakeholder, NavigationContext) : null;
+            }
+        }
+
+        /// <summary>
+        /// The approver's row of the change: the first row that is no stakeholder and no final approval.
+        /// </summary>
+        public OfficeMOCApproverStakeholderDetailViewModel ApproverDetails
+        {
+            get
+            {
+                var approver = Entity?.ApproverStakeholderDetail?.FirstOrDefault(x => !IsStakeholder(x.MoaId) && x.MoaId != MOCApproverType.FinalApproval.GetKeyValue());
+                return approver != null ? new OfficeMOCApproverStakeholderDetailViewModel(approver, NavigationContext) : null;
+            }
+        }
+
+        private static bool IsStakeholder(string moaId)
+        {
+            return moaId == MOCApproverType.Internal.GetKeyValue() || moaId == MOCApproverType.External.GetKeyValue()
+                || moaId == MOCApproverType.InternalStakeholder.GetKeyValue() || moaId == MOCApproverType.ExternalStakeholder.GetKeyValue()
+                || moaId == MOCApproverType.Stakeholder.GetKeyValue();
         }
 
         #endregion

@@ -24,6 +24,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// Wraps a copy of a status step as the service model holds it; no step gives an empty one.
+        /// </summary>
+        public OfficeMocStatusDetailViewModel(EvraTo.Framework.Common.Model.Marine.OfficeMoc.OfficeMocStatusDetail detail, INavigationContext context)
+            : this(detail == null ? null : new OfficeMocStatusDetail
+            {
+                StatusDescription = detail.StatusDescription,
+                MOCStatus = detail.MOCStatus,
+                UserDisplayName = detail.UserDisplayName,
+                Role = detail.Role,
+                UpdatedDate = detail.UpdatedDate,
+                IsMocEscalated = detail.IsMocEscalated,
+                MelId = detail.MelId,
+                MoaId = detail.MoaId,
+                MaeId = detail.MaeId,
+                ModId = detail.ModId
+            }, context)
+        {
+        }
+
         public OfficeMocStatusDetailViewModel()
             : base(new OfficeMocStatusDetail(), null, false)
         {

@@ -630,6 +630,91 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetail.VoucherNumber"/>
+        /// </summary>
+        public string VoucherNumber
+        {
+            get { return Entity != null ? Entity.VoucherNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoucherNumber, value))
+                {
+                    Entity.VoucherNumber = value;
+                    RaisePropertyChanged(() => VoucherNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetail.PostingDate"/>
+        /// </summary>
+        public DateTime? PostingDate
+        {
+            get { return Entity != null ? Entity.PostingDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PostingDate, value))
+                {
+                    Entity.PostingDate = value;
+                    RaisePropertyChanged(() => PostingDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetail.FuncCurrency"/>
+        /// </summary>
+        public string FuncCurrency
+        {
+            get { return Entity != null ? Entity.FuncCurrency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FuncCurrency, value))
+                {
+                    Entity.FuncCurrency = value;
+                    RaisePropertyChanged(() => FuncCurrency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetail.DiscountedPaymentAmount"/>
+        /// </summary>
+        public decimal DiscountedPaymentAmount
+        {
+            get { return Entity != null ? Entity.DiscountedPaymentAmount : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DiscountedPaymentAmount, value))
+                {
+                    Entity.DiscountedPaymentAmount = value;
+                    RaisePropertyChanged(() => DiscountedPaymentAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PayeeBankDetail.DiscountedBankAmount"/>
+        /// </summary>
+        public decimal DiscountedBankAmount
+        {
+            get { return Entity != null ? Entity.DiscountedBankAmount : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DiscountedBankAmount, value))
+                {
+                    Entity.DiscountedBankAmount = value;
+                    RaisePropertyChanged(() => DiscountedBankAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
 
         #region Hooks

@@ -1,5 +1,6 @@
 using System;
 using EvraTo.Contracts.Custom.Budget;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -79,6 +80,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.BidRequestId = value;
                     RaisePropertyChanged(() => BidRequestId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchBidRequestOutput.Status"/>
+        /// </summary>
+        public BidRequestStatus? Status
+        {
+            get { return Entity != null ? Entity.Status : default(BidRequestStatus?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Status, value))
+                {
+                    Entity.Status = value;
+                    RaisePropertyChanged(() => Status);
                     AddConditionalIsDirty();
                 }
             }

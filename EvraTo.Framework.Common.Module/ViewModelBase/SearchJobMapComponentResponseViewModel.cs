@@ -16,6 +16,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public SearchJobMapComponentResponseViewModel(SearchJobMapComponentResponse entity, INavigationContext context)
             : base(entity ?? new SearchJobMapComponentResponse(), context, false)
         {
+            PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(IsSelected))
+                {
+                    SelectionChanged?.Invoke();
+                }
+            };
         }
 
         public SearchJobMapComponentResponseViewModel()
@@ -26,6 +33,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// Raised when the component is ticked or unticked.
+        /// </summary>
+        public event Action SelectionChanged;
 
         /// <summary>
         /// <see cref="SearchJobMapComponentResponse.ComponentId"/>

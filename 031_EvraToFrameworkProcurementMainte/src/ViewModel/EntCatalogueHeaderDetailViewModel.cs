@@ -257,5 +257,15 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel
                 }
             }
         }
+
+        private bool _isCatNameExist;
+        /// <summary>
+        /// True when another catalogue already has this name; the save then only warns.
+        /// </summary>
+        public bool IsCatNameExist
+        {
+            get { return _isCatNameExist; }
+            set { Set(() => IsCatNameExist, ref _isCatNameExist, value); }
+        }
     }
 }

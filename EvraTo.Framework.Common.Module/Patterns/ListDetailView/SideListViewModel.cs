@@ -213,6 +213,19 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
             Add((T)item);
         }
 
+        bool INavigationChildCollection.Contains(object item)
+        {
+            return item is T entry && Contains(entry);
+        }
+
+        void INavigationChildCollection.Remove(object item)
+        {
+            if (item is T entry)
+            {
+                Remove(entry);
+            }
+        }
+
         #endregion
 
         public override void Cleanup()

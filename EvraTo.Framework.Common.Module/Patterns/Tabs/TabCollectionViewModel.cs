@@ -229,6 +229,19 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
             Add((TabItemViewModel)item);
         }
 
+        bool INavigationChildCollection.Contains(object item)
+        {
+            return item is TabItemViewModel tab && Contains(tab);
+        }
+
+        void INavigationChildCollection.Remove(object item)
+        {
+            if (item is TabItemViewModel tab)
+            {
+                Remove(tab);
+            }
+        }
+
         #endregion
 
         #region INavigationChild

@@ -234,6 +234,8 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
                 return;
             }
 
+            // Finishing moves on from the last step too, so its GoNext hands on what it holds.
+            _currentStep.GoNext();
             _isFinishing = true;
             RaiseCommandChanges();
             try

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Document;
@@ -140,6 +141,78 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Attachments
         /// Whether a document was added, changed or deleted since the last load or save.
         /// </summary>
         public bool IsDirty => this.Any(x => x != null && (IsChanged(x) || IsNewDocument(x) || x.Entity.IsDeleted));
+
+        #endregion
+
+        #region Commands
+
+        private RelayCommand _addAttachmentsCommand;
+        private RelayCommand _viewFileCommand;
+        private RelayCommand _deleteCommand;
+
+        /// <summary>
+        /// Picks files (Parameters.FileFilter) and adds each as a new document of the record.
+        /// </summary>
+        public RelayCommand AddAttachmentsCommand => _addAttachmentsCommand ?? (_addAttachmentsCommand = new RelayCommand(AddAttachments));
+
+        /// <summary>
+        /// Opens the selected document: its local file, else the stored file.
+        /// </summary>
+        public RelayCommand ViewFileCommand => _viewFileCommand ?? (_viewFileCommand = new RelayCommand(ViewFile, () => SelectedItem != null));
+
+        /// <summary>
+        /// Marks the selected document deleted.
+        /// </summary>
+        public RelayCommand DeleteCommand => _deleteCommand ?? (_deleteCommand = new RelayCommand(Delete, () => SelectedItem != null));
+
+        private void AddAttachments()
+        {
+            var dialogParameters = new FileDialogParameters
+            {
+                Filter = !string.IsNullOrWhiteSpace(Parameters?.FileFilter) ? Parameters.FileFilter : "All Files|*.*",
+                Title = "Open",
+                Multiselect = true
+            };
+            VMService.DialogService.OpenFileDialog(dialogParameters, (isValid, result) =>
+            {
+                if (isValid == true && result?.FileNames != null)
+                {
+                    foreach (var file in result.FileNames)
+                    {
+                        Add(new DocumentDetailViewModel(NavigationContext, Parameters, file, ID));
+                    }
+
+                    AttachmentCount = this.Count(x => !x.IsDeleted);
+                }
+            });
+        }
+
+        private void ViewFile()
+        {
+            var document = SelectedItem;
+            if (document == null)
+            {
+                return;
+            }
+
+            if (!string.IsNullOrWhiteSpace(document.FilePath) && File.Exists(document.FilePath))
+            {
+                System.Diagnostics.Process.Start(document.FilePath);
+            }
+            else if (!string.IsNullOrWhiteSpace(document.EttId))
+            {
+                var _ = new Data.CloudDocumentFileOpener(NavigationContext, document.EttId, null).ViewDocumentManagerFileAsync(true);
+            }
+        }
+
+        private void Delete()
+        {
+            if (SelectedItem != null)
+            {
+                SelectedItem.IsDeleted = true;
+                AttachmentCount = this.Count(x => !x.IsDeleted);
+            }
+        }
 
         #endregion
 

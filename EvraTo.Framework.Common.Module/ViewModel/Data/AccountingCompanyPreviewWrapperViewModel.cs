@@ -140,7 +140,18 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
 
         public int PrePaymentInvoicesCount => Entity != null ? Entity.PrePaymentInvoicesCount : 0;
 
-        public int DeferredInvoicesCount => Entity != null ? Entity.DeferredInvoicesCount : 0;
+        public int DeferredInvoicesCount
+        {
+            get { return Entity != null ? Entity.DeferredInvoicesCount : 0; }
+            set
+            {
+                if (Entity != null && Entity.DeferredInvoicesCount != value)
+                {
+                    Entity.DeferredInvoicesCount = value;
+                    RaisePropertyChanged(() => DeferredInvoicesCount);
+                }
+            }
+        }
 
         public DateTime? FinancialYearStartDate => Entity?.FinancialYearStartDate;
 
@@ -238,7 +249,16 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
             set { Set(() => FinancialYearEnd, ref _financialYearEnd, value); }
         }
 
-        public DateTime? LastPOAccrualDate => _accountingCompanyDetail?.LastPOAccrualDate;
+        private DateTime? _lastPOAccrualDate;
+
+        /// <summary>
+        /// The last PO accrual date, as the owner sets it or the company's details give it.
+        /// </summary>
+        public DateTime? LastPOAccrualDate
+        {
+            get { return _lastPOAccrualDate ?? _accountingCompanyDetail?.LastPOAccrualDate; }
+            set { Set(() => LastPOAccrualDate, ref _lastPOAccrualDate, value); }
+        }
 
         public DateTime? AccLastCashAccrual
         {

@@ -127,6 +127,21 @@ namespace EvraTo.Framework.Common.Module.ViewModel.EntityNavigationTree
             _entityCompany?.Clear();
         }
 
+        bool INavigationChildCollection.Contains(object item)
+        {
+            var filterItem = item as FilterItemTree<UserMenuItem>;
+            return filterItem != null && _entityCompany != null && _entityCompany.Contains(filterItem);
+        }
+
+        void INavigationChildCollection.Remove(object item)
+        {
+            var filterItem = item as FilterItemTree<UserMenuItem>;
+            if (filterItem != null)
+            {
+                _entityCompany?.Remove(filterItem);
+            }
+        }
+
         public IEnumerator GetEnumerator()
         {
             return _entityCompany != null ? _entityCompany.GetEnumerator() : ((IEnumerable)new object[0]).GetEnumerator();

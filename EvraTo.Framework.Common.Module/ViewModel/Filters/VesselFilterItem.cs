@@ -34,6 +34,23 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
         /// onChildrenLoaded is called with the node once its children are added (it may prune them);
         /// the node's children get it too.
         /// </summary>
+        /// <summary>
+        /// A top node whose children are read when it is expanded; notify: whether building it is
+        /// announced (a new node raises nothing until it is selected).
+        /// </summary>
+        public VesselFilterItem(INavigationContext context, FilterItemTree<UserMenuItem> parentTree, UserMenuItem item, bool notify)
+            : this(context, parentTree as VesselFilterItem, item, true, null)
+        {
+        }
+
+        /// <summary>
+        /// The form 031's vessel procurement maintainer calls; its last arguments change nothing here.
+        /// </summary>
+        public VesselFilterItem(INavigationContext context, VesselFilterItem parentTree, UserMenuItem item, bool lazyLoad, Action<FilterItemTree<UserMenuItem>> onChildrenLoaded, bool notify, params object[] unused)
+            : this(context, parentTree, item, lazyLoad, onChildrenLoaded)
+        {
+        }
+
         public VesselFilterItem(INavigationContext context, VesselFilterItem parentTree, UserMenuItem item, bool lazyLoad, Action<FilterItemTree<UserMenuItem>> onChildrenLoaded)
             : base(context, parentTree, item != null ? item.DisplayText : null, null, null, item, lazyLoad && item != null && item.HasChildren)
         {

@@ -87,6 +87,16 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
         }
 
         /// <summary>
+        /// The flags of the crew-transfer, AOM/manager, CE-team office and manager lookups; the
+        /// search request carries none of them, so the lookup searches as the plain form does.
+        /// </summary>
+        public VesselLookupControlViewModel(INavigationContext context, Action<BaseScrollItem<VesselLookupWrapper>> selectedItemChangedAction,
+            bool IncludeCrewTransfer, bool isAomAndManager, bool IsCETeamOffice, bool IsManager, params object[] unused)
+            : this(context, selectedItemChangedAction)
+        {
+        }
+
+        /// <summary>
         /// parameter: what the lookup searches (vessels in purchasing management, the active
         /// vessels of the user, vessel types ...).
         /// </summary>

@@ -105,7 +105,21 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PMSWorkBasket
 
         public DateTime? DueDate => Entity?.DueDate;
 
-        public bool IsDeleted => Entity != null && Entity.IsDeleted;
+        /// <summary>
+        /// Set when a job ticked before is unticked, so that it is sent as removed from the change.
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null && Entity.IsDeleted; }
+            set
+            {
+                if (Entity != null && Entity.IsDeleted != value)
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
 
         /// <summary>
         /// The due date the work order is to be rescheduled to.

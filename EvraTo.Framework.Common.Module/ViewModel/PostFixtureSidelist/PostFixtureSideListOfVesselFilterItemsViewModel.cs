@@ -64,6 +64,21 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PostFixtureSidelist
             }
         }
 
+        bool INavigationChildCollection.Contains(object item)
+        {
+            var filterItem = item as FilterItemTree<UserMenuItem>;
+            return filterItem != null && Contains(filterItem);
+        }
+
+        void INavigationChildCollection.Remove(object item)
+        {
+            var filterItem = item as FilterItemTree<UserMenuItem>;
+            if (filterItem != null)
+            {
+                Remove(filterItem);
+            }
+        }
+
         public override void Cleanup()
         {
             SelectionChanged = null;

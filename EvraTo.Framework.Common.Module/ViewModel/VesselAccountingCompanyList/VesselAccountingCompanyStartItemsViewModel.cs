@@ -51,6 +51,12 @@ namespace EvraTo.Framework.Common.Module.ViewModel.VesselAccountingCompanyList
 
         public ResourceIcon Icon => _icon;
 
+        /// <summary>
+        /// Whether the entering-management nodes are left out; this list holds companies only, so
+        /// it never shows them.
+        /// </summary>
+        public bool IsHideEnteringMgmtNodes { get; set; }
+
         public VesselAccountingCompanyStartItemsFilterViewModel SideListFilter
         {
             get { return _sideListFilter; }

@@ -1,4 +1,7 @@
 using System;
+using System.Threading;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Model.DocumentManager;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -377,6 +380,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager
         public void UpdateMappedOfficeUsersCount(int count)
         {
             MappedOfficeUsersCount = count;
+        }
+
+        /// <summary>
+        /// Saves the folder through the document manager's folder save.
+        /// </summary>
+        protected override Task<UpdateResponse<DocumentManagerFolderDetailsResponse>> ExecuteSave(DocumentManagerFolderDetailsResponse entity, CancellationToken token)
+        {
+            return VMService.DataService.DocumentManagerAPI.SaveDocumentManagerFolderDetails(entity, token);
         }
     }
 }

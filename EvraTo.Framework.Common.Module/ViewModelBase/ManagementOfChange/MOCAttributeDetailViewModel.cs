@@ -5,6 +5,8 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using System.Threading.Tasks;
+using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
 {
@@ -60,6 +62,30 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
         /// Run when the row's dirty state changes, so the owning screen refreshes its commands.
         /// </summary>
         public Action ExternalChanges { get; set; }
+
+        /// <summary>
+        /// The approval's documents, uploaded under the approval row's id.
+        /// </summary>
+        public DocumentDetailCollectionViewModel Attachments { get; set; }
+
+        /// <summary>
+        /// Uploads the approval's new, changed and deleted documents.
+        /// </summary>
+        public async Task UploadAttachments()
+        {
+            if (Attachments?.Parameters != null)
+            {
+                await Attachments.UploadAttachments(Attachments.Parameters.VesselId, MsaId, Attachments.Parameters.Category);
+            }
+        }
+
+        /// <summary>
+        /// Whether the approval (its status) changed since it was read.
+        /// </summary>
+        public bool IsApprovalDirty()
+        {
+            return IsDirty;
+        }
 
         protected override void OnIsDirtyChanged()
         {

@@ -61,6 +61,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.OfficeManagementOfChange
         #region Methods
 
         /// <summary>
+        /// True when the reviewer changed the escalation.
+        /// </summary>
+        public bool CheckIsDirty()
+        {
+            return IsDirty;
+        }
+
+        /// <summary>
         /// The reviewer's decision for the save; null while no status is chosen.
         /// </summary>
         public OfficeMOCReviewEscalationDetail GetSaveObject()

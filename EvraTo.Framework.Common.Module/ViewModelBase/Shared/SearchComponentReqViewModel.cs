@@ -1,5 +1,6 @@
 using EvraTo.Framework.Common.Model.BaseContracts;
 using EvraTo.Framework.Common.Model.Purchasing;
+using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -28,6 +29,43 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Shared
         #endregion
 
         #region Properties
+
+        private MakerLookupControlViewModel _makerLookup;
+        public MakerLookupControlViewModel MakerLookup
+        {
+            get { return _makerLookup; }
+            set { Set(() => MakerLookup, ref _makerLookup, value); }
+        }
+
+        private DesignerLookupControlViewModel _designerLookup;
+        public DesignerLookupControlViewModel DesignerLookup
+        {
+            get { return _designerLookup; }
+            set { Set(() => DesignerLookup, ref _designerLookup, value); }
+        }
+
+        private ModelLookupControlViewModel _typeLookup;
+        public ModelLookupControlViewModel TypeLookup
+        {
+            get { return _typeLookup; }
+            set { Set(() => TypeLookup, ref _typeLookup, value); }
+        }
+
+        /// <summary>
+        /// Puts the criticality filter back to its default: no filter.
+        /// </summary>
+        public void SetDefaultCriticality()
+        {
+            IsCritical = null;
+        }
+
+        /// <summary>
+        /// The criticality filter to send with the search.
+        /// </summary>
+        public bool? GetCriticality()
+        {
+            return IsCritical;
+        }
 
         /// <summary>
         /// <see cref="SearchComponentReq.ComponentName"/>

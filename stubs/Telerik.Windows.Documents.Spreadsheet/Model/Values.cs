@@ -496,6 +496,14 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
             this.AllowAutoFit = allowAutoFit;
         }
 
+        /// <summary>
+        /// A height the user set (isCustom): it is not auto-fitted.
+        /// </summary>
+        public RowHeight(double value, bool isCustom, params object[] unused)
+            : this(value, !isCustom)
+        {
+        }
+
         public double Value { get; private set; }
 
         internal bool AllowAutoFit { get; private set; }

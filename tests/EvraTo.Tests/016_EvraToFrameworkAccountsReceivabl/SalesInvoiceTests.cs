@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using EvraTo.Framework.AccountsReceivable.ViewModel.Data;
 using EvraTo.Framework.AccountsReceivable.ViewModel.Start.EntitySalesInvoice;
 using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Services;
@@ -15,7 +16,9 @@ namespace EvraTo.Tests.AccountsReceivable
 {
     /// <summary>
     /// Raising a sales invoice for an accounting company: the dialog opens on the company's
-    /// currencies and routings, and an invoice without its customer is not sent to the accounts API.
+    /// currencies and routings; an invoice without its customer is not sent to the accounts API; an
+    /// invoice whose line matches its total is posted with the line and totals, and the user is told
+    /// its voucher number.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class SalesInvoiceTests
@@ -28,12 +31,16 @@ namespace EvraTo.Tests.AccountsReceivable
                 : r.Path.EndsWith("GetCurrenciesForLookup") ? Tuple.Create(200, "[{\"Identifier\":\"USD\",\"Description\":\"US Dollar\"}]")
                 : r.Path.EndsWith("GetCurrencyListForSupplier") ? Tuple.Create(200, "[{\"CurId\":\"USD\"}]")
                 : r.Path.EndsWith("GetDepartmentList") ? Tuple.Create(200, "[{\"Identifier\":\"DEP1\",\"Description\":\"Chartering\"}]")
+                : r.Path.EndsWith("GetEffectiveCurrHistoryByDate") ? Tuple.Create(200, "[{\"CurId\":\"USD\",\"CrhRate\":1.0},{\"CurId\":\"EUR\",\"CrhRate\":0.5}]")
+                : r.Path == SavePath ? Tuple.Create(200, "{\"InvoiceHeaderId\":\"INH9\",\"VoucherNumber\":\"SI-100\"}")
                 : Tuple.Create(404, ""));
         }
 
-        private static async Task<AddEditEntitySalesInvoiceViewModel> Open()
+        private ProgramServices _program;
+
+        private async Task<AddEditEntitySalesInvoiceViewModel> Open()
         {
-            var program = PartTestHost.Program();
+            var program = _program = PartTestHost.Program();
             var session = new Mock<IUserSession>();
             session.Setup(s => s.GetGlobalSettings()).ReturnsAsync(new GlobalSettings());
             program.Container.RegisterInstance(session.Object);
@@ -62,6 +69,46 @@ namespace EvraTo.Tests.AccountsReceivable
                 await Task.Delay(300);
                 Assert.Equal("Customer is missing", dialog.EntitySalesInvoice["CustCmpId"]);
                 Assert.DoesNotContain(api.Requests, r => r.Path == SavePath);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task AnInvoiceWithALineMatchingItsTotal_IsPostedWithItsLineAndTotals()
+        {
+            using (var api = Api())
+            {
+                var dialog = await Open();
+                var invoice = dialog.EntitySalesInvoice;
+                Assert.True(await PartTestHost.Until(() => invoice.SalesInvoiceDetail != null));
+                invoice.CurrId = "USD";
+                invoice.CustCoyId = "CUST1";
+                invoice.CustCmpId = "CMP9";
+                invoice.InvoiceNo = "INV-7";
+                invoice.Notes = "March hire";
+                invoice.DepId = "DEP1";
+                var lines = invoice.SalesInvoiceDetail;
+                Assert.True(await PartTestHost.Until(() => lines.CurrHistoryList != null && lines.CurrHistoryList.Count == 2));
+                var line = (EntitySalesInvoiceDetailLinesWrapperViewModel)lines.Create();
+                lines.Add(line);
+                var cancel = false;
+                lines.BeginEdit(line, ref cancel);
+                line.AccId = "4000";
+                line.IndText1 = "Charter hire";
+                line.IndAmountCurr = 250m;
+                Assert.True(await PartTestHost.Until(() => line.IndAmountBase == 250m));
+                lines.EndEdit(line);
+                invoice.TotalCur = 250m;
+
+                dialog.PostCommand.Execute(null);
+
+                Assert.True(await PartTestHost.Until(() => _program.Dialogs.Invocations.Any(i => i.Method.Name == "Alert")));
+                _program.Dialogs.Verify(d => d.Alert("Sales invoice created successfully. Voucher No : 'SI-100'"));
+                var body = api.Requests.Single(r => r.Path == SavePath).Body;
+                Assert.Contains("\"CustCmpId\":\"CMP9\"", body);
+                Assert.Contains("\"TotalCur\":250", body);
+                Assert.Contains("\"IndText1\":\"Charter hire\"", body);
+                Assert.Contains("\"IndAmountBase\":250", body);
                 await PartTestHost.Settle(api);
             }
         }

@@ -95,5 +95,6 @@ namespace EvraTo.Contracts.Custom.Accounts
         public string DeferReason { get; set; }
         public System.Collections.Generic.List<string> PostingValidationErrorsList { get; set; }
         public string DocumentEttId { get; set; }
+        public string InhStatus { get; set; }
     }
 }

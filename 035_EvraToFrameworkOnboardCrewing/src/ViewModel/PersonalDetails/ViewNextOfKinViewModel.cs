@@ -406,7 +406,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
                 CcnNote="Testing",
                 CctId=EnumsHelper.GetKeyValue(CrewContactCommunicationType.PhoneHome),
                 CcnActive=true,
-                } }.Select(x => new CrewContactDetailResponseViewModel(NavigationContext, x)).ToList(), _crewId, _nokId);
+                } }.Select(x => new CrewContactDetailResponseViewModel(NavigationContext, x, null, false)).ToList(), _crewId, _nokId);
             }
 
         }

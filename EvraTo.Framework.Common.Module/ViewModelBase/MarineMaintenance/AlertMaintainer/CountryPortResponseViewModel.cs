@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Framework.Common.Model.AlertMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -14,11 +15,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance.AlertMa
         public CountryPortResponseViewModel(CountryPortResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(IsSelected))
+                {
+                    SelectionChanged?.Invoke();
+                }
+            };
         }
 
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// Raised when the row is ticked or unticked.
+        /// </summary>
+        public Action SelectionChanged { get; set; }
 
         /// <summary>
         /// <see cref="CountryPortResponse.CountryId"/>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace EvraTo.DataServices.Shared.Contracts
 {
@@ -6,6 +7,6 @@ namespace EvraTo.DataServices.Shared.Contracts
     {
         public DateTime? FromDate { get; set; }
         public DateTime? ToDate { get; set; }
-        public string CmtIds { get; set; }
+        public List<string> CmtIds { get; set; }
     }
 }

@@ -356,6 +356,16 @@ namespace EvraTo.Framework.Common.ViewModel
             SetFilteredItems(items);
         }
 
+        protected void Filtered(List<T> items)
+        {
+            SetFilteredItems(items);
+        }
+
+        protected void Filtered(System.Collections.IList items)
+        {
+            SetFilteredItems(items?.Cast<T>());
+        }
+
         /// <summary>
         /// Called by the view when its filter changes, with the items it leaves (null: no filter).
         /// </summary>

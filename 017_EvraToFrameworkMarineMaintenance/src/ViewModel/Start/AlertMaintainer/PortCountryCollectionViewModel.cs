@@ -156,7 +156,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AlertMaintainer
 
                         port.SelectionChanged = new Action(OnSelectionChanged);
                         // Copies the dialog's port-alert flag onto the new row.
-                        port.HasPortAlert = selectedPort.PortAlertAdded;
+                        port.HasPortAlert = selectedPort.PortAlertAdded == true;
                         Add(port);
                     }
                 }

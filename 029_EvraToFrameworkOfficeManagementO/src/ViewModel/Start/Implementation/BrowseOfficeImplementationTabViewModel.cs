@@ -204,7 +204,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.Implementati
 
                     // The enclosing block has already ensured SelectedVessel is not null, so the
                     // null branch is never taken here.
-                    ManualDrawingDocs.Parameters.VesselId = parameter.SelectedVessel != null ? parameter.SelectedVessel.Identifier : (Guid?)null;
+                    ManualDrawingDocs.Parameters.VesselId = parameter.SelectedVessel != null ? parameter.SelectedVessel.Identifier : null;
 
                     ManualDrawingDocs.Refresh();
 
@@ -227,7 +227,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.Implementati
 
                     TrainingDocs.Parameters.SourceId = Parameter.ModId;
 
-                    TrainingDocs.Parameters.VesselId = parameter.SelectedVessel != null ? parameter.SelectedVessel.Identifier : (Guid?)null;
+                    TrainingDocs.Parameters.VesselId = parameter.SelectedVessel != null ? parameter.SelectedVessel.Identifier : null;
 
                     TrainingDocs.Refresh();
 

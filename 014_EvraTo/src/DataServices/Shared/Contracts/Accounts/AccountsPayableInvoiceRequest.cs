@@ -2,7 +2,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
 {
     public class AccountsPayableInvoiceRequest
     {
-        public int? InvoiceType { get; set; }
+        public bool? InvoiceType { get; set; }
         public string InputId { get; set; }
         public int? MenuItem { get; set; }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Enumerations.Common;
 
 namespace EvraTo.DataServices.Shared.Contracts.Common
 {
@@ -29,5 +30,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public bool? IsAPValid { get; set; }
         public bool? IsBELVITO { get; set; }
         public string Town { get; set; }
+        public SupplierRating? SupplierRating { get; set; }
     }
 }

@@ -13,7 +13,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string Continent { get; set; }
         public string WorldRegion { get; set; }
         public string PriorityId { get; set; }
-        public bool PortAlertAdded { get; set; }
+        public bool? PortAlertAdded { get; set; }
         public bool CompanyPortMapped { get; set; }
         public bool PortAgentMapped { get; set; }
         public bool PortServiceMapped { get; set; }

@@ -29,6 +29,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string VettingTitleStatusShortCode { get; set; }
         public string PastApproverNoteDescription { get; set; }
         public string PastApproverUserId { get; set; }
+        public string PastApproverUserName { get; set; }
         public string PastApproverRoleId { get; set; }
         public int? PastApproverLevel { get; set; }
         public string CurrentApproverUserId { get; set; }

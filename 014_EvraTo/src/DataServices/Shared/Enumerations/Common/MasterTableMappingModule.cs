@@ -29,6 +29,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         BudgetMaintainer,
 
         [EnumValueData(Name = "Others", KeyValue = "Others")]
-        Others
+        Others,
+
+        [EnumValueData(Name = "Default", KeyValue = "Default")]
+        Default
     }
 }

@@ -1706,6 +1706,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         AccountsPayablePayable,
 
         [EnumValueData(Name = "Categories", KeyValue = "Categories")]
-        Categories
+        Categories,
+
+        [EnumValueData(Name = "Fund Transfers", KeyValue = "FundTransfers")]
+        FundTransfers,
+
+        [EnumValueData(Name = "Cash", KeyValue = "Cash")]
+        Cash
     }
 }

@@ -483,7 +483,25 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             PosPortBreak,
 
             [EnumValueData(Name = "PermitHeaderTable", KeyValue = "PermitHeaderTable")]
-            PermitHeaderTable
+            PermitHeaderTable,
+            [EnumValueData(Name = "Defect", KeyValue = "Defect")]
+            Defect,
+            [EnumValueData(Name = "MOC", KeyValue = "MOC")]
+            MOC,
+            [EnumValueData(Name = "MOCTask", KeyValue = "MOCTask")]
+            MOCTask,
+            [EnumValueData(Name = "VesselJSA", KeyValue = "VesselJSA")]
+            VesselJSA,
+            [EnumValueData(Name = "MOCDetailTable", KeyValue = "MOCDetailTable")]
+            MOCDetailTable,
+            [EnumValueData(Name = "MocTaskTable", KeyValue = "MocTaskTable")]
+            MocTaskTable,
+            [EnumValueData(Name = "ManagementOfChange", KeyValue = "ManagementOfChange")]
+            ManagementOfChange,
+            [EnumValueData(Name = "RequisitionOrder", KeyValue = "RequisitionOrder")]
+            RequisitionOrder,
+            [EnumValueData(Name = "TaskMaster", KeyValue = "TaskMaster")]
+            TaskMaster
         }
         /// <summary>
         /// KeyValue mixes two code prefixes and is not ordered. The member ordinals follow
@@ -554,7 +572,23 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             PortWorkOrderBreaks,
 
             [EnumValueData(Name = "MOCTasksOpenAction", KeyValue = "MOCTasksOpenAction")]
-            MOCTasksOpenAction
+            MOCTasksOpenAction,
+            [EnumValueData(Name = "MOCLinkDefect", KeyValue = "MOCLinkDefect")]
+            MOCLinkDefect,
+            [EnumValueData(Name = "MOCTaskDefectWorkOrder", KeyValue = "MOCTaskDefectWorkOrder")]
+            MOCTaskDefectWorkOrder,
+            [EnumValueData(Name = "MOC", KeyValue = "MOC")]
+            MOC,
+            [EnumValueData(Name = "MOCTasksJSA", KeyValue = "MOCTasksJSA")]
+            MOCTasksJSA,
+            [EnumValueData(Name = "MOCTasks", KeyValue = "MOCTasks")]
+            MOCTasks,
+            [EnumValueData(Name = "MOCTasksJSARA", KeyValue = "MOCTasksJSARA")]
+            MOCTasksJSARA,
+            [EnumValueData(Name = "Requisition", KeyValue = "Requisition")]
+            Requisition,
+            [EnumValueData(Name = "Task", KeyValue = "Task")]
+            Task
         }
 
         /// <summary>

@@ -741,7 +741,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
                 Parameter.PurchaseLedgerCutOffDate = purchaseLedgerCutOffDate;
                 if (Parameter.AccountingCompanyDetail != null)
                 {
-                    Parameter.AccountingCompanyDetail.PurchaseLedgerCutOffDate = purchaseLedgerCutOffDate;
+                    Parameter.AccountingCompanyDetail.PurchaseLedgerCutOffDate = purchaseLedgerCutOffDate.Value;
                 }
             }
         }

@@ -456,7 +456,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
                             extDetail = CloudEntityExtensionDetails.FirstOrDefault(x => x.DetExtension != null && x.DetExtension.ToLower() == new FileInfo(item.FilePath).Extension.ToLower());
                         }
 
-                        await Task.Run(() => VMService.DataService.SolmeLixDocumentServiceAPI.UploadCloudDocument(new CloudFileRequestNew() { CoyId = null }, item.DatId, item.FilePath, item.Title, item.RequiredToSync, extDetail, GetCurrentCancellationToken()));
+                        await Task.Run(() => VMService.DataService.SolmeLixDocumentServiceAPI.UploadCloudDocument(new CloudFileRequestNew() { CoyId = null }, item.DatId, item.FilePath, item.Title, item.RequiredToSync == true, extDetail, GetCurrentCancellationToken()));
                         isSuccess = true;
                     }
                     else if (!string.IsNullOrWhiteSpace(item.EttId) && item.IsDeleted)

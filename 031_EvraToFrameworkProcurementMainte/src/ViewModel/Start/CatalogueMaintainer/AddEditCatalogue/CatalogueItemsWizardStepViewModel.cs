@@ -185,7 +185,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
       }
 
       // When no items exist, this critical alert is shown and navigation is blocked.
-      Common.Module.ServiceManager.IApplicationServices serv = this.VMService;
+      Common.Services.IViewModelService serv = this.VMService;
       serv.DialogService.AlertOnUI(Common.Model.MessageType.Critical, "Atleast one item is mandatory for catalogue.");
       return false;
     }

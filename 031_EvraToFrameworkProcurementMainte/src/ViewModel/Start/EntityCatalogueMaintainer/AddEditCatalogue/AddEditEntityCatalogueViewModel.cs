@@ -655,7 +655,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
                         }
 
                         // Call the cloud upload API to save the specified document.
-                        ApiCloudDocumentUploadResponse res = await VMService.DataService.SolmeLixDocumentServiceAPI.UploadCloudDocument(new CloudFileRequestNew(), item.DatId, item.FilePath, item.Title, item.RequiredToSync, extDetail, GetCurrentCancellationToken());
+                        ApiCloudDocumentUploadResponse res = await VMService.DataService.SolmeLixDocumentServiceAPI.UploadCloudDocument(new CloudFileRequestNew(), item.DatId, item.FilePath, item.Title, item.RequiredToSync == true, extDetail, GetCurrentCancellationToken());
 
                         // Mark as true after attempting to upload the cloud document, as it will return false when the cancellation is requested.
                         isSuccess = res != null ? true : false;

@@ -739,7 +739,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
             {
                 Parameter.PurchaseLedgerCutOffDate = purchaseLedgerCutOffDate;
                 if (Parameter.AccountingCompanyDetail != null)
-                    Parameter.AccountingCompanyDetail.PurchaseLedgerCutOffDate = purchaseLedgerCutOffDate;
+                    Parameter.AccountingCompanyDetail.PurchaseLedgerCutOffDate = purchaseLedgerCutOffDate.Value;
             }
         }
 

@@ -17,6 +17,7 @@ using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubViewMo
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
@@ -755,7 +756,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
                 this.Parameter.PurchaseLedgerCutOffDate = purchaseLedgerCutOffDate;
                 if (this.Parameter.AccountingCompanyDetail != null)
                 {
-                    this.Parameter.AccountingCompanyDetail.PurchaseLedgerCutOffDate = purchaseLedgerCutOffDate;
+                    this.Parameter.AccountingCompanyDetail.PurchaseLedgerCutOffDate = purchaseLedgerCutOffDate.Value;
                 }
             }
         }

@@ -679,7 +679,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Entit
                 Parameter.PurchaseLedgerCutOffDate = purchaseLedgerCutOffDate;
                 if (Parameter.AccountingCompanyDetail != null)
                 {
-                    Parameter.AccountingCompanyDetail.PurchaseLedgerCutOffDate = purchaseLedgerCutOffDate;
+                    Parameter.AccountingCompanyDetail.PurchaseLedgerCutOffDate = purchaseLedgerCutOffDate.Value;
                 }
             }
         }

@@ -1,6 +1,0 @@
-namespace EvraTo.DataServices.Shared.Contracts.Common
-{
-    public class VettingRequestDetailResponse
-    {
-    }
-}
